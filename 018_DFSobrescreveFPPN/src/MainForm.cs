@@ -1,0 +1,16 @@
+#region Usings
+using System.Windows.Forms;
+
+using WK;
+using WK.Core;
+using WK.Helpers;
+using ELDETEC.Radar;
+using WK.Windows.Forms;
+#endregion
+
+namespace DFSobrescreveFPPN
+{
+    public partial class MainForm : WK.Windows.Forms.DataForm
+    {
+    }
+}

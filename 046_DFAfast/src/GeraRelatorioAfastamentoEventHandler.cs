@@ -1,0 +1,10 @@
+using ELDETEC.Radar.Objetos;
+using ELDETEC.Radar.Windows.SelecaoLeiauteForm;
+
+namespace DFAfast
+{
+    /// <summary>
+    /// Handler receives the leave filter and the layout selected for the report.
+    /// </summary>
+    internal delegate void GeraRelatorioAfastamentoEventHandler(AfastamentoFiltro filtro, LeiauteSelecionado selecionado);
+}

@@ -1,0 +1,49 @@
+namespace FPQG
+{
+   using WK;
+   using ELDETEC.Radar;
+   using ELDETEC.Radar.Folha.Data;
+   using ELDETEC.Radar.Objetos;
+
+   /// <summary>
+   /// Removes the employee results of weekly payroll 46 for October 2020.
+   /// </summary>
+   internal class FP2020_12_11_LimpaIdCalculo : BaseQG
+   {
+
+      protected override bool OnCorrige()
+      {
+         // Only Id, type and competence are set, as these are all ExcluiSimplificado is given to
+         // find the results.
+         Calculo calculo = new Calculo
+         {
+            Id = 46,
+            TipoFolha = TipoFolha.FolhaSemanal,
+            Competencia = new Competencia(10, 2020)
+         };
+
+         // A consistency failure is logged instead of thrown, so the job still returns true.
+         try
+         {
+            FolhaFuncionarioDataService.Instance.ExcluiSimplificado(empresa, calculo);
+            this.Log.GravaLogQG("Folhas calculadas removidas com sucesso.");
+         }
+         catch (WKConsistenciaException e)
+         {
+            this.Log.GravaLogQG("Correção não efetuada: " + e.Message);
+         }
+
+         return true;
+      }
+
+      protected override string GetNomeQG()
+      {
+         return "2020_12_11_LimpaIdCalculo";
+      }
+
+      public override uint GetCodigoClienteEsperadoQG()
+      {
+         return 25266U;
+      }
+   }
+}

@@ -1,0 +1,28 @@
+namespace FPService.Factories
+{
+    using System;
+    using System.Linq;
+    using ELDETEC.Radar;
+
+    using ELDETEC.Radar.Folha.Objetos;
+
+    public static class EmpresaFactory
+    {
+        /// <summary>
+        /// Returns null when the company cannot be opened, so callers have to check for null before
+        /// using the result.
+        /// </summary>
+        public static AbreEmpresaResult Criar(string nomeEmpresa)
+        {
+            try
+            {
+                // Opens the payroll module with an empty user and the default user password.
+                return RadarInterop.AbreEmpresa(Modulo.Folha, nomeEmpresa, "", string.Concat<char>(RadarUsuario.SENHA_PADRAO), false);
+            }
+            catch (Exception)
+            {
+                return null;
+            }
+        }
+    }
+}

@@ -1,0 +1,6 @@
+namespace ZenraTor
+{
+    public partial class SicalcWeb
+    {
+    }
+}

@@ -1,0 +1,50 @@
+using System.CodeDom.Compiler;
+using System.Runtime.InteropServices;
+using System.Web.Services;
+using System.Web.Services.Protocols;
+using NFeWebService.NFe1.NfeConsultaCadastro;
+internal class CWSDL_SEFAZ_ConsultaCadastro : CWSDL_SEFAZ_V1
+{
+	private void LiberarRecursosGerenciados()
+	{
+	}
+
+	protected override SoapHttpClientProtocol OnCriar(string sURI)
+	{
+		return new CadConsultaCadastro(sURI);
+	}
+
+	protected override string OnChamar(SoapHttpClientProtocol WSDL, string sCabecMsg, string sDadoscMsg)
+	{
+		return (WSDL as CadConsultaCadastro).consultaCadastro(sCabecMsg, sDadoscMsg);
+	}
+
+	protected override string OnGetServiceName()
+	{
+		return "CadConsultaCadastro";
+	}
+
+	protected override string OnGetFuncao()
+	{
+		return "consultaCadastro";
+	}
+
+	protected override void Dispose([MarshalAs(UnmanagedType.U1)] bool disposing)
+	{
+		if (disposing)
+		{
+			try
+			{
+				LiberarRecursosGerenciados();
+			}
+			finally
+			{
+				base.Dispose(true);
+			}
+		}
+		else
+		{
+			base.Dispose(false);
+		}
+	}
+}

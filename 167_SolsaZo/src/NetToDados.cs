@@ -1,0 +1,6 @@
+/// <summary>
+/// No members are declared here.
+/// </summary>
+class NetToDados
+{
+}

@@ -1,0 +1,9 @@
+namespace SolsaZo.WKCriptografiaNet
+{
+    /// <summary>
+    /// No members are declared here.
+    /// </summary>
+    public class CriptografiaString
+    {
+    }
+}

@@ -1,0 +1,6 @@
+namespace WKCriptografia
+{
+    public class CriptografiaStringNet
+    {
+    }
+}
