@@ -11,7 +11,6 @@ using ELDETEC.Radar;
 using ELDETEC.Radar.Biz;
 using ELDETEC.Radar.Objetos;
 using ELDETEC.Radar.Windows;
-using ELDETEC.Radar.Windows.Topicos;
 using WK.Windows;
 using WK.Windows.Forms;
 using WK.Windows.Forms.Validators;

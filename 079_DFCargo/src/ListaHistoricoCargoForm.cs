@@ -7,7 +7,6 @@ using ELDETEC.Radar.Windows;
 using System.Linq;
 using ELDETEC.Radar.eSocial;
 using System.Windows;
-using ELDETEC.Radar.eSocial.Biz;
 
 namespace DFCargo
 {

@@ -1,0 +1,100 @@
+using System.Linq;
+using System.Xml;
+using WK.Xml;
+using ELDETEC.Radar.eSocial;
+using ELDETEC.Radar.eSocial.Registros;
+
+namespace ELDETEC.Radar.Data
+{
+	/// <summary>
+	/// Eventos do eSocial gerados para os registros da empresa, em registroseSocial.xml: um
+	/// &lt;registro id=".." tipo="S1030" idRegistro=".."&gt; com um &lt;evento idHistorico=".."
+	/// status=".." dataGeracao=".."/&gt; por evento.
+	/// </summary>
+	public class RegistroeSocialDataService : RadarBaseDataService
+	{
+		private class RegistroCacheAssistant : IXmlCacheAssistant
+		{
+			public object FromXml(string xml, object userData)
+			{
+				XmlDocument doc = new XmlDocument();
+				doc.LoadXml(xml);
+				XmlNode node = doc.DocumentElement;
+				RegistroeSocial registro = new RegistroeSocial
+				{
+					Id = (uint)XmlDeserializer.GetSafeIntAttribute(node, "id"),
+					Tipo = XmlDeserializer.GetSafeEnumAttribute(node, "tipo", TipoRegistroeSocial.S1030),
+					IdRegistro = XmlDeserializer.GetSafeAttribute(node, "idRegistro", "")
+				};
+				foreach (XmlNode e in node.SelectNodes("evento"))
+				{
+					registro.Eventos.Add(new EventoeSocial
+					{
+						IdHistorico = XmlDeserializer.GetSafeUshortAttribute(e, "idHistorico"),
+						Status = XmlDeserializer.GetSafeEnumAttribute(e, "status", StatusRegistroeSocial.Pendente),
+						DataGeracao = XmlDeserializer.GetSafeDateTimeAttribute(e, "dataGeracao")
+					});
+				}
+				return registro;
+			}
+
+			public string ToXml(string xml, object objectData, object userData)
+			{
+				XmlDocument doc = new XmlDocument();
+				doc.LoadXml(xml);
+				XmlNode node = doc.DocumentElement;
+				RegistroeSocial registro = (RegistroeSocial)objectData;
+				XmlSerializer.UpdateAttribute(node, "id", registro.Id);
+				XmlSerializer.UpdateAttribute(node, "tipo", registro.Tipo);
+				XmlSerializer.UpdateAttribute(node, "idRegistro", registro.IdRegistro);
+				XmlSerializer.RemoveChildElements(node, "evento");
+				foreach (EventoeSocial evento in registro.Eventos)
+				{
+					XmlNode e = XmlSerializer.CreateChildElement(node, "evento");
+					XmlSerializer.UpdateAttribute(e, "idHistorico", evento.IdHistorico);
+					XmlSerializer.UpdateAttribute(e, "status", evento.Status);
+					XmlSerializer.UpdateAttribute(e, "dataGeracao", evento.DataGeracao);
+				}
+				return node.OuterXml;
+			}
+
+			public bool EhInclusao(object id, object objectData)
+			{
+				return ((RegistroeSocial)objectData).Id == 0;
+			}
+
+			public void SetId(long newId, ref object objectData)
+			{
+				((RegistroeSocial)objectData).Id = (uint)newId;
+			}
+		}
+
+		private static RegistroeSocialDataService instance;
+
+		public static RegistroeSocialDataService Instance
+		{
+			get { return instance ?? (instance = new RegistroeSocialDataService()); }
+		}
+
+		private readonly XmlObjectCacheAllControl cache;
+
+		private RegistroeSocialDataService()
+		{
+			cache = new XmlObjectCacheAllControl(new RegistroCacheAssistant(), "registros", "registro", "id");
+		}
+
+		public static string LocalArquivo(AbreEmpresaResult empresa)
+		{
+			return ArquivoEmpresa(empresa, "registroseSocial.xml");
+		}
+
+		/// <summary>
+		/// Os registros do leiaute dado para um registro da empresa.
+		/// </summary>
+		public RegistroeSocial[] Busca(AbreEmpresaResult empresa, TipoRegistroeSocial tipo, string idRegistro)
+		{
+			return ((RegistroeSocial[])cache[LocalArquivo(empresa)].GetAll(typeof(RegistroeSocial)))
+				.Where(r => r.Tipo == tipo && r.IdRegistro == idRegistro).ToArray();
+		}
+	}
+}

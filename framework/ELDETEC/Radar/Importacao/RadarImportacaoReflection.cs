@@ -1,0 +1,26 @@
+using System;
+using System.Reflection;
+using WK.Importacao;
+
+namespace ELDETEC.Radar.Importacao
+{
+	/// <summary>
+	/// Importação por reflection na empresa aberta: a classe de negócio é criada para
+	/// RadarInstance.EmpresaAtual.
+	/// </summary>
+	public class RadarImportacaoReflection : ImportacaoReflection
+	{
+		public RadarImportacaoReflection(CampoDisponivelReflection[] camposDisponiveis, string tipoObjeto, string tipoBiz)
+			: base(camposDisponiveis, tipoObjeto, tipoBiz)
+		{
+		}
+
+		protected override ISupportImportacao CriaBiz(Type tipo)
+		{
+			ConstructorInfo construtor = tipo.GetConstructor(new[] { typeof(AbreEmpresaResult) });
+			if (construtor != null)
+				return (ISupportImportacao)construtor.Invoke(new object[] { RadarInstance.EmpresaAtual });
+			return base.CriaBiz(tipo);
+		}
+	}
+}

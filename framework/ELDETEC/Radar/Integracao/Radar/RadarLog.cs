@@ -1,0 +1,68 @@
+using System;
+using System.IO;
+using System.Xml.Linq;
+
+namespace ELDETEC.Radar.Integracao.Radar
+{
+	/// <summary>
+	/// The company's audit log: one entry per inclusion or change (the text before and after),
+	/// appended to log.xml in the company's data folder with date, user and module.
+	/// </summary>
+	public class RadarLog
+	{
+		public enum TipoProcessoLog
+		{
+			UNDEFINED = 0,
+			Cargo
+		}
+
+		private static readonly object trava = new object();
+
+		private readonly AbreEmpresaResult empresa;
+
+		public RadarLog(AbreEmpresaResult empresa)
+		{
+			if (empresa == null)
+				throw new ArgumentNullException("empresa");
+			this.empresa = empresa;
+		}
+
+		public string Arquivo
+		{
+			get { return RadarInstalacao.GetDiretorioDados(RadarInstance.Modulo, empresa) + "log.xml"; }
+		}
+
+		public void Inclusao(int chave, TipoProcessoLog tipo, string mensagem)
+		{
+			Grava("Inclusao", chave, tipo, mensagem);
+		}
+
+		public void AlteracaoDe(int chave, TipoProcessoLog tipo, string mensagem)
+		{
+			Grava("AlteracaoDe", chave, tipo, mensagem);
+		}
+
+		public void AlteracaoPara(int chave, TipoProcessoLog tipo, string mensagem)
+		{
+			Grava("AlteracaoPara", chave, tipo, mensagem);
+		}
+
+		private void Grava(string operacao, int chave, TipoProcessoLog tipo, string mensagem)
+		{
+			lock (trava)
+			{
+				string arquivo = Arquivo;
+				XDocument documento = File.Exists(arquivo) ? XDocument.Load(arquivo) : new XDocument(new XElement("Log"));
+				documento.Root.Add(new XElement("Entrada",
+					new XAttribute("data", DateTime.Now.ToString("s")),
+					new XAttribute("usuario", empresa.Usuario ?? ""),
+					new XAttribute("modulo", RadarInstance.Modulo.ToString()),
+					new XAttribute("processo", tipo.ToString()),
+					new XAttribute("operacao", operacao),
+					new XAttribute("chave", chave),
+					new XAttribute("mensagem", mensagem ?? "")));
+				documento.Save(arquivo);
+			}
+		}
+	}
+}

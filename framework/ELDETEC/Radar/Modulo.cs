@@ -1,0 +1,13 @@
+namespace ELDETEC.Radar
+{
+	/// <summary>
+	/// The suite's modules; a permission and a data folder are asked for per module.
+	/// </summary>
+	public enum Modulo
+	{
+		Nenhum,
+		Radar,
+		Empresarial_RH,
+		REGISTRO_DE_PESSOAL
+	}
+}

@@ -1,0 +1,14 @@
+namespace ELDETEC.Radar.Objetos
+{
+	/// <summary>
+	/// Como o código de um registro é informado: Acesso_Manual (digitado na inclusão),
+	/// Acesso_Automatico (o próximo livre, sem troca) e Acesso_Semiautomatico (sugerido na inclusão e
+	/// trocável na alteração).
+	/// </summary>
+	public enum TipoFormaAcesso
+	{
+		Acesso_Manual = 0,
+		Acesso_Automatico = 1,
+		Acesso_Semiautomatico = 2
+	}
+}

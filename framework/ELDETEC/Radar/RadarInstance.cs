@@ -1,0 +1,83 @@
+using System;
+using System.Configuration;
+using System.IO;
+using System.Linq;
+using System.Xml.Linq;
+
+namespace ELDETEC.Radar
+{
+	/// <summary>
+	/// The running module and the company it has open.
+	/// </summary>
+	public static class RadarInstance
+	{
+		public static Modulo Modulo { get; set; }
+
+		public static AbreEmpresaResult EmpresaAtual { get; private set; }
+
+		public static bool TemEmpresaAberta
+		{
+			get { return EmpresaAtual != null; }
+		}
+
+		public static event EmpresaEventHandler AbriuEmpresa;
+
+		public static event EmpresaEventHandler InicializouEmpresa;
+
+		public static event EmpresaEventHandler FechouEmpresa;
+
+		/// <summary>
+		/// Opens the company whose folder is named codigo, for the user named by the variable
+		/// RADAR_USUARIO or the setting "Usuario" (the company's first user when neither is set).
+		/// A company already open is closed first.
+		/// </summary>
+		public static AbreEmpresaResult AbreEmpresa(string codigo)
+		{
+			string arquivo = RadarInstalacao.GetDiretorioDados(Modulo, codigo) + "empresa.xml";
+			if (!File.Exists(arquivo))
+				throw new ApplicationException(String.Format("Empresa {0} não encontrada.", codigo));
+
+			string nomeUsuario = Environment.GetEnvironmentVariable("RADAR_USUARIO");
+			if (String.IsNullOrEmpty(nomeUsuario))
+				nomeUsuario = ConfigurationManager.AppSettings["Usuario"];
+			XElement usuario = RadarPermissao.LeUsuarios(codigo)
+				.FirstOrDefault(u => String.IsNullOrEmpty(nomeUsuario) || (string)u.Attribute("nome") == nomeUsuario);
+			if (usuario == null)
+				throw new ApplicationException(String.Format("Usuário {0} não cadastrado na empresa {1}.", nomeUsuario, codigo));
+
+			if (TemEmpresaAberta)
+				FechaEmpresa();
+
+			AbreEmpresaResult empresa = new AbreEmpresaResult
+			{
+				Empresa = codigo,
+				Nome = (string)XDocument.Load(arquivo).Root.Attribute("nome"),
+				IdUsuario = (ushort)(int)usuario.Attribute("id"),
+				Usuario = (string)usuario.Attribute("nome")
+			};
+			EmpresaAtual = empresa;
+
+			AbriuEmpresa?.Invoke(null, new EmpresaEventArgs(empresa));
+			InicializouEmpresa?.Invoke(null, new EmpresaEventArgs(empresa));
+			return empresa;
+		}
+
+		/// <summary>
+		/// Raises InicializouEmpresa again for the open company, so that its screens reload.
+		/// </summary>
+		internal static void InicializaEmpresa()
+		{
+			if (TemEmpresaAberta)
+				InicializouEmpresa?.Invoke(null, new EmpresaEventArgs(EmpresaAtual));
+		}
+
+		public static void FechaEmpresa()
+		{
+			AbreEmpresaResult empresa = EmpresaAtual;
+			if (empresa == null)
+				return;
+			EmpresaAtual = null;
+			FechouEmpresa?.Invoke(null, new EmpresaEventArgs(empresa));
+		}
+	}
+}

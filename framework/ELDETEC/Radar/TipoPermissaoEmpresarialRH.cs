@@ -1,0 +1,8 @@
+namespace ELDETEC.Radar
+{
+	public enum TipoPermissaoEmpresarialRH
+	{
+		RH_CC_Cargos_Com_Permissao_Total,
+		RH_CC_Cargos_Somente_Consulta
+	}
+}

@@ -1,0 +1,110 @@
+using System;
+using System.Collections;
+using System.Collections.Generic;
+using System.Drawing;
+using System.Drawing.Printing;
+using System.Linq;
+using System.Reflection;
+using System.Windows.Forms;
+using WK.Windows.Forms;
+
+namespace ELDETEC.Radar.Windows
+{
+	/// <summary>
+	/// Prints the list of a grid (its visible mapped columns, one line per record) through a print
+	/// preview.
+	/// </summary>
+	internal sealed class ImpressaoLista
+	{
+		private readonly string titulo;
+		private readonly List<WKGridColumn> colunas;
+		private readonly List<string[]> linhas = new List<string[]>();
+		private int proximaLinha;
+		private int pagina;
+
+		private ImpressaoLista(WKGrid grid, string titulo)
+		{
+			this.titulo = titulo;
+			colunas = grid.Columns.Cast<WKGridColumn>().Where(c => c.DefaultVisible && !String.IsNullOrEmpty(c.MappingName)).ToList();
+			IEnumerable registros = grid.DataSource as IEnumerable;
+			if (registros == null)
+				return;
+			foreach (object registro in registros)
+			{
+				linhas.Add(colunas.Select(c => Valor(registro, c.MappingName)).ToArray());
+			}
+		}
+
+		public static void Visualiza(WKGrid grid, string titulo, IWin32Window dono)
+		{
+			ImpressaoLista impressao = new ImpressaoLista(grid, titulo);
+			using (PrintDocument documento = new PrintDocument())
+			using (PrintPreviewDialog visualizacao = new PrintPreviewDialog())
+			{
+				documento.DocumentName = titulo;
+				documento.BeginPrint += (s, e) => { impressao.proximaLinha = 0; impressao.pagina = 0; };
+				documento.PrintPage += impressao.ImprimePagina;
+				visualizacao.Document = documento;
+				visualizacao.Text = "Imprimir - " + titulo;
+				visualizacao.ShowDialog(dono);
+			}
+		}
+
+		private static string Valor(object registro, string caminho)
+		{
+			object valor = registro;
+			foreach (string nome in caminho.Split('.'))
+			{
+				if (valor == null)
+					break;
+				PropertyInfo propriedade = valor.GetType().GetProperty(nome);
+				valor = propriedade != null ? propriedade.GetValue(valor, null) : null;
+			}
+			return valor != null ? valor.ToString() : "";
+		}
+
+		private void ImprimePagina(object sender, PrintPageEventArgs e)
+		{
+			Graphics g = e.Graphics;
+			Rectangle area = e.MarginBounds;
+			using (Font fonte = new Font(FontFamily.GenericSansSerif, 9f))
+			using (Font negrito = new Font(FontFamily.GenericSansSerif, 9f, FontStyle.Bold))
+			using (Font fonteTitulo = new Font(FontFamily.GenericSansSerif, 12f, FontStyle.Bold))
+			{
+				pagina++;
+				float y = area.Top;
+				g.DrawString(titulo, fonteTitulo, Brushes.Black, area.Left, y);
+				g.DrawString("Página " + pagina, fonte, Brushes.Black, area.Right - 80, y);
+				y += fonteTitulo.GetHeight(g) + 8;
+
+				int total = Math.Max(1, colunas.Sum(c => Math.Max(c.DefaultWidth, 20)));
+				float[] x = new float[colunas.Count];
+				float posicao = area.Left;
+				for (int i = 0; i < colunas.Count; i++)
+				{
+					x[i] = posicao;
+					posicao += area.Width * Math.Max(colunas[i].DefaultWidth, 20) / (float)total;
+				}
+
+				for (int i = 0; i < colunas.Count; i++)
+					g.DrawString(colunas[i].Text, negrito, Brushes.Black, x[i], y);
+				y += negrito.GetHeight(g) + 2;
+				g.DrawLine(Pens.Black, area.Left, y, area.Right, y);
+				y += 4;
+
+				float altura = fonte.GetHeight(g) + 2;
+				while (proximaLinha < linhas.Count && y + altura <= area.Bottom)
+				{
+					string[] linha = linhas[proximaLinha++];
+					for (int i = 0; i < linha.Length; i++)
+					{
+						float largura = (i + 1 < x.Length ? x[i + 1] : area.Right) - x[i] - 4;
+						g.DrawString(linha[i], fonte, Brushes.Black, new RectangleF(x[i], y, largura, altura));
+					}
+					y += altura;
+				}
+				e.HasMorePages = proximaLinha < linhas.Count;
+			}
+		}
+	}
+}

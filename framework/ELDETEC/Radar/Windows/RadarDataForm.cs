@@ -1,0 +1,167 @@
+using System;
+using System.ComponentModel;
+using System.Windows.Forms;
+using WK.Windows.Forms;
+
+namespace ELDETEC.Radar.Windows
+{
+	/// <summary>
+	/// The window of a module that edits records: it holds the editor, and the panel of data
+	/// controls (DataControlsParent), which is usable only with a company open and, for changes,
+	/// only with permission to include records.
+	/// </summary>
+	public class RadarDataForm : Form
+	{
+		private Control dataControlsParent;
+
+		public RadarDataForm()
+		{
+			PersistFormSettings = new PersistFormSettings(this);
+			if (!DesignMode)
+			{
+				RadarInstance.InicializouEmpresa += OnInicializouEmpresaForm;
+				RadarInstance.FechouEmpresa += OnFechouEmpresaForm;
+			}
+		}
+
+		/// <summary>Keeps the window's position and size between runs.</summary>
+		public PersistFormSettings PersistFormSettings { get; private set; }
+
+		/// <summary>The editor of the form's records.</summary>
+		public RegistroEditor Editor { get; set; }
+
+		/// <summary>The control holding the data fields (and OK/Cancel).</summary>
+		[DefaultValue(null)]
+		public Control DataControlsParent
+		{
+			get { return dataControlsParent; }
+			set
+			{
+				dataControlsParent = value;
+				HabilitaDados();
+			}
+		}
+
+		/// <summary>The grid of the form's list: the first one among its controls.</summary>
+		public virtual WKGrid WKGrid
+		{
+			get { return AchaGrid(this); }
+		}
+
+		/// <summary>Whether the user may use this module at all.</summary>
+		public virtual bool PossuiPermissao()
+		{
+			return RadarInstance.TemEmpresaAberta;
+		}
+
+		/// <summary>Whether the user may include and change records (else only consults them).</summary>
+		public virtual bool PodeIncluirRegistros()
+		{
+			return PossuiPermissao();
+		}
+
+		/// <summary>The filter dialog of the list; none unless the module offers one.</summary>
+		public virtual Form GetFiltroForm()
+		{
+			return null;
+		}
+
+		/// <summary>
+		/// Empties the data fields: texts, choices and checks in DataControlsParent.
+		/// </summary>
+		public virtual void LimpaCampos()
+		{
+			if (dataControlsParent != null)
+				Limpa(dataControlsParent);
+		}
+
+		public DialogResult MessageBox(string texto)
+		{
+			return System.Windows.Forms.MessageBox.Show(this, texto, WinApp.Current != null ? WinApp.Current.Titulo : Text,
+				MessageBoxButtons.OK, MessageBoxIcon.Information);
+		}
+
+		public DialogResult MessageBox(string texto, string titulo, MessageBoxIcon icone)
+		{
+			return System.Windows.Forms.MessageBox.Show(this, texto, titulo, MessageBoxButtons.OK, icone);
+		}
+
+		/// <summary>Focuses the first field of DataControlsParent in tab order.</summary>
+		public void SetFocusInPrimeiroControle()
+		{
+			if (dataControlsParent != null)
+				dataControlsParent.SelectNextControl(null, true, true, true, false);
+		}
+
+		protected override void OnLoad(EventArgs e)
+		{
+			HabilitaDados();
+			base.OnLoad(e);
+		}
+
+		private static WKGrid AchaGrid(Control pai)
+		{
+			foreach (Control controle in pai.Controls)
+			{
+				WKGrid grid = controle as WKGrid ?? AchaGrid(controle);
+				if (grid != null)
+					return grid;
+			}
+			return null;
+		}
+
+		private static void Limpa(Control pai)
+		{
+			foreach (Control controle in pai.Controls)
+			{
+				TextBoxBase texto = controle as TextBoxBase;
+				if (texto != null && !texto.ReadOnly)
+					texto.Text = String.Empty;
+				else if (controle is ComboBox)
+					((ComboBox)controle).SelectedIndex = -1;
+				else if (controle is CheckBox)
+					((CheckBox)controle).Checked = false;
+				else if (controle.HasChildren)
+					Limpa(controle);
+			}
+		}
+
+		private void HabilitaDados()
+		{
+			if (dataControlsParent != null && !DesignMode)
+				dataControlsParent.Enabled = RadarInstance.TemEmpresaAberta && PodeIncluirRegistros();
+		}
+
+		/// <summary>
+		/// A user without access is told so and the company is closed once every handler has run.
+		/// </summary>
+		private void OnInicializouEmpresaForm(object sender, EmpresaEventArgs e)
+		{
+			if (!PossuiPermissao())
+			{
+				MessageBox("O usuário não possui permissão de acesso a este módulo.");
+				if (IsHandleCreated)
+					BeginInvoke(new Action(RadarInstance.FechaEmpresa));
+				else
+					RadarInstance.FechaEmpresa();
+				return;
+			}
+			HabilitaDados();
+		}
+
+		private void OnFechouEmpresaForm(object sender, EmpresaEventArgs e)
+		{
+			HabilitaDados();
+		}
+
+		protected override void Dispose(bool disposing)
+		{
+			if (disposing)
+			{
+				RadarInstance.InicializouEmpresa -= OnInicializouEmpresaForm;
+				RadarInstance.FechouEmpresa -= OnFechouEmpresaForm;
+			}
+			base.Dispose(disposing);
+		}
+	}
+}

@@ -1,0 +1,107 @@
+using System;
+using System.Collections;
+using System.Linq;
+using System.Windows.Forms;
+using WK.Windows.Filtro;
+using WK.Windows.Filtro.Objetos;
+using WK.Windows.Forms;
+
+namespace ELDETEC.Radar.Windows
+{
+	/// <summary>
+	/// A data form with a filter of its records of type T. The subclass adds the fields
+	/// (AdicionaCamposFiltro); "Exibir > Filtro" opens the dialog (GetFiltroForm) and
+	/// "Filtrar" hands the records kept to OnFiltrar. A new filter is made for each company.
+	/// </summary>
+	public abstract class RadarDataFormFiltro<T> : RadarDataForm
+	{
+		protected FiltroHelper<T> filtroHelper;
+
+		private Form filtroForm;
+
+		protected RadarDataFormFiltro()
+		{
+			CriaFiltro(RadarInstance.EmpresaAtual);
+			RadarInstance.AbriuEmpresa += OnAbriuEmpresaFiltro;
+		}
+
+		/// <summary>Title of the filter dialog.</summary>
+		protected abstract string TituloFiltro { get; }
+
+		/// <summary>Key that matches a saved record with its copy in the filtered records.</summary>
+		public abstract Func<T, IComparable> ChaveAlteracaoFiltro { get; }
+
+		/// <summary>Adds the filter fields through filtroHelper.AdicionaCampo.</summary>
+		public abstract void AdicionaCamposFiltro();
+
+		/// <summary>Receives the records kept by the filter and the fields that were used.</summary>
+		public abstract void OnFiltrar(object sender, OnFiltrarEventArgs<T> args);
+
+		/// <summary>
+		/// Filters the editor's records with the values applied last.
+		/// </summary>
+		protected virtual void SetDataSourceFiltro()
+		{
+			filtroHelper.SetDataSource(((IEnumerable)Editor.DataSource).OfType<T>());
+			filtroHelper.FiltrarCampos();
+		}
+
+		/// <summary>
+		/// The filter dialog, built on first use for the open company.
+		/// </summary>
+		public override Form GetFiltroForm()
+		{
+			if (filtroForm == null || filtroForm.IsDisposed)
+				filtroForm = filtroHelper.MontarForm(TituloFiltro);
+			return filtroForm;
+		}
+
+		private void CriaFiltro(AbreEmpresaResult empresa)
+		{
+			if (filtroForm != null)
+			{
+				filtroForm.Dispose();
+				filtroForm = null;
+			}
+			filtroHelper = new FiltroHelper<T>("Filtro" + typeof(T).Name, empresa);
+			filtroHelper.OnFiltrar += OnFiltrar;
+			AdicionaCamposFiltro();
+		}
+
+		private void OnAbriuEmpresaFiltro(object sender, EmpresaEventArgs e)
+		{
+			CriaFiltro(e.Empresa);
+		}
+
+		/// <summary>
+		/// Saved records replace their copies (matched by ChaveAlteracaoFiltro) in the records
+		/// being filtered.
+		/// </summary>
+		private void OnRegistrosGravadosFiltro(object sender, RegistroEventArgs e)
+		{
+			foreach (Registro registro in e.Registros)
+			{
+				if (registro.Editado is T)
+					filtroHelper.AtualizaRegistros(ChaveAlteracaoFiltro, (T)registro.Editado);
+			}
+		}
+
+		protected override void OnLoad(EventArgs e)
+		{
+			if (Editor != null)
+				Editor.RegistrosGravados += OnRegistrosGravadosFiltro;
+			base.OnLoad(e);
+		}
+
+		protected override void Dispose(bool disposing)
+		{
+			if (disposing)
+			{
+				RadarInstance.AbriuEmpresa -= OnAbriuEmpresaFiltro;
+				if (filtroForm != null)
+					filtroForm.Dispose();
+			}
+			base.Dispose(disposing);
+		}
+	}
+}

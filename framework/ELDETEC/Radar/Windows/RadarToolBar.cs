@@ -1,0 +1,104 @@
+using System;
+using System.Collections.Generic;
+using System.Windows.Forms;
+using WK.Windows.Forms;
+
+namespace ELDETEC.Radar.Windows
+{
+	/// <summary>
+	/// The tool bar of a module: the standard buttons, each running a command of its RadarCommandList.
+	/// </summary>
+	public class RadarToolBar : ToolBar
+	{
+		private readonly Dictionary<ToolBarButton, Command> comandos = new Dictionary<ToolBarButton, Command>();
+		private RadarCommandList radarCommandList;
+
+		private readonly ToolBarButton abreEmpresaToolBarButton = Botao("Abrir", "Abrir empresa");
+		private readonly ToolBarButton imprimirToolBarButton = Botao("Imprimir", "Imprimir a lista");
+		private readonly ToolBarButton recortarToolBarButton = Botao("Recortar", "Recortar");
+		private readonly ToolBarButton copiarToolBarButton = Botao("Copiar", "Copiar");
+		private readonly ToolBarButton colarToolBarButton = Botao("Colar", "Colar");
+		private readonly ToolBarButton acoesSeparatorToolBarButton = new ToolBarButton { Style = ToolBarButtonStyle.Separator };
+		private readonly ToolBarButton incluirToolBarButton = Botao("Incluir", "Incluir registro");
+		private readonly ToolBarButton excluirToolBarButton = Botao("Excluir", "Excluir registro");
+		private readonly ToolBarButton limparToolBarButton = Botao("Limpar", "Limpar os campos");
+		private readonly ToolBarButton atualizarToolBarButton = Botao("Atualizar", "Atualizar");
+		private readonly ToolBarButton filtroToolBarButton = Botao("Filtro", "Filtrar a lista");
+		private readonly ToolBarButton localizarToolBarButton = Botao("Localizar", "Localizar na lista");
+		private readonly ToolBarButton sobreToolBarButton = Botao("Sobre", "Sobre o programa");
+
+		public RadarToolBar()
+		{
+			TextAlign = ToolBarTextAlign.Right;
+			Buttons.AddRange(new ToolBarButton[] {
+				abreEmpresaToolBarButton, imprimirToolBarButton, Separador(),
+				recortarToolBarButton, copiarToolBarButton, colarToolBarButton, acoesSeparatorToolBarButton,
+				incluirToolBarButton, excluirToolBarButton, limparToolBarButton, Separador(),
+				atualizarToolBarButton, filtroToolBarButton, localizarToolBarButton, Separador(),
+				sobreToolBarButton });
+		}
+
+		public ToolBarButton ExcluirToolBarButton { get { return excluirToolBarButton; } }
+
+		public ToolBarButton SobreToolBarButton { get { return sobreToolBarButton; } }
+
+		public ToolBarButton LocalizarToolBarButton { get { return localizarToolBarButton; } }
+
+		public ToolBarButton ImprimirToolBarButton { get { return imprimirToolBarButton; } }
+
+		/// <summary>
+		/// The command list whose standard commands the buttons run.
+		/// </summary>
+		public RadarCommandList RadarCommandList
+		{
+			get { return radarCommandList; }
+			set
+			{
+				radarCommandList = value;
+				comandos.Clear();
+				if (value == null)
+					return;
+				comandos[abreEmpresaToolBarButton] = value.AbreEmpresaCommand;
+				comandos[imprimirToolBarButton] = value.ImprimirCommand;
+				comandos[recortarToolBarButton] = value.RecortarCommand;
+				comandos[copiarToolBarButton] = value.CopiarCommand;
+				comandos[colarToolBarButton] = value.ColarCommand;
+				comandos[incluirToolBarButton] = value.IncluirCommand;
+				comandos[excluirToolBarButton] = value.ExcluirCommand;
+				comandos[limparToolBarButton] = value.LimparCommand;
+				comandos[atualizarToolBarButton] = value.AtualizarCommand;
+				comandos[filtroToolBarButton] = value.FiltroCommand;
+				comandos[sobreToolBarButton] = value.SobreCommand;
+			}
+		}
+
+		/// <summary>Enables each button as its command's Update says.</summary>
+		internal void AtualizaBotoes()
+		{
+			foreach (KeyValuePair<ToolBarButton, Command> par in comandos)
+			{
+				bool habilitado = par.Value.Update().Enabled;
+				if (par.Key.Enabled != habilitado)
+					par.Key.Enabled = habilitado;
+			}
+		}
+
+		protected override void OnButtonClick(ToolBarButtonClickEventArgs e)
+		{
+			base.OnButtonClick(e);
+			Command comando;
+			if (comandos.TryGetValue(e.Button, out comando))
+				comando.Execute();
+		}
+
+		private static ToolBarButton Botao(string texto, string dica)
+		{
+			return new ToolBarButton { Text = texto, ToolTipText = dica };
+		}
+
+		private static ToolBarButton Separador()
+		{
+			return new ToolBarButton { Style = ToolBarButtonStyle.Separator };
+		}
+	}
+}

@@ -1,0 +1,11 @@
+namespace ELDETEC.Radar.Windows
+{
+	/// <summary>
+	/// The kind of record whose history a ListaHistoricoBaseForm shows.
+	/// </summary>
+	public enum TipoHistorico
+	{
+		Cargo,
+		MEDIA
+	}
+}

@@ -1,0 +1,18 @@
+using System.Collections.Generic;
+using System.Linq;
+
+namespace WK
+{
+	public static class CollectionHelper
+	{
+		/// <summary>
+		/// Verdadeiro quando algum item procurado está na coleção.
+		/// </summary>
+		public static bool ContemGeneric<T>(IEnumerable<T> procurados, IEnumerable<T> colecao)
+		{
+			if (procurados == null || colecao == null)
+				return false;
+			return procurados.Any(p => colecao.Contains(p));
+		}
+	}
+}

@@ -1,0 +1,24 @@
+using System;
+using System.Globalization;
+
+namespace WK
+{
+	/// <summary>
+	/// Conversões tolerantes: um texto vazio ou inválido vira zero.
+	/// </summary>
+	public static class Conversao
+	{
+		public static ushort ParaUshort(string valor)
+		{
+			ushort resultado;
+			if (valor != null && UInt16.TryParse(valor.Trim(), NumberStyles.Integer, CultureInfo.InvariantCulture, out resultado))
+				return resultado;
+			return 0;
+		}
+
+		public static string ParaString(object valor)
+		{
+			return valor == null ? string.Empty : Convert.ToString(valor, CultureInfo.CurrentCulture);
+		}
+	}
+}

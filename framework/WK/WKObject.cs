@@ -1,0 +1,17 @@
+using System;
+
+namespace WK
+{
+	/// <summary>
+	/// Base dos objetos de negócio. Clone devolve uma cópia que pode ser editada sem alterar o
+	/// original.
+	/// </summary>
+	[Serializable]
+	public abstract class WKObject : ICloneable
+	{
+		public virtual object Clone()
+		{
+			return MemberwiseClone();
+		}
+	}
+}

@@ -1,0 +1,273 @@
+using System;
+using System.Collections;
+using System.Collections.Generic;
+using System.Globalization;
+using System.Linq;
+using System.Reflection;
+using System.Windows.Forms;
+using ELDETEC.Windows.Forms;
+using WK.Windows.Filtro.Controls;
+using WK.Windows.Filtro.Enums;
+using WK.Windows.Filtro.Extensions;
+using WK.Windows.Filtro.Objetos;
+using WK.Windows.Forms;
+
+namespace WK.Windows.Filtro.Campos
+{
+	/// <summary>
+	/// One field of a filter: the record value it looks at, how it compares, its label and the
+	/// control where its values are typed. Built fluently from FiltroHelper.AdicionaCampo; the
+	/// last call names the control.
+	/// </summary>
+	public class CampoFiltro<T>
+	{
+		private readonly Func<T, IComparable> campo;
+		private TipoFiltro tipoFiltro = TipoFiltro.Nenhum;
+		private OnFiltrarCustomEventHandler<T> filtroCustom;
+		private Func<Control> criaControl;
+		private Func<Control, object[]> leValores;
+		private Action<Control> limpaControl;
+		private Func<object, IComparable> chaveValor = valor => valor as IComparable;
+		private object[] valores = new object[0];
+
+		internal CampoFiltro(Func<T, IComparable> campo)
+		{
+			this.campo = campo;
+			Descricao = String.Empty;
+		}
+
+		public string Descricao { get; private set; }
+
+		/// <summary>The name given by ComControl.</summary>
+		public string Nome { get; private set; }
+
+		/// <summary>The control of the open filter dialog (null before the dialog is built).</summary>
+		public Control Control { get; private set; }
+
+		/// <summary>The values applied by the last filtering; empty when the field is not used.</summary>
+		public IEnumerable<object> Valores
+		{
+			get { return valores; }
+		}
+
+		public bool Preenchido
+		{
+			get { return valores.Length > 0; }
+		}
+
+		#region Fluent
+
+		public CampoFiltro<T> ParaFiltragem(TipoFiltro tipo)
+		{
+			tipoFiltro = tipo;
+			return this;
+		}
+
+		public CampoFiltro<T> ComDescricao(string descricao)
+		{
+			Descricao = descricao;
+			return this;
+		}
+
+		/// <summary>The given function does the filtering of this field instead of the comparison.</summary>
+		public CampoFiltro<T> FiltroCustom(OnFiltrarCustomEventHandler<T> filtro)
+		{
+			filtroCustom = filtro;
+			return this;
+		}
+
+		public CampoFiltro<T> ComControl(string nome)
+		{
+			Nome = nome;
+			return this;
+		}
+
+		/// <summary>
+		/// Number box(es) for TNum; a Range field gets two ("from" and "to"). The values are
+		/// decimals, an empty bound of a range counting as 0.
+		/// </summary>
+		public CampoFiltro<T> NumericTextBox<TNum>() where TNum : struct
+		{
+			if (tipoFiltro == TipoFiltro.Range)
+			{
+				criaControl = () => CriaIntervalo(new NumericTextBox(typeof(TNum)), new NumericTextBox(typeof(TNum)));
+				leValores = control =>
+				{
+					decimal? inicio = ((NumericTextBox)control.Controls[0]).Valor;
+					decimal? fim = ((NumericTextBox)control.Controls[2]).Valor;
+					if (inicio == null && fim == null)
+						return new object[0];
+					return new object[] { inicio ?? 0m, fim ?? 0m };
+				};
+				limpaControl = control =>
+				{
+					control.Controls[0].Text = String.Empty;
+					control.Controls[2].Text = String.Empty;
+				};
+			}
+			else
+			{
+				criaControl = () => new NumericTextBox(typeof(TNum)) { Width = 100 };
+				leValores = control =>
+				{
+					decimal? valor = ((NumericTextBox)control).Valor;
+					return valor == null ? new object[0] : new object[] { valor.Value };
+				};
+				limpaControl = control => control.Text = String.Empty;
+			}
+			return this;
+		}
+
+		public CampoFiltro<T> WKTextBox()
+		{
+			criaControl = () => new WKTextBox { Width = 250 };
+			leValores = control =>
+			{
+				string texto = control.Text.Trim();
+				return texto.Length == 0 ? new object[0] : new object[] { texto };
+			};
+			limpaControl = control => control.Text = String.Empty;
+			return this;
+		}
+
+		/// <summary>
+		/// Combo box of TEnum's values with a blank first entry meaning "any".
+		/// </summary>
+		public CampoFiltro<T> BaseEnumComboBox<TEnum>() where TEnum : struct
+		{
+			criaControl = () =>
+			{
+				BaseEnumComboBox comboBox = new BaseEnumComboBox { Width = 200 };
+				comboBox.EnumType = typeof(TEnum);
+				comboBox.Items.Insert(0, String.Empty);
+				comboBox.SelectedIndex = 0;
+				return comboBox;
+			};
+			leValores = control =>
+			{
+				Enum valor = ((BaseEnumComboBox)control).SelectedEnumValue;
+				return valor == null ? new object[0] : new object[] { valor };
+			};
+			limpaControl = control => ((ComboBox)control).SelectedIndex = 0;
+			return this;
+		}
+
+		/// <summary>
+		/// Multiple-choice F4 box of TItem records; the values are the records chosen, compared
+		/// with the field through chave. TControl exposes the choice as ItensSelecionados.
+		/// </summary>
+		public CampoFiltro<T> F4TextBoxSelecaoMultipla<TItem, TControl>(Func<TItem, IComparable> chave)
+			where TControl : Control, new()
+		{
+			criaControl = () => new TControl { Width = 250 };
+			leValores = control =>
+			{
+				IEnumerable itens = (IEnumerable)Propriedade(control, "ItensSelecionados").GetValue(control, null);
+				return itens == null ? new object[0] : itens.OfType<TItem>().Cast<object>().ToArray();
+			};
+			limpaControl = control => Propriedade(control, "ItensSelecionados").SetValue(control, null, null);
+			chaveValor = valor => chave((TItem)valor);
+			return this;
+		}
+
+		/// <summary>
+		/// Multiple-choice F4 box of the items of one eSocial table (set as the box's TipoTabela).
+		/// </summary>
+		public CampoFiltro<T> ItensTabelaESocialSelecaoMultipla<TItem, TControl>(Func<TItem, IComparable> chave, TipoTabelaESocial tipoTabela)
+			where TControl : Control, new()
+		{
+			F4TextBoxSelecaoMultipla<TItem, TControl>(chave);
+			criaControl = () =>
+			{
+				TControl control = new TControl { Width = 250 };
+				Propriedade(control, "TipoTabela").SetValue(control, tipoTabela, null);
+				return control;
+			};
+			return this;
+		}
+
+		#endregion
+
+		/// <summary>
+		/// A property of the selection boxes, which live in the modules' libraries.
+		/// </summary>
+		private static PropertyInfo Propriedade(Control control, string nome)
+		{
+			// The most derived declaration wins when a subclass redeclares the property.
+			for (Type tipo = control.GetType(); tipo != null; tipo = tipo.BaseType)
+			{
+				PropertyInfo propriedade = tipo.GetProperty(nome, BindingFlags.Public | BindingFlags.Instance | BindingFlags.DeclaredOnly);
+				if (propriedade != null)
+					return propriedade;
+			}
+			throw new InvalidOperationException(control.GetType().Name + " não tem a propriedade " + nome + ".");
+		}
+
+		private static Control CriaIntervalo(Control inicio, Control fim)
+		{
+			FlowLayoutPanel painel = new FlowLayoutPanel { AutoSize = true, WrapContents = false, Margin = Padding.Empty };
+			inicio.Width = fim.Width = 100;
+			painel.Controls.Add(inicio);
+			painel.Controls.Add(new Label { Text = "a", AutoSize = true, Anchor = AnchorStyles.Left, Padding = new Padding(0, 4, 0, 0) });
+			painel.Controls.Add(fim);
+			return painel;
+		}
+
+		/// <summary>
+		/// Creates the field's control for a new filter dialog.
+		/// </summary>
+		internal Control CriaControl()
+		{
+			if (criaControl == null)
+				throw new InvalidOperationException("O campo de filtro '" + Descricao + "' não tem controle.");
+			Control = criaControl();
+			Control.Name = Nome;
+			return Control;
+		}
+
+		/// <summary>
+		/// Takes the values typed in the dialog as the field's values.
+		/// </summary>
+		internal void LeValoresControl()
+		{
+			if (Control != null)
+				valores = leValores(Control);
+		}
+
+		internal void Limpa()
+		{
+			valores = new object[0];
+			if (Control != null)
+				limpaControl(Control);
+		}
+
+		/// <summary>
+		/// Keeps the records that the field's values accept.
+		/// </summary>
+		internal IEnumerable<T> Filtra(object sender, IEnumerable<T> lista)
+		{
+			if (filtroCustom != null)
+				return filtroCustom(sender, new OnFiltrarCustomEventArgs<T>(this, lista));
+
+			switch (tipoFiltro)
+			{
+				case TipoFiltro.Range:
+					IComparable inicio = chaveValor(valores.First());
+					IComparable fim = chaveValor(valores.Last());
+					return lista.Where(x => campo(x).IsBetween(inicio, fim));
+				case TipoFiltro.Like:
+					CompareInfo compare = CultureInfo.CurrentCulture.CompareInfo;
+					string[] textos = valores.Select(v => v.ToString()).ToArray();
+					return lista.Where(x =>
+					{
+						IComparable valor = campo(x);
+						return valor != null && textos.Any(texto =>
+							compare.IndexOf(valor.ToString(), texto, CompareOptions.IgnoreCase | CompareOptions.IgnoreNonSpace) >= 0);
+					});
+				default:
+					IComparable[] chaves = valores.Select(chaveValor).ToArray();
+					return lista.Where(x => chaves.Any(chave => ComparableExtensions.Compara(campo(x), chave) == 0));
+			}
+		}
+	}
+}

@@ -1,0 +1,17 @@
+namespace WK.Windows.Filtro.Enums
+{
+	/// <summary>
+	/// How a filter field compares its values with the records.
+	/// </summary>
+	public enum TipoFiltro
+	{
+		/// <summary>The record's value equals one of the values given.</summary>
+		Nenhum,
+
+		/// <summary>The record's value lies between the first and the last value.</summary>
+		Range,
+
+		/// <summary>The record's text contains the text given (case and accents ignored).</summary>
+		Like
+	}
+}

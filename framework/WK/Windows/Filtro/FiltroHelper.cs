@@ -1,0 +1,115 @@
+using System;
+using System.Collections.Generic;
+using System.Linq;
+using System.Windows.Forms;
+using WK.Windows.Filtro.Campos;
+using WK.Windows.Filtro.Objetos;
+
+namespace WK.Windows.Filtro
+{
+	/// <summary>
+	/// Filters a list of records by the fields added to it. The fields' values come from the
+	/// filter dialog (MontarForm); each filtering raises OnFiltrar with the records kept.
+	/// </summary>
+	public class FiltroHelper<T>
+	{
+		private readonly List<CampoFiltro<T>> campos = new List<CampoFiltro<T>>();
+
+		/// <param name="nome">Name of the filter, given to its dialog.</param>
+		/// <param name="empresaAtual">The company whose records are filtered.</param>
+		public FiltroHelper(string nome, object empresaAtual)
+		{
+			Nome = nome;
+			EmpresaAtual = empresaAtual;
+		}
+
+		public event OnFiltrarEventHandler<T> OnFiltrar;
+
+		public string Nome { get; private set; }
+
+		public object EmpresaAtual { get; private set; }
+
+		/// <summary>The records being filtered; null until SetDataSource.</summary>
+		public IEnumerable<T> DataSource { get; private set; }
+
+		/// <summary>
+		/// Adds a field that looks at the value campo returns for each record.
+		/// </summary>
+		public CampoFiltro<T> AdicionaCampo(Func<T, IComparable> campo)
+		{
+			CampoFiltro<T> campoFiltro = new CampoFiltro<T>(campo);
+			campos.Add(campoFiltro);
+			return campoFiltro;
+		}
+
+		/// <summary>
+		/// Takes a copy of the records, so that filtering again starts from all of them.
+		/// </summary>
+		public void SetDataSource(IEnumerable<T> dataSource)
+		{
+			DataSource = dataSource == null ? null : dataSource.ToList();
+		}
+
+		/// <summary>
+		/// Puts a saved record in place of the one with the same key in DataSource, or adds it
+		/// when none has that key, so the next filtering sees it.
+		/// </summary>
+		public void AtualizaRegistros(Func<T, IComparable> chave, T registro)
+		{
+			if (DataSource == null)
+				return;
+			List<T> lista = (List<T>)DataSource;
+			IComparable chaveRegistro = chave(registro);
+			int indice = lista.FindIndex(x => Object.Equals(chave(x), chaveRegistro));
+			if (indice >= 0)
+				lista[indice] = registro;
+			else
+				lista.Add(registro);
+		}
+
+		/// <summary>
+		/// Applies, in order, every field that has values and raises OnFiltrar.
+		/// </summary>
+		public IEnumerable<T> FiltrarCampos()
+		{
+			IEnumerable<T> lista = DataSource ?? Enumerable.Empty<T>();
+			List<CampoFiltro<T>> filtrados = new List<CampoFiltro<T>>();
+			foreach (CampoFiltro<T> campo in campos.Where(c => c.Preenchido))
+			{
+				lista = campo.Filtra(this, lista).ToList();
+				filtrados.Add(campo);
+			}
+
+			OnFiltrarEventHandler<T> handler = OnFiltrar;
+			if (handler != null)
+				handler(this, new OnFiltrarEventArgs<T>(lista, filtrados));
+			return lista;
+		}
+
+		/// <summary>
+		/// Builds the filter dialog: one labelled control per field. "Filtrar" applies the
+		/// values typed, "Limpar" clears them and shows every record.
+		/// </summary>
+		public Form MontarForm(string titulo)
+		{
+			FiltroForm form = new FiltroForm(titulo);
+			form.Name = Nome;
+			foreach (CampoFiltro<T> campo in campos)
+				form.AdicionaCampo(campo.Descricao, campo.CriaControl());
+
+			form.Filtrar += (sender, e) =>
+			{
+				foreach (CampoFiltro<T> campo in campos)
+					campo.LeValoresControl();
+				FiltrarCampos();
+			};
+			form.Limpar += (sender, e) =>
+			{
+				foreach (CampoFiltro<T> campo in campos)
+					campo.Limpa();
+				FiltrarCampos();
+			};
+			return form;
+		}
+	}
+}

@@ -1,0 +1,282 @@
+using System;
+using System.Collections.Generic;
+using System.ComponentModel;
+using System.Globalization;
+using System.Reflection;
+using System.Windows.Forms;
+
+namespace WK.Windows.Forms
+{
+	/// <summary>
+	/// Binds a form's controls to properties of the records being edited. Designer code registers
+	/// each control (SetBindActions/SetBindFormat/SetBindProperty); Mostra copies the records into
+	/// the controls and Recupera copies the controls back into each record's Editado.
+	/// With several records, a value they do not share shows empty and is written back only if changed.
+	/// </summary>
+	public class FormDataBinder : Component
+	{
+		private sealed class Ligacao
+		{
+			public DataBindActions Acoes;
+			public DataBindFormat Formato;
+			public string Propriedade;
+			// Text shown by the last Mostra, to tell what the user changed.
+			public string TextoMostrado;
+		}
+
+		private readonly Dictionary<Control, Ligacao> ligacoes = new Dictionary<Control, Ligacao>();
+		private readonly List<Control> ordem = new List<Control>();
+
+		private Ligacao GetLigacao(Control control)
+		{
+			Ligacao ligacao;
+			if (!ligacoes.TryGetValue(control, out ligacao))
+			{
+				ligacao = new Ligacao();
+				ligacoes.Add(control, ligacao);
+				ordem.Add(control);
+			}
+			return ligacao;
+		}
+
+		public void SetBindActions(Control control, DataBindActions acoes)
+		{
+			GetLigacao(control).Acoes = acoes;
+		}
+
+		public void SetBindFormat(Control control, DataBindFormat formato)
+		{
+			GetLigacao(control).Formato = formato;
+		}
+
+		/// <summary>
+		/// The record property shown by the control; null or empty unbinds it.
+		/// </summary>
+		public void SetBindProperty(Control control, string propriedade)
+		{
+			GetLigacao(control).Propriedade = propriedade;
+		}
+
+		private IEnumerable<KeyValuePair<Control, Ligacao>> Ligados()
+		{
+			foreach (Control control in ordem)
+			{
+				Ligacao ligacao = ligacoes[control];
+				if ((ligacao.Acoes & DataBindActions.DataSource) != 0 && !string.IsNullOrEmpty(ligacao.Propriedade))
+				{
+					yield return new KeyValuePair<Control, Ligacao>(control, ligacao);
+				}
+			}
+		}
+
+		/// <summary>
+		/// Shows the edited state of the records in the bound controls.
+		/// </summary>
+		public void Mostra(RegistroCollection registros)
+		{
+			foreach (KeyValuePair<Control, Ligacao> par in Ligados())
+			{
+				Ligacao ligacao = par.Value;
+				string texto = null;
+				bool comum = true;
+				for (int i = 0; i < registros.Count; i++)
+				{
+					object registro = registros[i].Editado;
+					string valor = registro == null ? string.Empty
+						: ParaTexto(LeValor(registro, ligacao.Propriedade), ligacao.Formato);
+					if (texto == null)
+					{
+						texto = valor;
+					}
+					else if (texto != valor)
+					{
+						comum = false;
+						break;
+					}
+				}
+				texto = comum && texto != null ? texto : string.Empty;
+				EscreveControle(par.Key, texto);
+				ligacao.TextoMostrado = LeControle(par.Key);
+			}
+		}
+
+		/// <summary>
+		/// Copies the bound controls into each record's Editado. With more than one record only the
+		/// controls changed since Mostra are copied.
+		/// </summary>
+		public void Recupera(RegistroCollection registros)
+		{
+			foreach (KeyValuePair<Control, Ligacao> par in Ligados())
+			{
+				Ligacao ligacao = par.Value;
+				string texto = LeControle(par.Key);
+				if (registros.Count > 1 && texto == ligacao.TextoMostrado)
+				{
+					continue;
+				}
+				for (int i = 0; i < registros.Count; i++)
+				{
+					object registro = registros[i].Editado;
+					if (registro != null)
+					{
+						EscreveValor(par.Key, registro, ligacao, texto);
+					}
+				}
+			}
+		}
+
+		private static string LeControle(Control control)
+		{
+			CheckBox checkBox = control as CheckBox;
+			if (checkBox != null)
+			{
+				return checkBox.Checked.ToString();
+			}
+			RadioButton radio = control as RadioButton;
+			if (radio != null)
+			{
+				return radio.Checked.ToString();
+			}
+			return control.Text;
+		}
+
+		private static void EscreveControle(Control control, string texto)
+		{
+			CheckBox checkBox = control as CheckBox;
+			RadioButton radio = control as RadioButton;
+			if (checkBox != null)
+			{
+				checkBox.Checked = texto == bool.TrueString;
+			}
+			else if (radio != null)
+			{
+				radio.Checked = texto == bool.TrueString;
+			}
+			else
+			{
+				control.Text = texto;
+			}
+		}
+
+		/// <summary>
+		/// Finds the property named by a path such as "Endereco.Cidade" and the object that holds its last step.
+		/// </summary>
+		private static PropertyInfo Propriedade(ref object objeto, string caminho)
+		{
+			string[] partes = caminho.Split('.');
+			for (int i = 0; ; i++)
+			{
+				PropertyInfo info = objeto.GetType().GetProperty(partes[i], BindingFlags.Public | BindingFlags.Instance);
+				if (info == null)
+				{
+					throw new ArgumentException(string.Format("A propriedade \"{0}\" não existe em {1}.", partes[i], objeto.GetType().Name));
+				}
+				if (i == partes.Length - 1)
+				{
+					return info;
+				}
+				objeto = info.GetValue(objeto, null);
+				if (objeto == null)
+				{
+					return null;
+				}
+			}
+		}
+
+		private static object LeValor(object registro, string caminho)
+		{
+			PropertyInfo info = Propriedade(ref registro, caminho);
+			return info == null ? null : info.GetValue(registro, null);
+		}
+
+		private static string ParaTexto(object valor, DataBindFormat formato)
+		{
+			if (valor == null)
+			{
+				return string.Empty;
+			}
+			if (valor is DateTime)
+			{
+				DateTime data = (DateTime)valor;
+				return data == DateTime.MinValue ? string.Empty
+					: (formato == DataBindFormat.ByDays ? data.ToShortDateString() : data.ToString());
+			}
+			if (valor is TimeSpan && formato == DataBindFormat.ByDays)
+			{
+				return ((TimeSpan)valor).TotalDays.ToString(CultureInfo.CurrentCulture);
+			}
+			if (valor is bool)
+			{
+				return ((bool)valor).ToString();
+			}
+			IFormattable formatavel = valor as IFormattable;
+			return formatavel != null ? formatavel.ToString(null, CultureInfo.CurrentCulture) : valor.ToString();
+		}
+
+		private static void EscreveValor(Control control, object registro, Ligacao ligacao, string texto)
+		{
+			PropertyInfo info = Propriedade(ref registro, ligacao.Propriedade);
+			if (info == null || !info.CanWrite)
+			{
+				return;
+			}
+			object valor;
+			try
+			{
+				valor = ConverteTexto(texto, info.PropertyType, ligacao.Formato);
+			}
+			catch (Exception ex) when (ex is FormatException || ex is OverflowException || ex is ArgumentException)
+			{
+				if ((ligacao.Acoes & DataBindActions.FormValidate) != 0)
+				{
+					control.Focus();
+					throw new FormatException(string.Format("Valor inválido: \"{0}\".", texto), ex);
+				}
+				// A control not validated by the form leaves the record's value as it was.
+				return;
+			}
+			info.SetValue(registro, valor, null);
+		}
+
+		private static object ConverteTexto(string texto, Type tipo, DataBindFormat formato)
+		{
+			Type basico = Nullable.GetUnderlyingType(tipo);
+			if (basico != null)
+			{
+				if (texto.Trim().Length == 0)
+				{
+					return null;
+				}
+				tipo = basico;
+			}
+			if (tipo == typeof(string) || tipo == typeof(object))
+			{
+				return texto;
+			}
+			texto = texto.Trim();
+			if (tipo == typeof(DateTime))
+			{
+				return texto.Length == 0 ? DateTime.MinValue : DateTime.Parse(texto, CultureInfo.CurrentCulture);
+			}
+			if (tipo == typeof(TimeSpan))
+			{
+				if (texto.Length == 0)
+				{
+					return TimeSpan.Zero;
+				}
+				return formato == DataBindFormat.ByDays
+					? TimeSpan.FromDays(double.Parse(texto, CultureInfo.CurrentCulture))
+					: TimeSpan.Parse(texto);
+			}
+			if (tipo.IsEnum)
+			{
+				return Enum.Parse(tipo, texto);
+			}
+			if (texto.Length == 0 && tipo.IsValueType)
+			{
+				return Activator.CreateInstance(tipo);
+			}
+			return Convert.ChangeType(texto, tipo, CultureInfo.CurrentCulture);
+		}
+	}
+}

@@ -1,0 +1,220 @@
+using System;
+using System.Collections;
+using System.ComponentModel;
+using System.Reflection;
+
+namespace WK.Windows.Forms
+{
+	/// <summary>
+	/// Keeps the records a form edits (Selecionados, each an Inicial and an Editado copy) and raises
+	/// the events through which the form shows and reads them and the module saves and deletes them:
+	/// EditaRegistros/OnInclusao raise MostraRegistros; Recupera raises RecuperaRegistros; Grava raises
+	/// GravaRegistros then RegistrosGravados; Exclui raises ExcluiRegistros then RegistrosExcluidos.
+	/// </summary>
+	public abstract class RegistroEditor : Component
+	{
+		private RegistroCollection selecionados = new RegistroCollection();
+
+		public event RegistroEventHandler MostraRegistros;
+
+		public event RegistroEventHandler RecuperaRegistros;
+
+		public event RegistroEventHandler GravaRegistros;
+
+		public event RegistroEventHandler RegistrosGravados;
+
+		public event RegistroEventHandler ExcluiRegistros;
+
+		public event RegistroEventHandler RegistrosExcluidos;
+
+		/// <summary>
+		/// Raised by EditaRegistros(registros, true), so that the grid bound to the editor selects them.
+		/// </summary>
+		internal event RegistroEventHandler SelecionaRegistros;
+
+		/// <summary>The list of records the module shows (the grid's list).</summary>
+		public abstract object DataSource { get; }
+
+		/// <summary>
+		/// Replaces the contents of the editor's list with the records a filter kept.
+		/// </summary>
+		public virtual void SetDataSourceFiltrado(ArrayList lista)
+		{
+			IList atual = (IList)DataSource;
+			atual.Clear();
+			foreach (object registro in lista)
+				atual.Add(registro);
+		}
+
+		public RegistroCollection Selecionados
+		{
+			get { return selecionados; }
+		}
+
+		/// <summary>True while the record shown is a new one (started by OnInclusao).</summary>
+		public bool EmInclusao { get; private set; }
+
+		/// <summary>The type named by the editor's RegistroTypeAttribute.</summary>
+		protected Type TipoRegistro
+		{
+			get
+			{
+				RegistroTypeAttribute atributo = (RegistroTypeAttribute)Attribute.GetCustomAttribute(GetType(), typeof(RegistroTypeAttribute));
+				if (atributo == null)
+					throw new InvalidOperationException(String.Format("{0} não declara RegistroType.", GetType().Name));
+				return atributo.Type;
+			}
+		}
+
+		/// <summary>
+		/// Starts an inclusion: a new empty record of the editor's type is shown.
+		/// </summary>
+		public void OnInclusao()
+		{
+			object novo = Activator.CreateInstance(TipoRegistro);
+			RegistroCollection registros = new RegistroCollection();
+			registros.Add(new Registro(novo, Copia(novo)));
+			selecionados = registros;
+			EmInclusao = true;
+			OnMostraRegistros();
+		}
+
+		public void EditaRegistros(object[] registros)
+		{
+			EditaRegistros(registros, false);
+		}
+
+		/// <summary>
+		/// Shows the given records for change; each is kept as Inicial and edited in a copy. With
+		/// selecionaNaGrid the grid bound to the editor selects them too. No record starts an inclusion.
+		/// </summary>
+		public void EditaRegistros(object[] registros, bool selecionaNaGrid)
+		{
+			if (registros == null || registros.Length == 0 || registros[0] == null)
+			{
+				OnInclusao();
+				return;
+			}
+			RegistroCollection novos = new RegistroCollection();
+			foreach (object registro in registros)
+			{
+				novos.Add(new Registro(registro, Copia(registro)));
+			}
+			selecionados = novos;
+			EmInclusao = false;
+			OnMostraRegistros();
+
+			if (selecionaNaGrid && SelecionaRegistros != null)
+			{
+				SelecionaRegistros(this, new RegistroEventArgs(selecionados, null));
+			}
+		}
+
+		/// <summary>
+		/// Asks the form to copy its fields into the Editado records.
+		/// </summary>
+		public void Recupera()
+		{
+			if (RecuperaRegistros != null)
+				RecuperaRegistros(this, new RegistroEventArgs(selecionados, null));
+		}
+
+		/// <summary>
+		/// Saves the selected records: GravaRegistros handlers persist them (and may replace the
+		/// collection with the saved ones); RegistrosGravados then sees the result. A failure is shown
+		/// to the user and stops the save.
+		/// </summary>
+		public void Grava(object tag = null)
+		{
+			RegistroCollection atuais = selecionados;
+			RegistroEventArgs e = new RegistroEventArgs(new RegistroCollection(atuais), tag);
+			try
+			{
+				if (GravaRegistros != null)
+					GravaRegistros(this, e);
+			}
+			catch (Exception ex)
+			{
+				MostraErro(ex);
+				return;
+			}
+			if (RegistrosGravados != null)
+				RegistrosGravados(this, e);
+
+			// When no handler moved on to another record, the saved ones stay in edition.
+			if (selecionados == atuais && e.Registros.Count > 0)
+			{
+				RegistroCollection gravados = new RegistroCollection();
+				foreach (Registro registro in e.Registros)
+				{
+					if (registro.Editado != null)
+						gravados.Add(new Registro(registro.Editado, Copia(registro.Editado)));
+				}
+				if (gravados.Count > 0)
+				{
+					selecionados = gravados;
+					EmInclusao = false;
+					OnMostraRegistros();
+				}
+			}
+		}
+
+		/// <summary>
+		/// Deletes the selected records (ExcluiRegistros, then RegistrosExcluidos) and starts an
+		/// inclusion. Nothing is deleted while including. Returns whether the records were deleted.
+		/// </summary>
+		public virtual bool Exclui()
+		{
+			if (EmInclusao || selecionados.Count == 0)
+				return false;
+
+			RegistroEventArgs e = new RegistroEventArgs(new RegistroCollection(selecionados), null);
+			try
+			{
+				if (ExcluiRegistros != null)
+					ExcluiRegistros(this, e);
+			}
+			catch (Exception ex)
+			{
+				MostraErro(ex);
+				return false;
+			}
+			if (RegistrosExcluidos != null)
+				RegistrosExcluidos(this, e);
+
+			OnInclusao();
+			return true;
+		}
+
+		protected virtual void MostraErro(Exception ex)
+		{
+			System.Windows.Forms.MessageBox.Show(ex.Message, WinApp.Current != null ? WinApp.Current.Titulo : "",
+				System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Warning);
+		}
+
+		private void OnMostraRegistros()
+		{
+			if (MostraRegistros != null)
+				MostraRegistros(this, new RegistroEventArgs(selecionados, null));
+		}
+
+		/// <summary>
+		/// The copy the form edits: through the type's copy constructor, else Clone, else a
+		/// member-wise copy.
+		/// </summary>
+		protected static object Copia(object registro)
+		{
+			Type tipo = registro.GetType();
+			ConstructorInfo construtor = tipo.GetConstructor(BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic, null, new Type[] { tipo }, null);
+			if (construtor != null)
+				return construtor.Invoke(new object[] { registro });
+
+			ICloneable clonavel = registro as ICloneable;
+			if (clonavel != null)
+				return clonavel.Clone();
+
+			MethodInfo memberwise = typeof(object).GetMethod("MemberwiseClone", BindingFlags.Instance | BindingFlags.NonPublic);
+			return memberwise.Invoke(registro, null);
+		}
+	}
+}

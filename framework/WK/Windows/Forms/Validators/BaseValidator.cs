@@ -1,0 +1,49 @@
+using System.ComponentModel;
+using System.Windows.Forms;
+
+namespace WK.Windows.Forms.Validators
+{
+	/// <summary>
+	/// A rule on one control of a form. FormValidator runs its validators in order and stops at the
+	/// first that fails, showing its message and focusing its control.
+	/// </summary>
+	public abstract class BaseValidator : Component
+	{
+		private bool enabled = true;
+
+		public Control ControlToValidate { get; set; }
+
+		/// <summary>
+		/// True when the message comes from the validation handler (CustomValidationEventArgs.ErrorMessage)
+		/// instead of ErrorMessage; a handler that leaves it empty has shown its own message.
+		/// </summary>
+		public bool CustomMessage { get; set; }
+
+		/// <summary>A disabled validator always passes.</summary>
+		public bool Enabled
+		{
+			get { return enabled; }
+			set { enabled = value; }
+		}
+
+		public string ErrorMessage { get; set; }
+
+		/// <summary>
+		/// Checks the control. On failure gives the message to show (null or empty shows nothing).
+		/// </summary>
+		protected internal abstract bool Valida(out string mensagem);
+
+		/// <summary>
+		/// The text the user typed: a ClassificacaoTextBox counts without its separators.
+		/// </summary>
+		protected string TextoControle()
+		{
+			ClassificacaoTextBox classificacao = ControlToValidate as ClassificacaoTextBox;
+			if (classificacao != null)
+			{
+				return classificacao.TextoNaoFormatado;
+			}
+			return ControlToValidate == null ? string.Empty : ControlToValidate.Text;
+		}
+	}
+}

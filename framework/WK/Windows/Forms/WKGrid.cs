@@ -1,0 +1,185 @@
+using System;
+using System.Collections;
+using System.ComponentModel;
+using System.Windows.Forms;
+using Syncfusion.Windows.Forms.Grid;
+
+namespace WK.Windows.Forms
+{
+	/// <summary>
+	/// The list of a module's main form: shows the records of DataSource in the Columns, lets the
+	/// user choose the visible columns ("Configurar Lista": AdicionaMenuConfiguracao), and opens the
+	/// records of the rows the user selects in the Editor. Reload refills it after DataSource changes.
+	/// </summary>
+	public class WKGrid : UserControl, ISupportInitialize
+	{
+		private readonly WKGridColumnCollection columns = new WKGridColumnCollection();
+		private readonly WKGridControl gridControl;
+		private RegistroEditor editor;
+		private bool iniciando;
+		// True while the editor opens the rows the user selected, which are selected already.
+		private bool editando;
+
+		public WKGrid()
+		{
+			gridControl = new WKGridControl(this);
+			gridControl.Dock = DockStyle.Fill;
+			gridControl.SelecaoAlterada += OnSelecaoAlterada;
+			Controls.Add(gridControl);
+		}
+
+		public WKGridColumnCollection Columns
+		{
+			get { return columns; }
+		}
+
+		/// <summary>The records shown, one per row.</summary>
+		public IList DataSource { get; set; }
+
+		public WKGridControl GridControl
+		{
+			get { return gridControl; }
+		}
+
+		public GridModelSelections Selections
+		{
+			get { return gridControl.Selections; }
+		}
+
+		/// <summary>
+		/// The editor that receives the selected records; the grid selects the records the editor asks
+		/// it to (EditaRegistros with selecionaNaGrid) and reloads after it saves.
+		/// </summary>
+		public RegistroEditor Editor
+		{
+			get { return editor; }
+			set
+			{
+				if (editor != null)
+				{
+					editor.SelecionaRegistros -= OnSelecionaRegistros;
+					editor.RegistrosGravados -= OnRegistrosGravados;
+				}
+				editor = value;
+				if (editor != null)
+				{
+					editor.SelecionaRegistros += OnSelecionaRegistros;
+					editor.RegistrosGravados += OnRegistrosGravados;
+				}
+			}
+		}
+
+		/// <summary>Raised for every cell loaded, to let the form set its text.</summary>
+		public event LoadCellStyleEventHandler LoadCellStyle;
+
+		internal void OnLoadCellStyle(LoadCellStyleEventArgs e)
+		{
+			LoadCellStyleEventHandler handler = LoadCellStyle;
+			if (handler != null)
+			{
+				handler(this, e);
+			}
+		}
+
+		/// <summary>Refills the rows from DataSource.</summary>
+		public void Reload()
+		{
+			if (!iniciando)
+			{
+				gridControl.Carrega();
+			}
+		}
+
+		/// <summary>
+		/// Adds to the menu one checked item per column; choosing it shows or hides the column.
+		/// The last visible column cannot be hidden.
+		/// </summary>
+		public void AdicionaMenuConfiguracao(MenuItem menu)
+		{
+			foreach (WKGridColumn coluna in columns)
+			{
+				WKGridColumn c = coluna;
+				MenuItem item = new MenuItem(coluna.Text);
+				item.Checked = coluna.Visible;
+				item.Click += delegate
+				{
+					if (c.Visible && ColunasVisiveis() == 1)
+					{
+						return;
+					}
+					c.Visible = !c.Visible;
+					item.Checked = c.Visible;
+					gridControl.MostraColuna(c, c.Visible);
+				};
+				menu.MenuItems.Add(item);
+			}
+		}
+
+		private int ColunasVisiveis()
+		{
+			int visiveis = 0;
+			foreach (WKGridColumn coluna in columns)
+			{
+				if (coluna.Visible)
+				{
+					visiveis++;
+				}
+			}
+			return visiveis;
+		}
+
+		private void OnSelecaoAlterada(object sender, EventArgs e)
+		{
+			if (editor == null)
+			{
+				return;
+			}
+			object[] selecionados = gridControl.ItensSelecionados().ToArray();
+			if (selecionados.Length > 0)
+			{
+				editando = true;
+				try
+				{
+					editor.EditaRegistros(selecionados);
+				}
+				finally
+				{
+					editando = false;
+				}
+			}
+		}
+
+		private void OnSelecionaRegistros(object sender, RegistroEventArgs e)
+		{
+			if (editando)
+			{
+				return;
+			}
+			ArrayList mostrados = new ArrayList();
+			for (int i = 0; i < e.Registros.Count; i++)
+			{
+				if (e.Registros[i].Inicial != null)
+				{
+					mostrados.Add(e.Registros[i].Inicial);
+				}
+			}
+			gridControl.Seleciona(mostrados);
+		}
+
+		private void OnRegistrosGravados(object sender, RegistroEventArgs e)
+		{
+			Reload();
+		}
+
+		void ISupportInitialize.BeginInit()
+		{
+			iniciando = true;
+		}
+
+		void ISupportInitialize.EndInit()
+		{
+			iniciando = false;
+			gridControl.Carrega();
+		}
+	}
+}

@@ -1,0 +1,44 @@
+using System.ComponentModel;
+
+namespace WK.Windows.Forms
+{
+	/// <summary>
+	/// A column of a WKGrid: its heading (Text), the record property it shows (MappingName; null
+	/// leaves the text to the grid's LoadCellStyle handler) and its starting width and visibility.
+	/// The user may hide or show it through "Configurar Lista" and resize it.
+	/// </summary>
+	public class WKGridColumn : Component
+	{
+		private int defaultWidth = 100;
+		private bool defaultVisible = true;
+
+		public string Text { get; set; }
+
+		public string MappingName { get; set; }
+
+		public int DefaultWidth
+		{
+			get { return defaultWidth; }
+			set
+			{
+				defaultWidth = value;
+				Width = value;
+			}
+		}
+
+		public bool DefaultVisible
+		{
+			get { return defaultVisible; }
+			set
+			{
+				defaultVisible = value;
+				Visible = value;
+			}
+		}
+
+		// Current state, changed by the user.
+		internal int Width = 100;
+
+		internal bool Visible = true;
+	}
+}

@@ -1,0 +1,18 @@
+using System.Collections.ObjectModel;
+
+namespace WK.Windows.Forms
+{
+	/// <summary>
+	/// The columns of a WKGrid, in display order.
+	/// </summary>
+	public class WKGridColumnCollection : Collection<WKGridColumn>
+	{
+		public void AddRange(WKGridColumn[] colunas)
+		{
+			foreach (WKGridColumn coluna in colunas)
+			{
+				Add(coluna);
+			}
+		}
+	}
+}

@@ -1,0 +1,196 @@
+using System;
+using System.Collections;
+using System.Collections.Generic;
+using System.Globalization;
+using System.Reflection;
+using System.Windows.Forms;
+using Syncfusion.Windows.Forms.Grid;
+
+namespace WK.Windows.Forms
+{
+	/// <summary>
+	/// The grid inside a WKGrid: one row per record of the WKGrid's DataSource, one column per
+	/// WKGridColumn, read-only, selecting whole rows.
+	/// </summary>
+	public class WKGridControl : GridControlBase
+	{
+		private readonly WKGrid wkGrid;
+		// True while the grid itself changes rows or selection, so no user selection is reported.
+		private bool carregando;
+
+		internal WKGridControl(WKGrid wkGrid)
+		{
+			this.wkGrid = wkGrid;
+		}
+
+		/// <summary>Raised when the user changes the selected rows.</summary>
+		internal event EventHandler SelecaoAlterada;
+
+		/// <summary>
+		/// Rebuilds columns and rows from the WKGrid, keeping the selected records selected.
+		/// </summary>
+		internal void Carrega()
+		{
+			carregando = true;
+			BeginUpdate();
+			try
+			{
+				List<object> selecionados = ItensSelecionados();
+				CarregaColunas();
+				Rows.Clear();
+				IList itens = wkGrid.DataSource;
+				if (itens != null && Columns.Count > 0)
+				{
+					foreach (object item in itens)
+					{
+						int indice = Rows.Add(TextosLinha(item));
+						Rows[indice].Tag = item;
+					}
+				}
+				Seleciona(selecionados);
+			}
+			finally
+			{
+				EndUpdate();
+				carregando = false;
+			}
+		}
+
+		private void CarregaColunas()
+		{
+			Columns.Clear();
+			foreach (WKGridColumn coluna in wkGrid.Columns)
+			{
+				DataGridViewTextBoxColumn c = new DataGridViewTextBoxColumn();
+				c.HeaderText = coluna.Text;
+				c.Width = coluna.Width;
+				c.Visible = coluna.Visible;
+				c.Tag = coluna;
+				Columns.Add(c);
+			}
+		}
+
+		private object[] TextosLinha(object item)
+		{
+			object[] textos = new object[wkGrid.Columns.Count];
+			for (int i = 0; i < textos.Length; i++)
+			{
+				WKGridColumn coluna = wkGrid.Columns[i];
+				GridStyleInfo style = new GridStyleInfo();
+				style.Text = Texto(item, coluna.MappingName);
+				wkGrid.OnLoadCellStyle(new LoadCellStyleEventArgs(coluna, item, style));
+				textos[i] = style.Text;
+			}
+			return textos;
+		}
+
+		/// <summary>
+		/// The text of a record's property, following paths such as "Cargo.Descricao".
+		/// </summary>
+		private static string Texto(object item, string mappingName)
+		{
+			if (item == null || string.IsNullOrEmpty(mappingName))
+			{
+				return string.Empty;
+			}
+			object valor = item;
+			foreach (string parte in mappingName.Split('.'))
+			{
+				PropertyInfo info = valor.GetType().GetProperty(parte, BindingFlags.Public | BindingFlags.Instance);
+				if (info == null)
+				{
+					throw new ArgumentException(string.Format("A propriedade \"{0}\" não existe em {1}.", parte, valor.GetType().Name));
+				}
+				valor = info.GetValue(valor, null);
+				if (valor == null)
+				{
+					return string.Empty;
+				}
+			}
+			if (valor is DateTime)
+			{
+				DateTime data = (DateTime)valor;
+				return data == DateTime.MinValue ? string.Empty : data.ToShortDateString();
+			}
+			IFormattable formatavel = valor as IFormattable;
+			return formatavel != null ? formatavel.ToString(null, CultureInfo.CurrentCulture) : valor.ToString();
+		}
+
+		/// <summary>The records of the selected rows, in row order.</summary>
+		internal List<object> ItensSelecionados()
+		{
+			List<object> itens = new List<object>();
+			foreach (DataGridViewRow row in Rows)
+			{
+				if (row.Selected && row.Tag != null)
+				{
+					itens.Add(row.Tag);
+				}
+			}
+			return itens;
+		}
+
+		/// <summary>
+		/// Selects the rows of the given records (no others) without reporting it as the user's choice.
+		/// </summary>
+		internal void Seleciona(IList itens)
+		{
+			bool anterior = carregando;
+			carregando = true;
+			try
+			{
+				List<DataGridViewRow> linhas = new List<DataGridViewRow>();
+				foreach (DataGridViewRow row in Rows)
+				{
+					if (row.Tag != null && itens.Contains(row.Tag))
+					{
+						linhas.Add(row);
+					}
+				}
+				DataGridViewColumn coluna = Columns.GetFirstColumn(DataGridViewElementStates.Visible);
+				// The current cell moves to the first selected row (or nowhere) before the rows are selected.
+				CurrentCell = linhas.Count > 0 && coluna != null ? linhas[0].Cells[coluna.Index] : null;
+				ClearSelection();
+				foreach (DataGridViewRow row in linhas)
+				{
+					row.Selected = true;
+				}
+			}
+			finally
+			{
+				carregando = anterior;
+			}
+		}
+
+		protected override void OnSelectionChanged(EventArgs e)
+		{
+			base.OnSelectionChanged(e);
+			if (!carregando && SelecaoAlterada != null)
+			{
+				SelecaoAlterada(this, e);
+			}
+		}
+
+		protected override void OnColumnWidthChanged(DataGridViewColumnEventArgs e)
+		{
+			base.OnColumnWidthChanged(e);
+			WKGridColumn coluna = e.Column.Tag as WKGridColumn;
+			if (coluna != null)
+			{
+				coluna.Width = e.Column.Width;
+			}
+		}
+
+		/// <summary>Shows or hides the column of a WKGridColumn.</summary>
+		internal void MostraColuna(WKGridColumn coluna, bool visivel)
+		{
+			foreach (DataGridViewColumn c in Columns)
+			{
+				if (c.Tag == coluna)
+				{
+					c.Visible = visivel;
+				}
+			}
+		}
+	}
+}

@@ -1,0 +1,36 @@
+using System.Windows.Forms;
+
+namespace WK.Windows.Forms
+{
+	/// <summary>
+	/// The suite's text box; cut, copy and paste of the Editar menu act on the focused one.
+	/// </summary>
+	public class WKTextBox : TextBox
+	{
+		private Button historicoButton;
+
+		/// <summary>
+		/// Shows a small button at the right edge of the box that calls exibeHistorico (the
+		/// field's history dialog). Calling it again only swaps the handler.
+		/// </summary>
+		public void AtivaExibicaoHistorico(System.EventHandler exibeHistorico)
+		{
+			if (historicoButton == null)
+			{
+				historicoButton = new Button();
+				historicoButton.Text = "H";
+				historicoButton.Width = 18;
+				historicoButton.Dock = DockStyle.Right;
+				historicoButton.Cursor = Cursors.Default;
+				historicoButton.TabStop = false;
+				Controls.Add(historicoButton);
+			}
+			else if (historicoButton.Tag is System.EventHandler)
+			{
+				historicoButton.Click -= (System.EventHandler)historicoButton.Tag;
+			}
+			historicoButton.Tag = exibeHistorico;
+			historicoButton.Click += exibeHistorico;
+		}
+	}
+}

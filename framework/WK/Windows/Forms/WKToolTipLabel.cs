@@ -1,0 +1,45 @@
+using System;
+using System.ComponentModel;
+using System.Windows.Forms;
+
+namespace WK.Windows.Forms
+{
+	/// <summary>
+	/// A label for descriptions that may not fit: a text too long is cut with "..." and the whole
+	/// text shows as its tool tip.
+	/// </summary>
+	public class WKToolTipLabel : Label
+	{
+		private readonly ToolTip toolTip;
+
+		public WKToolTipLabel()
+			: this(null)
+		{
+		}
+
+		public WKToolTipLabel(IContainer container)
+		{
+			if (container != null)
+			{
+				container.Add(this);
+			}
+			toolTip = new ToolTip();
+			AutoEllipsis = true;
+		}
+
+		protected override void OnTextChanged(EventArgs e)
+		{
+			base.OnTextChanged(e);
+			toolTip.SetToolTip(this, Text);
+		}
+
+		protected override void Dispose(bool disposing)
+		{
+			if (disposing)
+			{
+				toolTip.Dispose();
+			}
+			base.Dispose(disposing);
+		}
+	}
+}

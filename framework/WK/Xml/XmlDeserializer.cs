@@ -1,0 +1,72 @@
+using System;
+using System.Globalization;
+using System.Xml;
+
+namespace WK.Xml
+{
+	/// <summary>
+	/// Leitura de atributos. As versões "Safe" devolvem o padrão quando o atributo falta ou está vazio.
+	/// </summary>
+	public static class XmlDeserializer
+	{
+		public static bool HasAttribute(XmlNode node, string nome)
+		{
+			return node != null && node.Attributes != null && node.Attributes[nome] != null;
+		}
+
+		/// <summary>O atributo é obrigatório: a falta dele é um erro do arquivo.</summary>
+		public static string GetAttribute(XmlNode node, string nome)
+		{
+			if (!HasAttribute(node, nome))
+				throw new WKException(string.Format("Atributo \"{0}\" não encontrado no elemento \"{1}\".", nome, node == null ? "" : node.Name));
+			return node.Attributes[nome].Value;
+		}
+
+		public static string GetSafeAttribute(XmlNode node, string nome, string padrao)
+		{
+			return HasAttribute(node, nome) ? node.Attributes[nome].Value : padrao;
+		}
+
+		public static ushort GetUshortAttribute(XmlNode node, string nome)
+		{
+			return UInt16.Parse(GetAttribute(node, nome), CultureInfo.InvariantCulture);
+		}
+
+		public static ushort GetSafeUshortAttribute(XmlNode node, string nome)
+		{
+			ushort valor;
+			return UInt16.TryParse(GetSafeAttribute(node, nome, ""), NumberStyles.Integer, CultureInfo.InvariantCulture, out valor) ? valor : (ushort)0;
+		}
+
+		public static int GetSafeIntAttribute(XmlNode node, string nome)
+		{
+			int valor;
+			return Int32.TryParse(GetSafeAttribute(node, nome, ""), NumberStyles.Integer, CultureInfo.InvariantCulture, out valor) ? valor : 0;
+		}
+
+		public static bool GetSafeBoolAttribute(XmlNode node, string nome)
+		{
+			return GetSafeBoolAttribute(node, nome, false);
+		}
+
+		public static bool GetSafeBoolAttribute(XmlNode node, string nome, bool padrao)
+		{
+			string texto = GetSafeAttribute(node, nome, "");
+			if (texto == "")
+				return padrao;
+			return texto == "1" || texto.Equals("true", StringComparison.OrdinalIgnoreCase);
+		}
+
+		public static T GetSafeEnumAttribute<T>(XmlNode node, string nome, T padrao) where T : struct
+		{
+			T valor;
+			return Enum.TryParse(GetSafeAttribute(node, nome, ""), out valor) ? valor : padrao;
+		}
+
+		public static DateTime GetSafeDateTimeAttribute(XmlNode node, string nome)
+		{
+			DateTime valor;
+			return DateTime.TryParse(GetSafeAttribute(node, nome, ""), CultureInfo.InvariantCulture, DateTimeStyles.None, out valor) ? valor : DateTime.MinValue;
+		}
+	}
+}

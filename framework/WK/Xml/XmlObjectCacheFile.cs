@@ -1,0 +1,169 @@
+using System;
+using System.Collections.Generic;
+using System.Globalization;
+using System.IO;
+using System.Xml;
+
+namespace WK.Xml
+{
+	/// <summary>
+	/// Um arquivo do cache. Cada leitura monta objetos novos pelo assistente, de modo que editar um
+	/// objeto lido não altera o arquivo até ele ser gravado com Save.
+	/// </summary>
+	public class XmlObjectCacheFile
+	{
+		private readonly XmlObjectCacheControl controle;
+		private readonly string caminho;
+		private XmlDocument documento;
+		private DateTime lidoEm;
+
+		internal XmlObjectCacheFile(XmlObjectCacheControl controle, string caminho)
+		{
+			this.controle = controle;
+			this.caminho = caminho;
+		}
+
+		public string Arquivo
+		{
+			get { return caminho; }
+		}
+
+		/// <summary>
+		/// Todos os registros, na ordem do arquivo, num array do tipo pedido.
+		/// </summary>
+		public Array GetAll(Type tipo)
+		{
+			lock (this)
+			{
+				List<object> objetos = new List<object>();
+				foreach (XmlNode node in Documento().DocumentElement.SelectNodes(controle.ElementName))
+					objetos.Add(controle.Assistant.FromXml(node.OuterXml, null));
+				Array resultado = Array.CreateInstance(tipo, objetos.Count);
+				for (int i = 0; i < objetos.Count; i++)
+					resultado.SetValue(objetos[i], i);
+				return resultado;
+			}
+		}
+
+		/// <summary>
+		/// O registro com a chave dada, ou null.
+		/// </summary>
+		public object Get(object id)
+		{
+			lock (this)
+			{
+				XmlNode node = Encontra(Documento(), id);
+				return node == null ? null : controle.Assistant.FromXml(node.OuterXml, null);
+			}
+		}
+
+		/// <summary>
+		/// Inclui (quando o assistente diz que é inclusão, com o próximo id livre) ou substitui o
+		/// elemento do registro, e grava o arquivo.
+		/// </summary>
+		public void Save(object id, object objeto)
+		{
+			lock (this)
+			{
+				XmlDocument doc = Documento();
+				XmlNode existente = null;
+				if (controle.Assistant.EhInclusao(id, objeto))
+				{
+					long novoId = ProximoId(doc);
+					controle.Assistant.SetId(novoId, ref objeto);
+				}
+				else
+				{
+					existente = Encontra(doc, id);
+				}
+
+				string xmlAtual = existente != null ? existente.OuterXml : string.Format("<{0} />", controle.ElementName);
+				XmlDocument novo = new XmlDocument();
+				novo.LoadXml(controle.Assistant.ToXml(xmlAtual, objeto, null));
+				XmlNode importado = doc.ImportNode(novo.DocumentElement, true);
+				if (existente != null)
+					doc.DocumentElement.ReplaceChild(importado, existente);
+				else
+					doc.DocumentElement.AppendChild(importado);
+				Grava(doc);
+			}
+		}
+
+		/// <summary>
+		/// Remove o registro; falso quando ele não existe.
+		/// </summary>
+		public bool Delete(object id)
+		{
+			lock (this)
+			{
+				XmlDocument doc = Documento();
+				XmlNode node = Encontra(doc, id);
+				if (node == null)
+					return false;
+				doc.DocumentElement.RemoveChild(node);
+				Grava(doc);
+				return true;
+			}
+		}
+
+		private XmlNode Encontra(XmlDocument doc, object id)
+		{
+			string chave = XmlSerializer.Formata(id);
+			foreach (XmlNode node in doc.DocumentElement.SelectNodes(controle.ElementName))
+			{
+				if (XmlDeserializer.GetSafeAttribute(node, controle.KeyAttributeName, null) == chave)
+					return node;
+			}
+			return null;
+		}
+
+		private long ProximoId(XmlDocument doc)
+		{
+			long maior = 0;
+			foreach (XmlNode node in doc.DocumentElement.SelectNodes(controle.ElementName))
+			{
+				long valor;
+				if (long.TryParse(XmlDeserializer.GetSafeAttribute(node, controle.KeyAttributeName, ""), NumberStyles.Integer, CultureInfo.InvariantCulture, out valor) && valor > maior)
+					maior = valor;
+			}
+			return maior + 1;
+		}
+
+		/// <summary>
+		/// O documento em memória; relido quando o arquivo foi alterado por outro programa. Um
+		/// arquivo que não existe é um documento só com a raiz.
+		/// </summary>
+		private XmlDocument Documento()
+		{
+			DateTime alterado = File.Exists(caminho) ? File.GetLastWriteTimeUtc(caminho) : DateTime.MinValue;
+			if (documento == null || alterado != lidoEm)
+			{
+				XmlDocument doc = new XmlDocument();
+				if (alterado != DateTime.MinValue)
+					doc.Load(caminho);
+				else
+					doc.AppendChild(doc.CreateElement(controle.RootName));
+				documento = doc;
+				lidoEm = alterado;
+			}
+			return documento;
+		}
+
+		private void Grava(XmlDocument doc)
+		{
+			string pasta = Path.GetDirectoryName(caminho);
+			if (!Directory.Exists(pasta))
+				Directory.CreateDirectory(pasta);
+			// Grava num temporário e troca, para que uma falha não deixe o arquivo pela metade.
+			string temporario = caminho + ".tmp";
+			XmlWriterSettings settings = new XmlWriterSettings { Indent = true, IndentChars = "\t", Encoding = new System.Text.UTF8Encoding(false) };
+			using (XmlWriter writer = XmlWriter.Create(temporario, settings))
+				doc.Save(writer);
+			if (File.Exists(caminho))
+				File.Delete(caminho);
+			File.Move(temporario, caminho);
+			documento = doc;
+			lidoEm = File.GetLastWriteTimeUtc(caminho);
+		}
+	}
+}

@@ -1,0 +1,65 @@
+// Stands in for the paid Syncfusion grid (Syncfusion.Grid.Windows), which cannot be had here:
+// only the members the project calls, working on plain WinForms controls.
+using System.Windows.Forms;
+
+namespace Syncfusion.Windows.Forms.Grid
+{
+	/// <summary>
+	/// A read-only grid of whole-row selections, built here on DataGridView.
+	/// BeginUpdate/EndUpdate hold back layout and painting while rows are replaced.
+	/// </summary>
+	public class GridControlBase : DataGridView
+	{
+		private readonly GridModelSelections selections;
+		private int atualizacoes;
+
+		public GridControlBase()
+		{
+			selections = new GridModelSelections(this);
+			ReadOnly = true;
+			AllowUserToAddRows = false;
+			AllowUserToDeleteRows = false;
+			AllowUserToResizeRows = false;
+			RowHeadersVisible = false;
+			SelectionMode = DataGridViewSelectionMode.FullRowSelect;
+			MultiSelect = true;
+			BackgroundColor = System.Drawing.SystemColors.Window;
+		}
+
+		public GridModelSelections Selections
+		{
+			get { return selections; }
+		}
+
+		/// <summary>True between BeginUpdate and the matching EndUpdate.</summary>
+		protected bool EmAtualizacao
+		{
+			get { return atualizacoes > 0; }
+		}
+
+		public void BeginUpdate()
+		{
+			if (atualizacoes++ == 0)
+			{
+				SuspendLayout();
+			}
+		}
+
+		public void EndUpdate()
+		{
+			if (atualizacoes > 0 && --atualizacoes == 0)
+			{
+				ResumeLayout();
+				Invalidate();
+			}
+		}
+
+		protected override void OnPaint(PaintEventArgs e)
+		{
+			if (!EmAtualizacao)
+			{
+				base.OnPaint(e);
+			}
+		}
+	}
+}

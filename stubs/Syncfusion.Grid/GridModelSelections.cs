@@ -1,0 +1,24 @@
+// Stands in for the paid Syncfusion grid (Syncfusion.Grid.Windows), which cannot be had here:
+// only the members the project calls, working on plain WinForms controls.
+namespace Syncfusion.Windows.Forms.Grid
+{
+	/// <summary>
+	/// The selected ranges of a grid.
+	/// </summary>
+	public class GridModelSelections
+	{
+		private readonly GridControlBase grid;
+
+		internal GridModelSelections(GridControlBase grid)
+		{
+			this.grid = grid;
+		}
+
+		/// <summary>Leaves no cell or row selected.</summary>
+		public void Clear()
+		{
+			grid.ClearSelection();
+			grid.CurrentCell = null;
+		}
+	}
+}
