@@ -1,0 +1,157 @@
+using System;
+using System.Collections.Generic;
+using System.IO;
+using System.Linq;
+using System.Reflection;
+using System.Windows.Forms;
+using ELDETEC.Radar;
+using Xunit;
+
+[assembly: CollectionBehavior(DisableTestParallelization = true)]
+
+namespace Tests
+{
+	/// <summary>
+	/// What the tests share: a copy of the shipped data in a temporary folder, a clean company state,
+	/// reaching a form's private members, and answering the modal dialogs a command opens.
+	/// </summary>
+	internal static class Apoio
+	{
+		public static string Raiz
+		{
+			get
+			{
+				string dir = AppDomain.CurrentDomain.BaseDirectory;
+				while (!File.Exists(Path.Combine(dir, "Enterprise.sln")))
+					dir = Path.GetDirectoryName(dir.TrimEnd(Path.DirectorySeparatorChar));
+				return dir;
+			}
+		}
+
+		/// <summary>
+		/// Points the data folder at a fresh copy of data/ and forgets the company and the event
+		/// handlers of forms that earlier tests made.
+		/// </summary>
+		public static string NovosDados()
+		{
+			RadarInstance.FechaEmpresa();
+			foreach (string evento in new[] { "AbriuEmpresa", "InicializouEmpresa", "FechouEmpresa" })
+				typeof(RadarInstance).GetField(evento, BindingFlags.Static | BindingFlags.NonPublic).SetValue(null, null);
+
+			string destino = Path.Combine(Path.GetTempPath(), "radar-testes-" + Guid.NewGuid().ToString("N"));
+			Copia(Path.Combine(Raiz, "data"), destino);
+			Environment.SetEnvironmentVariable("RADAR_DADOS", destino);
+			return destino;
+		}
+
+		private static void Copia(string origem, string destino)
+		{
+			Directory.CreateDirectory(destino);
+			foreach (string arquivo in Directory.GetFiles(origem))
+				File.Copy(arquivo, Path.Combine(destino, Path.GetFileName(arquivo)));
+			foreach (string dir in Directory.GetDirectories(origem))
+				Copia(dir, Path.Combine(destino, Path.GetFileName(dir)));
+		}
+
+		public static T Campo<T>(object objeto, string nome)
+		{
+			for (Type tipo = objeto.GetType(); tipo != null; tipo = tipo.BaseType)
+			{
+				FieldInfo campo = tipo.GetField(nome, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public);
+				if (campo != null)
+					return (T)campo.GetValue(objeto);
+			}
+			throw new MissingFieldException(objeto.GetType().Name, nome);
+		}
+
+		public static object Chama(object objeto, string metodo, params object[] argumentos)
+		{
+			return objeto.GetType().GetMethod(metodo, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public)
+				.Invoke(objeto, argumentos);
+		}
+
+		/// <summary>
+		/// Runs acao; every modal window that opens meanwhile is handed to responde, which acts on it
+		/// (fills it, clicks, closes). Returns the texts of the message boxes that were shown, which
+		/// are closed with their default button.
+		/// </summary>
+		public static List<string> ComDialogos(Action acao, Action<Form> responde = null)
+		{
+			List<string> mensagens = new List<string>();
+			HashSet<Form> vistos = new HashSet<Form>(Application.OpenForms.Cast<Form>());
+			Timer timer = new Timer { Interval = 50 };
+			timer.Tick += (s, e) =>
+			{
+				foreach (Form form in Application.OpenForms.Cast<Form>().ToList())
+				{
+					if (vistos.Contains(form) || !form.Visible)
+						continue;
+					vistos.Add(form);
+					FieldInfo texto = form.GetType().GetField("msgbox_text", BindingFlags.Instance | BindingFlags.NonPublic);
+					if (texto != null)
+					{
+						mensagens.Add((string)texto.GetValue(form));
+						form.Close();
+					}
+					else if (responde != null)
+						responde(form);
+					else
+						form.Close();
+				}
+			};
+			timer.Start();
+			try
+			{
+				acao();
+				Application.DoEvents();
+			}
+			finally
+			{
+				timer.Stop();
+				timer.Dispose();
+			}
+			return mensagens;
+		}
+
+		/// <summary>
+		/// Starts a program through its own Main and, once its main window shows, runs roteiro on
+		/// it; the window is closed afterwards unless roteiro ended the program itself.
+		/// </summary>
+		public static void Programa(Action main, Action<Form> roteiro)
+		{
+			Exception falha = null;
+			Timer timer = new Timer { Interval = 100 };
+			timer.Tick += (s, e) =>
+			{
+				Form janela = WK.Windows.Forms.WinApp.Current == null ? null : WK.Windows.Forms.WinApp.Current.MainForm;
+				if (janela == null || !janela.Visible)
+					return;
+				timer.Stop();
+				try
+				{
+					roteiro(janela);
+				}
+				catch (Exception ex)
+				{
+					falha = ex;
+				}
+				if (!janela.IsDisposed)
+					janela.Close();
+			};
+			timer.Start();
+			main();
+			timer.Dispose();
+			if (falha != null)
+				throw new Exception("Roteiro falhou", falha);
+		}
+
+		/// <summary>
+		/// Lets the window handle what is queued, as the program's loop would between two clicks.
+		/// </summary>
+		public static void Processa()
+		{
+			for (int i = 0; i < 5; i++)
+				Application.DoEvents();
+		}
+	}
+}
