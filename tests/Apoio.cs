@@ -78,6 +78,7 @@ namespace Tests
 		public static List<string> ComDialogos(Action acao, Action<Form> responde = null)
 		{
 			List<string> mensagens = new List<string>();
+			Exception falha = null;
 			HashSet<Form> vistos = new HashSet<Form>(Application.OpenForms.Cast<Form>());
 			Timer timer = new Timer { Interval = 50 };
 			timer.Tick += (s, e) =>
@@ -93,8 +94,19 @@ namespace Tests
 						mensagens.Add((string)texto.GetValue(form));
 						form.Close();
 					}
-					else if (responde != null)
-						responde(form);
+					else if (responde != null && falha == null)
+					{
+						try
+						{
+							responde(form);
+						}
+						catch (Exception ex)
+						{
+							// A failed check closes the window, so the test fails instead of waiting.
+							falha = ex;
+							form.Close();
+						}
+					}
 					else
 						form.Close();
 				}
@@ -110,6 +122,8 @@ namespace Tests
 				timer.Stop();
 				timer.Dispose();
 			}
+			if (falha != null)
+				throw new Exception("Resposta ao diálogo falhou", falha);
 			return mensagens;
 		}
 

@@ -151,6 +151,8 @@ namespace DFCargo
 
 		private void OnExcluiRegistros(object sender, RegistroEventArgs e)
 		{
+			foreach (Registro registro in e.Registros)
+				CargoBiz.Exclui((Cargo)registro.Inicial);
 		}
 
 		private void OnRegistrosExcluidos(object sender, RegistroEventArgs e)

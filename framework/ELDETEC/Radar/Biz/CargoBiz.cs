@@ -203,6 +203,8 @@ namespace ELDETEC.Radar.Biz
 			Cargo cargo = historico.IdCargo > 0 && historico.IdCargo <= ushort.MaxValue ? Le((ushort)historico.IdCargo) : null;
 			if (cargo == null)
 				throw new WKConsistenciaException(string.Format("Cargo {0} não encontrado para gravar o histórico de atividades.", historico.IdCargo));
+			// Uma entrada sem texto (ex.: a coluna de atividades vazia na importação) não é histórico.
+			historico.Itens.RemoveAll(h => string.IsNullOrWhiteSpace(h.Valor));
 			if (!historico.TemValor)
 			{
 				// Sem itens não há o que guardar; a descrição do cargo fica como foi gravada com ele.

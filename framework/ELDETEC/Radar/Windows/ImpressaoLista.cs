@@ -1,18 +1,16 @@
 using System;
-using System.Collections;
 using System.Collections.Generic;
 using System.Drawing;
 using System.Drawing.Printing;
 using System.Linq;
-using System.Reflection;
 using System.Windows.Forms;
 using WK.Windows.Forms;
 
 namespace ELDETEC.Radar.Windows
 {
 	/// <summary>
-	/// Prints the list of a grid (its visible mapped columns, one line per record) through a print
-	/// preview.
+	/// Prints the list of a grid as it shows it (its visible columns, one line per row) through a
+	/// print preview.
 	/// </summary>
 	internal sealed class ImpressaoLista
 	{
@@ -25,13 +23,13 @@ namespace ELDETEC.Radar.Windows
 		private ImpressaoLista(WKGrid grid, string titulo)
 		{
 			this.titulo = titulo;
-			colunas = grid.Columns.Cast<WKGridColumn>().Where(c => c.DefaultVisible && !String.IsNullOrEmpty(c.MappingName)).ToList();
-			IEnumerable registros = grid.DataSource as IEnumerable;
-			if (registros == null)
-				return;
-			foreach (object registro in registros)
+			// What the grid shows: the columns the user left visible, the texts of its rows (those
+			// the form sets in LoadCellStyle included).
+			List<DataGridViewColumn> visiveis = grid.GridControl.Columns.Cast<DataGridViewColumn>().Where(c => c.Visible).ToList();
+			colunas = visiveis.Select(c => (WKGridColumn)c.Tag).ToList();
+			foreach (DataGridViewRow linha in grid.GridControl.Rows)
 			{
-				linhas.Add(colunas.Select(c => Valor(registro, c.MappingName)).ToArray());
+				linhas.Add(visiveis.Select(c => Convert.ToString(linha.Cells[c.Index].Value)).ToArray());
 			}
 		}
 
@@ -48,19 +46,6 @@ namespace ELDETEC.Radar.Windows
 				visualizacao.Text = "Imprimir - " + titulo;
 				visualizacao.ShowDialog(dono);
 			}
-		}
-
-		private static string Valor(object registro, string caminho)
-		{
-			object valor = registro;
-			foreach (string nome in caminho.Split('.'))
-			{
-				if (valor == null)
-					break;
-				PropertyInfo propriedade = valor.GetType().GetProperty(nome);
-				valor = propriedade != null ? propriedade.GetValue(valor, null) : null;
-			}
-			return valor != null ? valor.ToString() : "";
 		}
 
 		private void ImprimePagina(object sender, PrintPageEventArgs e)

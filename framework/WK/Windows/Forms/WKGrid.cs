@@ -48,7 +48,7 @@ namespace WK.Windows.Forms
 
 		/// <summary>
 		/// The editor that receives the selected records; the grid selects the records the editor asks
-		/// it to (EditaRegistros with selecionaNaGrid) and reloads after it saves.
+		/// it to (EditaRegistros with selecionaNaGrid) and reloads after it saves or deletes.
 		/// </summary>
 		public RegistroEditor Editor
 		{
@@ -59,12 +59,14 @@ namespace WK.Windows.Forms
 				{
 					editor.SelecionaRegistros -= OnSelecionaRegistros;
 					editor.RegistrosGravados -= OnRegistrosGravados;
+					editor.RegistrosExcluidos -= OnRegistrosGravados;
 				}
 				editor = value;
 				if (editor != null)
 				{
 					editor.SelecionaRegistros += OnSelecionaRegistros;
 					editor.RegistrosGravados += OnRegistrosGravados;
+					editor.RegistrosExcluidos += OnRegistrosGravados;
 				}
 			}
 		}

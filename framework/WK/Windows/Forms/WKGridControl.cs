@@ -2,6 +2,7 @@ using System;
 using System.Collections;
 using System.Collections.Generic;
 using System.Globalization;
+using System.Linq;
 using System.Reflection;
 using System.Windows.Forms;
 using Syncfusion.Windows.Forms.Grid;
@@ -147,7 +148,8 @@ namespace WK.Windows.Forms
 						linhas.Add(row);
 					}
 				}
-				DataGridViewColumn coluna = Columns.GetFirstColumn(DataGridViewElementStates.Visible);
+				// Mono's Columns.GetFirstColumn(Visible) finds none, so the first visible column is searched here.
+				DataGridViewColumn coluna = Columns.Cast<DataGridViewColumn>().FirstOrDefault(c => c.Visible);
 				// The current cell moves to the first selected row (or nowhere) before the rows are selected.
 				CurrentCell = linhas.Count > 0 && coluna != null ? linhas[0].Cells[coluna.Index] : null;
 				ClearSelection();

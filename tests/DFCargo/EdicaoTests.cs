@@ -1,0 +1,174 @@
+using System.Collections;
+using System.Collections.Generic;
+using System.Linq;
+using System.Windows.Forms;
+using ELDETEC.Radar.Objetos;
+using ELDETEC.Radar.Windows;
+using WK.Windows.Forms;
+using Xunit;
+
+namespace Tests.DFCargo
+{
+	public class EdicaoTests
+	{
+		private static void AbreEmpresa(Form janela)
+		{
+			Apoio.ComDialogos(() => Apoio.Campo<MenuItem>(janela, "arquivoAbrirEmpresaMenuItem").PerformClick(), dialogo =>
+			{
+				Apoio.Campo<ListBox>(dialogo, "empresasListBox").SelectedIndex = 0;
+				((Button)dialogo.AcceptButton).PerformClick();
+			});
+		}
+
+		/// <summary>Types into a field as the user does: enters it, types, and leaves it to the next.</summary>
+		private static void Digita(Form janela, string campo, string texto)
+		{
+			TextBox caixa = Apoio.Campo<TextBox>(janela, campo);
+			caixa.Focus();
+			caixa.Text = texto;
+			janela.SelectNextControl(caixa, true, true, true, true);
+			Apoio.Processa();
+		}
+
+		private static List<string> ClicaOk(Form janela)
+		{
+			Button ok = Apoio.Campo<Button>(janela, "okButton");
+			ok.Focus();
+			return Apoio.ComDialogos(ok.PerformClick);
+		}
+
+		/// <summary>Clicks the grid row of the cargo with that description.</summary>
+		private static void Seleciona(Form janela, string descricao)
+		{
+			DataGridView grade = Apoio.Campo<WKGrid>(janela, "wkGrid").GridControl;
+			DataGridViewRow linha = grade.Rows.Cast<DataGridViewRow>().Single(r => r.Tag is Cargo && ((Cargo)r.Tag).Descricao == descricao);
+			grade.CurrentCell = linha.Cells.Cast<DataGridViewCell>().First(c => c.Visible);
+			Apoio.Processa();
+		}
+
+		private static Cargo[] Cargos(Form janela)
+		{
+			return ((IList)((RadarDataForm)janela).Editor.DataSource).Cast<Cargo>().ToArray();
+		}
+
+		/// <summary>
+		/// Job c: a cargo typed in the form and saved with OK is in the list, and is still there when
+		/// the program starts again on the same data.
+		/// </summary>
+		[Fact]
+		public void IncluiCargoEContinuaAposReiniciar()
+		{
+			Apoio.NovosDados();
+			Apoio.Programa(global::DFCargo.EntryPoint.Main, janela =>
+			{
+				AbreEmpresa(janela);
+				Apoio.Campo<RadioButton>(janela, "cargoRadioButton").Checked = true;
+				Digita(janela, "classificacaoTextBox", "02.02");
+				Digita(janela, "codigoCBOTextBox", "514320");
+				Digita(janela, "atividadesTextBox", "Limpa as salas.");
+				Assert.Equal("Faxineiro", Apoio.Campo<TextBox>(janela, "descricaoTextBox").Text);
+				Assert.Empty(ClicaOk(janela));
+				Assert.Contains(Cargos(janela), c => c.Descricao == "Faxineiro");
+			});
+			Apoio.Programa(global::DFCargo.EntryPoint.Main, janela =>
+			{
+				AbreEmpresa(janela);
+				Cargo cargo = Cargos(janela).Single(c => c.Descricao == "Faxineiro");
+				Assert.Equal("6", cargo.CodigoUtilizado);
+				Assert.Equal("02.02", cargo.Classificacao);
+				Assert.Equal(TipoCargo.Cargo, cargo.Tipo);
+				Assert.Equal("514320", cargo.CodigoCBO);
+				Assert.Equal("Limpa as salas.", cargo.DescricaoAtividades);
+			});
+		}
+
+		/// <summary>
+		/// Job c, the form's rules: OK refuses a missing classification or description, a
+		/// classification outside the mask, already used or without its group, and a group's new
+		/// classification while it has cargos; an existing code typed opens that cargo instead of a
+		/// new one. Nothing is saved.
+		/// </summary>
+		[Fact]
+		public void ValidadoresRecusamCargoInvalido()
+		{
+			Apoio.NovosDados();
+			Apoio.Programa(global::DFCargo.EntryPoint.Main, janela =>
+			{
+				AbreEmpresa(janela);
+				Digita(janela, "codigoCBOTextBox", "514320");
+				string[][] casos =
+				{
+					new[] { "classificacaoTextBox", "", "Campo \"Classificação\" deve ser informado." },
+					new[] { "classificacaoTextBox", "2.1", "A classificação não segue o padrão da máscara selecionada." },
+					new[] { "classificacaoTextBox", "02.", "A classificação não segue o padrão da máscara selecionada." },
+					new[] { "classificacaoTextBox", "01.01", "Esta classificação já existe." },
+					new[] { "classificacaoTextBox", "03.01", "Esta classificação não possui um nível superior válido." },
+					new[] { "descricaoTextBox", "", "Campo \"Descrição\" deve ser informado." },
+				};
+				foreach (string[] caso in casos)
+				{
+					Digita(janela, "classificacaoTextBox", "02.02");
+					Digita(janela, "descricaoTextBox", "Faxineiro");
+					Digita(janela, caso[0], caso[1]);
+					Assert.Equal(new[] { caso[2] }, ClicaOk(janela));
+				}
+
+				Digita(janela, "codigoTextBox", "001");
+				Assert.Equal("Administrativo", Apoio.Campo<TextBox>(janela, "descricaoTextBox").Text);
+				Digita(janela, "classificacaoTextBox", "03");
+				Assert.Equal(new[] { "Não é possível alterar a classificação de um grupo que tenha um ou mais filhos" }, ClicaOk(janela));
+				Assert.Equal(5, Cargos(janela).Length);
+			});
+		}
+
+		/// <summary>
+		/// Job d: Excluir deletes the cargo chosen in the grid, and a cargo chosen and changed is saved
+		/// by OK, both for good; Limpar empties the fields, and Recortar, Copiar and Colar of the Editar
+		/// menu act on the focused field.
+		/// </summary>
+		[Fact]
+		public void AlteraExcluiLimpaECopia()
+		{
+			Apoio.NovosDados();
+			Apoio.Programa(global::DFCargo.EntryPoint.Main, janela =>
+			{
+				AbreEmpresa(janela);
+				Seleciona(janela, "Alimentador de linha de produção");
+				Assert.Empty(Apoio.ComDialogos(Apoio.Campo<RadarCommandList>(janela, "radarCommandList").ExcluirCommand.Execute));
+				Assert.DoesNotContain(Cargos(janela), c => c.Id == 5);
+
+				Seleciona(janela, "Assistente administrativo");
+				Assert.Equal("3", Apoio.Campo<TextBox>(janela, "codigoTextBox").Text);
+				Digita(janela, "descricaoTextBox", "Assistente de pessoal");
+				Assert.Empty(ClicaOk(janela));
+
+				TextBox descricao = Apoio.Campo<TextBox>(janela, "descricaoTextBox");
+				TextBox atividades = Apoio.Campo<TextBox>(janela, "atividadesTextBox");
+				Digita(janela, "descricaoTextBox", "Faxineiro");
+				Digita(janela, "atividadesTextBox", "Limpa");
+				Apoio.Campo<MenuItem>(janela, "editarLimparMenuItem").PerformClick();
+				Assert.Equal("", descricao.Text + atividades.Text);
+
+				descricao.Text = "Faxineiro";
+				descricao.Focus();
+				descricao.SelectAll();
+				Apoio.Campo<MenuItem>(janela, "editarCopiarMenuItem").PerformClick();
+				atividades.Focus();
+				Apoio.Campo<MenuItem>(janela, "editarColarMenuItem").PerformClick();
+				descricao.Focus();
+				descricao.Select(0, 4);
+				Apoio.Campo<MenuItem>(janela, "editarRecortarMenuItem").PerformClick();
+				atividades.Focus();
+				Apoio.Campo<MenuItem>(janela, "editarColarMenuItem").PerformClick();
+				Assert.Equal("neiro", descricao.Text);
+				Assert.Equal("FaxineiroFaxi", atividades.Text);
+			});
+			Apoio.Programa(global::DFCargo.EntryPoint.Main, janela =>
+			{
+				AbreEmpresa(janela);
+				Assert.Equal(new ushort[] { 1, 2, 3, 4 }, Cargos(janela).Select(c => c.Id));
+				Assert.Equal("Assistente de pessoal", Cargos(janela).Single(c => c.Id == 3).Descricao);
+			});
+		}
+	}
+}
