@@ -160,6 +160,19 @@ namespace Tests
 		}
 
 		/// <summary>
+		/// Arquivo > Abrir Empresa on the program's window, choosing the first company listed.
+		/// </summary>
+		public static void AbreEmpresa(Form janela)
+		{
+			ComDialogos(() => Campo<MenuItem>(janela, "arquivoAbrirEmpresaMenuItem").PerformClick(), dialogo =>
+			{
+				Campo<ListBox>(dialogo, "empresasListBox").SelectedIndex = 0;
+				((Button)dialogo.AcceptButton).PerformClick();
+			});
+			Processa();
+		}
+
+		/// <summary>
 		/// Lets the window handle what is queued, as the program's loop would between two clicks.
 		/// </summary>
 		public static void Processa()

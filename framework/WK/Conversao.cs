@@ -15,10 +15,5 @@ namespace WK
 				return resultado;
 			return 0;
 		}
-
-		public static string ParaString(object valor)
-		{
-			return valor == null ? string.Empty : Convert.ToString(valor, CultureInfo.CurrentCulture);
-		}
 	}
 }

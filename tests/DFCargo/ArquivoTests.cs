@@ -25,11 +25,7 @@ namespace Tests.DFCargo
 			File.WriteAllLines(novosHistoricos, new[] { "1 - Id do cargo;3 - Histórico de atividades", "3;^Digita relatórios|01/01/2020^Redige atas" });
 			Apoio.Programa(global::DFCargo.EntryPoint.Main, janela =>
 			{
-				Apoio.ComDialogos(() => Apoio.Campo<MenuItem>(janela, "arquivoAbrirEmpresaMenuItem").PerformClick(), dialogo =>
-				{
-					Apoio.Campo<ListBox>(dialogo, "empresasListBox").SelectedIndex = 0;
-					((Button)dialogo.AcceptButton).PerformClick();
-				});
+				Apoio.AbreEmpresa(janela);
 				Usa(janela, "exportacaoCargosMenuItem", exportados, "exportarButton");
 				Usa(janela, "exportacaoHistoricosMenuItem", historicos, "exportarButton");
 				Assert.Equal("2;Cargo;01.01;Auxiliar de escritório;411005;1;Atende telefone, arquiva documentos e digita correspondências.",

@@ -11,15 +11,6 @@ namespace Tests.DFCargo
 {
 	public class EdicaoTests
 	{
-		private static void AbreEmpresa(Form janela)
-		{
-			Apoio.ComDialogos(() => Apoio.Campo<MenuItem>(janela, "arquivoAbrirEmpresaMenuItem").PerformClick(), dialogo =>
-			{
-				Apoio.Campo<ListBox>(dialogo, "empresasListBox").SelectedIndex = 0;
-				((Button)dialogo.AcceptButton).PerformClick();
-			});
-		}
-
 		/// <summary>Types into a field as the user does: enters it, types, and leaves it to the next.</summary>
 		private static void Digita(Form janela, string campo, string texto)
 		{
@@ -61,7 +52,7 @@ namespace Tests.DFCargo
 			Apoio.NovosDados();
 			Apoio.Programa(global::DFCargo.EntryPoint.Main, janela =>
 			{
-				AbreEmpresa(janela);
+				Apoio.AbreEmpresa(janela);
 				Apoio.Campo<RadioButton>(janela, "cargoRadioButton").Checked = true;
 				Digita(janela, "classificacaoTextBox", "02.02");
 				Digita(janela, "codigoCBOTextBox", "514320");
@@ -72,7 +63,7 @@ namespace Tests.DFCargo
 			});
 			Apoio.Programa(global::DFCargo.EntryPoint.Main, janela =>
 			{
-				AbreEmpresa(janela);
+				Apoio.AbreEmpresa(janela);
 				Cargo cargo = Cargos(janela).Single(c => c.Descricao == "Faxineiro");
 				Assert.Equal("6", cargo.CodigoUtilizado);
 				Assert.Equal("02.02", cargo.Classificacao);
@@ -94,7 +85,7 @@ namespace Tests.DFCargo
 			Apoio.NovosDados();
 			Apoio.Programa(global::DFCargo.EntryPoint.Main, janela =>
 			{
-				AbreEmpresa(janela);
+				Apoio.AbreEmpresa(janela);
 				Digita(janela, "codigoCBOTextBox", "514320");
 				string[][] casos =
 				{
@@ -132,7 +123,7 @@ namespace Tests.DFCargo
 			Apoio.NovosDados();
 			Apoio.Programa(global::DFCargo.EntryPoint.Main, janela =>
 			{
-				AbreEmpresa(janela);
+				Apoio.AbreEmpresa(janela);
 				Seleciona(janela, "Alimentador de linha de produção");
 				Assert.Empty(Apoio.ComDialogos(Apoio.Campo<RadarCommandList>(janela, "radarCommandList").ExcluirCommand.Execute));
 				Assert.DoesNotContain(Cargos(janela), c => c.Id == 5);
@@ -165,7 +156,7 @@ namespace Tests.DFCargo
 			});
 			Apoio.Programa(global::DFCargo.EntryPoint.Main, janela =>
 			{
-				AbreEmpresa(janela);
+				Apoio.AbreEmpresa(janela);
 				Assert.Equal(new ushort[] { 1, 2, 3, 4 }, Cargos(janela).Select(c => c.Id));
 				Assert.Equal("Assistente de pessoal", Cargos(janela).Single(c => c.Id == 3).Descricao);
 			});

@@ -28,11 +28,7 @@ namespace Tests.DFCargo
 			HistoricoCargo[] listados = null, mantidos = null;
 			Apoio.Programa(global::DFCargo.EntryPoint.Main, janela =>
 			{
-				Apoio.ComDialogos(() => Apoio.Campo<MenuItem>(janela, "arquivoAbrirEmpresaMenuItem").PerformClick(), dialogo =>
-				{
-					Apoio.Campo<ListBox>(dialogo, "empresasListBox").SelectedIndex = 0;
-					((Button)dialogo.AcceptButton).PerformClick();
-				});
+				Apoio.AbreEmpresa(janela);
 				DataGridView grade = Apoio.Campo<WKGrid>(janela, "wkGrid").GridControl;
 				grade.CurrentCell = grade.Rows.Cast<DataGridViewRow>().Single(r => r.Tag is Cargo && ((Cargo)r.Tag).Id == 2).Cells.Cast<DataGridViewCell>().First(c => c.Visible);
 				Apoio.Processa();

@@ -12,16 +12,6 @@ namespace Tests.DFCargo
 {
 	public class ListaTests
 	{
-		private static void AbreEmpresa(Form janela)
-		{
-			Apoio.ComDialogos(() => Apoio.Campo<MenuItem>(janela, "arquivoAbrirEmpresaMenuItem").PerformClick(), dialogo =>
-			{
-				Apoio.Campo<ListBox>(dialogo, "empresasListBox").SelectedIndex = 0;
-				((Button)dialogo.AcceptButton).PerformClick();
-			});
-			Apoio.Processa();
-		}
-
 		private static string[] Descricoes(DataGridView grade)
 		{
 			return grade.Rows.Cast<DataGridViewRow>().Select(r => (string)r.Cells[4].Value).ToArray();
@@ -38,7 +28,7 @@ namespace Tests.DFCargo
 			string dados = Apoio.NovosDados();
 			Apoio.Programa(global::DFCargo.EntryPoint.Main, janela =>
 			{
-				AbreEmpresa(janela);
+				Apoio.AbreEmpresa(janela);
 				DataGridView grade = Apoio.Campo<WKGrid>(janela, "wkGrid").GridControl;
 				TreeView arvore = Apoio.Campo<CargoTreeView>(janela, "treeView");
 				Assert.Equal(5, grade.Rows.Count);
@@ -94,7 +84,7 @@ namespace Tests.DFCargo
 			Apoio.NovosDados();
 			Apoio.Programa(global::DFCargo.EntryPoint.Main, janela =>
 			{
-				AbreEmpresa(janela);
+				Apoio.AbreEmpresa(janela);
 				// With Descrição hidden, the lines printed are the grid's as shown (Cód. CBO comes
 				// from the form's LoadCellStyle). No printer here, so the lines are read, not drawn.
 				MenuItem configurar = Apoio.Campo<MenuItem>(janela, "exibirConfigurarListaMenuItem");

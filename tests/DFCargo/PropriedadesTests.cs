@@ -22,11 +22,7 @@ namespace Tests.DFCargo
 			string mostrada = null;
 			Apoio.Programa(global::DFCargo.EntryPoint.Main, janela =>
 			{
-				Apoio.ComDialogos(() => Apoio.Campo<MenuItem>(janela, "arquivoAbrirEmpresaMenuItem").PerformClick(), dialogo =>
-				{
-					Apoio.Campo<ListBox>(dialogo, "empresasListBox").SelectedIndex = 0;
-					((Button)dialogo.AcceptButton).PerformClick();
-				});
+				Apoio.AbreEmpresa(janela);
 				foreach (string nova in new[] { "999.999", "99" })
 				{
 					Apoio.ComDialogos(() => Apoio.Campo<MenuItem>(janela, "propriedadesMenuItem").PerformClick(), dialogo =>

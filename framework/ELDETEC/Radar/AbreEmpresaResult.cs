@@ -14,16 +14,6 @@ namespace ELDETEC.Radar
 
 		public string Usuario { get; set; }
 
-		public string BaseCompartilhada { get; set; } = "";
-
-		/// <summary>
-		/// Every module ships in this installation.
-		/// </summary>
-		public bool PossuiModulo(Modulo modulo)
-		{
-			return true;
-		}
-
 		public override string ToString()
 		{
 			return Empresa + " - " + Nome;

@@ -27,11 +27,6 @@ namespace WK.Xml
 			return HasAttribute(node, nome) ? node.Attributes[nome].Value : padrao;
 		}
 
-		public static ushort GetUshortAttribute(XmlNode node, string nome)
-		{
-			return UInt16.Parse(GetAttribute(node, nome), CultureInfo.InvariantCulture);
-		}
-
 		public static ushort GetSafeUshortAttribute(XmlNode node, string nome)
 		{
 			ushort valor;

@@ -3,13 +3,9 @@ using System;
 namespace ELDETEC.Radar.Objetos
 {
 	/// <summary>
-	/// O período aberto para cálculos: históricos com início antes de DataInicial pertencem a
-	/// períodos já calculados.
+	/// O período aberto para cálculos, que as listas de históricos recebem.
 	/// </summary>
 	public class LimitesCalculos
 	{
-		public DateTime DataInicial { get; set; }
-
-		public DateTime DataFinal { get; set; } = DateTime.MaxValue;
 	}
 }

@@ -35,17 +35,6 @@ namespace WK.Windows.Forms
 		/// <summary>The list of records the module shows (the grid's list).</summary>
 		public abstract object DataSource { get; }
 
-		/// <summary>
-		/// Replaces the contents of the editor's list with the records a filter kept.
-		/// </summary>
-		public virtual void SetDataSourceFiltrado(ArrayList lista)
-		{
-			IList atual = (IList)DataSource;
-			atual.Clear();
-			foreach (object registro in lista)
-				atual.Add(registro);
-		}
-
 		public RegistroCollection Selecionados
 		{
 			get { return selecionados; }

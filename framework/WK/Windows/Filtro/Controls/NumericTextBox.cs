@@ -20,11 +20,6 @@ namespace WK.Windows.Filtro.Controls
 			MaxLength = Limite("MaxValue").ToString(CultureInfo.CurrentCulture).Length + (Fracionario ? 10 : 0);
 		}
 
-		public Type TipoNumerico
-		{
-			get { return tipoNumerico; }
-		}
-
 		/// <summary>
 		/// The number typed, or null when the box is empty or holds no number.
 		/// </summary>
