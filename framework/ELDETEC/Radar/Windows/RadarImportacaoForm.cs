@@ -14,36 +14,22 @@ namespace ELDETEC.Radar.Windows
 	/// Diálogo de importação de um arquivo texto com o layout da Funcao (ver LayoutImportacao e
 	/// o formato em WK.Importacao.FormatoArquivoImportacao).
 	/// </summary>
-	public class RadarImportacaoForm : Form
+	public class RadarImportacaoForm : RadarArquivoForm
 	{
-		private readonly TextBox arquivoTextBox = new TextBox();
-		private readonly Button procurarButton = new Button();
-		private readonly ListBox camposListBox = new ListBox();
+		private readonly ListBox camposListBox;
 		private readonly TextBox resultadoTextBox = new TextBox();
-		private readonly Button importarButton = new Button();
-		private readonly Button fecharButton = new Button();
-		private LayoutImportacao layout;
+		private readonly Button importarButton;
 
 		public RadarImportacaoForm()
+			: this(new ListBox(), new Button())
 		{
-			Text = "Importação";
-			ClientSize = new Size(460, 380);
-			FormBorderStyle = FormBorderStyle.FixedDialog;
-			MaximizeBox = false;
-			MinimizeBox = false;
-			ShowInTaskbar = false;
-			StartPosition = FormStartPosition.CenterParent;
+		}
 
-			Label arquivoLabel = new Label { Text = "Arquivo:", Location = new Point(9, 14), AutoSize = true };
-			arquivoTextBox.Location = new Point(70, 10);
-			arquivoTextBox.Size = new Size(340, 20);
-			procurarButton.Text = "...";
-			procurarButton.Location = new Point(416, 9);
-			procurarButton.Size = new Size(32, 22);
-			procurarButton.Click += procurarButton_Click;
-
-			Label camposLabel = new Label { Text = "Campos do layout:", Location = new Point(9, 42), AutoSize = true };
-			camposListBox.Location = new Point(9, 60);
+		private RadarImportacaoForm(ListBox campos, Button importar)
+			: base("Importação", 380, "Campos do layout:", campos, importar)
+		{
+			camposListBox = campos;
+			importarButton = importar;
 			camposListBox.Size = new Size(439, 134);
 
 			Label resultadoLabel = new Label { Text = "Resultado:", Location = new Point(9, 202), AutoSize = true };
@@ -54,49 +40,24 @@ namespace ELDETEC.Radar.Windows
 			resultadoTextBox.ScrollBars = ScrollBars.Vertical;
 
 			importarButton.Text = "&Importar";
-			importarButton.Location = new Point(292, 347);
 			importarButton.Click += importarButton_Click;
-			fecharButton.Text = "&Fechar";
-			fecharButton.Location = new Point(373, 347);
-			fecharButton.DialogResult = DialogResult.Cancel;
-
-			Controls.AddRange(new Control[] { arquivoLabel, arquivoTextBox, procurarButton, camposLabel, camposListBox,
-				resultadoLabel, resultadoTextBox, importarButton, fecharButton });
-			AcceptButton = importarButton;
-			CancelButton = fecharButton;
+			Controls.AddRange(new Control[] { resultadoLabel, resultadoTextBox });
 		}
-
-		public Modulo Modulo { get; set; }
-
-		/// <summary>Nome do layout (arquivo Importacao/&lt;Funcao&gt;.xml).</summary>
-		public string Funcao { get; set; }
 
 		/// <summary>Classe de importação; sem ela, RadarImportacaoReflection.</summary>
 		public Type ImportacaoType { get; set; }
 
-		/// <summary>Controle que chamou a importação; recebe o cursor de espera.</summary>
-		public Control Controle { get; set; }
-
 		/// <summary>True depois que algum registro foi gravado.</summary>
 		public bool ImportouRegistros { get; private set; }
 
-		private LayoutImportacao Layout
+		protected override void MostraCampos(LayoutImportacao layout)
 		{
-			get { return layout ?? (layout = LayoutImportacao.Le(Funcao)); }
+			camposListBox.Items.AddRange(layout.Campos.Cast<object>().ToArray());
 		}
 
-		protected override void OnLoad(EventArgs e)
+		protected override FileDialog NovoDialogoArquivo()
 		{
-			base.OnLoad(e);
-			try
-			{
-				camposListBox.Items.AddRange(Layout.Campos.Cast<object>().ToArray());
-			}
-			catch (Exception ex)
-			{
-				System.Windows.Forms.MessageBox.Show(this, ex.Message, Text, MessageBoxButtons.OK, MessageBoxIcon.Warning);
-				importarButton.Enabled = false;
-			}
+			return new OpenFileDialog();
 		}
 
 		/// <summary>
@@ -118,16 +79,6 @@ namespace ELDETEC.Radar.Windows
 			return gravados;
 		}
 
-		private void procurarButton_Click(object sender, EventArgs e)
-		{
-			using (OpenFileDialog dialogo = new OpenFileDialog())
-			{
-				dialogo.Filter = "Arquivos texto (*.txt)|*.txt|Todos os arquivos (*.*)|*.*";
-				if (dialogo.ShowDialog(this) == DialogResult.OK)
-					arquivoTextBox.Text = dialogo.FileName;
-			}
-		}
-
 		private void importarButton_Click(object sender, EventArgs e)
 		{
 			if (!File.Exists(arquivoTextBox.Text))
@@ -135,21 +86,18 @@ namespace ELDETEC.Radar.Windows
 				System.Windows.Forms.MessageBox.Show(this, "Informe um arquivo existente.", Text, MessageBoxButtons.OK, MessageBoxIcon.Warning);
 				return;
 			}
-			Control cursor = Controle ?? this;
-			cursor.Cursor = Cursors.WaitCursor;
 			List<string> erros = new List<string>();
 			try
 			{
-				int gravados = Importa(arquivoTextBox.Text, erros);
-				erros.Insert(0, string.Format("{0} registro(s) importado(s), {1} com erro.", gravados, erros.Count));
+				ComCursorEspera(() =>
+				{
+					int gravados = Importa(arquivoTextBox.Text, erros);
+					erros.Insert(0, string.Format("{0} registro(s) importado(s), {1} com erro.", gravados, erros.Count));
+				});
 			}
 			catch (Exception ex)
 			{
 				erros.Insert(0, ex.Message);
-			}
-			finally
-			{
-				cursor.Cursor = Cursors.Default;
 			}
 			resultadoTextBox.Lines = erros.ToArray();
 		}
