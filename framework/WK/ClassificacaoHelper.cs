@@ -48,6 +48,36 @@ namespace WK
 		}
 
 		/// <summary>
+		/// A máscara em noves por nível, qualquer que seja o caractere de cada dígito: "##.###" dá
+		/// "99.999"; níveis vazios são descartados.
+		/// </summary>
+		public static string FormataMascara(string mascara)
+		{
+			if (string.IsNullOrEmpty(mascara))
+				return string.Empty;
+			string[] niveis = mascara.Split(new[] { '.' }, StringSplitOptions.RemoveEmptyEntries);
+			for (int i = 0; i < niveis.Length; i++)
+				niveis[i] = new string('9', niveis[i].Trim().Length);
+			return string.Join(".", niveis);
+		}
+
+		/// <summary>
+		/// Troca a classificação pela mesma com as larguras da máscara (ver AplicaMascara).
+		/// </summary>
+		public static void TrocaClassificacao(string mascara, ref string classificacao)
+		{
+			classificacao = AplicaMascara(classificacao, mascara);
+		}
+
+		/// <summary>
+		/// Verdadeiro quando filho está abaixo de pai na árvore ("01.02" está abaixo de "01").
+		/// </summary>
+		public static bool IsChild(string pai, string filho)
+		{
+			return !string.IsNullOrEmpty(pai) && filho != null && filho.StartsWith(pai + ".");
+		}
+
+		/// <summary>
 		/// Reescreve a classificação com a largura de cada nível da máscara, completando com
 		/// zeros: "1.2" com "99.999" dá "01.002".
 		/// </summary>

@@ -1,3 +1,4 @@
+using System.Collections;
 using System.Collections.Generic;
 using System.Linq;
 
@@ -5,6 +6,14 @@ namespace WK
 {
 	public static class CollectionHelper
 	{
+		/// <summary>
+		/// A thread-safe view of the list: changes through it change the list.
+		/// </summary>
+		public static ArrayList GetSynchronizedList(ArrayList lista)
+		{
+			return ArrayList.Synchronized(lista);
+		}
+
 		/// <summary>
 		/// Verdadeiro quando algum item procurado está na coleção.
 		/// </summary>

@@ -15,5 +15,13 @@ namespace WK
 				return resultado;
 			return 0;
 		}
+
+		public static uint ParaUint(string valor)
+		{
+			uint resultado;
+			if (valor != null && UInt32.TryParse(valor.Trim(), NumberStyles.Integer, CultureInfo.InvariantCulture, out resultado))
+				return resultado;
+			return 0;
+		}
 	}
 }

@@ -54,6 +54,16 @@ namespace Syncfusion.Windows.Forms.Grid
 			}
 		}
 
+		/// <summary>
+		/// Scrolls so that the cell shows; indexes count from 1, as the grid's header row and
+		/// column are 0.
+		/// </summary>
+		public void ScrollCellInView(int rowIndex, int colIndex)
+		{
+			if (rowIndex >= 1 && rowIndex <= Rows.Count)
+				FirstDisplayedScrollingRowIndex = rowIndex - 1;
+		}
+
 		protected override void OnPaint(PaintEventArgs e)
 		{
 			if (!EmAtualizacao)

@@ -3,17 +3,12 @@ using System.Collections.Generic;
 using System.Linq;
 using System.Windows.Forms;
 using WK;
-using WK.Data;
-using WK.Extensions;
 using ELDETEC.Radar;
 using ELDETEC.Radar.Biz;
 using ELDETEC.Radar.Data;
 using ELDETEC.Radar.Objetos;
 using WK.Windows;
-using WK.Windows.Components;
-using WK.Windows.Event;
 using WK.Windows.Forms;
-using WK.Windows.Printing;
 using System.IO;
 
 namespace AjustaSituacoes

@@ -1,11 +1,8 @@
 using System.Collections.Generic;
 using System.Windows.Forms;
 using WK;
-using WK.Data.SqlTypes;
 using ELDETEC.Radar;
 using ELDETEC.Radar.Windows;
-using ELDETEC.Radar.Windows.Dashboard;
-using ELDETEC.Radar.Windows.Filtros;
 using ELDETEC.Radar.Objetos;
 using ELDETEC.Radar.Biz;
 using System.Security.Policy;

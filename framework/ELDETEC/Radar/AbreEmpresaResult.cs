@@ -1,3 +1,6 @@
+using System.Linq;
+using System.Xml.Linq;
+
 namespace ELDETEC.Radar
 {
 	/// <summary>
@@ -6,13 +9,42 @@ namespace ELDETEC.Radar
 	/// </summary>
 	public class AbreEmpresaResult
 	{
+		public AbreEmpresaResult()
+		{
+			BaseCompartilhada = "";
+			CompartilhamentoFilial = new CompartilhamentoFilial();
+		}
+
 		public string Empresa { get; set; }
 
 		public string Nome { get; set; }
 
-		public ushort IdUsuario { get; set; }
+		public RadarUsuario Usuario { get; set; }
 
-		public string Usuario { get; set; }
+		public ushort IdUsuario
+		{
+			get { return (ushort)Usuario.Codigo; }
+		}
+
+		/// <summary>The session in which the company was opened (0 outside a session).</summary>
+		public uint NumeroSessao { get; set; }
+
+		/// <summary>The code of the company whose files this one shares; empty when it has its own.</summary>
+		public string BaseCompartilhada { get; set; }
+
+		/// <summary>Which records are kept in the shared base.</summary>
+		public CompartilhamentoFilial CompartilhamentoFilial { get; set; }
+
+		/// <summary>
+		/// True when the company uses the module: the modulos attribute of its empresa.xml (names
+		/// separated by commas) holds it.
+		/// </summary>
+		public bool PossuiModulo(Modulo modulo)
+		{
+			string arquivo = RadarInstalacao.GetDiretorioDados(Modulo.Nenhum, Empresa) + "empresa.xml";
+			string modulos = (string)XDocument.Load(arquivo).Root.Attribute("modulos") ?? "";
+			return modulos.Split(',').Any(m => m.Trim() == modulo.ToString());
+		}
 
 		public override string ToString()
 		{

@@ -8,6 +8,18 @@ namespace ELDETEC.Radar
 		Nenhum,
 		Radar,
 		Empresarial_RH,
-		REGISTRO_DE_PESSOAL
+		REGISTRO_DE_PESSOAL,
+		Permissao,
+		AdministracaoSistema,
+		Funcionarios,
+		Folha,
+		Ponto,
+		FolhaPgto,
+		BasesEmpresa,
+		DominioSistema,
+		CRM,
+		RH,
+		Tabelas,
+		FOLHA = Folha
 	}
 }

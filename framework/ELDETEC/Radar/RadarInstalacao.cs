@@ -38,6 +38,15 @@ namespace ELDETEC.Radar
 		}
 
 		/// <summary>
+		/// Whether the installation has the module: here only the module of the program running
+		/// is known to be there.
+		/// </summary>
+		public static bool ModuloEstaInstalado(Modulo modulo)
+		{
+			return modulo != Modulo.Nenhum && modulo == RadarInstance.Modulo;
+		}
+
+		/// <summary>
 		/// The codes of the companies: the folders that hold an empresa.xml.
 		/// </summary>
 		public static string[] GetEmpresas()

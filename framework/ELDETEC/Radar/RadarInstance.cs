@@ -1,7 +1,6 @@
 using System;
 using System.Configuration;
 using System.IO;
-using System.Linq;
 using System.Xml.Linq;
 
 namespace ELDETEC.Radar
@@ -40,21 +39,13 @@ namespace ELDETEC.Radar
 			string nomeUsuario = Environment.GetEnvironmentVariable("RADAR_USUARIO");
 			if (String.IsNullOrEmpty(nomeUsuario))
 				nomeUsuario = ConfigurationManager.AppSettings["Usuario"];
-			XElement usuario = RadarPermissao.LeUsuarios(codigo)
-				.FirstOrDefault(u => String.IsNullOrEmpty(nomeUsuario) || (string)u.Attribute("nome") == nomeUsuario);
-			if (usuario == null)
+			AbreEmpresaResult empresa = RadarInterop.LeEmpresa(codigo, nomeUsuario);
+			if (empresa == null)
 				throw new ApplicationException(String.Format("Usuário {0} não cadastrado na empresa {1}.", nomeUsuario, codigo));
 
 			if (TemEmpresaAberta)
 				FechaEmpresa();
 
-			AbreEmpresaResult empresa = new AbreEmpresaResult
-			{
-				Empresa = codigo,
-				Nome = (string)XDocument.Load(arquivo).Root.Attribute("nome"),
-				IdUsuario = (ushort)(int)usuario.Attribute("id"),
-				Usuario = (string)usuario.Attribute("nome")
-			};
 			EmpresaAtual = empresa;
 
 			AbriuEmpresa?.Invoke(null, new EmpresaEventArgs(empresa));
@@ -69,6 +60,22 @@ namespace ELDETEC.Radar
 		{
 			if (TemEmpresaAberta)
 				InicializouEmpresa?.Invoke(null, new EmpresaEventArgs(EmpresaAtual));
+		}
+
+		/// <summary>
+		/// The customization of the company (defaults when its empresa.xml has none); null
+		/// without a company.
+		/// </summary>
+		public static RadarPersonalizacaoBaseInfo LePersonalizacaoEmpresaAtual(AbreEmpresaResult empresa)
+		{
+			if (empresa == null)
+				return null;
+			string arquivo = RadarInstalacao.GetDiretorioDados(Modulo.Nenhum, empresa.Empresa) + "empresa.xml";
+			XElement personalizacao = XDocument.Load(arquivo).Root.Element("personalizacao");
+			return new RadarPersonalizacaoBaseInfo
+			{
+				CopiaEscritorio = personalizacao != null && ((bool?)personalizacao.Attribute("copiaEscritorio") ?? false)
+			};
 		}
 
 		public static void FechaEmpresa()

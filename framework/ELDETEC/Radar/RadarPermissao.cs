@@ -14,10 +14,37 @@ namespace ELDETEC.Radar
 	{
 		internal static IEnumerable<XElement> LeUsuarios(string codigoEmpresa)
 		{
-			string arquivo = RadarInstalacao.GetDiretorioDados(Modulo.Nenhum, codigoEmpresa) + "usuarios.xml";
+			return LeDocumento(codigoEmpresa).Root.Elements("usuario");
+		}
+
+		/// <summary>
+		/// The company's usuarios.xml; an empty &lt;usuarios/&gt; when the company has none.
+		/// </summary>
+		internal static XDocument LeDocumento(string codigoEmpresa)
+		{
+			string arquivo = Arquivo(codigoEmpresa);
 			if (!File.Exists(arquivo))
-				return new XElement[0];
-			return XDocument.Load(arquivo).Root.Elements("usuario");
+				return new XDocument(new XElement("usuarios"));
+			return XDocument.Load(arquivo);
+		}
+
+		internal static void Grava(string codigoEmpresa, XDocument documento)
+		{
+			documento.Save(Arquivo(codigoEmpresa));
+		}
+
+		private static string Arquivo(string codigoEmpresa)
+		{
+			return RadarInstalacao.GetDiretorioDados(Modulo.Nenhum, codigoEmpresa) + "usuarios.xml";
+		}
+
+		/// <summary>
+		/// True when the &lt;permissao&gt; element stands for the permission.
+		/// </summary>
+		internal static bool Mesma(XElement elemento, PermissaoAcesso permissao)
+		{
+			return (string)elemento.Attribute("modulo") == permissao.Modulo.ToString() &&
+				(string)elemento.Attribute("tipo") == permissao.Tipo.ToString();
 		}
 
 		/// <summary>
@@ -27,10 +54,21 @@ namespace ELDETEC.Radar
 		{
 			if (empresa == null)
 				return false;
-			XElement usuario = LeUsuarios(empresa.Empresa).FirstOrDefault(u => (int)u.Attribute("id") == empresa.IdUsuario);
-			return usuario != null && usuario.Elements("permissao").Any(p =>
-				(string)p.Attribute("modulo") == permissao.Modulo.ToString() &&
-				(string)p.Attribute("tipo") == permissao.Tipo.ToString());
+			return PossuiPermissao(empresa.Empresa, empresa.IdUsuario, empresa.NumeroSessao, permissao);
+		}
+
+		/// <summary>
+		/// True when the company's user holds the permission; a user who uses the permissions of
+		/// another (grupo) holds that one's. Permissions are the same in every session.
+		/// </summary>
+		public static bool PossuiPermissao(string codigoEmpresa, uint codigoUsuario, uint numeroSessao, PermissaoAcesso permissao)
+		{
+			List<XElement> usuarios = LeUsuarios(codigoEmpresa).ToList();
+			XElement usuario = usuarios.FirstOrDefault(u => (uint)u.Attribute("id") == codigoUsuario);
+			uint grupo = usuario == null ? 0 : (uint?)usuario.Attribute("grupo") ?? 0;
+			if (grupo != 0)
+				usuario = usuarios.FirstOrDefault(u => (uint)u.Attribute("id") == grupo);
+			return usuario != null && usuario.Elements("permissao").Any(p => Mesma(p, permissao));
 		}
 	}
 }

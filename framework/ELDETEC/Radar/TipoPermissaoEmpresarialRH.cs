@@ -3,6 +3,11 @@ namespace ELDETEC.Radar
 	public enum TipoPermissaoEmpresarialRH
 	{
 		RH_CC_Cargos_Com_Permissao_Total,
-		RH_CC_Cargos_Somente_Consulta
+		RH_CC_Cargos_Somente_Consulta,
+		Adm,
+		IncluirAlterarExcDfn,
+		DefCondicaoPagto,
+		AcessoAdicional,
+		IncluirAdicional
 	}
 }

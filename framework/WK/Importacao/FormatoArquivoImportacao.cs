@@ -3,6 +3,7 @@ using System.Collections;
 using System.Collections.Generic;
 using System.Globalization;
 using System.Linq;
+using System.Reflection;
 using System.Text;
 
 namespace WK.Importacao
@@ -152,6 +153,11 @@ namespace WK.Importacao
 				}
 				return lista;
 			}
+			// A type of the framework that reads its own text (Competencia).
+			MethodInfo parse = typeof(IConvertible).IsAssignableFrom(tipo) ? null
+				: tipo.GetMethod("Parse", BindingFlags.Public | BindingFlags.Static, null, new[] { typeof(string) }, null);
+			if (parse != null)
+				return parse.Invoke(null, new object[] { texto.Trim() });
 			if (texto.Trim().Length == 0 && tipo.IsValueType)
 				return Activator.CreateInstance(tipo);
 			return Convert.ChangeType(texto.Trim(), tipo, CultureInfo.InvariantCulture);

@@ -33,6 +33,36 @@ namespace WK.Xml
 			return UInt16.TryParse(GetSafeAttribute(node, nome, ""), NumberStyles.Integer, CultureInfo.InvariantCulture, out valor) ? valor : (ushort)0;
 		}
 
+		public static ushort GetUshortAttribute(XmlNode node, string nome)
+		{
+			return UInt16.Parse(GetAttribute(node, nome), NumberStyles.Integer, CultureInfo.InvariantCulture);
+		}
+
+		public static decimal GetSafeDecimalAttribute(XmlNode node, string nome, decimal padrao)
+		{
+			decimal valor;
+			return Decimal.TryParse(GetSafeAttribute(node, nome, ""), NumberStyles.Number, CultureInfo.InvariantCulture, out valor) ? valor : padrao;
+		}
+
+		public static WK.Hora GetSafeHoraAttribute(XmlNode node, string nome)
+		{
+			return WK.Hora.Parse(GetSafeAttribute(node, nome, ""));
+		}
+
+		/// <summary>A colour written as XmlSerializer writes it ("#RRGGBB" or its name).</summary>
+		public static System.Drawing.Color GetSafeColorAttribute(XmlNode node, string nome, System.Drawing.Color padrao)
+		{
+			string texto = GetSafeAttribute(node, nome, "");
+			return texto == "" ? padrao : System.Drawing.ColorTranslator.FromHtml(texto);
+		}
+
+		/// <summary>The enum value named by the attribute; the type's zero value when it is absent.</summary>
+		public static object GetSafeEnumAttribute(XmlNode node, string nome, Type tipo)
+		{
+			string texto = GetSafeAttribute(node, nome, "");
+			return texto == "" ? Enum.ToObject(tipo, 0) : Enum.Parse(tipo, texto);
+		}
+
 		public static int GetSafeIntAttribute(XmlNode node, string nome)
 		{
 			int valor;

@@ -16,6 +16,11 @@ namespace WK.Xml
 		{
 		}
 
+		public XmlObjectCacheAllControl(IXmlCacheAssistant assistant, string rootName, string elementName, XmlKeyAttributeNames keyAttributeNames)
+			: base(assistant, rootName, elementName, keyAttributeNames)
+		{
+		}
+
 		public override XmlObjectCacheFile this[string arquivo]
 		{
 			get

@@ -12,6 +12,13 @@ namespace WK.Xml
 			RootName = rootName;
 			ElementName = elementName;
 			KeyAttributeName = keyAttributeName;
+			KeyAttributeNames = new XmlKeyAttributeNames(keyAttributeName);
+		}
+
+		protected XmlObjectCacheControl(IXmlCacheAssistant assistant, string rootName, string elementName, XmlKeyAttributeNames keyAttributeNames)
+			: this(assistant, rootName, elementName, keyAttributeNames.Nomes[0])
+		{
+			KeyAttributeNames = keyAttributeNames;
 		}
 
 		public IXmlCacheAssistant Assistant { get; private set; }
@@ -20,7 +27,10 @@ namespace WK.Xml
 
 		public string ElementName { get; private set; }
 
+		/// <summary>The first key attribute: the one that a new record's id is given in.</summary>
 		public string KeyAttributeName { get; private set; }
+
+		public XmlKeyAttributeNames KeyAttributeNames { get; private set; }
 
 		public abstract XmlObjectCacheFile this[string arquivo] { get; }
 	}

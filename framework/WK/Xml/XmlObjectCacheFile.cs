@@ -33,11 +33,23 @@ namespace WK.Xml
 		/// </summary>
 		public Array GetAll(Type tipo)
 		{
+			return GetAll(tipo, null, null);
+		}
+
+		/// <summary>
+		/// Os registros que o filtro aceita (todos quando ele é null); userData vai ao assistente.
+		/// </summary>
+		public Array GetAll(Type tipo, Predicate<object> filtro, object userData)
+		{
 			lock (this)
 			{
 				List<object> objetos = new List<object>();
 				foreach (XmlNode node in Documento().DocumentElement.SelectNodes(controle.ElementName))
-					objetos.Add(controle.Assistant.FromXml(node.OuterXml, null));
+				{
+					object objeto = controle.Assistant.FromXml(node.OuterXml, userData);
+					if (filtro == null || filtro(objeto))
+						objetos.Add(objeto);
+				}
 				Array resultado = Array.CreateInstance(tipo, objetos.Count);
 				for (int i = 0; i < objetos.Count; i++)
 					resultado.SetValue(objetos[i], i);
@@ -106,12 +118,20 @@ namespace WK.Xml
 			}
 		}
 
+		/// <summary>
+		/// O elemento do registro: id é um XmlKeyAttributeValues com o valor de cada atributo chave,
+		/// ou o valor só do primeiro.
+		/// </summary>
 		private XmlNode Encontra(XmlDocument doc, object id)
 		{
-			string chave = XmlSerializer.Formata(id);
+			XmlKeyAttributeValues chaves = id as XmlKeyAttributeValues;
+			object[] valores = chaves != null ? chaves.Valores : new object[] { id };
 			foreach (XmlNode node in doc.DocumentElement.SelectNodes(controle.ElementName))
 			{
-				if (XmlDeserializer.GetSafeAttribute(node, controle.KeyAttributeName, null) == chave)
+				bool igual = true;
+				for (int i = 0; i < valores.Length && igual; i++)
+					igual = XmlDeserializer.GetSafeAttribute(node, controle.KeyAttributeNames.Nomes[i], "") == XmlSerializer.Formata(valores[i]);
+				if (igual)
 					return node;
 			}
 			return null;

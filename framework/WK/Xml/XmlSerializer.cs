@@ -46,6 +46,8 @@ namespace WK.Xml
 				return (bool)valor ? "true" : "false";
 			if (valor is DateTime)
 				return ((DateTime)valor).ToString("yyyy-MM-ddTHH:mm:ss", CultureInfo.InvariantCulture);
+			if (valor is System.Drawing.Color)
+				return System.Drawing.ColorTranslator.ToHtml((System.Drawing.Color)valor);
 			if (valor is Enum)
 				return valor.ToString();
 			IFormattable formatavel = valor as IFormattable;

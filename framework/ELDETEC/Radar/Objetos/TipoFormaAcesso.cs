@@ -9,6 +9,11 @@ namespace ELDETEC.Radar.Objetos
 	{
 		Acesso_Manual = 0,
 		Acesso_Automatico = 1,
-		Acesso_Semiautomatico = 2
+		Acesso_Semiautomatico = 2,
+		/// <summary>Os nomes que o cadastro de centros de custo usa para os mesmos acessos.</summary>
+		ProximoCodigo = Acesso_Automatico,
+		Livre = Acesso_Semiautomatico,
+		/// <summary>O código segue a classificação: não é digitado.</summary>
+		ProximaClassificacao = 3
 	}
 }

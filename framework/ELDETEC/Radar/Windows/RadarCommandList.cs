@@ -47,7 +47,10 @@ namespace ELDETEC.Radar.Windows
 			ColarCommand = Cria("Cola o texto da área de transferência", (s, e) => TextoEmFoco.Paste(), (s, e) => e.Enabled = TextoEmFoco != null && !TextoEmFoco.ReadOnly);
 			RecortarCommand = Cria("Recorta o texto selecionado", (s, e) => TextoEmFoco.Cut(), (s, e) => e.Enabled = TextoEmFoco != null && !TextoEmFoco.ReadOnly && TextoEmFoco.SelectionLength > 0);
 			ImprimirCommand = Cria("Imprime a lista", (s, e) => Imprime(), (s, e) => e.Enabled = RadarInstance.TemEmpresaAberta && Grid != null);
+			// Runs nothing and is always enabled: for items that only open a submenu.
+			EmptyCommand = Cria("", null, null);
 
+			RadarInstance.InicializouEmpresa += OnInicializouEmpresa;
 			RadarInstance.FechouEmpresa += OnFechouEmpresa;
 			Application.Idle += OnIdle;
 		}
@@ -70,6 +73,7 @@ namespace ELDETEC.Radar.Windows
 		public Command ColarCommand { get; private set; }
 		public Command RecortarCommand { get; private set; }
 		public Command ImprimirCommand { get; private set; }
+		public Command EmptyCommand { get; private set; }
 
 		/// <summary>The module's own commands (their items are bound with SetCommand).</summary>
 		public List<Command> Commands
@@ -89,6 +93,9 @@ namespace ELDETEC.Radar.Windows
 
 		public RadarToolBar ToolBar { get; set; }
 
+		/// <summary>The status bar's message once a menu closes.</summary>
+		public string IdleStatusBarText { get; set; }
+
 		/// <summary>
 		/// Binds componente to comando (null unbinds it). A form passed here is the one the standard
 		/// commands act on.
@@ -98,8 +105,11 @@ namespace ELDETEC.Radar.Windows
 			if (componente == null)
 				return;
 			Form f = componente as Form;
-			if (f != null)
+			if (f != null && f != form)
+			{
 				form = f;
+				form.MenuComplete += (s, e) => MostraMensagem(IdleStatusBarText);
+			}
 
 			if (comando == null)
 			{
@@ -343,6 +353,19 @@ namespace ELDETEC.Radar.Windows
 			ImpressaoLista.Visualiza(Grid, titulo, Janela);
 		}
 
+		/// <summary>
+		/// The grid shows the records of its editor, loaded by now for the company (a form may
+		/// give it another list afterwards).
+		/// </summary>
+		private void OnInicializouEmpresa(object sender, EmpresaEventArgs e)
+		{
+			if (Grid != null && !Grid.IsDisposed && Grid.Editor != null && Grid.Editor.DataSource is IList)
+			{
+				Grid.DataSource = (IList)Grid.Editor.DataSource;
+				Grid.Reload();
+			}
+		}
+
 		/// <summary>A closed company leaves nothing in the list.</summary>
 		private void OnFechouEmpresa(object sender, EmpresaEventArgs e)
 		{
@@ -358,6 +381,7 @@ namespace ELDETEC.Radar.Windows
 			if (disposing)
 			{
 				Application.Idle -= OnIdle;
+				RadarInstance.InicializouEmpresa -= OnInicializouEmpresa;
 				RadarInstance.FechouEmpresa -= OnFechouEmpresa;
 			}
 			base.Dispose(disposing);

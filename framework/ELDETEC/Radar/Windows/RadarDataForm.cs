@@ -1,5 +1,6 @@
 using System;
 using System.ComponentModel;
+using System.Linq;
 using System.Windows.Forms;
 using WK.Windows.Forms;
 
@@ -10,7 +11,7 @@ namespace ELDETEC.Radar.Windows
 	/// controls (DataControlsParent), which is usable only with a company open and, for changes,
 	/// only with permission to include records.
 	/// </summary>
-	public class RadarDataForm : Form
+	public class RadarDataForm : DataForm
 	{
 		private Control dataControlsParent;
 
@@ -75,17 +76,6 @@ namespace ELDETEC.Radar.Windows
 				Limpa(dataControlsParent);
 		}
 
-		public DialogResult MessageBox(string texto)
-		{
-			return System.Windows.Forms.MessageBox.Show(this, texto, WinApp.Current != null ? WinApp.Current.Titulo : Text,
-				MessageBoxButtons.OK, MessageBoxIcon.Information);
-		}
-
-		public DialogResult MessageBox(string texto, string titulo, MessageBoxIcon icone)
-		{
-			return System.Windows.Forms.MessageBox.Show(this, texto, titulo, MessageBoxButtons.OK, icone);
-		}
-
 		/// <summary>Focuses the first field of DataControlsParent in tab order.</summary>
 		public void SetFocusInPrimeiroControle()
 		{
@@ -96,7 +86,57 @@ namespace ELDETEC.Radar.Windows
 		protected override void OnLoad(EventArgs e)
 		{
 			HabilitaDados();
+			OnInitializeForm();
+			WKGrid grid = WKGrid;
+			if (grid != null && grid.ContextMenu == null)
+			{
+				grid.ContextMenu = new ContextMenu();
+				grid.ContextMenu.Popup += delegate
+				{
+					MenuItem raiz = new MenuItem();
+					OnPopupListHandlers(grid, raiz);
+					grid.ContextMenu.MenuItems.Clear();
+					foreach (MenuItem item in raiz.MenuItems.Cast<MenuItem>().ToList())
+						grid.ContextMenu.MenuItems.Add(item);
+				};
+			}
 			base.OnLoad(e);
+		}
+
+		/// <summary>Runs when the form loads, before it shows: the place for the subclass's setup.</summary>
+		protected virtual void OnInitializeForm()
+		{
+		}
+
+		/// <summary>
+		/// Fills the menu that pops up on the list (gridFonte): by default the items that show or
+		/// hide its columns.
+		/// </summary>
+		protected virtual void OnPopupListHandlers(WKGrid gridFonte, MenuItem menu)
+		{
+			gridFonte.AdicionaMenuConfiguracao(menu);
+		}
+
+		/// <summary>
+		/// Whether the screen shows the data of the module: the module is installed (and, with
+		/// somenteEle, it is the module the program runs as).
+		/// </summary>
+		public bool DeveMostrarDadosDoModulo(Modulo modulo, bool somenteEle = false)
+		{
+			return RadarInstalacao.ModuloEstaInstalado(modulo) && (!somenteEle || RadarInstance.Modulo == modulo);
+		}
+
+		/// <summary>
+		/// The record a report asks the module to open, given to the program as "-R&lt;valor&gt;";
+		/// null when none was given.
+		/// </summary>
+		protected string ParametroRelatorio
+		{
+			get
+			{
+				string argumento = Environment.GetCommandLineArgs().Skip(1).FirstOrDefault(a => a.StartsWith("-R", StringComparison.OrdinalIgnoreCase));
+				return argumento == null ? null : argumento.Substring(2);
+			}
 		}
 
 		private static WKGrid AchaGrid(Control pai)

@@ -31,11 +31,26 @@ namespace ELDETEC.Radar.Windows
 		/// <summary>Key that matches a saved record with its copy in the filtered records.</summary>
 		public abstract Func<T, IComparable> ChaveAlteracaoFiltro { get; }
 
-		/// <summary>Adds the filter fields through filtroHelper.AdicionaCampo.</summary>
-		public abstract void AdicionaCamposFiltro();
+		/// <summary>Adds the filter fields through filtroHelper.AdicionaCampo (none unless overridden).</summary>
+		public virtual void AdicionaCamposFiltro()
+		{
+		}
 
-		/// <summary>Receives the records kept by the filter and the fields that were used.</summary>
-		public abstract void OnFiltrar(object sender, OnFiltrarEventArgs<T> args);
+		/// <summary>
+		/// Receives the records kept by the filter and the fields that were used: the editor's list
+		/// becomes the records kept, the status bar tells whether a field filters, and the form
+		/// returns to inclusion.
+		/// </summary>
+		public virtual void OnFiltrar(object sender, OnFiltrarEventArgs<T> args)
+		{
+			Editor.SetDataSourceFiltrado(new ArrayList(args.ListaFiltrada.ToArray()));
+			RadarRegistroEditor editor = Editor as RadarRegistroEditor;
+			if (editor != null && editor.StatusBar != null)
+				editor.StatusBar.ExibirFiltro = args.CamposFiltrados.Any();
+			if (WKGrid != null)
+				WKGrid.Reload();
+			Editor.OnInclusao();
+		}
 
 		/// <summary>
 		/// Filters the editor's records with the values applied last.
@@ -52,8 +67,18 @@ namespace ELDETEC.Radar.Windows
 		public override Form GetFiltroForm()
 		{
 			if (filtroForm == null || filtroForm.IsDisposed)
+			{
 				filtroForm = filtroHelper.MontarForm(TituloFiltro);
+				if (TamanhoTelaFiltro() == WK.Windows.Filtro.Enums.TamanhoTelaFiltro.Pequena)
+					filtroForm.Width = Math.Min(filtroForm.Width, 420);
+			}
 			return filtroForm;
+		}
+
+		/// <summary>The width of the filter dialog.</summary>
+		protected virtual WK.Windows.Filtro.Enums.TamanhoTelaFiltro TamanhoTelaFiltro()
+		{
+			return WK.Windows.Filtro.Enums.TamanhoTelaFiltro.Padrao;
 		}
 
 		private void CriaFiltro(AbreEmpresaResult empresa)

@@ -40,11 +40,19 @@ namespace ELDETEC.Radar.Windows
 
 		public ToolBarButton ExcluirToolBarButton { get { return excluirToolBarButton; } }
 
+		public ToolBarButton IncluirToolBarButton { get { return incluirToolBarButton; } }
+
+		public ToolBarButton LimparToolBarButton { get { return limparToolBarButton; } }
+
 		public ToolBarButton SobreToolBarButton { get { return sobreToolBarButton; } }
 
 		public ToolBarButton LocalizarToolBarButton { get { return localizarToolBarButton; } }
 
 		public ToolBarButton ImprimirToolBarButton { get { return imprimirToolBarButton; } }
+
+		public ToolBarButton FiltroToolBarButton { get { return filtroToolBarButton; } }
+
+		public ToolBarButton AcoesSeparatorToolBarButton { get { return acoesSeparatorToolBarButton; } }
 
 		/// <summary>
 		/// The command list whose standard commands the buttons run.

@@ -1,4 +1,5 @@
 using System;
+using System.Configuration;
 using System.Windows.Forms;
 using WK.Windows.Forms;
 
@@ -19,6 +20,14 @@ namespace ELDETEC.Radar.Windows
 			base.OnMainFormCriado(form);
 			RadarInstance.AbriuEmpresa += (s, e) => form.Text = Titulo + " - " + e.Empresa;
 			RadarInstance.FechouEmpresa += (s, e) => form.Text = Titulo;
+
+			// The company of the session the program starts in: the variable RADAR_EMPRESA, else
+			// the setting "Empresa"; none is opened when neither is set.
+			string empresa = Environment.GetEnvironmentVariable("RADAR_EMPRESA");
+			if (String.IsNullOrEmpty(empresa))
+				empresa = ConfigurationManager.AppSettings["Empresa"];
+			if (!String.IsNullOrEmpty(empresa))
+				RadarInstance.AbreEmpresa(empresa);
 		}
 
 		/// <summary>

@@ -6,6 +6,7 @@ namespace ELDETEC.Radar.Windows
 	public enum TipoHistorico
 	{
 		Cargo,
-		MEDIA
+		MEDIA,
+		Evento
 	}
 }

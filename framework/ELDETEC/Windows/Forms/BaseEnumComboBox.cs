@@ -1,10 +1,12 @@
 using System;
 using System.Windows.Forms;
+using WK;
 
 namespace ELDETEC.Windows.Forms
 {
 	/// <summary>
-	/// Combo box listing the values of an enum; the names show with spaces for underscores.
+	/// Combo box listing the values of an enum; a value shows its description, else its name with
+	/// spaces for underscores.
 	/// </summary>
 	public class BaseEnumComboBox : ComboBox
 	{
@@ -28,8 +30,51 @@ namespace ELDETEC.Windows.Forms
 				Items.Clear();
 				if (value == null)
 					return;
+				// Names that share a value are listed once.
 				foreach (object item in Enum.GetValues(value))
-					Items.Add(item);
+					if (!Items.Contains(item))
+						Items.Add(item);
+				AplicaFiltro();
+			}
+		}
+
+		private string[] filtro = new string[0];
+
+		/// <summary>
+		/// The texts (as the list shows them) of the values left out of the list; empty lists every value.
+		/// </summary>
+		public string[] Filtro
+		{
+			get { return filtro; }
+			set
+			{
+				filtro = value ?? new string[0];
+				if (enumType != null)
+					EnumType = enumType;
+			}
+		}
+
+		private void AplicaFiltro()
+		{
+			if (filtro.Length == 0)
+				return;
+			for (int i = Items.Count - 1; i >= 0; i--)
+				if (Array.IndexOf(filtro, GetItemText(Items[i])) >= 0)
+					Items.RemoveAt(i);
+		}
+
+		private bool ordenacaoAlfabetica;
+
+		/// <summary>
+		/// Lists the values in the alphabetical order of their texts (else in the enum's order).
+		/// </summary>
+		public bool OrdenacaoAlfabetica
+		{
+			get { return ordenacaoAlfabetica; }
+			set
+			{
+				ordenacaoAlfabetica = value;
+				Sorted = value;
 			}
 		}
 
@@ -51,8 +96,13 @@ namespace ELDETEC.Windows.Forms
 		protected override void OnFormat(ListControlConvertEventArgs e)
 		{
 			base.OnFormat(e);
-			if (e.ListItem is Enum)
-				e.Value = e.ListItem.ToString().Replace('_', ' ');
+			Enum valor = e.ListItem as Enum;
+			if (valor != null)
+			{
+				// The description, when the value has one.
+				string descricao = EnumHelper.GetDescricao(valor);
+				e.Value = descricao != valor.ToString() ? descricao : descricao.Replace('_', ' ');
+			}
 		}
 	}
 }

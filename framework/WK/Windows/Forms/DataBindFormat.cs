@@ -6,6 +6,18 @@ namespace WK.Windows.Forms
 	public enum DataBindFormat
 	{
 		/// <summary>Dates without time of day, time spans as a number of days.</summary>
-		ByDays
+		ByDays,
+		/// <summary>The value's own text.</summary>
+		Default,
+		/// <summary>The value's own text, as the control shows it (same as Default).</summary>
+		FormattedValue = Default,
+		/// <summary>No format: the value's own text (same as Default).</summary>
+		None = Default,
+		/// <summary>The value's own text (same as Default).</summary>
+		Data = Default,
+		/// <summary>No format (same as Default).</summary>
+		Nenhum = Default,
+		Text = Default,
+		Contents = Default
 	}
 }

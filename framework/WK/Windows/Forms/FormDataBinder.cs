@@ -4,6 +4,7 @@ using System.ComponentModel;
 using System.Globalization;
 using System.Reflection;
 using System.Windows.Forms;
+using ELDETEC.Windows.Forms;
 
 namespace WK.Windows.Forms
 {
@@ -82,8 +83,10 @@ namespace WK.Windows.Forms
 				for (int i = 0; i < registros.Count; i++)
 				{
 					object registro = registros[i].Editado;
-					string valor = registro == null ? string.Empty
-						: ParaTexto(LeValor(registro, ligacao.Propriedade), ligacao.Formato);
+					object lido = registro == null ? null : LeValor(registro, ligacao.Propriedade);
+					// A list of enum values shows each value by its description.
+					string valor = lido is Enum && par.Key is ComboBox ? EnumHelper.GetDescricao((Enum)lido)
+						: (registro == null ? string.Empty : ParaTexto(lido, ligacao.Formato));
 					if (texto == null)
 					{
 						texto = valor;
@@ -137,6 +140,17 @@ namespace WK.Windows.Forms
 			{
 				return radio.Checked.ToString();
 			}
+			// A value box and an enum list give their value, not the text they show.
+			WKValorTextBox valorTextBox = control as WKValorTextBox;
+			if (valorTextBox != null)
+			{
+				return valorTextBox.Valor.ToString(CultureInfo.CurrentCulture);
+			}
+			BaseEnumComboBox enumComboBox = control as BaseEnumComboBox;
+			if (enumComboBox != null)
+			{
+				return enumComboBox.SelectedEnumValue == null ? string.Empty : enumComboBox.SelectedEnumValue.ToString();
+			}
 			return control.Text;
 		}
 
@@ -151,6 +165,15 @@ namespace WK.Windows.Forms
 			else if (radio != null)
 			{
 				radio.Checked = texto == bool.TrueString;
+			}
+			else if (control is WKValorTextBox)
+			{
+				((WKValorTextBox)control).Valor = texto.Length == 0 ? 0 : decimal.Parse(texto, CultureInfo.CurrentCulture);
+			}
+			else if (control is BaseEnumComboBox)
+			{
+				BaseEnumComboBox enumComboBox = (BaseEnumComboBox)control;
+				enumComboBox.SelectedEnumValue = texto.Length == 0 || enumComboBox.EnumType == null ? null : (Enum)Enum.Parse(enumComboBox.EnumType, texto);
 			}
 			else
 			{
@@ -270,11 +293,26 @@ namespace WK.Windows.Forms
 			}
 			if (tipo.IsEnum)
 			{
-				return Enum.Parse(tipo, texto);
+				// A control may show the value's description instead of its name.
+				return EnumHelper.GetValor(tipo, texto) ?? Enum.Parse(tipo, texto);
 			}
 			if (texto.Length == 0 && tipo.IsValueType)
 			{
 				return Activator.CreateInstance(tipo);
+			}
+			// A type of the framework that reads its own text (Competencia).
+			MethodInfo parse = tipo.Assembly == typeof(FormDataBinder).Assembly
+				? tipo.GetMethod("Parse", BindingFlags.Public | BindingFlags.Static, null, new[] { typeof(string) }, null) : null;
+			if (parse != null)
+			{
+				try
+				{
+					return parse.Invoke(null, new object[] { texto });
+				}
+				catch (TargetInvocationException ex)
+				{
+					throw ex.InnerException;
+				}
 			}
 			return Convert.ChangeType(texto, tipo, CultureInfo.CurrentCulture);
 		}

@@ -35,6 +35,17 @@ namespace WK.Windows.Forms
 		/// <summary>The list of records the module shows (the grid's list).</summary>
 		public abstract object DataSource { get; }
 
+		/// <summary>
+		/// The records kept by the form's filter become the list shown.
+		/// </summary>
+		public virtual void SetDataSourceFiltrado(ArrayList lista)
+		{
+			IList dados = (IList)DataSource;
+			dados.Clear();
+			foreach (object registro in lista)
+				dados.Add(registro);
+		}
+
 		public RegistroCollection Selecionados
 		{
 			get { return selecionados; }
@@ -48,7 +59,9 @@ namespace WK.Windows.Forms
 		{
 			get
 			{
-				RegistroTypeAttribute atributo = (RegistroTypeAttribute)Attribute.GetCustomAttribute(GetType(), typeof(RegistroTypeAttribute));
+				// The nearest class's attribute wins over those its base classes declare.
+				Attribute[] atributos = Attribute.GetCustomAttributes(GetType(), typeof(RegistroTypeAttribute), true);
+				RegistroTypeAttribute atributo = atributos.Length > 0 ? (RegistroTypeAttribute)atributos[0] : null;
 				if (atributo == null)
 					throw new InvalidOperationException(String.Format("{0} não declara RegistroType.", GetType().Name));
 				return atributo.Type;
@@ -68,7 +81,7 @@ namespace WK.Windows.Forms
 			OnMostraRegistros();
 		}
 
-		public void EditaRegistros(object[] registros)
+		public void EditaRegistros(params object[] registros)
 		{
 			EditaRegistros(registros, false);
 		}

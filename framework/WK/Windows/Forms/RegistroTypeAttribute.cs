@@ -6,7 +6,7 @@ namespace WK.Windows.Forms
 	/// Names the record type an editor creates when it starts an inclusion.
 	/// </summary>
 	[AttributeUsage(AttributeTargets.Class, Inherited = true)]
-	public sealed class RegistroTypeAttribute : Attribute
+	public class RegistroTypeAttribute : Attribute
 	{
 		public RegistroTypeAttribute(Type type)
 		{

@@ -16,6 +16,7 @@ namespace WK.Windows.Forms
 		private readonly WKGridColumnCollection columns = new WKGridColumnCollection();
 		private readonly WKGridControl gridControl;
 		private RegistroEditor editor;
+		private IList dataSource;
 		private bool iniciando;
 		// True while the editor opens the rows the user selected, which are selected already.
 		private bool editando;
@@ -33,12 +34,22 @@ namespace WK.Windows.Forms
 			get { return columns; }
 		}
 
-		/// <summary>The records shown, one per row.</summary>
-		public IList DataSource { get; set; }
+		/// <summary>The records shown, one per row: the editor's DataSource unless set.</summary>
+		public IList DataSource
+		{
+			get { return dataSource ?? (editor == null ? null : editor.DataSource as IList); }
+			set { dataSource = value; }
+		}
 
 		public WKGridControl GridControl
 		{
 			get { return gridControl; }
+		}
+
+		/// <summary>The number of rows shown.</summary>
+		public int RowCount
+		{
+			get { return gridControl.Rows.Count; }
 		}
 
 		public GridModelSelections Selections

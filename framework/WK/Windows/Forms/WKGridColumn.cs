@@ -16,6 +16,9 @@ namespace WK.Windows.Forms
 
 		public string MappingName { get; set; }
 
+		/// <summary>Where the column's texts sit across their cells.</summary>
+		public Syncfusion.Windows.Forms.Grid.GridHorizontalAlignment HorizontalAlignment { get; set; }
+
 		public int DefaultWidth
 		{
 			get { return defaultWidth; }

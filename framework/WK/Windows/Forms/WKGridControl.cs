@@ -27,6 +27,12 @@ namespace WK.Windows.Forms
 		/// <summary>Raised when the user changes the selected rows.</summary>
 		internal event EventHandler SelecaoAlterada;
 
+		/// <summary>Refills the rows from the WKGrid's DataSource.</summary>
+		public void Reload()
+		{
+			wkGrid.Reload();
+		}
+
 		/// <summary>
 		/// Rebuilds columns and rows from the WKGrid, keeping the selected records selected.
 		/// </summary>
@@ -66,6 +72,8 @@ namespace WK.Windows.Forms
 				c.HeaderText = coluna.Text;
 				c.Width = coluna.Width;
 				c.Visible = coluna.Visible;
+				c.DefaultCellStyle.Alignment = coluna.HorizontalAlignment == GridHorizontalAlignment.Right ? DataGridViewContentAlignment.MiddleRight
+					: coluna.HorizontalAlignment == GridHorizontalAlignment.Center ? DataGridViewContentAlignment.MiddleCenter : DataGridViewContentAlignment.MiddleLeft;
 				c.Tag = coluna;
 				Columns.Add(c);
 			}

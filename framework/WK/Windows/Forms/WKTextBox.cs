@@ -9,6 +9,16 @@ namespace WK.Windows.Forms
 	{
 		private Button historicoButton;
 
+		/// <summary>Only digits may be typed.</summary>
+		public bool Numerico { get; set; }
+
+		protected override void OnKeyPress(KeyPressEventArgs e)
+		{
+			if (Numerico && !char.IsControl(e.KeyChar) && !char.IsDigit(e.KeyChar))
+				e.Handled = true;
+			base.OnKeyPress(e);
+		}
+
 		/// <summary>
 		/// Shows a small button at the right edge of the box that calls exibeHistorico (the
 		/// field's history dialog). Calling it again only swaps the handler.

@@ -55,7 +55,7 @@ namespace ELDETEC.Radar.Integracao.Radar
 				XDocument documento = File.Exists(arquivo) ? XDocument.Load(arquivo) : new XDocument(new XElement("Log"));
 				documento.Root.Add(new XElement("Entrada",
 					new XAttribute("data", DateTime.Now.ToString("s")),
-					new XAttribute("usuario", empresa.Usuario ?? ""),
+					new XAttribute("usuario", empresa.Usuario != null ? empresa.Usuario.Nome : ""),
 					new XAttribute("modulo", RadarInstance.Modulo.ToString()),
 					new XAttribute("processo", tipo.ToString()),
 					new XAttribute("operacao", operacao),

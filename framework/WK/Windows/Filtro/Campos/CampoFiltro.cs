@@ -153,6 +153,80 @@ namespace WK.Windows.Filtro.Campos
 		}
 
 		/// <summary>
+		/// Combo box of TEnum's values. filtro names (or describes) values: with listados they are
+		/// the only ones listed, else they are left out (null: every value). semImportancia adds a
+		/// blank first entry meaning "any".
+		/// </summary>
+		public CampoFiltro<T> BaseEnumComboBox<TEnum>(bool listados, string[] filtro, bool semImportancia) where TEnum : struct
+		{
+			criaControl = () =>
+			{
+				BaseEnumComboBox comboBox = new BaseEnumComboBox { Width = 200 };
+				comboBox.EnumType = typeof(TEnum);
+				if (filtro != null)
+				{
+					for (int i = comboBox.Items.Count - 1; i >= 0; i--)
+					{
+						if (Citado((Enum)comboBox.Items[i], filtro) != listados)
+							comboBox.Items.RemoveAt(i);
+					}
+				}
+				if (semImportancia)
+				{
+					comboBox.Items.Insert(0, String.Empty);
+					comboBox.SelectedIndex = 0;
+				}
+				return comboBox;
+			};
+			leValores = control =>
+			{
+				Enum valor = ((BaseEnumComboBox)control).SelectedEnumValue;
+				return valor == null ? new object[0] : new object[] { valor };
+			};
+			limpaControl = control => ((ComboBox)control).SelectedIndex = semImportancia ? 0 : -1;
+			return this;
+		}
+
+		/// <summary>
+		/// List of TEnum's values to check, in colunas columns; filtro names (or describes) the
+		/// values listed (null: every value). The values are the ones checked.
+		/// </summary>
+		public CampoFiltro<T> CheckableTextBox<TEnum>(int colunas, string[] filtro) where TEnum : struct
+		{
+			criaControl = () =>
+			{
+				CheckedListBox lista = new CheckedListBox { CheckOnClick = true, Width = 250, FormattingEnabled = true };
+				lista.Format += (sender, e) => e.Value = EnumHelper.GetDescricao((Enum)e.ListItem);
+				foreach (Enum valor in Enum.GetValues(typeof(TEnum)))
+				{
+					if (filtro == null || Citado(valor, filtro))
+						lista.Items.Add(valor);
+				}
+				if (colunas > 1)
+				{
+					lista.MultiColumn = true;
+					lista.ColumnWidth = lista.Width / colunas;
+				}
+				int linhas = (lista.Items.Count + Math.Max(colunas, 1) - 1) / Math.Max(colunas, 1);
+				lista.Height = lista.ItemHeight * Math.Max(linhas, 1) + 6;
+				return lista;
+			};
+			leValores = control => ((CheckedListBox)control).CheckedItems.Cast<object>().ToArray();
+			limpaControl = control =>
+			{
+				CheckedListBox lista = (CheckedListBox)control;
+				for (int i = 0; i < lista.Items.Count; i++)
+					lista.SetItemChecked(i, false);
+			};
+			return this;
+		}
+
+		private static bool Citado(Enum valor, string[] filtro)
+		{
+			return filtro.Contains(valor.ToString()) || filtro.Contains(EnumHelper.GetDescricao(valor));
+		}
+
+		/// <summary>
 		/// Multiple-choice F4 box of TItem records; the values are the records chosen, compared
 		/// with the field through chave. TControl exposes the choice as ItensSelecionados.
 		/// </summary>

@@ -12,6 +12,12 @@ namespace WK.Windows.Filtro.Enums
 		Range,
 
 		/// <summary>The record's text contains the text given (case and accents ignored).</summary>
-		Like
+		Like,
+
+		/// <summary>Same as Nenhum: a record whose value equals one given.</summary>
+		Filtravel = Nenhum,
+
+		/// <summary>Same as Like: searched as part of the record's text.</summary>
+		Pesquisavel = Like
 	}
 }

@@ -34,7 +34,8 @@ namespace WK.Windows.Forms.Validators
 		protected internal abstract bool Valida(out string mensagem);
 
 		/// <summary>
-		/// The text the user typed: a ClassificacaoTextBox counts without its separators.
+		/// The text the user typed: a ClassificacaoTextBox counts without its separators, an empty
+		/// CompetenciaTextBox ("00/0000") as empty.
 		/// </summary>
 		protected string TextoControle()
 		{
@@ -42,6 +43,11 @@ namespace WK.Windows.Forms.Validators
 			if (classificacao != null)
 			{
 				return classificacao.TextoNaoFormatado;
+			}
+			CompetenciaTextBox competencia = ControlToValidate as CompetenciaTextBox;
+			if (competencia != null)
+			{
+				return competencia.Competencia == Competencia.MinValue ? string.Empty : competencia.Text;
 			}
 			return ControlToValidate == null ? string.Empty : ControlToValidate.Text;
 		}

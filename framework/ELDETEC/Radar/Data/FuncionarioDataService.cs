@@ -1,0 +1,89 @@
+using System;
+using System.Globalization;
+using System.Xml;
+using WK.Xml;
+using ELDETEC.Radar.Objetos;
+
+namespace ELDETEC.Radar.Data
+{
+	/// <summary>
+	/// Empregados da empresa em funcionarios.xml: &lt;funcionarios&gt; com um &lt;funcionario id=".."&gt;
+	/// por empregado.
+	/// </summary>
+	public class FuncionarioDataService : RadarBaseDataService
+	{
+		private class FuncionarioCacheAssistant : IXmlCacheAssistant
+		{
+			public object FromXml(string xml, object userData)
+			{
+				XmlDocument doc = new XmlDocument();
+				doc.LoadXml(xml);
+				XmlNode node = doc.DocumentElement;
+				Funcionario funcionario = new Funcionario();
+				funcionario.Id = uint.Parse(XmlDeserializer.GetSafeAttribute(node, "id", "0"), CultureInfo.InvariantCulture);
+				funcionario.Codigo = uint.Parse(XmlDeserializer.GetSafeAttribute(node, "codigo", "0"), CultureInfo.InvariantCulture);
+				funcionario.Nome = XmlDeserializer.GetSafeAttribute(node, "nome", "");
+				funcionario.IdFilial = XmlDeserializer.GetSafeUshortAttribute(node, "filial");
+				funcionario.IdEscala = XmlDeserializer.GetSafeUshortAttribute(node, "escala");
+				funcionario.DataAdmissao = XmlDeserializer.GetSafeDateTimeAttribute(node, "admissao");
+				funcionario.DataDemissao = XmlDeserializer.GetSafeDateTimeAttribute(node, "demissao");
+				funcionario.Estagiario = XmlDeserializer.GetSafeBoolAttribute(node, "estagiario");
+				return funcionario;
+			}
+
+			public string ToXml(string xml, object objectData, object userData)
+			{
+				XmlDocument doc = new XmlDocument();
+				doc.LoadXml(xml);
+				XmlNode node = doc.DocumentElement;
+				Funcionario funcionario = (Funcionario)objectData;
+				XmlSerializer.UpdateAttribute(node, "id", funcionario.Id);
+				XmlSerializer.UpdateAttribute(node, "codigo", funcionario.Codigo);
+				XmlSerializer.UpdateAttribute(node, "nome", funcionario.Nome ?? "");
+				XmlSerializer.UpdateAttribute(node, "filial", funcionario.IdFilial);
+				XmlSerializer.UpdateAttribute(node, "escala", funcionario.IdEscala);
+				XmlSerializer.UpdateAttribute(node, "admissao", funcionario.DataAdmissao);
+				if (funcionario.DataDemissao == DateTime.MinValue)
+					XmlSerializer.RemoveAttribute(node, "demissao");
+				else
+					XmlSerializer.UpdateAttribute(node, "demissao", funcionario.DataDemissao);
+				XmlSerializer.UpdateAttribute(node, "estagiario", funcionario.Estagiario);
+				return node.OuterXml;
+			}
+
+			public bool EhInclusao(object id, object objectData)
+			{
+				return ((Funcionario)objectData).Id == 0;
+			}
+
+			public void SetId(long newId, ref object objectData)
+			{
+				((Funcionario)objectData).Id = (uint)newId;
+			}
+		}
+
+		private static FuncionarioDataService instance;
+
+		public static FuncionarioDataService Instance
+		{
+			get { return instance ?? (instance = new FuncionarioDataService()); }
+		}
+
+		private readonly XmlObjectCacheAllControl cache;
+
+		private FuncionarioDataService()
+		{
+			cache = new XmlObjectCacheAllControl(new FuncionarioCacheAssistant(), "funcionarios", "funcionario", "id");
+		}
+
+		public Funcionario[] Busca(AbreEmpresaResult empresa)
+		{
+			return (Funcionario[])cache[ArquivoEmpresa(empresa, "funcionarios.xml")].GetAll(typeof(Funcionario));
+		}
+
+		public Funcionario Le(AbreEmpresaResult empresa, uint id)
+		{
+			return (Funcionario)cache[ArquivoEmpresa(empresa, "funcionarios.xml")].Get(id);
+		}
+	}
+}

@@ -1,0 +1,20 @@
+using System;
+using WK;
+
+namespace ELDETEC.Radar.Objetos
+{
+	/// <summary>
+	/// Uma parcela da base de cálculo: o que entra (com a rubrica, quando a base é uma rubrica) e
+	/// se soma ou subtrai.
+	/// </summary>
+	[Serializable]
+	public class BaseCalculoEvento : WKObject
+	{
+		public TipoBaseEvento TipoBaseEvento { get; set; }
+
+		public TipoOperacao TipoOperacao { get; set; }
+
+		/// <summary>A rubrica que compõe a base, quando TipoBaseEvento é Rubrica.</summary>
+		public ushort IdEvento { get; set; }
+	}
+}

@@ -1,0 +1,41 @@
+using System;
+
+namespace ELDETEC.Radar.Objetos
+{
+	/// <summary>
+	/// Um empregado da empresa, com os dados que os lançamentos usam.
+	/// </summary>
+	[Serializable]
+	public class Funcionario
+	{
+		/// <summary>Como as telas chamam o empregado.</summary>
+		public const string DescricaoTela = "empregado";
+
+		public uint Id { get; set; }
+
+		public uint Codigo { get; set; }
+
+		public string Nome { get; set; }
+
+		public ushort IdFilial { get; set; }
+
+		public ushort IdEscala { get; set; }
+
+		public DateTime DataAdmissao { get; set; }
+
+		public DateTime DataDemissao { get; set; }
+
+		public bool Estagiario { get; set; }
+
+		public bool EhEstagiario()
+		{
+			return Estagiario;
+		}
+
+		/// <summary>A escala de trabalho do empregado na data.</summary>
+		public ushort GetEscala(DateTime data)
+		{
+			return IdEscala;
+		}
+	}
+}

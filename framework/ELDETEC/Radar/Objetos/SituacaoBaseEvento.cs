@@ -1,0 +1,15 @@
+namespace ELDETEC.Radar.Objetos
+{
+	/// <summary>
+	/// A situation that makes up the base of a time-keeping pay item. EhPadrao: IdSituacao is the
+	/// id of a standard situation (a company situation's IdPadrao), else of a company situation.
+	/// </summary>
+	public class SituacaoBaseEvento
+	{
+		public ushort IdSituacao { get; set; }
+
+		public bool EhPadrao { get; set; }
+
+		public TipoOperacao Operacao { get; set; }
+	}
+}

@@ -1,0 +1,23 @@
+using System.ComponentModel;
+
+namespace ELDETEC.Radar.Objetos
+{
+	/// <summary>
+	/// O que compõe a base de cálculo de uma rubrica ou de um adicional.
+	/// </summary>
+	public enum TipoBaseEvento
+	{
+		[Description("(Nenhum)")]
+		Nenhum = 0,
+		[Description("Salário Base")]
+		Salario_Base = 1,
+		[Description("Rubrica")]
+		Rubrica = 2,
+		[Description("TRCT")]
+		TRCT = 3,
+		[Description("Férias")]
+		Ferias = 4,
+		[Description("13º Salário")]
+		DecimoTerceiro = 5
+	}
+}

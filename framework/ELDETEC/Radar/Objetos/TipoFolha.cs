@@ -1,0 +1,27 @@
+using System.ComponentModel;
+
+namespace ELDETEC.Radar.Objetos
+{
+	/// <summary>
+	/// Tipos de folha de pagamento a que um lançamento se destina.
+	/// </summary>
+	public enum TipoFolha
+	{
+		[Description("(Nenhum)")]
+		Nenhum = 0,
+		[Description("Mensal")]
+		Mensal = 1,
+		[Description("Adiantamento Salarial")]
+		CompAdiantamentoSalario = 2,
+		[Description("Férias")]
+		Ferias = 3,
+		[Description("Complementar")]
+		Complementar = 4,
+		[Description("13º Salário Integral")]
+		Decimo3 = 5,
+		[Description("Rescisão")]
+		Rescisao = 6,
+		/// <summary>Os lançamentos de férias das competências.</summary>
+		CompFerias = Ferias
+	}
+}

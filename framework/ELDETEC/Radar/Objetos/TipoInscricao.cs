@@ -1,0 +1,27 @@
+namespace ELDETEC.Radar.Objetos
+{
+	/// <summary>
+	/// Tipo do número de inscrição de um cadastro. CGC é o nome antigo do CNPJ e NIT o do PIS
+	/// (NIT/PIS/PASEP): os nomes valem o mesmo.
+	/// </summary>
+	public enum TipoInscricao
+	{
+		Nenhum = 0,
+		NaoInformada = Nenhum,
+		CNPJ = 1,
+		CGC = CNPJ,
+		Cnpj = CNPJ,
+		// CEI antes do CPF, na ordem da GFIP (a tela de responsáveis conta com o CPF na posição 3 da lista)
+		CEI = 2,
+		CpfEmployer = CEI,
+		CPF = 3,
+		Cpf = CPF,
+		[System.ComponentModel.Description("NIT/PIS/PASEP")]
+		PIS = 4,
+		NIT = PIS,
+		CNO = 5,
+		CAEPF = 6,
+		/// <summary>Um tipo lido que não é nenhum dos outros (p.ex. na importação).</summary>
+		Indefinido = 7
+	}
+}

@@ -1,0 +1,22 @@
+using System.ComponentModel;
+
+namespace ELDETEC.Radar.Objetos
+{
+	/// <summary>
+	/// How the salary of an employee is set, or which salary a payroll pays.
+	/// </summary>
+	public enum TipoSalario
+	{
+		[Description("Mensalista")] Mensalista,
+		[Description("Por hora (220)")] PorHora220,
+		[Description("Diarista")] Diarista,
+		[Description("Por tarefa")] PorTarefa,
+		[Description("Comissionado puro")] ComissionadoPuro,
+		[Description("13º Salário Integral")] Salario13Integral,
+		[Description("Salário Família")] SalarioFamilia,
+		[Description("13º Salário Adiantamento")] Salario13Adiantamento,
+		[Description("Rescisão")] Rescisao,
+		[Description("Adiantamento Rescisão")] AdiantamentoRescisao,
+		[Description("Falta Adiant. Rescisão 13º")] FaltaAdiantamentoRescisao13Alt
+	}
+}

@@ -1,0 +1,20 @@
+namespace ELDETEC.Radar.Objetos
+{
+	/// <summary>
+	/// Característica de um centro de custo analítico. Outros é a de quem não tem característica;
+	/// Nenhum, a de um valor importado que não é nenhum dos tipos.
+	/// </summary>
+	public enum TipoTerceiro
+	{
+		Outros = 0,
+		Faturado,
+		Contado,
+		EmpreitadaUnica,
+		Sindicado,
+		Filial,
+		Obra,
+		Tomador,
+		Geral,
+		Nenhum
+	}
+}

@@ -1,0 +1,70 @@
+using System;
+using System.IO;
+using System.Linq;
+using System.Xml.Linq;
+
+namespace ELDETEC.Radar
+{
+	/// <summary>
+	/// The installation's companies and users, read without opening a company in the program.
+	/// </summary>
+	public static class RadarInterop
+	{
+		/// <summary>
+		/// The company whose folder is named codigo, for the user named nomeUsuario (the company's
+		/// first user when empty); null when there is no such company or user.
+		/// </summary>
+		internal static AbreEmpresaResult LeEmpresa(string codigo, string nomeUsuario)
+		{
+			string arquivo = RadarInstalacao.GetDiretorioDados(Modulo.Nenhum, codigo) + "empresa.xml";
+			if (!File.Exists(arquivo))
+				return null;
+			XElement usuario = RadarPermissao.LeUsuarios(codigo)
+				.FirstOrDefault(u => String.IsNullOrEmpty(nomeUsuario) || (string)u.Attribute("nome") == nomeUsuario);
+			if (usuario == null)
+				return null;
+
+			XElement dados = XDocument.Load(arquivo).Root;
+			AbreEmpresaResult empresa = new AbreEmpresaResult
+			{
+				Empresa = codigo,
+				Nome = (string)dados.Attribute("nome"),
+				Usuario = new RadarUsuario { Codigo = (uint)usuario.Attribute("id"), Nome = (string)usuario.Attribute("nome") },
+				BaseCompartilhada = (string)dados.Attribute("baseCompartilhada") ?? ""
+			};
+			empresa.CompartilhamentoFilial.CompartilhaSituacoes = (bool?)dados.Attribute("compartilhaSituacoes") ?? false;
+			return empresa;
+		}
+
+		/// <summary>The codes of the companies in the data folder.</summary>
+		public static string[] GetEmpresasInstaladas(Modulo modulo)
+		{
+			return RadarInstalacao.GetEmpresas();
+		}
+
+		/// <summary>
+		/// The name and password of the company's user whose id is codigoUsuario (empty when the
+		/// company has no such user).
+		/// </summary>
+		public static void GetNomeSenhaUsuario(string empresa, uint codigoUsuario, uint numeroSessao, out string nome, out string senha)
+		{
+			XElement usuario = RadarPermissao.LeUsuarios(empresa).FirstOrDefault(u => (uint)u.Attribute("id") == codigoUsuario);
+			nome = usuario != null ? (string)usuario.Attribute("nome") : "";
+			senha = usuario != null ? (string)usuario.Attribute("senha") ?? "" : "";
+		}
+
+		/// <summary>
+		/// Reads a company for the named user without making it the open one; null when there is
+		/// no such company or user, or the password differs from the user's.
+		/// </summary>
+		public static AbreEmpresaResult AbreEmpresa(Modulo modulo, string empresa, string usuario, string senha, bool inicializa)
+		{
+			AbreEmpresaResult result = LeEmpresa(empresa, usuario);
+			if (result == null)
+				return null;
+			string nome, senhaUsuario;
+			GetNomeSenhaUsuario(empresa, result.Usuario.Codigo, 0, out nome, out senhaUsuario);
+			return senhaUsuario == (senha ?? "") ? result : null;
+		}
+	}
+}

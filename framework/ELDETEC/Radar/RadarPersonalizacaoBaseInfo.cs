@@ -1,0 +1,11 @@
+namespace ELDETEC.Radar
+{
+	/// <summary>
+	/// The customization of a company: the &lt;personalizacao&gt; element of its empresa.xml.
+	/// </summary>
+	public class RadarPersonalizacaoBaseInfo
+	{
+		/// <summary>Changes of users' permissions may be copied to every registered company.</summary>
+		public bool CopiaEscritorio { get; set; }
+	}
+}

@@ -1,0 +1,7 @@
+namespace ELDETEC.Radar
+{
+	public enum TipoPermissaoEmpresarial
+	{
+		Escrita
+	}
+}

@@ -1,0 +1,38 @@
+using System.Collections;
+using ELDETEC.Radar.Biz;
+using ELDETEC.Radar.Objetos;
+using WK.Windows.Forms;
+
+namespace ELDETEC.Radar.Windows
+{
+	/// <summary>
+	/// Code box of several Adicionais of the open company (codes separated by commas).
+	/// </summary>
+	public class AdicionalTextBoxSelecaoMultipla : F4TextBox
+	{
+		public AdicionalTextBoxSelecaoMultipla()
+		{
+			SelecaoMultipla = true;
+		}
+
+		protected override string DescricaoSelecao
+		{
+			get { return "Adicionais"; }
+		}
+
+		protected override IEnumerable BuscaRegistros()
+		{
+			return RadarInstance.TemEmpresaAberta ? new AdicionalBiz(RadarInstance.EmpresaAtual).Busca() : new Adicional[0];
+		}
+
+		protected override string GetCodigo(object registro)
+		{
+			return ((Adicional)registro).Codigo.ToString();
+		}
+
+		protected override string GetDescricao(object registro)
+		{
+			return ((Adicional)registro).Descricao;
+		}
+	}
+}

@@ -1,0 +1,63 @@
+using System.Collections;
+using System.Linq;
+using ELDETEC.Radar.Biz;
+using ELDETEC.Radar.Objetos;
+using WK.Windows.Forms;
+
+namespace ELDETEC.Radar.Windows
+{
+	/// <summary>
+	/// Code box of one pay item (rubrica) of the open company; F4 lists them.
+	/// </summary>
+	public class EventoTextBox : F4TextBox
+	{
+		private TipoEvento[] tiposEvento = new TipoEvento[0];
+
+		/// <summary>The kinds of item listed; none given lists every item.</summary>
+		public TipoEvento[] TiposEvento
+		{
+			get { return tiposEvento; }
+			set { tiposEvento = value ?? new TipoEvento[0]; }
+		}
+
+		/// <summary>The id of the item in the box (0: none); setting it shows its code.</summary>
+		public ushort IdEvento
+		{
+			get { return EventoSelecionado == null ? (ushort)0 : EventoSelecionado.Id; }
+			set { SetIdsSelecionados(value == 0 ? new ushort[0] : new[] { value }); }
+		}
+
+		public EventoSistema EventoSelecionado
+		{
+			get { return RegistroSelecionado as EventoSistema; }
+		}
+
+		protected override string DescricaoSelecao
+		{
+			get { return "Rubricas"; }
+		}
+
+		protected override IEnumerable BuscaRegistros()
+		{
+			if (!RadarInstance.TemEmpresaAberta)
+				return new EventoSistema[0];
+			return new EventoBiz(RadarInstance.EmpresaAtual).Busca(new EventoFiltro())
+				.Where(e => tiposEvento.Length == 0 || !(e is Evento) || tiposEvento.Contains(((Evento)e).Tipo)).ToArray();
+		}
+
+		protected override string GetCodigo(object registro)
+		{
+			return ((EventoSistema)registro).Codigo.ToString();
+		}
+
+		protected override string GetDescricao(object registro)
+		{
+			return ((EventoSistema)registro).Descricao;
+		}
+
+		protected override object GetId(object registro)
+		{
+			return ((EventoSistema)registro).Id;
+		}
+	}
+}

@@ -1,0 +1,73 @@
+using System.Collections;
+using System.Linq;
+using ELDETEC.Radar.Biz;
+using ELDETEC.Radar.Objetos;
+using WK.Windows.Forms;
+
+namespace ELDETEC.Radar.Windows
+{
+	/// <summary>
+	/// Code box of one employee of the open company; F4 lists the employees (the dismissed ones
+	/// only with ExibirDemitidos).
+	/// </summary>
+	public class FuncionarioTextBox : F4TextBox
+	{
+		public FuncionarioTextBox()
+		{
+			ExibirDemitidos = true;
+		}
+
+		public bool ExibirDemitidos { get; set; }
+
+		/// <summary>A branch box whose branch limits the employees listed; null lists all.</summary>
+		public F4TextBox FilialTextBox { get; set; }
+
+		/// <summary>The id of the employee in the box (0: none); setting it shows its code.</summary>
+		public uint IdFuncionario
+		{
+			get { return FuncionarioSelecionado == null ? 0 : FuncionarioSelecionado.Id; }
+			set { SetIdsSelecionados(value == 0 ? new uint[0] : new[] { value }); }
+		}
+
+		public Funcionario FuncionarioSelecionado
+		{
+			get { return RegistroSelecionado as Funcionario; }
+		}
+
+		public FuncionarioSimplificado FuncionarioSimplificadoSelecionado
+		{
+			get { return FuncionarioSelecionado == null ? null : new FuncionarioSimplificado(FuncionarioSelecionado); }
+		}
+
+		protected override string DescricaoSelecao
+		{
+			get { return "Empregados"; }
+		}
+
+		protected override IEnumerable BuscaRegistros()
+		{
+			if (!RadarInstance.TemEmpresaAberta)
+				return new Funcionario[0];
+			string filial = FilialTextBox == null ? string.Empty : FilialTextBox.Text.Trim();
+			return new FuncionarioBiz(RadarInstance.EmpresaAtual).Busca()
+				.Where(f => ExibirDemitidos || f.DataDemissao == System.DateTime.MinValue)
+				.Where(f => filial.Length == 0 || f.IdFilial.ToString() == filial)
+				.OrderBy(f => f.Codigo).ToArray();
+		}
+
+		protected override string GetCodigo(object registro)
+		{
+			return ((Funcionario)registro).Codigo.ToString();
+		}
+
+		protected override string GetDescricao(object registro)
+		{
+			return ((Funcionario)registro).Nome;
+		}
+
+		protected override object GetId(object registro)
+		{
+			return ((Funcionario)registro).Id;
+		}
+	}
+}

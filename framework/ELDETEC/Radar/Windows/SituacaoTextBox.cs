@@ -1,0 +1,58 @@
+using System.Collections;
+using ELDETEC.Radar.Biz;
+using ELDETEC.Radar.Objetos;
+using WK.Windows.Forms;
+
+namespace ELDETEC.Radar.Windows
+{
+	/// <summary>
+	/// Code box of one employee situation of the open company.
+	/// </summary>
+	public class SituacaoTextBox : F4TextBox
+	{
+		/// <summary>The situation whose code is in the box, or null.</summary>
+		public Situacao SituacaoSelecionada
+		{
+			get { return RegistroSelecionado as Situacao; }
+		}
+
+		/// <summary>The id of the situation chosen (0: none); setting it shows that situation.</summary>
+		public ushort IdSituacao
+		{
+			get { return SituacaoSelecionada == null ? (ushort)0 : SituacaoSelecionada.Id; }
+			set { SetIdsSelecionados(new[] { value }); }
+		}
+
+		/// <summary>Shows the situation a pay item base refers to.</summary>
+		public void SetSituacao(SituacaoBaseEvento situacaoBase)
+		{
+			Situacao situacao = RadarInstance.TemEmpresaAberta ? new SituacaoBiz(RadarInstance.EmpresaAtual).Le(situacaoBase) : null;
+			SetSelecionados(situacao == null ? null : new object[] { situacao });
+		}
+
+		protected override string DescricaoSelecao
+		{
+			get { return "Situações"; }
+		}
+
+		protected override IEnumerable BuscaRegistros()
+		{
+			return RadarInstance.TemEmpresaAberta ? new SituacaoBiz(RadarInstance.EmpresaAtual).Busca() : new Situacao[0];
+		}
+
+		protected override string GetCodigo(object registro)
+		{
+			return ((Situacao)registro).Codigo.ToString();
+		}
+
+		protected override string GetDescricao(object registro)
+		{
+			return ((Situacao)registro).Descricao;
+		}
+
+		protected override object GetId(object registro)
+		{
+			return ((Situacao)registro).Id;
+		}
+	}
+}

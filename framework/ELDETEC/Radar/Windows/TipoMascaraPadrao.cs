@@ -1,0 +1,14 @@
+namespace ELDETEC.Radar.Windows
+{
+	/// <summary>
+	/// The ready masks of MascaraTextBox; with Nenhuma or Livre the box uses the Mascara given.
+	/// </summary>
+	public enum TipoMascaraPadrao
+	{
+		Nenhuma,
+		Livre,
+		CNPJ,
+		CPF,
+		PIS
+	}
+}

@@ -1,0 +1,161 @@
+using System;
+using System.Globalization;
+
+namespace WK
+{
+	/// <summary>
+	/// Um mês de um ano ("MM/yyyy"), a unidade de lançamento da folha. MinValue é a competência
+	/// vazia ("00/0000"). Uma classe imutável: os chamadores a comparam com null e a leem de Tag.
+	/// </summary>
+	public sealed class Competencia : IComparable, IComparable<Competencia>, IEquatable<Competencia>
+	{
+		public static readonly Competencia MinValue = new Competencia(DateTime.MinValue);
+
+		private readonly int mes;
+		private readonly int ano;
+
+		public Competencia(int mes, int ano)
+		{
+			if (mes < 1 || mes > 12 || ano < 1 || ano > 9999)
+				throw new ArgumentOutOfRangeException("mes", string.Format("Competência inválida: {0:00}/{1:0000}.", mes, ano));
+			this.mes = mes;
+			this.ano = ano;
+		}
+
+		/// <summary>A competência da data; DateTime.MinValue dá MinValue.</summary>
+		public Competencia(DateTime data)
+		{
+			if (data == DateTime.MinValue)
+			{
+				mes = 0;
+				ano = 0;
+			}
+			else
+			{
+				mes = data.Month;
+				ano = data.Year;
+			}
+		}
+
+		public Competencia(MesAno mesAno)
+			: this(mesAno.Mes, mesAno.Ano)
+		{
+		}
+
+		public int Mes
+		{
+			get { return mes; }
+		}
+
+		public int Ano
+		{
+			get { return ano; }
+		}
+
+		/// <summary>O primeiro dia do mês (DateTime.MinValue para MinValue).</summary>
+		public DateTime DataInicial
+		{
+			get { return this == MinValue ? DateTime.MinValue : new DateTime(ano, mes, 1); }
+		}
+
+		/// <summary>O último dia do mês (DateTime.MinValue para MinValue).</summary>
+		public DateTime DataFinal
+		{
+			get { return this == MinValue ? DateTime.MinValue : new DateTime(ano, mes, DateTime.DaysInMonth(ano, mes)); }
+		}
+
+		/// <summary>O mesmo mês como MesAno; MinValue dá MesAno.MinValue.</summary>
+		public MesAno ParaMesAno()
+		{
+			return this == MinValue ? MesAno.MinValue : new MesAno(mes, ano);
+		}
+
+		/// <summary>
+		/// Lê "MM/yyyy" (também "M/yyyy" e "MMyyyy"); vazio ou "00/0000" dá MinValue.
+		/// </summary>
+		public static Competencia Parse(string texto)
+		{
+			string t = (texto ?? string.Empty).Trim();
+			if (t.Length == 0 || StringHelper.OnlyNumbers(t).TrimStart('0').Length == 0)
+				return MinValue;
+			if (t.IndexOf('/') < 0 && t.Length == 6)
+				t = t.Substring(0, 2) + "/" + t.Substring(2);
+			string[] partes = t.Split('/');
+			int m = 0, a = 0;
+			if (partes.Length != 2 || !int.TryParse(partes[0], NumberStyles.None, CultureInfo.InvariantCulture, out m)
+				|| !int.TryParse(partes[1], NumberStyles.None, CultureInfo.InvariantCulture, out a) || m < 1 || m > 12 || a < 1 || a > 9999)
+				throw new FormatException(string.Format("Competência inválida: '{0}'.", texto));
+			return new Competencia(m, a);
+		}
+
+		public override string ToString()
+		{
+			return string.Format(CultureInfo.InvariantCulture, "{0:00}/{1:0000}", mes, ano);
+		}
+
+		public int CompareTo(Competencia outra)
+		{
+			if (ReferenceEquals(outra, null))
+				return 1;
+			return ano != outra.ano ? ano.CompareTo(outra.ano) : mes.CompareTo(outra.mes);
+		}
+
+		int IComparable.CompareTo(object obj)
+		{
+			return CompareTo(obj as Competencia);
+		}
+
+		public bool Equals(Competencia outra)
+		{
+			return !ReferenceEquals(outra, null) && mes == outra.mes && ano == outra.ano;
+		}
+
+		public override bool Equals(object obj)
+		{
+			return Equals(obj as Competencia);
+		}
+
+		public override int GetHashCode()
+		{
+			return ano * 100 + mes;
+		}
+
+		// null compares below every competência and equal only to null.
+		private static int Compara(Competencia a, Competencia b)
+		{
+			if (ReferenceEquals(a, b))
+				return 0;
+			return ReferenceEquals(a, null) ? -1 : a.CompareTo(b);
+		}
+
+		public static bool operator ==(Competencia a, Competencia b)
+		{
+			return Compara(a, b) == 0;
+		}
+
+		public static bool operator !=(Competencia a, Competencia b)
+		{
+			return Compara(a, b) != 0;
+		}
+
+		public static bool operator <(Competencia a, Competencia b)
+		{
+			return Compara(a, b) < 0;
+		}
+
+		public static bool operator <=(Competencia a, Competencia b)
+		{
+			return Compara(a, b) <= 0;
+		}
+
+		public static bool operator >(Competencia a, Competencia b)
+		{
+			return Compara(a, b) > 0;
+		}
+
+		public static bool operator >=(Competencia a, Competencia b)
+		{
+			return Compara(a, b) >= 0;
+		}
+	}
+}

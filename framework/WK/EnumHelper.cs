@@ -1,0 +1,53 @@
+using System;
+using System.ComponentModel;
+using System.Reflection;
+
+namespace WK
+{
+	/// <summary>
+	/// Textos dos valores de enumerações, tirados do DescriptionAttribute de cada valor.
+	/// </summary>
+	public static class EnumHelper
+	{
+		/// <summary>
+		/// A descrição do valor (seu DescriptionAttribute), ou o nome do valor quando ele não tem;
+		/// também como valor.GetDescricao().
+		/// </summary>
+		public static string GetDescricao(this Enum valor)
+		{
+			if (valor == null)
+				return string.Empty;
+			string nome = Enum.GetName(valor.GetType(), valor);
+			if (nome == null)
+				return valor.ToString();
+			FieldInfo campo = valor.GetType().GetField(nome, BindingFlags.Public | BindingFlags.Static);
+			DescriptionAttribute descricao = (DescriptionAttribute)Attribute.GetCustomAttribute(campo, typeof(DescriptionAttribute));
+			return descricao != null ? descricao.Description : nome;
+		}
+
+		/// <summary>
+		/// As descrições de todos os valores da enumeração, na ordem dos valores.
+		/// </summary>
+		public static string[] GetDescricoes(Type tipo)
+		{
+			Array valores = Enum.GetValues(tipo);
+			string[] descricoes = new string[valores.Length];
+			for (int i = 0; i < valores.Length; i++)
+				descricoes[i] = GetDescricao((Enum)valores.GetValue(i));
+			return descricoes;
+		}
+
+		/// <summary>
+		/// O valor da enumeração cuja descrição é o texto, ou null.
+		/// </summary>
+		public static object GetValor(Type tipo, string descricao)
+		{
+			foreach (Enum valor in Enum.GetValues(tipo))
+			{
+				if (GetDescricao(valor) == descricao)
+					return valor;
+			}
+			return null;
+		}
+	}
+}

@@ -1,0 +1,12 @@
+namespace WK
+{
+	/// <summary>
+	/// Uma regra de negócio impediu a operação; a mensagem diz ao usuário o motivo.
+	/// </summary>
+	public class WKBizException : WKException
+	{
+		public WKBizException(string message) : base(message)
+		{
+		}
+	}
+}

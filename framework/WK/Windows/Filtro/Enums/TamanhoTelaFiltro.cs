@@ -1,0 +1,13 @@
+namespace WK.Windows.Filtro.Enums
+{
+	/// <summary>
+	/// The width of a filter dialog.
+	/// </summary>
+	public enum TamanhoTelaFiltro
+	{
+		/// <summary>The dialog's own width.</summary>
+		Padrao,
+		/// <summary>A narrow dialog, for short fields.</summary>
+		Pequena
+	}
+}

@@ -1,0 +1,19 @@
+using System;
+
+namespace WK.Windows.Forms
+{
+	public delegate void DataTreeViewAnoEventHandler(object sender, AnoSelecionadoEventArgs e);
+
+	/// <summary>
+	/// A year node chosen in a tree of dates.
+	/// </summary>
+	public class AnoSelecionadoEventArgs : EventArgs
+	{
+		public AnoSelecionadoEventArgs(int ano)
+		{
+			Ano = ano;
+		}
+
+		public int Ano { get; private set; }
+	}
+}

@@ -1,0 +1,32 @@
+using System.Windows.Forms;
+using Microsoft.Win32;
+
+namespace WK.Windows.Forms
+{
+	/// <summary>
+	/// Where a control keeps its user settings.
+	/// </summary>
+	public static class ControlHelper
+	{
+		/// <summary>
+		/// The user's registry key of the control: Software\&lt;program&gt;\&lt;control type&gt;, created when
+		/// missing; null when the registry cannot be written.
+		/// </summary>
+		public static RegistryKey GetControlRegistryKey(Control control)
+		{
+			string programa = WinApp.Current != null && !string.IsNullOrEmpty(WinApp.Current.Nome) ? WinApp.Current.Nome : Application.ProductName;
+			try
+			{
+				return Registry.CurrentUser.CreateSubKey(@"Software\" + programa + @"\" + control.GetType().FullName);
+			}
+			catch (System.Security.SecurityException)
+			{
+				return null;
+			}
+			catch (System.UnauthorizedAccessException)
+			{
+				return null;
+			}
+		}
+	}
+}

@@ -1,0 +1,31 @@
+using System;
+using System.Windows.Forms;
+
+namespace WK.Windows.Forms
+{
+	public delegate void ItensEditorEventHandler(object source, ItensEditorEventArgs e);
+
+	/// <summary>
+	/// One step of an ItensEditor: what to do (Acao), on which item (ObjetoEmEdicao, ItemIndex in
+	/// the grid's list, -1 for a new item) and the control that started it (a button, the grid, or
+	/// null when the form called the editor).
+	/// </summary>
+	public class ItensEditorEventArgs : EventArgs
+	{
+		public ItensEditorEventArgs(TipoAcaoItensEditor acao, object objetoEmEdicao, int itemIndex, Control controleOrigem)
+		{
+			Acao = acao;
+			ObjetoEmEdicao = objetoEmEdicao;
+			ItemIndex = itemIndex;
+			ControleOrigem = controleOrigem;
+		}
+
+		public TipoAcaoItensEditor Acao { get; private set; }
+
+		public object ObjetoEmEdicao { get; private set; }
+
+		public int ItemIndex { get; private set; }
+
+		public Control ControleOrigem { get; private set; }
+	}
+}
