@@ -8,7 +8,7 @@ namespace JalreBex
 	using ELDETEC.Radar.Objetos;
 	using ELDETEC.Radar.Windows;
 	using ELDETEC.Windows;
-	using ELDETEC.Windows.Forms;
+	using WK.Windows.Forms;
 	using Syncfusion.Windows.Forms.Grid;
 
 	internal sealed class MainForm : RadarMainForm
@@ -48,7 +48,7 @@ namespace JalreBex
 		private MenuItem separator5MenuItem;
 		private MenuItem ajudaSobreMenuItem;
 		private MenuItem exibirAtualizarMenuItem;
-		private ELDETEC.Windows.Forms.Validators.FormValidator formValidator;
+		private WK.Windows.Forms.Validators.FormValidator formValidator;
 		private MenuItem exibirBarraFerramentasMenuItem;
 
 		/// <summary>
@@ -77,11 +77,11 @@ namespace JalreBex
 		{
 			components = new System.ComponentModel.Container();
 			System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(MainForm));
-			this.wkGrid = new ELDETEC.Windows.Forms.WKGrid();
-			this.codigowkGridColumn = new ELDETEC.Windows.Forms.WKGridColumn();
-			this.nomeGridColumn = new ELDETEC.Windows.Forms.WKGridColumn();
-			this.apelidoWkGridColumn = new ELDETEC.Windows.Forms.WKGridColumn();
-			this.supervisorwkGridColumn = new ELDETEC.Windows.Forms.WKGridColumn();
+			this.wkGrid = new WK.Windows.Forms.WKGrid();
+			this.codigowkGridColumn = new WK.Windows.Forms.WKGridColumn();
+			this.nomeGridColumn = new WK.Windows.Forms.WKGridColumn();
+			this.apelidoWkGridColumn = new WK.Windows.Forms.WKGridColumn();
+			this.supervisorwkGridColumn = new WK.Windows.Forms.WKGridColumn();
 			this.okButton = new System.Windows.Forms.Button();
 			this.cancelarButton = new System.Windows.Forms.Button();
 			this.nomeTextBox = new System.Windows.Forms.TextBox();
@@ -113,19 +113,19 @@ namespace JalreBex
 			this.codigoTextBox = new System.Windows.Forms.TextBox();
 			this.permissoesGroupBox = new System.Windows.Forms.GroupBox();
 			this.permissoesUserControl = new JalreBex.PermissoesUserControl();
-			this.horizontalSplitter = new ELDETEC.Windows.Forms.WKSplitter();
+			this.horizontalSplitter = new WK.Windows.Forms.WKSplitter();
 			this.usuarioGrupoCheckBox = new System.Windows.Forms.CheckBox();
 			this.usuarioGrupoComboBox = new System.Windows.Forms.ComboBox();
-			this.wkTabControl1 = new ELDETEC.Windows.Forms.WKTabControl();
+			this.wkTabControl1 = new WK.Windows.Forms.WKTabControl();
 			this.principalTabPage = new System.Windows.Forms.TabPage();
 			this.apuracaoGroupBox = new System.Windows.Forms.GroupBox();
-			this.departamentoToolTipLabel = new ELDETEC.Windows.Forms.WKToolTipLabel(this.components);
+			this.departamentoToolTipLabel = new WK.Windows.Forms.WKToolTipLabel(this.components);
 			this.departamentoLabel = new System.Windows.Forms.Label();
 			this.departamentoTextBox = new ELDETEC.Radar.Windows.DepartamentoTextBoxSelecaoMultipla();
 			this.permissoesTabPage = new System.Windows.Forms.TabPage();
 			this.mainMenu = new System.Windows.Forms.MainMenu(this.components);
-			this.formValidator = new ELDETEC.Windows.Forms.Validators.FormValidator();
-			this.formDataBinder = new ELDETEC.Windows.Forms.FormDataBinder();
+			this.formValidator = new WK.Windows.Forms.Validators.FormValidator();
+			this.formDataBinder = new WK.Windows.Forms.FormDataBinder();
 			this.permissoesPanel = new System.Windows.Forms.Panel();
 			((System.ComponentModel.ISupportInitialize)(this.wkGrid)).BeginInit();
 			((System.ComponentModel.ISupportInitialize)(this.radarCommandList)).BeginInit();
@@ -139,10 +139,10 @@ namespace JalreBex
 			// 
 			// wkGrid
 			// 
-			this.formDataBinder.SetBindActions(this.wkGrid, ELDETEC.Windows.Forms.DataBindActions.All);
-			this.formDataBinder.SetBindFormat(this.wkGrid, ELDETEC.Windows.Forms.DataBindFormat.Default);
+			this.formDataBinder.SetBindActions(this.wkGrid, WK.Windows.Forms.DataBindActions.All);
+			this.formDataBinder.SetBindFormat(this.wkGrid, WK.Windows.Forms.DataBindFormat.Default);
 			this.formDataBinder.SetBindProperty(this.wkGrid, null);
-			this.wkGrid.Columns.AddRange(new ELDETEC.Windows.Forms.WKGridColumn[] {
+			this.wkGrid.Columns.AddRange(new WK.Windows.Forms.WKGridColumn[] {
 			this.codigowkGridColumn,
 			this.nomeGridColumn,
 			this.apelidoWkGridColumn,
@@ -179,8 +179,8 @@ namespace JalreBex
 			// okButton
 			// 
 			this.okButton.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Right)));
-			this.formDataBinder.SetBindActions(this.okButton, ELDETEC.Windows.Forms.DataBindActions.All);
-			this.formDataBinder.SetBindFormat(this.okButton, ELDETEC.Windows.Forms.DataBindFormat.Default);
+			this.formDataBinder.SetBindActions(this.okButton, WK.Windows.Forms.DataBindActions.All);
+			this.formDataBinder.SetBindFormat(this.okButton, WK.Windows.Forms.DataBindFormat.Default);
 			this.formDataBinder.SetBindProperty(this.okButton, null);
 			this.radarCommandList.SetCommand(this.okButton, null);
 			this.okButton.Location = new System.Drawing.Point(479, 320);
@@ -194,8 +194,8 @@ namespace JalreBex
 			// cancelarButton
 			// 
 			this.cancelarButton.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Right)));
-			this.formDataBinder.SetBindActions(this.cancelarButton, ELDETEC.Windows.Forms.DataBindActions.All);
-			this.formDataBinder.SetBindFormat(this.cancelarButton, ELDETEC.Windows.Forms.DataBindFormat.Default);
+			this.formDataBinder.SetBindActions(this.cancelarButton, WK.Windows.Forms.DataBindActions.All);
+			this.formDataBinder.SetBindFormat(this.cancelarButton, WK.Windows.Forms.DataBindFormat.Default);
 			this.formDataBinder.SetBindProperty(this.cancelarButton, null);
 			this.radarCommandList.SetCommand(this.cancelarButton, null);
 			this.cancelarButton.DialogResult = System.Windows.Forms.DialogResult.Cancel;
@@ -209,8 +209,8 @@ namespace JalreBex
 			// 
 			// nomeTextBox
 			// 
-			this.formDataBinder.SetBindActions(this.nomeTextBox, ELDETEC.Windows.Forms.DataBindActions.All);
-			this.formDataBinder.SetBindFormat(this.nomeTextBox, ELDETEC.Windows.Forms.DataBindFormat.Default);
+			this.formDataBinder.SetBindActions(this.nomeTextBox, WK.Windows.Forms.DataBindActions.All);
+			this.formDataBinder.SetBindFormat(this.nomeTextBox, WK.Windows.Forms.DataBindFormat.Default);
 			this.formDataBinder.SetBindProperty(this.nomeTextBox, null);
 			this.radarCommandList.SetCommand(this.nomeTextBox, null);
 			this.nomeTextBox.Location = new System.Drawing.Point(55, 32);
@@ -222,8 +222,8 @@ namespace JalreBex
 			// nomeLabel
 			// 
 			this.nomeLabel.AutoSize = true;
-			this.formDataBinder.SetBindActions(this.nomeLabel, ELDETEC.Windows.Forms.DataBindActions.All);
-			this.formDataBinder.SetBindFormat(this.nomeLabel, ELDETEC.Windows.Forms.DataBindFormat.Default);
+			this.formDataBinder.SetBindActions(this.nomeLabel, WK.Windows.Forms.DataBindActions.All);
+			this.formDataBinder.SetBindFormat(this.nomeLabel, WK.Windows.Forms.DataBindFormat.Default);
 			this.formDataBinder.SetBindProperty(this.nomeLabel, null);
 			this.radarCommandList.SetCommand(this.nomeLabel, null);
 			this.nomeLabel.Location = new System.Drawing.Point(6, 38);
@@ -235,8 +235,8 @@ namespace JalreBex
 			// apelidoLabel
 			// 
 			this.apelidoLabel.AutoSize = true;
-			this.formDataBinder.SetBindActions(this.apelidoLabel, ELDETEC.Windows.Forms.DataBindActions.All);
-			this.formDataBinder.SetBindFormat(this.apelidoLabel, ELDETEC.Windows.Forms.DataBindFormat.Default);
+			this.formDataBinder.SetBindActions(this.apelidoLabel, WK.Windows.Forms.DataBindActions.All);
+			this.formDataBinder.SetBindFormat(this.apelidoLabel, WK.Windows.Forms.DataBindFormat.Default);
 			this.formDataBinder.SetBindProperty(this.apelidoLabel, null);
 			this.radarCommandList.SetCommand(this.apelidoLabel, null);
 			this.apelidoLabel.Location = new System.Drawing.Point(6, 64);
@@ -247,8 +247,8 @@ namespace JalreBex
 			// 
 			// apelidoTextBox
 			// 
-			this.formDataBinder.SetBindActions(this.apelidoTextBox, ELDETEC.Windows.Forms.DataBindActions.All);
-			this.formDataBinder.SetBindFormat(this.apelidoTextBox, ELDETEC.Windows.Forms.DataBindFormat.Default);
+			this.formDataBinder.SetBindActions(this.apelidoTextBox, WK.Windows.Forms.DataBindActions.All);
+			this.formDataBinder.SetBindFormat(this.apelidoTextBox, WK.Windows.Forms.DataBindFormat.Default);
 			this.formDataBinder.SetBindProperty(this.apelidoTextBox, null);
 			this.radarCommandList.SetCommand(this.apelidoTextBox, null);
 			this.apelidoTextBox.Location = new System.Drawing.Point(55, 58);
@@ -259,8 +259,8 @@ namespace JalreBex
 			// 
 			// radarStatusBar
 			// 
-			this.formDataBinder.SetBindActions(this.radarStatusBar, ELDETEC.Windows.Forms.DataBindActions.All);
-			this.formDataBinder.SetBindFormat(this.radarStatusBar, ELDETEC.Windows.Forms.DataBindFormat.Default);
+			this.formDataBinder.SetBindActions(this.radarStatusBar, WK.Windows.Forms.DataBindActions.All);
+			this.formDataBinder.SetBindFormat(this.radarStatusBar, WK.Windows.Forms.DataBindFormat.Default);
 			this.formDataBinder.SetBindProperty(this.radarStatusBar, null);
 			this.radarCommandList.SetCommand(this.radarStatusBar, null);
 			this.radarStatusBar.ExibirFiltro = false;
@@ -275,8 +275,8 @@ namespace JalreBex
 			// radarToolBar
 			// 
 			this.radarToolBar.Appearance = System.Windows.Forms.ToolBarAppearance.Flat;
-			this.formDataBinder.SetBindActions(this.radarToolBar, ELDETEC.Windows.Forms.DataBindActions.All);
-			this.formDataBinder.SetBindFormat(this.radarToolBar, ELDETEC.Windows.Forms.DataBindFormat.Default);
+			this.formDataBinder.SetBindActions(this.radarToolBar, WK.Windows.Forms.DataBindActions.All);
+			this.formDataBinder.SetBindFormat(this.radarToolBar, WK.Windows.Forms.DataBindFormat.Default);
 			this.formDataBinder.SetBindProperty(this.radarToolBar, null);
 			this.radarToolBar.ButtonSize = new System.Drawing.Size(16, 15);
 			this.radarToolBar.DropDownArrows = true;
@@ -289,8 +289,8 @@ namespace JalreBex
 			// 
 			// acaoLabel
 			// 
-			this.formDataBinder.SetBindActions(this.acaoLabel, ELDETEC.Windows.Forms.DataBindActions.All);
-			this.formDataBinder.SetBindFormat(this.acaoLabel, ELDETEC.Windows.Forms.DataBindFormat.Default);
+			this.formDataBinder.SetBindActions(this.acaoLabel, WK.Windows.Forms.DataBindActions.All);
+			this.formDataBinder.SetBindFormat(this.acaoLabel, WK.Windows.Forms.DataBindFormat.Default);
 			this.formDataBinder.SetBindProperty(this.acaoLabel, null);
 			this.radarCommandList.SetCommand(this.acaoLabel, null);
 			this.acaoLabel.Location = new System.Drawing.Point(12, 8);
@@ -424,8 +424,8 @@ namespace JalreBex
 			// codigoLabel
 			// 
 			this.codigoLabel.AutoSize = true;
-			this.formDataBinder.SetBindActions(this.codigoLabel, ELDETEC.Windows.Forms.DataBindActions.All);
-			this.formDataBinder.SetBindFormat(this.codigoLabel, ELDETEC.Windows.Forms.DataBindFormat.Default);
+			this.formDataBinder.SetBindActions(this.codigoLabel, WK.Windows.Forms.DataBindActions.All);
+			this.formDataBinder.SetBindFormat(this.codigoLabel, WK.Windows.Forms.DataBindFormat.Default);
 			this.formDataBinder.SetBindProperty(this.codigoLabel, null);
 			this.radarCommandList.SetCommand(this.codigoLabel, null);
 			this.codigoLabel.Location = new System.Drawing.Point(6, 12);
@@ -436,8 +436,8 @@ namespace JalreBex
 			// 
 			// codigoTextBox
 			// 
-			this.formDataBinder.SetBindActions(this.codigoTextBox, ELDETEC.Windows.Forms.DataBindActions.All);
-			this.formDataBinder.SetBindFormat(this.codigoTextBox, ELDETEC.Windows.Forms.DataBindFormat.Default);
+			this.formDataBinder.SetBindActions(this.codigoTextBox, WK.Windows.Forms.DataBindActions.All);
+			this.formDataBinder.SetBindFormat(this.codigoTextBox, WK.Windows.Forms.DataBindFormat.Default);
 			this.formDataBinder.SetBindProperty(this.codigoTextBox, null);
 			this.radarCommandList.SetCommand(this.codigoTextBox, null);
 			this.codigoTextBox.Location = new System.Drawing.Point(55, 6);
@@ -450,8 +450,8 @@ namespace JalreBex
 			// 
 			this.permissoesGroupBox.Anchor = ((System.Windows.Forms.AnchorStyles)(((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Bottom)
 			| System.Windows.Forms.AnchorStyles.Left)));
-			this.formDataBinder.SetBindActions(this.permissoesGroupBox, ELDETEC.Windows.Forms.DataBindActions.All);
-			this.formDataBinder.SetBindFormat(this.permissoesGroupBox, ELDETEC.Windows.Forms.DataBindFormat.Default);
+			this.formDataBinder.SetBindActions(this.permissoesGroupBox, WK.Windows.Forms.DataBindActions.All);
+			this.formDataBinder.SetBindFormat(this.permissoesGroupBox, WK.Windows.Forms.DataBindFormat.Default);
 			this.formDataBinder.SetBindProperty(this.permissoesGroupBox, null);
 			this.radarCommandList.SetCommand(this.permissoesGroupBox, null);
 			this.permissoesGroupBox.Controls.Add(this.permissoesUserControl);
@@ -467,8 +467,8 @@ namespace JalreBex
 			this.permissoesUserControl.Anchor = ((System.Windows.Forms.AnchorStyles)((((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Bottom)
 			| System.Windows.Forms.AnchorStyles.Left)
 			| System.Windows.Forms.AnchorStyles.Right)));
-			this.formDataBinder.SetBindActions(this.permissoesUserControl, ELDETEC.Windows.Forms.DataBindActions.All);
-			this.formDataBinder.SetBindFormat(this.permissoesUserControl, ELDETEC.Windows.Forms.DataBindFormat.Default);
+			this.formDataBinder.SetBindActions(this.permissoesUserControl, WK.Windows.Forms.DataBindActions.All);
+			this.formDataBinder.SetBindFormat(this.permissoesUserControl, WK.Windows.Forms.DataBindFormat.Default);
 			this.formDataBinder.SetBindProperty(this.permissoesUserControl, null);
 			this.radarCommandList.SetCommand(this.permissoesUserControl, null);
 			this.permissoesUserControl.Location = new System.Drawing.Point(5, 15);
@@ -479,8 +479,8 @@ namespace JalreBex
 			// 
 			// horizontalSplitter
 			// 
-			this.formDataBinder.SetBindActions(this.horizontalSplitter, ELDETEC.Windows.Forms.DataBindActions.All);
-			this.formDataBinder.SetBindFormat(this.horizontalSplitter, ELDETEC.Windows.Forms.DataBindFormat.Default);
+			this.formDataBinder.SetBindActions(this.horizontalSplitter, WK.Windows.Forms.DataBindActions.All);
+			this.formDataBinder.SetBindFormat(this.horizontalSplitter, WK.Windows.Forms.DataBindFormat.Default);
 			this.formDataBinder.SetBindProperty(this.horizontalSplitter, null);
 			this.radarCommandList.SetCommand(this.horizontalSplitter, null);
 			this.horizontalSplitter.Dock = System.Windows.Forms.DockStyle.Top;
@@ -493,8 +493,8 @@ namespace JalreBex
 			// usuarioGrupoCheckBox
 			// 
 			this.usuarioGrupoCheckBox.AutoSize = true;
-			this.formDataBinder.SetBindActions(this.usuarioGrupoCheckBox, ELDETEC.Windows.Forms.DataBindActions.All);
-			this.formDataBinder.SetBindFormat(this.usuarioGrupoCheckBox, ELDETEC.Windows.Forms.DataBindFormat.Default);
+			this.formDataBinder.SetBindActions(this.usuarioGrupoCheckBox, WK.Windows.Forms.DataBindActions.All);
+			this.formDataBinder.SetBindFormat(this.usuarioGrupoCheckBox, WK.Windows.Forms.DataBindFormat.Default);
 			this.formDataBinder.SetBindProperty(this.usuarioGrupoCheckBox, null);
 			this.radarCommandList.SetCommand(this.usuarioGrupoCheckBox, null);
 			this.usuarioGrupoCheckBox.Enabled = false;
@@ -510,8 +510,8 @@ namespace JalreBex
 			// 
 			this.usuarioGrupoComboBox.AutoCompleteMode = System.Windows.Forms.AutoCompleteMode.Append;
 			this.usuarioGrupoComboBox.AutoCompleteSource = System.Windows.Forms.AutoCompleteSource.ListItems;
-			this.formDataBinder.SetBindActions(this.usuarioGrupoComboBox, ELDETEC.Windows.Forms.DataBindActions.All);
-			this.formDataBinder.SetBindFormat(this.usuarioGrupoComboBox, ELDETEC.Windows.Forms.DataBindFormat.Default);
+			this.formDataBinder.SetBindActions(this.usuarioGrupoComboBox, WK.Windows.Forms.DataBindActions.All);
+			this.formDataBinder.SetBindFormat(this.usuarioGrupoComboBox, WK.Windows.Forms.DataBindFormat.Default);
 			this.formDataBinder.SetBindProperty(this.usuarioGrupoComboBox, null);
 			this.radarCommandList.SetCommand(this.usuarioGrupoComboBox, null);
 			this.usuarioGrupoComboBox.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
@@ -527,8 +527,8 @@ namespace JalreBex
 			this.wkTabControl1.Anchor = ((System.Windows.Forms.AnchorStyles)((((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Bottom) 
 			| System.Windows.Forms.AnchorStyles.Left) 
 			| System.Windows.Forms.AnchorStyles.Right)));
-			this.formDataBinder.SetBindActions(this.wkTabControl1, ELDETEC.Windows.Forms.DataBindActions.All);
-			this.formDataBinder.SetBindFormat(this.wkTabControl1, ELDETEC.Windows.Forms.DataBindFormat.Default);
+			this.formDataBinder.SetBindActions(this.wkTabControl1, WK.Windows.Forms.DataBindActions.All);
+			this.formDataBinder.SetBindFormat(this.wkTabControl1, WK.Windows.Forms.DataBindFormat.Default);
 			this.formDataBinder.SetBindProperty(this.wkTabControl1, null);
 			this.radarCommandList.SetCommand(this.wkTabControl1, null);
 			this.wkTabControl1.Controls.Add(this.principalTabPage);
@@ -561,8 +561,8 @@ namespace JalreBex
 			// 
 			// apuracaoGroupBox
 			// 
-			this.formDataBinder.SetBindActions(this.apuracaoGroupBox, ELDETEC.Windows.Forms.DataBindActions.All);
-			this.formDataBinder.SetBindFormat(this.apuracaoGroupBox, ELDETEC.Windows.Forms.DataBindFormat.Default);
+			this.formDataBinder.SetBindActions(this.apuracaoGroupBox, WK.Windows.Forms.DataBindActions.All);
+			this.formDataBinder.SetBindFormat(this.apuracaoGroupBox, WK.Windows.Forms.DataBindFormat.Default);
 			this.formDataBinder.SetBindProperty(this.apuracaoGroupBox, null);
 			this.radarCommandList.SetCommand(this.apuracaoGroupBox, null);
 			this.apuracaoGroupBox.Controls.Add(this.departamentoToolTipLabel);
@@ -578,8 +578,8 @@ namespace JalreBex
 			// departamentoToolTipLabel
 			// 
 			this.departamentoToolTipLabel.AutoSize = true;
-			this.formDataBinder.SetBindActions(this.departamentoToolTipLabel, ELDETEC.Windows.Forms.DataBindActions.All);
-			this.formDataBinder.SetBindFormat(this.departamentoToolTipLabel, ELDETEC.Windows.Forms.DataBindFormat.Default);
+			this.formDataBinder.SetBindActions(this.departamentoToolTipLabel, WK.Windows.Forms.DataBindActions.All);
+			this.formDataBinder.SetBindFormat(this.departamentoToolTipLabel, WK.Windows.Forms.DataBindFormat.Default);
 			this.formDataBinder.SetBindProperty(this.departamentoToolTipLabel, null);
 			this.radarCommandList.SetCommand(this.departamentoToolTipLabel, null);
 			this.departamentoToolTipLabel.Location = new System.Drawing.Point(172, 24);
@@ -590,8 +590,8 @@ namespace JalreBex
 			// departamentoLabel
 			// 
 			this.departamentoLabel.AutoSize = true;
-			this.formDataBinder.SetBindActions(this.departamentoLabel, ELDETEC.Windows.Forms.DataBindActions.All);
-			this.formDataBinder.SetBindFormat(this.departamentoLabel, ELDETEC.Windows.Forms.DataBindFormat.Default);
+			this.formDataBinder.SetBindActions(this.departamentoLabel, WK.Windows.Forms.DataBindActions.All);
+			this.formDataBinder.SetBindFormat(this.departamentoLabel, WK.Windows.Forms.DataBindFormat.Default);
 			this.formDataBinder.SetBindProperty(this.departamentoLabel, null);
 			this.radarCommandList.SetCommand(this.departamentoLabel, null);
 			this.departamentoLabel.Location = new System.Drawing.Point(7, 24);
@@ -602,8 +602,8 @@ namespace JalreBex
 			// 
 			// departamentoTextBox
 			// 
-			this.formDataBinder.SetBindActions(this.departamentoTextBox, ELDETEC.Windows.Forms.DataBindActions.All);
-			this.formDataBinder.SetBindFormat(this.departamentoTextBox, ELDETEC.Windows.Forms.DataBindFormat.Default);
+			this.formDataBinder.SetBindActions(this.departamentoTextBox, WK.Windows.Forms.DataBindActions.All);
+			this.formDataBinder.SetBindFormat(this.departamentoTextBox, WK.Windows.Forms.DataBindFormat.Default);
 			this.formDataBinder.SetBindProperty(this.departamentoTextBox, "");
 			this.radarCommandList.SetCommand(this.departamentoTextBox, null);
 			this.departamentoTextBox.DescricaoLabel = this.departamentoToolTipLabel;
@@ -649,8 +649,8 @@ namespace JalreBex
 			// MainForm
 			// 
 			this.AcceptButton = this.okButton;
-			this.formDataBinder.SetBindActions(this, ELDETEC.Windows.Forms.DataBindActions.All);
-			this.formDataBinder.SetBindFormat(this, ELDETEC.Windows.Forms.DataBindFormat.Default);
+			this.formDataBinder.SetBindActions(this, WK.Windows.Forms.DataBindActions.All);
+			this.formDataBinder.SetBindFormat(this, WK.Windows.Forms.DataBindFormat.Default);
 			this.formDataBinder.SetBindProperty(this, null);
 			this.CancelButton = this.cancelarButton;
 			this.ClientSize = new System.Drawing.Size(651, 564);

@@ -371,7 +371,7 @@ namespace JalreBex
             /// </summary>
             public void LimpaCheckItens()
             {
-                foreach (int item in this.CheckedIndices)
+                foreach (int item in this.CheckedIndices.Cast<int>().ToList())
                 {
                     // Going straight from Checked to Unchecked would be turned into Indeterminate
                     // by the owner's ItemCheck handler, so the item is moved to Indeterminate

@@ -17,11 +17,20 @@ namespace WK
 		/// <summary>
 		/// Verdadeiro quando algum item procurado está na coleção.
 		/// </summary>
-		public static bool ContemGeneric<T>(IEnumerable<T> procurados, IEnumerable<T> colecao)
+		public static bool ContemGeneric<T>(this IEnumerable<T> procurados, IEnumerable<T> colecao)
 		{
 			if (procurados == null || colecao == null)
 				return false;
 			return procurados.Any(p => colecao.Contains(p));
+		}
+
+		/// <summary>Os itens pela chave; chaves repetidas ficam com o último item.</summary>
+		public static Dictionary<TChave, T> MontaDictionary<TChave, T>(IEnumerable<T> itens, System.Func<T, TChave> chave)
+		{
+			Dictionary<TChave, T> dicionario = new Dictionary<TChave, T>();
+			foreach (T item in itens)
+				dicionario[chave(item)] = item;
+			return dicionario;
 		}
 	}
 }

@@ -20,9 +20,14 @@ namespace WK
 			string nome = Enum.GetName(valor.GetType(), valor);
 			if (nome == null)
 				return valor.ToString();
-			FieldInfo campo = valor.GetType().GetField(nome, BindingFlags.Public | BindingFlags.Static);
-			DescriptionAttribute descricao = (DescriptionAttribute)Attribute.GetCustomAttribute(campo, typeof(DescriptionAttribute));
-			return descricao != null ? descricao.Description : nome;
+			// Names that share the value (aliases) lend it their description.
+			foreach (FieldInfo campo in valor.GetType().GetFields(BindingFlags.Public | BindingFlags.Static))
+			{
+				DescriptionAttribute descricao = (DescriptionAttribute)Attribute.GetCustomAttribute(campo, typeof(DescriptionAttribute));
+				if (descricao != null && valor.Equals(campo.GetValue(null)))
+					return descricao.Description;
+			}
+			return nome;
 		}
 
 		/// <summary>

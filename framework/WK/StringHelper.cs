@@ -24,6 +24,12 @@ namespace WK
 		/// <summary>
 		/// O valor como o usuário o lê (pt-BR, com separador de milhar): 1234.5m dá "1.234,50".
 		/// </summary>
+		/// <summary>Whether parte is in texto, ignoring case; an empty parte is in any text.</summary>
+		public static bool Contains(string texto, string parte)
+		{
+			return string.IsNullOrEmpty(parte) || (texto ?? string.Empty).IndexOf(parte, System.StringComparison.CurrentCultureIgnoreCase) >= 0;
+		}
+
 		public static string FormatDecimalToString(this decimal valor, int casasDecimais = 2)
 		{
 			return valor.ToString("N" + casasDecimais, CultureInfo.GetCultureInfo("pt-BR"));
@@ -33,6 +39,44 @@ namespace WK
 		public static string FormatDateTimeToString(this System.DateTime data)
 		{
 			return data.ToString("dd/MM/yyyy", CultureInfo.InvariantCulture);
+		}
+
+		/// <summary>O texto com a primeira letra maiúscula.</summary>
+		public static string FirstCharToUpper(string texto)
+		{
+			if (string.IsNullOrEmpty(texto))
+				return texto ?? string.Empty;
+			return char.ToUpper(texto[0]) + texto.Substring(1);
+		}
+
+		/// <summary>Os textos separados por separador; com ignoraVazios, sem os vazios.</summary>
+		public static string Join(System.Collections.Generic.IEnumerable<string> textos, char separador, bool ignoraVazios)
+		{
+			System.Collections.Generic.List<string> lista = new System.Collections.Generic.List<string>();
+			foreach (string texto in textos)
+				if (!ignoraVazios || !string.IsNullOrEmpty(texto))
+					lista.Add(texto);
+			return string.Join(separador.ToString(), lista.ToArray());
+		}
+
+		/// <summary>
+		/// O texto em pedaços de até tamanho caracteres, cortados no último separador antes do limite
+		/// (no limite, quando não há separador).
+		/// </summary>
+		public static string[] SplitByLength(string texto, int tamanho, char separador)
+		{
+			System.Collections.Generic.List<string> pedacos = new System.Collections.Generic.List<string>();
+			string resto = texto ?? string.Empty;
+			while (resto.Length > tamanho)
+			{
+				int corte = resto.LastIndexOf(separador, tamanho);
+				if (corte <= 0)
+					corte = tamanho;
+				pedacos.Add(resto.Substring(0, corte));
+				resto = resto.Substring(corte);
+			}
+			pedacos.Add(resto);
+			return pedacos.ToArray();
 		}
 	}
 }

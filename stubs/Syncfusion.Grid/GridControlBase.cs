@@ -31,6 +31,16 @@ namespace Syncfusion.Windows.Forms.Grid
 			get { return selections; }
 		}
 
+		/// <summary>Raised when a push button cell is clicked.</summary>
+		public event GridCellButtonClickedEventHandler CellButtonClicked;
+
+		protected override void OnCellContentClick(DataGridViewCellEventArgs e)
+		{
+			base.OnCellContentClick(e);
+			if (e.RowIndex >= 0 && e.ColumnIndex >= 0 && Rows[e.RowIndex].Cells[e.ColumnIndex] is DataGridViewButtonCell && CellButtonClicked != null)
+				CellButtonClicked(this, new GridCellButtonClickedEventArgs(e.RowIndex + 1, e.ColumnIndex + 1));
+		}
+
 		/// <summary>True between BeginUpdate and the matching EndUpdate.</summary>
 		protected bool EmAtualizacao
 		{

@@ -14,5 +14,25 @@ namespace Syncfusion.Windows.Forms.Grid
 			get { return text; }
 			set { text = value ?? string.Empty; }
 		}
+
+		private readonly GridFontInfo font = new GridFontInfo();
+
+		/// <summary>Empty: the grid's colour.</summary>
+		public System.Drawing.Color BackColor { get; set; }
+
+		/// <summary>Empty: the grid's colour.</summary>
+		public System.Drawing.Color TextColor { get; set; }
+
+		public GridFontInfo Font
+		{
+			get { return font; }
+		}
+
+		/// <summary>"PushButton" shows the cell as a button captioned with Description.</summary>
+		public string CellType { get; set; }
+
+		public GridCellAppearance CellAppearance { get; set; }
+
+		public string Description { get; set; }
 	}
 }

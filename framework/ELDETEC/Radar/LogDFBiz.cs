@@ -22,6 +22,20 @@ namespace ELDETEC.Radar
 		/// <summary>
 		/// "De" traz os valores antigos e "Para" os novos, só dos campos que mudaram.
 		/// </summary>
+		public static string CriaMensagem(object registro)
+		{
+			return CriaMensagem(registro, string.Empty);
+		}
+
+		/// <summary>
+		/// As CriaMensagemDePara(inicial, editado, prefixo); nivel is the depth of the record among
+		/// the records logged together, which the text does not show.
+		/// </summary>
+		public static MessageDePara CriaMensagemDePara(object inicial, object editado, string prefixo, int nivel)
+		{
+			return CriaMensagemDePara(inicial, editado, prefixo);
+		}
+
 		public static MessageDePara CriaMensagemDePara(object inicial, object editado, string prefixo)
 		{
 			prefixo = prefixo ?? string.Empty;

@@ -20,6 +20,18 @@ namespace ELDETEC.Radar
 		CRM,
 		RH,
 		Tabelas,
-		FOLHA = Folha
+		FOLHA = Folha,
+		Empresarial,
+		EmpresarialRH,
+		CentroDeCusto,
+		DataFactory,
+		RDRubricasProgramadas,
+		UsoGeral,
+		CDP,
+		FolhaPagto,
+		FolhaPagamento,
+		Programador,
+		Eventos,
+		TabelasBase
 	}
 }

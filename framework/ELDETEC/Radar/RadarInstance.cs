@@ -1,6 +1,7 @@
 using System;
 using System.Configuration;
 using System.IO;
+using System.Linq;
 using System.Xml.Linq;
 
 namespace ELDETEC.Radar
@@ -74,7 +75,28 @@ namespace ELDETEC.Radar
 			XElement personalizacao = XDocument.Load(arquivo).Root.Element("personalizacao");
 			return new RadarPersonalizacaoBaseInfo
 			{
-				CopiaEscritorio = personalizacao != null && ((bool?)personalizacao.Attribute("copiaEscritorio") ?? false)
+				CopiaEscritorio = personalizacao != null && ((bool?)personalizacao.Attribute("copiaEscritorio") ?? false),
+				CodigoCliente = personalizacao != null ? ((int?)personalizacao.Attribute("codigoCliente") ?? 0) : 0
+			};
+		}
+
+		/// <summary>
+		/// The customization of the company for the module: its &lt;personalizacao modulo=".."&gt;
+		/// element when there is one, else the company's.
+		/// </summary>
+		public static RadarPersonalizacaoBaseInfo LePersonalizacaoEmpresaAtual(Modulo modulo, AbreEmpresaResult empresa)
+		{
+			if (empresa == null)
+				return null;
+			string arquivo = RadarInstalacao.GetDiretorioDados(Modulo.Nenhum, empresa.Empresa) + "empresa.xml";
+			XElement personalizacao = XDocument.Load(arquivo).Root.Elements("personalizacao")
+				.FirstOrDefault(p => (string)p.Attribute("modulo") == modulo.ToString());
+			if (personalizacao == null)
+				return LePersonalizacaoEmpresaAtual(empresa);
+			return new RadarPersonalizacaoBaseInfo
+			{
+				CopiaEscritorio = (bool?)personalizacao.Attribute("copiaEscritorio") ?? false,
+				CodigoCliente = (int?)personalizacao.Attribute("codigoCliente") ?? 0
 			};
 		}
 

@@ -8,7 +8,9 @@ namespace ELDETEC.Radar
 {
 	/// <summary>
 	/// The permissions that each user of a company holds, kept in the company's usuarios.xml:
-	/// &lt;usuario id nome&gt; elements holding &lt;permissao modulo tipo/&gt; elements.
+	/// &lt;usuario id nome&gt; elements holding &lt;permissao modulo tipo/&gt; elements. A user may
+	/// also have nomeCompleto, supervisor, grupo (the id of the user whose permissions it uses) and
+	/// departamentos (ids separated by commas).
 	/// </summary>
 	public static class RadarPermissao
 	{

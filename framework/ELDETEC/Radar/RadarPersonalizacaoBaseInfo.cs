@@ -7,5 +7,8 @@ namespace ELDETEC.Radar
 	{
 		/// <summary>Changes of users' permissions may be copied to every registered company.</summary>
 		public bool CopiaEscritorio { get; set; }
+
+		/// <summary>The client's code, which switches on the features made for that client (0: none).</summary>
+		public int CodigoCliente { get; set; }
 	}
 }

@@ -8,6 +8,11 @@ namespace ELDETEC.Radar
 		IncluirAlterarExcDfn,
 		DefCondicaoPagto,
 		AcessoAdicional,
-		IncluirAdicional
+		IncluirAdicional,
+		CentroCusto,
+		CentroCustoInclusao,
+		IncluiResponsavelConsulta,
+		AlteraResponsavelConsulta,
+		AcessoEventosProgramados
 	}
 }

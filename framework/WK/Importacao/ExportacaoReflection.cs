@@ -30,8 +30,12 @@ namespace WK.Importacao
 			get { return camposDisponiveis; }
 		}
 
+		/// <summary>O filtro dos registros exportados; null exporta todos.</summary>
+		public object Filtro { get; set; }
+
 		/// <summary>
-		/// Todos os registros do tipo exportado, pelo Busca() sem parâmetros da classe de negócio.
+		/// Os registros do tipo exportado, pelo Busca() sem parâmetros da classe de negócio, ou pelo
+		/// seu Busca(filtro) quando há Filtro.
 		/// </summary>
 		protected virtual object[] BuscaRegistros()
 		{
@@ -39,10 +43,11 @@ namespace WK.Importacao
 			object biz = Activator.CreateInstance(tipo);
 			try
 			{
-				MethodInfo busca = tipo.GetMethod("Busca", Type.EmptyTypes);
+				Type[] parametros = Filtro == null ? Type.EmptyTypes : new[] { Filtro.GetType() };
+				MethodInfo busca = tipo.GetMethod("Busca", parametros);
 				if (busca == null)
-					throw new ImportacaoException(string.Format("{0} não possui o método Busca().", tipo.Name));
-				IEnumerable resultado = busca.Invoke(biz, null) as IEnumerable;
+					throw new ImportacaoException(string.Format("{0} não possui o método Busca({1}).", tipo.Name, Filtro == null ? "" : Filtro.GetType().Name));
+				IEnumerable resultado = busca.Invoke(biz, Filtro == null ? null : new[] { Filtro }) as IEnumerable;
 				Type tipoRegistro = TipoReflection.BuscaTipo(tipoObjeto);
 				return resultado == null ? new object[0] : resultado.Cast<object>().Where(tipoRegistro.IsInstanceOfType).ToArray();
 			}

@@ -18,6 +18,13 @@ namespace ELDETEC.Radar.Biz
 
 		private AbreEmpresaResult empresa;
 
+		/// <summary>
+		/// Trabalha com a empresa aberta no momento de cada chamada (a exportação cria assim).
+		/// </summary>
+		public CentroCustoBiz()
+		{
+		}
+
 		public CentroCustoBiz(AbreEmpresaResult empresa)
 		{
 			this.empresa = empresa;
@@ -29,8 +36,13 @@ namespace ELDETEC.Radar.Biz
 			set { empresa = value; }
 		}
 
+		/// <summary>
+		/// Os centros em ordem de classificação; nenhum sem empresa aberta.
+		/// </summary>
 		public CentroCusto[] Busca()
 		{
+			if (Empresa == null)
+				return new CentroCusto[0];
 			CentroCusto[] centros = CentroCustoDataService.Instance.Busca(Empresa);
 			ClassificacaoHelper.OrdenaClassificacao(centros);
 			return centros;

@@ -18,9 +18,11 @@ namespace ELDETEC.Radar.Biz
 		{
 		}
 
-		/// <summary>As rubricas que o filtro aceita, pelo código.</summary>
+		/// <summary>As rubricas que o filtro aceita, pelo código; nenhuma sem empresa aberta.</summary>
 		public EventoSistema[] Busca(EventoFiltro filtro)
 		{
+			if (Empresa == null)
+				return new EventoSistema[0];
 			return EventoDataService.Instance.Busca(Empresa)
 				.Where(e => filtro.Codigo == 0 || e.Codigo == filtro.Codigo)
 				.OrderBy(e => e.Codigo).ToArray<EventoSistema>();

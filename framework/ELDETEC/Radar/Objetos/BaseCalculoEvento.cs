@@ -16,5 +16,20 @@ namespace ELDETEC.Radar.Objetos
 
 		/// <summary>A rubrica que compõe a base, quando TipoBaseEvento é Rubrica.</summary>
 		public ushort IdEvento { get; set; }
+
+		/// <summary>Which value of the pay item (IdEvento) the base takes.</summary>
+		public TipoValorEvento TipoValorEvento { get; set; }
+
+		public BaseCalculoEvento()
+		{
+		}
+
+		public BaseCalculoEvento(BaseCalculoEvento outra)
+		{
+			TipoBaseEvento = outra.TipoBaseEvento;
+			TipoOperacao = outra.TipoOperacao;
+			IdEvento = outra.IdEvento;
+			TipoValorEvento = outra.TipoValorEvento;
+		}
 	}
 }

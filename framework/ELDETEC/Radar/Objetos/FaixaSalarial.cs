@@ -17,8 +17,13 @@ namespace ELDETEC.Radar.Objetos
 		public class HistoricoFaixa : WKObject
 		{
 			private string descricao = string.Empty;
+			private Competencia competencia = Competencia.MinValue;
 
-			public Competencia Competencia { get; set; }
+			public Competencia Competencia
+			{
+				get { return competencia; }
+				set { competencia = value ?? Competencia.MinValue; }
+			}
 
 			public string Descricao
 			{

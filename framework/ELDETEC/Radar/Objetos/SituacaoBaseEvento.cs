@@ -6,6 +6,17 @@ namespace ELDETEC.Radar.Objetos
 	/// </summary>
 	public class SituacaoBaseEvento
 	{
+		public SituacaoBaseEvento()
+		{
+		}
+
+		public SituacaoBaseEvento(SituacaoBaseEvento outra)
+		{
+			IdSituacao = outra.IdSituacao;
+			EhPadrao = outra.EhPadrao;
+			Operacao = outra.Operacao;
+		}
+
 		public ushort IdSituacao { get; set; }
 
 		public bool EhPadrao { get; set; }

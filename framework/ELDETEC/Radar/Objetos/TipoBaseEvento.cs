@@ -18,6 +18,8 @@ namespace ELDETEC.Radar.Objetos
 		[Description("Férias")]
 		Ferias = 4,
 		[Description("13º Salário")]
-		DecimoTerceiro = 5
+		DecimoTerceiro = 5,
+		/// <summary>Same as Rubrica: the base is a pay item.</summary>
+		EVENTO = Rubrica
 	}
 }

@@ -26,6 +26,7 @@ namespace ELDETEC.Radar.Windows
 		private readonly Button removerButton = new Button();
 		private bool editavel = true;
 		private bool habilitarCampoRubrica = true;
+		private string[] filtroTipoBaseEvento = new string[0];
 
 		public BaseCalculoEventoUserControl()
 		{
@@ -42,7 +43,7 @@ namespace ELDETEC.Radar.Windows
 			tipoBaseComboBox.Size = new Size(220, 21);
 			tipoBaseComboBox.SelectedIndexChanged += (s, e) => Habilita();
 			operacaoComboBox.EnumType = typeof(TipoOperacao);
-			operacaoComboBox.Filtro = new[] { EnumHelper.GetDescricao(TipoOperacao.Adicao), EnumHelper.GetDescricao(TipoOperacao.Subtracao) };
+			operacaoComboBox.Filtro = new[] { EnumHelper.GetDescricao(TipoOperacao.Nenhuma) };
 			operacaoComboBox.SelectedEnumValue = TipoOperacao.Adicao;
 			operacaoComboBox.Size = new Size(110, 21);
 			rubricaTextBox.Size = new Size(60, 20);
@@ -84,12 +85,18 @@ namespace ELDETEC.Radar.Windows
 		}
 
 		/// <summary>
-		/// As bases que podem ser escolhidas, pelo nome ou pela descrição; vazio: todas.
+		/// As descrições das bases que podem ser escolhidas; vazio: todas.
 		/// </summary>
 		public string[] FiltroTipoBaseEvento
 		{
-			get { return tipoBaseComboBox.Filtro; }
-			set { tipoBaseComboBox.Filtro = value; }
+			get { return filtroTipoBaseEvento; }
+			set
+			{
+				filtroTipoBaseEvento = value ?? new string[0];
+				// A lista esconde as bases que o filtro não cita.
+				tipoBaseComboBox.Filtro = filtroTipoBaseEvento.Length == 0 ? new string[0]
+					: EnumHelper.GetDescricoes(typeof(TipoBaseEvento)).Except(filtroTipoBaseEvento).ToArray();
+			}
 		}
 
 		/// <summary>The item bases refer to the system table's items (its editing mode).</summary>
@@ -103,6 +110,7 @@ namespace ELDETEC.Radar.Windows
 			{
 				habilitarCampoRubrica = value;
 				rubricaTextBox.Visible = value;
+				basesListView.Columns[2].Width = value ? 80 : 0;
 				Habilita();
 			}
 		}

@@ -1,4 +1,6 @@
 using System.Collections;
+using System.Collections.Generic;
+using System.Linq;
 using ELDETEC.Radar.Biz;
 using ELDETEC.Radar.Objetos;
 using WK.Windows.Forms;
@@ -13,6 +15,13 @@ namespace ELDETEC.Radar.Windows
 		public MediaEventoTextBoxSelecaoMultipla()
 		{
 			SelecaoMultipla = true;
+		}
+
+		/// <summary>The records chosen; null clears the box.</summary>
+		public IList<MediaEvento> ItensSelecionados
+		{
+			get { return Selecionados.Cast<MediaEvento>().ToList(); }
+			set { SetSelecionados(value == null ? null : value.Cast<object>()); }
 		}
 
 		protected override string DescricaoSelecao

@@ -27,6 +27,13 @@ namespace ELDETEC.Radar.Windows
 			set { IdRegistroSelecionado = value; }
 		}
 
+		/// <summary>The code 0 is no municipality: the box shows empty.</summary>
+		public override string Text
+		{
+			get { return base.Text; }
+			set { base.Text = value == "0" ? string.Empty : value; }
+		}
+
 		protected override string DescricaoSelecao
 		{
 			get { return "Municípios"; }

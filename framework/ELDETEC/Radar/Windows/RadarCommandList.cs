@@ -47,6 +47,8 @@ namespace ELDETEC.Radar.Windows
 			ColarCommand = Cria("Cola o texto da área de transferência", (s, e) => TextoEmFoco.Paste(), (s, e) => e.Enabled = TextoEmFoco != null && !TextoEmFoco.ReadOnly);
 			RecortarCommand = Cria("Recorta o texto selecionado", (s, e) => TextoEmFoco.Cut(), (s, e) => e.Enabled = TextoEmFoco != null && !TextoEmFoco.ReadOnly && TextoEmFoco.SelectionLength > 0);
 			ImprimirCommand = Cria("Imprime a lista", (s, e) => Imprime(), (s, e) => e.Enabled = RadarInstance.TemEmpresaAberta && Grid != null);
+			// The form opens its own properties dialog; the command enables the item with a company open.
+			PropriedadesCommand = Cria("Configura o cadastro", null, ComEmpresa);
 			// Runs nothing and is always enabled: for items that only open a submenu.
 			EmptyCommand = Cria("", null, null);
 
@@ -74,6 +76,7 @@ namespace ELDETEC.Radar.Windows
 		public Command RecortarCommand { get; private set; }
 		public Command ImprimirCommand { get; private set; }
 		public Command EmptyCommand { get; private set; }
+		public Command PropriedadesCommand { get; private set; }
 
 		/// <summary>The module's own commands (their items are bound with SetCommand).</summary>
 		public List<Command> Commands

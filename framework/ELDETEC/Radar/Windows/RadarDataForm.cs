@@ -76,8 +76,14 @@ namespace ELDETEC.Radar.Windows
 				Limpa(dataControlsParent);
 		}
 
+		/// <summary>Enables or disables one data field.</summary>
+		public void HabilitaControle(Control controle, bool habilita)
+		{
+			controle.Enabled = habilita;
+		}
+
 		/// <summary>Focuses the first field of DataControlsParent in tab order.</summary>
-		public void SetFocusInPrimeiroControle()
+		public override void SetFocusInPrimeiroControle()
 		{
 			if (dataControlsParent != null)
 				dataControlsParent.SelectNextControl(null, true, true, true, false);

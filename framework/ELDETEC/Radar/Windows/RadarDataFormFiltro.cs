@@ -111,10 +111,26 @@ namespace ELDETEC.Radar.Windows
 			}
 		}
 
+		/// <summary>
+		/// Deleted records leave the records being filtered, so that filtering again does not bring
+		/// them back.
+		/// </summary>
+		private void OnRegistrosExcluidosFiltro(object sender, RegistroEventArgs e)
+		{
+			foreach (Registro registro in e.Registros)
+			{
+				if (registro.Inicial is T)
+					filtroHelper.RemoveRegistro(ChaveAlteracaoFiltro, (T)registro.Inicial);
+			}
+		}
+
 		protected override void OnLoad(EventArgs e)
 		{
 			if (Editor != null)
+			{
 				Editor.RegistrosGravados += OnRegistrosGravadosFiltro;
+				Editor.RegistrosExcluidos += OnRegistrosExcluidosFiltro;
+			}
 			base.OnLoad(e);
 		}
 

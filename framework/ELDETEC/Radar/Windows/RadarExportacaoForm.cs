@@ -42,6 +42,12 @@ namespace ELDETEC.Radar.Windows
 		/// <summary>Classe de exportação; sem ela, ExportacaoReflection.</summary>
 		public Type ExportacaoType { get; set; }
 
+		/// <summary>O filtro que a classe de negócio aplica aos registros exportados; null exporta todos.</summary>
+		public object Filtro { get; set; }
+
+		/// <summary>Os textos vão como estão, com acentos e outros caracteres (o arquivo é sempre UTF-8).</summary>
+		public bool PermitirCaracteres { get; set; }
+
 		protected override void MostraCampos(LayoutImportacao layout)
 		{
 			foreach (CampoDisponivelReflection campo in layout.Campos)
@@ -62,6 +68,7 @@ namespace ELDETEC.Radar.Windows
 			Type tipo = ExportacaoType ?? typeof(ExportacaoReflection);
 			LayoutImportacao l = Layout;
 			ExportacaoReflection exportacao = (ExportacaoReflection)Activator.CreateInstance(tipo, l.Campos, l.TipoObjeto, l.TipoBiz);
+			exportacao.Filtro = Filtro;
 			using (StreamWriter escritor = new StreamWriter(arquivo, false, new UTF8Encoding(false)))
 			{
 				return exportacao.Exporta(escritor, colunas ?? l.Campos);

@@ -47,6 +47,9 @@ namespace ELDETEC.Radar.Windows
 		/// <summary>Classe de importação; sem ela, RadarImportacaoReflection.</summary>
 		public Type ImportacaoType { get; set; }
 
+		/// <summary>Pedido de importar no servidor; aqui a importação corre sempre no próprio programa.</summary>
+		public bool ExecutarImportacaoRemota { get; set; }
+
 		/// <summary>True depois que algum registro foi gravado.</summary>
 		public bool ImportouRegistros { get; private set; }
 

@@ -29,6 +29,39 @@ namespace ELDETEC.Radar.Windows
 			Log.Inclusao(chave, tipo, mensagem);
 		}
 
+		protected void LogExclusao(int chave, RadarLog.TipoProcessoLog tipo, string mensagem)
+		{
+			Log.Exclusao(chave, tipo, mensagem);
+		}
+
+		/// <summary>The log text of a record, in pieces that each fit one log entry.</summary>
+		public virtual string[] MontaTextoLog(WK.WKObject obj)
+		{
+			return new[] { LogDFBiz.CriaMensagem(obj, string.Empty) };
+		}
+
+		/// <summary>Logs the inclusion of the record, one entry per piece of MontaTextoLog.</summary>
+		protected void GeraLogInclusao(WK.WKObject obj, RadarLog.TipoProcessoLog tipo)
+		{
+			foreach (string texto in MontaTextoLog(obj))
+				LogInclusao(obj.GetHashCode(), tipo, texto);
+		}
+
+		protected void GeraLogExclusao(WK.WKObject obj, RadarLog.TipoProcessoLog tipo)
+		{
+			foreach (string texto in MontaTextoLog(obj))
+				LogExclusao(obj.GetHashCode(), tipo, texto);
+		}
+
+		/// <summary>Logs the record before (AlteracaoDe) and after (AlteracaoPara) a change.</summary>
+		protected void GeraLogAlteracao(WK.WKObject inicial, WK.WKObject editado, RadarLog.TipoProcessoLog tipo)
+		{
+			foreach (string texto in MontaTextoLog(inicial))
+				AlteracaoDe(inicial.GetHashCode(), tipo, texto);
+			foreach (string texto in MontaTextoLog(editado))
+				AlteracaoPara(editado.GetHashCode(), tipo, texto);
+		}
+
 		protected void AlteracaoDe(int chave, RadarLog.TipoProcessoLog tipo, string mensagem)
 		{
 			Log.AlteracaoDe(chave, tipo, mensagem);

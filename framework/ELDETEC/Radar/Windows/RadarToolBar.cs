@@ -30,6 +30,8 @@ namespace ELDETEC.Radar.Windows
 		public RadarToolBar()
 		{
 			TextAlign = ToolBarTextAlign.Right;
+			// The modules add the images of their own buttons.
+			ImageList = new ImageList();
 			Buttons.AddRange(new ToolBarButton[] {
 				abreEmpresaToolBarButton, imprimirToolBarButton, Separador(),
 				recortarToolBarButton, copiarToolBarButton, colarToolBarButton, acoesSeparatorToolBarButton,

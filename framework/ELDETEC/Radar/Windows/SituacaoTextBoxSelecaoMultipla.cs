@@ -1,4 +1,6 @@
 using System.Collections;
+using System.Collections.Generic;
+using System.Linq;
 using ELDETEC.Radar.Biz;
 using ELDETEC.Radar.Objetos;
 using WK.Windows.Forms;
@@ -13,6 +15,13 @@ namespace ELDETEC.Radar.Windows
 		public SituacaoTextBoxSelecaoMultipla()
 		{
 			SelecaoMultipla = true;
+		}
+
+		/// <summary>The records chosen; null clears the box.</summary>
+		public IList<Situacao> ItensSelecionados
+		{
+			get { return Selecionados.Cast<Situacao>().ToList(); }
+			set { SetSelecionados(value == null ? null : value.Cast<object>()); }
 		}
 
 		protected override string DescricaoSelecao

@@ -57,7 +57,7 @@ namespace ELDETEC.Radar.Windows
 		}
 
 		/// <summary>The description of a kind: its Description, else its name.</summary>
-		public static string Descricao(TipoInscricao tipo)
+		private static string Descricao(TipoInscricao tipo)
 		{
 			FieldInfo campo = Campo(tipo);
 			DescriptionAttribute descricao = campo == null ? null : (DescriptionAttribute)Attribute.GetCustomAttribute(campo, typeof(DescriptionAttribute));

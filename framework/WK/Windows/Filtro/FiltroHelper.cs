@@ -68,6 +68,28 @@ namespace WK.Windows.Filtro
 		}
 
 		/// <summary>
+		/// Takes the record with the same key out of DataSource, so the next filtering leaves it out.
+		/// </summary>
+		public void ExcluiRegistro(Func<T, IComparable> chave, T registro)
+		{
+			if (DataSource == null)
+				return;
+			IComparable chaveRegistro = chave(registro);
+			((List<T>)DataSource).RemoveAll(x => Object.Equals(chave(x), chaveRegistro));
+		}
+
+		/// <summary>
+		/// Drops from DataSource the record with the same key as registro.
+		/// </summary>
+		public void RemoveRegistro(Func<T, IComparable> chave, T registro)
+		{
+			if (DataSource == null)
+				return;
+			IComparable chaveRegistro = chave(registro);
+			((List<T>)DataSource).RemoveAll(x => Object.Equals(chave(x), chaveRegistro));
+		}
+
+		/// <summary>
 		/// Applies, in order, every field that has values and raises OnFiltrar.
 		/// </summary>
 		public IEnumerable<T> FiltrarCampos()
@@ -94,7 +116,7 @@ namespace WK.Windows.Filtro
 		{
 			FiltroForm form = new FiltroForm(titulo);
 			form.Name = Nome;
-			foreach (CampoFiltro<T> campo in campos)
+			foreach (CampoFiltro<T> campo in campos.OrderByDescending(c => c.Prioridade))
 				form.AdicionaCampo(campo.Descricao, campo.CriaControl());
 
 			form.Filtrar += (sender, e) =>

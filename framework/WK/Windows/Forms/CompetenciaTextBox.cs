@@ -28,7 +28,7 @@ namespace WK.Windows.Forms
 					return Competencia.MinValue;
 				}
 			}
-			set { Text = value.ToString(); }
+			set { Text = (value ?? Competencia.MinValue).ToString(); }
 		}
 
 		protected override void OnKeyPress(KeyPressEventArgs e)

@@ -29,6 +29,7 @@ namespace WK.Windows.Forms
 		/// <summary>Given back by Recupera (same as DataSource).</summary>
 		Recupera = DataSource,
 		Show = DataSource,
-		Default = DataSource
+		Default = DataSource,
+		Enable = DataSource
 	}
 }

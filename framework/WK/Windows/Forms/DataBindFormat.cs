@@ -18,6 +18,7 @@ namespace WK.Windows.Forms
 		/// <summary>No format (same as Default).</summary>
 		Nenhum = Default,
 		Text = Default,
-		Contents = Default
+		Contents = Default,
+		Normal = Default
 	}
 }

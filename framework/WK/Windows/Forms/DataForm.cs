@@ -21,5 +21,11 @@ namespace WK.Windows.Forms
 			}
 			control.Focus();
 		}
+
+		/// <summary>Focuses the first field of the form in tab order.</summary>
+		public virtual void SetFocusInPrimeiroControle()
+		{
+			SelectNextControl(null, true, true, true, false);
+		}
 	}
 }

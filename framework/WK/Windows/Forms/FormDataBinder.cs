@@ -4,7 +4,6 @@ using System.ComponentModel;
 using System.Globalization;
 using System.Reflection;
 using System.Windows.Forms;
-using ELDETEC.Windows.Forms;
 
 namespace WK.Windows.Forms
 {
@@ -38,6 +37,13 @@ namespace WK.Windows.Forms
 				ordem.Add(control);
 			}
 			return ligacao;
+		}
+
+		/// <summary>Forgets the control (a control removed from the form).</summary>
+		public void RemoveControl(Control control)
+		{
+			ligacoes.Remove(control);
+			ordem.Remove(control);
 		}
 
 		public void SetBindActions(Control control, DataBindActions acoes)
@@ -140,16 +146,11 @@ namespace WK.Windows.Forms
 			{
 				return radio.Checked.ToString();
 			}
-			// A value box and an enum list give their value, not the text they show.
+			// A value box gives its value, not the text it shows.
 			WKValorTextBox valorTextBox = control as WKValorTextBox;
 			if (valorTextBox != null)
 			{
 				return valorTextBox.Valor.ToString(CultureInfo.CurrentCulture);
-			}
-			BaseEnumComboBox enumComboBox = control as BaseEnumComboBox;
-			if (enumComboBox != null)
-			{
-				return enumComboBox.SelectedEnumValue == null ? string.Empty : enumComboBox.SelectedEnumValue.ToString();
 			}
 			return control.Text;
 		}
@@ -169,11 +170,6 @@ namespace WK.Windows.Forms
 			else if (control is WKValorTextBox)
 			{
 				((WKValorTextBox)control).Valor = texto.Length == 0 ? 0 : decimal.Parse(texto, CultureInfo.CurrentCulture);
-			}
-			else if (control is BaseEnumComboBox)
-			{
-				BaseEnumComboBox enumComboBox = (BaseEnumComboBox)control;
-				enumComboBox.SelectedEnumValue = texto.Length == 0 || enumComboBox.EnumType == null ? null : (Enum)Enum.Parse(enumComboBox.EnumType, texto);
 			}
 			else
 			{

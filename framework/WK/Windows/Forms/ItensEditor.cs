@@ -89,10 +89,25 @@ namespace WK.Windows.Forms
 			bool escolhido = indiceEmEdicao >= 0 && Itens != null && indiceEmEdicao < Itens.Count;
 			if (!escolhido)
 				indiceEmEdicao = -1;
+			if (adicionarButton != null)
+				adicionarButton.Enabled = !readOnly;
 			if (alterarButton != null)
-				alterarButton.Enabled = escolhido;
+				alterarButton.Enabled = escolhido && !readOnly;
 			if (removerButton != null)
-				removerButton.Enabled = escolhido;
+				removerButton.Enabled = escolhido && !readOnly;
+		}
+
+		private bool readOnly;
+
+		/// <summary>While true the items are only shown: the buttons are off.</summary>
+		public bool ReadOnly
+		{
+			get { return readOnly; }
+			set
+			{
+				readOnly = value;
+				AtualizaBotoes();
+			}
 		}
 
 		private IList Itens

@@ -12,6 +12,12 @@ namespace WK.Windows.Forms
 			Editado = editado;
 		}
 
+		/// <summary>A record to show as it is; the editor makes the copy to edit.</summary>
+		public Registro(object inicial)
+			: this(inicial, null)
+		{
+		}
+
 		public object Inicial { get; set; }
 
 		public object Editado { get; set; }

@@ -113,6 +113,14 @@ namespace WK.Windows.Forms
 		}
 
 		/// <summary>
+		/// Shows the Inicial records of the collection for change (see above).
+		/// </summary>
+		public void EditaRegistros(RegistroCollection registros, bool selecionaNaGrid)
+		{
+			EditaRegistros(registros == null ? null : registros.GetIniciais(), selecionaNaGrid);
+		}
+
+		/// <summary>
 		/// Asks the form to copy its fields into the Editado records.
 		/// </summary>
 		public void Recupera()

@@ -16,7 +16,6 @@ namespace WK.Windows.Forms
 		private readonly WKGridColumnCollection columns = new WKGridColumnCollection();
 		private readonly WKGridControl gridControl;
 		private RegistroEditor editor;
-		private IList dataSource;
 		private bool iniciando;
 		// True while the editor opens the rows the user selected, which are selected already.
 		private bool editando;
@@ -34,12 +33,8 @@ namespace WK.Windows.Forms
 			get { return columns; }
 		}
 
-		/// <summary>The records shown, one per row: the editor's DataSource unless set.</summary>
-		public IList DataSource
-		{
-			get { return dataSource ?? (editor == null ? null : editor.DataSource as IList); }
-			set { dataSource = value; }
-		}
+		/// <summary>The records shown, one per row.</summary>
+		public IList DataSource { get; set; }
 
 		public WKGridControl GridControl
 		{

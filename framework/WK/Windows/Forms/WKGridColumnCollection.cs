@@ -14,5 +14,10 @@ namespace WK.Windows.Forms
 				Add(coluna);
 			}
 		}
+
+		public int GetColumnIndex(WKGridColumn coluna)
+		{
+			return IndexOf(coluna);
+		}
 	}
 }

@@ -50,8 +50,10 @@ namespace WK.Windows.Forms
 				{
 					foreach (object item in itens)
 					{
-						int indice = Rows.Add(TextosLinha(item));
+						GridStyleInfo[] estilos = EstilosLinha(item);
+						int indice = Rows.Add(estilos.Select(estilo => (object)estilo.Text).ToArray());
 						Rows[indice].Tag = item;
+						AplicaEstilos(Rows[indice], estilos);
 					}
 				}
 				Seleciona(selecionados);
@@ -79,18 +81,51 @@ namespace WK.Windows.Forms
 			}
 		}
 
-		private object[] TextosLinha(object item)
+		private GridStyleInfo[] EstilosLinha(object item)
 		{
-			object[] textos = new object[wkGrid.Columns.Count];
-			for (int i = 0; i < textos.Length; i++)
+			GridStyleInfo[] estilos = new GridStyleInfo[wkGrid.Columns.Count];
+			for (int i = 0; i < estilos.Length; i++)
 			{
 				WKGridColumn coluna = wkGrid.Columns[i];
 				GridStyleInfo style = new GridStyleInfo();
 				style.Text = Texto(item, coluna.MappingName);
 				wkGrid.OnLoadCellStyle(new LoadCellStyleEventArgs(coluna, item, style));
-				textos[i] = style.Text;
+				estilos[i] = style;
 			}
-			return textos;
+			return estilos;
+		}
+
+		/// <summary>Colours, bold text and push buttons that LoadCellStyle set on the row's cells.</summary>
+		private static void AplicaEstilos(DataGridViewRow row, GridStyleInfo[] estilos)
+		{
+			for (int i = 0; i < estilos.Length; i++)
+			{
+				GridStyleInfo estilo = estilos[i];
+				DataGridViewCell cell = row.Cells[i];
+				if (estilo.CellType == "PushButton")
+				{
+					cell = new DataGridViewButtonCell { Value = estilo.Description ?? estilo.Text };
+					row.Cells[i] = cell;
+				}
+				if (!estilo.BackColor.IsEmpty)
+					cell.Style.BackColor = estilo.BackColor;
+				if (!estilo.TextColor.IsEmpty)
+					cell.Style.ForeColor = estilo.TextColor;
+				if (estilo.Font.Bold && row.DataGridView != null)
+					cell.Style.Font = new System.Drawing.Font(row.DataGridView.Font, System.Drawing.FontStyle.Bold);
+			}
+		}
+
+		/// <summary>The record of a row (rows count from 1), or null.</summary>
+		public object GetDataSourceFromRow(int rowIndex)
+		{
+			return rowIndex >= 1 && rowIndex <= Rows.Count ? Rows[rowIndex - 1].Tag : null;
+		}
+
+		/// <summary>Rebuilds the grid after the WKGrid's columns changed.</summary>
+		public void SetColumns()
+		{
+			wkGrid.Reload();
 		}
 
 		/// <summary>
@@ -120,6 +155,10 @@ namespace WK.Windows.Forms
 			{
 				DateTime data = (DateTime)valor;
 				return data == DateTime.MinValue ? string.Empty : data.ToShortDateString();
+			}
+			if (valor is Enum)
+			{
+				return EnumHelper.GetDescricao((Enum)valor);
 			}
 			IFormattable formatavel = valor as IFormattable;
 			return formatavel != null ? formatavel.ToString(null, CultureInfo.CurrentCulture) : valor.ToString();
@@ -192,8 +231,9 @@ namespace WK.Windows.Forms
 		}
 
 		/// <summary>Shows or hides the column of a WKGridColumn.</summary>
-		internal void MostraColuna(WKGridColumn coluna, bool visivel)
+		public void MostraColuna(WKGridColumn coluna, bool visivel)
 		{
+			coluna.Visible = visivel;
 			foreach (DataGridViewColumn c in Columns)
 			{
 				if (c.Tag == coluna)

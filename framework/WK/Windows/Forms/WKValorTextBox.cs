@@ -35,7 +35,7 @@ namespace WK.Windows.Forms
 		public event EventHandler TipoValorChanged;
 
 		/// <summary>
-		/// The kinds of value the user may choose. With more than one, a mark at the right shows the
+		/// The kinds of value the user may choose. With more than one, a mark beside the box shows the
 		/// kind (R$, %, pts); clicking it, or typing $, % or p, moves to another allowed kind.
 		/// </summary>
 		public OpcoesValorTextBox Opcoes
@@ -73,7 +73,7 @@ namespace WK.Windows.Forms
 		{
 			if (tipoValorLabel == null)
 			{
-				tipoValorLabel = new Label { Dock = DockStyle.Right, AutoSize = true, Cursor = Cursors.Hand, TextAlign = ContentAlignment.MiddleRight };
+				tipoValorLabel = new Label { AutoSize = true, Cursor = Cursors.Hand };
 				tipoValorLabel.Click += (s, e) =>
 				{
 					// The next allowed kind after the current one, in the order Decimal, Percentual, Ponto.
@@ -87,10 +87,43 @@ namespace WK.Windows.Forms
 						}
 					}
 				};
-				Controls.Add(tipoValorLabel);
 			}
 			tipoValorLabel.Visible = (opcoes & (opcoes - 1)) != 0;
 			tipoValorLabel.Text = tipoValor == TipoValor.Percentual ? "%" : tipoValor == TipoValor.Ponto ? "pts" : "R$";
+			PosicionaTipoValor();
+		}
+
+		/// <summary>The mark stands in the box's parent, just right of the box.</summary>
+		private void PosicionaTipoValor()
+		{
+			if (tipoValorLabel == null)
+				return;
+			if (tipoValorLabel.Parent != Parent)
+			{
+				if (tipoValorLabel.Parent != null)
+					tipoValorLabel.Parent.Controls.Remove(tipoValorLabel);
+				if (Parent != null)
+					Parent.Controls.Add(tipoValorLabel);
+			}
+			tipoValorLabel.Location = new Point(Right + 2, Top + 3);
+		}
+
+		protected override void OnParentChanged(EventArgs e)
+		{
+			base.OnParentChanged(e);
+			PosicionaTipoValor();
+		}
+
+		protected override void OnLocationChanged(EventArgs e)
+		{
+			base.OnLocationChanged(e);
+			PosicionaTipoValor();
+		}
+
+		protected override void OnSizeChanged(EventArgs e)
+		{
+			base.OnSizeChanged(e);
+			PosicionaTipoValor();
 		}
 
 		/// <summary>The value typed; text that is no number counts as 0.</summary>

@@ -13,7 +13,10 @@ namespace ELDETEC.Radar.Integracao.Radar
 		public enum TipoProcessoLog
 		{
 			UNDEFINED = 0,
-			Cargo
+			Cargo,
+			RDRubricasProgramadas,
+			EveProInclusao,
+			TabelaEventos
 		}
 
 		private static readonly object trava = new object();
@@ -35,6 +38,11 @@ namespace ELDETEC.Radar.Integracao.Radar
 		public void Inclusao(int chave, TipoProcessoLog tipo, string mensagem)
 		{
 			Grava("Inclusao", chave, tipo, mensagem);
+		}
+
+		public void Exclusao(int chave, TipoProcessoLog tipo, string mensagem)
+		{
+			Grava("Exclusao", chave, tipo, mensagem);
 		}
 
 		public void AlteracaoDe(int chave, TipoProcessoLog tipo, string mensagem)

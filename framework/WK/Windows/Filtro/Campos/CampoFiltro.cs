@@ -63,6 +63,15 @@ namespace WK.Windows.Filtro.Campos
 			return this;
 		}
 
+		/// <summary>Maxima puts the field first in the dialog.</summary>
+		public PrioridadeFiltro Prioridade { get; private set; }
+
+		public CampoFiltro<T> ComPrioridade(PrioridadeFiltro prioridade)
+		{
+			Prioridade = prioridade;
+			return this;
+		}
+
 		public CampoFiltro<T> ComDescricao(string descricao)
 		{
 			Descricao = descricao;
@@ -199,7 +208,8 @@ namespace WK.Windows.Filtro.Campos
 				lista.Format += (sender, e) => e.Value = EnumHelper.GetDescricao((Enum)e.ListItem);
 				foreach (Enum valor in Enum.GetValues(typeof(TEnum)))
 				{
-					if (filtro == null || Citado(valor, filtro))
+					// Names that share a value (aliases) are listed once.
+					if ((filtro == null || Citado(valor, filtro)) && !lista.Items.Contains(valor))
 						lista.Items.Add(valor);
 				}
 				if (colunas > 1)
@@ -219,6 +229,30 @@ namespace WK.Windows.Filtro.Campos
 					lista.SetItemChecked(i, false);
 			};
 			return this;
+		}
+
+		/// <summary>Combo box of the values of TEnum that filtro names (or describes).</summary>
+		public CampoFiltro<T> BaseEnumComboBox<TEnum>(string[] filtro) where TEnum : struct
+		{
+			return BaseEnumComboBox<TEnum>(true, filtro, false);
+		}
+
+		/// <summary>List of every value of TEnum to check, in one column.</summary>
+		public CampoFiltro<T> CheckableTextBox<TEnum>() where TEnum : struct
+		{
+			return CheckableTextBox<TEnum>(1, null);
+		}
+
+		/// <summary>
+		/// List of TEnum's values to check, in colunas columns: with listados the ones filtro
+		/// names, else all but them.
+		/// </summary>
+		public CampoFiltro<T> CheckableTextBox<TEnum>(int colunas, bool listados, string[] filtro) where TEnum : struct
+		{
+			if (listados)
+				return CheckableTextBox<TEnum>(colunas, filtro);
+			string[] outros = Enum.GetValues(typeof(TEnum)).Cast<Enum>().Where(v => !Citado(v, filtro)).Select(v => v.ToString()).ToArray();
+			return CheckableTextBox<TEnum>(colunas, outros);
 		}
 
 		private static bool Citado(Enum valor, string[] filtro)

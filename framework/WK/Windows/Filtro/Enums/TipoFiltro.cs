@@ -18,6 +18,12 @@ namespace WK.Windows.Filtro.Enums
 		Filtravel = Nenhum,
 
 		/// <summary>Same as Like: searched as part of the record's text.</summary>
-		Pesquisavel = Like
+		Pesquisavel = Like,
+
+		/// <summary>Same as Nenhum.</summary>
+		FiltragemHabilitada = Nenhum,
+
+		/// <summary>Same as Like.</summary>
+		FiltragemPorString = Like
 	}
 }

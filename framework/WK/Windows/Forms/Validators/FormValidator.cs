@@ -10,6 +10,14 @@ namespace WK.Windows.Forms.Validators
 	/// </summary>
 	public class ValidatorCollection : Collection<BaseValidator>
 	{
+		/// <summary>Removes the validators of the control.</summary>
+		public void RemoveControl(System.Windows.Forms.Control control)
+		{
+			for (int i = Count - 1; i >= 0; i--)
+				if (this[i].ControlToValidate == control)
+					RemoveAt(i);
+		}
+
 		public void AddRange(BaseValidator[] validators)
 		{
 			foreach (BaseValidator validator in validators)

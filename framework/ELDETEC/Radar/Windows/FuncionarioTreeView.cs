@@ -1,0 +1,115 @@
+using System;
+using System.Linq;
+using System.Windows.Forms;
+using ELDETEC.Radar.Biz;
+using ELDETEC.Radar.Objetos;
+
+namespace ELDETEC.Radar.Windows
+{
+	public delegate void FuncionarioTreeViewEventHandler(object sender, FuncionarioTreeViewEventArgs e);
+
+	/// <summary>
+	/// An employee chosen in a FuncionarioTreeView.
+	/// </summary>
+	public class FuncionarioTreeViewEventArgs : EventArgs
+	{
+		public FuncionarioTreeViewEventArgs(Funcionario funcionario)
+		{
+			Funcionario = funcionario;
+		}
+
+		public Funcionario Funcionario { get; private set; }
+	}
+
+	/// <summary>
+	/// Tree of the employees of the open company under a root node (Tag = the Funcionario),
+	/// filled when a company opens. A node shows the code and the name (only one of them when
+	/// only ExibirCodigo or only ExibirNome is set).
+	/// </summary>
+	public class FuncionarioTreeView : TreeView
+	{
+		public FuncionarioTreeView()
+		{
+			if (WK.DesignModeHelper.Nao)
+			{
+				RadarInstance.InicializouEmpresa += OnInicializouEmpresa;
+				RadarInstance.FechouEmpresa += OnFechouEmpresa;
+			}
+		}
+
+		public event FuncionarioTreeViewEventHandler SelecionouFuncionario;
+
+		public event TreeViewEventHandler SelecionouElementoRaiz;
+
+		public bool ExibirCodigo { get; set; }
+
+		public bool ExibirNome { get; set; }
+
+		public TipoOrdenacaoTreeView Ordenar { get; set; }
+
+		/// <summary>The node of the employee, or null.</summary>
+		public TreeNode EncontraFuncionario(uint idFuncionario)
+		{
+			if (Nodes.Count == 0)
+				return null;
+			return Nodes[0].Nodes.Cast<TreeNode>().FirstOrDefault(n => ((Funcionario)n.Tag).Id == idFuncionario);
+		}
+
+		private void OnInicializouEmpresa(object sender, EmpresaEventArgs e)
+		{
+			Funcionario[] funcionarios = new FuncionarioBiz(e.Empresa).Busca();
+			IOrderedEnumerable<Funcionario> ordem;
+			if (Ordenar == TipoOrdenacaoTreeView.Nome)
+				ordem = funcionarios.OrderBy(f => f.Nome);
+			else if (Ordenar == TipoOrdenacaoTreeView.Ativo)
+				ordem = funcionarios.OrderBy(f => f.DataDemissao != DateTime.MinValue).ThenBy(f => f.Codigo);
+			else
+				ordem = funcionarios.OrderBy(f => f.Codigo);
+			BeginUpdate();
+			Nodes.Clear();
+			TreeNode raiz = Nodes.Add("Empregados");
+			foreach (Funcionario f in ordem)
+				raiz.Nodes.Add(new TreeNode(Texto(f)) { Tag = f });
+			raiz.Expand();
+			EndUpdate();
+		}
+
+		private string Texto(Funcionario f)
+		{
+			if (ExibirCodigo && !ExibirNome)
+				return f.Codigo.ToString();
+			if (ExibirNome && !ExibirCodigo)
+				return f.Nome;
+			return f.Codigo + " - " + f.Nome;
+		}
+
+		private void OnFechouEmpresa(object sender, EmpresaEventArgs e)
+		{
+			Nodes.Clear();
+		}
+
+		protected override void OnAfterSelect(TreeViewEventArgs e)
+		{
+			base.OnAfterSelect(e);
+			if (e.Node == null)
+				return;
+			if (e.Node.Tag is Funcionario)
+			{
+				if (SelecionouFuncionario != null)
+					SelecionouFuncionario(this, new FuncionarioTreeViewEventArgs((Funcionario)e.Node.Tag));
+			}
+			else if (SelecionouElementoRaiz != null)
+				SelecionouElementoRaiz(this, e);
+		}
+
+		protected override void Dispose(bool disposing)
+		{
+			if (disposing)
+			{
+				RadarInstance.InicializouEmpresa -= OnInicializouEmpresa;
+				RadarInstance.FechouEmpresa -= OnFechouEmpresa;
+			}
+			base.Dispose(disposing);
+		}
+	}
+}

@@ -1,0 +1,10 @@
+namespace ELDETEC.Radar.Windows
+{
+	/// <summary>
+	/// The process (screen) whose records take extra fields (informações extras).
+	/// </summary>
+	public enum ProcessoIEx
+	{
+		Eventos
+	}
+}

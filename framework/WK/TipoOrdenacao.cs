@@ -1,0 +1,11 @@
+namespace WK
+{
+	/// <summary>
+	/// The order of a list: smallest first or largest first.
+	/// </summary>
+	public enum TipoOrdenacao
+	{
+		Ascendente,
+		Descendente
+	}
+}

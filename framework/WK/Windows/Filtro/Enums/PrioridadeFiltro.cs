@@ -1,0 +1,11 @@
+namespace WK.Windows.Filtro.Enums
+{
+	/// <summary>
+	/// The place of a field in the filter dialog: Maxima fields come first.
+	/// </summary>
+	public enum PrioridadeFiltro
+	{
+		Padrao,
+		Maxima
+	}
+}

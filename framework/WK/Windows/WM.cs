@@ -1,0 +1,10 @@
+namespace WK.Windows
+{
+	/// <summary>
+	/// Window messages that forms handle in WndProc.
+	/// </summary>
+	public enum WM
+	{
+		CLOSE = 0x0010
+	}
+}

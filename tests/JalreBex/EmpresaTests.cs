@@ -1,0 +1,36 @@
+using System.Linq;
+using System.Windows.Forms;
+using ELDETEC.Radar;
+using ELDETEC.Radar.Objetos;
+using Xunit;
+
+namespace Tests.JalreBex
+{
+	public class EmpresaTests
+	{
+		/// <summary>
+		/// Job 1: Abrir Empresa opens the sample company and lists its users; Fechar Empresa closes
+		/// it and empties the list.
+		/// </summary>
+		[Fact]
+		public void AbreEmpresaListaUsuariosEFecha()
+		{
+			Apoio.NovosDados();
+			Apoio.Programa(global::JalreBex.EntryPoint.Main, janela =>
+			{
+				Apoio.AbreEmpresa(janela);
+				Assert.True(RadarInstance.TemEmpresaAberta);
+				DataGridViewRow linha = Tela.Grade(janela).Rows.Cast<DataGridViewRow>().Single();
+				UsuarioPermissoes usuario = (UsuarioPermissoes)linha.Tag;
+				Assert.Equal(1u, usuario.Codigo);
+				Assert.Equal("ADMIN", usuario.Apelido);
+				Assert.Contains("Administrador", linha.Cells.Cast<DataGridViewCell>().Select(c => (string)c.Value));
+
+				Apoio.Campo<MenuItem>(janela, "arquivoFecharEmpresaMenuItem").PerformClick();
+				Apoio.Processa();
+				Assert.False(RadarInstance.TemEmpresaAberta);
+				Assert.Equal(0, Tela.Grade(janela).Rows.Count);
+			});
+		}
+	}
+}

@@ -1,0 +1,124 @@
+using System.IO;
+using System.Linq;
+using System.Windows.Forms;
+using ELDETEC.Radar;
+using ELDETEC.Radar.Objetos;
+using Xunit;
+
+namespace Tests.JalreBex
+{
+	public class PermissoesTests
+	{
+		private static bool Possui(Modulo modulo, System.Enum tipo)
+		{
+			return RadarPermissao.PossuiPermissao(RadarInstance.EmpresaAtual, new PermissaoAcesso(modulo, tipo));
+		}
+
+		/// <summary>
+		/// Job 2: with a user chosen, Funcionários made partial, Avançar shows its tabs, the tabs
+		/// ticked are kept by Retornar and saved by OK, and the user shows them when chosen again.
+		/// </summary>
+		[Fact]
+		public void AvancaRetornaEGravaAbas()
+		{
+			Apoio.NovosDados();
+			Apoio.Programa(global::JalreBex.EntryPoint.Main, janela =>
+			{
+				Apoio.AbreEmpresa(janela);
+				Tela.Seleciona(janela, "ADMIN");
+				Apoio.Campo<TabControl>(janela, "wkTabControl1").SelectedIndex = 1;
+				CheckedListBox modulos = Tela.Lista(janela, "permissoesCheckedListBox");
+				CheckedListBox abas = Tela.Lista(janela, "abasCheckedListBox");
+				Assert.Equal(new[] { "Cargos", "Funcionários", "Permissões" }, modulos.Items.Cast<string>());
+				Assert.Equal(3, modulos.CheckedItems.Count);
+
+				Tela.Clica(modulos, "Funcionários");
+				Assert.Equal(CheckState.Indeterminate, modulos.GetItemCheckState(1));
+				Tela.Botao(janela, "avancarButton");
+				Assert.True(abas.Visible);
+				Assert.Equal(18, abas.Items.Count);
+				Tela.Clica(abas, "Agenda");
+				Tela.Clica(abas, "Exames");
+				Tela.Botao(janela, "regredirButton");
+				Assert.True(modulos.Visible);
+
+				Assert.Empty(Tela.Ok(janela));
+				Assert.True(Possui(Modulo.Funcionarios, TipoPermissaoFuncionario.Agenda));
+				Assert.True(Possui(Modulo.Funcionarios, TipoPermissaoFuncionario.Exames));
+				Assert.False(Possui(Modulo.Funcionarios, TipoPermissaoFuncionario.Afastamento));
+				Assert.True(Possui(Modulo.Empresarial_RH, TipoPermissaoEmpresarialRH.RH_CC_Cargos_Com_Permissao_Total));
+
+				Tela.Seleciona(janela, "ADMIN");
+				Assert.Equal(CheckState.Indeterminate, modulos.GetItemCheckState(1));
+				modulos.SelectedIndex = 1;
+				Tela.Botao(janela, "avancarButton");
+				Assert.Equal(new[] { "Agenda", "Exames" }, abas.CheckedItems.Cast<string>());
+			});
+		}
+
+		/// <summary>
+		/// Job 3: Cargos taken away and saved is refused by RadarPermissao.PossuiPermissao, the check
+		/// DFCargo makes before including; given back and saved, it is held again.
+		/// </summary>
+		[Fact]
+		public void CargosRetiradoERecusadoDevolvidoVolta()
+		{
+			Apoio.NovosDados();
+			Apoio.Programa(global::JalreBex.EntryPoint.Main, janela =>
+			{
+				Apoio.AbreEmpresa(janela);
+				Tela.Seleciona(janela, "ADMIN");
+				CheckedListBox modulos = Tela.Lista(janela, "permissoesCheckedListBox");
+				Tela.Clica(modulos, "Cargos");
+				Tela.Clica(modulos, "Cargos");
+				Assert.Equal(CheckState.Unchecked, modulos.GetItemCheckState(0));
+				Assert.Empty(Tela.Ok(janela));
+				Assert.False(Possui(Modulo.Empresarial_RH, TipoPermissaoEmpresarialRH.RH_CC_Cargos_Com_Permissao_Total));
+				Assert.False(Possui(Modulo.Empresarial_RH, TipoPermissaoEmpresarialRH.RH_CC_Cargos_Somente_Consulta));
+				Assert.True(Possui(Modulo.Permissao, TipoPermissaoEmpresarialRH.Adm));
+
+				Tela.Seleciona(janela, "ADMIN");
+				Tela.Clica(modulos, "Cargos");
+				Assert.Empty(Tela.Ok(janela));
+				Assert.True(Possui(Modulo.Empresarial_RH, TipoPermissaoEmpresarialRH.RH_CC_Cargos_Com_Permissao_Total));
+			});
+		}
+
+		/// <summary>
+		/// Job 2, the rules of OK: without a user chosen, or with no module left, nothing is saved
+		/// and the user is told; a module held in part stays as it was when another one changes.
+		/// </summary>
+		[Fact]
+		public void OkRecusaSemUsuarioOuPermissaoEMantemParte()
+		{
+			string dados = Apoio.NovosDados();
+			string arquivo = Path.Combine(dados, "0001", "usuarios.xml");
+			File.WriteAllText(arquivo, File.ReadAllText(arquivo).Replace("<permissao modulo=\"Empresarial_RH\" tipo=\"RH_CC_Cargos_Com_Permissao_Total\" />", ""));
+			Apoio.Programa(global::JalreBex.EntryPoint.Main, janela =>
+			{
+				Apoio.AbreEmpresa(janela);
+				Assert.Equal(new[] { "Usuário não selecionado" }, Tela.Ok(janela));
+
+				Tela.Seleciona(janela, "ADMIN");
+				CheckedListBox modulos = Tela.Lista(janela, "permissoesCheckedListBox");
+				Assert.Equal(CheckState.Indeterminate, modulos.GetItemCheckState(0));
+				Tela.Clica(modulos, "Cargos");
+				Tela.Clica(modulos, "Funcionários");
+				Tela.Clica(modulos, "Funcionários");
+				Tela.Clica(modulos, "Permissões");
+				Tela.Clica(modulos, "Permissões");
+				string antes = File.ReadAllText(arquivo);
+				Assert.Equal(new[] { "As permissões do usuário devem ser informadas." }, Tela.Ok(janela));
+				Assert.Equal(antes, File.ReadAllText(arquivo));
+
+				Tela.Seleciona(janela, "ADMIN");
+				Tela.Clica(modulos, "Funcionários");
+				Tela.Clica(modulos, "Funcionários");
+				Assert.Empty(Tela.Ok(janela));
+				Assert.False(Possui(Modulo.Funcionarios, TipoPermissaoFuncionario.Agenda));
+				Assert.True(Possui(Modulo.Empresarial_RH, TipoPermissaoEmpresarialRH.RH_CC_Cargos_Somente_Consulta));
+				Assert.False(Possui(Modulo.Empresarial_RH, TipoPermissaoEmpresarialRH.RH_CC_Cargos_Com_Permissao_Total));
+			});
+		}
+	}
+}
