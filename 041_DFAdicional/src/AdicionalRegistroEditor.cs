@@ -2,14 +2,11 @@ using System;
 using System.Collections.Generic;
 using ELDETEC.Radar;
 using ELDETEC.Radar.Objetos;
-using ELDETEC.Radar.Dal;
 using ELDETEC.Radar.Biz;
 using ELDETEC.Radar.Windows;
 using WK.Windows.Forms;
 using Syncfusion.Windows.Forms.Grid;
 using System.Windows.Forms;
-using WK.Core;
-using WK.Core.Consultas;
 using System.Collections;
 
 
@@ -124,7 +121,8 @@ namespace DFAdicional
 
         void OnExcluiRegistros(object sender, WK.Windows.Forms.RegistroEventArgs e)
         {
-
+            foreach (Registro registro in e.Registros)
+                AdicionalBiz.Exclui((Adicional)registro.Inicial);
         }
 
         void OnRegistrosExcluidos(object sender, WK.Windows.Forms.RegistroEventArgs e)

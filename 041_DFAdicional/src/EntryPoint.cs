@@ -1,12 +1,8 @@
 using System;
 using System.Windows.Forms;
-using ELDETEC.Radar.Locale;
 using ELDETEC.Radar;
 
-using WK.Core;
-using WK.Core.Consultas;
 using WK.Windows;
-using WK.Windows.Synchronization;
 using ELDETEC.Radar.Windows;
 
 namespace DFAdicional

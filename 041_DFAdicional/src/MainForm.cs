@@ -3,17 +3,17 @@ using System.Collections.Generic;
 using System.Linq;
 using System.Windows.Forms;
 using Syncfusion.Windows.Forms.Grid;
-using ELDETEC;
+using WK;
 using ELDETEC.Radar;
 using ELDETEC.Radar.Objetos;
 using ELDETEC.Radar.Windows;
-using ELDETEC.Windows;
-using ELDETEC.Windows.Filtro;
-using ELDETEC.Windows.Filtro.Campos;
-using ELDETEC.Windows.Filtro.Enums;
-using ELDETEC.Windows.Filtro.Objetos;
-using ELDETEC.Windows.Forms;
-using ELDETEC.Windows.Forms.Validators;
+using WK.Windows;
+using WK.Windows.Filtro;
+using WK.Windows.Filtro.Campos;
+using WK.Windows.Filtro.Enums;
+using WK.Windows.Filtro.Objetos;
+using WK.Windows.Forms;
+using WK.Windows.Forms.Validators;
 
 namespace DFAdicional
 {
@@ -386,15 +386,15 @@ namespace DFAdicional
         {
             this.components = new System.ComponentModel.Container();
             System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(MainForm));
-            this.wkGrid = new ELDETEC.Windows.Forms.WKGrid();
-            this.codigoGridColumn = new ELDETEC.Windows.Forms.WKGridColumn();
-            this.descricaoGridColumn = new ELDETEC.Windows.Forms.WKGridColumn();
-            this.adicionalGridColumn = new ELDETEC.Windows.Forms.WKGridColumn();
-            this.valorGridColumn = new ELDETEC.Windows.Forms.WKGridColumn();
-            this.tipoValorGridColumn = new ELDETEC.Windows.Forms.WKGridColumn();
+            this.wkGrid = new WK.Windows.Forms.WKGrid();
+            this.codigoGridColumn = new WK.Windows.Forms.WKGridColumn();
+            this.descricaoGridColumn = new WK.Windows.Forms.WKGridColumn();
+            this.adicionalGridColumn = new WK.Windows.Forms.WKGridColumn();
+            this.valorGridColumn = new WK.Windows.Forms.WKGridColumn();
+            this.tipoValorGridColumn = new WK.Windows.Forms.WKGridColumn();
             this.exibirConfigurarListaMenuItem = new System.Windows.Forms.MenuItem();
             this.exibirConfigurarListaPlaceHolderMenuItem = new System.Windows.Forms.MenuItem();
-            this.horzSplitter = new ELDETEC.Windows.Forms.WKSplitter();
+            this.horzSplitter = new WK.Windows.Forms.WKSplitter();
             this.radarToolBar = new ELDETEC.Radar.Windows.RadarToolBar();
             this.radarCommandList = new ELDETEC.Radar.Windows.RadarCommandList(this.components);
             this.radarStatusBar = new ELDETEC.Radar.Windows.RadarStatusBar();
@@ -429,26 +429,26 @@ namespace DFAdicional
             this.separator5MenuItem = new System.Windows.Forms.MenuItem();
             this.ajudaSobreMenuItem = new System.Windows.Forms.MenuItem();
             this.label6 = new System.Windows.Forms.Label();
-            this.descTextBox = new ELDETEC.Windows.Forms.WKTextBox();
+            this.descTextBox = new WK.Windows.Forms.WKTextBox();
             this.label5 = new System.Windows.Forms.Label();
             this.label3 = new System.Windows.Forms.Label();
-            this.novoCodigoTextBox = new ELDETEC.Windows.Forms.WKTextBox();
+            this.novoCodigoTextBox = new WK.Windows.Forms.WKTextBox();
             this.label2 = new System.Windows.Forms.Label();
-            this.codigoTextBox = new ELDETEC.Windows.Forms.WKTextBox();
+            this.codigoTextBox = new WK.Windows.Forms.WKTextBox();
             this.label1 = new System.Windows.Forms.Label();
-            this.valorTextBox = new ELDETEC.Windows.Forms.WKValorTextBox();
+            this.valorTextBox = new WK.Windows.Forms.WKValorTextBox();
             this.baseCalculoGroupBox = new System.Windows.Forms.GroupBox();
             this.baseCalculoEventoUserControl = new ELDETEC.Radar.Windows.BaseCalculoEventoUserControl();
             this.tipoAdicionalComboBox = new ELDETEC.Radar.Windows.TipoAdicionalComboBox();
             this.dataPanel = new System.Windows.Forms.Panel();
             this.mainMenu = new System.Windows.Forms.MainMenu(this.components);
-            this.formDataBinder = new ELDETEC.Windows.Forms.FormDataBinder();
-            this.formValidator = new ELDETEC.Windows.Forms.Validators.FormValidator();
-            this.codigoRequiredFieldValidator = new ELDETEC.Windows.Forms.Validators.RequiredFieldValidator();
-            this.codigoNumericValidator = new ELDETEC.Windows.Forms.Validators.NumericValidator();
-            this.descricaoRequiredFieldValidator = new ELDETEC.Windows.Forms.Validators.RequiredFieldValidator();
-            this.tipoAdicionalCompareValidator = new ELDETEC.Windows.Forms.Validators.CompareValidator();
-            this.valorNumericValidator = new ELDETEC.Windows.Forms.Validators.NumericValidator();
+            this.formDataBinder = new WK.Windows.Forms.FormDataBinder();
+            this.formValidator = new WK.Windows.Forms.Validators.FormValidator();
+            this.codigoRequiredFieldValidator = new WK.Windows.Forms.Validators.RequiredFieldValidator();
+            this.codigoNumericValidator = new WK.Windows.Forms.Validators.NumericValidator();
+            this.descricaoRequiredFieldValidator = new WK.Windows.Forms.Validators.RequiredFieldValidator();
+            this.tipoAdicionalCompareValidator = new WK.Windows.Forms.Validators.CompareValidator();
+            this.valorNumericValidator = new WK.Windows.Forms.Validators.NumericValidator();
             ((System.ComponentModel.ISupportInitialize)(this.wkGrid)).BeginInit();
             ((System.ComponentModel.ISupportInitialize)(this.radarCommandList)).BeginInit();
             this.baseCalculoGroupBox.SuspendLayout();
@@ -457,10 +457,10 @@ namespace DFAdicional
             // 
             // wkGrid
             // 
-            this.formDataBinder.SetBindActions(this.wkGrid, ELDETEC.Windows.Forms.DataBindActions.Padrao);
-            this.formDataBinder.SetBindFormat(this.wkGrid, ELDETEC.Windows.Forms.DataBindFormat.None);
+            this.formDataBinder.SetBindActions(this.wkGrid, WK.Windows.Forms.DataBindActions.Padrao);
+            this.formDataBinder.SetBindFormat(this.wkGrid, WK.Windows.Forms.DataBindFormat.None);
             this.formDataBinder.SetBindProperty(this.wkGrid, null);
-            this.wkGrid.Columns.AddRange(new ELDETEC.Windows.Forms.WKGridColumn[] {
+            this.wkGrid.Columns.AddRange(new WK.Windows.Forms.WKGridColumn[] {
                                 this.codigoGridColumn,
                                 this.descricaoGridColumn,
                                 this.adicionalGridColumn,
@@ -523,8 +523,8 @@ namespace DFAdicional
             // 
             // horzSplitter
             // 
-            this.formDataBinder.SetBindActions(this.horzSplitter, ELDETEC.Windows.Forms.DataBindActions.Padrao);
-            this.formDataBinder.SetBindFormat(this.horzSplitter, ELDETEC.Windows.Forms.DataBindFormat.None);
+            this.formDataBinder.SetBindActions(this.horzSplitter, WK.Windows.Forms.DataBindActions.Padrao);
+            this.formDataBinder.SetBindFormat(this.horzSplitter, WK.Windows.Forms.DataBindFormat.None);
             this.formDataBinder.SetBindProperty(this.horzSplitter, null);
             this.radarCommandList.SetCommand(this.horzSplitter, null);
             this.horzSplitter.Dock = System.Windows.Forms.DockStyle.Bottom;
@@ -537,8 +537,8 @@ namespace DFAdicional
             // radarToolBar
             // 
             this.radarToolBar.Appearance = System.Windows.Forms.ToolBarAppearance.Flat;
-            this.formDataBinder.SetBindActions(this.radarToolBar, ELDETEC.Windows.Forms.DataBindActions.Padrao);
-            this.formDataBinder.SetBindFormat(this.radarToolBar, ELDETEC.Windows.Forms.DataBindFormat.None);
+            this.formDataBinder.SetBindActions(this.radarToolBar, WK.Windows.Forms.DataBindActions.Padrao);
+            this.formDataBinder.SetBindFormat(this.radarToolBar, WK.Windows.Forms.DataBindFormat.None);
             this.formDataBinder.SetBindProperty(this.radarToolBar, null);
             this.radarToolBar.ButtonSize = new System.Drawing.Size(16, 15);
             this.radarToolBar.DropDownArrows = true;
@@ -556,8 +556,8 @@ namespace DFAdicional
             // 
             // radarStatusBar
             // 
-            this.formDataBinder.SetBindActions(this.radarStatusBar, ELDETEC.Windows.Forms.DataBindActions.Padrao);
-            this.formDataBinder.SetBindFormat(this.radarStatusBar, ELDETEC.Windows.Forms.DataBindFormat.None);
+            this.formDataBinder.SetBindActions(this.radarStatusBar, WK.Windows.Forms.DataBindActions.Padrao);
+            this.formDataBinder.SetBindFormat(this.radarStatusBar, WK.Windows.Forms.DataBindFormat.None);
             this.formDataBinder.SetBindProperty(this.radarStatusBar, null);
             this.radarCommandList.SetCommand(this.radarStatusBar, null);
             this.radarStatusBar.ExibirFiltro = false;
@@ -571,8 +571,8 @@ namespace DFAdicional
             // okButton
             // 
             this.okButton.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Right)));
-            this.formDataBinder.SetBindActions(this.okButton, ELDETEC.Windows.Forms.DataBindActions.Padrao);
-            this.formDataBinder.SetBindFormat(this.okButton, ELDETEC.Windows.Forms.DataBindFormat.None);
+            this.formDataBinder.SetBindActions(this.okButton, WK.Windows.Forms.DataBindActions.Padrao);
+            this.formDataBinder.SetBindFormat(this.okButton, WK.Windows.Forms.DataBindFormat.None);
             this.formDataBinder.SetBindProperty(this.okButton, null);
             this.radarCommandList.SetCommand(this.okButton, null);
             this.okButton.Location = new System.Drawing.Point(524, 329);
@@ -585,8 +585,8 @@ namespace DFAdicional
             // cancelarButton
             // 
             this.cancelarButton.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Right)));
-            this.formDataBinder.SetBindActions(this.cancelarButton, ELDETEC.Windows.Forms.DataBindActions.Padrao);
-            this.formDataBinder.SetBindFormat(this.cancelarButton, ELDETEC.Windows.Forms.DataBindFormat.None);
+            this.formDataBinder.SetBindActions(this.cancelarButton, WK.Windows.Forms.DataBindActions.Padrao);
+            this.formDataBinder.SetBindFormat(this.cancelarButton, WK.Windows.Forms.DataBindFormat.None);
             this.formDataBinder.SetBindProperty(this.cancelarButton, null);
             this.cancelarButton.CausesValidation = false;
             this.radarCommandList.SetCommand(this.cancelarButton, null);
@@ -600,8 +600,8 @@ namespace DFAdicional
             // 
             // acaoLabel
             // 
-            this.formDataBinder.SetBindActions(this.acaoLabel, ELDETEC.Windows.Forms.DataBindActions.Padrao);
-            this.formDataBinder.SetBindFormat(this.acaoLabel, ELDETEC.Windows.Forms.DataBindFormat.None);
+            this.formDataBinder.SetBindActions(this.acaoLabel, WK.Windows.Forms.DataBindActions.Padrao);
+            this.formDataBinder.SetBindFormat(this.acaoLabel, WK.Windows.Forms.DataBindFormat.None);
             this.formDataBinder.SetBindProperty(this.acaoLabel, null);
             this.radarCommandList.SetCommand(this.acaoLabel, null);
             this.acaoLabel.Location = new System.Drawing.Point(12, 8);
@@ -810,8 +810,8 @@ namespace DFAdicional
             // label6
             // 
             this.label6.AutoSize = true;
-            this.formDataBinder.SetBindActions(this.label6, ELDETEC.Windows.Forms.DataBindActions.Padrao);
-            this.formDataBinder.SetBindFormat(this.label6, ELDETEC.Windows.Forms.DataBindFormat.None);
+            this.formDataBinder.SetBindActions(this.label6, WK.Windows.Forms.DataBindActions.Padrao);
+            this.formDataBinder.SetBindFormat(this.label6, WK.Windows.Forms.DataBindFormat.None);
             this.formDataBinder.SetBindProperty(this.label6, null);
             this.radarCommandList.SetCommand(this.label6, null);
             this.label6.Location = new System.Drawing.Point(10, 114);
@@ -824,8 +824,8 @@ namespace DFAdicional
             // 
             this.descTextBox.Anchor = ((System.Windows.Forms.AnchorStyles)(((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Left) 
                         | System.Windows.Forms.AnchorStyles.Right)));
-            this.formDataBinder.SetBindActions(this.descTextBox, ELDETEC.Windows.Forms.DataBindActions.Padrao);
-            this.formDataBinder.SetBindFormat(this.descTextBox, ELDETEC.Windows.Forms.DataBindFormat.None);
+            this.formDataBinder.SetBindActions(this.descTextBox, WK.Windows.Forms.DataBindActions.Padrao);
+            this.formDataBinder.SetBindFormat(this.descTextBox, WK.Windows.Forms.DataBindFormat.None);
             this.formDataBinder.SetBindProperty(this.descTextBox, "Descricao");
             this.radarCommandList.SetCommand(this.descTextBox, null);
             this.descTextBox.Location = new System.Drawing.Point(93, 53);
@@ -836,8 +836,8 @@ namespace DFAdicional
             // label5
             // 
             this.label5.AutoSize = true;
-            this.formDataBinder.SetBindActions(this.label5, ELDETEC.Windows.Forms.DataBindActions.Padrao);
-            this.formDataBinder.SetBindFormat(this.label5, ELDETEC.Windows.Forms.DataBindFormat.None);
+            this.formDataBinder.SetBindActions(this.label5, WK.Windows.Forms.DataBindActions.Padrao);
+            this.formDataBinder.SetBindFormat(this.label5, WK.Windows.Forms.DataBindFormat.None);
             this.formDataBinder.SetBindProperty(this.label5, null);
             this.radarCommandList.SetCommand(this.label5, null);
             this.label5.Location = new System.Drawing.Point(10, 87);
@@ -849,8 +849,8 @@ namespace DFAdicional
             // label3
             // 
             this.label3.AutoSize = true;
-            this.formDataBinder.SetBindActions(this.label3, ELDETEC.Windows.Forms.DataBindActions.Padrao);
-            this.formDataBinder.SetBindFormat(this.label3, ELDETEC.Windows.Forms.DataBindFormat.None);
+            this.formDataBinder.SetBindActions(this.label3, WK.Windows.Forms.DataBindActions.Padrao);
+            this.formDataBinder.SetBindFormat(this.label3, WK.Windows.Forms.DataBindFormat.None);
             this.formDataBinder.SetBindProperty(this.label3, null);
             this.radarCommandList.SetCommand(this.label3, null);
             this.label3.Location = new System.Drawing.Point(10, 60);
@@ -861,8 +861,8 @@ namespace DFAdicional
             // 
             // novoCodigoTextBox
             // 
-            this.formDataBinder.SetBindActions(this.novoCodigoTextBox, ELDETEC.Windows.Forms.DataBindActions.Padrao);
-            this.formDataBinder.SetBindFormat(this.novoCodigoTextBox, ELDETEC.Windows.Forms.DataBindFormat.None);
+            this.formDataBinder.SetBindActions(this.novoCodigoTextBox, WK.Windows.Forms.DataBindActions.Padrao);
+            this.formDataBinder.SetBindFormat(this.novoCodigoTextBox, WK.Windows.Forms.DataBindFormat.None);
             this.formDataBinder.SetBindProperty(this.novoCodigoTextBox, null);
             this.radarCommandList.SetCommand(this.novoCodigoTextBox, null);
             this.novoCodigoTextBox.Location = new System.Drawing.Point(287, 27);
@@ -874,8 +874,8 @@ namespace DFAdicional
             // label2
             // 
             this.label2.AutoSize = true;
-            this.formDataBinder.SetBindActions(this.label2, ELDETEC.Windows.Forms.DataBindActions.Padrao);
-            this.formDataBinder.SetBindFormat(this.label2, ELDETEC.Windows.Forms.DataBindFormat.None);
+            this.formDataBinder.SetBindActions(this.label2, WK.Windows.Forms.DataBindActions.Padrao);
+            this.formDataBinder.SetBindFormat(this.label2, WK.Windows.Forms.DataBindFormat.None);
             this.formDataBinder.SetBindProperty(this.label2, null);
             this.radarCommandList.SetCommand(this.label2, null);
             this.label2.Location = new System.Drawing.Point(197, 34);
@@ -886,8 +886,8 @@ namespace DFAdicional
             // 
             // codigoTextBox
             // 
-            this.formDataBinder.SetBindActions(this.codigoTextBox, ELDETEC.Windows.Forms.DataBindActions.Padrao);
-            this.formDataBinder.SetBindFormat(this.codigoTextBox, ELDETEC.Windows.Forms.DataBindFormat.None);
+            this.formDataBinder.SetBindActions(this.codigoTextBox, WK.Windows.Forms.DataBindActions.Padrao);
+            this.formDataBinder.SetBindFormat(this.codigoTextBox, WK.Windows.Forms.DataBindFormat.None);
             this.formDataBinder.SetBindProperty(this.codigoTextBox, null);
             this.radarCommandList.SetCommand(this.codigoTextBox, null);
             this.codigoTextBox.Location = new System.Drawing.Point(93, 27);
@@ -900,8 +900,8 @@ namespace DFAdicional
             // label1
             // 
             this.label1.AutoSize = true;
-            this.formDataBinder.SetBindActions(this.label1, ELDETEC.Windows.Forms.DataBindActions.Padrao);
-            this.formDataBinder.SetBindFormat(this.label1, ELDETEC.Windows.Forms.DataBindFormat.None);
+            this.formDataBinder.SetBindActions(this.label1, WK.Windows.Forms.DataBindActions.Padrao);
+            this.formDataBinder.SetBindFormat(this.label1, WK.Windows.Forms.DataBindFormat.None);
             this.formDataBinder.SetBindProperty(this.label1, null);
             this.radarCommandList.SetCommand(this.label1, null);
             this.label1.Location = new System.Drawing.Point(10, 34);
@@ -912,15 +912,15 @@ namespace DFAdicional
             // 
             // valorTextBox
             // 
-            this.formDataBinder.SetBindActions(this.valorTextBox, ELDETEC.Windows.Forms.DataBindActions.Padrao);
-            this.formDataBinder.SetBindFormat(this.valorTextBox, ELDETEC.Windows.Forms.DataBindFormat.None);
+            this.formDataBinder.SetBindActions(this.valorTextBox, WK.Windows.Forms.DataBindActions.Padrao);
+            this.formDataBinder.SetBindFormat(this.valorTextBox, WK.Windows.Forms.DataBindFormat.None);
             this.formDataBinder.SetBindProperty(this.valorTextBox, "Valor");
             this.valorTextBox.CasasDecimais = ((byte)(2));
             this.radarCommandList.SetCommand(this.valorTextBox, null);
             this.valorTextBox.Location = new System.Drawing.Point(93, 106);
             this.valorTextBox.MaximoInteiros = 14;
             this.valorTextBox.Name = "valorTextBox";
-            this.valorTextBox.Opcoes = ELDETEC.Windows.Forms.OpcoesValorTextBox.DecimalEPercentual;
+            this.valorTextBox.Opcoes = WK.Windows.Forms.OpcoesValorTextBox.DecimalEPercentual;
             this.valorTextBox.Size = new System.Drawing.Size(145, 20);
             this.valorTextBox.TabIndex = 4;
             this.valorTextBox.TextAlign = System.Windows.Forms.HorizontalAlignment.Right;
@@ -931,8 +931,8 @@ namespace DFAdicional
             this.baseCalculoGroupBox.Anchor = ((System.Windows.Forms.AnchorStyles)((((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Bottom) 
                         | System.Windows.Forms.AnchorStyles.Left) 
                         | System.Windows.Forms.AnchorStyles.Right)));
-            this.formDataBinder.SetBindActions(this.baseCalculoGroupBox, ELDETEC.Windows.Forms.DataBindActions.Padrao);
-            this.formDataBinder.SetBindFormat(this.baseCalculoGroupBox, ELDETEC.Windows.Forms.DataBindFormat.None);
+            this.formDataBinder.SetBindActions(this.baseCalculoGroupBox, WK.Windows.Forms.DataBindActions.Padrao);
+            this.formDataBinder.SetBindFormat(this.baseCalculoGroupBox, WK.Windows.Forms.DataBindFormat.None);
             this.formDataBinder.SetBindProperty(this.baseCalculoGroupBox, null);
             this.radarCommandList.SetCommand(this.baseCalculoGroupBox, null);
             this.baseCalculoGroupBox.Controls.Add(this.baseCalculoEventoUserControl);
@@ -950,8 +950,8 @@ namespace DFAdicional
                         | System.Windows.Forms.AnchorStyles.Left) 
                         | System.Windows.Forms.AnchorStyles.Right)));
             this.baseCalculoEventoUserControl.BasesCalculoEvento = new ELDETEC.Radar.Objetos.BaseCalculoEvento[0];
-            this.formDataBinder.SetBindActions(this.baseCalculoEventoUserControl, ELDETEC.Windows.Forms.DataBindActions.Padrao);
-            this.formDataBinder.SetBindFormat(this.baseCalculoEventoUserControl, ELDETEC.Windows.Forms.DataBindFormat.None);
+            this.formDataBinder.SetBindActions(this.baseCalculoEventoUserControl, WK.Windows.Forms.DataBindActions.Padrao);
+            this.formDataBinder.SetBindFormat(this.baseCalculoEventoUserControl, WK.Windows.Forms.DataBindFormat.None);
             this.formDataBinder.SetBindProperty(this.baseCalculoEventoUserControl, null);
             this.radarCommandList.SetCommand(this.baseCalculoEventoUserControl, null);
             this.baseCalculoEventoUserControl.Editavel = true;
@@ -964,8 +964,8 @@ namespace DFAdicional
             // 
             this.tipoAdicionalComboBox.AutoCompleteMode = System.Windows.Forms.AutoCompleteMode.Append;
             this.tipoAdicionalComboBox.AutoCompleteSource = System.Windows.Forms.AutoCompleteSource.ListItems;
-            this.formDataBinder.SetBindActions(this.tipoAdicionalComboBox, ELDETEC.Windows.Forms.DataBindActions.Padrao);
-            this.formDataBinder.SetBindFormat(this.tipoAdicionalComboBox, ELDETEC.Windows.Forms.DataBindFormat.None);
+            this.formDataBinder.SetBindActions(this.tipoAdicionalComboBox, WK.Windows.Forms.DataBindActions.Padrao);
+            this.formDataBinder.SetBindFormat(this.tipoAdicionalComboBox, WK.Windows.Forms.DataBindFormat.None);
             this.formDataBinder.SetBindProperty(this.tipoAdicionalComboBox, "TipoAdicional");
             this.radarCommandList.SetCommand(this.tipoAdicionalComboBox, null);
             this.tipoAdicionalComboBox.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
@@ -1014,7 +1014,7 @@ namespace DFAdicional
             // 
             // formValidator
             // 
-            this.formValidator.Validators.AddRange(new ELDETEC.Windows.Forms.Validators.BaseValidator[] {
+            this.formValidator.Validators.AddRange(new WK.Windows.Forms.Validators.BaseValidator[] {
                                 this.codigoRequiredFieldValidator,
                                 this.codigoNumericValidator,
                                 this.descricaoRequiredFieldValidator,
@@ -1036,7 +1036,7 @@ namespace DFAdicional
             this.codigoNumericValidator.ErrorMessage = "O código não pode possuir mais do que 4 caracteres";
             this.codigoNumericValidator.MaxValue = null;
             this.codigoNumericValidator.MinValue = "1";
-            this.codigoNumericValidator.NumericDataType = ELDETEC.Windows.Forms.Validators.NumericDataType.Ushort;
+            this.codigoNumericValidator.NumericDataType = WK.Windows.Forms.Validators.NumericDataType.Ushort;
             // 
             // descricaoRequiredFieldValidator
             // 
@@ -1061,13 +1061,13 @@ namespace DFAdicional
             this.valorNumericValidator.ErrorMessage = "O valor deve ser informado.";
             this.valorNumericValidator.MaxValue = null;
             this.valorNumericValidator.MinValue = "0,01";
-            this.valorNumericValidator.NumericDataType = ELDETEC.Windows.Forms.Validators.NumericDataType.Decimal;
+            this.valorNumericValidator.NumericDataType = WK.Windows.Forms.Validators.NumericDataType.Decimal;
             // 
             // MainForm
             // 
             this.AcceptButton = this.okButton;
-            this.formDataBinder.SetBindActions(this, ELDETEC.Windows.Forms.DataBindActions.Padrao);
-            this.formDataBinder.SetBindFormat(this, ELDETEC.Windows.Forms.DataBindFormat.None);
+            this.formDataBinder.SetBindActions(this, WK.Windows.Forms.DataBindActions.Padrao);
+            this.formDataBinder.SetBindFormat(this, WK.Windows.Forms.DataBindFormat.None);
             this.formDataBinder.SetBindProperty(this, null);
             this.CancelButton = this.cancelarButton;
             this.ClientSize = new System.Drawing.Size(692, 553);
@@ -1130,7 +1130,7 @@ namespace DFAdicional
         private System.Windows.Forms.MenuItem exibirAtualizarMenuItem;
         private System.Windows.Forms.MenuItem menuItem2;
         private FormDataBinder formDataBinder;
-        private ELDETEC.Windows.Forms.Validators.FormValidator formValidator;
+        private WK.Windows.Forms.Validators.FormValidator formValidator;
         private System.Windows.Forms.MenuItem editarExcluirMenuItem;
         private System.Windows.Forms.MenuItem editarLimparMenuItem;
         private TipoAdicionalComboBox tipoAdicionalComboBox;
@@ -1145,17 +1145,17 @@ namespace DFAdicional
         private WKValorTextBox valorTextBox;
         private System.Windows.Forms.GroupBox baseCalculoGroupBox;
         private BaseCalculoEventoUserControl baseCalculoEventoUserControl;
-        private ELDETEC.Windows.Forms.WKGridColumn codigoGridColumn;
-        private ELDETEC.Windows.Forms.WKGridColumn descricaoGridColumn;
-        private ELDETEC.Windows.Forms.WKGridColumn adicionalGridColumn;
-        private ELDETEC.Windows.Forms.WKGridColumn valorGridColumn;
-        private ELDETEC.Windows.Forms.WKGridColumn tipoValorGridColumn;
+        private WK.Windows.Forms.WKGridColumn codigoGridColumn;
+        private WK.Windows.Forms.WKGridColumn descricaoGridColumn;
+        private WK.Windows.Forms.WKGridColumn adicionalGridColumn;
+        private WK.Windows.Forms.WKGridColumn valorGridColumn;
+        private WK.Windows.Forms.WKGridColumn tipoValorGridColumn;
         private System.Windows.Forms.MenuItem exibirBarraFerramentasMenuItem;
-        private ELDETEC.Windows.Forms.Validators.RequiredFieldValidator codigoRequiredFieldValidator;
-        private ELDETEC.Windows.Forms.Validators.NumericValidator codigoNumericValidator;
-        private ELDETEC.Windows.Forms.Validators.RequiredFieldValidator descricaoRequiredFieldValidator;
-        private ELDETEC.Windows.Forms.Validators.CompareValidator tipoAdicionalCompareValidator;
-        private ELDETEC.Windows.Forms.Validators.NumericValidator valorNumericValidator;
+        private WK.Windows.Forms.Validators.RequiredFieldValidator codigoRequiredFieldValidator;
+        private WK.Windows.Forms.Validators.NumericValidator codigoNumericValidator;
+        private WK.Windows.Forms.Validators.RequiredFieldValidator descricaoRequiredFieldValidator;
+        private WK.Windows.Forms.Validators.CompareValidator tipoAdicionalCompareValidator;
+        private WK.Windows.Forms.Validators.NumericValidator valorNumericValidator;
         /// <summary>
         /// Required designer variable.
         /// </summary>

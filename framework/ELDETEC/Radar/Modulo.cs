@@ -21,7 +21,7 @@ namespace ELDETEC.Radar
 		RH,
 		Tabelas,
 		FOLHA = Folha,
-		Empresarial,
+		Empresarial = Tabelas + 1, // FOLHA repeats Folha: the names after it keep values of their own
 		EmpresarialRH,
 		CentroDeCusto,
 		DataFactory,
