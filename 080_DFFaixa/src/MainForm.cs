@@ -2,7 +2,6 @@ using System;
 using System.Collections.Generic;
 using System.Windows.Forms;
 using System.Drawing;
-using ELDETEC.Radar.Objetos.Filtros;
 using ELDETEC.Radar.Windows;
 using ELDETEC.Radar.Objetos;
 using ELDETEC.Radar;
