@@ -96,6 +96,8 @@ namespace DFCentCusto
 
 		private void OnExcluiRegistros(object sender, RegistroEventArgs e)
 		{
+			foreach(Registro registro in e.Registros)
+				CentroCustoBiz.Exclui((CentroCusto)registro.Inicial);
 		}
 
 		private void OnRegistrosExcluidos(object sender, RegistroEventArgs e)

@@ -13,7 +13,6 @@ namespace DFCentCusto
     using WK.Windows;
     using WK.Windows.Forms;
     using WK.Windows.Forms.Validators;
-    using WK.Windows.Forms.Validators.Groups;
 
     /// <summary>
     /// Form principal da aplicação.
@@ -505,6 +504,7 @@ namespace DFCentCusto
 			this.exibirConfigurarListaMenuItem.MenuItems.AddRange(new System.Windows.Forms.MenuItem[] {
             this.exibirConfigurarListaPlaceHolderMenuItem});
 			this.exibirConfigurarListaMenuItem.Text = "&Configurar Lista";
+			this.exibirConfigurarListaMenuItem.Select += new System.EventHandler(this.exibirConfigurarListaMenuItem_Select);
 			// 
 			// exibirConfigurarListaPlaceHolderMenuItem
 			// 

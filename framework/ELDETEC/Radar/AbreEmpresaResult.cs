@@ -1,3 +1,4 @@
+using System;
 using System.Linq;
 using System.Xml.Linq;
 
@@ -43,7 +44,8 @@ namespace ELDETEC.Radar
 		{
 			string arquivo = RadarInstalacao.GetDiretorioDados(Modulo.Nenhum, Empresa) + "empresa.xml";
 			string modulos = (string)XDocument.Load(arquivo).Root.Attribute("modulos") ?? "";
-			return modulos.Split(',').Any(m => m.Trim() == modulo.ToString());
+			// By value: an alias (Modulo.FOLHA) names the same module as Folha.
+			return modulos.Split(',').Any(m => Enum.IsDefined(typeof(Modulo), m.Trim()) && (Modulo)Enum.Parse(typeof(Modulo), m.Trim()) == modulo);
 		}
 
 		public override string ToString()

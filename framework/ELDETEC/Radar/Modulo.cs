@@ -32,6 +32,8 @@ namespace ELDETEC.Radar
 		FolhaPagamento,
 		Programador,
 		Eventos,
-		TabelasBase
+		TabelasBase,
+		DF,
+		ControlePonto
 	}
 }

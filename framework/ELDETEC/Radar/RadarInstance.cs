@@ -90,7 +90,7 @@ namespace ELDETEC.Radar
 				return null;
 			string arquivo = RadarInstalacao.GetDiretorioDados(Modulo.Nenhum, empresa.Empresa) + "empresa.xml";
 			XElement personalizacao = XDocument.Load(arquivo).Root.Elements("personalizacao")
-				.FirstOrDefault(p => (string)p.Attribute("modulo") == modulo.ToString());
+				.FirstOrDefault(p => Enum.IsDefined(typeof(Modulo), (string)p.Attribute("modulo") ?? "") && (Modulo)Enum.Parse(typeof(Modulo), (string)p.Attribute("modulo")) == modulo);
 			if (personalizacao == null)
 				return LePersonalizacaoEmpresaAtual(empresa);
 			return new RadarPersonalizacaoBaseInfo

@@ -41,12 +41,18 @@ namespace ELDETEC.Radar
 		}
 
 		/// <summary>
-		/// True when the &lt;permissao&gt; element stands for the permission.
+		/// True when the &lt;permissao&gt; element stands for the permission. Names are compared by
+		/// their values, as an enum name and its alias (Modulo.FOLHA, Folha) are one value.
 		/// </summary>
 		internal static bool Mesma(XElement elemento, PermissaoAcesso permissao)
 		{
-			return (string)elemento.Attribute("modulo") == permissao.Modulo.ToString() &&
-				(string)elemento.Attribute("tipo") == permissao.Tipo.ToString();
+			return MesmoValor((string)elemento.Attribute("modulo"), permissao.Modulo) &&
+				MesmoValor((string)elemento.Attribute("tipo"), permissao.Tipo);
+		}
+
+		private static bool MesmoValor(string nome, Enum valor)
+		{
+			return nome != null && Enum.IsDefined(valor.GetType(), nome) && Enum.Parse(valor.GetType(), nome).Equals(valor);
 		}
 
 		/// <summary>

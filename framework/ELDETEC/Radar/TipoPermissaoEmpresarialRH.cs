@@ -13,6 +13,8 @@ namespace ELDETEC.Radar
 		CentroCustoInclusao,
 		IncluiResponsavelConsulta,
 		AlteraResponsavelConsulta,
-		AcessoEventosProgramados
+		AcessoEventosProgramados,
+		ProgramacaoEscala_Alterar,
+		ProgramacaoEscala_DesabilitaValidacaoDeTurma
 	}
 }

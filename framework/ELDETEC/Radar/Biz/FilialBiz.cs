@@ -33,5 +33,12 @@ namespace ELDETEC.Radar.Biz
 		{
 			return id == 0 ? null : FilialDataService.Instance.Le(Empresa, id);
 		}
+
+		/// <summary>Os meses de movimentação da empresa, que as árvores de datas mostram.</summary>
+		public PeriodosEmpresarial GetPeriodosEmpresarial()
+		{
+			PeriodoMovimentacaoBloqueio periodo = PeriodoMovimentacaoBloqueioDataService.Instance.Le(Empresa);
+			return new PeriodosEmpresarial(periodo.InicioMovimentacao, periodo.TerminoMovimentacao);
+		}
 	}
 }

@@ -98,6 +98,20 @@ namespace ELDETEC.Radar.Objetos
 			return copia;
 		}
 
+		/// <summary>
+		/// O mesmo centro gravado (mesmo Id), lido em qualquer momento; um novo (Id 0) só é igual a si.
+		/// </summary>
+		public override bool Equals(object obj)
+		{
+			CentroCusto outro = obj as CentroCusto;
+			return outro != null && (ReferenceEquals(this, outro) || (Id != 0 && Id == outro.Id));
+		}
+
+		public override int GetHashCode()
+		{
+			return Id.GetHashCode();
+		}
+
 		public override string ToString()
 		{
 			return string.Format("{0} {1}", Classificacao, Nome);

@@ -11,6 +11,10 @@ namespace ELDETEC.Radar.Objetos
 		/// <summary>Como as telas chamam o empregado.</summary>
 		public const string DescricaoTela = "empregado";
 
+		public const string DescricaoTelaUpper = "Empregado";
+
+		public const string DescricaoTelaPluralUpper = "Empregados";
+
 		public uint Id { get; set; }
 
 		public uint Codigo { get; set; }

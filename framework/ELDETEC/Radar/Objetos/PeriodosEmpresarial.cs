@@ -17,6 +17,18 @@ namespace ELDETEC.Radar.Objetos
 
 		public MesAno TerminoMovimentacao { get; private set; }
 
+		/// <summary>O primeiro dia de movimentação.</summary>
+		public System.DateTime DataInferiorMovimentacao
+		{
+			get { return InicioMovimentacao.DataInicial; }
+		}
+
+		/// <summary>O último dia de movimentação.</summary>
+		public System.DateTime DataSuperiorMovimentacao
+		{
+			get { return TerminoMovimentacao.DataFinal; }
+		}
+
 		public bool EmMovimentacao(MesAno mes)
 		{
 			return mes >= InicioMovimentacao && mes <= TerminoMovimentacao;

@@ -22,12 +22,14 @@ namespace ELDETEC.Radar.Windows
 	}
 
 	/// <summary>
-	/// Tree of the employees of the open company under a root node (Tag = the Funcionario),
+	/// Tree of the employees of the open company under a root node (RootName; Tag = the Funcionario),
 	/// filled when a company opens. A node shows the code and the name (only one of them when
 	/// only ExibirCodigo or only ExibirNome is set).
 	/// </summary>
 	public class FuncionarioTreeView : TreeView
 	{
+		private string rootName = "Empregados";
+
 		public FuncionarioTreeView()
 		{
 			if (WK.DesignModeHelper.Nao)
@@ -47,6 +49,18 @@ namespace ELDETEC.Radar.Windows
 
 		public TipoOrdenacaoTreeView Ordenar { get; set; }
 
+		/// <summary>The text of the root node.</summary>
+		public string RootName
+		{
+			get { return rootName; }
+			set
+			{
+				rootName = value;
+				if (Nodes.Count > 0)
+					Nodes[0].Text = value;
+			}
+		}
+
 		/// <summary>The node of the employee, or null.</summary>
 		public TreeNode EncontraFuncionario(uint idFuncionario)
 		{
@@ -63,11 +77,13 @@ namespace ELDETEC.Radar.Windows
 				ordem = funcionarios.OrderBy(f => f.Nome);
 			else if (Ordenar == TipoOrdenacaoTreeView.Ativo)
 				ordem = funcionarios.OrderBy(f => f.DataDemissao != DateTime.MinValue).ThenBy(f => f.Codigo);
+			else if (Ordenar == TipoOrdenacaoTreeView.PorCodigoDecrescente)
+				ordem = funcionarios.OrderByDescending(f => f.Codigo);
 			else
 				ordem = funcionarios.OrderBy(f => f.Codigo);
 			BeginUpdate();
 			Nodes.Clear();
-			TreeNode raiz = Nodes.Add("Empregados");
+			TreeNode raiz = Nodes.Add(RootName);
 			foreach (Funcionario f in ordem)
 				raiz.Nodes.Add(new TreeNode(Texto(f)) { Tag = f });
 			raiz.Expand();

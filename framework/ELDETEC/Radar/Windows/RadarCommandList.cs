@@ -34,7 +34,7 @@ namespace ELDETEC.Radar.Windows
 			AlteracaoConsultaCommand = Cria("", null, AtualizaAlteracaoConsulta);
 			AlteracaoConsultaCommand.UpdateOnly = true;
 			IncluirCommand = Cria("Inclui um novo registro", (s, e) => Formulario.Editor.OnInclusao(), PodeIncluir);
-			ExcluirCommand = Cria("Exclui o registro selecionado", (s, e) => Formulario.Editor.Exclui(), PodeExcluir);
+			ExcluirCommand = Cria("Exclui o registro selecionado", (s, e) => Formulario.Exclui(), PodeExcluir);
 			LimparCommand = Cria("Limpa os campos", (s, e) => Formulario.LimpaCampos(), PodeLimpar);
 			SobreCommand = Cria("Exibe informações sobre o programa", (s, e) => Sobre(), null);
 			AjudaDoRadarCommand = Cria("Exibe a ajuda do Radar", (s, e) => Ajuda(HelpNavigator.TableOfContents), null);
@@ -243,7 +243,7 @@ namespace ELDETEC.Radar.Windows
 				{
 					if (item.Enabled != estado.Enabled)
 						item.Enabled = estado.Enabled;
-					if (item.Checked != estado.Checked)
+					if (vinculo.Value.TemAtualizacao && item.Checked != estado.Checked)
 						item.Checked = estado.Checked;
 					continue;
 				}

@@ -43,6 +43,16 @@ namespace ELDETEC.Radar.Windows
 			}
 		}
 
+		/// <summary>DataControlsParent; when the form sets none, the control that holds its OK (AcceptButton).</summary>
+		private Control PainelDados
+		{
+			get
+			{
+				Control ok = AcceptButton as Control;
+				return dataControlsParent ?? (ok != null ? ok.Parent : null);
+			}
+		}
+
 		/// <summary>The grid of the form's list: the first one among its controls.</summary>
 		public virtual WKGrid WKGrid
 		{
@@ -72,8 +82,14 @@ namespace ELDETEC.Radar.Windows
 		/// </summary>
 		public virtual void LimpaCampos()
 		{
-			if (dataControlsParent != null)
-				Limpa(dataControlsParent);
+			if (PainelDados != null)
+				Limpa(PainelDados);
+		}
+
+		/// <summary>Deletes the records being edited (Excluir); a form may ask first.</summary>
+		public virtual void Exclui()
+		{
+			Editor.Exclui();
 		}
 
 		/// <summary>Enables or disables one data field.</summary>
@@ -85,8 +101,8 @@ namespace ELDETEC.Radar.Windows
 		/// <summary>Focuses the first field of DataControlsParent in tab order.</summary>
 		public override void SetFocusInPrimeiroControle()
 		{
-			if (dataControlsParent != null)
-				dataControlsParent.SelectNextControl(null, true, true, true, false);
+			if (PainelDados != null)
+				PainelDados.SelectNextControl(null, true, true, true, false);
 		}
 
 		protected override void OnLoad(EventArgs e)

@@ -19,6 +19,7 @@ namespace ELDETEC.Radar.Windows
 		public TipoInscricaoComboBox()
 		{
 			DropDownStyle = ComboBoxStyle.DropDownList;
+			FormattingEnabled = true;
 			Preenche();
 		}
 

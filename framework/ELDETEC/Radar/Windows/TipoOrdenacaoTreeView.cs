@@ -8,6 +8,7 @@ namespace ELDETEC.Radar.Windows
 	{
 		Codigo,
 		Nome,
-		Ativo
+		Ativo,
+		PorCodigoDecrescente
 	}
 }

@@ -42,6 +42,12 @@ namespace WK.Windows.Filtro
 			return campoFiltro;
 		}
 
+		/// <summary>The same, naming the type of the records (T or one derived from it).</summary>
+		public CampoFiltro<T> AdicionaCampo<TRegistro>(Func<TRegistro, IComparable> campo) where TRegistro : T
+		{
+			return AdicionaCampo(x => campo((TRegistro)(object)x));
+		}
+
 		/// <summary>
 		/// Takes a copy of the records, so that filtering again starts from all of them.
 		/// </summary>

@@ -69,6 +69,12 @@ namespace WK.Windows.Forms
 			}
 		}
 
+		/// <summary>True when CommandUpdate handlers answer for the state; otherwise the bound items keep their own check.</summary>
+		internal bool TemAtualizacao
+		{
+			get { return CommandUpdate != null; }
+		}
+
 		/// <summary>
 		/// Asks the CommandUpdate handlers whether the command is enabled/checked (enabled when none answer).
 		/// </summary>

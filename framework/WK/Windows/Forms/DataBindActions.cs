@@ -29,6 +29,8 @@ namespace WK.Windows.Forms
 		/// <summary>Given back by Recupera (same as DataSource).</summary>
 		Recupera = DataSource,
 		Show = DataSource,
+		/// <summary>Shown and given back (same as DataSource).</summary>
+		RetrieveOnLeave = DataSource,
 		Default = DataSource,
 		Enable = DataSource
 	}

@@ -69,7 +69,7 @@ namespace WK.Windows.Forms
 			foreach (Control control in ordem)
 			{
 				Ligacao ligacao = ligacoes[control];
-				if ((ligacao.Acoes & DataBindActions.DataSource) != 0 && !string.IsNullOrEmpty(ligacao.Propriedade))
+				if ((ligacao.Acoes & DataBindActions.DataSource) != 0 && !string.IsNullOrWhiteSpace(ligacao.Propriedade))
 				{
 					yield return new KeyValuePair<Control, Ligacao>(control, ligacao);
 				}

@@ -279,6 +279,34 @@ namespace WK.Windows.Filtro.Campos
 		}
 
 		/// <summary>
+		/// F4 box of one record of TControl's list; the value is the id of the record chosen.
+		/// </summary>
+		public CampoFiltro<T> F4TextBox<TControl>() where TControl : F4TextBox, new()
+		{
+			criaControl = () => new TControl { Width = 250 };
+			leValores = control =>
+			{
+				object id = ((F4TextBox)control).IdRegistroSelecionado;
+				return id == null ? new object[0] : new object[] { id };
+			};
+			limpaControl = control => control.Text = String.Empty;
+			return this;
+		}
+
+		/// <summary>Date box; the value is the date typed (tipo: the kind of date).</summary>
+		public CampoFiltro<T> DataTextBox(TipoDataTextBox tipo)
+		{
+			criaControl = () => new DataTextBox { Width = 100 };
+			leValores = control =>
+			{
+				DateTime data = ((DataTextBox)control).Data;
+				return data == DateTime.MinValue ? new object[0] : new object[] { data };
+			};
+			limpaControl = control => control.Text = String.Empty;
+			return this;
+		}
+
+		/// <summary>
 		/// Multiple-choice F4 box of the items of one eSocial table (set as the box's TipoTabela).
 		/// </summary>
 		public CampoFiltro<T> ItensTabelaESocialSelecaoMultipla<TItem, TControl>(Func<TItem, IComparable> chave, TipoTabelaESocial tipoTabela)
@@ -372,6 +400,9 @@ namespace WK.Windows.Filtro.Campos
 						return valor != null && textos.Any(texto =>
 							compare.IndexOf(valor.ToString(), texto, CompareOptions.IgnoreCase | CompareOptions.IgnoreNonSpace) >= 0);
 					});
+				case TipoFiltro.MaiorIgual:
+					IComparable minimo = chaveValor(valores.First());
+					return lista.Where(x => ComparableExtensions.Compara(campo(x), minimo) >= 0);
 				default:
 					IComparable[] chaves = valores.Select(chaveValor).ToArray();
 					return lista.Where(x => chaves.Any(chave => ComparableExtensions.Compara(campo(x), chave) == 0));

@@ -24,6 +24,8 @@ namespace WK.Windows.Filtro.Enums
 		FiltragemHabilitada = Nenhum,
 
 		/// <summary>Same as Like.</summary>
-		FiltragemPorString = Like
+		FiltragemPorString = Like,
+		/// <summary>The record's value is greater than or equal to the value given.</summary>
+		MaiorIgual
 	}
 }

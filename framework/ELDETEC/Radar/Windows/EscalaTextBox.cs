@@ -1,0 +1,49 @@
+using System;
+using System.Collections;
+using ELDETEC.Radar.Biz;
+using ELDETEC.Radar.Objetos;
+using WK.Windows.Forms;
+
+namespace ELDETEC.Radar.Windows
+{
+	/// <summary>
+	/// Code box of one shift schedule (escala) of the open company. With no escala chosen, the
+	/// class list TipoTurmaComboBox goes back to "(Nenhum)".
+	/// </summary>
+	public class EscalaTextBox : F4TextBox
+	{
+		public TipoTurmaComboBox TipoTurmaComboBox { get; set; }
+
+		protected override string DescricaoSelecao
+		{
+			get { return "Escalas"; }
+		}
+
+		protected override IEnumerable BuscaRegistros()
+		{
+			return RadarInstance.TemEmpresaAberta ? new EscalaBiz(RadarInstance.EmpresaAtual).Busca() : new Escala[0];
+		}
+
+		protected override string GetCodigo(object registro)
+		{
+			return ((Escala)registro).Id.ToString();
+		}
+
+		protected override string GetDescricao(object registro)
+		{
+			return ((Escala)registro).Descricao;
+		}
+
+		protected override object GetId(object registro)
+		{
+			return ((Escala)registro).Id;
+		}
+
+		protected override void OnRegistroChanged(EventArgs e)
+		{
+			if (RegistroSelecionado == null && TipoTurmaComboBox != null)
+				TipoTurmaComboBox.TipoTurmaSelecionado = TipoTurma.Nenhum;
+			base.OnRegistroChanged(e);
+		}
+	}
+}

@@ -1,0 +1,71 @@
+using System;
+using System.Collections;
+using System.Linq;
+using ELDETEC.Radar.Biz;
+using ELDETEC.Radar.Objetos;
+using WK.Windows.Forms;
+
+namespace ELDETEC.Radar.Windows
+{
+	/// <summary>
+	/// Code box of one history of the open company: F4 lists those of the group given by
+	/// DefiniGrupoPadrao and those of no group. A history put in by the program also raises
+	/// RegistroChanged, as the fields that follow it (complements) depend on it.
+	/// </summary>
+	public class HistoricoTextBox : F4TextBox
+	{
+		private Modulo grupo;
+
+		/// <summary>The group (module) whose histories are listed.</summary>
+		public void DefiniGrupoPadrao(Modulo modulo)
+		{
+			grupo = modulo;
+		}
+
+		/// <summary>The id of the history in the box (0: none).</summary>
+		public ushort IdHistorico
+		{
+			get { return HistoricoSelecionado == null ? (ushort)0 : HistoricoSelecionado.Id; }
+		}
+
+		public Historico HistoricoSelecionado
+		{
+			get { return RegistroSelecionado as Historico; }
+		}
+
+		protected override string DescricaoSelecao
+		{
+			get { return "Históricos"; }
+		}
+
+		protected override IEnumerable BuscaRegistros()
+		{
+			if (!RadarInstance.TemEmpresaAberta)
+				return new Historico[0];
+			return new HistoricoBiz(RadarInstance.EmpresaAtual).Busca().Where(h => h.Modulo == Modulo.Nenhum || h.Modulo == grupo).ToArray();
+		}
+
+		protected override string GetCodigo(object registro)
+		{
+			return ((Historico)registro).Id.ToString();
+		}
+
+		protected override string GetDescricao(object registro)
+		{
+			return ((Historico)registro).Descricao;
+		}
+
+		protected override object GetId(object registro)
+		{
+			return ((Historico)registro).Id;
+		}
+
+		protected override void OnTextChanged(EventArgs e)
+		{
+			object antes = RegistroSelecionado;
+			base.OnTextChanged(e);
+			if (!Focused && RegistroSelecionado != antes)
+				OnRegistroChanged(EventArgs.Empty);
+		}
+	}
+}

@@ -1,0 +1,124 @@
+using System;
+using System.Drawing;
+using System.Windows.Forms;
+using ELDETEC.Radar.Objetos;
+using WK;
+using WK.Windows.Forms;
+
+namespace ELDETEC.Radar.Windows
+{
+	/// <summary>
+	/// Tree of the days of a period (SetPeriodo): a root node (RootName), one node per year
+	/// (Tag = the year), per month (Tag = the MesAno) and per day (Tag = the date). Choosing the
+	/// root, a year, a month or a day raises SelecionouElementoRaiz, SelecionouAno,
+	/// SelecionouMesAno or SelecionouData. Months outside the company's movement period
+	/// (PeriodosEmpresarial) are grey.
+	/// </summary>
+	public class RadarDataTreeView : TreeView
+	{
+		private DateTime inicio = DateTime.MinValue;
+		private DateTime fim = DateTime.MinValue;
+		private PeriodosEmpresarial periodosEmpresarial;
+		private string rootName = "Datas";
+
+		public RadarDataTreeView()
+		{
+			Monta();
+		}
+
+		public event DataTreeViewAnoEventHandler SelecionouAno;
+
+		public event DataTreeViewMesAnoEventHandler SelecionouMesAno;
+
+		public event DataTreeViewDataEventHandler SelecionouData;
+
+		public event TreeViewEventHandler SelecionouElementoRaiz;
+
+		public string RootName
+		{
+			get { return rootName; }
+			set
+			{
+				rootName = value;
+				if (Nodes.Count > 0)
+					Nodes[0].Text = value;
+			}
+		}
+
+		public PeriodosEmpresarial PeriodosEmpresarial
+		{
+			get { return periodosEmpresarial; }
+			set
+			{
+				periodosEmpresarial = value;
+				Monta();
+			}
+		}
+
+		/// <summary>
+		/// Shows the days from inicio to fim; an empty end (or the largest date) shows up to the
+		/// end of the current year, an empty start from the start of the end's year.
+		/// </summary>
+		public void SetPeriodo(DateTime inicio, DateTime fim)
+		{
+			this.inicio = inicio.Date;
+			this.fim = fim.Date >= DateTime.MaxValue.Date ? DateTime.MinValue : fim.Date;
+			Monta();
+		}
+
+		private void Monta()
+		{
+			BeginUpdate();
+			Nodes.Clear();
+			TreeNode raiz = Nodes.Add(rootName);
+			DateTime ultimo = fim != DateTime.MinValue ? fim : new DateTime(DateTimeHelper.Now.Year, 12, 31);
+			DateTime primeiro = inicio != DateTime.MinValue && inicio <= ultimo ? inicio : new DateTime(ultimo.Year, 1, 1);
+			TreeNode noAno = null;
+			TreeNode noMes = null;
+			for (DateTime dia = primeiro; dia <= ultimo; dia = dia.AddDays(1))
+			{
+				if (noAno == null || (int)noAno.Tag != dia.Year)
+				{
+					noAno = new TreeNode(dia.Year.ToString()) { Tag = dia.Year };
+					raiz.Nodes.Add(noAno);
+					noMes = null;
+				}
+				if (noMes == null || ((MesAno)noMes.Tag).Mes != dia.Month)
+				{
+					MesAno mes = new MesAno(dia);
+					noMes = new TreeNode(mes.ToString()) { Tag = mes };
+					if (periodosEmpresarial != null && !periodosEmpresarial.EmMovimentacao(mes))
+						noMes.ForeColor = SystemColors.GrayText;
+					noAno.Nodes.Add(noMes);
+				}
+				noMes.Nodes.Add(new TreeNode(dia.ToShortDateString()) { Tag = dia });
+			}
+			raiz.Expand();
+			EndUpdate();
+		}
+
+		protected override void OnAfterSelect(TreeViewEventArgs e)
+		{
+			base.OnAfterSelect(e);
+			if (e.Node == null)
+				return;
+			if (e.Node.Tag is DateTime)
+			{
+				if (SelecionouData != null)
+					SelecionouData(this, new DataSelecionadaEventArgs((DateTime)e.Node.Tag));
+			}
+			else if (e.Node.Tag is MesAno)
+			{
+				if (SelecionouMesAno != null)
+					SelecionouMesAno(this, new MesAnoSelecionadoEventArgs((MesAno)e.Node.Tag));
+			}
+			else if (e.Node.Tag is int)
+			{
+				if (SelecionouAno != null)
+					SelecionouAno(this, new AnoSelecionadoEventArgs((int)e.Node.Tag));
+			}
+			else if (SelecionouElementoRaiz != null)
+				SelecionouElementoRaiz(this, e);
+		}
+	}
+}

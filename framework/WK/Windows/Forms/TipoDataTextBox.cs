@@ -1,0 +1,11 @@
+namespace WK.Windows.Forms
+{
+	/// <summary>
+	/// The kind of date a date box of a filter takes.
+	/// </summary>
+	public enum TipoDataTextBox
+	{
+		/// <summary>A day, typed as a short date.</summary>
+		DataSimples
+	}
+}

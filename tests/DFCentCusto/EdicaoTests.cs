@@ -1,0 +1,117 @@
+using System.Linq;
+using System.Windows.Forms;
+using ELDETEC.Radar;
+using ELDETEC.Radar.Biz;
+using ELDETEC.Radar.Objetos;
+using ELDETEC.Radar.Windows;
+using WK.Windows.Forms;
+using Xunit;
+
+namespace Tests.DFCentCusto
+{
+	public class EdicaoTests
+	{
+		/// <summary>
+		/// Incluir and OK: a Título and an Analítico below it, typed in the form, are saved with the
+		/// next codes and show in the tree; a centre chosen in the tree is changed and saved again.
+		/// </summary>
+		[Fact]
+		public void IncluiTituloEAnaliticoEAltera()
+		{
+			Apoio.NovosDados();
+			Apoio.Programa(global::DFCentCusto.EntryPoint.Main, janela =>
+			{
+				Apoio.AbreEmpresa(janela);
+				Apoio.Campo<MenuItem>(janela, "editarIncluirMenuItem").PerformClick();
+				Assert.Equal("6", Apoio.Campo<TextBox>(janela, "codigoTextBox").Text);
+				Auxiliar.Digita(janela, "classificacaoTextBox", "03");
+				Auxiliar.Digita(janela, "nomeTextBox", "Vendas");
+				Assert.Empty(Auxiliar.ClicaOk(janela));
+
+				Apoio.Campo<MenuItem>(janela, "editarIncluirMenuItem").PerformClick();
+				Apoio.Campo<RadioButton>(janela, "analiticoRadioButton").PerformClick();
+				Apoio.Campo<TipoTerceiroComboBox>(janela, "caracteristicaComboBox").TipoTerceiroSelecionado = TipoTerceiro.Contado;
+				Auxiliar.Digita(janela, "classificacaoTextBox", "03.01");
+				Auxiliar.Digita(janela, "nomeTextBox", "Loja");
+				Assert.Empty(Auxiliar.ClicaOk(janela));
+				Assert.Contains(Auxiliar.Centros(janela), c => c.Nome == "Loja");
+
+				Auxiliar.SelecionaNo(janela, "01.02");
+				Assert.Equal("Financeiro", Apoio.Campo<TextBox>(janela, "nomeTextBox").Text);
+				Auxiliar.Digita(janela, "nomeTextBox", "Finanças");
+				Assert.Empty(Auxiliar.ClicaOk(janela));
+			});
+			CentroCustoBiz biz = new CentroCustoBiz(RadarInstance.AbreEmpresa("0001"));
+			CentroCusto vendas = biz.ExisteClassificacao("03"), loja = biz.ExisteClassificacao("03.01");
+			Assert.Equal(6, vendas.Codigo);
+			Assert.Equal(TipoConta.Sintetico, vendas.TipoCentroCusto);
+			Assert.Equal(7, loja.Codigo);
+			Assert.Equal(TipoConta.Analitico, loja.TipoCentroCusto);
+			Assert.Equal(TipoTerceiro.Contado, loja.Caracteristica);
+			Assert.Equal("Finanças", biz.Le(3).Nome);
+			Assert.Equal(3, biz.Le(3).Codigo);
+		}
+
+		/// <summary>
+		/// The validators the form declares: OK refuses a missing name, a classification already
+		/// used, one without its upper level or outside the mask, and an Analítico without
+		/// characteristic; Limpar empties the fields. Nothing is saved.
+		/// </summary>
+		[Fact]
+		public void ValidadoresRecusamELimparEsvazia()
+		{
+			Apoio.NovosDados();
+			Apoio.Programa(global::DFCentCusto.EntryPoint.Main, janela =>
+			{
+				Apoio.AbreEmpresa(janela);
+				Auxiliar.Digita(janela, "classificacaoTextBox", "03");
+				Assert.Equal(new[] { "Campo \"Nome\" deve ser informado." }, Auxiliar.ClicaOk(janela));
+
+				Auxiliar.Digita(janela, "nomeTextBox", "Vendas");
+				foreach (string[] caso in new[]
+				{
+					new[] { "01.01", "Esta classificação já existe." },
+					new[] { "05.01", "Esta classificação não possui um nível superior válido." },
+					new[] { "3", "A classificação não segue o padrão da máscara selecionada." },
+				})
+				{
+					Auxiliar.Digita(janela, "classificacaoTextBox", caso[0]);
+					Assert.Equal(new[] { caso[1] }, Auxiliar.ClicaOk(janela));
+				}
+
+				Auxiliar.Digita(janela, "classificacaoTextBox", "01.03");
+				Apoio.Campo<RadioButton>(janela, "analiticoRadioButton").PerformClick();
+				Assert.Equal(new[] { "Campo \"Característica\" deve ser informado." }, Auxiliar.ClicaOk(janela));
+				Assert.Equal(5, Auxiliar.Centros(janela).Length);
+
+				Apoio.Campo<MenuItem>(janela, "editarLimparMenuItem").PerformClick();
+				Assert.Equal("", Apoio.Campo<TextBox>(janela, "nomeTextBox").Text);
+				Assert.Equal("", Apoio.Campo<TextBox>(janela, "classificacaoTextBox").Text);
+			});
+		}
+
+		/// <summary>
+		/// Excluir (the command the form binds; the form hides its menu item): deletes an Analítico
+		/// chosen in the tree, and refuses a Título that still has centres below it.
+		/// </summary>
+		[Fact]
+		public void ExcluiAnaliticoENaoTituloComFilhos()
+		{
+			Apoio.NovosDados();
+			Apoio.Programa(global::DFCentCusto.EntryPoint.Main, janela =>
+			{
+				Apoio.AbreEmpresa(janela);
+				Command excluir = Apoio.Campo<RadarCommandList>(janela, "radarCommandList").ExcluirCommand;
+				Auxiliar.SelecionaNo(janela, "01.02");
+				Assert.Empty(Apoio.ComDialogos(excluir.Execute));
+				Assert.DoesNotContain(Auxiliar.Centros(janela), c => c.Classificacao == "01.02");
+
+				Auxiliar.SelecionaNo(janela, "01");
+				Assert.Equal(new[] { "O centro de custo Administração possui níveis inferiores e não pode ser excluído." },
+					Apoio.ComDialogos(excluir.Execute));
+			});
+			CentroCustoBiz biz = new CentroCustoBiz(RadarInstance.AbreEmpresa("0001"));
+			Assert.Equal(new[] { "01", "01.01", "02", "02.01" }, biz.Busca().Select(c => c.Classificacao));
+		}
+	}
+}
