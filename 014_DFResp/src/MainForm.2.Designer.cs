@@ -7,9 +7,7 @@ using ELDETEC;
 using ELDETEC.Radar;
 using ELDETEC.Radar.Objetos;
 using ELDETEC.Radar.Windows;
-using ELDETEC.Windows.Forms.Validators;
 using ELDETEC.Windows.Forms;
-using ELDETEC.Core;
 using System.Linq;
 
 namespace DFResp

@@ -6,10 +6,8 @@ using ELDETEC.Radar;
 using WK.Windows.Forms;
 using WK.Windows.Forms.Validators;
 using ELDETEC.Radar.Objetos;
-using ELDETEC.Radar.Relatorio;
 using ELDETEC.Radar.Windows;
 using WK.Windows;
-using ELDETEC.Radar.Interfaces;
 
 
 namespace DFResp
@@ -55,7 +53,6 @@ namespace DFResp
         private Command exibirConfigurarListaCommand;
         private WKGridColumn codigoGridColumn;
         private WKGridColumn nomeGridColumn;
-        private IContainer components;
         private WKGridColumn tipoInscricaoGridColumn;
         private WKGridColumn inscricaoGridColumn;
         private FormValidator formValidator;
@@ -199,6 +196,9 @@ namespace DFResp
             this.radarCommandList.SetCommand(this.arquivoImprimirMenuItem, this.radarCommandList.ImprimirCommand);
 
             this.radarCommandList.SetCommand(this.editarLimparMenuItem, this.radarCommandList.LimparCommand);
+            this.radarCommandList.SetCommand(this.editarRecortarMenuItem, this.radarCommandList.RecortarCommand);
+            this.radarCommandList.SetCommand(this.editarCopiarMenuItem, this.radarCommandList.CopiarCommand);
+            this.radarCommandList.SetCommand(this.menuItem3, this.radarCommandList.ColarCommand);
 
             this.radarCommandList.SetCommand(this.ajudaAjudaRadarMenuItem, this.radarCommandList.AjudaDoRadarCommand);
             this.radarCommandList.SetCommand(this.ajudaConteudoIndiceMenuItem, this.radarCommandList.ConteudoEIndiceCommand);

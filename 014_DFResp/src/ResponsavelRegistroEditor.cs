@@ -110,6 +110,8 @@ namespace DFResp
 
         private void OnExcluiRegistros(object sender, RegistroEventArgs e)
         {
+            foreach (Registro registro in e.Registros)
+                responsavelBiz.Exclui((Responsavel) registro.Inicial);
         }
 
         /// <summary>

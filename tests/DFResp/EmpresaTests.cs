@@ -1,0 +1,41 @@
+using System.Collections;
+using System.Windows.Forms;
+using ELDETEC.Radar;
+using ELDETEC.Radar.Windows;
+using WK.Windows.Forms;
+using Xunit;
+
+namespace Tests.DFResp
+{
+	public class EmpresaTests
+	{
+		/// <summary>
+		/// Abrir Empresa and Fechar Empresa: the company opens with its responsáveis in the list,
+		/// and closing it empties the list and the form.
+		/// </summary>
+		[Fact]
+		public void AbreEFechaEmpresa()
+		{
+			Apoio.NovosDados();
+			Apoio.Programa(global::DFResp.EntryPoint.Main, janela =>
+			{
+				var mensagens = Apoio.ComDialogos(() => Apoio.Campo<MenuItem>(janela, "arquivoAbrirEmpresaMenuItem").PerformClick(), dialogo =>
+				{
+					Apoio.Campo<ListBox>(dialogo, "empresasListBox").SelectedIndex = 0;
+					((Button)dialogo.AcceptButton).PerformClick();
+				});
+				Apoio.Processa();
+				Assert.Empty(mensagens);
+				Assert.True(RadarInstance.TemEmpresaAberta);
+				WKGrid grade = Apoio.Campo<WKGrid>(janela, "wkGrid");
+				Assert.Equal(2, grade.RowCount);
+				Assert.Equal("3", Apoio.Campo<TextBox>(janela, "codigoTextBox").Text);
+
+				Apoio.Campo<MenuItem>(janela, "arquivoFecharEmpresaMenuItem").PerformClick();
+				Apoio.Processa();
+				Assert.False(RadarInstance.TemEmpresaAberta);
+				Assert.Equal(0, grade.RowCount);
+			});
+		}
+	}
+}
