@@ -34,14 +34,21 @@ namespace Tests
 		/// </summary>
 		public static string NovosDados()
 		{
-			RadarInstance.FechaEmpresa();
-			foreach (string evento in new[] { "AbriuEmpresa", "InicializouEmpresa", "FechouEmpresa" })
-				typeof(RadarInstance).GetField(evento, BindingFlags.Static | BindingFlags.NonPublic).SetValue(null, null);
-
+			EsqueceJanelas();
 			string destino = Path.Combine(Path.GetTempPath(), "radar-testes-" + Guid.NewGuid().ToString("N"));
 			Copia(Path.Combine(Raiz, "data"), destino);
 			Environment.SetEnvironmentVariable("RADAR_DADOS", destino);
 			return destino;
+		}
+
+		/// <summary>
+		/// Closes the company and forgets the event handlers of the forms that a program left behind.
+		/// </summary>
+		public static void EsqueceJanelas()
+		{
+			RadarInstance.FechaEmpresa();
+			foreach (string evento in new[] { "AbriuEmpresa", "InicializouEmpresa", "FechouEmpresa" })
+				typeof(RadarInstance).GetField(evento, BindingFlags.Static | BindingFlags.NonPublic).SetValue(null, null);
 		}
 
 		private static void Copia(string origem, string destino)
@@ -96,16 +103,21 @@ namespace Tests
 					}
 					else if (responde != null && falha == null)
 					{
-						try
+						// Answered after this tick returns, so that the timer still answers the
+						// message boxes that the answer itself opens.
+						form.BeginInvoke(new Action(() =>
 						{
-							responde(form);
-						}
-						catch (Exception ex)
-						{
-							// A failed check closes the window, so the test fails instead of waiting.
-							falha = ex;
-							form.Close();
-						}
+							try
+							{
+								responde(form);
+							}
+							catch (Exception ex)
+							{
+								// A failed check closes the window, so the test fails instead of waiting.
+								falha = ex;
+								form.Close();
+							}
+						}));
 					}
 					else
 						form.Close();
@@ -160,16 +172,18 @@ namespace Tests
 		}
 
 		/// <summary>
-		/// Arquivo > Abrir Empresa on the program's window, choosing the first company listed.
+		/// Arquivo > Abrir Empresa on the program's window, choosing the first company listed; returns
+		/// the texts of the message boxes shown meanwhile.
 		/// </summary>
-		public static void AbreEmpresa(Form janela)
+		public static List<string> AbreEmpresa(Form janela)
 		{
-			ComDialogos(() => Campo<MenuItem>(janela, "arquivoAbrirEmpresaMenuItem").PerformClick(), dialogo =>
+			List<string> mensagens = ComDialogos(() => Campo<MenuItem>(janela, "arquivoAbrirEmpresaMenuItem").PerformClick(), dialogo =>
 			{
 				Campo<ListBox>(dialogo, "empresasListBox").SelectedIndex = 0;
 				((Button)dialogo.AcceptButton).PerformClick();
 			});
 			Processa();
+			return mensagens;
 		}
 
 		/// <summary>

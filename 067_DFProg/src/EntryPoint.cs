@@ -4,7 +4,6 @@ using System;
 using System.Windows.Forms;
 
 
-using WK.Core;
 using WK.Windows;
 using ELDETEC.Radar;
 using ELDETEC.Radar.Windows;

@@ -5,14 +5,14 @@ using System.Drawing.Printing;
 using System.Windows.Forms;
 using System.ComponentModel;
 
-using ELDETEC;
+using WK;
 using ELDETEC.Radar;
 using ELDETEC.Radar.Windows;
 using ELDETEC.Radar.Folha.Objetos;
 using ELDETEC.Radar.Folha.Biz;
 using ELDETEC.Windows;
-using ELDETEC.Windows.Forms;
-using ELDETEC.Windows.Forms.Validators;
+using WK.Windows.Forms;
+using WK.Windows.Forms.Validators;
 
 namespace FPTab
 {
@@ -21,8 +21,8 @@ namespace FPTab
 		private ELDETEC.Radar.Windows.RadarStatusBar radarStatusBar;
 		private ELDETEC.Radar.Windows.RadarCommandList radarCommandList;
 		private ELDETEC.Radar.Windows.RadarToolBar radarToolBar;
-		private ELDETEC.Windows.Forms.WKGrid wkGrid;
-		private ELDETEC.Windows.Forms.WKSplitter horzSplitter;
+		private WK.Windows.Forms.WKGrid wkGrid;
+		private WK.Windows.Forms.WKSplitter horzSplitter;
 		private System.Windows.Forms.MenuItem exibirConfigurarListaPlaceHolderMenuItem;
 		private System.Windows.Forms.MenuItem exibirConfigurarListaMenuItem;
 		private System.Windows.Forms.Panel dataPanel;
@@ -51,62 +51,62 @@ namespace FPTab
 		private System.Windows.Forms.MenuItem ajudaSobreMenuItem;
 		private System.Windows.Forms.MenuItem exibirAtualizarMenuItem;
 		private System.Windows.Forms.MenuItem menuItem2;
-		private ELDETEC.Windows.Forms.FormDataBinder formDataBinder;
-		private ELDETEC.Windows.Forms.Validators.FormValidator formValidator;
+		private WK.Windows.Forms.FormDataBinder formDataBinder;
+		private WK.Windows.Forms.Validators.FormValidator formValidator;
 		private System.Windows.Forms.MenuItem editarLimparMenuItem;
-		private ELDETEC.Windows.Forms.WKGridColumn codigoGridColumn;
+		private WK.Windows.Forms.WKGridColumn codigoGridColumn;
 		private System.Windows.Forms.Label label1;
-		private ELDETEC.Windows.Forms.WKTextBox codigoTextBox;
+		private WK.Windows.Forms.WKTextBox codigoTextBox;
 		private System.Windows.Forms.Label label3;
-		private ELDETEC.Windows.Forms.WKTextBox nomeTextBox;
+		private WK.Windows.Forms.WKTextBox nomeTextBox;
 		private System.Windows.Forms.MenuItem editarColarMenuItem;
 		private System.ComponentModel.IContainer components;
 		private System.Windows.Forms.MenuItem separador3MenuItem;
 		private System.Windows.Forms.MenuItem exibirBarraFerramentasMenuItem;
-		private ELDETEC.Windows.Forms.WKGridColumn nomeGridColumn;
-		private ELDETEC.Windows.Forms.Validators.RequiredFieldValidator nomeRequiredFieldValidator;
-		private ELDETEC.Windows.Forms.DataTextBox validadeTextBox;
+		private WK.Windows.Forms.WKGridColumn nomeGridColumn;
+		private WK.Windows.Forms.Validators.RequiredFieldValidator nomeRequiredFieldValidator;
+		private WK.Windows.Forms.DataTextBox validadeTextBox;
 		private System.Windows.Forms.Label label2;
-		private ELDETEC.Windows.Forms.WKGridColumn validadeGridColumn;
-		private ELDETEC.Windows.Forms.WKTabControl wkTabControl;
+		private WK.Windows.Forms.WKGridColumn validadeGridColumn;
+		private WK.Windows.Forms.WKTabControl wkTabControl;
 		private System.Windows.Forms.TabPage periodosTabPage;
 		private System.Windows.Forms.TabPage valoresTabPage;
-		private ELDETEC.Windows.Forms.ItensEditor periodosItensEditor;
-		private ELDETEC.Windows.Forms.WKButton removerPeriodosButton;
-		private ELDETEC.Windows.Forms.ItensEditor valoresItensEditor;
-		private ELDETEC.Windows.Forms.WKButton adicionarPeriodosButton;
-		private ELDETEC.Windows.Forms.WKButton alterarPeriodosButton;
-		private ELDETEC.Windows.Forms.WKGrid periodosGrid;
-		private ELDETEC.Windows.Forms.DataTextBox fimPeriodosTextBox;
-		private ELDETEC.Windows.Forms.DataTextBox inicioPeriodosTextBox;
+		private WK.Windows.Forms.ItensEditor periodosItensEditor;
+		private WK.Windows.Forms.WKButton removerPeriodosButton;
+		private WK.Windows.Forms.ItensEditor valoresItensEditor;
+		private WK.Windows.Forms.WKButton adicionarPeriodosButton;
+		private WK.Windows.Forms.WKButton alterarPeriodosButton;
+		private WK.Windows.Forms.WKGrid periodosGrid;
+		private WK.Windows.Forms.DataTextBox fimPeriodosTextBox;
+		private WK.Windows.Forms.DataTextBox inicioPeriodosTextBox;
 		private System.Windows.Forms.Label label6;
 		private System.Windows.Forms.Label label5;
 		private System.Windows.Forms.Label label4;
 		private System.Windows.Forms.Label label9;
 		private System.Windows.Forms.Label label8;
-		private ELDETEC.Windows.Forms.WKButton removerValoresButton;
-		private ELDETEC.Windows.Forms.WKButton alterarValoresButton;
-		private ELDETEC.Windows.Forms.WKButton adicionarValoresButton;
-		private ELDETEC.Windows.Forms.WKGrid valoresGrid;
+		private WK.Windows.Forms.WKButton removerValoresButton;
+		private WK.Windows.Forms.WKButton alterarValoresButton;
+		private WK.Windows.Forms.WKButton adicionarValoresButton;
+		private WK.Windows.Forms.WKGrid valoresGrid;
 		private System.Windows.Forms.Label label10;
-		private ELDETEC.Windows.Forms.WKValorTextBox valorPeriodosTextBox;
-        private ELDETEC.Windows.Forms.WKValorTextBox valorValoresTextBox;
-        private ELDETEC.Windows.Forms.WKValorTextBox terminoValoresTextBox;
-        private ELDETEC.Windows.Forms.WKValorTextBox inicioValoresTextBox;
-		private ELDETEC.Windows.Forms.Validators.FormValidator periodosValidator;
-		private ELDETEC.Windows.Forms.Validators.FormValidator valoresValidator;
+		private WK.Windows.Forms.WKValorTextBox valorPeriodosTextBox;
+        private WK.Windows.Forms.WKValorTextBox valorValoresTextBox;
+        private WK.Windows.Forms.WKValorTextBox terminoValoresTextBox;
+        private WK.Windows.Forms.WKValorTextBox inicioValoresTextBox;
+		private WK.Windows.Forms.Validators.FormValidator periodosValidator;
+		private WK.Windows.Forms.Validators.FormValidator valoresValidator;
 		private System.Windows.Forms.Label label7;
 		private FPTab.WinControls.TipoTabelaComboBox tipoTabelaComboBox;
-		private ELDETEC.Windows.Forms.WKGridColumn valorPeriodoGridColumn;
-		private ELDETEC.Windows.Forms.WKGridColumn valorGridColumn;
-		private ELDETEC.Windows.Forms.Validators.CustomValidator inicioCustomValidator;
-		private ELDETEC.Windows.Forms.Validators.CustomValidator fimCustomValidator;
-		private ELDETEC.Windows.Forms.Validators.CustomValidator inicioValorCustomValidator;
-		private ELDETEC.Windows.Forms.Validators.CustomValidator terminoValorCustomValidator;
-		private ELDETEC.Windows.Forms.WKGridColumn tipoTabelaGridColumn;
-		private ELDETEC.Windows.Forms.WKGridColumn faixaPeriodoGridColumn;
-		private ELDETEC.Windows.Forms.WKGridColumn faixaGridColumn;
-		private ELDETEC.Windows.Forms.Validators.CustomValidator itensCustomValidator;
+		private WK.Windows.Forms.WKGridColumn valorPeriodoGridColumn;
+		private WK.Windows.Forms.WKGridColumn valorGridColumn;
+		private WK.Windows.Forms.Validators.CustomValidator inicioCustomValidator;
+		private WK.Windows.Forms.Validators.CustomValidator fimCustomValidator;
+		private WK.Windows.Forms.Validators.CustomValidator inicioValorCustomValidator;
+		private WK.Windows.Forms.Validators.CustomValidator terminoValorCustomValidator;
+		private WK.Windows.Forms.WKGridColumn tipoTabelaGridColumn;
+		private WK.Windows.Forms.WKGridColumn faixaPeriodoGridColumn;
+		private WK.Windows.Forms.WKGridColumn faixaGridColumn;
+		private WK.Windows.Forms.Validators.CustomValidator itensCustomValidator;
 
         private ArrayList listaTabelas;
 
@@ -142,8 +142,8 @@ namespace FPTab
 
 			wkGrid.Editor = Editor;
 
-			this.Editor.MostraRegistros += new ELDETEC.Windows.Forms.RegistroEventHandler(this.OnMostraRegistros);
-			this.Editor.RecuperaRegistros += new ELDETEC.Windows.Forms.RegistroEventHandler(this.OnRecuperaRegistros);
+			this.Editor.MostraRegistros += new WK.Windows.Forms.RegistroEventHandler(this.OnMostraRegistros);
+			this.Editor.RecuperaRegistros += new WK.Windows.Forms.RegistroEventHandler(this.OnRecuperaRegistros);
 
 			radarCommandList.Grid = wkGrid;
 
@@ -175,7 +175,7 @@ namespace FPTab
 			// OnEmpresaInicializada.
 			RadarInstance.AbriuEmpresa += new EmpresaEventHandler(this.OnEmpresaInicializada);
 
-			ajudaSobreMenuItem.Text = "&Sobre " + ELDETEC.Windows.WinApp.Current.Nome;
+			ajudaSobreMenuItem.Text = "&Sobre " + WK.Windows.Forms.WinApp.Current.Nome;
 
 			// These toolbar buttons are hidden on this screen.
 			radarToolBar.FiltroToolBarButton.Visible	= false;
@@ -208,14 +208,14 @@ namespace FPTab
 		{
             this.components = new System.ComponentModel.Container();
             System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(MainForm));
-            this.wkGrid = new ELDETEC.Windows.Forms.WKGrid();
-            this.codigoGridColumn = new ELDETEC.Windows.Forms.WKGridColumn();
-            this.nomeGridColumn = new ELDETEC.Windows.Forms.WKGridColumn();
-            this.validadeGridColumn = new ELDETEC.Windows.Forms.WKGridColumn();
-            this.tipoTabelaGridColumn = new ELDETEC.Windows.Forms.WKGridColumn();
+            this.wkGrid = new WK.Windows.Forms.WKGrid();
+            this.codigoGridColumn = new WK.Windows.Forms.WKGridColumn();
+            this.nomeGridColumn = new WK.Windows.Forms.WKGridColumn();
+            this.validadeGridColumn = new WK.Windows.Forms.WKGridColumn();
+            this.tipoTabelaGridColumn = new WK.Windows.Forms.WKGridColumn();
             this.exibirConfigurarListaMenuItem = new System.Windows.Forms.MenuItem();
             this.exibirConfigurarListaPlaceHolderMenuItem = new System.Windows.Forms.MenuItem();
-            this.horzSplitter = new ELDETEC.Windows.Forms.WKSplitter();
+            this.horzSplitter = new WK.Windows.Forms.WKSplitter();
             this.radarToolBar = new ELDETEC.Radar.Windows.RadarToolBar();
             this.radarCommandList = new ELDETEC.Radar.Windows.RadarCommandList(this.components);
             this.radarStatusBar = new ELDETEC.Radar.Windows.RadarStatusBar();
@@ -247,55 +247,55 @@ namespace FPTab
             this.ajudaConteudoIndiceMenuItem = new System.Windows.Forms.MenuItem();
             this.separator5MenuItem = new System.Windows.Forms.MenuItem();
             this.ajudaSobreMenuItem = new System.Windows.Forms.MenuItem();
-            this.codigoTextBox = new ELDETEC.Windows.Forms.WKTextBox();
+            this.codigoTextBox = new WK.Windows.Forms.WKTextBox();
             this.label1 = new System.Windows.Forms.Label();
             this.label3 = new System.Windows.Forms.Label();
-            this.nomeTextBox = new ELDETEC.Windows.Forms.WKTextBox();
+            this.nomeTextBox = new WK.Windows.Forms.WKTextBox();
             this.label2 = new System.Windows.Forms.Label();
-            this.validadeTextBox = new ELDETEC.Windows.Forms.DataTextBox();
-            this.wkTabControl = new ELDETEC.Windows.Forms.WKTabControl();
+            this.validadeTextBox = new WK.Windows.Forms.DataTextBox();
+            this.wkTabControl = new WK.Windows.Forms.WKTabControl();
             this.periodosTabPage = new System.Windows.Forms.TabPage();
-            this.valorPeriodosTextBox = new ELDETEC.Windows.Forms.WKValorTextBox();
+            this.valorPeriodosTextBox = new WK.Windows.Forms.WKValorTextBox();
             this.label6 = new System.Windows.Forms.Label();
             this.label5 = new System.Windows.Forms.Label();
             this.label4 = new System.Windows.Forms.Label();
-            this.fimPeriodosTextBox = new ELDETEC.Windows.Forms.DataTextBox();
-            this.inicioPeriodosTextBox = new ELDETEC.Windows.Forms.DataTextBox();
-            this.periodosGrid = new ELDETEC.Windows.Forms.WKGrid();
-            this.faixaPeriodoGridColumn = new ELDETEC.Windows.Forms.WKGridColumn();
-            this.valorPeriodoGridColumn = new ELDETEC.Windows.Forms.WKGridColumn();
-            this.adicionarPeriodosButton = new ELDETEC.Windows.Forms.WKButton();
-            this.alterarPeriodosButton = new ELDETEC.Windows.Forms.WKButton();
-            this.removerPeriodosButton = new ELDETEC.Windows.Forms.WKButton();
+            this.fimPeriodosTextBox = new WK.Windows.Forms.DataTextBox();
+            this.inicioPeriodosTextBox = new WK.Windows.Forms.DataTextBox();
+            this.periodosGrid = new WK.Windows.Forms.WKGrid();
+            this.faixaPeriodoGridColumn = new WK.Windows.Forms.WKGridColumn();
+            this.valorPeriodoGridColumn = new WK.Windows.Forms.WKGridColumn();
+            this.adicionarPeriodosButton = new WK.Windows.Forms.WKButton();
+            this.alterarPeriodosButton = new WK.Windows.Forms.WKButton();
+            this.removerPeriodosButton = new WK.Windows.Forms.WKButton();
             this.valoresTabPage = new System.Windows.Forms.TabPage();
-            this.valorValoresTextBox = new ELDETEC.Windows.Forms.WKValorTextBox();
-            this.terminoValoresTextBox = new ELDETEC.Windows.Forms.WKValorTextBox();
-            this.inicioValoresTextBox = new ELDETEC.Windows.Forms.WKValorTextBox();
+            this.valorValoresTextBox = new WK.Windows.Forms.WKValorTextBox();
+            this.terminoValoresTextBox = new WK.Windows.Forms.WKValorTextBox();
+            this.inicioValoresTextBox = new WK.Windows.Forms.WKValorTextBox();
             this.label10 = new System.Windows.Forms.Label();
             this.label9 = new System.Windows.Forms.Label();
             this.label8 = new System.Windows.Forms.Label();
-            this.removerValoresButton = new ELDETEC.Windows.Forms.WKButton();
-            this.alterarValoresButton = new ELDETEC.Windows.Forms.WKButton();
-            this.adicionarValoresButton = new ELDETEC.Windows.Forms.WKButton();
-            this.valoresGrid = new ELDETEC.Windows.Forms.WKGrid();
-            this.faixaGridColumn = new ELDETEC.Windows.Forms.WKGridColumn();
-            this.valorGridColumn = new ELDETEC.Windows.Forms.WKGridColumn();
+            this.removerValoresButton = new WK.Windows.Forms.WKButton();
+            this.alterarValoresButton = new WK.Windows.Forms.WKButton();
+            this.adicionarValoresButton = new WK.Windows.Forms.WKButton();
+            this.valoresGrid = new WK.Windows.Forms.WKGrid();
+            this.faixaGridColumn = new WK.Windows.Forms.WKGridColumn();
+            this.valorGridColumn = new WK.Windows.Forms.WKGridColumn();
             this.tipoTabelaComboBox = new FPTab.WinControls.TipoTabelaComboBox();
             this.label7 = new System.Windows.Forms.Label();
             this.dataPanel = new System.Windows.Forms.Panel();
             this.mainMenu = new System.Windows.Forms.MainMenu(this.components);
-            this.formDataBinder = new ELDETEC.Windows.Forms.FormDataBinder();
-            this.formValidator = new ELDETEC.Windows.Forms.Validators.FormValidator();
-            this.nomeRequiredFieldValidator = new ELDETEC.Windows.Forms.Validators.RequiredFieldValidator();
-            this.itensCustomValidator = new ELDETEC.Windows.Forms.Validators.CustomValidator();
-            this.periodosItensEditor = new ELDETEC.Windows.Forms.ItensEditor();
-            this.valoresItensEditor = new ELDETEC.Windows.Forms.ItensEditor();
-            this.periodosValidator = new ELDETEC.Windows.Forms.Validators.FormValidator();
-            this.inicioCustomValidator = new ELDETEC.Windows.Forms.Validators.CustomValidator();
-            this.fimCustomValidator = new ELDETEC.Windows.Forms.Validators.CustomValidator();
-            this.valoresValidator = new ELDETEC.Windows.Forms.Validators.FormValidator();
-            this.inicioValorCustomValidator = new ELDETEC.Windows.Forms.Validators.CustomValidator();
-            this.terminoValorCustomValidator = new ELDETEC.Windows.Forms.Validators.CustomValidator();
+            this.formDataBinder = new WK.Windows.Forms.FormDataBinder();
+            this.formValidator = new WK.Windows.Forms.Validators.FormValidator();
+            this.nomeRequiredFieldValidator = new WK.Windows.Forms.Validators.RequiredFieldValidator();
+            this.itensCustomValidator = new WK.Windows.Forms.Validators.CustomValidator();
+            this.periodosItensEditor = new WK.Windows.Forms.ItensEditor();
+            this.valoresItensEditor = new WK.Windows.Forms.ItensEditor();
+            this.periodosValidator = new WK.Windows.Forms.Validators.FormValidator();
+            this.inicioCustomValidator = new WK.Windows.Forms.Validators.CustomValidator();
+            this.fimCustomValidator = new WK.Windows.Forms.Validators.CustomValidator();
+            this.valoresValidator = new WK.Windows.Forms.Validators.FormValidator();
+            this.inicioValorCustomValidator = new WK.Windows.Forms.Validators.CustomValidator();
+            this.terminoValorCustomValidator = new WK.Windows.Forms.Validators.CustomValidator();
             ((System.ComponentModel.ISupportInitialize)(this.wkGrid)).BeginInit();
             ((System.ComponentModel.ISupportInitialize)(this.radarCommandList)).BeginInit();
             this.wkTabControl.SuspendLayout();
@@ -308,10 +308,10 @@ namespace FPTab
             // 
             // wkGrid
             // 
-            this.formDataBinder.SetBindActions(this.wkGrid, ELDETEC.Windows.Forms.DataBindActions.Recupera);
-            this.formDataBinder.SetBindFormat(this.wkGrid, ELDETEC.Windows.Forms.DataBindFormat.Nenhum);
+            this.formDataBinder.SetBindActions(this.wkGrid, WK.Windows.Forms.DataBindActions.Recupera);
+            this.formDataBinder.SetBindFormat(this.wkGrid, WK.Windows.Forms.DataBindFormat.Nenhum);
             this.formDataBinder.SetBindProperty(this.wkGrid, null);
-            this.wkGrid.Columns.AddRange(new ELDETEC.Windows.Forms.WKGridColumn[] {
+            this.wkGrid.Columns.AddRange(new WK.Windows.Forms.WKGridColumn[] {
             this.codigoGridColumn,
             this.nomeGridColumn,
             this.validadeGridColumn,
@@ -365,8 +365,8 @@ namespace FPTab
             // 
             // horzSplitter
             // 
-            this.formDataBinder.SetBindActions(this.horzSplitter, ELDETEC.Windows.Forms.DataBindActions.Recupera);
-            this.formDataBinder.SetBindFormat(this.horzSplitter, ELDETEC.Windows.Forms.DataBindFormat.Nenhum);
+            this.formDataBinder.SetBindActions(this.horzSplitter, WK.Windows.Forms.DataBindActions.Recupera);
+            this.formDataBinder.SetBindFormat(this.horzSplitter, WK.Windows.Forms.DataBindFormat.Nenhum);
             this.formDataBinder.SetBindProperty(this.horzSplitter, null);
             this.radarCommandList.SetCommand(this.horzSplitter, null);
             this.horzSplitter.Dock = System.Windows.Forms.DockStyle.Top;
@@ -379,8 +379,8 @@ namespace FPTab
             // radarToolBar
             // 
             this.radarToolBar.Appearance = System.Windows.Forms.ToolBarAppearance.Flat;
-            this.formDataBinder.SetBindActions(this.radarToolBar, ELDETEC.Windows.Forms.DataBindActions.Recupera);
-            this.formDataBinder.SetBindFormat(this.radarToolBar, ELDETEC.Windows.Forms.DataBindFormat.Nenhum);
+            this.formDataBinder.SetBindActions(this.radarToolBar, WK.Windows.Forms.DataBindActions.Recupera);
+            this.formDataBinder.SetBindFormat(this.radarToolBar, WK.Windows.Forms.DataBindFormat.Nenhum);
             this.formDataBinder.SetBindProperty(this.radarToolBar, null);
             this.radarToolBar.ButtonSize = new System.Drawing.Size(16, 15);
             this.radarToolBar.DropDownArrows = true;
@@ -397,8 +397,8 @@ namespace FPTab
             // 
             // radarStatusBar
             // 
-            this.formDataBinder.SetBindActions(this.radarStatusBar, ELDETEC.Windows.Forms.DataBindActions.Recupera);
-            this.formDataBinder.SetBindFormat(this.radarStatusBar, ELDETEC.Windows.Forms.DataBindFormat.Nenhum);
+            this.formDataBinder.SetBindActions(this.radarStatusBar, WK.Windows.Forms.DataBindActions.Recupera);
+            this.formDataBinder.SetBindFormat(this.radarStatusBar, WK.Windows.Forms.DataBindFormat.Nenhum);
             this.formDataBinder.SetBindProperty(this.radarStatusBar, null);
             this.radarCommandList.SetCommand(this.radarStatusBar, null);
             this.radarStatusBar.Location = new System.Drawing.Point(0, 558);
@@ -410,8 +410,8 @@ namespace FPTab
             // okButton
             // 
             this.okButton.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Right)));
-            this.formDataBinder.SetBindActions(this.okButton, ELDETEC.Windows.Forms.DataBindActions.Recupera);
-            this.formDataBinder.SetBindFormat(this.okButton, ELDETEC.Windows.Forms.DataBindFormat.Nenhum);
+            this.formDataBinder.SetBindActions(this.okButton, WK.Windows.Forms.DataBindActions.Recupera);
+            this.formDataBinder.SetBindFormat(this.okButton, WK.Windows.Forms.DataBindFormat.Nenhum);
             this.formDataBinder.SetBindProperty(this.okButton, null);
             this.radarCommandList.SetCommand(this.okButton, null);
             this.okButton.Location = new System.Drawing.Point(502, 376);
@@ -424,8 +424,8 @@ namespace FPTab
             // cancelarButton
             // 
             this.cancelarButton.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Right)));
-            this.formDataBinder.SetBindActions(this.cancelarButton, ELDETEC.Windows.Forms.DataBindActions.Recupera);
-            this.formDataBinder.SetBindFormat(this.cancelarButton, ELDETEC.Windows.Forms.DataBindFormat.Nenhum);
+            this.formDataBinder.SetBindActions(this.cancelarButton, WK.Windows.Forms.DataBindActions.Recupera);
+            this.formDataBinder.SetBindFormat(this.cancelarButton, WK.Windows.Forms.DataBindFormat.Nenhum);
             this.formDataBinder.SetBindProperty(this.cancelarButton, null);
             this.radarCommandList.SetCommand(this.cancelarButton, null);
             this.cancelarButton.DialogResult = System.Windows.Forms.DialogResult.Cancel;
@@ -438,8 +438,8 @@ namespace FPTab
             // 
             // acaoLabel
             // 
-            this.formDataBinder.SetBindActions(this.acaoLabel, ELDETEC.Windows.Forms.DataBindActions.Recupera);
-            this.formDataBinder.SetBindFormat(this.acaoLabel, ELDETEC.Windows.Forms.DataBindFormat.Nenhum);
+            this.formDataBinder.SetBindActions(this.acaoLabel, WK.Windows.Forms.DataBindActions.Recupera);
+            this.formDataBinder.SetBindFormat(this.acaoLabel, WK.Windows.Forms.DataBindFormat.Nenhum);
             this.formDataBinder.SetBindProperty(this.acaoLabel, null);
             this.radarCommandList.SetCommand(this.acaoLabel, null);
             this.acaoLabel.Location = new System.Drawing.Point(8, 8);
@@ -631,8 +631,8 @@ namespace FPTab
             // 
             // codigoTextBox
             // 
-            this.formDataBinder.SetBindActions(this.codigoTextBox, ELDETEC.Windows.Forms.DataBindActions.Mostra | ELDETEC.Windows.Forms.DataBindActions.Recupera);
-            this.formDataBinder.SetBindFormat(this.codigoTextBox, ELDETEC.Windows.Forms.DataBindFormat.Nenhum);
+            this.formDataBinder.SetBindActions(this.codigoTextBox, WK.Windows.Forms.DataBindActions.Mostra | WK.Windows.Forms.DataBindActions.Recupera);
+            this.formDataBinder.SetBindFormat(this.codigoTextBox, WK.Windows.Forms.DataBindFormat.Nenhum);
             this.formDataBinder.SetBindProperty(this.codigoTextBox, "");
             this.radarCommandList.SetCommand(this.codigoTextBox, null);
             this.codigoTextBox.Location = new System.Drawing.Point(98, 33);
@@ -647,8 +647,8 @@ namespace FPTab
             // label1
             // 
             this.label1.AutoSize = true;
-            this.formDataBinder.SetBindActions(this.label1, ELDETEC.Windows.Forms.DataBindActions.Recupera);
-            this.formDataBinder.SetBindFormat(this.label1, ELDETEC.Windows.Forms.DataBindFormat.Nenhum);
+            this.formDataBinder.SetBindActions(this.label1, WK.Windows.Forms.DataBindActions.Recupera);
+            this.formDataBinder.SetBindFormat(this.label1, WK.Windows.Forms.DataBindFormat.Nenhum);
             this.formDataBinder.SetBindProperty(this.label1, null);
             this.radarCommandList.SetCommand(this.label1, null);
             this.label1.Location = new System.Drawing.Point(8, 36);
@@ -660,8 +660,8 @@ namespace FPTab
             // label3
             // 
             this.label3.AutoSize = true;
-            this.formDataBinder.SetBindActions(this.label3, ELDETEC.Windows.Forms.DataBindActions.Recupera);
-            this.formDataBinder.SetBindFormat(this.label3, ELDETEC.Windows.Forms.DataBindFormat.Nenhum);
+            this.formDataBinder.SetBindActions(this.label3, WK.Windows.Forms.DataBindActions.Recupera);
+            this.formDataBinder.SetBindFormat(this.label3, WK.Windows.Forms.DataBindFormat.Nenhum);
             this.formDataBinder.SetBindProperty(this.label3, null);
             this.radarCommandList.SetCommand(this.label3, null);
             this.label3.Location = new System.Drawing.Point(8, 62);
@@ -672,8 +672,8 @@ namespace FPTab
             // 
             // nomeTextBox
             // 
-            this.formDataBinder.SetBindActions(this.nomeTextBox, ELDETEC.Windows.Forms.DataBindActions.Mostra | ELDETEC.Windows.Forms.DataBindActions.Recupera);
-            this.formDataBinder.SetBindFormat(this.nomeTextBox, ELDETEC.Windows.Forms.DataBindFormat.Nenhum);
+            this.formDataBinder.SetBindActions(this.nomeTextBox, WK.Windows.Forms.DataBindActions.Mostra | WK.Windows.Forms.DataBindActions.Recupera);
+            this.formDataBinder.SetBindFormat(this.nomeTextBox, WK.Windows.Forms.DataBindFormat.Nenhum);
             this.formDataBinder.SetBindProperty(this.nomeTextBox, "Nome");
             this.radarCommandList.SetCommand(this.nomeTextBox, null);
             this.nomeTextBox.Location = new System.Drawing.Point(98, 59);
@@ -684,8 +684,8 @@ namespace FPTab
             // label2
             // 
             this.label2.AutoSize = true;
-            this.formDataBinder.SetBindActions(this.label2, ELDETEC.Windows.Forms.DataBindActions.Recupera);
-            this.formDataBinder.SetBindFormat(this.label2, ELDETEC.Windows.Forms.DataBindFormat.Nenhum);
+            this.formDataBinder.SetBindActions(this.label2, WK.Windows.Forms.DataBindActions.Recupera);
+            this.formDataBinder.SetBindFormat(this.label2, WK.Windows.Forms.DataBindFormat.Nenhum);
             this.formDataBinder.SetBindProperty(this.label2, null);
             this.radarCommandList.SetCommand(this.label2, null);
             this.label2.Location = new System.Drawing.Point(8, 88);
@@ -696,8 +696,8 @@ namespace FPTab
             // 
             // validadeTextBox
             // 
-            this.formDataBinder.SetBindActions(this.validadeTextBox, ELDETEC.Windows.Forms.DataBindActions.Recupera);
-            this.formDataBinder.SetBindFormat(this.validadeTextBox, ELDETEC.Windows.Forms.DataBindFormat.Nenhum);
+            this.formDataBinder.SetBindActions(this.validadeTextBox, WK.Windows.Forms.DataBindActions.Recupera);
+            this.formDataBinder.SetBindFormat(this.validadeTextBox, WK.Windows.Forms.DataBindFormat.Nenhum);
             this.formDataBinder.SetBindProperty(this.validadeTextBox, "Validade");
             this.radarCommandList.SetCommand(this.validadeTextBox, null);
             this.validadeTextBox.Location = new System.Drawing.Point(98, 85);
@@ -711,8 +711,8 @@ namespace FPTab
             this.wkTabControl.Anchor = ((System.Windows.Forms.AnchorStyles)((((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Bottom) 
             | System.Windows.Forms.AnchorStyles.Left) 
             | System.Windows.Forms.AnchorStyles.Right)));
-            this.formDataBinder.SetBindActions(this.wkTabControl, ELDETEC.Windows.Forms.DataBindActions.Recupera);
-            this.formDataBinder.SetBindFormat(this.wkTabControl, ELDETEC.Windows.Forms.DataBindFormat.Nenhum);
+            this.formDataBinder.SetBindActions(this.wkTabControl, WK.Windows.Forms.DataBindActions.Recupera);
+            this.formDataBinder.SetBindFormat(this.wkTabControl, WK.Windows.Forms.DataBindFormat.Nenhum);
             this.formDataBinder.SetBindProperty(this.wkTabControl, null);
             this.radarCommandList.SetCommand(this.wkTabControl, null);
             this.wkTabControl.Controls.Add(this.periodosTabPage);
@@ -747,15 +747,15 @@ namespace FPTab
             // valorPeriodosTextBox
             // 
             this.valorPeriodosTextBox.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Left)));
-            this.formDataBinder.SetBindActions(this.valorPeriodosTextBox, ELDETEC.Windows.Forms.DataBindActions.Recupera);
-            this.formDataBinder.SetBindFormat(this.valorPeriodosTextBox, ELDETEC.Windows.Forms.DataBindFormat.Nenhum);
+            this.formDataBinder.SetBindActions(this.valorPeriodosTextBox, WK.Windows.Forms.DataBindActions.Recupera);
+            this.formDataBinder.SetBindFormat(this.valorPeriodosTextBox, WK.Windows.Forms.DataBindFormat.Nenhum);
             this.formDataBinder.SetBindProperty(this.valorPeriodosTextBox, null);
             this.valorPeriodosTextBox.CasasDecimais = ((byte)(2));
             this.radarCommandList.SetCommand(this.valorPeriodosTextBox, null);
             this.valorPeriodosTextBox.Location = new System.Drawing.Point(120, 155);
             this.valorPeriodosTextBox.MaximoInteiros = ((byte)(14));
             this.valorPeriodosTextBox.Name = "valorPeriodosTextBox";
-            this.valorPeriodosTextBox.Opcoes = ELDETEC.Windows.Forms.OpcoesValorTextBox.Decimal;
+            this.valorPeriodosTextBox.Opcoes = WK.Windows.Forms.OpcoesValorTextBox.Decimal;
             this.valorPeriodosTextBox.Size = new System.Drawing.Size(100, 20);
             this.valorPeriodosTextBox.TabIndex = 6;
             this.valorPeriodosTextBox.Text = "0,00";
@@ -765,8 +765,8 @@ namespace FPTab
             // 
             this.label6.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Left)));
             this.label6.AutoSize = true;
-            this.formDataBinder.SetBindActions(this.label6, ELDETEC.Windows.Forms.DataBindActions.Recupera);
-            this.formDataBinder.SetBindFormat(this.label6, ELDETEC.Windows.Forms.DataBindFormat.Nenhum);
+            this.formDataBinder.SetBindActions(this.label6, WK.Windows.Forms.DataBindActions.Recupera);
+            this.formDataBinder.SetBindFormat(this.label6, WK.Windows.Forms.DataBindFormat.Nenhum);
             this.formDataBinder.SetBindProperty(this.label6, null);
             this.radarCommandList.SetCommand(this.label6, null);
             this.label6.Location = new System.Drawing.Point(7, 158);
@@ -779,8 +779,8 @@ namespace FPTab
             // 
             this.label5.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Left)));
             this.label5.AutoSize = true;
-            this.formDataBinder.SetBindActions(this.label5, ELDETEC.Windows.Forms.DataBindActions.Recupera);
-            this.formDataBinder.SetBindFormat(this.label5, ELDETEC.Windows.Forms.DataBindFormat.Nenhum);
+            this.formDataBinder.SetBindActions(this.label5, WK.Windows.Forms.DataBindActions.Recupera);
+            this.formDataBinder.SetBindFormat(this.label5, WK.Windows.Forms.DataBindFormat.Nenhum);
             this.formDataBinder.SetBindProperty(this.label5, null);
             this.radarCommandList.SetCommand(this.label5, null);
             this.label5.Location = new System.Drawing.Point(297, 132);
@@ -793,8 +793,8 @@ namespace FPTab
             // 
             this.label4.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Left)));
             this.label4.AutoSize = true;
-            this.formDataBinder.SetBindActions(this.label4, ELDETEC.Windows.Forms.DataBindActions.Recupera);
-            this.formDataBinder.SetBindFormat(this.label4, ELDETEC.Windows.Forms.DataBindFormat.Nenhum);
+            this.formDataBinder.SetBindActions(this.label4, WK.Windows.Forms.DataBindActions.Recupera);
+            this.formDataBinder.SetBindFormat(this.label4, WK.Windows.Forms.DataBindFormat.Nenhum);
             this.formDataBinder.SetBindProperty(this.label4, null);
             this.radarCommandList.SetCommand(this.label4, null);
             this.label4.Location = new System.Drawing.Point(7, 132);
@@ -806,8 +806,8 @@ namespace FPTab
             // fimPeriodosTextBox
             // 
             this.fimPeriodosTextBox.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Left)));
-            this.formDataBinder.SetBindActions(this.fimPeriodosTextBox, ELDETEC.Windows.Forms.DataBindActions.Recupera);
-            this.formDataBinder.SetBindFormat(this.fimPeriodosTextBox, ELDETEC.Windows.Forms.DataBindFormat.Nenhum);
+            this.formDataBinder.SetBindActions(this.fimPeriodosTextBox, WK.Windows.Forms.DataBindActions.Recupera);
+            this.formDataBinder.SetBindFormat(this.fimPeriodosTextBox, WK.Windows.Forms.DataBindFormat.Nenhum);
             this.formDataBinder.SetBindProperty(this.fimPeriodosTextBox, null);
             this.radarCommandList.SetCommand(this.fimPeriodosTextBox, null);
             this.fimPeriodosTextBox.Location = new System.Drawing.Point(390, 129);
@@ -819,8 +819,8 @@ namespace FPTab
             // inicioPeriodosTextBox
             // 
             this.inicioPeriodosTextBox.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Left)));
-            this.formDataBinder.SetBindActions(this.inicioPeriodosTextBox, ELDETEC.Windows.Forms.DataBindActions.Recupera);
-            this.formDataBinder.SetBindFormat(this.inicioPeriodosTextBox, ELDETEC.Windows.Forms.DataBindFormat.Nenhum);
+            this.formDataBinder.SetBindActions(this.inicioPeriodosTextBox, WK.Windows.Forms.DataBindActions.Recupera);
+            this.formDataBinder.SetBindFormat(this.inicioPeriodosTextBox, WK.Windows.Forms.DataBindFormat.Nenhum);
             this.formDataBinder.SetBindProperty(this.inicioPeriodosTextBox, null);
             this.radarCommandList.SetCommand(this.inicioPeriodosTextBox, null);
             this.inicioPeriodosTextBox.Location = new System.Drawing.Point(120, 129);
@@ -834,10 +834,10 @@ namespace FPTab
             this.periodosGrid.Anchor = ((System.Windows.Forms.AnchorStyles)((((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Bottom) 
             | System.Windows.Forms.AnchorStyles.Left) 
             | System.Windows.Forms.AnchorStyles.Right)));
-            this.formDataBinder.SetBindActions(this.periodosGrid, ELDETEC.Windows.Forms.DataBindActions.Recupera);
-            this.formDataBinder.SetBindFormat(this.periodosGrid, ELDETEC.Windows.Forms.DataBindFormat.Nenhum);
+            this.formDataBinder.SetBindActions(this.periodosGrid, WK.Windows.Forms.DataBindActions.Recupera);
+            this.formDataBinder.SetBindFormat(this.periodosGrid, WK.Windows.Forms.DataBindFormat.Nenhum);
             this.formDataBinder.SetBindProperty(this.periodosGrid, null);
-            this.periodosGrid.Columns.AddRange(new ELDETEC.Windows.Forms.WKGridColumn[] {
+            this.periodosGrid.Columns.AddRange(new WK.Windows.Forms.WKGridColumn[] {
             this.faixaPeriodoGridColumn,
             this.valorPeriodoGridColumn});
             this.radarCommandList.SetCommand(this.periodosGrid, null);
@@ -845,7 +845,7 @@ namespace FPTab
             this.periodosGrid.Name = "periodosGrid";
             this.periodosGrid.Size = new System.Drawing.Size(625, 119);
             this.periodosGrid.TabIndex = 0;
-            this.periodosGrid.LoadCellStyle += new ELDETEC.Windows.Forms.LoadCellStyleEventHandler(this.periodosGrid_LoadCellStyle);
+            this.periodosGrid.LoadCellStyle += new WK.Windows.Forms.LoadCellStyleEventHandler(this.periodosGrid_LoadCellStyle);
             // 
             // faixaPeriodoGridColumn
             // 
@@ -862,8 +862,8 @@ namespace FPTab
             // adicionarPeriodosButton
             // 
             this.adicionarPeriodosButton.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Right)));
-            this.formDataBinder.SetBindActions(this.adicionarPeriodosButton, ELDETEC.Windows.Forms.DataBindActions.Recupera);
-            this.formDataBinder.SetBindFormat(this.adicionarPeriodosButton, ELDETEC.Windows.Forms.DataBindFormat.Nenhum);
+            this.formDataBinder.SetBindActions(this.adicionarPeriodosButton, WK.Windows.Forms.DataBindActions.Recupera);
+            this.formDataBinder.SetBindFormat(this.adicionarPeriodosButton, WK.Windows.Forms.DataBindFormat.Nenhum);
             this.formDataBinder.SetBindProperty(this.adicionarPeriodosButton, null);
             this.radarCommandList.SetCommand(this.adicionarPeriodosButton, null);
             this.adicionarPeriodosButton.Location = new System.Drawing.Point(394, 194);
@@ -876,8 +876,8 @@ namespace FPTab
             // alterarPeriodosButton
             // 
             this.alterarPeriodosButton.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Right)));
-            this.formDataBinder.SetBindActions(this.alterarPeriodosButton, ELDETEC.Windows.Forms.DataBindActions.Recupera);
-            this.formDataBinder.SetBindFormat(this.alterarPeriodosButton, ELDETEC.Windows.Forms.DataBindFormat.Nenhum);
+            this.formDataBinder.SetBindActions(this.alterarPeriodosButton, WK.Windows.Forms.DataBindActions.Recupera);
+            this.formDataBinder.SetBindFormat(this.alterarPeriodosButton, WK.Windows.Forms.DataBindFormat.Nenhum);
             this.formDataBinder.SetBindProperty(this.alterarPeriodosButton, null);
             this.radarCommandList.SetCommand(this.alterarPeriodosButton, null);
             this.alterarPeriodosButton.Location = new System.Drawing.Point(475, 194);
@@ -890,8 +890,8 @@ namespace FPTab
             // removerPeriodosButton
             // 
             this.removerPeriodosButton.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Right)));
-            this.formDataBinder.SetBindActions(this.removerPeriodosButton, ELDETEC.Windows.Forms.DataBindActions.Recupera);
-            this.formDataBinder.SetBindFormat(this.removerPeriodosButton, ELDETEC.Windows.Forms.DataBindFormat.Nenhum);
+            this.formDataBinder.SetBindActions(this.removerPeriodosButton, WK.Windows.Forms.DataBindActions.Recupera);
+            this.formDataBinder.SetBindFormat(this.removerPeriodosButton, WK.Windows.Forms.DataBindFormat.Nenhum);
             this.formDataBinder.SetBindProperty(this.removerPeriodosButton, null);
             this.radarCommandList.SetCommand(this.removerPeriodosButton, null);
             this.removerPeriodosButton.Location = new System.Drawing.Point(556, 194);
@@ -924,15 +924,15 @@ namespace FPTab
             // valorValoresTextBox
             // 
             this.valorValoresTextBox.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Left)));
-            this.formDataBinder.SetBindActions(this.valorValoresTextBox, ELDETEC.Windows.Forms.DataBindActions.Recupera);
-            this.formDataBinder.SetBindFormat(this.valorValoresTextBox, ELDETEC.Windows.Forms.DataBindFormat.Nenhum);
+            this.formDataBinder.SetBindActions(this.valorValoresTextBox, WK.Windows.Forms.DataBindActions.Recupera);
+            this.formDataBinder.SetBindFormat(this.valorValoresTextBox, WK.Windows.Forms.DataBindFormat.Nenhum);
             this.formDataBinder.SetBindProperty(this.valorValoresTextBox, null);
             this.valorValoresTextBox.CasasDecimais = ((byte)(2));
             this.radarCommandList.SetCommand(this.valorValoresTextBox, null);
             this.valorValoresTextBox.Location = new System.Drawing.Point(120, 155);
             this.valorValoresTextBox.MaximoInteiros = ((byte)(14));
             this.valorValoresTextBox.Name = "valorValoresTextBox";
-            this.valorValoresTextBox.Opcoes = ELDETEC.Windows.Forms.OpcoesValorTextBox.Decimal;
+            this.valorValoresTextBox.Opcoes = WK.Windows.Forms.OpcoesValorTextBox.Decimal;
             this.valorValoresTextBox.Size = new System.Drawing.Size(100, 20);
             this.valorValoresTextBox.TabIndex = 6;
             this.valorValoresTextBox.Text = "0,00";
@@ -941,8 +941,8 @@ namespace FPTab
             // terminoValoresTextBox
             // 
             this.terminoValoresTextBox.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Left)));
-            this.formDataBinder.SetBindActions(this.terminoValoresTextBox, ELDETEC.Windows.Forms.DataBindActions.Recupera);
-            this.formDataBinder.SetBindFormat(this.terminoValoresTextBox, ELDETEC.Windows.Forms.DataBindFormat.Nenhum);
+            this.formDataBinder.SetBindActions(this.terminoValoresTextBox, WK.Windows.Forms.DataBindActions.Recupera);
+            this.formDataBinder.SetBindFormat(this.terminoValoresTextBox, WK.Windows.Forms.DataBindFormat.Nenhum);
             this.formDataBinder.SetBindProperty(this.terminoValoresTextBox, null);
             this.terminoValoresTextBox.CasasDecimais = ((byte)(2));
             this.radarCommandList.SetCommand(this.terminoValoresTextBox, null);
@@ -957,8 +957,8 @@ namespace FPTab
             // inicioValoresTextBox
             // 
             this.inicioValoresTextBox.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Left)));
-            this.formDataBinder.SetBindActions(this.inicioValoresTextBox, ELDETEC.Windows.Forms.DataBindActions.Recupera);
-            this.formDataBinder.SetBindFormat(this.inicioValoresTextBox, ELDETEC.Windows.Forms.DataBindFormat.Nenhum);
+            this.formDataBinder.SetBindActions(this.inicioValoresTextBox, WK.Windows.Forms.DataBindActions.Recupera);
+            this.formDataBinder.SetBindFormat(this.inicioValoresTextBox, WK.Windows.Forms.DataBindFormat.Nenhum);
             this.formDataBinder.SetBindProperty(this.inicioValoresTextBox, null);
             this.inicioValoresTextBox.CasasDecimais = ((byte)(2));
             this.radarCommandList.SetCommand(this.inicioValoresTextBox, null);
@@ -974,8 +974,8 @@ namespace FPTab
             // 
             this.label10.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Left)));
             this.label10.AutoSize = true;
-            this.formDataBinder.SetBindActions(this.label10, ELDETEC.Windows.Forms.DataBindActions.Recupera);
-            this.formDataBinder.SetBindFormat(this.label10, ELDETEC.Windows.Forms.DataBindFormat.Nenhum);
+            this.formDataBinder.SetBindActions(this.label10, WK.Windows.Forms.DataBindActions.Recupera);
+            this.formDataBinder.SetBindFormat(this.label10, WK.Windows.Forms.DataBindFormat.Nenhum);
             this.formDataBinder.SetBindProperty(this.label10, null);
             this.radarCommandList.SetCommand(this.label10, null);
             this.label10.Location = new System.Drawing.Point(297, 132);
@@ -988,8 +988,8 @@ namespace FPTab
             // 
             this.label9.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Left)));
             this.label9.AutoSize = true;
-            this.formDataBinder.SetBindActions(this.label9, ELDETEC.Windows.Forms.DataBindActions.Recupera);
-            this.formDataBinder.SetBindFormat(this.label9, ELDETEC.Windows.Forms.DataBindFormat.Nenhum);
+            this.formDataBinder.SetBindActions(this.label9, WK.Windows.Forms.DataBindActions.Recupera);
+            this.formDataBinder.SetBindFormat(this.label9, WK.Windows.Forms.DataBindFormat.Nenhum);
             this.formDataBinder.SetBindProperty(this.label9, null);
             this.radarCommandList.SetCommand(this.label9, null);
             this.label9.Location = new System.Drawing.Point(7, 158);
@@ -1002,8 +1002,8 @@ namespace FPTab
             // 
             this.label8.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Left)));
             this.label8.AutoSize = true;
-            this.formDataBinder.SetBindActions(this.label8, ELDETEC.Windows.Forms.DataBindActions.Recupera);
-            this.formDataBinder.SetBindFormat(this.label8, ELDETEC.Windows.Forms.DataBindFormat.Nenhum);
+            this.formDataBinder.SetBindActions(this.label8, WK.Windows.Forms.DataBindActions.Recupera);
+            this.formDataBinder.SetBindFormat(this.label8, WK.Windows.Forms.DataBindFormat.Nenhum);
             this.formDataBinder.SetBindProperty(this.label8, null);
             this.radarCommandList.SetCommand(this.label8, null);
             this.label8.Location = new System.Drawing.Point(7, 132);
@@ -1015,8 +1015,8 @@ namespace FPTab
             // removerValoresButton
             // 
             this.removerValoresButton.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Right)));
-            this.formDataBinder.SetBindActions(this.removerValoresButton, ELDETEC.Windows.Forms.DataBindActions.Recupera);
-            this.formDataBinder.SetBindFormat(this.removerValoresButton, ELDETEC.Windows.Forms.DataBindFormat.Nenhum);
+            this.formDataBinder.SetBindActions(this.removerValoresButton, WK.Windows.Forms.DataBindActions.Recupera);
+            this.formDataBinder.SetBindFormat(this.removerValoresButton, WK.Windows.Forms.DataBindFormat.Nenhum);
             this.formDataBinder.SetBindProperty(this.removerValoresButton, null);
             this.radarCommandList.SetCommand(this.removerValoresButton, null);
             this.removerValoresButton.Location = new System.Drawing.Point(556, 194);
@@ -1029,8 +1029,8 @@ namespace FPTab
             // alterarValoresButton
             // 
             this.alterarValoresButton.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Right)));
-            this.formDataBinder.SetBindActions(this.alterarValoresButton, ELDETEC.Windows.Forms.DataBindActions.Recupera);
-            this.formDataBinder.SetBindFormat(this.alterarValoresButton, ELDETEC.Windows.Forms.DataBindFormat.Nenhum);
+            this.formDataBinder.SetBindActions(this.alterarValoresButton, WK.Windows.Forms.DataBindActions.Recupera);
+            this.formDataBinder.SetBindFormat(this.alterarValoresButton, WK.Windows.Forms.DataBindFormat.Nenhum);
             this.formDataBinder.SetBindProperty(this.alterarValoresButton, null);
             this.radarCommandList.SetCommand(this.alterarValoresButton, null);
             this.alterarValoresButton.Location = new System.Drawing.Point(475, 194);
@@ -1043,8 +1043,8 @@ namespace FPTab
             // adicionarValoresButton
             // 
             this.adicionarValoresButton.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Right)));
-            this.formDataBinder.SetBindActions(this.adicionarValoresButton, ELDETEC.Windows.Forms.DataBindActions.Recupera);
-            this.formDataBinder.SetBindFormat(this.adicionarValoresButton, ELDETEC.Windows.Forms.DataBindFormat.Nenhum);
+            this.formDataBinder.SetBindActions(this.adicionarValoresButton, WK.Windows.Forms.DataBindActions.Recupera);
+            this.formDataBinder.SetBindFormat(this.adicionarValoresButton, WK.Windows.Forms.DataBindFormat.Nenhum);
             this.formDataBinder.SetBindProperty(this.adicionarValoresButton, null);
             this.radarCommandList.SetCommand(this.adicionarValoresButton, null);
             this.adicionarValoresButton.Location = new System.Drawing.Point(394, 194);
@@ -1059,10 +1059,10 @@ namespace FPTab
             this.valoresGrid.Anchor = ((System.Windows.Forms.AnchorStyles)((((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Bottom) 
             | System.Windows.Forms.AnchorStyles.Left) 
             | System.Windows.Forms.AnchorStyles.Right)));
-            this.formDataBinder.SetBindActions(this.valoresGrid, ELDETEC.Windows.Forms.DataBindActions.Recupera);
-            this.formDataBinder.SetBindFormat(this.valoresGrid, ELDETEC.Windows.Forms.DataBindFormat.Nenhum);
+            this.formDataBinder.SetBindActions(this.valoresGrid, WK.Windows.Forms.DataBindActions.Recupera);
+            this.formDataBinder.SetBindFormat(this.valoresGrid, WK.Windows.Forms.DataBindFormat.Nenhum);
             this.formDataBinder.SetBindProperty(this.valoresGrid, null);
-            this.valoresGrid.Columns.AddRange(new ELDETEC.Windows.Forms.WKGridColumn[] {
+            this.valoresGrid.Columns.AddRange(new WK.Windows.Forms.WKGridColumn[] {
             this.faixaGridColumn,
             this.valorGridColumn});
             this.radarCommandList.SetCommand(this.valoresGrid, null);
@@ -1070,7 +1070,7 @@ namespace FPTab
             this.valoresGrid.Name = "valoresGrid";
             this.valoresGrid.Size = new System.Drawing.Size(625, 119);
             this.valoresGrid.TabIndex = 0;
-            this.valoresGrid.LoadCellStyle += new ELDETEC.Windows.Forms.LoadCellStyleEventHandler(this.valoresGrid_LoadCellStyle);
+            this.valoresGrid.LoadCellStyle += new WK.Windows.Forms.LoadCellStyleEventHandler(this.valoresGrid_LoadCellStyle);
             // 
             // faixaGridColumn
             // 
@@ -1086,8 +1086,8 @@ namespace FPTab
             // tipoTabelaComboBox
             // 
             this.tipoTabelaComboBox.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Right)));
-            this.formDataBinder.SetBindActions(this.tipoTabelaComboBox, ELDETEC.Windows.Forms.DataBindActions.Recupera);
-            this.formDataBinder.SetBindFormat(this.tipoTabelaComboBox, ELDETEC.Windows.Forms.DataBindFormat.Nenhum);
+            this.formDataBinder.SetBindActions(this.tipoTabelaComboBox, WK.Windows.Forms.DataBindActions.Recupera);
+            this.formDataBinder.SetBindFormat(this.tipoTabelaComboBox, WK.Windows.Forms.DataBindFormat.Nenhum);
             this.formDataBinder.SetBindProperty(this.tipoTabelaComboBox, "TipoTabela");
             this.radarCommandList.SetCommand(this.tipoTabelaComboBox, null);
             this.tipoTabelaComboBox.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
@@ -1104,8 +1104,8 @@ namespace FPTab
             // 
             this.label7.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Right)));
             this.label7.AutoSize = true;
-            this.formDataBinder.SetBindActions(this.label7, ELDETEC.Windows.Forms.DataBindActions.Recupera);
-            this.formDataBinder.SetBindFormat(this.label7, ELDETEC.Windows.Forms.DataBindFormat.Nenhum);
+            this.formDataBinder.SetBindActions(this.label7, WK.Windows.Forms.DataBindActions.Recupera);
+            this.formDataBinder.SetBindFormat(this.label7, WK.Windows.Forms.DataBindFormat.Nenhum);
             this.formDataBinder.SetBindProperty(this.label7, null);
             this.radarCommandList.SetCommand(this.label7, null);
             this.label7.Location = new System.Drawing.Point(382, 88);
@@ -1147,7 +1147,7 @@ namespace FPTab
             // 
             // formValidator
             // 
-            this.formValidator.Validators.AddRange(new ELDETEC.Windows.Forms.Validators.BaseValidator[] {
+            this.formValidator.Validators.AddRange(new WK.Windows.Forms.Validators.BaseValidator[] {
             this.nomeRequiredFieldValidator,
             this.itensCustomValidator});
             // 
@@ -1164,7 +1164,7 @@ namespace FPTab
             this.itensCustomValidator.CustomMessage = false;
             this.itensCustomValidator.Enabled = true;
             this.itensCustomValidator.ErrorMessage = null;
-            this.itensCustomValidator.CustomValidation += new ELDETEC.Windows.Forms.Validators.CustomValidationEventHandler(this.itensCustomValidator_CustomValidation);
+            this.itensCustomValidator.CustomValidation += new WK.Windows.Forms.Validators.CustomValidationEventHandler(this.itensCustomValidator_CustomValidation);
             // 
             // periodosItensEditor
             // 
@@ -1173,7 +1173,7 @@ namespace FPTab
             this.periodosItensEditor.Grid = this.periodosGrid;
             this.periodosItensEditor.RemoverButton = this.removerPeriodosButton;
             this.periodosItensEditor.TipoDadoEdicao = null;
-            this.periodosItensEditor.Acao += new ELDETEC.Windows.Forms.ItensEditorEventHandler(this.periodosItensEditor_Acao);
+            this.periodosItensEditor.Acao += new WK.Windows.Forms.ItensEditorEventHandler(this.periodosItensEditor_Acao);
             // 
             // valoresItensEditor
             // 
@@ -1182,11 +1182,11 @@ namespace FPTab
             this.valoresItensEditor.Grid = this.valoresGrid;
             this.valoresItensEditor.RemoverButton = this.removerValoresButton;
             this.valoresItensEditor.TipoDadoEdicao = null;
-            this.valoresItensEditor.Acao += new ELDETEC.Windows.Forms.ItensEditorEventHandler(this.valoresItensEditor_Acao);
+            this.valoresItensEditor.Acao += new WK.Windows.Forms.ItensEditorEventHandler(this.valoresItensEditor_Acao);
             // 
             // periodosValidator
             // 
-            this.periodosValidator.Validators.AddRange(new ELDETEC.Windows.Forms.Validators.BaseValidator[] {
+            this.periodosValidator.Validators.AddRange(new WK.Windows.Forms.Validators.BaseValidator[] {
             this.inicioCustomValidator,
             this.fimCustomValidator});
             // 
@@ -1196,7 +1196,7 @@ namespace FPTab
             this.inicioCustomValidator.CustomMessage = false;
             this.inicioCustomValidator.Enabled = true;
             this.inicioCustomValidator.ErrorMessage = null;
-            this.inicioCustomValidator.CustomValidation += new ELDETEC.Windows.Forms.Validators.CustomValidationEventHandler(this.inicioCustomValidator_CustomValidation);
+            this.inicioCustomValidator.CustomValidation += new WK.Windows.Forms.Validators.CustomValidationEventHandler(this.inicioCustomValidator_CustomValidation);
             // 
             // fimCustomValidator
             // 
@@ -1204,11 +1204,11 @@ namespace FPTab
             this.fimCustomValidator.CustomMessage = false;
             this.fimCustomValidator.Enabled = true;
             this.fimCustomValidator.ErrorMessage = null;
-            this.fimCustomValidator.CustomValidation += new ELDETEC.Windows.Forms.Validators.CustomValidationEventHandler(this.fimCustomValidator_CustomValidation);
+            this.fimCustomValidator.CustomValidation += new WK.Windows.Forms.Validators.CustomValidationEventHandler(this.fimCustomValidator_CustomValidation);
             // 
             // valoresValidator
             // 
-            this.valoresValidator.Validators.AddRange(new ELDETEC.Windows.Forms.Validators.BaseValidator[] {
+            this.valoresValidator.Validators.AddRange(new WK.Windows.Forms.Validators.BaseValidator[] {
             this.inicioValorCustomValidator,
             this.terminoValorCustomValidator});
             // 
@@ -1218,7 +1218,7 @@ namespace FPTab
             this.inicioValorCustomValidator.CustomMessage = false;
             this.inicioValorCustomValidator.Enabled = true;
             this.inicioValorCustomValidator.ErrorMessage = null;
-            this.inicioValorCustomValidator.CustomValidation += new ELDETEC.Windows.Forms.Validators.CustomValidationEventHandler(this.inicioValorCustomValidator_CustomValidation);
+            this.inicioValorCustomValidator.CustomValidation += new WK.Windows.Forms.Validators.CustomValidationEventHandler(this.inicioValorCustomValidator_CustomValidation);
             // 
             // terminoValorCustomValidator
             // 
@@ -1226,13 +1226,13 @@ namespace FPTab
             this.terminoValorCustomValidator.CustomMessage = false;
             this.terminoValorCustomValidator.Enabled = true;
             this.terminoValorCustomValidator.ErrorMessage = null;
-            this.terminoValorCustomValidator.CustomValidation += new ELDETEC.Windows.Forms.Validators.CustomValidationEventHandler(this.terminoValorCustomValidator_CustomValidation);
+            this.terminoValorCustomValidator.CustomValidation += new WK.Windows.Forms.Validators.CustomValidationEventHandler(this.terminoValorCustomValidator_CustomValidation);
             // 
             // MainForm
             // 
             this.AcceptButton = this.okButton;
-            this.formDataBinder.SetBindActions(this, ELDETEC.Windows.Forms.DataBindActions.Recupera);
-            this.formDataBinder.SetBindFormat(this, ELDETEC.Windows.Forms.DataBindFormat.Nenhum);
+            this.formDataBinder.SetBindActions(this, WK.Windows.Forms.DataBindActions.Recupera);
+            this.formDataBinder.SetBindFormat(this, WK.Windows.Forms.DataBindFormat.Nenhum);
             this.formDataBinder.SetBindProperty(this, null);
             this.CancelButton = this.cancelarButton;
             this.ClientSize = new System.Drawing.Size(670, 580);
@@ -1266,7 +1266,7 @@ namespace FPTab
 		#endregion
 
 
-		private void OnRegistroGravado(object sender, ELDETEC.Windows.Forms.RegistroEventArgs e)
+		private void OnRegistroGravado(object sender, WK.Windows.Forms.RegistroEventArgs e)
 		{
 			// After a save, the form resets for the next inclusion. Nenhum falls into
 			// AlteraTipoTabela's default branch, so the period tab is selected.
@@ -1275,7 +1275,7 @@ namespace FPTab
 
 
 
-		private void OnRecuperaRegistros(object sender, ELDETEC.Windows.Forms.RegistroEventArgs e)
+		private void OnRecuperaRegistros(object sender, WK.Windows.Forms.RegistroEventArgs e)
 		{
 			formDataBinder.Recupera( e.Registros );
 		}
@@ -1288,7 +1288,7 @@ namespace FPTab
 		}
 
 
-		private void OnMostraRegistros(object sender, ELDETEC.Windows.Forms.RegistroEventArgs e)
+		private void OnMostraRegistros(object sender, WK.Windows.Forms.RegistroEventArgs e)
 		{
 			if( Editor.EmInclusao )
 			{
@@ -1481,7 +1481,7 @@ namespace FPTab
 			Application.Exit();
 		}
 
-		private void periodosItensEditor_Acao(object source, ELDETEC.Windows.Forms.ItensEditorEventArgs e)
+		private void periodosItensEditor_Acao(object source, WK.Windows.Forms.ItensEditorEventArgs e)
 		{
 			// Item actions are ignored while no company is open.
 			if( !RadarInstance.TemEmpresaAberta )
@@ -1493,16 +1493,16 @@ namespace FPTab
 
 			switch (e.Acao)
 			{
-				// Financiar copies the input boxes into the item being edited, and Preencher
+				// LimparEdicao copies the input boxes into the item being edited, and Editar
 				// copies the item back into the boxes. These two cases do not touch the table.
-				case TipoAcaoItensEditor.Financiar:
+				case TipoAcaoItensEditor.LimparEdicao:
 					TIP.DataInicial = inicioPeriodosTextBox.Data;
 					TIP.DataFinal   = fimPeriodosTextBox.Data;
 					TIP.Valor       = valorPeriodosTextBox.Valor;
 					TIP.TipoValor   = valorPeriodosTextBox.TipoValor;
 					break;
 
-				case TipoAcaoItensEditor.Preencher:
+				case TipoAcaoItensEditor.Editar:
 					inicioPeriodosTextBox.Data 		= TIP.DataInicial;
 					fimPeriodosTextBox.Data 		= TIP.DataFinal;
 					valorPeriodosTextBox.Valor      = TIP.Valor;
@@ -1516,8 +1516,8 @@ namespace FPTab
 		            }
 					break;
 
-				case TipoAcaoItensEditor.Adicionar:
-				case TipoAcaoItensEditor.Editar:
+				case TipoAcaoItensEditor.Incluir:
+				case TipoAcaoItensEditor.Alterar:
 					try
 					{
 						Tabela tabela = (Tabela)Editor.Selecionados[0].Editado;
@@ -1526,7 +1526,7 @@ namespace FPTab
 						// When editing, the old item comes out of the table before validation.
 						// Otherwise the overlap check in Contains would find the item clashing
 						// with its own earlier range.
-						if( e.Acao == TipoAcaoItensEditor.Editar &&	e.ItemIndex > -1 )
+						if( e.Acao == TipoAcaoItensEditor.Alterar &&	e.ItemIndex > -1 )
 						{
 							itemAlterado = (TabelaItemPeriodo)tabela.BuscaItensTabela( e.ItemIndex );
 							if( itemAlterado != null )
@@ -1598,7 +1598,7 @@ namespace FPTab
 			}
 		}
 
-		private void periodosGrid_LoadCellStyle(object sender, ELDETEC.Windows.Forms.LoadCellStyleEventArgs e)
+		private void periodosGrid_LoadCellStyle(object sender, WK.Windows.Forms.LoadCellStyleEventArgs e)
 		{
 			TabelaItemPeriodo TIP = e.DataSource as TabelaItemPeriodo;
 			if( TIP != null )
@@ -1630,7 +1630,7 @@ namespace FPTab
 
 				if( e.Column == valorPeriodoGridColumn )
 				{
-					if( TIP.TipoValor == TipoValor.Porcentagem )
+					if( TIP.TipoValor == ELDETEC.Radar.Objetos.TipoValor.Percentual )
 					{
 						e.Style.Text = StringHelper.FormatDecimalToString( TIP.Valor, 2 ) + "%";
 					}
@@ -1704,7 +1704,7 @@ namespace FPTab
 			}
 		}
 
-		private void valoresItensEditor_Acao( object source, ELDETEC.Windows.Forms.ItensEditorEventArgs e )
+		private void valoresItensEditor_Acao( object source, WK.Windows.Forms.ItensEditorEventArgs e )
 		{
 			if( !RadarInstance.TemEmpresaAberta )
 			{
@@ -1715,14 +1715,14 @@ namespace FPTab
 
 			switch (e.Acao)
 			{
-				case TipoAcaoItensEditor.Financiar:
+				case TipoAcaoItensEditor.LimparEdicao:
 					TIV.ValorInicial    = inicioValoresTextBox.Valor;
 					TIV.ValorFinal      = terminoValoresTextBox.Valor;
 					TIV.Valor       	= valorValoresTextBox.Valor;
 					TIV.TipoValor       = valorValoresTextBox.TipoValor;
 					break;
 
-				case TipoAcaoItensEditor.Preencher:
+				case TipoAcaoItensEditor.Editar:
 					inicioValoresTextBox.Valor 		= TIV.ValorInicial;
 					terminoValoresTextBox.Valor		= TIV.ValorFinal;
 					valorValoresTextBox.Valor		= TIV.Valor;
@@ -1734,8 +1734,8 @@ namespace FPTab
 					}
 					break;
 
-				case TipoAcaoItensEditor.Adicionar:
-				case TipoAcaoItensEditor.Editar:
+				case TipoAcaoItensEditor.Incluir:
+				case TipoAcaoItensEditor.Alterar:
 					try
 					{
 						Tabela tabela = (Tabela)Editor.Selecionados[0].Editado;
@@ -1743,7 +1743,7 @@ namespace FPTab
 
 						// Same pattern as the period editor. The old item is removed before the
 						// overlap check and restored at its index if the new values are rejected.
-						if( e.Acao == TipoAcaoItensEditor.Editar && e.ItemIndex > -1 )
+						if( e.Acao == TipoAcaoItensEditor.Alterar && e.ItemIndex > -1 )
 						{
 							itemAlterado = (TabelaItemValores)tabela.BuscaItensTabela( e.ItemIndex );
 							if( itemAlterado != null )
@@ -1809,7 +1809,7 @@ namespace FPTab
 			}
 		}
 
-		private void valoresGrid_LoadCellStyle(object sender, ELDETEC.Windows.Forms.LoadCellStyleEventArgs e)
+		private void valoresGrid_LoadCellStyle(object sender, WK.Windows.Forms.LoadCellStyleEventArgs e)
 		{
 			TabelaItemValores TIV = e.DataSource as TabelaItemValores;
 			if( TIV != null )
@@ -1834,7 +1834,7 @@ namespace FPTab
 
 				if( e.Column == valorGridColumn )
 				{
-					if( TIV.TipoValor == TipoValor.Porcentagem )
+					if( TIV.TipoValor == ELDETEC.Radar.Objetos.TipoValor.Percentual )
 					{
 						e.Style.Text = StringHelper.FormatDecimalToString( TIV.Valor, 2 ) + " %";
 					}
@@ -1846,7 +1846,7 @@ namespace FPTab
 			}
 		}
 
-		private void inicioCustomValidator_CustomValidation( object sender, ELDETEC.Windows.Forms.Validators.CustomValidationEventArgs e )
+		private void inicioCustomValidator_CustomValidation( object sender, WK.Windows.Forms.Validators.CustomValidationEventArgs e )
 		{
 			// A zeroed end date is open-ended, so the start is only compared with the end when an
 			// end date is set.
@@ -1867,7 +1867,7 @@ namespace FPTab
 			}
 		}
 
-		private void fimCustomValidator_CustomValidation( object sender, ELDETEC.Windows.Forms.Validators.CustomValidationEventArgs e )
+		private void fimCustomValidator_CustomValidation( object sender, WK.Windows.Forms.Validators.CustomValidationEventArgs e )
 		{
 			if( !DateTimeHelper.EhDataZerada( inicioPeriodosTextBox.Data ) &&
 				fimPeriodosTextBox.Data < inicioPeriodosTextBox.Data )
@@ -1894,7 +1894,7 @@ namespace FPTab
 			}
 		}
 
-		private void inicioValorCustomValidator_CustomValidation(object sender, ELDETEC.Windows.Forms.Validators.CustomValidationEventArgs e)
+		private void inicioValorCustomValidator_CustomValidation(object sender, WK.Windows.Forms.Validators.CustomValidationEventArgs e)
 		{
             // A ValorFinal of 0 means no upper bound, so the ordering check only applies when an
             // upper value is set.
@@ -1910,7 +1910,7 @@ namespace FPTab
         }
 
 
-		private bool ValorCustomValidator(object sender, ELDETEC.Windows.Forms.Validators.CustomValidationEventArgs e)
+		private bool ValorCustomValidator(object sender, WK.Windows.Forms.Validators.CustomValidationEventArgs e)
 		{
 			// Both bounds at 0 means no range was entered at all, since a single zero already
 			// stands for an open end.
@@ -1933,7 +1933,7 @@ namespace FPTab
 		}
 
 
-		private void terminoValorCustomValidator_CustomValidation(object sender, ELDETEC.Windows.Forms.Validators.CustomValidationEventArgs e)
+		private void terminoValorCustomValidator_CustomValidation(object sender, WK.Windows.Forms.Validators.CustomValidationEventArgs e)
 		{
             if( inicioValoresTextBox.Valor > 0 && terminoValoresTextBox.Valor > 0 && terminoValoresTextBox.Valor < inicioValoresTextBox.Valor )
 			{
@@ -1947,7 +1947,7 @@ namespace FPTab
 		}
 
 
-		private void itensCustomValidator_CustomValidation( object sender, ELDETEC.Windows.Forms.Validators.CustomValidationEventArgs e )
+		private void itensCustomValidator_CustomValidation( object sender, WK.Windows.Forms.Validators.CustomValidationEventArgs e )
 		{
 			Tabela tabela = Editor.Selecionados[ 0 ].Editado as Tabela;
 			// Without an edited Tabela there is nothing to check, and e is left as it came in.

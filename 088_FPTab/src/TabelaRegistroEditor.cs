@@ -2,8 +2,8 @@ using System;
 using System.Collections.Generic;
 using System.Collections;
 
-using ELDETEC;
-using ELDETEC.Windows.Forms;
+using WK;
+using WK.Windows.Forms;
 using ELDETEC.Radar;
 using ELDETEC.Radar.Windows;
 using ELDETEC.Radar.Folha;
@@ -25,13 +25,13 @@ namespace FPTab
 
         public TabelaRegistroEditor()
         {
-            RadarInstance.AbriuEmpresa += new EmpresaEventHandler(OnAbriuEmpresa);
+            RadarInstance.InicializouEmpresa += new EmpresaEventHandler(OnAbriuEmpresa);
 
-            GravaRegistros += new ELDETEC.Windows.Forms.RegistroEventHandler(OnGravaRegistros);
-            RegistrosGravados += new ELDETEC.Windows.Forms.RegistroEventHandler(OnRegistrosGravados);
+            GravaRegistros += new WK.Windows.Forms.RegistroEventHandler(OnGravaRegistros);
+            RegistrosGravados += new WK.Windows.Forms.RegistroEventHandler(OnRegistrosGravados);
 
-            ExcluiRegistros += new ELDETEC.Windows.Forms.RegistroEventHandler(OnExcluiRegistros);
-            RegistrosExcluidos += new ELDETEC.Windows.Forms.RegistroEventHandler(OnRegistrosExcluidos);
+            ExcluiRegistros += new WK.Windows.Forms.RegistroEventHandler(OnExcluiRegistros);
+            RegistrosExcluidos += new WK.Windows.Forms.RegistroEventHandler(OnRegistrosExcluidos);
         }
 
         public TabelaBiz TabelaBiz
@@ -66,9 +66,9 @@ namespace FPTab
             tabelasList.AddRange(TabelaBiz.Busca());
         }
 
-        private void OnGravaRegistros(object sender, ELDETEC.Windows.Forms.RegistroEventArgs e)
+        private void OnGravaRegistros(object sender, WK.Windows.Forms.RegistroEventArgs e)
         {
-            ELDETEC.Windows.Forms.RegistroCollection lista = new ELDETEC.Windows.Forms.RegistroCollection();
+            WK.Windows.Forms.RegistroCollection lista = new WK.Windows.Forms.RegistroCollection();
 
             object[] editados = e.Registros.GetEditados();
             object[] iniciais = e.Registros.GetIniciais();
@@ -81,7 +81,7 @@ namespace FPTab
                 TabelaBiz.Grava(ref t);
                 // Edited and initial arrays are paired by index; they must be the same length and
                 // order.
-                lista.Add(new ELDETEC.Windows.Forms.Registro(iniciais[index], t));
+                lista.Add(new WK.Windows.Forms.Registro(iniciais[index], t));
             }
 
             // Replacing the event's records passes the saved versions on to the RegistrosGravados
@@ -90,17 +90,17 @@ namespace FPTab
             e.Registros.AddRange(lista);
         }
 
-        private void OnExcluiRegistros(object sender, ELDETEC.Windows.Forms.RegistroEventArgs e)
+        private void OnExcluiRegistros(object sender, WK.Windows.Forms.RegistroEventArgs e)
         {
             // Throwing here refuses every deletion before anything is removed.
             throw new WKBizException("Esta funcionalidade ainda não foi implementada");
         }
 
-        private void OnRegistrosExcluidos(object sender, ELDETEC.Windows.Forms.RegistroEventArgs e)
+        private void OnRegistrosExcluidos(object sender, WK.Windows.Forms.RegistroEventArgs e)
         {
             ArrayList lista = ArrayList.Synchronized(list);
 
-            foreach (ELDETEC.Windows.Forms.Registro r in e.Registros)
+            foreach (WK.Windows.Forms.Registro r in e.Registros)
             {
                 Tabela tabela = (Tabela)r.Inicial;
                 int indice = lista.IndexOf(tabela);
@@ -111,11 +111,11 @@ namespace FPTab
             }
         }
 
-        private void OnRegistrosGravados(object sender, ELDETEC.Windows.Forms.RegistroEventArgs e)
+        private void OnRegistrosGravados(object sender, WK.Windows.Forms.RegistroEventArgs e)
         {
             ArrayList lista = ArrayList.Synchronized(list);
 
-            foreach (ELDETEC.Windows.Forms.Registro r in e.Registros)
+            foreach (WK.Windows.Forms.Registro r in e.Registros)
             {
                 // An Id of zero marks a table that was new before saving, so it is appended rather
                 // than replaced.

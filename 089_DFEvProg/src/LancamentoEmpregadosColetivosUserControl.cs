@@ -4,7 +4,6 @@ namespace DFEvProg
 	using System.Drawing;
 	using System.Windows.Forms;
 	using WK;
-	using WK.Collections;
 	using ELDETEC.Radar;
 	using ELDETEC.Radar.Biz;
 	using ELDETEC.Radar.Objetos;
@@ -283,7 +282,7 @@ namespace DFEvProg
 			tipoFolhaCompareValidator.ErrorMessage = "Campo \"Tipo Folha\" deve ser informado.";
 			// The compare value is the localized "none" text, so leaving the combo on that entry
 			// fails validation.
-			tipoFolhaCompareValidator.ValorComparacao = Res.GetString(Tag.TipoFolhaNenhum);
+			tipoFolhaCompareValidator.ValorComparacao = Res.GetString(WK.RecursosDeUsuario.Tag.TipoFolhaNenhum);
 
 			referenciaCustomValidator.ControlToValidate = this.referenciaTextBox;
 			referenciaCustomValidator.Enabled = true;
@@ -293,7 +292,7 @@ namespace DFEvProg
 			tipoRedundanciaCompareValidator.ControlToValidate = this.tipoTratamentoRedundanciaComboBox;
 			tipoRedundanciaCompareValidator.Enabled = true;
 			tipoRedundanciaCompareValidator.ErrorMessage = "Campo \"Redundância\" deve ser informado.";
-			tipoRedundanciaCompareValidator.ValorComparacao = Res.GetString(Tag.TipoTratamentoRedundanciaNenhum);
+			tipoRedundanciaCompareValidator.ValorComparacao = Res.GetString(WK.RecursosDeUsuario.Tag.TipoTratamentoRedundanciaNenhum);
 
 			valorReferenciaCustomValidator.ControlToValidate = this.valorReferenciaTextBox;
 			valorReferenciaCustomValidator.Enabled = true;

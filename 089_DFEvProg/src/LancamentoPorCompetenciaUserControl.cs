@@ -4,8 +4,6 @@ using System.Drawing;
 using System.Windows.Forms;
 
 using WK;
-using WK.DataType;
-using WK.Collections;
 using WK.Windows;
 using WK.Windows.Forms;
 using WK.Windows.Forms.Validators;

@@ -7,9 +7,9 @@ using ELDETEC.Radar;
 using ELDETEC.Radar.Windows;
 using ELDETEC.Radar.Biz;
 using ELDETEC.Radar.Objetos;
+using WK;
 using WK.Windows;
 using WK.Windows.Forms;
-using WK.Computacao;
 using Syncfusion.Windows.Forms.Grid;
 using System.Collections.Generic;
 

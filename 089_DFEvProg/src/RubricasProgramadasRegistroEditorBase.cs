@@ -12,6 +12,7 @@ namespace DFEvProg
     using ELDETEC.Radar.Objetos;
     using ELDETEC.Radar.Windows;
     using ELDETEC.Windows.Forms;
+    using WK;
 
     [RegistroType(typeof(EvtosProgramados))]
     public class RubricasProgramadasRegistroEditorBase : RadarRegistroEditor
@@ -128,6 +129,7 @@ namespace DFEvProg
             filialConsideraRefEmDiasDictionary.Clear();
             filialConsideraRefEmAvosDictionary.Clear();
             filialConsiderarRegimeParcialFeriasDictionary.Clear();
+            cacheEventos = null; // may have been read before any company was open
 
             // Only business objects already created are re-pointed. The lazy getters build new
             // ones against the current company.

@@ -25,13 +25,12 @@ namespace Tests.DFCargo
 				Apoio.AbreEmpresa(janela);
 				foreach (string nova in new[] { "999.999", "99" })
 				{
-					Apoio.ComDialogos(() => Apoio.Campo<MenuItem>(janela, "propriedadesMenuItem").PerformClick(), dialogo =>
+					mensagens = Apoio.ComDialogos(() => Apoio.Campo<MenuItem>(janela, "propriedadesMenuItem").PerformClick(), dialogo =>
 					{
 						TextBox mascara = Apoio.Campo<TextBox>(Apoio.Campo<Control>(dialogo, "propriedadesFormasAcesso"), "mascaraTextBox");
 						mostrada = mascara.Text;
 						mascara.Text = nova;
-						// a warning opens inside this handler: a nested ComDialogos answers it
-						mensagens = Apoio.ComDialogos(() => Apoio.Campo<Button>(dialogo, "okButton").PerformClick());
+						Apoio.Campo<Button>(dialogo, "okButton").PerformClick();
 					});
 				}
 				Assert.Equal("999.999", mostrada);

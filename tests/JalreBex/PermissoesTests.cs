@@ -1,3 +1,4 @@
+using System.Collections.Generic;
 using System.IO;
 using System.Linq;
 using System.Windows.Forms;
@@ -57,31 +58,42 @@ namespace Tests.JalreBex
 		}
 
 		/// <summary>
-		/// Job 3: Cargos taken away and saved is refused by RadarPermissao.PossuiPermissao, the check
-		/// DFCargo makes before including; given back and saved, it is held again.
+		/// Job 3: Cargos taken away in JalreBex and saved, DFCargo refuses the user; given back and
+		/// saved, DFCargo opens the company for him again.
 		/// </summary>
 		[Fact]
 		public void CargosRetiradoERecusadoDevolvidoVolta()
 		{
 			Apoio.NovosDados();
+			ClicaCargos(2, CheckState.Unchecked);
+			Assert.Contains("O usuário não possui permissão de acesso a este módulo.", MensagensDoDFCargo());
+			ClicaCargos(1, CheckState.Checked);
+			Assert.Empty(MensagensDoDFCargo());
+		}
+
+		/// <summary>Clicks Cargos in JalreBex, which then shows estado, and saves with OK.</summary>
+		private static void ClicaCargos(int cliques, CheckState estado)
+		{
 			Apoio.Programa(global::JalreBex.EntryPoint.Main, janela =>
 			{
 				Apoio.AbreEmpresa(janela);
 				Tela.Seleciona(janela, "ADMIN");
 				CheckedListBox modulos = Tela.Lista(janela, "permissoesCheckedListBox");
-				Tela.Clica(modulos, "Cargos");
-				Tela.Clica(modulos, "Cargos");
-				Assert.Equal(CheckState.Unchecked, modulos.GetItemCheckState(0));
+				for (int i = 0; i < cliques; i++)
+					Tela.Clica(modulos, "Cargos");
+				Assert.Equal(estado, modulos.GetItemCheckState(0));
 				Assert.Empty(Tela.Ok(janela));
-				Assert.False(Possui(Modulo.Empresarial_RH, TipoPermissaoEmpresarialRH.RH_CC_Cargos_Com_Permissao_Total));
-				Assert.False(Possui(Modulo.Empresarial_RH, TipoPermissaoEmpresarialRH.RH_CC_Cargos_Somente_Consulta));
-				Assert.True(Possui(Modulo.Permissao, TipoPermissaoEmpresarialRH.Adm));
-
-				Tela.Seleciona(janela, "ADMIN");
-				Tela.Clica(modulos, "Cargos");
-				Assert.Empty(Tela.Ok(janela));
-				Assert.True(Possui(Modulo.Empresarial_RH, TipoPermissaoEmpresarialRH.RH_CC_Cargos_Com_Permissao_Total));
 			});
+			Apoio.EsqueceJanelas();
+		}
+
+		/// <summary>The messages DFCargo shows when it opens the company.</summary>
+		private static List<string> MensagensDoDFCargo()
+		{
+			List<string> mensagens = null;
+			Apoio.Programa(global::DFCargo.EntryPoint.Main, janela => mensagens = Apoio.AbreEmpresa(janela));
+			Apoio.EsqueceJanelas();
+			return mensagens;
 		}
 
 		/// <summary>

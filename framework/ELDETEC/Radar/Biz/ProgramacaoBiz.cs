@@ -1,7 +1,6 @@
 using System;
 using System.Collections.Generic;
 using System.Linq;
-using WK;
 using ELDETEC.Radar.Data;
 using ELDETEC.Radar.Objetos;
 
@@ -39,13 +38,9 @@ namespace ELDETEC.Radar.Biz
 			return programacoes.OrderBy(p => p.DataInicial).ThenBy(p => p.Id);
 		}
 
-		/// <summary>Valida e grava; uma programação nova recebe seu Id.</summary>
+		/// <summary>Grava; uma programação nova recebe seu Id.</summary>
 		public void Grava(Programacao programacao)
 		{
-			if (programacao.DataInicial == DateTime.MinValue)
-				throw new WKBizException("Campo \"Data\" deve ser informado.");
-			if (programacao.DataFinal != DateTime.MinValue && programacao.DataFinal < programacao.DataInicial)
-				throw new WKBizException("A data final deve ser maior ou igual à data inicial.");
 			ProgramacaoDataService.Instance.Grava(Empresa, programacao);
 		}
 

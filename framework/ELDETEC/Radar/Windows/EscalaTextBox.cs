@@ -14,6 +14,13 @@ namespace ELDETEC.Radar.Windows
 	{
 		public TipoTurmaComboBox TipoTurmaComboBox { get; set; }
 
+		/// <summary>The code 0 is no escala: the box shows empty.</summary>
+		public override string Text
+		{
+			get { return base.Text; }
+			set { base.Text = value == "0" ? string.Empty : value; }
+		}
+
 		protected override string DescricaoSelecao
 		{
 			get { return "Escalas"; }

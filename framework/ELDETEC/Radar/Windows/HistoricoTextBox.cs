@@ -33,6 +33,13 @@ namespace ELDETEC.Radar.Windows
 			get { return RegistroSelecionado as Historico; }
 		}
 
+		/// <summary>The code 0 is no histórico: the box shows empty.</summary>
+		public override string Text
+		{
+			get { return base.Text; }
+			set { base.Text = value == "0" ? string.Empty : value; }
+		}
+
 		protected override string DescricaoSelecao
 		{
 			get { return "Históricos"; }

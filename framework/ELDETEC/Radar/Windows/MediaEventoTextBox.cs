@@ -14,6 +14,13 @@ namespace ELDETEC.Radar.Windows
 		/// <summary>The kind of average of the pay item's rule.</summary>
 		public TipoMedia TipoMedia { get; set; }
 
+		/// <summary>The id 0 (no average) shows as an empty box.</summary>
+		public override string Text
+		{
+			get { return base.Text; }
+			set { base.Text = value == "0" ? string.Empty : value; }
+		}
+
 		protected override string DescricaoSelecao
 		{
 			get { return "Médias"; }

@@ -114,6 +114,11 @@ namespace ELDETEC.Radar.Windows
 				form.MenuComplete += (s, e) => MostraMensagem(IdleStatusBarText);
 			}
 
+			// A button of the bar then runs the command given here instead of the bar's own.
+			ToolBarButton botao = componente as ToolBarButton;
+			if (botao != null && ToolBar != null)
+				ToolBar.Desvincula(botao);
+
 			if (comando == null)
 			{
 				vinculos.Remove(componente);
@@ -217,7 +222,7 @@ namespace ELDETEC.Radar.Windows
 				controle.Click += (s, e) => Executa(controle);
 		}
 
-		private void Executa(object componente)
+		internal void Executa(object componente)
 		{
 			Command comando;
 			if (vinculos.TryGetValue(componente, out comando))
@@ -245,6 +250,13 @@ namespace ELDETEC.Radar.Windows
 						item.Enabled = estado.Enabled;
 					if (vinculo.Value.TemAtualizacao && item.Checked != estado.Checked)
 						item.Checked = estado.Checked;
+					continue;
+				}
+				ToolBarButton botao = vinculo.Key as ToolBarButton;
+				if (botao != null)
+				{
+					if (botao.Enabled != estado.Enabled)
+						botao.Enabled = estado.Enabled;
 					continue;
 				}
 				Label rotulo = vinculo.Key as Label;

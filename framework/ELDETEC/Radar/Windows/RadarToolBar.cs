@@ -93,12 +93,36 @@ namespace ELDETEC.Radar.Windows
 			}
 		}
 
+		/// <summary>The button no longer runs the bar's own command (the command list binds it).</summary>
+		internal void Desvincula(ToolBarButton botao)
+		{
+			comandos.Remove(botao);
+		}
+
 		protected override void OnButtonClick(ToolBarButtonClickEventArgs e)
 		{
 			base.OnButtonClick(e);
 			Command comando;
 			if (comandos.TryGetValue(e.Button, out comando))
 				comando.Execute();
+			else if (radarCommandList != null)
+				radarCommandList.Executa(e.Button);
+		}
+
+		/// <summary>
+		/// Mono's Buttons.Insert leaves the button out of the bar (no parent, no place): the
+		/// buttons are added again, in their order, when the bar is made.
+		/// </summary>
+		protected override void OnHandleCreated(EventArgs e)
+		{
+			ToolBarButton[] botoes = new ToolBarButton[Buttons.Count];
+			((System.Collections.ICollection)Buttons).CopyTo(botoes, 0);
+			if (Array.Exists(botoes, b => b.Parent == null))
+			{
+				Buttons.Clear();
+				Buttons.AddRange(botoes);
+			}
+			base.OnHandleCreated(e);
 		}
 
 		private static ToolBarButton Botao(string texto, string dica)

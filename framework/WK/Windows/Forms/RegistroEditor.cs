@@ -115,6 +115,24 @@ namespace WK.Windows.Forms
 		/// <summary>
 		/// Shows the Inicial records of the collection for change (see above).
 		/// </summary>
+		/// <summary>
+		/// With inclusao the records are shown as new ones (a copy to include): OK includes them.
+		/// </summary>
+		public void EditaRegistros(object[] registros, bool selecionaNaGrid, bool inclusao)
+		{
+			if (!inclusao || registros == null || registros.Length == 0 || registros[0] == null)
+			{
+				EditaRegistros(registros, selecionaNaGrid);
+				return;
+			}
+			RegistroCollection novos = new RegistroCollection();
+			foreach (object registro in registros)
+				novos.Add(new Registro(registro, Copia(registro)));
+			selecionados = novos;
+			EmInclusao = true;
+			OnMostraRegistros();
+		}
+
 		public void EditaRegistros(RegistroCollection registros, bool selecionaNaGrid)
 		{
 			EditaRegistros(registros == null ? null : registros.GetIniciais(), selecionaNaGrid);

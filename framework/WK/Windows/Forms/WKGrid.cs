@@ -33,8 +33,14 @@ namespace WK.Windows.Forms
 			get { return columns; }
 		}
 
-		/// <summary>The records shown, one per row.</summary>
-		public IList DataSource { get; set; }
+		private IList dataSource;
+
+		/// <summary>The records shown, one per row: those given, else the editor's list.</summary>
+		public IList DataSource
+		{
+			get { return dataSource ?? (editor != null ? editor.DataSource as IList : null); }
+			set { dataSource = value; }
+		}
 
 		public WKGridControl GridControl
 		{

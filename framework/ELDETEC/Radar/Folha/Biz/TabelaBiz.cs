@@ -7,8 +7,7 @@ using ELDETEC.Radar.Folha.Objetos;
 namespace ELDETEC.Radar.Folha.Biz
 {
 	/// <summary>
-	/// Regras das tabelas da empresa: nome informado, um tipo escolhido e ao menos um item, todos
-	/// do tipo da tabela.
+	/// Regras das tabelas da empresa: nome informado e ao menos um item.
 	/// </summary>
 	public class TabelaBiz
 	{
@@ -42,15 +41,9 @@ namespace ELDETEC.Radar.Folha.Biz
 			tabela.Nome = (tabela.Nome ?? string.Empty).Trim();
 			if (tabela.Nome.Length == 0)
 				throw new WKConsistenciaException("O nome deve ser informado.");
-			if (tabela.TipoTabela == TipoTabela.Nenhum)
-				throw new WKConsistenciaException("O tipo da tabela deve ser informado.");
-			int itens = tabela.BuscaItensTabela().Length;
-			if (itens == 0)
+			if (tabela.BuscaItensTabela().Length == 0)
 				throw new WKConsistenciaException("Nenhum item foi incluído na tabela " + tabela.Nome + ".");
-			if (tabela.QuantidadeItens(tabela.TipoTabela) != itens)
-				throw new WKConsistenciaException("Os itens da tabela " + tabela.Nome + " não são do seu tipo.");
 
-			tabela.Sort();
 			TabelaDataService.Instance.Grava(empresa, ref tabela);
 		}
 	}

@@ -24,17 +24,12 @@ namespace ELDETEC.Radar.Folha.Objetos
 		/// </summary>
 		internal bool Cruza(DateTime inicio, DateTime fim)
 		{
-			return Inicio(DataInicial) <= Fim(fim) && Inicio(inicio) <= Fim(DataFinal);
-		}
-
-		private static DateTime Inicio(DateTime data)
-		{
-			return data == DateTime.MinValue ? DateTime.MinValue : data.Date;
+			return DataInicial.Date <= Fim(fim) && inicio.Date <= Fim(DataFinal);
 		}
 
 		private static DateTime Fim(DateTime data)
 		{
-			return data == DateTime.MinValue ? DateTime.MaxValue : data.Date;
+			return DateTimeHelper.EhDataZerada(data) ? DateTime.MaxValue : data.Date;
 		}
 
 		/// <summary>Ordena pelo início (um início aberto vem primeiro).</summary>

@@ -2,11 +2,10 @@ using System;
 using System.IO;
 using System.Linq;
 using System.Xml.Linq;
-using ELDETEC.Radar;
 using ELDETEC.Radar.Biz;
 using ELDETEC.Radar.Objetos;
 
-namespace WK.Radar.Folha.Biz
+namespace ELDETEC.Radar.Folha.Biz
 {
 	/// <summary>
 	/// The payroll's calculation rules, in regras.xml beside the companies: one &lt;regra
