@@ -1,10 +1,14 @@
 using System;
+using System.Collections;
 using System.Collections.Generic;
+using System.Drawing.Printing;
 using System.IO;
 using System.Linq;
 using System.Reflection;
 using System.Windows.Forms;
 using ELDETEC.Radar;
+using ELDETEC.Radar.Windows;
+using WK.Windows.Forms;
 using Xunit;
 
 [assembly: CollectionBehavior(DisableTestParallelization = true)]
@@ -13,7 +17,8 @@ namespace Tests
 {
 	/// <summary>
 	/// What the tests share: a copy of the shipped data in a temporary folder, a clean company state,
-	/// reaching a form's private members, and answering the modal dialogs a command opens.
+	/// reaching a form's private members, answering the modal dialogs a command opens, and the
+	/// user's steps on a window (typing, clicking, choosing a grid row).
 	/// </summary>
 	internal static class Apoio
 	{
@@ -80,9 +85,9 @@ namespace Tests
 		/// <summary>
 		/// Runs acao; every modal window that opens meanwhile is handed to responde, which acts on it
 		/// (fills it, clicks, closes). Returns the texts of the message boxes that were shown, which
-		/// are closed with their default button.
+		/// are closed with their default button, or answered with resposta when one is given.
 		/// </summary>
-		public static List<string> ComDialogos(Action acao, Action<Form> responde = null)
+		public static List<string> ComDialogos(Action acao, Action<Form> responde = null, DialogResult resposta = DialogResult.None)
 		{
 			List<string> mensagens = new List<string>();
 			Exception falha = null;
@@ -99,7 +104,10 @@ namespace Tests
 					if (texto != null)
 					{
 						mensagens.Add((string)texto.GetValue(form));
-						form.Close();
+						if (resposta == DialogResult.None)
+							form.Close();
+						else
+							form.DialogResult = resposta;
 					}
 					else if (responde != null && falha == null)
 					{
@@ -137,6 +145,48 @@ namespace Tests
 			if (falha != null)
 				throw new Exception("Resposta ao diálogo falhou", falha);
 			return mensagens;
+		}
+
+		/// <summary>Runs acao answering each message box it shows with the button of resposta; returns their texts.</summary>
+		public static List<string> Responde(Action acao, DialogResult resposta)
+		{
+			return ComDialogos(acao, null, resposta);
+		}
+
+		/// <summary>Runs acao and returns the window it opened, closed again.</summary>
+		public static Form Dialogo(Action acao)
+		{
+			Form aberto = null;
+			ComDialogos(acao, dialogo =>
+			{
+				aberto = dialogo;
+				dialogo.Close();
+			});
+			return aberto;
+		}
+
+		/// <summary>The lines a list's print document prints (read, not drawn: there is no printer here).</summary>
+		public static List<string[]> LinhasImpressas(PrintDocument documento)
+		{
+			return Campo<List<string[]>>(Campo<PrintPageEventHandler>(documento, "PrintPage").Target, "linhas");
+		}
+
+		/// <summary>
+		/// Opens an Importar/Exportar dialog from its menu item, runs it on the file with the button
+		/// (importarButton or exportarButton) and returns its result.
+		/// </summary>
+		public static string ImportaExporta(Form janela, string menuItem, string arquivo, string botao)
+		{
+			string resultado = null;
+			ComDialogos(() => Campo<MenuItem>(janela, menuItem).PerformClick(), dialogo =>
+			{
+				Campo<TextBox>(dialogo, "arquivoTextBox").Text = arquivo;
+				Campo<Button>(dialogo, botao).PerformClick();
+				resultado = botao == "importarButton" ? Campo<TextBox>(dialogo, "resultadoTextBox").Text : Campo<Label>(dialogo, "resultadoLabel").Text;
+				dialogo.Close();
+			});
+			Processa();
+			return resultado;
 		}
 
 		/// <summary>
@@ -193,6 +243,72 @@ namespace Tests
 		{
 			for (int i = 0; i < 5; i++)
 				Application.DoEvents();
+		}
+
+		/// <summary>Types into a field as the user does (enters, types, leaves it); returns the messages shown on leaving.</summary>
+		public static List<string> Digita(TextBox caixa, string texto)
+		{
+			return ComDialogos(() =>
+			{
+				caixa.Focus();
+				caixa.Text = texto;
+				caixa.FindForm().SelectNextControl(caixa, true, true, true, true);
+				Processa();
+			});
+		}
+
+		/// <summary>Types into the field of the window named campo; returns the messages shown on leaving.</summary>
+		public static List<string> Digita(Form janela, string campo, string texto)
+		{
+			return Digita(Campo<TextBox>(janela, campo), texto);
+		}
+
+		/// <summary>Clicks a button as the user does (it takes the focus first); returns the messages shown.</summary>
+		public static List<string> Clica(Button botao)
+		{
+			botao.Focus();
+			List<string> mensagens = ComDialogos(botao.PerformClick);
+			Processa();
+			return mensagens;
+		}
+
+		/// <summary>Clicks the button of the window named botao; returns the messages shown.</summary>
+		public static List<string> Clica(Form janela, string botao)
+		{
+			return Clica(Campo<Button>(janela, botao));
+		}
+
+		/// <summary>Clicks the window's OK; returns the messages shown.</summary>
+		public static List<string> ClicaOk(Form janela)
+		{
+			return Clica(janela, "okButton");
+		}
+
+		/// <summary>The commands (Incluir, Excluir, Filtro, Imprimir...) that the window binds.</summary>
+		public static RadarCommandList Comandos(Form janela)
+		{
+			return Campo<RadarCommandList>(janela, "radarCommandList");
+		}
+
+		/// <summary>The records the list of the window's editor holds.</summary>
+		public static T[] Registros<T>(Form janela)
+		{
+			return ((IList)((RadarDataForm)janela).Editor.DataSource).Cast<T>().ToArray();
+		}
+
+		/// <summary>The grid of dono (a window or a control) named grid.</summary>
+		public static DataGridView Grade(object dono, string grid)
+		{
+			return Campo<WKGrid>(dono, grid).GridControl;
+		}
+
+		/// <summary>Clicks the row of the grid of dono named grid whose record registro accepts.</summary>
+		public static void Seleciona(object dono, string grid, Func<object, bool> registro)
+		{
+			DataGridView grade = Grade(dono, grid);
+			DataGridViewRow linha = grade.Rows.Cast<DataGridViewRow>().Single(r => registro(r.Tag));
+			grade.CurrentCell = linha.Cells.Cast<DataGridViewCell>().First(c => c.Visible);
+			Processa();
 		}
 	}
 }

@@ -3,7 +3,7 @@ using System.Collections;
 using System.ComponentModel;
 using System.Drawing;
 using System.Windows.Forms;
-using ELDETEC.Windows;
+using WK.Windows;
 
 namespace DFEvento
 {

@@ -56,8 +56,8 @@ namespace DFEvento
             // reached only through reflection. GetType with true throws if the type is missing.
             // methodInfo is null if there is no LeDescricao(Evento) overload, and that only
             // surfaces when GetRegraDescricao is first called, which happens for Folha only.
-            Assembly assembly = ReflectionHelper.LoadAssemblyFromGACPartialName("WK.Radar.Folha.Biz", "FP");
-            this.tipoBizRegra = assembly.GetType("WK.Radar.Folha.Biz.RegraBiz", true);
+            Assembly assembly = ReflectionHelper.LoadAssemblyFromGACPartialName("ELDETEC.Radar.Folha.Biz", "FP");
+            this.tipoBizRegra = assembly.GetType("ELDETEC.Radar.Folha.Biz.RegraBiz", true);
             // regraBiz is bound to the company that is current when the form is built.
             this.regraBiz = Activator.CreateInstance(tipoBizRegra, RadarInstance.EmpresaAtual) as BaseBiz;
             this.methodInfo = tipoBizRegra.GetMethod("LeDescricao", new Type[] { typeof(Evento) });

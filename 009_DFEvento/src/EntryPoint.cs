@@ -1,6 +1,6 @@
 using System;
 using System.Windows.Forms;
-using ELDETEC;
+using WK;
 using ELDETEC.Radar.Windows;
 
 namespace DFEvento

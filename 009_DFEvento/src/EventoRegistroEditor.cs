@@ -2,17 +2,16 @@ using System;
 using System.Collections;
 using System.Drawing.Design;
 using System.Windows.Forms;
-using ELDETEC.Windows.Forms;
-using ELDETEC.CadastroBasico.Buro;
+using WK.Windows.Forms;
 using ELDETEC.Radar;
 using ELDETEC.Radar.Biz;
 using ELDETEC.Radar.Integracao.Radar;
 using ELDETEC.Radar.Objetos;
-using ELDETEC.Windows;
+using WK.Windows;
 using ELDETEC.Radar.Windows;
 using System.Collections.Generic;
 using System.Reflection;
-using ELDETEC;
+using WK;
 
 namespace DFEvento
 {

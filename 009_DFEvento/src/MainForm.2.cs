@@ -6,13 +6,11 @@ using System.Windows.Forms;
 
 using Syncfusion.Windows.Forms.Grid;
 
-using ELDETEC.Windows.Forms;
-using ELDETEC.Windows.Forms.Validators;
+using WK.Windows.Forms;
+using WK.Windows.Forms.Validators;
 
 using ELDETEC.Radar.Windows;
 using ELDETEC.Radar.Objetos;
-using ELDETEC.Radar.Excecoes;
-using ELDETEC.Radar.Database;
 
 namespace DFEvento
 {

@@ -7,18 +7,14 @@ using System.Windows.Forms;
 
 using System.Collections;
 
-using ELDETEC;
-using ELDETEC.Windows.Forms;
+using WK;
+using WK.Windows.Forms;
 
-using Syncfusion.Windows.Forms.Tools;
 
 using ELDETEC.Radar;
-using ELDETEC.Radar.Exceptions;
 using ELDETEC.Radar.Objetos;
 using ELDETEC.Radar.Windows;
-using ELDETEC.Radar.Windows.Diversos;
 using Syncfusion.Windows.Forms.Grid;
-using Syncfusion.Windows.Forms.Grid.Grouping;
 using System.Collections.Generic;
 
 namespace DFEvento
@@ -714,7 +710,7 @@ namespace DFEvento
         private void copiarEventoCommand_CommandExecute(object sender, EventArgs e)
         {
             // Copies the stored version of the first selected record, not its unsaved edits.
-            GridFormBase<Evento>.RegistroItem selecionado = Editor.Selecionados[0];
+            Registro selecionado = Editor.Selecionados[0];
 
             Evento eventoClipBoard = selecionado.Inicial as Evento;
             Evento eventoCopiado = new Evento(eventoClipBoard);
@@ -751,9 +747,9 @@ namespace DFEvento
             this.assemblyFolhaObjetos = ReflectionHelper.LoadAssemblyFromGACPartialName("ELDETEC.Radar.Folha.Objetos", "FP");
 
             if (AssemblyFolhaWindows == null)
-                throw new ELDETEC.WKBizException("Não foi possível localizar o assembly 'ELDETEC.Radar.Folha.Windows.dll'. É necessário reinstalar o produto");
+                throw new WK.WKBizException("Não foi possível localizar o assembly 'ELDETEC.Radar.Folha.Windows.dll'. É necessário reinstalar o produto");
             else if (AssemblyFolhaObjetos == null)
-                throw new ELDETEC.WKBizException("Não foi possível localizar o assembly 'ELDETEC.Radar.Folha.Objetos.dll'. É necessário reinstalar o produto");
+                throw new WK.WKBizException("Não foi possível localizar o assembly 'ELDETEC.Radar.Folha.Objetos.dll'. É necessário reinstalar o produto");
         }
         private void CarregaAssembliesPonto(ref Assembly assemblyPontoObjetos, ref Assembly assemblyPontoWindows)
         {
@@ -761,9 +757,9 @@ namespace DFEvento
             this.assemblyPontoWindows = ReflectionHelper.LoadAssemblyFromGACPartialName("ELDETEC.Radar.Ponto.Windows", "PN");
 
             if (AssemblyPontoWindows == null)
-                throw new ELDETEC.WKBizException("Não foi possível localizar o assembly 'ELDETEC.Radar.Ponto.Windows.dll'. É necessário reinstalar o produto");
+                throw new WK.WKBizException("Não foi possível localizar o assembly 'ELDETEC.Radar.Ponto.Windows.dll'. É necessário reinstalar o produto");
             else if (AssemblyPontoObjetos == null)
-                throw new ELDETEC.WKBizException("Não foi possível localizar o assembly 'ELDETEC.Radar.Ponto.Objetos.dll'. É necessário reinstalar o produto");
+                throw new WK.WKBizException("Não foi possível localizar o assembly 'ELDETEC.Radar.Ponto.Objetos.dll'. É necessário reinstalar o produto");
         }
         #endregion
     }

@@ -6,15 +6,14 @@ using System.Drawing;
 using System.Linq;
 using System.Windows.Forms;
 using Syncfusion.Windows.Forms.Grid;
-using ELDETEC;
+using WK;
 using ELDETEC.Radar.Windows;
-using ELDETEC.Windows.Filtro.Enums;
-using ELDETEC.Windows.Filtro.Objetos;
+using WK.Windows.Filtro.Enums;
+using WK.Windows.Filtro.Objetos;
 using ELDETEC.Radar.Objetos;
-using ELDETEC.Windows;
-using ELDETEC.Windows.Forms;
-using ELDETEC.Windows.Forms.Selecao;
-using ELDETEC.Windows.Forms.Validators;
+using WK.Windows;
+using WK.Windows.Forms;
+using WK.Windows.Forms.Validators;
 
 namespace DFEvento
 {
@@ -67,9 +66,9 @@ namespace DFEvento
             get { return x => x.Id; }
         }
         
-        protected override ELDETEC.Windows.Filtro.Enums.TamanhoTelaFiltro TamanhoTelaFiltro()
+        protected override WK.Windows.Filtro.Enums.TamanhoTelaFiltro TamanhoTelaFiltro()
         {
-            return ELDETEC.Windows.Filtro.Enums.TamanhoTelaFiltro.Pequena;
+            return WK.Windows.Filtro.Enums.TamanhoTelaFiltro.Pequena;
         }
 
         public override void AdicionaCamposFiltro()
@@ -108,22 +107,22 @@ namespace DFEvento
                 // The selected additions are keyed by IdPadrao, and OnFiltrarAdicionais matches on
                 // that key.
                 filtroHelper.AdicionaCampo(x => x.Descricao).ComPrioridade(PrioridadeFiltro.Padrao).ComDescricao("Adicional: ")
-                    .FiltroCustom(this.OnFiltrarAdicionais).ComControl("ev_add").F4TextBoxSelecaoMultipla<Adicional, AdicionalTextBoxSelecaoMultipla>(x => x.IdPadrao);
+                    .FiltroCustom(OnFiltrarAdicionais).ComControl("ev_add").F4TextBoxSelecaoMultipla<Adicional, AdicionalTextBoxSelecaoMultipla>(x => x.IdPadrao);
                 filtroHelper.AdicionaCampo(x => x.IdPadrao).ComPrioridade(PrioridadeFiltro.Padrao).ComDescricao("Vínculos: ")
-                    .FiltroCustom(this.OnFiltrarVinculo).ComControl("ev_vinc").F4TextBoxSelecaoMultipla<Vinculo, VinculoTextBoxSelecaoMultipla>(x => x.Id);
+                    .FiltroCustom(OnFiltrarVinculo).ComControl("ev_vinc").F4TextBoxSelecaoMultipla<Vinculo, VinculoTextBoxSelecaoMultipla>(x => x.Id);
                 filtroHelper.AdicionaCampo(x=>x.TemSituacoesBase).ComPrioridade(PrioridadeFiltro.Padrao).ComDescricao("Situação: ")
-                    .FiltroCustom(this.OnFiltrarSituacao).ComControl("ev_sit").F4TextBoxSelecaoMultipla<Situacao, SituacaoTextBoxSelecaoMultipla>(x=>x.Id);
+                    .FiltroCustom(OnFiltrarSituacao).ComControl("ev_sit").F4TextBoxSelecaoMultipla<Situacao, SituacaoTextBoxSelecaoMultipla>(x=>x.Id);
                 filtroHelper.AdicionaCampo(x => x.INSSFolha).ComPrioridade(PrioridadeFiltro.Padrao).ComDescricao("Folhas: ")
-                    .FiltroCustom(this.OnFiltrarTipoFolha).ComControl("ev_folh").CheckableTextBox<TipoFolha>();
+                    .FiltroCustom(OnFiltrarTipoFolha).ComControl("ev_folh").CheckableTextBox<TipoFolha>();
                 filtroHelper.AdicionaCampo(x => x.DesconsideraTipoSalario).ComPrioridade(PrioridadeFiltro.Padrao)
-                    .ComDescricao("Tipos Salário: ").FiltroCustom(this.OnFiltrarSalario).ComControl("ev_sal").CheckableTextBox<TipoSalario>(1, tiposSalario);
+                    .ComDescricao("Tipos Salário: ").FiltroCustom(OnFiltrarSalario).ComControl("ev_sal").CheckableTextBox<TipoSalario>(1, tiposSalario);
                 var tiposAcumulador = new[]
                 {
-                    ELDETEC.EnumHelper.GetDescricao(TipoAcumulador.IncidePrevidencia),
-                    ELDETEC.EnumHelper.GetDescricao(TipoAcumulador.IncideIRRF)
+                    WK.EnumHelper.GetDescricao(TipoAcumulador.IncidePrevidencia),
+                    WK.EnumHelper.GetDescricao(TipoAcumulador.IncideIRRF)
                 };
                 filtroHelper.AdicionaCampo(x => x.Codigo).ComPrioridade(PrioridadeFiltro.Padrao).ComDescricao("Acumuladores: ")
-                    .FiltroCustom(this.OnFiltrarAcumuladores).ComControl("ev_acum").CheckableTextBox<TipoAcumulador>(2, true ,tiposAcumulador);
+                    .FiltroCustom(OnFiltrarAcumuladores).ComControl("ev_acum").CheckableTextBox<TipoAcumulador>(2, true ,tiposAcumulador);
             }
             else
             {
@@ -188,7 +187,7 @@ namespace DFEvento
         {
             // The filter value is treated as text and matched as a substring of the rule name
             // shown by the editor.
-            var regra = args.CampoFiltro.Valores.ToString();
+            var regra = Convert.ToString(args.CampoFiltro.Valores.FirstOrDefault());
             return args.ListaFiltrada.Where(evento => StringHelper.Contains(Editor.GetNomeRegra(evento), regra));
         }
 
@@ -322,7 +321,7 @@ namespace DFEvento
             // shown in black and the others in blue.
             if (ReferenceEquals(e.Column, operacaoSituacoesGridColumn))
             {
-                e.Style.Text = ELDETEC.EnumHelper.GetDescricao(situacoesBase.Operacao);
+                e.Style.Text = WK.EnumHelper.GetDescricao(situacoesBase.Operacao);
                 e.Style.TextColor = (situacoesBase.EhPadrao) ? Color.Black : Color.Blue;
                 return;
             }

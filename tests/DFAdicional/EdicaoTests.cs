@@ -24,21 +24,21 @@ namespace Tests.DFAdicional
 				Tela.Seleciona(janela, 1);
 				Apoio.Campo<MenuItem>(janela, "editarIncluirMenuItem").PerformClick();
 				Assert.Equal("4", Apoio.Campo<TextBox>(janela, "codigoTextBox").Text);
-				Tela.Digita(janela, "descTextBox", "Adicional noturno");
+				Apoio.Digita(janela, "descTextBox", "Adicional noturno");
 				Apoio.Campo<TipoAdicionalComboBox>(janela, "tipoAdicionalComboBox").TipoAdicionalSelecionado = TipoAdicional.Quantidade;
-				Tela.Digita(janela, "valorTextBox", "20,5");
+				Apoio.Digita(janela, "valorTextBox", "20,5");
 				Apoio.Campo<WKValorTextBox>(janela, "valorTextBox").TipoValor = TipoValor.Percentual;
 				BaseCalculoEventoUserControl bases = Apoio.Campo<BaseCalculoEventoUserControl>(janela, "baseCalculoEventoUserControl");
 				Apoio.Campo<BaseEnumComboBox>(bases, "tipoBaseComboBox").SelectedEnumValue = TipoBaseEvento.Salario_Base;
 				Apoio.Campo<Button>(bases, "adicionarButton").PerformClick();
-				Assert.Empty(Tela.ClicaOk(janela));
+				Assert.Empty(Apoio.ClicaOk(janela));
 				Assert.Equal(new ushort[] { 1, 2, 3, 4 }, Tela.Codigos(janela));
 				Assert.Equal("5", Apoio.Campo<TextBox>(janela, "codigoTextBox").Text);
 			});
 			Apoio.Programa(global::DFAdicional.EntryPoint.Main, janela =>
 			{
 				Apoio.AbreEmpresa(janela);
-				Adicional adicional = Tela.Adicionais(janela).Single(a => a.Codigo == 4);
+				Adicional adicional = Apoio.Registros<Adicional>(janela).Single(a => a.Codigo == 4);
 				Assert.Equal("Adicional noturno", adicional.Descricao);
 				Assert.Equal(TipoAdicional.Quantidade, adicional.TipoAdicional);
 				Assert.Equal(20.5m, adicional.Valor);
@@ -72,27 +72,27 @@ namespace Tests.DFAdicional
 				};
 				foreach (string[] caso in casos)
 				{
-					Tela.Digita(janela, "codigoTextBox", "9");
-					Tela.Digita(janela, "descTextBox", "Insalubridade");
+					Apoio.Digita(janela, "codigoTextBox", "9");
+					Apoio.Digita(janela, "descTextBox", "Insalubridade");
 					tipo.TipoAdicionalSelecionado = TipoAdicional.Quantidade;
-					Tela.Digita(janela, "valorTextBox", "40");
+					Apoio.Digita(janela, "valorTextBox", "40");
 					if (caso[0] == "tipo")
 						tipo.TipoAdicionalSelecionado = TipoAdicional.NaoAplica;
 					else
-						Tela.Digita(janela, caso[0], caso[1]);
-					Assert.Equal(new[] { caso[2] }, Tela.ClicaOk(janela));
+						Apoio.Digita(janela, caso[0], caso[1]);
+					Assert.Equal(new[] { caso[2] }, Apoio.ClicaOk(janela));
 				}
 
-				Tela.Digita(janela, "codigoTextBox", "2");
+				Apoio.Digita(janela, "codigoTextBox", "2");
 				Assert.Equal("Adicional de produção", Apoio.Campo<TextBox>(janela, "descTextBox").Text);
-				Tela.Digita(janela, "novoCodigoTextBox", "3");
-				Assert.Equal(new[] { "O código 3 já está cadastrado para o adicional Adicional de transferência." }, Tela.ClicaOk(janela));
+				Apoio.Digita(janela, "novoCodigoTextBox", "3");
+				Assert.Equal(new[] { "O código 3 já está cadastrado para o adicional Adicional de transferência." }, Apoio.ClicaOk(janela));
 			});
 			Apoio.Programa(global::DFAdicional.EntryPoint.Main, janela =>
 			{
 				Apoio.AbreEmpresa(janela);
-				Assert.Equal(new ushort[] { 1, 2, 3 }, Tela.Adicionais(janela).Select(a => a.Codigo));
-				Assert.Equal(new ushort[] { 2 }, Tela.Adicionais(janela).Where(a => a.Id == 2).Select(a => a.Codigo));
+				Assert.Equal(new ushort[] { 1, 2, 3 }, Apoio.Registros<Adicional>(janela).Select(a => a.Codigo));
+				Assert.Equal(new ushort[] { 2 }, Apoio.Registros<Adicional>(janela).Where(a => a.Id == 2).Select(a => a.Codigo));
 			});
 		}
 
@@ -110,7 +110,7 @@ namespace Tests.DFAdicional
 			{
 				Apoio.AbreEmpresa(janela);
 				Tela.Seleciona(janela, 3);
-				Assert.Empty(Apoio.ComDialogos(Apoio.Campo<RadarCommandList>(janela, "radarCommandList").ExcluirCommand.Execute));
+				Assert.Empty(Apoio.ComDialogos(Apoio.Comandos(janela).ExcluirCommand.Execute));
 				Assert.Equal(new ushort[] { 1, 2 }, Tela.Codigos(janela));
 				// Filtering again does not bring the deleted one back.
 				Apoio.ComDialogos(() => Apoio.Campo<MenuItem>(janela, "exibirFiltroMenuItem").PerformClick(), dialogo => ((Button)dialogo.AcceptButton).PerformClick());
@@ -118,12 +118,12 @@ namespace Tests.DFAdicional
 
 				Tela.Seleciona(janela, 2);
 				Assert.Equal("2,50", Apoio.Campo<TextBox>(janela, "valorTextBox").Text);
-				Tela.Digita(janela, "valorTextBox", "3");
-				Assert.Empty(Tela.ClicaOk(janela));
+				Apoio.Digita(janela, "valorTextBox", "3");
+				Assert.Empty(Apoio.ClicaOk(janela));
 
 				TextBox descricao = Apoio.Campo<TextBox>(janela, "descTextBox");
 				TextBox codigo = Apoio.Campo<TextBox>(janela, "codigoTextBox");
-				Tela.Digita(janela, "descTextBox", "Adicional de risco");
+				Apoio.Digita(janela, "descTextBox", "Adicional de risco");
 				Apoio.Campo<MenuItem>(janela, "editarLimparMenuItem").PerformClick();
 				Assert.Equal("", descricao.Text);
 
@@ -140,8 +140,8 @@ namespace Tests.DFAdicional
 			Apoio.Programa(global::DFAdicional.EntryPoint.Main, janela =>
 			{
 				Apoio.AbreEmpresa(janela);
-				Assert.Equal(new ushort[] { 1, 2 }, Tela.Adicionais(janela).Select(a => a.Codigo));
-				Assert.Equal(3m, Tela.Adicionais(janela).Single(a => a.Codigo == 2).Valor);
+				Assert.Equal(new ushort[] { 1, 2 }, Apoio.Registros<Adicional>(janela).Select(a => a.Codigo));
+				Assert.Equal(3m, Apoio.Registros<Adicional>(janela).Single(a => a.Codigo == 2).Valor);
 			});
 		}
 	}

@@ -42,7 +42,7 @@ namespace Tests.DFAdicional
 				configurar.PerformSelect();
 				Assert.Equal(new[] { "Código", "Descrição", "Tipo", "Valor", "Tipo Valor" }, configurar.MenuItems.Cast<MenuItem>().Select(m => m.Text));
 				configurar.MenuItems[3].PerformClick();
-				Assert.False(Tela.Grade(janela).Columns.Cast<DataGridViewColumn>().Single(c => c.HeaderText == "Valor").Visible);
+				Assert.False(Apoio.Grade(janela, "wkGrid").Columns.Cast<DataGridViewColumn>().Single(c => c.HeaderText == "Valor").Visible);
 			});
 		}
 
@@ -57,22 +57,12 @@ namespace Tests.DFAdicional
 			Apoio.Programa(global::DFAdicional.EntryPoint.Main, janela =>
 			{
 				Apoio.AbreEmpresa(janela);
-				PrintDocument documento = null;
-				Apoio.ComDialogos(() => Apoio.Campo<ELDETEC.Radar.Windows.RadarCommandList>(janela, "radarCommandList").ImprimirCommand.Execute(), dialogo =>
-				{
-					documento = ((PrintPreviewDialog)dialogo).Document;
-					dialogo.Close();
-				});
-				List<string[]> linhas = Apoio.Campo<List<string[]>>(Apoio.Campo<PrintPageEventHandler>(documento, "PrintPage").Target, "linhas");
+				PrintDocument documento = ((PrintPreviewDialog)Apoio.Dialogo(() => Apoio.Comandos(janela).ImprimirCommand.Execute())).Document;
+				List<string[]> linhas = Apoio.LinhasImpressas(documento);
 				Assert.Equal(3, linhas.Count);
 				Assert.Equal(new[] { "1", "Adicional por tempo de serviço", "Anuênio" }, linhas[0].Take(3));
 
-				Form sobre = null;
-				Apoio.ComDialogos(() => Apoio.Campo<MenuItem>(janela, "ajudaSobreMenuItem").PerformClick(), dialogo =>
-				{
-					sobre = dialogo;
-					dialogo.Close();
-				});
+				Form sobre = Apoio.Dialogo(() => Apoio.Campo<MenuItem>(janela, "ajudaSobreMenuItem").PerformClick());
 				Assert.Equal("Sobre Adicionais", sobre.Text);
 			});
 		}

@@ -1,6 +1,5 @@
 using System.IO;
 using System.Linq;
-using System.Windows.Forms;
 using ELDETEC.Radar;
 using ELDETEC.Radar.Biz;
 using ELDETEC.Radar.Objetos;
@@ -26,15 +25,15 @@ namespace Tests.DFCargo
 			Apoio.Programa(global::DFCargo.EntryPoint.Main, janela =>
 			{
 				Apoio.AbreEmpresa(janela);
-				Usa(janela, "exportacaoCargosMenuItem", exportados, "exportarButton");
-				Usa(janela, "exportacaoHistoricosMenuItem", historicos, "exportarButton");
+				Apoio.ImportaExporta(janela, "exportacaoCargosMenuItem", exportados, "exportarButton");
+				Apoio.ImportaExporta(janela, "exportacaoHistoricosMenuItem", historicos, "exportarButton");
 				Assert.Equal("2;Cargo;01.01;Auxiliar de escritório;411005;1;Atende telefone, arquiva documentos e digita correspondências.",
 					File.ReadAllLines(exportados)[2]);
 				Assert.Equal(new[] { "2", "^1", "^Atende telefone, arquiva documentos e digita correspondências." },
 					File.ReadAllLines(historicos).Skip(1).Single().Split(';'));
 
-				Assert.Contains("2 registro(s) importado(s), 0 com erro.", Usa(janela, "importacaoCargosMenuItem", importados, "importarButton"));
-				Assert.Contains("1 registro(s) importado(s), 0 com erro.", Usa(janela, "importacaoHistoricosMenuItem", novosHistoricos, "importarButton"));
+				Assert.Contains("2 registro(s) importado(s), 0 com erro.", Apoio.ImportaExporta(janela, "importacaoCargosMenuItem", importados, "importarButton"));
+				Assert.Contains("1 registro(s) importado(s), 0 com erro.", Apoio.ImportaExporta(janela, "importacaoHistoricosMenuItem", novosHistoricos, "importarButton"));
 			});
 			using (CargoBiz biz = new CargoBiz(RadarInstance.AbreEmpresa("0001")))
 			{
@@ -44,20 +43,6 @@ namespace Tests.DFCargo
 				Assert.Equal(new[] { "Digita relatórios", "Redige atas" }, biz.LeHistoricoAtividadesCargo(3).Itens.Select(h => h.Valor));
 				Assert.Equal("Redige atas", biz.Le(3).DescricaoAtividades);
 			}
-		}
-
-		/// <summary>Opens an Importar/Exportar dialog from its menu item, runs it on the file and returns its result.</summary>
-		private static string Usa(Form janela, string menuItem, string arquivo, string botao)
-		{
-			string resultado = null;
-			Apoio.ComDialogos(() => Apoio.Campo<MenuItem>(janela, menuItem).PerformClick(), dialogo =>
-			{
-				Apoio.Campo<TextBox>(dialogo, "arquivoTextBox").Text = arquivo;
-				Apoio.Campo<Button>(dialogo, botao).PerformClick();
-				resultado = botao == "importarButton" ? Apoio.Campo<TextBox>(dialogo, "resultadoTextBox").Text : Apoio.Campo<Label>(dialogo, "resultadoLabel").Text;
-				dialogo.Close();
-			});
-			return resultado;
 		}
 	}
 }

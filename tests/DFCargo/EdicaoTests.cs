@@ -1,45 +1,16 @@
-using System.Collections;
-using System.Collections.Generic;
 using System.Linq;
 using System.Windows.Forms;
 using ELDETEC.Radar.Objetos;
-using ELDETEC.Radar.Windows;
-using WK.Windows.Forms;
 using Xunit;
 
 namespace Tests.DFCargo
 {
 	public class EdicaoTests
 	{
-		/// <summary>Types into a field as the user does: enters it, types, and leaves it to the next.</summary>
-		private static void Digita(Form janela, string campo, string texto)
-		{
-			TextBox caixa = Apoio.Campo<TextBox>(janela, campo);
-			caixa.Focus();
-			caixa.Text = texto;
-			janela.SelectNextControl(caixa, true, true, true, true);
-			Apoio.Processa();
-		}
-
-		private static List<string> ClicaOk(Form janela)
-		{
-			Button ok = Apoio.Campo<Button>(janela, "okButton");
-			ok.Focus();
-			return Apoio.ComDialogos(ok.PerformClick);
-		}
-
 		/// <summary>Clicks the grid row of the cargo with that description.</summary>
 		private static void Seleciona(Form janela, string descricao)
 		{
-			DataGridView grade = Apoio.Campo<WKGrid>(janela, "wkGrid").GridControl;
-			DataGridViewRow linha = grade.Rows.Cast<DataGridViewRow>().Single(r => r.Tag is Cargo && ((Cargo)r.Tag).Descricao == descricao);
-			grade.CurrentCell = linha.Cells.Cast<DataGridViewCell>().First(c => c.Visible);
-			Apoio.Processa();
-		}
-
-		private static Cargo[] Cargos(Form janela)
-		{
-			return ((IList)((RadarDataForm)janela).Editor.DataSource).Cast<Cargo>().ToArray();
+			Apoio.Seleciona(janela, "wkGrid", r => r is Cargo && ((Cargo)r).Descricao == descricao);
 		}
 
 		/// <summary>
@@ -54,17 +25,17 @@ namespace Tests.DFCargo
 			{
 				Apoio.AbreEmpresa(janela);
 				Apoio.Campo<RadioButton>(janela, "cargoRadioButton").Checked = true;
-				Digita(janela, "classificacaoTextBox", "02.02");
-				Digita(janela, "codigoCBOTextBox", "514320");
-				Digita(janela, "atividadesTextBox", "Limpa as salas.");
+				Apoio.Digita(janela, "classificacaoTextBox", "02.02");
+				Apoio.Digita(janela, "codigoCBOTextBox", "514320");
+				Apoio.Digita(janela, "atividadesTextBox", "Limpa as salas.");
 				Assert.Equal("Faxineiro", Apoio.Campo<TextBox>(janela, "descricaoTextBox").Text);
-				Assert.Empty(ClicaOk(janela));
-				Assert.Contains(Cargos(janela), c => c.Descricao == "Faxineiro");
+				Assert.Empty(Apoio.ClicaOk(janela));
+				Assert.Contains(Apoio.Registros<Cargo>(janela), c => c.Descricao == "Faxineiro");
 			});
 			Apoio.Programa(global::DFCargo.EntryPoint.Main, janela =>
 			{
 				Apoio.AbreEmpresa(janela);
-				Cargo cargo = Cargos(janela).Single(c => c.Descricao == "Faxineiro");
+				Cargo cargo = Apoio.Registros<Cargo>(janela).Single(c => c.Descricao == "Faxineiro");
 				Assert.Equal("6", cargo.CodigoUtilizado);
 				Assert.Equal("02.02", cargo.Classificacao);
 				Assert.Equal(TipoCargo.Cargo, cargo.Tipo);
@@ -86,7 +57,7 @@ namespace Tests.DFCargo
 			Apoio.Programa(global::DFCargo.EntryPoint.Main, janela =>
 			{
 				Apoio.AbreEmpresa(janela);
-				Digita(janela, "codigoCBOTextBox", "514320");
+				Apoio.Digita(janela, "codigoCBOTextBox", "514320");
 				string[][] casos =
 				{
 					new[] { "classificacaoTextBox", "", "Campo \"Classificação\" deve ser informado." },
@@ -98,17 +69,17 @@ namespace Tests.DFCargo
 				};
 				foreach (string[] caso in casos)
 				{
-					Digita(janela, "classificacaoTextBox", "02.02");
-					Digita(janela, "descricaoTextBox", "Faxineiro");
-					Digita(janela, caso[0], caso[1]);
-					Assert.Equal(new[] { caso[2] }, ClicaOk(janela));
+					Apoio.Digita(janela, "classificacaoTextBox", "02.02");
+					Apoio.Digita(janela, "descricaoTextBox", "Faxineiro");
+					Apoio.Digita(janela, caso[0], caso[1]);
+					Assert.Equal(new[] { caso[2] }, Apoio.ClicaOk(janela));
 				}
 
-				Digita(janela, "codigoTextBox", "001");
+				Apoio.Digita(janela, "codigoTextBox", "001");
 				Assert.Equal("Administrativo", Apoio.Campo<TextBox>(janela, "descricaoTextBox").Text);
-				Digita(janela, "classificacaoTextBox", "03");
-				Assert.Equal(new[] { "Não é possível alterar a classificação de um grupo que tenha um ou mais filhos" }, ClicaOk(janela));
-				Assert.Equal(5, Cargos(janela).Length);
+				Apoio.Digita(janela, "classificacaoTextBox", "03");
+				Assert.Equal(new[] { "Não é possível alterar a classificação de um grupo que tenha um ou mais filhos" }, Apoio.ClicaOk(janela));
+				Assert.Equal(5, Apoio.Registros<Cargo>(janela).Length);
 			});
 		}
 
@@ -125,18 +96,18 @@ namespace Tests.DFCargo
 			{
 				Apoio.AbreEmpresa(janela);
 				Seleciona(janela, "Alimentador de linha de produção");
-				Assert.Empty(Apoio.ComDialogos(Apoio.Campo<RadarCommandList>(janela, "radarCommandList").ExcluirCommand.Execute));
-				Assert.DoesNotContain(Cargos(janela), c => c.Id == 5);
+				Assert.Empty(Apoio.ComDialogos(Apoio.Comandos(janela).ExcluirCommand.Execute));
+				Assert.DoesNotContain(Apoio.Registros<Cargo>(janela), c => c.Id == 5);
 
 				Seleciona(janela, "Assistente administrativo");
 				Assert.Equal("3", Apoio.Campo<TextBox>(janela, "codigoTextBox").Text);
-				Digita(janela, "descricaoTextBox", "Assistente de pessoal");
-				Assert.Empty(ClicaOk(janela));
+				Apoio.Digita(janela, "descricaoTextBox", "Assistente de pessoal");
+				Assert.Empty(Apoio.ClicaOk(janela));
 
 				TextBox descricao = Apoio.Campo<TextBox>(janela, "descricaoTextBox");
 				TextBox atividades = Apoio.Campo<TextBox>(janela, "atividadesTextBox");
-				Digita(janela, "descricaoTextBox", "Faxineiro");
-				Digita(janela, "atividadesTextBox", "Limpa");
+				Apoio.Digita(janela, "descricaoTextBox", "Faxineiro");
+				Apoio.Digita(janela, "atividadesTextBox", "Limpa");
 				Apoio.Campo<MenuItem>(janela, "editarLimparMenuItem").PerformClick();
 				Assert.Equal("", descricao.Text + atividades.Text);
 
@@ -157,8 +128,8 @@ namespace Tests.DFCargo
 			Apoio.Programa(global::DFCargo.EntryPoint.Main, janela =>
 			{
 				Apoio.AbreEmpresa(janela);
-				Assert.Equal(new ushort[] { 1, 2, 3, 4 }, Cargos(janela).Select(c => c.Id));
-				Assert.Equal("Assistente de pessoal", Cargos(janela).Single(c => c.Id == 3).Descricao);
+				Assert.Equal(new ushort[] { 1, 2, 3, 4 }, Apoio.Registros<Cargo>(janela).Select(c => c.Id));
+				Assert.Equal("Assistente de pessoal", Apoio.Registros<Cargo>(janela).Single(c => c.Id == 3).Descricao);
 			});
 		}
 	}

@@ -29,9 +29,7 @@ namespace Tests.DFCargo
 			Apoio.Programa(global::DFCargo.EntryPoint.Main, janela =>
 			{
 				Apoio.AbreEmpresa(janela);
-				DataGridView grade = Apoio.Campo<WKGrid>(janela, "wkGrid").GridControl;
-				grade.CurrentCell = grade.Rows.Cast<DataGridViewRow>().Single(r => r.Tag is Cargo && ((Cargo)r.Tag).Id == 2).Cells.Cast<DataGridViewCell>().First(c => c.Visible);
-				Apoio.Processa();
+				Apoio.Seleciona(janela, "wkGrid", r => r is Cargo && ((Cargo)r).Id == 2);
 
 				TextBox atividades = Apoio.Campo<TextBox>(janela, "atividadesTextBox");
 				Apoio.ComDialogos(() => Apoio.Campo<Button>(atividades, "historicoButton").PerformClick(), dialogo =>

@@ -5,7 +5,6 @@ using System.Linq;
 using System.Windows.Forms;
 using System.Xml.Linq;
 using ELDETEC.Radar.Windows;
-using WK.Windows.Forms;
 using Xunit;
 
 namespace Tests.DFCargo
@@ -29,7 +28,7 @@ namespace Tests.DFCargo
 			Apoio.Programa(global::DFCargo.EntryPoint.Main, janela =>
 			{
 				Apoio.AbreEmpresa(janela);
-				DataGridView grade = Apoio.Campo<WKGrid>(janela, "wkGrid").GridControl;
+				DataGridView grade = Apoio.Grade(janela, "wkGrid");
 				TreeView arvore = Apoio.Campo<CargoTreeView>(janela, "treeView");
 				Assert.Equal(5, grade.Rows.Count);
 				Assert.Equal(new[] { "01 Administrativo", "02 Produção" }, arvore.Nodes[0].Nodes.Cast<TreeNode>().Select(n => n.Text));
@@ -90,23 +89,13 @@ namespace Tests.DFCargo
 				MenuItem configurar = Apoio.Campo<MenuItem>(janela, "exibirConfigurarListaMenuItem");
 				configurar.PerformSelect();
 				configurar.MenuItems[4].PerformClick();
-				PrintDocument documento = null;
-				Apoio.ComDialogos(() => Apoio.Campo<RadarCommandList>(janela, "radarCommandList").ImprimirCommand.Execute(), dialogo =>
-				{
-					documento = ((PrintPreviewDialog)dialogo).Document;
-					dialogo.Close();
-				});
+				PrintDocument documento = ((PrintPreviewDialog)Apoio.Dialogo(() => Apoio.Comandos(janela).ImprimirCommand.Execute())).Document;
 				Assert.Equal(janela.Text, documento.DocumentName);
-				List<string[]> linhas = Apoio.Campo<List<string[]>>(Apoio.Campo<PrintPageEventHandler>(documento, "PrintPage").Target, "linhas");
+				List<string[]> linhas = Apoio.LinhasImpressas(documento);
 				Assert.Equal(5, linhas.Count);
 				Assert.Equal(new[] { "2", "01.01", "411005" }, linhas[1]);
 
-				Form sobre = null;
-				Apoio.ComDialogos(() => Apoio.Campo<MenuItem>(janela, "ajudaSobreMenuItem").PerformClick(), dialogo =>
-				{
-					sobre = dialogo;
-					dialogo.Close();
-				});
+				Form sobre = Apoio.Dialogo(() => Apoio.Campo<MenuItem>(janela, "ajudaSobreMenuItem").PerformClick());
 				Assert.NotNull(sobre);
 				Assert.Equal("Sobre Cargos", sobre.Text);
 			});

@@ -22,15 +22,15 @@ namespace Tests.DFCentCusto
 			Apoio.Programa(global::DFCentCusto.EntryPoint.Main, janela =>
 			{
 				Apoio.AbreEmpresa(janela);
-				Usa(janela, "exportacaoMenuItem", arquivo, "exportarButton");
+				Apoio.ImportaExporta(janela, "exportacaoMenuItem", arquivo, "exportarButton");
 				Assert.Equal("3;Analítico;;01.02;Financeiro", string.Join(";", File.ReadAllLines(arquivo)[3].Split(';').Take(5)));
 
 				Apoio.Campo<MenuItem>(janela, "arquivoFecharEmpresaMenuItem").PerformClick();
 				File.Delete(Path.Combine(dados, "0001", "centrosCusto.xml"));
 				Apoio.AbreEmpresa(janela);
-				Assert.Empty(Auxiliar.Centros(janela));
-				Assert.Contains("5 registro(s) importado(s), 0 com erro.", Usa(janela, "importacaoMenuItem", arquivo, "importarButton"));
-				Assert.Equal(5, Auxiliar.Centros(janela).Length);
+				Assert.Empty(Apoio.Registros<CentroCusto>(janela));
+				Assert.Contains("5 registro(s) importado(s), 0 com erro.", Apoio.ImportaExporta(janela, "importacaoMenuItem", arquivo, "importarButton"));
+				Assert.Equal(5, Apoio.Registros<CentroCusto>(janela).Length);
 			});
 			CentroCusto[] centros = new CentroCustoBiz(RadarInstance.AbreEmpresa("0001")).Busca();
 			Assert.Equal(new[] { "01", "01.01", "01.02", "02", "02.01" }, centros.Select(c => c.Classificacao));
@@ -54,7 +54,7 @@ namespace Tests.DFCentCusto
 			Apoio.Programa(global::DFCentCusto.EntryPoint.Main, janela =>
 			{
 				Apoio.AbreEmpresa(janela);
-				resultado = Usa(janela, "importacaoMenuItem", arquivo, "importarButton");
+				resultado = Apoio.ImportaExporta(janela, "importacaoMenuItem", arquivo, "importarButton");
 			});
 			Assert.Contains("2 registro(s) importado(s), 1 com erro.", resultado);
 			Assert.Contains("Linha 4: Esta classificação não possui um nível superior válido.", resultado);
@@ -64,20 +64,6 @@ namespace Tests.DFCentCusto
 			Assert.Equal(TipoConta.Analitico, obra.TipoCentroCusto);
 			Assert.Equal(TipoTerceiro.Obra, obra.Caracteristica);
 			Assert.Equal(TipoInscricao.CEI, obra.TipoInscricao);
-		}
-
-		/// <summary>Opens an Importar/Exportar dialog from its menu item, runs it on the file and returns its result.</summary>
-		private static string Usa(Form janela, string menuItem, string arquivo, string botao)
-		{
-			string resultado = null;
-			Apoio.ComDialogos(() => Apoio.Campo<MenuItem>(janela, menuItem).PerformClick(), dialogo =>
-			{
-				Apoio.Campo<TextBox>(dialogo, "arquivoTextBox").Text = arquivo;
-				Apoio.Campo<Button>(dialogo, botao).PerformClick();
-				resultado = botao == "importarButton" ? Apoio.Campo<TextBox>(dialogo, "resultadoTextBox").Text : Apoio.Campo<Label>(dialogo, "resultadoLabel").Text;
-				dialogo.Close();
-			});
-			return resultado;
 		}
 	}
 }

@@ -24,22 +24,22 @@ namespace Tests.DFCentCusto
 				Apoio.AbreEmpresa(janela);
 				Apoio.Campo<MenuItem>(janela, "editarIncluirMenuItem").PerformClick();
 				Assert.Equal("6", Apoio.Campo<TextBox>(janela, "codigoTextBox").Text);
-				Auxiliar.Digita(janela, "classificacaoTextBox", "03");
-				Auxiliar.Digita(janela, "nomeTextBox", "Vendas");
-				Assert.Empty(Auxiliar.ClicaOk(janela));
+				Apoio.Digita(janela, "classificacaoTextBox", "03");
+				Apoio.Digita(janela, "nomeTextBox", "Vendas");
+				Assert.Empty(Apoio.ClicaOk(janela));
 
 				Apoio.Campo<MenuItem>(janela, "editarIncluirMenuItem").PerformClick();
 				Apoio.Campo<RadioButton>(janela, "analiticoRadioButton").PerformClick();
 				Apoio.Campo<TipoTerceiroComboBox>(janela, "caracteristicaComboBox").TipoTerceiroSelecionado = TipoTerceiro.Contado;
-				Auxiliar.Digita(janela, "classificacaoTextBox", "03.01");
-				Auxiliar.Digita(janela, "nomeTextBox", "Loja");
-				Assert.Empty(Auxiliar.ClicaOk(janela));
-				Assert.Contains(Auxiliar.Centros(janela), c => c.Nome == "Loja");
+				Apoio.Digita(janela, "classificacaoTextBox", "03.01");
+				Apoio.Digita(janela, "nomeTextBox", "Loja");
+				Assert.Empty(Apoio.ClicaOk(janela));
+				Assert.Contains(Apoio.Registros<CentroCusto>(janela), c => c.Nome == "Loja");
 
 				Auxiliar.SelecionaNo(janela, "01.02");
 				Assert.Equal("Financeiro", Apoio.Campo<TextBox>(janela, "nomeTextBox").Text);
-				Auxiliar.Digita(janela, "nomeTextBox", "Finanças");
-				Assert.Empty(Auxiliar.ClicaOk(janela));
+				Apoio.Digita(janela, "nomeTextBox", "Finanças");
+				Assert.Empty(Apoio.ClicaOk(janela));
 			});
 			CentroCustoBiz biz = new CentroCustoBiz(RadarInstance.AbreEmpresa("0001"));
 			CentroCusto vendas = biz.ExisteClassificacao("03"), loja = biz.ExisteClassificacao("03.01");
@@ -64,10 +64,10 @@ namespace Tests.DFCentCusto
 			Apoio.Programa(global::DFCentCusto.EntryPoint.Main, janela =>
 			{
 				Apoio.AbreEmpresa(janela);
-				Auxiliar.Digita(janela, "classificacaoTextBox", "03");
-				Assert.Equal(new[] { "Campo \"Nome\" deve ser informado." }, Auxiliar.ClicaOk(janela));
+				Apoio.Digita(janela, "classificacaoTextBox", "03");
+				Assert.Equal(new[] { "Campo \"Nome\" deve ser informado." }, Apoio.ClicaOk(janela));
 
-				Auxiliar.Digita(janela, "nomeTextBox", "Vendas");
+				Apoio.Digita(janela, "nomeTextBox", "Vendas");
 				foreach (string[] caso in new[]
 				{
 					new[] { "01.01", "Esta classificação já existe." },
@@ -75,14 +75,14 @@ namespace Tests.DFCentCusto
 					new[] { "3", "A classificação não segue o padrão da máscara selecionada." },
 				})
 				{
-					Auxiliar.Digita(janela, "classificacaoTextBox", caso[0]);
-					Assert.Equal(new[] { caso[1] }, Auxiliar.ClicaOk(janela));
+					Apoio.Digita(janela, "classificacaoTextBox", caso[0]);
+					Assert.Equal(new[] { caso[1] }, Apoio.ClicaOk(janela));
 				}
 
-				Auxiliar.Digita(janela, "classificacaoTextBox", "01.03");
+				Apoio.Digita(janela, "classificacaoTextBox", "01.03");
 				Apoio.Campo<RadioButton>(janela, "analiticoRadioButton").PerformClick();
-				Assert.Equal(new[] { "Campo \"Característica\" deve ser informado." }, Auxiliar.ClicaOk(janela));
-				Assert.Equal(5, Auxiliar.Centros(janela).Length);
+				Assert.Equal(new[] { "Campo \"Característica\" deve ser informado." }, Apoio.ClicaOk(janela));
+				Assert.Equal(5, Apoio.Registros<CentroCusto>(janela).Length);
 
 				Apoio.Campo<MenuItem>(janela, "editarLimparMenuItem").PerformClick();
 				Assert.Equal("", Apoio.Campo<TextBox>(janela, "nomeTextBox").Text);
@@ -101,10 +101,10 @@ namespace Tests.DFCentCusto
 			Apoio.Programa(global::DFCentCusto.EntryPoint.Main, janela =>
 			{
 				Apoio.AbreEmpresa(janela);
-				Command excluir = Apoio.Campo<RadarCommandList>(janela, "radarCommandList").ExcluirCommand;
+				Command excluir = Apoio.Comandos(janela).ExcluirCommand;
 				Auxiliar.SelecionaNo(janela, "01.02");
 				Assert.Empty(Apoio.ComDialogos(excluir.Execute));
-				Assert.DoesNotContain(Auxiliar.Centros(janela), c => c.Classificacao == "01.02");
+				Assert.DoesNotContain(Apoio.Registros<CentroCusto>(janela), c => c.Classificacao == "01.02");
 
 				Auxiliar.SelecionaNo(janela, "01");
 				Assert.Equal(new[] { "O centro de custo Administração possui níveis inferiores e não pode ser excluído." },

@@ -5,7 +5,6 @@ using System.Linq;
 using System.Windows.Forms;
 using System.Xml.Linq;
 using ELDETEC.Radar.Windows;
-using WK.Windows.Forms;
 using Xunit;
 
 namespace Tests.DFCentCusto
@@ -41,11 +40,11 @@ namespace Tests.DFCentCusto
 				configurar.PerformSelect();
 				Assert.Equal(new[] { "Código", "Classificação", "Nome", "Inativo" }, configurar.MenuItems.Cast<MenuItem>().Select(m => m.Text));
 				configurar.MenuItems[1].PerformClick();
-				Assert.False(Apoio.Campo<WKGrid>(janela, "wkGrid").GridControl.Columns[1].Visible);
+				Assert.False(Apoio.Grade(janela, "wkGrid").Columns[1].Visible);
 
 				Auxiliar.SelecionaNo(janela, "01.01");
 				Apoio.Campo<Control>(Apoio.Campo<Control>(janela, "historicoAtivacaoUserControl"), "inativacaoTextBox").Text = "01/01/2021";
-				Assert.Empty(Auxiliar.ClicaOk(janela));
+				Assert.Empty(Apoio.ClicaOk(janela));
 				Auxiliar.SelecionaNo(janela, "01");
 				Assert.Equal(new[] { "Sim", "Não", "Não" }, Auxiliar.Coluna(janela, 3));
 			});
@@ -62,21 +61,11 @@ namespace Tests.DFCentCusto
 			Apoio.Programa(global::DFCentCusto.EntryPoint.Main, janela =>
 			{
 				Apoio.AbreEmpresa(janela);
-				PrintDocument documento = null;
-				Apoio.ComDialogos(() => Apoio.Campo<MenuItem>(janela, "arquivoImprimirMenuItem").PerformClick(), dialogo =>
-				{
-					documento = ((PrintPreviewDialog)dialogo).Document;
-					dialogo.Close();
-				});
-				List<string[]> linhas = Apoio.Campo<List<string[]>>(Apoio.Campo<PrintPageEventHandler>(documento, "PrintPage").Target, "linhas");
+				PrintDocument documento = ((PrintPreviewDialog)Apoio.Dialogo(() => Apoio.Campo<MenuItem>(janela, "arquivoImprimirMenuItem").PerformClick())).Document;
+				List<string[]> linhas = Apoio.LinhasImpressas(documento);
 				Assert.Equal(new[] { "3", "01.02", "Financeiro", "Não" }, linhas[2]);
 
-				Form sobre = null;
-				Apoio.ComDialogos(() => Apoio.Campo<MenuItem>(janela, "ajudaSobreMenuItem").PerformClick(), dialogo =>
-				{
-					sobre = dialogo;
-					dialogo.Close();
-				});
+				Form sobre = Apoio.Dialogo(() => Apoio.Campo<MenuItem>(janela, "ajudaSobreMenuItem").PerformClick());
 				Assert.Equal("Sobre Centros de Custos", sobre.Text);
 			});
 		}

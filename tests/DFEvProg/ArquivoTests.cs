@@ -1,6 +1,5 @@
 using System.IO;
 using System.Linq;
-using System.Windows.Forms;
 using ELDETEC.Radar.Objetos;
 using Xunit;
 
@@ -8,20 +7,6 @@ namespace Tests.DFEvProg
 {
 	public class ArquivoTests
 	{
-		/// <summary>Opens an Importar/Exportar dialog from its menu item, runs it on the file and returns its result.</summary>
-		private static string Usa(Form janela, string menuItem, string arquivo, string botao)
-		{
-			string resultado = null;
-			Apoio.ComDialogos(() => Apoio.Campo<MenuItem>(janela, menuItem).PerformClick(), dialogo =>
-			{
-				Apoio.Campo<TextBox>(dialogo, "arquivoTextBox").Text = arquivo;
-				Apoio.Campo<Button>(dialogo, botao).PerformClick();
-				resultado = botao == "importarButton" ? Apoio.Campo<TextBox>(dialogo, "resultadoTextBox").Text : Apoio.Campo<Label>(dialogo, "resultadoLabel").Text;
-				dialogo.Close();
-			});
-			return resultado;
-		}
-
 		/// <summary>
 		/// Importar, Exportar and Exportação Personalizada: the items listed go to a file one line
 		/// per entry, and that file read back makes the same items again; a line of an unknown
@@ -36,16 +21,16 @@ namespace Tests.DFEvProg
 			{
 				Apoio.AbreEmpresa(janela);
 				Tela.Modo(janela, "cadastrosEvtProgEmpMenuItem");
-				Usa(janela, "arquivoExportarMenuItem", exportados, "exportarButton");
+				Apoio.ImportaExporta(janela, "arquivoExportarMenuItem", exportados, "exportarButton");
 				string[] linhas = File.ReadAllLines(exportados);
 				Assert.Equal(5, linhas.Length);
 				Assert.Equal("1;1;2;0;500;01/2026;12/2026;Mensal;00/0000;Somar;Gratificação de função", linhas[1]);
 
-				Usa(janela, "exportarQuestorMenuItem", personalizado, "exportarButton");
+				Apoio.ImportaExporta(janela, "exportarQuestorMenuItem", personalizado, "exportarButton");
 				Assert.Equal(16, File.ReadAllLines(personalizado).Length);
 
 				File.AppendAllLines(exportados, new[] { "9;1;0;0;10;02/2026;02/2026;Mensal;00/0000;Somar;" });
-				string resultado = Usa(janela, "arquivoImportarMenuItem", exportados, "importarButton");
+				string resultado = Apoio.ImportaExporta(janela, "arquivoImportarMenuItem", exportados, "importarButton");
 				Assert.Contains("4 registro(s) importado(s), 1 com erro.", resultado);
 				Assert.Contains("Linha 6: Empregado 9 não cadastrado.", resultado);
 			});
@@ -53,7 +38,7 @@ namespace Tests.DFEvProg
 			{
 				Apoio.AbreEmpresa(janela);
 				Tela.Modo(janela, "cadastrosEvtProgEmpMenuItem");
-				EvtosProgramados[] copias = Tela.Lista(janela).Where(x => x.Observacao == "Gratificação de função").ToArray();
+				EvtosProgramados[] copias = Apoio.Registros<EvtosProgramados>(janela).Where(x => x.Observacao == "Gratificação de função").ToArray();
 				Assert.Equal(2, copias.Length);
 				EvtoProgramado item = copias.Last().GetEventosProgramados().Single();
 				Assert.Equal(new object[] { 1u, (ushort)1, (ushort)2, 500m }, new object[] { item.IdFuncionario, item.IdEvento, item.IdCentroCusto, item.ValorCalculo });

@@ -16,7 +16,7 @@ namespace Tests.DFEvProg
 
 		private static System.Collections.Generic.List<string> ClicaOk(Form janela)
 		{
-			return Tela.Clica(Tela.Controle<Button>(janela, "lancamentoTodosUserControl", "okLanctoButton"));
+			return Apoio.Clica(Tela.Controle<Button>(janela, "lancamentoTodosUserControl", "okLanctoButton"));
 		}
 
 		/// <summary>
@@ -44,19 +44,19 @@ namespace Tests.DFEvProg
 				foreach (string[] caso in casos)
 				{
 					Tela.Menu(janela, "editarIncluirMenuItem");
-					Tela.Digita(Apoio.Campo<FuncionarioTextBox>(uc, "funcionarioTextBox"), "1");
-					Tela.Digita(Apoio.Campo<CompetenciaTextBox>(uc, "compInicialTextBox"), "02/2026");
-					Tela.Digita(Apoio.Campo<CompetenciaTextBox>(uc, "compFinalTextBox"), "03/2026");
+					Apoio.Digita(Apoio.Campo<FuncionarioTextBox>(uc, "funcionarioTextBox"), "1");
+					Apoio.Digita(Apoio.Campo<CompetenciaTextBox>(uc, "compInicialTextBox"), "02/2026");
+					Apoio.Digita(Apoio.Campo<CompetenciaTextBox>(uc, "compFinalTextBox"), "03/2026");
 					Apoio.Campo<TipoFolhaComboBox>(uc, "tipoFolhaComboBox").TipoFolhaSelecionado = TipoFolha.Mensal;
 					if (caso[0] == "tipoFolhaComboBox")
 						Apoio.Campo<TipoFolhaComboBox>(uc, caso[0]).TipoFolhaSelecionado = TipoFolha.Nenhum;
 					else if (caso[0] != "eventoTextBox")
-						Tela.Digita(Apoio.Campo<TextBox>(uc, caso[0]), caso[1]);
+						Apoio.Digita(Apoio.Campo<TextBox>(uc, caso[0]), caso[1]);
 					if (caso[0] != "eventoTextBox")
 					{
-						Tela.Digita(Apoio.Campo<EventoTextBox>(uc, "eventoTextBox"), "1");
-						Tela.Digita(Apoio.Campo<ValorRegraControl>(uc, "valorCalculoTextBox"), "10");
-						Assert.Empty(Tela.Clica(Apoio.Campo<Button>(uc, "adicionarButton")));
+						Apoio.Digita(Apoio.Campo<EventoTextBox>(uc, "eventoTextBox"), "1");
+						Apoio.Digita(Apoio.Campo<ValorRegraControl>(uc, "valorCalculoTextBox"), "10");
+						Assert.Empty(Apoio.Clica(Apoio.Campo<Button>(uc, "adicionarButton")));
 					}
 					Assert.Equal(new[] { caso[2] }, ClicaOk(janela));
 				}
@@ -78,19 +78,19 @@ namespace Tests.DFEvProg
 				Apoio.AbreEmpresa(janela);
 				Tela.Modo(janela, "cadastrosEvtProgEmpMenuItem");
 				object uc = Entrada(janela);
-				Tela.Seleciona(janela, Tela.Lista(janela).Single(x => x.Id == 2));
+				Tela.Seleciona(janela, Apoio.Registros<EvtosProgramados>(janela).Single(x => x.Id == 2));
 				Assert.Equal("Horas extras fixas", Apoio.Campo<WKTextBox>(uc, "observacoesTextBox").Text);
-				Tela.Digita(Apoio.Campo<WKTextBox>(uc, "observacoesTextBox"), "Horas extras de plantão");
+				Apoio.Digita(Apoio.Campo<WKTextBox>(uc, "observacoesTextBox"), "Horas extras de plantão");
 				Assert.Empty(ClicaOk(janela));
 
-				Tela.Seleciona(janela, Tela.Lista(janela).Single(x => x.Id == 1));
-				Assert.Equal("Tem certeza que deseja excluir esta rubrica programada?",
-					Tela.Confirma(() => Tela.Menu(janela, "editarExcluirMenuItem")));
-				Assert.DoesNotContain(Tela.Lista(janela), x => x.Id == 1);
+				Tela.Seleciona(janela, Apoio.Registros<EvtosProgramados>(janela).Single(x => x.Id == 1));
+				Assert.Equal(new[] { "Tem certeza que deseja excluir esta rubrica programada?" },
+					Apoio.Responde(() => Tela.Menu(janela, "editarExcluirMenuItem"), DialogResult.Yes));
+				Assert.DoesNotContain(Apoio.Registros<EvtosProgramados>(janela), x => x.Id == 1);
 
 				TextBox observacoes = Apoio.Campo<WKTextBox>(uc, "observacoesTextBox");
 				TextBox competencia = Apoio.Campo<CompetenciaTextBox>(uc, "compFinalTextBox");
-				Tela.Digita(observacoes, "Prêmio");
+				Apoio.Digita(observacoes, "Prêmio");
 				Tela.Menu(janela, "editarLimparMenuItem");
 				Assert.Equal("", observacoes.Text);
 
@@ -111,8 +111,8 @@ namespace Tests.DFEvProg
 			{
 				Apoio.AbreEmpresa(janela);
 				Tela.Modo(janela, "cadastrosEvtProgEmpMenuItem");
-				Assert.Equal(new uint[] { 2, 3 }, Tela.Lista(janela).Select(x => x.Id).OrderBy(x => x));
-				Assert.Equal("Horas extras de plantão", Tela.Lista(janela).Single(x => x.Id == 2).Observacao);
+				Assert.Equal(new uint[] { 2, 3 }, Apoio.Registros<EvtosProgramados>(janela).Select(x => x.Id).OrderBy(x => x));
+				Assert.Equal("Horas extras de plantão", Apoio.Registros<EvtosProgramados>(janela).Single(x => x.Id == 2).Observacao);
 			});
 		}
 	}

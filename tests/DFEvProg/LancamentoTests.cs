@@ -22,23 +22,23 @@ namespace Tests.DFEvProg
 				Apoio.AbreEmpresa(janela);
 				Tela.Modo(janela, "cadastrosEvtProgEmpMenuItem");
 				object uc = Tela.Controle<object>(janela, "lancamentoTodosUserControl", "empregadoUserControl");
-				Tela.Digita(Apoio.Campo<FuncionarioTextBox>(uc, "funcionarioTextBox"), "2");
-				Tela.Digita(Apoio.Campo<CompetenciaTextBox>(uc, "compInicialTextBox"), "03/2026");
-				Tela.Digita(Apoio.Campo<CompetenciaTextBox>(uc, "compFinalTextBox"), "05/2026");
+				Apoio.Digita(Apoio.Campo<FuncionarioTextBox>(uc, "funcionarioTextBox"), "2");
+				Apoio.Digita(Apoio.Campo<CompetenciaTextBox>(uc, "compInicialTextBox"), "03/2026");
+				Apoio.Digita(Apoio.Campo<CompetenciaTextBox>(uc, "compFinalTextBox"), "05/2026");
 				Apoio.Campo<TipoFolhaComboBox>(uc, "tipoFolhaComboBox").TipoFolhaSelecionado = TipoFolha.Mensal;
-				Tela.Digita(Apoio.Campo<WKTextBox>(uc, "observacoesTextBox"), "Bônus");
-				Tela.Digita(Apoio.Campo<EventoTextBox>(uc, "eventoTextBox"), "1");
-				Tela.Digita(Apoio.Campo<ValorRegraControl>(uc, "valorCalculoTextBox"), "150");
-				Tela.Digita(Apoio.Campo<CentroCustoTextBox>(uc, "centroCustoTextBox"), "2");
-				Assert.Empty(Tela.Clica(Apoio.Campo<Button>(uc, "adicionarButton")));
-				Assert.Empty(Tela.Clica(Tela.Controle<Button>(janela, "lancamentoTodosUserControl", "okLanctoButton")));
-				Assert.Equal(4, Tela.Lista(janela).Length);
+				Apoio.Digita(Apoio.Campo<WKTextBox>(uc, "observacoesTextBox"), "Bônus");
+				Apoio.Digita(Apoio.Campo<EventoTextBox>(uc, "eventoTextBox"), "1");
+				Apoio.Digita(Apoio.Campo<ValorRegraControl>(uc, "valorCalculoTextBox"), "150");
+				Apoio.Digita(Apoio.Campo<CentroCustoTextBox>(uc, "centroCustoTextBox"), "2");
+				Assert.Empty(Apoio.Clica(Apoio.Campo<Button>(uc, "adicionarButton")));
+				Assert.Empty(Apoio.Clica(Tela.Controle<Button>(janela, "lancamentoTodosUserControl", "okLanctoButton")));
+				Assert.Equal(4, Apoio.Registros<EvtosProgramados>(janela).Length);
 			});
 			Apoio.Programa(global::DFEvProg.EntryPoint.Main, janela =>
 			{
 				Apoio.AbreEmpresa(janela);
 				Tela.Modo(janela, "cadastrosEvtProgEmpMenuItem");
-				EvtosProgramados ep = Tela.Lista(janela).Single(x => x.Observacao == "Bônus");
+				EvtosProgramados ep = Apoio.Registros<EvtosProgramados>(janela).Single(x => x.Observacao == "Bônus");
 				Assert.Equal("03/2026", ep.CompetenciaInicial.ToString());
 				Assert.Equal("05/2026", ep.CompetenciaFinal.ToString());
 				Assert.Equal(TipoFolha.Mensal, ep.TipoFolha);
@@ -72,20 +72,20 @@ namespace Tests.DFEvProg
 				Apoio.AbreEmpresa(janela);
 				Tela.Modo(janela, "cadastrosEvtProgEvtoMenuItem");
 				object uc = Tela.Controle<object>(janela, "lancamentoTodosUserControl", "coletivosUserControl");
-				Tela.Digita(Apoio.Campo<EventoTextBox>(uc, "eventoTextBox"), "2");
-				Tela.Digita(Apoio.Campo<CompetenciaTextBox>(uc, "compInicialTextBox"), "02/2026");
+				Apoio.Digita(Apoio.Campo<EventoTextBox>(uc, "eventoTextBox"), "2");
+				Apoio.Digita(Apoio.Campo<CompetenciaTextBox>(uc, "compInicialTextBox"), "02/2026");
 				MarcaEmpregados(Tela.Controle<object>(janela, "lancamentoTodosUserControl"), "1");
-				Tela.Digita(Apoio.Campo<ValorRegraControl>(uc, "valorCalculoTextBox"), "10");
-				Assert.Empty(Tela.Clica(Tela.Controle<Button>(janela, "lancamentoTodosUserControl", "okLanctoButton")));
+				Apoio.Digita(Apoio.Campo<ValorRegraControl>(uc, "valorCalculoTextBox"), "10");
+				Assert.Empty(Apoio.Clica(Tela.Controle<Button>(janela, "lancamentoTodosUserControl", "okLanctoButton")));
 
 				TreeView arvore = Apoio.Campo<TreeView>(janela, "evtoTreeView");
 				Apoio.Campo<WKTabControl>(janela, "treeTabControl").SelectedIndex = 2;
 				arvore.SelectedNode = arvore.Nodes[0].Nodes.Cast<TreeNode>().Single(n => n.Text.StartsWith("3 "));
 				Apoio.Processa();
-				Assert.Empty(Tela.Lista(janela));
+				Assert.Empty(Apoio.Registros<EvtosProgramados>(janela));
 				arvore.SelectedNode = arvore.Nodes[0].Nodes.Cast<TreeNode>().Single(n => n.Text.StartsWith("2 "));
 				Apoio.Processa();
-				Assert.Equal(new[] { "", "Horas extras fixas" }, Tela.Lista(janela).Select(x => x.Observacao));
+				Assert.Equal(new[] { "", "Horas extras fixas" }, Apoio.Registros<EvtosProgramados>(janela).Select(x => x.Observacao));
 
 				DataGridView grade = Tela.Controle<WKGrid>(janela, "lancamentoTodosUserControl", "evtosGrid").GridControl;
 				grade.CurrentCell = grade.Rows[0].Cells.Cast<DataGridViewCell>().First(c => c.Visible);
@@ -113,19 +113,19 @@ namespace Tests.DFEvProg
 				Assert.True(Apoio.Campo<MenuItem>(janela, "cadastrosEvtProgColetivoMenuItem").Checked);
 				Tela.Raiz(janela);
 				object uc = Tela.Controle<object>(janela, "lancamentoTodosUserControl", "coletivosUserControl");
-				Tela.Digita(Apoio.Campo<EventoTextBox>(uc, "eventoTextBox"), "50");
-				Tela.Digita(Apoio.Campo<CompetenciaTextBox>(uc, "compInicialTextBox"), "07/2026");
-				Tela.Digita(Apoio.Campo<CompetenciaTextBox>(uc, "compFinalTextBox"), "");
+				Apoio.Digita(Apoio.Campo<EventoTextBox>(uc, "eventoTextBox"), "50");
+				Apoio.Digita(Apoio.Campo<CompetenciaTextBox>(uc, "compInicialTextBox"), "07/2026");
+				Apoio.Digita(Apoio.Campo<CompetenciaTextBox>(uc, "compFinalTextBox"), "");
 				MarcaEmpregados(Tela.Controle<object>(janela, "lancamentoTodosUserControl"), "1", "2");
-				Tela.Digita(Apoio.Campo<ValorRegraControl>(uc, "valorCalculoTextBox"), "30");
-				Assert.Empty(Tela.Clica(Tela.Controle<Button>(janela, "lancamentoTodosUserControl", "okLanctoButton")));
-				Assert.Equal(4, Tela.Lista(janela).Length);
+				Apoio.Digita(Apoio.Campo<ValorRegraControl>(uc, "valorCalculoTextBox"), "30");
+				Assert.Empty(Apoio.Clica(Tela.Controle<Button>(janela, "lancamentoTodosUserControl", "okLanctoButton")));
+				Assert.Equal(4, Apoio.Registros<EvtosProgramados>(janela).Length);
 			});
 			Apoio.Programa(global::DFEvProg.EntryPoint.Main, janela =>
 			{
 				Apoio.AbreEmpresa(janela);
 				Tela.Modo(janela, "cadastrosEvtProgColetivoMenuItem");
-				EvtosProgramados ep = Tela.Lista(janela).Single(x => x.CompetenciaInicial.ToString() == "07/2026");
+				EvtosProgramados ep = Apoio.Registros<EvtosProgramados>(janela).Single(x => x.CompetenciaInicial.ToString() == "07/2026");
 				Assert.Equal("07/2026", ep.CompetenciaInicial.ToString());
 				Assert.Equal(WK.Competencia.MinValue, ep.CompetenciaFinal);
 				Assert.Equal(new uint[] { 1, 2 }, ep.GetFuncionarios().OrderBy(x => x));
@@ -151,7 +151,7 @@ namespace Tests.DFEvProg
 				Apoio.Processa();
 				object uc = Tela.Controle<object>(janela, "lancamentoPorCompetenciaUserControl", "lancamentoEmpregadoPorCompetenciaUserControl");
 				Assert.Equal("04/2026", Apoio.Campo<CompetenciaTextBox>(uc, "compInicialTextBox").Text);
-				Tela.Digita(Apoio.Campo<FuncionarioTextBox>(uc, "funcionarioTextBox"), "1");
+				Apoio.Digita(Apoio.Campo<FuncionarioTextBox>(uc, "funcionarioTextBox"), "1");
 				Apoio.Campo<TipoFolhaComboBox>(uc, "tipoFolhaComboBox").TipoFolhaSelecionado = TipoFolha.Mensal;
 				Apoio.Processa();
 				WKGrid itens = Apoio.Campo<WKGrid>(uc, "evtosProgsGrid");
@@ -160,11 +160,11 @@ namespace Tests.DFEvProg
 				if (inclui)
 				{
 					Assert.Equal(1, itens.RowCount);
-					Tela.Digita(Apoio.Campo<EventoTextBox>(uc, "eventoTextBox"), "1");
-					Tela.Digita(Apoio.Campo<ValorRegraControl>(uc, "valorCalculoTextBox"), "200");
+					Apoio.Digita(Apoio.Campo<EventoTextBox>(uc, "eventoTextBox"), "1");
+					Apoio.Digita(Apoio.Campo<ValorRegraControl>(uc, "valorCalculoTextBox"), "200");
 					Apoio.Campo<TipoTratamentoRedundanciaComboBox>(uc, "tipoTratamentoRedundanciaComboBox").TipoTratamentoRedundanciaSelecionado = TipoTratamentoRedundancia.Somar;
-					Assert.Empty(Tela.Clica(Apoio.Campo<Button>(uc, "adicionarButton")));
-					Assert.Empty(Tela.Clica(Tela.Controle<Button>(janela, "lancamentoPorCompetenciaUserControl", "okLanctoButton")));
+					Assert.Empty(Apoio.Clica(Apoio.Campo<Button>(uc, "adicionarButton")));
+					Assert.Empty(Apoio.Clica(Tela.Controle<Button>(janela, "lancamentoPorCompetenciaUserControl", "okLanctoButton")));
 				}
 				else
 				{

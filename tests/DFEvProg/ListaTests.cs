@@ -5,8 +5,7 @@ using System.Linq;
 using System.Windows.Forms;
 using System.Xml.Linq;
 using ELDETEC.Radar;
-using ELDETEC.Radar.Windows;
-using WK.Windows.Forms;
+using ELDETEC.Radar.Objetos;
 using Xunit;
 
 namespace Tests.DFEvProg
@@ -15,7 +14,7 @@ namespace Tests.DFEvProg
 	{
 		private static DataGridView Grade(Form janela)
 		{
-			return Tela.Controle<WKGrid>(janela, "lancamentoTodosUserControl", "evtosGrid").GridControl;
+			return Apoio.Grade(Tela.Controle<object>(janela, "lancamentoTodosUserControl"), "evtosGrid");
 		}
 
 		private static string[] Coluna(DataGridView grade, int coluna)
@@ -40,7 +39,7 @@ namespace Tests.DFEvProg
 
 				Tela.Menu(janela, "arquivoFecharEmpresaMenuItem");
 				Assert.False(RadarInstance.TemEmpresaAberta);
-				Assert.Empty(Tela.Lista(janela));
+				Assert.Empty(Apoio.Registros<EvtosProgramados>(janela));
 
 				Apoio.Campo<MenuItem>(janela, "arquivoSairMenuItem").PerformClick();
 			});
@@ -102,22 +101,12 @@ namespace Tests.DFEvProg
 			{
 				Apoio.AbreEmpresa(janela);
 				Tela.Modo(janela, "cadastrosEvtProgEmpMenuItem");
-				PrintDocument documento = null;
-				Apoio.ComDialogos(() => Apoio.Campo<RadarCommandList>(janela, "radarCommandList").ImprimirCommand.Execute(), dialogo =>
-				{
-					documento = ((PrintPreviewDialog)dialogo).Document;
-					dialogo.Close();
-				});
-				List<string[]> linhas = Apoio.Campo<List<string[]>>(Apoio.Campo<PrintPageEventHandler>(documento, "PrintPage").Target, "linhas");
+				PrintDocument documento = ((PrintPreviewDialog)Apoio.Dialogo(() => Apoio.Comandos(janela).ImprimirCommand.Execute())).Document;
+				List<string[]> linhas = Apoio.LinhasImpressas(documento);
 				Assert.Equal(3, linhas.Count);
 				Assert.Equal(new[] { "03/2026", "", "Mensal" }, linhas[1].Take(3));
 
-				Form sobre = null;
-				Apoio.ComDialogos(() => Tela.Menu(janela, "ajudaSobreMenuItem"), dialogo =>
-				{
-					sobre = dialogo;
-					dialogo.Close();
-				});
+				Form sobre = Apoio.Dialogo(() => Tela.Menu(janela, "ajudaSobreMenuItem"));
 				Assert.NotNull(sobre);
 				Assert.StartsWith("Sobre ", sobre.Text);
 			});

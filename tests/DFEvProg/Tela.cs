@@ -1,8 +1,3 @@
-using System.Collections;
-using System.Collections.Generic;
-using System;
-using System.Linq;
-using System.Reflection;
 using System.Windows.Forms;
 using ELDETEC.Radar;
 using ELDETEC.Radar.Biz;
@@ -10,7 +5,7 @@ using ELDETEC.Radar.Objetos;
 
 namespace Tests.DFEvProg
 {
-	/// <summary>What the DFEvProg tests share: reaching the window's controls, typing, OK, the saved items.</summary>
+	/// <summary>What the DFEvProg tests share: reaching the window's controls, its menus and tree, the saved items.</summary>
 	internal static class Tela
 	{
 		/// <summary>The control at the end of a path of field names, from the window down.</summary>
@@ -20,22 +15,6 @@ namespace Tests.DFEvProg
 			foreach (string nome in caminho)
 				atual = Apoio.Campo<object>(atual, nome);
 			return (T)atual;
-		}
-
-		/// <summary>Types into a field as the user does: enters it, types, and leaves it to the next.</summary>
-		public static void Digita(TextBox caixa, string texto)
-		{
-			caixa.Focus();
-			caixa.Text = texto;
-			caixa.FindForm().SelectNextControl(caixa, true, true, true, true);
-			Apoio.Processa();
-		}
-
-		/// <summary>Clicks a button and returns the messages it shows.</summary>
-		public static List<string> Clica(Button botao)
-		{
-			botao.Focus();
-			return Apoio.ComDialogos(botao.PerformClick);
 		}
 
 		public static void Menu(Form janela, string item)
@@ -60,48 +39,10 @@ namespace Tests.DFEvProg
 			Apoio.Processa();
 		}
 
-		/// <summary>Runs acao answering Sim (Yes) to the question it asks; returns the question.</summary>
-		public static string Confirma(Action acao)
-		{
-			string pergunta = null;
-			Timer timer = new Timer { Interval = 50 };
-			timer.Tick += (s, e) =>
-			{
-				foreach (Form form in Application.OpenForms.Cast<Form>().ToList())
-				{
-					FieldInfo texto = form.GetType().GetField("msgbox_text", BindingFlags.Instance | BindingFlags.NonPublic);
-					if (texto == null || !form.Visible || pergunta != null)
-						continue;
-					pergunta = (string)texto.GetValue(form);
-					form.DialogResult = DialogResult.Yes;
-				}
-			};
-			timer.Start();
-			try
-			{
-				acao();
-				Apoio.Processa();
-			}
-			finally
-			{
-				timer.Dispose();
-			}
-			return pergunta;
-		}
-
 		/// <summary>Clicks the row of the list that shows the record.</summary>
 		public static void Seleciona(Form janela, EvtosProgramados registro)
 		{
-			DataGridView grade = Controle<WK.Windows.Forms.WKGrid>(janela, "lancamentoTodosUserControl", "evtosGrid").GridControl;
-			DataGridViewRow linha = grade.Rows.Cast<DataGridViewRow>().Single(r => r.Tag == registro);
-			grade.CurrentCell = linha.Cells.Cast<DataGridViewCell>().First(c => c.Visible);
-			Apoio.Processa();
-		}
-
-		/// <summary>The records the list of the window's editor holds.</summary>
-		public static EvtosProgramados[] Lista(Form janela)
-		{
-			return ((IList)((ELDETEC.Radar.Windows.RadarDataForm)janela).Editor.DataSource).Cast<EvtosProgramados>().ToArray();
+			Apoio.Seleciona(Controle<object>(janela, "lancamentoTodosUserControl"), "evtosGrid", r => r == registro);
 		}
 
 		/// <summary>What the company has saved, read afresh.</summary>

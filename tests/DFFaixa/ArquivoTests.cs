@@ -1,6 +1,5 @@
 using System.IO;
 using System.Linq;
-using System.Windows.Forms;
 using ELDETEC.Radar.Objetos;
 using Xunit;
 
@@ -21,36 +20,21 @@ namespace Tests.DFFaixa
 			Apoio.Programa(global::DFFaixa.EntryPoint.Main, janela =>
 			{
 				Apoio.AbreEmpresa(janela);
-				Assert.Equal("3 registro(s) exportado(s).", Usa(janela, "exportacaoMenuItem", exportados, "exportarButton"));
+				Assert.Equal("3 registro(s) exportado(s).", Apoio.ImportaExporta(janela, "exportacaoMenuItem", exportados, "exportarButton"));
 				string[] linhas = File.ReadAllLines(exportados);
 				Assert.Equal("1 - Código;2 - Classe;3 - Tipo (SalarioMinimo/Historico);4 - Quantidade de salários mínimos;5 - Históricos", linhas[0]);
 				Assert.Equal("2;1;Historico;0;01/2023^Auxiliar I^1800.00|01/2024^Auxiliar I^1950.00|06/2024^Auxiliar I^2050.00", linhas[2]);
 
 				// The same ranges back under codes 21 to 23, and one whose code is in use.
 				File.WriteAllLines(importados, new[] { linhas[0] }.Concat(linhas.Skip(1).Select(l => "2" + l)).Concat(new[] { "1;1;SalarioMinimo;4;" }));
-				Assert.Contains("3 registro(s) importado(s), 1 com erro.", Usa(janela, "importacaoMenuItem", importados, "importarButton"));
-				FaixaSalarial copia = Faixas.Lista(janela).Single(f => f.Codigo == 22);
+				Assert.Contains("3 registro(s) importado(s), 1 com erro.", Apoio.ImportaExporta(janela, "importacaoMenuItem", importados, "importarButton"));
+				FaixaSalarial copia = Apoio.Registros<FaixaSalarial>(janela).Single(f => f.Codigo == 22);
 				Assert.Equal(TipoFaixaSalarial.Historico, copia.TipoFaixa);
 				Assert.Equal(new[] { "01/2023 Auxiliar I 1800.00", "01/2024 Auxiliar I 1950.00", "06/2024 Auxiliar I 2050.00" },
 					copia.Historicos.Select(h => string.Format(System.Globalization.CultureInfo.InvariantCulture, "{0} {1} {2:0.00}", h.Competencia, h.Descricao, h.Valor)));
-				Assert.Equal(2, Faixas.Lista(janela).Single(f => f.Codigo == 21).Quantidade);
+				Assert.Equal(2, Apoio.Registros<FaixaSalarial>(janela).Single(f => f.Codigo == 21).Quantidade);
 				Assert.Equal(6, Apoio.Campo<WK.Windows.Forms.WKGrid>(janela, "wkGrid").RowCount);
 			});
-		}
-
-		/// <summary>Opens an Importar/Exportar dialog from its menu item, runs it on the file and returns its result.</summary>
-		private static string Usa(Form janela, string menuItem, string arquivo, string botao)
-		{
-			string resultado = null;
-			Apoio.ComDialogos(() => Apoio.Campo<MenuItem>(janela, menuItem).PerformClick(), dialogo =>
-			{
-				Apoio.Campo<TextBox>(dialogo, "arquivoTextBox").Text = arquivo;
-				Apoio.Campo<Button>(dialogo, botao).PerformClick();
-				resultado = botao == "importarButton" ? Apoio.Campo<TextBox>(dialogo, "resultadoTextBox").Text : Apoio.Campo<Label>(dialogo, "resultadoLabel").Text;
-				dialogo.Close();
-			});
-			Apoio.Processa();
-			return resultado;
 		}
 	}
 }

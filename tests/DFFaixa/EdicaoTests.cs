@@ -19,20 +19,20 @@ namespace Tests.DFFaixa
 			Apoio.Programa(global::DFFaixa.EntryPoint.Main, janela =>
 			{
 				Apoio.AbreEmpresa(janela);
-				Faixas.Seleciona(janela, "wkGrid", r => ((FaixaSalarial)r).Codigo == 2);
+				Apoio.Seleciona(janela, "wkGrid", r => ((FaixaSalarial)r).Codigo == 2);
 				Apoio.Campo<MenuItem>(janela, "editarIncluirMenuItem").PerformClick();
 				Assert.Equal("0", Apoio.Campo<TextBox>(janela, "codigoTextBox").Text);
-				Faixas.Digita(janela, "codigoTextBox", "4");
-				Faixas.Digita(janela, "classeTextBox", "3");
+				Apoio.Digita(janela, "codigoTextBox", "4");
+				Apoio.Digita(janela, "classeTextBox", "3");
 				Apoio.Campo<TipoFaixaSalarialComboBox>(janela, "tipoFaixaComboBox").TipoFaixaSalarialSelecionado = TipoFaixaSalarial.SalarioMinimo;
-				Faixas.Digita(janela, "qtdeTextBox", "5");
-				Assert.Empty(Faixas.Clica(janela, "okButton"));
-				Assert.Contains(Faixas.Lista(janela), f => f.Codigo == 4);
+				Apoio.Digita(janela, "qtdeTextBox", "5");
+				Assert.Empty(Apoio.ClicaOk(janela));
+				Assert.Contains(Apoio.Registros<FaixaSalarial>(janela), f => f.Codigo == 4);
 			});
 			Apoio.Programa(global::DFFaixa.EntryPoint.Main, janela =>
 			{
 				Apoio.AbreEmpresa(janela);
-				FaixaSalarial faixa = Faixas.Lista(janela).Single(f => f.Codigo == 4);
+				FaixaSalarial faixa = Apoio.Registros<FaixaSalarial>(janela).Single(f => f.Codigo == 4);
 				Assert.Equal(3, faixa.Classe);
 				Assert.Equal(TipoFaixaSalarial.SalarioMinimo, faixa.TipoFaixa);
 				Assert.Equal(5, faixa.Quantidade);
@@ -61,14 +61,14 @@ namespace Tests.DFFaixa
 				};
 				foreach (object[] caso in casos)
 				{
-					Faixas.Digita(janela, "codigoTextBox", (string)caso[0]);
+					Apoio.Digita(janela, "codigoTextBox", (string)caso[0]);
 					tipo.TipoFaixaSalarialSelecionado = (TipoFaixaSalarial)caso[1];
-					Faixas.Digita(janela, "qtdeTextBox", (string)caso[2]);
-					Assert.Equal(new[] { (string)caso[3] }, Faixas.Clica(janela, "okButton"));
+					Apoio.Digita(janela, "qtdeTextBox", (string)caso[2]);
+					Assert.Equal(new[] { (string)caso[3] }, Apoio.ClicaOk(janela));
 				}
-				Assert.Equal(3, Faixas.Lista(janela).Length);
+				Assert.Equal(3, Apoio.Registros<FaixaSalarial>(janela).Length);
 
-				Faixas.Digita(janela, "codigoTextBox", "3");
+				Apoio.Digita(janela, "codigoTextBox", "3");
 				Assert.Equal(TipoFaixaSalarial.Historico, tipo.TipoFaixaSalarialSelecionado);
 				Assert.Equal("2", Apoio.Campo<TextBox>(janela, "classeTextBox").Text);
 				Assert.False(Apoio.Campo<TextBox>(janela, "codigoTextBox").Enabled);
@@ -87,19 +87,19 @@ namespace Tests.DFFaixa
 			Apoio.Programa(global::DFFaixa.EntryPoint.Main, janela =>
 			{
 				Apoio.AbreEmpresa(janela);
-				Faixas.Seleciona(janela, "wkGrid", r => ((FaixaSalarial)r).Codigo == 3);
-				Faixas.Digita(janela, "classeTextBox", "5");
-				Assert.Empty(Faixas.Clica(janela, "okButton"));
+				Apoio.Seleciona(janela, "wkGrid", r => ((FaixaSalarial)r).Codigo == 3);
+				Apoio.Digita(janela, "classeTextBox", "5");
+				Assert.Empty(Apoio.ClicaOk(janela));
 
-				Faixas.Seleciona(janela, "wkGrid", r => ((FaixaSalarial)r).Codigo == 1);
+				Apoio.Seleciona(janela, "wkGrid", r => ((FaixaSalarial)r).Codigo == 1);
 				Assert.Equal(new[] { "Tem certeza que deseja excluir esta faixa salarial?" },
-					Faixas.Responde(Apoio.Campo<RadarCommandList>(janela, "radarCommandList").ExcluirCommand.Execute, DialogResult.Yes));
-				Assert.DoesNotContain(Faixas.Lista(janela), f => f.Codigo == 1);
+					Apoio.Responde(Apoio.Comandos(janela).ExcluirCommand.Execute, DialogResult.Yes));
+				Assert.DoesNotContain(Apoio.Registros<FaixaSalarial>(janela), f => f.Codigo == 1);
 
 				TextBox classe = Apoio.Campo<TextBox>(janela, "classeTextBox");
 				TextBox quantidade = Apoio.Campo<TextBox>(janela, "qtdeTextBox");
-				Faixas.Digita(janela, "classeTextBox", "12");
-				Faixas.Digita(janela, "qtdeTextBox", "3");
+				Apoio.Digita(janela, "classeTextBox", "12");
+				Apoio.Digita(janela, "qtdeTextBox", "3");
 				Apoio.Campo<MenuItem>(janela, "editarLimparMenuItem").PerformClick();
 				Assert.Equal("", classe.Text + quantidade.Text);
 
@@ -120,8 +120,8 @@ namespace Tests.DFFaixa
 			Apoio.Programa(global::DFFaixa.EntryPoint.Main, janela =>
 			{
 				Apoio.AbreEmpresa(janela);
-				Assert.Equal(new ushort[] { 2, 3 }, Faixas.Lista(janela).Select(f => f.Codigo));
-				Assert.Equal(5, Faixas.Lista(janela).Single(f => f.Codigo == 3).Classe);
+				Assert.Equal(new ushort[] { 2, 3 }, Apoio.Registros<FaixaSalarial>(janela).Select(f => f.Codigo));
+				Assert.Equal(5, Apoio.Registros<FaixaSalarial>(janela).Single(f => f.Codigo == 3).Classe);
 			});
 		}
 	}

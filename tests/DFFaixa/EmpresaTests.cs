@@ -1,7 +1,6 @@
 using System.Linq;
 using System.Windows.Forms;
 using ELDETEC.Radar;
-using WK.Windows.Forms;
 using Xunit;
 
 namespace Tests.DFFaixa
@@ -21,7 +20,7 @@ namespace Tests.DFFaixa
 				Apoio.AbreEmpresa(janela);
 				Assert.Equal("0001", RadarInstance.EmpresaAtual.Empresa);
 				Assert.Contains("Empresa Exemplo", janela.Text);
-				DataGridView grade = Apoio.Campo<WKGrid>(janela, "wkGrid").GridControl;
+				DataGridView grade = Apoio.Grade(janela, "wkGrid");
 				Assert.Equal(new[] { "1", "2", "3" }, new[] { 0, 1, 2 }.Select(i => (string)grade.Rows[i].Cells[0].Value));
 				Assert.Equal("2 salário(s) mínimo(s)", grade.Rows[0].Cells[2].Value);
 

@@ -2,7 +2,6 @@ using System.IO;
 using System.Linq;
 using System.Windows.Forms;
 using ELDETEC.Radar.Objetos;
-using ELDETEC.Radar.Windows;
 using WK;
 using Xunit;
 
@@ -31,26 +30,26 @@ namespace Tests.DFFaixa
 			Apoio.Programa(global::DFFaixa.EntryPoint.Main, janela =>
 			{
 				Apoio.AbreEmpresa(janela);
-				Faixas.Seleciona(janela, "wkGrid", Faixa2);
-				Faixas.Seleciona(janela, "historicosGrid", h => Historico(h, "01/2024"));
+				Apoio.Seleciona(janela, "wkGrid", Faixa2);
+				Apoio.Seleciona(janela, "historicosGrid", h => Historico(h, "01/2024"));
 				Assert.Equal("1.950,00", Apoio.Campo<TextBox>(janela, "valorTextBox").Text);
-				Faixas.Digita(janela, "valorTextBox", "2000,5");
-				Assert.Empty(Faixas.Clica(janela, "alterarButton"));
+				Apoio.Digita(janela, "valorTextBox", "2000,5");
+				Assert.Empty(Apoio.Clica(janela, "alterarButton"));
 
-				Faixas.Seleciona(janela, "historicosGrid", h => Historico(h, "06/2024"));
-				Assert.Empty(Faixas.Clica(janela, "removerButton"));
+				Apoio.Seleciona(janela, "historicosGrid", h => Historico(h, "06/2024"));
+				Assert.Empty(Apoio.Clica(janela, "removerButton"));
 
-				Faixas.Digita(janela, "compHistTextBox", "072025");
-				Faixas.Digita(janela, "descricaoTextBox", "Auxiliar II");
-				Faixas.Digita(janela, "valorTextBox", "2200");
-				Assert.Empty(Faixas.Clica(janela, "adicionarButton"));
+				Apoio.Digita(janela, "compHistTextBox", "072025");
+				Apoio.Digita(janela, "descricaoTextBox", "Auxiliar II");
+				Apoio.Digita(janela, "valorTextBox", "2200");
+				Assert.Empty(Apoio.Clica(janela, "adicionarButton"));
 				Assert.Equal(3, Apoio.Campo<WK.Windows.Forms.WKGrid>(janela, "historicosGrid").RowCount);
-				Assert.Empty(Faixas.Clica(janela, "okButton"));
+				Assert.Empty(Apoio.ClicaOk(janela));
 			});
 			Apoio.Programa(global::DFFaixa.EntryPoint.Main, janela =>
 			{
 				Apoio.AbreEmpresa(janela);
-				FaixaSalarial faixa = Faixas.Lista(janela).Single(f => f.Codigo == 2);
+				FaixaSalarial faixa = Apoio.Registros<FaixaSalarial>(janela).Single(f => f.Codigo == 2);
 				Assert.Equal(new[] { "01/2023 Auxiliar I 1800.00", "01/2024 Auxiliar I 2000.50", "07/2025 Auxiliar II 2200.00" },
 					faixa.Historicos.Select(h => string.Format(System.Globalization.CultureInfo.InvariantCulture, "{0} {1} {2:0.00}", h.Competencia, h.Descricao, h.Valor)));
 			});
@@ -71,7 +70,7 @@ namespace Tests.DFFaixa
 			Apoio.Programa(global::DFFaixa.EntryPoint.Main, janela =>
 			{
 				Apoio.AbreEmpresa(janela);
-				Faixas.Seleciona(janela, "wkGrid", Faixa2);
+				Apoio.Seleciona(janela, "wkGrid", Faixa2);
 				string[][] casos =
 				{
 					new[] { "", "100", "A competência de historico deve ser informada." },
@@ -81,18 +80,18 @@ namespace Tests.DFFaixa
 				};
 				foreach (string[] caso in casos)
 				{
-					Faixas.Digita(janela, "compHistTextBox", caso[0]);
-					Faixas.Digita(janela, "valorTextBox", caso[1]);
-					Assert.Equal(new[] { caso[2] }, Faixas.Clica(janela, "adicionarButton"));
+					Apoio.Digita(janela, "compHistTextBox", caso[0]);
+					Apoio.Digita(janela, "valorTextBox", caso[1]);
+					Assert.Equal(new[] { caso[2] }, Apoio.Clica(janela, "adicionarButton"));
 				}
 
-				Faixas.Seleciona(janela, "historicosGrid", h => Historico(h, "01/2023"));
-				Assert.Equal(new[] { "Não é permitido remover" + bloqueio }, Faixas.Clica(janela, "removerButton"));
+				Apoio.Seleciona(janela, "historicosGrid", h => Historico(h, "01/2023"));
+				Assert.Equal(new[] { "Não é permitido remover" + bloqueio }, Apoio.Clica(janela, "removerButton"));
 				Assert.Equal(3, Apoio.Campo<WK.Windows.Forms.WKGrid>(janela, "historicosGrid").RowCount);
 
 				Assert.Equal(new[] { "Não é permitido excluir faixas salariais com" + bloqueio },
-					Apoio.ComDialogos(Apoio.Campo<RadarCommandList>(janela, "radarCommandList").ExcluirCommand.Execute));
-				Assert.Contains(Faixas.Lista(janela), f => f.Codigo == 2);
+					Apoio.ComDialogos(Apoio.Comandos(janela).ExcluirCommand.Execute));
+				Assert.Contains(Apoio.Registros<FaixaSalarial>(janela), f => f.Codigo == 2);
 			});
 		}
 	}

@@ -5,7 +5,6 @@ using System.Linq;
 using System.Windows.Forms;
 using System.Xml.Linq;
 using ELDETEC.Radar.Windows;
-using WK.Windows.Forms;
 using Xunit;
 
 namespace Tests.DFFaixa
@@ -24,7 +23,7 @@ namespace Tests.DFFaixa
 			Apoio.Programa(global::DFFaixa.EntryPoint.Main, janela =>
 			{
 				Apoio.AbreEmpresa(janela);
-				DataGridView grade = Apoio.Campo<WKGrid>(janela, "wkGrid").GridControl;
+				DataGridView grade = Apoio.Grade(janela, "wkGrid");
 
 				string arquivo = Path.Combine(dados, "0001", "faixasSalariais.xml");
 				XDocument xml = XDocument.Load(arquivo);
@@ -58,23 +57,13 @@ namespace Tests.DFFaixa
 			Apoio.Programa(global::DFFaixa.EntryPoint.Main, janela =>
 			{
 				Apoio.AbreEmpresa(janela);
-				PrintDocument documento = null;
-				Apoio.ComDialogos(() => Apoio.Campo<RadarCommandList>(janela, "radarCommandList").ImprimirCommand.Execute(), dialogo =>
-				{
-					documento = ((PrintPreviewDialog)dialogo).Document;
-					dialogo.Close();
-				});
+				PrintDocument documento = ((PrintPreviewDialog)Apoio.Dialogo(() => Apoio.Comandos(janela).ImprimirCommand.Execute())).Document;
 				Assert.Equal(janela.Text, documento.DocumentName);
-				List<string[]> linhas = Apoio.Campo<List<string[]>>(Apoio.Campo<PrintPageEventHandler>(documento, "PrintPage").Target, "linhas");
+				List<string[]> linhas = Apoio.LinhasImpressas(documento);
 				Assert.Equal(3, linhas.Count);
 				Assert.Equal(new[] { "3", "2", "Analista I", "Historico", "0", "4.200,00" }, linhas[2]);
 
-				Form sobre = null;
-				Apoio.ComDialogos(() => Apoio.Campo<MenuItem>(janela, "ajudaSobreMenuItem").PerformClick(), dialogo =>
-				{
-					sobre = dialogo;
-					dialogo.Close();
-				});
+				Form sobre = Apoio.Dialogo(() => Apoio.Campo<MenuItem>(janela, "ajudaSobreMenuItem").PerformClick());
 				Assert.Equal("Sobre Faixas Salariais", sobre.Text);
 			});
 		}

@@ -27,26 +27,26 @@ namespace Tests.DFProg
 				Apoio.Campo<MenuItem>(janela, "editarIncluirMenuItem").PerformClick();
 				Apoio.Processa();
 				Assert.Equal("", Apoio.Campo<TextBox>(janela, "funcionariosTextBox").Text);
-				Assert.Equal(new[] { "Campo \"Empregado\" deve ser informado." }, Tela.ClicaOk(janela));
+				Assert.Equal(new[] { "Campo \"Empregado\" deve ser informado." }, Apoio.ClicaOk(janela));
 
-				Tela.Digita(janela, "funcionariosTextBox", "2");
+				Apoio.Digita(janela, "funcionariosTextBox", "2");
 				Assert.Equal("Bruno Lima", Apoio.Campo<Label>(janela, "funcionarioDescricaoLabel").Text);
-				Assert.Equal(new[] { "Campo \"Tipo\" deve ser informado." }, Tela.ClicaOk(janela));
+				Assert.Equal(new[] { "Campo \"Tipo\" deve ser informado." }, Apoio.ClicaOk(janela));
 
 				Apoio.Campo<TipoProgramacaoComboBox>(janela, "tipoProgramacaoComboBox").TipoProgramacaoSelecionado = TipoProgramacao.Escala;
-				Assert.Equal(new[] { "Campo \"Nova Escala\" deve ser informado." }, Tela.ClicaOk(janela));
-				Tela.Digita(janela, "escalaTextBox", "1");
+				Assert.Equal(new[] { "Campo \"Nova Escala\" deve ser informado." }, Apoio.ClicaOk(janela));
+				Apoio.Digita(janela, "escalaTextBox", "1");
 				Assert.Equal("5x2 - segunda a sexta", Apoio.Campo<Label>(janela, "escalaDescricaoLabel").Text);
-				Assert.Equal(new[] { "Campo \"Turma\" deve ser informado." }, Tela.ClicaOk(janela));
+				Assert.Equal(new[] { "Campo \"Turma\" deve ser informado." }, Apoio.ClicaOk(janela));
 				Apoio.Campo<TipoTurmaComboBox>(janela, "tipoTurmaComboBox").TipoTurmaSelecionado = TipoTurma.Oficial;
 
 				Apoio.Campo<DataTextBox>(janela, "dataIniTextBox").Data = new DateTime(2024, 7, 1);
 				Apoio.Campo<DataTextBox>(janela, "dataFimTextBox").Data = new DateTime(2024, 7, 31);
-				Tela.Digita(janela, "historicoTextBox", "1");
+				Apoio.Digita(janela, "historicoTextBox", "1");
 				TextBox complemento = Apoio.Campo<TextBox>(janela, "complementoTextBox");
 				Assert.Equal("Troca de escala por ", complemento.Text);
 				complemento.Text = "Troca de escala por folguista";
-				Assert.Empty(Tela.ClicaOk(janela));
+				Assert.Empty(Apoio.ClicaOk(janela));
 				Assert.True(((RadarDataForm)janela).Editor.EmInclusao);
 				Assert.Equal(new[] { "Vários", "2", "2" }, Tela.Linhas(janela).Select(l => l[0]));
 			});
@@ -86,13 +86,13 @@ namespace Tests.DFProg
 				Assert.Equal("Horário de 03/06 a 28/06", complemento.Text);
 				complemento.Text = "Horário de 03/06 a 05/07";
 				Apoio.Campo<DataTextBox>(janela, "dataFimTextBox").Data = new DateTime(2024, 7, 5);
-				Assert.Empty(Tela.ClicaOk(janela));
+				Assert.Empty(Apoio.ClicaOk(janela));
 
 				Tela.Seleciona(janela, 2);
 				string pergunta = "Tem certeza que deseja excluir esta programação?";
-				Assert.Equal(new[] { pergunta }, Tela.Responde(Tela.Comandos(janela).ExcluirCommand.Execute, DialogResult.No));
+				Assert.Equal(new[] { pergunta }, Apoio.Responde(Apoio.Comandos(janela).ExcluirCommand.Execute, DialogResult.No));
 				Assert.Equal(3, Tela.Gravadas().Length);
-				Assert.Equal(new[] { pergunta }, Tela.Responde(Tela.Comandos(janela).ExcluirCommand.Execute, DialogResult.Yes));
+				Assert.Equal(new[] { pergunta }, Apoio.Responde(Apoio.Comandos(janela).ExcluirCommand.Execute, DialogResult.Yes));
 				Assert.Equal(new[] { "2" }, Tela.Linhas(janela).Select(l => l[0]));
 
 				Tela.Seleciona(janela, 3);
@@ -122,7 +122,7 @@ namespace Tests.DFProg
 			Apoio.Programa(global::DFProg.EntryPoint.Main, janela =>
 			{
 				Apoio.AbreEmpresa(janela);
-				Tela.Digita(janela, "funcionariosTextBox", "1");
+				Apoio.Digita(janela, "funcionariosTextBox", "1");
 				TipoProgramacaoComboBox tipo = Apoio.Campo<TipoProgramacaoComboBox>(janela, "tipoProgramacaoComboBox");
 				TipoTurmaComboBox turma = Apoio.Campo<TipoTurmaComboBox>(janela, "tipoTurmaComboBox");
 				tipo.TipoProgramacaoSelecionado = TipoProgramacao.Horario;
@@ -130,13 +130,13 @@ namespace Tests.DFProg
 				Assert.False(Apoio.Campo<EscalaTextBox>(janela, "escalaTextBox").Visible);
 				Assert.False(turma.Enabled);
 				Assert.Equal(TipoTurma.Normal, turma.TipoTurmaSelecionado);
-				Assert.Equal(new[] { "Campo \"Novo Horário\" deve ser informado." }, Tela.ClicaOk(janela));
+				Assert.Equal(new[] { "Campo \"Novo Horário\" deve ser informado." }, Apoio.ClicaOk(janela));
 
 				tipo.TipoProgramacaoSelecionado = TipoProgramacao.Escala;
 				Assert.Equal("Nova Escala:", Apoio.Campo<Label>(janela, "novoTipoLabel").Text);
 				Assert.False(Apoio.Campo<HorarioTextBox>(janela, "horarioTextBox").Visible);
 				Assert.True(turma.Enabled);
-				Assert.Equal(new[] { "Campo \"Nova Escala\" deve ser informado." }, Tela.ClicaOk(janela));
+				Assert.Equal(new[] { "Campo \"Nova Escala\" deve ser informado." }, Apoio.ClicaOk(janela));
 			});
 		}
 

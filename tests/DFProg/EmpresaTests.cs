@@ -18,13 +18,7 @@ namespace Tests.DFProg
 			Apoio.NovosDados();
 			Apoio.Programa(global::DFProg.EntryPoint.Main, janela =>
 			{
-				var mensagens = Apoio.ComDialogos(() => Apoio.Campo<MenuItem>(janela, "arquivoAbrirEmpresaMenuItem").PerformClick(), dialogo =>
-				{
-					Apoio.Campo<ListBox>(dialogo, "empresasListBox").SelectedIndex = 0;
-					((Button)dialogo.AcceptButton).PerformClick();
-				});
-				Apoio.Processa();
-				Assert.Empty(mensagens);
+				Assert.Empty(Apoio.AbreEmpresa(janela));
 				Assert.True(RadarInstance.TemEmpresaAberta);
 				Assert.Equal(3, Tela.Linhas(janela).Length);
 				FuncionarioTreeView arvore = Apoio.Campo<FuncionarioTreeView>(janela, "funcionarioTreeView");

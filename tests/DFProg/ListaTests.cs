@@ -14,7 +14,7 @@ namespace Tests.DFProg
 		/// <summary>Filtro on the window: types the values into the named fields and clicks Filtrar.</summary>
 		private static void Filtra(Form janela, string empregados, string horario)
 		{
-			Apoio.ComDialogos(Tela.Comandos(janela).FiltroCommand.Execute, dialogo =>
+			Apoio.ComDialogos(Apoio.Comandos(janela).FiltroCommand.Execute, dialogo =>
 			{
 				dialogo.Controls.Find("prog_emp", true).Single().Text = empregados;
 				dialogo.Controls.Find("prog_hor", true).Single().Text = horario;
@@ -79,23 +79,13 @@ namespace Tests.DFProg
 			{
 				Apoio.AbreEmpresa(janela);
 				Tela.Empregado(janela, "Ana Souza");
-				PrintDocument documento = null;
-				Apoio.ComDialogos(Tela.Comandos(janela).ImprimirCommand.Execute, dialogo =>
-				{
-					documento = ((PrintPreviewDialog)dialogo).Document;
-					dialogo.Close();
-				});
-				List<string[]> linhas = Apoio.Campo<List<string[]>>(Apoio.Campo<PrintPageEventHandler>(documento, "PrintPage").Target, "linhas");
+				PrintDocument documento = ((PrintPreviewDialog)Apoio.Dialogo(Apoio.Comandos(janela).ImprimirCommand.Execute)).Document;
+				List<string[]> linhas = Apoio.LinhasImpressas(documento);
 				Assert.Equal(new[] { "1", "Ana Souza", "Escala", "03/01/2024", "03/31/2024" }, linhas[0]);
 				Assert.Equal(new[] { "Vários", "Vários", "Horário", "05/06/2024", "05/17/2024" }, linhas[1]);
 				Assert.Equal(2, linhas.Count);
 
-				Form sobre = null;
-				Apoio.ComDialogos(() => Apoio.Campo<MenuItem>(janela, "ajudaSobreMenuItem").PerformClick(), dialogo =>
-				{
-					sobre = dialogo;
-					dialogo.Close();
-				});
+				Form sobre = Apoio.Dialogo(() => Apoio.Campo<MenuItem>(janela, "ajudaSobreMenuItem").PerformClick());
 				Assert.Equal("Sobre Programações", sobre.Text);
 			});
 		}

@@ -19,30 +19,30 @@ namespace Tests.DFResp
 			Apoio.Programa(global::DFResp.EntryPoint.Main, janela =>
 			{
 				Apoio.AbreEmpresa(janela);
-				Tela.Seleciona(janela, "Maria da Silva");
+				Apoio.Seleciona(janela, "wkGrid", r => ((Responsavel)r).Nome == "Maria da Silva");
 				Apoio.Campo<MenuItem>(janela, "editarIncluirMenuItem").PerformClick();
 				Assert.Equal("3", Apoio.Campo<TextBox>(janela, "codigoTextBox").Text);
-				Assert.Equal(new[] { "Campo \"Nome\" do responsável não informado." }, Tela.ClicaOk(janela));
+				Assert.Equal(new[] { "Campo \"Nome\" do responsável não informado." }, Apoio.ClicaOk(janela));
 
-				Tela.Digita(janela, "nomeTextBox", "Pedro Souza");
-				Assert.Equal(new[] { "Campo \"Inscrição\" do responsável não informado." }, Tela.ClicaOk(janela));
+				Apoio.Digita(janela, "nomeTextBox", "Pedro Souza");
+				Assert.Equal(new[] { "Campo \"Inscrição\" do responsável não informado." }, Apoio.ClicaOk(janela));
 
 				Apoio.Campo<TipoInscricaoComboBox>(janela, "tipoInscricaoComboBox").TipoInscricaoSelecionada = TipoInscricao.CPF;
-				Assert.Empty(Tela.Digita(janela, "inscricaoMascaraTextBox", "39053344705"));
+				Assert.Empty(Apoio.Digita(janela, "inscricaoMascaraTextBox", "39053344705"));
 				Assert.Equal("390.533.447/05", Apoio.Campo<TextBox>(janela, "inscricaoContatoTextBox").Text);
-				Assert.Equal(new[] { "CPF inválido." }, Tela.Digita(janela, "inscricaoMascaraTextBox", "39053344706"));
-				Assert.Empty(Tela.Digita(janela, "inscricaoMascaraTextBox", "39053344705"));
-				Tela.Digita(janela, "emailTextBox", "pedro@exemplo.com.br");
+				Assert.Equal(new[] { "CPF inválido." }, Apoio.Digita(janela, "inscricaoMascaraTextBox", "39053344706"));
+				Assert.Empty(Apoio.Digita(janela, "inscricaoMascaraTextBox", "39053344705"));
+				Apoio.Digita(janela, "emailTextBox", "pedro@exemplo.com.br");
 				Apoio.Campo<CheckBox>(janela, "respEnvioDIRFCheckBox").Checked = true;
 				Apoio.Campo<CheckBox>(janela, "respInfoESocialCheckBox").Checked = true;
-				Assert.Empty(Tela.ClicaOk(janela));
+				Assert.Empty(Apoio.ClicaOk(janela));
 				Assert.True(((RadarDataForm)janela).Editor.EmInclusao);
 				Assert.Equal("4", Apoio.Campo<TextBox>(janela, "codigoTextBox").Text);
 			});
 			Apoio.Programa(global::DFResp.EntryPoint.Main, janela =>
 			{
 				Apoio.AbreEmpresa(janela);
-				Responsavel pedro = Tela.Responsaveis(janela).Single(r => r.Codigo == 3);
+				Responsavel pedro = Apoio.Registros<Responsavel>(janela).Single(r => r.Codigo == 3);
 				Assert.Equal("Pedro Souza", pedro.Nome);
 				Assert.Equal(TipoInscricao.CPF, pedro.TipoInscricao);
 				Assert.Equal("390.533.447-05", pedro.NumeroInscricao);
@@ -63,20 +63,20 @@ namespace Tests.DFResp
 			Apoio.Programa(global::DFResp.EntryPoint.Main, janela =>
 			{
 				Apoio.AbreEmpresa(janela);
-				Tela.Seleciona(janela, "Maria da Silva");
+				Apoio.Seleciona(janela, "wkGrid", r => ((Responsavel)r).Nome == "Maria da Silva");
 				Assert.Equal("529.982.247-25", Apoio.Campo<TextBox>(janela, "inscricaoMascaraTextBox").Text);
 				Assert.True(Apoio.Campo<CheckBox>(janela, "respPEnvioDIRFCheckBox").Checked);
 				Assert.Equal("Curitiba/PR", Apoio.Campo<Label>(janela, "descMunicipioLabel").Text);
-				Tela.Digita(janela, "nomeTextBox", "Maria da Silva Santos");
-				Assert.Empty(Tela.ClicaOk(janela));
+				Apoio.Digita(janela, "nomeTextBox", "Maria da Silva Santos");
+				Assert.Empty(Apoio.ClicaOk(janela));
 
-				Tela.Seleciona(janela, "Contabilidade Exemplo Ltda");
+				Apoio.Seleciona(janela, "wkGrid", r => ((Responsavel)r).Nome == "Contabilidade Exemplo Ltda");
 				Assert.Equal("Contabilidade Exemplo Ltda", Apoio.Campo<TextBox>(janela, "nomeTextBox").Text);
-				Assert.Empty(Apoio.ComDialogos(Tela.Comandos(janela).ExcluirCommand.Execute));
-				Assert.Equal(new[] { "Maria da Silva Santos" }, Tela.Responsaveis(janela).Select(r => r.Nome));
+				Assert.Empty(Apoio.ComDialogos(Apoio.Comandos(janela).ExcluirCommand.Execute));
+				Assert.Equal(new[] { "Maria da Silva Santos" }, Apoio.Registros<Responsavel>(janela).Select(r => r.Nome));
 
-				Tela.Digita(janela, "nomeTextBox", "Rascunho");
-				Tela.Digita(janela, "bairroTextBox", "Centro");
+				Apoio.Digita(janela, "nomeTextBox", "Rascunho");
+				Apoio.Digita(janela, "bairroTextBox", "Centro");
 				Apoio.Campo<MenuItem>(janela, "editarLimparMenuItem").PerformClick();
 				Assert.Equal("", Apoio.Campo<TextBox>(janela, "nomeTextBox").Text + Apoio.Campo<TextBox>(janela, "bairroTextBox").Text);
 				Assert.True(((RadarDataForm)janela).Editor.EmInclusao);
@@ -84,7 +84,7 @@ namespace Tests.DFResp
 			Apoio.Programa(global::DFResp.EntryPoint.Main, janela =>
 			{
 				Apoio.AbreEmpresa(janela);
-				Responsavel maria = Tela.Responsaveis(janela).Single();
+				Responsavel maria = Apoio.Registros<Responsavel>(janela).Single();
 				Assert.Equal("Maria da Silva Santos", maria.Nome);
 				Assert.Equal(4106902u, maria.Endereco.IdCidade);
 				Assert.Equal(80010000u, maria.Endereco.CEP);
@@ -103,24 +103,24 @@ namespace Tests.DFResp
 			Apoio.Programa(global::DFResp.EntryPoint.Main, janela =>
 			{
 				Apoio.AbreEmpresa(janela);
-				Tela.Digita(janela, "nomeTextBox", "Pedro Souza");
+				Apoio.Digita(janela, "nomeTextBox", "Pedro Souza");
 				Apoio.Campo<TipoInscricaoComboBox>(janela, "tipoInscricaoComboBox").TipoInscricaoSelecionada = TipoInscricao.CPF;
-				Tela.Digita(janela, "inscricaoMascaraTextBox", "39053344705");
-				Tela.Digita(janela, "emailTextBox", "pedro@exemplo.com.br");
+				Apoio.Digita(janela, "inscricaoMascaraTextBox", "39053344705");
+				Apoio.Digita(janela, "emailTextBox", "pedro@exemplo.com.br");
 				CheckBox principal = Apoio.Campo<CheckBox>(janela, "respPEnvioDIRFCheckBox");
 				string pergunta = "O Responsável 'Maria da Silva' já é o principal de envio para o documento 'DIRF'. Deseja substituí-lo?";
-				Assert.Equal(new[] { pergunta }, Tela.Responde(() => principal.Checked = true, DialogResult.No));
+				Assert.Equal(new[] { pergunta }, Apoio.Responde(() => principal.Checked = true, DialogResult.No));
 				Assert.False(principal.Checked);
-				Assert.Equal(new[] { pergunta }, Tela.Responde(() => principal.Checked = true, DialogResult.Yes));
+				Assert.Equal(new[] { pergunta }, Apoio.Responde(() => principal.Checked = true, DialogResult.Yes));
 				Assert.True(principal.Checked);
 				Assert.False(Apoio.Campo<CheckBox>(janela, "respEnvioDIRFCheckBox").Enabled);
-				Assert.Empty(Tela.ClicaOk(janela));
+				Assert.Empty(Apoio.ClicaOk(janela));
 			});
 			Apoio.Programa(global::DFResp.EntryPoint.Main, janela =>
 			{
 				Apoio.AbreEmpresa(janela);
-				Responsavel maria = Tela.Responsaveis(janela).Single(r => r.Nome == "Maria da Silva");
-				Responsavel pedro = Tela.Responsaveis(janela).Single(r => r.Nome == "Pedro Souza");
+				Responsavel maria = Apoio.Registros<Responsavel>(janela).Single(r => r.Nome == "Maria da Silva");
+				Responsavel pedro = Apoio.Registros<Responsavel>(janela).Single(r => r.Nome == "Pedro Souza");
 				Assert.Equal(TipoDocumento.Nenhum, maria.PrincipalResponsavelEnvio);
 				Assert.Equal(TipoDocumento.DIRF | TipoDocumento.ESocial, maria.ResponsavelEnvio);
 				Assert.Equal(TipoDocumento.DIRF, pedro.PrincipalResponsavelEnvio);

@@ -19,13 +19,7 @@ namespace Tests.DFResp
 			Apoio.NovosDados();
 			Apoio.Programa(global::DFResp.EntryPoint.Main, janela =>
 			{
-				var mensagens = Apoio.ComDialogos(() => Apoio.Campo<MenuItem>(janela, "arquivoAbrirEmpresaMenuItem").PerformClick(), dialogo =>
-				{
-					Apoio.Campo<ListBox>(dialogo, "empresasListBox").SelectedIndex = 0;
-					((Button)dialogo.AcceptButton).PerformClick();
-				});
-				Apoio.Processa();
-				Assert.Empty(mensagens);
+				Assert.Empty(Apoio.AbreEmpresa(janela));
 				Assert.True(RadarInstance.TemEmpresaAberta);
 				WKGrid grade = Apoio.Campo<WKGrid>(janela, "wkGrid");
 				Assert.Equal(2, grade.RowCount);

@@ -4,7 +4,6 @@ using System.IO;
 using System.Linq;
 using System.Windows.Forms;
 using System.Xml.Linq;
-using WK.Windows.Forms;
 using Xunit;
 
 namespace Tests.DFResp
@@ -22,7 +21,7 @@ namespace Tests.DFResp
 			Apoio.Programa(global::DFResp.EntryPoint.Main, janela =>
 			{
 				Apoio.AbreEmpresa(janela);
-				DataGridView grade = Apoio.Campo<WKGrid>(janela, "wkGrid").GridControl;
+				DataGridView grade = Apoio.Grade(janela, "wkGrid");
 				Assert.Equal(new[] { "1", "Contabilidade Exemplo Ltda", "CNPJ", "11.222.333/0001-81", "CAGED, GFIP, RAIS", "GFIP, GRRF" },
 					grade.Rows[0].Cells.Cast<DataGridViewCell>().Select(c => (string)c.Value));
 
@@ -43,7 +42,7 @@ namespace Tests.DFResp
 				configurar.MenuItems[3].PerformClick();
 				Assert.False(grade.Columns[3].Visible);
 
-				Assert.Equal(new[] { "Esta lista não possui filtro." }, Apoio.ComDialogos(Tela.Comandos(janela).FiltroCommand.Execute));
+				Assert.Equal(new[] { "Esta lista não possui filtro." }, Apoio.ComDialogos(Apoio.Comandos(janela).FiltroCommand.Execute));
 			});
 		}
 
@@ -61,22 +60,12 @@ namespace Tests.DFResp
 				MenuItem configurar = Apoio.Campo<MenuItem>(janela, "exibirConfigurarListaMenuItem");
 				configurar.PerformSelect();
 				configurar.MenuItems[5].PerformClick();
-				PrintDocument documento = null;
-				Apoio.ComDialogos(() => Apoio.Campo<MenuItem>(janela, "arquivoImprimirMenuItem").PerformClick(), dialogo =>
-				{
-					documento = ((PrintPreviewDialog)dialogo).Document;
-					dialogo.Close();
-				});
-				List<string[]> linhas = Apoio.Campo<List<string[]>>(Apoio.Campo<PrintPageEventHandler>(documento, "PrintPage").Target, "linhas");
+				PrintDocument documento = ((PrintPreviewDialog)Apoio.Dialogo(() => Apoio.Campo<MenuItem>(janela, "arquivoImprimirMenuItem").PerformClick())).Document;
+				List<string[]> linhas = Apoio.LinhasImpressas(documento);
 				Assert.Equal(2, linhas.Count);
 				Assert.Equal(new[] { "2", "Maria da Silva", "CPF", "529.982.247-25", "DIRF, E-Social" }, linhas[1]);
 
-				Form sobre = null;
-				Apoio.ComDialogos(() => Apoio.Campo<MenuItem>(janela, "ajudaSobreMenuItem").PerformClick(), dialogo =>
-				{
-					sobre = dialogo;
-					dialogo.Close();
-				});
+				Form sobre = Apoio.Dialogo(() => Apoio.Campo<MenuItem>(janela, "ajudaSobreMenuItem").PerformClick());
 				Assert.Equal("Sobre Responsáveis", sobre.Text);
 			});
 		}

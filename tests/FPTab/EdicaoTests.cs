@@ -2,7 +2,6 @@ using System;
 using System.Linq;
 using System.Windows.Forms;
 using ELDETEC.Radar.Folha.Objetos;
-using ELDETEC.Radar.Windows;
 using Xunit;
 
 namespace Tests.FPTab
@@ -21,27 +20,27 @@ namespace Tests.FPTab
 			{
 				Apoio.AbreEmpresa(janela);
 				Apoio.Campo<MenuItem>(janela, "editarIncluirMenuItem").PerformClick();
-				Tela.Digita(janela, "nomeTextBox", "Vale refeição");
+				Apoio.Digita(janela, "nomeTextBox", "Vale refeição");
 				Tela.DigitaData(janela, "validadeTextBox", 2026, 12, 31);
 				Tela.DigitaData(janela, "inicioPeriodosTextBox", 2026, 1, 1);
-				Tela.Digita(janela, "valorPeriodosTextBox", "25,00");
-				Assert.Empty(Tela.Clica(janela, "adicionarPeriodosButton"));
-				Assert.Empty(Tela.ClicaOk(janela));
+				Apoio.Digita(janela, "valorPeriodosTextBox", "25,00");
+				Assert.Empty(Apoio.Clica(janela, "adicionarPeriodosButton"));
+				Assert.Empty(Apoio.ClicaOk(janela));
 				Assert.Equal("4", Apoio.Campo<TextBox>(janela, "codigoTextBox").Text);
 
 				Apoio.Campo<ComboBox>(janela, "tipoTabelaComboBox").SelectedIndex = 1;
-				Tela.Digita(janela, "nomeTextBox", "Prêmio por faixa");
-				Tela.Digita(janela, "terminoValoresTextBox", "2.000,00");
-				Tela.Digita(janela, "valorValoresTextBox", "30,00");
-				Assert.Empty(Tela.Clica(janela, "adicionarValoresButton"));
-				Assert.Empty(Tela.ClicaOk(janela));
+				Apoio.Digita(janela, "nomeTextBox", "Prêmio por faixa");
+				Apoio.Digita(janela, "terminoValoresTextBox", "2.000,00");
+				Apoio.Digita(janela, "valorValoresTextBox", "30,00");
+				Assert.Empty(Apoio.Clica(janela, "adicionarValoresButton"));
+				Assert.Empty(Apoio.ClicaOk(janela));
 				Assert.Equal(4, Tela.Linhas(janela, "wkGrid").Length);
 			});
-			Tela.EsqueceJanelaAnterior();
+			Apoio.EsqueceJanelas();
 			Apoio.Programa(global::FPTab.EntryPoint.Main, janela =>
 			{
 				Apoio.AbreEmpresa(janela);
-				Tabela periodos = Tela.Tabelas(janela).Single(t => t.Id == 3);
+				Tabela periodos = Apoio.Registros<Tabela>(janela).Single(t => t.Id == 3);
 				Assert.Equal("Vale refeição", periodos.Nome);
 				Assert.Equal(new DateTime(2026, 12, 31), periodos.Validade);
 				Assert.Equal(TipoTabela.Periodo, periodos.TipoTabela);
@@ -50,7 +49,7 @@ namespace Tests.FPTab
 				Assert.Equal(DateTime.MinValue, periodo.DataFinal);
 				Assert.Equal(25m, periodo.Valor);
 
-				Tabela valores = Tela.Tabelas(janela).Single(t => t.Id == 4);
+				Tabela valores = Apoio.Registros<Tabela>(janela).Single(t => t.Id == 4);
 				Assert.Equal("Prêmio por faixa", valores.Nome);
 				Assert.Equal(TipoTabela.Valor, valores.TipoTabela);
 				TabelaItemValores faixa = (TabelaItemValores)valores.BuscaItensTabela().Single();
@@ -69,16 +68,16 @@ namespace Tests.FPTab
 			{
 				Apoio.AbreEmpresa(janela);
 				Tela.DigitaData(janela, "inicioPeriodosTextBox", 2026, 1, 1);
-				Tela.Digita(janela, "valorPeriodosTextBox", "10,00");
-				Tela.Clica(janela, "adicionarPeriodosButton");
-				Assert.Equal(new[] { "O nome deve ser informado." }, Tela.ClicaOk(janela));
+				Apoio.Digita(janela, "valorPeriodosTextBox", "10,00");
+				Apoio.Clica(janela, "adicionarPeriodosButton");
+				Assert.Equal(new[] { "O nome deve ser informado." }, Apoio.ClicaOk(janela));
 
-				Tela.Digita(janela, "nomeTextBox", "Sem itens");
-				Tela.Seleciona(janela, "periodosGrid", i => true);
-				Tela.Clica(janela, "removerPeriodosButton");
+				Apoio.Digita(janela, "nomeTextBox", "Sem itens");
+				Apoio.Seleciona(janela, "periodosGrid", i => true);
+				Apoio.Clica(janela, "removerPeriodosButton");
 				// The message names the table as it was before the fields were read back.
-				Assert.StartsWith("Nenhum item foi incluído na tabela", Tela.ClicaOk(janela).Single());
-				Assert.Equal(2, Tela.Tabelas(janela).Length);
+				Assert.StartsWith("Nenhum item foi incluído na tabela", Apoio.ClicaOk(janela).Single());
+				Assert.Equal(2, Apoio.Registros<Tabela>(janela).Length);
 			});
 		}
 
@@ -93,15 +92,15 @@ namespace Tests.FPTab
 			Apoio.Programa(global::FPTab.EntryPoint.Main, janela =>
 			{
 				Apoio.AbreEmpresa(janela);
-				Tela.Seleciona(janela, "wkGrid", r => ((Tabela)r).Id == 2);
+				Apoio.Seleciona(janela, "wkGrid", r => ((Tabela)r).Id == 2);
 				Assert.Equal("2", Apoio.Campo<TextBox>(janela, "codigoTextBox").Text);
-				Tela.Digita(janela, "nomeTextBox", "Gratificação");
-				Assert.Empty(Tela.ClicaOk(janela));
-				Assert.Equal("Gratificação", Tela.Tabelas(janela).Single(t => t.Id == 2).Nome);
+				Apoio.Digita(janela, "nomeTextBox", "Gratificação");
+				Assert.Empty(Apoio.ClicaOk(janela));
+				Assert.Equal("Gratificação", Apoio.Registros<Tabela>(janela).Single(t => t.Id == 2).Nome);
 
 				TextBox nome = Apoio.Campo<TextBox>(janela, "nomeTextBox");
 				TextBox validade = Apoio.Campo<TextBox>(janela, "validadeTextBox");
-				Tela.Digita(janela, "nomeTextBox", "Creche");
+				Apoio.Digita(janela, "nomeTextBox", "Creche");
 				Tela.DigitaData(janela, "validadeTextBox", 2026, 6, 30);
 				Apoio.Campo<MenuItem>(janela, "editarLimparMenuItem").PerformClick();
 				Assert.Equal("", nome.Text + validade.Text);
@@ -118,16 +117,16 @@ namespace Tests.FPTab
 				Assert.Equal("Creche", nome.Text);
 				Assert.Equal("Creche", Clipboard.GetText());
 
-				Tela.Seleciona(janela, "wkGrid", r => ((Tabela)r).Id == 1);
+				Apoio.Seleciona(janela, "wkGrid", r => ((Tabela)r).Id == 1);
 				Assert.Equal(new[] { "Esta funcionalidade ainda não foi implementada" },
-					Apoio.ComDialogos(Apoio.Campo<RadarCommandList>(janela, "radarCommandList").ExcluirCommand.Execute));
-				Assert.Equal(2, Tela.Tabelas(janela).Length);
+					Apoio.ComDialogos(Apoio.Comandos(janela).ExcluirCommand.Execute));
+				Assert.Equal(2, Apoio.Registros<Tabela>(janela).Length);
 			});
-			Tela.EsqueceJanelaAnterior();
+			Apoio.EsqueceJanelas();
 			Apoio.Programa(global::FPTab.EntryPoint.Main, janela =>
 			{
 				Apoio.AbreEmpresa(janela);
-				Assert.Equal(new[] { "Auxílio creche", "Gratificação" }, Tela.Tabelas(janela).Select(t => t.Nome));
+				Assert.Equal(new[] { "Auxílio creche", "Gratificação" }, Apoio.Registros<Tabela>(janela).Select(t => t.Nome));
 			});
 		}
 	}

@@ -28,26 +28,26 @@ namespace Tests.FPTab
 			Apoio.Programa(global::FPTab.EntryPoint.Main, janela =>
 			{
 				Apoio.AbreEmpresa(janela);
-				Tela.Seleciona(janela, "wkGrid", r => ((Tabela)r).Id == 1);
+				Apoio.Seleciona(janela, "wkGrid", r => ((Tabela)r).Id == 1);
 
-				Tela.Seleciona(janela, "periodosGrid", i => ((TabelaItemPeriodo)i).Valor == 180m);
+				Apoio.Seleciona(janela, "periodosGrid", i => ((TabelaItemPeriodo)i).Valor == 180m);
 				Tela.DigitaData(janela, "fimPeriodosTextBox", 2025, 12, 31);
-				Tela.Digita(janela, "valorPeriodosTextBox", "200,00");
-				Assert.Empty(Tela.Clica(janela, "alterarPeriodosButton"));
+				Apoio.Digita(janela, "valorPeriodosTextBox", "200,00");
+				Assert.Empty(Apoio.Clica(janela, "alterarPeriodosButton"));
 
 				Tela.DigitaData(janela, "inicioPeriodosTextBox", 2026, 1, 1);
-				Tela.Digita(janela, "valorPeriodosTextBox", "210,00");
-				Assert.Empty(Tela.Clica(janela, "adicionarPeriodosButton"));
+				Apoio.Digita(janela, "valorPeriodosTextBox", "210,00");
+				Assert.Empty(Apoio.Clica(janela, "adicionarPeriodosButton"));
 
-				Tela.Seleciona(janela, "periodosGrid", i => ((TabelaItemPeriodo)i).Valor == 150m);
-				Assert.Empty(Tela.Clica(janela, "removerPeriodosButton"));
+				Apoio.Seleciona(janela, "periodosGrid", i => ((TabelaItemPeriodo)i).Valor == 150m);
+				Assert.Empty(Apoio.Clica(janela, "removerPeriodosButton"));
 
 				Assert.Equal(new[] { "De " + new DateTime(2025, 7, 1).ToString("dd/MM/yyyy") + " a " + new DateTime(2025, 12, 31).ToString("dd/MM/yyyy"),
 					"A partir de " + new DateTime(2026, 1, 1).ToString("dd/MM/yyyy") },
 					Tela.Linhas(janela, "periodosGrid").Select(l => l.Split('|')[0].Trim()));
-				Assert.Empty(Tela.ClicaOk(janela));
+				Assert.Empty(Apoio.ClicaOk(janela));
 
-				TabelaItemPeriodo[] periodos = Periodos(Tela.Tabelas(janela).Single(t => t.Id == 1));
+				TabelaItemPeriodo[] periodos = Periodos(Apoio.Registros<Tabela>(janela).Single(t => t.Id == 1));
 				Assert.Equal(new[] { new DateTime(2025, 7, 1), new DateTime(2026, 1, 1) }, periodos.Select(p => p.DataInicial));
 				Assert.Equal(new[] { new DateTime(2025, 12, 31), DateTime.MinValue }, periodos.Select(p => p.DataFinal));
 				Assert.Equal(new[] { 200m, 210m }, periodos.Select(p => p.Valor));
@@ -65,24 +65,24 @@ namespace Tests.FPTab
 			Apoio.Programa(global::FPTab.EntryPoint.Main, janela =>
 			{
 				Apoio.AbreEmpresa(janela);
-				Tela.Seleciona(janela, "wkGrid", r => ((Tabela)r).Id == 2);
+				Apoio.Seleciona(janela, "wkGrid", r => ((Tabela)r).Id == 2);
 
-				Tela.Seleciona(janela, "valoresGrid", i => ((TabelaItemValores)i).ValorInicial == 1500.01m);
-				Tela.Digita(janela, "terminoValoresTextBox", "3.000,00");
-				Assert.Empty(Tela.Clica(janela, "alterarValoresButton"));
+				Apoio.Seleciona(janela, "valoresGrid", i => ((TabelaItemValores)i).ValorInicial == 1500.01m);
+				Apoio.Digita(janela, "terminoValoresTextBox", "3.000,00");
+				Assert.Empty(Apoio.Clica(janela, "alterarValoresButton"));
 
-				Tela.Digita(janela, "inicioValoresTextBox", "3.000,01");
-				Tela.Digita(janela, "valorValoresTextBox", "7,00");
-				Assert.Empty(Tela.Clica(janela, "adicionarValoresButton"));
+				Apoio.Digita(janela, "inicioValoresTextBox", "3.000,01");
+				Apoio.Digita(janela, "valorValoresTextBox", "7,00");
+				Assert.Empty(Apoio.Clica(janela, "adicionarValoresButton"));
 
-				Tela.Seleciona(janela, "valoresGrid", i => ((TabelaItemValores)i).ValorInicial == 0m);
-				Assert.Empty(Tela.Clica(janela, "removerValoresButton"));
+				Apoio.Seleciona(janela, "valoresGrid", i => ((TabelaItemValores)i).ValorInicial == 0m);
+				Assert.Empty(Apoio.Clica(janela, "removerValoresButton"));
 
 				Assert.Equal(new[] { "De " + 1500.01m + " a " + 3000.00m, "A partir de " + 3000.01m },
 					Tela.Linhas(janela, "valoresGrid").Select(l => l.Split('|')[0].Trim()));
-				Assert.Empty(Tela.ClicaOk(janela));
+				Assert.Empty(Apoio.ClicaOk(janela));
 
-				TabelaItemValores[] faixas = Faixas(Tela.Tabelas(janela).Single(t => t.Id == 2));
+				TabelaItemValores[] faixas = Faixas(Apoio.Registros<Tabela>(janela).Single(t => t.Id == 2));
 				Assert.Equal(new[] { 1500.01m, 3000.01m }, faixas.Select(f => f.ValorInicial));
 				Assert.Equal(new[] { 3000m, 0m }, faixas.Select(f => f.ValorFinal));
 				Assert.Equal(new[] { 5m, 7m }, faixas.Select(f => f.Valor));
@@ -102,26 +102,26 @@ namespace Tests.FPTab
 			Apoio.Programa(global::FPTab.EntryPoint.Main, janela =>
 			{
 				Apoio.AbreEmpresa(janela);
-				Tela.Seleciona(janela, "wkGrid", r => ((Tabela)r).Id == 1);
-				Assert.Equal(new[] { "Nenhum período foi informado." }, Tela.Clica(janela, "adicionarPeriodosButton"));
+				Apoio.Seleciona(janela, "wkGrid", r => ((Tabela)r).Id == 1);
+				Assert.Equal(new[] { "Nenhum período foi informado." }, Apoio.Clica(janela, "adicionarPeriodosButton"));
 				Tela.DigitaData(janela, "inicioPeriodosTextBox", 2026, 2, 1);
 				Tela.DigitaData(janela, "fimPeriodosTextBox", 2026, 1, 1);
-				Assert.Equal(new[] { "O início do período não deve ser superior ao término." }, Tela.Clica(janela, "adicionarPeriodosButton"));
+				Assert.Equal(new[] { "O início do período não deve ser superior ao término." }, Apoio.Clica(janela, "adicionarPeriodosButton"));
 				Tela.DigitaData(janela, "inicioPeriodosTextBox", 2025, 6, 30);
 				Tela.DigitaData(janela, "fimPeriodosTextBox", 2025, 7, 15);
-				Assert.Equal(new[] { conflitoPeriodo }, Tela.Clica(janela, "adicionarPeriodosButton"));
-				Tela.Seleciona(janela, "periodosGrid", i => ((TabelaItemPeriodo)i).Valor == 150m);
+				Assert.Equal(new[] { conflitoPeriodo }, Apoio.Clica(janela, "adicionarPeriodosButton"));
+				Apoio.Seleciona(janela, "periodosGrid", i => ((TabelaItemPeriodo)i).Valor == 150m);
 				Tela.DigitaData(janela, "fimPeriodosTextBox", 2025, 7, 1);
-				Assert.Equal(new[] { conflitoPeriodo }, Tela.Clica(janela, "alterarPeriodosButton"));
+				Assert.Equal(new[] { conflitoPeriodo }, Apoio.Clica(janela, "alterarPeriodosButton"));
 				Assert.Equal(new[] { new DateTime(2025, 6, 30), DateTime.MinValue }, Periodos(Tela.Editada(janela)).Select(p => p.DataFinal));
 
-				Tela.Seleciona(janela, "wkGrid", r => ((Tabela)r).Id == 2);
-				Assert.Equal(new[] { "Nenhuma faixa de valores foi informada." }, Tela.Clica(janela, "adicionarValoresButton"));
-				Tela.Digita(janela, "inicioValoresTextBox", "900,00");
-				Tela.Digita(janela, "terminoValoresTextBox", "100,00");
-				Assert.Equal(new[] { "O valor final da faixa não deve ser inferior ao valor inicial." }, Tela.Clica(janela, "adicionarValoresButton"));
-				Tela.Digita(janela, "terminoValoresTextBox", "2.000,00");
-				Assert.Equal(new[] { conflitoValores }, Tela.Clica(janela, "adicionarValoresButton"));
+				Apoio.Seleciona(janela, "wkGrid", r => ((Tabela)r).Id == 2);
+				Assert.Equal(new[] { "Nenhuma faixa de valores foi informada." }, Apoio.Clica(janela, "adicionarValoresButton"));
+				Apoio.Digita(janela, "inicioValoresTextBox", "900,00");
+				Apoio.Digita(janela, "terminoValoresTextBox", "100,00");
+				Assert.Equal(new[] { "O valor final da faixa não deve ser inferior ao valor inicial." }, Apoio.Clica(janela, "adicionarValoresButton"));
+				Apoio.Digita(janela, "terminoValoresTextBox", "2.000,00");
+				Assert.Equal(new[] { conflitoValores }, Apoio.Clica(janela, "adicionarValoresButton"));
 				Assert.Equal(2, Faixas(Tela.Editada(janela)).Length);
 			});
 		}

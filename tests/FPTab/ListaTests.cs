@@ -5,7 +5,6 @@ using System.Linq;
 using System.Windows.Forms;
 using System.Xml.Linq;
 using ELDETEC.Radar.Windows;
-using WK.Windows.Forms;
 using Xunit;
 
 namespace Tests.FPTab
@@ -27,12 +26,12 @@ namespace Tests.FPTab
 				Assert.Equal(new[] { "Periodo", "Valor" }, Tela.Linhas(janela, "wkGrid").Select(l => l.Split('|')[3].Trim()));
 
 				TabControl abas = Apoio.Campo<TabControl>(janela, "wkTabControl");
-				Tela.Seleciona(janela, "wkGrid", r => ((ELDETEC.Radar.Folha.Objetos.Tabela)r).Id == 2);
+				Apoio.Seleciona(janela, "wkGrid", r => ((ELDETEC.Radar.Folha.Objetos.Tabela)r).Id == 2);
 				Assert.Equal("Gratificação por faixa salarial", Apoio.Campo<TextBox>(janela, "nomeTextBox").Text);
 				Assert.Same(Apoio.Campo<TabPage>(janela, "valoresTabPage"), abas.SelectedTab);
 				Assert.Equal(new[] { "Até " + 1500.00m, "A partir de " + 1500.01m },
 					Tela.Linhas(janela, "valoresGrid").Select(l => l.Split('|')[0].Trim()));
-				Tela.Seleciona(janela, "wkGrid", r => ((ELDETEC.Radar.Folha.Objetos.Tabela)r).Id == 1);
+				Apoio.Seleciona(janela, "wkGrid", r => ((ELDETEC.Radar.Folha.Objetos.Tabela)r).Id == 1);
 				Assert.Same(Apoio.Campo<TabPage>(janela, "periodosTabPage"), abas.SelectedTab);
 				Assert.Equal(2, Tela.Linhas(janela, "periodosGrid").Length);
 
@@ -44,13 +43,13 @@ namespace Tests.FPTab
 				Apoio.Campo<MenuItem>(janela, "exibirAtualizarMenuItem").PerformClick();
 				Apoio.Processa();
 				Assert.Equal(3, Tela.Linhas(janela, "wkGrid").Length);
-				Assert.Contains(Tela.Tabelas(janela), t => t.Nome == "Ajuda de custo");
+				Assert.Contains(Apoio.Registros<ELDETEC.Radar.Folha.Objetos.Tabela>(janela), t => t.Nome == "Ajuda de custo");
 
 				MenuItem configurar = Apoio.Campo<MenuItem>(janela, "exibirConfigurarListaMenuItem");
 				configurar.PerformSelect();
 				Assert.Equal(new[] { "Código", "Nome", "Validade", "Tipo de Tabela" }, configurar.MenuItems.Cast<MenuItem>().Select(m => m.Text));
 				configurar.MenuItems[2].PerformClick();
-				Assert.False(Apoio.Campo<WKGrid>(janela, "wkGrid").GridControl.Columns[2].Visible);
+				Assert.False(Apoio.Grade(janela, "wkGrid").Columns[2].Visible);
 
 				foreach (string nome in new[] { "exibirBarraFerramentasMenuItem", "exibirBarraStatusMenuItem" })
 				{
@@ -78,24 +77,14 @@ namespace Tests.FPTab
 			Apoio.Programa(global::FPTab.EntryPoint.Main, janela =>
 			{
 				Apoio.AbreEmpresa(janela);
-				PrintDocument documento = null;
-				Apoio.ComDialogos(() => Apoio.Campo<MenuItem>(janela, "arquivoImprimirMenuItem").PerformClick(), dialogo =>
-				{
-					documento = ((PrintPreviewDialog)dialogo).Document;
-					dialogo.Close();
-				});
+				PrintDocument documento = ((PrintPreviewDialog)Apoio.Dialogo(() => Apoio.Campo<MenuItem>(janela, "arquivoImprimirMenuItem").PerformClick())).Document;
 				Assert.Equal(janela.Text, documento.DocumentName);
-				List<string[]> linhas = Apoio.Campo<List<string[]>>(Apoio.Campo<PrintPageEventHandler>(documento, "PrintPage").Target, "linhas");
+				List<string[]> linhas = Apoio.LinhasImpressas(documento);
 				Assert.Equal(2, linhas.Count);
 				Assert.Equal(new[] { "1", "Auxílio creche" }, linhas[0].Take(2));
 				Assert.Equal("Valor", linhas[1].Last());
 
-				Form sobre = null;
-				Apoio.ComDialogos(() => Apoio.Campo<MenuItem>(janela, "ajudaSobreMenuItem").PerformClick(), dialogo =>
-				{
-					sobre = dialogo;
-					dialogo.Close();
-				});
+				Form sobre = Apoio.Dialogo(() => Apoio.Campo<MenuItem>(janela, "ajudaSobreMenuItem").PerformClick());
 				Assert.Equal("Sobre Tabelas", sobre.Text);
 			});
 		}

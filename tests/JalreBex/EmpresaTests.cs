@@ -20,7 +20,7 @@ namespace Tests.JalreBex
 			{
 				Apoio.AbreEmpresa(janela);
 				Assert.True(RadarInstance.TemEmpresaAberta);
-				DataGridViewRow linha = Tela.Grade(janela).Rows.Cast<DataGridViewRow>().Single();
+				DataGridViewRow linha = Apoio.Grade(janela, "wkGrid").Rows.Cast<DataGridViewRow>().Single();
 				UsuarioPermissoes usuario = (UsuarioPermissoes)linha.Tag;
 				Assert.Equal(1u, usuario.Codigo);
 				Assert.Equal("ADMIN", usuario.Apelido);
@@ -29,7 +29,7 @@ namespace Tests.JalreBex
 				Apoio.Campo<MenuItem>(janela, "arquivoFecharEmpresaMenuItem").PerformClick();
 				Apoio.Processa();
 				Assert.False(RadarInstance.TemEmpresaAberta);
-				Assert.Equal(0, Tela.Grade(janela).Rows.Count);
+				Assert.Equal(0, Apoio.Grade(janela, "wkGrid").Rows.Count);
 			});
 		}
 	}

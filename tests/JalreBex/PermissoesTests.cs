@@ -43,7 +43,7 @@ namespace Tests.JalreBex
 				Tela.Botao(janela, "regredirButton");
 				Assert.True(modulos.Visible);
 
-				Assert.Empty(Tela.Ok(janela));
+				Assert.Empty(Apoio.ClicaOk(janela));
 				Assert.True(Possui(Modulo.Funcionarios, TipoPermissaoFuncionario.Agenda));
 				Assert.True(Possui(Modulo.Funcionarios, TipoPermissaoFuncionario.Exames));
 				Assert.False(Possui(Modulo.Funcionarios, TipoPermissaoFuncionario.Afastamento));
@@ -82,7 +82,7 @@ namespace Tests.JalreBex
 				for (int i = 0; i < cliques; i++)
 					Tela.Clica(modulos, "Cargos");
 				Assert.Equal(estado, modulos.GetItemCheckState(0));
-				Assert.Empty(Tela.Ok(janela));
+				Assert.Empty(Apoio.ClicaOk(janela));
 			});
 			Apoio.EsqueceJanelas();
 		}
@@ -109,7 +109,7 @@ namespace Tests.JalreBex
 			Apoio.Programa(global::JalreBex.EntryPoint.Main, janela =>
 			{
 				Apoio.AbreEmpresa(janela);
-				Assert.Equal(new[] { "Usuário não selecionado" }, Tela.Ok(janela));
+				Assert.Equal(new[] { "Usuário não selecionado" }, Apoio.ClicaOk(janela));
 
 				Tela.Seleciona(janela, "ADMIN");
 				CheckedListBox modulos = Tela.Lista(janela, "permissoesCheckedListBox");
@@ -120,13 +120,13 @@ namespace Tests.JalreBex
 				Tela.Clica(modulos, "Permissões");
 				Tela.Clica(modulos, "Permissões");
 				string antes = File.ReadAllText(arquivo);
-				Assert.Equal(new[] { "As permissões do usuário devem ser informadas." }, Tela.Ok(janela));
+				Assert.Equal(new[] { "As permissões do usuário devem ser informadas." }, Apoio.ClicaOk(janela));
 				Assert.Equal(antes, File.ReadAllText(arquivo));
 
 				Tela.Seleciona(janela, "ADMIN");
 				Tela.Clica(modulos, "Funcionários");
 				Tela.Clica(modulos, "Funcionários");
-				Assert.Empty(Tela.Ok(janela));
+				Assert.Empty(Apoio.ClicaOk(janela));
 				Assert.False(Possui(Modulo.Funcionarios, TipoPermissaoFuncionario.Agenda));
 				Assert.True(Possui(Modulo.Empresarial_RH, TipoPermissaoEmpresarialRH.RH_CC_Cargos_Somente_Consulta));
 				Assert.False(Possui(Modulo.Empresarial_RH, TipoPermissaoEmpresarialRH.RH_CC_Cargos_Com_Permissao_Total));

@@ -1,28 +1,17 @@
-using System.Collections.Generic;
-using System.Linq;
 using System.Windows.Forms;
 using ELDETEC.Radar.Objetos;
-using WK.Windows.Forms;
 
 namespace Tests.JalreBex
 {
 	/// <summary>
 	/// What the tests do on the permissions window: choose a user in the list, click a module of
-	/// the permissions list, click the control's buttons and OK.
+	/// the permissions list and click the control's buttons.
 	/// </summary>
 	internal static class Tela
 	{
-		public static DataGridView Grade(Form janela)
-		{
-			return Apoio.Campo<WKGrid>(janela, "wkGrid").GridControl;
-		}
-
 		public static void Seleciona(Form janela, string apelido)
 		{
-			DataGridView grade = Grade(janela);
-			DataGridViewRow linha = grade.Rows.Cast<DataGridViewRow>().Single(r => ((UsuarioPermissoes)r.Tag).Apelido == apelido);
-			grade.CurrentCell = linha.Cells.Cast<DataGridViewCell>().First(c => c.Visible);
-			Apoio.Processa();
+			Apoio.Seleciona(janela, "wkGrid", r => ((UsuarioPermissoes)r).Apelido == apelido);
 		}
 
 		public static CheckedListBox Lista(Form janela, string nome)
@@ -46,14 +35,6 @@ namespace Tests.JalreBex
 		{
 			Apoio.Campo<Button>(Apoio.Campo<UserControl>(janela, "permissoesUserControl"), nome).PerformClick();
 			Apoio.Processa();
-		}
-
-		/// <summary>Clicks OK; returns the messages shown.</summary>
-		public static List<string> Ok(Form janela)
-		{
-			List<string> mensagens = Apoio.ComDialogos(Apoio.Campo<Button>(janela, "okButton").PerformClick);
-			Apoio.Processa();
-			return mensagens;
 		}
 	}
 }

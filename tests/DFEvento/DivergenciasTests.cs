@@ -1,0 +1,43 @@
+using System.Linq;
+using System.Windows.Forms;
+using ELDETEC.Radar.Objetos;
+using WK.Windows.Forms;
+using Xunit;
+
+namespace Tests.DFEvento
+{
+	public class DivergenciasTests
+	{
+		/// <summary>
+		/// Divergências: the button of the main tab shows how an item differs from its system
+		/// table item; Corrigir Todas as Divergências and OK save the item as the system's, its
+		/// own description kept.
+		/// </summary>
+		[Fact]
+		public void CorrigeTodasAsDivergencias()
+		{
+			Apoio.NovosDados();
+			Apoio.Programa(() => global::DFEvento.EntryPoint.Main(), janela =>
+			{
+				Apoio.AbreEmpresa(janela);
+				Ajuda.Seleciona(janela, 2);
+				Assert.Equal("Divergente", Ajuda.Linhas(janela).Single(l => l[0] == "2").Last());
+				string[] geral = null;
+				Apoio.ComDialogos(() => Apoio.Campo<Button>(janela, "divergenciasButton").PerformClick(), dialogo =>
+				{
+					geral = ((System.Collections.Generic.List<global::DFEvento.ItemGrid>)Apoio.Campo<WKGrid>(dialogo, "geralGrid").DataSource)
+						.Where(i => i.Situacao == global::DFEvento.ItemGrid.TipoSituacao.Divergente).Select(i => i.InfoPadrao + "|" + i.InfoUnif).ToArray();
+					Apoio.Campo<Button>(dialogo, "corrigirTodasDivergenciasButton").PerformClick();
+					Apoio.Campo<Button>(dialogo, "okButton").PerformClick();
+				});
+				Assert.Contains("50,00|60,00", geral);
+				Evento evento = Apoio.Registros<Evento>(janela).Single(e => e.Codigo == 2);
+				Assert.Equal(50m, evento.ValorParaCalculo);
+				Assert.True(evento.TemAcumulador(TipoAcumulador.IncideIRRF));
+				Assert.Empty(evento.GetVinculos());
+				Assert.Equal("Horas extras", evento.Descricao);
+				Assert.Equal("Igual", Ajuda.Linhas(janela).Single(l => l[0] == "2").Last());
+			});
+		}
+	}
+}
