@@ -6,19 +6,11 @@ namespace ELDETEC.Radar.Biz
 	/// <summary>
 	/// The custom accumulators of the company.
 	/// </summary>
-	public class AcumuladorBiz
+	public class AcumuladorBiz : BaseBiz
 	{
-		private AbreEmpresaResult empresa;
-
 		public AcumuladorBiz(AbreEmpresaResult empresa)
+			: base(empresa)
 		{
-			this.empresa = empresa;
-		}
-
-		public AbreEmpresaResult Empresa
-		{
-			get { return empresa ?? RadarInstance.EmpresaAtual; }
-			set { empresa = value; }
 		}
 
 		public AcumuladorNovo[] Busca()

@@ -10,19 +10,11 @@ namespace ELDETEC.Radar.Biz
 	/// Regras dos adicionais da empresa: código e descrição obrigatórios, código único, e bases de
 	/// cálculo só para valores que incidem sobre elas (percentual e pontos).
 	/// </summary>
-	public class AdicionalBiz
+	public class AdicionalBiz : BaseBiz
 	{
-		private AbreEmpresaResult empresa;
-
 		public AdicionalBiz(AbreEmpresaResult empresa)
+			: base(empresa)
 		{
-			this.empresa = empresa;
-		}
-
-		public AbreEmpresaResult Empresa
-		{
-			get { return empresa ?? RadarInstance.EmpresaAtual; }
-			set { empresa = value; }
 		}
 
 		public Adicional[] Busca()
@@ -51,11 +43,7 @@ namespace ELDETEC.Radar.Biz
 		/// </summary>
 		public ushort SugereNovoCodigo()
 		{
-			Adicional[] adicionais = Busca();
-			int maior = adicionais.Length == 0 ? 0 : adicionais.Max(a => (int)a.Codigo);
-			if (maior >= ushort.MaxValue)
-				throw new WKConsistenciaException("O limite de códigos de adicionais foi atingido.");
-			return (ushort)(maior + 1);
+			return ProximoCodigo(Busca().Select(a => a.Codigo), "O limite de códigos de adicionais foi atingido.");
 		}
 
 		/// <summary>

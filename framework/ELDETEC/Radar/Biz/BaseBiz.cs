@@ -1,3 +1,6 @@
+using System.Collections.Generic;
+using System.Linq;
+using WK;
 using ELDETEC.Radar.Data;
 using ELDETEC.Radar.Objetos;
 
@@ -30,6 +33,17 @@ namespace ELDETEC.Radar.Biz
 		public PeriodoMovimentacaoBloqueio LePeriodoMovimentacaoBloqueio()
 		{
 			return PeriodoMovimentacaoBloqueioDataService.Instance.Le(Empresa);
+		}
+
+		/// <summary>
+		/// Um a mais que o maior dos códigos (1 quando não há nenhum); sem código livre, o aviso.
+		/// </summary>
+		protected static ushort ProximoCodigo(IEnumerable<ushort> codigos, string aviso)
+		{
+			int maior = codigos.Select(c => (int)c).DefaultIfEmpty(0).Max();
+			if (maior >= ushort.MaxValue)
+				throw new WKConsistenciaException(aviso);
+			return (ushort)(maior + 1);
 		}
 	}
 }

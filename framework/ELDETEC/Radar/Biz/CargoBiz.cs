@@ -14,11 +14,9 @@ namespace ELDETEC.Radar.Biz
 	/// Regras dos cargos da empresa: códigos únicos, classificações únicas e dentro da máscara, um
 	/// nível superior existente para cada classificação, e o histórico de atividades.
 	/// </summary>
-	public class CargoBiz : IDisposable, ISupportImportacao
+	public class CargoBiz : BaseBiz, IDisposable, ISupportImportacao
 	{
 		private const string Cadastro = "cargo";
-
-		private AbreEmpresaResult empresa;
 
 		/// <summary>
 		/// Trabalha com a empresa aberta no momento de cada chamada.
@@ -28,14 +26,8 @@ namespace ELDETEC.Radar.Biz
 		}
 
 		public CargoBiz(AbreEmpresaResult empresa)
+			: base(empresa)
 		{
-			this.empresa = empresa;
-		}
-
-		public AbreEmpresaResult Empresa
-		{
-			get { return empresa ?? RadarInstance.EmpresaAtual; }
-			set { empresa = value; }
 		}
 
 		public Cargo[] Busca()
@@ -234,7 +226,7 @@ namespace ELDETEC.Radar.Biz
 
 		public void Dispose()
 		{
-			empresa = null;
+			Empresa = null;
 		}
 
 		private void ValidaClassificacao(Cargo cargo, Cargo anterior, Cargo[] cargos)

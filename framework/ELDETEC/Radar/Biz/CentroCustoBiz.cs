@@ -12,11 +12,9 @@ namespace ELDETEC.Radar.Biz
 	/// máscara e abaixo de um título existente; um título com centros abaixo não é excluído nem
 	/// vira analítico.
 	/// </summary>
-	public class CentroCustoBiz : ISupportImportacao
+	public class CentroCustoBiz : BaseBiz, ISupportImportacao
 	{
 		private const string Cadastro = "centroCusto";
-
-		private AbreEmpresaResult empresa;
 
 		/// <summary>
 		/// Trabalha com a empresa aberta no momento de cada chamada (a exportação cria assim).
@@ -26,14 +24,8 @@ namespace ELDETEC.Radar.Biz
 		}
 
 		public CentroCustoBiz(AbreEmpresaResult empresa)
+			: base(empresa)
 		{
-			this.empresa = empresa;
-		}
-
-		public AbreEmpresaResult Empresa
-		{
-			get { return empresa ?? RadarInstance.EmpresaAtual; }
-			set { empresa = value; }
 		}
 
 		/// <summary>
@@ -68,11 +60,7 @@ namespace ELDETEC.Radar.Biz
 		/// </summary>
 		public ushort PegaProximoCodigo()
 		{
-			CentroCusto[] centros = Busca();
-			int maior = centros.Length == 0 ? 0 : centros.Max(c => (int)c.Codigo);
-			if (maior >= ushort.MaxValue)
-				throw new WKConsistenciaException("Não há mais códigos livres para centros de custo.");
-			return (ushort)(maior + 1);
+			return ProximoCodigo(Busca().Select(c => c.Codigo), "Não há mais códigos livres para centros de custo.");
 		}
 
 		/// <summary>

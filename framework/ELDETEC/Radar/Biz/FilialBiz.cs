@@ -6,19 +6,11 @@ namespace ELDETEC.Radar.Biz
 	/// <summary>
 	/// Consulta às filiais da empresa.
 	/// </summary>
-	public class FilialBiz
+	public class FilialBiz : BaseBiz
 	{
-		private AbreEmpresaResult empresa;
-
 		public FilialBiz(AbreEmpresaResult empresa)
+			: base(empresa)
 		{
-			this.empresa = empresa;
-		}
-
-		public AbreEmpresaResult Empresa
-		{
-			get { return empresa ?? RadarInstance.EmpresaAtual; }
-			set { empresa = value; }
 		}
 
 		public Filial[] Busca()
@@ -37,7 +29,7 @@ namespace ELDETEC.Radar.Biz
 		/// <summary>Os meses de movimentação da empresa, que as árvores de datas mostram.</summary>
 		public PeriodosEmpresarial GetPeriodosEmpresarial()
 		{
-			PeriodoMovimentacaoBloqueio periodo = PeriodoMovimentacaoBloqueioDataService.Instance.Le(Empresa);
+			PeriodoMovimentacaoBloqueio periodo = LePeriodoMovimentacaoBloqueio();
 			return new PeriodosEmpresarial(periodo.InicioMovimentacao, periodo.TerminoMovimentacao);
 		}
 	}

@@ -6,19 +6,11 @@ namespace ELDETEC.Radar.Biz
 	/// <summary>
 	/// The averages that pay items refer to.
 	/// </summary>
-	public class MediaEventoBiz
+	public class MediaEventoBiz : BaseBiz
 	{
-		private AbreEmpresaResult empresa;
-
 		public MediaEventoBiz(AbreEmpresaResult empresa)
+			: base(empresa)
 		{
-			this.empresa = empresa;
-		}
-
-		public AbreEmpresaResult Empresa
-		{
-			get { return empresa ?? RadarInstance.EmpresaAtual; }
-			set { empresa = value; }
 		}
 
 		public MediaEvento[] Busca()

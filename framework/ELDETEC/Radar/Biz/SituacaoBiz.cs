@@ -7,19 +7,11 @@ namespace ELDETEC.Radar.Biz
 	/// <summary>
 	/// The employee situations of the company.
 	/// </summary>
-	public class SituacaoBiz
+	public class SituacaoBiz : BaseBiz
 	{
-		private AbreEmpresaResult empresa;
-
 		public SituacaoBiz(AbreEmpresaResult empresa)
+			: base(empresa)
 		{
-			this.empresa = empresa;
-		}
-
-		public AbreEmpresaResult Empresa
-		{
-			get { return empresa ?? RadarInstance.EmpresaAtual; }
-			set { empresa = value; }
 		}
 
 		public Situacao[] Busca()

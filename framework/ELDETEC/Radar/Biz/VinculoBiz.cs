@@ -6,19 +6,11 @@ namespace ELDETEC.Radar.Biz
 	/// <summary>
 	/// The employment bond types of the company.
 	/// </summary>
-	public class VinculoBiz
+	public class VinculoBiz : BaseBiz
 	{
-		private AbreEmpresaResult empresa;
-
 		public VinculoBiz(AbreEmpresaResult empresa)
+			: base(empresa)
 		{
-			this.empresa = empresa;
-		}
-
-		public AbreEmpresaResult Empresa
-		{
-			get { return empresa ?? RadarInstance.EmpresaAtual; }
-			set { empresa = value; }
 		}
 
 		public Vinculo[] Busca()

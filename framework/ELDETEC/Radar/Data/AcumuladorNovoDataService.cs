@@ -1,5 +1,4 @@
 using System.Linq;
-using System.Xml;
 using WK.Xml;
 using ELDETEC.Radar.Objetos;
 
@@ -10,43 +9,6 @@ namespace ELDETEC.Radar.Data
 	/// </summary>
 	public class AcumuladorNovoDataService : RadarBaseDataService
 	{
-		private class AcumuladorNovoCacheAssistant : IXmlCacheAssistant
-		{
-			public object FromXml(string xml, object userData)
-			{
-				XmlDocument doc = new XmlDocument();
-				doc.LoadXml(xml);
-				XmlNode node = doc.DocumentElement;
-				AcumuladorNovo registro = new AcumuladorNovo();
-				registro.Id = XmlDeserializer.GetSafeUshortAttribute(node, "id");
-				registro.Codigo = XmlDeserializer.GetSafeUshortAttribute(node, "codigo");
-				registro.Descricao = XmlDeserializer.GetSafeAttribute(node, "descricao", "");
-				return registro;
-			}
-
-			public string ToXml(string xml, object objectData, object userData)
-			{
-				XmlDocument doc = new XmlDocument();
-				doc.LoadXml(xml);
-				XmlNode node = doc.DocumentElement;
-				AcumuladorNovo registro = (AcumuladorNovo)objectData;
-				XmlSerializer.UpdateAttribute(node, "id", registro.Id);
-				XmlSerializer.UpdateAttribute(node, "codigo", registro.Codigo);
-				XmlSerializer.UpdateAttribute(node, "descricao", registro.Descricao ?? "");
-				return node.OuterXml;
-			}
-
-			public bool EhInclusao(object id, object objectData)
-			{
-				return ((AcumuladorNovo)objectData).Id == 0;
-			}
-
-			public void SetId(long newId, ref object objectData)
-			{
-				((AcumuladorNovo)objectData).Id = (ushort)newId;
-			}
-		}
-
 		private static AcumuladorNovoDataService instance;
 
 		public static AcumuladorNovoDataService Instance
@@ -58,7 +20,7 @@ namespace ELDETEC.Radar.Data
 
 		private AcumuladorNovoDataService()
 		{
-			cache = new XmlObjectCacheAllControl(new AcumuladorNovoCacheAssistant(), "acumuladores", "acumulador", "id");
+			cache = new XmlObjectCacheAllControl(new CodigoDescricaoCacheAssistant<AcumuladorNovo>(), "acumuladores", "acumulador", "id");
 		}
 
 		public static string LocalArquivo(AbreEmpresaResult empresa)

@@ -10,14 +10,10 @@ namespace ELDETEC.Radar.Data
 	/// </summary>
 	public class AdicionalDataService : RadarBaseDataService
 	{
-		private class AdicionalCacheAssistant : IXmlCacheAssistant
+		private class AdicionalCacheAssistant : CacheAssistant<Adicional>
 		{
-			public object FromXml(string xml, object userData)
+			protected override Adicional Le(XmlNode node)
 			{
-				XmlDocument doc = new XmlDocument();
-				doc.LoadXml(xml);
-				XmlNode node = doc.DocumentElement;
-
 				Adicional adicional = new Adicional();
 				adicional.Id = XmlDeserializer.GetSafeUshortAttribute(node, "id");
 				adicional.Codigo = XmlDeserializer.GetSafeUshortAttribute(node, "codigo");
@@ -37,13 +33,8 @@ namespace ELDETEC.Radar.Data
 				return adicional;
 			}
 
-			public string ToXml(string xml, object objectData, object userData)
+			protected override void Grava(XmlNode node, Adicional adicional)
 			{
-				XmlDocument doc = new XmlDocument();
-				doc.LoadXml(xml);
-				XmlNode node = doc.DocumentElement;
-				Adicional adicional = (Adicional)objectData;
-
 				XmlSerializer.UpdateAttribute(node, "id", adicional.Id);
 				XmlSerializer.UpdateAttribute(node, "codigo", adicional.Codigo);
 				XmlSerializer.UpdateAttribute(node, "descricao", adicional.Descricao ?? "");
@@ -60,19 +51,16 @@ namespace ELDETEC.Radar.Data
 					if (item.IdEvento != 0)
 						XmlSerializer.UpdateAttribute(b, "evento", item.IdEvento);
 				}
-				return node.OuterXml;
 			}
 
-			public bool EhInclusao(object id, object objectData)
+			protected override bool EhInclusao(Adicional adicional)
 			{
-				return ((Adicional)objectData).Id == 0;
+				return adicional.Id == 0;
 			}
 
-			public void SetId(long newId, ref object objectData)
+			protected override void SetId(Adicional adicional, long id)
 			{
-				if (newId > ushort.MaxValue)
-					throw new WK.WKConsistenciaException("O limite de adicionais foi atingido.");
-				((Adicional)objectData).Id = (ushort)newId;
+				adicional.Id = IdUshort(id, "adicionais");
 			}
 		}
 

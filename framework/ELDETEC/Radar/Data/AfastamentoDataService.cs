@@ -10,37 +10,31 @@ namespace ELDETEC.Radar.Data
 	/// </summary>
 	public class AfastamentoDataService : RadarBaseDataService
 	{
-		private class AfastamentoCacheAssistant : IXmlCacheAssistant
+		private class AfastamentoCacheAssistant : CacheAssistant<Afastamento>
 		{
-			public object FromXml(string xml, object userData)
+			protected override Afastamento Le(XmlNode node)
 			{
-				XmlDocument doc = new XmlDocument();
-				doc.LoadXml(xml);
 				return new Afastamento
 				{
-					Codigo = (uint)XmlDeserializer.GetSafeIntAttribute(doc.DocumentElement, "codigo"),
-					IdSituacao = XmlDeserializer.GetSafeUshortAttribute(doc.DocumentElement, "idSituacao")
+					Codigo = (uint)XmlDeserializer.GetSafeIntAttribute(node, "codigo"),
+					IdSituacao = XmlDeserializer.GetSafeUshortAttribute(node, "idSituacao")
 				};
 			}
 
-			public string ToXml(string xml, object objectData, object userData)
+			protected override void Grava(XmlNode node, Afastamento afastamento)
 			{
-				XmlDocument doc = new XmlDocument();
-				doc.LoadXml(xml);
-				Afastamento afastamento = (Afastamento)objectData;
-				XmlSerializer.UpdateAttribute(doc.DocumentElement, "codigo", afastamento.Codigo);
-				XmlSerializer.UpdateAttribute(doc.DocumentElement, "idSituacao", afastamento.IdSituacao);
-				return doc.DocumentElement.OuterXml;
+				XmlSerializer.UpdateAttribute(node, "codigo", afastamento.Codigo);
+				XmlSerializer.UpdateAttribute(node, "idSituacao", afastamento.IdSituacao);
 			}
 
-			public bool EhInclusao(object id, object objectData)
+			protected override bool EhInclusao(Afastamento afastamento)
 			{
-				return ((Afastamento)objectData).Codigo == 0;
+				return afastamento.Codigo == 0;
 			}
 
-			public void SetId(long newId, ref object objectData)
+			protected override void SetId(Afastamento afastamento, long id)
 			{
-				((Afastamento)objectData).Codigo = (uint)newId;
+				afastamento.Codigo = (uint)id;
 			}
 		}
 

@@ -10,13 +10,10 @@ namespace ELDETEC.Radar.Data
 	/// </summary>
 	public class CBODataService : RadarBaseDataService
 	{
-		private class CBOCacheAssistant : IXmlCacheAssistant
+		private class CBOCacheAssistant : CacheAssistant<CBO>
 		{
-			public object FromXml(string xml, object userData)
+			protected override CBO Le(XmlNode node)
 			{
-				XmlDocument doc = new XmlDocument();
-				doc.LoadXml(xml);
-				XmlNode node = doc.DocumentElement;
 				return new CBO
 				{
 					Codigo = XmlDeserializer.GetAttribute(node, "codigo"),
@@ -25,30 +22,25 @@ namespace ELDETEC.Radar.Data
 				};
 			}
 
-			public string ToXml(string xml, object objectData, object userData)
+			protected override void Grava(XmlNode node, CBO cbo)
 			{
-				XmlDocument doc = new XmlDocument();
-				doc.LoadXml(xml);
-				XmlNode node = doc.DocumentElement;
-				CBO cbo = (CBO)objectData;
 				XmlSerializer.UpdateAttribute(node, "codigo", cbo.Codigo);
 				XmlSerializer.UpdateAttribute(node, "descricao", cbo.Descricao);
 				if (cbo.Tipo == TipoCBO.Instrutor)
 					XmlSerializer.UpdateAttribute(node, "instrutor", true);
 				else
 					XmlSerializer.RemoveAttribute(node, "instrutor");
-				return node.OuterXml;
 			}
 
 			// A chave é o código oficial da ocupação.
-			public bool EhInclusao(object id, object objectData)
+			protected override bool EhInclusao(CBO cbo)
 			{
 				return false;
 			}
 
-			public void SetId(long newId, ref object objectData)
+			protected override void SetId(CBO cbo, long id)
 			{
-				((CBO)objectData).Codigo = newId.ToString();
+				cbo.Codigo = id.ToString();
 			}
 		}
 

@@ -13,14 +13,10 @@ namespace ELDETEC.Radar.Data
 	/// </summary>
 	public class CargoDataService : RadarBaseDataService
 	{
-		private class CargoCacheAssistant : IXmlCacheAssistant
+		private class CargoCacheAssistant : CacheAssistant<Cargo>
 		{
-			public object FromXml(string xml, object userData)
+			protected override Cargo Le(XmlNode node)
 			{
-				XmlDocument doc = new XmlDocument();
-				doc.LoadXml(xml);
-				XmlNode node = doc.DocumentElement;
-
 				Cargo cargo = new Cargo();
 				LeDados(node, cargo);
 				foreach (XmlNode risco in node.SelectNodes("riscos/risco"))
@@ -76,13 +72,8 @@ namespace ELDETEC.Radar.Data
 					XmlSerializer.UpdateAttribute(node, nome, valor);
 			}
 
-			public string ToXml(string xml, object objectData, object userData)
+			protected override void Grava(XmlNode node, Cargo cargo)
 			{
-				XmlDocument doc = new XmlDocument();
-				doc.LoadXml(xml);
-				XmlNode node = doc.DocumentElement;
-				Cargo cargo = (Cargo)objectData;
-
 				GravaDados(node, cargo);
 
 				XmlSerializer.RemoveChildElements(node, "riscos");
@@ -111,19 +102,16 @@ namespace ELDETEC.Radar.Data
 						XmlSerializer.UpdateAttribute(h, "inicio", historico.Inicio);
 					}
 				}
-				return node.OuterXml;
 			}
 
-			public bool EhInclusao(object id, object objectData)
+			protected override bool EhInclusao(Cargo cargo)
 			{
-				return ((Cargo)objectData).Id == 0;
+				return cargo.Id == 0;
 			}
 
-			public void SetId(long newId, ref object objectData)
+			protected override void SetId(Cargo cargo, long id)
 			{
-				if (newId > ushort.MaxValue)
-					throw new WK.WKConsistenciaException("O limite de cargos foi atingido.");
-				((Cargo)objectData).Id = (ushort)newId;
+				cargo.Id = IdUshort(id, "cargos");
 			}
 		}
 

@@ -13,14 +13,10 @@ namespace ELDETEC.Radar.Data
 	/// </summary>
 	public class CentroCustoDataService : RadarBaseDataService
 	{
-		private class CentroCustoCacheAssistant : IXmlCacheAssistant
+		private class CentroCustoCacheAssistant : CacheAssistant<CentroCusto>
 		{
-			public object FromXml(string xml, object userData)
+			protected override CentroCusto Le(XmlNode node)
 			{
-				XmlDocument doc = new XmlDocument();
-				doc.LoadXml(xml);
-				XmlNode node = doc.DocumentElement;
-
 				CentroCusto cc = new CentroCusto();
 				cc.Id = XmlDeserializer.GetSafeUshortAttribute(node, "id");
 				cc.Codigo = XmlDeserializer.GetSafeUshortAttribute(node, "codigo");
@@ -50,13 +46,8 @@ namespace ELDETEC.Radar.Data
 				return cc;
 			}
 
-			public string ToXml(string xml, object objectData, object userData)
+			protected override void Grava(XmlNode node, CentroCusto cc)
 			{
-				XmlDocument doc = new XmlDocument();
-				doc.LoadXml(xml);
-				XmlNode node = doc.DocumentElement;
-				CentroCusto cc = (CentroCusto)objectData;
-
 				XmlSerializer.UpdateAttribute(node, "id", cc.Id);
 				XmlSerializer.UpdateAttribute(node, "codigo", cc.Codigo);
 				XmlSerializer.UpdateAttribute(node, "classificacao", cc.Classificacao ?? "");
@@ -92,19 +83,16 @@ namespace ELDETEC.Radar.Data
 						XmlSerializer.UpdateAttribute(ativacao, "ativo", h.Ativo);
 					}
 				}
-				return node.OuterXml;
 			}
 
-			public bool EhInclusao(object id, object objectData)
+			protected override bool EhInclusao(CentroCusto cc)
 			{
-				return ((CentroCusto)objectData).Id == 0;
+				return cc.Id == 0;
 			}
 
-			public void SetId(long newId, ref object objectData)
+			protected override void SetId(CentroCusto cc, long id)
 			{
-				if (newId > ushort.MaxValue)
-					throw new WK.WKConsistenciaException("O limite de centros de custo foi atingido.");
-				((CentroCusto)objectData).Id = (ushort)newId;
+				cc.Id = IdUshort(id, "centros de custo");
 			}
 		}
 

@@ -10,13 +10,10 @@ namespace ELDETEC.Radar.Data
 	/// </summary>
 	public class DepartamentoDataService : RadarBaseDataService
 	{
-		private class DepartamentoCacheAssistant : IXmlCacheAssistant
+		private class DepartamentoCacheAssistant : CacheAssistant<Departamento>
 		{
-			public object FromXml(string xml, object userData)
+			protected override Departamento Le(XmlNode node)
 			{
-				XmlDocument doc = new XmlDocument();
-				doc.LoadXml(xml);
-				XmlNode node = doc.DocumentElement;
 				return new Departamento
 				{
 					Id = XmlDeserializer.GetSafeUshortAttribute(node, "id"),
@@ -25,28 +22,21 @@ namespace ELDETEC.Radar.Data
 				};
 			}
 
-			public string ToXml(string xml, object objectData, object userData)
+			protected override void Grava(XmlNode node, Departamento departamento)
 			{
-				XmlDocument doc = new XmlDocument();
-				doc.LoadXml(xml);
-				XmlNode node = doc.DocumentElement;
-				Departamento departamento = (Departamento)objectData;
 				XmlSerializer.UpdateAttribute(node, "id", departamento.Id);
 				XmlSerializer.UpdateAttribute(node, "codigo", departamento.CodigoUtilizado ?? "");
 				XmlSerializer.UpdateAttribute(node, "descricao", departamento.Descricao ?? "");
-				return node.OuterXml;
 			}
 
-			public bool EhInclusao(object id, object objectData)
+			protected override bool EhInclusao(Departamento departamento)
 			{
-				return ((Departamento)objectData).Id == 0;
+				return departamento.Id == 0;
 			}
 
-			public void SetId(long newId, ref object objectData)
+			protected override void SetId(Departamento departamento, long id)
 			{
-				if (newId > ushort.MaxValue)
-					throw new WK.WKConsistenciaException("O limite de departamentos foi atingido.");
-				((Departamento)objectData).Id = (ushort)newId;
+				departamento.Id = IdUshort(id, "departamentos");
 			}
 		}
 

@@ -11,13 +11,10 @@ namespace ELDETEC.Radar.Data
 	/// </summary>
 	public class EscalaDataService : RadarBaseDataService
 	{
-		private class EscalaCacheAssistant : IXmlCacheAssistant
+		private class EscalaCacheAssistant : CacheAssistant<Escala>
 		{
-			public object FromXml(string xml, object userData)
+			protected override Escala Le(XmlNode node)
 			{
-				XmlDocument doc = new XmlDocument();
-				doc.LoadXml(xml);
-				XmlNode node = doc.DocumentElement;
 				Escala escala = new Escala();
 				escala.Id = XmlDeserializer.GetSafeUshortAttribute(node, "id");
 				escala.Descricao = XmlDeserializer.GetSafeAttribute(node, "descricao", "");
@@ -30,28 +27,23 @@ namespace ELDETEC.Radar.Data
 				return escala;
 			}
 
-			public string ToXml(string xml, object objectData, object userData)
+			protected override void Grava(XmlNode node, Escala escala)
 			{
-				XmlDocument doc = new XmlDocument();
-				doc.LoadXml(xml);
-				XmlNode node = doc.DocumentElement;
-				Escala escala = (Escala)objectData;
 				XmlSerializer.UpdateAttribute(node, "id", escala.Id);
 				XmlSerializer.UpdateAttribute(node, "descricao", escala.Descricao ?? "");
 				XmlSerializer.UpdateAttribute(node, "horasDia", escala.HorasDia);
 				XmlSerializer.UpdateAttribute(node, "diasAvo", escala.DiasAvo);
 				XmlSerializer.UpdateAttribute(node, "diasAvoParcial", escala.DiasAvoRegimeParcial);
-				return node.OuterXml;
 			}
 
-			public bool EhInclusao(object id, object objectData)
+			protected override bool EhInclusao(Escala escala)
 			{
-				return ((Escala)objectData).Id == 0;
+				return escala.Id == 0;
 			}
 
-			public void SetId(long newId, ref object objectData)
+			protected override void SetId(Escala escala, long id)
 			{
-				((Escala)objectData).Id = (ushort)newId;
+				escala.Id = (ushort)id;
 			}
 		}
 

@@ -13,13 +13,10 @@ namespace ELDETEC.Radar.Data
 	/// </summary>
 	public class EventoDataService : RadarBaseDataService
 	{
-		private class EventoCacheAssistant : IXmlCacheAssistant
+		private class EventoCacheAssistant : CacheAssistant<Evento>
 		{
-			public object FromXml(string xml, object userData)
+			protected override Evento Le(XmlNode node)
 			{
-				XmlDocument doc = new XmlDocument();
-				doc.LoadXml(xml);
-				XmlNode node = doc.DocumentElement;
 				Evento evento = new Evento();
 				evento.Id = XmlDeserializer.GetSafeUshortAttribute(node, "id");
 				evento.Codigo = XmlDeserializer.GetSafeUshortAttribute(node, "codigo");
@@ -68,12 +65,8 @@ namespace ELDETEC.Radar.Data
 				return evento;
 			}
 
-			public string ToXml(string xml, object objectData, object userData)
+			protected override void Grava(XmlNode node, Evento evento)
 			{
-				XmlDocument doc = new XmlDocument();
-				doc.LoadXml(xml);
-				XmlNode node = doc.DocumentElement;
-				Evento evento = (Evento)objectData;
 				XmlSerializer.UpdateAttribute(node, "id", evento.Id);
 				XmlSerializer.UpdateAttribute(node, "codigo", evento.Codigo);
 				XmlSerializer.UpdateAttribute(node, "descricao", evento.Descricao ?? "");
@@ -131,7 +124,6 @@ namespace ELDETEC.Radar.Data
 					XmlSerializer.UpdateAttribute(filho, "data", h.DataHistorico);
 					XmlSerializer.UpdateAttribute(filho, "ativar", h.Ativar);
 				}
-				return node.OuterXml;
 			}
 
 			// The values of a list attribute ("1,2,3").
@@ -140,14 +132,14 @@ namespace ELDETEC.Radar.Data
 				return XmlDeserializer.GetSafeAttribute(node, nome, "").Split(new[] { ',' }, StringSplitOptions.RemoveEmptyEntries).Select(v => converte(v.Trim()));
 			}
 
-			public bool EhInclusao(object id, object objectData)
+			protected override bool EhInclusao(Evento evento)
 			{
-				return ((Evento)objectData).Id == 0;
+				return evento.Id == 0;
 			}
 
-			public void SetId(long newId, ref object objectData)
+			protected override void SetId(Evento evento, long id)
 			{
-				((Evento)objectData).Id = (ushort)newId;
+				evento.Id = (ushort)id;
 			}
 		}
 

@@ -13,13 +13,10 @@ namespace ELDETEC.Radar.Data
 	/// </summary>
 	public class EvtosProgramadosDataService : RadarBaseDataService
 	{
-		private class EvtosProgramadosCacheAssistant : IXmlCacheAssistant
+		private class EvtosProgramadosCacheAssistant : CacheAssistant<EvtosProgramados>
 		{
-			public object FromXml(string xml, object userData)
+			protected override EvtosProgramados Le(XmlNode node)
 			{
-				XmlDocument doc = new XmlDocument();
-				doc.LoadXml(xml);
-				XmlNode node = doc.DocumentElement;
 				EvtosProgramados ep = new EvtosProgramados();
 				ep.Id = uint.Parse(XmlDeserializer.GetSafeAttribute(node, "id", "0"), CultureInfo.InvariantCulture);
 				ep.CompetenciaInicial = Competencia.Parse(XmlDeserializer.GetSafeAttribute(node, "compInicial", ""));
@@ -43,12 +40,8 @@ namespace ELDETEC.Radar.Data
 				return ep;
 			}
 
-			public string ToXml(string xml, object objectData, object userData)
+			protected override void Grava(XmlNode node, EvtosProgramados ep)
 			{
-				XmlDocument doc = new XmlDocument();
-				doc.LoadXml(xml);
-				XmlNode node = doc.DocumentElement;
-				EvtosProgramados ep = (EvtosProgramados)objectData;
 				XmlSerializer.UpdateAttribute(node, "id", ep.Id);
 				XmlSerializer.UpdateAttribute(node, "compInicial", ep.CompetenciaInicial.ToString());
 				XmlSerializer.UpdateAttribute(node, "compFinal", ep.CompetenciaFinal.ToString());
@@ -68,17 +61,16 @@ namespace ELDETEC.Radar.Data
 					XmlSerializer.UpdateAttribute(item, "referencia", evento.ValorReferencia);
 					XmlSerializer.UpdateAttribute(item, "valor", evento.ValorCalculo);
 				}
-				return node.OuterXml;
 			}
 
-			public bool EhInclusao(object id, object objectData)
+			protected override bool EhInclusao(EvtosProgramados ep)
 			{
-				return ((EvtosProgramados)objectData).Id == 0;
+				return ep.Id == 0;
 			}
 
-			public void SetId(long newId, ref object objectData)
+			protected override void SetId(EvtosProgramados ep, long id)
 			{
-				((EvtosProgramados)objectData).Id = (uint)newId;
+				ep.Id = (uint)id;
 			}
 		}
 

@@ -12,14 +12,10 @@ namespace ELDETEC.Radar.Data
 	/// </summary>
 	public class FaixaSalarialDataService : RadarBaseDataService
 	{
-		private class FaixaSalarialCacheAssistant : IXmlCacheAssistant
+		private class FaixaSalarialCacheAssistant : CacheAssistant<FaixaSalarial>
 		{
-			public object FromXml(string xml, object userData)
+			protected override FaixaSalarial Le(XmlNode node)
 			{
-				XmlDocument doc = new XmlDocument();
-				doc.LoadXml(xml);
-				XmlNode node = doc.DocumentElement;
-
 				FaixaSalarial faixa = new FaixaSalarial();
 				faixa.Id = XmlDeserializer.GetSafeUshortAttribute(node, "id");
 				faixa.Codigo = XmlDeserializer.GetSafeUshortAttribute(node, "codigo");
@@ -38,13 +34,8 @@ namespace ELDETEC.Radar.Data
 				return faixa;
 			}
 
-			public string ToXml(string xml, object objectData, object userData)
+			protected override void Grava(XmlNode node, FaixaSalarial faixa)
 			{
-				XmlDocument doc = new XmlDocument();
-				doc.LoadXml(xml);
-				XmlNode node = doc.DocumentElement;
-				FaixaSalarial faixa = (FaixaSalarial)objectData;
-
 				XmlSerializer.UpdateAttribute(node, "id", faixa.Id);
 				XmlSerializer.UpdateAttribute(node, "codigo", faixa.Codigo);
 				XmlSerializer.UpdateAttribute(node, "classe", faixa.Classe);
@@ -63,19 +54,16 @@ namespace ELDETEC.Radar.Data
 						XmlSerializer.UpdateAttribute(h, "valor", historico.Valor);
 					}
 				}
-				return node.OuterXml;
 			}
 
-			public bool EhInclusao(object id, object objectData)
+			protected override bool EhInclusao(FaixaSalarial faixa)
 			{
-				return ((FaixaSalarial)objectData).Id == 0;
+				return faixa.Id == 0;
 			}
 
-			public void SetId(long newId, ref object objectData)
+			protected override void SetId(FaixaSalarial faixa, long id)
 			{
-				if (newId > ushort.MaxValue)
-					throw new WKConsistenciaException("O limite de faixas salariais foi atingido.");
-				((FaixaSalarial)objectData).Id = (ushort)newId;
+				faixa.Id = IdUshort(id, "faixas salariais");
 			}
 		}
 

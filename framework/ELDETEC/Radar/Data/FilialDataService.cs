@@ -10,14 +10,10 @@ namespace ELDETEC.Radar.Data
 	/// </summary>
 	public class FilialDataService : RadarBaseDataService
 	{
-		private class FilialCacheAssistant : IXmlCacheAssistant
+		private class FilialCacheAssistant : CacheAssistant<Filial>
 		{
-			public object FromXml(string xml, object userData)
+			protected override Filial Le(XmlNode node)
 			{
-				XmlDocument doc = new XmlDocument();
-				doc.LoadXml(xml);
-				XmlNode node = doc.DocumentElement;
-
 				Filial filial = new Filial();
 				filial.Id = XmlDeserializer.GetSafeUshortAttribute(node, "id");
 				filial.RazaoSocial = XmlDeserializer.GetSafeAttribute(node, "razaoSocial", "");
@@ -29,13 +25,8 @@ namespace ELDETEC.Radar.Data
 				return filial;
 			}
 
-			public string ToXml(string xml, object objectData, object userData)
+			protected override void Grava(XmlNode node, Filial filial)
 			{
-				XmlDocument doc = new XmlDocument();
-				doc.LoadXml(xml);
-				XmlNode node = doc.DocumentElement;
-				Filial filial = (Filial)objectData;
-
 				XmlSerializer.UpdateAttribute(node, "id", filial.Id);
 				XmlSerializer.UpdateAttribute(node, "razaoSocial", filial.RazaoSocial ?? "");
 				XmlSerializer.UpdateAttribute(node, "tipoPessoa", filial.TipoPessoa);
@@ -45,19 +36,16 @@ namespace ELDETEC.Radar.Data
 				CentroCustoDataService.GravaEndereco(XmlSerializer.CreateChildElement(node, "endereco"), filial.Endereco);
 				XmlSerializer.RemoveChildElements(node, "telefone");
 				CentroCustoDataService.GravaTelefone(XmlSerializer.CreateChildElement(node, "telefone"), filial.Telefone);
-				return node.OuterXml;
 			}
 
-			public bool EhInclusao(object id, object objectData)
+			protected override bool EhInclusao(Filial filial)
 			{
-				return ((Filial)objectData).Id == 0;
+				return filial.Id == 0;
 			}
 
-			public void SetId(long newId, ref object objectData)
+			protected override void SetId(Filial filial, long id)
 			{
-				if (newId > ushort.MaxValue)
-					throw new WK.WKConsistenciaException("O limite de filiais foi atingido.");
-				((Filial)objectData).Id = (ushort)newId;
+				filial.Id = IdUshort(id, "filiais");
 			}
 		}
 

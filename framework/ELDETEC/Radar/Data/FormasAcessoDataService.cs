@@ -12,13 +12,10 @@ namespace ELDETEC.Radar.Data
 	/// </summary>
 	public class FormasAcessoDataService : RadarBaseDataService
 	{
-		private class FormasAcessoCacheAssistant : IXmlCacheAssistant
+		private class FormasAcessoCacheAssistant : CacheAssistant<FormasAcesso>
 		{
-			public object FromXml(string xml, object userData)
+			protected override FormasAcesso Le(XmlNode node)
 			{
-				XmlDocument doc = new XmlDocument();
-				doc.LoadXml(xml);
-				XmlNode node = doc.DocumentElement;
 				FormasAcesso formas = new FormasAcesso();
 				formas.Cadastro = XmlDeserializer.GetAttribute(node, "cadastro");
 				formas.MascaraClassificacao = XmlDeserializer.GetSafeAttribute(node, "mascara", formas.MascaraClassificacao);
@@ -29,28 +26,23 @@ namespace ELDETEC.Radar.Data
 				return formas;
 			}
 
-			public string ToXml(string xml, object objectData, object userData)
+			protected override void Grava(XmlNode node, FormasAcesso formas)
 			{
-				XmlDocument doc = new XmlDocument();
-				doc.LoadXml(xml);
-				XmlNode node = doc.DocumentElement;
-				FormasAcesso formas = (FormasAcesso)objectData;
 				XmlSerializer.UpdateAttribute(node, "cadastro", formas.Cadastro);
 				XmlSerializer.UpdateAttribute(node, "formas", string.Join(",", formas.GetFormasAcesso().Select(f => f.ToString())));
 				XmlSerializer.UpdateAttribute(node, "mascara", formas.MascaraClassificacao ?? "");
 				XmlSerializer.UpdateAttribute(node, "codigoProprio", formas.UtilizaCodigoProprio);
-				return node.OuterXml;
 			}
 
 			// A chave é o nome do cadastro.
-			public bool EhInclusao(object id, object objectData)
+			protected override bool EhInclusao(FormasAcesso formas)
 			{
 				return false;
 			}
 
-			public void SetId(long newId, ref object objectData)
+			protected override void SetId(FormasAcesso formas, long id)
 			{
-				((FormasAcesso)objectData).Cadastro = newId.ToString();
+				formas.Cadastro = id.ToString();
 			}
 		}
 

@@ -12,13 +12,10 @@ namespace ELDETEC.Radar.Data
 	/// </summary>
 	public class FuncionarioDataService : RadarBaseDataService
 	{
-		private class FuncionarioCacheAssistant : IXmlCacheAssistant
+		private class FuncionarioCacheAssistant : CacheAssistant<Funcionario>
 		{
-			public object FromXml(string xml, object userData)
+			protected override Funcionario Le(XmlNode node)
 			{
-				XmlDocument doc = new XmlDocument();
-				doc.LoadXml(xml);
-				XmlNode node = doc.DocumentElement;
 				Funcionario funcionario = new Funcionario();
 				funcionario.Id = uint.Parse(XmlDeserializer.GetSafeAttribute(node, "id", "0"), CultureInfo.InvariantCulture);
 				funcionario.Codigo = uint.Parse(XmlDeserializer.GetSafeAttribute(node, "codigo", "0"), CultureInfo.InvariantCulture);
@@ -31,12 +28,8 @@ namespace ELDETEC.Radar.Data
 				return funcionario;
 			}
 
-			public string ToXml(string xml, object objectData, object userData)
+			protected override void Grava(XmlNode node, Funcionario funcionario)
 			{
-				XmlDocument doc = new XmlDocument();
-				doc.LoadXml(xml);
-				XmlNode node = doc.DocumentElement;
-				Funcionario funcionario = (Funcionario)objectData;
 				XmlSerializer.UpdateAttribute(node, "id", funcionario.Id);
 				XmlSerializer.UpdateAttribute(node, "codigo", funcionario.Codigo);
 				XmlSerializer.UpdateAttribute(node, "nome", funcionario.Nome ?? "");
@@ -48,17 +41,16 @@ namespace ELDETEC.Radar.Data
 				else
 					XmlSerializer.UpdateAttribute(node, "demissao", funcionario.DataDemissao);
 				XmlSerializer.UpdateAttribute(node, "estagiario", funcionario.Estagiario);
-				return node.OuterXml;
 			}
 
-			public bool EhInclusao(object id, object objectData)
+			protected override bool EhInclusao(Funcionario funcionario)
 			{
-				return ((Funcionario)objectData).Id == 0;
+				return funcionario.Id == 0;
 			}
 
-			public void SetId(long newId, ref object objectData)
+			protected override void SetId(Funcionario funcionario, long id)
 			{
-				((Funcionario)objectData).Id = (uint)newId;
+				funcionario.Id = (uint)id;
 			}
 		}
 

@@ -11,15 +11,13 @@ namespace ELDETEC.Radar.Data
 	/// </summary>
 	public class HistoricoAtividadesCargoDataService : RadarBaseDataService
 	{
-		private class AtividadesCacheAssistant : IXmlCacheAssistant
+		private class AtividadesCacheAssistant : CacheAssistant<HistoricoAtividadesCargo>
 		{
-			public object FromXml(string xml, object userData)
+			protected override HistoricoAtividadesCargo Le(XmlNode node)
 			{
-				XmlDocument doc = new XmlDocument();
-				doc.LoadXml(xml);
 				HistoricoAtividadesCargo historico = new HistoricoAtividadesCargo();
-				historico.IdCargo = XmlDeserializer.GetSafeIntAttribute(doc.DocumentElement, "idCargo");
-				foreach (XmlNode item in doc.DocumentElement.SelectNodes("atividade"))
+				historico.IdCargo = XmlDeserializer.GetSafeIntAttribute(node, "idCargo");
+				foreach (XmlNode item in node.SelectNodes("atividade"))
 				{
 					historico.AdicionaHistorico(new HistoricoValor
 					{
@@ -30,12 +28,8 @@ namespace ELDETEC.Radar.Data
 				return historico;
 			}
 
-			public string ToXml(string xml, object objectData, object userData)
+			protected override void Grava(XmlNode node, HistoricoAtividadesCargo historico)
 			{
-				XmlDocument doc = new XmlDocument();
-				doc.LoadXml(xml);
-				XmlNode node = doc.DocumentElement;
-				HistoricoAtividadesCargo historico = (HistoricoAtividadesCargo)objectData;
 				XmlSerializer.UpdateAttribute(node, "idCargo", historico.IdCargo);
 				XmlSerializer.RemoveChildElements(node, "atividade");
 				foreach (HistoricoValor item in historico.Itens)
@@ -44,18 +38,17 @@ namespace ELDETEC.Radar.Data
 					XmlSerializer.UpdateAttribute(atividade, "data", item.DataRegistro);
 					XmlSerializer.UpdateAttribute(atividade, "valor", item.Valor ?? "");
 				}
-				return node.OuterXml;
 			}
 
 			// O histórico é identificado pelo cargo: não há id próprio a gerar.
-			public bool EhInclusao(object id, object objectData)
+			protected override bool EhInclusao(HistoricoAtividadesCargo historico)
 			{
 				return false;
 			}
 
-			public void SetId(long newId, ref object objectData)
+			protected override void SetId(HistoricoAtividadesCargo historico, long id)
 			{
-				((HistoricoAtividadesCargo)objectData).IdCargo = (int)newId;
+				historico.IdCargo = (int)id;
 			}
 		}
 

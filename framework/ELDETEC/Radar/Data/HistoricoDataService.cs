@@ -10,13 +10,10 @@ namespace ELDETEC.Radar.Data
 	/// </summary>
 	public class HistoricoDataService : RadarBaseDataService
 	{
-		private class HistoricoCacheAssistant : IXmlCacheAssistant
+		private class HistoricoCacheAssistant : CacheAssistant<Historico>
 		{
-			public object FromXml(string xml, object userData)
+			protected override Historico Le(XmlNode node)
 			{
-				XmlDocument doc = new XmlDocument();
-				doc.LoadXml(xml);
-				XmlNode node = doc.DocumentElement;
 				Historico historico = new Historico();
 				historico.Id = XmlDeserializer.GetSafeUshortAttribute(node, "id");
 				historico.Descricao = XmlDeserializer.GetSafeAttribute(node, "descricao", "");
@@ -24,26 +21,21 @@ namespace ELDETEC.Radar.Data
 				return historico;
 			}
 
-			public string ToXml(string xml, object objectData, object userData)
+			protected override void Grava(XmlNode node, Historico historico)
 			{
-				XmlDocument doc = new XmlDocument();
-				doc.LoadXml(xml);
-				XmlNode node = doc.DocumentElement;
-				Historico historico = (Historico)objectData;
 				XmlSerializer.UpdateAttribute(node, "id", historico.Id);
 				XmlSerializer.UpdateAttribute(node, "descricao", historico.Descricao ?? "");
 				XmlSerializer.UpdateAttribute(node, "modulo", historico.Modulo);
-				return node.OuterXml;
 			}
 
-			public bool EhInclusao(object id, object objectData)
+			protected override bool EhInclusao(Historico historico)
 			{
-				return ((Historico)objectData).Id == 0;
+				return historico.Id == 0;
 			}
 
-			public void SetId(long newId, ref object objectData)
+			protected override void SetId(Historico historico, long id)
 			{
-				((Historico)objectData).Id = (ushort)newId;
+				historico.Id = (ushort)id;
 			}
 		}
 

@@ -10,13 +10,10 @@ namespace ELDETEC.Radar.Data
 	/// </summary>
 	public class HorarioDataService : RadarBaseDataService
 	{
-		private class HorarioCacheAssistant : IXmlCacheAssistant
+		private class HorarioCacheAssistant : CacheAssistant<Horario>
 		{
-			public object FromXml(string xml, object userData)
+			protected override Horario Le(XmlNode node)
 			{
-				XmlDocument doc = new XmlDocument();
-				doc.LoadXml(xml);
-				XmlNode node = doc.DocumentElement;
 				Horario horario = new Horario();
 				horario.Id = XmlDeserializer.GetSafeUshortAttribute(node, "id");
 				horario.Descricao = XmlDeserializer.GetSafeAttribute(node, "descricao", "");
@@ -24,26 +21,21 @@ namespace ELDETEC.Radar.Data
 				return horario;
 			}
 
-			public string ToXml(string xml, object objectData, object userData)
+			protected override void Grava(XmlNode node, Horario horario)
 			{
-				XmlDocument doc = new XmlDocument();
-				doc.LoadXml(xml);
-				XmlNode node = doc.DocumentElement;
-				Horario horario = (Horario)objectData;
 				XmlSerializer.UpdateAttribute(node, "id", horario.Id);
 				XmlSerializer.UpdateAttribute(node, "descricao", horario.Descricao ?? "");
 				XmlSerializer.UpdateAttribute(node, "sistema", horario.Sistema);
-				return node.OuterXml;
 			}
 
-			public bool EhInclusao(object id, object objectData)
+			protected override bool EhInclusao(Horario horario)
 			{
-				return ((Horario)objectData).Id == 0;
+				return horario.Id == 0;
 			}
 
-			public void SetId(long newId, ref object objectData)
+			protected override void SetId(Horario horario, long id)
 			{
-				((Horario)objectData).Id = (ushort)newId;
+				horario.Id = (ushort)id;
 			}
 		}
 

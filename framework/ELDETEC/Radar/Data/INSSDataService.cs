@@ -10,38 +10,32 @@ namespace ELDETEC.Radar.Data
 	/// The INSS tables, the same for every company, in inss.xml beside the companies: one
 	/// &lt;inss vigencia="yyyy-MM-dd..." salarioMinimo=".."/&gt; per table.
 	/// </summary>
-	public class INSSDataService
+	public class INSSDataService : RadarBaseDataService
 	{
-		private class INSSCacheAssistant : IXmlCacheAssistant
+		private class INSSCacheAssistant : CacheAssistant<INSS>
 		{
-			public object FromXml(string xml, object userData)
+			protected override INSS Le(XmlNode node)
 			{
-				XmlDocument doc = new XmlDocument();
-				doc.LoadXml(xml);
 				return new INSS
 				{
-					Vigencia = XmlDeserializer.GetSafeDateTimeAttribute(doc.DocumentElement, "vigencia"),
-					SalarioMinimo = XmlDeserializer.GetSafeDecimalAttribute(doc.DocumentElement, "salarioMinimo", 0)
+					Vigencia = XmlDeserializer.GetSafeDateTimeAttribute(node, "vigencia"),
+					SalarioMinimo = XmlDeserializer.GetSafeDecimalAttribute(node, "salarioMinimo", 0)
 				};
 			}
 
-			public string ToXml(string xml, object objectData, object userData)
+			protected override void Grava(XmlNode node, INSS inss)
 			{
-				XmlDocument doc = new XmlDocument();
-				doc.LoadXml(xml);
-				INSS inss = (INSS)objectData;
-				XmlSerializer.UpdateAttribute(doc.DocumentElement, "vigencia", inss.Vigencia);
-				XmlSerializer.UpdateAttribute(doc.DocumentElement, "salarioMinimo", inss.SalarioMinimo);
-				return doc.DocumentElement.OuterXml;
+				XmlSerializer.UpdateAttribute(node, "vigencia", inss.Vigencia);
+				XmlSerializer.UpdateAttribute(node, "salarioMinimo", inss.SalarioMinimo);
 			}
 
 			// The key is the date the table comes in force.
-			public bool EhInclusao(object id, object objectData)
+			protected override bool EhInclusao(INSS inss)
 			{
 				return false;
 			}
 
-			public void SetId(long newId, ref object objectData)
+			protected override void SetId(INSS inss, long id)
 			{
 				throw new InvalidOperationException("A tabela do INSS é gravada pela sua vigência.");
 			}

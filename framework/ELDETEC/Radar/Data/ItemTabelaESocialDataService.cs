@@ -11,13 +11,10 @@ namespace ELDETEC.Radar.Data
 	/// </summary>
 	public class ItemTabelaESocialDataService : RadarBaseDataService
 	{
-		private class ItemCacheAssistant : IXmlCacheAssistant
+		private class ItemCacheAssistant : CacheAssistant<ItemTabelaESocial>
 		{
-			public object FromXml(string xml, object userData)
+			protected override ItemTabelaESocial Le(XmlNode node)
 			{
-				XmlDocument doc = new XmlDocument();
-				doc.LoadXml(xml);
-				XmlNode node = doc.DocumentElement;
 				return new ItemTabelaESocial
 				{
 					Id = XmlDeserializer.GetSafeIntAttribute(node, "id"),
@@ -26,26 +23,21 @@ namespace ELDETEC.Radar.Data
 				};
 			}
 
-			public string ToXml(string xml, object objectData, object userData)
+			protected override void Grava(XmlNode node, ItemTabelaESocial item)
 			{
-				XmlDocument doc = new XmlDocument();
-				doc.LoadXml(xml);
-				XmlNode node = doc.DocumentElement;
-				ItemTabelaESocial item = (ItemTabelaESocial)objectData;
 				XmlSerializer.UpdateAttribute(node, "id", item.Id);
 				XmlSerializer.UpdateAttribute(node, "codigo", item.Codigo);
 				XmlSerializer.UpdateAttribute(node, "descricao", item.Descricao);
-				return node.OuterXml;
 			}
 
-			public bool EhInclusao(object id, object objectData)
+			protected override bool EhInclusao(ItemTabelaESocial item)
 			{
-				return ((ItemTabelaESocial)objectData).Id == 0;
+				return item.Id == 0;
 			}
 
-			public void SetId(long newId, ref object objectData)
+			protected override void SetId(ItemTabelaESocial item, long id)
 			{
-				((ItemTabelaESocial)objectData).Id = (int)newId;
+				item.Id = (int)id;
 			}
 		}
 

@@ -1,5 +1,4 @@
 using System.Linq;
-using System.Xml;
 using WK.Xml;
 using ELDETEC.Radar.Objetos;
 
@@ -10,43 +9,6 @@ namespace ELDETEC.Radar.Data
 	/// </summary>
 	public class MediaEventoDataService : RadarBaseDataService
 	{
-		private class MediaEventoCacheAssistant : IXmlCacheAssistant
-		{
-			public object FromXml(string xml, object userData)
-			{
-				XmlDocument doc = new XmlDocument();
-				doc.LoadXml(xml);
-				XmlNode node = doc.DocumentElement;
-				MediaEvento registro = new MediaEvento();
-				registro.Id = XmlDeserializer.GetSafeUshortAttribute(node, "id");
-				registro.Codigo = XmlDeserializer.GetSafeUshortAttribute(node, "codigo");
-				registro.Descricao = XmlDeserializer.GetSafeAttribute(node, "descricao", "");
-				return registro;
-			}
-
-			public string ToXml(string xml, object objectData, object userData)
-			{
-				XmlDocument doc = new XmlDocument();
-				doc.LoadXml(xml);
-				XmlNode node = doc.DocumentElement;
-				MediaEvento registro = (MediaEvento)objectData;
-				XmlSerializer.UpdateAttribute(node, "id", registro.Id);
-				XmlSerializer.UpdateAttribute(node, "codigo", registro.Codigo);
-				XmlSerializer.UpdateAttribute(node, "descricao", registro.Descricao ?? "");
-				return node.OuterXml;
-			}
-
-			public bool EhInclusao(object id, object objectData)
-			{
-				return ((MediaEvento)objectData).Id == 0;
-			}
-
-			public void SetId(long newId, ref object objectData)
-			{
-				((MediaEvento)objectData).Id = (ushort)newId;
-			}
-		}
-
 		private static MediaEventoDataService instance;
 
 		public static MediaEventoDataService Instance
@@ -58,7 +20,7 @@ namespace ELDETEC.Radar.Data
 
 		private MediaEventoDataService()
 		{
-			cache = new XmlObjectCacheAllControl(new MediaEventoCacheAssistant(), "mediasEvento", "mediaEvento", "id");
+			cache = new XmlObjectCacheAllControl(new CodigoDescricaoCacheAssistant<MediaEvento>(), "mediasEvento", "mediaEvento", "id");
 		}
 
 		public static string LocalArquivo(AbreEmpresaResult empresa)

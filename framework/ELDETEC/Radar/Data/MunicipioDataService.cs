@@ -11,13 +11,10 @@ namespace ELDETEC.Radar.Data
 	/// </summary>
 	public class MunicipioDataService : RadarBaseDataService
 	{
-		private class MunicipioCacheAssistant : IXmlCacheAssistant
+		private class MunicipioCacheAssistant : CacheAssistant<Municipio>
 		{
-			public object FromXml(string xml, object userData)
+			protected override Municipio Le(XmlNode node)
 			{
-				XmlDocument doc = new XmlDocument();
-				doc.LoadXml(xml);
-				XmlNode node = doc.DocumentElement;
 				uint id;
 				uint.TryParse(XmlDeserializer.GetSafeAttribute(node, "id", ""), NumberStyles.Integer, CultureInfo.InvariantCulture, out id);
 				return new Municipio
@@ -28,27 +25,22 @@ namespace ELDETEC.Radar.Data
 				};
 			}
 
-			public string ToXml(string xml, object objectData, object userData)
+			protected override void Grava(XmlNode node, Municipio municipio)
 			{
-				XmlDocument doc = new XmlDocument();
-				doc.LoadXml(xml);
-				XmlNode node = doc.DocumentElement;
-				Municipio municipio = (Municipio)objectData;
 				XmlSerializer.UpdateAttribute(node, "id", municipio.Id);
 				XmlSerializer.UpdateAttribute(node, "nome", municipio.Nome);
 				XmlSerializer.UpdateAttribute(node, "uf", municipio.UF);
-				return node.OuterXml;
 			}
 
 			// A chave é o código oficial do município.
-			public bool EhInclusao(object id, object objectData)
+			protected override bool EhInclusao(Municipio municipio)
 			{
 				return false;
 			}
 
-			public void SetId(long newId, ref object objectData)
+			protected override void SetId(Municipio municipio, long id)
 			{
-				((Municipio)objectData).Id = (uint)newId;
+				municipio.Id = (uint)id;
 			}
 		}
 

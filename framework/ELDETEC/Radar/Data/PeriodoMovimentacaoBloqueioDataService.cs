@@ -12,43 +12,38 @@ namespace ELDETEC.Radar.Data
 	/// </summary>
 	public class PeriodoMovimentacaoBloqueioDataService : RadarBaseDataService
 	{
-		private class PeriodoCacheAssistant : IXmlCacheAssistant
+		private class PeriodoCacheAssistant : CacheAssistant<PeriodoMovimentacaoBloqueio>
 		{
-			public object FromXml(string xml, object userData)
+			protected override PeriodoMovimentacaoBloqueio Le(XmlNode node)
 			{
-				XmlDocument doc = new XmlDocument();
-				doc.LoadXml(xml);
-				string bloquearAte = XmlDeserializer.GetSafeAttribute(doc.DocumentElement, "bloquearAte", "");
+				string bloquearAte = XmlDeserializer.GetSafeAttribute(node, "bloquearAte", "");
 				PeriodoMovimentacaoBloqueio periodo = new PeriodoMovimentacaoBloqueio();
 				if (bloquearAte.Length > 0)
 					periodo.BloquearAte = MesAno.Parse(bloquearAte);
 				MesAno mes;
-				if (MesAno.TryParse(XmlDeserializer.GetSafeAttribute(doc.DocumentElement, "inicioMovimentacao", ""), out mes))
+				if (MesAno.TryParse(XmlDeserializer.GetSafeAttribute(node, "inicioMovimentacao", ""), out mes))
 					periodo.InicioMovimentacao = mes;
-				if (MesAno.TryParse(XmlDeserializer.GetSafeAttribute(doc.DocumentElement, "terminoMovimentacao", ""), out mes))
+				if (MesAno.TryParse(XmlDeserializer.GetSafeAttribute(node, "terminoMovimentacao", ""), out mes))
 					periodo.TerminoMovimentacao = mes;
-				if (MesAno.TryParse(XmlDeserializer.GetSafeAttribute(doc.DocumentElement, "inicioVisualizacao", ""), out mes))
+				if (MesAno.TryParse(XmlDeserializer.GetSafeAttribute(node, "inicioVisualizacao", ""), out mes))
 					periodo.InicioVisualizacao = mes.DataInicial;
-				if (MesAno.TryParse(XmlDeserializer.GetSafeAttribute(doc.DocumentElement, "terminoVisualizacao", ""), out mes))
+				if (MesAno.TryParse(XmlDeserializer.GetSafeAttribute(node, "terminoVisualizacao", ""), out mes))
 					periodo.TerminoVisualizacao = mes.DataFinal;
 				return periodo;
 			}
 
-			public string ToXml(string xml, object objectData, object userData)
+			protected override void Grava(XmlNode node, PeriodoMovimentacaoBloqueio registro)
 			{
-				XmlDocument doc = new XmlDocument();
-				doc.LoadXml(xml);
-				XmlSerializer.UpdateAttribute(doc.DocumentElement, "bloquearAte", ((PeriodoMovimentacaoBloqueio)objectData).BloquearAte.ToString());
-				return doc.DocumentElement.OuterXml;
+				XmlSerializer.UpdateAttribute(node, "bloquearAte", registro.BloquearAte.ToString());
 			}
 
 			// The key is the company's code, which the caller gives.
-			public bool EhInclusao(object id, object objectData)
+			protected override bool EhInclusao(PeriodoMovimentacaoBloqueio registro)
 			{
 				return false;
 			}
 
-			public void SetId(long newId, ref object objectData)
+			protected override void SetId(PeriodoMovimentacaoBloqueio registro, long id)
 			{
 				throw new System.InvalidOperationException("O período de bloqueio é gravado pela chave da empresa.");
 			}

@@ -13,13 +13,10 @@ namespace ELDETEC.Radar.Data
 	/// </summary>
 	public class ProgramacaoDataService : RadarBaseDataService
 	{
-		private class ProgramacaoCacheAssistant : IXmlCacheAssistant
+		private class ProgramacaoCacheAssistant : CacheAssistant<Programacao>
 		{
-			public object FromXml(string xml, object userData)
+			protected override Programacao Le(XmlNode node)
 			{
-				XmlDocument doc = new XmlDocument();
-				doc.LoadXml(xml);
-				XmlNode node = doc.DocumentElement;
 				Programacao p = new Programacao();
 				p.Id = (uint)XmlDeserializer.GetSafeIntAttribute(node, "id");
 				p.Tipo = XmlDeserializer.GetSafeEnumAttribute(node, "tipo", TipoProgramacao.Nenhum);
@@ -36,12 +33,8 @@ namespace ELDETEC.Radar.Data
 				return p;
 			}
 
-			public string ToXml(string xml, object objectData, object userData)
+			protected override void Grava(XmlNode node, Programacao p)
 			{
-				XmlDocument doc = new XmlDocument();
-				doc.LoadXml(xml);
-				XmlNode node = doc.DocumentElement;
-				Programacao p = (Programacao)objectData;
 				XmlSerializer.UpdateAttribute(node, "id", p.Id);
 				XmlSerializer.UpdateAttribute(node, "tipo", p.Tipo);
 				XmlSerializer.UpdateAttribute(node, "escala", p.IdEscala);
@@ -56,17 +49,16 @@ namespace ELDETEC.Radar.Data
 				XmlSerializer.RemoveChildElements(node, "complemento");
 				foreach (string texto in p.ComplementoHistorico.Itens)
 					XmlSerializer.UpdateAttribute(XmlSerializer.CreateChildElement(node, "complemento"), "texto", texto);
-				return node.OuterXml;
 			}
 
-			public bool EhInclusao(object id, object objectData)
+			protected override bool EhInclusao(Programacao p)
 			{
-				return ((Programacao)objectData).Id == 0;
+				return p.Id == 0;
 			}
 
-			public void SetId(long newId, ref object objectData)
+			protected override void SetId(Programacao p, long id)
 			{
-				((Programacao)objectData).Id = (uint)newId;
+				p.Id = (uint)id;
 			}
 		}
 

@@ -13,13 +13,10 @@ namespace ELDETEC.Radar.Data
 	/// </summary>
 	public class RegistroeSocialDataService : RadarBaseDataService
 	{
-		private class RegistroCacheAssistant : IXmlCacheAssistant
+		private class RegistroCacheAssistant : CacheAssistant<RegistroeSocial>
 		{
-			public object FromXml(string xml, object userData)
+			protected override RegistroeSocial Le(XmlNode node)
 			{
-				XmlDocument doc = new XmlDocument();
-				doc.LoadXml(xml);
-				XmlNode node = doc.DocumentElement;
 				RegistroeSocial registro = new RegistroeSocial
 				{
 					Id = (uint)XmlDeserializer.GetSafeIntAttribute(node, "id"),
@@ -38,12 +35,8 @@ namespace ELDETEC.Radar.Data
 				return registro;
 			}
 
-			public string ToXml(string xml, object objectData, object userData)
+			protected override void Grava(XmlNode node, RegistroeSocial registro)
 			{
-				XmlDocument doc = new XmlDocument();
-				doc.LoadXml(xml);
-				XmlNode node = doc.DocumentElement;
-				RegistroeSocial registro = (RegistroeSocial)objectData;
 				XmlSerializer.UpdateAttribute(node, "id", registro.Id);
 				XmlSerializer.UpdateAttribute(node, "tipo", registro.Tipo);
 				XmlSerializer.UpdateAttribute(node, "idRegistro", registro.IdRegistro);
@@ -55,17 +48,16 @@ namespace ELDETEC.Radar.Data
 					XmlSerializer.UpdateAttribute(e, "status", evento.Status);
 					XmlSerializer.UpdateAttribute(e, "dataGeracao", evento.DataGeracao);
 				}
-				return node.OuterXml;
 			}
 
-			public bool EhInclusao(object id, object objectData)
+			protected override bool EhInclusao(RegistroeSocial registro)
 			{
-				return ((RegistroeSocial)objectData).Id == 0;
+				return registro.Id == 0;
 			}
 
-			public void SetId(long newId, ref object objectData)
+			protected override void SetId(RegistroeSocial registro, long id)
 			{
-				((RegistroeSocial)objectData).Id = (uint)newId;
+				registro.Id = (uint)id;
 			}
 		}
 

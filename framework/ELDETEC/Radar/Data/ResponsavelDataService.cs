@@ -13,13 +13,10 @@ namespace ELDETEC.Radar.Data
 	/// </summary>
 	public class ResponsavelDataService : RadarBaseDataService
 	{
-		private class ResponsavelCacheAssistant : IXmlCacheAssistant
+		private class ResponsavelCacheAssistant : CacheAssistant<Responsavel>
 		{
-			public object FromXml(string xml, object userData)
+			protected override Responsavel Le(XmlNode node)
 			{
-				XmlDocument doc = new XmlDocument();
-				doc.LoadXml(xml);
-				XmlNode node = doc.DocumentElement;
 				return new Responsavel
 				{
 					Id = LeUint(node, "id"),
@@ -66,12 +63,8 @@ namespace ELDETEC.Radar.Data
 				return uint.TryParse(XmlDeserializer.GetSafeAttribute(node, nome, ""), NumberStyles.Integer, CultureInfo.InvariantCulture, out valor) ? valor : 0;
 			}
 
-			public string ToXml(string xml, object objectData, object userData)
+			protected override void Grava(XmlNode node, Responsavel r)
 			{
-				XmlDocument doc = new XmlDocument();
-				doc.LoadXml(xml);
-				XmlNode node = doc.DocumentElement;
-				Responsavel r = (Responsavel)objectData;
 				XmlSerializer.UpdateAttribute(node, "id", r.Id);
 				XmlSerializer.UpdateAttribute(node, "codigo", r.Codigo);
 				XmlSerializer.UpdateAttribute(node, "nome", r.Nome ?? "");
@@ -98,17 +91,16 @@ namespace ELDETEC.Radar.Data
 				XmlSerializer.UpdateAttribute(node, "principalEnvio", (int)r.PrincipalResponsavelEnvio);
 				XmlSerializer.UpdateAttribute(node, "informacao", (int)r.ResponsavelInformacao);
 				XmlSerializer.UpdateAttribute(node, "principalInformacao", (int)r.PrincipalResponsavelInformacao);
-				return node.OuterXml;
 			}
 
-			public bool EhInclusao(object id, object objectData)
+			protected override bool EhInclusao(Responsavel r)
 			{
-				return ((Responsavel)objectData).Id == 0;
+				return r.Id == 0;
 			}
 
-			public void SetId(long newId, ref object objectData)
+			protected override void SetId(Responsavel r, long id)
 			{
-				((Responsavel)objectData).Id = (uint)newId;
+				r.Id = (uint)id;
 			}
 		}
 

@@ -10,13 +10,10 @@ namespace ELDETEC.Radar.Data
 	/// </summary>
 	public class SituacaoDataService : RadarBaseDataService
 	{
-		private class SituacaoCacheAssistant : IXmlCacheAssistant
+		private class SituacaoCacheAssistant : CacheAssistant<Situacao>
 		{
-			public object FromXml(string xml, object userData)
+			protected override Situacao Le(XmlNode node)
 			{
-				XmlDocument doc = new XmlDocument();
-				doc.LoadXml(xml);
-				XmlNode node = doc.DocumentElement;
 				Situacao registro = new Situacao();
 				registro.Id = XmlDeserializer.GetSafeUshortAttribute(node, "id");
 				registro.Codigo = XmlDeserializer.GetSafeUshortAttribute(node, "codigo");
@@ -25,27 +22,22 @@ namespace ELDETEC.Radar.Data
 				return registro;
 			}
 
-			public string ToXml(string xml, object objectData, object userData)
+			protected override void Grava(XmlNode node, Situacao registro)
 			{
-				XmlDocument doc = new XmlDocument();
-				doc.LoadXml(xml);
-				XmlNode node = doc.DocumentElement;
-				Situacao registro = (Situacao)objectData;
 				XmlSerializer.UpdateAttribute(node, "id", registro.Id);
 				XmlSerializer.UpdateAttribute(node, "codigo", registro.Codigo);
 				XmlSerializer.UpdateAttribute(node, "descricao", registro.Descricao ?? "");
 				XmlSerializer.UpdateAttribute(node, "idPadrao", registro.IdPadrao);
-				return node.OuterXml;
 			}
 
-			public bool EhInclusao(object id, object objectData)
+			protected override bool EhInclusao(Situacao registro)
 			{
-				return ((Situacao)objectData).Id == 0;
+				return registro.Id == 0;
 			}
 
-			public void SetId(long newId, ref object objectData)
+			protected override void SetId(Situacao registro, long id)
 			{
-				((Situacao)objectData).Id = (ushort)newId;
+				registro.Id = (ushort)id;
 			}
 		}
 

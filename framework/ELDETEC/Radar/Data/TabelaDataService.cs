@@ -12,14 +12,10 @@ namespace ELDETEC.Radar.Data
 	/// </summary>
 	public class TabelaDataService : RadarBaseDataService
 	{
-		private class TabelaCacheAssistant : IXmlCacheAssistant
+		private class TabelaCacheAssistant : CacheAssistant<Tabela>
 		{
-			public object FromXml(string xml, object userData)
+			protected override Tabela Le(XmlNode node)
 			{
-				XmlDocument doc = new XmlDocument();
-				doc.LoadXml(xml);
-				XmlNode node = doc.DocumentElement;
-
 				Tabela tabela = new Tabela();
 				tabela.Id = XmlDeserializer.GetSafeUshortAttribute(node, "id");
 				tabela.Nome = XmlDeserializer.GetSafeAttribute(node, "nome", "");
@@ -48,13 +44,8 @@ namespace ELDETEC.Radar.Data
 				return tabela;
 			}
 
-			public string ToXml(string xml, object objectData, object userData)
+			protected override void Grava(XmlNode node, Tabela tabela)
 			{
-				XmlDocument doc = new XmlDocument();
-				doc.LoadXml(xml);
-				XmlNode node = doc.DocumentElement;
-				Tabela tabela = (Tabela)objectData;
-
 				XmlSerializer.UpdateAttribute(node, "id", tabela.Id);
 				XmlSerializer.UpdateAttribute(node, "nome", tabela.Nome ?? "");
 				// Sem validade, o atributo não é gravado.
@@ -85,19 +76,16 @@ namespace ELDETEC.Radar.Data
 					XmlSerializer.UpdateAttribute(f, "valor", faixa.Valor);
 					XmlSerializer.UpdateAttribute(f, "tipoValor", faixa.TipoValor);
 				}
-				return node.OuterXml;
 			}
 
-			public bool EhInclusao(object id, object objectData)
+			protected override bool EhInclusao(Tabela tabela)
 			{
-				return ((Tabela)objectData).Id == 0;
+				return tabela.Id == 0;
 			}
 
-			public void SetId(long newId, ref object objectData)
+			protected override void SetId(Tabela tabela, long id)
 			{
-				if (newId > ushort.MaxValue)
-					throw new WK.WKConsistenciaException("O limite de tabelas foi atingido.");
-				((Tabela)objectData).Id = (ushort)newId;
+				tabela.Id = IdUshort(id, "tabelas");
 			}
 		}
 

@@ -10,13 +10,10 @@ namespace ELDETEC.Radar.Data
 	/// </summary>
 	public class TabelaFeriadosDataService : RadarBaseDataService
 	{
-		private class TabelaFeriadosCacheAssistant : IXmlCacheAssistant
+		private class TabelaFeriadosCacheAssistant : CacheAssistant<TabelaFeriados>
 		{
-			public object FromXml(string xml, object userData)
+			protected override TabelaFeriados Le(XmlNode node)
 			{
-				XmlDocument doc = new XmlDocument();
-				doc.LoadXml(xml);
-				XmlNode node = doc.DocumentElement;
 				return new TabelaFeriados
 				{
 					Id = XmlDeserializer.GetSafeUshortAttribute(node, "id"),
@@ -24,25 +21,20 @@ namespace ELDETEC.Radar.Data
 				};
 			}
 
-			public string ToXml(string xml, object objectData, object userData)
+			protected override void Grava(XmlNode node, TabelaFeriados tabela)
 			{
-				XmlDocument doc = new XmlDocument();
-				doc.LoadXml(xml);
-				XmlNode node = doc.DocumentElement;
-				TabelaFeriados tabela = (TabelaFeriados)objectData;
 				XmlSerializer.UpdateAttribute(node, "id", tabela.Id);
 				XmlSerializer.UpdateAttribute(node, "nome", tabela.Nome ?? "");
-				return node.OuterXml;
 			}
 
-			public bool EhInclusao(object id, object objectData)
+			protected override bool EhInclusao(TabelaFeriados tabela)
 			{
-				return ((TabelaFeriados)objectData).Id == 0;
+				return tabela.Id == 0;
 			}
 
-			public void SetId(long newId, ref object objectData)
+			protected override void SetId(TabelaFeriados tabela, long id)
 			{
-				((TabelaFeriados)objectData).Id = (ushort)newId;
+				tabela.Id = (ushort)id;
 			}
 		}
 

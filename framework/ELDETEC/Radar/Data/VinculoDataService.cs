@@ -1,5 +1,4 @@
 using System.Linq;
-using System.Xml;
 using WK.Xml;
 using ELDETEC.Radar.Objetos;
 
@@ -10,43 +9,6 @@ namespace ELDETEC.Radar.Data
 	/// </summary>
 	public class VinculoDataService : RadarBaseDataService
 	{
-		private class VinculoCacheAssistant : IXmlCacheAssistant
-		{
-			public object FromXml(string xml, object userData)
-			{
-				XmlDocument doc = new XmlDocument();
-				doc.LoadXml(xml);
-				XmlNode node = doc.DocumentElement;
-				Vinculo registro = new Vinculo();
-				registro.Id = XmlDeserializer.GetSafeUshortAttribute(node, "id");
-				registro.Codigo = XmlDeserializer.GetSafeUshortAttribute(node, "codigo");
-				registro.Descricao = XmlDeserializer.GetSafeAttribute(node, "descricao", "");
-				return registro;
-			}
-
-			public string ToXml(string xml, object objectData, object userData)
-			{
-				XmlDocument doc = new XmlDocument();
-				doc.LoadXml(xml);
-				XmlNode node = doc.DocumentElement;
-				Vinculo registro = (Vinculo)objectData;
-				XmlSerializer.UpdateAttribute(node, "id", registro.Id);
-				XmlSerializer.UpdateAttribute(node, "codigo", registro.Codigo);
-				XmlSerializer.UpdateAttribute(node, "descricao", registro.Descricao ?? "");
-				return node.OuterXml;
-			}
-
-			public bool EhInclusao(object id, object objectData)
-			{
-				return ((Vinculo)objectData).Id == 0;
-			}
-
-			public void SetId(long newId, ref object objectData)
-			{
-				((Vinculo)objectData).Id = (ushort)newId;
-			}
-		}
-
 		private static VinculoDataService instance;
 
 		public static VinculoDataService Instance
@@ -58,7 +20,7 @@ namespace ELDETEC.Radar.Data
 
 		private VinculoDataService()
 		{
-			cache = new XmlObjectCacheAllControl(new VinculoCacheAssistant(), "vinculos", "vinculo", "id");
+			cache = new XmlObjectCacheAllControl(new CodigoDescricaoCacheAssistant<Vinculo>(), "vinculos", "vinculo", "id");
 		}
 
 		public static string LocalArquivo(AbreEmpresaResult empresa)

@@ -3,17 +3,7 @@ namespace ELDETEC.Radar.Objetos
 	/// <summary>
 	/// A custom accumulator of the company, that pay items add to or subtract from.
 	/// </summary>
-	public class AcumuladorNovo
+	public class AcumuladorNovo : RegistroCodigoDescricao
 	{
-		public ushort Id { get; set; }
-
-		public ushort Codigo { get; set; }
-
-		public string Descricao { get; set; }
-
-		public override string ToString()
-		{
-			return Codigo + " - " + Descricao;
-		}
 	}
 }

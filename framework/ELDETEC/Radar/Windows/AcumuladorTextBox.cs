@@ -1,14 +1,13 @@
-using System.Collections;
+using System.Collections.Generic;
 using ELDETEC.Radar.Biz;
 using ELDETEC.Radar.Objetos;
-using WK.Windows.Forms;
 
 namespace ELDETEC.Radar.Windows
 {
 	/// <summary>
 	/// Code box of one custom accumulator of the open company.
 	/// </summary>
-	public class AcumuladorTextBox : F4TextBox
+	public class AcumuladorTextBox : RegistroEmpresaTextBox<AcumuladorNovo>
 	{
 		/// <summary>The accumulator whose code is in the box, or null.</summary>
 		public AcumuladorNovo AcumuladorSelecionado
@@ -28,9 +27,9 @@ namespace ELDETEC.Radar.Windows
 			get { return "Acumuladores"; }
 		}
 
-		protected override IEnumerable BuscaRegistros()
+		protected override IEnumerable<AcumuladorNovo> Busca(AbreEmpresaResult empresa)
 		{
-			return RadarInstance.TemEmpresaAberta ? new AcumuladorBiz(RadarInstance.EmpresaAtual).Busca() : new AcumuladorNovo[0];
+			return new AcumuladorBiz(empresa).Busca();
 		}
 
 		protected override string GetCodigo(object registro)

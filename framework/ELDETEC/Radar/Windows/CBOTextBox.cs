@@ -1,15 +1,13 @@
-using System.Collections;
-using System.Linq;
+using System.Collections.Generic;
 using ELDETEC.Radar.Biz;
 using ELDETEC.Radar.Objetos;
-using WK.Windows.Forms;
 
 namespace ELDETEC.Radar.Windows
 {
 	/// <summary>
 	/// Code box of one CBO (occupation) of the open company; F4 lists the CBOs of FiltroCBO.
 	/// </summary>
-	public class CBOTextBox : F4TextBox
+	public class CBOTextBox : RegistroEmpresaTextBox<CBO>
 	{
 		/// <summary>Restricts the list to one kind of CBO; null lists all.</summary>
 		public CBOFiltro FiltroCBO { get; set; }
@@ -25,9 +23,9 @@ namespace ELDETEC.Radar.Windows
 			get { return "CBO"; }
 		}
 
-		protected override IEnumerable BuscaRegistros()
+		protected override IEnumerable<CBO> Busca(AbreEmpresaResult empresa)
 		{
-			return CBOTextBoxSelecaoMultipla.BuscaCBOs(FiltroCBO);
+			return new CBOBiz(empresa).Busca(FiltroCBO);
 		}
 
 		protected override string GetCodigo(object registro)

@@ -31,37 +31,25 @@ namespace ELDETEC.Radar.Windows
 	/// (e.g. "01.02" under "01"). Each node's text is "classificação descrição" and its Tag the
 	/// Cargo. Filled when a company is initialised, emptied when it closes.
 	/// </summary>
-	public class CargoTreeView : TreeView
+	public class CargoTreeView : EmpresaTreeView
 	{
 		private const string TextoRaiz = "Cargos";
 
 		public CargoTreeView()
 		{
 			Nodes.Add(new TreeNode(TextoRaiz));
-			RadarInstance.InicializouEmpresa += OnInicializouEmpresa;
-			RadarInstance.FechouEmpresa += OnFechouEmpresa;
 		}
 
 		public event CargoTreeViewEventHandler SelecionouCargo;
 
 		public event TreeViewEventHandler SelecionouElementoRaiz;
 
-		protected override void Dispose(bool disposing)
-		{
-			if (disposing)
-			{
-				RadarInstance.InicializouEmpresa -= OnInicializouEmpresa;
-				RadarInstance.FechouEmpresa -= OnFechouEmpresa;
-			}
-			base.Dispose(disposing);
-		}
-
-		private void OnInicializouEmpresa(object sender, EmpresaEventArgs e)
+		protected override void OnInicializouEmpresa(object sender, EmpresaEventArgs e)
 		{
 			PopulateTree();
 		}
 
-		private void OnFechouEmpresa(object sender, EmpresaEventArgs e)
+		protected override void OnFechouEmpresa(object sender, EmpresaEventArgs e)
 		{
 			Preenche(new Cargo[0]);
 		}
@@ -83,30 +71,7 @@ namespace ELDETEC.Radar.Windows
 		private void Preenche(Cargo[] cargos)
 		{
 			ClassificacaoHelper.OrdenaClassificacao(cargos);
-			BeginUpdate();
-			Nodes.Clear();
-			TreeNode raiz = new TreeNode(TextoRaiz);
-			Nodes.Add(raiz);
-			Dictionary<string, TreeNode> porClassificacao = new Dictionary<string, TreeNode>();
-			foreach (Cargo cargo in cargos)
-			{
-				TreeNode node = new TreeNode(string.Format("{0} {1}", cargo.Classificacao, cargo.Descricao)) { Tag = cargo };
-				// The parent is the nearest existing classification prefix; none puts it under the root.
-				TreeNode pai = raiz;
-				string classificacao = cargo.Classificacao ?? string.Empty;
-				int ponto = classificacao.LastIndexOf('.');
-				while (ponto > 0)
-				{
-					string prefixo = classificacao.Substring(0, ponto);
-					if (porClassificacao.TryGetValue(prefixo, out pai))
-						break;
-					pai = raiz;
-					ponto = prefixo.LastIndexOf('.');
-				}
-				pai.Nodes.Add(node);
-				porClassificacao[classificacao] = node;
-			}
-			EndUpdate();
+			PreencheClassificacao(TextoRaiz, cargos, c => c.Classificacao, c => string.Format("{0} {1}", c.Classificacao, c.Descricao));
 		}
 
 		/// <summary>The node of the cargo (by Id), or null.</summary>

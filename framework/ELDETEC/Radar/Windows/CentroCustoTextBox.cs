@@ -1,15 +1,14 @@
-using System.Collections;
+using System.Collections.Generic;
 using System.Linq;
 using ELDETEC.Radar.Biz;
 using ELDETEC.Radar.Objetos;
-using WK.Windows.Forms;
 
 namespace ELDETEC.Radar.Windows
 {
 	/// <summary>
 	/// Code box of one cost centre of the open company; F4 lists them.
 	/// </summary>
-	public class CentroCustoTextBox : F4TextBox
+	public class CentroCustoTextBox : RegistroEmpresaTextBox<CentroCusto>
 	{
 		/// <summary>The id of the cost centre in the box (0: none); setting it shows its code.</summary>
 		public ushort IdCentro
@@ -28,11 +27,9 @@ namespace ELDETEC.Radar.Windows
 			get { return "Centros de Custos"; }
 		}
 
-		protected override IEnumerable BuscaRegistros()
+		protected override IEnumerable<CentroCusto> Busca(AbreEmpresaResult empresa)
 		{
-			if (!RadarInstance.TemEmpresaAberta)
-				return new CentroCusto[0];
-			return new CentroCustoBiz(RadarInstance.EmpresaAtual).Busca().OrderBy(c => c.Codigo).ToArray();
+			return new CentroCustoBiz(empresa).Busca().OrderBy(c => c.Codigo).ToArray();
 		}
 
 		protected override string GetCodigo(object registro)

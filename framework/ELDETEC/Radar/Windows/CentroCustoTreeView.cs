@@ -1,5 +1,4 @@
 using System;
-using System.Collections.Generic;
 using System.Linq;
 using System.Windows.Forms;
 using ELDETEC.Radar.Biz;
@@ -27,13 +26,11 @@ namespace ELDETEC.Radar.Windows
 	/// ("01.02" abaixo de "01"). O texto de cada nó é "classificação nome" e a Tag o CentroCusto.
 	/// Preenchida quando a empresa é inicializada, esvaziada quando ela fecha.
 	/// </summary>
-	public class CentroCustoTreeView : TreeView
+	public class CentroCustoTreeView : EmpresaTreeView
 	{
 		public CentroCustoTreeView()
 		{
 			Nodes.Add(new TreeNode(RootName));
-			RadarInstance.InicializouEmpresa += OnInicializouEmpresa;
-			RadarInstance.FechouEmpresa += OnFechouEmpresa;
 		}
 
 		/// <summary>O texto do nó raiz.</summary>
@@ -51,22 +48,12 @@ namespace ELDETEC.Radar.Windows
 		/// <summary>Escolheu-se um nó de centro de custo (não a raiz).</summary>
 		public event CentroCustoTreeViewEventHandler SelecionouCentroCusto;
 
-		protected override void Dispose(bool disposing)
-		{
-			if (disposing)
-			{
-				RadarInstance.InicializouEmpresa -= OnInicializouEmpresa;
-				RadarInstance.FechouEmpresa -= OnFechouEmpresa;
-			}
-			base.Dispose(disposing);
-		}
-
-		private void OnInicializouEmpresa(object sender, EmpresaEventArgs e)
+		protected override void OnInicializouEmpresa(object sender, EmpresaEventArgs e)
 		{
 			PopulateTree();
 		}
 
-		private void OnFechouEmpresa(object sender, EmpresaEventArgs e)
+		protected override void OnFechouEmpresa(object sender, EmpresaEventArgs e)
 		{
 			Preenche(new CentroCusto[0]);
 		}
@@ -90,32 +77,9 @@ namespace ELDETEC.Radar.Windows
 
 		private void Preenche(CentroCusto[] centros)
 		{
-			BeginUpdate();
-			Nodes.Clear();
-			TreeNode raiz = new TreeNode(RootName);
-			Nodes.Add(raiz);
-			Dictionary<string, TreeNode> porClassificacao = new Dictionary<string, TreeNode>();
-			foreach (CentroCusto centro in centros)
-			{
-				TreeNode node = new TreeNode(centro.ToString()) { Tag = centro };
-				// O pai é o prefixo de classificação mais próximo que existe; sem nenhum, a raiz.
-				TreeNode pai = raiz;
-				string classificacao = centro.Classificacao ?? string.Empty;
-				int ponto = classificacao.LastIndexOf('.');
-				while (ponto > 0)
-				{
-					string prefixo = classificacao.Substring(0, ponto);
-					if (porClassificacao.TryGetValue(prefixo, out pai))
-						break;
-					pai = raiz;
-					ponto = prefixo.LastIndexOf('.');
-				}
-				pai.Nodes.Add(node);
-				porClassificacao[classificacao] = node;
-			}
+			PreencheClassificacao(RootName, centros, c => c.Classificacao, c => c.ToString());
 			if (DeveExpandir)
 				ExpandAll();
-			EndUpdate();
 		}
 
 		protected override void OnAfterSelect(TreeViewEventArgs e)

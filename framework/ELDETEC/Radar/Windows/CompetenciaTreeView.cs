@@ -1,9 +1,7 @@
 using System;
-using System.Drawing;
 using System.Windows.Forms;
 using ELDETEC.Radar.Objetos;
 using WK;
-using WK.Windows.Forms;
 
 namespace ELDETEC.Radar.Windows
 {
@@ -28,11 +26,10 @@ namespace ELDETEC.Radar.Windows
 	/// SelecionouElementoRaiz, SelecionouAno or SelecionouCompetencia. Months outside the company's
 	/// movement period (PeriodosEmpresarial) are grey.
 	/// </summary>
-	public class CompetenciaTreeView : TreeView
+	public class CompetenciaTreeView : PeriodoTreeView
 	{
 		private Competencia inicio = Competencia.MinValue;
 		private Competencia fim = Competencia.MinValue;
-		private PeriodosEmpresarial periodosEmpresarial;
 
 		public CompetenciaTreeView()
 		{
@@ -41,21 +38,7 @@ namespace ELDETEC.Radar.Windows
 
 		public event CompetenciaTreeViewEventHandler SelecionouCompetencia;
 
-		public event DataTreeViewAnoEventHandler SelecionouAno;
-
-		public event TreeViewEventHandler SelecionouElementoRaiz;
-
 		public TipoOrdenacao Ordenacao { get; set; }
-
-		public PeriodosEmpresarial PeriodosEmpresarial
-		{
-			get { return periodosEmpresarial; }
-			set
-			{
-				periodosEmpresarial = value;
-				Monta();
-			}
-		}
 
 		/// <summary>
 		/// Shows the months from inicio to fim; an empty end shows up to the end of the current
@@ -91,7 +74,7 @@ namespace ELDETEC.Radar.Windows
 			return null;
 		}
 
-		private void Monta()
+		protected override void Monta()
 		{
 			BeginUpdate();
 			Nodes.Clear();
@@ -109,8 +92,7 @@ namespace ELDETEC.Radar.Windows
 					if (competencia < primeiro || competencia > ultimo)
 						continue;
 					TreeNode noMes = new TreeNode(competencia.ToString()) { Tag = competencia };
-					if (periodosEmpresarial != null && !periodosEmpresarial.EmMovimentacao(competencia.ParaMesAno()))
-						noMes.ForeColor = SystemColors.GrayText;
+					MarcaMovimentacao(noMes, competencia.ParaMesAno());
 					noAno.Nodes.Add(noMes);
 				}
 				raiz.Nodes.Add(noAno);
@@ -118,23 +100,13 @@ namespace ELDETEC.Radar.Windows
 			EndUpdate();
 		}
 
-		protected override void OnAfterSelect(TreeViewEventArgs e)
+		protected override bool SelecionouPeriodo(TreeNode node)
 		{
-			base.OnAfterSelect(e);
-			if (e.Node == null)
-				return;
-			if (e.Node.Tag is Competencia)
-			{
-				if (SelecionouCompetencia != null)
-					SelecionouCompetencia(this, new CompetenciaTreeViewEventArgs((Competencia)e.Node.Tag));
-			}
-			else if (e.Node.Tag is int)
-			{
-				if (SelecionouAno != null)
-					SelecionouAno(this, new AnoSelecionadoEventArgs((int)e.Node.Tag));
-			}
-			else if (SelecionouElementoRaiz != null)
-				SelecionouElementoRaiz(this, e);
+			if (!(node.Tag is Competencia))
+				return false;
+			if (SelecionouCompetencia != null)
+				SelecionouCompetencia(this, new CompetenciaTreeViewEventArgs((Competencia)node.Tag));
+			return true;
 		}
 	}
 }

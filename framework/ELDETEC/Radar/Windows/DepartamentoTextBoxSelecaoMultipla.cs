@@ -1,8 +1,7 @@
-using System.Collections;
+using System.Collections.Generic;
 using System.Linq;
 using ELDETEC.Radar.Biz;
 using ELDETEC.Radar.Objetos;
-using WK.Windows.Forms;
 
 namespace ELDETEC.Radar.Windows
 {
@@ -10,7 +9,7 @@ namespace ELDETEC.Radar.Windows
 	/// Code box of several departments of the open company (codes separated by commas); F4 lists
 	/// them. The ids (Get/SetIdsSelecionados) are the departments' Id.
 	/// </summary>
-	public class DepartamentoTextBoxSelecaoMultipla : F4TextBox
+	public class DepartamentoTextBoxSelecaoMultipla : RegistroEmpresaTextBox<Departamento>
 	{
 		public DepartamentoTextBoxSelecaoMultipla()
 		{
@@ -30,11 +29,9 @@ namespace ELDETEC.Radar.Windows
 			get { return "Departamento"; }
 		}
 
-		protected override IEnumerable BuscaRegistros()
+		protected override IEnumerable<Departamento> Busca(AbreEmpresaResult empresa)
 		{
-			if (!RadarInstance.TemEmpresaAberta)
-				return new Departamento[0];
-			return new DepartamentoBiz(RadarInstance.EmpresaAtual).Busca().OrderBy(d => d.CodigoUtilizado).ToArray();
+			return new DepartamentoBiz(empresa).Busca().OrderBy(d => d.CodigoUtilizado).ToArray();
 		}
 
 		protected override string GetCodigo(object registro)

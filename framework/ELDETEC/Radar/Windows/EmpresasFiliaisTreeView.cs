@@ -10,13 +10,11 @@ namespace ELDETEC.Radar.Windows
 	/// be marked (CheckBoxes) and read back with GetEmpresasMarcadas. Filled when a company is
 	/// initialised, emptied when it closes.
 	/// </summary>
-	public class EmpresasFiliaisTreeView : TreeView
+	public class EmpresasFiliaisTreeView : EmpresaTreeView
 	{
 		public EmpresasFiliaisTreeView()
 		{
 			RootName = "Empresas";
-			RadarInstance.InicializouEmpresa += OnInicializouEmpresa;
-			RadarInstance.FechouEmpresa += OnFechouEmpresa;
 			if (RadarInstance.TemEmpresaAberta)
 				PopulateTree();
 		}
@@ -42,24 +40,9 @@ namespace ELDETEC.Radar.Windows
 
 		public bool OcultarFiliais { get; set; }
 
-		protected override void Dispose(bool disposing)
-		{
-			if (disposing)
-			{
-				RadarInstance.InicializouEmpresa -= OnInicializouEmpresa;
-				RadarInstance.FechouEmpresa -= OnFechouEmpresa;
-			}
-			base.Dispose(disposing);
-		}
-
-		private void OnInicializouEmpresa(object sender, EmpresaEventArgs e)
+		protected override void OnInicializouEmpresa(object sender, EmpresaEventArgs e)
 		{
 			PopulateTree();
-		}
-
-		private void OnFechouEmpresa(object sender, EmpresaEventArgs e)
-		{
-			Nodes.Clear();
 		}
 
 		/// <summary>

@@ -1,8 +1,7 @@
 using System;
-using System.Collections;
+using System.Collections.Generic;
 using ELDETEC.Radar.Biz;
 using ELDETEC.Radar.Objetos;
-using WK.Windows.Forms;
 
 namespace ELDETEC.Radar.Windows
 {
@@ -10,7 +9,7 @@ namespace ELDETEC.Radar.Windows
 	/// Code box of one shift schedule (escala) of the open company. With no escala chosen, the
 	/// class list TipoTurmaComboBox goes back to "(Nenhum)".
 	/// </summary>
-	public class EscalaTextBox : F4TextBox
+	public class EscalaTextBox : RegistroEmpresaTextBox<Escala>
 	{
 		public TipoTurmaComboBox TipoTurmaComboBox { get; set; }
 
@@ -26,9 +25,9 @@ namespace ELDETEC.Radar.Windows
 			get { return "Escalas"; }
 		}
 
-		protected override IEnumerable BuscaRegistros()
+		protected override IEnumerable<Escala> Busca(AbreEmpresaResult empresa)
 		{
-			return RadarInstance.TemEmpresaAberta ? new EscalaBiz(RadarInstance.EmpresaAtual).Busca() : new Escala[0];
+			return new EscalaBiz(empresa).Busca();
 		}
 
 		protected override string GetCodigo(object registro)

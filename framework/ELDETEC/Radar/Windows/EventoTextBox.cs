@@ -1,15 +1,14 @@
-using System.Collections;
+using System.Collections.Generic;
 using System.Linq;
 using ELDETEC.Radar.Biz;
 using ELDETEC.Radar.Objetos;
-using WK.Windows.Forms;
 
 namespace ELDETEC.Radar.Windows
 {
 	/// <summary>
 	/// Code box of one pay item (rubrica) of the open company; F4 lists them.
 	/// </summary>
-	public class EventoTextBox : F4TextBox
+	public class EventoTextBox : RegistroEmpresaTextBox<EventoSistema>
 	{
 		private TipoEvento[] tiposEvento = new TipoEvento[0];
 
@@ -37,11 +36,9 @@ namespace ELDETEC.Radar.Windows
 			get { return "Rubricas"; }
 		}
 
-		protected override IEnumerable BuscaRegistros()
+		protected override IEnumerable<EventoSistema> Busca(AbreEmpresaResult empresa)
 		{
-			if (!RadarInstance.TemEmpresaAberta)
-				return new EventoSistema[0];
-			return new EventoBiz(RadarInstance.EmpresaAtual).Busca(new EventoFiltro())
+			return new EventoBiz(empresa).Busca(new EventoFiltro())
 				.Where(e => tiposEvento.Length == 0 || !(e is Evento) || tiposEvento.Contains(((Evento)e).Tipo)).ToArray();
 		}
 

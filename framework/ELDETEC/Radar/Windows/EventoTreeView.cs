@@ -25,22 +25,13 @@ namespace ELDETEC.Radar.Windows
 	/// Tree of the pay items (rubricas) of the open company under a root node (Tag = the
 	/// EventoSistema), by code, filled when a company opens.
 	/// </summary>
-	public class EventoTreeView : TreeView
+	public class EventoTreeView : EmpresaTreeView
 	{
-		public EventoTreeView()
-		{
-			if (WK.DesignModeHelper.Nao)
-			{
-				RadarInstance.InicializouEmpresa += OnInicializouEmpresa;
-				RadarInstance.FechouEmpresa += OnFechouEmpresa;
-			}
-		}
-
 		public event EventoTreeViewEventHandler SelecionouEvento;
 
 		public event TreeViewEventHandler SelecionouElementoRaiz;
 
-		private void OnInicializouEmpresa(object sender, EmpresaEventArgs e)
+		protected override void OnInicializouEmpresa(object sender, EmpresaEventArgs e)
 		{
 			BeginUpdate();
 			Nodes.Clear();
@@ -49,11 +40,6 @@ namespace ELDETEC.Radar.Windows
 				raiz.Nodes.Add(new TreeNode(evento.Codigo + " - " + evento.Descricao) { Tag = evento });
 			raiz.Expand();
 			EndUpdate();
-		}
-
-		private void OnFechouEmpresa(object sender, EmpresaEventArgs e)
-		{
-			Nodes.Clear();
 		}
 
 		protected override void OnAfterSelect(TreeViewEventArgs e)
@@ -68,16 +54,6 @@ namespace ELDETEC.Radar.Windows
 			}
 			else if (SelecionouElementoRaiz != null)
 				SelecionouElementoRaiz(this, e);
-		}
-
-		protected override void Dispose(bool disposing)
-		{
-			if (disposing)
-			{
-				RadarInstance.InicializouEmpresa -= OnInicializouEmpresa;
-				RadarInstance.FechouEmpresa -= OnFechouEmpresa;
-			}
-			base.Dispose(disposing);
 		}
 	}
 }

@@ -1,4 +1,4 @@
-using System.Collections;
+using System.Collections.Generic;
 using System.Linq;
 using ELDETEC.Radar.Biz;
 using ELDETEC.Radar.Objetos;
@@ -10,7 +10,7 @@ namespace ELDETEC.Radar.Windows
 	/// Code box of one employee of the open company; F4 lists the employees (the dismissed ones
 	/// only with ExibirDemitidos).
 	/// </summary>
-	public class FuncionarioTextBox : F4TextBox
+	public class FuncionarioTextBox : RegistroEmpresaTextBox<Funcionario>
 	{
 		public FuncionarioTextBox()
 		{
@@ -44,12 +44,10 @@ namespace ELDETEC.Radar.Windows
 			get { return "Empregados"; }
 		}
 
-		protected override IEnumerable BuscaRegistros()
+		protected override IEnumerable<Funcionario> Busca(AbreEmpresaResult empresa)
 		{
-			if (!RadarInstance.TemEmpresaAberta)
-				return new Funcionario[0];
 			string filial = FilialTextBox == null ? string.Empty : FilialTextBox.Text.Trim();
-			return new FuncionarioBiz(RadarInstance.EmpresaAtual).Busca()
+			return new FuncionarioBiz(empresa).Busca()
 				.Where(f => ExibirDemitidos || f.DataDemissao == System.DateTime.MinValue)
 				.Where(f => filial.Length == 0 || f.IdFilial.ToString() == filial)
 				.OrderBy(f => f.Codigo).ToArray();

@@ -26,18 +26,9 @@ namespace ELDETEC.Radar.Windows
 	/// filled when a company opens. A node shows the code and the name (only one of them when
 	/// only ExibirCodigo or only ExibirNome is set).
 	/// </summary>
-	public class FuncionarioTreeView : TreeView
+	public class FuncionarioTreeView : EmpresaTreeView
 	{
 		private string rootName = "Empregados";
-
-		public FuncionarioTreeView()
-		{
-			if (WK.DesignModeHelper.Nao)
-			{
-				RadarInstance.InicializouEmpresa += OnInicializouEmpresa;
-				RadarInstance.FechouEmpresa += OnFechouEmpresa;
-			}
-		}
 
 		public event FuncionarioTreeViewEventHandler SelecionouFuncionario;
 
@@ -69,7 +60,7 @@ namespace ELDETEC.Radar.Windows
 			return Nodes[0].Nodes.Cast<TreeNode>().FirstOrDefault(n => ((Funcionario)n.Tag).Id == idFuncionario);
 		}
 
-		private void OnInicializouEmpresa(object sender, EmpresaEventArgs e)
+		protected override void OnInicializouEmpresa(object sender, EmpresaEventArgs e)
 		{
 			Funcionario[] funcionarios = new FuncionarioBiz(e.Empresa).Busca();
 			IOrderedEnumerable<Funcionario> ordem;
@@ -99,11 +90,6 @@ namespace ELDETEC.Radar.Windows
 			return f.Codigo + " - " + f.Nome;
 		}
 
-		private void OnFechouEmpresa(object sender, EmpresaEventArgs e)
-		{
-			Nodes.Clear();
-		}
-
 		protected override void OnAfterSelect(TreeViewEventArgs e)
 		{
 			base.OnAfterSelect(e);
@@ -116,16 +102,6 @@ namespace ELDETEC.Radar.Windows
 			}
 			else if (SelecionouElementoRaiz != null)
 				SelecionouElementoRaiz(this, e);
-		}
-
-		protected override void Dispose(bool disposing)
-		{
-			if (disposing)
-			{
-				RadarInstance.InicializouEmpresa -= OnInicializouEmpresa;
-				RadarInstance.FechouEmpresa -= OnFechouEmpresa;
-			}
-			base.Dispose(disposing);
 		}
 	}
 }

@@ -1,9 +1,8 @@
 using System;
-using System.Collections;
+using System.Collections.Generic;
 using System.Linq;
 using ELDETEC.Radar.Biz;
 using ELDETEC.Radar.Objetos;
-using WK.Windows.Forms;
 
 namespace ELDETEC.Radar.Windows
 {
@@ -12,7 +11,7 @@ namespace ELDETEC.Radar.Windows
 	/// DefiniGrupoPadrao and those of no group. A history put in by the program also raises
 	/// RegistroChanged, as the fields that follow it (complements) depend on it.
 	/// </summary>
-	public class HistoricoTextBox : F4TextBox
+	public class HistoricoTextBox : RegistroEmpresaTextBox<Historico>
 	{
 		private Modulo grupo;
 
@@ -45,11 +44,9 @@ namespace ELDETEC.Radar.Windows
 			get { return "Históricos"; }
 		}
 
-		protected override IEnumerable BuscaRegistros()
+		protected override IEnumerable<Historico> Busca(AbreEmpresaResult empresa)
 		{
-			if (!RadarInstance.TemEmpresaAberta)
-				return new Historico[0];
-			return new HistoricoBiz(RadarInstance.EmpresaAtual).Busca().Where(h => h.Modulo == Modulo.Nenhum || h.Modulo == grupo).ToArray();
+			return new HistoricoBiz(empresa).Busca().Where(h => h.Modulo == Modulo.Nenhum || h.Modulo == grupo).ToArray();
 		}
 
 		protected override string GetCodigo(object registro)

@@ -1,8 +1,7 @@
-using System.Collections;
+using System.Collections.Generic;
 using System.Linq;
 using ELDETEC.Radar.Biz;
 using ELDETEC.Radar.Objetos;
-using WK.Windows.Forms;
 
 namespace ELDETEC.Radar.Windows
 {
@@ -10,7 +9,7 @@ namespace ELDETEC.Radar.Windows
 	/// Code box of one working schedule (horário) of the open company; the system's own
 	/// schedules are listed only with TrazerHorariosSistema.
 	/// </summary>
-	public class HorarioTextBox : F4TextBox
+	public class HorarioTextBox : RegistroEmpresaTextBox<Horario>
 	{
 		public bool TrazerHorariosSistema { get; set; }
 
@@ -26,11 +25,9 @@ namespace ELDETEC.Radar.Windows
 			get { return "Horários"; }
 		}
 
-		protected override IEnumerable BuscaRegistros()
+		protected override IEnumerable<Horario> Busca(AbreEmpresaResult empresa)
 		{
-			if (!RadarInstance.TemEmpresaAberta)
-				return new Horario[0];
-			return new HorarioBiz(RadarInstance.EmpresaAtual).Busca().Where(h => TrazerHorariosSistema || !h.Sistema).ToArray();
+			return new HorarioBiz(empresa).Busca().Where(h => TrazerHorariosSistema || !h.Sistema).ToArray();
 		}
 
 		protected override string GetCodigo(object registro)

@@ -1,10 +1,8 @@
-using System.Collections;
 using System.Collections.Generic;
 using System.Linq;
 using ELDETEC.Radar.Biz;
 using ELDETEC.Radar.Objetos;
 using WK;
-using WK.Windows.Forms;
 
 namespace ELDETEC.Radar.Windows
 {
@@ -12,24 +10,12 @@ namespace ELDETEC.Radar.Windows
 	/// Code box of several items of one eSocial table (TipoTabela); F4 lists the table's items.
 	/// The ids (Get/SetIdsSelecionados) are the items' Id; the text shows their codes.
 	/// </summary>
-	public class ItensTabelaESocialTextBoxSelecaoMultipla : F4TextBox
+	public class ItensTabelaESocialTextBoxSelecaoMultipla : TextBoxSelecaoMultipla<ItemTabelaESocial>
 	{
-		public ItensTabelaESocialTextBoxSelecaoMultipla()
-		{
-			SelecaoMultipla = true;
-		}
-
 		public TipoTabelaESocial TipoTabela { get; set; }
 
 		/// <summary>"0" in the box stands for every item of the table.</summary>
 		public bool ZeroComoTodos { get; set; }
-
-		/// <summary>The items chosen; null clears the box.</summary>
-		public IList<ItemTabelaESocial> ItensSelecionados
-		{
-			get { return Selecionados.Cast<ItemTabelaESocial>().ToList(); }
-			set { SetSelecionados(value == null ? null : value.Cast<object>()); }
-		}
 
 		protected override bool ZeroSignificaTodos
 		{
@@ -41,11 +27,9 @@ namespace ELDETEC.Radar.Windows
 			get { return "Tabela do eSocial"; }
 		}
 
-		protected override IEnumerable BuscaRegistros()
+		protected override IEnumerable<ItemTabelaESocial> Busca(AbreEmpresaResult empresa)
 		{
-			if (!RadarInstance.TemEmpresaAberta)
-				return new ItemTabelaESocial[0];
-			return new ItemTabelaESocialBiz(RadarInstance.EmpresaAtual).Busca(TipoTabela).OrderBy(i => i.Codigo).ToArray();
+			return new ItemTabelaESocialBiz(empresa).Busca(TipoTabela).OrderBy(i => i.Codigo).ToArray();
 		}
 
 		protected override string GetCodigo(object registro)

@@ -1,7 +1,6 @@
-using System.Collections;
+using System.Collections.Generic;
 using ELDETEC.Radar.Biz;
 using ELDETEC.Radar.Objetos;
-using WK.Windows.Forms;
 
 namespace ELDETEC.Radar.Windows
 {
@@ -9,7 +8,7 @@ namespace ELDETEC.Radar.Windows
 	/// Code box of the average (média) of a pay item; the text is the average's id, as the pay
 	/// item keeps it (IdMediaEvento).
 	/// </summary>
-	public class MediaEventoTextBox : F4TextBox
+	public class MediaEventoTextBox : RegistroEmpresaTextBox<MediaEvento>
 	{
 		/// <summary>The kind of average of the pay item's rule.</summary>
 		public TipoMedia TipoMedia { get; set; }
@@ -26,9 +25,9 @@ namespace ELDETEC.Radar.Windows
 			get { return "Médias"; }
 		}
 
-		protected override IEnumerable BuscaRegistros()
+		protected override IEnumerable<MediaEvento> Busca(AbreEmpresaResult empresa)
 		{
-			return RadarInstance.TemEmpresaAberta ? new MediaEventoBiz(RadarInstance.EmpresaAtual).Busca() : new MediaEvento[0];
+			return new MediaEventoBiz(empresa).Busca();
 		}
 
 		protected override string GetCodigo(object registro)

@@ -1,9 +1,8 @@
 using System;
-using System.Collections;
+using System.Collections.Generic;
 using System.Windows.Forms;
 using ELDETEC.Radar.Biz;
 using ELDETEC.Radar.Objetos;
-using WK.Windows.Forms;
 
 namespace ELDETEC.Radar.Windows
 {
@@ -11,7 +10,7 @@ namespace ELDETEC.Radar.Windows
 	/// Code box of a municipality (its IBGE code); F4 lists the municipalities, only those of
 	/// the state chosen in EstadosComboBox when one is set.
 	/// </summary>
-	public class MunicipioTextBox : F4TextBox
+	public class MunicipioTextBox : RegistroEmpresaTextBox<Municipio>
 	{
 		/// <summary>The combo of the state (UF) whose municipalities are listed; null lists all.</summary>
 		public ComboBox EstadosComboBox { get; set; }
@@ -39,12 +38,10 @@ namespace ELDETEC.Radar.Windows
 			get { return "Municípios"; }
 		}
 
-		protected override IEnumerable BuscaRegistros()
+		protected override IEnumerable<Municipio> Busca(AbreEmpresaResult empresa)
 		{
-			if (!RadarInstance.TemEmpresaAberta)
-				return new Municipio[0];
 			string uf = EstadosComboBox != null && EstadosComboBox.SelectedItem != null ? Convert.ToString(EstadosComboBox.SelectedItem) : null;
-			return new MunicipioBiz(RadarInstance.EmpresaAtual).Busca(uf);
+			return new MunicipioBiz(empresa).Busca(uf);
 		}
 
 		protected override string GetCodigo(object registro)

@@ -1,13 +1,11 @@
-using System.Collections;
 using System.Collections.Generic;
-using WK.Windows.Forms;
 
 namespace ELDETEC.Radar.Windows
 {
 	/// <summary>
 	/// Caixa do código de pagamento da GPS; F4 lista os códigos da tabela da Previdência.
 	/// </summary>
-	public class PagamentoGPSTextBox : F4TextBox
+	public class PagamentoGPSTextBox : TabelaCodigosTextBox
 	{
 		private static readonly KeyValuePair<ushort, string>[] Codigos =
 		{
@@ -18,24 +16,9 @@ namespace ELDETEC.Radar.Windows
 			new KeyValuePair<ushort, string>(2402, "Órgãos do Poder Público - CNPJ"),
 		};
 
-		protected override string DescricaoSelecao
+		public PagamentoGPSTextBox()
+			: base("Códigos de Pagamento da GPS", Codigos)
 		{
-			get { return "Códigos de Pagamento da GPS"; }
-		}
-
-		protected override IEnumerable BuscaRegistros()
-		{
-			return Codigos;
-		}
-
-		protected override string GetCodigo(object registro)
-		{
-			return ((KeyValuePair<ushort, string>)registro).Key.ToString();
-		}
-
-		protected override string GetDescricao(object registro)
-		{
-			return ((KeyValuePair<ushort, string>)registro).Value;
 		}
 	}
 }

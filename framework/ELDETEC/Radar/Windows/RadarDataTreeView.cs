@@ -1,5 +1,4 @@
 using System;
-using System.Drawing;
 using System.Windows.Forms;
 using ELDETEC.Radar.Objetos;
 using WK;
@@ -14,11 +13,10 @@ namespace ELDETEC.Radar.Windows
 	/// SelecionouMesAno or SelecionouData. Months outside the company's movement period
 	/// (PeriodosEmpresarial) are grey.
 	/// </summary>
-	public class RadarDataTreeView : TreeView
+	public class RadarDataTreeView : PeriodoTreeView
 	{
 		private DateTime inicio = DateTime.MinValue;
 		private DateTime fim = DateTime.MinValue;
-		private PeriodosEmpresarial periodosEmpresarial;
 		private string rootName = "Datas";
 
 		public RadarDataTreeView()
@@ -26,13 +24,9 @@ namespace ELDETEC.Radar.Windows
 			Monta();
 		}
 
-		public event DataTreeViewAnoEventHandler SelecionouAno;
-
 		public event DataTreeViewMesAnoEventHandler SelecionouMesAno;
 
 		public event DataTreeViewDataEventHandler SelecionouData;
-
-		public event TreeViewEventHandler SelecionouElementoRaiz;
 
 		public string RootName
 		{
@@ -42,16 +36,6 @@ namespace ELDETEC.Radar.Windows
 				rootName = value;
 				if (Nodes.Count > 0)
 					Nodes[0].Text = value;
-			}
-		}
-
-		public PeriodosEmpresarial PeriodosEmpresarial
-		{
-			get { return periodosEmpresarial; }
-			set
-			{
-				periodosEmpresarial = value;
-				Monta();
 			}
 		}
 
@@ -66,7 +50,7 @@ namespace ELDETEC.Radar.Windows
 			Monta();
 		}
 
-		private void Monta()
+		protected override void Monta()
 		{
 			BeginUpdate();
 			Nodes.Clear();
@@ -87,8 +71,7 @@ namespace ELDETEC.Radar.Windows
 				{
 					MesAno mes = new MesAno(dia);
 					noMes = new TreeNode(mes.ToString()) { Tag = mes };
-					if (periodosEmpresarial != null && !periodosEmpresarial.EmMovimentacao(mes))
-						noMes.ForeColor = SystemColors.GrayText;
+					MarcaMovimentacao(noMes, mes);
 					noAno.Nodes.Add(noMes);
 				}
 				noMes.Nodes.Add(new TreeNode(dia.ToShortDateString()) { Tag = dia });
@@ -97,28 +80,21 @@ namespace ELDETEC.Radar.Windows
 			EndUpdate();
 		}
 
-		protected override void OnAfterSelect(TreeViewEventArgs e)
+		protected override bool SelecionouPeriodo(TreeNode node)
 		{
-			base.OnAfterSelect(e);
-			if (e.Node == null)
-				return;
-			if (e.Node.Tag is DateTime)
+			if (node.Tag is DateTime)
 			{
 				if (SelecionouData != null)
-					SelecionouData(this, new DataSelecionadaEventArgs((DateTime)e.Node.Tag));
+					SelecionouData(this, new DataSelecionadaEventArgs((DateTime)node.Tag));
 			}
-			else if (e.Node.Tag is MesAno)
+			else if (node.Tag is MesAno)
 			{
 				if (SelecionouMesAno != null)
-					SelecionouMesAno(this, new MesAnoSelecionadoEventArgs((MesAno)e.Node.Tag));
+					SelecionouMesAno(this, new MesAnoSelecionadoEventArgs((MesAno)node.Tag));
 			}
-			else if (e.Node.Tag is int)
-			{
-				if (SelecionouAno != null)
-					SelecionouAno(this, new AnoSelecionadoEventArgs((int)e.Node.Tag));
-			}
-			else if (SelecionouElementoRaiz != null)
-				SelecionouElementoRaiz(this, e);
+			else
+				return false;
+			return true;
 		}
 	}
 }

@@ -1,13 +1,11 @@
-using System.Collections;
 using System.Collections.Generic;
-using WK.Windows.Forms;
 
 namespace ELDETEC.Radar.Windows
 {
 	/// <summary>
 	/// Caixa do código de recolhimento do FGTS (GFIP); F4 lista os códigos da tabela.
 	/// </summary>
-	public class RecolhimentoTextBox : F4TextBox
+	public class RecolhimentoTextBox : TabelaCodigosTextBox
 	{
 		private static readonly KeyValuePair<ushort, string>[] Codigos =
 		{
@@ -19,24 +17,9 @@ namespace ELDETEC.Radar.Windows
 			new KeyValuePair<ushort, string>(211, "Cooperativa de trabalho"),
 		};
 
-		protected override string DescricaoSelecao
+		public RecolhimentoTextBox()
+			: base("Códigos de Recolhimento do FGTS", Codigos)
 		{
-			get { return "Códigos de Recolhimento do FGTS"; }
-		}
-
-		protected override IEnumerable BuscaRegistros()
-		{
-			return Codigos;
-		}
-
-		protected override string GetCodigo(object registro)
-		{
-			return ((KeyValuePair<ushort, string>)registro).Key.ToString();
-		}
-
-		protected override string GetDescricao(object registro)
-		{
-			return ((KeyValuePair<ushort, string>)registro).Value;
 		}
 	}
 }

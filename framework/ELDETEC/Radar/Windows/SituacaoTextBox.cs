@@ -1,14 +1,13 @@
-using System.Collections;
+using System.Collections.Generic;
 using ELDETEC.Radar.Biz;
 using ELDETEC.Radar.Objetos;
-using WK.Windows.Forms;
 
 namespace ELDETEC.Radar.Windows
 {
 	/// <summary>
 	/// Code box of one employee situation of the open company.
 	/// </summary>
-	public class SituacaoTextBox : F4TextBox
+	public class SituacaoTextBox : RegistroEmpresaTextBox<Situacao>
 	{
 		/// <summary>The situation whose code is in the box, or null.</summary>
 		public Situacao SituacaoSelecionada
@@ -35,9 +34,9 @@ namespace ELDETEC.Radar.Windows
 			get { return "Situações"; }
 		}
 
-		protected override IEnumerable BuscaRegistros()
+		protected override IEnumerable<Situacao> Busca(AbreEmpresaResult empresa)
 		{
-			return RadarInstance.TemEmpresaAberta ? new SituacaoBiz(RadarInstance.EmpresaAtual).Busca() : new Situacao[0];
+			return new SituacaoBiz(empresa).Busca();
 		}
 
 		protected override string GetCodigo(object registro)

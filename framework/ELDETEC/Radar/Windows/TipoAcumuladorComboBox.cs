@@ -1,15 +1,11 @@
-using System;
-using System.Windows.Forms;
 using ELDETEC.Radar.Objetos;
-using ELDETEC.Windows.Forms;
-using WK;
 
 namespace ELDETEC.Radar.Windows
 {
 	/// <summary>
 	/// Lists the values of TipoAcumulador (an accumulator type) by their descriptions.
 	/// </summary>
-	public class TipoAcumuladorComboBox : BaseEnumComboBox
+	public class TipoAcumuladorComboBox : BaseEnumNomeComboBox
 	{
 		public TipoAcumuladorComboBox()
 		{
@@ -21,29 +17,6 @@ namespace ELDETEC.Radar.Windows
 		{
 			get { return SelectedItem is TipoAcumulador ? (TipoAcumulador)SelectedItem : default(TipoAcumulador); }
 			set { SelectedItem = value; }
-		}
-
-		/// <summary>The description shown; a value's name (as the binder writes it) chooses that value.</summary>
-		public override string Text
-		{
-			get { return base.Text; }
-			set
-			{
-				foreach (object item in Items)
-					if (item.ToString() == value)
-					{
-						SelectedItem = item;
-						return;
-					}
-				base.Text = value;
-			}
-		}
-
-		protected override void OnFormat(ListControlConvertEventArgs e)
-		{
-			base.OnFormat(e);
-			if (e.ListItem is Enum)
-				e.Value = EnumHelper.GetDescricao((Enum)e.ListItem);
 		}
 	}
 }

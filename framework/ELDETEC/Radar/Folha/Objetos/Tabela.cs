@@ -1,5 +1,6 @@
 using System;
 using System.Collections;
+using System.Linq;
 using WK;
 
 namespace ELDETEC.Radar.Folha.Objetos
@@ -69,25 +70,13 @@ namespace ELDETEC.Radar.Folha.Objetos
 		/// <summary>Se algum período da tabela cruza o de inicio a fim.</summary>
 		public bool Contains(DateTime inicio, DateTime fim)
 		{
-			foreach (object item in itens)
-			{
-				TabelaItemPeriodo periodo = item as TabelaItemPeriodo;
-				if (periodo != null && periodo.Cruza(inicio, fim))
-					return true;
-			}
-			return false;
+			return itens.OfType<TabelaItemPeriodo>().Any(p => p.Cruza(inicio, fim));
 		}
 
 		/// <summary>Se alguma faixa de valores da tabela cruza a de inicial a final.</summary>
 		public bool Contains(decimal inicial, decimal final)
 		{
-			foreach (object item in itens)
-			{
-				TabelaItemValores faixa = item as TabelaItemValores;
-				if (faixa != null && faixa.Cruza(inicial, final))
-					return true;
-			}
-			return false;
+			return itens.OfType<TabelaItemValores>().Any(f => f.Cruza(inicial, final));
 		}
 
 		/// <summary>Ordena os itens pelo início de cada faixa.</summary>
