@@ -267,7 +267,18 @@ namespace Tests
 		public static List<string> Clica(Button botao)
 		{
 			botao.Focus();
-			List<string> mensagens = ComDialogos(botao.PerformClick);
+			// What the click's handler lets through goes to the program's error handler, as for a mouse click.
+			List<string> mensagens = ComDialogos(() =>
+			{
+				try
+				{
+					botao.PerformClick();
+				}
+				catch (Exception ex)
+				{
+					Application.OnThreadException(ex);
+				}
+			});
 			Processa();
 			return mensagens;
 		}

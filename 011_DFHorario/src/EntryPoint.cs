@@ -1,11 +1,7 @@
 using System;
 using System.Windows.Forms;
-using ELDETEC.Windows;
+using WK.Windows;
 using ELDETEC.Windows.Forms;
-using ELDETEC.Windows.Forms.Buttons;
-using ELDETEC.Reports;
-using ELDETEC.Core;
-using ELDETEC.Core.Utils;
 using ELDETEC.Radar;
 using ELDETEC.Radar.Objetos;
 using ELDETEC.Radar.Windows;
@@ -18,11 +14,11 @@ namespace DFHorario
 		public static void Main()
 		{
 			RadarWinApp app = new RadarWinApp();
-			((ELDETEC.Windows.WinApp)app).Nome = "Hor\xE1rios";
+			((WK.Windows.Forms.WinApp)app).Nome = "Hor\xE1rios";
 
 			// The module is set before Run, so it is already in place when MainForm is created.
 			RadarInstance.Modulo = Modulo.DataFaturamento;
-			((ELDETEC.Windows.WinApp)app).Run(typeof(MainForm));
+			((WK.Windows.Forms.WinApp)app).Run(typeof(MainForm));
 		}
 	}
 }

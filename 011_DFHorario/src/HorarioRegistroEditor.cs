@@ -69,6 +69,8 @@ namespace DFHorario
 
 		private void OnExcluiRegistros( object sender, RegistroEventArgs e )
 		{
+			foreach( Registro registro in e.Registros )
+				HorarioBiz.Exclui( ((Horario) registro.Inicial).Id );
 		}
 
 		private void OnRegistrosExcluidos( object sender, RegistroEventArgs e )

@@ -3,13 +3,11 @@ using System.ComponentModel;
 using System.Drawing;
 using System.Windows.Forms;
 using ELDETEC.Radar.Objetos;
-using ELDETEC.Windows.Forms.Buttons;
-using ELDETEC.Windows.Forms;
+using WK.Windows.Forms;
 
 
 using ELDETEC.Radar.Windows;
-using ELDETEC.Windows;
-using ELDETEC.Windows.Forms.Reports;
+using WK.Windows;
 
 namespace DFHorario
 {
@@ -30,28 +28,28 @@ namespace DFHorario
 		private System.Windows.Forms.Button removerDataButton;
 		private System.Windows.Forms.Button alterarDataButton;
 		private System.Windows.Forms.Button adicionarDataButton;
-		private ELDETEC.Windows.Forms.ItensEditor turnoItensEditor;
+		private WK.Windows.Forms.ItensEditor turnoItensEditor;
 		private System.ComponentModel.IContainer components = null;
-		private ELDETEC.Windows.Forms.WKGridColumn horaInicioGridColumn;
-		private ELDETEC.Windows.Forms.WKGridColumn horaFimGridColumn;
-		private ELDETEC.Windows.Forms.WKGridColumn antesInicioGridColumn;
-		private ELDETEC.Windows.Forms.WKGridColumn aposInicioGridColumn;
-		private ELDETEC.Windows.Forms.WKGridColumn antesFimGridColumn;
-		private ELDETEC.Windows.Forms.WKGridColumn aposFimGridColumn;
-		private ELDETEC.Windows.Forms.WKGrid wkGrid;
+		private WK.Windows.Forms.WKGridColumn horaInicioGridColumn;
+		private WK.Windows.Forms.WKGridColumn horaFimGridColumn;
+		private WK.Windows.Forms.WKGridColumn antesInicioGridColumn;
+		private WK.Windows.Forms.WKGridColumn aposInicioGridColumn;
+		private WK.Windows.Forms.WKGridColumn antesFimGridColumn;
+		private WK.Windows.Forms.WKGridColumn aposFimGridColumn;
+		private WK.Windows.Forms.WKGrid wkGrid;
 		/// <summary>
 		/// Null until OnMostraRegistros runs.
 		/// </summary>
 		private ELDETEC.Radar.Objetos.Horario		horarioEmEdicao = null;
 
-		private ELDETEC.Windows.Forms.HoraTextBox inicioHorasControl;
-		private ELDETEC.Windows.Forms.HoraTextBox antesInicioHorasControl;
-		private ELDETEC.Windows.Forms.HoraTextBox aposInicioHorasControl;
-		private ELDETEC.Windows.Forms.HoraTextBox fimHorasControl;
-		private ELDETEC.Windows.Forms.HoraTextBox antesFimHorasControl;
+		private WK.Windows.Forms.HoraTextBox inicioHorasControl;
+		private WK.Windows.Forms.HoraTextBox antesInicioHorasControl;
+		private WK.Windows.Forms.HoraTextBox aposInicioHorasControl;
+		private WK.Windows.Forms.HoraTextBox fimHorasControl;
+		private WK.Windows.Forms.HoraTextBox antesFimHorasControl;
 		private System.Windows.Forms.CheckBox preAssinalarInicioCheckBox;
 		private System.Windows.Forms.CheckBox preAssinalarFimCheckBox;
-		private ELDETEC.Windows.Forms.HoraTextBox aposFimHorasControl;
+		private WK.Windows.Forms.HoraTextBox aposFimHorasControl;
 
 		/// <summary>
 		/// Remembered from Disable, because OnTipoMarcacaoAlterado combines it with the marking
@@ -103,12 +101,12 @@ namespace DFHorario
 		/// </summary>
 		private void InitializeComponent()
 		{
-			this.antesInicioGridColumn = new ELDETEC.Windows.Forms.WKGridColumn();
-			this.horaInicioGridColumn = new ELDETEC.Windows.Forms.WKGridColumn();
-			this.aposInicioGridColumn = new ELDETEC.Windows.Forms.WKGridColumn();
-			this.antesFimGridColumn = new ELDETEC.Windows.Forms.WKGridColumn();
-			this.horaFimGridColumn = new ELDETEC.Windows.Forms.WKGridColumn();
-			this.aposFimGridColumn = new ELDETEC.Windows.Forms.WKGridColumn();
+			this.antesInicioGridColumn = new WK.Windows.Forms.WKGridColumn();
+			this.horaInicioGridColumn = new WK.Windows.Forms.WKGridColumn();
+			this.aposInicioGridColumn = new WK.Windows.Forms.WKGridColumn();
+			this.antesFimGridColumn = new WK.Windows.Forms.WKGridColumn();
+			this.horaFimGridColumn = new WK.Windows.Forms.WKGridColumn();
+			this.aposFimGridColumn = new WK.Windows.Forms.WKGridColumn();
 			this.label2 = new System.Windows.Forms.Label();
 			this.label3 = new System.Windows.Forms.Label();
 			this.label4 = new System.Windows.Forms.Label();
@@ -118,14 +116,14 @@ namespace DFHorario
 			this.removerDataButton = new System.Windows.Forms.Button();
 			this.alterarDataButton = new System.Windows.Forms.Button();
 			this.adicionarDataButton = new System.Windows.Forms.Button();
-			this.turnoItensEditor = new ELDETEC.Windows.Forms.ItensEditor();
-			this.wkGrid = new ELDETEC.Windows.Forms.WKGrid();
-			this.inicioHorasControl = new ELDETEC.Windows.Forms.HoraTextBox();
-			this.antesInicioHorasControl = new ELDETEC.Windows.Forms.HoraTextBox();
-			this.aposInicioHorasControl = new ELDETEC.Windows.Forms.HoraTextBox();
-			this.fimHorasControl = new ELDETEC.Windows.Forms.HoraTextBox();
-			this.antesFimHorasControl = new ELDETEC.Windows.Forms.HoraTextBox();
-			this.aposFimHorasControl = new ELDETEC.Windows.Forms.HoraTextBox();
+			this.turnoItensEditor = new WK.Windows.Forms.ItensEditor();
+			this.wkGrid = new WK.Windows.Forms.WKGrid();
+			this.inicioHorasControl = new WK.Windows.Forms.HoraTextBox();
+			this.antesInicioHorasControl = new WK.Windows.Forms.HoraTextBox();
+			this.aposInicioHorasControl = new WK.Windows.Forms.HoraTextBox();
+			this.fimHorasControl = new WK.Windows.Forms.HoraTextBox();
+			this.antesFimHorasControl = new WK.Windows.Forms.HoraTextBox();
+			this.aposFimHorasControl = new WK.Windows.Forms.HoraTextBox();
 			this.preAssinalarInicioCheckBox = new System.Windows.Forms.CheckBox();
 			this.preAssinalarFimCheckBox = new System.Windows.Forms.CheckBox();
 			((System.ComponentModel.ISupportInitialize)(this.wkGrid)).BeginInit();
@@ -273,7 +271,7 @@ namespace DFHorario
 			this.turnoItensEditor.Grid = this.wkGrid;
 			this.turnoItensEditor.RemoverButton = this.removerDataButton;
 			this.turnoItensEditor.TipoDadoEdicao = null;
-			this.turnoItensEditor.Acao += new ELDETEC.Windows.Forms.ItensEditorEventHandler(this.turnoItensEditor_Acao);
+			this.turnoItensEditor.Acao += new WK.Windows.Forms.ItensEditorEventHandler(this.turnoItensEditor_Acao);
 			// 
 			// wkGrid
 			// 
@@ -281,7 +279,7 @@ namespace DFHorario
 				| System.Windows.Forms.AnchorStyles.Left) 
 				| System.Windows.Forms.AnchorStyles.Right)));
 			this.wkGrid.CanSort = false;
-			this.wkGrid.Columns.AddRange(new ELDETEC.Windows.Forms.WKGridColumn[] {
+			this.wkGrid.Columns.AddRange(new WK.Windows.Forms.WKGridColumn[] {
 																				 this.horaInicioGridColumn,
 																				 this.antesInicioGridColumn,
 																				 this.aposInicioGridColumn,
@@ -428,7 +426,7 @@ namespace DFHorario
 			// Analisa qual ação foi realizada nos dados
 			switch (e.Acao)
 			{
-				case TipoAcaoItensEditor.Adicionar:
+				case TipoAcaoItensEditor.Editar:
 				
 					inicioHorasControl.HoraValue	= turnoHorario.HoraInicioFormatado;
 					antesInicioHorasControl.HoraValue	= turnoHorario.AntesInicioFormatado;
@@ -440,7 +438,7 @@ namespace DFHorario
 					preAssinalarFimCheckBox.Checked = turnoHorario.PreAssinalarFim;
 					break;
 
-				case TipoAcaoItensEditor.Alterar:
+				case TipoAcaoItensEditor.LimparEdicao:
 
 					turnoHorario.HoraInicio	= inicioHorasControl.HoraValue;
 					turnoHorario.AntesInicio	= antesInicioHorasControl.HoraValue;
@@ -453,7 +451,7 @@ namespace DFHorario
 					break;
 
 				case TipoAcaoItensEditor.Incluir:
-				case TipoAcaoItensEditor.Confirmar:
+				case TipoAcaoItensEditor.Alterar:
 
 					// Adjustment runs before the checks, so they see the adjusted values.
 					turnoHorario.AjustaTurnoHorario();
@@ -503,7 +501,7 @@ namespace DFHorario
 					}
 
 					// A shift with zero total hours is rejected.
-					if (turnoHorario.TotalHoras == ELDETEC.Hora.Zero)
+					if (turnoHorario.TotalHoras == WK.Hora.Zero)
 					{
 						DataForm.MessageBox(  "A quantidade de horas no turno deve ser maior que zero.");
 						inicioHorasControl.Focus();
@@ -578,13 +576,13 @@ namespace DFHorario
 		protected override bool OnLimpaCampos()
 		{
 			// A cleared form shows all times as zero and both flags unchecked.
-			inicioHorasControl.HoraValue = ELDETEC.Hora.Zero;
-			antesInicioHorasControl.HoraValue = ELDETEC.Hora.Zero;
-			aposInicioHorasControl.HoraValue = ELDETEC.Hora.Zero;
+			inicioHorasControl.HoraValue = WK.Hora.Zero;
+			antesInicioHorasControl.HoraValue = WK.Hora.Zero;
+			aposInicioHorasControl.HoraValue = WK.Hora.Zero;
 			preAssinalarInicioCheckBox.Checked = false;
-			fimHorasControl.HoraValue = ELDETEC.Hora.Zero;
-			antesFimHorasControl.HoraValue = ELDETEC.Hora.Zero;
-			aposFimHorasControl.HoraValue = ELDETEC.Hora.Zero;				
+			fimHorasControl.HoraValue = WK.Hora.Zero;
+			antesFimHorasControl.HoraValue = WK.Hora.Zero;
+			aposFimHorasControl.HoraValue = WK.Hora.Zero;				
 			preAssinalarFimCheckBox.Checked = false;
 
 			return base.OnLimpaCampos();

@@ -6,7 +6,6 @@ using System.IO;
 using System.Windows.Forms;
 
 using WK;
-using WK.Core;
 using WK.Helpers;
 using ELDETEC.Radar;
 using WK.Windows.Forms;
@@ -67,6 +66,8 @@ namespace DFSobrescreveFPPN
                     "DFTABEV.xml", 
                     "DFACUM.xml", 
                     "wkxmlctrl.xml",
+                    "adicionais.xml", "bancosDeHoras.xml", "cargos.xml", "centrosCusto.xml", "conselhos.xml", "departamentos.xml", "escalas.xml", "eventos.xml", "evtosProgramados.xml", "faixasSalariais.xml", "filiais.xml",
+                    "formasAcesso.xml", "horarios.xml", "mediasEvento.xml", "programacoes.xml", "responsaveis.xml", "situacao.xml", "acumuladores.xml", "funcionarios.xml", "afastamentos.xml",
                     "DFREINT.xml",
                     "DFIDCAUT.xml",
 					"DFSOFHOU.xml",
@@ -172,6 +173,7 @@ namespace DFSobrescreveFPPN
                     "FPTRNT.xml",
                     "FPCALCBNF.xml",
                     "FPTEXAVI.xml",                    
+                    "tabelas.xml", "treinamentos.xml",
                     "wkxmlctrl.xml"} 
             },
             { Modulo.DFPontoOn, new String[]{

@@ -2,7 +2,6 @@
 using System.Windows.Forms;
 
 using WK;
-using WK.Core;
 using WK.Helpers;
 using ELDETEC.Radar;
 using WK.Windows.Forms;

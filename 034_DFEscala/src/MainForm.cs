@@ -4,7 +4,6 @@ using System.ComponentModel;
 using System.Drawing;
 using System.Windows.Forms;
 using System.Collections.Generic;
-using DFEscala.Properties;
 using WK;
 using ELDETEC.Radar;
 using ELDETEC.Radar.Windows;
@@ -2176,7 +2175,7 @@ namespace DFEscala
             Escala.TurmaEscala turmaEscala = (Escala.TurmaEscala) e.ObjetoEmEdicao;
             switch (e.Acao)
             {
-                case TipoAcaoItensEditor.Atualizar:
+                case TipoAcaoItensEditor.Editar:
 
                     if (turmaEscala.TipoTurma != TipoTurma.Nenhum)
                     {
@@ -2209,13 +2208,13 @@ namespace DFEscala
                     }
                     break;
 
-                case TipoAcaoItensEditor.Alterar:
+                case TipoAcaoItensEditor.LimparEdicao:
 
                     turmaEscala.DataInicio = dataInicioTurmaTextBox.Data.Date;
                     turmaEscala.TipoTurma = tipoTurmaComboBox.TipoTurmaSelecionado;
                     break;
 
-                case TipoAcaoItensEditor.Inserir:
+                case TipoAcaoItensEditor.Alterar:
                 case TipoAcaoItensEditor.Adicionar:
 
                     try
@@ -2244,7 +2243,7 @@ namespace DFEscala
 
                     break;
 
-                case TipoAcaoItensEditor.RemoverIndex:
+                case TipoAcaoItensEditor.Remover:
                     Escala escalaTemp = (Escala) Editor.Selecionados[0].Editado;
                     try
                     {

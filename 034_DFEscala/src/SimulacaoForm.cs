@@ -8,8 +8,7 @@ using WK;
 using ELDETEC.Radar.Windows;
 using ELDETEC.Radar.Objetos;
 using WK.Windows.Forms;
-using ELDETEC.Radar.RadarInterop;
-using ELDETEC.Radar.Modulos.Util;
+using static ELDETEC.Radar.RadarInterop;
 using ELDETEC.Radar;
 
 namespace DFEscala

@@ -20,13 +20,13 @@ namespace DFAutoImp
             directories.Sort();
             foreach (var d in directories)
             {
-                var path = d + "\\";
-                var currentEmpresa = d.Substring(d.LastIndexOf("\\") + 1);
+                var path = d + Path.DirectorySeparatorChar;
+                var currentEmpresa = d.Substring(d.LastIndexOf(Path.DirectorySeparatorChar) + 1);
                 var files = Directory.GetFiles(path);
                 List<string> filesNamesLst = new List<string>(files.Length);
                 foreach (var file in files)
                 {
-                    var fileName = file.Substring(file.LastIndexOf("\\") + 1);
+                    var fileName = file.Substring(file.LastIndexOf(Path.DirectorySeparatorChar) + 1);
                     filesNamesLst.Add(fileName);
                 }
                 // The sort is ordinal on the text, not numeric, so "0100" precedes "020" only if
@@ -56,7 +56,7 @@ namespace DFAutoImp
                         // The destination is encoded in the name because paths cannot hold these
                         // characters: "#" becomes "\", "^" becomes ":" and ";" becomes ".", e.g.
                         // "C^#Dados#X;dat" gives "C:\Dados\X.dat".
-                        var destino = splitFileName[2].Replace("#", "\\").Replace("^", ":").Replace(";", ".");
+                        var destino = splitFileName[2].Replace("#", Path.DirectorySeparatorChar.ToString()).Replace("^", ":").Replace(";", ".");
                         try
                         {
                             // File.Copy without overwrite throws when the destination exists,
@@ -77,7 +77,7 @@ namespace DFAutoImp
                         var destino = RadarInstalacao.GetDiretorioDados( (Modulo)Enum.Parse( typeof(Modulo), modulo) , currentEmpresa );
                         // The data directory is used as returned, so the appended name relies on
                         // it ending in a separator.
-                        destino += splitFileName[3].Replace("#", "\\").Replace("^", ":").Replace(";", ".");
+                        destino += splitFileName[3].Replace("#", Path.DirectorySeparatorChar.ToString()).Replace("^", ":").Replace(";", ".");
                         try
                         {
                             File.Copy(path + fileName, destino);
@@ -90,7 +90,7 @@ namespace DFAutoImp
                     else
                     {
                         var leioute = splitFileName[2];
-                        importou = ImportaArquivo(currentEmpresa, path + "\\" + fileName, tipoImportacao, leioute);
+                        importou = ImportaArquivo(currentEmpresa, path + fileName, tipoImportacao, leioute);
                     }
                     // Renaming to "ok." marks the file done so a rerun skips it through the prefix
                     // check above.
@@ -159,7 +159,7 @@ namespace DFAutoImp
                 {
                     // Opened in append mode so errors from several files in one directory run
                     // accumulate.
-                    var sw = new StreamWriter(Environment.GetEnvironmentVariable("TEMP") + "\\AutoImpErr.log", true);
+                    var sw = new StreamWriter(Path.Combine(Environment.GetEnvironmentVariable("TEMP") ?? Path.GetTempPath(), "AutoImpErr.log"), true);
                     sw.Write(ex);
                     sw.Close();
                     
@@ -266,7 +266,7 @@ namespace DFAutoImp
                 {
                     // The usage text overwrites the log rather than appending, unlike the import
                     // error log.
-                    var sw = new StreamWriter(Environment.GetEnvironmentVariable("TEMP") + "\\AutoImpErr.log", false);
+                    var sw = new StreamWriter(Path.Combine(Environment.GetEnvironmentVariable("TEMP") ?? Path.GetTempPath(), "AutoImpErr.log"), false);
                     sw.Write(retorno.ToString());
                     sw.Close();
                     

@@ -1,7 +1,6 @@
 using System;
 using ELDETEC.Radar;
 using ELDETEC.Radar.Windows;
-using WK.Core.Collections.Generic;
 
 namespace DFMedia
 {

@@ -2,7 +2,6 @@ using System.Windows.Forms;
 
 using WK.Windows.Forms;
 using ELDETEC.Radar;
-using WK.Core.Collections.Generic;
 using ELDETEC.Radar.Objetos;
 using ELDETEC.Radar.Windows;
 

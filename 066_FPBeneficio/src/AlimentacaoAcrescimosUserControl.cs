@@ -125,7 +125,7 @@ namespace FPBeneficio
 
             switch (e.Acao)
             {
-                case TipoAcaoItensEditor.Alterar:
+                case TipoAcaoItensEditor.Selecionar:
                     acrescimoRadioButton.Checked = objetoEdicao.Tipo == TipoAcrescimo.HoraExtra;
                     deducaoRadioButton.Checked = objetoEdicao.Tipo == TipoAcrescimo.Desconto;
                     tipoValorAcrescimoComboBox.TipoValorSelecionado = objetoEdicao.TipoValor;
@@ -164,7 +164,7 @@ namespace FPBeneficio
                     break;
 
                 case TipoAcaoItensEditor.Adicionar:
-                case TipoAcaoItensEditor.Editar:
+                case TipoAcaoItensEditor.Alterar:
                     try
                     {
                         if (ValidaCampos(objetoEdicao))

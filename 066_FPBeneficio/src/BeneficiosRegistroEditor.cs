@@ -10,6 +10,7 @@ using ELDETEC.Radar.Folha.Objetos.Beneficios;
 using ELDETEC.Radar.Objetos;
 using ELDETEC.Radar.Windows;
 using WK.Windows.Forms;
+using TipoProcessoLog = ELDETEC.Radar.Integracao.Radar.RadarLog.TipoProcessoLog;
 
 namespace FPBeneficio
 {
@@ -254,7 +255,7 @@ namespace FPBeneficio
         {
             if (inicial.Id != 0)
             {
-                MessageDePara mensagens = LogFPBiz.CriaMensagemDePara(inicial, registro, "", Modulo.Beneficios);
+                MessageDePara mensagens = LogDFBiz.CriaMensagemDePara(inicial, registro, "", Modulo.Beneficios);
                 // Nothing is logged when no field changed. Hash codes key the De and Para halves
                 // of the pair.
                 if (mensagens.RegistroFoiAlterado())
@@ -264,12 +265,12 @@ namespace FPBeneficio
                 }
             }
             else
-                LogInclusao(registro.GetHashCode(), TipoProcessoLog.EXT_VerbaExterna_Gravar, LogFPBiz.CriaMensagem(registro, "", Modulo.Beneficios));
+                LogInclusao(registro.GetHashCode(), TipoProcessoLog.EXT_VerbaExterna_Gravar, LogDFBiz.CriaMensagem(registro, "", Modulo.Beneficios));
         }
 
         private void GeraLogExclusao(Beneficio registro)
         {
-            LogExclusao(registro.GetHashCode(), TipoProcessoLog.EXT_VerbaExterna_Gravar, LogFPBiz.CriaMensagem(registro, "", Modulo.Beneficios));
+            LogExclusao(registro.GetHashCode(), TipoProcessoLog.EXT_VerbaExterna_Gravar, LogDFBiz.CriaMensagem(registro, "", Modulo.Beneficios));
         }
     }
 }

@@ -1,6 +1,7 @@
 using System.Drawing;
 using System.Windows.Forms;
 using WK.Windows.Forms;
+using ELDETEC.Windows.Forms;
 
 namespace FPBeneficio
 {

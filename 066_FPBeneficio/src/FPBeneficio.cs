@@ -199,7 +199,7 @@ namespace FPBeneficio
 				return;
 			switch (e.Acao)
 			{
-				case TipoAcaoItensEditor.Alterar:
+				case TipoAcaoItensEditor.Selecionar:
 					codigoTextBox.Text = plano.Codigo.ToString();
 					descricaoTextBox.Text = plano.Descricao;
 					HabilitaValores();

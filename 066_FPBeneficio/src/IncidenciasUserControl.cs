@@ -82,7 +82,7 @@ namespace FPBeneficio
             get { return this.incidencias ?? (this.incidencias = new List<Incidencia>()); }
         }
 
-        public void SetTipoIncidencias(TipoIncidencia[] tiposIncidencia)
+        public void SetTipoIncidencias(params TipoIncidencia[] tiposIncidencia)
         {
             tipoIncidenciaComboBox.BeginUpdate();
 

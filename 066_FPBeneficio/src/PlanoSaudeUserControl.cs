@@ -10,7 +10,6 @@ using ELDETEC.Radar.Objetos;
 using ELDETEC.Radar.Windows;
 using ELDETEC.Radar.Folha.Objetos;
 using ELDETEC.Radar.Folha.Objetos.Beneficios;
-using ELDETEC.Radar.Folha.Biz.Beneficios;
 using ELDETEC.Radar.Folha.Windows;
 using Syncfusion.Windows.Forms.Grid;
 

@@ -4,8 +4,6 @@ using System.ComponentModel;
 using System.Linq;
 using System.Windows.Forms;
 using WK;
-using WK.Html;
-using ELDETEC.Radar.Folha.Business.Beneficios;
 using ELDETEC.Radar.Folha.Objetos;
 using ELDETEC.Radar.Folha.Objetos.Beneficios;
 using WK.Windows.Forms;
@@ -52,7 +50,7 @@ namespace FPBeneficio
 			if (DesignMode)
 				return;
 
-            incidenciasUserControl.SetTipoIncidencias(TipoIncidencia.Ambos, TipoIncidencia.Principal);
+            incidenciasUserControl.SetTipoIncidencias(TipoIncidencia.DiasDeservico, TipoIncidencia.FaixaSalarial);
 
 			CarregaFaixas();
 			valoresItensEditor.OnInclusao();

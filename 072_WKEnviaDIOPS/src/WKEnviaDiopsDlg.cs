@@ -241,7 +241,7 @@ namespace WKEnviaDIOPS
                 }
                 // This is shown whenever the call returns, even if the receipt lists errors, which
                 // appear only in the text file.
-                MessageBox.Show("Mensagem enviada com sucesso!\nArquivo de retorno em C:\\WKRadar\\RetornoANS", "WKEnviaDiops", MessageBoxButtons.OK, MessageBoxIcon.Information);
+                MessageBox.Show("Mensagem enviada com sucesso!\nArquivo de retorno em " + Properties.Settings.Default.PastaRetorno, "WKEnviaDiops", MessageBoxButtons.OK, MessageBoxIcon.Information);
             }
             catch (Exception ex)
             {
@@ -257,7 +257,7 @@ namespace WKEnviaDIOPS
         /// </summary>
         private void GravarArqRetorno(object recibo, int eEnum)
         {
-            string strPath = @"C:\WKRadar\RetornoANS\";
+            string strPath = Properties.Settings.Default.PastaRetorno + Path.DirectorySeparatorChar;
 
             if (!Directory.Exists(strPath))
                 Directory.CreateDirectory(strPath);

@@ -16,24 +16,24 @@ namespace FPLancTrein
         private void InitializeComponent()
         {
             this.components = new System.ComponentModel.Container();
-            this.ministradoGridColumn = new ELDETEC.Windows.Forms.WKGridColumn();
-            this.responsavelGridColumn = new ELDETEC.Windows.Forms.WKGridColumn();
-            this.responsaveisFormValidator = new ELDETEC.Windows.Forms.Validators.FormValidator();
-            this.empregadoCustomValidator = new ELDETEC.Windows.Forms.Validators.CustomValidator();
+            this.ministradoGridColumn = new WK.Windows.Forms.WKGridColumn();
+            this.responsavelGridColumn = new WK.Windows.Forms.WKGridColumn();
+            this.responsaveisFormValidator = new WK.Windows.Forms.Validators.FormValidator();
+            this.empregadoCustomValidator = new WK.Windows.Forms.Validators.CustomValidator();
             this.funcionarioTextBox = new ELDETEC.Radar.Windows.FuncionarioTextBox();
             this.descEmpregadoLabel = new System.Windows.Forms.Label();
-            this.instituicaoCustomValidator = new ELDETEC.Windows.Forms.Validators.CustomValidator();
+            this.instituicaoCustomValidator = new WK.Windows.Forms.Validators.CustomValidator();
             this.terceiroInstituicaoTextBox = new ELDETEC.Radar.Windows.TerceiroTextBox();
-            this.descTercInstituicaoLabel = new ELDETEC.Windows.Forms.WKToolTipLabel( this.components );
-            this.instrutorCustomValidator = new ELDETEC.Windows.Forms.Validators.CustomValidator();
+            this.descTercInstituicaoLabel = new WK.Windows.Forms.WKToolTipLabel( this.components );
+            this.instrutorCustomValidator = new WK.Windows.Forms.Validators.CustomValidator();
             this.terceiroInstrutorTextBox = new ELDETEC.Radar.Windows.TerceiroTextBox();
-            this.descTercInstrutorLabel = new ELDETEC.Windows.Forms.WKToolTipLabel( this.components );
-            this.responsaveisItensEditor = new ELDETEC.Windows.Forms.ItensEditor();
-            this.adicionarButton = new ELDETEC.Windows.Forms.WKButton();
-            this.alterarButton = new ELDETEC.Windows.Forms.WKButton();
-            this.responsaveisGrid = new ELDETEC.Windows.Forms.WKGrid();
-            this.removerButton = new ELDETEC.Windows.Forms.WKButton();
-            this.formDataBinder = new ELDETEC.Windows.Forms.FormDataBinder();
+            this.descTercInstrutorLabel = new WK.Windows.Forms.WKToolTipLabel( this.components );
+            this.responsaveisItensEditor = new WK.Windows.Forms.ItensEditor();
+            this.adicionarButton = new WK.Windows.Forms.WKButton();
+            this.alterarButton = new WK.Windows.Forms.WKButton();
+            this.responsaveisGrid = new WK.Windows.Forms.WKGrid();
+            this.removerButton = new WK.Windows.Forms.WKButton();
+            this.formDataBinder = new WK.Windows.Forms.FormDataBinder();
             this.funcionarioLabel = new System.Windows.Forms.Label();
             this.instituicaoLabel = new System.Windows.Forms.Label();
             this.instrutorLabel = new System.Windows.Forms.Label();
@@ -57,7 +57,7 @@ namespace FPLancTrein
             // 
             // responsaveisFormValidator
             // 
-            this.responsaveisFormValidator.Validators.AddRange( new ELDETEC.Windows.Forms.Validators.BaseValidator[] {
+            this.responsaveisFormValidator.Validators.AddRange( new WK.Windows.Forms.Validators.BaseValidator[] {
             this.empregadoCustomValidator,
             this.instituicaoCustomValidator,
             this.instrutorCustomValidator} );
@@ -68,13 +68,13 @@ namespace FPLancTrein
             this.empregadoCustomValidator.CustomMessage = false;
             this.empregadoCustomValidator.Enabled = true;
             this.empregadoCustomValidator.ErrorMessage = "O campo 'Facilitador Empregado' deve ser informado.";
-            this.empregadoCustomValidator.CustomValidation += new ELDETEC.Windows.Forms.Validators.CustomValidationEventHandler( this.empregadoCustomValidator_CustomValidation );
+            this.empregadoCustomValidator.CustomValidation += new WK.Windows.Forms.Validators.CustomValidationEventHandler( this.empregadoCustomValidator_CustomValidation );
             // 
             // funcionarioTextBox
             // 
             this.funcionarioTextBox.Anchor = ( ( System.Windows.Forms.AnchorStyles ) ( ( System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Left ) ) );
-            this.formDataBinder.SetBindActions( this.funcionarioTextBox, ELDETEC.Windows.Forms.DataBindActions.Default );
-            this.formDataBinder.SetBindFormat( this.funcionarioTextBox, ELDETEC.Windows.Forms.DataBindFormat.None );
+            this.formDataBinder.SetBindActions( this.funcionarioTextBox, WK.Windows.Forms.DataBindActions.Default );
+            this.formDataBinder.SetBindFormat( this.funcionarioTextBox, WK.Windows.Forms.DataBindFormat.None );
             this.formDataBinder.SetBindProperty( this.funcionarioTextBox, "IdFuncionario" );
             this.funcionarioTextBox.DescricaoLabel = this.descEmpregadoLabel;
             this.funcionarioTextBox.FilialTextBox = null;
@@ -88,8 +88,8 @@ namespace FPLancTrein
             // descEmpregadoLabel
             // 
             this.descEmpregadoLabel.Anchor = ( ( System.Windows.Forms.AnchorStyles ) ( ( System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Left ) ) );
-            this.formDataBinder.SetBindActions( this.descEmpregadoLabel, ELDETEC.Windows.Forms.DataBindActions.Default );
-            this.formDataBinder.SetBindFormat( this.descEmpregadoLabel, ELDETEC.Windows.Forms.DataBindFormat.None );
+            this.formDataBinder.SetBindActions( this.descEmpregadoLabel, WK.Windows.Forms.DataBindActions.Default );
+            this.formDataBinder.SetBindFormat( this.descEmpregadoLabel, WK.Windows.Forms.DataBindFormat.None );
             this.formDataBinder.SetBindProperty( this.descEmpregadoLabel, null );
             this.descEmpregadoLabel.ForeColor = System.Drawing.SystemColors.ControlText;
             this.descEmpregadoLabel.Location = new System.Drawing.Point( 207, 170 );
@@ -103,13 +103,13 @@ namespace FPLancTrein
             this.instituicaoCustomValidator.CustomMessage = false;
             this.instituicaoCustomValidator.Enabled = true;
             this.instituicaoCustomValidator.ErrorMessage = "O Campo 'Instituição' deve ser informado.";
-            this.instituicaoCustomValidator.CustomValidation += new ELDETEC.Windows.Forms.Validators.CustomValidationEventHandler( this.instituicaoCustomValidator_CustomValidation );
+            this.instituicaoCustomValidator.CustomValidation += new WK.Windows.Forms.Validators.CustomValidationEventHandler( this.instituicaoCustomValidator_CustomValidation );
             // 
             // terceiroInstituicaoTextBox
             // 
             this.terceiroInstituicaoTextBox.Anchor = ( ( System.Windows.Forms.AnchorStyles ) ( ( System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Left ) ) );
-            this.formDataBinder.SetBindActions( this.terceiroInstituicaoTextBox, ELDETEC.Windows.Forms.DataBindActions.Default );
-            this.formDataBinder.SetBindFormat( this.terceiroInstituicaoTextBox, ELDETEC.Windows.Forms.DataBindFormat.None );
+            this.formDataBinder.SetBindActions( this.terceiroInstituicaoTextBox, WK.Windows.Forms.DataBindActions.Default );
+            this.formDataBinder.SetBindFormat( this.terceiroInstituicaoTextBox, WK.Windows.Forms.DataBindFormat.None );
             this.formDataBinder.SetBindProperty( this.terceiroInstituicaoTextBox, "IdInstituicao" );
             this.terceiroInstituicaoTextBox.DescricaoLabel = this.descTercInstituicaoLabel;
             this.terceiroInstituicaoTextBox.GeneroMasculino = true;
@@ -123,8 +123,8 @@ namespace FPLancTrein
             // descTercInstituicaoLabel
             // 
             this.descTercInstituicaoLabel.Anchor = ( ( System.Windows.Forms.AnchorStyles ) ( ( System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Left ) ) );
-            this.formDataBinder.SetBindActions( this.descTercInstituicaoLabel, ELDETEC.Windows.Forms.DataBindActions.Default );
-            this.formDataBinder.SetBindFormat( this.descTercInstituicaoLabel, ELDETEC.Windows.Forms.DataBindFormat.None );
+            this.formDataBinder.SetBindActions( this.descTercInstituicaoLabel, WK.Windows.Forms.DataBindActions.Default );
+            this.formDataBinder.SetBindFormat( this.descTercInstituicaoLabel, WK.Windows.Forms.DataBindFormat.None );
             this.formDataBinder.SetBindProperty( this.descTercInstituicaoLabel, null );
             this.descTercInstituicaoLabel.ForeColor = System.Drawing.SystemColors.ControlText;
             this.descTercInstituicaoLabel.Location = new System.Drawing.Point( 226, 196 );
@@ -138,13 +138,13 @@ namespace FPLancTrein
             this.instrutorCustomValidator.CustomMessage = false;
             this.instrutorCustomValidator.Enabled = true;
             this.instrutorCustomValidator.ErrorMessage = "O campo 'Instrutor' deve ser informado.";
-            this.instrutorCustomValidator.CustomValidation += new ELDETEC.Windows.Forms.Validators.CustomValidationEventHandler( this.instrutorCustomValidator_CustomValidation );
+            this.instrutorCustomValidator.CustomValidation += new WK.Windows.Forms.Validators.CustomValidationEventHandler( this.instrutorCustomValidator_CustomValidation );
             // 
             // terceiroInstrutorTextBox
             // 
             this.terceiroInstrutorTextBox.Anchor = ( ( System.Windows.Forms.AnchorStyles ) ( ( System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Left ) ) );
-            this.formDataBinder.SetBindActions( this.terceiroInstrutorTextBox, ELDETEC.Windows.Forms.DataBindActions.Default );
-            this.formDataBinder.SetBindFormat( this.terceiroInstrutorTextBox, ELDETEC.Windows.Forms.DataBindFormat.None );
+            this.formDataBinder.SetBindActions( this.terceiroInstrutorTextBox, WK.Windows.Forms.DataBindActions.Default );
+            this.formDataBinder.SetBindFormat( this.terceiroInstrutorTextBox, WK.Windows.Forms.DataBindFormat.None );
             this.formDataBinder.SetBindProperty( this.terceiroInstrutorTextBox, "IdInstrutor" );
             this.terceiroInstrutorTextBox.DescricaoLabel = this.descTercInstrutorLabel;
             this.terceiroInstrutorTextBox.GeneroMasculino = true;
@@ -158,8 +158,8 @@ namespace FPLancTrein
             // descTercInstrutorLabel
             // 
             this.descTercInstrutorLabel.Anchor = ( ( System.Windows.Forms.AnchorStyles ) ( ( System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Left ) ) );
-            this.formDataBinder.SetBindActions( this.descTercInstrutorLabel, ELDETEC.Windows.Forms.DataBindActions.Default );
-            this.formDataBinder.SetBindFormat( this.descTercInstrutorLabel, ELDETEC.Windows.Forms.DataBindFormat.None );
+            this.formDataBinder.SetBindActions( this.descTercInstrutorLabel, WK.Windows.Forms.DataBindActions.Default );
+            this.formDataBinder.SetBindFormat( this.descTercInstrutorLabel, WK.Windows.Forms.DataBindFormat.None );
             this.formDataBinder.SetBindProperty( this.descTercInstrutorLabel, null );
             this.descTercInstrutorLabel.ForeColor = System.Drawing.SystemColors.ControlText;
             this.descTercInstrutorLabel.Location = new System.Drawing.Point( 226, 222 );
@@ -174,13 +174,13 @@ namespace FPLancTrein
             this.responsaveisItensEditor.Grid = this.responsaveisGrid;
             this.responsaveisItensEditor.RemoverButton = this.removerButton;
             this.responsaveisItensEditor.TipoDadoEdicao = typeof( ELDETEC.Radar.Folha.Objetos.ResponsavelTreinamento );
-            this.responsaveisItensEditor.Acao += new ELDETEC.Windows.Forms.ItensEditorEventHandler( this.responsaveisItensEditor_Acao );
+            this.responsaveisItensEditor.Acao += new WK.Windows.Forms.ItensEditorEventHandler( this.responsaveisItensEditor_Acao );
             // 
             // adicionarButton
             // 
             this.adicionarButton.Anchor = ( ( System.Windows.Forms.AnchorStyles ) ( ( System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Right ) ) );
-            this.formDataBinder.SetBindActions( this.adicionarButton, ELDETEC.Windows.Forms.DataBindActions.Default );
-            this.formDataBinder.SetBindFormat( this.adicionarButton, ELDETEC.Windows.Forms.DataBindFormat.None );
+            this.formDataBinder.SetBindActions( this.adicionarButton, WK.Windows.Forms.DataBindActions.Default );
+            this.formDataBinder.SetBindFormat( this.adicionarButton, WK.Windows.Forms.DataBindFormat.None );
             this.formDataBinder.SetBindProperty( this.adicionarButton, null );
             this.adicionarButton.Location = new System.Drawing.Point( 416, 306 );
             this.adicionarButton.Name = "adicionarButton";
@@ -192,8 +192,8 @@ namespace FPLancTrein
             // alterarButton
             // 
             this.alterarButton.Anchor = ( ( System.Windows.Forms.AnchorStyles ) ( ( System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Right ) ) );
-            this.formDataBinder.SetBindActions( this.alterarButton, ELDETEC.Windows.Forms.DataBindActions.Default );
-            this.formDataBinder.SetBindFormat( this.alterarButton, ELDETEC.Windows.Forms.DataBindFormat.None );
+            this.formDataBinder.SetBindActions( this.alterarButton, WK.Windows.Forms.DataBindActions.Default );
+            this.formDataBinder.SetBindFormat( this.alterarButton, WK.Windows.Forms.DataBindFormat.None );
             this.formDataBinder.SetBindProperty( this.alterarButton, null );
             this.alterarButton.Location = new System.Drawing.Point( 497, 306 );
             this.alterarButton.Name = "alterarButton";
@@ -207,10 +207,10 @@ namespace FPLancTrein
             this.responsaveisGrid.Anchor = ( ( System.Windows.Forms.AnchorStyles ) ( ( ( ( System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Bottom ) 
             | System.Windows.Forms.AnchorStyles.Left ) 
             | System.Windows.Forms.AnchorStyles.Right ) ) );
-            this.formDataBinder.SetBindActions( this.responsaveisGrid, ELDETEC.Windows.Forms.DataBindActions.Default );
-            this.formDataBinder.SetBindFormat( this.responsaveisGrid, ELDETEC.Windows.Forms.DataBindFormat.None );
+            this.formDataBinder.SetBindActions( this.responsaveisGrid, WK.Windows.Forms.DataBindActions.Default );
+            this.formDataBinder.SetBindFormat( this.responsaveisGrid, WK.Windows.Forms.DataBindFormat.None );
             this.formDataBinder.SetBindProperty( this.responsaveisGrid, null );
-            this.responsaveisGrid.Columns.AddRange( new ELDETEC.Windows.Forms.WKGridColumn[] {
+            this.responsaveisGrid.Columns.AddRange( new WK.Windows.Forms.WKGridColumn[] {
             this.ministradoGridColumn,
             this.responsavelGridColumn} );
             this.responsaveisGrid.Location = new System.Drawing.Point( 3, 3 );
@@ -218,13 +218,13 @@ namespace FPLancTrein
             this.responsaveisGrid.Size = new System.Drawing.Size( 659, 118 );
             this.responsaveisGrid.TabIndex = 0;
             this.responsaveisGrid.TabStop = false;
-            this.responsaveisGrid.LoadCellStyle += new ELDETEC.Windows.Forms.LoadCellStyleEventHandler( this.responsaveisGrid_LoadCellStyle );
+            this.responsaveisGrid.LoadCellStyle += new WK.Windows.Forms.LoadCellStyleEventHandler( this.responsaveisGrid_LoadCellStyle );
             // 
             // removerButton
             // 
             this.removerButton.Anchor = ( ( System.Windows.Forms.AnchorStyles ) ( ( System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Right ) ) );
-            this.formDataBinder.SetBindActions( this.removerButton, ELDETEC.Windows.Forms.DataBindActions.Default );
-            this.formDataBinder.SetBindFormat( this.removerButton, ELDETEC.Windows.Forms.DataBindFormat.None );
+            this.formDataBinder.SetBindActions( this.removerButton, WK.Windows.Forms.DataBindActions.Default );
+            this.formDataBinder.SetBindFormat( this.removerButton, WK.Windows.Forms.DataBindFormat.None );
             this.formDataBinder.SetBindProperty( this.removerButton, null );
             this.removerButton.Location = new System.Drawing.Point( 578, 306 );
             this.removerButton.Name = "removerButton";
@@ -237,8 +237,8 @@ namespace FPLancTrein
             // 
             this.funcionarioLabel.Anchor = ( ( System.Windows.Forms.AnchorStyles ) ( ( System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Left ) ) );
             this.funcionarioLabel.AutoSize = true;
-            this.formDataBinder.SetBindActions( this.funcionarioLabel, ELDETEC.Windows.Forms.DataBindActions.Default );
-            this.formDataBinder.SetBindFormat( this.funcionarioLabel, ELDETEC.Windows.Forms.DataBindFormat.None );
+            this.formDataBinder.SetBindActions( this.funcionarioLabel, WK.Windows.Forms.DataBindActions.Default );
+            this.formDataBinder.SetBindFormat( this.funcionarioLabel, WK.Windows.Forms.DataBindFormat.None );
             this.formDataBinder.SetBindProperty( this.funcionarioLabel, null );
             this.funcionarioLabel.Location = new System.Drawing.Point( 3, 170 );
             this.funcionarioLabel.Name = "funcionarioLabel";
@@ -250,8 +250,8 @@ namespace FPLancTrein
             // 
             this.instituicaoLabel.Anchor = ( ( System.Windows.Forms.AnchorStyles ) ( ( System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Left ) ) );
             this.instituicaoLabel.AutoSize = true;
-            this.formDataBinder.SetBindActions( this.instituicaoLabel, ELDETEC.Windows.Forms.DataBindActions.Default );
-            this.formDataBinder.SetBindFormat( this.instituicaoLabel, ELDETEC.Windows.Forms.DataBindFormat.None );
+            this.formDataBinder.SetBindActions( this.instituicaoLabel, WK.Windows.Forms.DataBindActions.Default );
+            this.formDataBinder.SetBindFormat( this.instituicaoLabel, WK.Windows.Forms.DataBindFormat.None );
             this.formDataBinder.SetBindProperty( this.instituicaoLabel, null );
             this.instituicaoLabel.Location = new System.Drawing.Point( 3, 196 );
             this.instituicaoLabel.Name = "instituicaoLabel";
@@ -263,8 +263,8 @@ namespace FPLancTrein
             // 
             this.instrutorLabel.Anchor = ( ( System.Windows.Forms.AnchorStyles ) ( ( System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Left ) ) );
             this.instrutorLabel.AutoSize = true;
-            this.formDataBinder.SetBindActions( this.instrutorLabel, ELDETEC.Windows.Forms.DataBindActions.Default );
-            this.formDataBinder.SetBindFormat( this.instrutorLabel, ELDETEC.Windows.Forms.DataBindFormat.None );
+            this.formDataBinder.SetBindActions( this.instrutorLabel, WK.Windows.Forms.DataBindActions.Default );
+            this.formDataBinder.SetBindFormat( this.instrutorLabel, WK.Windows.Forms.DataBindFormat.None );
             this.formDataBinder.SetBindProperty( this.instrutorLabel, null );
             this.instrutorLabel.Location = new System.Drawing.Point( 3, 222 );
             this.instrutorLabel.Name = "instrutorLabel";
@@ -276,8 +276,8 @@ namespace FPLancTrein
             // 
             this.ministradoLabel.Anchor = ( ( System.Windows.Forms.AnchorStyles ) ( ( System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Left ) ) );
             this.ministradoLabel.AutoSize = true;
-            this.formDataBinder.SetBindActions( this.ministradoLabel, ELDETEC.Windows.Forms.DataBindActions.Default );
-            this.formDataBinder.SetBindFormat( this.ministradoLabel, ELDETEC.Windows.Forms.DataBindFormat.None );
+            this.formDataBinder.SetBindActions( this.ministradoLabel, WK.Windows.Forms.DataBindActions.Default );
+            this.formDataBinder.SetBindFormat( this.ministradoLabel, WK.Windows.Forms.DataBindFormat.None );
             this.formDataBinder.SetBindProperty( this.ministradoLabel, null );
             this.ministradoLabel.Location = new System.Drawing.Point( 3, 138 );
             this.ministradoLabel.Name = "ministradoLabel";
@@ -289,8 +289,8 @@ namespace FPLancTrein
             // 
             this.profSemVinRadioButton.Anchor = ( ( System.Windows.Forms.AnchorStyles ) ( ( System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Left ) ) );
             this.profSemVinRadioButton.AutoSize = true;
-            this.formDataBinder.SetBindActions( this.profSemVinRadioButton, ELDETEC.Windows.Forms.DataBindActions.Default );
-            this.formDataBinder.SetBindFormat( this.profSemVinRadioButton, ELDETEC.Windows.Forms.DataBindFormat.None );
+            this.formDataBinder.SetBindActions( this.profSemVinRadioButton, WK.Windows.Forms.DataBindActions.Default );
+            this.formDataBinder.SetBindFormat( this.profSemVinRadioButton, WK.Windows.Forms.DataBindFormat.None );
             this.formDataBinder.SetBindProperty( this.profSemVinRadioButton, null );
             this.profSemVinRadioButton.Location = new System.Drawing.Point( 211, 134 );
             this.profSemVinRadioButton.Name = "profSemVinRadioButton";
@@ -304,8 +304,8 @@ namespace FPLancTrein
             // 
             this.profEmpregRadioButton.Anchor = ( ( System.Windows.Forms.AnchorStyles ) ( ( System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Left ) ) );
             this.profEmpregRadioButton.AutoSize = true;
-            this.formDataBinder.SetBindActions( this.profEmpregRadioButton, ELDETEC.Windows.Forms.DataBindActions.Default );
-            this.formDataBinder.SetBindFormat( this.profEmpregRadioButton, ELDETEC.Windows.Forms.DataBindFormat.None );
+            this.formDataBinder.SetBindActions( this.profEmpregRadioButton, WK.Windows.Forms.DataBindActions.Default );
+            this.formDataBinder.SetBindFormat( this.profEmpregRadioButton, WK.Windows.Forms.DataBindFormat.None );
             this.formDataBinder.SetBindProperty( this.profEmpregRadioButton, null );
             this.profEmpregRadioButton.Checked = true;
             this.profEmpregRadioButton.Location = new System.Drawing.Point( 67, 134 );
@@ -321,8 +321,8 @@ namespace FPLancTrein
             // 
             this.AutoScaleDimensions = new System.Drawing.SizeF( 6F, 13F );
             this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
-            this.formDataBinder.SetBindActions( this, ELDETEC.Windows.Forms.DataBindActions.Default );
-            this.formDataBinder.SetBindFormat( this, ELDETEC.Windows.Forms.DataBindFormat.None );
+            this.formDataBinder.SetBindActions( this, WK.Windows.Forms.DataBindActions.Default );
+            this.formDataBinder.SetBindFormat( this, WK.Windows.Forms.DataBindFormat.None );
             this.formDataBinder.SetBindProperty( this, null );
             this.Controls.Add( this.removerButton );
             this.Controls.Add( this.alterarButton );
@@ -347,24 +347,24 @@ namespace FPLancTrein
             this.PerformLayout();
         }
 
-        private ELDETEC.Windows.Forms.ItensEditor responsaveisItensEditor;
-        private ELDETEC.Windows.Forms.WKGridColumn responsavelGridColumn;
-        private ELDETEC.Windows.Forms.Validators.FormValidator responsaveisFormValidator;
-        private ELDETEC.Windows.Forms.FormDataBinder formDataBinder;
-        private ELDETEC.Windows.Forms.Validators.CustomValidator empregadoCustomValidator;
-        private ELDETEC.Windows.Forms.Validators.CustomValidator instituicaoCustomValidator;
-        private ELDETEC.Windows.Forms.Validators.CustomValidator instrutorCustomValidator;
-        private ELDETEC.Windows.Forms.WKGridColumn ministradoGridColumn;
+        private WK.Windows.Forms.ItensEditor responsaveisItensEditor;
+        private WK.Windows.Forms.WKGridColumn responsavelGridColumn;
+        private WK.Windows.Forms.Validators.FormValidator responsaveisFormValidator;
+        private WK.Windows.Forms.FormDataBinder formDataBinder;
+        private WK.Windows.Forms.Validators.CustomValidator empregadoCustomValidator;
+        private WK.Windows.Forms.Validators.CustomValidator instituicaoCustomValidator;
+        private WK.Windows.Forms.Validators.CustomValidator instrutorCustomValidator;
+        private WK.Windows.Forms.WKGridColumn ministradoGridColumn;
         private ELDETEC.Radar.Windows.FuncionarioTextBox funcionarioTextBox;
         private System.Windows.Forms.Label descEmpregadoLabel;
         private ELDETEC.Radar.Windows.TerceiroTextBox terceiroInstituicaoTextBox;
-        private ELDETEC.Windows.Forms.WKToolTipLabel descTercInstituicaoLabel;
+        private WK.Windows.Forms.WKToolTipLabel descTercInstituicaoLabel;
         private ELDETEC.Radar.Windows.TerceiroTextBox terceiroInstrutorTextBox;
-        private ELDETEC.Windows.Forms.WKToolTipLabel descTercInstrutorLabel;
-        private ELDETEC.Windows.Forms.WKButton adicionarButton;
-        private ELDETEC.Windows.Forms.WKButton alterarButton;
-        private ELDETEC.Windows.Forms.WKGrid responsaveisGrid;
-        private ELDETEC.Windows.Forms.WKButton removerButton;
+        private WK.Windows.Forms.WKToolTipLabel descTercInstrutorLabel;
+        private WK.Windows.Forms.WKButton adicionarButton;
+        private WK.Windows.Forms.WKButton alterarButton;
+        private WK.Windows.Forms.WKGrid responsaveisGrid;
+        private WK.Windows.Forms.WKButton removerButton;
         private System.Windows.Forms.Label funcionarioLabel;
         private System.Windows.Forms.Label instituicaoLabel;
         private System.Windows.Forms.Label instrutorLabel;

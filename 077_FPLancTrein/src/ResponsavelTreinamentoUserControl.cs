@@ -3,22 +3,22 @@ using System.Collections.Generic;
 using System.Drawing;
 using System.Windows.Forms;
 
-using ELDETEC;
+using WK;
 using ELDETEC.Radar;
 using ELDETEC.Radar.Biz;
 using ELDETEC.Radar.Folha.Objetos;
 using ELDETEC.Radar.Objetos;
-using ELDETEC.Windows.Forms;
-using ELDETEC.Windows.Forms.Validators;
+using WK.Windows.Forms;
+using WK.Windows.Forms.Validators;
 
-using F4TextBox = ELDETEC.Windows.Forms.F4TextBox;
-using WKGrid = ELDETEC.Windows.Forms.WKGrid;
-using WKToolTipLabel = ELDETEC.Windows.Forms.WKToolTipLabel;
-using LoadCellStyleEventArgs = ELDETEC.Windows.Forms.LoadCellStyleEventArgs;
-using LoadCellStyleEventHandler = ELDETEC.Windows.Forms.LoadCellStyleEventHandler;
-using ItensEditorEventArgs = ELDETEC.Windows.Forms.ItensEditorEventArgs;
-using ItensEditorEventHandler = ELDETEC.Windows.Forms.ItensEditorEventHandler;
-using TipoAcaoItensEditor = ELDETEC.Windows.Forms.TipoAcaoItensEditor;
+using F4TextBox = WK.Windows.Forms.F4TextBox;
+using WKGrid = WK.Windows.Forms.WKGrid;
+using WKToolTipLabel = WK.Windows.Forms.WKToolTipLabel;
+using LoadCellStyleEventArgs = WK.Windows.Forms.LoadCellStyleEventArgs;
+using LoadCellStyleEventHandler = WK.Windows.Forms.LoadCellStyleEventHandler;
+using ItensEditorEventArgs = WK.Windows.Forms.ItensEditorEventArgs;
+using ItensEditorEventHandler = WK.Windows.Forms.ItensEditorEventHandler;
+using TipoAcaoItensEditor = WK.Windows.Forms.TipoAcaoItensEditor;
 
 namespace FPLancTrein
 {

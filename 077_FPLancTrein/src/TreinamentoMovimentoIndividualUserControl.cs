@@ -21,6 +21,7 @@ using ELDETEC.Radar.Biz;
 
 using ELDETEC.Radar.Folha.Windows;
 using ELDETEC.Radar.Folha.Objetos;
+using ELDETEC.Radar.eSocial;
 
 namespace FPLancTrein
 {
@@ -233,7 +234,7 @@ namespace FPLancTrein
 		{
 			// If the helper already belongs to this company, it is kept. The filter form is
 			// rebuilt only when no helper exists yet or the company has changed.
-			if (FiltroHelper != null && FiltroHelper.EmpresaAtual.Empresa == empresa.Empresa)
+			if (FiltroHelper != null && ((AbreEmpresaResult)FiltroHelper.EmpresaAtual).Empresa == empresa.Empresa)
 				return;
 
 			// A new helper replaces the previous one. The handler is attached only to the new

@@ -4,7 +4,6 @@ using System.Collections.Generic;
 using System.Linq;
 using WK;
 using WK.Configurations;
-using WK.Entities;
 using ELDETEC.Radar;
 using ELDETEC.Radar.Biz;
 using ELDETEC.Radar.Folha.Biz;
@@ -19,7 +18,7 @@ using WK.Windows.Forms;
 namespace FPCalc
 {
 	[RegistroType(typeof(Calculo))]
-	public class EfetuarCalculoRegistroEditor : RadarRegistroEditor
+	public partial class EfetuarCalculoRegistroEditor : RadarRegistroEditor
 	{
 		private const uint ProcessoImportacaoCalculo = 1001;
 		private const uint ProcessoImportacaoCalculoVarios = 1005;
@@ -475,6 +474,7 @@ namespace FPCalc
 		}
 	}
 
+#if false // CalculoTag, CalculoMultiEmpresasTag, CalculoEmpresaUnicaTag: part 101 holds them (CalculoTag.cs)
 	/// <summary>
 	/// Carries the caller's options into the save handler. A remote handler is required, so the
 	/// save handler can always subscribe to it.
@@ -564,4 +564,5 @@ namespace FPCalc
 			get { return this.idsFuncionariosRemover; }
 		}
 	}
+#endif
 }

@@ -5,7 +5,6 @@ using System.Text;
 using System.Windows.Forms;
 
 using WK;
-using WK.Core;
 using WK.Windows.Forms;
 using WK.Windows.Forms.Validators;
 
@@ -159,7 +158,7 @@ namespace DFDepartamento
             this.radarCommandList.SetCommand(this.editarColarMenuItem, this.radarCommandList.ColarCommand);
             this.radarCommandList.SetCommand(this.editarRecortarMenuItem, this.radarCommandList.RecortarCommand);
 
-            this.ajudaSobreMenuItem.Text = "&Sobre " + WK.Windows.WinApp.Current.Nome;
+            this.ajudaSobreMenuItem.Text = "&Sobre " + WK.Windows.Forms.WinApp.Current.Nome;
 
             this.radarToolBar.SobreToolBarButton.Visible = false;
             this.radarToolBar.LocalizarToolBarButton.Visible = false;

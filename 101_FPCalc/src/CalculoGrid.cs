@@ -5,7 +5,7 @@ using System.Linq;
 using System.Windows.Forms;
 using n = Syncfusion.Windows.Forms.Grid;
 
-using ELDETEC;
+using WK;
 using Radar = ELDETEC.Radar;
 using RadarFolha = ELDETEC.Radar.Folha;
 using RadarBiz = ELDETEC.Radar.Biz;
@@ -15,8 +15,7 @@ using RadarFolhaObj = ELDETEC.Radar.Folha.Objetos;
 using ELDETEC.Radar.Folha.Windows.Processos;
 using System.Drawing;
 using System.ComponentModel;
-using ELDETEC.Radar.Conexao;
-using ELDETEC.Windows.Forms;
+using WK.Windows.Forms;
 
 namespace FPCalc
 {
@@ -193,32 +192,32 @@ namespace FPCalc
                 {
                     // The period is written only when both ends are set. A zeroed date on either
                     // end leaves the cell with its default text.
-                    if (!ELDETEC.DateTimeHelper.EhDataZerada(obj.InicioPonto) && !ELDETEC.DateTimeHelper.EhDataZerada(obj.FinalPonto))
+                    if (!WK.DateTimeHelper.EhDataZerada(obj.InicioPonto) && !WK.DateTimeHelper.EhDataZerada(obj.FinalPonto))
                     {
-                        e.Style.Text = ELDETEC.StringHelper.FormatDateTimeToString(obj.InicioPonto) + " a " + ELDETEC.StringHelper.FormatDateTimeToString(obj.FinalPonto);
+                        e.Style.Text = WK.StringHelper.FormatDateTimeToString(obj.InicioPonto) + " a " + WK.StringHelper.FormatDateTimeToString(obj.FinalPonto);
                     }
                 }
                 else if (e.Column == periodoFolhaGridColumn)
                 {
-                    if (!ELDETEC.DateTimeHelper.EhDataZerada(obj.InicioFolha) && !ELDETEC.DateTimeHelper.EhDataZerada(obj.FinalFolha))
+                    if (!WK.DateTimeHelper.EhDataZerada(obj.InicioFolha) && !WK.DateTimeHelper.EhDataZerada(obj.FinalFolha))
                     {
-                        e.Style.Text = ELDETEC.StringHelper.FormatDateTimeToString(obj.InicioFolha) + " a " + ELDETEC.StringHelper.FormatDateTimeToString(obj.FinalFolha);
+                        e.Style.Text = WK.StringHelper.FormatDateTimeToString(obj.InicioFolha) + " a " + WK.StringHelper.FormatDateTimeToString(obj.FinalFolha);
                     }
                 }
                 else if (e.Column == pagamentoGridColumn)
                 {
-                    if (!ELDETEC.DateTimeHelper.EhDataZerada(obj.Pagamento))
+                    if (!WK.DateTimeHelper.EhDataZerada(obj.Pagamento))
                     {
-                        e.Style.Text = ELDETEC.StringHelper.FormatDateTimeToString(obj.Pagamento);
+                        e.Style.Text = WK.StringHelper.FormatDateTimeToString(obj.Pagamento);
                     }
                 }
                 else if (e.Column == tipoFolhaGridColumn)
                 {
-                    e.Style.Text = ELDETEC.EnumHelper.GetDescricao(obj.TipoFolha);
+                    e.Style.Text = WK.EnumHelper.GetDescricao(obj.TipoFolha);
                 }
                 else if (e.Column == situacaoGridColumn)
                 {
-                    e.Style.Text = ELDETEC.EnumHelper.GetDescricao(obj.TipoSituacaoCalculo);
+                    e.Style.Text = WK.EnumHelper.GetDescricao(obj.TipoSituacaoCalculo);
                 }
                 else if (e.Column == filiaisGridColumn)
                 {

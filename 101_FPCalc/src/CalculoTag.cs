@@ -2,7 +2,7 @@ using System;
 using ELDETEC.Radar;
 using ELDETEC.Radar.Folha.Biz;
 using ELDETEC.Radar.Folha.Biz.IntegracoesHelper;
-using ELDETEC.Remoting;
+using WK.Remoting;
 
 namespace FPCalc
 {

@@ -2,13 +2,13 @@ using System;
 using System.Collections;
 using System.Windows.Forms;
 
-using ELDETEC;
+using WK;
 using ELDETEC.Radar;
 using ELDETEC.Radar.Biz;
 using ELDETEC.Radar.Folha.Biz;
 using ELDETEC.Radar.Objetos;
 using ELDETEC.Radar.Windows;
-using ELDETEC.Windows.Forms;
+using WK.Windows.Forms;
 
 namespace FPCalc
 {
@@ -151,7 +151,7 @@ namespace FPCalc
             };
             // Narrows the year to the viewing window, but only at its edges. The end check tests
             // TerminoMovimentacao's year but compares against TerminoVisualizacao.
-            if (periodoMovimentacao.InicioVisualizacao.Ano == ano)
+            if (periodoMovimentacao.InicioVisualizacao.Year == ano)
             {
                 if (periodoMovimentacao.InicioVisualizacao > filtro.CompetenciaCalculoInicial.ParaMesAno())
                     filtro.CompetenciaCalculoInicial = new Competencia(periodoMovimentacao.InicioVisualizacao);
@@ -170,7 +170,7 @@ namespace FPCalc
 		{
 			// The grid binds to a synchronized wrapper of the same list, so edits made through
 			// Busca and after saving show up directly.
-			get { return ELDETEC.CollectionHelper.GetSynchronizedList(list); }
+			get { return WK.CollectionHelper.GetSynchronizedList(list); }
 		}
         public string MontaTextLog(Calculo registro)
         {
@@ -244,7 +244,7 @@ namespace FPCalc
                     }
                 }
             }
-            ArrayList list1 = ELDETEC.CollectionHelper.GetSynchronizedList(list);
+            ArrayList list1 = WK.CollectionHelper.GetSynchronizedList(list);
             foreach (Registro r in e.Registros)
             {
                 // Id 0 on the initial object marks a new record, which is appended. Otherwise the

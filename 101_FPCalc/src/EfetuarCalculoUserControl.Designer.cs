@@ -15,19 +15,19 @@ namespace FPCalc
         {
             if (disposing)
             {
-                RadarDataForm?.SetProcessoHoraSaida(ELDETEC.DateTimeHelper.Now);
+                RadarDataForm?.SetProcessoHoraSaida(WK.DateTimeHelper.Now);
                 RadarDataForm?.GravaProcesso();
                 if (components != null)
                 {
                     components.Dispose();
                 }
                 this.transferenciaSemOnusBiz?.Dispose();
-                this.Editor.ErroNaGravacao -= new ELDETEC.Windows.Forms.RegistroExceptionEventHandler(this.OnErroNaGravacao);
-                this.Editor.MostraRegistros -= new ELDETEC.Windows.Forms.RegistroEventHandler(this.OnMostraRegistros);
-                this.Editor.RecuperaRegistros -= new ELDETEC.Windows.Forms.RegistroEventHandler(this.OnRecuperaRegistros);
-                this.Editor.RegistrosGravados -= new ELDETEC.Windows.Forms.RegistroEventHandler(this.OnRegistrosGravados);
-                this.Editor.RegistrosExcluidos -= new ELDETEC.Windows.Forms.RegistroEventHandler(this.OnRegistrosExcluidos);
-                this.Editor.ExcluiRegistros -= new ELDETEC.Windows.Forms.RegistroEventHandler(this.OnExcluiRegistros);
+                this.Editor.ErroNaGravacao -= new WK.Windows.Forms.RegistroExceptionEventHandler(this.OnErroNaGravacao);
+                this.Editor.MostraRegistros -= new WK.Windows.Forms.RegistroEventHandler(this.OnMostraRegistros);
+                this.Editor.RecuperaRegistros -= new WK.Windows.Forms.RegistroEventHandler(this.OnRecuperaRegistros);
+                this.Editor.RegistrosGravados -= new WK.Windows.Forms.RegistroEventHandler(this.OnRegistrosGravados);
+                this.Editor.RegistrosExcluidos -= new WK.Windows.Forms.RegistroEventHandler(this.OnRegistrosExcluidos);
+                this.Editor.ExcluiRegistros -= new WK.Windows.Forms.RegistroEventHandler(this.OnExcluiRegistros);
                 ELDETEC.Radar.RadarInstance.InicializouEmpresa -= new ELDETEC.Radar.EmpresaEventHandler(this.OnInicializouEmpresa);
             }
             base.Dispose(disposing);
@@ -42,16 +42,16 @@ namespace FPCalc
         private void InitializeComponent()
         {
             this.components = new System.ComponentModel.Container();
-            this.efetuarCalculoTabControl = new ELDETEC.Windows.Forms.WKTabControl();
+            this.efetuarCalculoTabControl = new WK.Windows.Forms.WKTabControl();
             this.efetuarCalculoTabPage = new System.Windows.Forms.TabPage();
             this.label6 = new System.Windows.Forms.Label();
             this.labelConvocacaoDescricao = new System.Windows.Forms.Label();
             this.labelDescricao = new System.Windows.Forms.Label();
-            this.descricaoTextBox = new ELDETEC.Windows.Forms.WKTextBox();
+            this.descricaoTextBox = new WK.Windows.Forms.WKTextBox();
             this.filiaisDescricaoLabel = new System.Windows.Forms.Label();
             this.label1 = new System.Windows.Forms.Label();
             this.calcularAniversariantescheckBox = new System.Windows.Forms.CheckBox();
-            this.motivoComplementarTextBox = new ELDETEC.Windows.Forms.WKTextBox();
+            this.motivoComplementarTextBox = new WK.Windows.Forms.WKTextBox();
             this.labelMotivo = new System.Windows.Forms.Label();
             this.labelReferenciaDescricao = new System.Windows.Forms.Label();
             this.referenciaLabel = new System.Windows.Forms.Label();
@@ -59,14 +59,14 @@ namespace FPCalc
             this.codigoLabel = new System.Windows.Forms.Label();
             this.labelPagamentoDescricao = new System.Windows.Forms.Label();
             this.labelTipoSituacaoCalculo = new System.Windows.Forms.Label();
-            this.mensagemEfetuarCalculoTextBox = new ELDETEC.Windows.Forms.WKTextBox();
+            this.mensagemEfetuarCalculoTextBox = new WK.Windows.Forms.WKTextBox();
             this.tipoFolhaEfetuarCalculoComboBox = new ELDETEC.Radar.Windows.TipoFolhaComboBox();
-            this.pagamentoEfetuarCalculoTextBox = new ELDETEC.Windows.Forms.DataTextBox();
-            this.periodoFolhaFinalEfetuarCalculoTextBox = new ELDETEC.Windows.Forms.DataTextBox();
-            this.periodoFolhaInicialEfetuarCalculoTextBox = new ELDETEC.Windows.Forms.DataTextBox();
-            this.periodoPontoFinalEfetuarCalculoTextBox = new ELDETEC.Windows.Forms.DataTextBox();
-            this.periodoPontoInicialEfetuarCalculoTextBox = new ELDETEC.Windows.Forms.DataTextBox();
-            this.competenciaEfetuarCalculoTextBox = new ELDETEC.Windows.Forms.CompetenciaTextBox();
+            this.pagamentoEfetuarCalculoTextBox = new WK.Windows.Forms.DataTextBox();
+            this.periodoFolhaFinalEfetuarCalculoTextBox = new WK.Windows.Forms.DataTextBox();
+            this.periodoFolhaInicialEfetuarCalculoTextBox = new WK.Windows.Forms.DataTextBox();
+            this.periodoPontoFinalEfetuarCalculoTextBox = new WK.Windows.Forms.DataTextBox();
+            this.periodoPontoInicialEfetuarCalculoTextBox = new WK.Windows.Forms.DataTextBox();
+            this.competenciaEfetuarCalculoTextBox = new WK.Windows.Forms.CompetenciaTextBox();
             this.labelB = new System.Windows.Forms.Label();
             this.labelA = new System.Windows.Forms.Label();
             this.labelMensagemEfetuarCalculo = new System.Windows.Forms.Label();
@@ -83,11 +83,11 @@ namespace FPCalc
             this.selecaoFuncionariosControl = new ELDETEC.Radar.Windows.SelecaoFuncionariosControl();
             this.cancelarEfetuarCalculoButton = new System.Windows.Forms.Button();
             this.okEfetuarCalculoButton = new System.Windows.Forms.Button();
-            this.formValidatorEfetuarCalculo = new ELDETEC.Windows.Forms.Validators.FormValidator();
-            this.periodosCompetenciaCustomValidator = new ELDETEC.Windows.Forms.Validators.CustomValidator();
-            this.descricaoCustomValidator = new ELDETEC.Windows.Forms.Validators.CustomValidator();
-            this.formDataBinderEfetuarCalculo = new ELDETEC.Windows.Forms.FormDataBinder();
-            this.splitterEfetuarCalculo = new ELDETEC.Windows.Forms.WKSplitter();
+            this.formValidatorEfetuarCalculo = new WK.Windows.Forms.Validators.FormValidator();
+            this.periodosCompetenciaCustomValidator = new WK.Windows.Forms.Validators.CustomValidator();
+            this.descricaoCustomValidator = new WK.Windows.Forms.Validators.CustomValidator();
+            this.formDataBinderEfetuarCalculo = new WK.Windows.Forms.FormDataBinder();
+            this.splitterEfetuarCalculo = new WK.Windows.Forms.WKSplitter();
             this.acaoLabel = new System.Windows.Forms.Label();
             this.simularButton = new System.Windows.Forms.Button();
             this.liberarRadarWebCheckBox = new System.Windows.Forms.CheckBox();
@@ -107,8 +107,8 @@ namespace FPCalc
             this.efetuarCalculoTabControl.Anchor = ((System.Windows.Forms.AnchorStyles)((((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Bottom) 
             | System.Windows.Forms.AnchorStyles.Left) 
             | System.Windows.Forms.AnchorStyles.Right)));
-            this.formDataBinderEfetuarCalculo.SetBindActions(this.efetuarCalculoTabControl, ELDETEC.Windows.Forms.DataBindActions.None);
-            this.formDataBinderEfetuarCalculo.SetBindFormat(this.efetuarCalculoTabControl, ELDETEC.Windows.Forms.DataBindFormat.Normal);
+            this.formDataBinderEfetuarCalculo.SetBindActions(this.efetuarCalculoTabControl, WK.Windows.Forms.DataBindActions.None);
+            this.formDataBinderEfetuarCalculo.SetBindFormat(this.efetuarCalculoTabControl, WK.Windows.Forms.DataBindFormat.Normal);
             this.formDataBinderEfetuarCalculo.SetBindProperty(this.efetuarCalculoTabControl, null);
             this.efetuarCalculoTabControl.Controls.Add(this.efetuarCalculoTabPage);
             this.efetuarCalculoTabControl.Controls.Add(this.selecaoEfetuarCalculoTabPage);
@@ -167,8 +167,8 @@ namespace FPCalc
             // label6
             // 
             this.label6.AutoSize = true;
-            this.formDataBinderEfetuarCalculo.SetBindActions(this.label6, ELDETEC.Windows.Forms.DataBindActions.None);
-            this.formDataBinderEfetuarCalculo.SetBindFormat(this.label6, ELDETEC.Windows.Forms.DataBindFormat.Normal);
+            this.formDataBinderEfetuarCalculo.SetBindActions(this.label6, WK.Windows.Forms.DataBindActions.None);
+            this.formDataBinderEfetuarCalculo.SetBindFormat(this.label6, WK.Windows.Forms.DataBindFormat.Normal);
             this.formDataBinderEfetuarCalculo.SetBindProperty(this.label6, null);
             this.label6.Location = new System.Drawing.Point(8, 250);
             this.label6.Name = "label6";
@@ -180,8 +180,8 @@ namespace FPCalc
             // 
             this.labelConvocacaoDescricao.Anchor = ((System.Windows.Forms.AnchorStyles)(((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Left) 
             | System.Windows.Forms.AnchorStyles.Right)));
-            this.formDataBinderEfetuarCalculo.SetBindActions(this.labelConvocacaoDescricao, ELDETEC.Windows.Forms.DataBindActions.None);
-            this.formDataBinderEfetuarCalculo.SetBindFormat(this.labelConvocacaoDescricao, ELDETEC.Windows.Forms.DataBindFormat.Normal);
+            this.formDataBinderEfetuarCalculo.SetBindActions(this.labelConvocacaoDescricao, WK.Windows.Forms.DataBindActions.None);
+            this.formDataBinderEfetuarCalculo.SetBindFormat(this.labelConvocacaoDescricao, WK.Windows.Forms.DataBindFormat.Normal);
             this.formDataBinderEfetuarCalculo.SetBindProperty(this.labelConvocacaoDescricao, null);
             this.labelConvocacaoDescricao.Location = new System.Drawing.Point(194, 250);
             this.labelConvocacaoDescricao.Name = "labelConvocacaoDescricao";
@@ -191,8 +191,8 @@ namespace FPCalc
             // labelDescricao
             // 
             this.labelDescricao.AutoSize = true;
-            this.formDataBinderEfetuarCalculo.SetBindActions(this.labelDescricao, ELDETEC.Windows.Forms.DataBindActions.None);
-            this.formDataBinderEfetuarCalculo.SetBindFormat(this.labelDescricao, ELDETEC.Windows.Forms.DataBindFormat.Normal);
+            this.formDataBinderEfetuarCalculo.SetBindActions(this.labelDescricao, WK.Windows.Forms.DataBindActions.None);
+            this.formDataBinderEfetuarCalculo.SetBindFormat(this.labelDescricao, WK.Windows.Forms.DataBindFormat.Normal);
             this.formDataBinderEfetuarCalculo.SetBindProperty(this.labelDescricao, null);
             this.labelDescricao.Location = new System.Drawing.Point(8, 365);
             this.labelDescricao.Name = "labelDescricao";
@@ -205,8 +205,8 @@ namespace FPCalc
             this.descricaoTextBox.Anchor = ((System.Windows.Forms.AnchorStyles)(((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Left) 
             | System.Windows.Forms.AnchorStyles.Right)));
             this.descricaoTextBox.BackColor = System.Drawing.SystemColors.Control;
-            this.formDataBinderEfetuarCalculo.SetBindActions(this.descricaoTextBox, ELDETEC.Windows.Forms.DataBindActions.None);
-            this.formDataBinderEfetuarCalculo.SetBindFormat(this.descricaoTextBox, ELDETEC.Windows.Forms.DataBindFormat.Normal);
+            this.formDataBinderEfetuarCalculo.SetBindActions(this.descricaoTextBox, WK.Windows.Forms.DataBindActions.None);
+            this.formDataBinderEfetuarCalculo.SetBindFormat(this.descricaoTextBox, WK.Windows.Forms.DataBindFormat.Normal);
             this.formDataBinderEfetuarCalculo.SetBindProperty(this.descricaoTextBox, "Descricao");
             this.descricaoTextBox.Location = new System.Drawing.Point(100, 362);
             this.descricaoTextBox.MaxLength = 255;
@@ -222,8 +222,8 @@ namespace FPCalc
             // 
             this.filiaisDescricaoLabel.Anchor = ((System.Windows.Forms.AnchorStyles)(((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Left) 
             | System.Windows.Forms.AnchorStyles.Right)));
-            this.formDataBinderEfetuarCalculo.SetBindActions(this.filiaisDescricaoLabel, ELDETEC.Windows.Forms.DataBindActions.None);
-            this.formDataBinderEfetuarCalculo.SetBindFormat(this.filiaisDescricaoLabel, ELDETEC.Windows.Forms.DataBindFormat.Normal);
+            this.formDataBinderEfetuarCalculo.SetBindActions(this.filiaisDescricaoLabel, WK.Windows.Forms.DataBindActions.None);
+            this.formDataBinderEfetuarCalculo.SetBindFormat(this.filiaisDescricaoLabel, WK.Windows.Forms.DataBindFormat.Normal);
             this.formDataBinderEfetuarCalculo.SetBindProperty(this.filiaisDescricaoLabel, null);
             this.filiaisDescricaoLabel.Location = new System.Drawing.Point(167, 224);
             this.filiaisDescricaoLabel.Name = "filiaisDescricaoLabel";
@@ -233,8 +233,8 @@ namespace FPCalc
             // label1
             // 
             this.label1.AutoSize = true;
-            this.formDataBinderEfetuarCalculo.SetBindActions(this.label1, ELDETEC.Windows.Forms.DataBindActions.None);
-            this.formDataBinderEfetuarCalculo.SetBindFormat(this.label1, ELDETEC.Windows.Forms.DataBindFormat.Normal);
+            this.formDataBinderEfetuarCalculo.SetBindActions(this.label1, WK.Windows.Forms.DataBindActions.None);
+            this.formDataBinderEfetuarCalculo.SetBindFormat(this.label1, WK.Windows.Forms.DataBindFormat.Normal);
             this.formDataBinderEfetuarCalculo.SetBindProperty(this.label1, null);
             this.label1.Location = new System.Drawing.Point(8, 224);
             this.label1.Name = "label1";
@@ -245,8 +245,8 @@ namespace FPCalc
             // calcularAniversariantescheckBox
             // 
             this.calcularAniversariantescheckBox.AutoSize = true;
-            this.formDataBinderEfetuarCalculo.SetBindActions(this.calcularAniversariantescheckBox, ELDETEC.Windows.Forms.DataBindActions.None);
-            this.formDataBinderEfetuarCalculo.SetBindFormat(this.calcularAniversariantescheckBox, ELDETEC.Windows.Forms.DataBindFormat.Normal);
+            this.formDataBinderEfetuarCalculo.SetBindActions(this.calcularAniversariantescheckBox, WK.Windows.Forms.DataBindActions.None);
+            this.formDataBinderEfetuarCalculo.SetBindFormat(this.calcularAniversariantescheckBox, WK.Windows.Forms.DataBindFormat.Normal);
             this.formDataBinderEfetuarCalculo.SetBindProperty(this.calcularAniversariantescheckBox, "Adiantar13Aniversariantes");
             this.calcularAniversariantescheckBox.Enabled = false;
             this.calcularAniversariantescheckBox.Location = new System.Drawing.Point(317, 64);
@@ -259,8 +259,8 @@ namespace FPCalc
             // 
             // motivoComplementarTextBox
             // 
-            this.formDataBinderEfetuarCalculo.SetBindActions(this.motivoComplementarTextBox, ELDETEC.Windows.Forms.DataBindActions.None);
-            this.formDataBinderEfetuarCalculo.SetBindFormat(this.motivoComplementarTextBox, ELDETEC.Windows.Forms.DataBindFormat.Normal);
+            this.formDataBinderEfetuarCalculo.SetBindActions(this.motivoComplementarTextBox, WK.Windows.Forms.DataBindActions.None);
+            this.formDataBinderEfetuarCalculo.SetBindFormat(this.motivoComplementarTextBox, WK.Windows.Forms.DataBindFormat.Normal);
             this.formDataBinderEfetuarCalculo.SetBindProperty(this.motivoComplementarTextBox, "");
             this.motivoComplementarTextBox.Location = new System.Drawing.Point(99, 87);
             this.motivoComplementarTextBox.Name = "motivoComplementarTextBox";
@@ -272,8 +272,8 @@ namespace FPCalc
             // labelMotivo
             // 
             this.labelMotivo.AutoSize = true;
-            this.formDataBinderEfetuarCalculo.SetBindActions(this.labelMotivo, ELDETEC.Windows.Forms.DataBindActions.None);
-            this.formDataBinderEfetuarCalculo.SetBindFormat(this.labelMotivo, ELDETEC.Windows.Forms.DataBindFormat.Normal);
+            this.formDataBinderEfetuarCalculo.SetBindActions(this.labelMotivo, WK.Windows.Forms.DataBindActions.None);
+            this.formDataBinderEfetuarCalculo.SetBindFormat(this.labelMotivo, WK.Windows.Forms.DataBindFormat.Normal);
             this.formDataBinderEfetuarCalculo.SetBindProperty(this.labelMotivo, null);
             this.labelMotivo.Location = new System.Drawing.Point(8, 94);
             this.labelMotivo.Name = "labelMotivo";
@@ -283,8 +283,8 @@ namespace FPCalc
             // 
             // labelReferenciaDescricao
             // 
-            this.formDataBinderEfetuarCalculo.SetBindActions(this.labelReferenciaDescricao, ELDETEC.Windows.Forms.DataBindActions.None);
-            this.formDataBinderEfetuarCalculo.SetBindFormat(this.labelReferenciaDescricao, ELDETEC.Windows.Forms.DataBindFormat.Normal);
+            this.formDataBinderEfetuarCalculo.SetBindActions(this.labelReferenciaDescricao, WK.Windows.Forms.DataBindActions.None);
+            this.formDataBinderEfetuarCalculo.SetBindFormat(this.labelReferenciaDescricao, WK.Windows.Forms.DataBindFormat.Normal);
             this.formDataBinderEfetuarCalculo.SetBindProperty(this.labelReferenciaDescricao, null);
             this.labelReferenciaDescricao.Location = new System.Drawing.Point(198, 172);
             this.labelReferenciaDescricao.Name = "labelReferenciaDescricao";
@@ -294,8 +294,8 @@ namespace FPCalc
             // referenciaLabel
             // 
             this.referenciaLabel.AutoSize = true;
-            this.formDataBinderEfetuarCalculo.SetBindActions(this.referenciaLabel, ELDETEC.Windows.Forms.DataBindActions.None);
-            this.formDataBinderEfetuarCalculo.SetBindFormat(this.referenciaLabel, ELDETEC.Windows.Forms.DataBindFormat.Normal);
+            this.formDataBinderEfetuarCalculo.SetBindActions(this.referenciaLabel, WK.Windows.Forms.DataBindActions.None);
+            this.formDataBinderEfetuarCalculo.SetBindFormat(this.referenciaLabel, WK.Windows.Forms.DataBindFormat.Normal);
             this.formDataBinderEfetuarCalculo.SetBindProperty(this.referenciaLabel, null);
             this.referenciaLabel.Location = new System.Drawing.Point(8, 172);
             this.referenciaLabel.Name = "referenciaLabel";
@@ -305,8 +305,8 @@ namespace FPCalc
             // 
             // codigoTextBox
             // 
-            this.formDataBinderEfetuarCalculo.SetBindActions(this.codigoTextBox, ELDETEC.Windows.Forms.DataBindActions.None);
-            this.formDataBinderEfetuarCalculo.SetBindFormat(this.codigoTextBox, ELDETEC.Windows.Forms.DataBindFormat.Normal);
+            this.formDataBinderEfetuarCalculo.SetBindActions(this.codigoTextBox, WK.Windows.Forms.DataBindActions.None);
+            this.formDataBinderEfetuarCalculo.SetBindFormat(this.codigoTextBox, WK.Windows.Forms.DataBindFormat.Normal);
             this.formDataBinderEfetuarCalculo.SetBindProperty(this.codigoTextBox, "Codigo");
             this.codigoTextBox.Location = new System.Drawing.Point(100, 8);
             this.codigoTextBox.Mascara = "####-######";
@@ -325,8 +325,8 @@ namespace FPCalc
             // codigoLabel
             // 
             this.codigoLabel.AutoSize = true;
-            this.formDataBinderEfetuarCalculo.SetBindActions(this.codigoLabel, ELDETEC.Windows.Forms.DataBindActions.None);
-            this.formDataBinderEfetuarCalculo.SetBindFormat(this.codigoLabel, ELDETEC.Windows.Forms.DataBindFormat.Normal);
+            this.formDataBinderEfetuarCalculo.SetBindActions(this.codigoLabel, WK.Windows.Forms.DataBindActions.None);
+            this.formDataBinderEfetuarCalculo.SetBindFormat(this.codigoLabel, WK.Windows.Forms.DataBindFormat.Normal);
             this.formDataBinderEfetuarCalculo.SetBindProperty(this.codigoLabel, null);
             this.codigoLabel.Location = new System.Drawing.Point(8, 15);
             this.codigoLabel.Name = "codigoLabel";
@@ -336,8 +336,8 @@ namespace FPCalc
             // 
             // labelPagamentoDescricao
             // 
-            this.formDataBinderEfetuarCalculo.SetBindActions(this.labelPagamentoDescricao, ELDETEC.Windows.Forms.DataBindActions.None);
-            this.formDataBinderEfetuarCalculo.SetBindFormat(this.labelPagamentoDescricao, ELDETEC.Windows.Forms.DataBindFormat.Normal);
+            this.formDataBinderEfetuarCalculo.SetBindActions(this.labelPagamentoDescricao, WK.Windows.Forms.DataBindActions.None);
+            this.formDataBinderEfetuarCalculo.SetBindFormat(this.labelPagamentoDescricao, WK.Windows.Forms.DataBindFormat.Normal);
             this.formDataBinderEfetuarCalculo.SetBindProperty(this.labelPagamentoDescricao, null);
             this.labelPagamentoDescricao.Location = new System.Drawing.Point(201, 198);
             this.labelPagamentoDescricao.Name = "labelPagamentoDescricao";
@@ -346,8 +346,8 @@ namespace FPCalc
             // 
             // labelTipoSituacaoCalculo
             // 
-            this.formDataBinderEfetuarCalculo.SetBindActions(this.labelTipoSituacaoCalculo, ELDETEC.Windows.Forms.DataBindActions.Show);
-            this.formDataBinderEfetuarCalculo.SetBindFormat(this.labelTipoSituacaoCalculo, ELDETEC.Windows.Forms.DataBindFormat.Normal);
+            this.formDataBinderEfetuarCalculo.SetBindActions(this.labelTipoSituacaoCalculo, WK.Windows.Forms.DataBindActions.Show);
+            this.formDataBinderEfetuarCalculo.SetBindFormat(this.labelTipoSituacaoCalculo, WK.Windows.Forms.DataBindFormat.Normal);
             this.formDataBinderEfetuarCalculo.SetBindProperty(this.labelTipoSituacaoCalculo, "TipoSituacaoCalculo");
             this.labelTipoSituacaoCalculo.Location = new System.Drawing.Point(100, 276);
             this.labelTipoSituacaoCalculo.Name = "labelTipoSituacaoCalculo";
@@ -359,8 +359,8 @@ namespace FPCalc
             this.mensagemEfetuarCalculoTextBox.AcceptsReturn = true;
             this.mensagemEfetuarCalculoTextBox.Anchor = ((System.Windows.Forms.AnchorStyles)(((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Left) 
             | System.Windows.Forms.AnchorStyles.Right)));
-            this.formDataBinderEfetuarCalculo.SetBindActions(this.mensagemEfetuarCalculoTextBox, ELDETEC.Windows.Forms.DataBindActions.Get | ELDETEC.Windows.Forms.DataBindActions.LostFocus);
-            this.formDataBinderEfetuarCalculo.SetBindFormat(this.mensagemEfetuarCalculoTextBox, ELDETEC.Windows.Forms.DataBindFormat.Normal);
+            this.formDataBinderEfetuarCalculo.SetBindActions(this.mensagemEfetuarCalculoTextBox, WK.Windows.Forms.DataBindActions.Get | WK.Windows.Forms.DataBindActions.LostFocus);
+            this.formDataBinderEfetuarCalculo.SetBindFormat(this.mensagemEfetuarCalculoTextBox, WK.Windows.Forms.DataBindFormat.Normal);
             this.formDataBinderEfetuarCalculo.SetBindProperty(this.mensagemEfetuarCalculoTextBox, "Mensagem");
             this.mensagemEfetuarCalculoTextBox.Location = new System.Drawing.Point(100, 299);
             this.mensagemEfetuarCalculoTextBox.MaxLength = 128;
@@ -374,8 +374,8 @@ namespace FPCalc
             // 
             this.tipoFolhaEfetuarCalculoComboBox.AutoCompleteMode = System.Windows.Forms.AutoCompleteMode.Append;
             this.tipoFolhaEfetuarCalculoComboBox.AutoCompleteSource = System.Windows.Forms.AutoCompleteSource.ListItems;
-            this.formDataBinderEfetuarCalculo.SetBindActions(this.tipoFolhaEfetuarCalculoComboBox, ELDETEC.Windows.Forms.DataBindActions.BindingComplete);
-            this.formDataBinderEfetuarCalculo.SetBindFormat(this.tipoFolhaEfetuarCalculoComboBox, ELDETEC.Windows.Forms.DataBindFormat.Normal);
+            this.formDataBinderEfetuarCalculo.SetBindActions(this.tipoFolhaEfetuarCalculoComboBox, WK.Windows.Forms.DataBindActions.BindingComplete);
+            this.formDataBinderEfetuarCalculo.SetBindFormat(this.tipoFolhaEfetuarCalculoComboBox, WK.Windows.Forms.DataBindFormat.Normal);
             this.formDataBinderEfetuarCalculo.SetBindProperty(this.tipoFolhaEfetuarCalculoComboBox, "TipoFolha");
             this.tipoFolhaEfetuarCalculoComboBox.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
             this.tipoFolhaEfetuarCalculoComboBox.ExibirApenasDefiniveis = false;
@@ -392,8 +392,8 @@ namespace FPCalc
             // 
             // pagamentoEfetuarCalculoTextBox
             // 
-            this.formDataBinderEfetuarCalculo.SetBindActions(this.pagamentoEfetuarCalculoTextBox, ELDETEC.Windows.Forms.DataBindActions.BindingComplete);
-            this.formDataBinderEfetuarCalculo.SetBindFormat(this.pagamentoEfetuarCalculoTextBox, ELDETEC.Windows.Forms.DataBindFormat.Normal);
+            this.formDataBinderEfetuarCalculo.SetBindActions(this.pagamentoEfetuarCalculoTextBox, WK.Windows.Forms.DataBindActions.BindingComplete);
+            this.formDataBinderEfetuarCalculo.SetBindFormat(this.pagamentoEfetuarCalculoTextBox, WK.Windows.Forms.DataBindFormat.Normal);
             this.formDataBinderEfetuarCalculo.SetBindProperty(this.pagamentoEfetuarCalculoTextBox, "Pagamento");
             this.pagamentoEfetuarCalculoTextBox.DescricaoLabel = this.labelPagamentoDescricao;
             this.pagamentoEfetuarCalculoTextBox.Location = new System.Drawing.Point(100, 191);
@@ -406,8 +406,8 @@ namespace FPCalc
             // 
             // periodoFolhaFinalEfetuarCalculoTextBox
             // 
-            this.formDataBinderEfetuarCalculo.SetBindActions(this.periodoFolhaFinalEfetuarCalculoTextBox, ELDETEC.Windows.Forms.DataBindActions.BindingComplete);
-            this.formDataBinderEfetuarCalculo.SetBindFormat(this.periodoFolhaFinalEfetuarCalculoTextBox, ELDETEC.Windows.Forms.DataBindFormat.Normal);
+            this.formDataBinderEfetuarCalculo.SetBindActions(this.periodoFolhaFinalEfetuarCalculoTextBox, WK.Windows.Forms.DataBindActions.BindingComplete);
+            this.formDataBinderEfetuarCalculo.SetBindFormat(this.periodoFolhaFinalEfetuarCalculoTextBox, WK.Windows.Forms.DataBindFormat.Normal);
             this.formDataBinderEfetuarCalculo.SetBindProperty(this.periodoFolhaFinalEfetuarCalculoTextBox, "FinalFolha");
             this.periodoFolhaFinalEfetuarCalculoTextBox.Location = new System.Drawing.Point(214, 139);
             this.periodoFolhaFinalEfetuarCalculoTextBox.Name = "periodoFolhaFinalEfetuarCalculoTextBox";
@@ -419,8 +419,8 @@ namespace FPCalc
             // 
             // periodoFolhaInicialEfetuarCalculoTextBox
             // 
-            this.formDataBinderEfetuarCalculo.SetBindActions(this.periodoFolhaInicialEfetuarCalculoTextBox, ELDETEC.Windows.Forms.DataBindActions.BindingComplete);
-            this.formDataBinderEfetuarCalculo.SetBindFormat(this.periodoFolhaInicialEfetuarCalculoTextBox, ELDETEC.Windows.Forms.DataBindFormat.Normal);
+            this.formDataBinderEfetuarCalculo.SetBindActions(this.periodoFolhaInicialEfetuarCalculoTextBox, WK.Windows.Forms.DataBindActions.BindingComplete);
+            this.formDataBinderEfetuarCalculo.SetBindFormat(this.periodoFolhaInicialEfetuarCalculoTextBox, WK.Windows.Forms.DataBindFormat.Normal);
             this.formDataBinderEfetuarCalculo.SetBindProperty(this.periodoFolhaInicialEfetuarCalculoTextBox, "InicioFolha");
             this.periodoFolhaInicialEfetuarCalculoTextBox.Location = new System.Drawing.Point(100, 139);
             this.periodoFolhaInicialEfetuarCalculoTextBox.Name = "periodoFolhaInicialEfetuarCalculoTextBox";
@@ -432,8 +432,8 @@ namespace FPCalc
             // 
             // periodoPontoFinalEfetuarCalculoTextBox
             // 
-            this.formDataBinderEfetuarCalculo.SetBindActions(this.periodoPontoFinalEfetuarCalculoTextBox, ELDETEC.Windows.Forms.DataBindActions.BindingComplete);
-            this.formDataBinderEfetuarCalculo.SetBindFormat(this.periodoPontoFinalEfetuarCalculoTextBox, ELDETEC.Windows.Forms.DataBindFormat.Normal);
+            this.formDataBinderEfetuarCalculo.SetBindActions(this.periodoPontoFinalEfetuarCalculoTextBox, WK.Windows.Forms.DataBindActions.BindingComplete);
+            this.formDataBinderEfetuarCalculo.SetBindFormat(this.periodoPontoFinalEfetuarCalculoTextBox, WK.Windows.Forms.DataBindFormat.Normal);
             this.formDataBinderEfetuarCalculo.SetBindProperty(this.periodoPontoFinalEfetuarCalculoTextBox, "FinalPonto");
             this.periodoPontoFinalEfetuarCalculoTextBox.Location = new System.Drawing.Point(214, 113);
             this.periodoPontoFinalEfetuarCalculoTextBox.Name = "periodoPontoFinalEfetuarCalculoTextBox";
@@ -445,8 +445,8 @@ namespace FPCalc
             // 
             // periodoPontoInicialEfetuarCalculoTextBox
             // 
-            this.formDataBinderEfetuarCalculo.SetBindActions(this.periodoPontoInicialEfetuarCalculoTextBox, ELDETEC.Windows.Forms.DataBindActions.BindingComplete);
-            this.formDataBinderEfetuarCalculo.SetBindFormat(this.periodoPontoInicialEfetuarCalculoTextBox, ELDETEC.Windows.Forms.DataBindFormat.Normal);
+            this.formDataBinderEfetuarCalculo.SetBindActions(this.periodoPontoInicialEfetuarCalculoTextBox, WK.Windows.Forms.DataBindActions.BindingComplete);
+            this.formDataBinderEfetuarCalculo.SetBindFormat(this.periodoPontoInicialEfetuarCalculoTextBox, WK.Windows.Forms.DataBindFormat.Normal);
             this.formDataBinderEfetuarCalculo.SetBindProperty(this.periodoPontoInicialEfetuarCalculoTextBox, "InicioPonto");
             this.periodoPontoInicialEfetuarCalculoTextBox.Location = new System.Drawing.Point(100, 113);
             this.periodoPontoInicialEfetuarCalculoTextBox.Name = "periodoPontoInicialEfetuarCalculoTextBox";
@@ -458,8 +458,8 @@ namespace FPCalc
             // 
             // competenciaEfetuarCalculoTextBox
             // 
-            this.formDataBinderEfetuarCalculo.SetBindActions(this.competenciaEfetuarCalculoTextBox, ELDETEC.Windows.Forms.DataBindActions.BindingComplete);
-            this.formDataBinderEfetuarCalculo.SetBindFormat(this.competenciaEfetuarCalculoTextBox, ELDETEC.Windows.Forms.DataBindFormat.Normal);
+            this.formDataBinderEfetuarCalculo.SetBindActions(this.competenciaEfetuarCalculoTextBox, WK.Windows.Forms.DataBindActions.BindingComplete);
+            this.formDataBinderEfetuarCalculo.SetBindFormat(this.competenciaEfetuarCalculoTextBox, WK.Windows.Forms.DataBindFormat.Normal);
             this.formDataBinderEfetuarCalculo.SetBindProperty(this.competenciaEfetuarCalculoTextBox, "CompetenciaCalculo");
             this.competenciaEfetuarCalculoTextBox.Location = new System.Drawing.Point(100, 34);
             this.competenciaEfetuarCalculoTextBox.Name = "competenciaEfetuarCalculoTextBox";
@@ -471,8 +471,8 @@ namespace FPCalc
             // labelB
             // 
             this.labelB.AutoSize = true;
-            this.formDataBinderEfetuarCalculo.SetBindActions(this.labelB, ELDETEC.Windows.Forms.DataBindActions.None);
-            this.formDataBinderEfetuarCalculo.SetBindFormat(this.labelB, ELDETEC.Windows.Forms.DataBindFormat.Normal);
+            this.formDataBinderEfetuarCalculo.SetBindActions(this.labelB, WK.Windows.Forms.DataBindActions.None);
+            this.formDataBinderEfetuarCalculo.SetBindFormat(this.labelB, WK.Windows.Forms.DataBindFormat.Normal);
             this.formDataBinderEfetuarCalculo.SetBindProperty(this.labelB, null);
             this.labelB.Location = new System.Drawing.Point(195, 146);
             this.labelB.Name = "labelB";
@@ -483,8 +483,8 @@ namespace FPCalc
             // labelA
             // 
             this.labelA.AutoSize = true;
-            this.formDataBinderEfetuarCalculo.SetBindActions(this.labelA, ELDETEC.Windows.Forms.DataBindActions.None);
-            this.formDataBinderEfetuarCalculo.SetBindFormat(this.labelA, ELDETEC.Windows.Forms.DataBindFormat.Normal);
+            this.formDataBinderEfetuarCalculo.SetBindActions(this.labelA, WK.Windows.Forms.DataBindActions.None);
+            this.formDataBinderEfetuarCalculo.SetBindFormat(this.labelA, WK.Windows.Forms.DataBindFormat.Normal);
             this.formDataBinderEfetuarCalculo.SetBindProperty(this.labelA, null);
             this.labelA.Location = new System.Drawing.Point(195, 120);
             this.labelA.Name = "labelA";
@@ -495,8 +495,8 @@ namespace FPCalc
             // labelMensagemEfetuarCalculo
             // 
             this.labelMensagemEfetuarCalculo.AutoSize = true;
-            this.formDataBinderEfetuarCalculo.SetBindActions(this.labelMensagemEfetuarCalculo, ELDETEC.Windows.Forms.DataBindActions.None);
-            this.formDataBinderEfetuarCalculo.SetBindFormat(this.labelMensagemEfetuarCalculo, ELDETEC.Windows.Forms.DataBindFormat.Normal);
+            this.formDataBinderEfetuarCalculo.SetBindActions(this.labelMensagemEfetuarCalculo, WK.Windows.Forms.DataBindActions.None);
+            this.formDataBinderEfetuarCalculo.SetBindFormat(this.labelMensagemEfetuarCalculo, WK.Windows.Forms.DataBindFormat.Normal);
             this.formDataBinderEfetuarCalculo.SetBindProperty(this.labelMensagemEfetuarCalculo, null);
             this.labelMensagemEfetuarCalculo.Location = new System.Drawing.Point(8, 302);
             this.labelMensagemEfetuarCalculo.Name = "labelMensagemEfetuarCalculo";
@@ -507,8 +507,8 @@ namespace FPCalc
             // labelSituacaoEfetuarCalculo
             // 
             this.labelSituacaoEfetuarCalculo.AutoSize = true;
-            this.formDataBinderEfetuarCalculo.SetBindActions(this.labelSituacaoEfetuarCalculo, ELDETEC.Windows.Forms.DataBindActions.None);
-            this.formDataBinderEfetuarCalculo.SetBindFormat(this.labelSituacaoEfetuarCalculo, ELDETEC.Windows.Forms.DataBindFormat.Normal);
+            this.formDataBinderEfetuarCalculo.SetBindActions(this.labelSituacaoEfetuarCalculo, WK.Windows.Forms.DataBindActions.None);
+            this.formDataBinderEfetuarCalculo.SetBindFormat(this.labelSituacaoEfetuarCalculo, WK.Windows.Forms.DataBindFormat.Normal);
             this.formDataBinderEfetuarCalculo.SetBindProperty(this.labelSituacaoEfetuarCalculo, null);
             this.labelSituacaoEfetuarCalculo.Location = new System.Drawing.Point(8, 276);
             this.labelSituacaoEfetuarCalculo.Name = "labelSituacaoEfetuarCalculo";
@@ -519,8 +519,8 @@ namespace FPCalc
             // labelPagamentoEfetuarCalculo
             // 
             this.labelPagamentoEfetuarCalculo.AutoSize = true;
-            this.formDataBinderEfetuarCalculo.SetBindActions(this.labelPagamentoEfetuarCalculo, ELDETEC.Windows.Forms.DataBindActions.None);
-            this.formDataBinderEfetuarCalculo.SetBindFormat(this.labelPagamentoEfetuarCalculo, ELDETEC.Windows.Forms.DataBindFormat.Normal);
+            this.formDataBinderEfetuarCalculo.SetBindActions(this.labelPagamentoEfetuarCalculo, WK.Windows.Forms.DataBindActions.None);
+            this.formDataBinderEfetuarCalculo.SetBindFormat(this.labelPagamentoEfetuarCalculo, WK.Windows.Forms.DataBindFormat.Normal);
             this.formDataBinderEfetuarCalculo.SetBindProperty(this.labelPagamentoEfetuarCalculo, null);
             this.labelPagamentoEfetuarCalculo.Location = new System.Drawing.Point(8, 198);
             this.labelPagamentoEfetuarCalculo.Name = "labelPagamentoEfetuarCalculo";
@@ -531,8 +531,8 @@ namespace FPCalc
             // labelPeriodoFolhaEfetuarCalculo
             // 
             this.labelPeriodoFolhaEfetuarCalculo.AutoSize = true;
-            this.formDataBinderEfetuarCalculo.SetBindActions(this.labelPeriodoFolhaEfetuarCalculo, ELDETEC.Windows.Forms.DataBindActions.None);
-            this.formDataBinderEfetuarCalculo.SetBindFormat(this.labelPeriodoFolhaEfetuarCalculo, ELDETEC.Windows.Forms.DataBindFormat.Normal);
+            this.formDataBinderEfetuarCalculo.SetBindActions(this.labelPeriodoFolhaEfetuarCalculo, WK.Windows.Forms.DataBindActions.None);
+            this.formDataBinderEfetuarCalculo.SetBindFormat(this.labelPeriodoFolhaEfetuarCalculo, WK.Windows.Forms.DataBindFormat.Normal);
             this.formDataBinderEfetuarCalculo.SetBindProperty(this.labelPeriodoFolhaEfetuarCalculo, null);
             this.labelPeriodoFolhaEfetuarCalculo.Location = new System.Drawing.Point(8, 146);
             this.labelPeriodoFolhaEfetuarCalculo.Name = "labelPeriodoFolhaEfetuarCalculo";
@@ -543,8 +543,8 @@ namespace FPCalc
             // labelPeriodoPontoEfetuarCalculo
             // 
             this.labelPeriodoPontoEfetuarCalculo.AutoSize = true;
-            this.formDataBinderEfetuarCalculo.SetBindActions(this.labelPeriodoPontoEfetuarCalculo, ELDETEC.Windows.Forms.DataBindActions.None);
-            this.formDataBinderEfetuarCalculo.SetBindFormat(this.labelPeriodoPontoEfetuarCalculo, ELDETEC.Windows.Forms.DataBindFormat.Normal);
+            this.formDataBinderEfetuarCalculo.SetBindActions(this.labelPeriodoPontoEfetuarCalculo, WK.Windows.Forms.DataBindActions.None);
+            this.formDataBinderEfetuarCalculo.SetBindFormat(this.labelPeriodoPontoEfetuarCalculo, WK.Windows.Forms.DataBindFormat.Normal);
             this.formDataBinderEfetuarCalculo.SetBindProperty(this.labelPeriodoPontoEfetuarCalculo, null);
             this.labelPeriodoPontoEfetuarCalculo.Location = new System.Drawing.Point(8, 120);
             this.labelPeriodoPontoEfetuarCalculo.Name = "labelPeriodoPontoEfetuarCalculo";
@@ -555,8 +555,8 @@ namespace FPCalc
             // labelTipoFolhaEfetuarCalculo
             // 
             this.labelTipoFolhaEfetuarCalculo.AutoSize = true;
-            this.formDataBinderEfetuarCalculo.SetBindActions(this.labelTipoFolhaEfetuarCalculo, ELDETEC.Windows.Forms.DataBindActions.None);
-            this.formDataBinderEfetuarCalculo.SetBindFormat(this.labelTipoFolhaEfetuarCalculo, ELDETEC.Windows.Forms.DataBindFormat.Normal);
+            this.formDataBinderEfetuarCalculo.SetBindActions(this.labelTipoFolhaEfetuarCalculo, WK.Windows.Forms.DataBindActions.None);
+            this.formDataBinderEfetuarCalculo.SetBindFormat(this.labelTipoFolhaEfetuarCalculo, WK.Windows.Forms.DataBindFormat.Normal);
             this.formDataBinderEfetuarCalculo.SetBindProperty(this.labelTipoFolhaEfetuarCalculo, null);
             this.labelTipoFolhaEfetuarCalculo.Location = new System.Drawing.Point(8, 68);
             this.labelTipoFolhaEfetuarCalculo.Name = "labelTipoFolhaEfetuarCalculo";
@@ -567,8 +567,8 @@ namespace FPCalc
             // labelCompetenciaEfetuarCalculo
             // 
             this.labelCompetenciaEfetuarCalculo.AutoSize = true;
-            this.formDataBinderEfetuarCalculo.SetBindActions(this.labelCompetenciaEfetuarCalculo, ELDETEC.Windows.Forms.DataBindActions.None);
-            this.formDataBinderEfetuarCalculo.SetBindFormat(this.labelCompetenciaEfetuarCalculo, ELDETEC.Windows.Forms.DataBindFormat.Normal);
+            this.formDataBinderEfetuarCalculo.SetBindActions(this.labelCompetenciaEfetuarCalculo, WK.Windows.Forms.DataBindActions.None);
+            this.formDataBinderEfetuarCalculo.SetBindFormat(this.labelCompetenciaEfetuarCalculo, WK.Windows.Forms.DataBindFormat.Normal);
             this.formDataBinderEfetuarCalculo.SetBindProperty(this.labelCompetenciaEfetuarCalculo, null);
             this.labelCompetenciaEfetuarCalculo.Location = new System.Drawing.Point(8, 41);
             this.labelCompetenciaEfetuarCalculo.Name = "labelCompetenciaEfetuarCalculo";
@@ -578,8 +578,8 @@ namespace FPCalc
             // 
             // referenciaTextBox
             // 
-            this.formDataBinderEfetuarCalculo.SetBindActions(this.referenciaTextBox, ELDETEC.Windows.Forms.DataBindActions.None);
-            this.formDataBinderEfetuarCalculo.SetBindFormat(this.referenciaTextBox, ELDETEC.Windows.Forms.DataBindFormat.Normal);
+            this.formDataBinderEfetuarCalculo.SetBindActions(this.referenciaTextBox, WK.Windows.Forms.DataBindActions.None);
+            this.formDataBinderEfetuarCalculo.SetBindFormat(this.referenciaTextBox, WK.Windows.Forms.DataBindFormat.Normal);
             this.formDataBinderEfetuarCalculo.SetBindProperty(this.referenciaTextBox, "IdCalculoRef");
             this.referenciaTextBox.DescricaoLabel = this.labelReferenciaDescricao;
             this.referenciaTextBox.GeneroMasculino = true;
@@ -593,8 +593,8 @@ namespace FPCalc
             // 
             // filiaisTextBox
             // 
-            this.formDataBinderEfetuarCalculo.SetBindActions(this.filiaisTextBox, ELDETEC.Windows.Forms.DataBindActions.None);
-            this.formDataBinderEfetuarCalculo.SetBindFormat(this.filiaisTextBox, ELDETEC.Windows.Forms.DataBindFormat.Normal);
+            this.formDataBinderEfetuarCalculo.SetBindActions(this.filiaisTextBox, WK.Windows.Forms.DataBindActions.None);
+            this.formDataBinderEfetuarCalculo.SetBindFormat(this.filiaisTextBox, WK.Windows.Forms.DataBindFormat.Normal);
             this.formDataBinderEfetuarCalculo.SetBindProperty(this.filiaisTextBox, null);
             this.filiaisTextBox.DescricaoLabel = this.filiaisDescricaoLabel;
             this.filiaisTextBox.ExibirInativos = false;
@@ -608,8 +608,8 @@ namespace FPCalc
             // 
             // convocacaoTextBox
             // 
-            this.formDataBinderEfetuarCalculo.SetBindActions(this.convocacaoTextBox, ELDETEC.Windows.Forms.DataBindActions.None);
-            this.formDataBinderEfetuarCalculo.SetBindFormat(this.convocacaoTextBox, ELDETEC.Windows.Forms.DataBindFormat.Normal);
+            this.formDataBinderEfetuarCalculo.SetBindActions(this.convocacaoTextBox, WK.Windows.Forms.DataBindActions.None);
+            this.formDataBinderEfetuarCalculo.SetBindFormat(this.convocacaoTextBox, WK.Windows.Forms.DataBindFormat.Normal);
             this.formDataBinderEfetuarCalculo.SetBindProperty(this.convocacaoTextBox, null);
             this.convocacaoTextBox.DescricaoLabel = this.labelConvocacaoDescricao;
             this.convocacaoTextBox.GeneroMasculino = false;
@@ -634,8 +634,8 @@ namespace FPCalc
             // 
             // selecaoFuncionariosControl
             // 
-            this.formDataBinderEfetuarCalculo.SetBindActions(this.selecaoFuncionariosControl, ELDETEC.Windows.Forms.DataBindActions.None);
-            this.formDataBinderEfetuarCalculo.SetBindFormat(this.selecaoFuncionariosControl, ELDETEC.Windows.Forms.DataBindFormat.Normal);
+            this.formDataBinderEfetuarCalculo.SetBindActions(this.selecaoFuncionariosControl, WK.Windows.Forms.DataBindActions.None);
+            this.formDataBinderEfetuarCalculo.SetBindFormat(this.selecaoFuncionariosControl, WK.Windows.Forms.DataBindFormat.Normal);
             this.formDataBinderEfetuarCalculo.SetBindProperty(this.selecaoFuncionariosControl, null);
             this.selecaoFuncionariosControl.Dock = System.Windows.Forms.DockStyle.Fill;
             this.selecaoFuncionariosControl.GrupoEmpresas = false;
@@ -653,8 +653,8 @@ namespace FPCalc
             // cancelarEfetuarCalculoButton
             // 
             this.cancelarEfetuarCalculoButton.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Right)));
-            this.formDataBinderEfetuarCalculo.SetBindActions(this.cancelarEfetuarCalculoButton, ELDETEC.Windows.Forms.DataBindActions.None);
-            this.formDataBinderEfetuarCalculo.SetBindFormat(this.cancelarEfetuarCalculoButton, ELDETEC.Windows.Forms.DataBindFormat.Normal);
+            this.formDataBinderEfetuarCalculo.SetBindActions(this.cancelarEfetuarCalculoButton, WK.Windows.Forms.DataBindActions.None);
+            this.formDataBinderEfetuarCalculo.SetBindFormat(this.cancelarEfetuarCalculoButton, WK.Windows.Forms.DataBindFormat.Normal);
             this.formDataBinderEfetuarCalculo.SetBindProperty(this.cancelarEfetuarCalculoButton, null);
             this.cancelarEfetuarCalculoButton.DialogResult = System.Windows.Forms.DialogResult.Cancel;
             this.cancelarEfetuarCalculoButton.Location = new System.Drawing.Point(613, 513);
@@ -667,8 +667,8 @@ namespace FPCalc
             // okEfetuarCalculoButton
             // 
             this.okEfetuarCalculoButton.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Right)));
-            this.formDataBinderEfetuarCalculo.SetBindActions(this.okEfetuarCalculoButton, ELDETEC.Windows.Forms.DataBindActions.None);
-            this.formDataBinderEfetuarCalculo.SetBindFormat(this.okEfetuarCalculoButton, ELDETEC.Windows.Forms.DataBindFormat.Normal);
+            this.formDataBinderEfetuarCalculo.SetBindActions(this.okEfetuarCalculoButton, WK.Windows.Forms.DataBindActions.None);
+            this.formDataBinderEfetuarCalculo.SetBindFormat(this.okEfetuarCalculoButton, WK.Windows.Forms.DataBindFormat.Normal);
             this.formDataBinderEfetuarCalculo.SetBindProperty(this.okEfetuarCalculoButton, null);
             this.okEfetuarCalculoButton.Location = new System.Drawing.Point(533, 513);
             this.okEfetuarCalculoButton.Name = "okEfetuarCalculoButton";
@@ -679,7 +679,7 @@ namespace FPCalc
             // 
             // formValidatorEfetuarCalculo
             // 
-            this.formValidatorEfetuarCalculo.Validators.AddRange(new ELDETEC.Windows.Forms.Validators.BaseValidator[] {
+            this.formValidatorEfetuarCalculo.Validators.AddRange(new WK.Windows.Forms.Validators.BaseValidator[] {
             this.periodosCompetenciaCustomValidator,
             this.descricaoCustomValidator});
             // 
@@ -689,7 +689,7 @@ namespace FPCalc
             this.periodosCompetenciaCustomValidator.CustomMessage = false;
             this.periodosCompetenciaCustomValidator.Enabled = true;
             this.periodosCompetenciaCustomValidator.ErrorMessage = null;
-            this.periodosCompetenciaCustomValidator.CustomValidation += new ELDETEC.Windows.Forms.Validators.CustomValidationEventHandler(this.periodosCompetenciaCustomValidator_CustomValidation);
+            this.periodosCompetenciaCustomValidator.CustomValidation += new WK.Windows.Forms.Validators.CustomValidationEventHandler(this.periodosCompetenciaCustomValidator_CustomValidation);
             // 
             // descricaoCustomValidator
             // 
@@ -697,12 +697,12 @@ namespace FPCalc
             this.descricaoCustomValidator.CustomMessage = false;
             this.descricaoCustomValidator.Enabled = true;
             this.descricaoCustomValidator.ErrorMessage = "Campo \"Descrição\" obrigatório quando Tipo Folha for Complementar.";
-            this.descricaoCustomValidator.CustomValidation += new ELDETEC.Windows.Forms.Validators.CustomValidationEventHandler(this.descricaoCustomValidator_CustomValidation);
+            this.descricaoCustomValidator.CustomValidation += new WK.Windows.Forms.Validators.CustomValidationEventHandler(this.descricaoCustomValidator_CustomValidation);
             // 
             // splitterEfetuarCalculo
             // 
-            this.formDataBinderEfetuarCalculo.SetBindActions(this.splitterEfetuarCalculo, ELDETEC.Windows.Forms.DataBindActions.None);
-            this.formDataBinderEfetuarCalculo.SetBindFormat(this.splitterEfetuarCalculo, ELDETEC.Windows.Forms.DataBindFormat.Normal);
+            this.formDataBinderEfetuarCalculo.SetBindActions(this.splitterEfetuarCalculo, WK.Windows.Forms.DataBindActions.None);
+            this.formDataBinderEfetuarCalculo.SetBindFormat(this.splitterEfetuarCalculo, WK.Windows.Forms.DataBindFormat.Normal);
             this.formDataBinderEfetuarCalculo.SetBindProperty(this.splitterEfetuarCalculo, null);
             this.splitterEfetuarCalculo.Dock = System.Windows.Forms.DockStyle.Top;
             this.splitterEfetuarCalculo.Location = new System.Drawing.Point(0, 80);
@@ -714,8 +714,8 @@ namespace FPCalc
             // acaoLabel
             // 
             this.acaoLabel.AutoSize = true;
-            this.formDataBinderEfetuarCalculo.SetBindActions(this.acaoLabel, ELDETEC.Windows.Forms.DataBindActions.None);
-            this.formDataBinderEfetuarCalculo.SetBindFormat(this.acaoLabel, ELDETEC.Windows.Forms.DataBindFormat.Normal);
+            this.formDataBinderEfetuarCalculo.SetBindActions(this.acaoLabel, WK.Windows.Forms.DataBindActions.None);
+            this.formDataBinderEfetuarCalculo.SetBindFormat(this.acaoLabel, WK.Windows.Forms.DataBindFormat.Normal);
             this.formDataBinderEfetuarCalculo.SetBindProperty(this.acaoLabel, null);
             this.acaoLabel.Location = new System.Drawing.Point(7, 9);
             this.acaoLabel.Name = "acaoLabel";
@@ -726,8 +726,8 @@ namespace FPCalc
             // simularButton
             // 
             this.simularButton.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Right)));
-            this.formDataBinderEfetuarCalculo.SetBindActions(this.simularButton, ELDETEC.Windows.Forms.DataBindActions.None);
-            this.formDataBinderEfetuarCalculo.SetBindFormat(this.simularButton, ELDETEC.Windows.Forms.DataBindFormat.Normal);
+            this.formDataBinderEfetuarCalculo.SetBindActions(this.simularButton, WK.Windows.Forms.DataBindActions.None);
+            this.formDataBinderEfetuarCalculo.SetBindFormat(this.simularButton, WK.Windows.Forms.DataBindFormat.Normal);
             this.formDataBinderEfetuarCalculo.SetBindProperty(this.simularButton, null);
             this.simularButton.Location = new System.Drawing.Point(693, 513);
             this.simularButton.Name = "simularButton";
@@ -740,8 +740,8 @@ namespace FPCalc
             // 
             this.liberarRadarWebCheckBox.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Left)));
             this.liberarRadarWebCheckBox.AutoSize = true;
-            this.formDataBinderEfetuarCalculo.SetBindActions(this.liberarRadarWebCheckBox, ELDETEC.Windows.Forms.DataBindActions.None);
-            this.formDataBinderEfetuarCalculo.SetBindFormat(this.liberarRadarWebCheckBox, ELDETEC.Windows.Forms.DataBindFormat.Normal);
+            this.formDataBinderEfetuarCalculo.SetBindActions(this.liberarRadarWebCheckBox, WK.Windows.Forms.DataBindActions.None);
+            this.formDataBinderEfetuarCalculo.SetBindFormat(this.liberarRadarWebCheckBox, WK.Windows.Forms.DataBindFormat.Normal);
             this.formDataBinderEfetuarCalculo.SetBindProperty(this.liberarRadarWebCheckBox, "LiberarRadarWeb");
             this.liberarRadarWebCheckBox.Location = new System.Drawing.Point(7, 513);
             this.liberarRadarWebCheckBox.Name = "liberarRadarWebCheckBox";
@@ -778,8 +778,8 @@ namespace FPCalc
             // 
             // efetuarCalculoGrid
             // 
-            this.formDataBinderEfetuarCalculo.SetBindActions(this.efetuarCalculoGrid, ELDETEC.Windows.Forms.DataBindActions.None);
-            this.formDataBinderEfetuarCalculo.SetBindFormat(this.efetuarCalculoGrid, ELDETEC.Windows.Forms.DataBindFormat.Normal);
+            this.formDataBinderEfetuarCalculo.SetBindActions(this.efetuarCalculoGrid, WK.Windows.Forms.DataBindActions.None);
+            this.formDataBinderEfetuarCalculo.SetBindFormat(this.efetuarCalculoGrid, WK.Windows.Forms.DataBindFormat.Normal);
             this.formDataBinderEfetuarCalculo.SetBindProperty(this.efetuarCalculoGrid, null);
             this.efetuarCalculoGrid.Dock = System.Windows.Forms.DockStyle.Top;
             this.efetuarCalculoGrid.Location = new System.Drawing.Point(0, 0);
@@ -790,8 +790,8 @@ namespace FPCalc
             // 
             // EfetuarCalculoUserControl
             // 
-            this.formDataBinderEfetuarCalculo.SetBindActions(this, ELDETEC.Windows.Forms.DataBindActions.None);
-            this.formDataBinderEfetuarCalculo.SetBindFormat(this, ELDETEC.Windows.Forms.DataBindFormat.Normal);
+            this.formDataBinderEfetuarCalculo.SetBindActions(this, WK.Windows.Forms.DataBindActions.None);
+            this.formDataBinderEfetuarCalculo.SetBindFormat(this, WK.Windows.Forms.DataBindFormat.Normal);
             this.formDataBinderEfetuarCalculo.SetBindProperty(this, null);
             this.Controls.Add(this.panelEfetuarCalculo);
             this.Controls.Add(this.splitterEfetuarCalculo);
@@ -817,9 +817,9 @@ namespace FPCalc
         private System.Windows.Forms.TabPage selecaoEfetuarCalculoTabPage;
         private System.Windows.Forms.Button cancelarEfetuarCalculoButton;
         private System.Windows.Forms.Button okEfetuarCalculoButton;
-        private ELDETEC.Windows.Forms.WKTabControl efetuarCalculoTabControl;
-        private ELDETEC.Windows.Forms.Validators.FormValidator formValidatorEfetuarCalculo;
-        private ELDETEC.Windows.Forms.FormDataBinder formDataBinderEfetuarCalculo;
+        private WK.Windows.Forms.WKTabControl efetuarCalculoTabControl;
+        private WK.Windows.Forms.Validators.FormValidator formValidatorEfetuarCalculo;
+        private WK.Windows.Forms.FormDataBinder formDataBinderEfetuarCalculo;
         private System.Windows.Forms.Label labelCompetenciaEfetuarCalculo;
         private System.Windows.Forms.Label labelTipoFolhaEfetuarCalculo;
         private System.Windows.Forms.Label labelPeriodoPontoEfetuarCalculo;
@@ -829,18 +829,18 @@ namespace FPCalc
         private System.Windows.Forms.Label labelMensagemEfetuarCalculo;
         private System.Windows.Forms.Label labelB;
         private System.Windows.Forms.Label labelA;
-        private ELDETEC.Windows.Forms.CompetenciaTextBox competenciaEfetuarCalculoTextBox;
-        private ELDETEC.Windows.Forms.DataTextBox periodoPontoInicialEfetuarCalculoTextBox;
-        private ELDETEC.Windows.Forms.DataTextBox periodoPontoFinalEfetuarCalculoTextBox;
-        private ELDETEC.Windows.Forms.DataTextBox periodoFolhaFinalEfetuarCalculoTextBox;
-        private ELDETEC.Windows.Forms.DataTextBox periodoFolhaInicialEfetuarCalculoTextBox;
-        private ELDETEC.Windows.Forms.DataTextBox pagamentoEfetuarCalculoTextBox;
+        private WK.Windows.Forms.CompetenciaTextBox competenciaEfetuarCalculoTextBox;
+        private WK.Windows.Forms.DataTextBox periodoPontoInicialEfetuarCalculoTextBox;
+        private WK.Windows.Forms.DataTextBox periodoPontoFinalEfetuarCalculoTextBox;
+        private WK.Windows.Forms.DataTextBox periodoFolhaFinalEfetuarCalculoTextBox;
+        private WK.Windows.Forms.DataTextBox periodoFolhaInicialEfetuarCalculoTextBox;
+        private WK.Windows.Forms.DataTextBox pagamentoEfetuarCalculoTextBox;
         private ELDETEC.Radar.Windows.TipoFolhaComboBox tipoFolhaEfetuarCalculoComboBox;
         private CalculoGrid efetuarCalculoGrid;
-        private ELDETEC.Windows.Forms.WKSplitter splitterEfetuarCalculo;
+        private WK.Windows.Forms.WKSplitter splitterEfetuarCalculo;
         private System.Windows.Forms.Panel panelEfetuarCalculo;
         private System.Windows.Forms.Label acaoLabel;
-        private ELDETEC.Windows.Forms.WKTextBox mensagemEfetuarCalculoTextBox;
+        private WK.Windows.Forms.WKTextBox mensagemEfetuarCalculoTextBox;
         private ELDETEC.Radar.Windows.SelecaoFuncionariosControl selecaoFuncionariosControl;
         private System.Windows.Forms.Label labelTipoSituacaoCalculo;
         private System.Windows.Forms.Label labelPagamentoDescricao;
@@ -850,8 +850,8 @@ namespace FPCalc
         private System.Windows.Forms.Label referenciaLabel;
         private ELDETEC.Radar.Windows.CalculoTextBox referenciaTextBox;
         private System.Windows.Forms.Label labelMotivo;
-        private ELDETEC.Windows.Forms.WKTextBox motivoComplementarTextBox;
-        private ELDETEC.Windows.Forms.Validators.CustomValidator periodosCompetenciaCustomValidator;
+        private WK.Windows.Forms.WKTextBox motivoComplementarTextBox;
+        private WK.Windows.Forms.Validators.CustomValidator periodosCompetenciaCustomValidator;
         private System.Windows.Forms.CheckBox calcularAniversariantescheckBox;
         private System.Windows.Forms.Button simularButton;
         private System.Windows.Forms.Label filiaisDescricaoLabel;
@@ -860,8 +860,8 @@ namespace FPCalc
         private System.Windows.Forms.ToolTip filiaisToolTip;
         private System.Windows.Forms.CheckBox liberarRadarWebCheckBox;
         private System.Windows.Forms.Label labelDescricao;
-        private ELDETEC.Windows.Forms.WKTextBox descricaoTextBox;
-        private ELDETEC.Windows.Forms.Validators.CustomValidator descricaoCustomValidator;
+        private WK.Windows.Forms.WKTextBox descricaoTextBox;
+        private WK.Windows.Forms.Validators.CustomValidator descricaoCustomValidator;
         private System.Windows.Forms.Label label6;
         private System.Windows.Forms.Label labelConvocacaoDescricao;
         private ELDETEC.Radar.Folha.Windows.ConvocacaoTextBoxSelecaoMultipla convocacaoTextBox;

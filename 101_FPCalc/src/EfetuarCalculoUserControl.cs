@@ -4,7 +4,7 @@ namespace FPCalc
     using System.Collections.Generic;
     using System.Linq;
     using System.Windows.Forms;
-    using ELDETEC;
+    using WK;
     using ELDETEC.Compilador;
     using ELDETEC.Radar;
     using ELDETEC.Radar.Biz;
@@ -15,9 +15,9 @@ namespace FPCalc
     using ELDETEC.Radar.Folha.Windows.Processos;
     using ELDETEC.Radar.Objetos;
     using ELDETEC.Radar.Windows;
-    using ELDETEC.Windows;
-    using ELDETEC.Windows.Forms;
-    using ELDETEC.Windows.Forms.Validators;
+    using WK.Windows;
+    using WK.Windows.Forms;
+    using WK.Windows.Forms.Validators;
 
     public partial class EfetuarCalculoUserControl : CalculoUserControlBase
     {
@@ -79,7 +79,7 @@ namespace FPCalc
             this.efetuarCalculoTabControl.SelectTab(this.efetuarCalculoTabPage);
         }
 
-        private void OnExcluiRegistros(object sender, ELDETEC.Windows.Forms.RegistroEventArgs e)
+        private void OnExcluiRegistros(object sender, WK.Windows.Forms.RegistroEventArgs e)
         {
             // Only the first record is considered; the handler returns silently when it is not a
             // Calculo.
@@ -92,7 +92,7 @@ namespace FPCalc
             // Verifica se existe baixa do cálculo.
             if (this.Editor.FinanceiroBiz.ExisteBaixaCalculo(calculo.Id))
             {
-                throw new ELDETEC.WKConsistenciaException("O cálculo não pode ser excluído pois o mesmo já possui baixas no Financeiro.");
+                throw new WK.WKConsistenciaException("O cálculo não pode ser excluído pois o mesmo já possui baixas no Financeiro.");
             }
 
             // Verifica se o cálculo está borqueado.
@@ -113,7 +113,7 @@ namespace FPCalc
             // integration notice below only asks the user, defaulting to "No".
             if (dadosIntegracao.GetMensagemBloqueioExclusao(out string mensagem))
             {
-                throw new ELDETEC.WKConsistenciaException(mensagem);
+                throw new WK.WKConsistenciaException(mensagem);
             }
 
             if (dadosIntegracao.GetMensagemIntegracaoEfetuada(out mensagem) &&
@@ -153,7 +153,7 @@ namespace FPCalc
             return;
         }
 
-        private void OnRecuperaRegistros(object sender, ELDETEC.Windows.Forms.RegistroEventArgs e)
+        private void OnRecuperaRegistros(object sender, WK.Windows.Forms.RegistroEventArgs e)
         {
             this.formDataBinderEfetuarCalculo.Recupera(e.Registros);
             var calculo = e.Registros[0].Editado as Calculo;
@@ -178,7 +178,7 @@ namespace FPCalc
             get { return this.simularButton; }
         }
 
-        private void OnMostraRegistros(object sender, ELDETEC.Windows.Forms.RegistroEventArgs e)
+        private void OnMostraRegistros(object sender, WK.Windows.Forms.RegistroEventArgs e)
         {
             this.formDataBinderEfetuarCalculo.Mostra(e.Registros);
             var calculo = e.Registros[0].Editado as Calculo;
@@ -336,12 +336,12 @@ namespace FPCalc
                     // financial write-offs must not be recalculated either.
                     if (this.Editor.FinanceiroBiz.ExisteBaixaCalculo(calculo.Id))
                     {
-                        throw new ELDETEC.WKConsistenciaException("O cálculo não pode ser efetuado pois o mesmo já possui baixas no Financeiro.");
+                        throw new WK.WKConsistenciaException("O cálculo não pode ser efetuado pois o mesmo já possui baixas no Financeiro.");
                     }
                     // The check uses CompetenciaSequencia, not CompetenciaCalculo.
                     if (!RadarInstance.EmpresaAtual.VerificaLimiteLUT(calculo.CompetenciaSequencia.ParaMesAno()))
                     {
-                        throw new ELDETEC.WKConsistenciaException("Competência do cálculo está fora do período de vigência do LUT.");
+                        throw new WK.WKConsistenciaException("Competência do cálculo está fora do período de vigência do LUT.");
                     }
 
                     var dadosIntegracao = IntegracoesHelper.GetDadosIntegracaoEfetuada(calculo, this.Editor.FinanceiroBiz, this.Editor.ContabilizacaoBiz);
@@ -350,7 +350,7 @@ namespace FPCalc
                     // exists only asks for confirmation, with "No" as the default button.
                     if (dadosIntegracao.IntegracaoBloqueada())
                     {
-                        throw new ELDETEC.WKConsistenciaException($"O cálculo não pode ser efetuado pois o mesmo já possui títulos no {dadosIntegracao.GetModulo()} e o período de integração encontra-se bloqueado até {dadosIntegracao.MesAnoBloqueioIntegracao}.");
+                        throw new WK.WKConsistenciaException($"O cálculo não pode ser efetuado pois o mesmo já possui títulos no {dadosIntegracao.GetModulo()} e o período de integração encontra-se bloqueado até {dadosIntegracao.MesAnoBloqueioIntegracao}.");
                     }
 
                     if (dadosIntegracao.GetMensagemIntegracaoEfetuada(out string mensagem) &&
@@ -367,7 +367,7 @@ namespace FPCalc
                     {
                         pbf.FormPodeAbortar = true;
                         pbf.Abortou += this.OnAbortouCalculo;
-                        ELDETEC.Remoting.RemoteEventHandler handler = pbf.GetRemoteEventHandler();
+                        WK.Remoting.RemoteEventHandler handler = pbf.GetRemoteEventHandler();
                         CalculoTag calculoTag;
 
                         if (this.selecaoFuncionariosControl.MultiEmpresa)
@@ -507,7 +507,7 @@ namespace FPCalc
             this.Editor.AbortaGravacao();
         }
 
-        private void OnErroNaGravacao(object sender, ELDETEC.Windows.Forms.RegistroExceptionEventArgs args)
+        private void OnErroNaGravacao(object sender, WK.Windows.Forms.RegistroExceptionEventArgs args)
         {
             // The assignment marks the error handled only when the inner exception is a
             // RegraInvalidaException, whose message is then shown; other errors stay unhandled.
@@ -539,7 +539,7 @@ namespace FPCalc
             Application.Exit();
         }
 
-        private void OnRegistrosGravados(object sender, ELDETEC.Windows.Forms.RegistroEventArgs e)
+        private void OnRegistrosGravados(object sender, WK.Windows.Forms.RegistroEventArgs e)
         {
             // When RegistrosGravados is raised off the UI thread the result dialogs are skipped
             // entirely, and the progress form is not finalized from here either; only the grid
@@ -603,7 +603,7 @@ namespace FPCalc
             return empresas;
         }
 
-        private void OnRegistrosExcluidos(object sender, ELDETEC.Windows.Forms.RegistroEventArgs e)
+        private void OnRegistrosExcluidos(object sender, WK.Windows.Forms.RegistroEventArgs e)
         {
             AtualizaRegistros();
         }
@@ -613,7 +613,7 @@ namespace FPCalc
             this.efetuarCalculoGrid.GridControl.BeginUpdate();
             this.efetuarCalculoGrid.DataSource = null;
             this.Editor.Busca();
-            this.efetuarCalculoGrid.DataSource = this.Editor.DataSource;
+            this.efetuarCalculoGrid.DataSource = (System.Collections.IList)this.Editor.DataSource;
             this.efetuarCalculoGrid.Reload();
             this.efetuarCalculoGrid.Refresh();
             this.efetuarCalculoGrid.GridControl.EndUpdate();

@@ -16,7 +16,7 @@ namespace FPCalc
         private void InitializeComponent()
         {
             this.filialTextBox = new ELDETEC.Radar.Windows.FilialTextBoxSelecaoMultipla();
-            this.filialToolTipLabel = new ELDETEC.Windows.Forms.WKToolTipLabel(this.components);
+            this.filialToolTipLabel = new WK.Windows.Forms.WKToolTipLabel(this.components);
             this.filialLabel = new System.Windows.Forms.Label();
             this.SuspendLayout();
             // 
@@ -61,7 +61,7 @@ namespace FPCalc
         }
 
         private ELDETEC.Radar.Windows.FilialTextBoxSelecaoMultipla filialTextBox;
-        private ELDETEC.Windows.Forms.WKToolTipLabel filialToolTipLabel;
+        private WK.Windows.Forms.WKToolTipLabel filialToolTipLabel;
         private System.Windows.Forms.Label filialLabel;
     }
 }

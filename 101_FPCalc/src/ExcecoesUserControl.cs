@@ -4,6 +4,7 @@ using System.Collections.Generic;
 using System.Drawing;
 using System.Linq;
 using System.Windows.Forms;
+using ELDETEC.Radar;
 using ELDETEC.Radar.Windows;
 using ELDETEC.Radar.Objetos;
 using WK.Windows.Forms;
@@ -260,7 +261,7 @@ namespace FPCalc
             this.excecaoFormDataBinder.SetBindFormat(this.tipoExcecaoComboBox, ((WK.Windows.Forms.DataBindFormat)(0)));
             this.excecaoFormDataBinder.SetBindProperty(this.tipoExcecaoComboBox, "");
             this.tipoExcecaoComboBox.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
-            ((WK.Windows.Forms.BaseEnumComboBox)(this.tipoExcecaoComboBox)).Filtro = new string[0];
+            ((ELDETEC.Windows.Forms.BaseEnumComboBox)(this.tipoExcecaoComboBox)).Filtro = new string[0];
             this.tipoExcecaoComboBox.Location = new System.Drawing.Point(86, 106);
             this.tipoExcecaoComboBox.Name = "tipoExcecaoComboBox";
             this.tipoExcecaoComboBox.Size = new System.Drawing.Size(109, 21);
@@ -426,7 +427,7 @@ namespace FPCalc
             ExcecaoPagamento excecao = (e.ObjetoEmEdicao as ExcecaoPagamento);
             switch (e.Acao)
             {
-                case TipoAcaoItensEditor.Edicao:
+                case TipoAcaoItensEditor.Editar:
                     // An ItemIndex of -1 means there is no grid row, so the values come from the
                     // object carried by the event.
                     if (e.ItemIndex != -1)
@@ -466,7 +467,7 @@ namespace FPCalc
                         }
                     }
                     break;
-                case TipoAcaoItensEditor.Coleta:
+                case TipoAcaoItensEditor.LimparEdicao:
                     try
                     {
                         if (excecaoUserControl != null)

@@ -4,14 +4,13 @@ namespace FPCalc
 	using System.Windows.Forms;
 	using System.Drawing;
 	
-	using ELDETEC;
+	using WK;
 	using ELDETEC.Radar;
-	using ELDETEC.Radar.Rotinas;
 	using ELDETEC.Radar.Biz;
 	using ELDETEC.Radar.Windows;
 	using ELDETEC.Radar.Objetos;
-	using ELDETEC.Windows;
-	using ELDETEC.Windows.Forms;
+	using WK.Windows;
+	using WK.Windows.Forms;
 	
 	using SolsaZo;
 
@@ -46,19 +45,19 @@ namespace FPCalc
 		private MenuItem exibirAtualizarMenuItem;
 		private MenuItem menuItem2;
 		private FormDataBinder formDataBinder;
-		private ELDETEC.Windows.Forms.Validators.FormValidator formValidator;
+		private WK.Windows.Forms.Validators.FormValidator formValidator;
 		private MenuItem editarLimparMenuItem;
 		private System.ComponentModel.IContainer components;
 		private System.Windows.Forms.ImageList imageList;
 		private ToolBarButton ToolBarButtonDefinir;
 		private System.Windows.Forms.ToolBarButton ToolBarButtonEfetuar;
-		private ELDETEC.Windows.Forms.Command exibirDefinirCommand;
-		private ELDETEC.Windows.Forms.Command exibirEfetuarCommand;
+		private WK.Windows.Forms.Command exibirDefinirCommand;
+		private WK.Windows.Forms.Command exibirEfetuarCommand;
 		private System.Windows.Forms.MenuItem cadastroMenuItem;
 		private System.Windows.Forms.MenuItem definirCalculoMenuItem;
 		private System.Windows.Forms.MenuItem efetuarCalculoMenuItem;
         private System.Windows.Forms.MenuItem editarPiNMenuItem;
-        private ELDETEC.Windows.Forms.Command editarIdeDmDevCommand;
+        private WK.Windows.Forms.Command editarIdeDmDevCommand;
         private System.Windows.Forms.MenuItem menuItem1;
         private System.Windows.Forms.MenuItem editarIdeDmDevMenuItem;
         private System.Windows.Forms.MenuItem menuItem3;
@@ -94,15 +93,15 @@ namespace FPCalc
 
 			radarCommandList.SetCommand(this.exibirBarraFerramentasMenuItem, radarCommandList.ExibirBarraFerramentasCommand);
 
-			this.ajudaSobreMenuItem.Text = "&Sobre " + ELDETEC.Windows.WinApp.Current.Nome;
+			this.ajudaSobreMenuItem.Text = "&Sobre " + WK.Windows.Forms.WinApp.Current.Nome;
 
 			this.radarToolBar.FiltroToolBarButton.Visible = false;
 			this.radarToolBar.LocalizarToolBarButton.Visible = false;
 			this.radarToolBar.SobreToolBarButton.Visible = false;
 			
 			base.GerenciadorControlesPermissoes.CommandList = radarCommandList;
-			exibirDefinirCommand.CommandUpdate += new ELDETEC.Windows.Forms.CommandUpdateEventHandler(RadarCommandList.TemEmpresaAbertaCommandUpdate);
-			exibirEfetuarCommand.CommandUpdate += new ELDETEC.Windows.Forms.CommandUpdateEventHandler(RadarCommandList.TemEmpresaAbertaCommandUpdate);
+			exibirDefinirCommand.CommandUpdate += new WK.Windows.Forms.CommandUpdateEventHandler(RadarCommandList.TemEmpresaAbertaCommandUpdate);
+			exibirEfetuarCommand.CommandUpdate += new WK.Windows.Forms.CommandUpdateEventHandler(RadarCommandList.TemEmpresaAbertaCommandUpdate);
 
 			radarToolBar.HabilitarIntegracaoOcorrencia();
 			radarToolBar.HabilitarSeparadorFimIntegracaoOcorrencia();
@@ -122,9 +121,9 @@ namespace FPCalc
 			this.ToolBarButtonEfetuar = new System.Windows.Forms.ToolBarButton();
 			this.ToolBarButtonDefinir = new System.Windows.Forms.ToolBarButton();
 			this.radarCommandList = new ELDETEC.Radar.Windows.RadarCommandList(this.components);
-			this.exibirDefinirCommand = new ELDETEC.Windows.Forms.Command(this.components);
-			this.exibirEfetuarCommand = new ELDETEC.Windows.Forms.Command(this.components);
-			this.editarIdeDmDevCommand = new ELDETEC.Windows.Forms.Command(this.components);
+			this.exibirDefinirCommand = new WK.Windows.Forms.Command(this.components);
+			this.exibirEfetuarCommand = new WK.Windows.Forms.Command(this.components);
+			this.editarIdeDmDevCommand = new WK.Windows.Forms.Command(this.components);
 			this.radarStatusBar = new ELDETEC.Radar.Windows.RadarStatusBar();
 			this.arquivoMenuItem = new System.Windows.Forms.MenuItem();
 			this.arquivoAbrirEmpresaMenuItem = new System.Windows.Forms.MenuItem();
@@ -154,8 +153,8 @@ namespace FPCalc
 			this.definirCalculoMenuItem = new System.Windows.Forms.MenuItem();
 			this.efetuarCalculoMenuItem = new System.Windows.Forms.MenuItem();
 			this.mainMenu = new System.Windows.Forms.MainMenu(this.components);
-			this.formDataBinder = new ELDETEC.Windows.Forms.FormDataBinder();
-			this.formValidator = new ELDETEC.Windows.Forms.Validators.FormValidator();
+			this.formDataBinder = new WK.Windows.Forms.FormDataBinder();
+			this.formValidator = new WK.Windows.Forms.Validators.FormValidator();
 			this.imageList = new System.Windows.Forms.ImageList(this.components);
 			((System.ComponentModel.ISupportInitialize)(this.radarCommandList)).BeginInit();
 			this.SuspendLayout();
@@ -178,8 +177,8 @@ namespace FPCalc
 			// radarToolBar
 			// 
 			this.radarToolBar.Appearance = System.Windows.Forms.ToolBarAppearance.Flat;
-			this.formDataBinder.SetBindActions(this.radarToolBar, ELDETEC.Windows.Forms.DataBindActions.Properties);
-			this.formDataBinder.SetBindFormat(this.radarToolBar, ELDETEC.Windows.Forms.DataBindFormat.Object);
+			this.formDataBinder.SetBindActions(this.radarToolBar, WK.Windows.Forms.DataBindActions.Properties);
+			this.formDataBinder.SetBindFormat(this.radarToolBar, WK.Windows.Forms.DataBindFormat.Object);
 			this.formDataBinder.SetBindProperty(this.radarToolBar, null);
 			this.radarToolBar.Buttons.AddRange(new System.Windows.Forms.ToolBarButton[] {
             this.ToolBarButtonDefinir,
@@ -205,7 +204,7 @@ namespace FPCalc
 			// 
 			// radarCommandList
 			// 
-			this.radarCommandList.Commands.AddRange(new ELDETEC.Windows.Forms.Command[] {
+			this.radarCommandList.Commands.AddRange(new WK.Windows.Forms.Command[] {
             this.exibirDefinirCommand,
             this.exibirEfetuarCommand,
             this.editarIdeDmDevCommand});
@@ -218,7 +217,7 @@ namespace FPCalc
 			this.exibirDefinirCommand.ToolTipText = "Definir Cálculos";
 			this.exibirDefinirCommand.UpdateOnly = false;
 			this.exibirDefinirCommand.CommandExecute += new System.EventHandler(this.exibirDefinirCommand_CommandExecute);
-			this.exibirDefinirCommand.CommandUpdate += new ELDETEC.Windows.Forms.CommandUpdateEventHandler(this.exibirDefinirCommand_CommandUpdate);
+			this.exibirDefinirCommand.CommandUpdate += new WK.Windows.Forms.CommandUpdateEventHandler(this.exibirDefinirCommand_CommandUpdate);
 			// 
 			// exibirEfetuarCommand
 			// 
@@ -226,7 +225,7 @@ namespace FPCalc
 			this.exibirEfetuarCommand.ToolTipText = "Efetuar Cálculos";
 			this.exibirEfetuarCommand.UpdateOnly = false;
 			this.exibirEfetuarCommand.CommandExecute += new System.EventHandler(this.exibirEfetuarCommand_CommandExecute);
-			this.exibirEfetuarCommand.CommandUpdate += new ELDETEC.Windows.Forms.CommandUpdateEventHandler(this.exibirEfetuarCommand_CommandUpdate);
+			this.exibirEfetuarCommand.CommandUpdate += new WK.Windows.Forms.CommandUpdateEventHandler(this.exibirEfetuarCommand_CommandUpdate);
 			// 
             // editarIdeDmDevCommand
             // 
@@ -234,12 +233,12 @@ namespace FPCalc
             this.editarIdeDmDevCommand.ToolTipText = "Alteração de IdeDmDev";
             this.editarIdeDmDevCommand.UpdateOnly = false;
             this.editarIdeDmDevCommand.CommandExecute += new System.EventHandler(this.editarIdeDmDevCommand_CommandExecute);
-            this.editarIdeDmDevCommand.CommandUpdate += new ELDETEC.Windows.Forms.CommandUpdateEventHandler(this.editarIdeDmDevCommand_CommandUpdate);
+            this.editarIdeDmDevCommand.CommandUpdate += new WK.Windows.Forms.CommandUpdateEventHandler(this.editarIdeDmDevCommand_CommandUpdate);
             // 
 			// radarStatusBar
 			// 
-			this.formDataBinder.SetBindActions(this.radarStatusBar, ELDETEC.Windows.Forms.DataBindActions.Properties);
-			this.formDataBinder.SetBindFormat(this.radarStatusBar, ELDETEC.Windows.Forms.DataBindFormat.Object);
+			this.formDataBinder.SetBindActions(this.radarStatusBar, WK.Windows.Forms.DataBindActions.Properties);
+			this.formDataBinder.SetBindFormat(this.radarStatusBar, WK.Windows.Forms.DataBindFormat.Object);
 			this.formDataBinder.SetBindProperty(this.radarStatusBar, null);
 			this.radarCommandList.SetCommand(this.radarStatusBar, null);
 			this.radarStatusBar.ExibirFiltro = false;
@@ -341,6 +340,7 @@ namespace FPCalc
 			// 
 			this.radarCommandList.SetCommand(this.editarPiNMenuItem, null);
 			this.editarPiNMenuItem.Index = 6;
+			this.editarPiNMenuItem.Enabled = false; // its handler is in no part
 			this.editarPiNMenuItem.Text = "&PiN...";
 			// 
 			// exibirMenuItem
@@ -461,8 +461,8 @@ namespace FPCalc
 			// 
 			// MainForm
 			// 
-			this.formDataBinder.SetBindActions(this, ELDETEC.Windows.Forms.DataBindActions.Properties);
-			this.formDataBinder.SetBindFormat(this, ELDETEC.Windows.Forms.DataBindFormat.Object);
+			this.formDataBinder.SetBindActions(this, WK.Windows.Forms.DataBindActions.Properties);
+			this.formDataBinder.SetBindFormat(this, WK.Windows.Forms.DataBindFormat.Object);
 			this.formDataBinder.SetBindProperty(this, null);
 			this.ClientSize = new System.Drawing.Size(692, 445);
 			this.radarCommandList.SetCommand(this, null);
@@ -677,14 +677,14 @@ namespace FPCalc
 			this.radarToolBar.ExcluirToolBarButton.Enabled = true;
 			InicializaEditor(control);
 
-			ELDETEC.Windows.WinApp.Current.Titulo = "Efetuar Cálculos";
-			ELDETEC.Windows.WinApp.Current.Nome = "Efetuar Cálculos";
+			WK.Windows.Forms.WinApp.Current.Titulo = "Efetuar Cálculos";
+			WK.Windows.Forms.WinApp.Current.Nome = "Efetuar Cálculos";
 			// The calculation view does not allow inserts, so the insert command is unbound from
 			// both the menu item and the toolbar button, not just disabled.
 			this.radarCommandList.SetCommand(this.radarToolBar.IncluirToolBarButton, null);	// Remove a ação de incluir.
 			this.radarCommandList.SetCommand(this.editarIncluirMenuItem, null);	// Remove a ação de incluir.
 			AtualizaGerenciadorControlesPermissoes();
-			this.ajudaSobreMenuItem.Text = "&Sobre " + ELDETEC.Windows.WinApp.Current.Nome;
+			this.ajudaSobreMenuItem.Text = "&Sobre " + WK.Windows.Forms.WinApp.Current.Nome;
 		}
 
 		private void ExibeDefinirCalculo()
@@ -698,8 +698,8 @@ namespace FPCalc
 			this.radarToolBar.ExcluirToolBarButton.Enabled = true;
 			InicializaEditor(control);
 
-			ELDETEC.Windows.WinApp.Current.Titulo = "Definir Cálculos";
-			ELDETEC.Windows.WinApp.Current.Nome = "Definir Cálculos";
+			WK.Windows.Forms.WinApp.Current.Titulo = "Definir Cálculos";
+			WK.Windows.Forms.WinApp.Current.Nome = "Definir Cálculos";
 			// Rebinds the insert command that ExibeEfetuarCalculo removed.
 			this.radarCommandList.SetCommand(this.radarToolBar.IncluirToolBarButton, this.radarCommandList.IncluirCommand);
 			this.radarCommandList.SetCommand(this.editarIncluirMenuItem, this.radarCommandList.IncluirCommand);
@@ -707,7 +707,7 @@ namespace FPCalc
 			// Runs after InicializaEditor, so the AcceptButton it registers belongs to the new
 			// control.
 			AtualizaGerenciadorControlesPermissoes();
-			this.ajudaSobreMenuItem.Text = "&Sobre " + ELDETEC.Windows.WinApp.Current.Nome;
+			this.ajudaSobreMenuItem.Text = "&Sobre " + WK.Windows.Forms.WinApp.Current.Nome;
 		}
 
 		private void AtualizaGerenciadorControlesPermissoes()
@@ -745,13 +745,13 @@ namespace FPCalc
 		/// <summary>
 		/// Marks the menu item and toolbar button of the active view as checked.
 		/// </summary>
-		private void exibirDefinirCommand_CommandUpdate(object sender, ELDETEC.Windows.Forms.CommandUpdateEventArgs e)
+		private void exibirDefinirCommand_CommandUpdate(object sender, WK.Windows.Forms.CommandUpdateEventArgs e)
 		{
 			DefinirCalculoUserControl control = controleAtual as DefinirCalculoUserControl;
 			e.Checked = control != null;
 		}
 
-		private void exibirEfetuarCommand_CommandUpdate(object sender, ELDETEC.Windows.Forms.CommandUpdateEventArgs e)
+		private void exibirEfetuarCommand_CommandUpdate(object sender, WK.Windows.Forms.CommandUpdateEventArgs e)
 		{
 			EfetuarCalculoUserControl control = controleAtual as EfetuarCalculoUserControl;
 			e.Checked = control != null;
@@ -800,7 +800,7 @@ namespace FPCalc
 			}
 			else
 			{
-				return RadarInstance.EmpresaAtual.NumeroSessao;
+				return (int)RadarInstance.EmpresaAtual.NumeroSessao;
 			}
 		}
 
@@ -809,18 +809,18 @@ namespace FPCalc
             return SolsaZo.EMovimentosDMCNet.eSocialCalculosFolha;
 		}
 
-		public ELDETEC.ChaveComposta GetChave()
+		public WK.ChaveComposta GetChave()
 		{
 			// With no edited record, this falls back to ChaveComposta.MinValue. Selecionados[0]
 			// must still exist, because the null check applies only to the element, not to the
 			// index.
 			Calculo cal = (Calculo) this.Editor.Selecionados[0]?.Editado;
-			return cal?.Codigo ?? ELDETEC.ChaveComposta.MinValue;
+			return cal?.Codigo ?? WK.ChaveComposta.MinValue;
 		}
 
         private void editarIdeDmDevCommand_CommandExecute(object sender, EventArgs e)
         {
-            ELDETEC.Windows.AlteracaoIdeDmDevForm alteracaoIdeDmDevForm = new ELDETEC.Windows.AlteracaoIdeDmDevForm();
+            WK.Windows.AlteracaoIdeDmDevForm alteracaoIdeDmDevForm = new WK.Windows.AlteracaoIdeDmDevForm();
 
             if (alteracaoIdeDmDevForm.ShowDialog() == DialogResult.OK)
             {
@@ -836,7 +836,7 @@ namespace FPCalc
             }
         }
 
-        private void editarIdeDmDevCommand_CommandUpdate(object sender, ELDETEC.Windows.Forms.CommandUpdateEventArgs e)
+        private void editarIdeDmDevCommand_CommandUpdate(object sender, WK.Windows.Forms.CommandUpdateEventArgs e)
         {
             // The command is enabled only while the grid has a selection, which is what the
             // execute handler relies on when it reads Selecionados[0].

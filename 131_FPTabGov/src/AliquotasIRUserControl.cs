@@ -10,7 +10,7 @@ using ELDETEC.Radar.Windows;
 using ELDETEC.Radar.Folha;
 using ELDETEC.Radar.Folha.Biz;
 using ELDETEC.Radar.Folha.Objetos;
-using ELDETEC.Radar.Folha.Objetos.IRRF;
+using static ELDETEC.Radar.Folha.Objetos.IRRF;
 using WK.Windows.Forms;
 
 namespace FPTabGov
@@ -102,7 +102,7 @@ namespace FPTabGov
 				// Both actions insert at ItemIndex. On a business error the message is shown and
 				// the grid is left as it was.
 				case WK.Windows.Forms.TipoAcaoItensEditor.Incluir:
-				case WK.Windows.Forms.TipoAcaoItensEditor.Adicionar:
+				case WK.Windows.Forms.TipoAcaoItensEditor.Alterar:
 					try
 					{
 						this.Aliquotas.AdicionaAliquota(e.ItemIndex, itemEditado);
@@ -125,14 +125,14 @@ namespace FPTabGov
 					this.edicaoAliquotaIR.OnInclusao();
 					break;
 
-				case WK.Windows.Forms.TipoAcaoItensEditor.IniciarEdicao:
+				case WK.Windows.Forms.TipoAcaoItensEditor.Editar:
 					this.valorLimiteIRRFTextBox.Valor = itemEditado.ValorLimite;
 					this.aliquotaIRRFTextBox.Valor = itemEditado.Percentual;
 					this.valorDeducaoIRRFTextBox.Valor = itemEditado.ValorDeducao;
 					break;
 
 				// Writes the text box values into the edited object. The grid is not rebound here.
-				case WK.Windows.Forms.TipoAcaoItensEditor.AceitarEdicao:
+				case WK.Windows.Forms.TipoAcaoItensEditor.LimparEdicao:
 					itemEditado.ValorLimite = valorLimiteIRRFTextBox.Valor;
 					itemEditado.Percentual = aliquotaIRRFTextBox.Valor;
 					itemEditado.ValorDeducao = valorDeducaoIRRFTextBox.Valor;

@@ -10,7 +10,7 @@ using ELDETEC.Radar.Windows;
 using ELDETEC.Radar.Objetos;
 using ELDETEC.Radar.Folha.Objetos;
 using ELDETEC.Radar.Folha.Objetos.Comparers;
-using ELDETEC.Radar.Folha.Biz;
+using WK.Radar.Folha.Biz;
 
 namespace FPTabGov
 {

@@ -10,7 +10,7 @@ using WK;
 using WK.Windows.Forms;
 using WK.Windows.Forms.Validators;
 using ELDETEC.Radar;
-using ELDETEC.Radar.Folha.Biz;
+using WK.Radar.Folha.Biz;
 using ELDETEC.Radar.Folha.Objetos;
 using ELDETEC.Radar.Folha.Objetos.Comparers;
 
@@ -1955,12 +1955,12 @@ namespace FPTabGov
 					this.salariosBaseINSSGrid.Reload();
 					this.edicaoAliquotaINSS.OnInclusao();
 					break;
-				case TipoAcaoItensEditor.Preenche:
+				case TipoAcaoItensEditor.Editar:
 					AliquotaINSS aliquota = e.ObjetoEmEdicao as AliquotaINSS;
 					this.valorLimiteINSSTextBox.Valor = aliquota.ValorLimite;
 					this.aliquotaINSSTextBox.Valor = aliquota.Percentual;
 					break;
-				case TipoAcaoItensEditor.Recupera:
+				case TipoAcaoItensEditor.LimparEdicao:
 					AliquotaINSS editada = e.ObjetoEmEdicao as AliquotaINSS;
 					editada.ValorLimite = this.valorLimiteINSSTextBox.Valor;
 					editada.Percentual = this.aliquotaINSSTextBox.Valor;
@@ -2169,12 +2169,12 @@ namespace FPTabGov
 					this.salarioFamiliaINSSGrid.Reload();
 					this.edicaoSalarioFamilia.OnInclusao();
 					break;
-				case WK.Windows.Forms.TipoAcaoItensEditor.Preenche:
+				case WK.Windows.Forms.TipoAcaoItensEditor.Editar:
 					SalarioFamilia salarioFamilia = e.ObjetoEmEdicao as SalarioFamilia;
 					this.tetoSalarialINSSTextBox.Valor = salarioFamilia.ValorTetoSalario;
 					this.valorCotaFilhoINSSTextBox.Valor = salarioFamilia.ValorPagamento;
 					break;
-				case WK.Windows.Forms.TipoAcaoItensEditor.Recupera:
+				case WK.Windows.Forms.TipoAcaoItensEditor.LimparEdicao:
 					SalarioFamilia editado = e.ObjetoEmEdicao as SalarioFamilia;
 					editado.ValorTetoSalario = this.tetoSalarialINSSTextBox.Valor;
 					editado.ValorPagamento = this.valorCotaFilhoINSSTextBox.Valor;
@@ -2538,7 +2538,7 @@ namespace FPTabGov
 					this.contribIndGrid.Reload();
 					this.edicaoIntersticio.OnInclusao();
 					break;
-				case WK.Windows.Forms.TipoAcaoItensEditor.Preenche:
+				case WK.Windows.Forms.TipoAcaoItensEditor.Editar:
 					ELDETEC.Radar.Folha.Objetos.Intersticio contribInd=  e.ObjetoEmEdicao as ELDETEC.Radar.Folha.Objetos.Intersticio;
 					this.formDataBinderIntersticio.Mostra(contribInd);
 					// An interval with class zero is treated as new, so focus goes to its first
@@ -2546,7 +2546,7 @@ namespace FPTabGov
 					if (contribInd.ClasseInicial == 0)
 						this.classeContribIndTextBox.Focus();
 					break;
-				case WK.Windows.Forms.TipoAcaoItensEditor.Recupera:
+				case WK.Windows.Forms.TipoAcaoItensEditor.LimparEdicao:
 					ELDETEC.Radar.Folha.Objetos.Intersticio contribInd1=  e.ObjetoEmEdicao as ELDETEC.Radar.Folha.Objetos.Intersticio;
 					this.formDataBinderIntersticio.Recupera(contribInd1);
 					break;

@@ -3,9 +3,9 @@ using System.Collections.Generic;
 using System.Windows.Forms;
 using ELDETEC.Radar.Windows;
 using ELDETEC.Radar;
-using ELDETEC.Windows.Forms;
+using WK.Windows.Forms;
 using ELDETEC.Radar.Folha.Biz;
-using ELDETEC.Windows;
+using WK.Windows;
 
 namespace FPTabGov
 {
@@ -45,11 +45,11 @@ namespace FPTabGov
 
         #region Designer
         
-        private ELDETEC.Windows.Forms.Command exibirINSSCommand;
+        private WK.Windows.Forms.Command exibirINSSCommand;
         private System.ComponentModel.IContainer components;
         #endregion
 
-        private ELDETEC.Windows.Forms.Command exibirIRRFCommand;
+        private WK.Windows.Forms.Command exibirIRRFCommand;
         private System.Windows.Forms.ImageList imageList;
         private System.Windows.Forms.ToolBarButton ToolBarButtonIRRF;
         private System.Windows.Forms.ToolBarButton ToolBarButtonINSS;
@@ -177,9 +177,9 @@ namespace FPTabGov
             this.Editor.OnInclusao();
 
             // Trata os itens que precisam de empresa aberta
-            this.exibirINSSCommand.CommandUpdate += new ELDETEC.Windows.Forms.CommandUpdateEventHandler(RadarCommandList.TemEmpresaAbertaCommandUpdate);
+            this.exibirINSSCommand.CommandUpdate += new WK.Windows.Forms.CommandUpdateEventHandler(RadarCommandList.TemEmpresaAbertaCommandUpdate);
             // Both table commands stay disabled while no company is open.
-            this.exibirIRRFCommand.CommandUpdate += new ELDETEC.Windows.Forms.CommandUpdateEventHandler(RadarCommandList.TemEmpresaAbertaCommandUpdate);
+            this.exibirIRRFCommand.CommandUpdate += new WK.Windows.Forms.CommandUpdateEventHandler(RadarCommandList.TemEmpresaAbertaCommandUpdate);
 
             // Associa o evento de inicialização da empresa a uma rotina de inicialização do form
             RadarInstance.InicializouEmpresa += new EmpresaEventHandler(OnInicializouEmpresa);
@@ -230,8 +230,8 @@ namespace FPTabGov
             this.ToolBarButtonIRRF = new System.Windows.Forms.ToolBarButton();
             this.ToolBarButtonINSS = new System.Windows.Forms.ToolBarButton();
             this.radarCommandList = new ELDETEC.Radar.Windows.RadarCommandList(this.components);
-            this.exibirIRRFCommand = new ELDETEC.Windows.Forms.Command(this.components);
-            this.exibirINSSCommand = new ELDETEC.Windows.Forms.Command(this.components);
+            this.exibirIRRFCommand = new WK.Windows.Forms.Command(this.components);
+            this.exibirINSSCommand = new WK.Windows.Forms.Command(this.components);
             this.radarStatusBar = new ELDETEC.Radar.Windows.RadarStatusBar();
             this.arquivoMenuItem = new System.Windows.Forms.MenuItem();
             this.arquivoAbrirEmpresaMenuItem = new System.Windows.Forms.MenuItem();
@@ -289,7 +289,7 @@ namespace FPTabGov
             // 
             // radarCommandList
             // 
-            this.radarCommandList.Commands.AddRange(new ELDETEC.Windows.Forms.Command[] {
+            this.radarCommandList.Commands.AddRange(new WK.Windows.Forms.Command[] {
             this.exibirINSSCommand,
             this.exibirIRRFCommand});
             this.radarCommandList.StatusBar = this.radarStatusBar;
@@ -301,7 +301,7 @@ namespace FPTabGov
             this.exibirIRRFCommand.ToolTipText = "Imposto de Renda";
             this.exibirIRRFCommand.UpdateOnly = false;
             this.exibirIRRFCommand.CommandExecute += new System.EventHandler(this.exibirIRRFCommand_CommandExecute);
-            this.exibirIRRFCommand.CommandUpdate += new ELDETEC.Windows.Forms.CommandUpdateEventHandler(this.exibirIRRFCommand_CommandUpdate);
+            this.exibirIRRFCommand.CommandUpdate += new WK.Windows.Forms.CommandUpdateEventHandler(this.exibirIRRFCommand_CommandUpdate);
             // 
             // exibirINSSCommand
             // 
@@ -309,7 +309,7 @@ namespace FPTabGov
             this.exibirINSSCommand.ToolTipText = "Previdência Social";
             this.exibirINSSCommand.UpdateOnly = false;
             this.exibirINSSCommand.CommandExecute += new System.EventHandler(this.exibirINSSCommand_CommandExecute);
-            this.exibirINSSCommand.CommandUpdate += new ELDETEC.Windows.Forms.CommandUpdateEventHandler(this.exibirINSSCommand_CommandUpdate);
+            this.exibirINSSCommand.CommandUpdate += new WK.Windows.Forms.CommandUpdateEventHandler(this.exibirINSSCommand_CommandUpdate);
             // 
             // radarStatusBar
             // 
@@ -663,7 +663,7 @@ namespace FPTabGov
             ExibeINSS(this.PodeIncluirRegistros());
         }
 
-        private void exibirIRRFCommand_CommandUpdate(object sender, ELDETEC.Windows.Forms.CommandUpdateEventArgs e)
+        private void exibirIRRFCommand_CommandUpdate(object sender, WK.Windows.Forms.CommandUpdateEventArgs e)
         {
             IRRFUserControl control = this.controleAtual as IRRFUserControl;
             // Checks the IRRF command while the IRRF control is active, giving toolbar and menu a
@@ -671,7 +671,7 @@ namespace FPTabGov
             e.Checked = (control != null);
         }
 
-        private void exibirINSSCommand_CommandUpdate(object sender, ELDETEC.Windows.Forms.CommandUpdateEventArgs e)
+        private void exibirINSSCommand_CommandUpdate(object sender, WK.Windows.Forms.CommandUpdateEventArgs e)
         {
             INSSUserControl control = this.controleAtual as INSSUserControl;
             e.Checked = (control != null);

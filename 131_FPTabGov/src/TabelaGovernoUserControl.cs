@@ -1,6 +1,6 @@
 using System.ComponentModel;
 using System.Windows.Forms;
-using ELDETEC.Windows.Forms;
+using WK.Windows.Forms;
 
 namespace FPTabGov
 {

@@ -4,29 +4,17 @@ using System.Windows.Forms;
 using System.ComponentModel;
 using System.Drawing;
 using WK;
-using WK.Data;
-using WK.Data.Schemas;
-using WK.Data.Query.Objetos;
 using WK.Windows.Forms;
-using WK.Windows.Forms.Gestao;
 using ELDETEC.Radar.Windows;
 using ELDETEC.Radar;
 using ELDETEC.Radar.Objetos;
-using ELDETEC.Radar.Objetos.Validators;
 using ELDETEC.Radar.Biz;
-using ELDETEC.Radar.Crescimento;
-using ELDETEC.Radar.Crescimento.Biz;
-using ELDETEC.Radar.Crescimento.Schemas;
 using ELDETEC.Radar.Folha;
 using ELDETEC.Radar.Folha.Biz;
 using ELDETEC.Radar.Folha.Objetos;
-using ELDETEC.Radar.Folha.Objetos.Constantes;
-using ELDETEC.Radar.Folha.Objetos.Schemas;
 using ELDETEC.Radar.Folha.Windows;
-using ELDETEC.Radar.Folha.Biz.Schemas;
 using WK.Windows;
 using WK.Windows.Filtro.Objetos;
-using ELDETEC.Radar.Exceptions;
 
 namespace FPTreinamento
 {
@@ -1162,9 +1150,9 @@ namespace FPTreinamento
 			if (e.Registros.Count > 0)
 			{
 				var treinamento = e.Registros[0].Editado as Treinamento;
-				// The grid row is matched by Codigo. On an alteration that changes the code
-				// through novo código, the key passed here is the edited one.
-				filtroHelper.AtualizaRegistros(x => x.Codigo, treinamento);
+				// The grid row is matched by Id, which an alteration of the code through novo
+				// código does not change.
+				filtroHelper.AtualizaRegistros(x => x.Id, treinamento);
 			}
 			// After every save the form returns to inclusion, whether or not any record was
 			// written.

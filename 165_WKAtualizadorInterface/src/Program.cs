@@ -108,7 +108,7 @@ namespace WKAtualizadorInterface
             var arquivosBaixados = diretorioDownloadLocal.GetFiles("*", SearchOption.AllDirectories);
             foreach (var arquivo in arquivosBaixados)
             {
-                var caminhoArquivo = arquivo.FullName.Replace(diretorioDownloadLocal.FullName + @"\", string.Empty);
+                var caminhoArquivo = arquivo.FullName.Replace(diretorioDownloadLocal.FullName + Path.DirectorySeparatorChar, string.Empty);
 
                 if (DeveIgnorarArquivo(caminhoArquivo))
                 {

@@ -12,10 +12,31 @@ namespace WK
 		private readonly MesAno mesAno;
 		private readonly uint id;
 
+		/// <summary>A chave vazia (registro sem chave).</summary>
+		public static readonly ChaveComposta MinValue = new ChaveComposta(MesAno.MinValue, 0);
+
 		public ChaveComposta(MesAno mesAno, uint id)
 		{
 			this.mesAno = mesAno ?? MesAno.MinValue;
 			this.id = id;
+		}
+
+		public ChaveComposta(ChaveComposta src)
+			: this(src.mesAno, src.id)
+		{
+		}
+
+		/// <summary>
+		/// Lê "MM/yyyy-000001", o texto de ToString.
+		/// </summary>
+		public static ChaveComposta Parse(string texto)
+		{
+			string t = (texto ?? string.Empty).Trim();
+			int traco = t.LastIndexOf('-');
+			uint numero;
+			if (traco < 0 || !uint.TryParse(t.Substring(traco + 1), System.Globalization.NumberStyles.None, System.Globalization.CultureInfo.InvariantCulture, out numero))
+				throw new FormatException(string.Format("Chave inválida: '{0}'.", texto));
+			return new ChaveComposta(MesAno.Parse(t.Substring(0, traco)), numero);
 		}
 
 		public MesAno MesAno
@@ -26,6 +47,27 @@ namespace WK
 		public uint Id
 		{
 			get { return id; }
+		}
+
+		/// <summary>O número do registro no mês/ano (o mesmo que Id).</summary>
+		public uint Posicao
+		{
+			get { return id; }
+		}
+
+		/// <summary>Lê o texto de ToString; false quando não é uma chave.</summary>
+		public static bool TryParse(string texto, out ChaveComposta chave)
+		{
+			try
+			{
+				chave = Parse(texto);
+				return true;
+			}
+			catch (FormatException)
+			{
+				chave = null;
+				return false;
+			}
 		}
 
 		public override string ToString()

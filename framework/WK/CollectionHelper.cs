@@ -15,8 +15,46 @@ namespace WK
 		}
 
 		/// <summary>
+		/// Uma lista nova com uma cópia (Clone) de cada item; itens que não se copiam entram como estão.
+		/// </summary>
+		public static ArrayList CloneList(IEnumerable lista)
+		{
+			ArrayList copia = new ArrayList();
+			foreach (object item in lista)
+			{
+				System.ICloneable clonavel = item as System.ICloneable;
+				copia.Add(clonavel != null ? clonavel.Clone() : item);
+			}
+			return copia;
+		}
+
+		/// <summary>
 		/// Verdadeiro quando algum item procurado está na coleção.
 		/// </summary>
+		/// <summary>
+		/// Põe os itens na lista a partir do índice: em lugar dos que lá estão com substitui, senão
+		/// antes deles (no fim com um índice fora da lista).
+		/// </summary>
+		public static void InsertItens<T>(int indice, T[] itens, List<T> lista, bool substitui)
+		{
+			for (int i = 0; i < itens.Length; i++)
+			{
+				int posicao = indice < 0 ? lista.Count : indice + i;
+				if (substitui && posicao < lista.Count)
+					lista[posicao] = itens[i];
+				else if (posicao <= lista.Count)
+					lista.Insert(posicao, itens[i]);
+				else
+					lista.Add(itens[i]);
+			}
+		}
+
+		/// <summary>Verdadeiro quando o valor está na coleção.</summary>
+		public static bool ContemGeneric<T>(this IEnumerable<T> colecao, T valor)
+		{
+			return colecao != null && colecao.Contains(valor);
+		}
+
 		public static bool ContemGeneric<T>(this IEnumerable<T> procurados, IEnumerable<T> colecao)
 		{
 			if (procurados == null || colecao == null)
@@ -25,7 +63,7 @@ namespace WK
 		}
 
 		/// <summary>Os itens pela chave; chaves repetidas ficam com o último item.</summary>
-		public static Dictionary<TChave, T> MontaDictionary<TChave, T>(IEnumerable<T> itens, System.Func<T, TChave> chave)
+		public static Dictionary<TChave, T> MontaDictionary<TChave, T>(this IEnumerable<T> itens, System.Func<T, TChave> chave)
 		{
 			Dictionary<TChave, T> dicionario = new Dictionary<TChave, T>();
 			foreach (T item in itens)

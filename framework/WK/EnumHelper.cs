@@ -1,5 +1,6 @@
 using System;
 using System.ComponentModel;
+using System.Linq;
 using System.Reflection;
 
 namespace WK
@@ -40,6 +41,20 @@ namespace WK
 			for (int i = 0; i < valores.Length; i++)
 				descricoes[i] = GetDescricao((Enum)valores.GetValue(i));
 			return descricoes;
+		}
+
+		/// <summary>
+		/// As descrições das marcas (flags) do valor, separadas por vírgula; sem marca, a descrição
+		/// do zero. Com agrupa, um valor que a enumeração nomeia (Todos) mostra a sua descrição.
+		/// </summary>
+		public static string GetDescricaoFlags(Enum valor, bool agrupa)
+		{
+			long bits = Convert.ToInt64(valor);
+			if (bits == 0 || (agrupa && Enum.IsDefined(valor.GetType(), valor)))
+				return GetDescricao(valor);
+			return string.Join(", ", Enum.GetValues(valor.GetType()).Cast<Enum>().Distinct()
+				.Where(v => { long b = Convert.ToInt64(v); return b != 0 && (b & (b - 1)) == 0 && (bits & b) == b; })
+				.Select(GetDescricao).ToArray());
 		}
 
 		/// <summary>

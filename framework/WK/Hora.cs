@@ -18,6 +18,42 @@ namespace WK
 			this.valor = valor;
 		}
 
+		/// <summary>An amount of hours given as a number (7.5: 07:30), to the nearest minute.</summary>
+		public Hora(double totalHoras)
+		{
+			valor = TimeSpan.FromMinutes(Math.Round(totalHoras * 60));
+		}
+
+		/// <summary>The amount as a number of hours (07:30: 7.5).</summary>
+		public double TotalHoras
+		{
+			get { return valor.TotalHours; }
+		}
+
+		/// <summary>The whole hours (may pass 24).</summary>
+		public int Horas
+		{
+			get { return (int)valor.TotalHours; }
+		}
+
+		/// <summary>The minutes past the whole hours.</summary>
+		public int Minutos
+		{
+			get { return Math.Abs(valor.Minutes); }
+		}
+
+		/// <summary>The amount as hours and minutes ("HH:mm"), as a list shows a length of time.</summary>
+		public string ToStringHorasMinutos()
+		{
+			return ToString();
+		}
+
+		/// <summary>The text that a filter's hour box compares ("HH:mm").</summary>
+		public string ToStringFiltro()
+		{
+			return ToString();
+		}
+
 		/// <summary>Reads "HH:mm" (hours may pass 24); an empty text is Zero.</summary>
 		public static Hora Parse(string texto)
 		{
@@ -52,6 +88,18 @@ namespace WK
 		public static bool operator !=(Hora a, Hora b)
 		{
 			return !a.Equals(b);
+		}
+
+		/// <summary>The hours and minutes as a TimeSpan.</summary>
+		public TimeSpan ToTimeSpan()
+		{
+			return valor;
+		}
+
+		/// <summary>The text "HH:mm", as lists show it.</summary>
+		public string Horario
+		{
+			get { return ToString(); }
 		}
 
 		public override string ToString()

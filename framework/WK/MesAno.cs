@@ -135,5 +135,21 @@ namespace WK
 		{
 			return Compara(a, b) >= 0;
 		}
+
+		public static MesAno Max(MesAno a, MesAno b)
+		{
+			return Compara(a, b) >= 0 ? a : b;
+		}
+
+		public static MesAno Min(MesAno a, MesAno b)
+		{
+			return Compara(a, b) <= 0 ? a : b;
+		}
+
+		/// <summary>O mês/ano da data.</summary>
+		public static implicit operator MesAno(DateTime data)
+		{
+			return new MesAno(data);
+		}
 	}
 }

@@ -8,5 +8,13 @@ namespace WK
 		public OcorrenciaException(string message) : base(message)
 		{
 		}
+
+		/// <summary>Ocorrência com o detalhe (o registro ou o motivo) à parte da mensagem.</summary>
+		public OcorrenciaException(string message, string detalheMessage) : base(message)
+		{
+			DetalheMessage = detalheMessage;
+		}
+
+		public string DetalheMessage { get; private set; }
 	}
 }

@@ -8,5 +8,9 @@ namespace WK
 		public WKBizException(string message) : base(message)
 		{
 		}
+
+		public WKBizException(string message, System.Exception innerException) : base(message, innerException)
+		{
+		}
 	}
 }

@@ -11,6 +11,12 @@ namespace WK
 	{
 		public virtual object Clone()
 		{
+			return CloneObject();
+		}
+
+		/// <summary>A cópia que Clone devolve; as classes que copiam por construtor o sobrescrevem.</summary>
+		protected virtual object CloneObject()
+		{
 			return MemberwiseClone();
 		}
 	}

@@ -14,6 +14,12 @@ namespace Syncfusion.Windows.Forms.Grid
 			this.grid = grid;
 		}
 
+		/// <summary>The number of rows selected.</summary>
+		public int Count
+		{
+			get { return grid.SelectedRows.Count; }
+		}
+
 		/// <summary>Leaves no cell or row selected.</summary>
 		public void Clear()
 		{

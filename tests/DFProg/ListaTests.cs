@@ -36,7 +36,7 @@ namespace Tests.DFProg
 			{
 				Apoio.AbreEmpresa(janela);
 				Tela.Empregado(janela, "Bruno Lima");
-				Assert.Equal(new[] { "Vários|Vários|Horário|05/06/2024|05/17/2024", "2|Bruno Lima|Horário|06/03/2024|06/28/2024" },
+				Assert.Equal(new[] { "Vários|Vários|Horário|06/05/2024|17/05/2024", "2|Bruno Lima|Horário|03/06/2024|28/06/2024" },
 					Tela.Linhas(janela).Select(l => string.Join("|", l)));
 
 				string arquivo = Path.Combine(dados, "0001", "programacoes.xml");
@@ -58,7 +58,7 @@ namespace Tests.DFProg
 				Assert.False(Apoio.Campo<WK.Windows.Forms.WKGrid>(janela, "wkGrid").GridControl.Columns[4].Visible);
 
 				Filtra(janela, "", "1");
-				Assert.Equal(new[] { "2|Bruno Lima|Horário|06/03/2024" }, Tela.Linhas(janela).Select(l => string.Join("|", l.Take(4))));
+				Assert.Equal(new[] { "2|Bruno Lima|Horário|03/06/2024" }, Tela.Linhas(janela).Select(l => string.Join("|", l.Take(4))));
 				FuncionarioTreeView arvore = Apoio.Campo<FuncionarioTreeView>(janela, "funcionarioTreeView");
 				arvore.SelectedNode = arvore.Nodes[0];
 				Apoio.Processa();
@@ -81,8 +81,8 @@ namespace Tests.DFProg
 				Tela.Empregado(janela, "Ana Souza");
 				PrintDocument documento = ((PrintPreviewDialog)Apoio.Dialogo(Apoio.Comandos(janela).ImprimirCommand.Execute)).Document;
 				List<string[]> linhas = Apoio.LinhasImpressas(documento);
-				Assert.Equal(new[] { "1", "Ana Souza", "Escala", "03/01/2024", "03/31/2024" }, linhas[0]);
-				Assert.Equal(new[] { "Vários", "Vários", "Horário", "05/06/2024", "05/17/2024" }, linhas[1]);
+				Assert.Equal(new[] { "1", "Ana Souza", "Escala", "01/03/2024", "31/03/2024" }, linhas[0]);
+				Assert.Equal(new[] { "Vários", "Vários", "Horário", "06/05/2024", "17/05/2024" }, linhas[1]);
 				Assert.Equal(2, linhas.Count);
 
 				Form sobre = Apoio.Dialogo(() => Apoio.Campo<MenuItem>(janela, "ajudaSobreMenuItem").PerformClick());

@@ -44,5 +44,14 @@ namespace WKEnviaDIOPS.Properties {
                 return ((string)(this["WKEnviaDIOPS_diopsCadastral1_diopsCadastral"]));
             }
         }
+        
+        [global::System.Configuration.ApplicationScopedSettingAttribute()]
+        [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+        [global::System.Configuration.DefaultSettingValueAttribute("C:\\WKRadar\\RetornoANS")]
+        public string PastaRetorno {
+            get {
+                return ((string)(this["PastaRetorno"]));
+            }
+        }
     }
 }

@@ -153,7 +153,7 @@ namespace Radar.API.Core.Services
             return new SymmetricSecurityKey(Encoding.ASCII.GetBytes(_SecretKey));
         }
 
-        private static readonly string _SecretKey = "REPLACE_WITH_SECRET_KEY_32_CHARS";
+        internal static string _SecretKey; // the ChaveToken setting, set by Program at start
         private const string CLAIM_EMPRESA = "empresa";
         private const string CLAIM_ID_USUARIO = "id_usuario";
         private const string CLAIM_NUMERO_SESSAO = "numero_sessao";

@@ -1,6 +1,6 @@
 using System.Runtime.InteropServices;
 using SolsaZo;
-using ELDETEC;
+using WK;
 
 namespace SolsaZo
 {

@@ -1,4 +1,4 @@
-using ELDETEC;
+using WK;
 
 namespace SolsaZo
 {
@@ -12,15 +12,12 @@ namespace SolsaZo
         MOVIMENTO_FOLHA_EMPREGADOS = 146,
         MOVIMENTO_FOLHA_CALCULOS_EFETUAR_CALCULOS = 147,
         MOVIMENTO_FOLHA_AFASTAMENTO = 148,
-        MOVIMENTO_FOLHA_RESCISAO_CALCULOS_INDIVIDUAL = 149
+        MOVIMENTO_FOLHA_RESCISAO_CALCULOS_INDIVIDUAL = 149,
+        eSocialCalculosFolha = 151
     }
 
     public interface IIntegracaoOcorrenciasNet : IBaseIntegracaoNet
     {
         EMovimentosDMCNet GetMovimento();
-        /// <summary>
-        /// A second composite key, separate from the GetChave key in the base interface.
-        /// </summary>
-        ChaveComposta GetChavePin();
     }
 }

@@ -16,7 +16,46 @@ namespace ELDETEC.Radar
 			CompartilhamentoFilial = new CompartilhamentoFilial();
 		}
 
+		/// <summary>A copy of the company (FiliaisAtivas included), to be changed apart from it.</summary>
+		public AbreEmpresaResult(AbreEmpresaResult outra)
+			: this()
+		{
+			Empresa = outra.Empresa;
+			Nome = outra.Nome;
+			Usuario = outra.Usuario;
+			NumeroSessao = outra.NumeroSessao;
+			BaseCompartilhada = outra.BaseCompartilhada;
+			CompartilhamentoFilial = outra.CompartilhamentoFilial;
+			filiaisAtivas = outra.filiaisAtivas;
+		}
+
 		public string Empresa { get; set; }
+
+		/// <summary>The client's code of the company's customization (0 without one).</summary>
+		public int CodigoCliente
+		{
+			get { return RadarInstance.LePersonalizacaoEmpresaAtual(this)?.CodigoCliente ?? 0; }
+		}
+
+		private ushort[] filiaisAtivas;
+
+		/// <summary>The branches a process works on: those set, else every branch of the company.</summary>
+		public ushort[] FiliaisAtivas
+		{
+			get { return filiaisAtivas ?? ELDETEC.Radar.Data.FilialDataService.Instance.Busca(this).Select(f => f.Id).ToArray(); }
+			set { filiaisAtivas = value; }
+		}
+
+		/// <summary>
+		/// Whether the month is within the company's licence of use: the limiteLUT attribute
+		/// (MM/yyyy) of its empresa.xml; none: no limit.
+		/// </summary>
+		public bool VerificaLimiteLUT(WK.MesAno mesAno)
+		{
+			string arquivo = RadarInstalacao.GetDiretorioDados(Modulo.Nenhum, Empresa) + "empresa.xml";
+			string limite = (string)XDocument.Load(arquivo).Root.Attribute("limiteLUT");
+			return String.IsNullOrEmpty(limite) || mesAno <= WK.MesAno.Parse(limite);
+		}
 
 		public string Nome { get; set; }
 

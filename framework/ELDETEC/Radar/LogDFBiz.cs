@@ -20,6 +20,21 @@ namespace ELDETEC.Radar
 		}
 
 		/// <summary>
+		/// As CriaMensagem(registro, prefixo); modulo is the module whose register the record is,
+		/// which the text does not show.
+		/// </summary>
+		public static string CriaMensagem(object registro, string prefixo, Modulo modulo)
+		{
+			return CriaMensagem(registro, prefixo);
+		}
+
+		/// <summary>As CriaMensagemDePara(inicial, editado, prefixo), for the module's register.</summary>
+		public static MessageDePara CriaMensagemDePara(object inicial, object editado, string prefixo, Modulo modulo)
+		{
+			return CriaMensagemDePara(inicial, editado, prefixo);
+		}
+
+		/// <summary>
 		/// "De" traz os valores antigos e "Para" os novos, só dos campos que mudaram.
 		/// </summary>
 		public static string CriaMensagem(object registro)

@@ -34,6 +34,25 @@ namespace ELDETEC.Radar
 		Eventos,
 		TabelasBase,
 		DF,
-		ControlePonto
+		ControlePonto,
+		Geral,
+		QPESSOAL,
+		APPRES,
+		Financeiro,
+		DFBH,
+		Media,
+		DataFaturamento,
+		Condominio,
+		DFFolha = Folha, // the payroll and time-keeping files of a company, by the module that holds them
+		DFPonto = Ponto,
+		DFPontoOn = Condominio + 1, // the online time clock
+		Configuracao_Lancamento,
+		VRC, // Valores Contábeis (FPVlrCon)
+		LancamentoJornadaRH, // schedules (DFEscala)
+		CentralPrincipal, // the programs and the import layouts shared by the modules
+		Administracao,
+		Beneficios, // the company's benefits (FPBeneficio)
+		Calculos, // the payroll calculations (FPCalc)
+		FolhaDePagamento = FolhaPagamento
 	}
 }

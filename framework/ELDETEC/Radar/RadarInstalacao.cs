@@ -2,6 +2,7 @@ using System;
 using System.Configuration;
 using System.IO;
 using System.Linq;
+using System.Xml.Linq;
 
 namespace ELDETEC.Radar
 {
@@ -27,6 +28,12 @@ namespace ELDETEC.Radar
 			}
 		}
 
+		/// <summary>The folder of the help files (Ajuda beside the program).</summary>
+		public static string DiretorioAjuda
+		{
+			get { return Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "Ajuda"); }
+		}
+
 		public static string GetDiretorioDados(Modulo modulo, string codigoEmpresa)
 		{
 			return Path.Combine(DiretorioDados, codigoEmpresa) + Path.DirectorySeparatorChar;
@@ -44,6 +51,26 @@ namespace ELDETEC.Radar
 		public static bool ModuloEstaInstalado(Modulo modulo)
 		{
 			return modulo != Modulo.Nenhum && modulo == RadarInstance.Modulo;
+		}
+
+		/// <summary>
+		/// The customization of the company for the module, from its empresa.xml: the
+		/// &lt;personalizacao modulo=".."&gt; element of the module, else the one without a module;
+		/// a Ponto's for the online time clock, a Folha's for the others. Null when it has none.
+		/// </summary>
+		public static RadarPersonalizacaoBaseInfo LeInformacoesPersonalizacaoBase(Modulo modulo, AbreEmpresaResult empresa)
+		{
+			XElement[] elementos = XDocument.Load(GetDiretorioDados(Modulo.Nenhum, empresa) + "empresa.xml").Root.Elements("personalizacao").ToArray();
+			XElement personalizacao = elementos.FirstOrDefault(p => Enum.IsDefined(typeof(Modulo), (string)p.Attribute("modulo") ?? "") && (Modulo)Enum.Parse(typeof(Modulo), (string)p.Attribute("modulo")) == modulo)
+				?? elementos.FirstOrDefault(p => p.Attribute("modulo") == null);
+			if (personalizacao == null)
+				return null;
+			RadarPersonalizacaoBaseInfo info = modulo == Modulo.DFPontoOn ? new RadarPersonalizacaoPontoInfo() : (RadarPersonalizacaoBaseInfo)new RadarPersonalizacaoFolhaInfo();
+			info.CopiaEscritorio = (bool?)personalizacao.Attribute("copiaEscritorio") ?? false;
+			info.CodigoCliente = (int?)personalizacao.Attribute("codigoCliente") ?? 0;
+			info.CodigoClienteWKBanco = (uint?)personalizacao.Attribute("codigoClienteWKBanco") ?? 0;
+			info.VersaoSistema = (int?)personalizacao.Attribute("versaoSistema") ?? 0;
+			return info;
 		}
 
 		/// <summary>

@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 using System.Configuration;
 using System.IO;
 using System.Linq;
@@ -33,6 +34,17 @@ namespace ELDETEC.Radar
 		/// </summary>
 		public static AbreEmpresaResult AbreEmpresa(string codigo)
 		{
+			AbreEmpresaResult empresa = LeEmpresa(codigo);
+			Inicializa(empresa);
+			return empresa;
+		}
+
+		/// <summary>
+		/// The company whose folder is named codigo, for the user AbreEmpresa opens it for, without
+		/// opening it.
+		/// </summary>
+		internal static AbreEmpresaResult LeEmpresa(string codigo)
+		{
 			string arquivo = RadarInstalacao.GetDiretorioDados(Modulo, codigo) + "empresa.xml";
 			if (!File.Exists(arquivo))
 				throw new ApplicationException(String.Format("Empresa {0} não encontrada.", codigo));
@@ -43,7 +55,17 @@ namespace ELDETEC.Radar
 			AbreEmpresaResult empresa = RadarInterop.LeEmpresa(codigo, nomeUsuario);
 			if (empresa == null)
 				throw new ApplicationException(String.Format("Usuário {0} não cadastrado na empresa {1}.", nomeUsuario, codigo));
+			return empresa;
+		}
 
+		/// <summary>
+		/// Makes the company (read by RadarInterop) the open one; a company already open is closed
+		/// first.
+		/// </summary>
+		public static void Inicializa(AbreEmpresaResult empresa)
+		{
+			if (empresa == null)
+				throw new ArgumentNullException("empresa");
 			if (TemEmpresaAberta)
 				FechaEmpresa();
 
@@ -51,7 +73,6 @@ namespace ELDETEC.Radar
 
 			AbriuEmpresa?.Invoke(null, new EmpresaEventArgs(empresa));
 			InicializouEmpresa?.Invoke(null, new EmpresaEventArgs(empresa));
-			return empresa;
 		}
 
 		/// <summary>
@@ -98,6 +119,59 @@ namespace ELDETEC.Radar
 				CopiaEscritorio = (bool?)personalizacao.Attribute("copiaEscritorio") ?? false,
 				CodigoCliente = (int?)personalizacao.Attribute("codigoCliente") ?? 0
 			};
+		}
+
+		/// <summary>
+		/// Raised when a process of the import code given ends in companies (GeAutoBaixar), so that
+		/// the automatic downloads (AutoBaixar) waiting for it may run.
+		/// </summary>
+		public static event Action<AbreEmpresaResult[], uint> AutoBaixar;
+
+		/// <summary>The process of the import code ended in the open company.</summary>
+		public static void GeAutoBaixar(uint processoImportacao)
+		{
+			GeAutoBaixar(new[] { EmpresaAtual }, processoImportacao);
+		}
+
+		/// <summary>The process of the import code ended in the companies.</summary>
+		public static void GeAutoBaixar(AbreEmpresaResult[] empresas, uint processoImportacao)
+		{
+			Action<AbreEmpresaResult[], uint> handler = AutoBaixar;
+			if (handler != null)
+				handler(empresas, processoImportacao);
+		}
+
+		/// <summary>
+		/// The companies of the office: the company and the others of the data folder whose
+		/// customization has copiaEscritorio (the company alone when it has not).
+		/// </summary>
+		public static AbreEmpresaResult[] GetEmpresasEscritorio(AbreEmpresaResult empresa)
+		{
+			List<AbreEmpresaResult> empresas = new List<AbreEmpresaResult> { empresa };
+			if (LePersonalizacaoEmpresaAtual(empresa)?.CopiaEscritorio != true)
+				return empresas.ToArray();
+			foreach (string codigo in RadarInstalacao.GetEmpresas())
+			{
+				if (codigo == empresa.Empresa)
+					continue;
+				AbreEmpresaResult outra = RadarInterop.LeEmpresa(codigo, empresa.Usuario != null ? empresa.Usuario.Nome : null)
+					?? RadarInterop.LeEmpresa(codigo, null);
+				if (outra != null && LePersonalizacaoEmpresaAtual(outra)?.CopiaEscritorio == true)
+					empresas.Add(outra);
+			}
+			return empresas.ToArray();
+		}
+
+		/// <summary>
+		/// True when the program runs in the CR environment, where the shared tables are kept
+		/// centrally: the variable RADAR_AMBIENTE_CR, else the setting "AmbienteCR", is "1" or "true".
+		/// </summary>
+		public static bool EhAmbienteCR()
+		{
+			string valor = Environment.GetEnvironmentVariable("RADAR_AMBIENTE_CR");
+			if (String.IsNullOrEmpty(valor))
+				valor = ConfigurationManager.AppSettings["AmbienteCR"];
+			return valor == "1" || String.Equals(valor, "true", StringComparison.OrdinalIgnoreCase);
 		}
 
 		public static void FechaEmpresa()

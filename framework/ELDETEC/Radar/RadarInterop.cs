@@ -10,6 +10,41 @@ namespace ELDETEC.Radar
 	/// </summary>
 	public static class RadarInterop
 	{
+		/// <summary>The dates a report's configuration asks for.</summary>
+		public enum TipoDataRelatorio
+		{
+			Original,
+			MesAno,
+			DataFinalCompetencia,
+			SemSeleção,
+			Integracao,
+			Normal,
+			Emissao,
+			MesVigencia,
+			Todos
+		}
+
+		/// <summary>Whether a report prints subordinate lines (and how).</summary>
+		public enum TipoUtilizacaoLinhaSub
+		{
+			NaoUtilizar,
+			Informativo
+		}
+
+		/// <summary>What the user chose in a report's configuration (RadarWinApp.ConfiguraRelatorio).</summary>
+		public class ExibeConfiguradorResult
+		{
+			/// <summary>False when the user cancelled: no report is made.</summary>
+			public bool GerarRelatorio;
+
+			/// <summary>The report's name, its title unless the user gave another.</summary>
+			public string nomeRelatorio;
+
+			public Modulo Modulo;
+
+			public string Funcao;
+		}
+
 		/// <summary>
 		/// The company whose folder is named codigo, for the user named nomeUsuario (the company's
 		/// first user when empty); null when there is no such company or user.
@@ -36,6 +71,16 @@ namespace ELDETEC.Radar
 			return empresa;
 		}
 
+		/// <summary>
+		/// Ends the session in which the company was opened: when it is the program's open company
+		/// (RadarInstance.EmpresaAtual), it is closed.
+		/// </summary>
+		public static void FinalizaSessao(AbreEmpresaResult empresa)
+		{
+			if (empresa != null && RadarInstance.TemEmpresaAberta && RadarInstance.EmpresaAtual.Empresa == empresa.Empresa)
+				RadarInstance.FechaEmpresa();
+		}
+
 		/// <summary>The codes of the companies in the data folder.</summary>
 		public static string[] GetEmpresasInstaladas(Modulo modulo)
 		{
@@ -51,6 +96,19 @@ namespace ELDETEC.Radar
 			XElement usuario = RadarPermissao.LeUsuarios(empresa).FirstOrDefault(u => (uint)u.Attribute("id") == codigoUsuario);
 			nome = usuario != null ? (string)usuario.Attribute("nome") : "";
 			senha = usuario != null ? (string)usuario.Attribute("senha") ?? "" : "";
+		}
+
+		/// <summary>
+		/// The company chooser: lists the companies of the data folder and returns the one chosen,
+		/// read for the user that RadarInstance.AbreEmpresa opens it for, without opening it; null
+		/// when the user cancels.
+		/// </summary>
+		public static AbreEmpresaResult AbreEmpresa(Modulo modulo)
+		{
+			using (ELDETEC.Radar.Windows.AbreEmpresaForm dialogo = new ELDETEC.Radar.Windows.AbreEmpresaForm(false))
+			{
+				return dialogo.ShowDialog() == System.Windows.Forms.DialogResult.OK ? dialogo.Empresa : null;
+			}
 		}
 
 		/// <summary>

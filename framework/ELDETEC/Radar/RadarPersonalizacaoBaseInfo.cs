@@ -10,5 +10,11 @@ namespace ELDETEC.Radar
 
 		/// <summary>The client's code, which switches on the features made for that client (0: none).</summary>
 		public int CodigoCliente { get; set; }
+
+		/// <summary>The client's number in WK's register of clients (0: none).</summary>
+		public uint CodigoClienteWKBanco { get; set; }
+
+		/// <summary>The version of the system that the company's data is kept in.</summary>
+		public int VersaoSistema { get; set; }
 	}
 }

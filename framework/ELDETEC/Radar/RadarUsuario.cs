@@ -5,6 +5,12 @@ namespace ELDETEC.Radar
 	/// </summary>
 	public class RadarUsuario
 	{
+		/// <summary>
+		/// The password of a user who has set none (a usuario without senha in usuarios.xml): the
+		/// unattended programs open companies for the first user with it.
+		/// </summary>
+		public static readonly char[] SENHA_PADRAO = new char[0];
+
 		public uint Codigo { get; set; }
 
 		public string Nome { get; set; }

@@ -15,6 +15,12 @@ namespace ELDETEC.Radar
 		AlteraResponsavelConsulta,
 		AcessoEventosProgramados,
 		ProgramacaoEscala_Alterar,
-		ProgramacaoEscala_DesabilitaValidacaoDeTurma
+		ProgramacaoEscala_DesabilitaValidacaoDeTurma,
+		Conselhos,
+		InclusaoConselhos,
+		Incluir,
+		Atualizar,
+		Escala,
+		EscalaIncluir
 	}
 }

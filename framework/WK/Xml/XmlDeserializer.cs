@@ -33,6 +33,19 @@ namespace WK.Xml
 			return UInt16.TryParse(GetSafeAttribute(node, nome, ""), NumberStyles.Integer, CultureInfo.InvariantCulture, out valor) ? valor : (ushort)0;
 		}
 
+		public static uint GetSafeUintAttribute(XmlNode node, string nome)
+		{
+			uint valor;
+			return UInt32.TryParse(GetSafeAttribute(node, nome, ""), NumberStyles.Integer, CultureInfo.InvariantCulture, out valor) ? valor : 0u;
+		}
+
+		/// <summary>A chave escrita como "MM/yyyy-000001"; ChaveComposta.MinValue quando falta.</summary>
+		public static ChaveComposta GetSafeChaveCompostaAttribute(XmlNode node, string nome)
+		{
+			string texto = GetSafeAttribute(node, nome, "");
+			return texto == "" ? ChaveComposta.MinValue : ChaveComposta.Parse(texto);
+		}
+
 		public static ushort GetUshortAttribute(XmlNode node, string nome)
 		{
 			return UInt16.Parse(GetAttribute(node, nome), NumberStyles.Integer, CultureInfo.InvariantCulture);
@@ -86,6 +99,12 @@ namespace WK.Xml
 		{
 			T valor;
 			return Enum.TryParse(GetSafeAttribute(node, nome, ""), out valor) ? valor : padrao;
+		}
+
+		/// <summary>Só a data (sem a hora) do atributo; DateTime.MinValue quando falta.</summary>
+		public static DateTime GetSafeDateAttribute(XmlNode node, string nome)
+		{
+			return GetSafeDateTimeAttribute(node, nome).Date;
 		}
 
 		public static DateTime GetSafeDateTimeAttribute(XmlNode node, string nome)

@@ -7,8 +7,9 @@ using System.Xml;
 namespace WK.Xml
 {
 	/// <summary>
-	/// Um arquivo do cache. Cada leitura monta objetos novos pelo assistente, de modo que editar um
-	/// objeto lido não altera o arquivo até ele ser gravado com Save.
+	/// Um arquivo do cache. Um registro é montado pelo assistente uma vez, e cada leitura dá o mesmo
+	/// objeto enquanto o seu elemento não muda (o mesmo registro é o mesmo objeto); editar um objeto
+	/// lido não altera o arquivo até ele ser gravado com Save.
 	/// </summary>
 	public class XmlObjectCacheFile
 	{
@@ -16,6 +17,7 @@ namespace WK.Xml
 		private readonly string caminho;
 		private XmlDocument documento;
 		private DateTime lidoEm;
+		private readonly Dictionary<XmlNode, object> montados = new Dictionary<XmlNode, object>();
 
 		internal XmlObjectCacheFile(XmlObjectCacheControl controle, string caminho)
 		{
@@ -46,7 +48,7 @@ namespace WK.Xml
 				List<object> objetos = new List<object>();
 				foreach (XmlNode node in Documento().DocumentElement.SelectNodes(controle.ElementName))
 				{
-					object objeto = controle.Assistant.FromXml(node.OuterXml, userData);
+					object objeto = Monta(node, userData);
 					if (filtro == null || filtro(objeto))
 						objetos.Add(objeto);
 				}
@@ -65,8 +67,34 @@ namespace WK.Xml
 			lock (this)
 			{
 				XmlNode node = Encontra(Documento(), id);
-				return node == null ? null : controle.Assistant.FromXml(node.OuterXml, null);
+				return node == null ? null : Monta(node, null);
 			}
+		}
+
+		/// <summary>
+		/// O objeto do elemento: o já montado dele (só sem userData, que pode mudar o que se monta).
+		/// </summary>
+		private object Monta(XmlNode node, object userData)
+		{
+			object objeto;
+			if (userData != null)
+				return controle.Assistant.FromXml(node.OuterXml, userData);
+			if (!montados.TryGetValue(node, out objeto))
+			{
+				objeto = controle.Assistant.FromXml(node.OuterXml, null);
+				montados.Add(node, objeto);
+			}
+			return objeto;
+		}
+
+		/// <summary>Esquece os objetos do elemento e o objeto gravado, que pode ter sido lido de outro.</summary>
+		private void Esquece(XmlNode node, object objeto)
+		{
+			if (node != null)
+				montados.Remove(node);
+			foreach (XmlNode lido in new List<XmlNode>(montados.Keys))
+				if (ReferenceEquals(montados[lido], objeto))
+					montados.Remove(lido);
 		}
 
 		/// <summary>
@@ -79,6 +107,7 @@ namespace WK.Xml
 			{
 				XmlDocument doc = Documento();
 				XmlNode existente = null;
+				Esquece(null, objeto);
 				if (controle.Assistant.EhInclusao(id, objeto))
 				{
 					long novoId = ProximoId(doc);
@@ -94,7 +123,10 @@ namespace WK.Xml
 				novo.LoadXml(controle.Assistant.ToXml(xmlAtual, objeto, null));
 				XmlNode importado = doc.ImportNode(novo.DocumentElement, true);
 				if (existente != null)
+				{
+					Esquece(existente, null);
 					doc.DocumentElement.ReplaceChild(importado, existente);
+				}
 				else
 					doc.DocumentElement.AppendChild(importado);
 				Grava(doc);
@@ -113,6 +145,7 @@ namespace WK.Xml
 				if (node == null)
 					return false;
 				doc.DocumentElement.RemoveChild(node);
+				Esquece(node, null);
 				Grava(doc);
 				return true;
 			}
@@ -130,11 +163,17 @@ namespace WK.Xml
 			{
 				bool igual = true;
 				for (int i = 0; i < valores.Length && igual; i++)
-					igual = XmlDeserializer.GetSafeAttribute(node, controle.KeyAttributeNames.Nomes[i], "") == XmlSerializer.Formata(valores[i]);
+					igual = XmlDeserializer.GetSafeAttribute(node, controle.KeyAttributeNames.Nomes[i], Padrao(valores[i])) == XmlSerializer.Formata(valores[i]);
 				if (igual)
 					return node;
 			}
 			return null;
+		}
+
+		/// <summary>Um atributo chave que falta no elemento vale o padrão do tipo da chave ("0" de um número).</summary>
+		private static string Padrao(object valor)
+		{
+			return valor is ValueType ? XmlSerializer.Formata(Activator.CreateInstance(valor.GetType())) : "";
 		}
 
 		private long ProximoId(XmlDocument doc)
@@ -165,6 +204,7 @@ namespace WK.Xml
 					doc.AppendChild(doc.CreateElement(controle.RootName));
 				documento = doc;
 				lidoEm = alterado;
+				montados.Clear();
 			}
 			return documento;
 		}

@@ -1,13 +1,21 @@
+using System;
+using System.Collections.Generic;
+using System.Linq;
+using WK;
+using WK.Importacao;
 using ELDETEC.Radar.Data;
 using ELDETEC.Radar.Objetos;
 
 namespace ELDETEC.Radar.Biz
 {
 	/// <summary>
-	/// Leitura das escalas de trabalho da empresa.
+	/// As escalas de trabalho da empresa: um código de 1 a 999 usado uma vez, uma descrição, uma
+	/// data de início e ao menos um horário.
 	/// </summary>
-	public class EscalaBiz : BaseBiz
+	public class EscalaBiz : BaseBiz, ISupportImportacao
 	{
+		private const ushort CodigoMaximo = 999;
+
 		public EscalaBiz()
 		{
 		}
@@ -20,6 +28,63 @@ namespace ELDETEC.Radar.Biz
 		public Escala[] Busca()
 		{
 			return EscalaDataService.Instance.Busca(Empresa);
+		}
+
+		/// <summary>The schedule with the id, or null.</summary>
+		public Escala Le(ushort id)
+		{
+			return id == 0 ? null : EscalaDataService.Instance.Le(Empresa, id);
+		}
+
+		/// <summary>The schedule with the code, or null.</summary>
+		public Escala Existe(ushort codigo)
+		{
+			return Busca().FirstOrDefault(e => e.CodEscala == codigo);
+		}
+
+		/// <summary>The first code from 1 that no schedule uses; 0 when all up to 999 are used.</summary>
+		public ushort SugereCodigo()
+		{
+			HashSet<ushort> usados = new HashSet<ushort>(Busca().Select(e => e.CodEscala));
+			for (ushort codigo = 1; codigo <= CodigoMaximo; codigo++)
+			{
+				if (!usados.Contains(codigo))
+					return codigo;
+			}
+			return 0;
+		}
+
+		/// <summary>Checks and saves the schedule; a new one gets its Id.</summary>
+		public void Grava(ref Escala escala)
+		{
+			if (escala.CodEscala == 0 || escala.CodEscala > CodigoMaximo)
+				throw new WKConsistenciaException("O código da escala deve estar entre 1 e 999.");
+			if (string.IsNullOrWhiteSpace(escala.Descricao))
+				throw new WKConsistenciaException("A descrição da escala deve ser informada.");
+			if (escala.DataInicio == DateTime.MinValue)
+				throw new WKConsistenciaException("A data de início da escala deve ser informada.");
+			if (escala.GetHorariosEscala().Length == 0)
+				throw new WKConsistenciaException("Ao menos um horário deve ser selecionado para a escala.");
+			ushort id = escala.Id, codigo = escala.CodEscala;
+			if (Busca().Any(e => e.Id != id && e.CodEscala == codigo))
+				throw new WKConsistenciaException(string.Format("O código {0} já está cadastrado para outra escala.", codigo));
+
+			EscalaDataService.Instance.Grava(Empresa, ref escala);
+		}
+
+		void ISupportImportacao.Grava(object registro)
+		{
+			Escala escala = (Escala)registro;
+			Grava(ref escala);
+		}
+
+		/// <summary>The timetable of the crew on each day from inicio to fim, one per day.</summary>
+		public List<Escala.HorarioEscala> BuscaHorarios(Escala escala, TipoTurma tipoTurma, DateTime inicio, DateTime fim)
+		{
+			List<Escala.HorarioEscala> horarios = new List<Escala.HorarioEscala>();
+			for (DateTime data = inicio.Date; data <= fim.Date; data = data.AddDays(1))
+				horarios.Add(escala.GetHorarioEscala(data, tipoTurma));
+			return horarios;
 		}
 	}
 }

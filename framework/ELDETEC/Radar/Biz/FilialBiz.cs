@@ -18,6 +18,18 @@ namespace ELDETEC.Radar.Biz
 			return FilialDataService.Instance.Busca(Empresa);
 		}
 
+		/// <summary>As filiais; somenteAtivas deixa de fora as inativas.</summary>
+		public Filial[] Busca(bool somenteAtivas)
+		{
+			return System.Linq.Enumerable.ToArray(System.Linq.Enumerable.Where(Busca(), f => !somenteAtivas || !f.Inativa));
+		}
+
+		/// <summary>"código - identificação" de cada filial dos ids, uma por linha.</summary>
+		public string GetIdentificacaoFiliais(System.Collections.Generic.IEnumerable<ushort> ids)
+		{
+			return string.Join(System.Environment.NewLine, System.Linq.Enumerable.Select(System.Linq.Enumerable.Where(System.Linq.Enumerable.Select(ids, Le), f => f != null), f => f.Codigo + " - " + f.Identificacao));
+		}
+
 		/// <summary>
 		/// A filial com o id, ou null (também para o id 0).
 		/// </summary>

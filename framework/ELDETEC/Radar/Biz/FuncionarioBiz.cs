@@ -8,7 +8,7 @@ namespace ELDETEC.Radar.Biz
 	/// <summary>
 	/// Leitura dos empregados da empresa.
 	/// </summary>
-	public class FuncionarioBiz : BaseBiz
+	public class FuncionarioBiz : BaseBiz, IDisposable
 	{
 		public FuncionarioBiz()
 		{
@@ -42,6 +42,18 @@ namespace ELDETEC.Radar.Biz
 			return Busca().OrderBy(f => f.Codigo).Select(f => new FuncionarioSimplificado(f)).ToArray();
 		}
 
+		/// <summary>Os empregados que o filtro aceita, pelo código.</summary>
+		public FuncionarioSimplificado[] BuscaSimplificado(FuncionarioFiltro filtro)
+		{
+			return Busca().Where(filtro.Atende).OrderBy(f => f.Codigo).Select(f => new FuncionarioSimplificado(f)).ToArray();
+		}
+
+		/// <summary>Os ids dos empregados que o filtro aceita e fazem aniversário no mês da competência.</summary>
+		public uint[] BuscaIdsAniversariantesMes(WK.Competencia competencia, FuncionarioFiltro filtro)
+		{
+			return Busca().Where(f => filtro.Atende(f) && !WK.DateTimeHelper.EhDataZerada(f.DataNascimento) && f.DataNascimento.Month == competencia.Mes).Select(f => f.Id).ToArray();
+		}
+
 		/// <summary>
 		/// As horas de um dia do mensalista na data: as horas por dia da sua escala, e 0 sem escala.
 		/// </summary>
@@ -52,6 +64,11 @@ namespace ELDETEC.Radar.Biz
 				return decimal.Zero;
 			Escala escala = new EscalaBiz(Empresa).Busca().FirstOrDefault(e => e.Id == funcionario.GetEscala(data));
 			return escala == null ? decimal.Zero : escala.HorasDia;
+		}
+
+		public void Dispose()
+		{
+			Empresa = null;
 		}
 	}
 }

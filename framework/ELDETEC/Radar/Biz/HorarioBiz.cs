@@ -1,11 +1,13 @@
 using System.Linq;
+using WK;
 using ELDETEC.Radar.Data;
 using ELDETEC.Radar.Objetos;
 
 namespace ELDETEC.Radar.Biz
 {
 	/// <summary>
-	/// Leitura dos horários de trabalho da empresa.
+	/// Os horários de trabalho da empresa: a code used once (the next free one when none is
+	/// given) and a description.
 	/// </summary>
 	public class HorarioBiz : BaseBiz
 	{
@@ -21,6 +23,38 @@ namespace ELDETEC.Radar.Biz
 		public Horario[] Busca()
 		{
 			return HorarioDataService.Instance.Busca(Empresa).OrderBy(h => h.Id).ToArray();
+		}
+
+		/// <summary>The timetables the filter asks for, in the order of their codes; no filter gives all.</summary>
+		public Horario[] Busca(HorarioFiltro filtro)
+		{
+			return Busca().Where(h => filtro == null || filtro.TrazerHorarioSistema || !h.Sistema).OrderBy(h => h.Codigo).ToArray();
+		}
+
+		/// <summary>The timetable with the id, or null.</summary>
+		public Horario Le(ushort id)
+		{
+			return id == 0 ? null : HorarioDataService.Instance.Le(Empresa, id);
+		}
+
+		/// <summary>Checks and saves the timetable; a new one gets its Id, and its code when it has none.</summary>
+		public void Grava(ref Horario horario)
+		{
+			if (string.IsNullOrWhiteSpace(horario.Descricao))
+				throw new WKConsistenciaException("A descrição do horário deve ser informada.");
+			ushort id = horario.Id, codigo = horario.Codigo;
+			Horario[] horarios = Busca();
+			if (codigo == 0)
+				horario.Codigo = ProximoCodigo(horarios.Select(h => h.Codigo), "Não há código livre para um novo horário.");
+			else if (horarios.Any(h => h.Id != id && h.Codigo == codigo))
+				throw new WKConsistenciaException(string.Format("O código {0} já está cadastrado para outro horário.", codigo));
+
+			HorarioDataService.Instance.Grava(Empresa, ref horario);
+		}
+
+		public void Exclui(ushort id)
+		{
+			HorarioDataService.Instance.Exclui(Empresa, id);
 		}
 	}
 }

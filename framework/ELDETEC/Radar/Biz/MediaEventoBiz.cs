@@ -1,3 +1,4 @@
+using System.Linq;
 using ELDETEC.Radar.Data;
 using ELDETEC.Radar.Objetos;
 
@@ -24,6 +25,31 @@ namespace ELDETEC.Radar.Biz
 		public MediaEvento Le(ushort id)
 		{
 			return id == 0 ? null : MediaEventoDataService.Instance.Le(Empresa, id);
+		}
+
+		/// <summary>The average with the code, or null.</summary>
+		public MediaEvento Existe(ushort codigo)
+		{
+			return codigo == 0 ? null : Busca().FirstOrDefault(m => m.Codigo == codigo);
+		}
+
+		public ushort SugereNovoCodigo()
+		{
+			return ProximoCodigo(Busca().Select(m => m.Codigo), "O limite de códigos de médias foi atingido.");
+		}
+
+		/// <summary>Saves the average with its versions; a new one gets its Id.</summary>
+		public void Grava(MediaEvento media)
+		{
+			MediaEvento mesmoCodigo = Existe(media.Codigo);
+			if (mesmoCodigo != null && mesmoCodigo.Id != media.Id)
+				throw new WK.WKConsistenciaException(string.Format("O código {0} já está cadastrado para a média {1}.", media.Codigo, mesmoCodigo.Descricao));
+			MediaEventoDataService.Instance.Grava(Empresa, media);
+		}
+
+		public void Exclui(MediaEvento media)
+		{
+			MediaEventoDataService.Instance.Exclui(Empresa, media.Id);
 		}
 	}
 }

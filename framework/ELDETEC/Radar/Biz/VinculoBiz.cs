@@ -25,5 +25,11 @@ namespace ELDETEC.Radar.Biz
 		{
 			return id == 0 ? null : VinculoDataService.Instance.Le(Empresa, id);
 		}
+
+		/// <summary>The bond with the id when it exists, else null.</summary>
+		public Vinculo Existe(ushort id)
+		{
+			return Le(id);
+		}
 	}
 }

@@ -6,7 +6,7 @@ namespace ELDETEC.Radar.Data
 {
 	/// <summary>
 	/// Departamentos da empresa em departamentos.xml: &lt;departamentos&gt; com um
-	/// &lt;departamento id codigo descricao/&gt; por registro.
+	/// &lt;departamento id codigo codigoProprio classificacao descricao/&gt; por registro.
 	/// </summary>
 	public class DepartamentoDataService : RadarBaseDataService
 	{
@@ -18,6 +18,8 @@ namespace ELDETEC.Radar.Data
 				{
 					Id = XmlDeserializer.GetSafeUshortAttribute(node, "id"),
 					CodigoUtilizado = XmlDeserializer.GetSafeAttribute(node, "codigo", ""),
+					CodigoProprio = XmlDeserializer.GetSafeAttribute(node, "codigoProprio", ""),
+					Classificacao = XmlDeserializer.GetSafeAttribute(node, "classificacao", ""),
 					Descricao = XmlDeserializer.GetSafeAttribute(node, "descricao", "")
 				};
 			}
@@ -26,6 +28,8 @@ namespace ELDETEC.Radar.Data
 			{
 				XmlSerializer.UpdateAttribute(node, "id", departamento.Id);
 				XmlSerializer.UpdateAttribute(node, "codigo", departamento.CodigoUtilizado ?? "");
+				XmlSerializer.UpdateAttribute(node, "codigoProprio", departamento.CodigoProprio ?? "");
+				XmlSerializer.UpdateAttribute(node, "classificacao", departamento.Classificacao ?? "");
 				XmlSerializer.UpdateAttribute(node, "descricao", departamento.Descricao ?? "");
 			}
 
@@ -57,6 +61,17 @@ namespace ELDETEC.Radar.Data
 		public Departamento[] Busca(AbreEmpresaResult empresa)
 		{
 			return (Departamento[])cache[ArquivoEmpresa(empresa, "departamentos.xml")].GetAll(typeof(Departamento));
+		}
+
+		/// <summary>Um departamento novo (Id 0) recebe o próximo id livre.</summary>
+		public void Grava(AbreEmpresaResult empresa, ref Departamento departamento)
+		{
+			cache[ArquivoEmpresa(empresa, "departamentos.xml")].Save(departamento.Id, departamento);
+		}
+
+		public bool Exclui(AbreEmpresaResult empresa, ushort id)
+		{
+			return cache[ArquivoEmpresa(empresa, "departamentos.xml")].Delete(id);
 		}
 	}
 }

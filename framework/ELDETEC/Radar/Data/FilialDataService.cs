@@ -17,6 +17,10 @@ namespace ELDETEC.Radar.Data
 				Filial filial = new Filial();
 				filial.Id = XmlDeserializer.GetSafeUshortAttribute(node, "id");
 				filial.RazaoSocial = XmlDeserializer.GetSafeAttribute(node, "razaoSocial", "");
+				filial.Codigo = XmlDeserializer.HasAttribute(node, "codigo") ? XmlDeserializer.GetSafeUshortAttribute(node, "codigo") : filial.Id;
+				filial.Inativa = XmlDeserializer.GetSafeBoolAttribute(node, "inativa");
+				filial.CalcularAdto13Aniversariantes = XmlDeserializer.GetSafeBoolAttribute(node, "calcularAdto13Aniversariantes");
+				filial.EfetuarLiberacaoCalculos = XmlDeserializer.GetSafeBoolAttribute(node, "efetuarLiberacaoCalculos");
 				filial.TipoPessoa = XmlDeserializer.GetSafeEnumAttribute(node, "tipoPessoa", TipoPessoa.Juridica);
 				filial.CPF_CNPJ = XmlDeserializer.GetSafeAttribute(node, "inscricao", "");
 				filial.IdTabelaFeriados = XmlDeserializer.GetSafeUshortAttribute(node, "idTabelaFeriados");
@@ -29,6 +33,10 @@ namespace ELDETEC.Radar.Data
 			{
 				XmlSerializer.UpdateAttribute(node, "id", filial.Id);
 				XmlSerializer.UpdateAttribute(node, "razaoSocial", filial.RazaoSocial ?? "");
+				XmlSerializer.UpdateAttribute(node, "codigo", filial.Codigo);
+				XmlSerializer.UpdateAttribute(node, "inativa", filial.Inativa);
+				XmlSerializer.UpdateAttribute(node, "calcularAdto13Aniversariantes", filial.CalcularAdto13Aniversariantes);
+				XmlSerializer.UpdateAttribute(node, "efetuarLiberacaoCalculos", filial.EfetuarLiberacaoCalculos);
 				XmlSerializer.UpdateAttribute(node, "tipoPessoa", filial.TipoPessoa);
 				XmlSerializer.UpdateAttribute(node, "inscricao", filial.CPF_CNPJ ?? "");
 				XmlSerializer.UpdateAttribute(node, "idTabelaFeriados", filial.IdTabelaFeriados);

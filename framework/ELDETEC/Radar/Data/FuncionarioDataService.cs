@@ -23,6 +23,7 @@ namespace ELDETEC.Radar.Data
 				funcionario.IdFilial = XmlDeserializer.GetSafeUshortAttribute(node, "filial");
 				funcionario.IdEscala = XmlDeserializer.GetSafeUshortAttribute(node, "escala");
 				funcionario.DataAdmissao = XmlDeserializer.GetSafeDateTimeAttribute(node, "admissao");
+				funcionario.DataNascimento = XmlDeserializer.GetSafeDateTimeAttribute(node, "nascimento");
 				funcionario.DataDemissao = XmlDeserializer.GetSafeDateTimeAttribute(node, "demissao");
 				funcionario.Estagiario = XmlDeserializer.GetSafeBoolAttribute(node, "estagiario");
 				return funcionario;

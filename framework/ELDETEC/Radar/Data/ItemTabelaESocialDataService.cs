@@ -7,7 +7,7 @@ namespace ELDETEC.Radar.Data
 {
 	/// <summary>
 	/// Itens das tabelas do eSocial, um arquivo por tabela (tabelaeSocial_EsRiscoOcupacional.xml):
-	/// &lt;itens&gt; com um &lt;item id=".." codigo=".." descricao=".."/&gt; por item.
+	/// &lt;itens&gt; com um &lt;item id=".." codigo=".." descricao=".." inativo="true"?/&gt; por item.
 	/// </summary>
 	public class ItemTabelaESocialDataService : RadarBaseDataService
 	{
@@ -19,7 +19,8 @@ namespace ELDETEC.Radar.Data
 				{
 					Id = XmlDeserializer.GetSafeIntAttribute(node, "id"),
 					Codigo = XmlDeserializer.GetSafeAttribute(node, "codigo", ""),
-					Descricao = XmlDeserializer.GetSafeAttribute(node, "descricao", "")
+					Descricao = XmlDeserializer.GetSafeAttribute(node, "descricao", ""),
+					Inativo = XmlDeserializer.GetSafeBoolAttribute(node, "inativo")
 				};
 			}
 
@@ -28,6 +29,8 @@ namespace ELDETEC.Radar.Data
 				XmlSerializer.UpdateAttribute(node, "id", item.Id);
 				XmlSerializer.UpdateAttribute(node, "codigo", item.Codigo);
 				XmlSerializer.UpdateAttribute(node, "descricao", item.Descricao);
+				if (item.Inativo)
+					XmlSerializer.UpdateAttribute(node, "inativo", true);
 			}
 
 			protected override bool EhInclusao(ItemTabelaESocial item)

@@ -88,5 +88,11 @@ namespace ELDETEC.Radar.Data
 			return ((RegistroeSocial[])cache[LocalArquivo(empresa)].GetAll(typeof(RegistroeSocial)))
 				.Where(r => r.Tipo == tipo && r.IdRegistro == idRegistro).ToArray();
 		}
+
+		/// <summary>Um registro novo (Id 0) recebe o próximo id livre.</summary>
+		public void Grava(AbreEmpresaResult empresa, RegistroeSocial registro)
+		{
+			cache[LocalArquivo(empresa)].Save(registro.Id, registro);
+		}
 	}
 }

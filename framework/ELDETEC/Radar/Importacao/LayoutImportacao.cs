@@ -11,7 +11,8 @@ namespace ELDETEC.Radar.Importacao
 	/// Layout de uma função de importação/exportação ("CargoImp", "CargoExp" ...), lido de
 	/// &lt;pasta de dados&gt;/Importacao/&lt;funcao&gt;.xml:
 	/// &lt;layout tipoObjeto=".." tipoBiz=".."&gt; &lt;campo codigo="1" descricao=".." propriedade=".."
-	/// tipo=".." tipoItem=".."&gt; (subcampos de um grupo) &lt;/campo&gt; &lt;/layout&gt;.
+	/// tipo=".." tipoItem=".."&gt; (subcampos de um grupo) &lt;/campo&gt; &lt;/layout&gt;; importacao=".." names
+	/// the class that imports it.
 	/// </summary>
 	public sealed class LayoutImportacao
 	{
@@ -31,6 +32,13 @@ namespace ELDETEC.Radar.Importacao
 
 		public CampoDisponivelReflection[] Campos { get; private set; }
 
+		/// <summary>
+		/// The module's class that imports this layout, "Classe, Programa" (the program's .exe beside
+		/// this one), as its dialog's ImportacaoType; empty for RadarImportacaoReflection. Read by the
+		/// unattended imports (ImportacaoAutomatica).
+		/// </summary>
+		public string TipoImportacao { get; private set; }
+
 		public static string GetArquivo(string funcao)
 		{
 			return Path.Combine(Path.Combine(RadarInstalacao.DiretorioDados, "Importacao"), funcao + ".xml");
@@ -43,7 +51,7 @@ namespace ELDETEC.Radar.Importacao
 				throw new ImportacaoException(string.Format("Layout '{0}' não encontrado em {1}.", funcao, arquivo));
 			XElement raiz = XDocument.Load(arquivo).Root;
 			return new LayoutImportacao(funcao, (string)raiz.Attribute("tipoObjeto"), (string)raiz.Attribute("tipoBiz"),
-				LeCampos(raiz));
+				LeCampos(raiz)) { TipoImportacao = (string)raiz.Attribute("importacao") };
 		}
 
 		private static CampoDisponivelReflection[] LeCampos(XElement pai)

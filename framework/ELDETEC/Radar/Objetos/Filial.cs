@@ -15,7 +15,34 @@ namespace ELDETEC.Radar.Objetos
 
 		public ushort Id { get; set; }
 
+		/// <summary>The branch's code (its id when the data gives none).</summary>
+		public ushort Codigo { get; set; }
+
 		public string RazaoSocial { get; set; } = string.Empty;
+
+		/// <summary>How the branch is named in lists.</summary>
+		public string Identificacao
+		{
+			get { return RazaoSocial; }
+		}
+
+		/// <summary>Whether the branch is no longer in activity.</summary>
+		public bool Inativa { get; set; }
+
+		/// <summary>Whether the 13th salary advance is paid to the employees in their birthday month.</summary>
+		public bool CalcularAdto13Aniversariantes { get; set; }
+
+		/// <summary>Whether the branch's users may release calculations to the Radar web.</summary>
+		public bool EfetuarLiberacaoCalculos { get; set; }
+
+		/// <summary>
+		/// The branch's data in force in the month, as T (FilialFolha: the payroll data); the
+		/// branch keeps no history, so it is its current data.
+		/// </summary>
+		public T GetHistorico<T>(WK.MesAno mesAno) where T : Filial
+		{
+			return this as T ?? (T)System.Activator.CreateInstance(typeof(T), this);
+		}
 
 		public TipoPessoa TipoPessoa { get; set; } = TipoPessoa.Juridica;
 

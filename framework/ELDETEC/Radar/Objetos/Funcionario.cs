@@ -15,6 +15,14 @@ namespace ELDETEC.Radar.Objetos
 
 		public const string DescricaoTelaPluralUpper = "Empregados";
 
+		public const string DescricaoTelaPlural = "empregados";
+
+		/// <summary>A identificação do empregado nos registros do eSocial (registroseSocial.xml).</summary>
+		public static string GetCodigoeSocial(uint idFuncionario)
+		{
+			return "F" + idFuncionario.ToString(System.Globalization.CultureInfo.InvariantCulture);
+		}
+
 		public uint Id { get; set; }
 
 		public uint Codigo { get; set; }
@@ -26,6 +34,8 @@ namespace ELDETEC.Radar.Objetos
 		public ushort IdEscala { get; set; }
 
 		public DateTime DataAdmissao { get; set; }
+
+		public DateTime DataNascimento { get; set; }
 
 		public DateTime DataDemissao { get; set; }
 

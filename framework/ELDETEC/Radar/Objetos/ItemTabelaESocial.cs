@@ -17,6 +17,9 @@ namespace ELDETEC.Radar.Objetos
 
 		public string Descricao { get; set; } = string.Empty;
 
+		/// <summary>No longer offered for new records; those that use it keep it.</summary>
+		public bool Inativo { get; set; }
+
 		public override string ToString()
 		{
 			return string.Format("{0} - {1}", Codigo, Descricao);

@@ -18,6 +18,9 @@ namespace ELDETEC.Radar.Objetos
 		/// <summary>The rule's name as the user sees it.</summary>
 		public string Nome { get; set; }
 
+		/// <summary>The class of the calculation that the rule belongs to (regras.xml, classe).</summary>
+		public string Classe { get; set; }
+
 		public TipoGrupoRegra Grupo { get; set; }
 
 		public TipoMedia TipoMedia { get; set; }

@@ -20,6 +20,10 @@ namespace ELDETEC.Radar.Objetos
 		[Description("13º Salário")]
 		DecimoTerceiro = 5,
 		/// <summary>Same as Rubrica: the base is a pay item.</summary>
-		EVENTO = Rubrica
+		EVENTO = Rubrica,
+		[Description("Dissídio isento")]
+		Dissidio_Isento = 6,
+		[Description("Dissídio desconto")]
+		Dissidio_Desconto = 7
 	}
 }

@@ -22,6 +22,12 @@ namespace ELDETEC.Radar.Objetos
 		[Description("Rescisão")]
 		Rescisao = 6,
 		/// <summary>Os lançamentos de férias das competências.</summary>
-		CompFerias = Ferias
+		CompFerias = Ferias,
+		[Description("Adiantamento de 13º Salário")]
+		Adiantamento13Salario = 7,
+		[Description("Dissídio")]
+		Dissidio = 8,
+		/// <summary>Nenhum tipo escolhido.</summary>
+		NaoDefinido = Nenhum
 	}
 }

@@ -14,6 +14,11 @@ namespace ELDETEC.Radar.Objetos
 		ProximoCodigo = Acesso_Automatico,
 		Livre = Acesso_Semiautomatico,
 		/// <summary>O código segue a classificação: não é digitado.</summary>
-		ProximaClassificacao = 3
+		ProximaClassificacao = 3,
+		/// <summary>Os nomes do cadastro de departamentos: o código automático, o oficial (gerado como o
+		/// automático) e o próprio (sugerido na inclusão e trocável na alteração).</summary>
+		Automatico = Acesso_Automatico,
+		Oficial = 4,
+		Proprio = Acesso_Semiautomatico
 	}
 }

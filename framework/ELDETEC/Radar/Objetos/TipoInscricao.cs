@@ -11,6 +11,7 @@ namespace ELDETEC.Radar.Objetos
 		[Description("Nenhum")]
 		Nenhum = 0,
 		NaoInformada = Nenhum,
+		Nenhuma = Nenhum,
 		[Description("CNPJ")]
 		CNPJ = 1,
 		CGC = CNPJ,
@@ -25,6 +26,7 @@ namespace ELDETEC.Radar.Objetos
 		[Description("NIT/PIS/PASEP")]
 		PIS = 4,
 		NIT = PIS,
+		PISPASEP = PIS,
 		CNO = 5,
 		CAEPF = 6,
 		/// <summary>Um tipo lido que não é nenhum dos outros (p.ex. na importação).</summary>

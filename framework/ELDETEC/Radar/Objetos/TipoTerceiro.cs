@@ -2,7 +2,8 @@ namespace ELDETEC.Radar.Objetos
 {
 	/// <summary>
 	/// Característica de um centro de custo analítico. Outros é a de quem não tem característica;
-	/// Nenhum, a de um valor importado que não é nenhum dos tipos.
+	/// Nenhum, a de um valor importado que não é nenhum dos tipos. EntidadeTreinamento,
+	/// Instituicao e TerceirosXTreinamentos pedem, num TerceiroFiltro, os terceiros dos treinamentos.
 	/// </summary>
 	public enum TipoTerceiro
 	{
@@ -15,6 +16,9 @@ namespace ELDETEC.Radar.Objetos
 		Obra,
 		Tomador,
 		Geral,
-		Nenhum
+		Nenhum,
+		EntidadeTreinamento,
+		Instituicao,
+		TerceirosXTreinamentos
 	}
 }

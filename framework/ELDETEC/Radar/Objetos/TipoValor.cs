@@ -7,6 +7,10 @@ namespace ELDETEC.Radar.Objetos
 	{
 		Decimal = 0,
 		Percentual = 1,
-		Ponto = 2
+		Ponto = 2,
+		/// <summary>Same as Decimal: a fixed amount.</summary>
+		Fixo = Decimal,
+		/// <summary>No kind chosen yet.</summary>
+		Nenhum = -1
 	}
 }

@@ -15,6 +15,19 @@ namespace ELDETEC.Radar.Windows
 		private readonly ListBox empresasListBox = new ListBox();
 		private readonly Button okButton = new Button();
 		private readonly Button cancelarButton = new Button();
+		private readonly bool abre = true;
+
+		/// <summary>
+		/// With abre false the chosen company is only read (Empresa), not opened.
+		/// </summary>
+		public AbreEmpresaForm(bool abre)
+			: this()
+		{
+			this.abre = abre;
+		}
+
+		/// <summary>The company chosen (read or opened).</summary>
+		public AbreEmpresaResult Empresa { get; private set; }
 
 		public AbreEmpresaForm()
 		{
@@ -74,7 +87,7 @@ namespace ELDETEC.Radar.Windows
 			try
 			{
 				Cursor = Cursors.WaitCursor;
-				RadarInstance.AbreEmpresa(item.Codigo);
+				Empresa = abre ? RadarInstance.AbreEmpresa(item.Codigo) : RadarInstance.LeEmpresa(item.Codigo);
 				DialogResult = DialogResult.OK;
 			}
 			catch (Exception ex)

@@ -18,6 +18,17 @@ namespace ELDETEC.Radar.Windows
 			get { return RegistroSelecionado as CBO; }
 		}
 
+		/// <summary>The code of the CBO in the box ("" when none); setting it shows that CBO.</summary>
+		public string CodigoCBO
+		{
+			get { return CBOSelecionado == null ? string.Empty : CBOSelecionado.Codigo; }
+			set
+			{
+				Text = value ?? string.Empty;
+				Resolve(false);
+			}
+		}
+
 		protected override string DescricaoSelecao
 		{
 			get { return "CBO"; }

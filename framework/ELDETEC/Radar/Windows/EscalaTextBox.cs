@@ -32,7 +32,7 @@ namespace ELDETEC.Radar.Windows
 
 		protected override string GetCodigo(object registro)
 		{
-			return ((Escala)registro).Id.ToString();
+			return ((Escala)registro).CodEscala.ToString();
 		}
 
 		protected override string GetDescricao(object registro)

@@ -25,6 +25,9 @@ namespace ELDETEC.Radar.Windows
 		/// <summary>A branch box whose branch limits the employees listed; null lists all.</summary>
 		public F4TextBox FilialTextBox { get; set; }
 
+		/// <summary>Dismissed employees are to be refused (a look only: the list offers them all).</summary>
+		public bool ValidarDemitidos { get; set; }
+
 		/// <summary>Reads the employees of the company open at each call.</summary>
 		public FuncionarioBiz FuncionarioBiz
 		{

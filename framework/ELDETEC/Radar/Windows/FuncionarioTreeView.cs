@@ -40,6 +40,9 @@ namespace ELDETEC.Radar.Windows
 
 		public TipoOrdenacaoTreeView Ordenar { get; set; }
 
+		/// <summary>The root opens when the employees are filled in (true unless set otherwise).</summary>
+		public bool DeveExpandir { get; set; } = true;
+
 		/// <summary>The text of the root node.</summary>
 		public string RootName
 		{
@@ -77,7 +80,8 @@ namespace ELDETEC.Radar.Windows
 			TreeNode raiz = Nodes.Add(RootName);
 			foreach (Funcionario f in ordem)
 				raiz.Nodes.Add(new TreeNode(Texto(f)) { Tag = f });
-			raiz.Expand();
+			if (DeveExpandir)
+				raiz.Expand();
 			EndUpdate();
 		}
 

@@ -33,9 +33,26 @@ namespace ELDETEC.Radar.Windows
 			}
 		}
 
+		/// <summary>A report's lines under the titles of its columns.</summary>
+		private ImpressaoLista(string titulo, string[] titulosColunas, IEnumerable<string[]> linhas)
+		{
+			this.titulo = titulo;
+			colunas = titulosColunas.Select(t => new WKGridColumn { Text = t, DefaultWidth = Math.Max(60, t.Length * 8) }).ToList();
+			this.linhas.AddRange(linhas);
+		}
+
+		public static void Visualiza(string titulo, string[] titulosColunas, IEnumerable<string[]> linhas, IWin32Window dono)
+		{
+			Visualiza(new ImpressaoLista(titulo, titulosColunas, linhas), titulo, dono);
+		}
+
 		public static void Visualiza(WKGrid grid, string titulo, IWin32Window dono)
 		{
-			ImpressaoLista impressao = new ImpressaoLista(grid, titulo);
+			Visualiza(new ImpressaoLista(grid, titulo), titulo, dono);
+		}
+
+		private static void Visualiza(ImpressaoLista impressao, string titulo, IWin32Window dono)
+		{
 			using (PrintDocument documento = new PrintDocument())
 			using (PrintPreviewDialog visualizacao = new PrintPreviewDialog())
 			{

@@ -12,7 +12,8 @@ namespace ELDETEC.Radar.Windows
 	/// <summary>
 	/// Lists the history records (T) of one record, one row per record with its public
 	/// properties. Incluir adds the new record given, Excluir removes the selected one when
-	/// PodeExcluirHistorico allows it; OK keeps the changes in Historicos.
+	/// PodeExcluirHistorico allows it; with Modificar the cells are changed in place; OK keeps the
+	/// changes in Historicos.
 	/// </summary>
 	public abstract class ListaHistoricoBaseForm<T> : Form where T : class
 	{
@@ -46,7 +47,7 @@ namespace ELDETEC.Radar.Windows
 			grid.Location = new Point(9, 9);
 			grid.Size = new Size(542, 270);
 			grid.Anchor = AnchorStyles.Top | AnchorStyles.Bottom | AnchorStyles.Left | AnchorStyles.Right;
-			grid.ReadOnly = true;
+			grid.ReadOnly = (modo & (ModoListaHistorico.Modificar | ModoListaHistorico.Alteracao)) == 0;
 			grid.AllowUserToAddRows = false;
 			grid.AllowUserToDeleteRows = false;
 			grid.SelectionMode = DataGridViewSelectionMode.FullRowSelect;

@@ -18,6 +18,8 @@ namespace ELDETEC.Radar.Windows
 		private readonly CheckBox codigoProprioCheckBox = new CheckBox();
 		private readonly TextBox mascaraTextBox = new TextBox();
 		private FormasAcesso formasAcesso = new FormasAcesso();
+		// The access forms that the three choices stand for, in order.
+		private TipoFormaAcesso[] escolhas = { TipoFormaAcesso.Acesso_Manual, TipoFormaAcesso.Acesso_Automatico, TipoFormaAcesso.Acesso_Semiautomatico };
 
 		public PropriedadeFormasAcessoControl()
 		{
@@ -44,6 +46,28 @@ namespace ELDETEC.Radar.Windows
 			Mostra();
 		}
 
+		/// <summary>
+		/// Offers three other access forms (e.g. the departments' Automático, Oficial and Próprio)
+		/// with their texts; the second is the one taken when none is chosen.
+		/// </summary>
+		public void DefineFormas(string[] textos, TipoFormaAcesso[] formas)
+		{
+			manualRadioButton.Text = textos[0];
+			automaticoRadioButton.Text = textos[1];
+			semiautomaticoRadioButton.Text = textos[2];
+			escolhas = formas;
+			Mostra();
+		}
+
+		/// <summary>False hides "Utiliza código próprio" where the access form itself says it.</summary>
+		public bool ExibeCodigoProprio
+		{
+			get { return exibeCodigoProprio; }
+			set { codigoProprioCheckBox.Visible = exibeCodigoProprio = value; }
+		}
+
+		private bool exibeCodigoProprio = true;
+
 		/// <summary>Shows the settings read from the cadastro.</summary>
 		public void InicializaFormaAcesso(FormasAcesso formas)
 		{
@@ -55,9 +79,9 @@ namespace ELDETEC.Radar.Windows
 		{
 			TipoFormaAcesso[] tipos = formasAcesso.GetFormasAcesso();
 			TipoFormaAcesso tipo = tipos.Length > 0 ? tipos[0] : TipoFormaAcesso.Acesso_Automatico;
-			manualRadioButton.Checked = tipo == TipoFormaAcesso.Acesso_Manual;
-			automaticoRadioButton.Checked = tipo == TipoFormaAcesso.Acesso_Automatico;
-			semiautomaticoRadioButton.Checked = tipo == TipoFormaAcesso.Acesso_Semiautomatico;
+			manualRadioButton.Checked = tipo == escolhas[0];
+			automaticoRadioButton.Checked = tipo == escolhas[1];
+			semiautomaticoRadioButton.Checked = tipo == escolhas[2];
 			codigoProprioCheckBox.Checked = formasAcesso.UtilizaCodigoProprio;
 			mascaraTextBox.Text = formasAcesso.MascaraClassificacao;
 		}
@@ -84,9 +108,9 @@ namespace ELDETEC.Radar.Windows
 			get
 			{
 				FormasAcesso formas = (FormasAcesso)formasAcesso.Clone();
-				formas.SetFormasAcesso(manualRadioButton.Checked ? TipoFormaAcesso.Acesso_Manual
-					: semiautomaticoRadioButton.Checked ? TipoFormaAcesso.Acesso_Semiautomatico
-					: TipoFormaAcesso.Acesso_Automatico);
+				formas.SetFormasAcesso(manualRadioButton.Checked ? escolhas[0]
+					: semiautomaticoRadioButton.Checked ? escolhas[2]
+					: escolhas[1]);
 				formas.UtilizaCodigoProprio = codigoProprioCheckBox.Checked;
 				formas.MascaraClassificacao = mascaraTextBox.Text.Trim();
 				return formas;

@@ -49,6 +49,9 @@ namespace ELDETEC.Radar.Windows
 			ImprimirCommand = Cria("Imprime a lista", (s, e) => Imprime(), (s, e) => e.Enabled = RadarInstance.TemEmpresaAberta && Grid != null);
 			// The form opens its own properties dialog; the command enables the item with a company open.
 			PropriedadesCommand = Cria("Configura o cadastro", null, ComEmpresa);
+			// The events of the record shown (a saved one).
+			VisualizarEventosCommand = Cria("Exibe os eventos do eSocial do registro", (s, e) => Formulario.VisualizaEventoseSocial(),
+				(s, e) => e.Enabled = RadarInstance.TemEmpresaAberta && Editor != null && !Editor.EmInclusao);
 			// Runs nothing and is always enabled: for items that only open a submenu.
 			EmptyCommand = Cria("", null, null);
 
@@ -77,6 +80,7 @@ namespace ELDETEC.Radar.Windows
 		public Command ImprimirCommand { get; private set; }
 		public Command EmptyCommand { get; private set; }
 		public Command PropriedadesCommand { get; private set; }
+		public Command VisualizarEventosCommand { get; private set; }
 
 		/// <summary>The module's own commands (their items are bound with SetCommand).</summary>
 		public List<Command> Commands
@@ -272,6 +276,12 @@ namespace ELDETEC.Radar.Windows
 			}
 			if (ToolBar != null)
 				ToolBar.AtualizaBotoes();
+		}
+
+		/// <summary>For a module's own command that needs a company open.</summary>
+		public static void TemEmpresaAbertaCommandUpdate(object sender, CommandUpdateEventArgs e)
+		{
+			e.Enabled = RadarInstance.TemEmpresaAberta;
 		}
 
 		private void ComEmpresa(object sender, CommandUpdateEventArgs e)

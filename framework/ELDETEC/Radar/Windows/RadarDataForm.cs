@@ -25,6 +25,14 @@ namespace ELDETEC.Radar.Windows
 			}
 		}
 
+		private GerenciadorControlesPermissoes gerenciadorControlesPermissoes;
+
+		/// <summary>The controls enabled only for a user who may include records.</summary>
+		public GerenciadorControlesPermissoes GerenciadorControlesPermissoes
+		{
+			get { return gerenciadorControlesPermissoes ?? (gerenciadorControlesPermissoes = new GerenciadorControlesPermissoes(this)); }
+		}
+
 		/// <summary>Keeps the window's position and size between runs.</summary>
 		public PersistFormSettings PersistFormSettings { get; private set; }
 
@@ -78,13 +86,52 @@ namespace ELDETEC.Radar.Windows
 		}
 
 		/// <summary>
-		/// Empties the data fields: texts, choices and checks in DataControlsParent.
+		/// Empties the data fields: texts, choices and checks in DataControlsParent, once the part
+		/// that holds the panel (a DataUserControl) has emptied its own and agrees.
 		/// </summary>
 		public virtual void LimpaCampos()
 		{
-			if (PainelDados != null)
-				Limpa(PainelDados);
+			if (PainelDados == null)
+				return;
+			for (Control pai = PainelDados; pai != null && pai != this; pai = pai.Parent)
+			{
+				DataUserControl parte = pai as DataUserControl;
+				if (parte != null && !parte.LimpaCampos())
+					return;
+			}
+			Limpa(PainelDados);
 		}
+
+		/// <summary>
+		/// Shows the eSocial events of the record being edited (Exibir > Eventos eSocial); a form
+		/// whose records have events lists them.
+		/// </summary>
+		public virtual void VisualizaEventoseSocial()
+		{
+			System.Windows.Forms.MessageBox.Show(this, "Este cadastro não possui eventos do eSocial.", Text, MessageBoxButtons.OK, MessageBoxIcon.Information);
+		}
+
+		/// <summary>The number of the module's function the window runs (its process).</summary>
+		public byte Funcao
+		{
+			get { return RadarProcesso.Atual.Funcao; }
+			set { RadarProcesso.Atual.Funcao = value; }
+		}
+
+		public void SetProcessoData(DateTime data) { RadarProcesso.Atual.SetProcessoData(data); }
+
+		public void SetProcessoHoraEntrada(DateTime hora) { RadarProcesso.Atual.SetProcessoHoraEntrada(hora); }
+
+		public void SetProcessoFuncao() { RadarProcesso.Atual.SetProcessoFuncao(); }
+
+		public void SetProcessoUsuario(ushort idUsuario) { RadarProcesso.Atual.SetProcessoUsuario(idUsuario); }
+
+		public void SetNuloContadores() { RadarProcesso.Atual.SetNuloContadores(); }
+
+		public void SetProcessoHoraSaida(DateTime hora) { RadarProcesso.Atual.SetProcessoHoraSaida(hora); }
+
+		/// <summary>Writes the run of the window's function in the company's log of processes.</summary>
+		public void GravaProcesso() { RadarProcesso.Atual.Grava(RadarInstance.EmpresaAtual); }
 
 		/// <summary>Deletes the records being edited (Excluir); a form may ask first.</summary>
 		public virtual void Exclui()
@@ -118,6 +165,7 @@ namespace ELDETEC.Radar.Windows
 					MenuItem raiz = new MenuItem();
 					OnPopupListHandlers(grid, raiz);
 					grid.ContextMenu.MenuItems.Clear();
+					grid.MontaMenuContexto(grid.ContextMenu);
 					foreach (MenuItem item in raiz.MenuItems.Cast<MenuItem>().ToList())
 						grid.ContextMenu.MenuItems.Add(item);
 				};
@@ -172,20 +220,24 @@ namespace ELDETEC.Radar.Windows
 			return null;
 		}
 
-		private static void Limpa(Control pai)
+		private void Limpa(Control pai)
 		{
 			foreach (Control controle in pai.Controls)
-			{
-				TextBoxBase texto = controle as TextBoxBase;
-				if (texto != null && !texto.ReadOnly)
-					texto.Text = String.Empty;
-				else if (controle is ComboBox)
-					((ComboBox)controle).SelectedIndex = -1;
-				else if (controle is CheckBox)
-					((CheckBox)controle).Checked = false;
-				else if (controle.HasChildren)
-					Limpa(controle);
-			}
+				LimpaCampoControle(controle);
+		}
+
+		/// <summary>Empties one data control of the panel (its children too); a form may keep them.</summary>
+		protected virtual void LimpaCampoControle(Control controle)
+		{
+			TextBoxBase texto = controle as TextBoxBase;
+			if (texto != null && !texto.ReadOnly)
+				texto.Text = String.Empty;
+			else if (controle is ComboBox)
+				((ComboBox)controle).SelectedIndex = -1;
+			else if (controle is CheckBox)
+				((CheckBox)controle).Checked = false;
+			else if (controle.HasChildren)
+				Limpa(controle);
 		}
 
 		private void HabilitaDados()

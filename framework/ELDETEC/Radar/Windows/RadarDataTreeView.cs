@@ -28,6 +28,9 @@ namespace ELDETEC.Radar.Windows
 
 		public event DataTreeViewDataEventHandler SelecionouData;
 
+		/// <summary>The months hold a node per day (true unless set otherwise).</summary>
+		public bool MostrarData { get; set; } = true;
+
 		public string RootName
 		{
 			get { return rootName; }
@@ -48,6 +51,12 @@ namespace ELDETEC.Radar.Windows
 			this.inicio = inicio.Date;
 			this.fim = fim.Date >= DateTime.MaxValue.Date ? DateTime.MinValue : fim.Date;
 			Monta();
+		}
+
+		/// <summary>Shows the days of the months from inicio to fim.</summary>
+		public void SetPeriodo(MesAno inicio, MesAno fim)
+		{
+			SetPeriodo(inicio.DataInicial, fim.DataFinal);
 		}
 
 		protected override void Monta()
@@ -74,7 +83,8 @@ namespace ELDETEC.Radar.Windows
 					MarcaMovimentacao(noMes, mes);
 					noAno.Nodes.Add(noMes);
 				}
-				noMes.Nodes.Add(new TreeNode(dia.ToShortDateString()) { Tag = dia });
+				if (MostrarData)
+					noMes.Nodes.Add(new TreeNode(dia.ToShortDateString()) { Tag = dia });
 			}
 			raiz.Expand();
 			EndUpdate();

@@ -24,9 +24,61 @@ namespace ELDETEC.Radar.Windows
 			set { statusBar = value; }
 		}
 
+		/// <summary>The run of the window's function, whose counts and period the editor keeps.</summary>
+		public RadarProcesso RadarDataFormRegistroEditor
+		{
+			get { return RadarProcesso.Atual; }
+		}
+
+		/// <summary>Whether the editor saves while the window goes on (the module's choice; the save itself runs where it is called).</summary>
+		public bool GravacaoAssincrona { get; set; }
+
+		/// <summary>True once the user asked to stop the save in progress.</summary>
+		public bool GravacaoAbortada { get; private set; }
+
+		/// <summary>Asks the save in progress to stop.</summary>
+		public void AbortaGravacao()
+		{
+			GravacaoAbortada = true;
+		}
+
+		/// <summary>
+		/// Raised when a save fails, with the failure as the InnerException; a handler that sets
+		/// Handled keeps it from the caller.
+		/// </summary>
+		public event RegistroExceptionEventHandler ErroNaGravacao;
+
+		protected override void OnIniciouGravacao()
+		{
+			GravacaoAbortada = false;
+		}
+
+		protected override bool TrataErroGravacao(Exception ex)
+		{
+			if (ErroNaGravacao == null)
+				return false;
+			RegistroExceptionEventArgs e = new RegistroExceptionEventArgs(new WK.WKException(ex.Message, ex));
+			ErroNaGravacao(this, e);
+			return e.Handled;
+		}
+
 		protected void LogInclusao(int chave, RadarLog.TipoProcessoLog tipo, string mensagem)
 		{
 			Log.Inclusao(chave, tipo, mensagem);
+		}
+
+		/// <summary>Logs an inclusion in the log of the company given.</summary>
+		protected void LogInclusao(int chave, AbreEmpresaResult empresa, RadarLog.TipoProcessoLog tipo, string mensagem)
+		{
+			new RadarLog(empresa).Inclusao(chave, tipo, mensagem);
+		}
+
+		/// <summary>Logs a change (the record before and after) in the log of the company given.</summary>
+		protected void AlteracaoDePara(int chave, AbreEmpresaResult empresa, RadarLog.TipoProcessoLog tipo, string de, string para)
+		{
+			RadarLog log = new RadarLog(empresa);
+			log.AlteracaoDe(chave, tipo, de);
+			log.AlteracaoPara(chave, tipo, para);
 		}
 
 		protected void LogExclusao(int chave, RadarLog.TipoProcessoLog tipo, string mensagem)

@@ -40,6 +40,19 @@ namespace ELDETEC.Radar.Windows
 			}
 		}
 
+		private CorSemaforo corSemaforo = CorSemaforo.Verde;
+
+		/// <summary>The light of the message panel: red while the editor saves, green when it is free.</summary>
+		public CorSemaforo CorSemaforo
+		{
+			get { return corSemaforo; }
+			set
+			{
+				corSemaforo = value;
+				mensagemPanel.ToolTipText = value == CorSemaforo.Vermelho ? "Processando" : "";
+			}
+		}
+
 		/// <summary>The text of the message panel.</summary>
 		public string Mensagem
 		{

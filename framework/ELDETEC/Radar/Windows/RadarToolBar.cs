@@ -29,6 +29,9 @@ namespace ELDETEC.Radar.Windows
 
 		public RadarToolBar()
 		{
+			// A click on the bar leaves the focus in the window's field (Mono's bar would take it),
+			// so that Recortar, Copiar and Colar act on that field.
+			SetStyle(ControlStyles.Selectable, false);
 			TextAlign = ToolBarTextAlign.Right;
 			// The modules add the images of their own buttons.
 			ImageList = new ImageList();
@@ -56,6 +59,58 @@ namespace ELDETEC.Radar.Windows
 
 		public ToolBarButton AcoesSeparatorToolBarButton { get { return acoesSeparatorToolBarButton; } }
 
+		/// <summary>The button of Gerar pendência eSocial (null until HabilitarGeracaoPendenciaseSocial).</summary>
+		public ToolBarButton GerarPendenciaeSocialButton { get; private set; }
+
+		/// <summary>The button of Eventos eSocial (null until HabilitarVisualizacaoEventoseSocial).</summary>
+		public ToolBarButton VisualizarEventoseSocialButton { get; private set; }
+
+		/// <summary>Adds the button of Gerar pendência eSocial, whose command the form binds.</summary>
+		public void HabilitarGeracaoPendenciaseSocial()
+		{
+			if (GerarPendenciaeSocialButton != null)
+				return;
+			GerarPendenciaeSocialButton = Botao("Pendência eSocial", "Gerar pendência eSocial");
+			Buttons.Add(GerarPendenciaeSocialButton);
+		}
+
+		/// <summary>Adds the button of Eventos eSocial, running the list's VisualizarEventosCommand.</summary>
+		public void HabilitarVisualizacaoEventoseSocial()
+		{
+			if (VisualizarEventoseSocialButton != null)
+				return;
+			VisualizarEventoseSocialButton = Botao("Eventos eSocial", "Exibir os eventos do eSocial");
+			Buttons.Add(VisualizarEventoseSocialButton);
+			if (radarCommandList != null)
+				comandos[VisualizarEventoseSocialButton] = radarCommandList.VisualizarEventosCommand;
+		}
+
+		/// <summary>The button that opens an incident for the window's record (null until HabilitarIntegracaoOcorrencia).</summary>
+		public ToolBarButton IntegracaoOcorrenciaButton { get; private set; }
+
+		/// <summary>
+		/// Adds the button that opens an incident (AberturaOcorrenciaForm) for the record of the
+		/// window registered with the incident integration; enabled while that window has a company.
+		/// </summary>
+		public void HabilitarIntegracaoOcorrencia()
+		{
+			if (IntegracaoOcorrenciaButton != null)
+				return;
+			IntegracaoOcorrenciaButton = Botao("Ocorrência", "Abrir ocorrência");
+			Buttons.Add(IntegracaoOcorrenciaButton);
+			comandos[IntegracaoOcorrenciaButton] = ocorrenciaCommand;
+			ocorrenciaCommand.CommandExecute += (s, e) => AberturaOcorrenciaForm.Abre(FindForm());
+			ocorrenciaCommand.CommandUpdate += (s, e) => e.Enabled = AberturaOcorrenciaForm.PodeAbrir();
+		}
+
+		private readonly Command ocorrenciaCommand = new Command();
+
+		/// <summary>Closes the incident buttons off from the window's own with a separator.</summary>
+		public void HabilitarSeparadorFimIntegracaoOcorrencia()
+		{
+			Buttons.Add(Separador());
+		}
+
 		/// <summary>
 		/// The command list whose standard commands the buttons run.
 		/// </summary>
@@ -66,6 +121,8 @@ namespace ELDETEC.Radar.Windows
 			{
 				radarCommandList = value;
 				comandos.Clear();
+				if (IntegracaoOcorrenciaButton != null)
+					comandos[IntegracaoOcorrenciaButton] = ocorrenciaCommand;
 				if (value == null)
 					return;
 				comandos[abreEmpresaToolBarButton] = value.AbreEmpresaCommand;

@@ -1,7 +1,13 @@
 using System;
 using System.Configuration;
+using System.Diagnostics;
+using System.Drawing;
+using System.IO;
+using System.Linq;
 using System.Windows.Forms;
+using ELDETEC.Radar.Relatorio;
 using WK.Windows.Forms;
+using static ELDETEC.Radar.RadarInterop;
 
 namespace ELDETEC.Radar.Windows
 {
@@ -13,6 +19,11 @@ namespace ELDETEC.Radar.Windows
 		public new static RadarWinApp Current
 		{
 			get { return WinApp.Current as RadarWinApp; }
+		}
+
+		protected override void OnTituloAlterado(Form form)
+		{
+			form.Text = RadarInstance.TemEmpresaAberta ? Titulo + " - " + RadarInstance.EmpresaAtual : Titulo;
 		}
 
 		protected override void OnMainFormCriado(Form form)
@@ -31,11 +42,88 @@ namespace ELDETEC.Radar.Windows
 		}
 
 		/// <summary>
+		/// The value given to the program as "-&lt;nome&gt;&lt;valor&gt;" (or "/&lt;nome&gt;&lt;valor&gt;"), the
+		/// name in any case: GetArgumento("T") is "INSS" for -TINSS. Empty when none was given.
+		/// </summary>
+		public static string GetArgumento(string nome)
+		{
+			foreach (string argumento in Environment.GetCommandLineArgs().Skip(1))
+			{
+				if (argumento.Length > nome.Length && (argumento[0] == '-' || argumento[0] == '/')
+					&& string.Compare(argumento, 1, nome, 0, nome.Length, StringComparison.OrdinalIgnoreCase) == 0)
+					return argumento.Substring(nome.Length + 1);
+			}
+			return string.Empty;
+		}
+
+		/// <summary>
 		/// Reloads the open company's data in every screen, as after an import.
 		/// </summary>
 		public void Atualiza()
 		{
 			RadarInstance.InicializaEmpresa();
+		}
+
+		/// <summary>
+		/// Starts another program of the suite (bin/&lt;programa&gt;) in the open company's session.
+		/// </summary>
+		public static void ExecutaProgramaRadar(Modulo modulo, string programa)
+		{
+			string arquivo = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, programa);
+			if (!File.Exists(arquivo))
+			{
+				System.Windows.Forms.MessageBox.Show(string.Format("O programa {0} não está instalado.", programa), Current == null ? "" : Current.Nome,
+					MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
+				return;
+			}
+			ProcessStartInfo inicio = new ProcessStartInfo(Type.GetType("Mono.Runtime") == null ? arquivo : "mono");
+			if (Type.GetType("Mono.Runtime") != null)
+				inicio.Arguments = "\"" + arquivo + "\"";
+			inicio.UseShellExecute = false;
+			if (RadarInstance.TemEmpresaAberta)
+				inicio.EnvironmentVariables["RADAR_EMPRESA"] = RadarInstance.EmpresaAtual.Empresa;
+			Process.Start(inicio);
+		}
+
+		/// <summary>
+		/// Asks how the report is made (its name); GerarRelatorio is false when the user cancels.
+		/// </summary>
+		public static ExibeConfiguradorResult ConfiguraRelatorio(Modulo modulo, string funcao, string titulo,
+			TipoDataRelatorio tipoData = TipoDataRelatorio.Original, TipoUtilizacaoLinhaSub linhaSub = TipoUtilizacaoLinhaSub.NaoUtilizar)
+		{
+			ExibeConfiguradorResult resultado = new ExibeConfiguradorResult { Modulo = modulo, Funcao = funcao, nomeRelatorio = titulo };
+			using (Form form = new Form())
+			{
+				TextBox nomeTextBox = new TextBox { Name = "nomeTextBox", Text = titulo, Location = new Point(120, 12), Width = 250 };
+				Button gerarButton = new Button { Text = "&Gerar", DialogResult = DialogResult.OK, Location = new Point(214, 48) };
+				Button cancelarButton = new Button { Text = "&Cancelar", DialogResult = DialogResult.Cancel, Location = new Point(295, 48) };
+				form.Text = "Configurar Relatório - " + titulo;
+				form.ClientSize = new Size(384, 84);
+				form.FormBorderStyle = FormBorderStyle.FixedDialog;
+				form.StartPosition = FormStartPosition.CenterParent;
+				form.Controls.AddRange(new Control[] { new Label { Text = "Nome do relatório:", Location = new Point(9, 15), AutoSize = true }, nomeTextBox, gerarButton, cancelarButton });
+				form.AcceptButton = gerarButton;
+				form.CancelButton = cancelarButton;
+				resultado.GerarRelatorio = form.ShowDialog(Current == null ? null : Current.MainForm) == DialogResult.OK;
+				if (nomeTextBox.Text.Trim().Length > 0)
+					resultado.nomeRelatorio = nomeTextBox.Text.Trim();
+			}
+			return resultado;
+		}
+
+		/// <summary>
+		/// Makes the document's report of the company and shows it in a print preview, from which it
+		/// is printed; nothing is shown when the document had nothing to report.
+		/// </summary>
+		public static void ExibeRelatoriosWKRel(AbreEmpresaResult empresa, IGeradorWKRel documento, ExibeConfiguradorResult configurador, object ocorrencias)
+		{
+			string arquivo = documento.GeraRelatorio(empresa, configurador.nomeRelatorio, null);
+			if (string.IsNullOrEmpty(arquivo))
+				return;
+			string[][] linhas = File.ReadAllLines(arquivo).Select(l => l.Split('\t')).ToArray();
+			if (linhas.Length == 0)
+				return;
+			ImpressaoLista.Visualiza(configurador.nomeRelatorio, linhas[0], linhas.Skip(1), Current == null ? null : Current.MainForm);
 		}
 	}
 }

@@ -14,11 +14,15 @@ namespace ELDETEC.Radar.Windows
 	/// leaves such employees out, GetSelecionadosConsiderandoFiliaisInativas keeps them, and
 	/// ValidaFuncionariosEmFiliaisInativas fails while any is checked.
 	/// </summary>
-	public class SelecaoFuncionariosControl : UserControl
+	public class SelecaoFuncionariosControl : UserControl, System.ComponentModel.ISupportInitialize
 	{
 		private readonly CheckedListBox lista = new CheckedListBox();
 		private uint[] marcados = new uint[0];
 		private int atualizando;
+
+		private readonly CheckBox multiEmpresaCheckBox = new CheckBox { Text = "Empresas do escritório", Dock = DockStyle.Top, Visible = false };
+		private FuncionarioFiltro filtro;
+		private List<ushort> filiaisFiltradas;
 
 		public SelecaoFuncionariosControl()
 		{
@@ -27,6 +31,94 @@ namespace ELDETEC.Radar.Windows
 			lista.IntegralHeight = false;
 			lista.ItemCheck += (s, e) => BeginInvokeSeguro(LeMarcados);
 			Controls.Add(lista);
+			multiEmpresaCheckBox.CheckedChanged += (s, e) =>
+			{
+				lista.Enabled = !multiEmpresaCheckBox.Checked;
+				if (OnChangeMultiEmpresas != null)
+					OnChangeMultiEmpresas(this, EventArgs.Empty);
+			};
+			Controls.Add(multiEmpresaCheckBox);
+		}
+
+		/// <summary>Raised when the choice of working on the office's companies changes.</summary>
+		public event EventHandler OnChangeMultiEmpresas;
+
+		/// <summary>Whether the user may choose to work on the office's companies.</summary>
+		public bool HabilitarMultiEmpresa
+		{
+			get { return multiEmpresaCheckBox.Visible; }
+			set
+			{
+				multiEmpresaCheckBox.Visible = value;
+				if (!value)
+					multiEmpresaCheckBox.Checked = false;
+			}
+		}
+
+		/// <summary>Whether the work is on the office's companies (EmpresasSelecionadas) instead of the employees checked.</summary>
+		public bool MultiEmpresa
+		{
+			get { return multiEmpresaCheckBox.Checked; }
+			set { multiEmpresaCheckBox.Checked = value; }
+		}
+
+		/// <summary>The office's companies (RadarInstance.GetEmpresasEscritorio), with MultiEmpresa.</summary>
+		public AbreEmpresaResult[] EmpresasSelecionadas
+		{
+			get { return MultiEmpresa && RadarInstance.TemEmpresaAberta ? RadarInstance.GetEmpresasEscritorio(RadarInstance.EmpresaAtual) : new AbreEmpresaResult[0]; }
+		}
+
+		public bool GrupoEmpresas { get; set; }
+
+		public bool IniciarSelecionados { get; set; }
+
+		public bool UtilizaFiltroHistorico { get; set; }
+
+		/// <summary>Lists only the employees of these branches (null or empty: all).</summary>
+		public List<ushort> FiliaisFiltradas
+		{
+			get { return filiaisFiltradas; }
+			set { filiaisFiltradas = value; }
+		}
+
+		/// <summary>Lists the employees the filter accepts.</summary>
+		public void Mostra(FuncionarioFiltro filtro)
+		{
+			this.filtro = filtro;
+			if (atualizando == 0)
+				Reload();
+		}
+
+		/// <summary>Lists the employees the filter accepts, all of them checked with selecionar.</summary>
+		public void Seleciona(FuncionarioFiltro filtro, bool selecionar)
+		{
+			this.filtro = filtro;
+			marcados = selecionar && RadarInstance.TemEmpresaAberta ? Listados().Select(f => f.Id).ToArray() : new uint[0];
+			Reload();
+		}
+
+		/// <summary>The designer sets the properties: the list is not read meanwhile.</summary>
+		void System.ComponentModel.ISupportInitialize.BeginInit()
+		{
+			atualizando++;
+		}
+
+		void System.ComponentModel.ISupportInitialize.EndInit()
+		{
+			if (atualizando > 0)
+				atualizando--;
+		}
+
+		public void LimpaSelecionados()
+		{
+			Selecionados = new uint[0];
+		}
+
+		private IEnumerable<Funcionario> Listados()
+		{
+			return new FuncionarioBiz(RadarInstance.EmpresaAtual).Busca()
+				.Where(f => (filtro == null || filtro.Atende(f)) && (filiaisFiltradas == null || filiaisFiltradas.Count == 0 || filiaisFiltradas.Contains(f.IdFilial)))
+				.OrderBy(f => f.Codigo);
 		}
 
 		/// <summary>The checked employees, without those of inactive branches; setting it checks them.</summary>
@@ -69,7 +161,7 @@ namespace ELDETEC.Radar.Windows
 			lista.Items.Clear();
 			if (!RadarInstance.TemEmpresaAberta)
 				return;
-			foreach (Funcionario f in new FuncionarioBiz(RadarInstance.EmpresaAtual).Busca().OrderBy(f => f.Codigo))
+			foreach (Funcionario f in Listados())
 				lista.Items.Add(new Item(f), marcados.Contains(f.Id));
 		}
 

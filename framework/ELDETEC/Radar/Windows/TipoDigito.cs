@@ -6,6 +6,12 @@ namespace ELDETEC.Radar.Windows
 	public enum TipoDigito
 	{
 		Todos,
-		Numerico
+		Numerico,
+		/// <summary>Sem dígito verificador: digita-se qualquer caractere.</summary>
+		SemDigito = Todos,
+		/// <summary>Número completo, com o dígito verificador: só algarismos.</summary>
+		Completo = Numerico,
+		/// <summary>Só algarismos.</summary>
+		N = Numerico
 	}
 }

@@ -9,6 +9,8 @@ namespace ELDETEC.Radar.Windows
 		Livre,
 		CNPJ,
 		CPF,
-		PIS
+		PIS,
+		/// <summary>A máscara do NIT/PIS/PASEP (a do PIS).</summary>
+		PISPASEPNITCNS = PIS
 	}
 }

@@ -1,10 +1,14 @@
 namespace ELDETEC.Radar.eSocial
 {
 	/// <summary>
-	/// O leiaute do evento do eSocial que um registro envia (S1030: tabela de cargos).
+	/// O leiaute do evento do eSocial que um registro envia (S1030: tabela de cargos; S2200 e
+	/// S2206: admissão e alteração do contrato; S2245: treinamentos e capacitações).
 	/// </summary>
 	public enum TipoRegistroeSocial
 	{
-		S1030
+		S1030,
+		eSocial_S2200,
+		eSocial_S2206,
+		eSocial_S2245
 	}
 }

@@ -31,11 +31,17 @@ namespace ELDETEC.Windows.Forms
 				if (value == null)
 					return;
 				// Names that share a value are listed once.
-				foreach (object item in Enum.GetValues(value))
+				foreach (object item in Valores(value))
 					if (!Items.Contains(item))
 						Items.Add(item);
 				AplicaFiltro();
 			}
+		}
+
+		/// <summary>The values listed, in their order; the enum's order unless overridden.</summary>
+		protected virtual System.Collections.IEnumerable Valores(Type tipo)
+		{
+			return Enum.GetValues(tipo);
 		}
 
 		private string[] filtro = new string[0];

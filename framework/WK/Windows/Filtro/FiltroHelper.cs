@@ -3,6 +3,7 @@ using System.Collections.Generic;
 using System.Linq;
 using System.Windows.Forms;
 using WK.Windows.Filtro.Campos;
+using WK.Windows.Filtro.Enums;
 using WK.Windows.Filtro.Objetos;
 
 namespace WK.Windows.Filtro
@@ -112,6 +113,22 @@ namespace WK.Windows.Filtro
 			if (handler != null)
 				handler(this, new OnFiltrarEventArgs<T>(lista, filtrados));
 			return lista;
+		}
+
+		/// <summary>The dialog, whose F1 opens the topic of the help file (Radar.chm) in diretorioAjuda.</summary>
+		public Form MontarForm(string titulo, string diretorioAjuda, string topicoAjuda, TamanhoTelaFiltro tamanho = TamanhoTelaFiltro.Padrao)
+		{
+			Form form = MontarForm(titulo);
+			if (tamanho == TamanhoTelaFiltro.Medio)
+				form.Width += form.Width / 3;
+			form.HelpRequested += (s, e) =>
+			{
+				string arquivo = System.IO.Path.Combine(diretorioAjuda, "Radar.chm");
+				if (System.IO.File.Exists(arquivo))
+					Help.ShowHelp(form, arquivo, HelpNavigator.KeywordIndex, topicoAjuda);
+				e.Handled = true;
+			};
+			return form;
 		}
 
 		/// <summary>

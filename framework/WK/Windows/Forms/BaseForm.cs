@@ -7,10 +7,39 @@ namespace WK.Windows.Forms
 	/// </summary>
 	public class BaseForm : Form
 	{
+		/// <summary>
+		/// An exception that escapes an event handler is shown in the ThreadExceptionDialog (its
+		/// message, Ignorar goes on, Abortar ends the program), as .NET does for a program without a
+		/// handler of its own; Mono would end the program instead.
+		/// </summary>
+		static BaseForm()
+		{
+			Application.ThreadException += (sender, e) =>
+			{
+				// A rule's refusal (a save the Biz refuses) is only its message, shown once.
+				if (e.Exception is WKException)
+				{
+					System.Windows.Forms.MessageBox.Show(Form.ActiveForm, e.Exception.Message, WinApp.Current != null ? WinApp.Current.Titulo : string.Empty,
+						MessageBoxButtons.OK, MessageBoxIcon.Warning);
+					return;
+				}
+				using (ThreadExceptionDialog dialogo = new ThreadExceptionDialog(e.Exception))
+				{
+					if (dialogo.ShowDialog() == DialogResult.Abort)
+						Application.Exit();
+				}
+			};
+		}
+
 		public DialogResult MessageBox(string texto)
 		{
 			return System.Windows.Forms.MessageBox.Show(this, texto, WinApp.Current != null ? WinApp.Current.Titulo : Text,
 				MessageBoxButtons.OK, MessageBoxIcon.Information);
+		}
+
+		public DialogResult MessageBox(string texto, MessageBoxIcon icone)
+		{
+			return MessageBox(texto, icone, MessageBoxButtons.OK);
 		}
 
 		public DialogResult MessageBox(string texto, string titulo)
@@ -26,6 +55,11 @@ namespace WK.Windows.Forms
 		public DialogResult MessageBox(string texto, string titulo, MessageBoxIcon icone)
 		{
 			return System.Windows.Forms.MessageBox.Show(this, texto, titulo, MessageBoxButtons.OK, icone);
+		}
+
+		public DialogResult MessageBox(string texto, MessageBoxIcon icone, MessageBoxButtons botoes, MessageBoxDefaultButton padrao)
+		{
+			return System.Windows.Forms.MessageBox.Show(this, texto, WinApp.Current != null ? WinApp.Current.Titulo : Text, botoes, icone, padrao);
 		}
 
 		public DialogResult MessageBox(string texto, MessageBoxIcon icone, MessageBoxButtons botoes)

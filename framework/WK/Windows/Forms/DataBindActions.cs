@@ -32,6 +32,40 @@ namespace WK.Windows.Forms
 		/// <summary>Shown and given back (same as DataSource).</summary>
 		RetrieveOnLeave = DataSource,
 		Default = DataSource,
-		Enable = DataSource
+		Enable = DataSource,
+		/// <summary>Shown by Mostra (same as DataSource).</summary>
+		DataToControl = DataSource,
+		/// <summary>Given back by Recupera (same as DataSource).</summary>
+		DataRecovery = DataSource,
+		/// <summary>The control's value goes to its BindProperty (same as DataSource).</summary>
+		ControlToProperty = DataSource,
+		/// <summary>Shown by Mostra (same as DataSource; a control without BindProperty is left alone).</summary>
+		Get = DataSource,
+		/// <summary>Shown and given back (same as DataSource).</summary>
+		GetSet = DataSource,
+		/// <summary>Bound by Mostra and Recupera only, not as the user leaves it (same as DataSource).</summary>
+		NoBind = DataSource,
+		/// <summary>Bound even while disabled (same as DataSource).</summary>
+		Force = DataSource,
+		/// <summary>Shown and given back (same as DataSource).</summary>
+		Both = DataSource,
+		/// <summary>Every action: shown, given back and validated (same as All).</summary>
+		Any = All,
+		Reload = DataSource,
+		Todos = All,
+		/// <summary>The control stays read-only (a look only: the code boxes are read-only already).</summary>
+		SomenteLeitura = 8,
+		SomenteLeituraInclusao = 16,
+		SomenteLeituraAlteracao = 32,
+		/// <summary>The control shows the property but Recupera does not copy it back.</summary>
+		NaoRecupera = 64,
+		/// <summary>Not bound: the binder leaves the control alone.</summary>
+		None = 0,
+		/// <summary>Given back as the user leaves it (same as DataSource).</summary>
+		LostFocus = DataSource,
+		/// <summary>Shown and given back once bound (same as DataSource).</summary>
+		BindingComplete = DataSource,
+		/// <summary>The control's properties are bound (same as DataSource).</summary>
+		Properties = DataSource
 	}
 }

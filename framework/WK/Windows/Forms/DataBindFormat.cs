@@ -19,6 +19,14 @@ namespace WK.Windows.Forms
 		Nenhum = Default,
 		Text = Default,
 		Contents = Default,
-		Normal = Default
+		Normal = Default,
+		/// <summary>Shown and given back as the value's own text (same as Default).</summary>
+		TwoWay = Default,
+		/// <summary>The value as text (same as Default).</summary>
+		String = Default,
+		ShowDataControl = Default,
+		NaoSet = Default,
+		Padrao = Default,
+		Object = Default
 	}
 }

@@ -1,5 +1,6 @@
 using System;
 using System.Globalization;
+using System.Windows.Forms;
 
 namespace WK.Windows.Forms
 {
@@ -9,6 +10,20 @@ namespace WK.Windows.Forms
 	/// </summary>
 	public class DataTextBox : WKTextBox
 	{
+		/// <summary>A day (the default) or, with MesAno, a month typed as MM/yyyy.</summary>
+		public TipoDataTextBox Tipo { get; set; }
+
+		/// <summary>The month in a MesAno box; MesAno.MinValue when it is empty or no valid month.</summary>
+		public MesAno MesAno
+		{
+			get
+			{
+				MesAno mesAno;
+				return MesAno.TryParse(base.Text, out mesAno) ? mesAno : MesAno.MinValue;
+			}
+			set { base.Text = value == null || value == MesAno.MinValue ? string.Empty : value.ToString(); }
+		}
+
 		/// <summary>The date in the box; DateTime.MinValue when it is empty or no valid date.</summary>
 		public DateTime Data
 		{
@@ -27,13 +42,42 @@ namespace WK.Windows.Forms
 			set
 			{
 				DateTime data;
+				MesAno mesAno;
 				if (Vazio(value))
 					base.Text = string.Empty;
+				else if (Tipo == TipoDataTextBox.MesAno)
+					base.Text = MesAno.TryParse(value, out mesAno) ? mesAno.ToString() : value;
 				else if (DateTime.TryParse(value, CultureInfo.CurrentCulture, DateTimeStyles.None, out data))
 					Data = data;
 				else
 					base.Text = value;
 			}
+		}
+
+		private Label descricaoLabel;
+
+		/// <summary>A label that shows the weekday of the date in the box.</summary>
+		public Label DescricaoLabel
+		{
+			get { return descricaoLabel; }
+			set
+			{
+				descricaoLabel = value;
+				MostraDiaSemana();
+			}
+		}
+
+		protected override void OnTextChanged(EventArgs e)
+		{
+			MostraDiaSemana();
+			base.OnTextChanged(e);
+		}
+
+		private void MostraDiaSemana()
+		{
+			if (descricaoLabel != null)
+				descricaoLabel.Text = Tipo == TipoDataTextBox.MesAno || Data == DateTime.MinValue ? string.Empty
+					: new CultureInfo("pt-BR").DateTimeFormat.GetDayName(Data.DayOfWeek);
 		}
 
 		/// <summary>On leaving, a date typed shows in the short format.</summary>

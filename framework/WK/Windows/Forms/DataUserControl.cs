@@ -20,6 +20,35 @@ namespace WK.Windows.Forms
 		{
 		}
 
+		/// <summary>The data form that hosts the part (its message boxes), or null outside one.</summary>
+		public DataForm DataForm
+		{
+			get { return FindForm() as DataForm; }
+		}
+
+		/// <summary>
+		/// Empties the part's own fields; returns whether they may be emptied. A part without
+		/// fields of its own has none to empty.
+		/// </summary>
+		protected virtual bool OnLimpaCampos()
+		{
+			return true;
+		}
+
+		/// <summary>Limpar of the hosting form: the part empties its own fields (OnLimpaCampos).</summary>
+		public bool LimpaCampos()
+		{
+			return OnLimpaCampos();
+		}
+
+		/// <summary>
+		/// Lets the user change (habilitar) or only see the items of the part's item editors; a
+		/// part without item editors has none to switch.
+		/// </summary>
+		public virtual void HabilitarItensEditors(bool habilitar)
+		{
+		}
+
 		/// <summary>A part without fields of its own adds no validators.</summary>
 		public virtual void SetFormValidator(FormValidator formValidator)
 		{

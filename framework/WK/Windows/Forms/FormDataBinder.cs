@@ -109,6 +109,25 @@ namespace WK.Windows.Forms
 			}
 		}
 
+		/// <summary>Shows one record in the bound controls.</summary>
+		public void Mostra(object registro)
+		{
+			Mostra(Colecao(registro));
+		}
+
+		/// <summary>Copies the bound controls into the record.</summary>
+		public void Recupera(object registro)
+		{
+			Recupera(Colecao(registro));
+		}
+
+		private static RegistroCollection Colecao(object registro)
+		{
+			RegistroCollection registros = new RegistroCollection();
+			registros.Add(new Registro(registro, registro));
+			return registros;
+		}
+
 		/// <summary>
 		/// Copies the bound controls into each record's Editado. With more than one record only the
 		/// controls changed since Mostra are copied.
@@ -118,6 +137,10 @@ namespace WK.Windows.Forms
 			foreach (KeyValuePair<Control, Ligacao> par in Ligados())
 			{
 				Ligacao ligacao = par.Value;
+				if ((ligacao.Acoes & DataBindActions.NaoRecupera) != 0)
+				{
+					continue;
+				}
 				string texto = LeControle(par.Key);
 				if (registros.Count > 1 && texto == ligacao.TextoMostrado)
 				{
@@ -146,11 +169,22 @@ namespace WK.Windows.Forms
 			{
 				return radio.Checked.ToString();
 			}
+			F4TextBox f4TextBox = control as F4TextBox;
+			if (f4TextBox != null && f4TextBox.LigaPeloId)
+			{
+				return f4TextBox.IdLigado;
+			}
 			// A value box gives its value, not the text it shows.
 			WKValorTextBox valorTextBox = control as WKValorTextBox;
 			if (valorTextBox != null)
 			{
 				return valorTextBox.Valor.ToString(CultureInfo.CurrentCulture);
+			}
+			// A masked box left empty (or showing only the mask's zeros) holds no value.
+			ELDETEC.Radar.Windows.MascaraTextBox mascara = control as ELDETEC.Radar.Windows.MascaraTextBox;
+			if (mascara != null && mascara.TextoNaoFormatado.Trim('0').Length == 0)
+			{
+				return string.Empty;
 			}
 			return control.Text;
 		}
@@ -166,6 +200,10 @@ namespace WK.Windows.Forms
 			else if (radio != null)
 			{
 				radio.Checked = texto == bool.TrueString;
+			}
+			else if (control is F4TextBox && ((F4TextBox)control).LigaPeloId)
+			{
+				((F4TextBox)control).IdLigado = texto;
 			}
 			else if (control is WKValorTextBox)
 			{

@@ -21,11 +21,39 @@ namespace WK.Windows.Forms
 		// The grid index of the item shown (-1: a new item) and the control of the step under way.
 		private int indiceEmEdicao = -1;
 		private Control origem;
+		// The new item that Editar showed, which Adicionar takes (once) so that what was set on it
+		// while shown (values of a dialog) is kept.
+		private object novoEmEdicao;
+
+		public ItensEditor()
+		{
+		}
+
+		/// <summary>An editor of items of the type.</summary>
+		public ItensEditor(Type tipoDadoEdicao)
+		{
+			TipoDadoEdicao = tipoDadoEdicao;
+		}
 
 		public event ItensEditorEventHandler Acao;
 
 		/// <summary>The type of the items; a new one is made for each item entered.</summary>
 		public Type TipoDadoEdicao { get; set; }
+
+		/// <summary>The item shown in the fields: the one chosen in the grid, or the new one.</summary>
+		[Browsable(false)]
+		public object ObjetoEmEdicao { get; private set; }
+
+		/// <summary>No item of the list is chosen: Adicionar adds a new one.</summary>
+		[Browsable(false)]
+		public bool EmInclusao
+		{
+			get { return indiceEmEdicao < 0; }
+		}
+
+		/// <summary>True while the fields are being filled from an item (the Editar step).</summary>
+		[Browsable(false)]
+		public bool EstaMostrandoRegistro { get; private set; }
 
 		public Button AdicionarButton
 		{
@@ -69,7 +97,7 @@ namespace WK.Windows.Forms
 			if (grid != null)
 				grid.GridControl.Seleciona(new ArrayList());
 			if (TipoDadoEdicao != null)
-				Dispara(TipoAcaoItensEditor.Editar, NovoItem(), -1);
+				Mostra(novoEmEdicao = NovoItem(), -1);
 			AtualizaBotoes();
 		}
 
@@ -118,7 +146,7 @@ namespace WK.Windows.Forms
 		private void Edita(int indice)
 		{
 			indiceEmEdicao = indice;
-			Dispara(TipoAcaoItensEditor.Editar, Itens[indice], indice);
+			Mostra(Itens[indice], indice);
 			AtualizaBotoes();
 		}
 
@@ -129,10 +157,26 @@ namespace WK.Windows.Forms
 			return Activator.CreateInstance(TipoDadoEdicao);
 		}
 
-		private void Dispara(TipoAcaoItensEditor acao, object item, int indice)
+		private object Dispara(TipoAcaoItensEditor acao, object item, int indice)
 		{
+			ItensEditorEventArgs args = new ItensEditorEventArgs(acao, item, indice, origem);
 			if (Acao != null)
-				Acao(this, new ItensEditorEventArgs(acao, item, indice, origem));
+				Acao(this, args);
+			return args.ObjetoEmEdicao;
+		}
+
+		private void Mostra(object item, int indice)
+		{
+			ObjetoEmEdicao = item;
+			EstaMostrandoRegistro = true;
+			try
+			{
+				Dispara(TipoAcaoItensEditor.Editar, item, indice);
+			}
+			finally
+			{
+				EstaMostrandoRegistro = false;
+			}
 		}
 
 		/// <summary>Runs a step started by a control, which the steps it leads to also see.</summary>
@@ -162,8 +206,9 @@ namespace WK.Windows.Forms
 		{
 			Executa((Control)sender, () =>
 			{
-				object novo = NovoItem();
-				Dispara(TipoAcaoItensEditor.LimparEdicao, novo, -1);
+				object novo = novoEmEdicao ?? NovoItem();
+				novoEmEdicao = null;
+				novo = Dispara(TipoAcaoItensEditor.LimparEdicao, novo, -1);
 				Dispara(TipoAcaoItensEditor.Incluir, novo, -1);
 			});
 		}
@@ -178,7 +223,7 @@ namespace WK.Windows.Forms
 				// A cloneable item is changed in a copy, so what the fields do not show is kept.
 				ICloneable clonavel = Itens[indice] as ICloneable;
 				object novo = clonavel != null ? clonavel.Clone() : NovoItem();
-				Dispara(TipoAcaoItensEditor.LimparEdicao, novo, indice);
+				novo = Dispara(TipoAcaoItensEditor.LimparEdicao, novo, indice);
 				Dispara(TipoAcaoItensEditor.Alterar, novo, indice);
 			});
 		}

@@ -22,10 +22,17 @@ namespace WK.Windows.Forms
 
 		public TipoAcaoItensEditor Acao { get; private set; }
 
-		public object ObjetoEmEdicao { get; private set; }
+		/// <summary>The item of the step; a LimparEdicao handler may put another in its place (or null) for the step after.</summary>
+		public object ObjetoEmEdicao { get; set; }
 
 		public int ItemIndex { get; private set; }
 
 		public Control ControleOrigem { get; private set; }
+
+		/// <summary>The item is a new one (not yet in the list).</summary>
+		public bool EmInclusao
+		{
+			get { return ItemIndex < 0; }
+		}
 	}
 }

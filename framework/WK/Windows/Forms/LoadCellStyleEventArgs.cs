@@ -23,5 +23,8 @@ namespace WK.Windows.Forms
 		public object DataSource { get; private set; }
 
 		public GridStyleInfo Style { get; private set; }
+
+		/// <summary>The row of the cell, counted from 1.</summary>
+		public int RowIndex { get; internal set; }
 	}
 }

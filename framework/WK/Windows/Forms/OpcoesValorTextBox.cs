@@ -12,6 +12,12 @@ namespace WK.Windows.Forms
 		Percentual = 2,
 		Ponto = 4,
 		DecimalEPercentual = Decimal | Percentual,
-		DecimalPercentualEPonto = Decimal | Percentual | Ponto
+		DecimalPercentualEPonto = Decimal | Percentual | Ponto,
+		/// <summary>The kind of value (R$, %) always shows, also without the focus.</summary>
+		SempreFoco = 8,
+		/// <summary>Zero is a value (a look only: the box always takes zero).</summary>
+		PermiteZero = 16,
+		/// <summary>No negative values (a look only: the box takes no minus sign).</summary>
+		NaoPermiteNegativo = 32
 	}
 }

@@ -54,11 +54,22 @@ namespace WK.Windows.Forms
 		/// <summary>True while the record shown is a new one (started by OnInclusao).</summary>
 		public bool EmInclusao { get; private set; }
 
-		/// <summary>The type named by the editor's RegistroTypeAttribute.</summary>
+		private Type registroType;
+
+		/// <summary>The type of the records, as an editor sets it in its constructor (else TipoRegistro's attribute).</summary>
+		protected Type RegistroType
+		{
+			get { return TipoRegistro; }
+			set { registroType = value; }
+		}
+
+		/// <summary>The type named by the editor's RegistroTypeAttribute (or set as RegistroType).</summary>
 		protected Type TipoRegistro
 		{
 			get
 			{
+				if (registroType != null)
+					return registroType;
 				// The nearest class's attribute wins over those its base classes declare.
 				Attribute[] atributos = Attribute.GetCustomAttributes(GetType(), typeof(RegistroTypeAttribute), true);
 				RegistroTypeAttribute atributo = atributos.Length > 0 ? (RegistroTypeAttribute)atributos[0] : null;
@@ -149,21 +160,21 @@ namespace WK.Windows.Forms
 
 		/// <summary>
 		/// Saves the selected records: GravaRegistros handlers persist them (and may replace the
-		/// collection with the saved ones); RegistrosGravados then sees the result. A failure is shown
-		/// to the user and stops the save.
+		/// collection with the saved ones); RegistrosGravados then sees the result. A failure stops the
+		/// save and goes on to the caller (the OK handler stops there; the program shows it once).
 		/// </summary>
 		public void Grava(object tag = null)
 		{
 			RegistroCollection atuais = selecionados;
 			RegistroEventArgs e = new RegistroEventArgs(new RegistroCollection(atuais), tag);
+			OnIniciouGravacao();
 			try
 			{
 				if (GravaRegistros != null)
 					GravaRegistros(this, e);
 			}
-			catch (Exception ex)
+			catch (Exception ex) when (TrataErroGravacao(ex))
 			{
-				MostraErro(ex);
 				return;
 			}
 			if (RegistrosGravados != null)
@@ -214,16 +225,39 @@ namespace WK.Windows.Forms
 			return true;
 		}
 
+		/// <summary>Runs as a save begins.</summary>
+		protected virtual void OnIniciouGravacao()
+		{
+		}
+
+		/// <summary>A save failed: true when the editor handled the failure (it goes no further).</summary>
+		protected virtual bool TrataErroGravacao(Exception ex)
+		{
+			return false;
+		}
+
 		protected virtual void MostraErro(Exception ex)
 		{
 			System.Windows.Forms.MessageBox.Show(ex.Message, WinApp.Current != null ? WinApp.Current.Titulo : "",
 				System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Warning);
 		}
 
+		/// <summary>True while the MostraRegistros handlers fill the form with the records.</summary>
+		public bool EstaMostrandoRegistro { get; private set; }
+
 		private void OnMostraRegistros()
 		{
-			if (MostraRegistros != null)
+			if (MostraRegistros == null)
+				return;
+			EstaMostrandoRegistro = true;
+			try
+			{
 				MostraRegistros(this, new RegistroEventArgs(selecionados, null));
+			}
+			finally
+			{
+				EstaMostrandoRegistro = false;
+			}
 		}
 
 		/// <summary>

@@ -8,33 +8,59 @@ namespace WK.Windows.Forms
 	/// out). The other names are the same steps as the older editors call them.
 	/// </summary>
 	/// <remarks>
-	/// A value with several names prints as the name that Enum's binary search over the
-	/// declaration order meets; each run below keeps its first name there, as DFFaixa prints the
-	/// step in its messages. A name added moves those places (DFFaixa's tests check them).
+	/// A value with several names prints as the name that Enum's binary search meets. The names
+	/// stand in the order of their values, so Enum keeps their order (it sorts them, not stably,
+	/// only when they are not in order), and the place met in each run depends only on how many
+	/// names each value has: the names that DFFaixa prints in its messages (Editar, LimparEdicao,
+	/// Incluir, Alterar, Remover; its tests check them) stand there. A name added goes into its
+	/// run at a place that keeps them printing.
 	/// </remarks>
 	public enum TipoAcaoItensEditor
 	{
 		Edita = 0,
+		Selecionar = 0,
+		EdicaoInterna = 0,
+		MostrarRegistro = 0,
 		Editar = 0,
 		PreInclusao = 0,
 		MostrarNoControle = 0,
+		CarregaParaAlterar = 0,
+		CarregaObjetoEmEdicao = 0,
+		Preencher = 1,
 		LimparEdicao = 1,
 		Edicao = 1,
 		PreInstanciacao = 1,
 		ExtrairDoControle = 1,
 		RecuperarItem = 1,
+		Antes_EdicaoInternaConfirmada = 1,
+		AlterandoRegistro = 1,
+		Preparar = 1,
+		SetarValorControles = 1,
+		AtualizaItem = 1,
+		AtualizaObjetoEmEdicao = 1,
 		Inclusao = 2,
 		Incluir = 2,
 		Adicionar = 2,
 		Inserir = 2,
+		AdicionandoRegistro = 2,
+		IncluirItem = 2,
+		Depois_EdicaoInternaConfirmado = 2,
+		ItemAdicionado = 2,
 		Alteracao = 3,
 		EdicaoIndice = 3,
 		AlterarItem = 3,
+		AlterarRegistro = 3,
 		Alterar = 3,
+		Gravar = 3,
+		Depois_EdicaoInternaCancelado = 3,
+		ItemAlterado = 3,
 		Exclusao = 4,
 		Remocao = 4,
 		Remover = 4,
 		ExcluirItem = 4,
+		ExcluirRegistro = 4,
+		Depois_ExcluirItem = 4,
+		ItemRemovido = 4,
 		/// <summary>A step no editor raises: a saved item's tag that asks for no change.</summary>
 		Nenhuma = 100
 	}

@@ -6,6 +6,8 @@ namespace WK.Windows.Forms
 	public enum TipoDataTextBox
 	{
 		/// <summary>A day, typed as a short date.</summary>
-		DataSimples
+		DataSimples,
+		/// <summary>A month, typed as MM/yyyy.</summary>
+		MesAno
 	}
 }

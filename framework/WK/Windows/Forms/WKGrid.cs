@@ -1,5 +1,7 @@
 using System;
 using System.Collections;
+using System.Collections.Generic;
+using System.Linq;
 using System.ComponentModel;
 using System.Windows.Forms;
 using Syncfusion.Windows.Forms.Grid;
@@ -42,15 +44,52 @@ namespace WK.Windows.Forms
 			set { dataSource = value; }
 		}
 
+		/// <summary>Whether a click on a column's heading sorts the rows by it.</summary>
+		[DefaultValue(true)]
+		public bool CanSort { get; set; } = true;
+
 		public WKGridControl GridControl
 		{
 			get { return gridControl; }
 		}
 
-		/// <summary>The number of rows shown.</summary>
+		/// <summary>The number of rows shown (while the grid fills, the number it is filling).</summary>
 		public int RowCount
 		{
-			get { return gridControl.Rows.Count; }
+			get { return gridControl.Carregando && DataSource != null ? DataSource.Count : gridControl.Rows.Count; }
+		}
+
+		/// <summary>The numbers (from 1, in order) of the rows selected.</summary>
+		public int[] GetSelectedRows()
+		{
+			return gridControl.Rows.Cast<DataGridViewRow>().Where(r => r.Selected).Select(r => r.Index + 1).OrderBy(i => i).ToArray();
+		}
+
+		/// <summary>Selects the rows of the numbers given (from 1), as if the user had chosen them.</summary>
+		public void SetSelectedRows(params int[] linhas)
+		{
+			IList itens = DataSource;
+			gridControl.Seleciona(linhas.Where(l => itens != null && l >= 1 && l <= itens.Count).Select(l => itens[l - 1]).ToList());
+			OnSelecaoAlterada(gridControl, EventArgs.Empty);
+		}
+
+		/// <summary>The record of the first row selected, or null.</summary>
+		public T GetSelectedItem<T>() where T : class
+		{
+			return gridControl.ItensSelecionados().OfType<T>().FirstOrDefault();
+		}
+
+		/// <summary>The records of the list.</summary>
+		public IEnumerable<T> GetDataSource<T>()
+		{
+			return DataSource == null ? Enumerable.Empty<T>() : DataSource.Cast<T>();
+		}
+
+		/// <summary>Reads the records' values again (they may have changed) and repaints.</summary>
+		public override void Refresh()
+		{
+			Reload();
+			base.Refresh();
 		}
 
 		public GridModelSelections Selections
@@ -83,6 +122,17 @@ namespace WK.Windows.Forms
 			}
 		}
 
+		/// <summary>Fills the list's pop-up menu with the grid's own items (a list adds them here).</summary>
+		protected virtual void OnContextMenu(ContextMenu menu)
+		{
+		}
+
+		/// <summary>The list's pop-up menu opens: its own items first (OnContextMenu).</summary>
+		internal void MontaMenuContexto(ContextMenu menu)
+		{
+			OnContextMenu(menu);
+		}
+
 		/// <summary>Raised for every cell loaded, to let the form set its text.</summary>
 		public event LoadCellStyleEventHandler LoadCellStyle;
 
@@ -94,6 +144,9 @@ namespace WK.Windows.Forms
 				handler(this, e);
 			}
 		}
+
+		/// <summary>Raised when the user changes the selected rows.</summary>
+		public event RowSelectionChangedEventHandler RowSelectionChanged;
 
 		/// <summary>Refills the rows from DataSource.</summary>
 		public void Reload()
@@ -144,6 +197,11 @@ namespace WK.Windows.Forms
 
 		private void OnSelecaoAlterada(object sender, EventArgs e)
 		{
+			RowSelectionChangedEventHandler linhas = RowSelectionChanged;
+			if (linhas != null)
+			{
+				linhas(this, new RowSelectionChangedEventArgs(gridControl.SelectedRows.Cast<DataGridViewRow>().Select(r => r.Index + 1).OrderBy(n => n).ToArray()));
+			}
 			if (editor == null)
 			{
 				return;

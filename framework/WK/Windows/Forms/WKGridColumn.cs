@@ -12,7 +12,33 @@ namespace WK.Windows.Forms
 		private int defaultWidth = 100;
 		private bool defaultVisible = true;
 
+		public WKGridColumn()
+		{
+		}
+
+		/// <summary>A column with the heading and width given, whose texts the grid's LoadCellStyle sets.</summary>
+		public WKGridColumn(string text, int defaultWidth)
+		{
+			Text = text;
+			DefaultWidth = defaultWidth;
+		}
+
+		public WKGridColumn(string text, int defaultWidth, string mappingName)
+			: this(text, defaultWidth)
+		{
+			MappingName = mappingName;
+		}
+
+		public WKGridColumn(string text, int defaultWidth, Syncfusion.Windows.Forms.Grid.GridHorizontalAlignment alinhamento, string mappingName)
+			: this(text, defaultWidth, mappingName)
+		{
+			HorizontalAlignment = alinhamento;
+		}
+
 		public string Text { get; set; }
+
+		/// <summary>The column keeps its place (the user does not move it).</summary>
+		public bool FixedPosition { get; set; }
 
 		public string MappingName { get; set; }
 

@@ -7,6 +7,15 @@ namespace WK.Windows.Forms
 	/// </summary>
 	public class WKGridColumnCollection : Collection<WKGridColumn>
 	{
+		public WKGridColumnCollection()
+		{
+		}
+
+		public WKGridColumnCollection(params WKGridColumn[] colunas)
+		{
+			AddRange(colunas);
+		}
+
 		public void AddRange(WKGridColumn[] colunas)
 		{
 			foreach (WKGridColumn coluna in colunas)

@@ -24,10 +24,19 @@ namespace WK.Windows.Forms
 			this.wkGrid = wkGrid;
 		}
 
+		/// <summary>True while the grid fills its rows.</summary>
+		internal bool Carregando
+		{
+			get { return carregando; }
+		}
+
 		/// <summary>Raised when the user changes the selected rows.</summary>
 		internal event EventHandler SelecaoAlterada;
 
 		/// <summary>Refills the rows from the WKGrid's DataSource.</summary>
+		/// <summary>Raise LoadCellStyle for unmapped columns too (it is raised for every cell already).</summary>
+		public bool ForcarLoadCellStyle { get; set; }
+
 		public void Reload()
 		{
 			wkGrid.Reload();
@@ -50,7 +59,7 @@ namespace WK.Windows.Forms
 				{
 					foreach (object item in itens)
 					{
-						GridStyleInfo[] estilos = EstilosLinha(item);
+						GridStyleInfo[] estilos = EstilosLinha(item, Rows.Count + 1);
 						int indice = Rows.Add(estilos.Select(estilo => (object)estilo.Text).ToArray());
 						Rows[indice].Tag = item;
 						AplicaEstilos(Rows[indice], estilos);
@@ -76,12 +85,14 @@ namespace WK.Windows.Forms
 				c.Visible = coluna.Visible;
 				c.DefaultCellStyle.Alignment = coluna.HorizontalAlignment == GridHorizontalAlignment.Right ? DataGridViewContentAlignment.MiddleRight
 					: coluna.HorizontalAlignment == GridHorizontalAlignment.Center ? DataGridViewContentAlignment.MiddleCenter : DataGridViewContentAlignment.MiddleLeft;
+				c.SortMode = wkGrid.CanSort ? DataGridViewColumnSortMode.Automatic : DataGridViewColumnSortMode.NotSortable;
 				c.Tag = coluna;
 				Columns.Add(c);
 			}
 		}
 
-		private GridStyleInfo[] EstilosLinha(object item)
+		/// <summary>The texts of the item's cells; linha is its row, counted from 1.</summary>
+		private GridStyleInfo[] EstilosLinha(object item, int linha)
 		{
 			GridStyleInfo[] estilos = new GridStyleInfo[wkGrid.Columns.Count];
 			for (int i = 0; i < estilos.Length; i++)
@@ -89,7 +100,7 @@ namespace WK.Windows.Forms
 				WKGridColumn coluna = wkGrid.Columns[i];
 				GridStyleInfo style = new GridStyleInfo();
 				style.Text = Texto(item, coluna.MappingName);
-				wkGrid.OnLoadCellStyle(new LoadCellStyleEventArgs(coluna, item, style));
+				wkGrid.OnLoadCellStyle(new LoadCellStyleEventArgs(coluna, item, style) { RowIndex = linha });
 				estilos[i] = style;
 			}
 			return estilos;
@@ -120,6 +131,21 @@ namespace WK.Windows.Forms
 		public object GetDataSourceFromRow(int rowIndex)
 		{
 			return rowIndex >= 1 && rowIndex <= Rows.Count ? Rows[rowIndex - 1].Tag : null;
+		}
+
+		/// <summary>The numbers (from 1, in order) of the rows selected.</summary>
+		public int[] GetSelectedRows()
+		{
+			return wkGrid.GetSelectedRows();
+		}
+
+		/// <summary>The number (from 1) of the grid column that shows the WKGridColumn; 0 when hidden or absent.</summary>
+		public int GetColumnIndex(WKGridColumn coluna)
+		{
+			foreach (DataGridViewColumn c in Columns)
+				if (c.Tag == coluna)
+					return c.Index + 1;
+			return 0;
 		}
 
 		/// <summary>Rebuilds the grid after the WKGrid's columns changed.</summary>
@@ -211,6 +237,26 @@ namespace WK.Windows.Forms
 			}
 		}
 
+		/// <summary>
+		/// The first row that the grid selects by itself when it is first shown (a grid filled while
+		/// hidden, as on a tab not chosen) is no choice of the user: the selection stays as it was.
+		/// </summary>
+		protected override void OnHandleCreated(EventArgs e)
+		{
+			List<object> selecionados = ItensSelecionados();
+			bool anterior = carregando;
+			carregando = true;
+			try
+			{
+				base.OnHandleCreated(e);
+				Seleciona(selecionados);
+			}
+			finally
+			{
+				carregando = anterior;
+			}
+		}
+
 		protected override void OnSelectionChanged(EventArgs e)
 		{
 			base.OnSelectionChanged(e);
@@ -231,6 +277,13 @@ namespace WK.Windows.Forms
 		}
 
 		/// <summary>Shows or hides the column of a WKGridColumn.</summary>
+		/// <summary>Hides (or shows) the columns from primeira to ultima (counted from 0).</summary>
+		public void SetColHidden(int primeira, int ultima, bool oculta)
+		{
+			for (int i = primeira; i <= ultima && i < wkGrid.Columns.Count; i++)
+				MostraColuna(wkGrid.Columns[i], !oculta);
+		}
+
 		public void MostraColuna(WKGridColumn coluna, bool visivel)
 		{
 			coluna.Visible = visivel;

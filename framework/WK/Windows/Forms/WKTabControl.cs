@@ -23,6 +23,13 @@ namespace WK.Windows.Forms
 			Invalidate();
 		}
 
+		/// <summary>Selects the first tab.</summary>
+		public void SelectFirstTabPage()
+		{
+			if (TabPages.Count > 0)
+				SelectedIndex = 0;
+		}
+
 		public void EnableTab(TabPage pagina, bool habilitar)
 		{
 			EnableTab(TabPages.IndexOf(pagina), habilitar);

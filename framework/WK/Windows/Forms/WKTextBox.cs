@@ -12,6 +12,17 @@ namespace WK.Windows.Forms
 		/// <summary>Only digits may be typed.</summary>
 		public bool Numerico { get; set; }
 
+		/// <summary>
+		/// A box disabled while it has the focus gives it to the next control at once (and so is
+		/// left), as on Windows; Mono would keep it until the focus moves on its own.
+		/// </summary>
+		protected override void OnEnabledChanged(System.EventArgs e)
+		{
+			base.OnEnabledChanged(e);
+			if (!Enabled && Focused && Parent != null)
+				Parent.SelectNextControl(this, true, true, true, true);
+		}
+
 		protected override void OnKeyPress(KeyPressEventArgs e)
 		{
 			if (Numerico && !char.IsControl(e.KeyChar) && !char.IsDigit(e.KeyChar))

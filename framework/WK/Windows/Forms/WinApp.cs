@@ -1,4 +1,5 @@
 using System;
+using System.Globalization;
 using System.Windows.Forms;
 
 namespace WK.Windows.Forms
@@ -25,7 +26,18 @@ namespace WK.Windows.Forms
 		public string Titulo
 		{
 			get { return String.IsNullOrEmpty(titulo) ? Nome : titulo; }
-			set { titulo = value; }
+			set
+			{
+				titulo = value;
+				if (MainForm != null)
+					OnTituloAlterado(MainForm);
+			}
+		}
+
+		/// <summary>The title changed while the window is open: its caption follows.</summary>
+		protected virtual void OnTituloAlterado(Form form)
+		{
+			form.Text = Titulo;
 		}
 
 		public Form MainForm { get; protected set; }
@@ -35,8 +47,20 @@ namespace WK.Windows.Forms
 		/// </summary>
 		public void Run(Type formType)
 		{
+			Run(formType, null);
+		}
+
+		/// <summary>
+		/// As Run(formType); the window is made with the program's arguments when its type has a
+		/// constructor that takes them (string[]).
+		/// </summary>
+		public void Run(Type formType, string[] args)
+		{
+			// The programs are written for dd/MM/yyyy dates and R$ values, whatever the machine's language.
+			System.Threading.Thread.CurrentThread.CurrentCulture = CultureInfo.DefaultThreadCurrentCulture = CultureInfo.GetCultureInfo("pt-BR");
 			Application.EnableVisualStyles();
-			MainForm = (Form)Activator.CreateInstance(formType, true);
+			MainForm = (Form)(args != null && formType.GetConstructor(new[] { typeof(string[]) }) != null
+				? Activator.CreateInstance(formType, new object[] { args }) : Activator.CreateInstance(formType, true));
 			OnMainFormCriado(MainForm);
 			Application.Run(MainForm);
 		}

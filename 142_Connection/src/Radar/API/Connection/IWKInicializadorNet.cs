@@ -11,8 +11,6 @@ namespace Radar.API.Connection
         int Inicializa(string empresa, UInt32 usuario, UInt32 numeroSessao);
 
         int Inicializa(IWKProfilerEmpresa profiler);
-        
-        unsafe int Inicializa(IWKDF_Profiler *pIProfiler);
 
         int Finaliza();
     }

@@ -4,16 +4,9 @@ namespace Radar.API.Connection
 {
     public interface IWKProfilerEmpresa
     {
-        unsafe IWKDF_Profiler* GetIWKDF_Profiler();
-
         void SetProfiler(string empresa, UInt64 usuario, UInt64 numeroSessao);
 
         void SetProfiler(IWKProfilerEmpresa profiler);
-
-        /// <summary>
-        /// The pointer form needs an unsafe context, unlike the string and interface forms.
-        /// </summary>
-        unsafe void SetProfiler(IWKDF_Profiler* pIProfiler);
 
         string GetEmpresa();
 

@@ -9,8 +9,9 @@ namespace ELDETEC.Radar.Folha.Biz
 {
 	/// <summary>
 	/// The payroll's calculation rules, in regras.xml beside the companies: one &lt;regra
-	/// nome=".." descricao=".." grupo=".." tipoValor=".." tipoMedia=".." tipoAdicional=".."
-	/// habilitarValor=".."/&gt; each. The modules reach it by name (ReflectionHelper).
+	/// nome=".." descricao=".." grupo=".." tipoValor=".." tipoReferencia=".." converterDias=".."
+	/// converterAvos=".." tipoMedia=".." tipoAdicional=".." habilitarValor=".."/&gt; each. The modules
+	/// reach it by name (ReflectionHelper).
 	/// </summary>
 	public class RegraBiz : BaseBiz
 	{
@@ -31,8 +32,12 @@ namespace ELDETEC.Radar.Folha.Biz
 			return new RegraDescricao
 			{
 				Nome = (string)no.Attribute("descricao") ?? regra,
+				Classe = (string)no.Attribute("classe"),
 				Grupo = Enum<TipoGrupoRegra>(no, "grupo"),
 				TipoValorCalculado = Enum<TipoValorRegra>(no, "tipoValor"),
+				TipoValorReferencia = Enum<TipoValorRegra>(no, "tipoReferencia"),
+				ConverterReferenciaEmDias = (bool?)no.Attribute("converterDias") ?? false,
+				ConverterReferenciaEmAvos = (bool?)no.Attribute("converterAvos") ?? false,
 				TipoMedia = Enum<TipoMedia>(no, "tipoMedia"),
 				TipoAdicional = Enum<TipoAdicional>(no, "tipoAdicional"),
 				HabilitarCampoValor = (bool?)no.Attribute("habilitarValor") ?? false

@@ -16,7 +16,12 @@ namespace ELDETEC.Radar.Integracao.Radar
 			Cargo,
 			RDRubricasProgramadas,
 			EveProInclusao,
-			TabelaEventos
+			TabelaEventos,
+			Horario,
+			FolhaPagamento_INSS,
+			IRRF,
+			EXT_VerbaExterna_Gravar,
+			Calculo
 		}
 
 		private static readonly object trava = new object();

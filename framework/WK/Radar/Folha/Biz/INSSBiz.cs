@@ -1,3 +1,4 @@
+using System;
 using System.Linq;
 using ELDETEC.Radar;
 using ELDETEC.Radar.Biz;
@@ -10,8 +11,13 @@ namespace WK.Radar.Folha.Biz
 	/// <summary>
 	/// The payroll's INSS tables. The modules reach it by name (ReflectionHelper).
 	/// </summary>
-	public class INSSBiz : BaseBiz
+	public class INSSBiz : BaseBiz, IDisposable
 	{
+		/// <summary>Works on the company open at each call.</summary>
+		public INSSBiz()
+		{
+		}
+
 		public INSSBiz(AbreEmpresaResult empresa)
 			: base(empresa)
 		{
@@ -26,6 +32,34 @@ namespace WK.Radar.Folha.Biz
 				.Where(t => ate == null || new MesAno(t.Vigencia) <= ate)
 				.OrderBy(t => t.Vigencia)
 				.ToArray();
+		}
+
+		/// <summary>The table of the competência that starts on the date, or null.</summary>
+		public INSS Existe(MesAno competencia, DateTime vigencia)
+		{
+			return INSSDataService.Instance.Busca().FirstOrDefault(t => t.Competencia == competencia && t.Vigencia.Date == vigencia.Date);
+		}
+
+		/// <summary>
+		/// Saves the table; a new one gets its id. The competência and the start date must be given,
+		/// and no other table may start on the same date.
+		/// </summary>
+		public void Grava(ref INSS inss)
+		{
+			if (inss.Competencia == null || inss.Competencia == MesAno.MinValue)
+				throw new WKBizException("A competência deve ser informada.");
+			if (inss.Vigencia == DateTime.MinValue)
+				throw new WKBizException("A vigência deve ser informada.");
+			ushort id = inss.Id;
+			DateTime vigencia = inss.Vigencia.Date;
+			if (INSSDataService.Instance.Busca().Any(t => t.Id != id && t.Vigencia.Date == vigencia))
+				throw new WKBizException(string.Format("Já existe uma tabela do INSS com início de vigência em {0}.", vigencia.ToShortDateString()));
+			INSSDataService.Instance.Grava(ref inss);
+		}
+
+		public void Dispose()
+		{
+			Empresa = null;
 		}
 	}
 }

@@ -57,6 +57,12 @@ namespace WK.Windows.Filtro.Campos
 
 		#region Fluent
 
+		/// <summary>The field keeps the records whose value equals the one given.</summary>
+		public CampoFiltro<T> ParaFiltragem()
+		{
+			return ParaFiltragem(TipoFiltro.Nenhum);
+		}
+
 		public CampoFiltro<T> ParaFiltragem(TipoFiltro tipo)
 		{
 			tipoFiltro = tipo;
@@ -237,6 +243,12 @@ namespace WK.Windows.Filtro.Campos
 			return BaseEnumComboBox<TEnum>(true, filtro, false);
 		}
 
+		/// <summary>List of every value of TEnum to check, in colunas columns.</summary>
+		public CampoFiltro<T> CheckableTextBox<TEnum>(int colunas) where TEnum : struct
+		{
+			return CheckableTextBox<TEnum>(colunas, null);
+		}
+
 		/// <summary>List of every value of TEnum to check, in one column.</summary>
 		public CampoFiltro<T> CheckableTextBox<TEnum>() where TEnum : struct
 		{
@@ -293,6 +305,30 @@ namespace WK.Windows.Filtro.Campos
 			return this;
 		}
 
+		/// <summary>Box of a day; the value is the date typed.</summary>
+		/// <summary>
+		/// Box with the mask given (its characters shown always with mostrarMascaraSempre); the
+		/// value is the text typed, found in the record's text.
+		/// </summary>
+		public CampoFiltro<T> MaskedTextBox(string mascara, bool mostrarMascaraSempre = false)
+		{
+			criaControl = () => new ELDETEC.Radar.Windows.MascaraTextBox { Mascara = mascara, MostrarMascaraSempre = mostrarMascaraSempre, Width = 100 };
+			leValores = control =>
+			{
+				ELDETEC.Radar.Windows.MascaraTextBox caixa = (ELDETEC.Radar.Windows.MascaraTextBox)control;
+				return caixa.TextoNaoFormatado.Trim('0', ' ').Length == 0 ? new object[0] : new object[] { caixa.Text.Trim() };
+			};
+			limpaControl = control => control.Text = String.Empty;
+			if (tipoFiltro == TipoFiltro.Nenhum)
+				tipoFiltro = TipoFiltro.Like;
+			return this;
+		}
+
+		public CampoFiltro<T> DataTextBox()
+		{
+			return DataTextBox(default(TipoDataTextBox));
+		}
+
 		/// <summary>Date box; the value is the date typed (tipo: the kind of date).</summary>
 		public CampoFiltro<T> DataTextBox(TipoDataTextBox tipo)
 		{
@@ -303,6 +339,41 @@ namespace WK.Windows.Filtro.Campos
 				return data == DateTime.MinValue ? new object[0] : new object[] { data };
 			};
 			limpaControl = control => control.Text = String.Empty;
+			return this;
+		}
+
+		/// <summary>Hour box ("HH:mm"); the value is the hour typed, as its text.</summary>
+		public CampoFiltro<T> HoraTextBox()
+		{
+			criaControl = () => new HoraTextBox { Width = 60 };
+			leValores = control =>
+			{
+				Hora hora = ((HoraTextBox)control).HoraValue;
+				return hora == Hora.Zero ? new object[0] : new object[] { hora.ToString() };
+			};
+			limpaControl = control => ((HoraTextBox)control).HoraValue = Hora.Zero;
+			return this;
+		}
+
+		/// <summary>Hour box of the kind given; the value is the hour typed, as its text ("HH:mm").</summary>
+		public CampoFiltro<T> HoraTextBox(TipoHoraTextBox tipo)
+		{
+			criaControl = () => new HoraTextBox { Tipo = tipo, Width = 60 };
+			leValores = control =>
+			{
+				Hora hora = ((HoraTextBox)control).HoraValue;
+				return hora == Hora.Zero ? new object[0] : new object[] { hora.ToString() };
+			};
+			limpaControl = control => ((HoraTextBox)control).HoraValue = Hora.Zero;
+			return this;
+		}
+
+		/// <summary>Check box with the text given; checked, it keeps the records whose field is true.</summary>
+		public CampoFiltro<T> CheckBox(string texto)
+		{
+			criaControl = () => new CheckBox { Text = texto, AutoSize = true };
+			leValores = control => ((CheckBox)control).Checked ? new object[] { true } : new object[0];
+			limpaControl = control => ((CheckBox)control).Checked = false;
 			return this;
 		}
 
@@ -317,6 +388,22 @@ namespace WK.Windows.Filtro.Campos
 			{
 				TControl control = new TControl { Width = 250 };
 				Propriedade(control, "TipoTabela").SetValue(control, tipoTabela, null);
+				return control;
+			};
+			return this;
+		}
+
+		/// <summary>
+		/// Multiple-choice F4 box of the third parties that filtro accepts (set as the box's Filtro).
+		/// </summary>
+		public CampoFiltro<T> TerceiroSelecaoMultipla<TItem, TControl>(Func<TItem, IComparable> chave, ELDETEC.Radar.Objetos.TerceiroFiltro filtro)
+			where TControl : Control, new()
+		{
+			F4TextBoxSelecaoMultipla<TItem, TControl>(chave);
+			criaControl = () =>
+			{
+				TControl control = new TControl { Width = 250 };
+				Propriedade(control, "Filtro").SetValue(control, filtro, null);
 				return control;
 			};
 			return this;

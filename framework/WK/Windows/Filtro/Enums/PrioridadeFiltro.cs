@@ -6,6 +6,9 @@ namespace WK.Windows.Filtro.Enums
 	public enum PrioridadeFiltro
 	{
 		Padrao,
-		Maxima
+		Maxima,
+		Alta = Maxima,
+		Baixa = Padrao,
+		Complementar = Padrao
 	}
 }

@@ -8,6 +8,8 @@ namespace WK.Windows.Filtro.Enums
 		/// <summary>The dialog's own width.</summary>
 		Padrao,
 		/// <summary>A narrow dialog, for short fields.</summary>
-		Pequena
+		Pequena,
+		/// <summary>A wider dialog, for many fields.</summary>
+		Medio
 	}
 }

@@ -26,6 +26,18 @@ namespace WK.Windows.Filtro.Enums
 		/// <summary>Same as Like.</summary>
 		FiltragemPorString = Like,
 		/// <summary>The record's value is greater than or equal to the value given.</summary>
-		MaiorIgual
+		MaiorIgual,
+
+		/// <summary>Same as Range: between the two values given.</summary>
+		Intervalo = Range,
+
+		/// <summary>Same as Like: the record's text contains the text given.</summary>
+		Contem = Like,
+
+		/// <summary>Same as Range: the dates between the two given.</summary>
+		IntervaloData = Range,
+
+		/// <summary>Same as Range.</summary>
+		Periodo = Range
 	}
 }

@@ -33,6 +33,16 @@ namespace WK.Windows.Forms.Validators
 		/// </summary>
 		protected internal abstract bool Valida(out string mensagem);
 
+		/// <summary>Whether the control passes this check now (no message is shown).</summary>
+		public bool IsValid
+		{
+			get
+			{
+				string mensagem;
+				return Valida(out mensagem);
+			}
+		}
+
 		/// <summary>
 		/// The text the user typed: a ClassificacaoTextBox counts without its separators, an empty
 		/// CompetenciaTextBox ("00/0000") as empty.

@@ -1,7 +1,7 @@
 namespace WK.Windows.Forms.Validators
 {
 	/// <summary>
-	/// Fails when the control's text is empty or only blanks.
+	/// Fails when the control's text is empty or only blanks, or is a code that no record has.
 	/// </summary>
 	public class RequiredFieldValidator : BaseValidator
 	{
@@ -12,7 +12,9 @@ namespace WK.Windows.Forms.Validators
 			{
 				return true;
 			}
-			if (TextoControle().Trim().Length > 0)
+			// A code box counts as filled only when its code names a record of its list.
+			F4TextBox codigo = ControlToValidate as F4TextBox;
+			if (TextoControle().Trim().Length > 0 && (codigo == null || !codigo.CodigoDesconhecido))
 			{
 				return true;
 			}

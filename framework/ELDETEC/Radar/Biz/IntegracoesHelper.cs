@@ -1,0 +1,33 @@
+using ELDETEC.Radar.Folha.Biz;
+using ELDETEC.Radar.Folha.Biz.IntegracoesHelper;
+using ELDETEC.Radar.Integracao.Radar;
+using ELDETEC.Radar.Objetos;
+using ELDETEC.Radar.Windows;
+
+namespace ELDETEC.Radar.Biz
+{
+	/// <summary>The integrations of a calculation with the Financeiro and the accounting.</summary>
+	public static class IntegracoesHelper
+	{
+		public static DadosIntegracao GetDadosIntegracaoEfetuada(Calculo calculo, FinanceiroBiz financeiroBiz, ContabilizacaoBiz contabilizacaoBiz)
+		{
+			DadosIntegracao dados = new DadosIntegracao();
+			dados.Competencia = calculo.CompetenciaCalculo;
+			dados.IntegradoFinanceiro = financeiroBiz.ExisteTitulosCalculo(calculo.Id);
+			dados.IntegradoContabilidade = contabilizacaoBiz.ExisteLancamentosCalculo(calculo.Id);
+			WK.MesAno fin = dados.IntegradoFinanceiro ? financeiroBiz.LeBloqueioIntegracao() : WK.MesAno.MinValue;
+			WK.MesAno cont = dados.IntegradoContabilidade ? contabilizacaoBiz.LeBloqueioIntegracao() : WK.MesAno.MinValue;
+			dados.MesAnoBloqueioIntegracao = fin > cont ? fin : cont;
+			return dados;
+		}
+
+		/// <summary>Logs, in the company's log, that a calculation integrated elsewhere was changed.</summary>
+		public static void FazLogIntegracao(DadosIntegracao dados, FinanceiroBiz financeiroBiz, ContabilizacaoBiz contabilizacaoBiz, RadarRegistroEditor editor)
+		{
+			if (!dados.IntegradoFinanceiro && !dados.IntegradoContabilidade)
+				return;
+			new RadarLog(financeiroBiz.Empresa).Exclusao(dados.GetHashCode(), RadarLog.TipoProcessoLog.Calculo,
+				"Cálculo " + dados.Competencia + " integrado no " + dados.GetModulo() + " alterado.");
+		}
+	}
+}

@@ -1,0 +1,83 @@
+using System.Xml;
+using WK.Xml;
+using ELDETEC.Radar.Folha.Objetos;
+
+namespace ELDETEC.Radar.Data
+{
+	/// <summary>
+	/// The employees' pay sheets of the company's calculations in folhasFuncionario.xml: one
+	/// &lt;folha id idCalculo idFuncionario idCentroCusto totalProventos totalDescontos&gt; each.
+	/// </summary>
+	public class FolhaFuncionarioDataService : RadarBaseDataService
+	{
+		private class FolhaCacheAssistant : CacheAssistant<FolhaFuncionario>
+		{
+			protected override FolhaFuncionario Le(XmlNode node)
+			{
+				return new FolhaFuncionario
+				{
+					Id = XmlDeserializer.GetSafeUintAttribute(node, "id"),
+					IdCalculo = XmlDeserializer.GetSafeUintAttribute(node, "idCalculo"),
+					IdFuncionario = XmlDeserializer.GetSafeUintAttribute(node, "idFuncionario"),
+					IdCentroCusto = XmlDeserializer.GetSafeUshortAttribute(node, "idCentroCusto"),
+					TotalProventos = XmlDeserializer.GetSafeDecimalAttribute(node, "totalProventos", 0),
+					TotalDescontos = XmlDeserializer.GetSafeDecimalAttribute(node, "totalDescontos", 0)
+				};
+			}
+
+			protected override void Grava(XmlNode node, FolhaFuncionario f)
+			{
+				XmlSerializer.UpdateAttribute(node, "id", f.Id);
+				XmlSerializer.UpdateAttribute(node, "idCalculo", f.IdCalculo);
+				XmlSerializer.UpdateAttribute(node, "idFuncionario", f.IdFuncionario);
+				XmlSerializer.UpdateAttribute(node, "idCentroCusto", f.IdCentroCusto);
+				XmlSerializer.UpdateAttribute(node, "totalProventos", f.TotalProventos);
+				XmlSerializer.UpdateAttribute(node, "totalDescontos", f.TotalDescontos);
+			}
+
+			protected override bool EhInclusao(FolhaFuncionario f)
+			{
+				return f.Id == 0;
+			}
+
+			protected override void SetId(FolhaFuncionario f, long id)
+			{
+				f.Id = (uint)id;
+			}
+		}
+
+		private static FolhaFuncionarioDataService instance;
+
+		public static FolhaFuncionarioDataService Instance
+		{
+			get { return instance ?? (instance = new FolhaFuncionarioDataService()); }
+		}
+
+		private readonly XmlObjectCacheAllControl cache;
+
+		private FolhaFuncionarioDataService()
+		{
+			cache = new XmlObjectCacheAllControl(new FolhaCacheAssistant(), "folhasFuncionario", "folha", "id");
+		}
+
+		private static string LocalArquivo(AbreEmpresaResult empresa)
+		{
+			return ArquivoEmpresa(empresa, "folhasFuncionario.xml");
+		}
+
+		public FolhaFuncionario[] Busca(AbreEmpresaResult empresa)
+		{
+			return (FolhaFuncionario[])cache[LocalArquivo(empresa)].GetAll(typeof(FolhaFuncionario));
+		}
+
+		public void Grava(AbreEmpresaResult empresa, FolhaFuncionario folha)
+		{
+			cache[LocalArquivo(empresa)].Save(folha.Id, folha);
+		}
+
+		public void Exclui(AbreEmpresaResult empresa, uint id)
+		{
+			cache[LocalArquivo(empresa)].Delete(id);
+		}
+	}
+}

@@ -1,0 +1,18 @@
+using ELDETEC.Radar.Folha.Objetos;
+
+namespace ELDETEC.Radar.Folha.Biz
+{
+	/// <summary>What a calculation produced in a company: its sheets (also by cost centre) or the error.</summary>
+	public class ResultadoCalculo
+	{
+		public AbreEmpresaResult Empresa { get; set; }
+
+		public bool OcorreuErro { get; set; }
+
+		public string MensagemErro { get; set; }
+
+		public FolhaFuncionarioCollection FolhasFuncionario { get; set; }
+
+		public FolhaFuncionarioCollection FolhasFuncionarioCentroCusto { get; set; }
+	}
+}

@@ -1,0 +1,21 @@
+using ELDETEC.Radar.Objetos;
+
+namespace ELDETEC.Radar.Folha.Objetos
+{
+	/// <summary>A branch with its payroll data (the branch's record seen by the payroll).</summary>
+	public class FilialFolha : Filial
+	{
+		public FilialFolha(Filial filial)
+		{
+			Id = filial.Id;
+			Codigo = filial.Codigo;
+			RazaoSocial = filial.RazaoSocial;
+			TipoPessoa = filial.TipoPessoa;
+			CPF_CNPJ = filial.CPF_CNPJ;
+			IdTabelaFeriados = filial.IdTabelaFeriados;
+			Inativa = filial.Inativa;
+			CalcularAdto13Aniversariantes = filial.CalcularAdto13Aniversariantes;
+			EfetuarLiberacaoCalculos = filial.EfetuarLiberacaoCalculos;
+		}
+	}
+}

@@ -1,0 +1,48 @@
+using WK;
+
+namespace ELDETEC.Radar.Objetos
+{
+	/// <summary>
+	/// Which calculations a search returns: by key, by the competência of reference
+	/// (CompetenciaInicial/Final) or of calculation (CompetenciaCalculoInicial/Final), by kind of
+	/// pay sheet; vacation, termination and simulated ones only when asked for.
+	/// </summary>
+	public class CalculoFiltro
+	{
+		public ChaveComposta Codigo { get; set; }
+
+		public Competencia CompetenciaInicial { get; set; }
+
+		public Competencia CompetenciaFinal { get; set; }
+
+		public Competencia CompetenciaCalculoInicial { get; set; }
+
+		public Competencia CompetenciaCalculoFinal { get; set; }
+
+		/// <summary>Nenhum: every kind.</summary>
+		public TipoFolha TipoFolha { get; set; }
+
+		public bool IncluirFerias { get; set; } = true;
+
+		public bool IncluirRescisao { get; set; } = true;
+
+		public bool IncluirSimulado { get; set; }
+
+		public bool Atende(Calculo c)
+		{
+			if (Codigo != null && !Codigo.Equals(c.Codigo))
+				return false;
+			if (!Dentro(c.Competencia, CompetenciaInicial, CompetenciaFinal) || !Dentro(c.CompetenciaCalculo, CompetenciaCalculoInicial, CompetenciaCalculoFinal))
+				return false;
+			if (TipoFolha != TipoFolha.Nenhum && c.TipoFolha != TipoFolha)
+				return false;
+			return (IncluirFerias || c.TipoFolha != TipoFolha.Ferias) && (IncluirRescisao || c.TipoFolha != TipoFolha.Rescisao) && (IncluirSimulado || !c.Simulado);
+		}
+
+		private static bool Dentro(Competencia valor, Competencia inicial, Competencia final)
+		{
+			return (inicial == null || inicial == Competencia.MinValue || valor >= inicial)
+				&& (final == null || final == Competencia.MinValue || valor <= final);
+		}
+	}
+}

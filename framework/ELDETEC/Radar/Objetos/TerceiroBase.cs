@@ -1,0 +1,17 @@
+using System;
+
+namespace ELDETEC.Radar.Objetos
+{
+	/// <summary>
+	/// Os dados de um terceiro que as listas mostram.
+	/// </summary>
+	[Serializable]
+	public class TerceiroBase
+	{
+		public uint Id { get; set; }
+
+		public uint Codigo { get; set; }
+
+		public string Nome { get; set; } = string.Empty;
+	}
+}

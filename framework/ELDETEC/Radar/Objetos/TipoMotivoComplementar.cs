@@ -1,0 +1,15 @@
+using System.ComponentModel;
+
+namespace ELDETEC.Radar.Objetos
+{
+	/// <summary>Why a complementary pay sheet is calculated.</summary>
+	public enum TipoMotivoComplementar
+	{
+		[Description("")]
+		NaoInformado = 0,
+		[Description("Dissídio")]
+		Dissidio = 1,
+		[Description("Diferenças salariais")]
+		DiferencasSalariais = 2
+	}
+}

@@ -1,0 +1,45 @@
+using System.Collections.Generic;
+using ELDETEC.Radar.Biz;
+using ELDETEC.Radar.Objetos;
+
+namespace ELDETEC.Radar.Windows
+{
+	/// <summary>Box of a calculation of the open company, by its key (the id is what it keeps).</summary>
+	public class CalculoTextBox : RegistroEmpresaTextBox<Calculo>
+	{
+		/// <summary>Whether the user types the calculation's key (else it is only shown).</summary>
+		public bool SelecaoPorCodigo { get; set; } = true;
+
+		protected override string DescricaoSelecao
+		{
+			get { return "Cálculos"; }
+		}
+
+		/// <summary>The calculation shown; null clears the box.</summary>
+		public Calculo CalculoSelecionado
+		{
+			get { return RegistroSelecionado as Calculo; }
+			set { SetSelecionados(value == null ? new object[0] : new object[] { value }); }
+		}
+
+		protected override IEnumerable<Calculo> Busca(AbreEmpresaResult empresa)
+		{
+			return new CalculoBiz(empresa).Busca(new CalculoFiltro() { IncluirSimulado = true });
+		}
+
+		protected override string GetCodigo(object registro)
+		{
+			return ((Calculo)registro).Codigo.ToString();
+		}
+
+		protected override string GetDescricao(object registro)
+		{
+			return registro.ToString();
+		}
+
+		protected override object GetId(object registro)
+		{
+			return ((Calculo)registro).Id;
+		}
+	}
+}

@@ -1,0 +1,44 @@
+using System.Windows.Forms;
+using WK.Windows.Forms;
+
+namespace ELDETEC.Radar.Windows
+{
+	/// <summary>
+	/// A view of the calculations window (Definir or Efetuar Cálculos): the window takes from it its
+	/// editor, list, action label and OK/Cancel buttons when it swaps views.
+	/// </summary>
+	public class CalculoUserControlBase : DataUserControl
+	{
+		/// <summary>The editor of the view's records.</summary>
+		public RegistroEditor Editor { get; set; }
+
+		/// <summary>The list of the view's records.</summary>
+		public virtual WKGrid Grid
+		{
+			get { return null; }
+		}
+
+		/// <summary>The label that shows whether a record is being included or changed.</summary>
+		public virtual Label AcaoLabel
+		{
+			get { return null; }
+		}
+
+		public virtual Button AcceptButton
+		{
+			get { return null; }
+		}
+
+		public virtual Button CancelButton
+		{
+			get { return null; }
+		}
+
+		/// <summary>Shows again the calculations after one was changed outside the view.</summary>
+		public virtual void AtualizaCalculo()
+		{
+			if (Grid != null)
+				Grid.Reload();
+		}
+	}
+}

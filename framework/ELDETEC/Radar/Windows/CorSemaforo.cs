@@ -1,0 +1,10 @@
+namespace ELDETEC.Radar.Windows
+{
+	/// <summary>The light of the status bar: whether the module is busy.</summary>
+	public enum CorSemaforo
+	{
+		Verde,
+		Amarelo,
+		Vermelho
+	}
+}

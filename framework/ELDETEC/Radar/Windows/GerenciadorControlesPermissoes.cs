@@ -1,0 +1,46 @@
+using System.Collections.Generic;
+using System.Windows.Forms;
+using WK.Windows.Forms;
+
+namespace ELDETEC.Radar.Windows
+{
+	/// <summary>
+	/// The controls of a data form that change records (its OK, ...): through the form's
+	/// CommandList each is enabled only while a company is open and the user may include records.
+	/// </summary>
+	public class GerenciadorControlesPermissoes
+	{
+		private readonly RadarDataForm form;
+		private readonly List<Control> controles = new List<Control>();
+		private readonly Command incluirCommand = new Command();
+
+		public GerenciadorControlesPermissoes(RadarDataForm form)
+		{
+			this.form = form;
+			incluirCommand.CommandUpdate += (s, e) => e.Enabled = RadarInstance.TemEmpresaAberta && this.form.PodeIncluirRegistros();
+		}
+
+		/// <summary>The command list that keeps the controls in step.</summary>
+		public RadarCommandList CommandList { get; set; }
+
+		public void AdicionaControl(Control controle)
+		{
+			if (controle == null || controles.Contains(controle))
+				return;
+			controles.Add(controle);
+			if (CommandList != null)
+				CommandList.SetCommand(controle, incluirCommand);
+		}
+
+		/// <summary>Lets go of the controls (those of a part the form no longer shows).</summary>
+		public void LimpaControls()
+		{
+			if (CommandList != null)
+			{
+				foreach (Control controle in controles)
+					CommandList.SetCommand(controle, null);
+			}
+			controles.Clear();
+		}
+	}
+}

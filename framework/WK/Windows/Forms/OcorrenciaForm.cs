@@ -1,0 +1,37 @@
+using System.Drawing;
+using System.Windows.Forms;
+
+namespace WK.Windows.Forms
+{
+	/// <summary>
+	/// The occurrences (warnings and errors) of an operation, in a grid with the columns given
+	/// (their MappingName: Message, DetalheMessage); nothing shows when there are none.
+	/// </summary>
+	public class OcorrenciaForm : BaseForm
+	{
+		private readonly WKGrid ocorrenciasGrid = new WKGrid { Name = "ocorrenciasGrid", Dock = DockStyle.Fill };
+
+		private OcorrenciaForm(OcorrenciaCollection ocorrencias, WKGridColumnCollection colunas, string titulo)
+		{
+			Button ok = new Button { Name = "okButton", Text = "OK", DialogResult = DialogResult.OK, Dock = DockStyle.Bottom };
+			foreach (WKGridColumn coluna in colunas)
+				ocorrenciasGrid.Columns.Add(coluna);
+			ocorrenciasGrid.DataSource = ocorrencias.ToArray();
+			Controls.Add(ocorrenciasGrid);
+			Controls.Add(ok);
+			AcceptButton = ok;
+			Text = string.IsNullOrEmpty(titulo) ? "Ocorrências" : titulo;
+			ClientSize = new Size(560, 300);
+			StartPosition = FormStartPosition.CenterParent;
+			Load += (s, e) => ocorrenciasGrid.Reload();
+		}
+
+		public static void MostraOcorrencias(OcorrenciaCollection ocorrencias, WKGridColumnCollection colunas, IWin32Window dono, string titulo)
+		{
+			if (ocorrencias == null || ocorrencias.Count == 0)
+				return;
+			using (OcorrenciaForm form = new OcorrenciaForm(ocorrencias, colunas, titulo))
+				form.ShowDialog(dono);
+		}
+	}
+}
