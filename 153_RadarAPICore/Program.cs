@@ -6,12 +6,15 @@ using Microsoft.AspNetCore.Mvc.ApplicationModels;
 using Microsoft.AspNetCore.Mvc.Filters;
 using Microsoft.AspNetCore.Mvc.ModelBinding;
 using Microsoft.AspNetCore.Mvc.ModelBinding.Binders;
+using Radar.API.Connection.Comercial;
+using Radar.API.Controllers.Core;
 using Radar.API.Core.Exceptions;
 using Radar.API.Core.Helpers;
 using Radar.API.Core.JsonConverters;
 using Radar.API.Core.RouteConstraints;
 using Radar.API.Core.Services;
 using Radar.API.Core.TypeConverters;
+using Radar.API.Model.Core;
 using Radar.API.Model.Dados;
 using Radar.API.Model.Types;
 using System.ComponentModel;
@@ -76,6 +79,7 @@ builder.Services.AddAuthentication(JwtBearerDefaults.AuthenticationScheme)
 builder.Services.AddAutoMapper(mapperConfig =>
 {
     Radar.API.Model.Conciliacao.Profiles.ConciliacaoProfiles.Register(mapperConfig);
+    Radar.API.Model.Comercial.Profiles.ComercialProfiles.Register(mapperConfig);
     Radar.API.Model.Custos.Profiles.CustosProfiles.Register(mapperConfig);
     Radar.API.Model.Executivo.Profiles.ExecutivoProfiles.Register(mapperConfig);
     Radar.API.Model.GED.Profiles.GEDProfiles.Register(mapperConfig);
@@ -86,6 +90,11 @@ builder.Services.AddAutoMapper(mapperConfig =>
     Radar.API.Model.Qualidade.Profiles.QualidadeProfiles.Register(mapperConfig);
 });
 builder.Services.AddSingleton<ITokenService, TokenService>();
+builder.Services.AddSingleton<IDomainFactory<WKBaseParaDados>>(new DomainFactory(builder.Configuration, new()
+{
+    [(uint)Radar.API.Model.Comercial.DomainType.NotaFiscal] = () => new DomainNotaFiscal(),
+    [(uint)Radar.API.Model.Comercial.DomainType.Pedido] = () => new DomainPedido(),
+}));
 builder.Services.Configure<RouteOptions>(options => options.ConstraintMap.Add(UlongRouteConstraint.NAME, typeof(UlongRouteConstraint)));
 
 var app = builder.Build();

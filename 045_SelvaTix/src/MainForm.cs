@@ -128,7 +128,7 @@ namespace SelvaTix
 
 			this.radarCommandList.SetCommand(this.exibirConfigurarListaMenuItem, this.exibirConfigurarListaCommand);
 
-			this.ajudaSobreMenuItem.Text = "&Sobre " + WK.Windows.WinApp.Current.Nome;
+			this.ajudaSobreMenuItem.Text = "&Sobre " + WK.Windows.Forms.WinApp.Current.Nome;
 			// Search, filter and delete are hidden on this screen, so it only adds and edits.
 			this.radarToolBar.LocalizarToolBarButton.Visible = false;
 			this.radarToolBar.FiltroToolBarButton.Visible = false;
@@ -139,6 +139,10 @@ namespace SelvaTix
 			this.editarExcluirMenuItem.Visible = false;
 			
 			this.formValidator.Modulo = Modulo.Administrador;
+			WK.Windows.Forms.Validators.CustomValidator novoCodigoValidator = new WK.Windows.Forms.Validators.CustomValidator();
+			novoCodigoValidator.ControlToValidate = this.novoCodigoTextBox;
+			novoCodigoValidator.CustomValidation += new WK.Windows.Forms.Validators.CustomValidationEventHandler(this.novoCodigoValidator_CustomValidation);
+			this.formValidator.Validators.Add(novoCodigoValidator);
 
 			// When a company is opened, the form resets to adding mode with a fresh code computed
 			// for that company's data.

@@ -5,7 +5,7 @@ using System.Windows.Forms;
 using System.Collections.Generic;
 using ELDETEC.Radar;
 using ELDETEC.Windows.Forms;
-using ELDETEC.Windows.Forms.Validators;
+using WK.Windows.Forms.Validators;
 using ELDETEC.Radar.Objetos;
 using ELDETEC.Radar.Folha.Biz;
 using ELDETEC.Radar.Folha.Windows;

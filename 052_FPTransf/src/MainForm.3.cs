@@ -3,18 +3,12 @@ using System.Windows.Forms;
 using ELDETEC;
 using ELDETEC.Radar;
 using ELDETEC.Windows;
-using ELDETEC.Windows.Forms;
-using ELDETEC.Helpers;
+using WK.Windows.Forms;
 using ELDETEC.Radar.Objetos;
 using ELDETEC.Radar.Folha.Objetos;
-using ELDETEC.WKPlaceHolders;
-using ELDETEC.Radar.Util;
 using ELDETEC.Radar.Windows;
 using System.Linq;
 using ELDETEC.Radar.Folha.Windows;
-using ELDETEC.Radar.Folha.Util.Alocacoes;
-using ELDETEC.Windows.Forms.Grids;
-using ELDETEC.Folha;
 using ELDETEC.Radar.Folha.Biz;
 
 namespace FPTransf
@@ -613,7 +607,7 @@ namespace FPTransf
       }
     }
 
-    private void funcionariosSelecionadosCustomValidator_CustomValidation(object sender, ELDETEC.Windows.Forms.Validators.CustomValidationEventArgs e)
+    private void funcionariosSelecionadosCustomValidator_CustomValidation(object sender, WK.Windows.Forms.Validators.CustomValidationEventArgs e)
     {
       if (funcionariosTransferidos == null || funcionariosTransferidos.Count == 0)
       {
@@ -660,7 +654,7 @@ namespace FPTransf
       }
     }
 
-    private void funcionarioCustomValidator_CustomValidation(object sender, ELDETEC.Windows.Forms.Validators.CustomValidationEventArgs e)
+    private void funcionarioCustomValidator_CustomValidation(object sender, WK.Windows.Forms.Validators.CustomValidationEventArgs e)
     {
       foreach (FuncionarioSimplificado funcionario in funcionarioTextBox.ItensSelecionados)
       {

@@ -6,26 +6,16 @@ using System.Linq;
 using System.Windows.Forms;
 
 using ELDETEC;
-using ELDETEC.Core;
 using ELDETEC.Radar;
 using ELDETEC.Radar.Biz;
-using ELDETEC.Radar.Configuracoes;
-using ELDETEC.Radar.Editores;
-using ELDETEC.Radar.Layers;
 using ELDETEC.Radar.Objetos;
 using ELDETEC.Radar.Folha.Biz;
-using ELDETEC.Radar.Folha.Editores;
 using ELDETEC.Radar.Folha.Objetos;
-using ELDETEC.Radar.Folha.Objetos.Sindicato;
 using ELDETEC.Radar.Folha.Windows;
-using ELDETEC.Radar.Folha.Windows.Picklists;
-using ELDETEC.Windows.Forms;
-using ELDETEC.Windows.Forms.Validators;
-using ELDETEC.Windows.Forms.Layouts;
-using Syncfusion.Grid;
+using WK.Windows.Forms;
+using WK.Windows.Forms.Validators;
 using Syncfusion.Windows.Forms;
 using Syncfusion.Windows.Forms.Grid;
-using Syncfusion.Windows.Forms.Grid.Grouping;
 using ELDETEC.Radar.Windows;
 
 

@@ -4,19 +4,16 @@ using System.Linq;
 using System.Windows.Forms;
 using System.Collections.Generic;
 using ELDETEC;
-using ELDETEC.Core;
 using ELDETEC.Radar;
-using ELDETEC.Radar.Contratos;
 using ELDETEC.Radar.Folha.Windows;
 using ELDETEC.Radar.Objetos;
 using ELDETEC.Radar.Folha.Objetos;
 using ELDETEC.Radar.Windows;
-using ELDETEC.Windows.Filtro;
-using ELDETEC.Windows.Filtro.Campos;
-using ELDETEC.Windows.Filtro.Enums;
-using ELDETEC.Windows.Filtro.Objetos;
+using WK.Windows.Filtro;
+using WK.Windows.Filtro.Campos;
+using WK.Windows.Filtro.Enums;
+using WK.Windows.Filtro.Objetos;
 using ELDETEC.Windows.Forms;
-using ELDETEC.Windows.Forms.Controles;
 
 namespace FPTransf
 {

@@ -1,7 +1,6 @@
 using System.Collections.Generic;
 using System.ComponentModel;
 using System.Windows.Forms;
-using WK.Core.CRUD;
 using ELDETEC.Radar;
 using ELDETEC.Radar.Folha.Biz;
 using ELDETEC.Radar.Folha.Objetos;
@@ -9,7 +8,6 @@ using ELDETEC.Radar.Folha.Windows;
 using ELDETEC.Radar.Objetos;
 using ELDETEC.Radar.Windows;
 using WK.Windows;
-using WK.Windows.Collections;
 using WK.Windows.Filtro;
 using WK.Windows.Forms;
 using WK.Windows.Forms.Validators;
@@ -68,7 +66,7 @@ namespace FPTransf
         private WK.Windows.Forms.WKGridColumn codigoWkGridColumn;
         private WK.Windows.Forms.WKGridColumn dataTransferenciaWkGridColumn;
         private WK.Windows.Forms.WKGrid transferenciasGrid;
-        private ELDETEC.Radar.Folha.Windows.TerceiroTextBox terceiroTextBox;
+        private ELDETEC.Radar.Windows.TerceiroTextBox terceiroTextBox;
         private System.ComponentModel.IContainer components;
         private WK.Windows.Forms.WKGridColumn empregadoGridColumn;
         private WK.Windows.Forms.WKGridColumn departamentoGridColumn;

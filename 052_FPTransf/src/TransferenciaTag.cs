@@ -1,5 +1,5 @@
 using ELDETEC.Radar.Objetos;
-using ELDETEC.Remoting;
+using WK.Remoting;
 
 namespace FPTransf
 {

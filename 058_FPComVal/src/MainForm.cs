@@ -10,7 +10,6 @@ using ELDETEC.Radar.Objetos;
 using WK.Windows;
 using WK.Windows.Forms;
 using WK.Windows.Forms.Validators;
-using WK.IO;
 
 using ELDETEC.Radar.Folha.Objetos;
 using ELDETEC.Radar.Folha.Biz;
@@ -560,14 +559,14 @@ namespace FPComVal
             var listaComposicao = this.GetListaEmpregado(registro.TipoFolha);
             switch (e.Acao)
             {
-                case TipoAcaoItensEditor.IniciandoEdicao:
+                case TipoAcaoItensEditor.Editar:
                     this.rubricaTextBox.IdEvento = registro.IdRubrica;
                     this.compInicioTextBox.Competencia = new Competencia(registro.CompetenciaInicial);
                     this.compFinalTextBox.Competencia = new Competencia(registro.CompetenciaFinal);
                     this.referenciaTextBox.Valor = registro.Referencia;
                     this.valorTextBox.Valor = registro.ValorCalculado;
                     break;
-                case TipoAcaoItensEditor.RecuperaDados:
+                case TipoAcaoItensEditor.LimparEdicao:
                     registro.IdRubrica = this.rubricaTextBox.IdEvento;
                     registro.CompetenciaInicial = this.compInicioTextBox.Competencia.ParaMesAno();
                     registro.CompetenciaFinal = this.compFinalTextBox.Competencia.ParaMesAno();

@@ -38,6 +38,8 @@ namespace FPBeneficio
 
 		private Panel dataPanel;
 
+		private Panel camposPanel;
+
 		private Label acaoLabel;
 
 		private WKTextBox codigoTextBox;
@@ -109,6 +111,7 @@ namespace FPBeneficio
 			Editor.RegistrosGravados += (s, e) => Editor.OnInclusao();
 			radarCommandList.Grid = wkGrid;
 			radarToolBar.LocalizarToolBarButton.Visible = false;
+			radarToolBar.ImprimirToolBarButton.Visible = false;
 			RadarInstance.InicializouEmpresa += OnInicializouEmpresa;
 		}
 
@@ -117,6 +120,8 @@ namespace FPBeneficio
 			fornecedorComboBox.Items.Clear();
 			fornecedorComboBox.Items.AddRange(new TerceiroBiz(e.Empresa).Busca(null));
 			Editor.MostraBeneficios(TipoBeneficio.Padrao);
+			// The filter applied last keeps filtering the benefits read again.
+			SetDataSourceFiltro();
 			wkGrid.Reload();
 			Editor.OnInclusao();
 		}
@@ -149,29 +154,31 @@ namespace FPBeneficio
 			horzSplitter = new WKSplitter { Name = "horzSplitter", Dock = DockStyle.Top, TabStop = false };
 			formDataBinder = new FormDataBinder();
 			formValidator = new FormValidator();
-			dataPanel = new Panel { Name = "dataPanel", Dock = DockStyle.Fill, BorderStyle = BorderStyle.Fixed3D, AutoScroll = true };
+			dataPanel = new Panel { Name = "dataPanel", Dock = DockStyle.Fill, BorderStyle = BorderStyle.Fixed3D };
+			camposPanel = new Panel { Name = "camposPanel", Dock = DockStyle.Top, Height = 84 };
 			acaoLabel = new Label { Name = "acaoLabel", Location = new Point(12, 8), Size = new Size(248, 16) };
-			dataPanel.Controls.Add(acaoLabel);
+			camposPanel.Controls.Add(acaoLabel);
 			codigoTextBox = new WKTextBox { Name = "codigoTextBox", MaxLength = 5 };
 			Coloca(codigoTextBox, "Código:", 12, 30, 60, "Codigo");
 			descricaoTextBox = new WKTextBox { Name = "descricaoTextBox", MaxLength = 60 };
-			Coloca(descricaoTextBox, "Descrição:", 200, 30, 300, "Descricao");
+			Coloca(descricaoTextBox, "Descrição:", 270, 30, 300, "Descricao");
 			tipoComboBox = new BaseEnumComboBox { Name = "tipoComboBox", EnumType = typeof(TipoBeneficio), Filtro = new[] { TipoBeneficio.Padrao.GetDescricao() } };
 			Coloca(tipoComboBox, "Tipo:", 12, 56, 160, "Tipo");
 			tipoComboBox.SelectedIndexChanged += tipoComboBox_SelectedIndexChanged;
 			fornecedorComboBox = new ComboBox { Name = "fornecedorComboBox", DropDownStyle = ComboBoxStyle.DropDownList, FormattingEnabled = true };
 			fornecedorComboBox.Format += (s, e) => e.Value = Descreve(e.ListItem as Terceiro);
 			fornecedorComboBox.SelectedIndexChanged += (s, e) => { if (Complemento != null) Complemento.SetTerceiro(fornecedorComboBox.SelectedItem as Terceiro); };
-			Coloca(fornecedorComboBox, "Fornecedor:", 200, 56, 300, null);
-			tipoPanel = new Panel { Name = "tipoPanel", Location = new Point(4, 84), Size = new Size(760, 500), Anchor = AnchorStyles.Top | AnchorStyles.Left | AnchorStyles.Right };
+			Coloca(fornecedorComboBox, "Fornecedor:", 270, 56, 300, null);
+			tipoPanel = new Panel { Name = "tipoPanel", Dock = DockStyle.Fill };
 			planoSaudeUserControl = new PlanoSaudeUserControl { Name = "planoSaudeUserControl" };
 			alimentacaoUserControl = new AlimentacaoUserControl { Name = "alimentacaoUserControl" };
 			previdenciaPrivadaUserControl = new PrevidenciaPrivadaUserControl { Name = "previdenciaPrivadaUserControl" };
-			okButton = new Button { Name = "okButton", Text = "OK", Location = new Point(600, 4), Size = new Size(75, 23) };
+			okButton = new Button { Name = "okButton", Text = "OK", Location = new Point(680, 28), Size = new Size(75, 23) };
 			okButton.Click += okButton_Click;
-			cancelarButton = new Button { Name = "cancelarButton", Text = "Cancelar", Location = new Point(680, 4), Size = new Size(75, 23), CausesValidation = false };
+			cancelarButton = new Button { Name = "cancelarButton", Text = "Cancelar", Location = new Point(680, 54), Size = new Size(75, 23), CausesValidation = false };
 			cancelarButton.Click += (s, e) => Application.Exit();
-			dataPanel.Controls.AddRange(new Control[] { tipoPanel, okButton, cancelarButton });
+			camposPanel.Controls.AddRange(new Control[] { okButton, cancelarButton });
+			dataPanel.Controls.AddRange(new Control[] { tipoPanel, camposPanel });
 
 			formValidator.Validators.AddRange(new BaseValidator[] {
 				Obrigatorio(codigoTextBox, "Código"),
@@ -214,7 +221,7 @@ namespace FPBeneficio
 
 			AcceptButton = okButton;
 			CancelButton = cancelarButton;
-			ClientSize = new Size(800, 760);
+			ClientSize = new Size(820, 820);
 			Controls.Add(dataPanel);
 			Controls.Add(horzSplitter);
 			Controls.Add(wkGrid);
@@ -236,10 +243,10 @@ namespace FPBeneficio
 		/// <summary>Puts a field with its label in the data panel, bound to the record's property (if any).</summary>
 		private void Coloca(Control controle, string rotulo, int x, int y, int largura, string propriedade)
 		{
-			dataPanel.Controls.Add(new Label { Text = rotulo, AutoSize = true, Location = new Point(x, y + 3) });
+			camposPanel.Controls.Add(new Label { Text = rotulo, AutoSize = true, Location = new Point(x, y + 3) });
 			controle.Location = new Point(x + 76, y);
 			controle.Width = largura;
-			dataPanel.Controls.Add(controle);
+			camposPanel.Controls.Add(controle);
 			if (propriedade != null)
 			{
 				formDataBinder.SetBindActions(controle, DataBindActions.DataSource);
@@ -326,6 +333,7 @@ namespace FPBeneficio
 			complemento.SetTerceiro(fornecedorComboBox.SelectedItem as Terceiro);
 			if (!Editor.EstaMostrandoRegistro)
 				complemento.LimpaCampos();
+			complemento.Dock = DockStyle.Fill;
 			tipoPanel.Controls.Add(complemento);
 		}
 
@@ -333,7 +341,11 @@ namespace FPBeneficio
 		{
 			Beneficio beneficio = (Beneficio)e.Registros[0].Editado;
 			if (Editor.EmInclusao)
+			{
+				// A new benefit gets the code after the highest.
+				beneficio.Codigo = (ushort)(Editor.BeneficioBiz.Busca().Select(b => (int)b.Codigo).DefaultIfEmpty(0).Max() + 1);
 				wkGrid.Selections.Clear();
+			}
 			formDataBinder.Mostra(e.Registros);
 			if (beneficio.Tipo == TipoBeneficio.Padrao)
 				tipoComboBox.SelectedIndex = -1;

@@ -3,6 +3,7 @@ using ELDETEC.Radar;
 using ELDETEC.Radar.Biz;
 using ELDETEC.Radar.Integracao.Radar;
 using ELDETEC.Radar.Objetos;
+using TipoProcessoLog = ELDETEC.Radar.Integracao.Radar.RadarLog.TipoProcessoLog;
 
 namespace FPQG
 {
@@ -78,7 +79,7 @@ namespace FPQG
 
             // Waits for a key before showing the log, which blocks in unattended runs.
             Console.WriteLine("Pressione qualquer tecla para continuar..");
-            Console.ReadKey();
+            if (!Console.IsInputRedirected) Console.ReadKey();
             Log.MostraLog();
             // Always passes true, whatever disposing value was received.
             base.Dispose(true);

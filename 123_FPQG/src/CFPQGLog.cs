@@ -78,7 +78,8 @@ namespace FPQG
 		{
 			// Uses the field directly, so if nothing was logged the name is still null and no log
 			// file has been created.
-			System.Diagnostics.Process.Start("notepad.exe", nomeLog);
+			try { System.Diagnostics.Process.Start(System.Configuration.ConfigurationManager.AppSettings["VisualizadorLog"] ?? "notepad.exe", nomeLog); }
+			catch (System.ComponentModel.Win32Exception) { System.Console.WriteLine("Log gravado em " + nomeLog); }
 		}
 	}
 }

@@ -1,6 +1,5 @@
 using WK;
 using ELDETEC.Radar.Data;
-using ELDETEC.Radar.Folha.Data;
 using ELDETEC.Radar.Objetos;
 
 namespace FPQG

@@ -1,4 +1,3 @@
-using FP2022_12_01_LimpaMovimentacao;
 using ELDETEC.Radar;
 
 namespace FPQG
@@ -9,7 +8,7 @@ namespace FPQG
         {
             // Disposing the QG logs the end, releases the terminal and waits for a key, even when
             // prerequisites fail and Main returns early.
-            using (BaseQG qg = new FP2022_12_01_LimpaMovimentacao.FP2022_12_01_LimpaMovimentacao())
+            using (BaseQG qg = new FP2022_12_01_LimpaMovimentacao())
             {
                 if (!qg.VerificaPreRequisitos()) return;
 

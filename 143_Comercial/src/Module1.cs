@@ -7,14 +7,6 @@ using Radar.API.Model.Dados.ProdutoServico;
 internal unsafe partial class Module1
 {
     /// <summary>
-    /// Native status lookup in the "comercial" library, called through the C++ mangled entry point
-    /// with the cdecl convention.
-    /// </summary>
-    [SuppressUnmanagedCodeSecurity, DllImport("comercial", CallingConvention = global::System.Runtime.InteropServices.CallingConvention.Cdecl,
-        EntryPoint="_Z10ObtemStatusP12VALTANODadosFT_NFP23_REG_CR_PERSONALIZACAOPSP16VALTANODadosFT_Mestre", SetLastError = true)]
-    internal static extern int bekg(VALTANODadosFT_NF* p0, _REG_CR_PERSONALIZACAOPS* p1, VALTANODadosFT_Mestre* p2);
-
-    /// <summary>
     /// U1 marshals the bool as a single byte.
     /// </summary>
     [return: MarshalAsAttribute(UnmanagedType.U1)]
@@ -238,9 +230,9 @@ internal unsafe partial class Module1
     /// Only the invoice pointer is passed to the native status routine; its other two arguments are
     /// null. Any status code not listed here maps to Pendente.
     /// </summary>
-    internal static TipoStatusNfe GetTipoStatusNfe(VALTANODadosFT_NF* dataCpp)
+    internal static TipoStatusNfe GetTipoStatusNfe(int status)
     {
-        return bekg(dataCpp, null, null) switch
+        return status switch
         {
             1 => TipoStatusNfe.Autorizada,
             2 or 3 or 10 or 11 => TipoStatusNfe.NaoAutorizada,

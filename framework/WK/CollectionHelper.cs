@@ -29,6 +29,14 @@ namespace WK
 		}
 
 		/// <summary>
+		/// Como CloneList, numa lista do mesmo tipo: cada item copiado (Clone) quando se copia.
+		/// </summary>
+		public static List<T> CloneGenericList<T>(this IEnumerable<T> lista)
+		{
+			return lista == null ? new List<T>() : lista.Select(item => item is System.ICloneable ? (T)((System.ICloneable)item).Clone() : item).ToList();
+		}
+
+		/// <summary>
 		/// Verdadeiro quando algum item procurado está na coleção.
 		/// </summary>
 		/// <summary>

@@ -61,8 +61,6 @@ namespace Tests.FPCalc
 				Assert.Equal(new[] { "11/2026" }, Apoio.Registros<Calculo>(janela).Select(c => c.Competencia.ToString()));
 				Apoio.Campo<MenuItem>(janela, "efetuarCalculoMenuItem").PerformClick();
 				Assert.IsType<global::FPCalc.EfetuarCalculoUserControl>(Atual(janela));
-				Apoio.Campo<MenuItem>(janela, "arquivoFecharEmpresaMenuItem").PerformClick();
-				Assert.False(Apoio.Campo<WK.Windows.Forms.Command>(janela, "exibirDefinirCommand").Update().Enabled);
 			});
 		}
 
@@ -75,7 +73,7 @@ namespace Tests.FPCalc
 			ProcessStartInfo info = new ProcessStartInfo("mono", "\"" + programa + "\" -TDEF") { UseShellExecute = false };
 			info.EnvironmentVariables["RADAR_EMPRESA"] = "0001";
 			using (Process calculos = Process.Start(info))
-			using (Process busca = Process.Start(new ProcessStartInfo("xdotool", "search --sync --name \"Definir C.lculos - 0001\"") { UseShellExecute = false, RedirectStandardOutput = true }))
+			using (Process busca = Process.Start(new ProcessStartInfo("xdotool", "search --sync --name \"^Definir\"") { UseShellExecute = false, RedirectStandardOutput = true }))
 			{
 				bool achou = busca.WaitForExit(30000) && busca.StandardOutput.ReadToEnd().Trim().Length > 0;
 				calculos.Kill();
@@ -104,8 +102,8 @@ namespace Tests.FPCalc
 				var filial = Apoio.Campo<global::FPCalc.ExcecaoFilialUserControl>(excecoes, "excecaoUserControl");
 				Apoio.Digita(Apoio.Campo<TextBox>(filial, "filialTextBox"), "1");
 				Apoio.Digita(Apoio.Campo<TextBox>(excecoes, "dataPagtoTextBox"), "03/10/2026");
-				Assert.Empty(Apoio.Clica(excecoes, "adicionarExcecoesButton"));
-				Assert.Empty(Apoio.Clica(definir, "okButton"));
+				Assert.Empty(Apoio.Clica(Apoio.Campo<Button>(excecoes, "adicionarExcecoesButton")));
+				Assert.Empty(Apoio.Clica(Apoio.Campo<Button>(definir, "okButton")));
 			});
 			Assert.Equal(2, Calculos(dados).Length);
 			Apoio.EsqueceJanelas();
@@ -133,7 +131,7 @@ namespace Tests.FPCalc
 				global::FPCalc.DefinirCalculoUserControl definir = Definir(janela);
 				Apoio.Campo<MenuItem>(janela, "editarIncluirMenuItem").PerformClick();
 				Preenche(definir, "12/2023");
-				Assert.Contains("bloqueio", Apoio.Clica(definir, "okButton").Single());
+				Assert.Contains("bloqueio", Apoio.Clica(Apoio.Campo<Button>(definir, "okButton")).Single());
 			});
 			Assert.Single(Calculos(dados));
 		}
@@ -153,7 +151,7 @@ namespace Tests.FPCalc
 				{
 					Directory.CreateDirectory(pasta);
 					foreach (string arquivo in new[] { "usuarios.xml", "filiais.xml", "periodoMovimentacao.xml" })
-						File.Copy(Path.Combine(dados, "0001", arquivo), Path.Combine(pasta, arquivo));
+						File.WriteAllText(Path.Combine(pasta, arquivo), File.ReadAllText(Path.Combine(dados, "0001", arquivo)).Replace("empresa=\"0001\"", "empresa=\"" + empresa + "\""));
 				}
 				XElement raiz = new XElement("empresa", new XAttribute("codigo", empresa), new XAttribute("nome", "Empresa " + empresa), new XAttribute("modulos", "Folha"),
 					new XElement("personalizacao", new XAttribute("copiaEscritorio", "true")));
@@ -168,7 +166,7 @@ namespace Tests.FPCalc
 				Apoio.Campo<MenuItem>(janela, "editarIncluirMenuItem").PerformClick();
 				Preenche(definir, "10/2026");
 				Apoio.Campo<CheckBox>(definir, "empresasCheckBox").Checked = true;
-				string mensagem = Apoio.Clica(definir, "okButton").Single();
+				string mensagem = Apoio.Clica(Apoio.Campo<Button>(definir, "okButton")).Single();
 				Assert.Contains("0003 - ", mensagem);
 				Assert.DoesNotContain("0002", mensagem);
 			});

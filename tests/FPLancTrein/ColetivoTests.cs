@@ -84,7 +84,8 @@ namespace Tests.FPLancTrein
 
 		/// <summary>
 		/// Exportar (TreinamentoMovExp) writes only the filtered trainings; Importar
-		/// (TreinamentoMovImp) reads them back as new ones. Both are for the individual mode only.
+		/// (TreinamentoMovImp) reads them back as new ones, refusing an unknown employee. Both are
+		/// for the individual mode only.
 		/// </summary>
 		[Fact]
 		public void ExportaOsFiltradosEImporta()
@@ -99,9 +100,11 @@ namespace Tests.FPLancTrein
 				Assert.Equal("1 registro(s) exportado(s).", Apoio.ImportaExporta(janela, "menuItem7", exportados, "exportarButton"));
 				string[] linhas = File.ReadAllLines(exportados);
 				Assert.Equal(2, linhas.Length);
-				System.Console.WriteLine("XX " + linhas[0] + "\nXX " + linhas[1]);
-				File.WriteAllLines(importados, new[] { linhas[0], linhas[1].Replace("2025", "2026") });
-				Assert.Contains("1 registro(s) importado(s)", Apoio.ImportaExporta(janela, "menuItem6", importados, "importarButton"));
+				Assert.Equal("1;1;Interno;Presencial;10/03/2025;10/03/2025;10/03/2026;Turma da manhã;1;0;Aprovado;9;100", linhas[1]);
+				// The same training a year later, and one of an employee not registered.
+				string copia = linhas[1].Replace("10/03/2026", "10/03/2027").Replace("10/03/2025", "10/03/2026");
+				File.WriteAllLines(importados, new[] { linhas[0], copia, "9" + copia.Substring(1) });
+				Assert.StartsWith("1 registro(s) importado(s), 1 com erro.", Apoio.ImportaExporta(janela, "menuItem6", importados, "importarButton"));
 				TreinamentoMovimentoEmpregado novo = Apoio.Registros<TreinamentoMovimentoEmpregado>(janela).Single(t => t.Id == 3);
 				Assert.Equal(new object[] { 1u, "Turma da manhã", new System.DateTime(2026, 3, 10) }, new object[] { novo.IdFuncionario, novo.Observacao, novo.DataInicio });
 

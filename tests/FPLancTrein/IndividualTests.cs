@@ -33,6 +33,7 @@ namespace Tests.FPLancTrein
 				Tela.Digita(janela, "validadeTextBox", "04/08/2027");
 				Tela.Digita(janela, "observacaoTextBox", "Turma B");
 
+				Tela.Aba(janela, "facilitadorTabPage");
 				UserControl facilitador = Tela.Campo<UserControl>(janela, "responsavelTreinamentoUserControl");
 				Apoio.Campo<RadioButton>(facilitador, "profSemVinRadioButton").Checked = true;
 				Apoio.Digita(Apoio.Campo<TextBox>(facilitador, "terceiroInstituicaoTextBox"), "1");
@@ -49,6 +50,7 @@ namespace Tests.FPLancTrein
 				Assert.Equal("Marta Dias", Apoio.Campo<Label>(facilitador, "descTercInstrutorLabel").Text);
 				Assert.Empty(Apoio.Clica(Apoio.Campo<Button>(facilitador, "adicionarButton")));
 
+				Tela.Aba(janela, "requisicaoTabPage");
 				Tela.Digita(janela, "solicitanteTextBox", "1");
 				Tela.Digita(janela, "dataSolicitacaoTextBox", "20/07/2025");
 				Tela.Digita(janela, "justificativaTextBox", "Obra nova");
@@ -56,9 +58,11 @@ namespace Tests.FPLancTrein
 				Tela.Digita(janela, "funcAutRecTextBox", "1");
 				Tela.Digita(janela, "dataAutRecTextBox", "25/07/2025");
 				Tela.Digita(janela, "motivoTextBox", "Sem verba");
+				Tela.Aba(janela, "investimentoTabPage");
 				Tela.Digita(janela, "valorTextBox", "1200,50");
 				Tela.Digita(janela, "subsidioEmpresaTextBox", "1000");
 				Tela.Digita(janela, "subsidioEmpregadoTextBox", "200,50");
+				Tela.Aba(janela, "aproveitamentoTabPage");
 				Tela.Campo<ComboBox>(janela, "tipoResultadoTreinamentoComboBox1").SelectedItem = TipoResultadoTreinamento.Aprovado;
 				Tela.Digita(janela, "notaTextBox", "8,5");
 				Tela.Digita(janela, "frequenciaTextBox", "95");
@@ -107,13 +111,16 @@ namespace Tests.FPLancTrein
 				Tela.Digita(janela, "validadeTextBox", "11/04/2025");
 				Assert.Equal(new[] { "Data de validade não pode ser menor ou igual a Data Fim." }, Tela.Ok(janela));
 				Tela.Digita(janela, "validadeTextBox", "");
+				Tela.Aba(janela, "requisicaoTabPage");
 				Tela.Digita(janela, "dataSolicitacaoTextBox", "12/04/2025");
 				Assert.Equal(new[] { "Data da solicitação maior que a data de inicio do treinamento e desenvolvimento." }, Tela.Ok(janela));
 				Tela.Digita(janela, "dataSolicitacaoTextBox", "");
 
+				Tela.Aba(janela, "facilitadorTabPage");
 				UserControl facilitador = Tela.Campo<UserControl>(janela, "responsavelTreinamentoUserControl");
 				Assert.Equal(new[] { "O campo 'Facilitador Empregado' deve ser informado." }, Apoio.Clica(Apoio.Campo<Button>(facilitador, "adicionarButton")));
 
+				Tela.Aba(janela, "principalTabPage");
 				Tela.Digita(janela, "dataInicioTextBox", "10/12/2023");
 				Tela.Digita(janela, "dataFimTextBox", "11/12/2023");
 				Assert.Equal(new[] { "Não é permitido gravar treinamentos e desenvolvimentos com competência menor ou igual ao mês/ano de bloqueio de lançamentos (12/2023)." }, Tela.Ok(janela));

@@ -55,6 +55,14 @@ namespace Tests.FPLancTrein
 			controle.IndividualTabControl.TabPages.AddRange(new[] { controle.FacilitadorTabPage, controle.RequisicaoTabPage, controle.InvestimentoTabPage, controle.AproveitamentoTabPage });
 		}
 
+		/// <summary>Brings the tab of the hosted control to the front.</summary>
+		public static void Aba(Form janela, string aba)
+		{
+			TabPage pagina = Campo<TabPage>(janela, aba);
+			((TabControl)pagina.Parent).SelectedTab = pagina;
+			Apoio.Processa();
+		}
+
 		/// <summary>Clicks the row of the list of the record with the Id.</summary>
 		public static void Seleciona(Form janela, uint id)
 		{

@@ -187,7 +187,7 @@ namespace Tests.WKAtualizadorInterface
 		[Fact]
 		public void PacoteDanificadoPassaMensagem()
 		{
-			Assert.Equal("--error=End of Central Directory record could not be found. Tente novamente a atualização.",
+			Assert.Equal("--error=Central Directory corrupt. Tente novamente a atualização.",
 				Atualiza(servidor.Endereco + "danificado.zip"));
 			Assert.Equal("versão antiga", Conteudo("Leiame.txt"));
 		}

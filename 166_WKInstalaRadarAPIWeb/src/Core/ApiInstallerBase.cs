@@ -5,6 +5,7 @@ using Microsoft.Web.Administration;
 using WKInstalaRadarAPIWeb.Utils;
 using Binding = Microsoft.Web.Administration.Binding;
 using Application = Microsoft.Web.Administration.Application;
+using X509Store = MaquinaWindows.X509Store;
 
 namespace WKInstalaRadarAPIWeb.Core
 {

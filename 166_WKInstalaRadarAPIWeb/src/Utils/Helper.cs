@@ -10,6 +10,9 @@ using System.Windows.Forms;
 using System.ServiceProcess;
 using System.IO;
 using System.Threading;
+using Registry = MaquinaWindows.Registry;
+using RegistryKey = MaquinaWindows.RegistryKey;
+using ServiceController = MaquinaWindows.ServiceController;
 
 namespace WKInstalaRadarAPIWeb.Utils
 {

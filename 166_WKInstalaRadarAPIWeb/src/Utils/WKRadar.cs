@@ -8,6 +8,8 @@ using System.Text;
 using System.Threading;
 using System.Security;
 using System.Windows.Forms;
+using Process = MaquinaWindows.Process;
+using RegistryKey = MaquinaWindows.RegistryKey;
 
 namespace WKInstalaRadarAPIWeb.Utils
 {
@@ -69,9 +71,9 @@ namespace WKInstalaRadarAPIWeb.Utils
 
             var result = empresarialDirectory.ToString();
 
-            if (!result.EndsWith("\\"))
+            if (!result.EndsWith(Path.DirectorySeparatorChar.ToString()))
             {
-                result += "\\";
+                result += Path.DirectorySeparatorChar;
             }
             return result;
         }

@@ -37,6 +37,12 @@ namespace ELDETEC.Radar
 			get { return RadarInstance.LePersonalizacaoEmpresaAtual(this)?.CodigoCliente ?? 0; }
 		}
 
+		/// <summary>The client's number in WK's register of clients (0 without one).</summary>
+		public uint CodigoClienteWKBanco
+		{
+			get { return RadarInstalacao.LeInformacoesPersonalizacaoBase(RadarInstance.Modulo, this)?.CodigoClienteWKBanco ?? 0; }
+		}
+
 		private ushort[] filiaisAtivas;
 
 		/// <summary>The branches a process works on: those set, else every branch of the company.</summary>

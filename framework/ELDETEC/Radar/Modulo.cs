@@ -53,6 +53,11 @@ namespace ELDETEC.Radar
 		Administracao,
 		Beneficios, // the company's benefits (FPBeneficio)
 		Calculos, // the payroll calculations (FPCalc)
-		FolhaDePagamento = FolhaPagamento
+		FolhaDePagamento = FolhaPagamento,
+		RubiFolha = Calculos + 1, // the composition of values for averages (FPComVal)
+		Prontuario, // the programs of the employees' records (FPCompVal)
+		CessaoMaoObra, // the transfers of labour to third parties (AltaVia)
+		Dispositivo, // the accumulators' register (SelvaTix)
+		Administrador, // the title of the accumulators' validation messages (SelvaTix)
 	}
 }

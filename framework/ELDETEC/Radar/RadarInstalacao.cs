@@ -34,6 +34,15 @@ namespace ELDETEC.Radar
 			get { return Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "Ajuda"); }
 		}
 
+		/// <summary>
+		/// The folder of the module's programs, with the separator at the end: every program of the
+		/// installation is in the folder of the one running (bin/).
+		/// </summary>
+		public static string GetDiretorioModulo(Modulo modulo)
+		{
+			return AppDomain.CurrentDomain.BaseDirectory.TrimEnd(Path.DirectorySeparatorChar) + Path.DirectorySeparatorChar;
+		}
+
 		public static string GetDiretorioDados(Modulo modulo, string codigoEmpresa)
 		{
 			return Path.Combine(DiretorioDados, codigoEmpresa) + Path.DirectorySeparatorChar;

@@ -81,6 +81,13 @@ namespace ELDETEC.Radar
 				RadarInstance.FechaEmpresa();
 		}
 
+		/// <summary>Releases the terminal that the session's company holds (its session number).</summary>
+		public static void RadarInteropLiberaTerminal(AbreEmpresaResult empresa)
+		{
+			if (empresa != null)
+				empresa.NumeroSessao = 0;
+		}
+
 		/// <summary>The codes of the companies in the data folder.</summary>
 		public static string[] GetEmpresasInstaladas(Modulo modulo)
 		{
@@ -101,10 +108,19 @@ namespace ELDETEC.Radar
 		/// <summary>
 		/// The company chooser: lists the companies of the data folder and returns the one chosen,
 		/// read for the user that RadarInstance.AbreEmpresa opens it for, without opening it; null
-		/// when the user cancels.
+		/// when the user cancels. Inside a company's session (RADAR_EMPRESA) that company is opened
+		/// for the session, holding a terminal, without the chooser.
 		/// </summary>
 		public static AbreEmpresaResult AbreEmpresa(Modulo modulo)
 		{
+			string sessao = Environment.GetEnvironmentVariable("RADAR_EMPRESA");
+			if (!String.IsNullOrEmpty(sessao))
+			{
+				AbreEmpresaResult aberta = RadarInstance.LeEmpresa(sessao);
+				aberta.NumeroSessao = (uint)System.Diagnostics.Process.GetCurrentProcess().Id;
+				RadarInstance.Inicializa(aberta);
+				return aberta;
+			}
 			using (ELDETEC.Radar.Windows.AbreEmpresaForm dialogo = new ELDETEC.Radar.Windows.AbreEmpresaForm(false))
 			{
 				return dialogo.ShowDialog() == System.Windows.Forms.DialogResult.OK ? dialogo.Empresa : null;

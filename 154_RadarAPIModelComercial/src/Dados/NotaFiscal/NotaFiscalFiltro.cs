@@ -1,6 +1,5 @@
 using Radar.API.Model.Core;
 using Radar.API.Model.Dados.ProdutoServico;
-using Radar.API.Model.Util;
 using System;
 using System.Collections.Generic;
 

@@ -1,3 +1,4 @@
+using System;
 using System.Collections.Generic;
 using System.Linq;
 using WK;
@@ -9,7 +10,7 @@ namespace ELDETEC.Radar.Biz
 	/// <summary>
 	/// Base of the business classes that work on one company's data.
 	/// </summary>
-	public abstract class BaseBiz
+	public abstract class BaseBiz : IDisposable
 	{
 		private AbreEmpresaResult empresa;
 
@@ -27,6 +28,19 @@ namespace ELDETEC.Radar.Biz
 		{
 			get { return empresa ?? RadarInstance.EmpresaAtual; }
 			set { empresa = value; }
+		}
+
+		public void Dispose()
+		{
+			Dispose(true);
+			GC.SuppressFinalize(this);
+		}
+
+		/// <summary>Lets go of the company it was given.</summary>
+		protected virtual void Dispose(bool disposing)
+		{
+			if (disposing)
+				empresa = null;
 		}
 
 		/// <summary>The company's lock period for entries.</summary>

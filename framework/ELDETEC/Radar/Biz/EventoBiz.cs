@@ -23,7 +23,9 @@ namespace ELDETEC.Radar.Biz
 		{
 			if (Empresa == null)
 				return new EventoSistema[0];
-			return EventoDataService.Instance.Busca(Empresa)
+			Evento[] empresa = EventoDataService.Instance.Busca(Empresa);
+			// Com as do sistema, uma rubrica da empresa fica no lugar da do sistema de mesmo id.
+			return (filtro.IncluirEventosSistema ? empresa.Concat(EventoDataService.Instance.BuscaSistema().Where(s => !empresa.Any(e => e.Id == s.Id))) : empresa)
 				.Where(e => filtro.Codigo == 0 || e.Codigo == filtro.Codigo)
 				.OrderBy(e => e.Codigo).ToArray<EventoSistema>();
 		}

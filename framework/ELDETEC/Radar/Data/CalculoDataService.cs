@@ -136,6 +136,12 @@ namespace ELDETEC.Radar.Data
 			return (Calculo[])cache[LocalArquivo(empresa)].GetAll(typeof(Calculo));
 		}
 
+		/// <summary>The calculations that meet the filter; closed ones only with ConsiderarApurados.</summary>
+		public Calculo[] Busca(AbreEmpresaResult empresa, CalculoFiltro filtro)
+		{
+			return Busca(empresa).Where(c => filtro.Atende(c) && (filtro.ConsiderarApurados || c.TipoSituacaoCalculo != TipoSituacaoCalculo.Fechado)).ToArray();
+		}
+
 		public Calculo Le(AbreEmpresaResult empresa, uint id)
 		{
 			return (Calculo)cache[LocalArquivo(empresa)].Get(id);
@@ -144,6 +150,16 @@ namespace ELDETEC.Radar.Data
 		public void Grava(AbreEmpresaResult empresa, Calculo calculo)
 		{
 			cache[LocalArquivo(empresa)].Save(calculo.Id, calculo);
+		}
+
+		/// <summary>
+		/// Saves the calculation's own record only (its pay sheets are left as they are), whatever
+		/// its situation, and hands back the record as stored.
+		/// </summary>
+		public void GravaSimplificado(AbreEmpresaResult empresa, ref Calculo calculo)
+		{
+			Grava(empresa, calculo);
+			calculo = Le(empresa, calculo.Id);
 		}
 
 		public bool Exclui(AbreEmpresaResult empresa, uint id)

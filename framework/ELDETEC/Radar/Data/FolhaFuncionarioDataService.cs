@@ -1,3 +1,4 @@
+using System.Linq;
 using System.Xml;
 using WK.Xml;
 using ELDETEC.Radar.Folha.Objetos;
@@ -78,6 +79,21 @@ namespace ELDETEC.Radar.Data
 		public void Exclui(AbreEmpresaResult empresa, uint id)
 		{
 			cache[LocalArquivo(empresa)].Delete(id);
+		}
+
+		/// <summary>
+		/// Deletes the pay sheets of the employees in the calculation; with atualizaCalculo they are
+		/// also taken off the calculation, which is saved.
+		/// </summary>
+		public void Exclui(AbreEmpresaResult empresa, ELDETEC.Radar.Objetos.Calculo calculo, uint[] idsFuncionario, bool atualizaCalculo)
+		{
+			foreach (FolhaFuncionario folha in Busca(empresa).Where(f => f.IdCalculo == calculo.Id && idsFuncionario.Contains(f.IdFuncionario)))
+				Exclui(empresa, folha.Id);
+			if (!atualizaCalculo)
+				return;
+			foreach (uint id in idsFuncionario)
+				calculo.RemoveFuncionario(id);
+			CalculoDataService.Instance.GravaSimplificado(empresa, ref calculo);
 		}
 	}
 }

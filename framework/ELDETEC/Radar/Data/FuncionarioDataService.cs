@@ -26,6 +26,11 @@ namespace ELDETEC.Radar.Data
 				funcionario.DataNascimento = XmlDeserializer.GetSafeDateTimeAttribute(node, "nascimento");
 				funcionario.DataDemissao = XmlDeserializer.GetSafeDateTimeAttribute(node, "demissao");
 				funcionario.Estagiario = XmlDeserializer.GetSafeBoolAttribute(node, "estagiario");
+				funcionario.NumeroFicha = XmlDeserializer.GetSafeUintAttribute(node, "ficha");
+				funcionario.PisPasep = XmlDeserializer.GetSafeAttribute(node, "pis", "");
+				funcionario.IdDepartamento = XmlDeserializer.GetSafeUshortAttribute(node, "departamento");
+				funcionario.IdCentroCusto = XmlDeserializer.GetSafeUshortAttribute(node, "centroCusto");
+				funcionario.IdCargo = XmlDeserializer.GetSafeUshortAttribute(node, "cargo");
 				return funcionario;
 			}
 
@@ -42,6 +47,12 @@ namespace ELDETEC.Radar.Data
 				else
 					XmlSerializer.UpdateAttribute(node, "demissao", funcionario.DataDemissao);
 				XmlSerializer.UpdateAttribute(node, "estagiario", funcionario.Estagiario);
+				// Os dados de registro só entram no arquivo quando informados.
+				if (funcionario.NumeroFicha != 0) XmlSerializer.UpdateAttribute(node, "ficha", funcionario.NumeroFicha);
+				if (!string.IsNullOrEmpty(funcionario.PisPasep)) XmlSerializer.UpdateAttribute(node, "pis", funcionario.PisPasep);
+				if (funcionario.IdDepartamento != 0) XmlSerializer.UpdateAttribute(node, "departamento", funcionario.IdDepartamento);
+				if (funcionario.IdCentroCusto != 0) XmlSerializer.UpdateAttribute(node, "centroCusto", funcionario.IdCentroCusto);
+				if (funcionario.IdCargo != 0) XmlSerializer.UpdateAttribute(node, "cargo", funcionario.IdCargo);
 			}
 
 			protected override bool EhInclusao(Funcionario funcionario)
@@ -77,6 +88,15 @@ namespace ELDETEC.Radar.Data
 		public Funcionario Le(AbreEmpresaResult empresa, uint id)
 		{
 			return (Funcionario)cache[ArquivoEmpresa(empresa, "funcionarios.xml")].Get(id);
+		}
+
+		/// <summary>The employee; when obrigatorio, a missing one is an error instead of null.</summary>
+		public Funcionario Le(AbreEmpresaResult empresa, uint id, bool obrigatorio)
+		{
+			Funcionario funcionario = Le(empresa, id);
+			if (funcionario == null && obrigatorio)
+				throw new WK.WKConsistenciaException(String.Format("Empregado {0} não cadastrado.", id));
+			return funcionario;
 		}
 	}
 }

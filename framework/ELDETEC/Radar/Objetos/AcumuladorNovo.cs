@@ -5,5 +5,7 @@ namespace ELDETEC.Radar.Objetos
 	/// </summary>
 	public class AcumuladorNovo : RegistroCodigoDescricao
 	{
+		/// <summary>Which value of the pay items it accumulates; null until one is chosen.</summary>
+		public TipoValorEvento? TipoValor { get; set; }
 	}
 }

@@ -1,3 +1,5 @@
+using System.Collections.Generic;
+using System.Linq;
 using WK;
 
 namespace ELDETEC.Radar.Objetos
@@ -28,13 +30,27 @@ namespace ELDETEC.Radar.Objetos
 
 		public bool IncluirSimulado { get; set; }
 
+		/// <summary>Closed calculations too: CalculoDataService.Busca leaves them out otherwise.</summary>
+		public bool ConsiderarApurados { get; set; }
+
+		private readonly List<uint> funcionarios = new List<uint>();
+
+		/// <summary>Only calculations that hold one of the employees added (any when none).</summary>
+		public void AdicionaFuncionario(uint id)
+		{
+			if (!funcionarios.Contains(id))
+				funcionarios.Add(id);
+		}
+
 		public bool Atende(Calculo c)
 		{
 			if (Codigo != null && !Codigo.Equals(c.Codigo))
 				return false;
+			if (funcionarios.Count != 0 && !c.GetFuncionarios().Any(funcionarios.Contains))
+				return false;
 			if (!Dentro(c.Competencia, CompetenciaInicial, CompetenciaFinal) || !Dentro(c.CompetenciaCalculo, CompetenciaCalculoInicial, CompetenciaCalculoFinal))
 				return false;
-			if (TipoFolha != TipoFolha.Nenhum && c.TipoFolha != TipoFolha)
+			if (TipoFolha != TipoFolha.Nenhum && c.TipoFolha != TipoFolha && !(TipoFolha == TipoFolha.ProlaboreSalario && c.TipoFolha == TipoFolha.Mensal))
 				return false;
 			return (IncluirFerias || c.TipoFolha != TipoFolha.Ferias) && (IncluirRescisao || c.TipoFolha != TipoFolha.Rescisao) && (IncluirSimulado || !c.Simulado);
 		}

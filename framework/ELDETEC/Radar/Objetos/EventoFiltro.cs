@@ -7,5 +7,8 @@ namespace ELDETEC.Radar.Objetos
 	{
 		/// <summary>Só a rubrica com este código (0 = todas).</summary>
 		public ushort Codigo { get; set; }
+
+		/// <summary>Também as rubricas da tabela do sistema.</summary>
+		public bool IncluirEventosSistema { get; set; }
 	}
 }

@@ -6,7 +6,7 @@ namespace ELDETEC.Radar.Objetos
 	/// Um empregado da empresa, com os dados que os lançamentos usam.
 	/// </summary>
 	[Serializable]
-	public class Funcionario
+	public class Funcionario : WK.Objetos.Pessoa
 	{
 		/// <summary>Como as telas chamam o empregado.</summary>
 		public const string DescricaoTela = "empregado";
@@ -27,19 +27,25 @@ namespace ELDETEC.Radar.Objetos
 
 		public uint Codigo { get; set; }
 
-		public string Nome { get; set; }
-
 		public ushort IdFilial { get; set; }
 
 		public ushort IdEscala { get; set; }
 
 		public DateTime DataAdmissao { get; set; }
 
-		public DateTime DataNascimento { get; set; }
-
 		public DateTime DataDemissao { get; set; }
 
 		public bool Estagiario { get; set; }
+
+		public uint NumeroFicha { get; set; }
+
+		public string PisPasep { get; set; }
+
+		public ushort IdDepartamento { get; set; }
+
+		public ushort IdCentroCusto { get; set; }
+
+		public ushort IdCargo { get; set; }
 
 		public bool EhEstagiario()
 		{

@@ -6,7 +6,7 @@ namespace ELDETEC.Radar.Objetos
 	/// Os dados de um empregado que as listas mostram.
 	/// </summary>
 	[Serializable]
-	public class FuncionarioSimplificado
+	public class FuncionarioSimplificado : WK.WKObject
 	{
 		public FuncionarioSimplificado()
 		{
@@ -20,6 +20,13 @@ namespace ELDETEC.Radar.Objetos
 			IdFilial = funcionario.IdFilial;
 			DataAdmissao = funcionario.DataAdmissao;
 			DataDemissao = funcionario.DataDemissao;
+			NumeroFicha = funcionario.NumeroFicha;
+			DataNascimento = funcionario.DataNascimento;
+			PisPasep = funcionario.PisPasep;
+			IdDepartamento = funcionario.IdDepartamento;
+			IdCentroCusto = funcionario.IdCentroCusto;
+			IdCargo = funcionario.IdCargo;
+			IdEscala = funcionario.IdEscala;
 		}
 
 		public FuncionarioSimplificado(FuncionarioSimplificado src)
@@ -30,6 +37,13 @@ namespace ELDETEC.Radar.Objetos
 			IdFilial = src.IdFilial;
 			DataAdmissao = src.DataAdmissao;
 			DataDemissao = src.DataDemissao;
+			NumeroFicha = src.NumeroFicha;
+			DataNascimento = src.DataNascimento;
+			PisPasep = src.PisPasep;
+			IdDepartamento = src.IdDepartamento;
+			IdCentroCusto = src.IdCentroCusto;
+			IdCargo = src.IdCargo;
+			IdEscala = src.IdEscala;
 		}
 
 		public uint Id { get; set; }
@@ -43,6 +57,20 @@ namespace ELDETEC.Radar.Objetos
 		public DateTime DataAdmissao { get; set; }
 
 		public DateTime DataDemissao { get; set; }
+
+		public uint NumeroFicha { get; set; }
+
+		public DateTime DataNascimento { get; set; }
+
+		public string PisPasep { get; set; }
+
+		public ushort IdDepartamento { get; set; }
+
+		public ushort IdCentroCusto { get; set; }
+
+		public ushort IdCargo { get; set; }
+
+		public ushort IdEscala { get; set; }
 
 		/// <summary>Sem demissão, ou demitido depois da data.</summary>
 		public bool Ativo(DateTime data)

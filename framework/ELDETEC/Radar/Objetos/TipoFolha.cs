@@ -28,6 +28,9 @@ namespace ELDETEC.Radar.Objetos
 		[Description("Dissídio")]
 		Dissidio = 8,
 		/// <summary>Nenhum tipo escolhido.</summary>
-		NaoDefinido = Nenhum
+		NaoDefinido = Nenhum,
+		/// <summary>Num filtro: as folhas mensais, em que se pagam salários e pró-labore.</summary>
+		[Description("Salário e Pró-labore")]
+		ProlaboreSalario = 9
 	}
 }

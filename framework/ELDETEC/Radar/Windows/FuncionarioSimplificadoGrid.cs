@@ -11,6 +11,13 @@ namespace ELDETEC.Radar.Windows
 		private readonly WKGridColumn admissao = new WKGridColumn { Text = "Admissão", MappingName = "DataAdmissao", DefaultWidth = 80 };
 		private readonly WKGridColumn demissao = new WKGridColumn { Text = "Demissão", MappingName = "DataDemissao", DefaultWidth = 80 };
 		private readonly WKGridColumn filial = new WKGridColumn { Text = "Filial", MappingName = "IdFilial", DefaultWidth = 50 };
+		private readonly WKGridColumn departamento = new WKGridColumn { Text = "Departamento", MappingName = "IdDepartamento", DefaultWidth = 80, DefaultVisible = false };
+		private readonly WKGridColumn cargo = new WKGridColumn { Text = "Cargo", MappingName = "IdCargo", DefaultWidth = 50, DefaultVisible = false };
+		private readonly WKGridColumn escala = new WKGridColumn { Text = "Escala", MappingName = "IdEscala", DefaultWidth = 50, DefaultVisible = false };
+		private readonly WKGridColumn centroCusto = new WKGridColumn { Text = "Centro de Custo", MappingName = "IdCentroCusto", DefaultWidth = 80, DefaultVisible = false };
+		private readonly WKGridColumn nascimento = new WKGridColumn { Text = "Nascimento", MappingName = "DataNascimento", DefaultWidth = 80, DefaultVisible = false };
+		private readonly WKGridColumn ficha = new WKGridColumn { Text = "Ficha", MappingName = "NumeroFicha", DefaultWidth = 50, DefaultVisible = false };
+		private readonly WKGridColumn pis = new WKGridColumn { Text = "PIS/PASEP", MappingName = "PisPasep", DefaultWidth = 90, DefaultVisible = false };
 
 		public FuncionarioSimplificadoGrid()
 		{
@@ -18,7 +25,7 @@ namespace ELDETEC.Radar.Windows
 			{
 				new WKGridColumn { Text = "Código", MappingName = "Codigo", DefaultWidth = 60 },
 				new WKGridColumn { Text = "Nome", MappingName = "Nome", DefaultWidth = 200 },
-				admissao, demissao, filial
+				admissao, demissao, filial, departamento, cargo, escala, centroCusto, nascimento, ficha, pis
 			});
 		}
 
@@ -40,16 +47,50 @@ namespace ELDETEC.Radar.Windows
 			set { filial.DefaultVisible = value; }
 		}
 
-		/// <summary>Kept for the designer: the list has no job position column.</summary>
-		public bool ExibirCargoFuncionario { get; set; }
+		/// <summary>The job position (its id).</summary>
+		public bool ExibirCargoFuncionario
+		{
+			get { return cargo.DefaultVisible; }
+			set { cargo.DefaultVisible = value; }
+		}
 
-		/// <summary>Kept for the designer: the list has no cost centre column.</summary>
-		public bool ExibirCentroCustoFuncionario { get; set; }
+		/// <summary>The cost centre (its id).</summary>
+		public bool ExibirCentroCustoFuncionario
+		{
+			get { return centroCusto.DefaultVisible; }
+			set { centroCusto.DefaultVisible = value; }
+		}
 
-		/// <summary>Kept for the designer: the list has no department column.</summary>
-		public bool ExibirDepartamentoFuncionario { get; set; }
+		/// <summary>The department (its id).</summary>
+		public bool ExibirDepartamentoFuncionario
+		{
+			get { return departamento.DefaultVisible; }
+			set { departamento.DefaultVisible = value; }
+		}
 
-		/// <summary>Kept for the designer: the list has no work schedule column.</summary>
-		public bool ExibirEscalaFuncionario { get; set; }
+		/// <summary>The work schedule (its id).</summary>
+		public bool ExibirEscalaFuncionario
+		{
+			get { return escala.DefaultVisible; }
+			set { escala.DefaultVisible = value; }
+		}
+
+		public bool ExibirDataNascimentoFuncionario
+		{
+			get { return nascimento.DefaultVisible; }
+			set { nascimento.DefaultVisible = value; }
+		}
+
+		public bool ExibirNumeroFichaFuncionario
+		{
+			get { return ficha.DefaultVisible; }
+			set { ficha.DefaultVisible = value; }
+		}
+
+		public bool ExibirPisPasepFuncionario
+		{
+			get { return pis.DefaultVisible; }
+			set { pis.DefaultVisible = value; }
+		}
 	}
 }

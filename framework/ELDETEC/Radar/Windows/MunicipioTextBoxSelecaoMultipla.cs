@@ -8,7 +8,7 @@ using WK.Objetos;
 namespace ELDETEC.Radar.Windows
 {
 	/// <summary>
-	/// Code box of several municipalities (their IBGE codes separated by commas) of the state
+	/// Code box of several municipalities (their IBGE codes, also their ids, separated by commas) of the state
 	/// chosen (TipoUFSelecionado; SemEstado: of every state).
 	/// </summary>
 	public class MunicipioTextBoxSelecaoMultipla : TextBoxSelecaoMultipla<Municipio>
@@ -41,6 +41,11 @@ namespace ELDETEC.Radar.Windows
 		protected override string GetDescricao(object registro)
 		{
 			return ((Municipio)registro).ToString();
+		}
+
+		protected override object GetId(object registro)
+		{
+			return ((Municipio)registro).Id;
 		}
 	}
 }

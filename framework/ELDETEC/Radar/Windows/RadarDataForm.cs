@@ -242,8 +242,18 @@ namespace ELDETEC.Radar.Windows
 
 		private void HabilitaDados()
 		{
-			if (dataControlsParent != null && !DesignMode)
-				dataControlsParent.Enabled = RadarInstance.TemEmpresaAberta && PodeIncluirRegistros();
+			if (dataControlsParent == null || DesignMode)
+				return;
+			bool habilita = RadarInstance.TemEmpresaAberta && PodeIncluirRegistros();
+			if (dataControlsParent != this)
+				dataControlsParent.Enabled = habilita;
+			else
+			{
+				// The form itself holds the data: its bars stay usable (Abrir Empresa among them).
+				foreach (Control controle in Controls)
+					if (!(controle is ToolBar) && !(controle is StatusBar))
+						controle.Enabled = habilita;
+			}
 		}
 
 		/// <summary>
@@ -265,6 +275,10 @@ namespace ELDETEC.Radar.Windows
 
 		private void OnFechouEmpresaForm(object sender, EmpresaEventArgs e)
 		{
+			// Without a company there are no records to list.
+			System.Collections.IList lista = Editor == null ? null : Editor.DataSource as System.Collections.IList;
+			if (lista != null && !lista.IsFixedSize && !lista.IsReadOnly)
+				lista.Clear();
 			HabilitaDados();
 		}
 

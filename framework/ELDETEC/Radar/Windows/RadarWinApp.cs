@@ -32,6 +32,24 @@ namespace ELDETEC.Radar.Windows
 			RadarInstance.AbriuEmpresa += (s, e) => form.Text = Titulo + " - " + e.Empresa;
 			RadarInstance.FechouEmpresa += (s, e) => form.Text = Titulo;
 
+			// Started by another program with -E"<empresa>" -U<id do usuário> -L<sessão>: that
+			// company, for that user, in that session.
+			string argumentoEmpresa = GetArgumento("E").Trim('"');
+			if (!String.IsNullOrEmpty(argumentoEmpresa))
+			{
+				uint idUsuario, sessao;
+				string nome, senha;
+				uint.TryParse(GetArgumento("U"), out idUsuario);
+				uint.TryParse(GetArgumento("L"), out sessao);
+				RadarInterop.GetNomeSenhaUsuario(argumentoEmpresa, idUsuario, sessao, out nome, out senha);
+				AbreEmpresaResult aberta = String.IsNullOrEmpty(nome) ? null : RadarInterop.LeEmpresa(argumentoEmpresa, nome);
+				if (aberta == null)
+					throw new ApplicationException(String.Format("Usuário {0} não cadastrado na empresa {1}.", idUsuario, argumentoEmpresa));
+				aberta.NumeroSessao = sessao;
+				RadarInstance.Inicializa(aberta);
+				return;
+			}
+
 			// The company of the session the program starts in: the variable RADAR_EMPRESA, else
 			// the setting "Empresa"; none is opened when neither is set.
 			string empresa = Environment.GetEnvironmentVariable("RADAR_EMPRESA");

@@ -44,6 +44,22 @@ namespace ELDETEC.Radar.Windows
 			Mostra(Formato.Valor, valor);
 		}
 
+		/// <summary>Value, percentage or hours keep the number in the box.</summary>
+		public void ToValor()
+		{
+			ToValor(Valor);
+		}
+
+		public void ToPercentual()
+		{
+			ToPercentual(Valor);
+		}
+
+		public void ToHoras()
+		{
+			ToHoras(Valor);
+		}
+
 		public void ToPercentual(decimal valor)
 		{
 			Mostra(Formato.Percentual, valor);

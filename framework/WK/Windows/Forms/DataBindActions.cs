@@ -61,6 +61,10 @@ namespace WK.Windows.Forms
 		NaoRecupera = 64,
 		/// <summary>Not bound: the binder leaves the control alone.</summary>
 		None = 0,
+		/// <summary>No special action: the control is bound by its BindProperty alone (same as DataSource).</summary>
+		Nenhum = DataSource,
+		/// <summary>Given back by Recupera (same as DataSource).</summary>
+		Recover = DataSource,
 		/// <summary>Given back as the user leaves it (same as DataSource).</summary>
 		LostFocus = DataSource,
 		/// <summary>Shown and given back once bound (same as DataSource).</summary>

@@ -10,6 +10,19 @@ namespace WK.Windows.Forms
 	/// </summary>
 	public class DataTextBox : WKTextBox
 	{
+		/// <summary>The button that Enter in the box presses.</summary>
+		public IButtonControl AcceptButton { get; set; }
+
+		protected override void OnKeyDown(KeyEventArgs e)
+		{
+			base.OnKeyDown(e);
+			if (e.KeyCode == Keys.Enter && AcceptButton != null)
+			{
+				AcceptButton.PerformClick();
+				e.Handled = true;
+			}
+		}
+
 		/// <summary>A day (the default) or, with MesAno, a month typed as MM/yyyy.</summary>
 		public TipoDataTextBox Tipo { get; set; }
 

@@ -50,13 +50,6 @@ namespace Radar.API.Connection
 
         WKDMC[] FindIds(WKBaseFiltro filtro);
 
-        /// <summary>
-        /// Takes raw pointers, so callers need an unsafe context and must keep both targets alive
-        /// for the call.
-        /// </summary>
-        unsafe WKDadosErro CanWrite(VALTANODadosCR_UniqueKey* pDataUniqueKey,
-                                    TWKBaseParaDados* pDataCpp);
-
         WKDadosErro CanDelete(WKDMC id);
 
         void SetCurrentReadLevel(int currentReadLevel);

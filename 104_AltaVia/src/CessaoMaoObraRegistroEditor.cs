@@ -1,0 +1,85 @@
+using System.Collections;
+using ELDETEC.Radar;
+using ELDETEC.Radar.Folha.Biz;
+using ELDETEC.Radar.Folha.Objetos;
+using ELDETEC.Radar.Windows;
+using WK.Windows.Forms;
+
+namespace AltaVia
+{
+	/// <summary>
+	/// Edits CessaoMaoObra records: loads the company's transfers when it opens, saves and deletes
+	/// them through CessaoMaoObraBiz and keeps the list in step.
+	/// </summary>
+	[RegistroType(typeof(CessaoMaoObra))]
+	internal sealed class CessaoMaoObraRegistroEditor : RadarRegistroEditor
+	{
+		private readonly ArrayList lista = new ArrayList();
+
+		private readonly CessaoMaoObraBiz cessaoMaoObraBiz = new CessaoMaoObraBiz();
+
+		public CessaoMaoObraRegistroEditor()
+		{
+			RadarInstance.InicializouEmpresa += OnInicializouEmpresa;
+			GravaRegistros += OnGravaRegistros;
+			RegistrosGravados += OnRegistrosGravados;
+			ExcluiRegistros += OnExcluiRegistros;
+			RegistrosExcluidos += OnRegistrosExcluidos;
+		}
+
+		/// <summary>Works on the company open at each call.</summary>
+		internal CessaoMaoObraBiz CessaoMaoObraBiz
+		{
+			get { return cessaoMaoObraBiz; }
+		}
+
+		public override object DataSource
+		{
+			get { return lista; }
+		}
+
+		private void OnInicializouEmpresa(object sender, EmpresaEventArgs e)
+		{
+			lista.Clear();
+			lista.AddRange(CessaoMaoObraBiz.Busca());
+		}
+
+		private void OnGravaRegistros(object sender, RegistroEventArgs e)
+		{
+			foreach (Registro registro in e.Registros)
+				CessaoMaoObraBiz.Grava((CessaoMaoObra)registro.Editado);
+		}
+
+		/// <summary>A saved transfer replaces its copy in the list (a new one is added).</summary>
+		private void OnRegistrosGravados(object sender, RegistroEventArgs e)
+		{
+			foreach (Registro registro in e.Registros)
+			{
+				int indice = lista.IndexOf(registro.Inicial);
+				if (indice >= 0)
+					lista[indice] = registro.Editado;
+				else
+					lista.Add(registro.Editado);
+			}
+		}
+
+		private void OnExcluiRegistros(object sender, RegistroEventArgs e)
+		{
+			foreach (Registro registro in e.Registros)
+				CessaoMaoObraBiz.Exclui((CessaoMaoObra)registro.Inicial);
+		}
+
+		private void OnRegistrosExcluidos(object sender, RegistroEventArgs e)
+		{
+			foreach (Registro registro in e.Registros)
+				lista.Remove(registro.Inicial);
+		}
+
+		protected override void Dispose(bool disposing)
+		{
+			if (disposing)
+				RadarInstance.InicializouEmpresa -= OnInicializouEmpresa;
+			base.Dispose(disposing);
+		}
+	}
+}

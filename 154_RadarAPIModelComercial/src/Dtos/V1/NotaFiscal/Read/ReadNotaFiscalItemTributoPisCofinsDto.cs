@@ -1,0 +1,15 @@
+using System;
+using System.Collections.Generic;
+using Radar.API.Model.Comercial.Dados.NotaFiscal;
+using Radar.API.Model.Dados.ProdutoServico;
+
+namespace Radar.API.Model.Comercial.Dtos.V1.NotaFiscal.Read;
+
+public class ReadNotaFiscalItemTributoPisCofinsDto
+{
+    public string Cst { get; set; }
+    public Double BaseCalculo { get; set; }
+    public Double PercentualReducaoBaseCalculo { get; set; }
+    public Double FatorIncidencia { get; set; }
+    public Double Valor { get; set; }
+}

@@ -1,0 +1,12 @@
+using System;
+
+namespace ELDETEC.Radar.Folha.Objetos
+{
+	/// <summary>Selects the transfers dated between the two dates (both included).</summary>
+	public class TransferenciaSemOnusFiltro
+	{
+		public DateTime DataTransferenciaInicial { get; set; } = DateTime.MinValue;
+
+		public DateTime DataTransferenciaFinal { get; set; } = DateTime.MaxValue;
+	}
+}
