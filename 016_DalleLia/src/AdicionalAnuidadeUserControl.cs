@@ -61,7 +61,7 @@ namespace DalleLia
             anuidadeMesCheckableTextBox.Selecionados = adicionalAnuidadeEditado.MesesPagamento;
             anuidadeLimitadorTextBox.Valor = adicionalAnuidadeEditado.Limitador;
             // Only value-based supplements or the SupportPlanANS type may edit the limit.
-            anuidadeLimitadorTextBox.Enabled = adicionalAnuidadeEditado.TipoValor == TipoValor.Valor || isSupportPlanANS;
+            anuidadeLimitadorTextBox.Enabled = adicionalAnuidadeEditado.TipoValor == TipoValor.Decimal || isSupportPlanANS;
             anuidadeInicioVigenciaTextBox.Data = adicionalAnuidadeEditado.InicioVigencia;
         }
 

@@ -3,7 +3,6 @@ using System.ComponentModel;
 using System.Linq;
 using Syncfusion.Windows.Forms.Grid;
 using WK;
-using WK.Cache;
 using ELDETEC.Radar;
 using ELDETEC.Radar.Biz;
 using ELDETEC.Radar.Objetos;

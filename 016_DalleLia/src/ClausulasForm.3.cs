@@ -3,11 +3,8 @@ using System.Drawing;
 using System.Windows.Forms;
 using ELDETEC.Radar;
 using ELDETEC.Radar.Windows;
-using ELDETEC.Radar.Windows.Controls;
 using WK.Windows.Forms.Validators;
 using WK.Windows.Forms;
-using ELDETEC.Radar.Windows.Entity;
-using WK.Windows.Forms.Interfaces;
 
 namespace DalleLia
 {

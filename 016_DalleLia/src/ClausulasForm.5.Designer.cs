@@ -7,14 +7,8 @@ using System.Windows.Forms;
 using System.Drawing;
 using System.Linq.Expressions;
 using WK;
-using WK.Linq;
 using ELDETEC.Radar;
 using ELDETEC.Radar.Objetos;
-using ELDETEC.Radar.Anotacoes;
-using ELDETEC.Radar.Convenios;
-using ELDETEC.Radar.Excecoes;
-using ELDETEC.Radar.Serializacao;
-using ELDETEC.Radar.Utilitarios;
 using ELDETEC.Radar.Windows;
 using WK.Windows.Forms;
 

@@ -2,24 +2,9 @@ using System;
 using System.Drawing;
 using System.Windows.Forms;
 using ELDETEC.Radar;
-using WK.Windows.Controles;
 using WK.Windows.Forms;
 using ELDETEC.Radar.Windows;
-using ELDETEC.Radar.Windows.Controles;
-using ELDETEC.Radar.Consultas;
-using ELDETEC.Radar.Windows.DataForm;
-using ELDETEC.Radar.Windows.Mensagens;
-using ELDETEC.Radar.Apresentacoes;
-using ELDETEC.Radar.Windows.Controles.Sql;
-using DalleLia.Controles;
-using ELDETEC.Radar.SQL;
 using ELDETEC.Radar.Objetos;
-using WK.Core.UI.Print;
-using ELDETEC.Radar.Helpers;
-using WK.Core.Excel;
-using WK.Core.UI;
-using ELDETEC.Radar.DAO;
-using ELDETEC.Radar.UI.Windows;
 
 namespace DalleLia
 {

@@ -2,7 +2,6 @@ using System;
 using System.Collections.Generic;
 using System.Drawing;
 using System.Windows.Forms;
-using WK.Core;
 using ELDETEC.Radar;
 using ELDETEC.Radar.Objetos;
 using ELDETEC.Radar.Windows;

@@ -4,7 +4,7 @@ using System.Windows.Forms;
 using ELDETEC.Radar.Objetos;
 using ELDETEC.Radar;
 using ELDETEC.Radar.Windows;
-using ELDETEC.Windows.Forms;
+using WK.Windows.Forms;
 using Syncfusion.Windows.Forms.Grid;
 
 namespace DalleLia

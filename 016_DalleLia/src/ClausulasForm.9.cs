@@ -1,22 +1,12 @@
 namespace DalleLia
 {
-    using Windows.Forms;
     using System.Windows.Forms;
     using Syncfusion.Windows.Forms.Grid;
-    using DalleLia.UI;
     using ELDETEC.Radar.Windows;
     using WK.Windows.Forms;
-    using DalleLia.Objetos.UI;
-    using DalleLia.Resources;
-    using DalleLia.Objetos;
-    using Common.UI.Radar;
     using System.Collections.Generic;
-    using DalleLia.Common;
     using System.Drawing;
     using ELDETEC.Radar;
-    using WK.Core;
-    using ELDETEC.Radar.Controls;
-    using Common;
     public partial class ClausulasForm : RadarDataForm
     {
         /// <summary>

@@ -1,11 +1,9 @@
 using System.Windows.Forms;
-using WK.Core.Generales;
 using WK.Windows.Forms;
 using WK.Windows.Forms.Validators;
 
 using ELDETEC.Radar;
 using ELDETEC.Radar.Biz;
-using ELDETEC.Radar.Generales;
 using ELDETEC.Radar.Objetos;
 using ELDETEC.Radar.Windows;
 

@@ -4,16 +4,16 @@ namespace DalleLia
 	{
 		private void InitializeComponentPart3()
 		{
-			this.adicionaisFormDataBinder.SetBindActions(this.reajustesGrid, ELDETEC.Windows.Forms.DataBindActions.Save);
-			this.pisoFormDataBinder.SetBindActions(this.reajustesGrid, ELDETEC.Windows.Forms.DataBindActions.Save);
-			this.indenizacoesFormDataBinder.SetBindFormat(this.reajustesGrid, ELDETEC.Windows.Forms.DataBindFormat.None);
-			this.estabilidadeFormDataBinder.SetBindFormat(this.reajustesGrid, ELDETEC.Windows.Forms.DataBindFormat.None);
-			this.reajustesFormDataBinder.SetBindFormat(this.reajustesGrid, ELDETEC.Windows.Forms.DataBindFormat.None);
-			this.pisoFormDataBinder.SetBindFormat(this.reajustesGrid, ELDETEC.Windows.Forms.DataBindFormat.None);
-			this.avisoPrevioFormDataBinder.SetBindFormat(this.reajustesGrid, ELDETEC.Windows.Forms.DataBindFormat.None);
-			this.adicionaisFormDataBinder.SetBindFormat(this.reajustesGrid, ELDETEC.Windows.Forms.DataBindFormat.None);
-			this.mediasFormDataBinder.SetBindFormat(this.reajustesGrid, ELDETEC.Windows.Forms.DataBindFormat.None);
-			this.descontoFormDataBinder.SetBindFormat(this.reajustesGrid, ELDETEC.Windows.Forms.DataBindFormat.None);
+			this.adicionaisFormDataBinder.SetBindActions(this.reajustesGrid, WK.Windows.Forms.DataBindActions.Save);
+			this.pisoFormDataBinder.SetBindActions(this.reajustesGrid, WK.Windows.Forms.DataBindActions.Save);
+			this.indenizacoesFormDataBinder.SetBindFormat(this.reajustesGrid, WK.Windows.Forms.DataBindFormat.None);
+			this.estabilidadeFormDataBinder.SetBindFormat(this.reajustesGrid, WK.Windows.Forms.DataBindFormat.None);
+			this.reajustesFormDataBinder.SetBindFormat(this.reajustesGrid, WK.Windows.Forms.DataBindFormat.None);
+			this.pisoFormDataBinder.SetBindFormat(this.reajustesGrid, WK.Windows.Forms.DataBindFormat.None);
+			this.avisoPrevioFormDataBinder.SetBindFormat(this.reajustesGrid, WK.Windows.Forms.DataBindFormat.None);
+			this.adicionaisFormDataBinder.SetBindFormat(this.reajustesGrid, WK.Windows.Forms.DataBindFormat.None);
+			this.mediasFormDataBinder.SetBindFormat(this.reajustesGrid, WK.Windows.Forms.DataBindFormat.None);
+			this.descontoFormDataBinder.SetBindFormat(this.reajustesGrid, WK.Windows.Forms.DataBindFormat.None);
 			this.reajustesFormDataBinder.SetBindProperty(this.reajustesGrid, null);
 			this.mediasFormDataBinder.SetBindProperty(this.reajustesGrid, null);
 			this.descontoFormDataBinder.SetBindProperty(this.reajustesGrid, null);
@@ -22,7 +22,7 @@ namespace DalleLia
 			this.estabilidadeFormDataBinder.SetBindProperty(this.reajustesGrid, null);
 			this.indenizacoesFormDataBinder.SetBindProperty(this.reajustesGrid, null);
 			this.adicionaisFormDataBinder.SetBindProperty(this.reajustesGrid, null);
-			this.reajustesGrid.Columns.AddRange(new ELDETEC.Windows.Forms.WKGridColumn[] {
+			this.reajustesGrid.Columns.AddRange(new WK.Windows.Forms.WKGridColumn[] {
             this.admitidosGridColumn,
             this.tipoReajusteGridColumn,
             this.tipoSalarioGridColumn,
@@ -38,7 +38,7 @@ namespace DalleLia
 			this.reajustesGrid.Size = new System.Drawing.Size(986, 312);
 			this.reajustesGrid.TabIndex = 0;
 			this.reajustesGrid.TabStop = false;
-			this.reajustesGrid.LoadCellStyle += new ELDETEC.Windows.Forms.LoadCellStyleEventHandler(this.reajustesGrid_LoadCellStyle);
+			this.reajustesGrid.LoadCellStyle += new WK.Windows.Forms.LoadCellStyleEventHandler(this.reajustesGrid_LoadCellStyle);
 			// 
 			// admitidosGridColumn
 			// 
@@ -98,22 +98,22 @@ namespace DalleLia
 			// 
 			this.label3.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Left)));
 			this.label3.AutoSize = true;
-			this.descontoFormDataBinder.SetBindActions(this.label3, ELDETEC.Windows.Forms.DataBindActions.Save);
-			this.adicionaisFormDataBinder.SetBindActions(this.label3, ELDETEC.Windows.Forms.DataBindActions.Save);
-			this.avisoPrevioFormDataBinder.SetBindActions(this.label3, ELDETEC.Windows.Forms.DataBindActions.Save);
-			this.pisoFormDataBinder.SetBindActions(this.label3, ELDETEC.Windows.Forms.DataBindActions.Save);
-			this.estabilidadeFormDataBinder.SetBindActions(this.label3, ELDETEC.Windows.Forms.DataBindActions.Save);
-			this.mediasFormDataBinder.SetBindActions(this.label3, ELDETEC.Windows.Forms.DataBindActions.Save);
-			this.indenizacoesFormDataBinder.SetBindActions(this.label3, ELDETEC.Windows.Forms.DataBindActions.Save);
-			this.reajustesFormDataBinder.SetBindActions(this.label3, ELDETEC.Windows.Forms.DataBindActions.Save);
-			this.avisoPrevioFormDataBinder.SetBindFormat(this.label3, ELDETEC.Windows.Forms.DataBindFormat.None);
-			this.indenizacoesFormDataBinder.SetBindFormat(this.label3, ELDETEC.Windows.Forms.DataBindFormat.None);
-			this.mediasFormDataBinder.SetBindFormat(this.label3, ELDETEC.Windows.Forms.DataBindFormat.None);
-			this.descontoFormDataBinder.SetBindFormat(this.label3, ELDETEC.Windows.Forms.DataBindFormat.None);
-			this.pisoFormDataBinder.SetBindFormat(this.label3, ELDETEC.Windows.Forms.DataBindFormat.None);
-			this.reajustesFormDataBinder.SetBindFormat(this.label3, ELDETEC.Windows.Forms.DataBindFormat.None);
-			this.estabilidadeFormDataBinder.SetBindFormat(this.label3, ELDETEC.Windows.Forms.DataBindFormat.None);
-			this.adicionaisFormDataBinder.SetBindFormat(this.label3, ELDETEC.Windows.Forms.DataBindFormat.None);
+			this.descontoFormDataBinder.SetBindActions(this.label3, WK.Windows.Forms.DataBindActions.Save);
+			this.adicionaisFormDataBinder.SetBindActions(this.label3, WK.Windows.Forms.DataBindActions.Save);
+			this.avisoPrevioFormDataBinder.SetBindActions(this.label3, WK.Windows.Forms.DataBindActions.Save);
+			this.pisoFormDataBinder.SetBindActions(this.label3, WK.Windows.Forms.DataBindActions.Save);
+			this.estabilidadeFormDataBinder.SetBindActions(this.label3, WK.Windows.Forms.DataBindActions.Save);
+			this.mediasFormDataBinder.SetBindActions(this.label3, WK.Windows.Forms.DataBindActions.Save);
+			this.indenizacoesFormDataBinder.SetBindActions(this.label3, WK.Windows.Forms.DataBindActions.Save);
+			this.reajustesFormDataBinder.SetBindActions(this.label3, WK.Windows.Forms.DataBindActions.Save);
+			this.avisoPrevioFormDataBinder.SetBindFormat(this.label3, WK.Windows.Forms.DataBindFormat.None);
+			this.indenizacoesFormDataBinder.SetBindFormat(this.label3, WK.Windows.Forms.DataBindFormat.None);
+			this.mediasFormDataBinder.SetBindFormat(this.label3, WK.Windows.Forms.DataBindFormat.None);
+			this.descontoFormDataBinder.SetBindFormat(this.label3, WK.Windows.Forms.DataBindFormat.None);
+			this.pisoFormDataBinder.SetBindFormat(this.label3, WK.Windows.Forms.DataBindFormat.None);
+			this.reajustesFormDataBinder.SetBindFormat(this.label3, WK.Windows.Forms.DataBindFormat.None);
+			this.estabilidadeFormDataBinder.SetBindFormat(this.label3, WK.Windows.Forms.DataBindFormat.None);
+			this.adicionaisFormDataBinder.SetBindFormat(this.label3, WK.Windows.Forms.DataBindFormat.None);
 			this.adicionaisFormDataBinder.SetBindProperty(this.label3, null);
 			this.avisoPrevioFormDataBinder.SetBindProperty(this.label3, null);
 			this.descontoFormDataBinder.SetBindProperty(this.label3, null);
@@ -132,22 +132,22 @@ namespace DalleLia
 			// 
 			this.label4.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Left)));
 			this.label4.AutoSize = true;
-			this.descontoFormDataBinder.SetBindActions(this.label4, ELDETEC.Windows.Forms.DataBindActions.Save);
-			this.adicionaisFormDataBinder.SetBindActions(this.label4, ELDETEC.Windows.Forms.DataBindActions.Save);
-			this.avisoPrevioFormDataBinder.SetBindActions(this.label4, ELDETEC.Windows.Forms.DataBindActions.Save);
-			this.pisoFormDataBinder.SetBindActions(this.label4, ELDETEC.Windows.Forms.DataBindActions.Save);
-			this.estabilidadeFormDataBinder.SetBindActions(this.label4, ELDETEC.Windows.Forms.DataBindActions.Save);
-			this.mediasFormDataBinder.SetBindActions(this.label4, ELDETEC.Windows.Forms.DataBindActions.Save);
-			this.indenizacoesFormDataBinder.SetBindActions(this.label4, ELDETEC.Windows.Forms.DataBindActions.Save);
-			this.reajustesFormDataBinder.SetBindActions(this.label4, ELDETEC.Windows.Forms.DataBindActions.Save);
-			this.avisoPrevioFormDataBinder.SetBindFormat(this.label4, ELDETEC.Windows.Forms.DataBindFormat.None);
-			this.indenizacoesFormDataBinder.SetBindFormat(this.label4, ELDETEC.Windows.Forms.DataBindFormat.None);
-			this.mediasFormDataBinder.SetBindFormat(this.label4, ELDETEC.Windows.Forms.DataBindFormat.None);
-			this.descontoFormDataBinder.SetBindFormat(this.label4, ELDETEC.Windows.Forms.DataBindFormat.None);
-			this.pisoFormDataBinder.SetBindFormat(this.label4, ELDETEC.Windows.Forms.DataBindFormat.None);
-			this.reajustesFormDataBinder.SetBindFormat(this.label4, ELDETEC.Windows.Forms.DataBindFormat.None);
-			this.estabilidadeFormDataBinder.SetBindFormat(this.label4, ELDETEC.Windows.Forms.DataBindFormat.None);
-			this.adicionaisFormDataBinder.SetBindFormat(this.label4, ELDETEC.Windows.Forms.DataBindFormat.None);
+			this.descontoFormDataBinder.SetBindActions(this.label4, WK.Windows.Forms.DataBindActions.Save);
+			this.adicionaisFormDataBinder.SetBindActions(this.label4, WK.Windows.Forms.DataBindActions.Save);
+			this.avisoPrevioFormDataBinder.SetBindActions(this.label4, WK.Windows.Forms.DataBindActions.Save);
+			this.pisoFormDataBinder.SetBindActions(this.label4, WK.Windows.Forms.DataBindActions.Save);
+			this.estabilidadeFormDataBinder.SetBindActions(this.label4, WK.Windows.Forms.DataBindActions.Save);
+			this.mediasFormDataBinder.SetBindActions(this.label4, WK.Windows.Forms.DataBindActions.Save);
+			this.indenizacoesFormDataBinder.SetBindActions(this.label4, WK.Windows.Forms.DataBindActions.Save);
+			this.reajustesFormDataBinder.SetBindActions(this.label4, WK.Windows.Forms.DataBindActions.Save);
+			this.avisoPrevioFormDataBinder.SetBindFormat(this.label4, WK.Windows.Forms.DataBindFormat.None);
+			this.indenizacoesFormDataBinder.SetBindFormat(this.label4, WK.Windows.Forms.DataBindFormat.None);
+			this.mediasFormDataBinder.SetBindFormat(this.label4, WK.Windows.Forms.DataBindFormat.None);
+			this.descontoFormDataBinder.SetBindFormat(this.label4, WK.Windows.Forms.DataBindFormat.None);
+			this.pisoFormDataBinder.SetBindFormat(this.label4, WK.Windows.Forms.DataBindFormat.None);
+			this.reajustesFormDataBinder.SetBindFormat(this.label4, WK.Windows.Forms.DataBindFormat.None);
+			this.estabilidadeFormDataBinder.SetBindFormat(this.label4, WK.Windows.Forms.DataBindFormat.None);
+			this.adicionaisFormDataBinder.SetBindFormat(this.label4, WK.Windows.Forms.DataBindFormat.None);
 			this.adicionaisFormDataBinder.SetBindProperty(this.label4, null);
 			this.avisoPrevioFormDataBinder.SetBindProperty(this.label4, null);
 			this.descontoFormDataBinder.SetBindProperty(this.label4, null);
@@ -166,22 +166,22 @@ namespace DalleLia
 			// 
 			this.label5.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Left)));
 			this.label5.AutoSize = true;
-			this.descontoFormDataBinder.SetBindActions(this.label5, ELDETEC.Windows.Forms.DataBindActions.Save);
-			this.adicionaisFormDataBinder.SetBindActions(this.label5, ELDETEC.Windows.Forms.DataBindActions.Save);
-			this.avisoPrevioFormDataBinder.SetBindActions(this.label5, ELDETEC.Windows.Forms.DataBindActions.Save);
-			this.pisoFormDataBinder.SetBindActions(this.label5, ELDETEC.Windows.Forms.DataBindActions.Save);
-			this.estabilidadeFormDataBinder.SetBindActions(this.label5, ELDETEC.Windows.Forms.DataBindActions.Save);
-			this.mediasFormDataBinder.SetBindActions(this.label5, ELDETEC.Windows.Forms.DataBindActions.Save);
-			this.indenizacoesFormDataBinder.SetBindActions(this.label5, ELDETEC.Windows.Forms.DataBindActions.Save);
-			this.reajustesFormDataBinder.SetBindActions(this.label5, ELDETEC.Windows.Forms.DataBindActions.Save);
-			this.avisoPrevioFormDataBinder.SetBindFormat(this.label5, ELDETEC.Windows.Forms.DataBindFormat.None);
-			this.indenizacoesFormDataBinder.SetBindFormat(this.label5, ELDETEC.Windows.Forms.DataBindFormat.None);
-			this.mediasFormDataBinder.SetBindFormat(this.label5, ELDETEC.Windows.Forms.DataBindFormat.None);
-			this.descontoFormDataBinder.SetBindFormat(this.label5, ELDETEC.Windows.Forms.DataBindFormat.None);
-			this.pisoFormDataBinder.SetBindFormat(this.label5, ELDETEC.Windows.Forms.DataBindFormat.None);
-			this.reajustesFormDataBinder.SetBindFormat(this.label5, ELDETEC.Windows.Forms.DataBindFormat.None);
-			this.estabilidadeFormDataBinder.SetBindFormat(this.label5, ELDETEC.Windows.Forms.DataBindFormat.None);
-			this.adicionaisFormDataBinder.SetBindFormat(this.label5, ELDETEC.Windows.Forms.DataBindFormat.None);
+			this.descontoFormDataBinder.SetBindActions(this.label5, WK.Windows.Forms.DataBindActions.Save);
+			this.adicionaisFormDataBinder.SetBindActions(this.label5, WK.Windows.Forms.DataBindActions.Save);
+			this.avisoPrevioFormDataBinder.SetBindActions(this.label5, WK.Windows.Forms.DataBindActions.Save);
+			this.pisoFormDataBinder.SetBindActions(this.label5, WK.Windows.Forms.DataBindActions.Save);
+			this.estabilidadeFormDataBinder.SetBindActions(this.label5, WK.Windows.Forms.DataBindActions.Save);
+			this.mediasFormDataBinder.SetBindActions(this.label5, WK.Windows.Forms.DataBindActions.Save);
+			this.indenizacoesFormDataBinder.SetBindActions(this.label5, WK.Windows.Forms.DataBindActions.Save);
+			this.reajustesFormDataBinder.SetBindActions(this.label5, WK.Windows.Forms.DataBindActions.Save);
+			this.avisoPrevioFormDataBinder.SetBindFormat(this.label5, WK.Windows.Forms.DataBindFormat.None);
+			this.indenizacoesFormDataBinder.SetBindFormat(this.label5, WK.Windows.Forms.DataBindFormat.None);
+			this.mediasFormDataBinder.SetBindFormat(this.label5, WK.Windows.Forms.DataBindFormat.None);
+			this.descontoFormDataBinder.SetBindFormat(this.label5, WK.Windows.Forms.DataBindFormat.None);
+			this.pisoFormDataBinder.SetBindFormat(this.label5, WK.Windows.Forms.DataBindFormat.None);
+			this.reajustesFormDataBinder.SetBindFormat(this.label5, WK.Windows.Forms.DataBindFormat.None);
+			this.estabilidadeFormDataBinder.SetBindFormat(this.label5, WK.Windows.Forms.DataBindFormat.None);
+			this.adicionaisFormDataBinder.SetBindFormat(this.label5, WK.Windows.Forms.DataBindFormat.None);
 			this.adicionaisFormDataBinder.SetBindProperty(this.label5, null);
 			this.avisoPrevioFormDataBinder.SetBindProperty(this.label5, null);
 			this.descontoFormDataBinder.SetBindProperty(this.label5, null);
@@ -200,22 +200,22 @@ namespace DalleLia
 			// 
 			this.label6.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Left)));
 			this.label6.AutoSize = true;
-			this.descontoFormDataBinder.SetBindActions(this.label6, ELDETEC.Windows.Forms.DataBindActions.Save);
-			this.adicionaisFormDataBinder.SetBindActions(this.label6, ELDETEC.Windows.Forms.DataBindActions.Save);
-			this.avisoPrevioFormDataBinder.SetBindActions(this.label6, ELDETEC.Windows.Forms.DataBindActions.Save);
-			this.pisoFormDataBinder.SetBindActions(this.label6, ELDETEC.Windows.Forms.DataBindActions.Save);
-			this.estabilidadeFormDataBinder.SetBindActions(this.label6, ELDETEC.Windows.Forms.DataBindActions.Save);
-			this.mediasFormDataBinder.SetBindActions(this.label6, ELDETEC.Windows.Forms.DataBindActions.Save);
-			this.indenizacoesFormDataBinder.SetBindActions(this.label6, ELDETEC.Windows.Forms.DataBindActions.Save);
-			this.reajustesFormDataBinder.SetBindActions(this.label6, ELDETEC.Windows.Forms.DataBindActions.Save);
-			this.avisoPrevioFormDataBinder.SetBindFormat(this.label6, ELDETEC.Windows.Forms.DataBindFormat.None);
-			this.indenizacoesFormDataBinder.SetBindFormat(this.label6, ELDETEC.Windows.Forms.DataBindFormat.None);
-			this.mediasFormDataBinder.SetBindFormat(this.label6, ELDETEC.Windows.Forms.DataBindFormat.None);
-			this.descontoFormDataBinder.SetBindFormat(this.label6, ELDETEC.Windows.Forms.DataBindFormat.None);
-			this.pisoFormDataBinder.SetBindFormat(this.label6, ELDETEC.Windows.Forms.DataBindFormat.None);
-			this.reajustesFormDataBinder.SetBindFormat(this.label6, ELDETEC.Windows.Forms.DataBindFormat.None);
-			this.estabilidadeFormDataBinder.SetBindFormat(this.label6, ELDETEC.Windows.Forms.DataBindFormat.None);
-			this.adicionaisFormDataBinder.SetBindFormat(this.label6, ELDETEC.Windows.Forms.DataBindFormat.None);
+			this.descontoFormDataBinder.SetBindActions(this.label6, WK.Windows.Forms.DataBindActions.Save);
+			this.adicionaisFormDataBinder.SetBindActions(this.label6, WK.Windows.Forms.DataBindActions.Save);
+			this.avisoPrevioFormDataBinder.SetBindActions(this.label6, WK.Windows.Forms.DataBindActions.Save);
+			this.pisoFormDataBinder.SetBindActions(this.label6, WK.Windows.Forms.DataBindActions.Save);
+			this.estabilidadeFormDataBinder.SetBindActions(this.label6, WK.Windows.Forms.DataBindActions.Save);
+			this.mediasFormDataBinder.SetBindActions(this.label6, WK.Windows.Forms.DataBindActions.Save);
+			this.indenizacoesFormDataBinder.SetBindActions(this.label6, WK.Windows.Forms.DataBindActions.Save);
+			this.reajustesFormDataBinder.SetBindActions(this.label6, WK.Windows.Forms.DataBindActions.Save);
+			this.avisoPrevioFormDataBinder.SetBindFormat(this.label6, WK.Windows.Forms.DataBindFormat.None);
+			this.indenizacoesFormDataBinder.SetBindFormat(this.label6, WK.Windows.Forms.DataBindFormat.None);
+			this.mediasFormDataBinder.SetBindFormat(this.label6, WK.Windows.Forms.DataBindFormat.None);
+			this.descontoFormDataBinder.SetBindFormat(this.label6, WK.Windows.Forms.DataBindFormat.None);
+			this.pisoFormDataBinder.SetBindFormat(this.label6, WK.Windows.Forms.DataBindFormat.None);
+			this.reajustesFormDataBinder.SetBindFormat(this.label6, WK.Windows.Forms.DataBindFormat.None);
+			this.estabilidadeFormDataBinder.SetBindFormat(this.label6, WK.Windows.Forms.DataBindFormat.None);
+			this.adicionaisFormDataBinder.SetBindFormat(this.label6, WK.Windows.Forms.DataBindFormat.None);
 			this.adicionaisFormDataBinder.SetBindProperty(this.label6, null);
 			this.avisoPrevioFormDataBinder.SetBindProperty(this.label6, null);
 			this.descontoFormDataBinder.SetBindProperty(this.label6, null);
@@ -233,22 +233,22 @@ namespace DalleLia
 			// historicoTextBox
 			// 
 			this.historicoTextBox.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Left)));
-			this.indenizacoesFormDataBinder.SetBindActions(this.historicoTextBox, ELDETEC.Windows.Forms.DataBindActions.Save);
-			this.estabilidadeFormDataBinder.SetBindActions(this.historicoTextBox, ELDETEC.Windows.Forms.DataBindActions.Save);
-			this.mediasFormDataBinder.SetBindActions(this.historicoTextBox, ELDETEC.Windows.Forms.DataBindActions.Save);
-			this.descontoFormDataBinder.SetBindActions(this.historicoTextBox, ELDETEC.Windows.Forms.DataBindActions.Save);
-			this.reajustesFormDataBinder.SetBindActions(this.historicoTextBox, ELDETEC.Windows.Forms.DataBindActions.Save);
-			this.pisoFormDataBinder.SetBindActions(this.historicoTextBox, ELDETEC.Windows.Forms.DataBindActions.Save);
-			this.adicionaisFormDataBinder.SetBindActions(this.historicoTextBox, ELDETEC.Windows.Forms.DataBindActions.Save);
-			this.avisoPrevioFormDataBinder.SetBindActions(this.historicoTextBox, ELDETEC.Windows.Forms.DataBindActions.Save);
-			this.adicionaisFormDataBinder.SetBindFormat(this.historicoTextBox, ELDETEC.Windows.Forms.DataBindFormat.None);
-			this.estabilidadeFormDataBinder.SetBindFormat(this.historicoTextBox, ELDETEC.Windows.Forms.DataBindFormat.None);
-			this.avisoPrevioFormDataBinder.SetBindFormat(this.historicoTextBox, ELDETEC.Windows.Forms.DataBindFormat.None);
-			this.mediasFormDataBinder.SetBindFormat(this.historicoTextBox, ELDETEC.Windows.Forms.DataBindFormat.None);
-			this.pisoFormDataBinder.SetBindFormat(this.historicoTextBox, ELDETEC.Windows.Forms.DataBindFormat.None);
-			this.reajustesFormDataBinder.SetBindFormat(this.historicoTextBox, ELDETEC.Windows.Forms.DataBindFormat.None);
-			this.indenizacoesFormDataBinder.SetBindFormat(this.historicoTextBox, ELDETEC.Windows.Forms.DataBindFormat.None);
-			this.descontoFormDataBinder.SetBindFormat(this.historicoTextBox, ELDETEC.Windows.Forms.DataBindFormat.None);
+			this.indenizacoesFormDataBinder.SetBindActions(this.historicoTextBox, WK.Windows.Forms.DataBindActions.Save);
+			this.estabilidadeFormDataBinder.SetBindActions(this.historicoTextBox, WK.Windows.Forms.DataBindActions.Save);
+			this.mediasFormDataBinder.SetBindActions(this.historicoTextBox, WK.Windows.Forms.DataBindActions.Save);
+			this.descontoFormDataBinder.SetBindActions(this.historicoTextBox, WK.Windows.Forms.DataBindActions.Save);
+			this.reajustesFormDataBinder.SetBindActions(this.historicoTextBox, WK.Windows.Forms.DataBindActions.Save);
+			this.pisoFormDataBinder.SetBindActions(this.historicoTextBox, WK.Windows.Forms.DataBindActions.Save);
+			this.adicionaisFormDataBinder.SetBindActions(this.historicoTextBox, WK.Windows.Forms.DataBindActions.Save);
+			this.avisoPrevioFormDataBinder.SetBindActions(this.historicoTextBox, WK.Windows.Forms.DataBindActions.Save);
+			this.adicionaisFormDataBinder.SetBindFormat(this.historicoTextBox, WK.Windows.Forms.DataBindFormat.None);
+			this.estabilidadeFormDataBinder.SetBindFormat(this.historicoTextBox, WK.Windows.Forms.DataBindFormat.None);
+			this.avisoPrevioFormDataBinder.SetBindFormat(this.historicoTextBox, WK.Windows.Forms.DataBindFormat.None);
+			this.mediasFormDataBinder.SetBindFormat(this.historicoTextBox, WK.Windows.Forms.DataBindFormat.None);
+			this.pisoFormDataBinder.SetBindFormat(this.historicoTextBox, WK.Windows.Forms.DataBindFormat.None);
+			this.reajustesFormDataBinder.SetBindFormat(this.historicoTextBox, WK.Windows.Forms.DataBindFormat.None);
+			this.indenizacoesFormDataBinder.SetBindFormat(this.historicoTextBox, WK.Windows.Forms.DataBindFormat.None);
+			this.descontoFormDataBinder.SetBindFormat(this.historicoTextBox, WK.Windows.Forms.DataBindFormat.None);
 			this.descontoFormDataBinder.SetBindProperty(this.historicoTextBox, null);
 			this.mediasFormDataBinder.SetBindProperty(this.historicoTextBox, null);
 			this.reajustesFormDataBinder.SetBindProperty(this.historicoTextBox, "");
@@ -279,22 +279,22 @@ namespace DalleLia
 			// 
 			// pisoSindicatoGroupBox
 			// 
-			this.indenizacoesFormDataBinder.SetBindActions(this.pisoSindicatoGroupBox, ELDETEC.Windows.Forms.DataBindActions.Save);
-			this.reajustesFormDataBinder.SetBindActions(this.pisoSindicatoGroupBox, ELDETEC.Windows.Forms.DataBindActions.Save);
-			this.pisoFormDataBinder.SetBindActions(this.pisoSindicatoGroupBox, ELDETEC.Windows.Forms.DataBindActions.Save);
-			this.descontoFormDataBinder.SetBindActions(this.pisoSindicatoGroupBox, ELDETEC.Windows.Forms.DataBindActions.Save);
-			this.mediasFormDataBinder.SetBindActions(this.pisoSindicatoGroupBox, ELDETEC.Windows.Forms.DataBindActions.Save);
-			this.estabilidadeFormDataBinder.SetBindActions(this.pisoSindicatoGroupBox, ELDETEC.Windows.Forms.DataBindActions.Save);
-			this.adicionaisFormDataBinder.SetBindActions(this.pisoSindicatoGroupBox, ELDETEC.Windows.Forms.DataBindActions.Save);
-			this.avisoPrevioFormDataBinder.SetBindActions(this.pisoSindicatoGroupBox, ELDETEC.Windows.Forms.DataBindActions.Save);
-			this.indenizacoesFormDataBinder.SetBindFormat(this.pisoSindicatoGroupBox, ELDETEC.Windows.Forms.DataBindFormat.None);
-			this.estabilidadeFormDataBinder.SetBindFormat(this.pisoSindicatoGroupBox, ELDETEC.Windows.Forms.DataBindFormat.None);
-			this.descontoFormDataBinder.SetBindFormat(this.pisoSindicatoGroupBox, ELDETEC.Windows.Forms.DataBindFormat.None);
-			this.avisoPrevioFormDataBinder.SetBindFormat(this.pisoSindicatoGroupBox, ELDETEC.Windows.Forms.DataBindFormat.None);
-			this.mediasFormDataBinder.SetBindFormat(this.pisoSindicatoGroupBox, ELDETEC.Windows.Forms.DataBindFormat.None);
-			this.adicionaisFormDataBinder.SetBindFormat(this.pisoSindicatoGroupBox, ELDETEC.Windows.Forms.DataBindFormat.None);
-			this.pisoFormDataBinder.SetBindFormat(this.pisoSindicatoGroupBox, ELDETEC.Windows.Forms.DataBindFormat.None);
-			this.reajustesFormDataBinder.SetBindFormat(this.pisoSindicatoGroupBox, ELDETEC.Windows.Forms.DataBindFormat.None);
+			this.indenizacoesFormDataBinder.SetBindActions(this.pisoSindicatoGroupBox, WK.Windows.Forms.DataBindActions.Save);
+			this.reajustesFormDataBinder.SetBindActions(this.pisoSindicatoGroupBox, WK.Windows.Forms.DataBindActions.Save);
+			this.pisoFormDataBinder.SetBindActions(this.pisoSindicatoGroupBox, WK.Windows.Forms.DataBindActions.Save);
+			this.descontoFormDataBinder.SetBindActions(this.pisoSindicatoGroupBox, WK.Windows.Forms.DataBindActions.Save);
+			this.mediasFormDataBinder.SetBindActions(this.pisoSindicatoGroupBox, WK.Windows.Forms.DataBindActions.Save);
+			this.estabilidadeFormDataBinder.SetBindActions(this.pisoSindicatoGroupBox, WK.Windows.Forms.DataBindActions.Save);
+			this.adicionaisFormDataBinder.SetBindActions(this.pisoSindicatoGroupBox, WK.Windows.Forms.DataBindActions.Save);
+			this.avisoPrevioFormDataBinder.SetBindActions(this.pisoSindicatoGroupBox, WK.Windows.Forms.DataBindActions.Save);
+			this.indenizacoesFormDataBinder.SetBindFormat(this.pisoSindicatoGroupBox, WK.Windows.Forms.DataBindFormat.None);
+			this.estabilidadeFormDataBinder.SetBindFormat(this.pisoSindicatoGroupBox, WK.Windows.Forms.DataBindFormat.None);
+			this.descontoFormDataBinder.SetBindFormat(this.pisoSindicatoGroupBox, WK.Windows.Forms.DataBindFormat.None);
+			this.avisoPrevioFormDataBinder.SetBindFormat(this.pisoSindicatoGroupBox, WK.Windows.Forms.DataBindFormat.None);
+			this.mediasFormDataBinder.SetBindFormat(this.pisoSindicatoGroupBox, WK.Windows.Forms.DataBindFormat.None);
+			this.adicionaisFormDataBinder.SetBindFormat(this.pisoSindicatoGroupBox, WK.Windows.Forms.DataBindFormat.None);
+			this.pisoFormDataBinder.SetBindFormat(this.pisoSindicatoGroupBox, WK.Windows.Forms.DataBindFormat.None);
+			this.reajustesFormDataBinder.SetBindFormat(this.pisoSindicatoGroupBox, WK.Windows.Forms.DataBindFormat.None);
 			this.mediasFormDataBinder.SetBindProperty(this.pisoSindicatoGroupBox, null);
 			this.descontoFormDataBinder.SetBindProperty(this.pisoSindicatoGroupBox, null);
 			this.estabilidadeFormDataBinder.SetBindProperty(this.pisoSindicatoGroupBox, null);
@@ -323,22 +323,22 @@ namespace DalleLia
 			// 
 			this.proporcionalCheckBox.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Left)));
 			this.proporcionalCheckBox.AutoSize = true;
-			this.adicionaisFormDataBinder.SetBindActions(this.proporcionalCheckBox, ELDETEC.Windows.Forms.DataBindActions.Save);
-			this.avisoPrevioFormDataBinder.SetBindActions(this.proporcionalCheckBox, ELDETEC.Windows.Forms.DataBindActions.Save);
-			this.pisoFormDataBinder.SetBindActions(this.proporcionalCheckBox, ELDETEC.Windows.Forms.DataBindActions.Save);
-			this.descontoFormDataBinder.SetBindActions(this.proporcionalCheckBox, ELDETEC.Windows.Forms.DataBindActions.Save);
-			this.indenizacoesFormDataBinder.SetBindActions(this.proporcionalCheckBox, ELDETEC.Windows.Forms.DataBindActions.Save);
-			this.mediasFormDataBinder.SetBindActions(this.proporcionalCheckBox, ELDETEC.Windows.Forms.DataBindActions.Save);
-			this.reajustesFormDataBinder.SetBindActions(this.proporcionalCheckBox, ELDETEC.Windows.Forms.DataBindActions.Save);
-			this.estabilidadeFormDataBinder.SetBindActions(this.proporcionalCheckBox, ELDETEC.Windows.Forms.DataBindActions.Save);
-			this.pisoFormDataBinder.SetBindFormat(this.proporcionalCheckBox, ELDETEC.Windows.Forms.DataBindFormat.None);
-			this.avisoPrevioFormDataBinder.SetBindFormat(this.proporcionalCheckBox, ELDETEC.Windows.Forms.DataBindFormat.None);
-			this.reajustesFormDataBinder.SetBindFormat(this.proporcionalCheckBox, ELDETEC.Windows.Forms.DataBindFormat.None);
-			this.mediasFormDataBinder.SetBindFormat(this.proporcionalCheckBox, ELDETEC.Windows.Forms.DataBindFormat.None);
-			this.descontoFormDataBinder.SetBindFormat(this.proporcionalCheckBox, ELDETEC.Windows.Forms.DataBindFormat.None);
-			this.estabilidadeFormDataBinder.SetBindFormat(this.proporcionalCheckBox, ELDETEC.Windows.Forms.DataBindFormat.None);
-			this.indenizacoesFormDataBinder.SetBindFormat(this.proporcionalCheckBox, ELDETEC.Windows.Forms.DataBindFormat.None);
-			this.adicionaisFormDataBinder.SetBindFormat(this.proporcionalCheckBox, ELDETEC.Windows.Forms.DataBindFormat.None);
+			this.adicionaisFormDataBinder.SetBindActions(this.proporcionalCheckBox, WK.Windows.Forms.DataBindActions.Save);
+			this.avisoPrevioFormDataBinder.SetBindActions(this.proporcionalCheckBox, WK.Windows.Forms.DataBindActions.Save);
+			this.pisoFormDataBinder.SetBindActions(this.proporcionalCheckBox, WK.Windows.Forms.DataBindActions.Save);
+			this.descontoFormDataBinder.SetBindActions(this.proporcionalCheckBox, WK.Windows.Forms.DataBindActions.Save);
+			this.indenizacoesFormDataBinder.SetBindActions(this.proporcionalCheckBox, WK.Windows.Forms.DataBindActions.Save);
+			this.mediasFormDataBinder.SetBindActions(this.proporcionalCheckBox, WK.Windows.Forms.DataBindActions.Save);
+			this.reajustesFormDataBinder.SetBindActions(this.proporcionalCheckBox, WK.Windows.Forms.DataBindActions.Save);
+			this.estabilidadeFormDataBinder.SetBindActions(this.proporcionalCheckBox, WK.Windows.Forms.DataBindActions.Save);
+			this.pisoFormDataBinder.SetBindFormat(this.proporcionalCheckBox, WK.Windows.Forms.DataBindFormat.None);
+			this.avisoPrevioFormDataBinder.SetBindFormat(this.proporcionalCheckBox, WK.Windows.Forms.DataBindFormat.None);
+			this.reajustesFormDataBinder.SetBindFormat(this.proporcionalCheckBox, WK.Windows.Forms.DataBindFormat.None);
+			this.mediasFormDataBinder.SetBindFormat(this.proporcionalCheckBox, WK.Windows.Forms.DataBindFormat.None);
+			this.descontoFormDataBinder.SetBindFormat(this.proporcionalCheckBox, WK.Windows.Forms.DataBindFormat.None);
+			this.estabilidadeFormDataBinder.SetBindFormat(this.proporcionalCheckBox, WK.Windows.Forms.DataBindFormat.None);
+			this.indenizacoesFormDataBinder.SetBindFormat(this.proporcionalCheckBox, WK.Windows.Forms.DataBindFormat.None);
+			this.adicionaisFormDataBinder.SetBindFormat(this.proporcionalCheckBox, WK.Windows.Forms.DataBindFormat.None);
 			this.avisoPrevioFormDataBinder.SetBindProperty(this.proporcionalCheckBox, null);
 			this.estabilidadeFormDataBinder.SetBindProperty(this.proporcionalCheckBox, null);
 			this.adicionaisFormDataBinder.SetBindProperty(this.proporcionalCheckBox, null);
@@ -358,22 +358,22 @@ namespace DalleLia
 			// 
 			this.pisoValorTextBox.AcceptButton = this.adicionarPisoButton;
 			this.pisoValorTextBox.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Left)));
-			this.indenizacoesFormDataBinder.SetBindActions(this.pisoValorTextBox, ELDETEC.Windows.Forms.DataBindActions.Save);
-			this.pisoFormDataBinder.SetBindActions(this.pisoValorTextBox, ELDETEC.Windows.Forms.DataBindActions.Save);
-			this.mediasFormDataBinder.SetBindActions(this.pisoValorTextBox, ELDETEC.Windows.Forms.DataBindActions.Save);
-			this.descontoFormDataBinder.SetBindActions(this.pisoValorTextBox, ELDETEC.Windows.Forms.DataBindActions.Save);
-			this.avisoPrevioFormDataBinder.SetBindActions(this.pisoValorTextBox, ELDETEC.Windows.Forms.DataBindActions.Save);
-			this.adicionaisFormDataBinder.SetBindActions(this.pisoValorTextBox, ELDETEC.Windows.Forms.DataBindActions.Save);
-			this.estabilidadeFormDataBinder.SetBindActions(this.pisoValorTextBox, ELDETEC.Windows.Forms.DataBindActions.Save);
-			this.reajustesFormDataBinder.SetBindActions(this.pisoValorTextBox, ELDETEC.Windows.Forms.DataBindActions.Save);
-			this.avisoPrevioFormDataBinder.SetBindFormat(this.pisoValorTextBox, ELDETEC.Windows.Forms.DataBindFormat.None);
-			this.adicionaisFormDataBinder.SetBindFormat(this.pisoValorTextBox, ELDETEC.Windows.Forms.DataBindFormat.None);
-			this.reajustesFormDataBinder.SetBindFormat(this.pisoValorTextBox, ELDETEC.Windows.Forms.DataBindFormat.None);
-			this.descontoFormDataBinder.SetBindFormat(this.pisoValorTextBox, ELDETEC.Windows.Forms.DataBindFormat.None);
-			this.mediasFormDataBinder.SetBindFormat(this.pisoValorTextBox, ELDETEC.Windows.Forms.DataBindFormat.None);
-			this.pisoFormDataBinder.SetBindFormat(this.pisoValorTextBox, ELDETEC.Windows.Forms.DataBindFormat.None);
-			this.indenizacoesFormDataBinder.SetBindFormat(this.pisoValorTextBox, ELDETEC.Windows.Forms.DataBindFormat.None);
-			this.estabilidadeFormDataBinder.SetBindFormat(this.pisoValorTextBox, ELDETEC.Windows.Forms.DataBindFormat.None);
+			this.indenizacoesFormDataBinder.SetBindActions(this.pisoValorTextBox, WK.Windows.Forms.DataBindActions.Save);
+			this.pisoFormDataBinder.SetBindActions(this.pisoValorTextBox, WK.Windows.Forms.DataBindActions.Save);
+			this.mediasFormDataBinder.SetBindActions(this.pisoValorTextBox, WK.Windows.Forms.DataBindActions.Save);
+			this.descontoFormDataBinder.SetBindActions(this.pisoValorTextBox, WK.Windows.Forms.DataBindActions.Save);
+			this.avisoPrevioFormDataBinder.SetBindActions(this.pisoValorTextBox, WK.Windows.Forms.DataBindActions.Save);
+			this.adicionaisFormDataBinder.SetBindActions(this.pisoValorTextBox, WK.Windows.Forms.DataBindActions.Save);
+			this.estabilidadeFormDataBinder.SetBindActions(this.pisoValorTextBox, WK.Windows.Forms.DataBindActions.Save);
+			this.reajustesFormDataBinder.SetBindActions(this.pisoValorTextBox, WK.Windows.Forms.DataBindActions.Save);
+			this.avisoPrevioFormDataBinder.SetBindFormat(this.pisoValorTextBox, WK.Windows.Forms.DataBindFormat.None);
+			this.adicionaisFormDataBinder.SetBindFormat(this.pisoValorTextBox, WK.Windows.Forms.DataBindFormat.None);
+			this.reajustesFormDataBinder.SetBindFormat(this.pisoValorTextBox, WK.Windows.Forms.DataBindFormat.None);
+			this.descontoFormDataBinder.SetBindFormat(this.pisoValorTextBox, WK.Windows.Forms.DataBindFormat.None);
+			this.mediasFormDataBinder.SetBindFormat(this.pisoValorTextBox, WK.Windows.Forms.DataBindFormat.None);
+			this.pisoFormDataBinder.SetBindFormat(this.pisoValorTextBox, WK.Windows.Forms.DataBindFormat.None);
+			this.indenizacoesFormDataBinder.SetBindFormat(this.pisoValorTextBox, WK.Windows.Forms.DataBindFormat.None);
+			this.estabilidadeFormDataBinder.SetBindFormat(this.pisoValorTextBox, WK.Windows.Forms.DataBindFormat.None);
 			this.adicionaisFormDataBinder.SetBindProperty(this.pisoValorTextBox, null);
 			this.pisoFormDataBinder.SetBindProperty(this.pisoValorTextBox, "ValorPiso");
 			this.avisoPrevioFormDataBinder.SetBindProperty(this.pisoValorTextBox, null);
@@ -394,22 +394,22 @@ namespace DalleLia
 			// adicionarPisoButton
 			// 
 			this.adicionarPisoButton.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Right)));
-			this.pisoFormDataBinder.SetBindActions(this.adicionarPisoButton, ELDETEC.Windows.Forms.DataBindActions.Save);
-			this.mediasFormDataBinder.SetBindActions(this.adicionarPisoButton, ELDETEC.Windows.Forms.DataBindActions.Save);
-			this.avisoPrevioFormDataBinder.SetBindActions(this.adicionarPisoButton, ELDETEC.Windows.Forms.DataBindActions.Save);
-			this.indenizacoesFormDataBinder.SetBindActions(this.adicionarPisoButton, ELDETEC.Windows.Forms.DataBindActions.Save);
-			this.estabilidadeFormDataBinder.SetBindActions(this.adicionarPisoButton, ELDETEC.Windows.Forms.DataBindActions.Save);
-			this.adicionaisFormDataBinder.SetBindActions(this.adicionarPisoButton, ELDETEC.Windows.Forms.DataBindActions.Save);
-			this.reajustesFormDataBinder.SetBindActions(this.adicionarPisoButton, ELDETEC.Windows.Forms.DataBindActions.Save);
-			this.descontoFormDataBinder.SetBindActions(this.adicionarPisoButton, ELDETEC.Windows.Forms.DataBindActions.Save);
-			this.pisoFormDataBinder.SetBindFormat(this.adicionarPisoButton, ELDETEC.Windows.Forms.DataBindFormat.None);
-			this.reajustesFormDataBinder.SetBindFormat(this.adicionarPisoButton, ELDETEC.Windows.Forms.DataBindFormat.None);
-			this.adicionaisFormDataBinder.SetBindFormat(this.adicionarPisoButton, ELDETEC.Windows.Forms.DataBindFormat.None);
-			this.estabilidadeFormDataBinder.SetBindFormat(this.adicionarPisoButton, ELDETEC.Windows.Forms.DataBindFormat.None);
-			this.descontoFormDataBinder.SetBindFormat(this.adicionarPisoButton, ELDETEC.Windows.Forms.DataBindFormat.None);
-			this.mediasFormDataBinder.SetBindFormat(this.adicionarPisoButton, ELDETEC.Windows.Forms.DataBindFormat.None);
-			this.avisoPrevioFormDataBinder.SetBindFormat(this.adicionarPisoButton, ELDETEC.Windows.Forms.DataBindFormat.None);
-			this.indenizacoesFormDataBinder.SetBindFormat(this.adicionarPisoButton, ELDETEC.Windows.Forms.DataBindFormat.None);
+			this.pisoFormDataBinder.SetBindActions(this.adicionarPisoButton, WK.Windows.Forms.DataBindActions.Save);
+			this.mediasFormDataBinder.SetBindActions(this.adicionarPisoButton, WK.Windows.Forms.DataBindActions.Save);
+			this.avisoPrevioFormDataBinder.SetBindActions(this.adicionarPisoButton, WK.Windows.Forms.DataBindActions.Save);
+			this.indenizacoesFormDataBinder.SetBindActions(this.adicionarPisoButton, WK.Windows.Forms.DataBindActions.Save);
+			this.estabilidadeFormDataBinder.SetBindActions(this.adicionarPisoButton, WK.Windows.Forms.DataBindActions.Save);
+			this.adicionaisFormDataBinder.SetBindActions(this.adicionarPisoButton, WK.Windows.Forms.DataBindActions.Save);
+			this.reajustesFormDataBinder.SetBindActions(this.adicionarPisoButton, WK.Windows.Forms.DataBindActions.Save);
+			this.descontoFormDataBinder.SetBindActions(this.adicionarPisoButton, WK.Windows.Forms.DataBindActions.Save);
+			this.pisoFormDataBinder.SetBindFormat(this.adicionarPisoButton, WK.Windows.Forms.DataBindFormat.None);
+			this.reajustesFormDataBinder.SetBindFormat(this.adicionarPisoButton, WK.Windows.Forms.DataBindFormat.None);
+			this.adicionaisFormDataBinder.SetBindFormat(this.adicionarPisoButton, WK.Windows.Forms.DataBindFormat.None);
+			this.estabilidadeFormDataBinder.SetBindFormat(this.adicionarPisoButton, WK.Windows.Forms.DataBindFormat.None);
+			this.descontoFormDataBinder.SetBindFormat(this.adicionarPisoButton, WK.Windows.Forms.DataBindFormat.None);
+			this.mediasFormDataBinder.SetBindFormat(this.adicionarPisoButton, WK.Windows.Forms.DataBindFormat.None);
+			this.avisoPrevioFormDataBinder.SetBindFormat(this.adicionarPisoButton, WK.Windows.Forms.DataBindFormat.None);
+			this.indenizacoesFormDataBinder.SetBindFormat(this.adicionarPisoButton, WK.Windows.Forms.DataBindFormat.None);
 			this.adicionaisFormDataBinder.SetBindProperty(this.adicionarPisoButton, null);
 			this.reajustesFormDataBinder.SetBindProperty(this.adicionarPisoButton, null);
 			this.estabilidadeFormDataBinder.SetBindProperty(this.adicionarPisoButton, null);
@@ -427,22 +427,22 @@ namespace DalleLia
 			// removerPisoButton
 			// 
 			this.removerPisoButton.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Right)));
-			this.pisoFormDataBinder.SetBindActions(this.removerPisoButton, ELDETEC.Windows.Forms.DataBindActions.Save);
-			this.mediasFormDataBinder.SetBindActions(this.removerPisoButton, ELDETEC.Windows.Forms.DataBindActions.Save);
-			this.avisoPrevioFormDataBinder.SetBindActions(this.removerPisoButton, ELDETEC.Windows.Forms.DataBindActions.Save);
-			this.indenizacoesFormDataBinder.SetBindActions(this.removerPisoButton, ELDETEC.Windows.Forms.DataBindActions.Save);
-			this.estabilidadeFormDataBinder.SetBindActions(this.removerPisoButton, ELDETEC.Windows.Forms.DataBindActions.Save);
-			this.adicionaisFormDataBinder.SetBindActions(this.removerPisoButton, ELDETEC.Windows.Forms.DataBindActions.Save);
-			this.reajustesFormDataBinder.SetBindActions(this.removerPisoButton, ELDETEC.Windows.Forms.DataBindActions.Save);
-			this.descontoFormDataBinder.SetBindActions(this.removerPisoButton, ELDETEC.Windows.Forms.DataBindActions.Save);
-			this.pisoFormDataBinder.SetBindFormat(this.removerPisoButton, ELDETEC.Windows.Forms.DataBindFormat.None);
-			this.reajustesFormDataBinder.SetBindFormat(this.removerPisoButton, ELDETEC.Windows.Forms.DataBindFormat.None);
-			this.adicionaisFormDataBinder.SetBindFormat(this.removerPisoButton, ELDETEC.Windows.Forms.DataBindFormat.None);
-			this.estabilidadeFormDataBinder.SetBindFormat(this.removerPisoButton, ELDETEC.Windows.Forms.DataBindFormat.None);
-			this.descontoFormDataBinder.SetBindFormat(this.removerPisoButton, ELDETEC.Windows.Forms.DataBindFormat.None);
-			this.mediasFormDataBinder.SetBindFormat(this.removerPisoButton, ELDETEC.Windows.Forms.DataBindFormat.None);
-			this.avisoPrevioFormDataBinder.SetBindFormat(this.removerPisoButton, ELDETEC.Windows.Forms.DataBindFormat.None);
-			this.indenizacoesFormDataBinder.SetBindFormat(this.removerPisoButton, ELDETEC.Windows.Forms.DataBindFormat.None);
+			this.pisoFormDataBinder.SetBindActions(this.removerPisoButton, WK.Windows.Forms.DataBindActions.Save);
+			this.mediasFormDataBinder.SetBindActions(this.removerPisoButton, WK.Windows.Forms.DataBindActions.Save);
+			this.avisoPrevioFormDataBinder.SetBindActions(this.removerPisoButton, WK.Windows.Forms.DataBindActions.Save);
+			this.indenizacoesFormDataBinder.SetBindActions(this.removerPisoButton, WK.Windows.Forms.DataBindActions.Save);
+			this.estabilidadeFormDataBinder.SetBindActions(this.removerPisoButton, WK.Windows.Forms.DataBindActions.Save);
+			this.adicionaisFormDataBinder.SetBindActions(this.removerPisoButton, WK.Windows.Forms.DataBindActions.Save);
+			this.reajustesFormDataBinder.SetBindActions(this.removerPisoButton, WK.Windows.Forms.DataBindActions.Save);
+			this.descontoFormDataBinder.SetBindActions(this.removerPisoButton, WK.Windows.Forms.DataBindActions.Save);
+			this.pisoFormDataBinder.SetBindFormat(this.removerPisoButton, WK.Windows.Forms.DataBindFormat.None);
+			this.reajustesFormDataBinder.SetBindFormat(this.removerPisoButton, WK.Windows.Forms.DataBindFormat.None);
+			this.adicionaisFormDataBinder.SetBindFormat(this.removerPisoButton, WK.Windows.Forms.DataBindFormat.None);
+			this.estabilidadeFormDataBinder.SetBindFormat(this.removerPisoButton, WK.Windows.Forms.DataBindFormat.None);
+			this.descontoFormDataBinder.SetBindFormat(this.removerPisoButton, WK.Windows.Forms.DataBindFormat.None);
+			this.mediasFormDataBinder.SetBindFormat(this.removerPisoButton, WK.Windows.Forms.DataBindFormat.None);
+			this.avisoPrevioFormDataBinder.SetBindFormat(this.removerPisoButton, WK.Windows.Forms.DataBindFormat.None);
+			this.indenizacoesFormDataBinder.SetBindFormat(this.removerPisoButton, WK.Windows.Forms.DataBindFormat.None);
 			this.adicionaisFormDataBinder.SetBindProperty(this.removerPisoButton, null);
 			this.reajustesFormDataBinder.SetBindProperty(this.removerPisoButton, null);
 			this.estabilidadeFormDataBinder.SetBindProperty(this.removerPisoButton, null);
@@ -460,22 +460,22 @@ namespace DalleLia
 			// alterarPisoButton
 			// 
 			this.alterarPisoButton.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Right)));
-			this.pisoFormDataBinder.SetBindActions(this.alterarPisoButton, ELDETEC.Windows.Forms.DataBindActions.Save);
-			this.mediasFormDataBinder.SetBindActions(this.alterarPisoButton, ELDETEC.Windows.Forms.DataBindActions.Save);
-			this.avisoPrevioFormDataBinder.SetBindActions(this.alterarPisoButton, ELDETEC.Windows.Forms.DataBindActions.Save);
-			this.indenizacoesFormDataBinder.SetBindActions(this.alterarPisoButton, ELDETEC.Windows.Forms.DataBindActions.Save);
-			this.estabilidadeFormDataBinder.SetBindActions(this.alterarPisoButton, ELDETEC.Windows.Forms.DataBindActions.Save);
-			this.adicionaisFormDataBinder.SetBindActions(this.alterarPisoButton, ELDETEC.Windows.Forms.DataBindActions.Save);
-			this.reajustesFormDataBinder.SetBindActions(this.alterarPisoButton, ELDETEC.Windows.Forms.DataBindActions.Save);
-			this.descontoFormDataBinder.SetBindActions(this.alterarPisoButton, ELDETEC.Windows.Forms.DataBindActions.Save);
-			this.pisoFormDataBinder.SetBindFormat(this.alterarPisoButton, ELDETEC.Windows.Forms.DataBindFormat.None);
-			this.reajustesFormDataBinder.SetBindFormat(this.alterarPisoButton, ELDETEC.Windows.Forms.DataBindFormat.None);
-			this.adicionaisFormDataBinder.SetBindFormat(this.alterarPisoButton, ELDETEC.Windows.Forms.DataBindFormat.None);
-			this.estabilidadeFormDataBinder.SetBindFormat(this.alterarPisoButton, ELDETEC.Windows.Forms.DataBindFormat.None);
-			this.descontoFormDataBinder.SetBindFormat(this.alterarPisoButton, ELDETEC.Windows.Forms.DataBindFormat.None);
-			this.mediasFormDataBinder.SetBindFormat(this.alterarPisoButton, ELDETEC.Windows.Forms.DataBindFormat.None);
-			this.avisoPrevioFormDataBinder.SetBindFormat(this.alterarPisoButton, ELDETEC.Windows.Forms.DataBindFormat.None);
-			this.indenizacoesFormDataBinder.SetBindFormat(this.alterarPisoButton, ELDETEC.Windows.Forms.DataBindFormat.None);
+			this.pisoFormDataBinder.SetBindActions(this.alterarPisoButton, WK.Windows.Forms.DataBindActions.Save);
+			this.mediasFormDataBinder.SetBindActions(this.alterarPisoButton, WK.Windows.Forms.DataBindActions.Save);
+			this.avisoPrevioFormDataBinder.SetBindActions(this.alterarPisoButton, WK.Windows.Forms.DataBindActions.Save);
+			this.indenizacoesFormDataBinder.SetBindActions(this.alterarPisoButton, WK.Windows.Forms.DataBindActions.Save);
+			this.estabilidadeFormDataBinder.SetBindActions(this.alterarPisoButton, WK.Windows.Forms.DataBindActions.Save);
+			this.adicionaisFormDataBinder.SetBindActions(this.alterarPisoButton, WK.Windows.Forms.DataBindActions.Save);
+			this.reajustesFormDataBinder.SetBindActions(this.alterarPisoButton, WK.Windows.Forms.DataBindActions.Save);
+			this.descontoFormDataBinder.SetBindActions(this.alterarPisoButton, WK.Windows.Forms.DataBindActions.Save);
+			this.pisoFormDataBinder.SetBindFormat(this.alterarPisoButton, WK.Windows.Forms.DataBindFormat.None);
+			this.reajustesFormDataBinder.SetBindFormat(this.alterarPisoButton, WK.Windows.Forms.DataBindFormat.None);
+			this.adicionaisFormDataBinder.SetBindFormat(this.alterarPisoButton, WK.Windows.Forms.DataBindFormat.None);
+			this.estabilidadeFormDataBinder.SetBindFormat(this.alterarPisoButton, WK.Windows.Forms.DataBindFormat.None);
+			this.descontoFormDataBinder.SetBindFormat(this.alterarPisoButton, WK.Windows.Forms.DataBindFormat.None);
+			this.mediasFormDataBinder.SetBindFormat(this.alterarPisoButton, WK.Windows.Forms.DataBindFormat.None);
+			this.avisoPrevioFormDataBinder.SetBindFormat(this.alterarPisoButton, WK.Windows.Forms.DataBindFormat.None);
+			this.indenizacoesFormDataBinder.SetBindFormat(this.alterarPisoButton, WK.Windows.Forms.DataBindFormat.None);
 			this.adicionaisFormDataBinder.SetBindProperty(this.alterarPisoButton, null);
 			this.reajustesFormDataBinder.SetBindProperty(this.alterarPisoButton, null);
 			this.estabilidadeFormDataBinder.SetBindProperty(this.alterarPisoButton, null);
@@ -495,22 +495,22 @@ namespace DalleLia
 			this.pisoGrid.Anchor = ((System.Windows.Forms.AnchorStyles)((((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Bottom) 
             | System.Windows.Forms.AnchorStyles.Left) 
             | System.Windows.Forms.AnchorStyles.Right)));
-			this.indenizacoesFormDataBinder.SetBindActions(this.pisoGrid, ELDETEC.Windows.Forms.DataBindActions.Save);
-			this.estabilidadeFormDataBinder.SetBindActions(this.pisoGrid, ELDETEC.Windows.Forms.DataBindActions.Save);
-			this.mediasFormDataBinder.SetBindActions(this.pisoGrid, ELDETEC.Windows.Forms.DataBindActions.Save);
-			this.avisoPrevioFormDataBinder.SetBindActions(this.pisoGrid, ELDETEC.Windows.Forms.DataBindActions.Save);
-			this.descontoFormDataBinder.SetBindActions(this.pisoGrid, ELDETEC.Windows.Forms.DataBindActions.Save);
-			this.reajustesFormDataBinder.SetBindActions(this.pisoGrid, ELDETEC.Windows.Forms.DataBindActions.Save);
-			this.adicionaisFormDataBinder.SetBindActions(this.pisoGrid, ELDETEC.Windows.Forms.DataBindActions.Save);
-			this.pisoFormDataBinder.SetBindActions(this.pisoGrid, ELDETEC.Windows.Forms.DataBindActions.Save);
-			this.indenizacoesFormDataBinder.SetBindFormat(this.pisoGrid, ELDETEC.Windows.Forms.DataBindFormat.None);
-			this.estabilidadeFormDataBinder.SetBindFormat(this.pisoGrid, ELDETEC.Windows.Forms.DataBindFormat.None);
-			this.reajustesFormDataBinder.SetBindFormat(this.pisoGrid, ELDETEC.Windows.Forms.DataBindFormat.None);
-			this.pisoFormDataBinder.SetBindFormat(this.pisoGrid, ELDETEC.Windows.Forms.DataBindFormat.None);
-			this.avisoPrevioFormDataBinder.SetBindFormat(this.pisoGrid, ELDETEC.Windows.Forms.DataBindFormat.None);
-			this.adicionaisFormDataBinder.SetBindFormat(this.pisoGrid, ELDETEC.Windows.Forms.DataBindFormat.None);
-			this.mediasFormDataBinder.SetBindFormat(this.pisoGrid, ELDETEC.Windows.Forms.DataBindFormat.None);
-			this.descontoFormDataBinder.SetBindFormat(this.pisoGrid, ELDETEC.Windows.Forms.DataBindFormat.None);
+			this.indenizacoesFormDataBinder.SetBindActions(this.pisoGrid, WK.Windows.Forms.DataBindActions.Save);
+			this.estabilidadeFormDataBinder.SetBindActions(this.pisoGrid, WK.Windows.Forms.DataBindActions.Save);
+			this.mediasFormDataBinder.SetBindActions(this.pisoGrid, WK.Windows.Forms.DataBindActions.Save);
+			this.avisoPrevioFormDataBinder.SetBindActions(this.pisoGrid, WK.Windows.Forms.DataBindActions.Save);
+			this.descontoFormDataBinder.SetBindActions(this.pisoGrid, WK.Windows.Forms.DataBindActions.Save);
+			this.reajustesFormDataBinder.SetBindActions(this.pisoGrid, WK.Windows.Forms.DataBindActions.Save);
+			this.adicionaisFormDataBinder.SetBindActions(this.pisoGrid, WK.Windows.Forms.DataBindActions.Save);
+			this.pisoFormDataBinder.SetBindActions(this.pisoGrid, WK.Windows.Forms.DataBindActions.Save);
+			this.indenizacoesFormDataBinder.SetBindFormat(this.pisoGrid, WK.Windows.Forms.DataBindFormat.None);
+			this.estabilidadeFormDataBinder.SetBindFormat(this.pisoGrid, WK.Windows.Forms.DataBindFormat.None);
+			this.reajustesFormDataBinder.SetBindFormat(this.pisoGrid, WK.Windows.Forms.DataBindFormat.None);
+			this.pisoFormDataBinder.SetBindFormat(this.pisoGrid, WK.Windows.Forms.DataBindFormat.None);
+			this.avisoPrevioFormDataBinder.SetBindFormat(this.pisoGrid, WK.Windows.Forms.DataBindFormat.None);
+			this.adicionaisFormDataBinder.SetBindFormat(this.pisoGrid, WK.Windows.Forms.DataBindFormat.None);
+			this.mediasFormDataBinder.SetBindFormat(this.pisoGrid, WK.Windows.Forms.DataBindFormat.None);
+			this.descontoFormDataBinder.SetBindFormat(this.pisoGrid, WK.Windows.Forms.DataBindFormat.None);
 			this.reajustesFormDataBinder.SetBindProperty(this.pisoGrid, null);
 			this.mediasFormDataBinder.SetBindProperty(this.pisoGrid, null);
 			this.descontoFormDataBinder.SetBindProperty(this.pisoGrid, null);
@@ -519,7 +519,7 @@ namespace DalleLia
 			this.estabilidadeFormDataBinder.SetBindProperty(this.pisoGrid, null);
 			this.indenizacoesFormDataBinder.SetBindProperty(this.pisoGrid, null);
 			this.adicionaisFormDataBinder.SetBindProperty(this.pisoGrid, null);
-			this.pisoGrid.Columns.AddRange(new ELDETEC.Windows.Forms.WKGridColumn[] {
+			this.pisoGrid.Columns.AddRange(new WK.Windows.Forms.WKGridColumn[] {
             this.pisoGridColumn,
             this.proporcionalGridColumn,
             this.incidenciaGridColumn});
@@ -529,7 +529,7 @@ namespace DalleLia
 			this.pisoGrid.Size = new System.Drawing.Size(986, 323);
 			this.pisoGrid.TabIndex = 8;
 			this.pisoGrid.TabStop = false;
-			this.pisoGrid.LoadCellStyle += new ELDETEC.Windows.Forms.LoadCellStyleEventHandler(this.pisoGrid_LoadCellStyle);
+			this.pisoGrid.LoadCellStyle += new WK.Windows.Forms.LoadCellStyleEventHandler(this.pisoGrid_LoadCellStyle);
 			// 
 			// pisoGridColumn
 			// 
@@ -553,22 +553,22 @@ namespace DalleLia
 			// 
 			this.pisoLabel.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Left)));
 			this.pisoLabel.AutoSize = true;
-			this.descontoFormDataBinder.SetBindActions(this.pisoLabel, ELDETEC.Windows.Forms.DataBindActions.Save);
-			this.adicionaisFormDataBinder.SetBindActions(this.pisoLabel, ELDETEC.Windows.Forms.DataBindActions.Save);
-			this.avisoPrevioFormDataBinder.SetBindActions(this.pisoLabel, ELDETEC.Windows.Forms.DataBindActions.Save);
-			this.pisoFormDataBinder.SetBindActions(this.pisoLabel, ELDETEC.Windows.Forms.DataBindActions.Save);
-			this.estabilidadeFormDataBinder.SetBindActions(this.pisoLabel, ELDETEC.Windows.Forms.DataBindActions.Save);
-			this.mediasFormDataBinder.SetBindActions(this.pisoLabel, ELDETEC.Windows.Forms.DataBindActions.Save);
-			this.indenizacoesFormDataBinder.SetBindActions(this.pisoLabel, ELDETEC.Windows.Forms.DataBindActions.Save);
-			this.reajustesFormDataBinder.SetBindActions(this.pisoLabel, ELDETEC.Windows.Forms.DataBindActions.Save);
-			this.avisoPrevioFormDataBinder.SetBindFormat(this.pisoLabel, ELDETEC.Windows.Forms.DataBindFormat.None);
-			this.indenizacoesFormDataBinder.SetBindFormat(this.pisoLabel, ELDETEC.Windows.Forms.DataBindFormat.None);
-			this.mediasFormDataBinder.SetBindFormat(this.pisoLabel, ELDETEC.Windows.Forms.DataBindFormat.None);
-			this.descontoFormDataBinder.SetBindFormat(this.pisoLabel, ELDETEC.Windows.Forms.DataBindFormat.None);
-			this.pisoFormDataBinder.SetBindFormat(this.pisoLabel, ELDETEC.Windows.Forms.DataBindFormat.None);
-			this.reajustesFormDataBinder.SetBindFormat(this.pisoLabel, ELDETEC.Windows.Forms.DataBindFormat.None);
-			this.estabilidadeFormDataBinder.SetBindFormat(this.pisoLabel, ELDETEC.Windows.Forms.DataBindFormat.None);
-			this.adicionaisFormDataBinder.SetBindFormat(this.pisoLabel, ELDETEC.Windows.Forms.DataBindFormat.None);
+			this.descontoFormDataBinder.SetBindActions(this.pisoLabel, WK.Windows.Forms.DataBindActions.Save);
+			this.adicionaisFormDataBinder.SetBindActions(this.pisoLabel, WK.Windows.Forms.DataBindActions.Save);
+			this.avisoPrevioFormDataBinder.SetBindActions(this.pisoLabel, WK.Windows.Forms.DataBindActions.Save);
+			this.pisoFormDataBinder.SetBindActions(this.pisoLabel, WK.Windows.Forms.DataBindActions.Save);
+			this.estabilidadeFormDataBinder.SetBindActions(this.pisoLabel, WK.Windows.Forms.DataBindActions.Save);
+			this.mediasFormDataBinder.SetBindActions(this.pisoLabel, WK.Windows.Forms.DataBindActions.Save);
+			this.indenizacoesFormDataBinder.SetBindActions(this.pisoLabel, WK.Windows.Forms.DataBindActions.Save);
+			this.reajustesFormDataBinder.SetBindActions(this.pisoLabel, WK.Windows.Forms.DataBindActions.Save);
+			this.avisoPrevioFormDataBinder.SetBindFormat(this.pisoLabel, WK.Windows.Forms.DataBindFormat.None);
+			this.indenizacoesFormDataBinder.SetBindFormat(this.pisoLabel, WK.Windows.Forms.DataBindFormat.None);
+			this.mediasFormDataBinder.SetBindFormat(this.pisoLabel, WK.Windows.Forms.DataBindFormat.None);
+			this.descontoFormDataBinder.SetBindFormat(this.pisoLabel, WK.Windows.Forms.DataBindFormat.None);
+			this.pisoFormDataBinder.SetBindFormat(this.pisoLabel, WK.Windows.Forms.DataBindFormat.None);
+			this.reajustesFormDataBinder.SetBindFormat(this.pisoLabel, WK.Windows.Forms.DataBindFormat.None);
+			this.estabilidadeFormDataBinder.SetBindFormat(this.pisoLabel, WK.Windows.Forms.DataBindFormat.None);
+			this.adicionaisFormDataBinder.SetBindFormat(this.pisoLabel, WK.Windows.Forms.DataBindFormat.None);
 			this.adicionaisFormDataBinder.SetBindProperty(this.pisoLabel, null);
 			this.avisoPrevioFormDataBinder.SetBindProperty(this.pisoLabel, null);
 			this.descontoFormDataBinder.SetBindProperty(this.pisoLabel, null);
@@ -587,22 +587,22 @@ namespace DalleLia
 			// 
 			this.salariosPisoIncidenciasUserControl.Anchor = ((System.Windows.Forms.AnchorStyles)(((System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Left) 
             | System.Windows.Forms.AnchorStyles.Right)));
-			this.estabilidadeFormDataBinder.SetBindActions(this.salariosPisoIncidenciasUserControl, ELDETEC.Windows.Forms.DataBindActions.Save);
-			this.adicionaisFormDataBinder.SetBindActions(this.salariosPisoIncidenciasUserControl, ELDETEC.Windows.Forms.DataBindActions.Save);
-			this.avisoPrevioFormDataBinder.SetBindActions(this.salariosPisoIncidenciasUserControl, ELDETEC.Windows.Forms.DataBindActions.Save);
-			this.reajustesFormDataBinder.SetBindActions(this.salariosPisoIncidenciasUserControl, ELDETEC.Windows.Forms.DataBindActions.Save);
-			this.pisoFormDataBinder.SetBindActions(this.salariosPisoIncidenciasUserControl, ELDETEC.Windows.Forms.DataBindActions.Save);
-			this.descontoFormDataBinder.SetBindActions(this.salariosPisoIncidenciasUserControl, ELDETEC.Windows.Forms.DataBindActions.Save);
-			this.indenizacoesFormDataBinder.SetBindActions(this.salariosPisoIncidenciasUserControl, ELDETEC.Windows.Forms.DataBindActions.Save);
-			this.mediasFormDataBinder.SetBindActions(this.salariosPisoIncidenciasUserControl, ELDETEC.Windows.Forms.DataBindActions.Save);
-			this.indenizacoesFormDataBinder.SetBindFormat(this.salariosPisoIncidenciasUserControl, ELDETEC.Windows.Forms.DataBindFormat.None);
-			this.estabilidadeFormDataBinder.SetBindFormat(this.salariosPisoIncidenciasUserControl, ELDETEC.Windows.Forms.DataBindFormat.None);
-			this.reajustesFormDataBinder.SetBindFormat(this.salariosPisoIncidenciasUserControl, ELDETEC.Windows.Forms.DataBindFormat.None);
-			this.adicionaisFormDataBinder.SetBindFormat(this.salariosPisoIncidenciasUserControl, ELDETEC.Windows.Forms.DataBindFormat.None);
-			this.pisoFormDataBinder.SetBindFormat(this.salariosPisoIncidenciasUserControl, ELDETEC.Windows.Forms.DataBindFormat.None);
-			this.descontoFormDataBinder.SetBindFormat(this.salariosPisoIncidenciasUserControl, ELDETEC.Windows.Forms.DataBindFormat.None);
-			this.mediasFormDataBinder.SetBindFormat(this.salariosPisoIncidenciasUserControl, ELDETEC.Windows.Forms.DataBindFormat.None);
-			this.avisoPrevioFormDataBinder.SetBindFormat(this.salariosPisoIncidenciasUserControl, ELDETEC.Windows.Forms.DataBindFormat.None);
+			this.estabilidadeFormDataBinder.SetBindActions(this.salariosPisoIncidenciasUserControl, WK.Windows.Forms.DataBindActions.Save);
+			this.adicionaisFormDataBinder.SetBindActions(this.salariosPisoIncidenciasUserControl, WK.Windows.Forms.DataBindActions.Save);
+			this.avisoPrevioFormDataBinder.SetBindActions(this.salariosPisoIncidenciasUserControl, WK.Windows.Forms.DataBindActions.Save);
+			this.reajustesFormDataBinder.SetBindActions(this.salariosPisoIncidenciasUserControl, WK.Windows.Forms.DataBindActions.Save);
+			this.pisoFormDataBinder.SetBindActions(this.salariosPisoIncidenciasUserControl, WK.Windows.Forms.DataBindActions.Save);
+			this.descontoFormDataBinder.SetBindActions(this.salariosPisoIncidenciasUserControl, WK.Windows.Forms.DataBindActions.Save);
+			this.indenizacoesFormDataBinder.SetBindActions(this.salariosPisoIncidenciasUserControl, WK.Windows.Forms.DataBindActions.Save);
+			this.mediasFormDataBinder.SetBindActions(this.salariosPisoIncidenciasUserControl, WK.Windows.Forms.DataBindActions.Save);
+			this.indenizacoesFormDataBinder.SetBindFormat(this.salariosPisoIncidenciasUserControl, WK.Windows.Forms.DataBindFormat.None);
+			this.estabilidadeFormDataBinder.SetBindFormat(this.salariosPisoIncidenciasUserControl, WK.Windows.Forms.DataBindFormat.None);
+			this.reajustesFormDataBinder.SetBindFormat(this.salariosPisoIncidenciasUserControl, WK.Windows.Forms.DataBindFormat.None);
+			this.adicionaisFormDataBinder.SetBindFormat(this.salariosPisoIncidenciasUserControl, WK.Windows.Forms.DataBindFormat.None);
+			this.pisoFormDataBinder.SetBindFormat(this.salariosPisoIncidenciasUserControl, WK.Windows.Forms.DataBindFormat.None);
+			this.descontoFormDataBinder.SetBindFormat(this.salariosPisoIncidenciasUserControl, WK.Windows.Forms.DataBindFormat.None);
+			this.mediasFormDataBinder.SetBindFormat(this.salariosPisoIncidenciasUserControl, WK.Windows.Forms.DataBindFormat.None);
+			this.avisoPrevioFormDataBinder.SetBindFormat(this.salariosPisoIncidenciasUserControl, WK.Windows.Forms.DataBindFormat.None);
 			this.pisoFormDataBinder.SetBindProperty(this.salariosPisoIncidenciasUserControl, null);
 			this.estabilidadeFormDataBinder.SetBindProperty(this.salariosPisoIncidenciasUserControl, null);
 			this.indenizacoesFormDataBinder.SetBindProperty(this.salariosPisoIncidenciasUserControl, null);
@@ -618,20 +618,20 @@ namespace DalleLia
 			// 
 			// pisoEstadualGroupBox
 			// 
-			this.indenizacoesFormDataBinder.SetBindActions(this.pisoEstadualGroupBox, ELDETEC.Windows.Forms.DataBindActions.Save);
-			this.reajustesFormDataBinder.SetBindActions(this.pisoEstadualGroupBox, ELDETEC.Windows.Forms.DataBindActions.Save);
-			this.pisoFormDataBinder.SetBindActions(this.pisoEstadualGroupBox, ELDETEC.Windows.Forms.DataBindActions.Save);
-			this.descontoFormDataBinder.SetBindActions(this.pisoEstadualGroupBox, ELDETEC.Windows.Forms.DataBindActions.Save);
-			this.mediasFormDataBinder.SetBindActions(this.pisoEstadualGroupBox, ELDETEC.Windows.Forms.DataBindActions.Save);
-			this.estabilidadeFormDataBinder.SetBindActions(this.pisoEstadualGroupBox, ELDETEC.Windows.Forms.DataBindActions.Save);
-			this.adicionaisFormDataBinder.SetBindActions(this.pisoEstadualGroupBox, ELDETEC.Windows.Forms.DataBindActions.Save);
-			this.avisoPrevioFormDataBinder.SetBindActions(this.pisoEstadualGroupBox, ELDETEC.Windows.Forms.DataBindActions.Save);
-			this.indenizacoesFormDataBinder.SetBindFormat(this.pisoEstadualGroupBox, ELDETEC.Windows.Forms.DataBindFormat.None);
-			this.estabilidadeFormDataBinder.SetBindFormat(this.pisoEstadualGroupBox, ELDETEC.Windows.Forms.DataBindFormat.None);
-			this.descontoFormDataBinder.SetBindFormat(this.pisoEstadualGroupBox, ELDETEC.Windows.Forms.DataBindFormat.None);
-			this.avisoPrevioFormDataBinder.SetBindFormat(this.pisoEstadualGroupBox, ELDETEC.Windows.Forms.DataBindFormat.None);
-			this.mediasFormDataBinder.SetBindFormat(this.pisoEstadualGroupBox, ELDETEC.Windows.Forms.DataBindFormat.None);
-			this.adicionaisFormDataBinder.SetBindFormat(this.pisoEstadualGroupBox, ELDETEC.Windows.Forms.DataBindFormat.None);
+			this.indenizacoesFormDataBinder.SetBindActions(this.pisoEstadualGroupBox, WK.Windows.Forms.DataBindActions.Save);
+			this.reajustesFormDataBinder.SetBindActions(this.pisoEstadualGroupBox, WK.Windows.Forms.DataBindActions.Save);
+			this.pisoFormDataBinder.SetBindActions(this.pisoEstadualGroupBox, WK.Windows.Forms.DataBindActions.Save);
+			this.descontoFormDataBinder.SetBindActions(this.pisoEstadualGroupBox, WK.Windows.Forms.DataBindActions.Save);
+			this.mediasFormDataBinder.SetBindActions(this.pisoEstadualGroupBox, WK.Windows.Forms.DataBindActions.Save);
+			this.estabilidadeFormDataBinder.SetBindActions(this.pisoEstadualGroupBox, WK.Windows.Forms.DataBindActions.Save);
+			this.adicionaisFormDataBinder.SetBindActions(this.pisoEstadualGroupBox, WK.Windows.Forms.DataBindActions.Save);
+			this.avisoPrevioFormDataBinder.SetBindActions(this.pisoEstadualGroupBox, WK.Windows.Forms.DataBindActions.Save);
+			this.indenizacoesFormDataBinder.SetBindFormat(this.pisoEstadualGroupBox, WK.Windows.Forms.DataBindFormat.None);
+			this.estabilidadeFormDataBinder.SetBindFormat(this.pisoEstadualGroupBox, WK.Windows.Forms.DataBindFormat.None);
+			this.descontoFormDataBinder.SetBindFormat(this.pisoEstadualGroupBox, WK.Windows.Forms.DataBindFormat.None);
+			this.avisoPrevioFormDataBinder.SetBindFormat(this.pisoEstadualGroupBox, WK.Windows.Forms.DataBindFormat.None);
+			this.mediasFormDataBinder.SetBindFormat(this.pisoEstadualGroupBox, WK.Windows.Forms.DataBindFormat.None);
+			this.adicionaisFormDataBinder.SetBindFormat(this.pisoEstadualGroupBox, WK.Windows.Forms.DataBindFormat.None);
 		}
 	}
 }

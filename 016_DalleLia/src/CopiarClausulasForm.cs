@@ -55,8 +55,8 @@ namespace DalleLia
             // When a module is missing, its group stays disabled and its clause types remain
             // unselected.
             this.folhaGroupBox.Enabled = RadarInstance.EmpresaAtual.
-                                             PossuiModulo(Modulo.FOLHA_DE_PAGAMENTO);
-            pontoGroupBox.Enabled = RadarInstance.EmpresaAtual.PossuiModulo(Modulo.CONTROLE_PONTO);
+                                             PossuiModulo(Modulo.Folha);
+            pontoGroupBox.Enabled = RadarInstance.EmpresaAtual.PossuiModulo(Modulo.Ponto);
 
             
             this.sindicatoEmpregado = sindicatoEmpregado;

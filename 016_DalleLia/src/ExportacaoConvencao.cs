@@ -3,16 +3,11 @@ using System.Collections.Generic;
 using System.Linq;
 using System.Windows.Forms;
 using WK;
-using WK.Graficos.TelaFiltro;
 using WK.Importacao;
 using ELDETEC.Radar;
 using ELDETEC.Radar.Biz;
 using ELDETEC.Radar.Objetos;
-using ELDETEC.Radar.Windows.Biz.Importacao;
-using ELDETEC.Radar.Windows.Formularios.ObjetosFixos;
-using WK.Relatorio;
 using ELDETEC.Radar.Importacao;
-using WK.Graficos;
 
 namespace DalleLia
 {

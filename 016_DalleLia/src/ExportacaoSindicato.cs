@@ -4,14 +4,10 @@ using System.Linq;
 using System.Windows.Forms;
 using System.Runtime.Remoting;
 using WK;
-using WK.Graficos.TelaFiltro;
 using WK.Importacao;
 using ELDETEC.Radar;
 using ELDETEC.Radar.Biz;
 using ELDETEC.Radar.Objetos;
-using ELDETEC.Radar.Windows.Biz.Importacao;
-using ELDETEC.Radar.Windows.Formularios.ObjetosFixos;
-using WK.Relatorio;
 
 
 namespace DalleLia

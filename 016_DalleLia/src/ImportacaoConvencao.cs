@@ -6,7 +6,6 @@ using WK.Importacao;
 using ELDETEC.Radar.Biz;
 using ELDETEC.Radar.Importacao;
 using ELDETEC.Radar.Objetos;
-using WK.WKCalcInterno;
 using ELDETEC.Radar;
 
 namespace DalleLia

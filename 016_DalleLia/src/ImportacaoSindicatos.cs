@@ -3,15 +3,10 @@ using System.Reflection;
 using System.Windows.Forms;
 using System.Runtime.Remoting;
 using WK;
-using WK.Graficos.TelaFiltro;
 using WK.Importacao;
 using ELDETEC.Radar;
 using ELDETEC.Radar.Biz;
 using ELDETEC.Radar.Objetos;
-using ELDETEC.Radar.Windows.Biz.Importacao;
-using ELDETEC.Radar.Windows.Formularios.ObjetosFixos;
-using WK.Relatorio;
-using WK.WKCalcInterno;
 using ELDETEC.Radar.Importacao;
 
 

@@ -1,6 +1,6 @@
 using System.Windows.Forms;
 using ELDETEC.Radar.Objetos;
-using ELDETEC.Windows.Forms;
+using WK.Windows.Forms;
 
 namespace DalleLia
 {

@@ -5,7 +5,6 @@ using System.Windows.Forms;
 using WK.Windows.Forms;
 using ELDETEC.Radar.Objetos;
 using ELDETEC.Radar;
-using DalleLia.Properties;
 using WK.Windows.Forms.Validators;
 
 namespace DalleLia

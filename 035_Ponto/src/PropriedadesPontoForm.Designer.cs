@@ -20,13 +20,13 @@ namespace Ponto
 			this.components = new System.ComponentModel.Container();
 			this.cancelarButton = new System.Windows.Forms.Button();
 			this.okButton = new System.Windows.Forms.Button();
-			this.propriedadesTabControl = new ELDETEC.Windows.Forms.WKTabControl();
+			this.propriedadesTabControl = new WK.Windows.Forms.WKTabControl();
 			this.geralTabPage = new System.Windows.Forms.TabPage();
 			this.propriedadesRHUserControl = new ELDETEC.Radar.Windows.PropriedadesRHUserControl();
 			this.groupBox1 = new System.Windows.Forms.GroupBox();
-			this.descDesconsideradasLabel = new ELDETEC.Windows.Forms.WKToolTipLabel(this.components);
-			this.descGrupoHistoricoLabel = new ELDETEC.Windows.Forms.WKToolTipLabel(this.components);
-			this.limiteMinMarcacoesTextBox = new ELDETEC.Windows.Forms.HoraTextBox();
+			this.descDesconsideradasLabel = new WK.Windows.Forms.WKToolTipLabel(this.components);
+			this.descGrupoHistoricoLabel = new WK.Windows.Forms.WKToolTipLabel(this.components);
+			this.limiteMinMarcacoesTextBox = new WK.Windows.Forms.HoraTextBox();
 			this.histDesconsideraTextBox = new ELDETEC.Radar.Windows.HistoricoTextBox();
 			this.label5 = new System.Windows.Forms.Label();
 			this.label3 = new System.Windows.Forms.Label();
@@ -54,10 +54,10 @@ namespace Ponto
 			this.horasExtrasTabPage = new System.Windows.Forms.TabPage();
 			this.horasExtrasUserControl = new ELDETEC.Radar.Ponto.Windows.PropriedadeHorasExtrasUserControl();
 			this.tabPage1 = new System.Windows.Forms.TabPage();
-			this.descricaoRepLabel = new ELDETEC.Windows.Forms.WKToolTipLabel(this.components);
+			this.descricaoRepLabel = new WK.Windows.Forms.WKToolTipLabel(this.components);
 			this.repTextBox = new ELDETEC.Radar.Ponto.Windows.RepTextBoxSelecaoMultipla();
 			this.label6 = new System.Windows.Forms.Label();
-			this.horarioTextBox = new ELDETEC.Windows.Forms.HoraTextBox();
+			this.horarioTextBox = new WK.Windows.Forms.HoraTextBox();
 			this.horaLabel = new System.Windows.Forms.Label();
 			this.propriedadesTabControl.SuspendLayout();
 			this.geralTabPage.SuspendLayout();
@@ -545,14 +545,14 @@ namespace Ponto
 
 		private System.Windows.Forms.Button cancelarButton;
 		private System.Windows.Forms.Button okButton;
-		private ELDETEC.Windows.Forms.WKTabControl propriedadesTabControl;
+		private WK.Windows.Forms.WKTabControl propriedadesTabControl;
 		private System.Windows.Forms.TabPage geralTabPage;
 		private System.Windows.Forms.TabPage situacoesTabPage;
 		private System.Windows.Forms.TabPage horasExtrasTabPage;
 		private System.Windows.Forms.GroupBox groupBox1;
 		private ELDETEC.Radar.Windows.HistoricoTextBox grupoHistoricoTextBox;
 		private System.Windows.Forms.Label label1;
-		private ELDETEC.Windows.Forms.HoraTextBox limiteMinMarcacoesTextBox;
+		private WK.Windows.Forms.HoraTextBox limiteMinMarcacoesTextBox;
 		private System.Windows.Forms.Label label3;
 		private ELDETEC.Radar.Windows.HistoricoTextBox histDesconsideraTextBox;
 		private System.Windows.Forms.Label label5;
@@ -575,14 +575,14 @@ namespace Ponto
 		private System.Windows.Forms.Label label2;
 		private ELDETEC.Radar.Windows.SituacaoTextBox sitMarcacoesNaoIdentificadasTextBox;
 		private ELDETEC.Radar.Windows.PropriedadesRHUserControl propriedadesRHUserControl;
-		private ELDETEC.Windows.Forms.WKToolTipLabel descDesconsideradasLabel;
-		private ELDETEC.Windows.Forms.WKToolTipLabel descGrupoHistoricoLabel;
+		private WK.Windows.Forms.WKToolTipLabel descDesconsideradasLabel;
+		private WK.Windows.Forms.WKToolTipLabel descGrupoHistoricoLabel;
 		private ELDETEC.Radar.Ponto.Windows.PropriedadeHorasExtrasUserControl horasExtrasUserControl;
 		private System.Windows.Forms.TabPage tabPage1;
-		private ELDETEC.Windows.Forms.HoraTextBox horarioTextBox;
+		private WK.Windows.Forms.HoraTextBox horarioTextBox;
 		private System.Windows.Forms.Label horaLabel;
 		private ELDETEC.Radar.Ponto.Windows.RepTextBoxSelecaoMultipla repTextBox;
 		private System.Windows.Forms.Label label6;
-		private ELDETEC.Windows.Forms.WKToolTipLabel descricaoRepLabel;
+		private WK.Windows.Forms.WKToolTipLabel descricaoRepLabel;
 	}
 }

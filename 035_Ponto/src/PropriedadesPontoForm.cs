@@ -2,6 +2,7 @@ using System;
 using System.Linq;
 using System.Windows.Forms;
 
+using WK;
 using ELDETEC;
 using ELDETEC.Windows.Forms;
 using ELDETEC.Radar;

@@ -14,6 +14,7 @@ using System.Linq;
 using System.Reflection;
 using Microsoft.CSharp.RuntimeBinder;
 using System.Runtime.CompilerServices;
+using TipoProcessoLog = ELDETEC.Radar.Integracao.Radar.RadarLog.TipoProcessoLog;
 
 namespace DFAfast
 {

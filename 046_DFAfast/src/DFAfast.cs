@@ -8,31 +8,17 @@ namespace DFAfast
 	using System.Windows.Forms;
 
 	using WK;
-	using WK.JustificativasPonto;
 	using ELDETEC.Radar;
-	using ELDETEC.Radar.Modelo;
 	using ELDETEC.Radar.Objetos;
 	using ELDETEC.Radar.Windows;
 	using WK.Windows.Forms;
 	using WK.Windows.Forms.Validators;
 	using WK.Windows.Filtro;
-	using WK.Handlers.Datas.AciveRecord;
-	using ELDETEC.Radar.Windows.Worker;
 	using WK.Windows.Filtro.Objetos;
 	using System.Linq;
-	using WK.Modelo;
 	using System.Collections;
-	using ELDETEC.Radar.Windows.SelecaoLeiauteForm;
-	using WK.RadarM;
-	using Syncfusion.Windows.Forms.Tools;
-	using WK.Windows.Forms.Buttons;
 	using WK.Windows.Filtro.Campos;
 	using WK.Windows.Filtro.Enums;
-	using ELDETEC.Radar.Windows.Entities;
-	using ELDETEC.Radar.Windows.Entities.CedulaCampoFlexivel;
-	using ELDETEC.Radar.GestaoDePessoas;
-	using ELDETEC.Radar.Objetos.Base;
-	using ELDETEC.Radar.Modelo.Enum;
 
 	public sealed partial class MainForm : AfastamentoMainForm
 	{

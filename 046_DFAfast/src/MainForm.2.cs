@@ -6,7 +6,6 @@ using ELDETEC.Radar;
 using WK.Windows.Forms;
 using WK.Windows.Forms.Validators;
 using ELDETEC.Radar.Objetos;
-using ELDETEC.Radar.Export;
 using WK.Windows;
 using WK;
 using WK.Objetos;
@@ -361,7 +360,7 @@ namespace DFAfast
 					if (idCentroCusto != 0)
 					{
 						CentroCusto centroCusto = Editor.CentroCustoBiz.Le(idCentroCusto);
-						if (centroCusto != null && centroCusto.Caracteristica == CaracteristicaCentroCusto.ObraConstrucaoCivil)
+						if (centroCusto != null && centroCusto.Caracteristica == TipoTerceiro.Obra)
 						{
 							MessageBox("Para afastamento de Licença Maternidade a empregada não pode estar " +
 							"alocada em centro de custo do tipo Obra de Construção Civil", MessageBoxIcon.Exclamation);

@@ -12,15 +12,7 @@ using ELDETEC.Radar.Windows;
 using ELDETEC.Radar.Windows.AfastamentosImportacao;
 using ELDETEC.Radar.Biz;
 using ELDETEC.Radar.Objetos;
-using ELDETEC.Radar.Windows.TextBoxes;
-using ELDETEC.Radar.Objetos.Filtros;
-using ELDETEC.Radar.Windows.Searches;
 using WK.Windows.Forms.Validators;
-using WK.Windows.Forms.FormValidators;
-using WK.Windows.Forms.Generic;
-using ELDETEC.Radar.Windows.Validators;
-using ELDETEC.Radar.Windows.AfastamentosImportacao.ESocial.Afastamentos;
-using ELDETEC.Radar.Windows.Forms;
 using WK.Windows;
 
 

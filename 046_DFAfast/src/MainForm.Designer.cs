@@ -6,20 +6,20 @@ namespace DFAfast
 		{
 			components = new global::System.ComponentModel.Container();
 			global::System.ComponentModel.ComponentResourceManager resources = new global::System.ComponentModel.ComponentResourceManager(typeof(DFAfast.MainForm));
-			wkGrid = new global::ELDETEC.Windows.Forms.WKGrid();
-			codigoGridColumn = new global::ELDETEC.Windows.Forms.WKGridColumn();
-			funcionarioGridColumn = new global::ELDETEC.Windows.Forms.WKGridColumn();
-			situacaoGridColumn = new global::ELDETEC.Windows.Forms.WKGridColumn();
-			inicioGridColumn = new global::ELDETEC.Windows.Forms.WKGridColumn();
-			terminoGridColumn = new global::ELDETEC.Windows.Forms.WKGridColumn();
-			retornoGridColumn = new global::ELDETEC.Windows.Forms.WKGridColumn();
-			origemGridColumn = new global::ELDETEC.Windows.Forms.WKGridColumn();
+			wkGrid = new global::WK.Windows.Forms.WKGrid();
+			codigoGridColumn = new global::WK.Windows.Forms.WKGridColumn();
+			funcionarioGridColumn = new global::WK.Windows.Forms.WKGridColumn();
+			situacaoGridColumn = new global::WK.Windows.Forms.WKGridColumn();
+			inicioGridColumn = new global::WK.Windows.Forms.WKGridColumn();
+			terminoGridColumn = new global::WK.Windows.Forms.WKGridColumn();
+			retornoGridColumn = new global::WK.Windows.Forms.WKGridColumn();
+			origemGridColumn = new global::WK.Windows.Forms.WKGridColumn();
 			exibirConfigurarListaMenuItem = new global::System.Windows.Forms.MenuItem();
 			exibirConfigurarListaPlaceHolderMenuItem = new global::System.Windows.Forms.MenuItem();
-			horzSplitter = new global::ELDETEC.Windows.Forms.WKSplitter();
-			vertSplitter = new global::ELDETEC.Windows.Forms.WKSplitter();
+			horzSplitter = new global::WK.Windows.Forms.WKSplitter();
+			vertSplitter = new global::WK.Windows.Forms.WKSplitter();
 			treePanel = new global::System.Windows.Forms.Panel();
-			treeTabControl = new global::ELDETEC.Windows.Forms.WKTabControl();
+			treeTabControl = new global::WK.Windows.Forms.WKTabControl();
 			dataTabPage = new global::System.Windows.Forms.TabPage();
 			dataTreeView = new global::ELDETEC.Radar.Windows.RadarDataTreeView();
 			funcionarioTabPage = new global::System.Windows.Forms.TabPage();
@@ -74,7 +74,7 @@ namespace DFAfast
 			label3 = new global::System.Windows.Forms.Label();
 			empregadoLabel = new global::System.Windows.Forms.Label();
 			label1 = new global::System.Windows.Forms.Label();
-			situacaoLabel = new global::ELDETEC.Windows.Forms.WKToolTipLabel(components);
+			situacaoLabel = new global::WK.Windows.Forms.WKToolTipLabel(components);
 			label4 = new global::System.Windows.Forms.Label();
 			historicoTextBox = new global::ELDETEC.Radar.Windows.HistoricoTextBox();
 			codigoTextBox = new global::ELDETEC.Radar.Windows.MascaraTextBox();
@@ -86,16 +86,16 @@ namespace DFAfast
 			gerarPerdaFeriasCheckBox = new global::System.Windows.Forms.CheckBox();
 			integracaoPNlabel = new global::System.Windows.Forms.Label();
 			reqBeneficioButton = new global::System.Windows.Forms.Button();
-			partoTextBox = new global::ELDETEC.Windows.Forms.DataTextBox();
+			partoTextBox = new global::WK.Windows.Forms.DataTextBox();
 			partoLabel = new global::System.Windows.Forms.Label();
-			horasRetornoControl = new global::ELDETEC.Windows.Forms.HoraTextBox();
-			horasTerminoControl = new global::ELDETEC.Windows.Forms.HoraTextBox();
-			horasInicioControl = new global::ELDETEC.Windows.Forms.HoraTextBox();
-			descricaoHistoricoTextBox = new global::ELDETEC.Windows.Forms.ComplementoTextBox();
+			horasRetornoControl = new global::WK.Windows.Forms.HoraTextBox();
+			horasTerminoControl = new global::WK.Windows.Forms.HoraTextBox();
+			horasInicioControl = new global::WK.Windows.Forms.HoraTextBox();
+			descricaoHistoricoTextBox = new global::WK.Windows.Forms.ComplementoTextBox();
 			situacaoTextBox = new global::ELDETEC.Radar.Windows.SituacaoTextBox();
-			dataRetornoTextBox = new global::ELDETEC.Windows.Forms.DataTextBox();
-			dataTerminoTextBox = new global::ELDETEC.Windows.Forms.DataTextBox();
-			dataInicioTextBox = new global::ELDETEC.Windows.Forms.DataTextBox();
+			dataRetornoTextBox = new global::WK.Windows.Forms.DataTextBox();
+			dataTerminoTextBox = new global::WK.Windows.Forms.DataTextBox();
+			dataInicioTextBox = new global::WK.Windows.Forms.DataTextBox();
 			groupBox1 = new global::System.Windows.Forms.GroupBox();
 			CIDAntigalabel = new global::System.Windows.Forms.Label();
 			CRMTextBox = new global::System.Windows.Forms.TextBox();
@@ -105,35 +105,35 @@ namespace DFAfast
 			label14 = new global::System.Windows.Forms.Label();
 			label13 = new global::System.Windows.Forms.Label();
 			label12 = new global::System.Windows.Forms.Label();
-			efeitoRetroativoComboBox = new global::ELDETEC.Windows.TipoDecisaoComboBox();
+			efeitoRetroativoComboBox = new global::WK.Windows.TipoDecisaoComboBox();
 			label15 = new global::System.Windows.Forms.Label();
 			tipoAcidenteComboBox = new global::ELDETEC.Radar.Windows.TipoAcidenteTransitoComboBox();
 			tipoAcidenteLabel = new global::System.Windows.Forms.Label();
 			suspensaoFeriasUserControl = new global::DFAfast.SuspensaoFeriasUserControl();
 			motivoAfastamentoDiretorComboBox = new global::ELDETEC.Radar.Windows.MotivoAfastamentoDiretorComboBox();
 			labelMotivoAfastamentoDiretor = new global::System.Windows.Forms.Label();
-			conteudoIndiceCommand = new global::ELDETEC.Windows.Forms.Command(components);
-			statusEditCodigoCommand = new global::ELDETEC.Windows.Forms.Command(components);
+			conteudoIndiceCommand = new global::WK.Windows.Forms.Command(components);
+			statusEditCodigoCommand = new global::WK.Windows.Forms.Command(components);
 			dataPanel = new global::System.Windows.Forms.Panel();
 			mainMenu = new global::System.Windows.Forms.MainMenu(components);
-			formDataBinder = new global::ELDETEC.Windows.Forms.FormDataBinder();
-			formValidator = new global::ELDETEC.Windows.Forms.Validators.FormValidator();
-			funcionarioRequiredFieldValidator = new global::ELDETEC.Windows.Forms.Validators.RequiredFieldValidator();
-			situacaoRequiredFieldValidator = new global::ELDETEC.Windows.Forms.Validators.RequiredFieldValidator();
-			tipoSituacaoCustomValidator = new global::ELDETEC.Windows.Forms.Validators.CustomValidator();
-			situacaoCompareValidator = new global::ELDETEC.Windows.Forms.Validators.CompareValidator();
-			dataInicioRequiredFieldValidator = new global::ELDETEC.Windows.Forms.Validators.RequiredFieldValidator();
-			validaTerminoCustomValidator = new global::ELDETEC.Windows.Forms.Validators.CustomValidator();
-			comparaRetornoCustomValidator = new global::ELDETEC.Windows.Forms.Validators.CustomValidator();
-			existeAfastamentoCustomValidator = new global::ELDETEC.Windows.Forms.Validators.CustomValidator();
-			verificaFuncionarioCustomValidator = new global::ELDETEC.Windows.Forms.Validators.CustomValidator();
-			existeFeriasPosteriores = new global::ELDETEC.Windows.Forms.Validators.CustomValidator();
-			periodosDataInicioCustomValidator = new global::ELDETEC.Windows.Forms.Validators.CustomValidator();
-			periodosDataTerminoCustomValidator = new global::ELDETEC.Windows.Forms.Validators.CustomValidator();
-			CIDCustomValidator = new global::ELDETEC.Windows.Forms.Validators.CustomValidator();
-			efeitoRetroativoCompareValidator = new global::ELDETEC.Windows.Forms.Validators.CompareValidator();
-			importacaoAfastamentoCommand = new global::ELDETEC.Windows.Forms.Command(components);
-			exportacaoAfastamentoCommand = new global::ELDETEC.Windows.Forms.Command(components);
+			formDataBinder = new global::WK.Windows.Forms.FormDataBinder();
+			formValidator = new global::WK.Windows.Forms.Validators.FormValidator();
+			funcionarioRequiredFieldValidator = new global::WK.Windows.Forms.Validators.RequiredFieldValidator();
+			situacaoRequiredFieldValidator = new global::WK.Windows.Forms.Validators.RequiredFieldValidator();
+			tipoSituacaoCustomValidator = new global::WK.Windows.Forms.Validators.CustomValidator();
+			situacaoCompareValidator = new global::WK.Windows.Forms.Validators.CompareValidator();
+			dataInicioRequiredFieldValidator = new global::WK.Windows.Forms.Validators.RequiredFieldValidator();
+			validaTerminoCustomValidator = new global::WK.Windows.Forms.Validators.CustomValidator();
+			comparaRetornoCustomValidator = new global::WK.Windows.Forms.Validators.CustomValidator();
+			existeAfastamentoCustomValidator = new global::WK.Windows.Forms.Validators.CustomValidator();
+			verificaFuncionarioCustomValidator = new global::WK.Windows.Forms.Validators.CustomValidator();
+			existeFeriasPosteriores = new global::WK.Windows.Forms.Validators.CustomValidator();
+			periodosDataInicioCustomValidator = new global::WK.Windows.Forms.Validators.CustomValidator();
+			periodosDataTerminoCustomValidator = new global::WK.Windows.Forms.Validators.CustomValidator();
+			CIDCustomValidator = new global::WK.Windows.Forms.Validators.CustomValidator();
+			efeitoRetroativoCompareValidator = new global::WK.Windows.Forms.Validators.CompareValidator();
+			importacaoAfastamentoCommand = new global::WK.Windows.Forms.Command(components);
+			exportacaoAfastamentoCommand = new global::WK.Windows.Forms.Command(components);
 			((global::System.ComponentModel.ISupportInitialize)(wkGrid)).BeginInit();
 			treePanel.SuspendLayout();
 			((global::System.Windows.Forms.Control)(treeTabControl)).SuspendLayout();
@@ -143,10 +143,10 @@ namespace DFAfast
 			groupBox1.SuspendLayout();
 			dataPanel.SuspendLayout();
 			((global::System.Windows.Forms.Control)(this)).SuspendLayout();
-			formDataBinder.SetBindActions(wkGrid, global::ELDETEC.Windows.Forms.DataBindActions.Select);
-			formDataBinder.SetBindFormat(wkGrid, global::ELDETEC.Windows.Forms.DataBindFormat.OleObject);
+			formDataBinder.SetBindActions(wkGrid, global::WK.Windows.Forms.DataBindActions.Select);
+			formDataBinder.SetBindFormat(wkGrid, global::WK.Windows.Forms.DataBindFormat.OleObject);
 			formDataBinder.SetBindProperty(wkGrid, null);
-			wkGrid.Columns.AddRange(new global::ELDETEC.Windows.Forms.WKGridColumn[] {
+			wkGrid.Columns.AddRange(new global::WK.Windows.Forms.WKGridColumn[] {
             this.codigoGridColumn,
             this.funcionarioGridColumn,
             this.situacaoGridColumn,
@@ -160,7 +160,7 @@ namespace DFAfast
             ((global::System.Windows.Forms.Control)(wkGrid)).Name = "wkGrid";
             ((global::System.Windows.Forms.Control)(wkGrid)).Size = new global::System.Drawing.Size(822, 107);
             ((global::System.Windows.Forms.Control)(wkGrid)).TabIndex = 3;
-            wkGrid.LoadCellStyle += new global::ELDETEC.Windows.Forms.LoadCellStyleEventHandler(this.wkGrid_LoadCellStyle);
+            wkGrid.LoadCellStyle += new global::WK.Windows.Forms.LoadCellStyleEventHandler(this.wkGrid_LoadCellStyle);
 			// 
 			// codigoGridColumn
 			// 
@@ -223,8 +223,8 @@ namespace DFAfast
 			// 
 			// horzSplitter
 			// 
-			formDataBinder.SetBindActions(horzSplitter, global::ELDETEC.Windows.Forms.DataBindActions.Select);
-			formDataBinder.SetBindFormat(horzSplitter, global::ELDETEC.Windows.Forms.DataBindFormat.OleObject);
+			formDataBinder.SetBindActions(horzSplitter, global::WK.Windows.Forms.DataBindActions.Select);
+			formDataBinder.SetBindFormat(horzSplitter, global::WK.Windows.Forms.DataBindFormat.OleObject);
 			formDataBinder.SetBindProperty(horzSplitter, null);
 			radarCommandList.SetCommand(horzSplitter, null);
 			((global::System.Windows.Forms.Control)(horzSplitter)).Dock = global::System.Windows.Forms.DockStyle.Top;
@@ -236,8 +236,8 @@ namespace DFAfast
 			// 
 			// vertSplitter
 			// 
-			formDataBinder.SetBindActions(vertSplitter, global::ELDETEC.Windows.Forms.DataBindActions.Select);
-			formDataBinder.SetBindFormat(vertSplitter, global::ELDETEC.Windows.Forms.DataBindFormat.OleObject);
+			formDataBinder.SetBindActions(vertSplitter, global::WK.Windows.Forms.DataBindActions.Select);
+			formDataBinder.SetBindFormat(vertSplitter, global::WK.Windows.Forms.DataBindFormat.OleObject);
 			formDataBinder.SetBindProperty(vertSplitter, null);
 			radarCommandList.SetCommand(vertSplitter, null);
 			((global::System.Windows.Forms.Control)(vertSplitter)).Location = new global::System.Drawing.Point(184, 27);
@@ -259,8 +259,8 @@ namespace DFAfast
 			// treeTabControl
 			// 
 			((global::System.Windows.Forms.TabControl)(treeTabControl)).Alignment = global::System.Windows.Forms.TabAlignment.Bottom;
-			formDataBinder.SetBindActions(treeTabControl, global::ELDETEC.Windows.Forms.DataBindActions.Select);
-			formDataBinder.SetBindFormat(treeTabControl, global::ELDETEC.Windows.Forms.DataBindFormat.OleObject);
+			formDataBinder.SetBindActions(treeTabControl, global::WK.Windows.Forms.DataBindActions.Select);
+			formDataBinder.SetBindFormat(treeTabControl, global::WK.Windows.Forms.DataBindFormat.OleObject);
 			formDataBinder.SetBindProperty(treeTabControl, null);
 			radarCommandList.SetCommand(treeTabControl, null);
 			((global::System.Windows.Forms.Control)(treeTabControl)).Controls.Add(dataTabPage);
@@ -286,21 +286,21 @@ namespace DFAfast
 			// 
 			// dataTreeView
 			// 
-			formDataBinder.SetBindActions(dataTreeView, global::ELDETEC.Windows.Forms.DataBindActions.Select);
-			formDataBinder.SetBindFormat(dataTreeView, global::ELDETEC.Windows.Forms.DataBindFormat.OleObject);
+			formDataBinder.SetBindActions(dataTreeView, global::WK.Windows.Forms.DataBindActions.Select);
+			formDataBinder.SetBindFormat(dataTreeView, global::WK.Windows.Forms.DataBindFormat.OleObject);
 			formDataBinder.SetBindProperty(dataTreeView, null);
 			radarCommandList.SetCommand(dataTreeView, null);
 			((global::System.Windows.Forms.Control)(dataTreeView)).Dock = global::System.Windows.Forms.DockStyle.Fill;
 			((global::System.Windows.Forms.TreeView)(dataTreeView)).HideSelection = false;
 			((global::System.Windows.Forms.Control)(dataTreeView)).Location = new global::System.Drawing.Point(0, 0);
 			((global::System.Windows.Forms.Control)(dataTreeView)).Name = "dataTreeView";
-			((global::ELDETEC.Windows.Forms.DataTreeView)(dataTreeView)).RootName = "Datas";
+			((global::ELDETEC.Radar.Windows.RadarDataTreeView)(dataTreeView)).RootName = "Datas";
 			((global::System.Windows.Forms.Control)(dataTreeView)).Size = new global::System.Drawing.Size(172, 567);
 			((global::System.Windows.Forms.Control)(dataTreeView)).TabIndex = 0;
-			((global::ELDETEC.Windows.Forms.DataTreeView)(dataTreeView)).SelecionouAno += new global::ELDETEC.Windows.Forms.DataTreeViewAnoEventHandler(this.dataTreeView_SelecionouAno);
-			((global::ELDETEC.Windows.Forms.DataTreeView)(dataTreeView)).SelecionouMesAno += new global::ELDETEC.Windows.Forms.DataTreeViewMesAnoEventHandler(this.dataTreeView_SelecionouMesAno);
-			((global::ELDETEC.Windows.Forms.DataTreeView)(dataTreeView)).SelecionouData += new global::ELDETEC.Windows.Forms.DataTreeViewDataEventHandler(this.dataTreeView_SelecionouData);
-			((global::ELDETEC.Windows.Forms.WKTreeView)(dataTreeView)).SelecionouElementoRaiz += new global::System.Windows.Forms.TreeViewEventHandler(this.dataTreeView_SelecionouElementoRaiz);
+			((global::ELDETEC.Radar.Windows.RadarDataTreeView)(dataTreeView)).SelecionouAno += new global::WK.Windows.Forms.DataTreeViewAnoEventHandler(this.dataTreeView_SelecionouAno);
+			((global::ELDETEC.Radar.Windows.RadarDataTreeView)(dataTreeView)).SelecionouMesAno += new global::WK.Windows.Forms.DataTreeViewMesAnoEventHandler(this.dataTreeView_SelecionouMesAno);
+			((global::ELDETEC.Radar.Windows.RadarDataTreeView)(dataTreeView)).SelecionouData += new global::WK.Windows.Forms.DataTreeViewDataEventHandler(this.dataTreeView_SelecionouData);
+			((global::ELDETEC.Radar.Windows.RadarDataTreeView)(dataTreeView)).SelecionouElementoRaiz += new global::System.Windows.Forms.TreeViewEventHandler(this.dataTreeView_SelecionouElementoRaiz);
 			// 
 			// funcionarioTabPage
 			// 
@@ -313,11 +313,11 @@ namespace DFAfast
 			// 
 			// funcionarioTreeView
 			// 
-			formDataBinder.SetBindActions(funcionarioTreeView, global::ELDETEC.Windows.Forms.DataBindActions.Select);
-			formDataBinder.SetBindFormat(funcionarioTreeView, global::ELDETEC.Windows.Forms.DataBindFormat.OleObject);
+			formDataBinder.SetBindActions(funcionarioTreeView, global::WK.Windows.Forms.DataBindActions.Select);
+			formDataBinder.SetBindFormat(funcionarioTreeView, global::WK.Windows.Forms.DataBindFormat.OleObject);
 			formDataBinder.SetBindProperty(funcionarioTreeView, null);
 			radarCommandList.SetCommand(funcionarioTreeView, null);
-			((global::ELDETEC.Radar.Windows.RadarTreeView)(funcionarioTreeView)).DeveExpandir = false;
+			((global::ELDETEC.Radar.Windows.FuncionarioTreeView)(funcionarioTreeView)).DeveExpandir = false;
 			((global::System.Windows.Forms.Control)(funcionarioTreeView)).Dock = global::System.Windows.Forms.DockStyle.Fill;
 			funcionarioTreeView.ExibirCodigo = false;
 			funcionarioTreeView.ExibirNome = false;
@@ -330,13 +330,13 @@ namespace DFAfast
 			((global::System.Windows.Forms.Control)(funcionarioTreeView)).TabIndex = 0;
 			funcionarioTreeView.SelecionouFuncionario += new global::ELDETEC.Radar.Windows.FuncionarioTreeViewEventHandler(this.funcionarioTreeView_SelecionouFuncionario);
 			funcionarioTreeView.ExibirDemitidosChanged += new global::ELDETEC.Radar.Windows.FuncionarioTreeViewEventHandler(this.funcionarioTreeView_ExibirDemitidosChanged);
-			((global::ELDETEC.Windows.Forms.WKTreeView)(funcionarioTreeView)).SelecionouElementoRaiz += new global::System.Windows.Forms.TreeViewEventHandler(this.funcionarioTreeView_SelecionouElementoRaiz);
+			((global::ELDETEC.Radar.Windows.FuncionarioTreeView)(funcionarioTreeView)).SelecionouElementoRaiz += new global::System.Windows.Forms.TreeViewEventHandler(this.funcionarioTreeView_SelecionouElementoRaiz);
 			// 
 			// radarToolBar
 			// 
 			((global::System.Windows.Forms.ToolBar)(radarToolBar)).Appearance = global::System.Windows.Forms.ToolBarAppearance.Flat;
-			formDataBinder.SetBindActions(radarToolBar, global::ELDETEC.Windows.Forms.DataBindActions.Select);
-			formDataBinder.SetBindFormat(radarToolBar, global::ELDETEC.Windows.Forms.DataBindFormat.OleObject);
+			formDataBinder.SetBindActions(radarToolBar, global::WK.Windows.Forms.DataBindActions.Select);
+			formDataBinder.SetBindFormat(radarToolBar, global::WK.Windows.Forms.DataBindFormat.OleObject);
 			formDataBinder.SetBindProperty(radarToolBar, null);
 			((global::System.Windows.Forms.ToolBar)(radarToolBar)).ButtonSize = new global::System.Drawing.Size(16, 15);
 			((global::System.Windows.Forms.ToolBar)(radarToolBar)).DropDownArrows = true;
@@ -349,13 +349,13 @@ namespace DFAfast
 			// 
 			// radarCommandList
 			// 
-			radarCommandList.StatusBar = (global::System.Windows.Forms.StatusBar)(radarStatusBar);
+			radarCommandList.StatusBar = (global::ELDETEC.Radar.Windows.RadarStatusBar)(radarStatusBar);
 			radarCommandList.ToolBar = radarToolBar;
 			// 
 			// radarStatusBar
 			// 
-			formDataBinder.SetBindActions(radarStatusBar, global::ELDETEC.Windows.Forms.DataBindActions.Select);
-			formDataBinder.SetBindFormat(radarStatusBar, global::ELDETEC.Windows.Forms.DataBindFormat.OleObject);
+			formDataBinder.SetBindActions(radarStatusBar, global::WK.Windows.Forms.DataBindActions.Select);
+			formDataBinder.SetBindFormat(radarStatusBar, global::WK.Windows.Forms.DataBindFormat.OleObject);
 			formDataBinder.SetBindProperty(radarStatusBar, null);
 			radarCommandList.SetCommand(radarStatusBar, null);
 			radarStatusBar.ExibirFiltro = false;
@@ -368,8 +368,8 @@ namespace DFAfast
 			// okButton
 			// 
 			okButton.Anchor = ((global::System.Windows.Forms.AnchorStyles)((global::System.Windows.Forms.AnchorStyles.Bottom | global::System.Windows.Forms.AnchorStyles.Right)));
-			formDataBinder.SetBindActions(okButton, global::ELDETEC.Windows.Forms.DataBindActions.Select);
-			formDataBinder.SetBindFormat(okButton, global::ELDETEC.Windows.Forms.DataBindFormat.OleObject);
+			formDataBinder.SetBindActions(okButton, global::WK.Windows.Forms.DataBindActions.Select);
+			formDataBinder.SetBindFormat(okButton, global::WK.Windows.Forms.DataBindFormat.OleObject);
 			formDataBinder.SetBindProperty(okButton, null);
 			radarCommandList.SetCommand(okButton, null);
 			okButton.Location = new global::System.Drawing.Point(657, 456);
@@ -382,8 +382,8 @@ namespace DFAfast
 			// cancelarButton
 			// 
 			cancelarButton.Anchor = ((global::System.Windows.Forms.AnchorStyles)((global::System.Windows.Forms.AnchorStyles.Bottom | global::System.Windows.Forms.AnchorStyles.Right)));
-			formDataBinder.SetBindActions(cancelarButton, global::ELDETEC.Windows.Forms.DataBindActions.Select);
-			formDataBinder.SetBindFormat(cancelarButton, global::ELDETEC.Windows.Forms.DataBindFormat.OleObject);
+			formDataBinder.SetBindActions(cancelarButton, global::WK.Windows.Forms.DataBindActions.Select);
+			formDataBinder.SetBindFormat(cancelarButton, global::WK.Windows.Forms.DataBindFormat.OleObject);
 			formDataBinder.SetBindProperty(cancelarButton, null);
 			cancelarButton.CausesValidation = false;
 			radarCommandList.SetCommand(cancelarButton, null);
@@ -397,8 +397,8 @@ namespace DFAfast
 			// 
 			// acaoLabel
 			// 
-			formDataBinder.SetBindActions(acaoLabel, global::ELDETEC.Windows.Forms.DataBindActions.Select);
-			formDataBinder.SetBindFormat(acaoLabel, global::ELDETEC.Windows.Forms.DataBindFormat.OleObject);
+			formDataBinder.SetBindActions(acaoLabel, global::WK.Windows.Forms.DataBindActions.Select);
+			formDataBinder.SetBindFormat(acaoLabel, global::WK.Windows.Forms.DataBindFormat.OleObject);
 			formDataBinder.SetBindProperty(acaoLabel, null);
 			radarCommandList.SetCommand(acaoLabel, null);
 			acaoLabel.Location = new global::System.Drawing.Point(12, 8);
@@ -629,8 +629,8 @@ namespace DFAfast
 			// 
 			// retornoDescricaoLabel
 			// 
-			formDataBinder.SetBindActions(retornoDescricaoLabel, global::ELDETEC.Windows.Forms.DataBindActions.Select);
-			formDataBinder.SetBindFormat(retornoDescricaoLabel, global::ELDETEC.Windows.Forms.DataBindFormat.OleObject);
+			formDataBinder.SetBindActions(retornoDescricaoLabel, global::WK.Windows.Forms.DataBindActions.Select);
+			formDataBinder.SetBindFormat(retornoDescricaoLabel, global::WK.Windows.Forms.DataBindFormat.OleObject);
 			formDataBinder.SetBindProperty(retornoDescricaoLabel, null);
 			radarCommandList.SetCommand(retornoDescricaoLabel, null);
 			retornoDescricaoLabel.Location = new global::System.Drawing.Point(374, 189);
@@ -640,8 +640,8 @@ namespace DFAfast
 			// 
 			// terminoDescricaoLabel
 			// 
-			formDataBinder.SetBindActions(terminoDescricaoLabel, global::ELDETEC.Windows.Forms.DataBindActions.Select);
-			formDataBinder.SetBindFormat(terminoDescricaoLabel, global::ELDETEC.Windows.Forms.DataBindFormat.OleObject);
+			formDataBinder.SetBindActions(terminoDescricaoLabel, global::WK.Windows.Forms.DataBindActions.Select);
+			formDataBinder.SetBindFormat(terminoDescricaoLabel, global::WK.Windows.Forms.DataBindFormat.OleObject);
 			formDataBinder.SetBindProperty(terminoDescricaoLabel, null);
 			radarCommandList.SetCommand(terminoDescricaoLabel, null);
 			terminoDescricaoLabel.Location = new global::System.Drawing.Point(374, 165);
@@ -651,8 +651,8 @@ namespace DFAfast
 			// 
 			// inicioDescricaoLabel
 			// 
-			formDataBinder.SetBindActions(inicioDescricaoLabel, global::ELDETEC.Windows.Forms.DataBindActions.Select);
-			formDataBinder.SetBindFormat(inicioDescricaoLabel, global::ELDETEC.Windows.Forms.DataBindFormat.OleObject);
+			formDataBinder.SetBindActions(inicioDescricaoLabel, global::WK.Windows.Forms.DataBindActions.Select);
+			formDataBinder.SetBindFormat(inicioDescricaoLabel, global::WK.Windows.Forms.DataBindFormat.OleObject);
 			formDataBinder.SetBindProperty(inicioDescricaoLabel, null);
 			radarCommandList.SetCommand(inicioDescricaoLabel, null);
 			inicioDescricaoLabel.Location = new global::System.Drawing.Point(374, 142);
@@ -663,8 +663,8 @@ namespace DFAfast
 			// nomeEmpregadoLabel
 			// 
 			nomeEmpregadoLabel.Anchor = ((global::System.Windows.Forms.AnchorStyles)((global::System.Windows.Forms.AnchorStyles.Top | global::System.Windows.Forms.AnchorStyles.Left | global::System.Windows.Forms.AnchorStyles.Right)));
-			formDataBinder.SetBindActions(nomeEmpregadoLabel, global::ELDETEC.Windows.Forms.DataBindActions.Select);
-			formDataBinder.SetBindFormat(nomeEmpregadoLabel, global::ELDETEC.Windows.Forms.DataBindFormat.OleObject);
+			formDataBinder.SetBindActions(nomeEmpregadoLabel, global::WK.Windows.Forms.DataBindActions.Select);
+			formDataBinder.SetBindFormat(nomeEmpregadoLabel, global::WK.Windows.Forms.DataBindFormat.OleObject);
 			formDataBinder.SetBindProperty(nomeEmpregadoLabel, null);
 			radarCommandList.SetCommand(nomeEmpregadoLabel, null);
 			nomeEmpregadoLabel.ForeColor = global::System.Drawing.SystemColors.ControlText;
@@ -676,8 +676,8 @@ namespace DFAfast
 			// 
 			// funcionarioTextBox
 			// 
-			formDataBinder.SetBindActions(funcionarioTextBox, global::ELDETEC.Windows.Forms.DataBindActions.Read | global::ELDETEC.Windows.Forms.DataBindActions.Write | global::ELDETEC.Windows.Forms.DataBindActions.DependentProperty);
-			formDataBinder.SetBindFormat(funcionarioTextBox, global::ELDETEC.Windows.Forms.DataBindFormat.OleObject);
+			formDataBinder.SetBindActions(funcionarioTextBox, global::WK.Windows.Forms.DataBindActions.Read | global::WK.Windows.Forms.DataBindActions.Write | global::WK.Windows.Forms.DataBindActions.DependentProperty);
+			formDataBinder.SetBindFormat(funcionarioTextBox, global::WK.Windows.Forms.DataBindFormat.OleObject);
 			formDataBinder.SetBindProperty(funcionarioTextBox, "");
 			radarCommandList.SetCommand(funcionarioTextBox, null);
 			funcionarioTextBox.DescricaoLabel = nomeEmpregadoLabel;
@@ -687,15 +687,15 @@ namespace DFAfast
 			((global::System.Windows.Forms.Control)(funcionarioTextBox)).Location = new global::System.Drawing.Point(197, 63);
 			((global::System.Windows.Forms.TextBoxBase)(funcionarioTextBox)).MaxLength = 10;
 			((global::System.Windows.Forms.Control)(funcionarioTextBox)).Name = "funcionarioTextBox";
-			((global::ELDETEC.Windows.Forms.WKTextBox)(funcionarioTextBox)).Numerico = true;
+			((global::WK.Windows.Forms.WKTextBox)(funcionarioTextBox)).Numerico = true;
 			((global::System.Windows.Forms.Control)(funcionarioTextBox)).Size = new global::System.Drawing.Size(97, 20);
 			((global::System.Windows.Forms.Control)(funcionarioTextBox)).TabIndex = 4;
 			// 
 			// label10
 			// 
 			label10.AutoSize = true;
-			formDataBinder.SetBindActions(label10, global::ELDETEC.Windows.Forms.DataBindActions.Select);
-			formDataBinder.SetBindFormat(label10, global::ELDETEC.Windows.Forms.DataBindFormat.OleObject);
+			formDataBinder.SetBindActions(label10, global::WK.Windows.Forms.DataBindActions.Select);
+			formDataBinder.SetBindFormat(label10, global::WK.Windows.Forms.DataBindFormat.OleObject);
 			formDataBinder.SetBindProperty(label10, null);
 			radarCommandList.SetCommand(label10, null);
 			label10.Location = new global::System.Drawing.Point(301, 189);
@@ -707,8 +707,8 @@ namespace DFAfast
 			// label9
 			// 
 			label9.AutoSize = true;
-			formDataBinder.SetBindActions(label9, global::ELDETEC.Windows.Forms.DataBindActions.Select);
-			formDataBinder.SetBindFormat(label9, global::ELDETEC.Windows.Forms.DataBindFormat.OleObject);
+			formDataBinder.SetBindActions(label9, global::WK.Windows.Forms.DataBindActions.Select);
+			formDataBinder.SetBindFormat(label9, global::WK.Windows.Forms.DataBindFormat.OleObject);
 			formDataBinder.SetBindProperty(label9, null);
 			radarCommandList.SetCommand(label9, null);
 			label9.Location = new global::System.Drawing.Point(301, 166);
@@ -720,8 +720,8 @@ namespace DFAfast
 			// label8
 			// 
 			label8.AutoSize = true;
-			formDataBinder.SetBindActions(label8, global::ELDETEC.Windows.Forms.DataBindActions.Select);
-			formDataBinder.SetBindFormat(label8, global::ELDETEC.Windows.Forms.DataBindFormat.OleObject);
+			formDataBinder.SetBindActions(label8, global::WK.Windows.Forms.DataBindActions.Select);
+			formDataBinder.SetBindFormat(label8, global::WK.Windows.Forms.DataBindFormat.OleObject);
 			formDataBinder.SetBindProperty(label8, null);
 			radarCommandList.SetCommand(label8, null);
 			label8.Location = new global::System.Drawing.Point(301, 142);
@@ -733,8 +733,8 @@ namespace DFAfast
 			// label7
 			// 
 			label7.AutoSize = true;
-			formDataBinder.SetBindActions(label7, global::ELDETEC.Windows.Forms.DataBindActions.Select);
-			formDataBinder.SetBindFormat(label7, global::ELDETEC.Windows.Forms.DataBindFormat.OleObject);
+			formDataBinder.SetBindActions(label7, global::WK.Windows.Forms.DataBindActions.Select);
+			formDataBinder.SetBindFormat(label7, global::WK.Windows.Forms.DataBindFormat.OleObject);
 			formDataBinder.SetBindProperty(label7, null);
 			radarCommandList.SetCommand(label7, null);
 			label7.Location = new global::System.Drawing.Point(16, 265);
@@ -746,8 +746,8 @@ namespace DFAfast
 			// label6
 			// 
 			label6.AutoSize = true;
-			formDataBinder.SetBindActions(label6, global::ELDETEC.Windows.Forms.DataBindActions.Select);
-			formDataBinder.SetBindFormat(label6, global::ELDETEC.Windows.Forms.DataBindFormat.OleObject);
+			formDataBinder.SetBindActions(label6, global::WK.Windows.Forms.DataBindActions.Select);
+			formDataBinder.SetBindFormat(label6, global::WK.Windows.Forms.DataBindFormat.OleObject);
 			formDataBinder.SetBindProperty(label6, null);
 			radarCommandList.SetCommand(label6, null);
 			label6.Location = new global::System.Drawing.Point(16, 191);
@@ -759,8 +759,8 @@ namespace DFAfast
 			// label5
 			// 
 			label5.AutoSize = true;
-			formDataBinder.SetBindActions(label5, global::ELDETEC.Windows.Forms.DataBindActions.Select);
-			formDataBinder.SetBindFormat(label5, global::ELDETEC.Windows.Forms.DataBindFormat.OleObject);
+			formDataBinder.SetBindActions(label5, global::WK.Windows.Forms.DataBindActions.Select);
+			formDataBinder.SetBindFormat(label5, global::WK.Windows.Forms.DataBindFormat.OleObject);
 			formDataBinder.SetBindProperty(label5, null);
 			radarCommandList.SetCommand(label5, null);
 			label5.Location = new global::System.Drawing.Point(16, 167);
@@ -772,8 +772,8 @@ namespace DFAfast
 			// label3
 			// 
 			label3.AutoSize = true;
-			formDataBinder.SetBindActions(label3, global::ELDETEC.Windows.Forms.DataBindActions.Select);
-			formDataBinder.SetBindFormat(label3, global::ELDETEC.Windows.Forms.DataBindFormat.OleObject);
+			formDataBinder.SetBindActions(label3, global::WK.Windows.Forms.DataBindActions.Select);
+			formDataBinder.SetBindFormat(label3, global::WK.Windows.Forms.DataBindFormat.OleObject);
 			formDataBinder.SetBindProperty(label3, null);
 			radarCommandList.SetCommand(label3, null);
 			label3.Location = new global::System.Drawing.Point(16, 94);
@@ -785,8 +785,8 @@ namespace DFAfast
 			// empregadoLabel
 			// 
 			empregadoLabel.AutoSize = true;
-			formDataBinder.SetBindActions(empregadoLabel, global::ELDETEC.Windows.Forms.DataBindActions.Select);
-			formDataBinder.SetBindFormat(empregadoLabel, global::ELDETEC.Windows.Forms.DataBindFormat.OleObject);
+			formDataBinder.SetBindActions(empregadoLabel, global::WK.Windows.Forms.DataBindActions.Select);
+			formDataBinder.SetBindFormat(empregadoLabel, global::WK.Windows.Forms.DataBindFormat.OleObject);
 			formDataBinder.SetBindProperty(empregadoLabel, null);
 			radarCommandList.SetCommand(empregadoLabel, null);
 			empregadoLabel.Location = new global::System.Drawing.Point(16, 72);
@@ -798,8 +798,8 @@ namespace DFAfast
 			// label1
 			// 
 			label1.AutoSize = true;
-			formDataBinder.SetBindActions(label1, global::ELDETEC.Windows.Forms.DataBindActions.Select);
-			formDataBinder.SetBindFormat(label1, global::ELDETEC.Windows.Forms.DataBindFormat.OleObject);
+			formDataBinder.SetBindActions(label1, global::WK.Windows.Forms.DataBindActions.Select);
+			formDataBinder.SetBindFormat(label1, global::WK.Windows.Forms.DataBindFormat.OleObject);
 			formDataBinder.SetBindProperty(label1, null);
 			radarCommandList.SetCommand(label1, null);
 			label1.Location = new global::System.Drawing.Point(16, 48);
@@ -811,8 +811,8 @@ namespace DFAfast
 			// situacaoLabel
 			// 
 			situacaoLabel.Anchor = ((global::System.Windows.Forms.AnchorStyles)((global::System.Windows.Forms.AnchorStyles.Top | global::System.Windows.Forms.AnchorStyles.Left | global::System.Windows.Forms.AnchorStyles.Right)));
-			formDataBinder.SetBindActions(situacaoLabel, global::ELDETEC.Windows.Forms.DataBindActions.Select);
-			formDataBinder.SetBindFormat(situacaoLabel, global::ELDETEC.Windows.Forms.DataBindFormat.OleObject);
+			formDataBinder.SetBindActions(situacaoLabel, global::WK.Windows.Forms.DataBindActions.Select);
+			formDataBinder.SetBindFormat(situacaoLabel, global::WK.Windows.Forms.DataBindFormat.OleObject);
 			formDataBinder.SetBindProperty(situacaoLabel, null);
 			radarCommandList.SetCommand(situacaoLabel, null);
 			((global::System.Windows.Forms.Control)(situacaoLabel)).ForeColor = global::System.Drawing.SystemColors.ControlText;
@@ -825,8 +825,8 @@ namespace DFAfast
 			// label4
 			// 
 			label4.AutoSize = true;
-			formDataBinder.SetBindActions(label4, global::ELDETEC.Windows.Forms.DataBindActions.Select);
-			formDataBinder.SetBindFormat(label4, global::ELDETEC.Windows.Forms.DataBindFormat.OleObject);
+			formDataBinder.SetBindActions(label4, global::WK.Windows.Forms.DataBindActions.Select);
+			formDataBinder.SetBindFormat(label4, global::WK.Windows.Forms.DataBindFormat.OleObject);
 			formDataBinder.SetBindProperty(label4, null);
 			radarCommandList.SetCommand(label4, null);
 			label4.Location = new global::System.Drawing.Point(16, 143);
@@ -837,8 +837,8 @@ namespace DFAfast
 			// 
 			// historicoTextBox
 			// 
-			formDataBinder.SetBindActions(historicoTextBox, global::ELDETEC.Windows.Forms.DataBindActions.Read | global::ELDETEC.Windows.Forms.DataBindActions.Write | global::ELDETEC.Windows.Forms.DataBindActions.DependentProperty);
-			formDataBinder.SetBindFormat(historicoTextBox, global::ELDETEC.Windows.Forms.DataBindFormat.OleObject);
+			formDataBinder.SetBindActions(historicoTextBox, global::WK.Windows.Forms.DataBindActions.Read | global::WK.Windows.Forms.DataBindActions.Write | global::WK.Windows.Forms.DataBindActions.DependentProperty);
+			formDataBinder.SetBindFormat(historicoTextBox, global::WK.Windows.Forms.DataBindFormat.OleObject);
 			formDataBinder.SetBindProperty(historicoTextBox, "IdHistorico");
 			radarCommandList.SetCommand(historicoTextBox, null);
 			historicoTextBox.GeneroMasculino = true;
@@ -847,25 +847,25 @@ namespace DFAfast
 			((global::System.Windows.Forms.Control)(historicoTextBox)).Name = "historicoTextBox";
 			((global::System.Windows.Forms.Control)(historicoTextBox)).Size = new global::System.Drawing.Size(118, 20);
 			((global::System.Windows.Forms.Control)(historicoTextBox)).TabIndex = 33;
-			((global::ELDETEC.Windows.Forms.F4TextBox)(historicoTextBox)).RegistroChanged += new global::System.EventHandler(this.historicoTextBox_RegistroChanged);
+			((global::WK.Windows.Forms.F4TextBox)(historicoTextBox)).RegistroChanged += new global::System.EventHandler(this.historicoTextBox_RegistroChanged);
 			// 
 			// codigoTextBox
 			// 
-			formDataBinder.SetBindActions(codigoTextBox, global::ELDETEC.Windows.Forms.DataBindActions.Write | global::ELDETEC.Windows.Forms.DataBindActions.Read | global::ELDETEC.Windows.Forms.DataBindActions.DependentProperty | global::ELDETEC.Windows.Forms.DataBindActions.Key);
-			formDataBinder.SetBindFormat(codigoTextBox, global::ELDETEC.Windows.Forms.DataBindFormat.OleObject);
+			formDataBinder.SetBindActions(codigoTextBox, global::WK.Windows.Forms.DataBindActions.Write | global::WK.Windows.Forms.DataBindActions.Read | global::WK.Windows.Forms.DataBindActions.DependentProperty | global::WK.Windows.Forms.DataBindActions.Key);
+			formDataBinder.SetBindFormat(codigoTextBox, global::WK.Windows.Forms.DataBindFormat.OleObject);
 			formDataBinder.SetBindProperty(codigoTextBox, "Codigo");
 			radarCommandList.SetCommand(codigoTextBox, null);
 			((global::System.Windows.Forms.Control)(codigoTextBox)).Location = new global::System.Drawing.Point(197, 37);
-			((global::ELDETEC.Windows.Forms.MascaraTextBoxBase)(codigoTextBox)).Mascara = "####-######";
+			((global::ELDETEC.Radar.Windows.MascaraTextBox)(codigoTextBox)).Mascara = "####-######";
 			codigoTextBox.MensagemErro = "";
-			((global::ELDETEC.Windows.Forms.MascaraTextBoxBase)(codigoTextBox)).MostrarMascaraSempre = true;
+			((global::ELDETEC.Radar.Windows.MascaraTextBox)(codigoTextBox)).MostrarMascaraSempre = true;
 			((global::System.Windows.Forms.Control)(codigoTextBox)).Name = "codigoTextBox";
 			((global::System.Windows.Forms.TextBoxBase)(codigoTextBox)).ReadOnly = true;
 			((global::System.Windows.Forms.Control)(codigoTextBox)).Size = new global::System.Drawing.Size(97, 20);
 			((global::System.Windows.Forms.Control)(codigoTextBox)).TabIndex = 2;
 			((global::System.Windows.Forms.Control)(codigoTextBox)).TabStop = false;
 			((global::System.Windows.Forms.Control)(codigoTextBox)).Text = "-----";
-			((global::ELDETEC.Windows.Forms.MascaraTextBoxBase)(codigoTextBox)).TextoNaoFormatado = "----";
+			((global::ELDETEC.Radar.Windows.MascaraTextBox)(codigoTextBox)).TextoNaoFormatado = "----";
 			codigoTextBox.TipoDigito = global::ELDETEC.Radar.Windows.TipoDigito.Codigo;
 			codigoTextBox.ValidaZero = true;
 			((global::System.Windows.Forms.Control)(codigoTextBox)).Validating += new global::System.ComponentModel.CancelEventHandler(this.codigoTextBox_Validating);
@@ -873,8 +873,8 @@ namespace DFAfast
 			// label2
 			// 
 			label2.AutoSize = true;
-			formDataBinder.SetBindActions(label2, global::ELDETEC.Windows.Forms.DataBindActions.Select);
-			formDataBinder.SetBindFormat(label2, global::ELDETEC.Windows.Forms.DataBindFormat.OleObject);
+			formDataBinder.SetBindActions(label2, global::WK.Windows.Forms.DataBindActions.Select);
+			formDataBinder.SetBindFormat(label2, global::WK.Windows.Forms.DataBindFormat.OleObject);
 			formDataBinder.SetBindProperty(label2, null);
 			radarCommandList.SetCommand(label2, null);
 			label2.Location = new global::System.Drawing.Point(16, 357);
@@ -886,8 +886,8 @@ namespace DFAfast
 			// labelDiasAfastado
 			// 
 			labelDiasAfastado.Anchor = ((global::System.Windows.Forms.AnchorStyles)((global::System.Windows.Forms.AnchorStyles.Top | global::System.Windows.Forms.AnchorStyles.Left | global::System.Windows.Forms.AnchorStyles.Right)));
-			formDataBinder.SetBindActions(labelDiasAfastado, global::ELDETEC.Windows.Forms.DataBindActions.Select);
-			formDataBinder.SetBindFormat(labelDiasAfastado, global::ELDETEC.Windows.Forms.DataBindFormat.OleObject);
+			formDataBinder.SetBindActions(labelDiasAfastado, global::WK.Windows.Forms.DataBindActions.Select);
+			formDataBinder.SetBindFormat(labelDiasAfastado, global::WK.Windows.Forms.DataBindFormat.OleObject);
 			formDataBinder.SetBindProperty(labelDiasAfastado, null);
 			radarCommandList.SetCommand(labelDiasAfastado, null);
 			labelDiasAfastado.Location = new global::System.Drawing.Point(127, 356);
@@ -898,8 +898,8 @@ namespace DFAfast
 			// catButton
 			// 
 			catButton.Anchor = ((global::System.Windows.Forms.AnchorStyles)((global::System.Windows.Forms.AnchorStyles.Bottom | global::System.Windows.Forms.AnchorStyles.Right)));
-			formDataBinder.SetBindActions(catButton, global::ELDETEC.Windows.Forms.DataBindActions.Select);
-			formDataBinder.SetBindFormat(catButton, global::ELDETEC.Windows.Forms.DataBindFormat.OleObject);
+			formDataBinder.SetBindActions(catButton, global::WK.Windows.Forms.DataBindActions.Select);
+			formDataBinder.SetBindFormat(catButton, global::WK.Windows.Forms.DataBindFormat.OleObject);
 			formDataBinder.SetBindProperty(catButton, null);
 			radarCommandList.SetCommand(catButton, null);
 			catButton.Enabled = false;
@@ -913,8 +913,8 @@ namespace DFAfast
 			// label11
 			// 
 			label11.AutoSize = true;
-			formDataBinder.SetBindActions(label11, global::ELDETEC.Windows.Forms.DataBindActions.Select);
-			formDataBinder.SetBindFormat(label11, global::ELDETEC.Windows.Forms.DataBindFormat.OleObject);
+			formDataBinder.SetBindActions(label11, global::WK.Windows.Forms.DataBindActions.Select);
+			formDataBinder.SetBindFormat(label11, global::WK.Windows.Forms.DataBindFormat.OleObject);
 			formDataBinder.SetBindProperty(label11, null);
 			radarCommandList.SetCommand(label11, null);
 			label11.Location = new global::System.Drawing.Point(16, 119);
@@ -925,8 +925,8 @@ namespace DFAfast
 			// 
 			// focusTextBox
 			// 
-			formDataBinder.SetBindActions(focusTextBox, global::ELDETEC.Windows.Forms.DataBindActions.Select);
-			formDataBinder.SetBindFormat(focusTextBox, global::ELDETEC.Windows.Forms.DataBindFormat.OleObject);
+			formDataBinder.SetBindActions(focusTextBox, global::WK.Windows.Forms.DataBindActions.Select);
+			formDataBinder.SetBindFormat(focusTextBox, global::WK.Windows.Forms.DataBindFormat.OleObject);
 			formDataBinder.SetBindProperty(focusTextBox, null);
 			radarCommandList.SetCommand(focusTextBox, null);
 			focusTextBox.Location = new global::System.Drawing.Point(197, 111);
@@ -938,8 +938,8 @@ namespace DFAfast
 			// gerarPerdaFeriasCheckBox
 			// 
 			gerarPerdaFeriasCheckBox.AutoSize = true;
-			formDataBinder.SetBindActions(gerarPerdaFeriasCheckBox, global::ELDETEC.Windows.Forms.DataBindActions.Select);
-			formDataBinder.SetBindFormat(gerarPerdaFeriasCheckBox, global::ELDETEC.Windows.Forms.DataBindFormat.OleObject);
+			formDataBinder.SetBindActions(gerarPerdaFeriasCheckBox, global::WK.Windows.Forms.DataBindActions.Select);
+			formDataBinder.SetBindFormat(gerarPerdaFeriasCheckBox, global::WK.Windows.Forms.DataBindFormat.OleObject);
 			formDataBinder.SetBindProperty(gerarPerdaFeriasCheckBox, "");
 			radarCommandList.SetCommand(gerarPerdaFeriasCheckBox, null);
 			gerarPerdaFeriasCheckBox.Enabled = false;
@@ -954,8 +954,8 @@ namespace DFAfast
 			// 
 			integracaoPNlabel.Anchor = ((global::System.Windows.Forms.AnchorStyles)((global::System.Windows.Forms.AnchorStyles.Top | global::System.Windows.Forms.AnchorStyles.Left | global::System.Windows.Forms.AnchorStyles.Right)));
 			integracaoPNlabel.AutoSize = true;
-			formDataBinder.SetBindActions(integracaoPNlabel, global::ELDETEC.Windows.Forms.DataBindActions.Select);
-			formDataBinder.SetBindFormat(integracaoPNlabel, global::ELDETEC.Windows.Forms.DataBindFormat.OleObject);
+			formDataBinder.SetBindActions(integracaoPNlabel, global::WK.Windows.Forms.DataBindActions.Select);
+			formDataBinder.SetBindFormat(integracaoPNlabel, global::WK.Windows.Forms.DataBindFormat.OleObject);
 			formDataBinder.SetBindProperty(integracaoPNlabel, null);
 			radarCommandList.SetCommand(integracaoPNlabel, null);
 			integracaoPNlabel.Location = new global::System.Drawing.Point(17, 376);
@@ -968,8 +968,8 @@ namespace DFAfast
 			// reqBeneficioButton
 			// 
 			reqBeneficioButton.Anchor = ((global::System.Windows.Forms.AnchorStyles)((global::System.Windows.Forms.AnchorStyles.Bottom | global::System.Windows.Forms.AnchorStyles.Right)));
-			formDataBinder.SetBindActions(reqBeneficioButton, global::ELDETEC.Windows.Forms.DataBindActions.Select);
-			formDataBinder.SetBindFormat(reqBeneficioButton, global::ELDETEC.Windows.Forms.DataBindFormat.OleObject);
+			formDataBinder.SetBindActions(reqBeneficioButton, global::WK.Windows.Forms.DataBindActions.Select);
+			formDataBinder.SetBindFormat(reqBeneficioButton, global::WK.Windows.Forms.DataBindFormat.OleObject);
 			formDataBinder.SetBindProperty(reqBeneficioButton, null);
 			radarCommandList.SetCommand(reqBeneficioButton, null);
 			reqBeneficioButton.Location = new global::System.Drawing.Point(480, 456);
@@ -982,8 +982,8 @@ namespace DFAfast
 			// 
 			// partoTextBox
 			// 
-			formDataBinder.SetBindActions(partoTextBox, global::ELDETEC.Windows.Forms.DataBindActions.Select);
-			formDataBinder.SetBindFormat(partoTextBox, global::ELDETEC.Windows.Forms.DataBindFormat.OleObject);
+			formDataBinder.SetBindActions(partoTextBox, global::WK.Windows.Forms.DataBindActions.Select);
+			formDataBinder.SetBindFormat(partoTextBox, global::WK.Windows.Forms.DataBindFormat.OleObject);
 			formDataBinder.SetBindProperty(partoTextBox, null);
 			radarCommandList.SetCommand(partoTextBox, null);
 			partoTextBox.DescricaoLabel = partoLabel;
@@ -997,8 +997,8 @@ namespace DFAfast
 			// 
 			// partoLabel
 			// 
-			formDataBinder.SetBindActions(partoLabel, global::ELDETEC.Windows.Forms.DataBindActions.Select);
-			formDataBinder.SetBindFormat(partoLabel, global::ELDETEC.Windows.Forms.DataBindFormat.OleObject);
+			formDataBinder.SetBindActions(partoLabel, global::WK.Windows.Forms.DataBindActions.Select);
+			formDataBinder.SetBindFormat(partoLabel, global::WK.Windows.Forms.DataBindFormat.OleObject);
 			formDataBinder.SetBindProperty(partoLabel, null);
 			radarCommandList.SetCommand(partoLabel, null);
 			partoLabel.Location = new global::System.Drawing.Point(300, 118);
@@ -1008,54 +1008,54 @@ namespace DFAfast
 			// 
 			// horasRetornoControl
 			// 
-			formDataBinder.SetBindActions(horasRetornoControl, global::ELDETEC.Windows.Forms.DataBindActions.Select);
-			formDataBinder.SetBindFormat(horasRetornoControl, global::ELDETEC.Windows.Forms.DataBindFormat.OleObject);
+			formDataBinder.SetBindActions(horasRetornoControl, global::WK.Windows.Forms.DataBindActions.Select);
+			formDataBinder.SetBindFormat(horasRetornoControl, global::WK.Windows.Forms.DataBindFormat.OleObject);
 			formDataBinder.SetBindProperty(horasRetornoControl, null);
 			radarCommandList.SetCommand(horasRetornoControl, null);
 			((global::System.Windows.Forms.Control)(horasRetornoControl)).Location = new global::System.Drawing.Point(325, 182);
-			((global::System.Windows.Forms.MaskedTextBox)(horasRetornoControl)).Mask = "00:00";
+			((global::WK.Windows.Forms.HoraTextBox)(horasRetornoControl)).Mask = "00:00";
 			((global::System.Windows.Forms.Control)(horasRetornoControl)).Name = "horasRetornoControl";
-			((global::System.Windows.Forms.MaskedTextBox)(horasRetornoControl)).PromptChar = '0';
+			((global::WK.Windows.Forms.HoraTextBox)(horasRetornoControl)).PromptChar = '0';
 			((global::System.Windows.Forms.Control)(horasRetornoControl)).Size = new global::System.Drawing.Size(42, 20);
 			((global::System.Windows.Forms.Control)(horasRetornoControl)).TabIndex = 26;
-			((global::System.Windows.Forms.MaskedTextBox)(horasRetornoControl)).TextAlign = global::System.Windows.Forms.HorizontalAlignment.Right;
+			((global::WK.Windows.Forms.HoraTextBox)(horasRetornoControl)).TextAlign = global::System.Windows.Forms.HorizontalAlignment.Right;
 			// 
 			// horasTerminoControl
 			// 
-			formDataBinder.SetBindActions(horasTerminoControl, global::ELDETEC.Windows.Forms.DataBindActions.Select);
-			formDataBinder.SetBindFormat(horasTerminoControl, global::ELDETEC.Windows.Forms.DataBindFormat.OleObject);
+			formDataBinder.SetBindActions(horasTerminoControl, global::WK.Windows.Forms.DataBindActions.Select);
+			formDataBinder.SetBindFormat(horasTerminoControl, global::WK.Windows.Forms.DataBindFormat.OleObject);
 			formDataBinder.SetBindProperty(horasTerminoControl, null);
 			radarCommandList.SetCommand(horasTerminoControl, null);
 			((global::System.Windows.Forms.Control)(horasTerminoControl)).Location = new global::System.Drawing.Point(325, 158);
-			((global::System.Windows.Forms.MaskedTextBox)(horasTerminoControl)).Mask = "00:00";
+			((global::WK.Windows.Forms.HoraTextBox)(horasTerminoControl)).Mask = "00:00";
 			((global::System.Windows.Forms.Control)(horasTerminoControl)).Name = "horasTerminoControl";
-			((global::System.Windows.Forms.MaskedTextBox)(horasTerminoControl)).PromptChar = '0';
+			((global::WK.Windows.Forms.HoraTextBox)(horasTerminoControl)).PromptChar = '0';
 			((global::System.Windows.Forms.Control)(horasTerminoControl)).Size = new global::System.Drawing.Size(42, 20);
 			((global::System.Windows.Forms.Control)(horasTerminoControl)).TabIndex = 21;
-			((global::System.Windows.Forms.MaskedTextBox)(horasTerminoControl)).TextAlign = global::System.Windows.Forms.HorizontalAlignment.Right;
+			((global::WK.Windows.Forms.HoraTextBox)(horasTerminoControl)).TextAlign = global::System.Windows.Forms.HorizontalAlignment.Right;
 			((global::System.Windows.Forms.Control)(horasTerminoControl)).Validating += new global::System.ComponentModel.CancelEventHandler(this.horasTerminoControl_Validating);
 			// 
 			// horasInicioControl
 			// 
-			formDataBinder.SetBindActions(horasInicioControl, global::ELDETEC.Windows.Forms.DataBindActions.Select);
-			formDataBinder.SetBindFormat(horasInicioControl, global::ELDETEC.Windows.Forms.DataBindFormat.OleObject);
+			formDataBinder.SetBindActions(horasInicioControl, global::WK.Windows.Forms.DataBindActions.Select);
+			formDataBinder.SetBindFormat(horasInicioControl, global::WK.Windows.Forms.DataBindFormat.OleObject);
 			formDataBinder.SetBindProperty(horasInicioControl, null);
 			radarCommandList.SetCommand(horasInicioControl, null);
 			((global::System.Windows.Forms.Control)(horasInicioControl)).Location = new global::System.Drawing.Point(325, 135);
-			((global::System.Windows.Forms.MaskedTextBox)(horasInicioControl)).Mask = "00:00";
+			((global::WK.Windows.Forms.HoraTextBox)(horasInicioControl)).Mask = "00:00";
 			((global::System.Windows.Forms.Control)(horasInicioControl)).Name = "horasInicioControl";
-			((global::System.Windows.Forms.MaskedTextBox)(horasInicioControl)).PromptChar = '0';
+			((global::WK.Windows.Forms.HoraTextBox)(horasInicioControl)).PromptChar = '0';
 			((global::System.Windows.Forms.Control)(horasInicioControl)).Size = new global::System.Drawing.Size(42, 20);
 			((global::System.Windows.Forms.Control)(horasInicioControl)).TabIndex = 16;
-			((global::System.Windows.Forms.MaskedTextBox)(horasInicioControl)).TextAlign = global::System.Windows.Forms.HorizontalAlignment.Right;
+			((global::WK.Windows.Forms.HoraTextBox)(horasInicioControl)).TextAlign = global::System.Windows.Forms.HorizontalAlignment.Right;
 			((global::System.Windows.Forms.Control)(horasInicioControl)).Validating += new global::System.ComponentModel.CancelEventHandler(this.horasInicioControl_Validating);
 			// 
 			// descricaoHistoricoTextBox
 			// 
 			((global::System.Windows.Forms.Control)(descricaoHistoricoTextBox)).Anchor = ((global::System.Windows.Forms.AnchorStyles)(((global::System.Windows.Forms.AnchorStyles.Top | global::System.Windows.Forms.AnchorStyles.Left) 
             | global::System.Windows.Forms.AnchorStyles.Right)));
-			formDataBinder.SetBindActions(descricaoHistoricoTextBox, global::ELDETEC.Windows.Forms.DataBindActions.Write | global::ELDETEC.Windows.Forms.DataBindActions.Read | global::ELDETEC.Windows.Forms.DataBindActions.DependentProperty);
-			formDataBinder.SetBindFormat(descricaoHistoricoTextBox, global::ELDETEC.Windows.Forms.DataBindFormat.OleObject);
+			formDataBinder.SetBindActions(descricaoHistoricoTextBox, global::WK.Windows.Forms.DataBindActions.Write | global::WK.Windows.Forms.DataBindActions.Read | global::WK.Windows.Forms.DataBindActions.DependentProperty);
+			formDataBinder.SetBindFormat(descricaoHistoricoTextBox, global::WK.Windows.Forms.DataBindFormat.OleObject);
 			formDataBinder.SetBindProperty(descricaoHistoricoTextBox, "");
 			radarCommandList.SetCommand(descricaoHistoricoTextBox, null);
 			((global::System.Windows.Forms.Control)(descricaoHistoricoTextBox)).Location = new global::System.Drawing.Point(325, 258);
@@ -1067,8 +1067,8 @@ namespace DFAfast
 			// 
 			// situacaoTextBox
 			// 
-			formDataBinder.SetBindActions(situacaoTextBox, global::ELDETEC.Windows.Forms.DataBindActions.Write | global::ELDETEC.Windows.Forms.DataBindActions.Read | global::ELDETEC.Windows.Forms.DataBindActions.DependentProperty);
-			formDataBinder.SetBindFormat(situacaoTextBox, global::ELDETEC.Windows.Forms.DataBindFormat.OleObject);
+			formDataBinder.SetBindActions(situacaoTextBox, global::WK.Windows.Forms.DataBindActions.Write | global::WK.Windows.Forms.DataBindActions.Read | global::WK.Windows.Forms.DataBindActions.DependentProperty);
+			formDataBinder.SetBindFormat(situacaoTextBox, global::WK.Windows.Forms.DataBindFormat.OleObject);
 			formDataBinder.SetBindProperty(situacaoTextBox, "IdSituacao");
 			radarCommandList.SetCommand(situacaoTextBox, null);
 			situacaoTextBox.DescricaoLabel = situacaoLabel;
@@ -1077,14 +1077,14 @@ namespace DFAfast
 			((global::System.Windows.Forms.Control)(situacaoTextBox)).Name = "situacaoTextBox";
 			((global::System.Windows.Forms.Control)(situacaoTextBox)).Size = new global::System.Drawing.Size(97, 20);
 			((global::System.Windows.Forms.Control)(situacaoTextBox)).TabIndex = 7;
-			((global::ELDETEC.Windows.Forms.F4TextBox)(situacaoTextBox)).RegistroChanged += new global::System.EventHandler(this.situacaoTextBox_RegistroChanged);
+			((global::WK.Windows.Forms.F4TextBox)(situacaoTextBox)).RegistroChanged += new global::System.EventHandler(this.situacaoTextBox_RegistroChanged);
 			((global::System.Windows.Forms.Control)(situacaoTextBox)).Enter += new global::System.EventHandler(this.situacaoTextBox_Enter);
 			((global::System.Windows.Forms.Control)(situacaoTextBox)).Validating += new global::System.ComponentModel.CancelEventHandler(this.situacaoTextBox_Validating);
 			// 
 			// dataRetornoTextBox
 			// 
-			formDataBinder.SetBindActions(dataRetornoTextBox, global::ELDETEC.Windows.Forms.DataBindActions.Select);
-			formDataBinder.SetBindFormat(dataRetornoTextBox, global::ELDETEC.Windows.Forms.DataBindFormat.OleObject);
+			formDataBinder.SetBindActions(dataRetornoTextBox, global::WK.Windows.Forms.DataBindActions.Select);
+			formDataBinder.SetBindFormat(dataRetornoTextBox, global::WK.Windows.Forms.DataBindFormat.OleObject);
 			formDataBinder.SetBindProperty(dataRetornoTextBox, null);
 			radarCommandList.SetCommand(dataRetornoTextBox, null);
 			dataRetornoTextBox.DescricaoLabel = retornoDescricaoLabel;
@@ -1097,8 +1097,8 @@ namespace DFAfast
 			// 
 			// dataTerminoTextBox
 			// 
-			formDataBinder.SetBindActions(dataTerminoTextBox, global::ELDETEC.Windows.Forms.DataBindActions.Select);
-			formDataBinder.SetBindFormat(dataTerminoTextBox, global::ELDETEC.Windows.Forms.DataBindFormat.OleObject);
+			formDataBinder.SetBindActions(dataTerminoTextBox, global::WK.Windows.Forms.DataBindActions.Select);
+			formDataBinder.SetBindFormat(dataTerminoTextBox, global::WK.Windows.Forms.DataBindFormat.OleObject);
 			formDataBinder.SetBindProperty(dataTerminoTextBox, null);
 			radarCommandList.SetCommand(dataTerminoTextBox, null);
 			dataTerminoTextBox.DescricaoLabel = terminoDescricaoLabel;
@@ -1112,8 +1112,8 @@ namespace DFAfast
 			// 
 			// dataInicioTextBox
 			// 
-			formDataBinder.SetBindActions(dataInicioTextBox, global::ELDETEC.Windows.Forms.DataBindActions.Select);
-			formDataBinder.SetBindFormat(dataInicioTextBox, global::ELDETEC.Windows.Forms.DataBindFormat.OleObject);
+			formDataBinder.SetBindActions(dataInicioTextBox, global::WK.Windows.Forms.DataBindActions.Select);
+			formDataBinder.SetBindFormat(dataInicioTextBox, global::WK.Windows.Forms.DataBindFormat.OleObject);
 			formDataBinder.SetBindProperty(dataInicioTextBox, null);
 			radarCommandList.SetCommand(dataInicioTextBox, null);
 			dataInicioTextBox.DescricaoLabel = inicioDescricaoLabel;
@@ -1128,8 +1128,8 @@ namespace DFAfast
 			// groupBox1
 			// 
 			groupBox1.Anchor = ((global::System.Windows.Forms.AnchorStyles)((global::System.Windows.Forms.AnchorStyles.Top | global::System.Windows.Forms.AnchorStyles.Left | global::System.Windows.Forms.AnchorStyles.Right)));
-			formDataBinder.SetBindActions(groupBox1, global::ELDETEC.Windows.Forms.DataBindActions.Select);
-			formDataBinder.SetBindFormat(groupBox1, global::ELDETEC.Windows.Forms.DataBindFormat.OleObject);
+			formDataBinder.SetBindActions(groupBox1, global::WK.Windows.Forms.DataBindActions.Select);
+			formDataBinder.SetBindFormat(groupBox1, global::WK.Windows.Forms.DataBindFormat.OleObject);
 			formDataBinder.SetBindProperty(groupBox1, null);
 			radarCommandList.SetCommand(groupBox1, null);
 			groupBox1.Controls.Add(CIDAntigalabel);
@@ -1151,8 +1151,8 @@ namespace DFAfast
 			// 
 			CIDAntigalabel.Anchor = ((global::System.Windows.Forms.AnchorStyles)(((global::System.Windows.Forms.AnchorStyles.Top | global::System.Windows.Forms.AnchorStyles.Left) 
             | global::System.Windows.Forms.AnchorStyles.Right)));
-			formDataBinder.SetBindActions(CIDAntigalabel, global::ELDETEC.Windows.Forms.DataBindActions.Select);
-			formDataBinder.SetBindFormat(CIDAntigalabel, global::ELDETEC.Windows.Forms.DataBindFormat.OleObject);
+			formDataBinder.SetBindActions(CIDAntigalabel, global::WK.Windows.Forms.DataBindActions.Select);
+			formDataBinder.SetBindFormat(CIDAntigalabel, global::WK.Windows.Forms.DataBindFormat.OleObject);
 			formDataBinder.SetBindProperty(CIDAntigalabel, null);
 			radarCommandList.SetCommand(CIDAntigalabel, null);
 			CIDAntigalabel.Location = new global::System.Drawing.Point(330, 23);
@@ -1162,8 +1162,8 @@ namespace DFAfast
 			// 
 			// CRMTextBox
 			// 
-			formDataBinder.SetBindActions(CRMTextBox, global::ELDETEC.Windows.Forms.DataBindActions.Select);
-			formDataBinder.SetBindFormat(CRMTextBox, global::ELDETEC.Windows.Forms.DataBindFormat.OleObject);
+			formDataBinder.SetBindActions(CRMTextBox, global::WK.Windows.Forms.DataBindActions.Select);
+			formDataBinder.SetBindFormat(CRMTextBox, global::WK.Windows.Forms.DataBindFormat.OleObject);
 			formDataBinder.SetBindProperty(CRMTextBox, "CRMMedico");
 			radarCommandList.SetCommand(CRMTextBox, null);
 			CRMTextBox.Location = new global::System.Drawing.Point(48, 15);
@@ -1174,8 +1174,8 @@ namespace DFAfast
 			// 
 			// CIDItensTabelaESocialF4TextBox
 			// 
-			formDataBinder.SetBindActions(CIDItensTabelaESocialF4TextBox, global::ELDETEC.Windows.Forms.DataBindActions.Select);
-			formDataBinder.SetBindFormat(CIDItensTabelaESocialF4TextBox, global::ELDETEC.Windows.Forms.DataBindFormat.OleObject);
+			formDataBinder.SetBindActions(CIDItensTabelaESocialF4TextBox, global::WK.Windows.Forms.DataBindActions.Select);
+			formDataBinder.SetBindFormat(CIDItensTabelaESocialF4TextBox, global::WK.Windows.Forms.DataBindFormat.OleObject);
 			formDataBinder.SetBindProperty(CIDItensTabelaESocialF4TextBox, "IdCID");
 			radarCommandList.SetCommand(CIDItensTabelaESocialF4TextBox, null);
 			CIDItensTabelaESocialF4TextBox.DescricaoLabel = CIDlabel;
@@ -1185,15 +1185,15 @@ namespace DFAfast
 			((global::System.Windows.Forms.Control)(CIDItensTabelaESocialF4TextBox)).Name = "CIDItensTabelaESocialF4TextBox";
 			((global::System.Windows.Forms.Control)(CIDItensTabelaESocialF4TextBox)).Size = new global::System.Drawing.Size(55, 20);
 			((global::System.Windows.Forms.Control)(CIDItensTabelaESocialF4TextBox)).TabIndex = 5;
-			CIDItensTabelaESocialF4TextBox.TipoTabela = global::ELDETEC.TipoTabelaESocial.CID10;
+			CIDItensTabelaESocialF4TextBox.TipoTabela = global::WK.TipoTabelaESocial.CID10;
 			((global::System.Windows.Forms.Control)(CIDItensTabelaESocialF4TextBox)).TextChanged += new global::System.EventHandler(this.CIDItensTabelaESocialF4TextBox_TextChanged);
 			// 
 			// CIDlabel
 			// 
 			CIDlabel.Anchor = ((global::System.Windows.Forms.AnchorStyles)(((global::System.Windows.Forms.AnchorStyles.Top | global::System.Windows.Forms.AnchorStyles.Left) 
             | global::System.Windows.Forms.AnchorStyles.Right)));
-			formDataBinder.SetBindActions(CIDlabel, global::ELDETEC.Windows.Forms.DataBindActions.Select);
-			formDataBinder.SetBindFormat(CIDlabel, global::ELDETEC.Windows.Forms.DataBindFormat.OleObject);
+			formDataBinder.SetBindActions(CIDlabel, global::WK.Windows.Forms.DataBindActions.Select);
+			formDataBinder.SetBindFormat(CIDlabel, global::WK.Windows.Forms.DataBindFormat.OleObject);
 			formDataBinder.SetBindProperty(CIDlabel, null);
 			radarCommandList.SetCommand(CIDlabel, null);
 			CIDlabel.ForeColor = global::System.Drawing.SystemColors.ControlText;
@@ -1207,8 +1207,8 @@ namespace DFAfast
 			// 
 			((global::System.Windows.Forms.ComboBox)(UFComboBox)).AutoCompleteMode = global::System.Windows.Forms.AutoCompleteMode.Append;
 			((global::System.Windows.Forms.ComboBox)(UFComboBox)).AutoCompleteSource = global::System.Windows.Forms.AutoCompleteSource.ListItems;
-			formDataBinder.SetBindActions(UFComboBox, global::ELDETEC.Windows.Forms.DataBindActions.Select);
-			formDataBinder.SetBindFormat(UFComboBox, global::ELDETEC.Windows.Forms.DataBindFormat.OleObject);
+			formDataBinder.SetBindActions(UFComboBox, global::WK.Windows.Forms.DataBindActions.Select);
+			formDataBinder.SetBindFormat(UFComboBox, global::WK.Windows.Forms.DataBindFormat.OleObject);
 			formDataBinder.SetBindProperty(UFComboBox, "UFMedico");
 			radarCommandList.SetCommand(UFComboBox, null);
 			((global::System.Windows.Forms.ComboBox)(UFComboBox)).DropDownStyle = global::System.Windows.Forms.ComboBoxStyle.DropDownList;
@@ -1222,8 +1222,8 @@ namespace DFAfast
 			// label14
 			// 
 			label14.AutoSize = true;
-			formDataBinder.SetBindActions(label14, global::ELDETEC.Windows.Forms.DataBindActions.Select);
-			formDataBinder.SetBindFormat(label14, global::ELDETEC.Windows.Forms.DataBindFormat.OleObject);
+			formDataBinder.SetBindActions(label14, global::WK.Windows.Forms.DataBindActions.Select);
+			formDataBinder.SetBindFormat(label14, global::WK.Windows.Forms.DataBindFormat.OleObject);
 			formDataBinder.SetBindProperty(label14, null);
 			radarCommandList.SetCommand(label14, null);
 			label14.Location = new global::System.Drawing.Point(235, 23);
@@ -1235,8 +1235,8 @@ namespace DFAfast
 			// label13
 			// 
 			label13.AutoSize = true;
-			formDataBinder.SetBindActions(label13, global::ELDETEC.Windows.Forms.DataBindActions.Select);
-			formDataBinder.SetBindFormat(label13, global::ELDETEC.Windows.Forms.DataBindFormat.OleObject);
+			formDataBinder.SetBindActions(label13, global::WK.Windows.Forms.DataBindActions.Select);
+			formDataBinder.SetBindFormat(label13, global::WK.Windows.Forms.DataBindFormat.OleObject);
 			formDataBinder.SetBindProperty(label13, null);
 			radarCommandList.SetCommand(label13, null);
 			label13.Location = new global::System.Drawing.Point(130, 23);
@@ -1248,8 +1248,8 @@ namespace DFAfast
 			// label12
 			// 
 			label12.AutoSize = true;
-			formDataBinder.SetBindActions(label12, global::ELDETEC.Windows.Forms.DataBindActions.Select);
-			formDataBinder.SetBindFormat(label12, global::ELDETEC.Windows.Forms.DataBindFormat.OleObject);
+			formDataBinder.SetBindActions(label12, global::WK.Windows.Forms.DataBindActions.Select);
+			formDataBinder.SetBindFormat(label12, global::WK.Windows.Forms.DataBindFormat.OleObject);
 			formDataBinder.SetBindProperty(label12, null);
 			radarCommandList.SetCommand(label12, null);
 			label12.Location = new global::System.Drawing.Point(7, 23);
@@ -1262,8 +1262,8 @@ namespace DFAfast
 			// 
 			((global::System.Windows.Forms.ComboBox)(efeitoRetroativoComboBox)).AutoCompleteMode = global::System.Windows.Forms.AutoCompleteMode.Append;
 			((global::System.Windows.Forms.ComboBox)(efeitoRetroativoComboBox)).AutoCompleteSource = global::System.Windows.Forms.AutoCompleteSource.ListItems;
-			formDataBinder.SetBindActions(efeitoRetroativoComboBox, global::ELDETEC.Windows.Forms.DataBindActions.Select);
-			formDataBinder.SetBindFormat(efeitoRetroativoComboBox, global::ELDETEC.Windows.Forms.DataBindFormat.OleObject);
+			formDataBinder.SetBindActions(efeitoRetroativoComboBox, global::WK.Windows.Forms.DataBindActions.Select);
+			formDataBinder.SetBindFormat(efeitoRetroativoComboBox, global::WK.Windows.Forms.DataBindFormat.OleObject);
 			formDataBinder.SetBindProperty(efeitoRetroativoComboBox, "EfeitoRetroativo");
 			radarCommandList.SetCommand(efeitoRetroativoComboBox, null);
 			((global::System.Windows.Forms.ComboBox)(efeitoRetroativoComboBox)).DropDownStyle = global::System.Windows.Forms.ComboBoxStyle.DropDownList;
@@ -1277,8 +1277,8 @@ namespace DFAfast
 			// label15
 			// 
 			label15.AutoSize = true;
-			formDataBinder.SetBindActions(label15, global::ELDETEC.Windows.Forms.DataBindActions.Select);
-			formDataBinder.SetBindFormat(label15, global::ELDETEC.Windows.Forms.DataBindFormat.OleObject);
+			formDataBinder.SetBindActions(label15, global::WK.Windows.Forms.DataBindActions.Select);
+			formDataBinder.SetBindFormat(label15, global::WK.Windows.Forms.DataBindFormat.OleObject);
 			formDataBinder.SetBindProperty(label15, null);
 			radarCommandList.SetCommand(label15, null);
 			label15.Location = new global::System.Drawing.Point(16, 214);
@@ -1291,8 +1291,8 @@ namespace DFAfast
 			// 
 			((global::System.Windows.Forms.ComboBox)(tipoAcidenteComboBox)).AutoCompleteMode = global::System.Windows.Forms.AutoCompleteMode.Append;
 			((global::System.Windows.Forms.ComboBox)(tipoAcidenteComboBox)).AutoCompleteSource = global::System.Windows.Forms.AutoCompleteSource.ListItems;
-			formDataBinder.SetBindActions(tipoAcidenteComboBox, global::ELDETEC.Windows.Forms.DataBindActions.Select);
-			formDataBinder.SetBindFormat(tipoAcidenteComboBox, global::ELDETEC.Windows.Forms.DataBindFormat.OleObject);
+			formDataBinder.SetBindActions(tipoAcidenteComboBox, global::WK.Windows.Forms.DataBindActions.Select);
+			formDataBinder.SetBindFormat(tipoAcidenteComboBox, global::WK.Windows.Forms.DataBindFormat.OleObject);
 			formDataBinder.SetBindProperty(tipoAcidenteComboBox, "TipoAcidenteTransito");
 			radarCommandList.SetCommand(tipoAcidenteComboBox, null);
 			((global::System.Windows.Forms.ComboBox)(tipoAcidenteComboBox)).DropDownStyle = global::System.Windows.Forms.ComboBoxStyle.DropDownList;
@@ -1307,8 +1307,8 @@ namespace DFAfast
 			// tipoAcidenteLabel
 			// 
 			tipoAcidenteLabel.AutoSize = true;
-			formDataBinder.SetBindActions(tipoAcidenteLabel, global::ELDETEC.Windows.Forms.DataBindActions.Select);
-			formDataBinder.SetBindFormat(tipoAcidenteLabel, global::ELDETEC.Windows.Forms.DataBindFormat.OleObject);
+			formDataBinder.SetBindActions(tipoAcidenteLabel, global::WK.Windows.Forms.DataBindActions.Select);
+			formDataBinder.SetBindFormat(tipoAcidenteLabel, global::WK.Windows.Forms.DataBindFormat.OleObject);
 			formDataBinder.SetBindProperty(tipoAcidenteLabel, null);
 			radarCommandList.SetCommand(tipoAcidenteLabel, null);
 			tipoAcidenteLabel.Location = new global::System.Drawing.Point(16, 241);
@@ -1321,8 +1321,8 @@ namespace DFAfast
 			// 
 			suspensaoFeriasUserControl.Anchor = ((global::System.Windows.Forms.AnchorStyles)(((global::System.Windows.Forms.AnchorStyles.Top | global::System.Windows.Forms.AnchorStyles.Left) 
             | global::System.Windows.Forms.AnchorStyles.Right)));
-			formDataBinder.SetBindActions(suspensaoFeriasUserControl, global::ELDETEC.Windows.Forms.DataBindActions.Select);
-			formDataBinder.SetBindFormat(suspensaoFeriasUserControl, global::ELDETEC.Windows.Forms.DataBindFormat.OleObject);
+			formDataBinder.SetBindActions(suspensaoFeriasUserControl, global::WK.Windows.Forms.DataBindActions.Select);
+			formDataBinder.SetBindFormat(suspensaoFeriasUserControl, global::WK.Windows.Forms.DataBindFormat.OleObject);
 			formDataBinder.SetBindProperty(suspensaoFeriasUserControl, null);
 			radarCommandList.SetCommand(suspensaoFeriasUserControl, null);
 			suspensaoFeriasUserControl.Location = new global::System.Drawing.Point(15, 377);
@@ -1336,8 +1336,8 @@ namespace DFAfast
             | global::System.Windows.Forms.AnchorStyles.Right)));
 			((global::System.Windows.Forms.ComboBox)(motivoAfastamentoDiretorComboBox)).AutoCompleteMode = global::System.Windows.Forms.AutoCompleteMode.Append;
 			((global::System.Windows.Forms.ComboBox)(motivoAfastamentoDiretorComboBox)).AutoCompleteSource = global::System.Windows.Forms.AutoCompleteSource.ListItems;
-			formDataBinder.SetBindActions(motivoAfastamentoDiretorComboBox, global::ELDETEC.Windows.Forms.DataBindActions.Select);
-			formDataBinder.SetBindFormat(motivoAfastamentoDiretorComboBox, global::ELDETEC.Windows.Forms.DataBindFormat.OleObject);
+			formDataBinder.SetBindActions(motivoAfastamentoDiretorComboBox, global::WK.Windows.Forms.DataBindActions.Select);
+			formDataBinder.SetBindFormat(motivoAfastamentoDiretorComboBox, global::WK.Windows.Forms.DataBindFormat.OleObject);
 			formDataBinder.SetBindProperty(motivoAfastamentoDiretorComboBox, "MotivoAfastamentoDiretor");
 			radarCommandList.SetCommand(motivoAfastamentoDiretorComboBox, null);
 			((global::System.Windows.Forms.ComboBox)(motivoAfastamentoDiretorComboBox)).DropDownStyle = global::System.Windows.Forms.ComboBoxStyle.DropDownList;
@@ -1353,8 +1353,8 @@ namespace DFAfast
 			// labelMotivoAfastamentoDiretor
 			// 
 			labelMotivoAfastamentoDiretor.AutoSize = true;
-			formDataBinder.SetBindActions(labelMotivoAfastamentoDiretor, global::ELDETEC.Windows.Forms.DataBindActions.Select);
-			formDataBinder.SetBindFormat(labelMotivoAfastamentoDiretor, global::ELDETEC.Windows.Forms.DataBindFormat.OleObject);
+			formDataBinder.SetBindActions(labelMotivoAfastamentoDiretor, global::WK.Windows.Forms.DataBindActions.Select);
+			formDataBinder.SetBindFormat(labelMotivoAfastamentoDiretor, global::WK.Windows.Forms.DataBindFormat.OleObject);
 			formDataBinder.SetBindProperty(labelMotivoAfastamentoDiretor, null);
 			radarCommandList.SetCommand(labelMotivoAfastamentoDiretor, null);
 			labelMotivoAfastamentoDiretor.Location = new global::System.Drawing.Point(477, 96);
@@ -1442,7 +1442,7 @@ namespace DFAfast
 			// 
 			// formValidator
 			// 
-			formValidator.Validators.AddRange(new global::ELDETEC.Windows.Forms.Validators.BaseValidator[] {
+			formValidator.Validators.AddRange(new global::WK.Windows.Forms.Validators.BaseValidator[] {
             this.funcionarioRequiredFieldValidator,
             this.situacaoRequiredFieldValidator,
             this.tipoSituacaoCustomValidator,
@@ -1478,7 +1478,7 @@ namespace DFAfast
 			tipoSituacaoCustomValidator.CustomMessage = false;
 			tipoSituacaoCustomValidator.Enabled = true;
 			tipoSituacaoCustomValidator.ErrorMessage = "";
-			tipoSituacaoCustomValidator.CustomValidation += new global::ELDETEC.Windows.Forms.Validators.CustomValidationEventHandler(this.tipoSituacaoCustomValidator_CustomValidation);
+			tipoSituacaoCustomValidator.CustomValidation += new global::WK.Windows.Forms.Validators.CustomValidationEventHandler(this.tipoSituacaoCustomValidator_CustomValidation);
 			// 
 			// situacaoCompareValidator
 			// 
@@ -1501,7 +1501,7 @@ namespace DFAfast
 			validaTerminoCustomValidator.CustomMessage = false;
 			validaTerminoCustomValidator.Enabled = true;
 			validaTerminoCustomValidator.ErrorMessage = "A Data de início não pode ser superior à data de término do afastamento.";
-			validaTerminoCustomValidator.CustomValidation += new global::ELDETEC.Windows.Forms.Validators.CustomValidationEventHandler(this.validaTerminoCustomValidator_CustomValidation);
+			validaTerminoCustomValidator.CustomValidation += new global::WK.Windows.Forms.Validators.CustomValidationEventHandler(this.validaTerminoCustomValidator_CustomValidation);
 			// 
 			// comparaRetornoCustomValidator
 			// 
@@ -1509,7 +1509,7 @@ namespace DFAfast
 			comparaRetornoCustomValidator.CustomMessage = false;
 			comparaRetornoCustomValidator.Enabled = true;
 			comparaRetornoCustomValidator.ErrorMessage = "A data de término não pode ser superior a data de retorno do afastamento.";
-			comparaRetornoCustomValidator.CustomValidation += new global::ELDETEC.Windows.Forms.Validators.CustomValidationEventHandler(this.comparaRetornoCustomValidator_CustomValidation);
+			comparaRetornoCustomValidator.CustomValidation += new global::WK.Windows.Forms.Validators.CustomValidationEventHandler(this.comparaRetornoCustomValidator_CustomValidation);
 			// 
 			// existeAfastamentoCustomValidator
 			// 
@@ -1517,7 +1517,7 @@ namespace DFAfast
 			existeAfastamentoCustomValidator.CustomMessage = false;
 			existeAfastamentoCustomValidator.Enabled = true;
 			existeAfastamentoCustomValidator.ErrorMessage = "Já existe outro afastamento definido para este empregado no mesmo período.";
-			existeAfastamentoCustomValidator.CustomValidation += new global::ELDETEC.Windows.Forms.Validators.CustomValidationEventHandler(this.comparaPeriodoCustomValidator_CustomValidation);
+			existeAfastamentoCustomValidator.CustomValidation += new global::WK.Windows.Forms.Validators.CustomValidationEventHandler(this.comparaPeriodoCustomValidator_CustomValidation);
 			// 
 			// verificaFuncionarioCustomValidator
 			// 
@@ -1525,7 +1525,7 @@ namespace DFAfast
 			verificaFuncionarioCustomValidator.CustomMessage = true;
 			verificaFuncionarioCustomValidator.Enabled = true;
 			verificaFuncionarioCustomValidator.ErrorMessage = "";
-			verificaFuncionarioCustomValidator.CustomValidation += new global::ELDETEC.Windows.Forms.Validators.CustomValidationEventHandler(this.verificaFuncionarioCustomValidator_CustomValidation);
+			verificaFuncionarioCustomValidator.CustomValidation += new global::WK.Windows.Forms.Validators.CustomValidationEventHandler(this.verificaFuncionarioCustomValidator_CustomValidation);
 			// 
 			// existeFeriasPosteriores
 			// 
@@ -1533,7 +1533,7 @@ namespace DFAfast
 			existeFeriasPosteriores.CustomMessage = true;
 			existeFeriasPosteriores.Enabled = true;
 			existeFeriasPosteriores.ErrorMessage = "";
-			existeFeriasPosteriores.CustomValidation += new global::ELDETEC.Windows.Forms.Validators.CustomValidationEventHandler(this.existeFeriasPosteriores_CustomValidation);
+			existeFeriasPosteriores.CustomValidation += new global::WK.Windows.Forms.Validators.CustomValidationEventHandler(this.existeFeriasPosteriores_CustomValidation);
 			// 
 			// periodosDataInicioCustomValidator
 			// 
@@ -1541,7 +1541,7 @@ namespace DFAfast
 			periodosDataInicioCustomValidator.CustomMessage = false;
 			periodosDataInicioCustomValidator.Enabled = true;
 			periodosDataInicioCustomValidator.ErrorMessage = null;
-			periodosDataInicioCustomValidator.CustomValidation += new global::ELDETEC.Windows.Forms.Validators.CustomValidationEventHandler(this.periodosDataInicioCustomValidator_CustomValidation);
+			periodosDataInicioCustomValidator.CustomValidation += new global::WK.Windows.Forms.Validators.CustomValidationEventHandler(this.periodosDataInicioCustomValidator_CustomValidation);
 			// 
 			// periodosDataTerminoCustomValidator
 			// 
@@ -1549,7 +1549,7 @@ namespace DFAfast
 			periodosDataTerminoCustomValidator.CustomMessage = false;
 			periodosDataTerminoCustomValidator.Enabled = true;
 			periodosDataTerminoCustomValidator.ErrorMessage = null;
-			periodosDataTerminoCustomValidator.CustomValidation += new global::ELDETEC.Windows.Forms.Validators.CustomValidationEventHandler(this.periodosDataTerminoCustomValidator_CustomValidation);
+			periodosDataTerminoCustomValidator.CustomValidation += new global::WK.Windows.Forms.Validators.CustomValidationEventHandler(this.periodosDataTerminoCustomValidator_CustomValidation);
 			// 
 			// CIDCustomValidator
 			// 
@@ -1557,7 +1557,7 @@ namespace DFAfast
 			CIDCustomValidator.CustomMessage = false;
 			CIDCustomValidator.Enabled = true;
 			CIDCustomValidator.ErrorMessage = "Campo CID deve ser informado";
-			CIDCustomValidator.CustomValidation += new global::ELDETEC.Windows.Forms.Validators.CustomValidationEventHandler(this.CIDCustomValidatorCustomValidator_CustomValidation);
+			CIDCustomValidator.CustomValidation += new global::WK.Windows.Forms.Validators.CustomValidationEventHandler(this.CIDCustomValidatorCustomValidator_CustomValidation);
 			// 
 			// efeitoRetroativoCompareValidator
 			// 
@@ -1579,8 +1579,8 @@ namespace DFAfast
 			// 
 			// MainForm
 			// 
-			formDataBinder.SetBindActions(this, global::ELDETEC.Windows.Forms.DataBindActions.Select);
-			formDataBinder.SetBindFormat(this, global::ELDETEC.Windows.Forms.DataBindFormat.OleObject);
+			formDataBinder.SetBindActions(this, global::WK.Windows.Forms.DataBindActions.Select);
+			formDataBinder.SetBindFormat(this, global::WK.Windows.Forms.DataBindFormat.OleObject);
 			formDataBinder.SetBindProperty(this, null);
 			((global::System.Windows.Forms.Form)(this)).ClientSize = new global::System.Drawing.Size(1009, 646);
 			radarCommandList.SetCommand(this, null);

@@ -1,14 +1,11 @@
 using System;
 using System.ComponentModel;
 using System.Windows.Forms;
-using Syncfusion.Shared;
-using Syncfusion.Grid;
-using ELDETEC.Windows;
-using ELDETEC.Windows.Forms;
-using ELDETEC.Core;
+using WK.Windows;
+using WK.Windows.Forms;
 using ELDETEC.Radar;
 using ELDETEC.Radar.Windows;
-using ELDETEC.Windows.Forms.Validators;
+using WK.Windows.Forms.Validators;
 using Microsoft.CSharp.RuntimeBinder;
 
 namespace DFAfast
@@ -22,7 +19,7 @@ namespace DFAfast
 		private RadarCommandList radarCommandList;
 		private RadarToolBar radarToolBar;
 		private WKGrid wkGrid;
-		private ELDETEC.Windows.Forms.WKSplitter horzSplitter;
+		private WK.Windows.Forms.WKSplitter horzSplitter;
 		private MenuItem exibirConfigurarListaPlaceHolderMenuItem;
 		private MenuItem exibirConfigurarListaMenuItem;
 		private Panel dataPanel;
@@ -52,7 +49,7 @@ namespace DFAfast
 		private MenuItem separator5MenuItem;
 		private MenuItem ajudaSobreMenuItem;
 		private MenuItem exibirAtualizarMenuItem;
-		private ELDETEC.Windows.Forms.FormDataBinder formDataBinder;
+		private WK.Windows.Forms.FormDataBinder formDataBinder;
 		private FormValidator formValidator;
 		private MenuItem editarExcluirMenuItem;
 		private MenuItem editarLimparMenuItem;
@@ -94,7 +91,7 @@ namespace DFAfast
 		private ComplementoTextBox descricaoHistoricoTextBox;
 		private RadarDataTreeView dataTreeView;
 		private FuncionarioTreeView funcionarioTreeView;
-		private ELDETEC.Windows.Forms.Validators.RequiredFieldValidator situacaoRequiredFieldValidator;
+		private WK.Windows.Forms.Validators.RequiredFieldValidator situacaoRequiredFieldValidator;
 		private CustomValidator comparaRetornoCustomValidator;
 		private CustomValidator tipoSituacaoCustomValidator;
 		private CustomValidator validaTerminoCustomValidator;
@@ -138,7 +135,7 @@ namespace DFAfast
 		private System.Windows.Forms.Label label14;
 		private System.Windows.Forms.TextBox CRMTextBox;
 		private System.Windows.Forms.Label CIDAntigalabel;
-		private ELDETEC.Windows.TipoDecisaoComboBox efeitoRetroativoComboBox;
+		private WK.Windows.TipoDecisaoComboBox efeitoRetroativoComboBox;
 		private System.Windows.Forms.Label label15;
 
 		/// <summary>
@@ -182,7 +179,7 @@ namespace DFAfast
 			set;
 		}
 
-		private ELDETEC.Windows.Forms.Validators.CompareValidator efeitoRetroativoCompareValidator;
+		private WK.Windows.Forms.Validators.CompareValidator efeitoRetroativoCompareValidator;
         private System.Windows.Forms.Label tipoAcidenteLabel;
         private ELDETEC.Radar.Windows.TipoAcidenteTransitoComboBox tipoAcidenteComboBox;
         private SuspensaoFeriasUserControl suspensaoFeriasUserControl;

@@ -4,6 +4,7 @@ namespace FPTransf
     using System;
     using System.Collections;
     using System.Collections.Generic;
+    using System.Linq;
     using System.ComponentModel;
     using System.Drawing;
     using System.Runtime.CompilerServices;

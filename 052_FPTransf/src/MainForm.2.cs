@@ -4,7 +4,7 @@ using System.ComponentModel;
 using System.Windows.Forms;
 using System.Collections.Generic;
 using ELDETEC.Radar;
-using ELDETEC.Windows.Forms;
+using WK.Windows.Forms;
 using WK.Windows.Forms.Validators;
 using ELDETEC.Radar.Objetos;
 using ELDETEC.Radar.Folha.Biz;
@@ -39,7 +39,7 @@ namespace FPTransf
 			this.vertSplitter = new WKSplitter();
 			this.radarToolBar = new RadarToolBar();
 			this.radarCommandList = new RadarCommandList( this.components );
-			this.importacaoCommand = new ELDETEC.Windows.Forms.Command( this.components );
+			this.importacaoCommand = new WK.Windows.Forms.Command( this.components );
 			this.radarStatusBar = new RadarStatusBar();
 			this.okButton = new System.Windows.Forms.Button();
 			this.cancelarButton = new System.Windows.Forms.Button();
@@ -89,7 +89,7 @@ namespace FPTransf
 			this.empregadoLabel = new WKToolTipLabel( this.components );
 			this.idFilialOrigemTextBox = new FilialTextBox();
 			this.alteracoesGroupBox = new System.Windows.Forms.GroupBox();
-			this.novaFichawkTextBox = new ELDETEC.Windows.Forms.WKTextBox();
+			this.novaFichawkTextBox = new WK.Windows.Forms.WKTextBox();
 			this.departamentoTextBox = new DepartamentoTextBox();
 			this.departamentoLabel = new WKToolTipLabel( this.components );
 			this.cargoTextBox = new CargoTextBox();
@@ -115,37 +115,37 @@ namespace FPTransf
 			this.CCGridColumn = new WKGridColumn();
 			this.EscalaGridColumn = new WKGridColumn();
 			this.sindicatoGridColumn = new WKGridColumn();
-			this.adicionarButton = new ELDETEC.Windows.Forms.WKButton();
-			this.alterarButton = new ELDETEC.Windows.Forms.WKButton();
-			this.removerButton = new ELDETEC.Windows.Forms.WKButton();
+			this.adicionarButton = new WK.Windows.Forms.WKButton();
+			this.alterarButton = new WK.Windows.Forms.WKButton();
+			this.removerButton = new WK.Windows.Forms.WKButton();
 			this.label1 = new System.Windows.Forms.Label();
 			this.idFilialOrigemLabel = new WKToolTipLabel( this.components );
 			this.idFilialDestinoLabel = new WKToolTipLabel( this.components );
 			this.dataTransferenciaLabel = new System.Windows.Forms.Label();
-			this.dataTransferenciaDataTextBox = new ELDETEC.Windows.Forms.DataTextBox();
+			this.dataTransferenciaDataTextBox = new WK.Windows.Forms.DataTextBox();
 			this.idCentroCustoDestinoTextBox = new CentroCustoTextBox();
 			this.idFilialDestinoTextBox = new FilialTextBox();
 			this.idCentroCustoOrigemTextBox = new CentroCustoTextBox();
 			this.terceiroTextBox = new TerceiroTextBox();
-			this.centroCustoDestinoCustomValidator = new ELDETEC.Windows.Forms.Validators.CustomValidator();
-			this.filialOrigemCustomValidator = new ELDETEC.Windows.Forms.Validators.CustomValidator();
-			this.filialDestinoCustomValidator = new ELDETEC.Windows.Forms.Validators.CustomValidator();
-			this.dataTransferenciaRequiredField = new ELDETEC.Windows.Forms.Validators.RequiredFieldValidator();
-			this.funcionariosSelecionadosCustomValidator = new ELDETEC.Windows.Forms.Validators.CustomValidator();
+			this.centroCustoDestinoCustomValidator = new WK.Windows.Forms.Validators.CustomValidator();
+			this.filialOrigemCustomValidator = new WK.Windows.Forms.Validators.CustomValidator();
+			this.filialDestinoCustomValidator = new WK.Windows.Forms.Validators.CustomValidator();
+			this.dataTransferenciaRequiredField = new WK.Windows.Forms.Validators.RequiredFieldValidator();
+			this.funcionariosSelecionadosCustomValidator = new WK.Windows.Forms.Validators.CustomValidator();
 			this.dataPanel = new System.Windows.Forms.Panel();
 			this.mainMenu = new System.Windows.Forms.MainMenu( this.components );
-			this.transferenciaDataBinder = new ELDETEC.Windows.Forms.FormDataBinder();
-			this.transferenciaFormValidator = new ELDETEC.Windows.Forms.Validators.FormValidator();
-			this.tipoTransferenciaCompareValidator = new ELDETEC.Windows.Forms.Validators.CompareValidator();
-			this.empresaDestinoCustomValidator = new ELDETEC.Windows.Forms.Validators.CustomValidator();
-			this.outraEmpresaCustomValidator = new ELDETEC.Windows.Forms.Validators.CustomValidator();
-			this.dataTransferenciaCustomValidator = new ELDETEC.Windows.Forms.Validators.CustomValidator();
-			this.situacoesEmpresaDestinoCustomValidator = new ELDETEC.Windows.Forms.Validators.CustomValidator();
-			this.alocacaoFormValidator = new ELDETEC.Windows.Forms.Validators.FormValidator();
-			this.funcionarioRequiredFildValidator = new ELDETEC.Windows.Forms.Validators.CustomValidator();
-			this.alocacaoDataBinder = new ELDETEC.Windows.Forms.FormDataBinder();
-			this.adicionarformValidator = new ELDETEC.Windows.Forms.Validators.FormValidator();
-			this.funcionarioCustomValidator = new ELDETEC.Windows.Forms.Validators.CustomValidator();
+			this.transferenciaDataBinder = new WK.Windows.Forms.FormDataBinder();
+			this.transferenciaFormValidator = new WK.Windows.Forms.Validators.FormValidator();
+			this.tipoTransferenciaCompareValidator = new WK.Windows.Forms.Validators.CompareValidator();
+			this.empresaDestinoCustomValidator = new WK.Windows.Forms.Validators.CustomValidator();
+			this.outraEmpresaCustomValidator = new WK.Windows.Forms.Validators.CustomValidator();
+			this.dataTransferenciaCustomValidator = new WK.Windows.Forms.Validators.CustomValidator();
+			this.situacoesEmpresaDestinoCustomValidator = new WK.Windows.Forms.Validators.CustomValidator();
+			this.alocacaoFormValidator = new WK.Windows.Forms.Validators.FormValidator();
+			this.funcionarioRequiredFildValidator = new WK.Windows.Forms.Validators.CustomValidator();
+			this.alocacaoDataBinder = new WK.Windows.Forms.FormDataBinder();
+			this.adicionarformValidator = new WK.Windows.Forms.Validators.FormValidator();
+			this.funcionarioCustomValidator = new WK.Windows.Forms.Validators.CustomValidator();
 			(( System.ComponentModel.ISupportInitialize )( this.transferenciasGrid )).BeginInit();
 			(( System.ComponentModel.ISupportInitialize )( this.radarCommandList )).BeginInit();
 			this.tabControl.SuspendLayout();
@@ -158,10 +158,10 @@ namespace FPTransf
 			// 
 			// horzSplitter
 			// 
-			this.transferenciaDataBinder.SetBindActions( this.horzSplitter, ELDETEC.Windows.Forms.DataBindActions.Put );
-			this.alocacaoDataBinder.SetBindActions( this.horzSplitter, ELDETEC.Windows.Forms.DataBindActions.Put );
-			this.transferenciaDataBinder.SetBindFormat( this.horzSplitter, ELDETEC.Windows.Forms.DataBindFormat.None );
-			this.alocacaoDataBinder.SetBindFormat( this.horzSplitter, ELDETEC.Windows.Forms.DataBindFormat.None );
+			this.transferenciaDataBinder.SetBindActions( this.horzSplitter, WK.Windows.Forms.DataBindActions.Put );
+			this.alocacaoDataBinder.SetBindActions( this.horzSplitter, WK.Windows.Forms.DataBindActions.Put );
+			this.transferenciaDataBinder.SetBindFormat( this.horzSplitter, WK.Windows.Forms.DataBindFormat.None );
+			this.alocacaoDataBinder.SetBindFormat( this.horzSplitter, WK.Windows.Forms.DataBindFormat.None );
 			this.transferenciaDataBinder.SetBindProperty( this.horzSplitter, null );
 			this.alocacaoDataBinder.SetBindProperty( this.horzSplitter, null );
 			this.radarCommandList.SetCommand( this.horzSplitter, null );
@@ -174,14 +174,14 @@ namespace FPTransf
 			// 
 			// transferenciasGrid
 			// 
-			this.transferenciaDataBinder.SetBindActions( this.transferenciasGrid, ELDETEC.Windows.Forms.DataBindActions.Put );
-			this.alocacaoDataBinder.SetBindActions( this.transferenciasGrid, ELDETEC.Windows.Forms.DataBindActions.Put );
-			this.transferenciaDataBinder.SetBindFormat( this.transferenciasGrid, ELDETEC.Windows.Forms.DataBindFormat.None );
-			this.alocacaoDataBinder.SetBindFormat( this.transferenciasGrid, ELDETEC.Windows.Forms.DataBindFormat.None );
+			this.transferenciaDataBinder.SetBindActions( this.transferenciasGrid, WK.Windows.Forms.DataBindActions.Put );
+			this.alocacaoDataBinder.SetBindActions( this.transferenciasGrid, WK.Windows.Forms.DataBindActions.Put );
+			this.transferenciaDataBinder.SetBindFormat( this.transferenciasGrid, WK.Windows.Forms.DataBindFormat.None );
+			this.alocacaoDataBinder.SetBindFormat( this.transferenciasGrid, WK.Windows.Forms.DataBindFormat.None );
 			this.alocacaoDataBinder.SetBindProperty( this.transferenciasGrid, null );
 			this.transferenciaDataBinder.SetBindProperty( this.transferenciasGrid, null );
 			this.transferenciasGrid.CanSort = true;
-			this.transferenciasGrid.Columns.AddRange( new ELDETEC.Windows.Forms.WKGridColumn[] {
+			this.transferenciasGrid.Columns.AddRange( new WK.Windows.Forms.WKGridColumn[] {
 																							  this.codigoWkGridColumn,
 																							  this.filialOrigemGridColumn,
 																							  this.filialDestinoGridColumn,
@@ -195,7 +195,7 @@ namespace FPTransf
 			this.transferenciasGrid.Size = new System.Drawing.Size( 804, 81 );
 			this.transferenciasGrid.TabIndex = 2;
 			this.transferenciasGrid.TabStop = false;
-			this.transferenciasGrid.LoadCellStyle += new ELDETEC.Windows.Forms.LoadCellStyleEventHandler( this.transferenciaGrid_LoadCellStyle );
+			this.transferenciasGrid.LoadCellStyle += new WK.Windows.Forms.LoadCellStyleEventHandler( this.transferenciaGrid_LoadCellStyle );
 			// 
 			// codigoWkGridColumn
 			// 
@@ -253,10 +253,10 @@ namespace FPTransf
 			// 
 			// vertSplitter
 			// 
-			this.transferenciaDataBinder.SetBindActions( this.vertSplitter, ELDETEC.Windows.Forms.DataBindActions.Put );
-			this.alocacaoDataBinder.SetBindActions( this.vertSplitter, ELDETEC.Windows.Forms.DataBindActions.Put );
-			this.transferenciaDataBinder.SetBindFormat( this.vertSplitter, ELDETEC.Windows.Forms.DataBindFormat.None );
-			this.alocacaoDataBinder.SetBindFormat( this.vertSplitter, ELDETEC.Windows.Forms.DataBindFormat.None );
+			this.transferenciaDataBinder.SetBindActions( this.vertSplitter, WK.Windows.Forms.DataBindActions.Put );
+			this.alocacaoDataBinder.SetBindActions( this.vertSplitter, WK.Windows.Forms.DataBindActions.Put );
+			this.transferenciaDataBinder.SetBindFormat( this.vertSplitter, WK.Windows.Forms.DataBindFormat.None );
+			this.alocacaoDataBinder.SetBindFormat( this.vertSplitter, WK.Windows.Forms.DataBindFormat.None );
 			this.transferenciaDataBinder.SetBindProperty( this.vertSplitter, null );
 			this.alocacaoDataBinder.SetBindProperty( this.vertSplitter, null );
 			this.radarCommandList.SetCommand( this.vertSplitter, null );
@@ -269,10 +269,10 @@ namespace FPTransf
 			// radarToolBar
 			// 
 			this.radarToolBar.Appearance = System.Windows.Forms.ToolBarAppearance.Flat;
-			this.alocacaoDataBinder.SetBindActions( this.radarToolBar, ELDETEC.Windows.Forms.DataBindActions.Put );
-			this.transferenciaDataBinder.SetBindActions( this.radarToolBar, ELDETEC.Windows.Forms.DataBindActions.Put );
-			this.alocacaoDataBinder.SetBindFormat( this.radarToolBar, ELDETEC.Windows.Forms.DataBindFormat.None );
-			this.transferenciaDataBinder.SetBindFormat( this.radarToolBar, ELDETEC.Windows.Forms.DataBindFormat.None );
+			this.alocacaoDataBinder.SetBindActions( this.radarToolBar, WK.Windows.Forms.DataBindActions.Put );
+			this.transferenciaDataBinder.SetBindActions( this.radarToolBar, WK.Windows.Forms.DataBindActions.Put );
+			this.alocacaoDataBinder.SetBindFormat( this.radarToolBar, WK.Windows.Forms.DataBindFormat.None );
+			this.transferenciaDataBinder.SetBindFormat( this.radarToolBar, WK.Windows.Forms.DataBindFormat.None );
 			this.alocacaoDataBinder.SetBindProperty( this.radarToolBar, null );
 			this.transferenciaDataBinder.SetBindProperty( this.radarToolBar, null );
 			this.radarToolBar.ButtonSize = new System.Drawing.Size( 16, 15 );
@@ -286,7 +286,7 @@ namespace FPTransf
 			// 
 			// radarCommandList
 			// 
-			this.radarCommandList.Commands.AddRange( new ELDETEC.Windows.Forms.Command[] {
+			this.radarCommandList.Commands.AddRange( new WK.Windows.Forms.Command[] {
 																						this.importacaoCommand} );
 			this.radarCommandList.StatusBar = this.radarStatusBar;
 			// 
@@ -299,10 +299,10 @@ namespace FPTransf
 			// 
 			// radarStatusBar
 			// 
-			this.transferenciaDataBinder.SetBindActions( this.radarStatusBar, ELDETEC.Windows.Forms.DataBindActions.Put );
-			this.alocacaoDataBinder.SetBindActions( this.radarStatusBar, ELDETEC.Windows.Forms.DataBindActions.Put );
-			this.transferenciaDataBinder.SetBindFormat( this.radarStatusBar, ELDETEC.Windows.Forms.DataBindFormat.None );
-			this.alocacaoDataBinder.SetBindFormat( this.radarStatusBar, ELDETEC.Windows.Forms.DataBindFormat.None );
+			this.transferenciaDataBinder.SetBindActions( this.radarStatusBar, WK.Windows.Forms.DataBindActions.Put );
+			this.alocacaoDataBinder.SetBindActions( this.radarStatusBar, WK.Windows.Forms.DataBindActions.Put );
+			this.transferenciaDataBinder.SetBindFormat( this.radarStatusBar, WK.Windows.Forms.DataBindFormat.None );
+			this.alocacaoDataBinder.SetBindFormat( this.radarStatusBar, WK.Windows.Forms.DataBindFormat.None );
 			this.transferenciaDataBinder.SetBindProperty( this.radarStatusBar, null );
 			this.alocacaoDataBinder.SetBindProperty( this.radarStatusBar, null );
 			this.radarCommandList.SetCommand( this.radarStatusBar, null );
@@ -316,10 +316,10 @@ namespace FPTransf
 			// okButton
 			// 
 			this.okButton.Anchor = ( ( System.Windows.Forms.AnchorStyles )( ( System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Right ) ) );
-			this.transferenciaDataBinder.SetBindActions( this.okButton, ELDETEC.Windows.Forms.DataBindActions.Put );
-			this.alocacaoDataBinder.SetBindActions( this.okButton, ELDETEC.Windows.Forms.DataBindActions.Put );
-			this.alocacaoDataBinder.SetBindFormat( this.okButton, ELDETEC.Windows.Forms.DataBindFormat.None );
-			this.transferenciaDataBinder.SetBindFormat( this.okButton, ELDETEC.Windows.Forms.DataBindFormat.None );
+			this.transferenciaDataBinder.SetBindActions( this.okButton, WK.Windows.Forms.DataBindActions.Put );
+			this.alocacaoDataBinder.SetBindActions( this.okButton, WK.Windows.Forms.DataBindActions.Put );
+			this.alocacaoDataBinder.SetBindFormat( this.okButton, WK.Windows.Forms.DataBindFormat.None );
+			this.transferenciaDataBinder.SetBindFormat( this.okButton, WK.Windows.Forms.DataBindFormat.None );
 			this.alocacaoDataBinder.SetBindProperty( this.okButton, null );
 			this.transferenciaDataBinder.SetBindProperty( this.okButton, null );
 			this.radarCommandList.SetCommand( this.okButton, null );
@@ -333,10 +333,10 @@ namespace FPTransf
 			// cancelarButton
 			// 
 			this.cancelarButton.Anchor = ( ( System.Windows.Forms.AnchorStyles )( ( System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Right ) ) );
-			this.transferenciaDataBinder.SetBindActions( this.cancelarButton, ELDETEC.Windows.Forms.DataBindActions.Put );
-			this.alocacaoDataBinder.SetBindActions( this.cancelarButton, ELDETEC.Windows.Forms.DataBindActions.Put );
-			this.alocacaoDataBinder.SetBindFormat( this.cancelarButton, ELDETEC.Windows.Forms.DataBindFormat.None );
-			this.transferenciaDataBinder.SetBindFormat( this.cancelarButton, ELDETEC.Windows.Forms.DataBindFormat.None );
+			this.transferenciaDataBinder.SetBindActions( this.cancelarButton, WK.Windows.Forms.DataBindActions.Put );
+			this.alocacaoDataBinder.SetBindActions( this.cancelarButton, WK.Windows.Forms.DataBindActions.Put );
+			this.alocacaoDataBinder.SetBindFormat( this.cancelarButton, WK.Windows.Forms.DataBindFormat.None );
+			this.transferenciaDataBinder.SetBindFormat( this.cancelarButton, WK.Windows.Forms.DataBindFormat.None );
 			this.alocacaoDataBinder.SetBindProperty( this.cancelarButton, null );
 			this.transferenciaDataBinder.SetBindProperty( this.cancelarButton, null );
 			this.cancelarButton.CausesValidation = false;
@@ -353,10 +353,10 @@ namespace FPTransf
 			// 
 			this.acaoLabel.Anchor = ( ( System.Windows.Forms.AnchorStyles )( ( ( System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Left )
 				| System.Windows.Forms.AnchorStyles.Right ) ) );
-			this.alocacaoDataBinder.SetBindActions( this.acaoLabel, ELDETEC.Windows.Forms.DataBindActions.Put );
-			this.transferenciaDataBinder.SetBindActions( this.acaoLabel, ELDETEC.Windows.Forms.DataBindActions.Put );
-			this.transferenciaDataBinder.SetBindFormat( this.acaoLabel, ELDETEC.Windows.Forms.DataBindFormat.None );
-			this.alocacaoDataBinder.SetBindFormat( this.acaoLabel, ELDETEC.Windows.Forms.DataBindFormat.None );
+			this.alocacaoDataBinder.SetBindActions( this.acaoLabel, WK.Windows.Forms.DataBindActions.Put );
+			this.transferenciaDataBinder.SetBindActions( this.acaoLabel, WK.Windows.Forms.DataBindActions.Put );
+			this.transferenciaDataBinder.SetBindFormat( this.acaoLabel, WK.Windows.Forms.DataBindFormat.None );
+			this.alocacaoDataBinder.SetBindFormat( this.acaoLabel, WK.Windows.Forms.DataBindFormat.None );
 			this.alocacaoDataBinder.SetBindProperty( this.acaoLabel, null );
 			this.transferenciaDataBinder.SetBindProperty( this.acaoLabel, null );
 			this.radarCommandList.SetCommand( this.acaoLabel, null );
@@ -580,10 +580,10 @@ namespace FPTransf
 			// codigoLabel
 			// 
 			this.codigoLabel.AutoSize = true;
-			this.alocacaoDataBinder.SetBindActions( this.codigoLabel, ELDETEC.Windows.Forms.DataBindActions.Put );
-			this.transferenciaDataBinder.SetBindActions( this.codigoLabel, ELDETEC.Windows.Forms.DataBindActions.Put );
-			this.transferenciaDataBinder.SetBindFormat( this.codigoLabel, ELDETEC.Windows.Forms.DataBindFormat.None );
-			this.alocacaoDataBinder.SetBindFormat( this.codigoLabel, ELDETEC.Windows.Forms.DataBindFormat.None );
+			this.alocacaoDataBinder.SetBindActions( this.codigoLabel, WK.Windows.Forms.DataBindActions.Put );
+			this.transferenciaDataBinder.SetBindActions( this.codigoLabel, WK.Windows.Forms.DataBindActions.Put );
+			this.transferenciaDataBinder.SetBindFormat( this.codigoLabel, WK.Windows.Forms.DataBindFormat.None );
+			this.alocacaoDataBinder.SetBindFormat( this.codigoLabel, WK.Windows.Forms.DataBindFormat.None );
 			this.alocacaoDataBinder.SetBindProperty( this.codigoLabel, null );
 			this.transferenciaDataBinder.SetBindProperty( this.codigoLabel, null );
 			this.radarCommandList.SetCommand( this.codigoLabel, null );
@@ -595,11 +595,11 @@ namespace FPTransf
 			// 
 			// codigoTextBox
 			// 
-			this.alocacaoDataBinder.SetBindActions( this.codigoTextBox, ELDETEC.Windows.Forms.DataBindActions.Put );
-			this.transferenciaDataBinder.SetBindActions( this.codigoTextBox, ( ( ELDETEC.Windows.Forms.DataBindActions )( ( ELDETEC.Windows.Forms.DataBindActions.None | ELDETEC.Windows.Forms.DataBindActions.Property )
-				| ELDETEC.Windows.Forms.DataBindActions.Format ) ) );
-			this.transferenciaDataBinder.SetBindFormat( this.codigoTextBox, ELDETEC.Windows.Forms.DataBindFormat.None );
-			this.alocacaoDataBinder.SetBindFormat( this.codigoTextBox, ELDETEC.Windows.Forms.DataBindFormat.None );
+			this.alocacaoDataBinder.SetBindActions( this.codigoTextBox, WK.Windows.Forms.DataBindActions.Put );
+			this.transferenciaDataBinder.SetBindActions( this.codigoTextBox, ( ( WK.Windows.Forms.DataBindActions )( ( WK.Windows.Forms.DataBindActions.None | WK.Windows.Forms.DataBindActions.Property )
+				| WK.Windows.Forms.DataBindActions.Format ) ) );
+			this.transferenciaDataBinder.SetBindFormat( this.codigoTextBox, WK.Windows.Forms.DataBindFormat.None );
+			this.alocacaoDataBinder.SetBindFormat( this.codigoTextBox, WK.Windows.Forms.DataBindFormat.None );
 			this.transferenciaDataBinder.SetBindProperty( this.codigoTextBox, "Codigo" );
 			this.alocacaoDataBinder.SetBindProperty( this.codigoTextBox, null );
 			this.radarCommandList.SetCommand( this.codigoTextBox, null );
@@ -618,10 +618,10 @@ namespace FPTransf
 			// 
 			// treeView
 			// 
-			this.transferenciaDataBinder.SetBindActions( this.treeView, ELDETEC.Windows.Forms.DataBindActions.Put );
-			this.alocacaoDataBinder.SetBindActions( this.treeView, ELDETEC.Windows.Forms.DataBindActions.Put );
-			this.alocacaoDataBinder.SetBindFormat( this.treeView, ELDETEC.Windows.Forms.DataBindFormat.None );
-			this.transferenciaDataBinder.SetBindFormat( this.treeView, ELDETEC.Windows.Forms.DataBindFormat.None );
+			this.transferenciaDataBinder.SetBindActions( this.treeView, WK.Windows.Forms.DataBindActions.Put );
+			this.alocacaoDataBinder.SetBindActions( this.treeView, WK.Windows.Forms.DataBindActions.Put );
+			this.alocacaoDataBinder.SetBindFormat( this.treeView, WK.Windows.Forms.DataBindFormat.None );
+			this.transferenciaDataBinder.SetBindFormat( this.treeView, WK.Windows.Forms.DataBindFormat.None );
 			this.alocacaoDataBinder.SetBindProperty( this.treeView, null );
 			this.transferenciaDataBinder.SetBindProperty( this.treeView, null );
 			this.radarCommandList.SetCommand( this.treeView, null );
@@ -632,9 +632,9 @@ namespace FPTransf
 			this.treeView.RootName = "Datas";
 			this.treeView.Size = new System.Drawing.Size( 121, 642 );
 			this.treeView.TabIndex = 1;
-			this.treeView.SelecionouAno += new ELDETEC.Windows.Forms.DataTreeViewAnoEventHandler( this.dataTreeView_SelecionouAno );
-			this.treeView.SelecionouMesAno += new ELDETEC.Windows.Forms.DataTreeViewMesAnoEventHandler( this.dataTreeView_SelecionouMesAno );
-			this.treeView.SelecionouData += new ELDETEC.Windows.Forms.DataTreeViewDataEventHandler( this.dataTreeView_SelecionouData );
+			this.treeView.SelecionouAno += new WK.Windows.Forms.DataTreeViewAnoEventHandler( this.dataTreeView_SelecionouAno );
+			this.treeView.SelecionouMesAno += new WK.Windows.Forms.DataTreeViewMesAnoEventHandler( this.dataTreeView_SelecionouMesAno );
+			this.treeView.SelecionouData += new WK.Windows.Forms.DataTreeViewDataEventHandler( this.dataTreeView_SelecionouData );
 			this.treeView.SelecionouElementoRaiz += new System.Windows.Forms.TreeViewEventHandler( this.dataTreeView_SelecionouElementoRaiz );
 			// 
 			// tabControl
@@ -642,10 +642,10 @@ namespace FPTransf
 			this.tabControl.Anchor = ( ( System.Windows.Forms.AnchorStyles )( ( ( ( System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Bottom )
 				| System.Windows.Forms.AnchorStyles.Left )
 				| System.Windows.Forms.AnchorStyles.Right ) ) );
-			this.alocacaoDataBinder.SetBindActions( this.tabControl, ELDETEC.Windows.Forms.DataBindActions.Put );
-			this.transferenciaDataBinder.SetBindActions( this.tabControl, ELDETEC.Windows.Forms.DataBindActions.Put );
-			this.alocacaoDataBinder.SetBindFormat( this.tabControl, ELDETEC.Windows.Forms.DataBindFormat.None );
-			this.transferenciaDataBinder.SetBindFormat( this.tabControl, ELDETEC.Windows.Forms.DataBindFormat.None );
+			this.alocacaoDataBinder.SetBindActions( this.tabControl, WK.Windows.Forms.DataBindActions.Put );
+			this.transferenciaDataBinder.SetBindActions( this.tabControl, WK.Windows.Forms.DataBindActions.Put );
+			this.alocacaoDataBinder.SetBindFormat( this.tabControl, WK.Windows.Forms.DataBindFormat.None );
+			this.transferenciaDataBinder.SetBindFormat( this.tabControl, WK.Windows.Forms.DataBindFormat.None );
 			this.transferenciaDataBinder.SetBindProperty( this.tabControl, null );
 			this.alocacaoDataBinder.SetBindProperty( this.tabControl, null );
 			this.radarCommandList.SetCommand( this.tabControl, null );
@@ -685,10 +685,10 @@ namespace FPTransf
 			// label4
 			// 
 			this.label4.AutoSize = true;
-			this.alocacaoDataBinder.SetBindActions( this.label4, ELDETEC.Windows.Forms.DataBindActions.Put );
-			this.transferenciaDataBinder.SetBindActions( this.label4, ELDETEC.Windows.Forms.DataBindActions.Put );
-			this.transferenciaDataBinder.SetBindFormat( this.label4, ELDETEC.Windows.Forms.DataBindFormat.None );
-			this.alocacaoDataBinder.SetBindFormat( this.label4, ELDETEC.Windows.Forms.DataBindFormat.None );
+			this.alocacaoDataBinder.SetBindActions( this.label4, WK.Windows.Forms.DataBindActions.Put );
+			this.transferenciaDataBinder.SetBindActions( this.label4, WK.Windows.Forms.DataBindActions.Put );
+			this.transferenciaDataBinder.SetBindFormat( this.label4, WK.Windows.Forms.DataBindFormat.None );
+			this.alocacaoDataBinder.SetBindFormat( this.label4, WK.Windows.Forms.DataBindFormat.None );
 			this.alocacaoDataBinder.SetBindProperty( this.label4, null );
 			this.transferenciaDataBinder.SetBindProperty( this.label4, null );
 			this.radarCommandList.SetCommand( this.label4, null );
@@ -702,10 +702,10 @@ namespace FPTransf
 			// 
 			this.empresasComboBox.AutoCompleteMode = System.Windows.Forms.AutoCompleteMode.Append;
 			this.empresasComboBox.AutoCompleteSource = System.Windows.Forms.AutoCompleteSource.ListItems;
-			this.transferenciaDataBinder.SetBindActions( this.empresasComboBox, ELDETEC.Windows.Forms.DataBindActions.Put );
-			this.alocacaoDataBinder.SetBindActions( this.empresasComboBox, ELDETEC.Windows.Forms.DataBindActions.Put );
-			this.alocacaoDataBinder.SetBindFormat( this.empresasComboBox, ELDETEC.Windows.Forms.DataBindFormat.None );
-			this.transferenciaDataBinder.SetBindFormat( this.empresasComboBox, ELDETEC.Windows.Forms.DataBindFormat.None );
+			this.transferenciaDataBinder.SetBindActions( this.empresasComboBox, WK.Windows.Forms.DataBindActions.Put );
+			this.alocacaoDataBinder.SetBindActions( this.empresasComboBox, WK.Windows.Forms.DataBindActions.Put );
+			this.alocacaoDataBinder.SetBindFormat( this.empresasComboBox, WK.Windows.Forms.DataBindFormat.None );
+			this.transferenciaDataBinder.SetBindFormat( this.empresasComboBox, WK.Windows.Forms.DataBindFormat.None );
 			this.transferenciaDataBinder.SetBindProperty( this.empresasComboBox, null );
 			this.alocacaoDataBinder.SetBindProperty( this.empresasComboBox, null );
 			this.radarCommandList.SetCommand( this.empresasComboBox, null );
@@ -721,10 +721,10 @@ namespace FPTransf
 			// 
 			this.tipoTransferenciaComboBox.AutoCompleteMode = System.Windows.Forms.AutoCompleteMode.Append;
 			this.tipoTransferenciaComboBox.AutoCompleteSource = System.Windows.Forms.AutoCompleteSource.ListItems;
-			this.alocacaoDataBinder.SetBindActions( this.tipoTransferenciaComboBox, ELDETEC.Windows.Forms.DataBindActions.Put );
-			this.transferenciaDataBinder.SetBindActions( this.tipoTransferenciaComboBox, ELDETEC.Windows.Forms.DataBindActions.Put );
-			this.alocacaoDataBinder.SetBindFormat( this.tipoTransferenciaComboBox, ELDETEC.Windows.Forms.DataBindFormat.None );
-			this.transferenciaDataBinder.SetBindFormat( this.tipoTransferenciaComboBox, ELDETEC.Windows.Forms.DataBindFormat.None );
+			this.alocacaoDataBinder.SetBindActions( this.tipoTransferenciaComboBox, WK.Windows.Forms.DataBindActions.Put );
+			this.transferenciaDataBinder.SetBindActions( this.tipoTransferenciaComboBox, WK.Windows.Forms.DataBindActions.Put );
+			this.alocacaoDataBinder.SetBindFormat( this.tipoTransferenciaComboBox, WK.Windows.Forms.DataBindFormat.None );
+			this.transferenciaDataBinder.SetBindFormat( this.tipoTransferenciaComboBox, WK.Windows.Forms.DataBindFormat.None );
 			this.transferenciaDataBinder.SetBindProperty( this.tipoTransferenciaComboBox, "TipoTransferencia" );
 			this.alocacaoDataBinder.SetBindProperty( this.tipoTransferenciaComboBox, null );
 			this.radarCommandList.SetCommand( this.tipoTransferenciaComboBox, null );
@@ -744,10 +744,10 @@ namespace FPTransf
 			// tipoTransferencialabel
 			// 
 			this.tipoTransferencialabel.AutoSize = true;
-			this.alocacaoDataBinder.SetBindActions( this.tipoTransferencialabel, ELDETEC.Windows.Forms.DataBindActions.Put );
-			this.transferenciaDataBinder.SetBindActions( this.tipoTransferencialabel, ELDETEC.Windows.Forms.DataBindActions.Put );
-			this.transferenciaDataBinder.SetBindFormat( this.tipoTransferencialabel, ELDETEC.Windows.Forms.DataBindFormat.None );
-			this.alocacaoDataBinder.SetBindFormat( this.tipoTransferencialabel, ELDETEC.Windows.Forms.DataBindFormat.None );
+			this.alocacaoDataBinder.SetBindActions( this.tipoTransferencialabel, WK.Windows.Forms.DataBindActions.Put );
+			this.transferenciaDataBinder.SetBindActions( this.tipoTransferencialabel, WK.Windows.Forms.DataBindActions.Put );
+			this.transferenciaDataBinder.SetBindFormat( this.tipoTransferencialabel, WK.Windows.Forms.DataBindFormat.None );
+			this.alocacaoDataBinder.SetBindFormat( this.tipoTransferencialabel, WK.Windows.Forms.DataBindFormat.None );
 			this.alocacaoDataBinder.SetBindProperty( this.tipoTransferencialabel, null );
 			this.transferenciaDataBinder.SetBindProperty( this.tipoTransferencialabel, null );
 			this.radarCommandList.SetCommand( this.tipoTransferencialabel, null );
@@ -761,10 +761,10 @@ namespace FPTransf
 			// 
 			this.filialDestinoLabel.Anchor = ( ( System.Windows.Forms.AnchorStyles )( ( ( System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Left )
 				| System.Windows.Forms.AnchorStyles.Right ) ) );
-			this.alocacaoDataBinder.SetBindActions( this.filialDestinoLabel, ELDETEC.Windows.Forms.DataBindActions.Put );
-			this.transferenciaDataBinder.SetBindActions( this.filialDestinoLabel, ELDETEC.Windows.Forms.DataBindActions.Put );
-			this.transferenciaDataBinder.SetBindFormat( this.filialDestinoLabel, ELDETEC.Windows.Forms.DataBindFormat.None );
-			this.alocacaoDataBinder.SetBindFormat( this.filialDestinoLabel, ELDETEC.Windows.Forms.DataBindFormat.None );
+			this.alocacaoDataBinder.SetBindActions( this.filialDestinoLabel, WK.Windows.Forms.DataBindActions.Put );
+			this.transferenciaDataBinder.SetBindActions( this.filialDestinoLabel, WK.Windows.Forms.DataBindActions.Put );
+			this.transferenciaDataBinder.SetBindFormat( this.filialDestinoLabel, WK.Windows.Forms.DataBindFormat.None );
+			this.alocacaoDataBinder.SetBindFormat( this.filialDestinoLabel, WK.Windows.Forms.DataBindFormat.None );
 			this.alocacaoDataBinder.SetBindProperty( this.filialDestinoLabel, null );
 			this.transferenciaDataBinder.SetBindProperty( this.filialDestinoLabel, null );
 			this.radarCommandList.SetCommand( this.filialDestinoLabel, null );
@@ -778,10 +778,10 @@ namespace FPTransf
 			// 
 			this.filialOrigemLabel.Anchor = ( ( System.Windows.Forms.AnchorStyles )( ( ( System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Left )
 				| System.Windows.Forms.AnchorStyles.Right ) ) );
-			this.alocacaoDataBinder.SetBindActions( this.filialOrigemLabel, ELDETEC.Windows.Forms.DataBindActions.Put );
-			this.transferenciaDataBinder.SetBindActions( this.filialOrigemLabel, ELDETEC.Windows.Forms.DataBindActions.Put );
-			this.transferenciaDataBinder.SetBindFormat( this.filialOrigemLabel, ELDETEC.Windows.Forms.DataBindFormat.None );
-			this.alocacaoDataBinder.SetBindFormat( this.filialOrigemLabel, ELDETEC.Windows.Forms.DataBindFormat.None );
+			this.alocacaoDataBinder.SetBindActions( this.filialOrigemLabel, WK.Windows.Forms.DataBindActions.Put );
+			this.transferenciaDataBinder.SetBindActions( this.filialOrigemLabel, WK.Windows.Forms.DataBindActions.Put );
+			this.transferenciaDataBinder.SetBindFormat( this.filialOrigemLabel, WK.Windows.Forms.DataBindFormat.None );
+			this.alocacaoDataBinder.SetBindFormat( this.filialOrigemLabel, WK.Windows.Forms.DataBindFormat.None );
 			this.alocacaoDataBinder.SetBindProperty( this.filialOrigemLabel, null );
 			this.transferenciaDataBinder.SetBindProperty( this.filialOrigemLabel, null );
 			this.radarCommandList.SetCommand( this.filialOrigemLabel, null );
@@ -796,10 +796,10 @@ namespace FPTransf
 			this.alocacaoGroupBox.Anchor = ( ( System.Windows.Forms.AnchorStyles )( ( ( ( System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Bottom )
 				| System.Windows.Forms.AnchorStyles.Left )
 				| System.Windows.Forms.AnchorStyles.Right ) ) );
-			this.alocacaoDataBinder.SetBindActions( this.alocacaoGroupBox, ELDETEC.Windows.Forms.DataBindActions.Put );
-			this.transferenciaDataBinder.SetBindActions( this.alocacaoGroupBox, ELDETEC.Windows.Forms.DataBindActions.Put );
-			this.transferenciaDataBinder.SetBindFormat( this.alocacaoGroupBox, ELDETEC.Windows.Forms.DataBindFormat.None );
-			this.alocacaoDataBinder.SetBindFormat( this.alocacaoGroupBox, ELDETEC.Windows.Forms.DataBindFormat.None );
+			this.alocacaoDataBinder.SetBindActions( this.alocacaoGroupBox, WK.Windows.Forms.DataBindActions.Put );
+			this.transferenciaDataBinder.SetBindActions( this.alocacaoGroupBox, WK.Windows.Forms.DataBindActions.Put );
+			this.transferenciaDataBinder.SetBindFormat( this.alocacaoGroupBox, WK.Windows.Forms.DataBindFormat.None );
+			this.alocacaoDataBinder.SetBindFormat( this.alocacaoGroupBox, WK.Windows.Forms.DataBindFormat.None );
 			this.transferenciaDataBinder.SetBindProperty( this.alocacaoGroupBox, null );
 			this.alocacaoDataBinder.SetBindProperty( this.alocacaoGroupBox, null );
 			this.radarCommandList.SetCommand( this.alocacaoGroupBox, null );
@@ -821,10 +821,10 @@ namespace FPTransf
 			// funcionarioTextBox
 			// 
 			this.funcionarioTextBox.Anchor = ( ( System.Windows.Forms.AnchorStyles )( ( System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Left ) ) );
-			this.transferenciaDataBinder.SetBindActions( this.funcionarioTextBox, ELDETEC.Windows.Forms.DataBindActions.Put );
-			this.alocacaoDataBinder.SetBindActions( this.funcionarioTextBox, ELDETEC.Windows.Forms.DataBindActions.Put );
-			this.alocacaoDataBinder.SetBindFormat( this.funcionarioTextBox, ELDETEC.Windows.Forms.DataBindFormat.None );
-			this.transferenciaDataBinder.SetBindFormat( this.funcionarioTextBox, ELDETEC.Windows.Forms.DataBindFormat.None );
+			this.transferenciaDataBinder.SetBindActions( this.funcionarioTextBox, WK.Windows.Forms.DataBindActions.Put );
+			this.alocacaoDataBinder.SetBindActions( this.funcionarioTextBox, WK.Windows.Forms.DataBindActions.Put );
+			this.alocacaoDataBinder.SetBindFormat( this.funcionarioTextBox, WK.Windows.Forms.DataBindFormat.None );
+			this.transferenciaDataBinder.SetBindFormat( this.funcionarioTextBox, WK.Windows.Forms.DataBindFormat.None );
 			this.alocacaoDataBinder.SetBindProperty( this.funcionarioTextBox, "" );
 			this.transferenciaDataBinder.SetBindProperty( this.funcionarioTextBox, null );
 			this.radarCommandList.SetCommand( this.funcionarioTextBox, null );
@@ -845,10 +845,10 @@ namespace FPTransf
 			// 
 			this.empregadoLabel.Anchor = ( ( System.Windows.Forms.AnchorStyles )( ( ( System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Left )
 				| System.Windows.Forms.AnchorStyles.Right ) ) );
-			this.transferenciaDataBinder.SetBindActions( this.empregadoLabel, ELDETEC.Windows.Forms.DataBindActions.Put );
-			this.alocacaoDataBinder.SetBindActions( this.empregadoLabel, ELDETEC.Windows.Forms.DataBindActions.Put );
-			this.alocacaoDataBinder.SetBindFormat( this.empregadoLabel, ELDETEC.Windows.Forms.DataBindFormat.None );
-			this.transferenciaDataBinder.SetBindFormat( this.empregadoLabel, ELDETEC.Windows.Forms.DataBindFormat.None );
+			this.transferenciaDataBinder.SetBindActions( this.empregadoLabel, WK.Windows.Forms.DataBindActions.Put );
+			this.alocacaoDataBinder.SetBindActions( this.empregadoLabel, WK.Windows.Forms.DataBindActions.Put );
+			this.alocacaoDataBinder.SetBindFormat( this.empregadoLabel, WK.Windows.Forms.DataBindFormat.None );
+			this.transferenciaDataBinder.SetBindFormat( this.empregadoLabel, WK.Windows.Forms.DataBindFormat.None );
 			this.transferenciaDataBinder.SetBindProperty( this.empregadoLabel, null );
 			this.alocacaoDataBinder.SetBindProperty( this.empregadoLabel, null );
 			this.radarCommandList.SetCommand( this.empregadoLabel, null );
@@ -860,10 +860,10 @@ namespace FPTransf
 			// 
 			// idFilialOrigemTextBox
 			// 
-			this.transferenciaDataBinder.SetBindActions( this.idFilialOrigemTextBox, ELDETEC.Windows.Forms.DataBindActions.Put );
-			this.alocacaoDataBinder.SetBindActions( this.idFilialOrigemTextBox, ELDETEC.Windows.Forms.DataBindActions.Put );
-			this.alocacaoDataBinder.SetBindFormat( this.idFilialOrigemTextBox, ELDETEC.Windows.Forms.DataBindFormat.None );
-			this.transferenciaDataBinder.SetBindFormat( this.idFilialOrigemTextBox, ELDETEC.Windows.Forms.DataBindFormat.None );
+			this.transferenciaDataBinder.SetBindActions( this.idFilialOrigemTextBox, WK.Windows.Forms.DataBindActions.Put );
+			this.alocacaoDataBinder.SetBindActions( this.idFilialOrigemTextBox, WK.Windows.Forms.DataBindActions.Put );
+			this.alocacaoDataBinder.SetBindFormat( this.idFilialOrigemTextBox, WK.Windows.Forms.DataBindFormat.None );
+			this.transferenciaDataBinder.SetBindFormat( this.idFilialOrigemTextBox, WK.Windows.Forms.DataBindFormat.None );
 			this.transferenciaDataBinder.SetBindProperty( this.idFilialOrigemTextBox, null );
 			this.alocacaoDataBinder.SetBindProperty( this.idFilialOrigemTextBox, null );
 			this.radarCommandList.SetCommand( this.idFilialOrigemTextBox, null );
@@ -879,10 +879,10 @@ namespace FPTransf
 			// 
 			this.alteracoesGroupBox.Anchor = ( ( System.Windows.Forms.AnchorStyles )( ( ( System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Left )
 				| System.Windows.Forms.AnchorStyles.Right ) ) );
-			this.alocacaoDataBinder.SetBindActions( this.alteracoesGroupBox, ELDETEC.Windows.Forms.DataBindActions.Put );
-			this.transferenciaDataBinder.SetBindActions( this.alteracoesGroupBox, ELDETEC.Windows.Forms.DataBindActions.Put );
-			this.transferenciaDataBinder.SetBindFormat( this.alteracoesGroupBox, ELDETEC.Windows.Forms.DataBindFormat.None );
-			this.alocacaoDataBinder.SetBindFormat( this.alteracoesGroupBox, ELDETEC.Windows.Forms.DataBindFormat.None );
+			this.alocacaoDataBinder.SetBindActions( this.alteracoesGroupBox, WK.Windows.Forms.DataBindActions.Put );
+			this.transferenciaDataBinder.SetBindActions( this.alteracoesGroupBox, WK.Windows.Forms.DataBindActions.Put );
+			this.transferenciaDataBinder.SetBindFormat( this.alteracoesGroupBox, WK.Windows.Forms.DataBindFormat.None );
+			this.alocacaoDataBinder.SetBindFormat( this.alteracoesGroupBox, WK.Windows.Forms.DataBindFormat.None );
 			this.transferenciaDataBinder.SetBindProperty( this.alteracoesGroupBox, null );
 			this.alocacaoDataBinder.SetBindProperty( this.alteracoesGroupBox, null );
 			this.radarCommandList.SetCommand( this.alteracoesGroupBox, null );
@@ -912,10 +912,10 @@ namespace FPTransf
 			// 
 			// novaFichawkTextBox
 			// 
-			this.transferenciaDataBinder.SetBindActions( this.novaFichawkTextBox, ELDETEC.Windows.Forms.DataBindActions.Put );
-			this.alocacaoDataBinder.SetBindActions( this.novaFichawkTextBox, ELDETEC.Windows.Forms.DataBindActions.Put );
-			this.alocacaoDataBinder.SetBindFormat( this.novaFichawkTextBox, ELDETEC.Windows.Forms.DataBindFormat.None );
-			this.transferenciaDataBinder.SetBindFormat( this.novaFichawkTextBox, ELDETEC.Windows.Forms.DataBindFormat.None );
+			this.transferenciaDataBinder.SetBindActions( this.novaFichawkTextBox, WK.Windows.Forms.DataBindActions.Put );
+			this.alocacaoDataBinder.SetBindActions( this.novaFichawkTextBox, WK.Windows.Forms.DataBindActions.Put );
+			this.alocacaoDataBinder.SetBindFormat( this.novaFichawkTextBox, WK.Windows.Forms.DataBindFormat.None );
+			this.transferenciaDataBinder.SetBindFormat( this.novaFichawkTextBox, WK.Windows.Forms.DataBindFormat.None );
 			this.transferenciaDataBinder.SetBindProperty( this.novaFichawkTextBox, null );
 			this.alocacaoDataBinder.SetBindProperty( this.novaFichawkTextBox, "NovaFicha" );
 			this.radarCommandList.SetCommand( this.novaFichawkTextBox, null );
@@ -928,10 +928,10 @@ namespace FPTransf
 			// 
 			// departamentoTextBox
 			// 
-			this.transferenciaDataBinder.SetBindActions( this.departamentoTextBox, ELDETEC.Windows.Forms.DataBindActions.Put );
-			this.alocacaoDataBinder.SetBindActions( this.departamentoTextBox, ELDETEC.Windows.Forms.DataBindActions.Put );
-			this.transferenciaDataBinder.SetBindFormat( this.departamentoTextBox, ELDETEC.Windows.Forms.DataBindFormat.None );
-			this.alocacaoDataBinder.SetBindFormat( this.departamentoTextBox, ELDETEC.Windows.Forms.DataBindFormat.None );
+			this.transferenciaDataBinder.SetBindActions( this.departamentoTextBox, WK.Windows.Forms.DataBindActions.Put );
+			this.alocacaoDataBinder.SetBindActions( this.departamentoTextBox, WK.Windows.Forms.DataBindActions.Put );
+			this.transferenciaDataBinder.SetBindFormat( this.departamentoTextBox, WK.Windows.Forms.DataBindFormat.None );
+			this.alocacaoDataBinder.SetBindFormat( this.departamentoTextBox, WK.Windows.Forms.DataBindFormat.None );
 			this.alocacaoDataBinder.SetBindProperty( this.departamentoTextBox, "IdDeptoDestino" );
 			this.transferenciaDataBinder.SetBindProperty( this.departamentoTextBox, null );
 			this.radarCommandList.SetCommand( this.departamentoTextBox, null );
@@ -944,10 +944,10 @@ namespace FPTransf
 			// 
 			// departamentoLabel
 			// 
-			this.transferenciaDataBinder.SetBindActions( this.departamentoLabel, ELDETEC.Windows.Forms.DataBindActions.Put );
-			this.alocacaoDataBinder.SetBindActions( this.departamentoLabel, ELDETEC.Windows.Forms.DataBindActions.Put );
-			this.alocacaoDataBinder.SetBindFormat( this.departamentoLabel, ELDETEC.Windows.Forms.DataBindFormat.None );
-			this.transferenciaDataBinder.SetBindFormat( this.departamentoLabel, ELDETEC.Windows.Forms.DataBindFormat.None );
+			this.transferenciaDataBinder.SetBindActions( this.departamentoLabel, WK.Windows.Forms.DataBindActions.Put );
+			this.alocacaoDataBinder.SetBindActions( this.departamentoLabel, WK.Windows.Forms.DataBindActions.Put );
+			this.alocacaoDataBinder.SetBindFormat( this.departamentoLabel, WK.Windows.Forms.DataBindFormat.None );
+			this.transferenciaDataBinder.SetBindFormat( this.departamentoLabel, WK.Windows.Forms.DataBindFormat.None );
 			this.transferenciaDataBinder.SetBindProperty( this.departamentoLabel, null );
 			this.alocacaoDataBinder.SetBindProperty( this.departamentoLabel, null );
 			this.radarCommandList.SetCommand( this.departamentoLabel, null );
@@ -959,10 +959,10 @@ namespace FPTransf
 			// 
 			// cargoTextBox
 			// 
-			this.transferenciaDataBinder.SetBindActions( this.cargoTextBox, ELDETEC.Windows.Forms.DataBindActions.Put );
-			this.alocacaoDataBinder.SetBindActions( this.cargoTextBox, ELDETEC.Windows.Forms.DataBindActions.Put );
-			this.transferenciaDataBinder.SetBindFormat( this.cargoTextBox, ELDETEC.Windows.Forms.DataBindFormat.None );
-			this.alocacaoDataBinder.SetBindFormat( this.cargoTextBox, ELDETEC.Windows.Forms.DataBindFormat.None );
+			this.transferenciaDataBinder.SetBindActions( this.cargoTextBox, WK.Windows.Forms.DataBindActions.Put );
+			this.alocacaoDataBinder.SetBindActions( this.cargoTextBox, WK.Windows.Forms.DataBindActions.Put );
+			this.transferenciaDataBinder.SetBindFormat( this.cargoTextBox, WK.Windows.Forms.DataBindFormat.None );
+			this.alocacaoDataBinder.SetBindFormat( this.cargoTextBox, WK.Windows.Forms.DataBindFormat.None );
 			this.alocacaoDataBinder.SetBindProperty( this.cargoTextBox, "IdCargoDestino" );
 			this.transferenciaDataBinder.SetBindProperty( this.cargoTextBox, null );
 			this.radarCommandList.SetCommand( this.cargoTextBox, null );
@@ -977,10 +977,10 @@ namespace FPTransf
 			// 
 			this.cargoLabel.Anchor = ( ( System.Windows.Forms.AnchorStyles )( ( ( System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Left )
 				| System.Windows.Forms.AnchorStyles.Right ) ) );
-			this.transferenciaDataBinder.SetBindActions( this.cargoLabel, ELDETEC.Windows.Forms.DataBindActions.Put );
-			this.alocacaoDataBinder.SetBindActions( this.cargoLabel, ELDETEC.Windows.Forms.DataBindActions.Put );
-			this.alocacaoDataBinder.SetBindFormat( this.cargoLabel, ELDETEC.Windows.Forms.DataBindFormat.None );
-			this.transferenciaDataBinder.SetBindFormat( this.cargoLabel, ELDETEC.Windows.Forms.DataBindFormat.None );
+			this.transferenciaDataBinder.SetBindActions( this.cargoLabel, WK.Windows.Forms.DataBindActions.Put );
+			this.alocacaoDataBinder.SetBindActions( this.cargoLabel, WK.Windows.Forms.DataBindActions.Put );
+			this.alocacaoDataBinder.SetBindFormat( this.cargoLabel, WK.Windows.Forms.DataBindFormat.None );
+			this.transferenciaDataBinder.SetBindFormat( this.cargoLabel, WK.Windows.Forms.DataBindFormat.None );
 			this.transferenciaDataBinder.SetBindProperty( this.cargoLabel, null );
 			this.alocacaoDataBinder.SetBindProperty( this.cargoLabel, null );
 			this.radarCommandList.SetCommand( this.cargoLabel, null );
@@ -993,10 +993,10 @@ namespace FPTransf
 			// label3
 			// 
 			this.label3.AutoSize = true;
-			this.alocacaoDataBinder.SetBindActions( this.label3, ELDETEC.Windows.Forms.DataBindActions.Put );
-			this.transferenciaDataBinder.SetBindActions( this.label3, ELDETEC.Windows.Forms.DataBindActions.Put );
-			this.transferenciaDataBinder.SetBindFormat( this.label3, ELDETEC.Windows.Forms.DataBindFormat.None );
-			this.alocacaoDataBinder.SetBindFormat( this.label3, ELDETEC.Windows.Forms.DataBindFormat.None );
+			this.alocacaoDataBinder.SetBindActions( this.label3, WK.Windows.Forms.DataBindActions.Put );
+			this.transferenciaDataBinder.SetBindActions( this.label3, WK.Windows.Forms.DataBindActions.Put );
+			this.transferenciaDataBinder.SetBindFormat( this.label3, WK.Windows.Forms.DataBindFormat.None );
+			this.alocacaoDataBinder.SetBindFormat( this.label3, WK.Windows.Forms.DataBindFormat.None );
 			this.alocacaoDataBinder.SetBindProperty( this.label3, null );
 			this.transferenciaDataBinder.SetBindProperty( this.label3, null );
 			this.radarCommandList.SetCommand( this.label3, null );
@@ -1009,10 +1009,10 @@ namespace FPTransf
 			// label2
 			// 
 			this.label2.AutoSize = true;
-			this.alocacaoDataBinder.SetBindActions( this.label2, ELDETEC.Windows.Forms.DataBindActions.Put );
-			this.transferenciaDataBinder.SetBindActions( this.label2, ELDETEC.Windows.Forms.DataBindActions.Put );
-			this.transferenciaDataBinder.SetBindFormat( this.label2, ELDETEC.Windows.Forms.DataBindFormat.None );
-			this.alocacaoDataBinder.SetBindFormat( this.label2, ELDETEC.Windows.Forms.DataBindFormat.None );
+			this.alocacaoDataBinder.SetBindActions( this.label2, WK.Windows.Forms.DataBindActions.Put );
+			this.transferenciaDataBinder.SetBindActions( this.label2, WK.Windows.Forms.DataBindActions.Put );
+			this.transferenciaDataBinder.SetBindFormat( this.label2, WK.Windows.Forms.DataBindFormat.None );
+			this.alocacaoDataBinder.SetBindFormat( this.label2, WK.Windows.Forms.DataBindFormat.None );
 			this.alocacaoDataBinder.SetBindProperty( this.label2, null );
 			this.transferenciaDataBinder.SetBindProperty( this.label2, null );
 			this.radarCommandList.SetCommand( this.label2, null );
@@ -1025,10 +1025,10 @@ namespace FPTransf
 			// novaFichaLabel
 			// 
 			this.novaFichaLabel.AutoSize = true;
-			this.alocacaoDataBinder.SetBindActions( this.novaFichaLabel, ELDETEC.Windows.Forms.DataBindActions.Put );
-			this.transferenciaDataBinder.SetBindActions( this.novaFichaLabel, ELDETEC.Windows.Forms.DataBindActions.Put );
-			this.transferenciaDataBinder.SetBindFormat( this.novaFichaLabel, ELDETEC.Windows.Forms.DataBindFormat.None );
-			this.alocacaoDataBinder.SetBindFormat( this.novaFichaLabel, ELDETEC.Windows.Forms.DataBindFormat.None );
+			this.alocacaoDataBinder.SetBindActions( this.novaFichaLabel, WK.Windows.Forms.DataBindActions.Put );
+			this.transferenciaDataBinder.SetBindActions( this.novaFichaLabel, WK.Windows.Forms.DataBindActions.Put );
+			this.transferenciaDataBinder.SetBindFormat( this.novaFichaLabel, WK.Windows.Forms.DataBindFormat.None );
+			this.alocacaoDataBinder.SetBindFormat( this.novaFichaLabel, WK.Windows.Forms.DataBindFormat.None );
 			this.alocacaoDataBinder.SetBindProperty( this.novaFichaLabel, null );
 			this.transferenciaDataBinder.SetBindProperty( this.novaFichaLabel, null );
 			this.radarCommandList.SetCommand( this.novaFichaLabel, null );
@@ -1041,10 +1041,10 @@ namespace FPTransf
 			// CCLabel
 			// 
 			this.CCLabel.AutoSize = true;
-			this.alocacaoDataBinder.SetBindActions( this.CCLabel, ELDETEC.Windows.Forms.DataBindActions.Put );
-			this.transferenciaDataBinder.SetBindActions( this.CCLabel, ELDETEC.Windows.Forms.DataBindActions.Put );
-			this.transferenciaDataBinder.SetBindFormat( this.CCLabel, ELDETEC.Windows.Forms.DataBindFormat.None );
-			this.alocacaoDataBinder.SetBindFormat( this.CCLabel, ELDETEC.Windows.Forms.DataBindFormat.None );
+			this.alocacaoDataBinder.SetBindActions( this.CCLabel, WK.Windows.Forms.DataBindActions.Put );
+			this.transferenciaDataBinder.SetBindActions( this.CCLabel, WK.Windows.Forms.DataBindActions.Put );
+			this.transferenciaDataBinder.SetBindFormat( this.CCLabel, WK.Windows.Forms.DataBindFormat.None );
+			this.alocacaoDataBinder.SetBindFormat( this.CCLabel, WK.Windows.Forms.DataBindFormat.None );
 			this.alocacaoDataBinder.SetBindProperty( this.CCLabel, null );
 			this.transferenciaDataBinder.SetBindProperty( this.CCLabel, null );
 			this.radarCommandList.SetCommand( this.CCLabel, null );
@@ -1057,10 +1057,10 @@ namespace FPTransf
 			// escalaLabel
 			// 
 			this.escalaLabel.AutoSize = true;
-			this.alocacaoDataBinder.SetBindActions( this.escalaLabel, ELDETEC.Windows.Forms.DataBindActions.Put );
-			this.transferenciaDataBinder.SetBindActions( this.escalaLabel, ELDETEC.Windows.Forms.DataBindActions.Put );
-			this.transferenciaDataBinder.SetBindFormat( this.escalaLabel, ELDETEC.Windows.Forms.DataBindFormat.None );
-			this.alocacaoDataBinder.SetBindFormat( this.escalaLabel, ELDETEC.Windows.Forms.DataBindFormat.None );
+			this.alocacaoDataBinder.SetBindActions( this.escalaLabel, WK.Windows.Forms.DataBindActions.Put );
+			this.transferenciaDataBinder.SetBindActions( this.escalaLabel, WK.Windows.Forms.DataBindActions.Put );
+			this.transferenciaDataBinder.SetBindFormat( this.escalaLabel, WK.Windows.Forms.DataBindFormat.None );
+			this.alocacaoDataBinder.SetBindFormat( this.escalaLabel, WK.Windows.Forms.DataBindFormat.None );
 			this.alocacaoDataBinder.SetBindProperty( this.escalaLabel, null );
 			this.transferenciaDataBinder.SetBindProperty( this.escalaLabel, null );
 			this.radarCommandList.SetCommand( this.escalaLabel, null );
@@ -1072,10 +1072,10 @@ namespace FPTransf
 			// 
 			// labelEscala
 			// 
-			this.transferenciaDataBinder.SetBindActions( this.labelEscala, ELDETEC.Windows.Forms.DataBindActions.Put );
-			this.alocacaoDataBinder.SetBindActions( this.labelEscala, ELDETEC.Windows.Forms.DataBindActions.Put );
-			this.alocacaoDataBinder.SetBindFormat( this.labelEscala, ELDETEC.Windows.Forms.DataBindFormat.None );
-			this.transferenciaDataBinder.SetBindFormat( this.labelEscala, ELDETEC.Windows.Forms.DataBindFormat.None );
+			this.transferenciaDataBinder.SetBindActions( this.labelEscala, WK.Windows.Forms.DataBindActions.Put );
+			this.alocacaoDataBinder.SetBindActions( this.labelEscala, WK.Windows.Forms.DataBindActions.Put );
+			this.alocacaoDataBinder.SetBindFormat( this.labelEscala, WK.Windows.Forms.DataBindFormat.None );
+			this.transferenciaDataBinder.SetBindFormat( this.labelEscala, WK.Windows.Forms.DataBindFormat.None );
 			this.transferenciaDataBinder.SetBindProperty( this.labelEscala, null );
 			this.alocacaoDataBinder.SetBindProperty( this.labelEscala, null );
 			this.radarCommandList.SetCommand( this.labelEscala, null );
@@ -1089,10 +1089,10 @@ namespace FPTransf
 			// 
 			this.CCDescLabelResult.Anchor = ( ( System.Windows.Forms.AnchorStyles )( ( ( System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Left )
 				| System.Windows.Forms.AnchorStyles.Right ) ) );
-			this.transferenciaDataBinder.SetBindActions( this.CCDescLabelResult, ELDETEC.Windows.Forms.DataBindActions.Put );
-			this.alocacaoDataBinder.SetBindActions( this.CCDescLabelResult, ELDETEC.Windows.Forms.DataBindActions.Put );
-			this.alocacaoDataBinder.SetBindFormat( this.CCDescLabelResult, ELDETEC.Windows.Forms.DataBindFormat.None );
-			this.transferenciaDataBinder.SetBindFormat( this.CCDescLabelResult, ELDETEC.Windows.Forms.DataBindFormat.None );
+			this.transferenciaDataBinder.SetBindActions( this.CCDescLabelResult, WK.Windows.Forms.DataBindActions.Put );
+			this.alocacaoDataBinder.SetBindActions( this.CCDescLabelResult, WK.Windows.Forms.DataBindActions.Put );
+			this.alocacaoDataBinder.SetBindFormat( this.CCDescLabelResult, WK.Windows.Forms.DataBindFormat.None );
+			this.transferenciaDataBinder.SetBindFormat( this.CCDescLabelResult, WK.Windows.Forms.DataBindFormat.None );
 			this.transferenciaDataBinder.SetBindProperty( this.CCDescLabelResult, null );
 			this.alocacaoDataBinder.SetBindProperty( this.CCDescLabelResult, null );
 			this.radarCommandList.SetCommand( this.CCDescLabelResult, null );
@@ -1104,10 +1104,10 @@ namespace FPTransf
 			// 
 			// escalaTextBox
 			// 
-			this.transferenciaDataBinder.SetBindActions( this.escalaTextBox, ELDETEC.Windows.Forms.DataBindActions.Put );
-			this.alocacaoDataBinder.SetBindActions( this.escalaTextBox, ELDETEC.Windows.Forms.DataBindActions.Put );
-			this.transferenciaDataBinder.SetBindFormat( this.escalaTextBox, ELDETEC.Windows.Forms.DataBindFormat.None );
-			this.alocacaoDataBinder.SetBindFormat( this.escalaTextBox, ELDETEC.Windows.Forms.DataBindFormat.None );
+			this.transferenciaDataBinder.SetBindActions( this.escalaTextBox, WK.Windows.Forms.DataBindActions.Put );
+			this.alocacaoDataBinder.SetBindActions( this.escalaTextBox, WK.Windows.Forms.DataBindActions.Put );
+			this.transferenciaDataBinder.SetBindFormat( this.escalaTextBox, WK.Windows.Forms.DataBindFormat.None );
+			this.alocacaoDataBinder.SetBindFormat( this.escalaTextBox, WK.Windows.Forms.DataBindFormat.None );
 			this.alocacaoDataBinder.SetBindProperty( this.escalaTextBox, "IdEscala" );
 			this.transferenciaDataBinder.SetBindProperty( this.escalaTextBox, null );
 			this.radarCommandList.SetCommand( this.escalaTextBox, null );
@@ -1121,10 +1121,10 @@ namespace FPTransf
 			// 
 			// centroCustoTextBox
 			// 
-			this.transferenciaDataBinder.SetBindActions( this.centroCustoTextBox, ELDETEC.Windows.Forms.DataBindActions.Put );
-			this.alocacaoDataBinder.SetBindActions( this.centroCustoTextBox, ELDETEC.Windows.Forms.DataBindActions.Put );
-			this.transferenciaDataBinder.SetBindFormat( this.centroCustoTextBox, ELDETEC.Windows.Forms.DataBindFormat.None );
-			this.alocacaoDataBinder.SetBindFormat( this.centroCustoTextBox, ELDETEC.Windows.Forms.DataBindFormat.None );
+			this.transferenciaDataBinder.SetBindActions( this.centroCustoTextBox, WK.Windows.Forms.DataBindActions.Put );
+			this.alocacaoDataBinder.SetBindActions( this.centroCustoTextBox, WK.Windows.Forms.DataBindActions.Put );
+			this.transferenciaDataBinder.SetBindFormat( this.centroCustoTextBox, WK.Windows.Forms.DataBindFormat.None );
+			this.alocacaoDataBinder.SetBindFormat( this.centroCustoTextBox, WK.Windows.Forms.DataBindFormat.None );
 			this.alocacaoDataBinder.SetBindProperty( this.centroCustoTextBox, "IdCentroCusto" );
 			this.transferenciaDataBinder.SetBindProperty( this.centroCustoTextBox, null );
 			this.radarCommandList.SetCommand( this.centroCustoTextBox, null );
@@ -1138,10 +1138,10 @@ namespace FPTransf
 			// sindicatoLabel
 			// 
 			this.sindicatoLabel.AutoSize = true;
-			this.alocacaoDataBinder.SetBindActions( this.sindicatoLabel, ELDETEC.Windows.Forms.DataBindActions.Put );
-			this.transferenciaDataBinder.SetBindActions( this.sindicatoLabel, ELDETEC.Windows.Forms.DataBindActions.Put );
-			this.transferenciaDataBinder.SetBindFormat( this.sindicatoLabel, ELDETEC.Windows.Forms.DataBindFormat.None );
-			this.alocacaoDataBinder.SetBindFormat( this.sindicatoLabel, ELDETEC.Windows.Forms.DataBindFormat.None );
+			this.alocacaoDataBinder.SetBindActions( this.sindicatoLabel, WK.Windows.Forms.DataBindActions.Put );
+			this.transferenciaDataBinder.SetBindActions( this.sindicatoLabel, WK.Windows.Forms.DataBindActions.Put );
+			this.transferenciaDataBinder.SetBindFormat( this.sindicatoLabel, WK.Windows.Forms.DataBindFormat.None );
+			this.alocacaoDataBinder.SetBindFormat( this.sindicatoLabel, WK.Windows.Forms.DataBindFormat.None );
 			this.alocacaoDataBinder.SetBindProperty( this.sindicatoLabel, null );
 			this.transferenciaDataBinder.SetBindProperty( this.sindicatoLabel, null );
 			this.radarCommandList.SetCommand( this.sindicatoLabel, null );
@@ -1155,10 +1155,10 @@ namespace FPTransf
 			// 
 			this.sindicatoDescricaoLabel.Anchor = ( ( System.Windows.Forms.AnchorStyles )( ( ( System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Left )
 				| System.Windows.Forms.AnchorStyles.Right ) ) );
-			this.transferenciaDataBinder.SetBindActions( this.sindicatoDescricaoLabel, ELDETEC.Windows.Forms.DataBindActions.Put );
-			this.alocacaoDataBinder.SetBindActions( this.sindicatoDescricaoLabel, ELDETEC.Windows.Forms.DataBindActions.Put );
-			this.alocacaoDataBinder.SetBindFormat( this.sindicatoDescricaoLabel, ELDETEC.Windows.Forms.DataBindFormat.None );
-			this.transferenciaDataBinder.SetBindFormat( this.sindicatoDescricaoLabel, ELDETEC.Windows.Forms.DataBindFormat.None );
+			this.transferenciaDataBinder.SetBindActions( this.sindicatoDescricaoLabel, WK.Windows.Forms.DataBindActions.Put );
+			this.alocacaoDataBinder.SetBindActions( this.sindicatoDescricaoLabel, WK.Windows.Forms.DataBindActions.Put );
+			this.alocacaoDataBinder.SetBindFormat( this.sindicatoDescricaoLabel, WK.Windows.Forms.DataBindFormat.None );
+			this.transferenciaDataBinder.SetBindFormat( this.sindicatoDescricaoLabel, WK.Windows.Forms.DataBindFormat.None );
 			this.transferenciaDataBinder.SetBindProperty( this.sindicatoDescricaoLabel, null );
 			this.alocacaoDataBinder.SetBindProperty( this.sindicatoDescricaoLabel, null );
 			this.radarCommandList.SetCommand( this.sindicatoDescricaoLabel, null );
@@ -1170,10 +1170,10 @@ namespace FPTransf
 			// 
 			// sindicatoTextBox
 			// 
-			this.transferenciaDataBinder.SetBindActions( this.sindicatoTextBox, ELDETEC.Windows.Forms.DataBindActions.Put );
-			this.alocacaoDataBinder.SetBindActions( this.sindicatoTextBox, ELDETEC.Windows.Forms.DataBindActions.Put );
-			this.transferenciaDataBinder.SetBindFormat( this.sindicatoTextBox, ELDETEC.Windows.Forms.DataBindFormat.None );
-			this.alocacaoDataBinder.SetBindFormat( this.sindicatoTextBox, ELDETEC.Windows.Forms.DataBindFormat.None );
+			this.transferenciaDataBinder.SetBindActions( this.sindicatoTextBox, WK.Windows.Forms.DataBindActions.Put );
+			this.alocacaoDataBinder.SetBindActions( this.sindicatoTextBox, WK.Windows.Forms.DataBindActions.Put );
+			this.transferenciaDataBinder.SetBindFormat( this.sindicatoTextBox, WK.Windows.Forms.DataBindFormat.None );
+			this.alocacaoDataBinder.SetBindFormat( this.sindicatoTextBox, WK.Windows.Forms.DataBindFormat.None );
 			this.transferenciaDataBinder.SetBindProperty( this.sindicatoTextBox, null );
 			this.alocacaoDataBinder.SetBindProperty( this.sindicatoTextBox, "IdSindicato" );
 			this.radarCommandList.SetCommand( this.sindicatoTextBox, null );
@@ -1191,13 +1191,13 @@ namespace FPTransf
 				| System.Windows.Forms.AnchorStyles.Left )
 				| System.Windows.Forms.AnchorStyles.Right ) ) );
 			this.alocacaoGrid.AutoScroll = true;
-			this.transferenciaDataBinder.SetBindActions( this.alocacaoGrid, ELDETEC.Windows.Forms.DataBindActions.Put );
-			this.alocacaoDataBinder.SetBindActions( this.alocacaoGrid, ELDETEC.Windows.Forms.DataBindActions.Put );
-			this.transferenciaDataBinder.SetBindFormat( this.alocacaoGrid, ELDETEC.Windows.Forms.DataBindFormat.None );
-			this.alocacaoDataBinder.SetBindFormat( this.alocacaoGrid, ELDETEC.Windows.Forms.DataBindFormat.None );
+			this.transferenciaDataBinder.SetBindActions( this.alocacaoGrid, WK.Windows.Forms.DataBindActions.Put );
+			this.alocacaoDataBinder.SetBindActions( this.alocacaoGrid, WK.Windows.Forms.DataBindActions.Put );
+			this.transferenciaDataBinder.SetBindFormat( this.alocacaoGrid, WK.Windows.Forms.DataBindFormat.None );
+			this.alocacaoDataBinder.SetBindFormat( this.alocacaoGrid, WK.Windows.Forms.DataBindFormat.None );
 			this.alocacaoDataBinder.SetBindProperty( this.alocacaoGrid, null );
 			this.transferenciaDataBinder.SetBindProperty( this.alocacaoGrid, null );
-			this.alocacaoGrid.Columns.AddRange( new ELDETEC.Windows.Forms.WKGridColumn[] {
+			this.alocacaoGrid.Columns.AddRange( new WK.Windows.Forms.WKGridColumn[] {
 																						this.codigoGridColumn,
 																						this.empregadoGridColumn,
 																						this.nroFichaGridColumn,
@@ -1212,7 +1212,7 @@ namespace FPTransf
 			this.alocacaoGrid.Size = new System.Drawing.Size( 749, 113 );
 			this.alocacaoGrid.TabIndex = 0;
 			this.alocacaoGrid.TabStop = false;
-			this.alocacaoGrid.LoadCellStyle += new ELDETEC.Windows.Forms.LoadCellStyleEventHandler( this.alocacaoGrid_LoadCellStyle );
+			this.alocacaoGrid.LoadCellStyle += new WK.Windows.Forms.LoadCellStyleEventHandler( this.alocacaoGrid_LoadCellStyle );
 			// 
 			// codigoGridColumn
 			// 
@@ -1265,10 +1265,10 @@ namespace FPTransf
 			// adicionarButton
 			// 
 			this.adicionarButton.Anchor = ( ( System.Windows.Forms.AnchorStyles )( ( System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Right ) ) );
-			this.alocacaoDataBinder.SetBindActions( this.adicionarButton, ELDETEC.Windows.Forms.DataBindActions.Put );
-			this.transferenciaDataBinder.SetBindActions( this.adicionarButton, ELDETEC.Windows.Forms.DataBindActions.Put );
-			this.transferenciaDataBinder.SetBindFormat( this.adicionarButton, ELDETEC.Windows.Forms.DataBindFormat.None );
-			this.alocacaoDataBinder.SetBindFormat( this.adicionarButton, ELDETEC.Windows.Forms.DataBindFormat.None );
+			this.alocacaoDataBinder.SetBindActions( this.adicionarButton, WK.Windows.Forms.DataBindActions.Put );
+			this.transferenciaDataBinder.SetBindActions( this.adicionarButton, WK.Windows.Forms.DataBindActions.Put );
+			this.transferenciaDataBinder.SetBindFormat( this.adicionarButton, WK.Windows.Forms.DataBindFormat.None );
+			this.alocacaoDataBinder.SetBindFormat( this.adicionarButton, WK.Windows.Forms.DataBindFormat.None );
 			this.alocacaoDataBinder.SetBindProperty( this.adicionarButton, null );
 			this.transferenciaDataBinder.SetBindProperty( this.adicionarButton, null );
 			this.radarCommandList.SetCommand( this.adicionarButton, null );
@@ -1281,10 +1281,10 @@ namespace FPTransf
 			// alterarButton
 			// 
 			this.alterarButton.Anchor = ( ( System.Windows.Forms.AnchorStyles )( ( System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Right ) ) );
-			this.alocacaoDataBinder.SetBindActions( this.alterarButton, ELDETEC.Windows.Forms.DataBindActions.Put );
-			this.transferenciaDataBinder.SetBindActions( this.alterarButton, ELDETEC.Windows.Forms.DataBindActions.Put );
-			this.transferenciaDataBinder.SetBindFormat( this.alterarButton, ELDETEC.Windows.Forms.DataBindFormat.None );
-			this.alocacaoDataBinder.SetBindFormat( this.alterarButton, ELDETEC.Windows.Forms.DataBindFormat.None );
+			this.alocacaoDataBinder.SetBindActions( this.alterarButton, WK.Windows.Forms.DataBindActions.Put );
+			this.transferenciaDataBinder.SetBindActions( this.alterarButton, WK.Windows.Forms.DataBindActions.Put );
+			this.transferenciaDataBinder.SetBindFormat( this.alterarButton, WK.Windows.Forms.DataBindFormat.None );
+			this.alocacaoDataBinder.SetBindFormat( this.alterarButton, WK.Windows.Forms.DataBindFormat.None );
 			this.alocacaoDataBinder.SetBindProperty( this.alterarButton, null );
 			this.transferenciaDataBinder.SetBindProperty( this.alterarButton, null );
 			this.radarCommandList.SetCommand( this.alterarButton, null );
@@ -1298,10 +1298,10 @@ namespace FPTransf
 			// removerButton
 			// 
 			this.removerButton.Anchor = ( ( System.Windows.Forms.AnchorStyles )( ( System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Right ) ) );
-			this.alocacaoDataBinder.SetBindActions( this.removerButton, ELDETEC.Windows.Forms.DataBindActions.Put );
-			this.transferenciaDataBinder.SetBindActions( this.removerButton, ELDETEC.Windows.Forms.DataBindActions.Put );
-			this.transferenciaDataBinder.SetBindFormat( this.removerButton, ELDETEC.Windows.Forms.DataBindFormat.None );
-			this.alocacaoDataBinder.SetBindFormat( this.removerButton, ELDETEC.Windows.Forms.DataBindFormat.None );
+			this.alocacaoDataBinder.SetBindActions( this.removerButton, WK.Windows.Forms.DataBindActions.Put );
+			this.transferenciaDataBinder.SetBindActions( this.removerButton, WK.Windows.Forms.DataBindActions.Put );
+			this.transferenciaDataBinder.SetBindFormat( this.removerButton, WK.Windows.Forms.DataBindFormat.None );
+			this.alocacaoDataBinder.SetBindFormat( this.removerButton, WK.Windows.Forms.DataBindFormat.None );
 			this.alocacaoDataBinder.SetBindProperty( this.removerButton, null );
 			this.transferenciaDataBinder.SetBindProperty( this.removerButton, null );
 			this.radarCommandList.SetCommand( this.removerButton, null );
@@ -1315,10 +1315,10 @@ namespace FPTransf
 			// 
 			this.label1.Anchor = ( ( System.Windows.Forms.AnchorStyles )( ( System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Left ) ) );
 			this.label1.AutoSize = true;
-			this.alocacaoDataBinder.SetBindActions( this.label1, ELDETEC.Windows.Forms.DataBindActions.Put );
-			this.transferenciaDataBinder.SetBindActions( this.label1, ELDETEC.Windows.Forms.DataBindActions.Put );
-			this.transferenciaDataBinder.SetBindFormat( this.label1, ELDETEC.Windows.Forms.DataBindFormat.None );
-			this.alocacaoDataBinder.SetBindFormat( this.label1, ELDETEC.Windows.Forms.DataBindFormat.None );
+			this.alocacaoDataBinder.SetBindActions( this.label1, WK.Windows.Forms.DataBindActions.Put );
+			this.transferenciaDataBinder.SetBindActions( this.label1, WK.Windows.Forms.DataBindActions.Put );
+			this.transferenciaDataBinder.SetBindFormat( this.label1, WK.Windows.Forms.DataBindFormat.None );
+			this.alocacaoDataBinder.SetBindFormat( this.label1, WK.Windows.Forms.DataBindFormat.None );
 			this.alocacaoDataBinder.SetBindProperty( this.label1, null );
 			this.transferenciaDataBinder.SetBindProperty( this.label1, null );
 			this.radarCommandList.SetCommand( this.label1, null );
@@ -1331,10 +1331,10 @@ namespace FPTransf
 			// idFilialOrigemLabel
 			// 
 			this.idFilialOrigemLabel.AutoSize = true;
-			this.transferenciaDataBinder.SetBindActions( this.idFilialOrigemLabel, ELDETEC.Windows.Forms.DataBindActions.Put );
-			this.alocacaoDataBinder.SetBindActions( this.idFilialOrigemLabel, ELDETEC.Windows.Forms.DataBindActions.Put );
-			this.alocacaoDataBinder.SetBindFormat( this.idFilialOrigemLabel, ELDETEC.Windows.Forms.DataBindFormat.None );
-			this.transferenciaDataBinder.SetBindFormat( this.idFilialOrigemLabel, ELDETEC.Windows.Forms.DataBindFormat.None );
+			this.transferenciaDataBinder.SetBindActions( this.idFilialOrigemLabel, WK.Windows.Forms.DataBindActions.Put );
+			this.alocacaoDataBinder.SetBindActions( this.idFilialOrigemLabel, WK.Windows.Forms.DataBindActions.Put );
+			this.alocacaoDataBinder.SetBindFormat( this.idFilialOrigemLabel, WK.Windows.Forms.DataBindFormat.None );
+			this.transferenciaDataBinder.SetBindFormat( this.idFilialOrigemLabel, WK.Windows.Forms.DataBindFormat.None );
 			this.transferenciaDataBinder.SetBindProperty( this.idFilialOrigemLabel, null );
 			this.alocacaoDataBinder.SetBindProperty( this.idFilialOrigemLabel, null );
 			this.radarCommandList.SetCommand( this.idFilialOrigemLabel, null );
@@ -1347,10 +1347,10 @@ namespace FPTransf
 			// idFilialDestinoLabel
 			// 
 			this.idFilialDestinoLabel.AutoSize = true;
-			this.transferenciaDataBinder.SetBindActions( this.idFilialDestinoLabel, ELDETEC.Windows.Forms.DataBindActions.Put );
-			this.alocacaoDataBinder.SetBindActions( this.idFilialDestinoLabel, ELDETEC.Windows.Forms.DataBindActions.Put );
-			this.alocacaoDataBinder.SetBindFormat( this.idFilialDestinoLabel, ELDETEC.Windows.Forms.DataBindFormat.None );
-			this.transferenciaDataBinder.SetBindFormat( this.idFilialDestinoLabel, ELDETEC.Windows.Forms.DataBindFormat.None );
+			this.transferenciaDataBinder.SetBindActions( this.idFilialDestinoLabel, WK.Windows.Forms.DataBindActions.Put );
+			this.alocacaoDataBinder.SetBindActions( this.idFilialDestinoLabel, WK.Windows.Forms.DataBindActions.Put );
+			this.alocacaoDataBinder.SetBindFormat( this.idFilialDestinoLabel, WK.Windows.Forms.DataBindFormat.None );
+			this.transferenciaDataBinder.SetBindFormat( this.idFilialDestinoLabel, WK.Windows.Forms.DataBindFormat.None );
 			this.transferenciaDataBinder.SetBindProperty( this.idFilialDestinoLabel, null );
 			this.alocacaoDataBinder.SetBindProperty( this.idFilialDestinoLabel, null );
 			this.radarCommandList.SetCommand( this.idFilialDestinoLabel, null );
@@ -1363,10 +1363,10 @@ namespace FPTransf
 			// dataTransferenciaLabel
 			// 
 			this.dataTransferenciaLabel.AutoSize = true;
-			this.alocacaoDataBinder.SetBindActions( this.dataTransferenciaLabel, ELDETEC.Windows.Forms.DataBindActions.Put );
-			this.transferenciaDataBinder.SetBindActions( this.dataTransferenciaLabel, ELDETEC.Windows.Forms.DataBindActions.Put );
-			this.transferenciaDataBinder.SetBindFormat( this.dataTransferenciaLabel, ELDETEC.Windows.Forms.DataBindFormat.None );
-			this.alocacaoDataBinder.SetBindFormat( this.dataTransferenciaLabel, ELDETEC.Windows.Forms.DataBindFormat.None );
+			this.alocacaoDataBinder.SetBindActions( this.dataTransferenciaLabel, WK.Windows.Forms.DataBindActions.Put );
+			this.transferenciaDataBinder.SetBindActions( this.dataTransferenciaLabel, WK.Windows.Forms.DataBindActions.Put );
+			this.transferenciaDataBinder.SetBindFormat( this.dataTransferenciaLabel, WK.Windows.Forms.DataBindFormat.None );
+			this.alocacaoDataBinder.SetBindFormat( this.dataTransferenciaLabel, WK.Windows.Forms.DataBindFormat.None );
 			this.alocacaoDataBinder.SetBindProperty( this.dataTransferenciaLabel, null );
 			this.transferenciaDataBinder.SetBindProperty( this.dataTransferenciaLabel, null );
 			this.radarCommandList.SetCommand( this.dataTransferenciaLabel, null );
@@ -1378,10 +1378,10 @@ namespace FPTransf
 			// 
 			// dataTransferenciaDataTextBox
 			// 
-			this.alocacaoDataBinder.SetBindActions( this.dataTransferenciaDataTextBox, ELDETEC.Windows.Forms.DataBindActions.Put );
-			this.transferenciaDataBinder.SetBindActions( this.dataTransferenciaDataTextBox, ELDETEC.Windows.Forms.DataBindActions.Put );
-			this.alocacaoDataBinder.SetBindFormat( this.dataTransferenciaDataTextBox, ELDETEC.Windows.Forms.DataBindFormat.None );
-			this.transferenciaDataBinder.SetBindFormat( this.dataTransferenciaDataTextBox, ELDETEC.Windows.Forms.DataBindFormat.None );
+			this.alocacaoDataBinder.SetBindActions( this.dataTransferenciaDataTextBox, WK.Windows.Forms.DataBindActions.Put );
+			this.transferenciaDataBinder.SetBindActions( this.dataTransferenciaDataTextBox, WK.Windows.Forms.DataBindActions.Put );
+			this.alocacaoDataBinder.SetBindFormat( this.dataTransferenciaDataTextBox, WK.Windows.Forms.DataBindFormat.None );
+			this.transferenciaDataBinder.SetBindFormat( this.dataTransferenciaDataTextBox, WK.Windows.Forms.DataBindFormat.None );
 			this.transferenciaDataBinder.SetBindProperty( this.dataTransferenciaDataTextBox, "DataTransferencia" );
 			this.alocacaoDataBinder.SetBindProperty( this.dataTransferenciaDataTextBox, null );
 			this.radarCommandList.SetCommand( this.dataTransferenciaDataTextBox, null );
@@ -1393,10 +1393,10 @@ namespace FPTransf
 			// 
 			// idCentroCustoDestinoTextBox
 			// 
-			this.transferenciaDataBinder.SetBindActions( this.idCentroCustoDestinoTextBox, ELDETEC.Windows.Forms.DataBindActions.Put );
-			this.alocacaoDataBinder.SetBindActions( this.idCentroCustoDestinoTextBox, ELDETEC.Windows.Forms.DataBindActions.Put );
-			this.transferenciaDataBinder.SetBindFormat( this.idCentroCustoDestinoTextBox, ELDETEC.Windows.Forms.DataBindFormat.None );
-			this.alocacaoDataBinder.SetBindFormat( this.idCentroCustoDestinoTextBox, ELDETEC.Windows.Forms.DataBindFormat.None );
+			this.transferenciaDataBinder.SetBindActions( this.idCentroCustoDestinoTextBox, WK.Windows.Forms.DataBindActions.Put );
+			this.alocacaoDataBinder.SetBindActions( this.idCentroCustoDestinoTextBox, WK.Windows.Forms.DataBindActions.Put );
+			this.transferenciaDataBinder.SetBindFormat( this.idCentroCustoDestinoTextBox, WK.Windows.Forms.DataBindFormat.None );
+			this.alocacaoDataBinder.SetBindFormat( this.idCentroCustoDestinoTextBox, WK.Windows.Forms.DataBindFormat.None );
 			this.alocacaoDataBinder.SetBindProperty( this.idCentroCustoDestinoTextBox, null );
 			this.transferenciaDataBinder.SetBindProperty( this.idCentroCustoDestinoTextBox, null );
 			this.radarCommandList.SetCommand( this.idCentroCustoDestinoTextBox, null );
@@ -1411,10 +1411,10 @@ namespace FPTransf
 			// 
 			// idFilialDestinoTextBox
 			// 
-			this.transferenciaDataBinder.SetBindActions( this.idFilialDestinoTextBox, ELDETEC.Windows.Forms.DataBindActions.Put );
-			this.alocacaoDataBinder.SetBindActions( this.idFilialDestinoTextBox, ELDETEC.Windows.Forms.DataBindActions.Put );
-			this.alocacaoDataBinder.SetBindFormat( this.idFilialDestinoTextBox, ELDETEC.Windows.Forms.DataBindFormat.None );
-			this.transferenciaDataBinder.SetBindFormat( this.idFilialDestinoTextBox, ELDETEC.Windows.Forms.DataBindFormat.None );
+			this.transferenciaDataBinder.SetBindActions( this.idFilialDestinoTextBox, WK.Windows.Forms.DataBindActions.Put );
+			this.alocacaoDataBinder.SetBindActions( this.idFilialDestinoTextBox, WK.Windows.Forms.DataBindActions.Put );
+			this.alocacaoDataBinder.SetBindFormat( this.idFilialDestinoTextBox, WK.Windows.Forms.DataBindFormat.None );
+			this.transferenciaDataBinder.SetBindFormat( this.idFilialDestinoTextBox, WK.Windows.Forms.DataBindFormat.None );
 			this.transferenciaDataBinder.SetBindProperty( this.idFilialDestinoTextBox, null );
 			this.alocacaoDataBinder.SetBindProperty( this.idFilialDestinoTextBox, null );
 			this.radarCommandList.SetCommand( this.idFilialDestinoTextBox, null );
@@ -1427,10 +1427,10 @@ namespace FPTransf
 			// 
 			// idCentroCustoOrigemTextBox
 			// 
-			this.transferenciaDataBinder.SetBindActions( this.idCentroCustoOrigemTextBox, ELDETEC.Windows.Forms.DataBindActions.Put );
-			this.alocacaoDataBinder.SetBindActions( this.idCentroCustoOrigemTextBox, ELDETEC.Windows.Forms.DataBindActions.Put );
-			this.transferenciaDataBinder.SetBindFormat( this.idCentroCustoOrigemTextBox, ELDETEC.Windows.Forms.DataBindFormat.None );
-			this.alocacaoDataBinder.SetBindFormat( this.idCentroCustoOrigemTextBox, ELDETEC.Windows.Forms.DataBindFormat.None );
+			this.transferenciaDataBinder.SetBindActions( this.idCentroCustoOrigemTextBox, WK.Windows.Forms.DataBindActions.Put );
+			this.alocacaoDataBinder.SetBindActions( this.idCentroCustoOrigemTextBox, WK.Windows.Forms.DataBindActions.Put );
+			this.transferenciaDataBinder.SetBindFormat( this.idCentroCustoOrigemTextBox, WK.Windows.Forms.DataBindFormat.None );
+			this.alocacaoDataBinder.SetBindFormat( this.idCentroCustoOrigemTextBox, WK.Windows.Forms.DataBindFormat.None );
 			this.alocacaoDataBinder.SetBindProperty( this.idCentroCustoOrigemTextBox, null );
 			this.transferenciaDataBinder.SetBindProperty( this.idCentroCustoOrigemTextBox, null );
 			this.radarCommandList.SetCommand( this.idCentroCustoOrigemTextBox, null );
@@ -1443,10 +1443,10 @@ namespace FPTransf
 			// 
 			// terceiroTextBox
 			// 
-			this.transferenciaDataBinder.SetBindActions( this.terceiroTextBox, ELDETEC.Windows.Forms.DataBindActions.Put );
-			this.alocacaoDataBinder.SetBindActions( this.terceiroTextBox, ELDETEC.Windows.Forms.DataBindActions.Put );
-			this.alocacaoDataBinder.SetBindFormat( this.terceiroTextBox, ELDETEC.Windows.Forms.DataBindFormat.None );
-			this.transferenciaDataBinder.SetBindFormat( this.terceiroTextBox, ELDETEC.Windows.Forms.DataBindFormat.None );
+			this.transferenciaDataBinder.SetBindActions( this.terceiroTextBox, WK.Windows.Forms.DataBindActions.Put );
+			this.alocacaoDataBinder.SetBindActions( this.terceiroTextBox, WK.Windows.Forms.DataBindActions.Put );
+			this.alocacaoDataBinder.SetBindFormat( this.terceiroTextBox, WK.Windows.Forms.DataBindFormat.None );
+			this.transferenciaDataBinder.SetBindFormat( this.terceiroTextBox, WK.Windows.Forms.DataBindFormat.None );
 			this.transferenciaDataBinder.SetBindProperty( this.terceiroTextBox, null );
 			this.alocacaoDataBinder.SetBindProperty( this.terceiroTextBox, null );
 			this.radarCommandList.SetCommand( this.terceiroTextBox, null );
@@ -1524,7 +1524,7 @@ namespace FPTransf
 			// 
 			// transferenciaFormValidator
 			// 
-			this.transferenciaFormValidator.Validators.AddRange( new ELDETEC.Windows.Forms.Validators.BaseValidator[] {
+			this.transferenciaFormValidator.Validators.AddRange( new WK.Windows.Forms.Validators.BaseValidator[] {
 																													  this.tipoTransferenciaCompareValidator,
 																													  this.centroCustoDestinoCustomValidator,
 																													  this.filialOrigemCustomValidator,
@@ -1558,7 +1558,7 @@ namespace FPTransf
 			this.outraEmpresaCustomValidator.CustomMessage = false;
 			this.outraEmpresaCustomValidator.Enabled = true;
 			this.outraEmpresaCustomValidator.ErrorMessage = "Campo \"Outra Empresa\" deve ser informado.";
-			this.outraEmpresaCustomValidator.CustomValidation += new ELDETEC.Windows.Forms.Validators.CustomValidationEventHandler( this.outraEmpresaCustomValidator_CustomValidation );
+			this.outraEmpresaCustomValidator.CustomValidation += new WK.Windows.Forms.Validators.CustomValidationEventHandler( this.outraEmpresaCustomValidator_CustomValidation );
 			// 
 			// dataTransferenciaCustomValidator
 			// 
@@ -1574,11 +1574,11 @@ namespace FPTransf
 			this.situacoesEmpresaDestinoCustomValidator.CustomMessage = false;
 			this.situacoesEmpresaDestinoCustomValidator.Enabled = true;
 			this.situacoesEmpresaDestinoCustomValidator.ErrorMessage = null;
-			this.situacoesEmpresaDestinoCustomValidator.CustomValidation += new ELDETEC.Windows.Forms.Validators.CustomValidationEventHandler( this.situacoesEmpresaDestinoCustomValidator_CustomValidation );
+			this.situacoesEmpresaDestinoCustomValidator.CustomValidation += new WK.Windows.Forms.Validators.CustomValidationEventHandler( this.situacoesEmpresaDestinoCustomValidator_CustomValidation );
 			// 
 			// alocacaoFormValidator
 			// 
-			this.alocacaoFormValidator.Validators.AddRange( new ELDETEC.Windows.Forms.Validators.BaseValidator[] {
+			this.alocacaoFormValidator.Validators.AddRange( new WK.Windows.Forms.Validators.BaseValidator[] {
 																												this.funcionarioRequiredFildValidator} );
 			// 
 			// funcionarioRequiredFildValidator
@@ -1591,7 +1591,7 @@ namespace FPTransf
 			// 
 			// adicionarformValidator
 			// 
-			this.adicionarformValidator.Validators.AddRange( new ELDETEC.Windows.Forms.Validators.BaseValidator[] {
+			this.adicionarformValidator.Validators.AddRange( new WK.Windows.Forms.Validators.BaseValidator[] {
 																												 this.funcionarioCustomValidator} );
 			// 
 			// funcionarioCustomValidator
@@ -1600,15 +1600,15 @@ namespace FPTransf
 			this.funcionarioCustomValidator.CustomMessage = false;
 			this.funcionarioCustomValidator.Enabled = true;
 			this.funcionarioCustomValidator.ErrorMessage = null;
-			this.funcionarioCustomValidator.CustomValidation += new ELDETEC.Windows.Forms.Validators.CustomValidationEventHandler( this.funcionarioCustomValidator_CustomValidation );
+			this.funcionarioCustomValidator.CustomValidation += new WK.Windows.Forms.Validators.CustomValidationEventHandler( this.funcionarioCustomValidator_CustomValidation );
 			// 
 			// MainForm
 			// 
 			this.AcceptButton = this.okButton;
-			this.transferenciaDataBinder.SetBindActions( this, ELDETEC.Windows.Forms.DataBindActions.Put );
-			this.alocacaoDataBinder.SetBindActions( this, ELDETEC.Windows.Forms.DataBindActions.Put );
-			this.transferenciaDataBinder.SetBindFormat( this, ELDETEC.Windows.Forms.DataBindFormat.None );
-			this.alocacaoDataBinder.SetBindFormat( this, ELDETEC.Windows.Forms.DataBindFormat.None );
+			this.transferenciaDataBinder.SetBindActions( this, WK.Windows.Forms.DataBindActions.Put );
+			this.alocacaoDataBinder.SetBindActions( this, WK.Windows.Forms.DataBindActions.Put );
+			this.transferenciaDataBinder.SetBindFormat( this, WK.Windows.Forms.DataBindFormat.None );
+			this.alocacaoDataBinder.SetBindFormat( this, WK.Windows.Forms.DataBindFormat.None );
 			this.transferenciaDataBinder.SetBindProperty( this, null );
 			this.alocacaoDataBinder.SetBindProperty( this, null );
 			this.CancelButton = this.cancelarButton;

@@ -1,8 +1,8 @@
 using System;
 using System.Windows.Forms;
-using ELDETEC;
+using WK;
 using ELDETEC.Radar;
-using ELDETEC.Windows;
+using WK.Windows;
 using WK.Windows.Forms;
 using ELDETEC.Radar.Objetos;
 using ELDETEC.Radar.Folha.Objetos;
@@ -102,7 +102,7 @@ namespace FPTransf
           // this kind.
           if (terceiroTextBox.IdTerceiro != 0)
           {
-            transf.IdDestino = terceiroTextBox.IdTerceiro;
+            transf.IdDestino = (ushort)terceiroTextBox.IdTerceiro;
             transf.IdOrigem = idFilialOrigemTextBox.IdFilial;
             FilialFolha filial = Editor.FilialFolhaBiz.Le(transf.IdOrigem);
             suppTransf.CodigoOrigem = filial.Codigo;

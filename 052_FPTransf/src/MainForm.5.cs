@@ -95,7 +95,7 @@ namespace FPTransf
 					List<ushort> departamentos = new List<ushort>();
 					List<ushort> escalas = new List<ushort>();
 					List<ushort> eventos = new List<ushort>();
-					List<ushort> municipios = new List<ushort>();
+					List<uint> municipios = new List<uint>();
 					List<ushort> sindicatos = new List<ushort>();
 					List<ushort> historicos = new List<ushort>();
 					List<ushort> formasPagamento = new List<ushort>();

@@ -3,7 +3,7 @@ using System.Collections;
 using System.Linq;
 using System.Windows.Forms;
 using System.Collections.Generic;
-using ELDETEC;
+using WK;
 using ELDETEC.Radar;
 using ELDETEC.Radar.Folha.Windows;
 using ELDETEC.Radar.Objetos;
@@ -13,7 +13,7 @@ using WK.Windows.Filtro;
 using WK.Windows.Filtro.Campos;
 using WK.Windows.Filtro.Enums;
 using WK.Windows.Filtro.Objetos;
-using ELDETEC.Windows.Forms;
+using WK.Windows.Forms;
 
 namespace FPTransf
 {
@@ -95,7 +95,7 @@ namespace FPTransf
 
         private static IEnumerable<TransferenciaSemOnus> OnFiltrarDestinoOutraEmpresa(object sender, OnFiltrarCustomEventArgs<TransferenciaSemOnus> args)
         {
-            IEnumerable<ushort> ids = args.CampoFiltro.Valores.OfType<TerceiroBase>().Select(x => x.Id);
+            IEnumerable<ushort> ids = args.CampoFiltro.Valores.OfType<TerceiroBase>().Select(x => (ushort)x.Id);
             // The destination id of an other-company transfer is compared against third-party ids
             // rather than branch ids.
             return args.ListaFiltrada.Where(transferencia => transferencia.TipoTransferencia == TipoTransferencia.FilialOutraEmpresa && ids.Contains(transferencia.IdDestino));

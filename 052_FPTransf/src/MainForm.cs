@@ -169,7 +169,9 @@ namespace FPTransf
             base.Editor = new TransferenciaSemOnusRegistroEditor()
                      {
                          RadarDataForm = this,
-                         GravacaoAssincrona = false
+                         GravacaoAssincrona = false,
+                         // The save runs on another thread (Grava); the screen's part of it on this window's.
+                         SynchronizingObject = this
                      };
 
         // Must come before WKInitializeForm and the filter setup below. They use the status bar,

@@ -66,6 +66,7 @@ namespace FPComVal
                 RadarInstance.FechouEmpresa += OnFechouEmpresa;
                 GravaRegistros += OnGravaRegistros;
                 RegistrosGravados += OnRegistrosGravados;
+                ExcluiRegistros += OnExcluiRegistros;
             }
         }
 
@@ -81,6 +82,7 @@ namespace FPComVal
                 RadarInstance.FechouEmpresa -= OnFechouEmpresa;
                 GravaRegistros -= OnGravaRegistros;
                 RegistrosGravados -= OnRegistrosGravados;
+                ExcluiRegistros -= OnExcluiRegistros;
             }
 
             base.Dispose(disposing);
@@ -134,6 +136,21 @@ namespace FPComVal
                 }
                 else
                     syncList.Remove(ini);
+            }
+        }
+
+        /// <summary>
+        /// Excluir removes every stored line of the employee and his row.
+        /// </summary>
+        private void OnExcluiRegistros(object sender, RegistroEventArgs e)
+        {
+            ArrayList syncList = ArrayList.Synchronized(list);
+            foreach (Registro reg in e.Registros)
+            {
+                ComposicaoValMediasRegistro ini = (ComposicaoValMediasRegistro)reg.Inicial;
+                foreach (ComposicaoValMedias linha in ComposicaoValoresMediasBiz.Busca(ini.Id))
+                    ComposicaoValoresMediasBiz.Exclui(ini.Id, linha.Id);
+                syncList.Remove(ini);
             }
         }
 

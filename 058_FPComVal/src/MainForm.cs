@@ -265,6 +265,8 @@ namespace FPComVal
         #region mainTreeView_AfterSelect
         private void mainTreeView_AfterSelect(object sender, TreeViewEventArgs e)
         {
+            // The tree takes the focus (and its root node) when the window opens, before any company is.
+            if (!RadarInstance.TemEmpresaAberta) return;
             this.Editor.AtualizaListaFuncionarios(this.mainTreeView.DepartamentoSelecionado);
             // Selecting a department drops the current employee and lists before the employee grid
             // is reloaded.
@@ -492,7 +494,7 @@ namespace FPComVal
                 // loop keeps waiting until then.
                 while (!finalProcess)
                 {
-                    if (processoProtheus.WaitForInputIdle())
+                    if (RadarWinApp.AguardaJanela(processoProtheus))
                     {
                         finalProcess = true;
                         this.Close();

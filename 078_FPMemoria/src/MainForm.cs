@@ -1076,7 +1076,7 @@ namespace FPMemoria
 					// The name comparison ignores case through ToLower on both sides, so "Abc" and
 					// "ABC" count as the same name. The list includes the record being edited, so
 					// a record that is already in the grid always matches its own name.
-					if (_DefinicaoMemoriaLoop.Nome.ToLower().Equals(_DefinicaoMemoria.Nome.ToLower()))
+					if (_DefinicaoMemoriaLoop != Editor.Selecionados[0].Inicial && _DefinicaoMemoriaLoop.Nome.ToLower().Equals(nomeTextBox.Text.ToLower()))
 					{
 						e.ErrorMessage = "Já existe uma memória com este nome";
 						e.IsValid = false;

@@ -6,7 +6,7 @@ using ELDETEC.Radar.Biz;
 using ELDETEC.Radar.Folha.Biz;
 using static ELDETEC.Radar.Folha.Biz.FetransporBiz;
 using ELDETEC.Radar.Windows;
-using WKConsistenciaException = ELDETEC.WKConsistenciaException;
+using WKConsistenciaException = WK.WKConsistenciaException;
 
 namespace Folha
 {

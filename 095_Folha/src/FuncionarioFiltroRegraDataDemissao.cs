@@ -6,7 +6,7 @@ namespace Folha {
     /// Classe que representa a regra de comparação com data de demissão.
     /// </summary>
     [Serializable()]
-    public class FuncionarioFiltroRegraDataDemissao : ELDETEC.FiltroBase, ELDETEC.Radar.Objetos.IRegraFiltroFuncionario, ELDETEC.IFiltro {
+    public class FuncionarioFiltroRegraDataDemissao : ELDETEC.FiltroBase, ELDETEC.Radar.Objetos.IRegraFiltroFuncionario, WK.IFiltro {
 
         /// <summary>
         /// MinValue means no cutoff date; see EhValido.
@@ -53,7 +53,7 @@ namespace Folha {
             // A dismissed employee who failed the date check still passes with a supplementary
             // termination in the cutoff's month.
             if (!retorno) {
-                retorno = func.GetDatasRescisaoComplementar(new ELDETEC.MesAno(dataDemissao)).Length > 0;
+                retorno = func.GetDatasRescisaoComplementar(new WK.MesAno(dataDemissao)).Length > 0;
             }
             return retorno;
         }

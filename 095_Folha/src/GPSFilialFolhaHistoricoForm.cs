@@ -93,19 +93,19 @@ namespace Folha
         {
             System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(GPSFilialFolhaHistoricoForm));
             this.OKButton = new System.Windows.Forms.Button();
-            this.historicoGrid = new ELDETEC.Windows.Forms.WKGrid();
-            this.competenciaGridColumn = new ELDETEC.Windows.Forms.WKGridColumn();
-            this.fpasGridColumn = new ELDETEC.Windows.Forms.WKGridColumn();
-            this.outrasEntidadesGridColumn = new ELDETEC.Windows.Forms.WKGridColumn();
-            this.pagamentoGridColumn = new ELDETEC.Windows.Forms.WKGridColumn();
-            this.percOutrasEntidadesGridColumn = new ELDETEC.Windows.Forms.WKGridColumn();
-            this.percConveniosGridColumn = new ELDETEC.Windows.Forms.WKGridColumn();
-            this.percGPSEmpresaGridColumn = new ELDETEC.Windows.Forms.WKGridColumn();
-            this.percRATGridColumn = new ELDETEC.Windows.Forms.WKGridColumn();
-            this.fapGridColumn = new ELDETEC.Windows.Forms.WKGridColumn();
-            this.percGPSDiretoresGridColumn = new ELDETEC.Windows.Forms.WKGridColumn();
-            this.percGPSContribIndividuaisGridColumn = new ELDETEC.Windows.Forms.WKGridColumn();
-            this.percGPSCooperativasGridColumn = new ELDETEC.Windows.Forms.WKGridColumn();
+            this.historicoGrid = new WK.Windows.Forms.WKGrid();
+            this.competenciaGridColumn = new WK.Windows.Forms.WKGridColumn();
+            this.fpasGridColumn = new WK.Windows.Forms.WKGridColumn();
+            this.outrasEntidadesGridColumn = new WK.Windows.Forms.WKGridColumn();
+            this.pagamentoGridColumn = new WK.Windows.Forms.WKGridColumn();
+            this.percOutrasEntidadesGridColumn = new WK.Windows.Forms.WKGridColumn();
+            this.percConveniosGridColumn = new WK.Windows.Forms.WKGridColumn();
+            this.percGPSEmpresaGridColumn = new WK.Windows.Forms.WKGridColumn();
+            this.percRATGridColumn = new WK.Windows.Forms.WKGridColumn();
+            this.fapGridColumn = new WK.Windows.Forms.WKGridColumn();
+            this.percGPSDiretoresGridColumn = new WK.Windows.Forms.WKGridColumn();
+            this.percGPSContribIndividuaisGridColumn = new WK.Windows.Forms.WKGridColumn();
+            this.percGPSCooperativasGridColumn = new WK.Windows.Forms.WKGridColumn();
             ((System.ComponentModel.ISupportInitialize)(this.historicoGrid)).BeginInit();
             this.SuspendLayout();
             // 
@@ -124,7 +124,7 @@ namespace Folha
             this.historicoGrid.Anchor = ((System.Windows.Forms.AnchorStyles)((((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Bottom)
                         | System.Windows.Forms.AnchorStyles.Left)
                         | System.Windows.Forms.AnchorStyles.Right)));
-            this.historicoGrid.Columns.AddRange(new ELDETEC.Windows.Forms.WKGridColumn[] {
+            this.historicoGrid.Columns.AddRange(new WK.Windows.Forms.WKGridColumn[] {
             this.competenciaGridColumn,
             this.fpasGridColumn,
             this.outrasEntidadesGridColumn,
@@ -141,7 +141,7 @@ namespace Folha
             this.historicoGrid.Name = "historicoGrid";
             this.historicoGrid.Size = new System.Drawing.Size(958, 176);
             this.historicoGrid.TabIndex = 3;
-            this.historicoGrid.RowSelectionChanged += new ELDETEC.Windows.Forms.RowSelectionChangedEventHandler(this.historicoGrid_RowSelectionChanged);
+            this.historicoGrid.RowSelectionChanged += new WK.Windows.Forms.RowSelectionChangedEventHandler(this.historicoGrid_RowSelectionChanged);
             this.historicoGrid.DoubleClick += new System.EventHandler(this.historicoGrid_DoubleClick);
             // 
             // competenciaGridColumn

@@ -19,22 +19,22 @@ namespace Folha
         {
             this.components = new System.ComponentModel.Container();
             this.lancamentosGroupBox = new System.Windows.Forms.GroupBox();
-            this.lancamentosPanel = new ELDETEC.Windows.Forms.WKPanel();
-            this.lancamentosGrid = new ELDETEC.Windows.Forms.WKGrid();
-            this.tipoGradeGridColumn = new ELDETEC.Windows.Forms.WKGridColumn();
-            this.movimentoGridColumn = new ELDETEC.Windows.Forms.WKGridColumn();
-            this.vinculoGridColumn = new ELDETEC.Windows.Forms.WKGridColumn();
-            this.cedenteGridColumn = new ELDETEC.Windows.Forms.WKGridColumn();
-            this.documentoGridColumn = new ELDETEC.Windows.Forms.WKGridColumn();
-            this.historicoGridColumn = new ELDETEC.Windows.Forms.WKGridColumn();
-            this.tipoLctoGridColumn = new ELDETEC.Windows.Forms.WKGridColumn();
-            this.transacaoGridColumn = new ELDETEC.Windows.Forms.WKGridColumn();
-            this.horzSplitter = new ELDETEC.Windows.Forms.WKSplitter();
-            this.classificacoesPanel = new ELDETEC.Windows.Forms.WKPanel();
+            this.lancamentosPanel = new WK.Windows.Forms.WKPanel();
+            this.lancamentosGrid = new WK.Windows.Forms.WKGrid();
+            this.tipoGradeGridColumn = new WK.Windows.Forms.WKGridColumn();
+            this.movimentoGridColumn = new WK.Windows.Forms.WKGridColumn();
+            this.vinculoGridColumn = new WK.Windows.Forms.WKGridColumn();
+            this.cedenteGridColumn = new WK.Windows.Forms.WKGridColumn();
+            this.documentoGridColumn = new WK.Windows.Forms.WKGridColumn();
+            this.historicoGridColumn = new WK.Windows.Forms.WKGridColumn();
+            this.tipoLctoGridColumn = new WK.Windows.Forms.WKGridColumn();
+            this.transacaoGridColumn = new WK.Windows.Forms.WKGridColumn();
+            this.horzSplitter = new WK.Windows.Forms.WKSplitter();
+            this.classificacoesPanel = new WK.Windows.Forms.WKPanel();
             this.removerLancamentoButton = new System.Windows.Forms.Button();
             this.alterarLancamentoButton = new System.Windows.Forms.Button();
             this.adicionarLancamentoButton = new System.Windows.Forms.Button();
-            this.lancamentosTabControl = new ELDETEC.Windows.Forms.WKTabControl();
+            this.lancamentosTabControl = new WK.Windows.Forms.WKTabControl();
             this.lancamentoTabPage = new System.Windows.Forms.TabPage();
             this.label2 = new System.Windows.Forms.Label();
             this.tipoGradeComboBox = new ELDETEC.Radar.Folha.Windows.TipoGradeFinanceiroComboBox();
@@ -43,10 +43,10 @@ namespace Folha
             this.lancarTESRadioButton = new System.Windows.Forms.RadioButton();
             this.lancarPAGRadioButton = new System.Windows.Forms.RadioButton();
             this.label12 = new System.Windows.Forms.Label();
-            this.descricaoHistoricoLctoLabel = new ELDETEC.Windows.Forms.WKToolTipLabel(this.components);
-            this.descricaoDocumentoLabel = new ELDETEC.Windows.Forms.WKToolTipLabel(this.components);
-            this.descricaoCedenteLabel = new ELDETEC.Windows.Forms.WKToolTipLabel(this.components);
-            this.descricaoVinculoLabel = new ELDETEC.Windows.Forms.WKToolTipLabel(this.components);
+            this.descricaoHistoricoLctoLabel = new WK.Windows.Forms.WKToolTipLabel(this.components);
+            this.descricaoDocumentoLabel = new WK.Windows.Forms.WKToolTipLabel(this.components);
+            this.descricaoCedenteLabel = new WK.Windows.Forms.WKToolTipLabel(this.components);
+            this.descricaoVinculoLabel = new WK.Windows.Forms.WKToolTipLabel(this.components);
             this.complementosLctoUserControl = new ELDETEC.Radar.Folha.Windows.ComplementosHistoricoUserControl();
             this.vinculoTextBox = new ELDETEC.Radar.Windows.VinculoTextBoxSelecaoMultipla();
             this.label7 = new System.Windows.Forms.Label();
@@ -62,24 +62,24 @@ namespace Folha
             this.classificacaoTabPage = new System.Windows.Forms.TabPage();
             this.terceiroTextBox = new ELDETEC.Radar.Windows.TerceiroTextBoxSelecaoMultipla();
             this.sindicatoTextBox = new ELDETEC.Radar.Windows.SindicatoTextBoxSelecaoMultipla();
-            this.descFilialLabel = new ELDETEC.Windows.Forms.WKToolTipLabel(this.components);
+            this.descFilialLabel = new WK.Windows.Forms.WKToolTipLabel(this.components);
             this.label11 = new System.Windows.Forms.Label();
-            this.descricaoValorLabel = new ELDETEC.Windows.Forms.WKToolTipLabel(this.components);
+            this.descricaoValorLabel = new WK.Windows.Forms.WKToolTipLabel(this.components);
             this.label9 = new System.Windows.Forms.Label();
             this.removerClassButton = new System.Windows.Forms.Button();
             this.alterarClassButton = new System.Windows.Forms.Button();
             this.adicionarClassButton = new System.Windows.Forms.Button();
-            this.descricaoClassificacaoLabel = new ELDETEC.Windows.Forms.WKToolTipLabel(this.components);
+            this.descricaoClassificacaoLabel = new WK.Windows.Forms.WKToolTipLabel(this.components);
             this.classificarLabel = new System.Windows.Forms.Label();
             this.label5 = new System.Windows.Forms.Label();
             this.label10 = new System.Windows.Forms.Label();
-            this.classificacaoGrid = new ELDETEC.Windows.Forms.WKGrid();
-            this.contaGridColumn = new ELDETEC.Windows.Forms.WKGridColumn();
-            this.classificacaoGridColumn = new ELDETEC.Windows.Forms.WKGridColumn();
-            this.filialGridColumn = new ELDETEC.Windows.Forms.WKGridColumn();
-            this.valorGridColumn = new ELDETEC.Windows.Forms.WKGridColumn();
-            this.descCtaGerencialLabel = new ELDETEC.Windows.Forms.WKToolTipLabel(this.components);
-            this.descricaoContaLabel = new ELDETEC.Windows.Forms.WKToolTipLabel(this.components);
+            this.classificacaoGrid = new WK.Windows.Forms.WKGrid();
+            this.contaGridColumn = new WK.Windows.Forms.WKGridColumn();
+            this.classificacaoGridColumn = new WK.Windows.Forms.WKGridColumn();
+            this.filialGridColumn = new WK.Windows.Forms.WKGridColumn();
+            this.valorGridColumn = new WK.Windows.Forms.WKGridColumn();
+            this.descCtaGerencialLabel = new WK.Windows.Forms.WKToolTipLabel(this.components);
+            this.descricaoContaLabel = new WK.Windows.Forms.WKToolTipLabel(this.components);
             this.contaTextBox = new ELDETEC.Radar.Windows.PlanoContabilTextBox();
             this.centroCustoTextBox = new ELDETEC.Radar.Windows.CentroCustoTextBoxSelecaoMultipla();
             this.departamentoTextBox = new ELDETEC.Radar.Windows.DepartamentoTextBoxSelecaoMultipla();
@@ -87,25 +87,25 @@ namespace Folha
             this.filialTextBox = new ELDETEC.Radar.Windows.FilialTextBoxSelecaoMultipla();
             this.valorContabilTextBox = new ELDETEC.Radar.Folha.Windows.ValorContabilTextBox();
             this.dalteRelrencialTextBox = new RateioGerencialTextBox();
-            this.historicoClassGridColumn = new ELDETEC.Windows.Forms.WKGridColumn();
-            this.complementoGridColumn = new ELDETEC.Windows.Forms.WKGridColumn();
-            this.lancamentoFNItensEditor = new ELDETEC.Windows.Forms.ItensEditor();
-            this.lancamentoFNFormValidator = new ELDETEC.Windows.Forms.Validators.FormValidator();
-            this.tipoGradeCompareValidator = new ELDETEC.Windows.Forms.Validators.CompareValidator();
-            this.tipoMovimentoCompareValidator = new ELDETEC.Windows.Forms.Validators.CompareValidator();
-            this.tipoTransacaoCompareValidator = new ELDETEC.Windows.Forms.Validators.CompareValidator();
-            this.cedenteRequiredFieldValidator = new ELDETEC.Windows.Forms.Validators.RequiredFieldValidator();
-            this.documentoRequiredFieldValidator = new ELDETEC.Windows.Forms.Validators.RequiredFieldValidator();
-            this.historicoRequiredFieldValidator = new ELDETEC.Windows.Forms.Validators.RequiredFieldValidator();
-            this.lctoCustomValidator = new ELDETEC.Windows.Forms.Validators.CustomValidator();
-            this.classificacaoFormValidator = new ELDETEC.Windows.Forms.Validators.FormValidator();
-            this.valorRequiredFieldValidator = new ELDETEC.Windows.Forms.Validators.RequiredFieldValidator();
-            this.contaRequiredFieldValidator = new ELDETEC.Windows.Forms.Validators.RequiredFieldValidator();
-            this.historicoClassRequiredFieldValidator = new ELDETEC.Windows.Forms.Validators.RequiredFieldValidator();
-            this.funcionariosSelecionadosFiliaisInativascustomValidator = new ELDETEC.Windows.Forms.Validators.CustomValidator();
-            this.itemClassificacaoItensEditor = new ELDETEC.Windows.Forms.ItensEditor();
-            this.filialRequiredFieldValidator = new ELDETEC.Windows.Forms.Validators.RequiredFieldValidator();
-            this.vinculoRequiredFieldValidator = new ELDETEC.Windows.Forms.Validators.RequiredFieldValidator();
+            this.historicoClassGridColumn = new WK.Windows.Forms.WKGridColumn();
+            this.complementoGridColumn = new WK.Windows.Forms.WKGridColumn();
+            this.lancamentoFNItensEditor = new WK.Windows.Forms.ItensEditor();
+            this.lancamentoFNFormValidator = new WK.Windows.Forms.Validators.FormValidator();
+            this.tipoGradeCompareValidator = new WK.Windows.Forms.Validators.CompareValidator();
+            this.tipoMovimentoCompareValidator = new WK.Windows.Forms.Validators.CompareValidator();
+            this.tipoTransacaoCompareValidator = new WK.Windows.Forms.Validators.CompareValidator();
+            this.cedenteRequiredFieldValidator = new WK.Windows.Forms.Validators.RequiredFieldValidator();
+            this.documentoRequiredFieldValidator = new WK.Windows.Forms.Validators.RequiredFieldValidator();
+            this.historicoRequiredFieldValidator = new WK.Windows.Forms.Validators.RequiredFieldValidator();
+            this.lctoCustomValidator = new WK.Windows.Forms.Validators.CustomValidator();
+            this.classificacaoFormValidator = new WK.Windows.Forms.Validators.FormValidator();
+            this.valorRequiredFieldValidator = new WK.Windows.Forms.Validators.RequiredFieldValidator();
+            this.contaRequiredFieldValidator = new WK.Windows.Forms.Validators.RequiredFieldValidator();
+            this.historicoClassRequiredFieldValidator = new WK.Windows.Forms.Validators.RequiredFieldValidator();
+            this.funcionariosSelecionadosFiliaisInativascustomValidator = new WK.Windows.Forms.Validators.CustomValidator();
+            this.itemClassificacaoItensEditor = new WK.Windows.Forms.ItensEditor();
+            this.filialRequiredFieldValidator = new WK.Windows.Forms.Validators.RequiredFieldValidator();
+            this.vinculoRequiredFieldValidator = new WK.Windows.Forms.Validators.RequiredFieldValidator();
             this.lancamentosGroupBox.SuspendLayout();
             this.lancamentosPanel.SuspendLayout();
             ((System.ComponentModel.ISupportInitialize)(this.lancamentosGrid)).BeginInit();
@@ -144,7 +144,7 @@ namespace Folha
             this.lancamentosGrid.Anchor = ((System.Windows.Forms.AnchorStyles)((((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Bottom)
             | System.Windows.Forms.AnchorStyles.Left)
             | System.Windows.Forms.AnchorStyles.Right)));
-            this.lancamentosGrid.Columns.AddRange(new ELDETEC.Windows.Forms.WKGridColumn[] {
+            this.lancamentosGrid.Columns.AddRange(new WK.Windows.Forms.WKGridColumn[] {
             this.tipoGradeGridColumn,
             this.movimentoGridColumn,
             this.vinculoGridColumn,
@@ -158,7 +158,7 @@ namespace Folha
             this.lancamentosGrid.Size = new System.Drawing.Size(682, 323);
             this.lancamentosGrid.TabIndex = 0;
             this.lancamentosGrid.TabStop = false;
-            this.lancamentosGrid.LoadCellStyle += new ELDETEC.Windows.Forms.LoadCellStyleEventHandler(this.lancamentosGrid_LoadCellStyle);
+            this.lancamentosGrid.LoadCellStyle += new WK.Windows.Forms.LoadCellStyleEventHandler(this.lancamentosGrid_LoadCellStyle);
             // 
             // tipoGradeGridColumn
             // 
@@ -704,7 +704,7 @@ namespace Folha
             this.classificacaoGrid.Anchor = ((System.Windows.Forms.AnchorStyles)((((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Bottom)
             | System.Windows.Forms.AnchorStyles.Left)
             | System.Windows.Forms.AnchorStyles.Right)));
-            this.classificacaoGrid.Columns.AddRange(new ELDETEC.Windows.Forms.WKGridColumn[] {
+            this.classificacaoGrid.Columns.AddRange(new WK.Windows.Forms.WKGridColumn[] {
             this.contaGridColumn,
             this.classificacaoGridColumn,
             this.filialGridColumn,
@@ -713,7 +713,7 @@ namespace Folha
             this.classificacaoGrid.Name = "classificacaoGrid";
             this.classificacaoGrid.Size = new System.Drawing.Size(670, 135);
             this.classificacaoGrid.TabIndex = 0;
-            this.classificacaoGrid.LoadCellStyle += new ELDETEC.Windows.Forms.LoadCellStyleEventHandler(this.classificacaoGrid_LoadCellStyle);
+            this.classificacaoGrid.LoadCellStyle += new WK.Windows.Forms.LoadCellStyleEventHandler(this.classificacaoGrid_LoadCellStyle);
             // 
             // contaGridColumn
             // 
@@ -854,7 +854,7 @@ namespace Folha
             // 
             // lancamentoFNFormValidator
             // 
-            this.lancamentoFNFormValidator.Validators.AddRange(new ELDETEC.Windows.Forms.Validators.BaseValidator[] {
+            this.lancamentoFNFormValidator.Validators.AddRange(new WK.Windows.Forms.Validators.BaseValidator[] {
             this.tipoGradeCompareValidator,
             this.tipoMovimentoCompareValidator,
             this.tipoTransacaoCompareValidator,
@@ -914,11 +914,11 @@ namespace Folha
             this.lctoCustomValidator.CustomMessage = false;
             this.lctoCustomValidator.Enabled = true;
             this.lctoCustomValidator.ErrorMessage = "Pelo menos uma classificação deve ser informada.";
-            this.lctoCustomValidator.CustomValidation += new ELDETEC.Windows.Forms.Validators.CustomValidationEventHandler(this.lctoCustomValidator_CustomValidation);
+            this.lctoCustomValidator.CustomValidation += new WK.Windows.Forms.Validators.CustomValidationEventHandler(this.lctoCustomValidator_CustomValidation);
             // 
             // classificacaoFormValidator
             // 
-            this.classificacaoFormValidator.Validators.AddRange(new ELDETEC.Windows.Forms.Validators.BaseValidator[] {
+            this.classificacaoFormValidator.Validators.AddRange(new WK.Windows.Forms.Validators.BaseValidator[] {
             this.valorRequiredFieldValidator,
             this.contaRequiredFieldValidator,
             this.historicoClassRequiredFieldValidator,
@@ -1000,42 +1000,42 @@ namespace Folha
         #endregion
 
         private System.Windows.Forms.GroupBox lancamentosGroupBox;
-        private ELDETEC.Windows.Forms.WKGrid lancamentosGrid;
-        private ELDETEC.Windows.Forms.WKGridColumn contaGridColumn;
-        private ELDETEC.Windows.Forms.WKGridColumn classificacaoGridColumn;
-        private ELDETEC.Windows.Forms.WKGridColumn movimentoGridColumn;
-        private ELDETEC.Windows.Forms.WKGridColumn cedenteGridColumn;
-        private ELDETEC.Windows.Forms.WKGridColumn documentoGridColumn;
-        private ELDETEC.Windows.Forms.WKGridColumn historicoGridColumn;
-        private ELDETEC.Windows.Forms.WKGridColumn complementoGridColumn;
-        private ELDETEC.Windows.Forms.ItensEditor lancamentoFNItensEditor;
-        private ELDETEC.Windows.Forms.ItensEditor itemClassificacaoItensEditor;
-        private ELDETEC.Windows.Forms.Validators.FormValidator lancamentoFNFormValidator;
-        private ELDETEC.Windows.Forms.Validators.FormValidator classificacaoFormValidator;
-        private ELDETEC.Windows.Forms.WKGridColumn vinculoGridColumn;
-        private ELDETEC.Windows.Forms.Validators.RequiredFieldValidator vinculoRequiredFieldValidator;
-        private ELDETEC.Windows.Forms.Validators.RequiredFieldValidator cedenteRequiredFieldValidator;
-        private ELDETEC.Windows.Forms.Validators.RequiredFieldValidator documentoRequiredFieldValidator;
-        private ELDETEC.Windows.Forms.Validators.RequiredFieldValidator historicoRequiredFieldValidator;
-        private ELDETEC.Windows.Forms.Validators.CompareValidator tipoMovimentoCompareValidator;
-        private ELDETEC.Windows.Forms.Validators.CompareValidator tipoTransacaoCompareValidator;
-        private ELDETEC.Windows.Forms.Validators.RequiredFieldValidator valorRequiredFieldValidator;
-        private ELDETEC.Windows.Forms.Validators.RequiredFieldValidator contaRequiredFieldValidator;
-        private ELDETEC.Windows.Forms.Validators.RequiredFieldValidator filialRequiredFieldValidator;
-        private ELDETEC.Windows.Forms.Validators.RequiredFieldValidator historicoClassRequiredFieldValidator;
-        private ELDETEC.Windows.Forms.WKGridColumn filialGridColumn;
-        private ELDETEC.Windows.Forms.WKGridColumn valorGridColumn;
-        private ELDETEC.Windows.Forms.WKGridColumn historicoClassGridColumn;
-        private ELDETEC.Windows.Forms.Validators.CustomValidator lctoCustomValidator;
+        private WK.Windows.Forms.WKGrid lancamentosGrid;
+        private WK.Windows.Forms.WKGridColumn contaGridColumn;
+        private WK.Windows.Forms.WKGridColumn classificacaoGridColumn;
+        private WK.Windows.Forms.WKGridColumn movimentoGridColumn;
+        private WK.Windows.Forms.WKGridColumn cedenteGridColumn;
+        private WK.Windows.Forms.WKGridColumn documentoGridColumn;
+        private WK.Windows.Forms.WKGridColumn historicoGridColumn;
+        private WK.Windows.Forms.WKGridColumn complementoGridColumn;
+        private WK.Windows.Forms.ItensEditor lancamentoFNItensEditor;
+        private WK.Windows.Forms.ItensEditor itemClassificacaoItensEditor;
+        private WK.Windows.Forms.Validators.FormValidator lancamentoFNFormValidator;
+        private WK.Windows.Forms.Validators.FormValidator classificacaoFormValidator;
+        private WK.Windows.Forms.WKGridColumn vinculoGridColumn;
+        private WK.Windows.Forms.Validators.RequiredFieldValidator vinculoRequiredFieldValidator;
+        private WK.Windows.Forms.Validators.RequiredFieldValidator cedenteRequiredFieldValidator;
+        private WK.Windows.Forms.Validators.RequiredFieldValidator documentoRequiredFieldValidator;
+        private WK.Windows.Forms.Validators.RequiredFieldValidator historicoRequiredFieldValidator;
+        private WK.Windows.Forms.Validators.CompareValidator tipoMovimentoCompareValidator;
+        private WK.Windows.Forms.Validators.CompareValidator tipoTransacaoCompareValidator;
+        private WK.Windows.Forms.Validators.RequiredFieldValidator valorRequiredFieldValidator;
+        private WK.Windows.Forms.Validators.RequiredFieldValidator contaRequiredFieldValidator;
+        private WK.Windows.Forms.Validators.RequiredFieldValidator filialRequiredFieldValidator;
+        private WK.Windows.Forms.Validators.RequiredFieldValidator historicoClassRequiredFieldValidator;
+        private WK.Windows.Forms.WKGridColumn filialGridColumn;
+        private WK.Windows.Forms.WKGridColumn valorGridColumn;
+        private WK.Windows.Forms.WKGridColumn historicoClassGridColumn;
+        private WK.Windows.Forms.Validators.CustomValidator lctoCustomValidator;
         private ELDETEC.Windows.Forms.BaseEnumComboBox tipoTransacaoComboBox;
         private System.Windows.Forms.Label label15;
         private System.Windows.Forms.RadioButton lancarTESRadioButton;
         private System.Windows.Forms.RadioButton lancarPAGRadioButton;
         private System.Windows.Forms.Label label12;
-        private ELDETEC.Windows.Forms.WKToolTipLabel descricaoHistoricoLctoLabel;
-        private ELDETEC.Windows.Forms.WKToolTipLabel descricaoDocumentoLabel;
-        private ELDETEC.Windows.Forms.WKToolTipLabel descricaoCedenteLabel;
-        private ELDETEC.Windows.Forms.WKToolTipLabel descricaoVinculoLabel;
+        private WK.Windows.Forms.WKToolTipLabel descricaoHistoricoLctoLabel;
+        private WK.Windows.Forms.WKToolTipLabel descricaoDocumentoLabel;
+        private WK.Windows.Forms.WKToolTipLabel descricaoCedenteLabel;
+        private WK.Windows.Forms.WKToolTipLabel descricaoVinculoLabel;
         private ELDETEC.Radar.Folha.Windows.ComplementosHistoricoUserControl complementosLctoUserControl;
         private ELDETEC.Radar.Windows.VinculoTextBoxSelecaoMultipla vinculoTextBox;
         private System.Windows.Forms.Label label7;
@@ -1049,29 +1049,29 @@ namespace Folha
         private ELDETEC.Radar.Windows.PlanoContabilTextBox cedenteTextBox;
         private ELDETEC.Radar.Windows.HistoricoTextBox historicoLctoTextBox;
         private System.Windows.Forms.TabPage classificacaoTabPage;
-        private ELDETEC.Windows.Forms.WKToolTipLabel descFilialLabel;
+        private WK.Windows.Forms.WKToolTipLabel descFilialLabel;
         private System.Windows.Forms.Label label11;
-        private ELDETEC.Windows.Forms.WKToolTipLabel descricaoValorLabel;
+        private WK.Windows.Forms.WKToolTipLabel descricaoValorLabel;
         private System.Windows.Forms.Label label9;
         protected System.Windows.Forms.Button removerClassButton;
         protected System.Windows.Forms.Button alterarClassButton;
         protected System.Windows.Forms.Button adicionarClassButton;
-        private ELDETEC.Windows.Forms.WKToolTipLabel descricaoClassificacaoLabel;
+        private WK.Windows.Forms.WKToolTipLabel descricaoClassificacaoLabel;
         private System.Windows.Forms.Label classificarLabel;
         private System.Windows.Forms.Label label5;
         private System.Windows.Forms.Label label10;
-        private ELDETEC.Windows.Forms.WKGrid classificacaoGrid;
-        private ELDETEC.Windows.Forms.WKGridColumn tipoLctoGridColumn;
-        private ELDETEC.Windows.Forms.WKGridColumn transacaoGridColumn;
-        private ELDETEC.Windows.Forms.WKSplitter horzSplitter;
-        private ELDETEC.Windows.Forms.WKPanel classificacoesPanel;
+        private WK.Windows.Forms.WKGrid classificacaoGrid;
+        private WK.Windows.Forms.WKGridColumn tipoLctoGridColumn;
+        private WK.Windows.Forms.WKGridColumn transacaoGridColumn;
+        private WK.Windows.Forms.WKSplitter horzSplitter;
+        private WK.Windows.Forms.WKPanel classificacoesPanel;
         protected System.Windows.Forms.Button removerLancamentoButton;
         protected System.Windows.Forms.Button alterarLancamentoButton;
         protected System.Windows.Forms.Button adicionarLancamentoButton;
-        private ELDETEC.Windows.Forms.WKTabControl lancamentosTabControl;
+        private WK.Windows.Forms.WKTabControl lancamentosTabControl;
         private System.Windows.Forms.TabPage lancamentoTabPage;
-        private ELDETEC.Windows.Forms.WKToolTipLabel descCtaGerencialLabel;
-        private ELDETEC.Windows.Forms.WKToolTipLabel descricaoContaLabel;
+        private WK.Windows.Forms.WKToolTipLabel descCtaGerencialLabel;
+        private WK.Windows.Forms.WKToolTipLabel descricaoContaLabel;
         private ELDETEC.Radar.Windows.PlanoContabilTextBox contaTextBox;
         private ELDETEC.Radar.Windows.CentroCustoTextBoxSelecaoMultipla centroCustoTextBox;
         private ELDETEC.Radar.Windows.DepartamentoTextBoxSelecaoMultipla departamentoTextBox;
@@ -1079,12 +1079,12 @@ namespace Folha
         private ELDETEC.Radar.Windows.FilialTextBoxSelecaoMultipla filialTextBox;
         private ELDETEC.Radar.Folha.Windows.ValorContabilTextBox valorContabilTextBox;
         private RateioGerencialTextBox dalteRelrencialTextBox;
-        private ELDETEC.Windows.Forms.WKPanel lancamentosPanel;
-        private ELDETEC.Windows.Forms.Validators.CustomValidator funcionariosSelecionadosFiliaisInativascustomValidator;
+        private WK.Windows.Forms.WKPanel lancamentosPanel;
+        private WK.Windows.Forms.Validators.CustomValidator funcionariosSelecionadosFiliaisInativascustomValidator;
         private System.Windows.Forms.Label label2;
         private ELDETEC.Radar.Folha.Windows.TipoGradeFinanceiroComboBox tipoGradeComboBox;
-        private ELDETEC.Windows.Forms.Validators.CompareValidator tipoGradeCompareValidator;
-        private ELDETEC.Windows.Forms.WKGridColumn tipoGradeGridColumn;
+        private WK.Windows.Forms.Validators.CompareValidator tipoGradeCompareValidator;
+        private WK.Windows.Forms.WKGridColumn tipoGradeGridColumn;
         private ELDETEC.Radar.Windows.SindicatoTextBoxSelecaoMultipla sindicatoTextBox;
         private ELDETEC.Radar.Windows.TerceiroTextBoxSelecaoMultipla terceiroTextBox;
     }

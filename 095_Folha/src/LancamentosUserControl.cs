@@ -14,7 +14,7 @@ using ELDETEC.Radar.Folha.Windows;
 using ELDETEC.Radar.Integracao.Financeiro;
 using ELDETEC.Radar.Objetos;
 using ELDETEC.Windows.Forms;
-using ELDETEC.Windows.Forms.Validators;
+using WK.Windows.Forms.Validators;
 using ELDETEC.Radar.Windows;
 #endregion
 

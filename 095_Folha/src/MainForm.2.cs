@@ -1,6 +1,6 @@
 using System;
 using ELDETEC.Radar.Windows;
-using ELDETEC.Windows.Forms;
+using WK.Windows.Forms;
 
 namespace Folha
 {
@@ -462,7 +462,7 @@ namespace Folha
             this.exibirEmpresasFiliaisCommand.ToolTipText = "Empresa/Filiais";
             this.exibirEmpresasFiliaisCommand.UpdateOnly = false;
             this.exibirEmpresasFiliaisCommand.CommandExecute += new System.EventHandler(this.exibirEmpresasFiliaisCommand_CommandExecute);
-            this.exibirEmpresasFiliaisCommand.CommandUpdate += new ELDETEC.Windows.Forms.CommandUpdateEventHandler(this.exibirEmpresasFiliaisCommand_CommandUpdate);
+            this.exibirEmpresasFiliaisCommand.CommandUpdate += new WK.Windows.Forms.CommandUpdateEventHandler(this.exibirEmpresasFiliaisCommand_CommandUpdate);
             // 
             // movimentosCalculoDefinirCalculoCommand
             // 
@@ -470,7 +470,7 @@ namespace Folha
             this.movimentosCalculoDefinirCalculoCommand.ToolTipText = "Definir Cálculos";
             this.movimentosCalculoDefinirCalculoCommand.UpdateOnly = false;
             this.movimentosCalculoDefinirCalculoCommand.CommandExecute += new System.EventHandler(this.movimentosCalculoDefinirCalculoCommand_CommandExecute);
-            this.movimentosCalculoDefinirCalculoCommand.CommandUpdate += new ELDETEC.Windows.Forms.CommandUpdateEventHandler(this.movimentosCalculoDefinirCalculoCommand_CommandUpdate);
+            this.movimentosCalculoDefinirCalculoCommand.CommandUpdate += new WK.Windows.Forms.CommandUpdateEventHandler(this.movimentosCalculoDefinirCalculoCommand_CommandUpdate);
             // 
             // movimentosCalculoEfetuarCalculoCommand
             // 
@@ -478,7 +478,7 @@ namespace Folha
             this.movimentosCalculoEfetuarCalculoCommand.ToolTipText = "Efetuar Cálculos";
             this.movimentosCalculoEfetuarCalculoCommand.UpdateOnly = false;
             this.movimentosCalculoEfetuarCalculoCommand.CommandExecute += new System.EventHandler(this.movimentosCalculoEfetuarCalculoCommand_CommandExecute);
-            this.movimentosCalculoEfetuarCalculoCommand.CommandUpdate += new ELDETEC.Windows.Forms.CommandUpdateEventHandler(this.movimentosCalculoEfetuarCalculoCommand_CommandUpdate);
+            this.movimentosCalculoEfetuarCalculoCommand.CommandUpdate += new WK.Windows.Forms.CommandUpdateEventHandler(this.movimentosCalculoEfetuarCalculoCommand_CommandUpdate);
             // 
             // movimentosCalculoEventosProgramadosCommand
             // 
@@ -486,7 +486,7 @@ namespace Folha
             this.movimentosCalculoEventosProgramadosCommand.ToolTipText = "Rubricas Programadas";
             this.movimentosCalculoEventosProgramadosCommand.UpdateOnly = false;
             this.movimentosCalculoEventosProgramadosCommand.CommandExecute += new System.EventHandler(this.movimentosCalculoEventosProgramadosCommand_CommandExecute);
-            this.movimentosCalculoEventosProgramadosCommand.CommandUpdate += new ELDETEC.Windows.Forms.CommandUpdateEventHandler(this.movimentosCalculoEventosProgramadosCommand_CommandUpdate);
+            this.movimentosCalculoEventosProgramadosCommand.CommandUpdate += new WK.Windows.Forms.CommandUpdateEventHandler(this.movimentosCalculoEventosProgramadosCommand_CommandUpdate);
             // 
             // movimentosReajusteSalarialCommand
             // 
@@ -494,7 +494,7 @@ namespace Folha
             this.movimentosReajusteSalarialCommand.ToolTipText = "Reajustes Salariais";
             this.movimentosReajusteSalarialCommand.UpdateOnly = false;
             this.movimentosReajusteSalarialCommand.CommandExecute += new System.EventHandler(this.movimentosReajusteSalarialCommand_CommandExecute);
-            this.movimentosReajusteSalarialCommand.CommandUpdate += new ELDETEC.Windows.Forms.CommandUpdateEventHandler(this.movimentosReajusteSalarialCommand_CommandUpdate);
+            this.movimentosReajusteSalarialCommand.CommandUpdate += new WK.Windows.Forms.CommandUpdateEventHandler(this.movimentosReajusteSalarialCommand_CommandUpdate);
             // 
             // movimentosFeriasCommand
             // 
@@ -502,7 +502,7 @@ namespace Folha
             this.movimentosFeriasCommand.ToolTipText = "Férias";
             this.movimentosFeriasCommand.UpdateOnly = false;
             this.movimentosFeriasCommand.CommandExecute += new System.EventHandler(this.movimentosFeriasCommand_CommandExecute);
-            this.movimentosFeriasCommand.CommandUpdate += new ELDETEC.Windows.Forms.CommandUpdateEventHandler(this.movimentosFeriasCommand_CommandUpdate);
+            this.movimentosFeriasCommand.CommandUpdate += new WK.Windows.Forms.CommandUpdateEventHandler(this.movimentosFeriasCommand_CommandUpdate);
             // 
             // movimentosIRRFSimplificadoCommand
             // 
@@ -511,7 +511,7 @@ namespace Folha
             this.movimentosIRRFSimplificadoCommand.ToolTipText = "IRRF Simplificado";
             this.movimentosIRRFSimplificadoCommand.UpdateOnly = false;
             this.movimentosIRRFSimplificadoCommand.CommandExecute += new System.EventHandler(this.movimentosIRRFSimplificadoCommand_CommandExecute);
-            this.movimentosIRRFSimplificadoCommand.CommandUpdate += new ELDETEC.Windows.Forms.CommandUpdateEventHandler(this.movimentosIRRFSimplificadoCommand_CommandUpdate);
+            this.movimentosIRRFSimplificadoCommand.CommandUpdate += new WK.Windows.Forms.CommandUpdateEventHandler(this.movimentosIRRFSimplificadoCommand_CommandUpdate);
             // 
             // movimentosRescisaoAvisoPrevioCommand
             // 
@@ -519,7 +519,7 @@ namespace Folha
             this.movimentosRescisaoAvisoPrevioCommand.ToolTipText = "Aviso Prévio";
             this.movimentosRescisaoAvisoPrevioCommand.UpdateOnly = false;
             this.movimentosRescisaoAvisoPrevioCommand.CommandExecute += new System.EventHandler(this.movimentosRescisaoAvisoPrevioCommand_CommandExecute);
-            this.movimentosRescisaoAvisoPrevioCommand.CommandUpdate += new ELDETEC.Windows.Forms.CommandUpdateEventHandler(this.movimentosRescisaoCommand_CommandUpdate);
+            this.movimentosRescisaoAvisoPrevioCommand.CommandUpdate += new WK.Windows.Forms.CommandUpdateEventHandler(this.movimentosRescisaoCommand_CommandUpdate);
             // 
             // movimentosRescisaoCommand
             // 
@@ -527,7 +527,7 @@ namespace Folha
             this.movimentosRescisaoCommand.ToolTipText = "Rescisões";
             this.movimentosRescisaoCommand.UpdateOnly = false;
             this.movimentosRescisaoCommand.CommandExecute += new System.EventHandler(this.movimentosRescisaoCommand_CommandExecute);
-            this.movimentosRescisaoCommand.CommandUpdate += new ELDETEC.Windows.Forms.CommandUpdateEventHandler(this.movimentosRescisaoCommand_CommandUpdate);
+            this.movimentosRescisaoCommand.CommandUpdate += new WK.Windows.Forms.CommandUpdateEventHandler(this.movimentosRescisaoCommand_CommandUpdate);
             // 
             // movimentosAfastamentosCommand
             // 
@@ -535,7 +535,7 @@ namespace Folha
             this.movimentosAfastamentosCommand.ToolTipText = "Afastamentos";
             this.movimentosAfastamentosCommand.UpdateOnly = false;
             this.movimentosAfastamentosCommand.CommandExecute += new System.EventHandler(this.movimentosAfastamentosCommand_CommandExecute);
-            this.movimentosAfastamentosCommand.CommandUpdate += new ELDETEC.Windows.Forms.CommandUpdateEventHandler(this.movimentosAfastamentosCommand_CommandUpdate);
+            this.movimentosAfastamentosCommand.CommandUpdate += new WK.Windows.Forms.CommandUpdateEventHandler(this.movimentosAfastamentosCommand_CommandUpdate);
             // 
             // cadastroEmpregadosCommand
             // 
@@ -543,7 +543,7 @@ namespace Folha
             this.cadastroEmpregadosCommand.ToolTipText = "Empregados";
             this.cadastroEmpregadosCommand.UpdateOnly = false;
             this.cadastroEmpregadosCommand.CommandExecute += new System.EventHandler(this.cadastroEmpregadosCommand_CommandExecute);
-            this.cadastroEmpregadosCommand.CommandUpdate += new ELDETEC.Windows.Forms.CommandUpdateEventHandler(this.cadastroEmpregadosCommand_CommandUpdate);
+            this.cadastroEmpregadosCommand.CommandUpdate += new WK.Windows.Forms.CommandUpdateEventHandler(this.cadastroEmpregadosCommand_CommandUpdate);
             // 
             // cadastrosTerceirosCommand
             // 
@@ -551,7 +551,7 @@ namespace Folha
             this.cadastrosTerceirosCommand.ToolTipText = "Terceiros";
             this.cadastrosTerceirosCommand.UpdateOnly = false;
             this.cadastrosTerceirosCommand.CommandExecute += new System.EventHandler(this.cadastrosTerceirosCommand_CommandExecute);
-            this.cadastrosTerceirosCommand.CommandUpdate += new ELDETEC.Windows.Forms.CommandUpdateEventHandler(this.cadastrosTerceirosCommand_CommandUpdate);
+            this.cadastrosTerceirosCommand.CommandUpdate += new WK.Windows.Forms.CommandUpdateEventHandler(this.cadastrosTerceirosCommand_CommandUpdate);
             // 
             // cadastroSindicatosCommand
             // 
@@ -559,7 +559,7 @@ namespace Folha
             this.cadastroSindicatosCommand.ToolTipText = "Sindicatos";
             this.cadastroSindicatosCommand.UpdateOnly = false;
             this.cadastroSindicatosCommand.CommandExecute += new System.EventHandler(this.cadastroSindicatosCommand_CommandExecute);
-            this.cadastroSindicatosCommand.CommandUpdate += new ELDETEC.Windows.Forms.CommandUpdateEventHandler(this.cadastroSindicatosCommand_CommandUpdate);
+            this.cadastroSindicatosCommand.CommandUpdate += new WK.Windows.Forms.CommandUpdateEventHandler(this.cadastroSindicatosCommand_CommandUpdate);
             // 
             // cadastroPrevidenciaSocialCommand
             // 
@@ -567,7 +567,7 @@ namespace Folha
             this.cadastroPrevidenciaSocialCommand.ToolTipText = "Previdência Social/Imposto de Renda";
             this.cadastroPrevidenciaSocialCommand.UpdateOnly = false;
             this.cadastroPrevidenciaSocialCommand.CommandExecute += new System.EventHandler(this.cadastroPrevidenciaSocialCommand_CommandExecute);
-            this.cadastroPrevidenciaSocialCommand.CommandUpdate += new ELDETEC.Windows.Forms.CommandUpdateEventHandler(this.cadastroPrevidenciaSocialCommand_CommandUpdate);
+            this.cadastroPrevidenciaSocialCommand.CommandUpdate += new WK.Windows.Forms.CommandUpdateEventHandler(this.cadastroPrevidenciaSocialCommand_CommandUpdate);
             // 
             // cadastroEventosCommand
             // 
@@ -575,7 +575,7 @@ namespace Folha
             this.cadastroEventosCommand.ToolTipText = "Rubricas";
             this.cadastroEventosCommand.UpdateOnly = false;
             this.cadastroEventosCommand.CommandExecute += new System.EventHandler(this.cadastroEventosCommand_CommandExecute);
-            this.cadastroEventosCommand.CommandUpdate += new ELDETEC.Windows.Forms.CommandUpdateEventHandler(this.cadastroEventosCommand_CommandUpdate);
+            this.cadastroEventosCommand.CommandUpdate += new WK.Windows.Forms.CommandUpdateEventHandler(this.cadastroEventosCommand_CommandUpdate);
             // 
             // movimentosLancamentoVTCommand
             // 
@@ -583,7 +583,7 @@ namespace Folha
             this.movimentosLancamentoVTCommand.ToolTipText = "Lançamento Vale-Transporte";
             this.movimentosLancamentoVTCommand.UpdateOnly = false;
             this.movimentosLancamentoVTCommand.CommandExecute += new System.EventHandler(this.movimentosLancamentoVTCommand_CommandExecute);
-            this.movimentosLancamentoVTCommand.CommandUpdate += new ELDETEC.Windows.Forms.CommandUpdateEventHandler(this.movimentosLancamentoVTCommand_CommandUpdate);
+            this.movimentosLancamentoVTCommand.CommandUpdate += new WK.Windows.Forms.CommandUpdateEventHandler(this.movimentosLancamentoVTCommand_CommandUpdate);
             // 
             // movimentosCalculoVTCommand
             // 
@@ -591,7 +591,7 @@ namespace Folha
             this.movimentosCalculoVTCommand.ToolTipText = "Cálculo Vale-Transporte";
             this.movimentosCalculoVTCommand.UpdateOnly = false;
             this.movimentosCalculoVTCommand.CommandExecute += new System.EventHandler(this.movimentosCalculoVTCommand_CommandExecute);
-            this.movimentosCalculoVTCommand.CommandUpdate += new ELDETEC.Windows.Forms.CommandUpdateEventHandler(this.movimentosCalculoVTCommand_CommandUpdate);
+            this.movimentosCalculoVTCommand.CommandUpdate += new WK.Windows.Forms.CommandUpdateEventHandler(this.movimentosCalculoVTCommand_CommandUpdate);
             // 
             // movimentosCalculoConferenciaIndividualCommand
             // 
@@ -599,7 +599,7 @@ namespace Folha
             this.movimentosCalculoConferenciaIndividualCommand.ToolTipText = "Conferência Individual";
             this.movimentosCalculoConferenciaIndividualCommand.UpdateOnly = false;
             this.movimentosCalculoConferenciaIndividualCommand.CommandExecute += new System.EventHandler(this.movimentosCalculoConferenciaIndividualCommand_CommandExecute);
-            this.movimentosCalculoConferenciaIndividualCommand.CommandUpdate += new ELDETEC.Windows.Forms.CommandUpdateEventHandler(this.movimentosCalculoConferenciaIndividualCommand_CommandUpdate);
+            this.movimentosCalculoConferenciaIndividualCommand.CommandUpdate += new WK.Windows.Forms.CommandUpdateEventHandler(this.movimentosCalculoConferenciaIndividualCommand_CommandUpdate);
             // 
             // eSocialPeriodicosCommand
             // 
@@ -607,7 +607,7 @@ namespace Folha
             this.eSocialPeriodicosCommand.ToolTipText = "Eventos Periódicos / Processos Trabalhistas";
             this.eSocialPeriodicosCommand.UpdateOnly = false;
             this.eSocialPeriodicosCommand.CommandExecute += new System.EventHandler(this.eSocialPeriodicosCommand_CommandExecute);
-            this.eSocialPeriodicosCommand.CommandUpdate += new ELDETEC.Windows.Forms.CommandUpdateEventHandler(this.eSocialPeriodicosCommand_CommandUpdate);
+            this.eSocialPeriodicosCommand.CommandUpdate += new WK.Windows.Forms.CommandUpdateEventHandler(this.eSocialPeriodicosCommand_CommandUpdate);
             // 
             // eSocialPainelCommand
             // 
@@ -615,7 +615,7 @@ namespace Folha
             this.eSocialPainelCommand.ToolTipText = "Painel eSocial";
             this.eSocialPainelCommand.UpdateOnly = false;
             this.eSocialPainelCommand.CommandExecute += new System.EventHandler(this.eSocialPainelCommand_CommandExecute);
-            this.eSocialPainelCommand.CommandUpdate += new ELDETEC.Windows.Forms.CommandUpdateEventHandler(this.eSocialPainelCommand_CommandUpdate);
+            this.eSocialPainelCommand.CommandUpdate += new WK.Windows.Forms.CommandUpdateEventHandler(this.eSocialPainelCommand_CommandUpdate);
             // 
             // eSocialMensageriaCommand
             // 
@@ -623,7 +623,7 @@ namespace Folha
             this.eSocialMensageriaCommand.ToolTipText = "Mensageria eSocial";
             this.eSocialMensageriaCommand.UpdateOnly = false;
             this.eSocialMensageriaCommand.CommandExecute += new System.EventHandler(this.eSocialMensageriaCommand_CommandExecute);
-            this.eSocialMensageriaCommand.CommandUpdate += new ELDETEC.Windows.Forms.CommandUpdateEventHandler(this.eSocialMensageriaCommand_CommandUpdate);
+            this.eSocialMensageriaCommand.CommandUpdate += new WK.Windows.Forms.CommandUpdateEventHandler(this.eSocialMensageriaCommand_CommandUpdate);
             // 
             // relatoriosGuiaGPSCommand
             // 
@@ -631,7 +631,7 @@ namespace Folha
             this.relatoriosGuiaGPSCommand.ToolTipText = "GPS";
             this.relatoriosGuiaGPSCommand.UpdateOnly = false;
             this.relatoriosGuiaGPSCommand.CommandExecute += new System.EventHandler(this.relatoriosGuiaGPSCommand_CommandExecute);
-            this.relatoriosGuiaGPSCommand.CommandUpdate += new ELDETEC.Windows.Forms.CommandUpdateEventHandler(this.relatorios_CommandUpdate);
+            this.relatoriosGuiaGPSCommand.CommandUpdate += new WK.Windows.Forms.CommandUpdateEventHandler(this.relatorios_CommandUpdate);
             // 
             // relatoriosGuiaGFIPNormalCommand
             // 
@@ -640,7 +640,7 @@ namespace Folha
             this.relatoriosGuiaGFIPNormalCommand.ToolTipText = "GFIP/SEFIP Normal";
             this.relatoriosGuiaGFIPNormalCommand.UpdateOnly = false;
             this.relatoriosGuiaGFIPNormalCommand.CommandExecute += new System.EventHandler(this.relatoriosGuiaGFIPNormalCommand_CommandExecute);
-            this.relatoriosGuiaGFIPNormalCommand.CommandUpdate += new ELDETEC.Windows.Forms.CommandUpdateEventHandler(this.relatorios_CommandUpdate);
+            this.relatoriosGuiaGFIPNormalCommand.CommandUpdate += new WK.Windows.Forms.CommandUpdateEventHandler(this.relatorios_CommandUpdate);
             // 
             // relatoriosGuiaDARFCommand
             // 
@@ -649,7 +649,7 @@ namespace Folha
             this.relatoriosGuiaDARFCommand.ToolTipText = "DARF";
             this.relatoriosGuiaDARFCommand.UpdateOnly = false;
             this.relatoriosGuiaDARFCommand.CommandExecute += new System.EventHandler(this.relatoriosGuiaDARFCommand_CommandExecute);
-            this.relatoriosGuiaDARFCommand.CommandUpdate += new ELDETEC.Windows.Forms.CommandUpdateEventHandler(this.relatorios_CommandUpdate);
+            this.relatoriosGuiaDARFCommand.CommandUpdate += new WK.Windows.Forms.CommandUpdateEventHandler(this.relatorios_CommandUpdate);
             // 
             // relatoriosLegaCAGEDArquivoCommand
             // 
@@ -657,7 +657,7 @@ namespace Folha
             this.relatoriosLegaCAGEDArquivoCommand.ToolTipText = "Arquivo CAGED";
             this.relatoriosLegaCAGEDArquivoCommand.UpdateOnly = false;
             this.relatoriosLegaCAGEDArquivoCommand.CommandExecute += new System.EventHandler(this.relatoriosLegaCAGEDArqCommand_CommandExecute);
-            this.relatoriosLegaCAGEDArquivoCommand.CommandUpdate += new ELDETEC.Windows.Forms.CommandUpdateEventHandler(this.relatorios_CommandUpdate);
+            this.relatoriosLegaCAGEDArquivoCommand.CommandUpdate += new WK.Windows.Forms.CommandUpdateEventHandler(this.relatorios_CommandUpdate);
             // 
             // relatoriosLegaRAISArquivoCommand
             // 
@@ -665,7 +665,7 @@ namespace Folha
             this.relatoriosLegaRAISArquivoCommand.ToolTipText = "RAIS";
             this.relatoriosLegaRAISArquivoCommand.UpdateOnly = false;
             this.relatoriosLegaRAISArquivoCommand.CommandExecute += new System.EventHandler(this.relatoriosLegaRAISCommand_CommandExecute);
-            this.relatoriosLegaRAISArquivoCommand.CommandUpdate += new ELDETEC.Windows.Forms.CommandUpdateEventHandler(this.relatorios_CommandUpdate);
+            this.relatoriosLegaRAISArquivoCommand.CommandUpdate += new WK.Windows.Forms.CommandUpdateEventHandler(this.relatorios_CommandUpdate);
             // 
             // relatoriosLegaDIRFArquivoCommand
             // 
@@ -673,7 +673,7 @@ namespace Folha
             this.relatoriosLegaDIRFArquivoCommand.ToolTipText = "DIRF";
             this.relatoriosLegaDIRFArquivoCommand.UpdateOnly = false;
             this.relatoriosLegaDIRFArquivoCommand.CommandExecute += new System.EventHandler(this.relatoriosLegaDIRFArquivoCommand_CommandExecute);
-            this.relatoriosLegaDIRFArquivoCommand.CommandUpdate += new ELDETEC.Windows.Forms.CommandUpdateEventHandler(this.relatorios_CommandUpdate);
+            this.relatoriosLegaDIRFArquivoCommand.CommandUpdate += new WK.Windows.Forms.CommandUpdateEventHandler(this.relatorios_CommandUpdate);
             // 
             // relatoriosFavoritosCommand
             // 
@@ -681,7 +681,7 @@ namespace Folha
             this.relatoriosFavoritosCommand.ToolTipText = "Relatórios Favoritos";
             this.relatoriosFavoritosCommand.UpdateOnly = false;
             this.relatoriosFavoritosCommand.CommandExecute += new System.EventHandler(this.relatoriosFavoritosCommand_CommandExecute);
-            this.relatoriosFavoritosCommand.CommandUpdate += new ELDETEC.Windows.Forms.CommandUpdateEventHandler(this.relatoriosFavoritosCommand_CommandUpdate);
+            this.relatoriosFavoritosCommand.CommandUpdate += new WK.Windows.Forms.CommandUpdateEventHandler(this.relatoriosFavoritosCommand_CommandUpdate);
             // 
             // relatoriosPowerBICommand
             // 
@@ -689,7 +689,7 @@ namespace Folha
             this.relatoriosPowerBICommand.ToolTipText = "Painel PBI";
             this.relatoriosPowerBICommand.UpdateOnly = false;
             this.relatoriosPowerBICommand.CommandExecute += new System.EventHandler(this.relatoriosPowerBIcommand_CommandExecute);
-            this.relatoriosPowerBICommand.CommandUpdate += new ELDETEC.Windows.Forms.CommandUpdateEventHandler(this.relatoriosPowerBIcommand_CommandUpdate);
+            this.relatoriosPowerBICommand.CommandUpdate += new WK.Windows.Forms.CommandUpdateEventHandler(this.relatoriosPowerBIcommand_CommandUpdate);
             // 
             // arquivoPropriedadesCommand
             // 
@@ -702,7 +702,7 @@ namespace Folha
             this.arquivoPropriedadesGeraisCommand.ToolTipText = "Propriedades Gerais";
             this.arquivoPropriedadesGeraisCommand.UpdateOnly = false;
             this.arquivoPropriedadesGeraisCommand.CommandExecute += new System.EventHandler(this.propriedadesGeraisCommand_CommandExecute);
-            this.arquivoPropriedadesGeraisCommand.CommandUpdate += new ELDETEC.Windows.Forms.CommandUpdateEventHandler(this.propriedadesGeraisCommand_CommandUpdate);
+            this.arquivoPropriedadesGeraisCommand.CommandUpdate += new WK.Windows.Forms.CommandUpdateEventHandler(this.propriedadesGeraisCommand_CommandUpdate);
             // 
             // arquivoPropriedadesFiliaisCommand
             // 
@@ -710,7 +710,7 @@ namespace Folha
             this.arquivoPropriedadesFiliaisCommand.ToolTipText = "Filiais";
             this.arquivoPropriedadesFiliaisCommand.UpdateOnly = false;
             this.arquivoPropriedadesFiliaisCommand.CommandExecute += new System.EventHandler(this.propriedadesFiliaisCommand_CommandExecute);
-            this.arquivoPropriedadesFiliaisCommand.CommandUpdate += new ELDETEC.Windows.Forms.CommandUpdateEventHandler(this.propriedadesFiliaisCommand_CommandUpdate);
+            this.arquivoPropriedadesFiliaisCommand.CommandUpdate += new WK.Windows.Forms.CommandUpdateEventHandler(this.propriedadesFiliaisCommand_CommandUpdate);
             // 
             // arquivoEmailCommand
             // 
@@ -718,7 +718,7 @@ namespace Folha
             this.arquivoEmailCommand.ToolTipText = "Configuração";
             this.arquivoEmailCommand.UpdateOnly = false;
             this.arquivoEmailCommand.CommandExecute += new System.EventHandler(this.propriedadesEmailCommand_CommandExecute);
-            this.arquivoEmailCommand.CommandUpdate += new ELDETEC.Windows.Forms.CommandUpdateEventHandler(this.propriedadeEmailCommand_CommandUpdate);
+            this.arquivoEmailCommand.CommandUpdate += new WK.Windows.Forms.CommandUpdateEventHandler(this.propriedadeEmailCommand_CommandUpdate);
             // 
             // exibirResumoQuantidadesCommand
             // 
@@ -726,7 +726,7 @@ namespace Folha
             this.exibirResumoQuantidadesCommand.ToolTipText = "Resumo de Quantidades";
             this.exibirResumoQuantidadesCommand.UpdateOnly = false;
             this.exibirResumoQuantidadesCommand.CommandExecute += new System.EventHandler(this.exibirResumoQuantidadesCommand_CommandExecute);
-            this.exibirResumoQuantidadesCommand.CommandUpdate += new ELDETEC.Windows.Forms.CommandUpdateEventHandler(this.exibirResumoQuantidadesCommand_CommandUpdate);
+            this.exibirResumoQuantidadesCommand.CommandUpdate += new WK.Windows.Forms.CommandUpdateEventHandler(this.exibirResumoQuantidadesCommand_CommandUpdate);
             // 
             // exibirAvisosVencimentosCommand
             // 
@@ -734,7 +734,7 @@ namespace Folha
             this.exibirAvisosVencimentosCommand.ToolTipText = "Avisos de Vencimentos";
             this.exibirAvisosVencimentosCommand.UpdateOnly = false;
             this.exibirAvisosVencimentosCommand.CommandExecute += new System.EventHandler(this.exibirAvisosVencimentosCommand_CommandExecute);
-            this.exibirAvisosVencimentosCommand.CommandUpdate += new ELDETEC.Windows.Forms.CommandUpdateEventHandler(this.exibirAvisosVencimentosCommand_CommandUpdate);
+            this.exibirAvisosVencimentosCommand.CommandUpdate += new WK.Windows.Forms.CommandUpdateEventHandler(this.exibirAvisosVencimentosCommand_CommandUpdate);
             // 
             // cadastroUsuariosCommand
             // 
@@ -742,7 +742,7 @@ namespace Folha
             this.cadastroUsuariosCommand.ToolTipText = "Usuários";
             this.cadastroUsuariosCommand.UpdateOnly = false;
             this.cadastroUsuariosCommand.CommandExecute += new System.EventHandler(this.cadastroUsuariosCommand_CommandExecute);
-            this.cadastroUsuariosCommand.CommandUpdate += new ELDETEC.Windows.Forms.CommandUpdateEventHandler(this.cadastroUsuariosCommand_CommandUpdate);
+            this.cadastroUsuariosCommand.CommandUpdate += new WK.Windows.Forms.CommandUpdateEventHandler(this.cadastroUsuariosCommand_CommandUpdate);
             // 
             // cadastroPermissoesRHCommand
             // 
@@ -750,7 +750,7 @@ namespace Folha
             this.cadastroPermissoesRHCommand.ToolTipText = "Permissões RH";
             this.cadastroPermissoesRHCommand.UpdateOnly = false;
             this.cadastroPermissoesRHCommand.CommandExecute += new System.EventHandler(this.cadastroPermissoesRHCommand_CommandExecute);
-            this.cadastroPermissoesRHCommand.CommandUpdate += new ELDETEC.Windows.Forms.CommandUpdateEventHandler(this.cadastroPermissoesRHCommand_CommandUpdate);
+            this.cadastroPermissoesRHCommand.CommandUpdate += new WK.Windows.Forms.CommandUpdateEventHandler(this.cadastroPermissoesRHCommand_CommandUpdate);
             // 
             // cadastroPisosEstaduaisCommand
             // 
@@ -758,7 +758,7 @@ namespace Folha
             this.cadastroPisosEstaduaisCommand.ToolTipText = "Pisos Estaduais";
             this.cadastroPisosEstaduaisCommand.UpdateOnly = false;
             this.cadastroPisosEstaduaisCommand.CommandExecute += new System.EventHandler(this.cadastroPisosEstaduaisCommand_CommandExecute);
-            this.cadastroPisosEstaduaisCommand.CommandUpdate += new ELDETEC.Windows.Forms.CommandUpdateEventHandler(this.cadastroPisosEstaduaisCommand_CommandUpdate);
+            this.cadastroPisosEstaduaisCommand.CommandUpdate += new WK.Windows.Forms.CommandUpdateEventHandler(this.cadastroPisosEstaduaisCommand_CommandUpdate);
             // 
             // cadastroHistoricosCommand
             // 
@@ -766,7 +766,7 @@ namespace Folha
             this.cadastroHistoricosCommand.ToolTipText = "Históricos";
             this.cadastroHistoricosCommand.UpdateOnly = false;
             this.cadastroHistoricosCommand.CommandExecute += new System.EventHandler(this.cadastroHistoricosCommand_CommandExecute);
-            this.cadastroHistoricosCommand.CommandUpdate += new ELDETEC.Windows.Forms.CommandUpdateEventHandler(this.cadastroHistoricosCommand_CommandUpdate);
+            this.cadastroHistoricosCommand.CommandUpdate += new WK.Windows.Forms.CommandUpdateEventHandler(this.cadastroHistoricosCommand_CommandUpdate);
             // 
             // cadastroSituacoesCommand
             // 
@@ -774,7 +774,7 @@ namespace Folha
             this.cadastroSituacoesCommand.ToolTipText = "Situações";
             this.cadastroSituacoesCommand.UpdateOnly = false;
             this.cadastroSituacoesCommand.CommandExecute += new System.EventHandler(this.cadastroSituacoesCommand_CommandExecute);
-            this.cadastroSituacoesCommand.CommandUpdate += new ELDETEC.Windows.Forms.CommandUpdateEventHandler(this.cadastroSituacoesCommand_CommandUpdate);
+            this.cadastroSituacoesCommand.CommandUpdate += new WK.Windows.Forms.CommandUpdateEventHandler(this.cadastroSituacoesCommand_CommandUpdate);
             // 
             // cadastroEmpresasFiliaisCommand
             // 
@@ -782,7 +782,7 @@ namespace Folha
             this.cadastroEmpresasFiliaisCommand.ToolTipText = "Cadastrar Empresas/Filiais";
             this.cadastroEmpresasFiliaisCommand.UpdateOnly = false;
             this.cadastroEmpresasFiliaisCommand.CommandExecute += new System.EventHandler(this.cadastroEmpresasFiliaisCommand_CommandExecute);
-            this.cadastroEmpresasFiliaisCommand.CommandUpdate += new ELDETEC.Windows.Forms.CommandUpdateEventHandler(this.cadastroEmpresasFiliaisCommand_CommandUpdate);
+            this.cadastroEmpresasFiliaisCommand.CommandUpdate += new WK.Windows.Forms.CommandUpdateEventHandler(this.cadastroEmpresasFiliaisCommand_CommandUpdate);
             // 
             // cadastroPlanoEmpresarialContabilCommand
             // 
@@ -790,7 +790,7 @@ namespace Folha
             this.cadastroPlanoEmpresarialContabilCommand.ToolTipText = "Plano Empresarial - Contábil";
             this.cadastroPlanoEmpresarialContabilCommand.UpdateOnly = false;
             this.cadastroPlanoEmpresarialContabilCommand.CommandExecute += new System.EventHandler(this.cadastroPlanoEmpresarialContabilCommand_CommandExecute);
-            this.cadastroPlanoEmpresarialContabilCommand.CommandUpdate += new ELDETEC.Windows.Forms.CommandUpdateEventHandler(this.cadastroPlanoEmpresarialContabilCommand_CommandUpdate);
+            this.cadastroPlanoEmpresarialContabilCommand.CommandUpdate += new WK.Windows.Forms.CommandUpdateEventHandler(this.cadastroPlanoEmpresarialContabilCommand_CommandUpdate);
             // 
             // cadastroConselhosProfissionaisCommand
             // 
@@ -798,7 +798,7 @@ namespace Folha
             this.cadastroConselhosProfissionaisCommand.ToolTipText = "Conselhos Profissionais";
             this.cadastroConselhosProfissionaisCommand.UpdateOnly = false;
             this.cadastroConselhosProfissionaisCommand.CommandExecute += new System.EventHandler(this.cadastroConselhosProfissionaisCommand_CommandExecute);
-            this.cadastroConselhosProfissionaisCommand.CommandUpdate += new ELDETEC.Windows.Forms.CommandUpdateEventHandler(this.cadastroConselhosProfissionaisCommand_CommandUpdate);
+            this.cadastroConselhosProfissionaisCommand.CommandUpdate += new WK.Windows.Forms.CommandUpdateEventHandler(this.cadastroConselhosProfissionaisCommand_CommandUpdate);
             // 
             // cadastroPlanoEmpresarialGerencialCommand
             // 
@@ -806,7 +806,7 @@ namespace Folha
             this.cadastroPlanoEmpresarialGerencialCommand.ToolTipText = "Plano Empresarial - Gerencial";
             this.cadastroPlanoEmpresarialGerencialCommand.UpdateOnly = false;
             this.cadastroPlanoEmpresarialGerencialCommand.CommandExecute += new System.EventHandler(this.cadastroPlanoEmpresarialGerencialCommand_CommandExecute);
-            this.cadastroPlanoEmpresarialGerencialCommand.CommandUpdate += new ELDETEC.Windows.Forms.CommandUpdateEventHandler(this.cadastroPlanoEmpresarialGerencialCommand_CommandUpdate);
+            this.cadastroPlanoEmpresarialGerencialCommand.CommandUpdate += new WK.Windows.Forms.CommandUpdateEventHandler(this.cadastroPlanoEmpresarialGerencialCommand_CommandUpdate);
             // 
             // cadastroDocumentosCommand
             // 
@@ -814,7 +814,7 @@ namespace Folha
             this.cadastroDocumentosCommand.ToolTipText = "Documentos";
             this.cadastroDocumentosCommand.UpdateOnly = false;
             this.cadastroDocumentosCommand.CommandExecute += new System.EventHandler(this.cadastroDocumentosCommand_CommandExecute);
-            this.cadastroDocumentosCommand.CommandUpdate += new ELDETEC.Windows.Forms.CommandUpdateEventHandler(this.cadastroDocumentosCommand_CommandUpdate);
+            this.cadastroDocumentosCommand.CommandUpdate += new WK.Windows.Forms.CommandUpdateEventHandler(this.cadastroDocumentosCommand_CommandUpdate);
             // 
             // cadastroFormasPagamentoCommand
             // 
@@ -822,7 +822,7 @@ namespace Folha
             this.cadastroFormasPagamentoCommand.ToolTipText = "Formas de Pagamento";
             this.cadastroFormasPagamentoCommand.UpdateOnly = false;
             this.cadastroFormasPagamentoCommand.CommandExecute += new System.EventHandler(this.cadastroFormasPagamentoCommand_CommandExecute);
-            this.cadastroFormasPagamentoCommand.CommandUpdate += new ELDETEC.Windows.Forms.CommandUpdateEventHandler(this.cadastroFormasPagamentoCommand_CommandUpdate);
+            this.cadastroFormasPagamentoCommand.CommandUpdate += new WK.Windows.Forms.CommandUpdateEventHandler(this.cadastroFormasPagamentoCommand_CommandUpdate);
             // 
             // cadastroEstadosMunicipiosCommand
             // 
@@ -830,7 +830,7 @@ namespace Folha
             this.cadastroEstadosMunicipiosCommand.ToolTipText = "Estados/Municípios";
             this.cadastroEstadosMunicipiosCommand.UpdateOnly = false;
             this.cadastroEstadosMunicipiosCommand.CommandExecute += new System.EventHandler(this.cadastroEstadosMunicipiosCommand_CommandExecute);
-            this.cadastroEstadosMunicipiosCommand.CommandUpdate += new ELDETEC.Windows.Forms.CommandUpdateEventHandler(this.cadastroEstadosMunicipiosCommand_CommandUpdate);
+            this.cadastroEstadosMunicipiosCommand.CommandUpdate += new WK.Windows.Forms.CommandUpdateEventHandler(this.cadastroEstadosMunicipiosCommand_CommandUpdate);
             // 
             // cadastroFeriadosCommand
             // 
@@ -838,7 +838,7 @@ namespace Folha
             this.cadastroFeriadosCommand.ToolTipText = "Feriados";
             this.cadastroFeriadosCommand.UpdateOnly = false;
             this.cadastroFeriadosCommand.CommandExecute += new System.EventHandler(this.cadastroFeriadosCommand_CommandExecute);
-            this.cadastroFeriadosCommand.CommandUpdate += new ELDETEC.Windows.Forms.CommandUpdateEventHandler(this.cadastroFeriadosCommand_CommandUpdate);
+            this.cadastroFeriadosCommand.CommandUpdate += new WK.Windows.Forms.CommandUpdateEventHandler(this.cadastroFeriadosCommand_CommandUpdate);
             // 
             // cadastroDepartamentosCommand
             // 
@@ -846,7 +846,7 @@ namespace Folha
             this.cadastroDepartamentosCommand.ToolTipText = "Departamentos";
             this.cadastroDepartamentosCommand.UpdateOnly = false;
             this.cadastroDepartamentosCommand.CommandExecute += new System.EventHandler(this.cadastroDepartamentosCommand_CommandExecute);
-            this.cadastroDepartamentosCommand.CommandUpdate += new ELDETEC.Windows.Forms.CommandUpdateEventHandler(this.cadastroDepartamentosCommand_CommandUpdate);
+            this.cadastroDepartamentosCommand.CommandUpdate += new WK.Windows.Forms.CommandUpdateEventHandler(this.cadastroDepartamentosCommand_CommandUpdate);
             // 
             // cadastroAtestadosCommand
             // 
@@ -854,7 +854,7 @@ namespace Folha
             this.cadastroAtestadosCommand.ToolTipText = "Atestados";
             this.cadastroAtestadosCommand.UpdateOnly = false;
             this.cadastroAtestadosCommand.CommandExecute += new System.EventHandler(this.cadastroAtestadosCommand_CommandExecute);
-            this.cadastroAtestadosCommand.CommandUpdate += new ELDETEC.Windows.Forms.CommandUpdateEventHandler(this.cadastroAtestadosCommand_CommandUpdate);
+            this.cadastroAtestadosCommand.CommandUpdate += new WK.Windows.Forms.CommandUpdateEventHandler(this.cadastroAtestadosCommand_CommandUpdate);
             // 
             // cadastroBeneficiosCommand
             // 
@@ -862,7 +862,7 @@ namespace Folha
             this.cadastroBeneficiosCommand.ToolTipText = "Benefícios";
             this.cadastroBeneficiosCommand.UpdateOnly = false;
             this.cadastroBeneficiosCommand.CommandExecute += new System.EventHandler(this.cadastroBeneficiosCommand_CommandExecute);
-            this.cadastroBeneficiosCommand.CommandUpdate += new ELDETEC.Windows.Forms.CommandUpdateEventHandler(this.cadastroBeneficiosCommand_CommandUpdate);
+            this.cadastroBeneficiosCommand.CommandUpdate += new WK.Windows.Forms.CommandUpdateEventHandler(this.cadastroBeneficiosCommand_CommandUpdate);
             // 
             // cadastroTreinamentosCommand
             // 
@@ -870,7 +870,7 @@ namespace Folha
             this.cadastroTreinamentosCommand.ToolTipText = "Treinamento e Desenvolvimento - T&&&D";
             this.cadastroTreinamentosCommand.UpdateOnly = false;
             this.cadastroTreinamentosCommand.CommandExecute += new System.EventHandler(this.cadastroTreinamentosCommand_CommandExecute);
-            this.cadastroTreinamentosCommand.CommandUpdate += new ELDETEC.Windows.Forms.CommandUpdateEventHandler(this.cadastroTreinamentosCommand_CommandUpdate);
+            this.cadastroTreinamentosCommand.CommandUpdate += new WK.Windows.Forms.CommandUpdateEventHandler(this.cadastroTreinamentosCommand_CommandUpdate);
             // 
             // cadastroExamesCommand
             // 
@@ -878,7 +878,7 @@ namespace Folha
             this.cadastroExamesCommand.ToolTipText = "Exames";
             this.cadastroExamesCommand.UpdateOnly = false;
             this.cadastroExamesCommand.CommandExecute += new System.EventHandler(this.cadastroExamesCommand_CommandExecute);
-            this.cadastroExamesCommand.CommandUpdate += new ELDETEC.Windows.Forms.CommandUpdateEventHandler(this.cadastroExamesCommand_CommandUpdate);
+            this.cadastroExamesCommand.CommandUpdate += new WK.Windows.Forms.CommandUpdateEventHandler(this.cadastroExamesCommand_CommandUpdate);
             // 
             // cadastroFaixasSalariaisCommand
             // 
@@ -886,7 +886,7 @@ namespace Folha
             this.cadastroFaixasSalariaisCommand.ToolTipText = "Faixas Salariais";
             this.cadastroFaixasSalariaisCommand.UpdateOnly = false;
             this.cadastroFaixasSalariaisCommand.CommandExecute += new System.EventHandler(this.cadastroFaixasSalariaisCommand_CommandExecute);
-            this.cadastroFaixasSalariaisCommand.CommandUpdate += new ELDETEC.Windows.Forms.CommandUpdateEventHandler(this.cadastroFaixasSalariaisCommand_CommandUpdate);
+            this.cadastroFaixasSalariaisCommand.CommandUpdate += new WK.Windows.Forms.CommandUpdateEventHandler(this.cadastroFaixasSalariaisCommand_CommandUpdate);
             // 
             // cadastroCargosCommand
             // 
@@ -894,7 +894,7 @@ namespace Folha
             this.cadastroCargosCommand.ToolTipText = "Cargos";
             this.cadastroCargosCommand.UpdateOnly = false;
             this.cadastroCargosCommand.CommandExecute += new System.EventHandler(this.cadastroCargosCommand_CommandExecute);
-            this.cadastroCargosCommand.CommandUpdate += new ELDETEC.Windows.Forms.CommandUpdateEventHandler(this.cadastroCargosCommand_CommandUpdate);
+            this.cadastroCargosCommand.CommandUpdate += new WK.Windows.Forms.CommandUpdateEventHandler(this.cadastroCargosCommand_CommandUpdate);
             // 
             // cadastroHorariosCommand
             // 
@@ -902,7 +902,7 @@ namespace Folha
             this.cadastroHorariosCommand.ToolTipText = "Horários";
             this.cadastroHorariosCommand.UpdateOnly = false;
             this.cadastroHorariosCommand.CommandExecute += new System.EventHandler(this.cadastroHorariosCommand_CommandExecute);
-            this.cadastroHorariosCommand.CommandUpdate += new ELDETEC.Windows.Forms.CommandUpdateEventHandler(this.cadastroHorariosCommand_CommandUpdate);
+            this.cadastroHorariosCommand.CommandUpdate += new WK.Windows.Forms.CommandUpdateEventHandler(this.cadastroHorariosCommand_CommandUpdate);
             // 
             // cadastroEscalasCommand
             // 
@@ -910,7 +910,7 @@ namespace Folha
             this.cadastroEscalasCommand.ToolTipText = "Escalas";
             this.cadastroEscalasCommand.UpdateOnly = false;
             this.cadastroEscalasCommand.CommandExecute += new System.EventHandler(this.cadastroEscalasCommand_CommandExecute);
-            this.cadastroEscalasCommand.CommandUpdate += new ELDETEC.Windows.Forms.CommandUpdateEventHandler(this.cadastroEscalasCommand_CommandUpdate);
+            this.cadastroEscalasCommand.CommandUpdate += new WK.Windows.Forms.CommandUpdateEventHandler(this.cadastroEscalasCommand_CommandUpdate);
             // 
             // cadastroRegrasPersonalizadasCommand
             // 
@@ -918,7 +918,7 @@ namespace Folha
             this.cadastroRegrasPersonalizadasCommand.ToolTipText = "Regras Personalizadas";
             this.cadastroRegrasPersonalizadasCommand.UpdateOnly = false;
             this.cadastroRegrasPersonalizadasCommand.CommandExecute += new System.EventHandler(this.cadastroRegrasPersonalizadasCommand_CommandExecute);
-            this.cadastroRegrasPersonalizadasCommand.CommandUpdate += new ELDETEC.Windows.Forms.CommandUpdateEventHandler(this.cadastroRegrasPersonalizadasCommand_CommandUpdate);
+            this.cadastroRegrasPersonalizadasCommand.CommandUpdate += new WK.Windows.Forms.CommandUpdateEventHandler(this.cadastroRegrasPersonalizadasCommand_CommandUpdate);
             // 
             // cadastroTabelasCommand
             // 
@@ -926,7 +926,7 @@ namespace Folha
             this.cadastroTabelasCommand.ToolTipText = "Tabelas";
             this.cadastroTabelasCommand.UpdateOnly = false;
             this.cadastroTabelasCommand.CommandExecute += new System.EventHandler(this.cadastroTabelasCommand_CommandExecute);
-            this.cadastroTabelasCommand.CommandUpdate += new ELDETEC.Windows.Forms.CommandUpdateEventHandler(this.cadastroTabelasCommand_CommandUpdate);
+            this.cadastroTabelasCommand.CommandUpdate += new WK.Windows.Forms.CommandUpdateEventHandler(this.cadastroTabelasCommand_CommandUpdate);
             // 
             // cadastroGruposEventosCommand
             // 
@@ -934,7 +934,7 @@ namespace Folha
             this.cadastroGruposEventosCommand.ToolTipText = "Grupos de Rubricas";
             this.cadastroGruposEventosCommand.UpdateOnly = false;
             this.cadastroGruposEventosCommand.CommandExecute += new System.EventHandler(this.cadastroGruposEventosCommand_CommandExecute);
-            this.cadastroGruposEventosCommand.CommandUpdate += new ELDETEC.Windows.Forms.CommandUpdateEventHandler(this.cadastroGruposEventosCommand_CommandUpdate);
+            this.cadastroGruposEventosCommand.CommandUpdate += new WK.Windows.Forms.CommandUpdateEventHandler(this.cadastroGruposEventosCommand_CommandUpdate);
             // 
             // cadastroAdicionaisCommand
             // 
@@ -942,7 +942,7 @@ namespace Folha
             this.cadastroAdicionaisCommand.ToolTipText = "Adicionais";
             this.cadastroAdicionaisCommand.UpdateOnly = false;
             this.cadastroAdicionaisCommand.CommandExecute += new System.EventHandler(this.cadastroAdicionaisCommand_CommandExecute);
-            this.cadastroAdicionaisCommand.CommandUpdate += new ELDETEC.Windows.Forms.CommandUpdateEventHandler(this.cadastroAdicionaisCommand_CommandUpdate);
+            this.cadastroAdicionaisCommand.CommandUpdate += new WK.Windows.Forms.CommandUpdateEventHandler(this.cadastroAdicionaisCommand_CommandUpdate);
             // 
             // cadastroMediasCommand
             // 
@@ -950,7 +950,7 @@ namespace Folha
             this.cadastroMediasCommand.ToolTipText = "Médias";
             this.cadastroMediasCommand.UpdateOnly = false;
             this.cadastroMediasCommand.CommandExecute += new System.EventHandler(this.cadastroMediasCommand_CommandExecute);
-            this.cadastroMediasCommand.CommandUpdate += new ELDETEC.Windows.Forms.CommandUpdateEventHandler(this.cadastroMediasCommand_CommandUpdate);
+            this.cadastroMediasCommand.CommandUpdate += new WK.Windows.Forms.CommandUpdateEventHandler(this.cadastroMediasCommand_CommandUpdate);
             // 
             // cadastroImpostoRendaCommand
             // 
@@ -958,14 +958,14 @@ namespace Folha
             this.cadastroImpostoRendaCommand.ToolTipText = "Imposto de Renda";
             this.cadastroImpostoRendaCommand.UpdateOnly = false;
             this.cadastroImpostoRendaCommand.CommandExecute += new System.EventHandler(this.cadastroImpostoRendaCommand_CommandExecute);
-            this.cadastroImpostoRendaCommand.CommandUpdate += new ELDETEC.Windows.Forms.CommandUpdateEventHandler(this.cadastroImpostoRendaCommand_CommandUpdate);
+            this.cadastroImpostoRendaCommand.CommandUpdate += new WK.Windows.Forms.CommandUpdateEventHandler(this.cadastroImpostoRendaCommand_CommandUpdate);
             // 
             // cadastroLeiautesCommand
             // 
             this.cadastroLeiautesCommand.Description = "Cadastrar leiautes";
             this.cadastroLeiautesCommand.ToolTipText = "Leiautes";
             this.cadastroLeiautesCommand.UpdateOnly = false;
-            this.cadastroLeiautesCommand.CommandUpdate += new ELDETEC.Windows.Forms.CommandUpdateEventHandler(this.cadastroLeiautesCommand_CommandUpdate);
+            this.cadastroLeiautesCommand.CommandUpdate += new WK.Windows.Forms.CommandUpdateEventHandler(this.cadastroLeiautesCommand_CommandUpdate);
             // 
             // cadastroIndicesCommand
             // 
@@ -973,7 +973,7 @@ namespace Folha
             this.cadastroIndicesCommand.ToolTipText = "Índices";
             this.cadastroIndicesCommand.UpdateOnly = false;
             this.cadastroIndicesCommand.CommandExecute += new System.EventHandler(this.cadastroIndicesCommand_CommandExecute);
-            this.cadastroIndicesCommand.CommandUpdate += new ELDETEC.Windows.Forms.CommandUpdateEventHandler(this.cadastroIndicesCommand_CommandUpdate);
+            this.cadastroIndicesCommand.CommandUpdate += new WK.Windows.Forms.CommandUpdateEventHandler(this.cadastroIndicesCommand_CommandUpdate);
             // 
             // cadastroLinhasTransporteCommand
             // 
@@ -981,7 +981,7 @@ namespace Folha
             this.cadastroLinhasTransporteCommand.ToolTipText = "Linhas Transporte";
             this.cadastroLinhasTransporteCommand.UpdateOnly = false;
             this.cadastroLinhasTransporteCommand.CommandExecute += new System.EventHandler(this.cadastroLinhasTransporteCommand_CommandExecute);
-            this.cadastroLinhasTransporteCommand.CommandUpdate += new ELDETEC.Windows.Forms.CommandUpdateEventHandler(this.cadastroLinhasTransporteCommand_CommandUpdate);
+            this.cadastroLinhasTransporteCommand.CommandUpdate += new WK.Windows.Forms.CommandUpdateEventHandler(this.cadastroLinhasTransporteCommand_CommandUpdate);
             // 
             // cadastroEmpresasTransporteCommand
             // 
@@ -989,7 +989,7 @@ namespace Folha
             this.cadastroEmpresasTransporteCommand.ToolTipText = "Empresas Transporte";
             this.cadastroEmpresasTransporteCommand.UpdateOnly = false;
             this.cadastroEmpresasTransporteCommand.CommandExecute += new System.EventHandler(this.cadastroEmpresasTransporteCommand_CommandExecute);
-            this.cadastroEmpresasTransporteCommand.CommandUpdate += new ELDETEC.Windows.Forms.CommandUpdateEventHandler(this.cadastroEmpresasTransporteCommand_CommandUpdate);
+            this.cadastroEmpresasTransporteCommand.CommandUpdate += new WK.Windows.Forms.CommandUpdateEventHandler(this.cadastroEmpresasTransporteCommand_CommandUpdate);
             // 
             // cadastroPortadoresCommand
             // 
@@ -997,7 +997,7 @@ namespace Folha
             this.cadastroPortadoresCommand.ToolTipText = "Compensação Portadores";
             this.cadastroPortadoresCommand.UpdateOnly = false;
             this.cadastroPortadoresCommand.CommandExecute += new System.EventHandler(this.cadastroPortadoresCommand_CommandExecute);
-            this.cadastroPortadoresCommand.CommandUpdate += new ELDETEC.Windows.Forms.CommandUpdateEventHandler(this.cadastroPortadoresCommand_CommandUpdate);
+            this.cadastroPortadoresCommand.CommandUpdate += new WK.Windows.Forms.CommandUpdateEventHandler(this.cadastroPortadoresCommand_CommandUpdate);
             // 
             // cadastroMultiplosVinculosCommand
             // 
@@ -1012,7 +1012,7 @@ namespace Folha
             this.cadastroResponsaveisCommand.ToolTipText = "Responsáveis";
             this.cadastroResponsaveisCommand.UpdateOnly = false;
             this.cadastroResponsaveisCommand.CommandExecute += new System.EventHandler(this.cadastroResponsaveisCommand_CommandExecute);
-            this.cadastroResponsaveisCommand.CommandUpdate += new ELDETEC.Windows.Forms.CommandUpdateEventHandler(this.cadastroResponsaveisCommand_CommandUpdate);
+            this.cadastroResponsaveisCommand.CommandUpdate += new WK.Windows.Forms.CommandUpdateEventHandler(this.cadastroResponsaveisCommand_CommandUpdate);
             // 
             // cadastrosLeiauteCNAB240PgtoCommand
             // 
@@ -1020,7 +1020,7 @@ namespace Folha
             this.cadastrosLeiauteCNAB240PgtoCommand.ToolTipText = "Pagamento";
             this.cadastrosLeiauteCNAB240PgtoCommand.UpdateOnly = false;
             this.cadastrosLeiauteCNAB240PgtoCommand.CommandExecute += new System.EventHandler(this.cadastrosLeiauteCNAB240PgtoCommand_CommandExecute);
-            this.cadastrosLeiauteCNAB240PgtoCommand.CommandUpdate += new ELDETEC.Windows.Forms.CommandUpdateEventHandler(this.cadastrosLeiauteCNAB240PgtoCommand_CommandUpdate);
+            this.cadastrosLeiauteCNAB240PgtoCommand.CommandUpdate += new WK.Windows.Forms.CommandUpdateEventHandler(this.cadastrosLeiauteCNAB240PgtoCommand_CommandUpdate);
             // 
             // cadastroGradesContabeis2Command
             // 
@@ -1028,7 +1028,7 @@ namespace Folha
             this.cadastroGradesContabeis2Command.ToolTipText = "Grades Contábeis";
             this.cadastroGradesContabeis2Command.UpdateOnly = false;
             this.cadastroGradesContabeis2Command.CommandExecute += new System.EventHandler(this.cadastroGradesContabeis2Command_CommandExecute);
-            this.cadastroGradesContabeis2Command.CommandUpdate += new ELDETEC.Windows.Forms.CommandUpdateEventHandler(this.cadastroGradesContabeis2Command_CommandUpdate);
+            this.cadastroGradesContabeis2Command.CommandUpdate += new WK.Windows.Forms.CommandUpdateEventHandler(this.cadastroGradesContabeis2Command_CommandUpdate);
             // 
             // cadastrosLeiauteCNAB400PgtoCommand
             // 
@@ -1036,7 +1036,7 @@ namespace Folha
             this.cadastrosLeiauteCNAB400PgtoCommand.ToolTipText = "Pagamento";
             this.cadastrosLeiauteCNAB400PgtoCommand.UpdateOnly = false;
             this.cadastrosLeiauteCNAB400PgtoCommand.CommandExecute += new System.EventHandler(this.cadastrosLeiauteCNAB400PgtoCommand_CommandExecute);
-            this.cadastrosLeiauteCNAB400PgtoCommand.CommandUpdate += new ELDETEC.Windows.Forms.CommandUpdateEventHandler(this.cadastrosLeiauteCNAB400PgtoCommand_CommandUpdate);
+            this.cadastrosLeiauteCNAB400PgtoCommand.CommandUpdate += new WK.Windows.Forms.CommandUpdateEventHandler(this.cadastrosLeiauteCNAB400PgtoCommand_CommandUpdate);
             // 
             // cadastrosLeiauteCNABAberturaContaCommand
             // 
@@ -1044,7 +1044,7 @@ namespace Folha
             this.cadastrosLeiauteCNABAberturaContaCommand.ToolTipText = "Pagamento";
             this.cadastrosLeiauteCNABAberturaContaCommand.UpdateOnly = false;
             this.cadastrosLeiauteCNABAberturaContaCommand.CommandExecute += new System.EventHandler(this.cadastrosLeiauteCNABAberturaContaCommand_CommandExecute);
-            this.cadastrosLeiauteCNABAberturaContaCommand.CommandUpdate += new ELDETEC.Windows.Forms.CommandUpdateEventHandler(this.cadastrosLeiauteCNABAberturaContaCommand_CommandUpdate);
+            this.cadastrosLeiauteCNABAberturaContaCommand.CommandUpdate += new WK.Windows.Forms.CommandUpdateEventHandler(this.cadastrosLeiauteCNABAberturaContaCommand_CommandUpdate);
             // 
             // cadastroValoresContabeisCommand
             // 
@@ -1052,7 +1052,7 @@ namespace Folha
             this.cadastroValoresContabeisCommand.ToolTipText = "Valores Contábeis";
             this.cadastroValoresContabeisCommand.UpdateOnly = false;
             this.cadastroValoresContabeisCommand.CommandExecute += new System.EventHandler(this.cadastroValoresContabeisCommand_CommandExecute);
-            this.cadastroValoresContabeisCommand.CommandUpdate += new ELDETEC.Windows.Forms.CommandUpdateEventHandler(this.cadastroValoresContabeisCommand_CommandUpdate);
+            this.cadastroValoresContabeisCommand.CommandUpdate += new WK.Windows.Forms.CommandUpdateEventHandler(this.cadastroValoresContabeisCommand_CommandUpdate);
             // 
             // cadastroGruposValoresContabeisCommand
             // 
@@ -1060,7 +1060,7 @@ namespace Folha
             this.cadastroGruposValoresContabeisCommand.ToolTipText = "Grupos de Valores Contábeis";
             this.cadastroGruposValoresContabeisCommand.UpdateOnly = false;
             this.cadastroGruposValoresContabeisCommand.CommandExecute += new System.EventHandler(this.cadastroGruposValoresContabeisCommand_CommandExecute);
-            this.cadastroGruposValoresContabeisCommand.CommandUpdate += new ELDETEC.Windows.Forms.CommandUpdateEventHandler(this.cadastroGruposValoresContabeisCommand_CommandUpdate);
+            this.cadastroGruposValoresContabeisCommand.CommandUpdate += new WK.Windows.Forms.CommandUpdateEventHandler(this.cadastroGruposValoresContabeisCommand_CommandUpdate);
             // 
             // cadastroAgrupamentoRelatoriosCommand
             // 
@@ -1068,7 +1068,7 @@ namespace Folha
             this.cadastroAgrupamentoRelatoriosCommand.ToolTipText = "Agrupamento de Relatórios";
             this.cadastroAgrupamentoRelatoriosCommand.UpdateOnly = false;
             this.cadastroAgrupamentoRelatoriosCommand.CommandExecute += new System.EventHandler(this.cadastroAgrupamentoRelatoriosCommand_CommandExecute);
-            this.cadastroAgrupamentoRelatoriosCommand.CommandUpdate += new ELDETEC.Windows.Forms.CommandUpdateEventHandler(this.relatorios_CommandUpdate);
+            this.cadastroAgrupamentoRelatoriosCommand.CommandUpdate += new WK.Windows.Forms.CommandUpdateEventHandler(this.relatorios_CommandUpdate);
             // 
             // movimentosCalculoRateioCommand
             // 
@@ -1076,7 +1076,7 @@ namespace Folha
             this.movimentosCalculoRateioCommand.ToolTipText = "Rateios";
             this.movimentosCalculoRateioCommand.UpdateOnly = false;
             this.movimentosCalculoRateioCommand.CommandExecute += new System.EventHandler(this.movimentosCalculoRateioCommand_CommandExecute);
-            this.movimentosCalculoRateioCommand.CommandUpdate += new ELDETEC.Windows.Forms.CommandUpdateEventHandler(this.movimentosCalculoRateioCommand_CommandUpdate);
+            this.movimentosCalculoRateioCommand.CommandUpdate += new WK.Windows.Forms.CommandUpdateEventHandler(this.movimentosCalculoRateioCommand_CommandUpdate);
             // 
             // movimentosCalculoEmprestimosCommand
             // 
@@ -1084,7 +1084,7 @@ namespace Folha
             this.movimentosCalculoEmprestimosCommand.ToolTipText = "Empréstimos";
             this.movimentosCalculoEmprestimosCommand.UpdateOnly = false;
             this.movimentosCalculoEmprestimosCommand.CommandExecute += new System.EventHandler(this.movimentosCalculoEmprestimosCommand_CommandExecute);
-            this.movimentosCalculoEmprestimosCommand.CommandUpdate += new ELDETEC.Windows.Forms.CommandUpdateEventHandler(this.movimentosCalculoEmprestimosCommand_CommandUpdate);
+            this.movimentosCalculoEmprestimosCommand.CommandUpdate += new WK.Windows.Forms.CommandUpdateEventHandler(this.movimentosCalculoEmprestimosCommand_CommandUpdate);
             // 
             // movimentosAdicionaisCommand
             // 
@@ -1092,7 +1092,7 @@ namespace Folha
             this.movimentosAdicionaisCommand.ToolTipText = "Adicionais";
             this.movimentosAdicionaisCommand.UpdateOnly = false;
             this.movimentosAdicionaisCommand.CommandExecute += new System.EventHandler(this.movimentosAdicionaisCommand_CommandExecute);
-            this.movimentosAdicionaisCommand.CommandUpdate += new ELDETEC.Windows.Forms.CommandUpdateEventHandler(this.movimentosAdicionaisCommand_CommandUpdate);
+            this.movimentosAdicionaisCommand.CommandUpdate += new WK.Windows.Forms.CommandUpdateEventHandler(this.movimentosAdicionaisCommand_CommandUpdate);
             // 
             // movimentosBeneficiosCommand
             // 
@@ -1100,7 +1100,7 @@ namespace Folha
             this.movimentosBeneficiosCommand.ToolTipText = "Benefícios";
             this.movimentosBeneficiosCommand.UpdateOnly = false;
             this.movimentosBeneficiosCommand.CommandExecute += new System.EventHandler(this.movimentosBeneficiosCommand_CommandExecute);
-            this.movimentosBeneficiosCommand.CommandUpdate += new ELDETEC.Windows.Forms.CommandUpdateEventHandler(this.movimentosBeneficiosCommand_CommandUpdate);
+            this.movimentosBeneficiosCommand.CommandUpdate += new WK.Windows.Forms.CommandUpdateEventHandler(this.movimentosBeneficiosCommand_CommandUpdate);
             // 
             // movimentosCoparticipacaoCommand
             // 
@@ -1108,7 +1108,7 @@ namespace Folha
             this.movimentosCoparticipacaoCommand.ToolTipText = "Coparticipação";
             this.movimentosCoparticipacaoCommand.UpdateOnly = false;
             this.movimentosCoparticipacaoCommand.CommandExecute += new System.EventHandler(this.movimentosCoparticipacaoCommand_CommandExecute);
-            this.movimentosCoparticipacaoCommand.CommandUpdate += new ELDETEC.Windows.Forms.CommandUpdateEventHandler(this.movimentosCoparticipacaoCommand_CommandUpdate);
+            this.movimentosCoparticipacaoCommand.CommandUpdate += new WK.Windows.Forms.CommandUpdateEventHandler(this.movimentosCoparticipacaoCommand_CommandUpdate);
             // 
             // movimentosReducaoSuspensaoCommand
             // 
@@ -1116,7 +1116,7 @@ namespace Folha
             this.movimentosReducaoSuspensaoCommand.ToolTipText = "Acordo Redução e Suspensão do Contrato";
             this.movimentosReducaoSuspensaoCommand.UpdateOnly = false;
             this.movimentosReducaoSuspensaoCommand.CommandExecute += new System.EventHandler(this.movimentosReducaoSuspensaoCommand_CommandExecute);
-            this.movimentosReducaoSuspensaoCommand.CommandUpdate += new ELDETEC.Windows.Forms.CommandUpdateEventHandler(this.movimentosReducaoSuspensaoCommand_CommandUpdate);
+            this.movimentosReducaoSuspensaoCommand.CommandUpdate += new WK.Windows.Forms.CommandUpdateEventHandler(this.movimentosReducaoSuspensaoCommand_CommandUpdate);
             // 
             // movimentosAtualizacoesCTPSCommand
             // 
@@ -1124,7 +1124,7 @@ namespace Folha
             this.movimentosAtualizacoesCTPSCommand.ToolTipText = "Atualizações CTPS";
             this.movimentosAtualizacoesCTPSCommand.UpdateOnly = false;
             this.movimentosAtualizacoesCTPSCommand.CommandExecute += new System.EventHandler(this.movimentosAtualizacoesCTPSCommand_CommandExecute);
-            this.movimentosAtualizacoesCTPSCommand.CommandUpdate += new ELDETEC.Windows.Forms.CommandUpdateEventHandler(this.movimentosAtualizacoesCTPSCommand_CommandUpdate);
+            this.movimentosAtualizacoesCTPSCommand.CommandUpdate += new WK.Windows.Forms.CommandUpdateEventHandler(this.movimentosAtualizacoesCTPSCommand_CommandUpdate);
             // 
             // cadastroEmpregadoComplementosCommand
             // 
@@ -1132,7 +1132,7 @@ namespace Folha
             this.cadastroEmpregadoComplementosCommand.ToolTipText = "Empregados - Complementos";
             this.cadastroEmpregadoComplementosCommand.UpdateOnly = false;
             this.cadastroEmpregadoComplementosCommand.CommandExecute += new System.EventHandler(this.movimentosEmpregadosCommand_CommandExecute);
-            this.cadastroEmpregadoComplementosCommand.CommandUpdate += new ELDETEC.Windows.Forms.CommandUpdateEventHandler(this.movimentosEmpregadosCommand_CommandUpdate);
+            this.cadastroEmpregadoComplementosCommand.CommandUpdate += new WK.Windows.Forms.CommandUpdateEventHandler(this.movimentosEmpregadosCommand_CommandUpdate);
         }
 
         #endregion

@@ -11,7 +11,7 @@ namespace Folha
             this.radarCommandList.SetCommand(this.cadastroSindicatosMenuItem, this.cadastroSindicatosCommand);
             this.cadastroSindicatosMenuItem.Index = 22;
             this.cadastroSindicatosMenuItem.Text = "&Sindicatos...";
-            this.radarCommandList.SetCommand(this.cadastrosSeparador5MenuItem, ((ELDETEC.Windows.Forms.Command)(null)));
+            this.radarCommandList.SetCommand(this.cadastrosSeparador5MenuItem, ((WK.Windows.Forms.Command)(null)));
             this.cadastrosSeparador5MenuItem.Index = 23;
             this.cadastrosSeparador5MenuItem.Text = "-";
             this.radarCommandList.SetCommand(this.cadastroAtestadosMenuItem, this.cadastroAtestadosCommand);
@@ -23,7 +23,7 @@ namespace Folha
             this.radarCommandList.SetCommand(this.cadastroTreinamentoMenuItem, this.cadastroTreinamentosCommand);
             this.cadastroTreinamentoMenuItem.Index = 26;
             this.cadastroTreinamentoMenuItem.Text = "&Treinamento e Desenvolvimento - T&&D...";
-            this.radarCommandList.SetCommand(this.cadastrosSeparador6MenuItem, ((ELDETEC.Windows.Forms.Command)(null)));
+            this.radarCommandList.SetCommand(this.cadastrosSeparador6MenuItem, ((WK.Windows.Forms.Command)(null)));
             this.cadastrosSeparador6MenuItem.Index = 27;
             this.cadastrosSeparador6MenuItem.Text = "-";
             this.radarCommandList.SetCommand(this.admissaoPreliminarMenuItem, this.cadastrosAdmissaoPreliminarCommand);
@@ -35,10 +35,10 @@ namespace Folha
             this.radarCommandList.SetCommand(this.cadastroEmpregadosComplementosMenuItem, this.cadastroEmpregadoComplementosCommand);
             this.cadastroEmpregadosComplementosMenuItem.Index = 30;
             this.cadastroEmpregadosComplementosMenuItem.Text = "E&mpregados/Complementos...";
-            this.radarCommandList.SetCommand(this.cadastrosSeparador7MenuItem, ((ELDETEC.Windows.Forms.Command)(null)));
+            this.radarCommandList.SetCommand(this.cadastrosSeparador7MenuItem, ((WK.Windows.Forms.Command)(null)));
             this.cadastrosSeparador7MenuItem.Index = 31;
             this.cadastrosSeparador7MenuItem.Text = "-";
-            this.radarCommandList.SetCommand(this.cadastroTabelasLegaisMenuItem, ((ELDETEC.Windows.Forms.Command)(null)));
+            this.radarCommandList.SetCommand(this.cadastroTabelasLegaisMenuItem, ((WK.Windows.Forms.Command)(null)));
             this.cadastroTabelasLegaisMenuItem.Index = 32;
             this.cadastroTabelasLegaisMenuItem.MenuItems.AddRange(new System.Windows.Forms.MenuItem[] {
         this.cadastroPrevidenciaSocialMenuItem,
@@ -66,7 +66,7 @@ namespace Folha
             this.radarCommandList.SetCommand(this.cadastroPermissoesRHMenuItem, this.cadastroPermissoesRHCommand);
             this.cadastroPermissoesRHMenuItem.Index = 36;
             this.cadastroPermissoesRHMenuItem.Text = "&Permissões RH...";
-            this.radarCommandList.SetCommand(this.cadastrosSeparador8MenuItem, ((ELDETEC.Windows.Forms.Command)(null)));
+            this.radarCommandList.SetCommand(this.cadastrosSeparador8MenuItem, ((WK.Windows.Forms.Command)(null)));
             this.cadastrosSeparador8MenuItem.Index = 37;
             this.cadastrosSeparador8MenuItem.Text = "-";
             this.radarCommandList.SetCommand(this.cadastroBeneficiosMenuItem, this.cadastroBeneficiosCommand);
@@ -81,13 +81,13 @@ namespace Folha
             this.radarCommandList.SetCommand(this.cadastroPisosEstaduaisMenuItem, this.cadastroPisosEstaduaisCommand);
             this.cadastroPisosEstaduaisMenuItem.Index = 41;
             this.cadastroPisosEstaduaisMenuItem.Text = "Pisos Estaduais...";
-            this.radarCommandList.SetCommand(this.cadastrosSeparador9MenuItem, ((ELDETEC.Windows.Forms.Command)(null)));
+            this.radarCommandList.SetCommand(this.cadastrosSeparador9MenuItem, ((WK.Windows.Forms.Command)(null)));
             this.cadastrosSeparador9MenuItem.Index = 42;
             this.cadastrosSeparador9MenuItem.Text = "-";
             this.radarCommandList.SetCommand(this.cadastroCadastroJuridicoMenuItem, this.cadastroCadastroJuridicoCommand);
             this.cadastroCadastroJuridicoMenuItem.Index = 43;
             this.cadastroCadastroJuridicoMenuItem.Text = "Cadastro &Jurídico...\r\n";
-            this.radarCommandList.SetCommand(this.cadastroProcessosVinculadosMenuItem, ((ELDETEC.Windows.Forms.Command)(null)));
+            this.radarCommandList.SetCommand(this.cadastroProcessosVinculadosMenuItem, ((WK.Windows.Forms.Command)(null)));
             this.cadastroProcessosVinculadosMenuItem.Index = 44;
             this.cadastroProcessosVinculadosMenuItem.MenuItems.AddRange(new System.Windows.Forms.MenuItem[] {
         this.cadastroAdministrativosJudiciaisMenuItem,
@@ -103,7 +103,7 @@ namespace Folha
             this.radarCommandList.SetCommand(this.cadastroVerbasProcessuaisMenuItem, this.cadastroVerbasProcessuaisCommand);
             this.cadastroVerbasProcessuaisMenuItem.Index = 2;
             this.cadastroVerbasProcessuaisMenuItem.Text = "Verbas &Processuais...";
-            this.radarCommandList.SetCommand(this.cadastrosSeparador10MenuItem, ((ELDETEC.Windows.Forms.Command)(null)));
+            this.radarCommandList.SetCommand(this.cadastrosSeparador10MenuItem, ((WK.Windows.Forms.Command)(null)));
             this.cadastrosSeparador10MenuItem.Index = 45;
             this.cadastrosSeparador10MenuItem.Text = "-";
             this.radarCommandList.SetCommand(this.grupoEmpresasMenuItem, this.cadastroGrupoEmpresasCommand);
@@ -119,7 +119,7 @@ namespace Folha
             this.radarCommandList.SetCommand(this.cadastroGradesContabeis2MenuItem, this.cadastroGradesContabeis2Command);
             this.cadastroGradesContabeis2MenuItem.Index = 49;
             this.cadastroGradesContabeis2MenuItem.Text = "&Grades Contábeis...";
-            this.radarCommandList.SetCommand(this.cadastrosSeparador11MenuItem, ((ELDETEC.Windows.Forms.Command)(null)));
+            this.radarCommandList.SetCommand(this.cadastrosSeparador11MenuItem, ((WK.Windows.Forms.Command)(null)));
             this.cadastrosSeparador11MenuItem.Index = 50;
             this.cadastrosSeparador11MenuItem.Text = "-";
             this.radarCommandList.SetCommand(this.cadastroAgrupamentoRelatoriosMenuItem, this.cadastroAgrupamentoRelatoriosCommand);
@@ -130,7 +130,7 @@ namespace Folha
             this.cadastrosLeiautesMenuItem.MenuItems.AddRange(new System.Windows.Forms.MenuItem[] {
         this.cadastrosLeiautesCNABsMenuItem});
             this.cadastrosLeiautesMenuItem.Text = "&Leiautes";
-            this.radarCommandList.SetCommand(this.cadastrosLeiautesCNABsMenuItem, ((ELDETEC.Windows.Forms.Command)(null)));
+            this.radarCommandList.SetCommand(this.cadastrosLeiautesCNABsMenuItem, ((WK.Windows.Forms.Command)(null)));
             this.cadastrosLeiautesCNABsMenuItem.Index = 0;
             this.cadastrosLeiautesCNABsMenuItem.MenuItems.AddRange(new System.Windows.Forms.MenuItem[] {
         this.cadastrosLeiautesCNABsAberturaContaMenuItem,
@@ -140,7 +140,7 @@ namespace Folha
             this.radarCommandList.SetCommand(this.cadastrosLeiautesCNABsAberturaContaMenuItem, this.cadastrosLeiauteCNABAberturaContaCommand);
             this.cadastrosLeiautesCNABsAberturaContaMenuItem.Index = 0;
             this.cadastrosLeiautesCNABsAberturaContaMenuItem.Text = "&Abertura Conta...";
-            this.radarCommandList.SetCommand(this.cadastrosPagamentosMenuItem, ((ELDETEC.Windows.Forms.Command)(null)));
+            this.radarCommandList.SetCommand(this.cadastrosPagamentosMenuItem, ((WK.Windows.Forms.Command)(null)));
             this.cadastrosPagamentosMenuItem.Index = 1;
             this.cadastrosPagamentosMenuItem.MenuItems.AddRange(new System.Windows.Forms.MenuItem[] {
         this.cadastrosLeiautesCNABs240MenuItem,
@@ -152,7 +152,7 @@ namespace Folha
             this.radarCommandList.SetCommand(this.cadastrosLeiautesCNABs400MenuItem, this.cadastrosLeiauteCNAB400PgtoCommand);
             this.cadastrosLeiautesCNABs400MenuItem.Index = 1;
             this.cadastrosLeiautesCNABs400MenuItem.Text = "Remessa&400...";
-            this.radarCommandList.SetCommand(this.cadastroLeiauteCNABHoleriteMenuItem, ((ELDETEC.Windows.Forms.Command)(null)));
+            this.radarCommandList.SetCommand(this.cadastroLeiauteCNABHoleriteMenuItem, ((WK.Windows.Forms.Command)(null)));
             this.cadastroLeiauteCNABHoleriteMenuItem.Index = 2;
             this.cadastroLeiauteCNABHoleriteMenuItem.MenuItems.AddRange(new System.Windows.Forms.MenuItem[] {
         this.cadastroCNABHolerite240MenuItem,
@@ -168,7 +168,7 @@ namespace Folha
             this.radarCommandList.SetCommand(this.cadastroCNABHolerite400MenuItem, this.cadastroCNABHolerite400Command);
             this.cadastroCNABHolerite400MenuItem.Index = 2;
             this.cadastroCNABHolerite400MenuItem.Text = "Remessa&400...";
-            this.radarCommandList.SetCommand(this.movimentosMenuItem, ((ELDETEC.Windows.Forms.Command)(null)));
+            this.radarCommandList.SetCommand(this.movimentosMenuItem, ((WK.Windows.Forms.Command)(null)));
             this.movimentosMenuItem.Index = 3;
             this.movimentosMenuItem.MenuItems.AddRange(new System.Windows.Forms.MenuItem[] {
         this.movimentosCalculoMenuItem,
@@ -218,7 +218,7 @@ namespace Folha
         this.movimentosIntegracoesAlservMenuItem,
         this.movimentosArquivoCNABMenuItem});
             this.movimentosMenuItem.Text = "&Movimentos";
-            this.radarCommandList.SetCommand(this.movimentosCalculoMenuItem, ((ELDETEC.Windows.Forms.Command)(null)));
+            this.radarCommandList.SetCommand(this.movimentosCalculoMenuItem, ((WK.Windows.Forms.Command)(null)));
             this.movimentosCalculoMenuItem.Index = 0;
             this.movimentosCalculoMenuItem.MenuItems.AddRange(new System.Windows.Forms.MenuItem[] {
         this.movimentosCalculoEventosProgramadosMenuItem,
@@ -250,7 +250,7 @@ namespace Folha
             this.radarCommandList.SetCommand(this.movimentosCalculoContribuicoesMenuItem, this.movimentosCalculoContribuicoesCommand);
             this.movimentosCalculoContribuicoesMenuItem.Index = 6;
             this.movimentosCalculoContribuicoesMenuItem.Text = "Contribuição &Sindical...";
-            this.radarCommandList.SetCommand(this.movimentosSeparador1MenuItem, ((ELDETEC.Windows.Forms.Command)(null)));
+            this.radarCommandList.SetCommand(this.movimentosSeparador1MenuItem, ((WK.Windows.Forms.Command)(null)));
             this.movimentosSeparador1MenuItem.Index = 1;
             this.movimentosSeparador1MenuItem.Text = "-";
             this.radarCommandList.SetCommand(this.movimentosReducaoSuspensaoMenuItem, this.movimentosReducaoSuspensaoCommand);
@@ -289,7 +289,7 @@ namespace Folha
             this.radarCommandList.SetCommand(this.movimentosReintegracaoMenuItem, this.movimentosReintegracaoCommand);
             this.movimentosReintegracaoMenuItem.Index = 13;
             this.movimentosReintegracaoMenuItem.Text = "R&eintegração...";
-            this.radarCommandList.SetCommand(this.movimentosRescisaoMenuItem, ((ELDETEC.Windows.Forms.Command)(null)));
+            this.radarCommandList.SetCommand(this.movimentosRescisaoMenuItem, ((WK.Windows.Forms.Command)(null)));
             this.movimentosRescisaoMenuItem.Index = 14;
             this.movimentosRescisaoMenuItem.MenuItems.AddRange(new System.Windows.Forms.MenuItem[] {
         this.movimentosRescisaoAvisoPrevioMenuItem,
@@ -313,7 +313,7 @@ namespace Folha
             this.radarCommandList.SetCommand(this.movimentosTreinamentoMenuItem, this.movimentosTreinamentoCommand);
             this.movimentosTreinamentoMenuItem.Index = 18;
             this.movimentosTreinamentoMenuItem.Text = "Tre&inamento e Desenvolvimento - T&&D...";
-            this.radarCommandList.SetCommand(this.movimentosSeparador2MenuItem, ((ELDETEC.Windows.Forms.Command)(null)));
+            this.radarCommandList.SetCommand(this.movimentosSeparador2MenuItem, ((WK.Windows.Forms.Command)(null)));
             this.movimentosSeparador2MenuItem.Index = 19;
             this.movimentosSeparador2MenuItem.Text = "-";
             this.radarCommandList.SetCommand(this.movimentosValeTransporteLancamentosMenuItem, this.movimentosLancamentoVTCommand);
@@ -322,7 +322,7 @@ namespace Folha
             this.radarCommandList.SetCommand(this.movimentosValeTransporteEfetuarCalculosMenuItem, this.movimentosCalculoVTCommand);
             this.movimentosValeTransporteEfetuarCalculosMenuItem.Index = 21;
             this.movimentosValeTransporteEfetuarCalculosMenuItem.Text = "Cálculos &Vale-Transporte...";
-            this.radarCommandList.SetCommand(this.movimentosSeparador5MenuItem, ((ELDETEC.Windows.Forms.Command)(null)));
+            this.radarCommandList.SetCommand(this.movimentosSeparador5MenuItem, ((WK.Windows.Forms.Command)(null)));
             this.movimentosSeparador5MenuItem.Index = 22;
             this.movimentosSeparador5MenuItem.Text = "-";
             this.radarCommandList.SetCommand(this.movimentosBeneficiosMenuItem, this.movimentosBeneficiosCommand);
@@ -334,13 +334,13 @@ namespace Folha
             this.radarCommandList.SetCommand(this.movimentosCalculoBeneficiosMenuItem, this.movimentosCalculoBeneficioCommand);
             this.movimentosCalculoBeneficiosMenuItem.Index = 25;
             this.movimentosCalculoBeneficiosMenuItem.Text = "Cálculos Bene&fícios...";
-            this.radarCommandList.SetCommand(this.movimentosSeparador8MenuItem, ((ELDETEC.Windows.Forms.Command)(null)));
+            this.radarCommandList.SetCommand(this.movimentosSeparador8MenuItem, ((WK.Windows.Forms.Command)(null)));
             this.movimentosSeparador8MenuItem.Index = 26;
             this.movimentosSeparador8MenuItem.Text = "-";
             this.radarCommandList.SetCommand(this.movimentosLancamentosProcTrabMenuItem, this.movimentosLancamentosProcTrabCommand);
             this.movimentosLancamentosProcTrabMenuItem.Index = 45;
             this.movimentosLancamentosProcTrabMenuItem.Text = "Lançamentos Processos &Trabalhistas...";
-            this.radarCommandList.SetCommand(this.movimentosSeparador10MenuItem, ((ELDETEC.Windows.Forms.Command)(null)));
+            this.radarCommandList.SetCommand(this.movimentosSeparador10MenuItem, ((WK.Windows.Forms.Command)(null)));
             this.movimentosSeparador10MenuItem.Index = 44;
             this.movimentosSeparador10MenuItem.Text = "-";
             this.radarCommandList.SetCommand(this.movimentosMultiplosVinculosMenuItem, this.movimentosMultiplosVinculosCommand);
@@ -380,16 +380,16 @@ namespace Folha
             this.radarCommandList.SetCommand(this.movimentosTerceirosAvulsosMenuItem, this.movimentosTerceirosAvulsosCommand);
             this.movimentosTerceirosAvulsosMenuItem.Index = 4;
             this.movimentosTerceirosAvulsosMenuItem.Text = "&Avulso Não Portuário...";
-            this.radarCommandList.SetCommand(this.movimentosSeparador4MenuItem, ((ELDETEC.Windows.Forms.Command)(null)));
+            this.radarCommandList.SetCommand(this.movimentosSeparador4MenuItem, ((WK.Windows.Forms.Command)(null)));
             this.movimentosSeparador4MenuItem.Index = 29;
             this.movimentosSeparador4MenuItem.Text = "-";
             this.radarCommandList.SetCommand(this.movimentosDesoneracaoMenuItem, this.movimentosDesoneracaoCommand);
             this.movimentosDesoneracaoMenuItem.Index = 30;
             this.movimentosDesoneracaoMenuItem.Text = "&Desoneração...";
-            this.radarCommandList.SetCommand(this.movimentosSeparador7MenuItem, ((ELDETEC.Windows.Forms.Command)(null)));
+            this.radarCommandList.SetCommand(this.movimentosSeparador7MenuItem, ((WK.Windows.Forms.Command)(null)));
             this.movimentosSeparador7MenuItem.Index = 31;
             this.movimentosSeparador7MenuItem.Text = "-";
-            this.radarCommandList.SetCommand(this.movimentosDIRFMenuItem, ((ELDETEC.Windows.Forms.Command)(null)));
+            this.radarCommandList.SetCommand(this.movimentosDIRFMenuItem, ((WK.Windows.Forms.Command)(null)));
             this.movimentosDIRFMenuItem.Index = 32;
             this.movimentosDIRFMenuItem.MenuItems.AddRange(new System.Windows.Forms.MenuItem[] {
         this.movimentosDIRFPlanosSaudeMenuItem,
@@ -401,7 +401,7 @@ namespace Folha
             this.radarCommandList.SetCommand(this.movimentosDIRFLucrosMenuItem, this.movimentosDIRFLucrosCommand);
             this.movimentosDIRFLucrosMenuItem.Index = 1;
             this.movimentosDIRFLucrosMenuItem.Text = "&Distribuição de Lucros...";
-            this.radarCommandList.SetCommand(this.movimentosSeparador9MenuItem, ((ELDETEC.Windows.Forms.Command)(null)));
+            this.radarCommandList.SetCommand(this.movimentosSeparador9MenuItem, ((WK.Windows.Forms.Command)(null)));
             this.movimentosSeparador9MenuItem.Index = 33;
             this.movimentosSeparador9MenuItem.Text = "-";
             this.radarCommandList.SetCommand(this.movimentosPrevidenciaSocialMenuItem, this.movimentosPrevidenciaSocialCommand);
@@ -412,13 +412,13 @@ namespace Folha
             this.radarCommandList.SetCommand(this.movimentosPrevidenciaSocialCompensacoesINSSMenuItem, this.movimentosPrevidenciaSocialCompensacaoINSSCommand);
             this.movimentosPrevidenciaSocialCompensacoesINSSMenuItem.Index = 0;
             this.movimentosPrevidenciaSocialCompensacoesINSSMenuItem.Text = "&Compensações INSS...";
-            this.radarCommandList.SetCommand(this.movimentosSeparador6MenuItem, ((ELDETEC.Windows.Forms.Command)(null)));
+            this.radarCommandList.SetCommand(this.movimentosSeparador6MenuItem, ((WK.Windows.Forms.Command)(null)));
             this.movimentosSeparador6MenuItem.Index = 35;
             this.movimentosSeparador6MenuItem.Text = "-";
             this.radarCommandList.SetCommand(this.movimentosComposicaoValoresMenuItem, this.movimentosComposicaoValoresCommand);
             this.movimentosComposicaoValoresMenuItem.Index = 36;
             this.movimentosComposicaoValoresMenuItem.Text = "Composições de &Valores...";
-            this.radarCommandList.SetCommand(this.movimentosSeparador3MenuItem, ((ELDETEC.Windows.Forms.Command)(null)));
+            this.radarCommandList.SetCommand(this.movimentosSeparador3MenuItem, ((WK.Windows.Forms.Command)(null)));
             this.movimentosSeparador3MenuItem.Index = 37;
             this.movimentosSeparador3MenuItem.Text = "-";
             this.radarCommandList.SetCommand(this.movimentosProvisoesMenuItem, this.movimentosProvisaoCommand);
@@ -505,7 +505,7 @@ namespace Folha
         this.favoritosMenuItem,
         this.relatoriosPowerBIMenuItem});
             this.relatoriosMenuItem.Text = "&Relatórios";
-            this.radarCommandList.SetCommand(this.relCalcMenuItem, ((ELDETEC.Windows.Forms.Command)(null)));
+            this.radarCommandList.SetCommand(this.relCalcMenuItem, ((WK.Windows.Forms.Command)(null)));
             this.relCalcMenuItem.Index = 0;
             this.relCalcMenuItem.MenuItems.AddRange(new System.Windows.Forms.MenuItem[] {
         this.relCalcRecibosMenuItem,
@@ -529,7 +529,7 @@ namespace Folha
         this.relCalcEmprestimosMenuItem,
         this.relCalcRateioCCMenuItem});
             this.relCalcMenuItem.Text = "&Cálculos";
-            this.radarCommandList.SetCommand(this.relCalcRecibosMenuItem, ((ELDETEC.Windows.Forms.Command)(null)));
+            this.radarCommandList.SetCommand(this.relCalcRecibosMenuItem, ((WK.Windows.Forms.Command)(null)));
             this.relCalcRecibosMenuItem.Index = 0;
             this.relCalcRecibosMenuItem.MenuItems.AddRange(new System.Windows.Forms.MenuItem[] {
         this.relCalcRecibosPagamentoMenuItem,
@@ -572,7 +572,7 @@ namespace Folha
             this.radarCommandList.SetCommand(this.relCalcRelaPorPeriodoMenuItem, this.relatoriosCalcRelacPorPeriodoCommand);
             this.relCalcRelaPorPeriodoMenuItem.Index = 1;
             this.relCalcRelaPorPeriodoMenuItem.Text = "&Por Período...";
-            this.radarCommandList.SetCommand(this.relCalcRelaCmpINSSMenuItem, ((ELDETEC.Windows.Forms.Command)(null)));
+            this.radarCommandList.SetCommand(this.relCalcRelaCmpINSSMenuItem, ((WK.Windows.Forms.Command)(null)));
             this.relCalcRelaCmpINSSMenuItem.Index = 7;
             this.relCalcRelaCmpINSSMenuItem.MenuItems.AddRange(new System.Windows.Forms.MenuItem[] {
         this.relCalcRelacaoCmpINSSPorOrigemMenuItem,
@@ -593,7 +593,7 @@ namespace Folha
             this.radarCommandList.SetCommand(this.relCalcRelacaoINSSMenuItem, this.relatoriosCalcRelacaoINSSCommand);
             this.relCalcRelacaoINSSMenuItem.Index = 10;
             this.relCalcRelacaoINSSMenuItem.Text = "Relação de I&NSS...";
-            this.radarCommandList.SetCommand(this.relCalcRelacaoEventosCalculadosMenuItem, ((ELDETEC.Windows.Forms.Command)(null)));
+            this.radarCommandList.SetCommand(this.relCalcRelacaoEventosCalculadosMenuItem, ((WK.Windows.Forms.Command)(null)));
             this.relCalcRelacaoEventosCalculadosMenuItem.Index = 11;
             this.relCalcRelacaoEventosCalculadosMenuItem.MenuItems.AddRange(new System.Windows.Forms.MenuItem[] {
         this.relCalcRelacaoRubricasCalculadasPeriodoMenuItem,
@@ -617,7 +617,7 @@ namespace Folha
             this.radarCommandList.SetCommand(this.relCalcMapasTrocoMenuItem, this.relatoriosCalcMapasTrocoCommand);
             this.relCalcMapasTrocoMenuItem.Index = 15;
             this.relCalcMapasTrocoMenuItem.Text = "&Mapa de Troco...";
-            this.radarCommandList.SetCommand(this.relCalcFichaFncMenuItem, ((ELDETEC.Windows.Forms.Command)(null)));
+            this.radarCommandList.SetCommand(this.relCalcFichaFncMenuItem, ((WK.Windows.Forms.Command)(null)));
             this.relCalcFichaFncMenuItem.Index = 16;
             this.relCalcFichaFncMenuItem.MenuItems.AddRange(new System.Windows.Forms.MenuItem[] {
         this.relCalcFichaFncEmpMenuItem,
@@ -629,7 +629,7 @@ namespace Folha
             this.radarCommandList.SetCommand(this.relCalcFichaFncEveCalcMenuItem, this.relatoriosCalcFichaFnEveCalcCommand);
             this.relCalcFichaFncEveCalcMenuItem.Index = 1;
             this.relCalcFichaFncEveCalcMenuItem.Text = "&Rubrica X Empregados...";
-            this.radarCommandList.SetCommand(this.relCalcMediasMenuItem, ((ELDETEC.Windows.Forms.Command)(null)));
+            this.radarCommandList.SetCommand(this.relCalcMediasMenuItem, ((WK.Windows.Forms.Command)(null)));
             this.relCalcMediasMenuItem.Index = 17;
             this.relCalcMediasMenuItem.MenuItems.AddRange(new System.Windows.Forms.MenuItem[] {
         this.mediasCalculadasMenuItem,
@@ -647,10 +647,10 @@ namespace Folha
             this.radarCommandList.SetCommand(this.relCalcRateioCCMenuItem, this.relatoriosCalcRateioCCCommand);
             this.relCalcRateioCCMenuItem.Index = 19;
             this.relCalcRateioCCMenuItem.Text = "Rela&ção de Rateio...";
-            this.radarCommandList.SetCommand(this.relSeparador1MenuItem, ((ELDETEC.Windows.Forms.Command)(null)));
+            this.radarCommandList.SetCommand(this.relSeparador1MenuItem, ((WK.Windows.Forms.Command)(null)));
             this.relSeparador1MenuItem.Index = 1;
             this.relSeparador1MenuItem.Text = "-";
-            this.radarCommandList.SetCommand(this.relAfasMenuItem, ((ELDETEC.Windows.Forms.Command)(null)));
+            this.radarCommandList.SetCommand(this.relAfasMenuItem, ((WK.Windows.Forms.Command)(null)));
             this.relAfasMenuItem.Index = 2;
             this.relAfasMenuItem.MenuItems.AddRange(new System.Windows.Forms.MenuItem[] {
         this.relAfasInformativosMenuItem,
@@ -662,7 +662,7 @@ namespace Folha
             this.radarCommandList.SetCommand(this.relAfasDocumentosMenuItem, this.relatoriosAfasDocumentosCommand);
             this.relAfasDocumentosMenuItem.Index = 1;
             this.relAfasDocumentosMenuItem.Text = "&Documentos...";
-            this.radarCommandList.SetCommand(this.relFeriMenuItem, ((ELDETEC.Windows.Forms.Command)(null)));
+            this.radarCommandList.SetCommand(this.relFeriMenuItem, ((WK.Windows.Forms.Command)(null)));
             this.relFeriMenuItem.Index = 3;
             this.relFeriMenuItem.MenuItems.AddRange(new System.Windows.Forms.MenuItem[] {
         this.relFeriInformativosMenuItem,
@@ -674,7 +674,7 @@ namespace Folha
             this.radarCommandList.SetCommand(this.relFeriDocumentosMenuItem, this.relatoriosFeriDocumentosCommand);
             this.relFeriDocumentosMenuItem.Index = 1;
             this.relFeriDocumentosMenuItem.Text = "&Documentos...";
-            this.radarCommandList.SetCommand(this.relRescMenuItem, ((ELDETEC.Windows.Forms.Command)(null)));
+            this.radarCommandList.SetCommand(this.relRescMenuItem, ((WK.Windows.Forms.Command)(null)));
             this.relRescMenuItem.Index = 4;
             this.relRescMenuItem.MenuItems.AddRange(new System.Windows.Forms.MenuItem[] {
         this.relRescInformativosMenuItem,
@@ -693,7 +693,7 @@ namespace Folha
             this.radarCommandList.SetCommand(this.relRescRSDArquivoMenuItem, this.relatoriosRescRSDArquivoCommand);
             this.relRescRSDArquivoMenuItem.Index = 2;
             this.relRescRSDArquivoMenuItem.Text = "&RSD - Arquivo...";
-            this.radarCommandList.SetCommand(this.homolognetMenuItem, ((ELDETEC.Windows.Forms.Command)(null)));
+            this.radarCommandList.SetCommand(this.homolognetMenuItem, ((WK.Windows.Forms.Command)(null)));
             this.homolognetMenuItem.Index = 3;
             this.homolognetMenuItem.MenuItems.AddRange(new System.Windows.Forms.MenuItem[] {
         this.relRescHomolognetArquivoMenuItem,
@@ -708,7 +708,7 @@ namespace Folha
             this.radarCommandList.SetCommand(this.relRescExtratoFGTS, this.relRescExtratoFGTSCommand);
             this.relRescExtratoFGTS.Index = 4;
             this.relRescExtratoFGTS.Text = "&Extrato de FGTS...";
-            this.radarCommandList.SetCommand(this.relatoriosRescAvisoPrevioMenuItem, ((ELDETEC.Windows.Forms.Command)(null)));
+            this.radarCommandList.SetCommand(this.relatoriosRescAvisoPrevioMenuItem, ((WK.Windows.Forms.Command)(null)));
             this.relatoriosRescAvisoPrevioMenuItem.Index = 5;
             this.relatoriosRescAvisoPrevioMenuItem.MenuItems.AddRange(new System.Windows.Forms.MenuItem[] {
         this.relatoriosRescAvisoPrevioInformativosMenuItem,

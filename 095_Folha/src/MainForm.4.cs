@@ -4,16 +4,11 @@ using System;
 using System.Windows.Forms;
 using ELDETEC.Radar.Windows;
 using ELDETEC.Radar;
-using WK.Library;
-using WK.Text;
-using ELDETEC.Radar.Base;
 using WK.Windows.Forms;
 using ELDETEC.Radar.Folha.Objetos;
 using System.Collections.Generic;
-using ELDETEC.Radar.Folha.eSocial;
 using WK;
 using WK.Xml;
-using WK.Collections;
 
 #endregion
 

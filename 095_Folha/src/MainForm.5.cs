@@ -2,16 +2,8 @@ using System.Windows.Forms;
 using Syncfusion.Windows.Forms.Grid ;
 
 using ELDETEC.Radar;
-using ELDETEC.Windows.ToolStrip;
 using ELDETEC.Radar.Objetos;
-using ELDETEC.Windows.ContextMenu;
-using ELDETEC.Windows.Tree;
 using ELDETEC.Radar.Windows;
-using ELDETEC.Radar.Windows.RDBConfig;
-using ELDETEC.Radar.Windows.CrossTab;
-using ELDETEC.Radar.Windows.SQLEditor;
-using ELDETEC.Radar.Windows.ExternalDataSource;
-using ELDETEC.Core;
 
 namespace Folha
 {

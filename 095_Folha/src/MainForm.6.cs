@@ -4,13 +4,10 @@ namespace Folha {
 	using WK;
 	using ELDETEC.Radar;
 	using ELDETEC.Radar.Windows;
-	using ELDETEC.Radar.Windows.Radar;
 	using WK.Windows.Forms;
-	using Folha.Datasets;
 	using ELDETEC.Radar.Objetos;
 	using ELDETEC.Radar.Folha.Objetos;
 	using ELDETEC.Radar.Folha.Biz;
-	using WK.Profile;
 
 	////////////////////////////////////////////////////////////////
 	/// <summary>
@@ -84,7 +81,7 @@ namespace Folha {
 			try {
 				// The sender is cast to MenuItem, so this handler works only when raised by a menu
 				// item; the menu path is passed on to the report.
-				ELDETEC.Radar.Windows.Relatorio.RelatorioCentrosCustos.FazRelatorioCentrosCustos(ControlHelper.GetMenuItemPath((MenuItem)sender));
+				TelaNaoInstalada("RelatorioCentrosCustos"); // in no part
 			} catch (WKConsistenciaException err) {
 				MessageBox(err.Message);
 			}
@@ -98,7 +95,7 @@ namespace Folha {
 		/// </summary>
 		private void relatoriosRescAvisoPrevioInformativosCommand_CommandExecute(object sender, EventArgs e) {
 			try {
-				ELDETEC.Radar.Folha.Windows.Relatorios.RelatorioAvisoPrevio.FazRelatorioAvisoPrevioInformativo(ControlHelper.GetMenuItemPath((MenuItem)sender));
+				Folha.Relatorios.RelatorioAvisoPrevio.FazRelatorioAvisoPrevioInformativo(ControlHelper.GetMenuItemPath((MenuItem)sender));
 			} catch (WKConsistenciaException err) {
 				MessageBox(err.Message);
 			}
@@ -119,28 +116,28 @@ namespace Folha {
 		}
 		private void relatorioseSocialRelacaoEventosEnviadosCommand_CommandExecute(object sender, EventArgs e) {
 			try {
-				ELDETEC.Radar.Folha.Windows.Relatorios.RelatorioRelacaoEventoseSocial.FazRelatorioRelacaoEventoseSocial(ControlHelper.GetMenuItemPath((MenuItem)sender));
+				Folha.Relatorios.RelatorioRelacaoEventoseSocial.FazRelatorioRelacaoEventoseSocial(ControlHelper.GetMenuItemPath((MenuItem)sender));
 			} catch (WKConsistenciaException err) {
 				MessageBox(err.Message);
 			}
 		}
 		private void relatorioseSocialRelacaoINSSFolhaXeSocialCommand_CommandExecute(object sender, EventArgs e) {
 			try {
-				ELDETEC.Radar.Folha.Windows.Relatorios.RelatorioRelacaoINSSFolhaXeSocial.FazRelatorioRelacaoINSSFolhaXeSocial(ControlHelper.GetMenuItemPath((MenuItem)sender));
+				TelaNaoInstalada("RelatorioRelacaoINSSFolhaXeSocial"); // in no part
 			} catch (WKConsistenciaException err) {
 				MessageBox(err.Message);
 			}
 		}
 		private void relatorioseSocialBaseINSSFolhaXeSocialS5001Command_CommandExecute(object sender, EventArgs e) {
 			try {
-				ELDETEC.Radar.Folha.Windows.Relatorios.RelatorioBaseINSSFolhaXeSocialS5001.FazRelatorioBaseINSSFolhaXeSocialS5001(ControlHelper.GetMenuItemPath((MenuItem)sender));
+				TelaNaoInstalada("RelatorioBaseINSSFolhaXeSocialS5001"); // in no part
 			} catch (WKConsistenciaException err) {
 				MessageBox(err.Message);
 			}
 		}
 		private void relatoriosOperEmprConvocacaoIntermitenteCommand_CommandExecute(object sender, EventArgs e) {
 			try {
-				ELDETEC.Radar.Folha.Windows.Relatorios.RelatorioConvocacaoIntermitente.FazRelatorioConvocacaoIntermitente(ControlHelper.GetMenuItemPath((MenuItem)sender));
+				Folha.Relatorios.RelatorioConvocacaoIntermitente.FazRelatorioConvocacaoIntermitente(ControlHelper.GetMenuItemPath((MenuItem)sender));
 			} catch (WKConsistenciaException err) {
 				MessageBox(err.Message);
 			}
@@ -155,9 +152,7 @@ namespace Folha {
 			try {
 				// The dialog is disposed when it closes because of the using block; validation
 				// errors raised while it runs are shown as a message.
-				using (var form = new ELDETEC.Radar.Folha.Windows.Relatorios.ExportacaoCoderpForm()) {
-					form.ShowDialog();
-				}
+				TelaNaoInstalada("ExportacaoCoderpForm"); // in no part
 
 			} catch (WKConsistenciaException err) {
 				MessageBox(err.Message);

@@ -1,27 +1,13 @@
 using System;
 using System.Windows.Forms;
 using ELDETEC.Radar;
-using ELDETEC.Radar.Classes;
-using ELDETEC.Radar.Consultas;
-using ELDETEC.Radar.Db;
-using ELDETEC.Radar.Folha.Consultas;
-using ELDETEC.Radar.Folha.eSocial;
 using ELDETEC.Radar.Folha.Objetos;
-using ELDETEC.Radar.Folha.Rules;
-using ELDETEC.Radar.Folha.Rules.eSocial;
 using ELDETEC.Radar.Folha.Windows;
-using ELDETEC.Radar.Integracao.Financeiro;
 using ELDETEC.Radar.Objetos;
-using ELDETEC.Radar.Objetos.Classes;
-using ELDETEC.Radar.Objetos.Interfaces;
 using ELDETEC.Radar.Windows;
 using ELDETEC.Radar.Windows.CNAB;
-using ELDETEC.Radar.Windows.Rules;
 using WK.Windows;
 using WK.Windows.Forms;
-using ELDETEC.Radar.Folha.Relatorios;
-using WK.Windows.Forms.Grid;
-using ELDETEC.Radar.Rules;
 
 namespace Folha
 {
@@ -60,10 +46,7 @@ namespace Folha
         /// </summary>
         public void ExecutaTelaAberturaDeContas(object sender, EventArgs e)
         {
-            using (EmissaoCNABForm frm = new EmissaoCNABForm(RadarInstance.EmpresaAtual))
-            {
-                frm.ShowDialog();
-            }
+            TelaNaoInstalada("EmissaoCNABForm"); // in no part
         }
 
         /// <summary>
@@ -76,10 +59,7 @@ namespace Folha
             {
                 // The dialog is limited to the two payment file kinds, bank-account credit and
                 // TED.
-                using (CNABForm frm = new CNABForm(sender, TipoArquivoCNAB.CreditoContaBanco, TipoArquivoCNAB.TED))
-                {
-                    frm.ShowDialog(this);
-                }
+                TelaNaoInstalada("CNABForm"); // in no part
             }
             catch (WK.WKConsistenciaException ex)
             {
@@ -222,18 +202,12 @@ namespace Folha
         private void propriedadesEmailCommand_CommandExecute(object sender, EventArgs e)
         {
             // Shown without an owner, unlike the other settings dialogs.
-            using (EmailForm frm = new EmailForm())
-            {
-                frm.ShowDialog();
-            }
+            TelaNaoInstalada("EmailForm"); // in no part
         }
 
         private void arquivoExportarContabilidadeCommand_CommandExecute(object sender, EventArgs e)
         {
-            using (ExportacaoContabilidadeForm frm = new ExportacaoContabilidadeForm())
-            {
-                frm.ShowDialog(this);
-            }
+            TelaNaoInstalada("ExportacaoContabilidadeForm"); // in no part
         }
 
         private void exibirCalculadoraCommand_CommandExecute(object sender, EventArgs e)

@@ -1,5 +1,4 @@
 using System.Windows.Forms;
-using WK.Core;
 using ELDETEC.Radar;
 using ELDETEC.Radar.Data;
 using ELDETEC.Radar.Windows;

@@ -3,7 +3,7 @@ using System.Linq;
 using System.Windows.Forms;
 using ELDETEC.Radar;
 using ELDETEC.Windows;
-using ELDETEC.Windows.Forms.Validators;
+using WK.Windows.Forms.Validators;
 using Modulo = ELDETEC.Radar.Modulo;
 using ELDETEC.Radar.Biz;
 using ELDETEC.Radar.Folha.Biz;
@@ -31,15 +31,15 @@ namespace Folha
 		private Button cancelarButton;
 		private Label label1;
 		private FilialTextBox codigoFilialTextBox;
-		private ELDETEC.Windows.Forms.WKToolTipLabel filialLabel;
+		private WK.Windows.Forms.WKToolTipLabel filialLabel;
 
 		/// <summary>
 		/// Required designer variable.
 		/// </summary>
 		private System.ComponentModel.IContainer components;
 		private Button aplicarButton;
-		private ELDETEC.Windows.Forms.Validators.FormValidator formValidator;
-		private ELDETEC.Windows.Forms.FormDataBinder formDataBinder;
+		private WK.Windows.Forms.Validators.FormValidator formValidator;
+		private WK.Windows.Forms.FormDataBinder formDataBinder;
 		private PermissoesFilialFolha permissoes;
 		private CustomValidator visualizacaoComprovantesCustomValidator;
 		private CustomValidator visualizacaoRecibosCustomValidator;
@@ -65,11 +65,11 @@ namespace Folha
 		private CheckBox dadosPessoaisCheckBox;
 		private CheckBox reciboPagamentoCheckBox;
 		private CheckBox documentosCheckBox;
-		private ELDETEC.Windows.Forms.DataTextBox dataVisualizacaoRecibosTextBox;
+		private WK.Windows.Forms.DataTextBox dataVisualizacaoRecibosTextBox;
 		private CheckBox enderecoCheckBox;
 		private CheckBox visualizarRecibosCheckBox;
 		private CheckBox visualizarComprovantesCheckBox;
-		private ELDETEC.Windows.Forms.WKTextBox dataVisualizacaoComprovantesTextBox;
+		private WK.Windows.Forms.WKTextBox dataVisualizacaoComprovantesTextBox;
 		private TabPage permRWContIndTabPage;
 		private CheckBox desconsiderarSabadoCICheckBox;
 		private LeiauteComboBox leiauteRPCIComboBox;
@@ -77,10 +77,10 @@ namespace Folha
 		private CheckBox comprovanteRendimentosCICheckBox;
 		private Label diasAnterioresPagamentoCILabel;
 		private CheckBox reciboPagamentoCICheckBox;
-		private ELDETEC.Windows.Forms.DataTextBox dataVisualizacaoRecibosCITextBox;
+		private WK.Windows.Forms.DataTextBox dataVisualizacaoRecibosCITextBox;
 		private CheckBox visualizarRecibosCICheckBox;
 		private CheckBox visualizarComprovantesCICheckBox;
-		private ELDETEC.Windows.Forms.WKTextBox dataVisualizacaoComprovantesCITextBox;
+		private WK.Windows.Forms.WKTextBox dataVisualizacaoComprovantesCITextBox;
 		private Label visualizarRecibosFeriasLabel;
 		private ELDETEC.Radar.Folha.Windows.TipoDiasAnterioresPagamentoComboBox tipoDiasAnterioresPagamentoCIComboBox;
 
@@ -180,13 +180,13 @@ namespace Folha
 			this.label1 = new Label();
 			this.cancelarButton = new Button();
 			this.codigoFilialTextBox = new FilialTextBox();
-			this.filialLabel = new ELDETEC.Windows.Forms.WKToolTipLabel(this.components);
+			this.filialLabel = new WK.Windows.Forms.WKToolTipLabel(this.components);
 			this.aplicarButton = new Button();
-			this.formValidator = new ELDETEC.Windows.Forms.Validators.FormValidator();
+			this.formValidator = new WK.Windows.Forms.Validators.FormValidator();
 			this.visualizacaoComprovantesCustomValidator = new CustomValidator();
 			this.visualizacaoRecibosCustomValidator = new CustomValidator();
 			this.dataVisualizacaoComprovantesCustomValidator = new CustomValidator();
-			this.formDataBinder = new ELDETEC.Windows.Forms.FormDataBinder();
+			this.formDataBinder = new WK.Windows.Forms.FormDataBinder();
 			this.permissoesRWTabControl = new TabControl();
 			this.permRWFuncTabPage = new TabPage();
 			this.efetuarLiberacaoFeriasCheckBox = new CheckBox();
@@ -208,11 +208,11 @@ namespace Folha
 			this.dadosPessoaisCheckBox = new CheckBox();
 			this.reciboPagamentoCheckBox = new CheckBox();
 			this.documentosCheckBox = new CheckBox();
-			this.dataVisualizacaoRecibosTextBox = new ELDETEC.Windows.Forms.DataTextBox();
+			this.dataVisualizacaoRecibosTextBox = new WK.Windows.Forms.DataTextBox();
 			this.enderecoCheckBox = new CheckBox();
 			this.visualizarRecibosCheckBox = new CheckBox();
 			this.visualizarComprovantesCheckBox = new CheckBox();
-			this.dataVisualizacaoComprovantesTextBox = new ELDETEC.Windows.Forms.WKTextBox();
+			this.dataVisualizacaoComprovantesTextBox = new WK.Windows.Forms.WKTextBox();
 			this.permRWContIndTabPage = new TabPage();
 			this.desconsiderarSabadoCICheckBox = new CheckBox();
 			this.leiauteRPCIComboBox = new LeiauteComboBox();
@@ -220,10 +220,10 @@ namespace Folha
 			this.comprovanteRendimentosCICheckBox = new CheckBox();
 			this.diasAnterioresPagamentoCILabel = new Label();
 			this.reciboPagamentoCICheckBox = new CheckBox();
-			this.dataVisualizacaoRecibosCITextBox = new ELDETEC.Windows.Forms.DataTextBox();
+			this.dataVisualizacaoRecibosCITextBox = new WK.Windows.Forms.DataTextBox();
 			this.visualizarRecibosCICheckBox = new CheckBox();
 			this.visualizarComprovantesCICheckBox = new CheckBox();
-			this.dataVisualizacaoComprovantesCITextBox = new ELDETEC.Windows.Forms.WKTextBox();
+			this.dataVisualizacaoComprovantesCITextBox = new WK.Windows.Forms.WKTextBox();
 			this.tipoDiasAnterioresPagamentoCIComboBox = new ELDETEC.Radar.Folha.Windows.TipoDiasAnterioresPagamentoComboBox();
 			this.visualizarRecibosFeriasLabel = new Label();
 			this.permissoesRWTabControl.SuspendLayout();
@@ -234,8 +234,8 @@ namespace Folha
 			// okButton
 			// 
 			this.okButton.Anchor = ((AnchorStyles.Bottom | AnchorStyles.Right));
-			this.formDataBinder.SetBindActions(this.okButton, ELDETEC.Windows.Forms.DataBindActions.Visible);
-			this.formDataBinder.SetBindFormat(this.okButton, ELDETEC.Windows.Forms.DataBindFormat.AsIs);
+			this.formDataBinder.SetBindActions(this.okButton, WK.Windows.Forms.DataBindActions.Visible);
+			this.formDataBinder.SetBindFormat(this.okButton, WK.Windows.Forms.DataBindFormat.AsIs);
 			this.formDataBinder.SetBindProperty(this.okButton, null);
 			this.okButton.Location = new System.Drawing.Point(394, 541);
 			this.okButton.Name = "okButton";
@@ -246,8 +246,8 @@ namespace Folha
 			// 
 			// label1
 			// 
-			this.formDataBinder.SetBindActions(this.label1, ELDETEC.Windows.Forms.DataBindActions.Visible);
-			this.formDataBinder.SetBindFormat(this.label1, ELDETEC.Windows.Forms.DataBindFormat.AsIs);
+			this.formDataBinder.SetBindActions(this.label1, WK.Windows.Forms.DataBindActions.Visible);
+			this.formDataBinder.SetBindFormat(this.label1, WK.Windows.Forms.DataBindFormat.AsIs);
 			this.formDataBinder.SetBindProperty(this.label1, null);
 			this.label1.Location = new System.Drawing.Point(12, 19);
 			this.label1.Name = "label1";
@@ -258,8 +258,8 @@ namespace Folha
 			// cancelarButton
 			// 
 			this.cancelarButton.Anchor = ((AnchorStyles.Bottom | AnchorStyles.Right));
-			this.formDataBinder.SetBindActions(this.cancelarButton, ELDETEC.Windows.Forms.DataBindActions.Visible);
-			this.formDataBinder.SetBindFormat(this.cancelarButton, ELDETEC.Windows.Forms.DataBindFormat.AsIs);
+			this.formDataBinder.SetBindActions(this.cancelarButton, WK.Windows.Forms.DataBindActions.Visible);
+			this.formDataBinder.SetBindFormat(this.cancelarButton, WK.Windows.Forms.DataBindFormat.AsIs);
 			this.formDataBinder.SetBindProperty(this.cancelarButton, null);
 			this.cancelarButton.Location = new System.Drawing.Point(476, 541);
 			this.cancelarButton.Name = "cancelarButton";
@@ -271,8 +271,8 @@ namespace Folha
 			// codigoFilialTextBox
 			// 
 			this.codigoFilialTextBox.AcceptButton = this.okButton;
-			this.formDataBinder.SetBindActions(this.codigoFilialTextBox, ELDETEC.Windows.Forms.DataBindActions.Visible);
-			this.formDataBinder.SetBindFormat(this.codigoFilialTextBox, ELDETEC.Windows.Forms.DataBindFormat.AsIs);
+			this.formDataBinder.SetBindActions(this.codigoFilialTextBox, WK.Windows.Forms.DataBindActions.Visible);
+			this.formDataBinder.SetBindFormat(this.codigoFilialTextBox, WK.Windows.Forms.DataBindFormat.AsIs);
 			this.formDataBinder.SetBindProperty(this.codigoFilialTextBox, null);
 			this.codigoFilialTextBox.DescricaoLabel = this.filialLabel;
 			this.codigoFilialTextBox.GeneroMasculino = true;
@@ -288,8 +288,8 @@ namespace Folha
 			// filialLabel
 			// 
 			this.filialLabel.Anchor = ((AnchorStyles)(((AnchorStyles.Top | AnchorStyles.Left) | AnchorStyles.Right)));
-			this.formDataBinder.SetBindActions(this.filialLabel, ELDETEC.Windows.Forms.DataBindActions.Visible);
-			this.formDataBinder.SetBindFormat(this.filialLabel, ELDETEC.Windows.Forms.DataBindFormat.AsIs);
+			this.formDataBinder.SetBindActions(this.filialLabel, WK.Windows.Forms.DataBindActions.Visible);
+			this.formDataBinder.SetBindFormat(this.filialLabel, WK.Windows.Forms.DataBindFormat.AsIs);
 			this.formDataBinder.SetBindProperty(this.filialLabel, null);
 			this.filialLabel.ForeColor = System.Drawing.SystemColors.ControlText;
 			this.filialLabel.Location = new System.Drawing.Point(126, 19);
@@ -301,8 +301,8 @@ namespace Folha
 			// aplicarButton
 			// 
 			this.aplicarButton.Anchor = ((AnchorStyles.Bottom | AnchorStyles.Right));
-			this.formDataBinder.SetBindActions(this.aplicarButton, ELDETEC.Windows.Forms.DataBindActions.Visible);
-			this.formDataBinder.SetBindFormat(this.aplicarButton, ELDETEC.Windows.Forms.DataBindFormat.AsIs);
+			this.formDataBinder.SetBindActions(this.aplicarButton, WK.Windows.Forms.DataBindActions.Visible);
+			this.formDataBinder.SetBindFormat(this.aplicarButton, WK.Windows.Forms.DataBindFormat.AsIs);
 			this.formDataBinder.SetBindProperty(this.aplicarButton, null);
 			this.aplicarButton.Location = new System.Drawing.Point(558, 541);
 			this.aplicarButton.Name = "aplicarButton";
@@ -313,7 +313,7 @@ namespace Folha
 			// 
 			// formValidator
 			// 
-			this.formValidator.Validators.AddRange(new ELDETEC.Windows.Forms.Validators.BaseValidator[] {
+			this.formValidator.Validators.AddRange(new WK.Windows.Forms.Validators.BaseValidator[] {
             this.visualizacaoComprovantesCustomValidator,
             this.visualizacaoRecibosCustomValidator,
             this.dataVisualizacaoComprovantesCustomValidator});
@@ -325,7 +325,7 @@ namespace Folha
 			this.visualizacaoComprovantesCustomValidator.Enabled = true;
 			this.visualizacaoComprovantesCustomValidator.ErrorMessage = "Quando marcada a opção \"Visualizar comprovantes a partir de:\", deve ser informado" +
 				" o ano.";
-			this.visualizacaoComprovantesCustomValidator.CustomValidation += new ELDETEC.Windows.Forms.Validators.CustomValidationEventHandler(this.visualizacaoComprovantesCustomValidator_CustomValidation);
+			this.visualizacaoComprovantesCustomValidator.CustomValidation += new WK.Windows.Forms.Validators.CustomValidationEventHandler(this.visualizacaoComprovantesCustomValidator_CustomValidation);
 			// 
 			// visualizacaoRecibosCustomValidator
 			// 
@@ -334,7 +334,7 @@ namespace Folha
 			this.visualizacaoRecibosCustomValidator.Enabled = true;
 			this.visualizacaoRecibosCustomValidator.ErrorMessage = "Quando marcada a opção \"Visualizar recibos a partir de:\", deve ser informado o m" +
 				"ês/ano.";
-			this.visualizacaoRecibosCustomValidator.CustomValidation += new ELDETEC.Windows.Forms.Validators.CustomValidationEventHandler(this.visualizacaoRecibosCustomValidator_CustomValidation);
+			this.visualizacaoRecibosCustomValidator.CustomValidation += new WK.Windows.Forms.Validators.CustomValidationEventHandler(this.visualizacaoRecibosCustomValidator_CustomValidation);
 			// 
 			// dataVisualizacaoComprovantesCustomValidator
 			// 
@@ -342,13 +342,13 @@ namespace Folha
 			this.dataVisualizacaoComprovantesCustomValidator.CustomMessage = false;
 			this.dataVisualizacaoComprovantesCustomValidator.Enabled = true;
 			this.dataVisualizacaoComprovantesCustomValidator.ErrorMessage = "O ano para visualização de comprovantes deve ser um ano válido.";
-			this.dataVisualizacaoComprovantesCustomValidator.CustomValidation += new ELDETEC.Windows.Forms.Validators.CustomValidationEventHandler(this.dataVisualizacaoComprovantesCustomValidator_CustomValidation);
+			this.dataVisualizacaoComprovantesCustomValidator.CustomValidation += new WK.Windows.Forms.Validators.CustomValidationEventHandler(this.dataVisualizacaoComprovantesCustomValidator_CustomValidation);
 			// 
 			// permissoesRWTabControl
 			// 
 			this.permissoesRWTabControl.Anchor = ((AnchorStyles)((((AnchorStyles.Top | AnchorStyles.Bottom) | AnchorStyles.Left) | AnchorStyles.Right)));
-			this.formDataBinder.SetBindActions(this.permissoesRWTabControl, ELDETEC.Windows.Forms.DataBindActions.Visible);
-			this.formDataBinder.SetBindFormat(this.permissoesRWTabControl, ELDETEC.Windows.Forms.DataBindFormat.AsIs);
+			this.formDataBinder.SetBindActions(this.permissoesRWTabControl, WK.Windows.Forms.DataBindActions.Visible);
+			this.formDataBinder.SetBindFormat(this.permissoesRWTabControl, WK.Windows.Forms.DataBindFormat.AsIs);
 			this.formDataBinder.SetBindProperty(this.permissoesRWTabControl, null);
 			this.permissoesRWTabControl.Controls.Add(this.permRWFuncTabPage);
 			this.permissoesRWTabControl.Controls.Add(this.permRWContIndTabPage);
@@ -397,8 +397,8 @@ namespace Folha
 			// efetuarLiberacaoFeriasCheckBox
 			// 
 			this.efetuarLiberacaoFeriasCheckBox.AutoSize = true;
-			this.formDataBinder.SetBindActions(this.efetuarLiberacaoFeriasCheckBox, ELDETEC.Windows.Forms.DataBindActions.Visible);
-			this.formDataBinder.SetBindFormat(this.efetuarLiberacaoFeriasCheckBox, ELDETEC.Windows.Forms.DataBindFormat.AsIs);
+			this.formDataBinder.SetBindActions(this.efetuarLiberacaoFeriasCheckBox, WK.Windows.Forms.DataBindActions.Visible);
+			this.formDataBinder.SetBindFormat(this.efetuarLiberacaoFeriasCheckBox, WK.Windows.Forms.DataBindFormat.AsIs);
 			this.formDataBinder.SetBindProperty(this.efetuarLiberacaoFeriasCheckBox, null);
 			this.efetuarLiberacaoFeriasCheckBox.Enabled = false;
 			this.efetuarLiberacaoFeriasCheckBox.Location = new System.Drawing.Point(30, 281);
@@ -412,8 +412,8 @@ namespace Folha
 			// efetuarLiberacaoCalculosCheckBox
 			// 
 			this.efetuarLiberacaoCalculosCheckBox.AutoSize = true;
-			this.formDataBinder.SetBindActions(this.efetuarLiberacaoCalculosCheckBox, ELDETEC.Windows.Forms.DataBindActions.Visible);
-			this.formDataBinder.SetBindFormat(this.efetuarLiberacaoCalculosCheckBox, ELDETEC.Windows.Forms.DataBindFormat.AsIs);
+			this.formDataBinder.SetBindActions(this.efetuarLiberacaoCalculosCheckBox, WK.Windows.Forms.DataBindActions.Visible);
+			this.formDataBinder.SetBindFormat(this.efetuarLiberacaoCalculosCheckBox, WK.Windows.Forms.DataBindFormat.AsIs);
 			this.formDataBinder.SetBindProperty(this.efetuarLiberacaoCalculosCheckBox, null);
 			this.efetuarLiberacaoCalculosCheckBox.Enabled = false;
 			this.efetuarLiberacaoCalculosCheckBox.Location = new System.Drawing.Point(30, 131);
@@ -428,8 +428,8 @@ namespace Folha
 			// 
 			this.tipoQuantidadePeriodoFeriasComboBox.AutoCompleteMode = System.Windows.Forms.AutoCompleteMode.Append;
 			this.tipoQuantidadePeriodoFeriasComboBox.AutoCompleteSource = System.Windows.Forms.AutoCompleteSource.ListItems;
-			this.formDataBinder.SetBindActions(this.tipoQuantidadePeriodoFeriasComboBox, ELDETEC.Windows.Forms.DataBindActions.Visible);
-			this.formDataBinder.SetBindFormat(this.tipoQuantidadePeriodoFeriasComboBox, ELDETEC.Windows.Forms.DataBindFormat.AsIs);
+			this.formDataBinder.SetBindActions(this.tipoQuantidadePeriodoFeriasComboBox, WK.Windows.Forms.DataBindActions.Visible);
+			this.formDataBinder.SetBindFormat(this.tipoQuantidadePeriodoFeriasComboBox, WK.Windows.Forms.DataBindFormat.AsIs);
 			this.formDataBinder.SetBindProperty(this.tipoQuantidadePeriodoFeriasComboBox, null);
 			this.tipoQuantidadePeriodoFeriasComboBox.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
 			this.tipoQuantidadePeriodoFeriasComboBox.Enabled = false;
@@ -444,8 +444,8 @@ namespace Folha
 			// desconsiderarSabadoFeriasCheckBox
 			// 
 			this.desconsiderarSabadoFeriasCheckBox.AutoSize = true;
-			this.formDataBinder.SetBindActions(this.desconsiderarSabadoFeriasCheckBox, ELDETEC.Windows.Forms.DataBindActions.Visible);
-			this.formDataBinder.SetBindFormat(this.desconsiderarSabadoFeriasCheckBox, ELDETEC.Windows.Forms.DataBindFormat.AsIs);
+			this.formDataBinder.SetBindActions(this.desconsiderarSabadoFeriasCheckBox, WK.Windows.Forms.DataBindActions.Visible);
+			this.formDataBinder.SetBindFormat(this.desconsiderarSabadoFeriasCheckBox, WK.Windows.Forms.DataBindFormat.AsIs);
 			this.formDataBinder.SetBindProperty(this.desconsiderarSabadoFeriasCheckBox, null);
 			this.desconsiderarSabadoFeriasCheckBox.Enabled = false;
 			this.desconsiderarSabadoFeriasCheckBox.Location = new System.Drawing.Point(30, 304);
@@ -459,8 +459,8 @@ namespace Folha
 			// diasAnterioresPagamentoFeriasLabel
 			// 
 			this.diasAnterioresPagamentoFeriasLabel.AutoSize = true;
-			this.formDataBinder.SetBindActions(this.diasAnterioresPagamentoFeriasLabel, ELDETEC.Windows.Forms.DataBindActions.Visible);
-			this.formDataBinder.SetBindFormat(this.diasAnterioresPagamentoFeriasLabel, ELDETEC.Windows.Forms.DataBindFormat.AsIs);
+			this.formDataBinder.SetBindActions(this.diasAnterioresPagamentoFeriasLabel, WK.Windows.Forms.DataBindActions.Visible);
+			this.formDataBinder.SetBindFormat(this.diasAnterioresPagamentoFeriasLabel, WK.Windows.Forms.DataBindFormat.AsIs);
 			this.formDataBinder.SetBindProperty(this.diasAnterioresPagamentoFeriasLabel, null);
 			this.diasAnterioresPagamentoFeriasLabel.Enabled = false;
 			this.diasAnterioresPagamentoFeriasLabel.Location = new System.Drawing.Point(27, 257);
@@ -473,8 +473,8 @@ namespace Folha
 			// 
 			this.leiauteFeriasComboBox.AutoCompleteMode = System.Windows.Forms.AutoCompleteMode.Append;
 			this.leiauteFeriasComboBox.AutoCompleteSource = System.Windows.Forms.AutoCompleteSource.ListItems;
-			this.formDataBinder.SetBindActions(this.leiauteFeriasComboBox, ELDETEC.Windows.Forms.DataBindActions.Visible);
-			this.formDataBinder.SetBindFormat(this.leiauteFeriasComboBox, ELDETEC.Windows.Forms.DataBindFormat.AsIs);
+			this.formDataBinder.SetBindActions(this.leiauteFeriasComboBox, WK.Windows.Forms.DataBindActions.Visible);
+			this.formDataBinder.SetBindFormat(this.leiauteFeriasComboBox, WK.Windows.Forms.DataBindFormat.AsIs);
 			this.formDataBinder.SetBindProperty(this.leiauteFeriasComboBox, null);
 			this.leiauteFeriasComboBox.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
 			this.leiauteFeriasComboBox.FormattingEnabled = true;
@@ -489,8 +489,8 @@ namespace Folha
 			// leiauteFeriasLabel
 			// 
 			this.leiauteFeriasLabel.AutoSize = true;
-			this.formDataBinder.SetBindActions(this.leiauteFeriasLabel, ELDETEC.Windows.Forms.DataBindActions.Visible);
-			this.formDataBinder.SetBindFormat(this.leiauteFeriasLabel, ELDETEC.Windows.Forms.DataBindFormat.AsIs);
+			this.formDataBinder.SetBindActions(this.leiauteFeriasLabel, WK.Windows.Forms.DataBindActions.Visible);
+			this.formDataBinder.SetBindFormat(this.leiauteFeriasLabel, WK.Windows.Forms.DataBindFormat.AsIs);
 			this.formDataBinder.SetBindProperty(this.leiauteFeriasLabel, null);
 			this.leiauteFeriasLabel.Location = new System.Drawing.Point(27, 330);
 			this.leiauteFeriasLabel.Name = "leiauteFeriasLabel";
@@ -502,8 +502,8 @@ namespace Folha
 			// 
 			this.tipoDiasAnterioresPagamentoFeriasComboBox.AutoCompleteMode = System.Windows.Forms.AutoCompleteMode.Append;
 			this.tipoDiasAnterioresPagamentoFeriasComboBox.AutoCompleteSource = System.Windows.Forms.AutoCompleteSource.ListItems;
-			this.formDataBinder.SetBindActions(this.tipoDiasAnterioresPagamentoFeriasComboBox, ELDETEC.Windows.Forms.DataBindActions.Visible);
-			this.formDataBinder.SetBindFormat(this.tipoDiasAnterioresPagamentoFeriasComboBox, ELDETEC.Windows.Forms.DataBindFormat.AsIs);
+			this.formDataBinder.SetBindActions(this.tipoDiasAnterioresPagamentoFeriasComboBox, WK.Windows.Forms.DataBindActions.Visible);
+			this.formDataBinder.SetBindFormat(this.tipoDiasAnterioresPagamentoFeriasComboBox, WK.Windows.Forms.DataBindFormat.AsIs);
 			this.formDataBinder.SetBindProperty(this.tipoDiasAnterioresPagamentoFeriasComboBox, null);
 			this.tipoDiasAnterioresPagamentoFeriasComboBox.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
 			this.tipoDiasAnterioresPagamentoFeriasComboBox.Enabled = false;
@@ -518,8 +518,8 @@ namespace Folha
 			// reciboFeriasCheckBox
 			// 
 			this.reciboFeriasCheckBox.AutoSize = true;
-			this.formDataBinder.SetBindActions(this.reciboFeriasCheckBox, ELDETEC.Windows.Forms.DataBindActions.Visible);
-			this.formDataBinder.SetBindFormat(this.reciboFeriasCheckBox, ELDETEC.Windows.Forms.DataBindFormat.AsIs);
+			this.formDataBinder.SetBindActions(this.reciboFeriasCheckBox, WK.Windows.Forms.DataBindActions.Visible);
+			this.formDataBinder.SetBindFormat(this.reciboFeriasCheckBox, WK.Windows.Forms.DataBindFormat.AsIs);
 			this.formDataBinder.SetBindProperty(this.reciboFeriasCheckBox, null);
 			this.reciboFeriasCheckBox.Location = new System.Drawing.Point(6, 204);
 			this.reciboFeriasCheckBox.Name = "reciboFeriasCheckBox";
@@ -532,8 +532,8 @@ namespace Folha
 			// desconsiderarSabadoCheckBox
 			// 
 			this.desconsiderarSabadoCheckBox.AutoSize = true;
-			this.formDataBinder.SetBindActions(this.desconsiderarSabadoCheckBox, ELDETEC.Windows.Forms.DataBindActions.Visible);
-			this.formDataBinder.SetBindFormat(this.desconsiderarSabadoCheckBox, ELDETEC.Windows.Forms.DataBindFormat.AsIs);
+			this.formDataBinder.SetBindActions(this.desconsiderarSabadoCheckBox, WK.Windows.Forms.DataBindActions.Visible);
+			this.formDataBinder.SetBindFormat(this.desconsiderarSabadoCheckBox, WK.Windows.Forms.DataBindFormat.AsIs);
 			this.formDataBinder.SetBindProperty(this.desconsiderarSabadoCheckBox, null);
 			this.desconsiderarSabadoCheckBox.Enabled = false;
 			this.desconsiderarSabadoCheckBox.Location = new System.Drawing.Point(30, 154);
@@ -547,8 +547,8 @@ namespace Folha
 			// comprovanteRendimentosCheckBox
 			// 
 			this.comprovanteRendimentosCheckBox.AutoSize = true;
-			this.formDataBinder.SetBindActions(this.comprovanteRendimentosCheckBox, ELDETEC.Windows.Forms.DataBindActions.Visible);
-			this.formDataBinder.SetBindFormat(this.comprovanteRendimentosCheckBox, ELDETEC.Windows.Forms.DataBindFormat.AsIs);
+			this.formDataBinder.SetBindActions(this.comprovanteRendimentosCheckBox, WK.Windows.Forms.DataBindActions.Visible);
+			this.formDataBinder.SetBindFormat(this.comprovanteRendimentosCheckBox, WK.Windows.Forms.DataBindFormat.AsIs);
 			this.formDataBinder.SetBindProperty(this.comprovanteRendimentosCheckBox, null);
 			this.comprovanteRendimentosCheckBox.Location = new System.Drawing.Point(6, 9);
 			this.comprovanteRendimentosCheckBox.Name = "comprovanteRendimentosCheckBox";
@@ -561,8 +561,8 @@ namespace Folha
 			// diasAnterioresPagamentoLabel
 			// 
 			this.diasAnterioresPagamentoLabel.AutoSize = true;
-			this.formDataBinder.SetBindActions(this.diasAnterioresPagamentoLabel, ELDETEC.Windows.Forms.DataBindActions.Visible);
-			this.formDataBinder.SetBindFormat(this.diasAnterioresPagamentoLabel, ELDETEC.Windows.Forms.DataBindFormat.AsIs);
+			this.formDataBinder.SetBindActions(this.diasAnterioresPagamentoLabel, WK.Windows.Forms.DataBindActions.Visible);
+			this.formDataBinder.SetBindFormat(this.diasAnterioresPagamentoLabel, WK.Windows.Forms.DataBindFormat.AsIs);
 			this.formDataBinder.SetBindProperty(this.diasAnterioresPagamentoLabel, null);
 			this.diasAnterioresPagamentoLabel.Enabled = false;
 			this.diasAnterioresPagamentoLabel.Location = new System.Drawing.Point(27, 107);
@@ -575,8 +575,8 @@ namespace Folha
 			// 
 			this.leiauteComboBox.AutoCompleteMode = System.Windows.Forms.AutoCompleteMode.Append;
 			this.leiauteComboBox.AutoCompleteSource = System.Windows.Forms.AutoCompleteSource.ListItems;
-			this.formDataBinder.SetBindActions(this.leiauteComboBox, ELDETEC.Windows.Forms.DataBindActions.Visible);
-			this.formDataBinder.SetBindFormat(this.leiauteComboBox, ELDETEC.Windows.Forms.DataBindFormat.AsIs);
+			this.formDataBinder.SetBindActions(this.leiauteComboBox, WK.Windows.Forms.DataBindActions.Visible);
+			this.formDataBinder.SetBindFormat(this.leiauteComboBox, WK.Windows.Forms.DataBindFormat.AsIs);
 			this.formDataBinder.SetBindProperty(this.leiauteComboBox, null);
 			this.leiauteComboBox.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
 			this.leiauteComboBox.FormattingEnabled = true;
@@ -591,8 +591,8 @@ namespace Folha
 			// dependentesCheckBox
 			// 
 			this.dependentesCheckBox.AutoSize = true;
-			this.formDataBinder.SetBindActions(this.dependentesCheckBox, ELDETEC.Windows.Forms.DataBindActions.Visible);
-			this.formDataBinder.SetBindFormat(this.dependentesCheckBox, ELDETEC.Windows.Forms.DataBindFormat.AsIs);
+			this.formDataBinder.SetBindActions(this.dependentesCheckBox, WK.Windows.Forms.DataBindActions.Visible);
+			this.formDataBinder.SetBindFormat(this.dependentesCheckBox, WK.Windows.Forms.DataBindFormat.AsIs);
 			this.formDataBinder.SetBindProperty(this.dependentesCheckBox, null);
 			this.dependentesCheckBox.Location = new System.Drawing.Point(6, 423);
 			this.dependentesCheckBox.Name = "dependentesCheckBox";
@@ -605,8 +605,8 @@ namespace Folha
 			// leiauteReciboLabel
 			// 
 			this.leiauteReciboLabel.AutoSize = true;
-			this.formDataBinder.SetBindActions(this.leiauteReciboLabel, ELDETEC.Windows.Forms.DataBindActions.Visible);
-			this.formDataBinder.SetBindFormat(this.leiauteReciboLabel, ELDETEC.Windows.Forms.DataBindFormat.AsIs);
+			this.formDataBinder.SetBindActions(this.leiauteReciboLabel, WK.Windows.Forms.DataBindActions.Visible);
+			this.formDataBinder.SetBindFormat(this.leiauteReciboLabel, WK.Windows.Forms.DataBindFormat.AsIs);
 			this.formDataBinder.SetBindProperty(this.leiauteReciboLabel, null);
 			this.leiauteReciboLabel.Location = new System.Drawing.Point(27, 180);
 			this.leiauteReciboLabel.Name = "leiauteReciboLabel";
@@ -618,8 +618,8 @@ namespace Folha
 			// 
 			this.tipoDiasAnterioresPagamentoComboBox.AutoCompleteMode = System.Windows.Forms.AutoCompleteMode.Append;
 			this.tipoDiasAnterioresPagamentoComboBox.AutoCompleteSource = System.Windows.Forms.AutoCompleteSource.ListItems;
-			this.formDataBinder.SetBindActions(this.tipoDiasAnterioresPagamentoComboBox, ELDETEC.Windows.Forms.DataBindActions.Visible);
-			this.formDataBinder.SetBindFormat(this.tipoDiasAnterioresPagamentoComboBox, ELDETEC.Windows.Forms.DataBindFormat.AsIs);
+			this.formDataBinder.SetBindActions(this.tipoDiasAnterioresPagamentoComboBox, WK.Windows.Forms.DataBindActions.Visible);
+			this.formDataBinder.SetBindFormat(this.tipoDiasAnterioresPagamentoComboBox, WK.Windows.Forms.DataBindFormat.AsIs);
 			this.formDataBinder.SetBindProperty(this.tipoDiasAnterioresPagamentoComboBox, null);
 			this.tipoDiasAnterioresPagamentoComboBox.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
 			this.tipoDiasAnterioresPagamentoComboBox.Enabled = false;
@@ -634,8 +634,8 @@ namespace Folha
 			// dadosPessoaisCheckBox
 			// 
 			this.dadosPessoaisCheckBox.AutoSize = true;
-			this.formDataBinder.SetBindActions(this.dadosPessoaisCheckBox, ELDETEC.Windows.Forms.DataBindActions.Visible);
-			this.formDataBinder.SetBindFormat(this.dadosPessoaisCheckBox, ELDETEC.Windows.Forms.DataBindFormat.AsIs);
+			this.formDataBinder.SetBindActions(this.dadosPessoaisCheckBox, WK.Windows.Forms.DataBindActions.Visible);
+			this.formDataBinder.SetBindFormat(this.dadosPessoaisCheckBox, WK.Windows.Forms.DataBindFormat.AsIs);
 			this.formDataBinder.SetBindProperty(this.dadosPessoaisCheckBox, null);
 			this.dadosPessoaisCheckBox.Location = new System.Drawing.Point(6, 354);
 			this.dadosPessoaisCheckBox.Name = "dadosPessoaisCheckBox";
@@ -648,8 +648,8 @@ namespace Folha
 			// reciboPagamentoCheckBox
 			// 
 			this.reciboPagamentoCheckBox.AutoSize = true;
-			this.formDataBinder.SetBindActions(this.reciboPagamentoCheckBox, ELDETEC.Windows.Forms.DataBindActions.Visible);
-			this.formDataBinder.SetBindFormat(this.reciboPagamentoCheckBox, ELDETEC.Windows.Forms.DataBindFormat.AsIs);
+			this.formDataBinder.SetBindActions(this.reciboPagamentoCheckBox, WK.Windows.Forms.DataBindActions.Visible);
+			this.formDataBinder.SetBindFormat(this.reciboPagamentoCheckBox, WK.Windows.Forms.DataBindFormat.AsIs);
 			this.formDataBinder.SetBindProperty(this.reciboPagamentoCheckBox, null);
 			this.reciboPagamentoCheckBox.Location = new System.Drawing.Point(6, 55);
 			this.reciboPagamentoCheckBox.Name = "reciboPagamentoCheckBox";
@@ -662,8 +662,8 @@ namespace Folha
 			// documentosCheckBox
 			// 
 			this.documentosCheckBox.AutoSize = true;
-			this.formDataBinder.SetBindActions(this.documentosCheckBox, ELDETEC.Windows.Forms.DataBindActions.Visible);
-			this.formDataBinder.SetBindFormat(this.documentosCheckBox, ELDETEC.Windows.Forms.DataBindFormat.AsIs);
+			this.formDataBinder.SetBindActions(this.documentosCheckBox, WK.Windows.Forms.DataBindActions.Visible);
+			this.formDataBinder.SetBindFormat(this.documentosCheckBox, WK.Windows.Forms.DataBindFormat.AsIs);
 			this.formDataBinder.SetBindProperty(this.documentosCheckBox, null);
 			this.documentosCheckBox.Location = new System.Drawing.Point(6, 377);
 			this.documentosCheckBox.Name = "documentosCheckBox";
@@ -675,8 +675,8 @@ namespace Folha
 			// 
 			// dataVisualizacaoRecibosTextBox
 			// 
-			this.formDataBinder.SetBindActions(this.dataVisualizacaoRecibosTextBox, ELDETEC.Windows.Forms.DataBindActions.Visible);
-			this.formDataBinder.SetBindFormat(this.dataVisualizacaoRecibosTextBox, ELDETEC.Windows.Forms.DataBindFormat.AsIs);
+			this.formDataBinder.SetBindActions(this.dataVisualizacaoRecibosTextBox, WK.Windows.Forms.DataBindActions.Visible);
+			this.formDataBinder.SetBindFormat(this.dataVisualizacaoRecibosTextBox, WK.Windows.Forms.DataBindFormat.AsIs);
 			this.formDataBinder.SetBindProperty(this.dataVisualizacaoRecibosTextBox, null);
 			this.dataVisualizacaoRecibosTextBox.Enabled = false;
 			this.dataVisualizacaoRecibosTextBox.Location = new System.Drawing.Point(234, 78);
@@ -684,14 +684,14 @@ namespace Folha
 			this.dataVisualizacaoRecibosTextBox.Size = new System.Drawing.Size(71, 20);
 			this.dataVisualizacaoRecibosTextBox.TabIndex = 5;
 			this.dataVisualizacaoRecibosTextBox.Text = "00/0000";
-			this.dataVisualizacaoRecibosTextBox.Tipo = ELDETEC.Windows.Forms.TipoDataTextBox.MesAno;
+			this.dataVisualizacaoRecibosTextBox.Tipo = WK.Windows.Forms.TipoDataTextBox.MesAno;
 			this.dataVisualizacaoRecibosTextBox.TextChanged += new System.EventHandler(this.dataVisualizacaoRecibosTextBox_TextChanged);
 			// 
 			// enderecoCheckBox
 			// 
 			this.enderecoCheckBox.AutoSize = true;
-			this.formDataBinder.SetBindActions(this.enderecoCheckBox, ELDETEC.Windows.Forms.DataBindActions.Visible);
-			this.formDataBinder.SetBindFormat(this.enderecoCheckBox, ELDETEC.Windows.Forms.DataBindFormat.AsIs);
+			this.formDataBinder.SetBindActions(this.enderecoCheckBox, WK.Windows.Forms.DataBindActions.Visible);
+			this.formDataBinder.SetBindFormat(this.enderecoCheckBox, WK.Windows.Forms.DataBindFormat.AsIs);
 			this.formDataBinder.SetBindProperty(this.enderecoCheckBox, null);
 			this.enderecoCheckBox.Location = new System.Drawing.Point(6, 400);
 			this.enderecoCheckBox.Name = "enderecoCheckBox";
@@ -704,8 +704,8 @@ namespace Folha
 			// visualizarRecibosCheckBox
 			// 
 			this.visualizarRecibosCheckBox.AutoSize = true;
-			this.formDataBinder.SetBindActions(this.visualizarRecibosCheckBox, ELDETEC.Windows.Forms.DataBindActions.Visible);
-			this.formDataBinder.SetBindFormat(this.visualizarRecibosCheckBox, ELDETEC.Windows.Forms.DataBindFormat.AsIs);
+			this.formDataBinder.SetBindActions(this.visualizarRecibosCheckBox, WK.Windows.Forms.DataBindActions.Visible);
+			this.formDataBinder.SetBindFormat(this.visualizarRecibosCheckBox, WK.Windows.Forms.DataBindFormat.AsIs);
 			this.formDataBinder.SetBindProperty(this.visualizarRecibosCheckBox, null);
 			this.visualizarRecibosCheckBox.Enabled = false;
 			this.visualizarRecibosCheckBox.Location = new System.Drawing.Point(30, 81);
@@ -719,8 +719,8 @@ namespace Folha
 			// visualizarComprovantesCheckBox
 			// 
 			this.visualizarComprovantesCheckBox.AutoSize = true;
-			this.formDataBinder.SetBindActions(this.visualizarComprovantesCheckBox, ELDETEC.Windows.Forms.DataBindActions.Visible);
-			this.formDataBinder.SetBindFormat(this.visualizarComprovantesCheckBox, ELDETEC.Windows.Forms.DataBindFormat.AsIs);
+			this.formDataBinder.SetBindActions(this.visualizarComprovantesCheckBox, WK.Windows.Forms.DataBindActions.Visible);
+			this.formDataBinder.SetBindFormat(this.visualizarComprovantesCheckBox, WK.Windows.Forms.DataBindFormat.AsIs);
 			this.formDataBinder.SetBindProperty(this.visualizarComprovantesCheckBox, null);
 			this.visualizarComprovantesCheckBox.Enabled = false;
 			this.visualizarComprovantesCheckBox.Location = new System.Drawing.Point(30, 32);
@@ -733,8 +733,8 @@ namespace Folha
 			// 
 			// dataVisualizacaoComprovantesTextBox
 			// 
-			this.formDataBinder.SetBindActions(this.dataVisualizacaoComprovantesTextBox, ELDETEC.Windows.Forms.DataBindActions.Visible);
-			this.formDataBinder.SetBindFormat(this.dataVisualizacaoComprovantesTextBox, ELDETEC.Windows.Forms.DataBindFormat.AsIs);
+			this.formDataBinder.SetBindActions(this.dataVisualizacaoComprovantesTextBox, WK.Windows.Forms.DataBindActions.Visible);
+			this.formDataBinder.SetBindFormat(this.dataVisualizacaoComprovantesTextBox, WK.Windows.Forms.DataBindFormat.AsIs);
 			this.formDataBinder.SetBindProperty(this.dataVisualizacaoComprovantesTextBox, null);
 			this.dataVisualizacaoComprovantesTextBox.Enabled = false;
 			this.dataVisualizacaoComprovantesTextBox.Location = new System.Drawing.Point(234, 29);
@@ -769,8 +769,8 @@ namespace Folha
 			// desconsiderarSabadoCICheckBox
 			// 
 			this.desconsiderarSabadoCICheckBox.AutoSize = true;
-			this.formDataBinder.SetBindActions(this.desconsiderarSabadoCICheckBox, ELDETEC.Windows.Forms.DataBindActions.Visible);
-			this.formDataBinder.SetBindFormat(this.desconsiderarSabadoCICheckBox, ELDETEC.Windows.Forms.DataBindFormat.AsIs);
+			this.formDataBinder.SetBindActions(this.desconsiderarSabadoCICheckBox, WK.Windows.Forms.DataBindActions.Visible);
+			this.formDataBinder.SetBindFormat(this.desconsiderarSabadoCICheckBox, WK.Windows.Forms.DataBindFormat.AsIs);
 			this.formDataBinder.SetBindProperty(this.desconsiderarSabadoCICheckBox, null);
 			this.desconsiderarSabadoCICheckBox.Enabled = false;
 			this.desconsiderarSabadoCICheckBox.Location = new System.Drawing.Point(30, 131);
@@ -785,8 +785,8 @@ namespace Folha
 			// 
 			this.leiauteRPCIComboBox.AutoCompleteMode = System.Windows.Forms.AutoCompleteMode.Append;
 			this.leiauteRPCIComboBox.AutoCompleteSource = System.Windows.Forms.AutoCompleteSource.ListItems;
-			this.formDataBinder.SetBindActions(this.leiauteRPCIComboBox, ELDETEC.Windows.Forms.DataBindActions.Visible);
-			this.formDataBinder.SetBindFormat(this.leiauteRPCIComboBox, ELDETEC.Windows.Forms.DataBindFormat.AsIs);
+			this.formDataBinder.SetBindActions(this.leiauteRPCIComboBox, WK.Windows.Forms.DataBindActions.Visible);
+			this.formDataBinder.SetBindFormat(this.leiauteRPCIComboBox, WK.Windows.Forms.DataBindFormat.AsIs);
 			this.formDataBinder.SetBindProperty(this.leiauteRPCIComboBox, null);
 			this.leiauteRPCIComboBox.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
 			this.leiauteRPCIComboBox.FormattingEnabled = true;
@@ -801,8 +801,8 @@ namespace Folha
 			// leiauteReciboCILabel
 			// 
 			this.leiauteReciboCILabel.AutoSize = true;
-			this.formDataBinder.SetBindActions(this.leiauteReciboCILabel, ELDETEC.Windows.Forms.DataBindActions.Visible);
-			this.formDataBinder.SetBindFormat(this.leiauteReciboCILabel, ELDETEC.Windows.Forms.DataBindFormat.AsIs);
+			this.formDataBinder.SetBindActions(this.leiauteReciboCILabel, WK.Windows.Forms.DataBindActions.Visible);
+			this.formDataBinder.SetBindFormat(this.leiauteReciboCILabel, WK.Windows.Forms.DataBindFormat.AsIs);
 			this.formDataBinder.SetBindProperty(this.leiauteReciboCILabel, null);
 			this.leiauteReciboCILabel.Location = new System.Drawing.Point(30, 162);
 			this.leiauteReciboCILabel.Name = "leiauteReciboCILabel";
@@ -813,8 +813,8 @@ namespace Folha
 			// comprovanteRendimentosCICheckBox
 			// 
 			this.comprovanteRendimentosCICheckBox.AutoSize = true;
-			this.formDataBinder.SetBindActions(this.comprovanteRendimentosCICheckBox, ELDETEC.Windows.Forms.DataBindActions.Visible);
-			this.formDataBinder.SetBindFormat(this.comprovanteRendimentosCICheckBox, ELDETEC.Windows.Forms.DataBindFormat.AsIs);
+			this.formDataBinder.SetBindActions(this.comprovanteRendimentosCICheckBox, WK.Windows.Forms.DataBindActions.Visible);
+			this.formDataBinder.SetBindFormat(this.comprovanteRendimentosCICheckBox, WK.Windows.Forms.DataBindFormat.AsIs);
 			this.formDataBinder.SetBindProperty(this.comprovanteRendimentosCICheckBox, null);
 			this.comprovanteRendimentosCICheckBox.Location = new System.Drawing.Point(6, 9);
 			this.comprovanteRendimentosCICheckBox.Name = "comprovanteRendimentosCICheckBox";
@@ -827,8 +827,8 @@ namespace Folha
 			// diasAnterioresPagamentoCILabel
 			// 
 			this.diasAnterioresPagamentoCILabel.AutoSize = true;
-			this.formDataBinder.SetBindActions(this.diasAnterioresPagamentoCILabel, ELDETEC.Windows.Forms.DataBindActions.Visible);
-			this.formDataBinder.SetBindFormat(this.diasAnterioresPagamentoCILabel, ELDETEC.Windows.Forms.DataBindFormat.AsIs);
+			this.formDataBinder.SetBindActions(this.diasAnterioresPagamentoCILabel, WK.Windows.Forms.DataBindActions.Visible);
+			this.formDataBinder.SetBindFormat(this.diasAnterioresPagamentoCILabel, WK.Windows.Forms.DataBindFormat.AsIs);
 			this.formDataBinder.SetBindProperty(this.diasAnterioresPagamentoCILabel, null);
 			this.diasAnterioresPagamentoCILabel.Enabled = false;
 			this.diasAnterioresPagamentoCILabel.Location = new System.Drawing.Point(27, 107);
@@ -840,8 +840,8 @@ namespace Folha
 			// reciboPagamentoCICheckBox
 			// 
 			this.reciboPagamentoCICheckBox.AutoSize = true;
-			this.formDataBinder.SetBindActions(this.reciboPagamentoCICheckBox, ELDETEC.Windows.Forms.DataBindActions.Visible);
-			this.formDataBinder.SetBindFormat(this.reciboPagamentoCICheckBox, ELDETEC.Windows.Forms.DataBindFormat.AsIs);
+			this.formDataBinder.SetBindActions(this.reciboPagamentoCICheckBox, WK.Windows.Forms.DataBindActions.Visible);
+			this.formDataBinder.SetBindFormat(this.reciboPagamentoCICheckBox, WK.Windows.Forms.DataBindFormat.AsIs);
 			this.formDataBinder.SetBindProperty(this.reciboPagamentoCICheckBox, null);
 			this.reciboPagamentoCICheckBox.Location = new System.Drawing.Point(6, 55);
 			this.reciboPagamentoCICheckBox.Name = "reciboPagamentoCICheckBox";
@@ -853,8 +853,8 @@ namespace Folha
 			// 
 			// dataVisualizacaoRecibosCITextBox
 			// 
-			this.formDataBinder.SetBindActions(this.dataVisualizacaoRecibosCITextBox, ELDETEC.Windows.Forms.DataBindActions.Visible);
-			this.formDataBinder.SetBindFormat(this.dataVisualizacaoRecibosCITextBox, ELDETEC.Windows.Forms.DataBindFormat.AsIs);
+			this.formDataBinder.SetBindActions(this.dataVisualizacaoRecibosCITextBox, WK.Windows.Forms.DataBindActions.Visible);
+			this.formDataBinder.SetBindFormat(this.dataVisualizacaoRecibosCITextBox, WK.Windows.Forms.DataBindFormat.AsIs);
 			this.formDataBinder.SetBindProperty(this.dataVisualizacaoRecibosCITextBox, null);
 			this.dataVisualizacaoRecibosCITextBox.Enabled = false;
 			this.dataVisualizacaoRecibosCITextBox.Location = new System.Drawing.Point(234, 78);
@@ -862,14 +862,14 @@ namespace Folha
 			this.dataVisualizacaoRecibosCITextBox.Size = new System.Drawing.Size(71, 20);
 			this.dataVisualizacaoRecibosCITextBox.TabIndex = 13;
 			this.dataVisualizacaoRecibosCITextBox.Text = "00/0000";
-			this.dataVisualizacaoRecibosCITextBox.Tipo = ELDETEC.Windows.Forms.TipoDataTextBox.MesAno;
+			this.dataVisualizacaoRecibosCITextBox.Tipo = WK.Windows.Forms.TipoDataTextBox.MesAno;
 			this.dataVisualizacaoRecibosCITextBox.TextChanged += new System.EventHandler(this.dataVisualizacaoRecibosTextBox_TextChanged);
 			// 
 			// visualizarRecibosCICheckBox
 			// 
 			this.visualizarRecibosCICheckBox.AutoSize = true;
-			this.formDataBinder.SetBindActions(this.visualizarRecibosCICheckBox, ELDETEC.Windows.Forms.DataBindActions.Visible);
-			this.formDataBinder.SetBindFormat(this.visualizarRecibosCICheckBox, ELDETEC.Windows.Forms.DataBindFormat.AsIs);
+			this.formDataBinder.SetBindActions(this.visualizarRecibosCICheckBox, WK.Windows.Forms.DataBindActions.Visible);
+			this.formDataBinder.SetBindFormat(this.visualizarRecibosCICheckBox, WK.Windows.Forms.DataBindFormat.AsIs);
 			this.formDataBinder.SetBindProperty(this.visualizarRecibosCICheckBox, null);
 			this.visualizarRecibosCICheckBox.Enabled = false;
 			this.visualizarRecibosCICheckBox.Location = new System.Drawing.Point(30, 81);
@@ -883,8 +883,8 @@ namespace Folha
 			// visualizarComprovantesCICheckBox
 			// 
 			this.visualizarComprovantesCICheckBox.AutoSize = true;
-			this.formDataBinder.SetBindActions(this.visualizarComprovantesCICheckBox, ELDETEC.Windows.Forms.DataBindActions.Visible);
-			this.formDataBinder.SetBindFormat(this.visualizarComprovantesCICheckBox, ELDETEC.Windows.Forms.DataBindFormat.AsIs);
+			this.formDataBinder.SetBindActions(this.visualizarComprovantesCICheckBox, WK.Windows.Forms.DataBindActions.Visible);
+			this.formDataBinder.SetBindFormat(this.visualizarComprovantesCICheckBox, WK.Windows.Forms.DataBindFormat.AsIs);
 			this.formDataBinder.SetBindProperty(this.visualizarComprovantesCICheckBox, null);
 			this.visualizarComprovantesCICheckBox.Enabled = false;
 			this.visualizarComprovantesCICheckBox.Location = new System.Drawing.Point(30, 32);
@@ -897,8 +897,8 @@ namespace Folha
 			// 
 			// dataVisualizacaoComprovantesCITextBox
 			// 
-			this.formDataBinder.SetBindActions(this.dataVisualizacaoComprovantesCITextBox, ELDETEC.Windows.Forms.DataBindActions.Visible);
-			this.formDataBinder.SetBindFormat(this.dataVisualizacaoComprovantesCITextBox, ELDETEC.Windows.Forms.DataBindFormat.AsIs);
+			this.formDataBinder.SetBindActions(this.dataVisualizacaoComprovantesCITextBox, WK.Windows.Forms.DataBindActions.Visible);
+			this.formDataBinder.SetBindFormat(this.dataVisualizacaoComprovantesCITextBox, WK.Windows.Forms.DataBindFormat.AsIs);
 			this.formDataBinder.SetBindProperty(this.dataVisualizacaoComprovantesCITextBox, null);
 			this.dataVisualizacaoComprovantesCITextBox.Enabled = false;
 			this.dataVisualizacaoComprovantesCITextBox.Location = new System.Drawing.Point(234, 29);
@@ -913,8 +913,8 @@ namespace Folha
 			// 
 			this.tipoDiasAnterioresPagamentoCIComboBox.AutoCompleteMode = System.Windows.Forms.AutoCompleteMode.Append;
 			this.tipoDiasAnterioresPagamentoCIComboBox.AutoCompleteSource = System.Windows.Forms.AutoCompleteSource.ListItems;
-			this.formDataBinder.SetBindActions(this.tipoDiasAnterioresPagamentoCIComboBox, ELDETEC.Windows.Forms.DataBindActions.Visible);
-			this.formDataBinder.SetBindFormat(this.tipoDiasAnterioresPagamentoCIComboBox, ELDETEC.Windows.Forms.DataBindFormat.AsIs);
+			this.formDataBinder.SetBindActions(this.tipoDiasAnterioresPagamentoCIComboBox, WK.Windows.Forms.DataBindActions.Visible);
+			this.formDataBinder.SetBindFormat(this.tipoDiasAnterioresPagamentoCIComboBox, WK.Windows.Forms.DataBindFormat.AsIs);
 			this.formDataBinder.SetBindProperty(this.tipoDiasAnterioresPagamentoCIComboBox, null);
 			this.tipoDiasAnterioresPagamentoCIComboBox.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
 			this.tipoDiasAnterioresPagamentoCIComboBox.Enabled = false;
@@ -929,8 +929,8 @@ namespace Folha
 			// visualizarRecibosFeriasLabel
 			// 
 			this.visualizarRecibosFeriasLabel.AutoSize = true;
-			this.formDataBinder.SetBindActions(this.visualizarRecibosFeriasLabel, ELDETEC.Windows.Forms.DataBindActions.Visible);
-			this.formDataBinder.SetBindFormat(this.visualizarRecibosFeriasLabel, ELDETEC.Windows.Forms.DataBindFormat.AsIs);
+			this.formDataBinder.SetBindActions(this.visualizarRecibosFeriasLabel, WK.Windows.Forms.DataBindActions.Visible);
+			this.formDataBinder.SetBindFormat(this.visualizarRecibosFeriasLabel, WK.Windows.Forms.DataBindFormat.AsIs);
 			this.formDataBinder.SetBindProperty(this.visualizarRecibosFeriasLabel, null);
 			this.visualizarRecibosFeriasLabel.Enabled = false;
 			this.visualizarRecibosFeriasLabel.Location = new System.Drawing.Point(27, 235);
@@ -941,8 +941,8 @@ namespace Folha
 			// 
 			// formDataBinder
 			// 
-			this.formDataBinder.SetBindActions(this, ELDETEC.Windows.Forms.DataBindActions.Visible);
-			this.formDataBinder.SetBindFormat(this, ELDETEC.Windows.Forms.DataBindFormat.AsIs);
+			this.formDataBinder.SetBindActions(this, WK.Windows.Forms.DataBindActions.Visible);
+			this.formDataBinder.SetBindFormat(this, WK.Windows.Forms.DataBindFormat.AsIs);
 			this.formDataBinder.SetBindProperty(this, null);
 			// 
 			// PermissoesFilialForm
@@ -1123,7 +1123,7 @@ namespace Folha
 					GravaLogAlteracao(antes, this.permissoes);
 					return true;
 				}
-				catch (ELDETEC.WKConsistenciaException me)
+				catch (WK.WKConsistenciaException me)
 				{
 					MessageBox(me.Message);
 				}
@@ -1325,7 +1325,7 @@ namespace Folha
 		}
 
 		private void visualizacaoComprovantesCustomValidator_CustomValidation(object sender,
-			ELDETEC.Windows.Forms.Validators.CustomValidationEventArgs e)
+			WK.Windows.Forms.Validators.CustomValidationEventArgs e)
 		{
 			e.IsValid = true;
 			if (this.visualizarComprovantesCheckBox.Checked)
@@ -1333,7 +1333,7 @@ namespace Folha
 		}
 
 		private void visualizacaoRecibosCustomValidator_CustomValidation(object sender,
-			ELDETEC.Windows.Forms.Validators.CustomValidationEventArgs e)
+			WK.Windows.Forms.Validators.CustomValidationEventArgs e)
 		{
 			e.IsValid = true;
 			// A checked month option needs an actual month. MinValue is what the unchecked state
@@ -1343,7 +1343,7 @@ namespace Folha
 		}
 
 		private void dataVisualizacaoComprovantesCustomValidator_CustomValidation(object sender,
-			ELDETEC.Windows.Forms.Validators.CustomValidationEventArgs e)
+			WK.Windows.Forms.Validators.CustomValidationEventArgs e)
 		{
 			e.IsValid = true;
 			if (this.visualizarComprovantesCheckBox.Checked)
@@ -1437,7 +1437,7 @@ namespace Folha
 			if (this.efetuarLiberacaoCalculosCheckBox.Checked
 				&& this.visualizarRecibosCheckBox.Checked)
 			{
-				ELDETEC.MesAno de = this.dataVisualizacaoRecibosTextBox.MesAno;
+				WK.MesAno de = this.dataVisualizacaoRecibosTextBox.MesAno;
 				// The starting month bounds the search, so without it there is no range to
 				// release; the checkbox stays marked but nothing is rewritten.
 				if (de == ELDETEC.MesAno.MinValue)
@@ -1463,7 +1463,7 @@ namespace Folha
 					filtro.IncluirSimulado = false;
 					// Range runs from the "view receipts from" month up to the current competence,
 					// matching the period named in the confirmation text.
-					filtro.CompetenciaInicial = new ELDETEC.Competencia(de);
+					filtro.CompetenciaInicial = new WK.Competencia(de);
 					filtro.CompetenciaFinal = ELDETEC.Competencia.Atual;
 
 					// The search covers every branch, so only calculations whose Filiais list

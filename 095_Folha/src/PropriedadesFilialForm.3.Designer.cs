@@ -18,8 +18,8 @@ namespace Folha
       // aplicarDesoneracaoProvisoesCheckBox
       // 
       this.aplicarDesoneracaoProvisoesCheckBox.AutoSize = true;
-      this.formDataBinder.SetBindActions(this.aplicarDesoneracaoProvisoesCheckBox, ELDETEC.Windows.Forms.DataBindActions.ToPropertyAndFromProperty);
-      this.formDataBinder.SetBindFormat(this.aplicarDesoneracaoProvisoesCheckBox, ELDETEC.Windows.Forms.DataBindFormat.Default);
+      this.formDataBinder.SetBindActions(this.aplicarDesoneracaoProvisoesCheckBox, WK.Windows.Forms.DataBindActions.ToPropertyAndFromProperty);
+      this.formDataBinder.SetBindFormat(this.aplicarDesoneracaoProvisoesCheckBox, WK.Windows.Forms.DataBindFormat.Default);
       this.formDataBinder.SetBindProperty(this.aplicarDesoneracaoProvisoesCheckBox, null);
       this.aplicarDesoneracaoProvisoesCheckBox.Location = new System.Drawing.Point(17, 97);
       this.aplicarDesoneracaoProvisoesCheckBox.Name = "aplicarDesoneracaoProvisoesCheckBox";
@@ -31,8 +31,8 @@ namespace Folha
       // label42
       // 
       this.label42.AutoSize = true;
-      this.formDataBinder.SetBindActions(this.label42, ELDETEC.Windows.Forms.DataBindActions.ToPropertyAndFromProperty);
-      this.formDataBinder.SetBindFormat(this.label42, ELDETEC.Windows.Forms.DataBindFormat.Default);
+      this.formDataBinder.SetBindActions(this.label42, WK.Windows.Forms.DataBindActions.ToPropertyAndFromProperty);
+      this.formDataBinder.SetBindFormat(this.label42, WK.Windows.Forms.DataBindFormat.Default);
       this.formDataBinder.SetBindProperty(this.label42, null);
       this.label42.Location = new System.Drawing.Point(14, 46);
       this.label42.Name = "label42";
@@ -44,8 +44,8 @@ namespace Folha
       // 
       this.tipoDesoneracaoDARFComboBox.AutoCompleteMode = System.Windows.Forms.AutoCompleteMode.Append;
       this.tipoDesoneracaoDARFComboBox.AutoCompleteSource = System.Windows.Forms.AutoCompleteSource.ListItems;
-      this.formDataBinder.SetBindActions(this.tipoDesoneracaoDARFComboBox, ELDETEC.Windows.Forms.DataBindActions.ToPropertyAndFromProperty);
-      this.formDataBinder.SetBindFormat(this.tipoDesoneracaoDARFComboBox, ELDETEC.Windows.Forms.DataBindFormat.Default);
+      this.formDataBinder.SetBindActions(this.tipoDesoneracaoDARFComboBox, WK.Windows.Forms.DataBindActions.ToPropertyAndFromProperty);
+      this.formDataBinder.SetBindFormat(this.tipoDesoneracaoDARFComboBox, WK.Windows.Forms.DataBindFormat.Default);
       this.formDataBinder.SetBindProperty(this.tipoDesoneracaoDARFComboBox, null);
       this.tipoDesoneracaoDARFComboBox.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
       this.tipoDesoneracaoDARFComboBox.Filtro = new string[0];
@@ -58,8 +58,8 @@ namespace Folha
       // label25
       // 
       this.label25.AutoSize = true;
-      this.formDataBinder.SetBindActions(this.label25, ELDETEC.Windows.Forms.DataBindActions.ToPropertyAndFromProperty);
-      this.formDataBinder.SetBindFormat(this.label25, ELDETEC.Windows.Forms.DataBindFormat.Default);
+      this.formDataBinder.SetBindActions(this.label25, WK.Windows.Forms.DataBindActions.ToPropertyAndFromProperty);
+      this.formDataBinder.SetBindFormat(this.label25, WK.Windows.Forms.DataBindFormat.Default);
       this.formDataBinder.SetBindProperty(this.label25, null);
       this.label25.Location = new System.Drawing.Point(258, 19);
       this.label25.Name = "label25";
@@ -70,8 +70,8 @@ namespace Folha
       // aliquotaImpostoTextBox
       // 
       this.aliquotaImpostoTextBox.AcceptButton = this.okButton;
-      this.formDataBinder.SetBindActions(this.aliquotaImpostoTextBox, ELDETEC.Windows.Forms.DataBindActions.ToPropertyAndFromProperty);
-      this.formDataBinder.SetBindFormat(this.aliquotaImpostoTextBox, ELDETEC.Windows.Forms.DataBindFormat.Default);
+      this.formDataBinder.SetBindActions(this.aliquotaImpostoTextBox, WK.Windows.Forms.DataBindActions.ToPropertyAndFromProperty);
+      this.formDataBinder.SetBindFormat(this.aliquotaImpostoTextBox, WK.Windows.Forms.DataBindFormat.Default);
       this.formDataBinder.SetBindProperty(this.aliquotaImpostoTextBox, null);
       this.aliquotaImpostoTextBox.CasasDecimais = ((byte)(2));
       this.aliquotaImpostoTextBox.Location = new System.Drawing.Point(169, 13);
@@ -86,8 +86,8 @@ namespace Folha
       // label29
       // 
       this.label29.AutoSize = true;
-      this.formDataBinder.SetBindActions(this.label29, ELDETEC.Windows.Forms.DataBindActions.ToPropertyAndFromProperty);
-      this.formDataBinder.SetBindFormat(this.label29, ELDETEC.Windows.Forms.DataBindFormat.Default);
+      this.formDataBinder.SetBindActions(this.label29, WK.Windows.Forms.DataBindActions.ToPropertyAndFromProperty);
+      this.formDataBinder.SetBindFormat(this.label29, WK.Windows.Forms.DataBindFormat.Default);
       this.formDataBinder.SetBindProperty(this.label29, null);
       this.label29.Location = new System.Drawing.Point(14, 20);
       this.label29.Name = "label29";
@@ -125,8 +125,8 @@ namespace Folha
       // 
       this.eSocialGroupBox.Anchor = ((System.Windows.Forms.AnchorStyles)(((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Left)
                   | System.Windows.Forms.AnchorStyles.Right)));
-      this.formDataBinder.SetBindActions(this.eSocialGroupBox, ELDETEC.Windows.Forms.DataBindActions.ToPropertyAndFromProperty);
-      this.formDataBinder.SetBindFormat(this.eSocialGroupBox, ELDETEC.Windows.Forms.DataBindFormat.Default);
+      this.formDataBinder.SetBindActions(this.eSocialGroupBox, WK.Windows.Forms.DataBindActions.ToPropertyAndFromProperty);
+      this.formDataBinder.SetBindFormat(this.eSocialGroupBox, WK.Windows.Forms.DataBindFormat.Default);
       this.formDataBinder.SetBindProperty(this.eSocialGroupBox, null);
       this.eSocialGroupBox.Controls.Add(this.agendamentoRecolhimentoFGTSCheckBox);
       this.eSocialGroupBox.Controls.Add(this.servicosSMSCheckBox);
@@ -142,8 +142,8 @@ namespace Folha
       // agendamentoRecolhimentoFGTSCheckBox
       // 
       this.agendamentoRecolhimentoFGTSCheckBox.AutoSize = true;
-      this.formDataBinder.SetBindActions(this.agendamentoRecolhimentoFGTSCheckBox, ELDETEC.Windows.Forms.DataBindActions.ToPropertyAndFromProperty);
-      this.formDataBinder.SetBindFormat(this.agendamentoRecolhimentoFGTSCheckBox, ELDETEC.Windows.Forms.DataBindFormat.Default);
+      this.formDataBinder.SetBindActions(this.agendamentoRecolhimentoFGTSCheckBox, WK.Windows.Forms.DataBindActions.ToPropertyAndFromProperty);
+      this.formDataBinder.SetBindFormat(this.agendamentoRecolhimentoFGTSCheckBox, WK.Windows.Forms.DataBindFormat.Default);
       this.formDataBinder.SetBindProperty(this.agendamentoRecolhimentoFGTSCheckBox, null);
       this.agendamentoRecolhimentoFGTSCheckBox.Location = new System.Drawing.Point(19, 88);
       this.agendamentoRecolhimentoFGTSCheckBox.Name = "agendamentoRecolhimentoFGTSCheckBox";
@@ -155,8 +155,8 @@ namespace Folha
       // servicosSMSCheckBox
       // 
       this.servicosSMSCheckBox.AutoSize = true;
-      this.formDataBinder.SetBindActions(this.servicosSMSCheckBox, ELDETEC.Windows.Forms.DataBindActions.ToPropertyAndFromProperty);
-      this.formDataBinder.SetBindFormat(this.servicosSMSCheckBox, ELDETEC.Windows.Forms.DataBindFormat.Default);
+      this.formDataBinder.SetBindActions(this.servicosSMSCheckBox, WK.Windows.Forms.DataBindActions.ToPropertyAndFromProperty);
+      this.formDataBinder.SetBindFormat(this.servicosSMSCheckBox, WK.Windows.Forms.DataBindFormat.Default);
       this.formDataBinder.SetBindProperty(this.servicosSMSCheckBox, null);
       this.servicosSMSCheckBox.Location = new System.Drawing.Point(19, 65);
       this.servicosSMSCheckBox.Name = "servicosSMSCheckBox";
@@ -168,8 +168,8 @@ namespace Folha
       // debitoAutomativoFGTScheckBox
       // 
       this.debitoAutomativoFGTScheckBox.AutoSize = true;
-      this.formDataBinder.SetBindActions(this.debitoAutomativoFGTScheckBox, ELDETEC.Windows.Forms.DataBindActions.ToPropertyAndFromProperty);
-      this.formDataBinder.SetBindFormat(this.debitoAutomativoFGTScheckBox, ELDETEC.Windows.Forms.DataBindFormat.Default);
+      this.formDataBinder.SetBindActions(this.debitoAutomativoFGTScheckBox, WK.Windows.Forms.DataBindActions.ToPropertyAndFromProperty);
+      this.formDataBinder.SetBindFormat(this.debitoAutomativoFGTScheckBox, WK.Windows.Forms.DataBindFormat.Default);
       this.formDataBinder.SetBindProperty(this.debitoAutomativoFGTScheckBox, null);
       this.debitoAutomativoFGTScheckBox.Location = new System.Drawing.Point(19, 42);
       this.debitoAutomativoFGTScheckBox.Name = "debitoAutomativoFGTScheckBox";
@@ -181,8 +181,8 @@ namespace Folha
       // fgtsEmFinanciamentoCheckBox
       // 
       this.fgtsEmFinanciamentoCheckBox.AutoSize = true;
-      this.formDataBinder.SetBindActions(this.fgtsEmFinanciamentoCheckBox, ELDETEC.Windows.Forms.DataBindActions.ToPropertyAndFromProperty);
-      this.formDataBinder.SetBindFormat(this.fgtsEmFinanciamentoCheckBox, ELDETEC.Windows.Forms.DataBindFormat.Default);
+      this.formDataBinder.SetBindActions(this.fgtsEmFinanciamentoCheckBox, WK.Windows.Forms.DataBindActions.ToPropertyAndFromProperty);
+      this.formDataBinder.SetBindFormat(this.fgtsEmFinanciamentoCheckBox, WK.Windows.Forms.DataBindFormat.Default);
       this.formDataBinder.SetBindProperty(this.fgtsEmFinanciamentoCheckBox, null);
       this.fgtsEmFinanciamentoCheckBox.Location = new System.Drawing.Point(19, 19);
       this.fgtsEmFinanciamentoCheckBox.Name = "fgtsEmFinanciamentoCheckBox";
@@ -194,8 +194,8 @@ namespace Folha
       // label43
       // 
       this.label43.AutoSize = true;
-      this.formDataBinder.SetBindActions(this.label43, ELDETEC.Windows.Forms.DataBindActions.ToPropertyAndFromProperty);
-      this.formDataBinder.SetBindFormat(this.label43, ELDETEC.Windows.Forms.DataBindFormat.Default);
+      this.formDataBinder.SetBindActions(this.label43, WK.Windows.Forms.DataBindActions.ToPropertyAndFromProperty);
+      this.formDataBinder.SetBindFormat(this.label43, WK.Windows.Forms.DataBindFormat.Default);
       this.formDataBinder.SetBindProperty(this.label43, null);
       this.label43.Location = new System.Drawing.Point(8, 95);
       this.label43.Name = "label43";
@@ -207,8 +207,8 @@ namespace Folha
       // 
       this.tipoContaBancariaComboBox.AutoCompleteMode = System.Windows.Forms.AutoCompleteMode.Append;
       this.tipoContaBancariaComboBox.AutoCompleteSource = System.Windows.Forms.AutoCompleteSource.ListItems;
-      this.formDataBinder.SetBindActions(this.tipoContaBancariaComboBox, ELDETEC.Windows.Forms.DataBindActions.ToPropertyAndFromProperty);
-      this.formDataBinder.SetBindFormat(this.tipoContaBancariaComboBox, ELDETEC.Windows.Forms.DataBindFormat.Default);
+      this.formDataBinder.SetBindActions(this.tipoContaBancariaComboBox, WK.Windows.Forms.DataBindActions.ToPropertyAndFromProperty);
+      this.formDataBinder.SetBindFormat(this.tipoContaBancariaComboBox, WK.Windows.Forms.DataBindFormat.Default);
       this.formDataBinder.SetBindProperty(this.tipoContaBancariaComboBox, null);
       this.tipoContaBancariaComboBox.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
       this.tipoContaBancariaComboBox.Filtro = new string[] {
@@ -223,8 +223,8 @@ namespace Folha
       // codigoEmpresaFGTSTextBox
       // 
       this.codigoEmpresaFGTSTextBox.AcceptButton = this.okButton;
-      this.formDataBinder.SetBindActions(this.codigoEmpresaFGTSTextBox, ELDETEC.Windows.Forms.DataBindActions.ToPropertyAndFromProperty);
-      this.formDataBinder.SetBindFormat(this.codigoEmpresaFGTSTextBox, ELDETEC.Windows.Forms.DataBindFormat.Default);
+      this.formDataBinder.SetBindActions(this.codigoEmpresaFGTSTextBox, WK.Windows.Forms.DataBindActions.ToPropertyAndFromProperty);
+      this.formDataBinder.SetBindFormat(this.codigoEmpresaFGTSTextBox, WK.Windows.Forms.DataBindFormat.Default);
       this.formDataBinder.SetBindProperty(this.codigoEmpresaFGTSTextBox, null);
       this.codigoEmpresaFGTSTextBox.Location = new System.Drawing.Point(144, 166);
       this.codigoEmpresaFGTSTextBox.MaxLength = 14;
@@ -237,8 +237,8 @@ namespace Folha
       // codigoEmpresaFGTSLabel
       // 
       this.codigoEmpresaFGTSLabel.AutoSize = true;
-      this.formDataBinder.SetBindActions(this.codigoEmpresaFGTSLabel, ELDETEC.Windows.Forms.DataBindActions.ToPropertyAndFromProperty);
-      this.formDataBinder.SetBindFormat(this.codigoEmpresaFGTSLabel, ELDETEC.Windows.Forms.DataBindFormat.Default);
+      this.formDataBinder.SetBindActions(this.codigoEmpresaFGTSLabel, WK.Windows.Forms.DataBindActions.ToPropertyAndFromProperty);
+      this.formDataBinder.SetBindFormat(this.codigoEmpresaFGTSLabel, WK.Windows.Forms.DataBindFormat.Default);
       this.formDataBinder.SetBindProperty(this.codigoEmpresaFGTSLabel, null);
       this.codigoEmpresaFGTSLabel.Location = new System.Drawing.Point(8, 171);
       this.codigoEmpresaFGTSLabel.Name = "codigoEmpresaFGTSLabel";
@@ -249,8 +249,8 @@ namespace Folha
       // agenciaTextBox
       // 
       this.agenciaTextBox.AcceptButton = this.okButton;
-      this.formDataBinder.SetBindActions(this.agenciaTextBox, ELDETEC.Windows.Forms.DataBindActions.ToPropertyAndFromProperty);
-      this.formDataBinder.SetBindFormat(this.agenciaTextBox, ELDETEC.Windows.Forms.DataBindFormat.Default);
+      this.formDataBinder.SetBindActions(this.agenciaTextBox, WK.Windows.Forms.DataBindActions.ToPropertyAndFromProperty);
+      this.formDataBinder.SetBindFormat(this.agenciaTextBox, WK.Windows.Forms.DataBindFormat.Default);
       this.formDataBinder.SetBindProperty(this.agenciaTextBox, null);
       this.agenciaTextBox.Location = new System.Drawing.Point(144, 139);
       this.agenciaTextBox.MaxLength = 9;
@@ -263,8 +263,8 @@ namespace Folha
       // agenciaLabel
       // 
       this.agenciaLabel.AutoSize = true;
-      this.formDataBinder.SetBindActions(this.agenciaLabel, ELDETEC.Windows.Forms.DataBindActions.ToPropertyAndFromProperty);
-      this.formDataBinder.SetBindFormat(this.agenciaLabel, ELDETEC.Windows.Forms.DataBindFormat.Default);
+      this.formDataBinder.SetBindActions(this.agenciaLabel, WK.Windows.Forms.DataBindActions.ToPropertyAndFromProperty);
+      this.formDataBinder.SetBindFormat(this.agenciaLabel, WK.Windows.Forms.DataBindFormat.Default);
       this.formDataBinder.SetBindProperty(this.agenciaLabel, null);
       this.agenciaLabel.Location = new System.Drawing.Point(8, 146);
       this.agenciaLabel.Name = "agenciaLabel";
@@ -276,8 +276,8 @@ namespace Folha
       // 
       this.tipoModalidadEnumComboBox.AutoCompleteMode = System.Windows.Forms.AutoCompleteMode.Append;
       this.tipoModalidadEnumComboBox.AutoCompleteSource = System.Windows.Forms.AutoCompleteSource.ListItems;
-      this.formDataBinder.SetBindActions(this.tipoModalidadEnumComboBox, ELDETEC.Windows.Forms.DataBindActions.ToPropertyAndFromProperty);
-      this.formDataBinder.SetBindFormat(this.tipoModalidadEnumComboBox, ELDETEC.Windows.Forms.DataBindFormat.Default);
+      this.formDataBinder.SetBindActions(this.tipoModalidadEnumComboBox, WK.Windows.Forms.DataBindActions.ToPropertyAndFromProperty);
+      this.formDataBinder.SetBindFormat(this.tipoModalidadEnumComboBox, WK.Windows.Forms.DataBindFormat.Default);
       this.formDataBinder.SetBindProperty(this.tipoModalidadEnumComboBox, null);
       this.tipoModalidadEnumComboBox.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
       this.tipoModalidadEnumComboBox.Filtro = new string[0];
@@ -291,8 +291,8 @@ namespace Folha
       // bancoTextBox
       // 
       this.bancoTextBox.AcceptButton = this.okButton;
-      this.formDataBinder.SetBindActions(this.bancoTextBox, ELDETEC.Windows.Forms.DataBindActions.ToPropertyAndFromProperty);
-      this.formDataBinder.SetBindFormat(this.bancoTextBox, ELDETEC.Windows.Forms.DataBindFormat.Default);
+      this.formDataBinder.SetBindActions(this.bancoTextBox, WK.Windows.Forms.DataBindActions.ToPropertyAndFromProperty);
+      this.formDataBinder.SetBindFormat(this.bancoTextBox, WK.Windows.Forms.DataBindFormat.Default);
       this.formDataBinder.SetBindProperty(this.bancoTextBox, null);
       this.bancoTextBox.Location = new System.Drawing.Point(144, 113);
       this.bancoTextBox.MaxLength = 9;
@@ -305,8 +305,8 @@ namespace Folha
       // label18
       // 
       this.label18.AutoSize = true;
-      this.formDataBinder.SetBindActions(this.label18, ELDETEC.Windows.Forms.DataBindActions.ToPropertyAndFromProperty);
-      this.formDataBinder.SetBindFormat(this.label18, ELDETEC.Windows.Forms.DataBindFormat.Default);
+      this.formDataBinder.SetBindActions(this.label18, WK.Windows.Forms.DataBindActions.ToPropertyAndFromProperty);
+      this.formDataBinder.SetBindFormat(this.label18, WK.Windows.Forms.DataBindFormat.Default);
       this.formDataBinder.SetBindProperty(this.label18, null);
       this.label18.Location = new System.Drawing.Point(8, 69);
       this.label18.Name = "label18";
@@ -317,8 +317,8 @@ namespace Folha
       // label31
       // 
       this.label31.AutoSize = true;
-      this.formDataBinder.SetBindActions(this.label31, ELDETEC.Windows.Forms.DataBindActions.ToPropertyAndFromProperty);
-      this.formDataBinder.SetBindFormat(this.label31, ELDETEC.Windows.Forms.DataBindFormat.Default);
+      this.formDataBinder.SetBindActions(this.label31, WK.Windows.Forms.DataBindActions.ToPropertyAndFromProperty);
+      this.formDataBinder.SetBindFormat(this.label31, WK.Windows.Forms.DataBindFormat.Default);
       this.formDataBinder.SetBindProperty(this.label31, null);
       this.label31.Location = new System.Drawing.Point(8, 18);
       this.label31.Name = "label31";
@@ -329,8 +329,8 @@ namespace Folha
       // bancoLabel
       // 
       this.bancoLabel.AutoSize = true;
-      this.formDataBinder.SetBindActions(this.bancoLabel, ELDETEC.Windows.Forms.DataBindActions.ToPropertyAndFromProperty);
-      this.formDataBinder.SetBindFormat(this.bancoLabel, ELDETEC.Windows.Forms.DataBindFormat.Default);
+      this.formDataBinder.SetBindActions(this.bancoLabel, WK.Windows.Forms.DataBindActions.ToPropertyAndFromProperty);
+      this.formDataBinder.SetBindFormat(this.bancoLabel, WK.Windows.Forms.DataBindFormat.Default);
       this.formDataBinder.SetBindProperty(this.bancoLabel, null);
       this.bancoLabel.Location = new System.Drawing.Point(8, 118);
       this.bancoLabel.Name = "bancoLabel";
@@ -342,8 +342,8 @@ namespace Folha
       // 
       this.codigoRecolhimentoLabel.Anchor = ((System.Windows.Forms.AnchorStyles)(((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Left)
                   | System.Windows.Forms.AnchorStyles.Right)));
-      this.formDataBinder.SetBindActions(this.codigoRecolhimentoLabel, ELDETEC.Windows.Forms.DataBindActions.ToPropertyAndFromProperty);
-      this.formDataBinder.SetBindFormat(this.codigoRecolhimentoLabel, ELDETEC.Windows.Forms.DataBindFormat.Default);
+      this.formDataBinder.SetBindActions(this.codigoRecolhimentoLabel, WK.Windows.Forms.DataBindActions.ToPropertyAndFromProperty);
+      this.formDataBinder.SetBindFormat(this.codigoRecolhimentoLabel, WK.Windows.Forms.DataBindFormat.Default);
       this.formDataBinder.SetBindProperty(this.codigoRecolhimentoLabel, null);
       this.codigoRecolhimentoLabel.ForeColor = System.Drawing.SystemColors.ControlText;
       this.codigoRecolhimentoLabel.Location = new System.Drawing.Point(230, 43);
@@ -355,8 +355,8 @@ namespace Folha
       // codigoRecolhimentoTextBox
       // 
       this.codigoRecolhimentoTextBox.AcceptButton = this.okButton;
-      this.formDataBinder.SetBindActions(this.codigoRecolhimentoTextBox, ELDETEC.Windows.Forms.DataBindActions.ToPropertyAndFromProperty);
-      this.formDataBinder.SetBindFormat(this.codigoRecolhimentoTextBox, ELDETEC.Windows.Forms.DataBindFormat.Default);
+      this.formDataBinder.SetBindActions(this.codigoRecolhimentoTextBox, WK.Windows.Forms.DataBindActions.ToPropertyAndFromProperty);
+      this.formDataBinder.SetBindFormat(this.codigoRecolhimentoTextBox, WK.Windows.Forms.DataBindFormat.Default);
       this.formDataBinder.SetBindProperty(this.codigoRecolhimentoTextBox, null);
       this.codigoRecolhimentoTextBox.DescricaoLabel = this.codigoRecolhimentoLabel;
       this.codigoRecolhimentoTextBox.GeneroMasculino = true;
@@ -371,8 +371,8 @@ namespace Folha
       // label6
       // 
       this.label6.AutoSize = true;
-      this.formDataBinder.SetBindActions(this.label6, ELDETEC.Windows.Forms.DataBindActions.ToPropertyAndFromProperty);
-      this.formDataBinder.SetBindFormat(this.label6, ELDETEC.Windows.Forms.DataBindFormat.Default);
+      this.formDataBinder.SetBindActions(this.label6, WK.Windows.Forms.DataBindActions.ToPropertyAndFromProperty);
+      this.formDataBinder.SetBindFormat(this.label6, WK.Windows.Forms.DataBindFormat.Default);
       this.formDataBinder.SetBindProperty(this.label6, null);
       this.label6.Location = new System.Drawing.Point(8, 43);
       this.label6.Name = "label6";
@@ -384,8 +384,8 @@ namespace Folha
       // 
       this.AdicionaisGroupBox.Anchor = ((System.Windows.Forms.AnchorStyles)(((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Left)
                   | System.Windows.Forms.AnchorStyles.Right)));
-      this.formDataBinder.SetBindActions(this.AdicionaisGroupBox, ELDETEC.Windows.Forms.DataBindActions.ToPropertyAndFromProperty);
-      this.formDataBinder.SetBindFormat(this.AdicionaisGroupBox, ELDETEC.Windows.Forms.DataBindFormat.Default);
+      this.formDataBinder.SetBindActions(this.AdicionaisGroupBox, WK.Windows.Forms.DataBindActions.ToPropertyAndFromProperty);
+      this.formDataBinder.SetBindFormat(this.AdicionaisGroupBox, WK.Windows.Forms.DataBindFormat.Default);
       this.formDataBinder.SetBindProperty(this.AdicionaisGroupBox, null);
       this.AdicionaisGroupBox.Controls.Add(this.liminarCheckBox);
       this.AdicionaisGroupBox.Controls.Add(this.faturamentoCheckBox);
@@ -405,8 +405,8 @@ namespace Folha
       // liminarCheckBox
       // 
       this.liminarCheckBox.AutoSize = true;
-      this.formDataBinder.SetBindActions(this.liminarCheckBox, ELDETEC.Windows.Forms.DataBindActions.ToPropertyAndFromProperty);
-      this.formDataBinder.SetBindFormat(this.liminarCheckBox, ELDETEC.Windows.Forms.DataBindFormat.Default);
+      this.formDataBinder.SetBindActions(this.liminarCheckBox, WK.Windows.Forms.DataBindActions.ToPropertyAndFromProperty);
+      this.formDataBinder.SetBindFormat(this.liminarCheckBox, WK.Windows.Forms.DataBindFormat.Default);
       this.formDataBinder.SetBindProperty(this.liminarCheckBox, null);
       this.liminarCheckBox.Location = new System.Drawing.Point(19, 93);
       this.liminarCheckBox.Name = "liminarCheckBox";
@@ -418,8 +418,8 @@ namespace Folha
       // faturamentoCheckBox
       // 
       this.faturamentoCheckBox.AutoSize = true;
-      this.formDataBinder.SetBindActions(this.faturamentoCheckBox, ELDETEC.Windows.Forms.DataBindActions.ToPropertyAndFromProperty);
-      this.formDataBinder.SetBindFormat(this.faturamentoCheckBox, ELDETEC.Windows.Forms.DataBindFormat.Default);
+      this.formDataBinder.SetBindActions(this.faturamentoCheckBox, WK.Windows.Forms.DataBindActions.ToPropertyAndFromProperty);
+      this.formDataBinder.SetBindFormat(this.faturamentoCheckBox, WK.Windows.Forms.DataBindFormat.Default);
       this.formDataBinder.SetBindProperty(this.faturamentoCheckBox, null);
       this.faturamentoCheckBox.Location = new System.Drawing.Point(19, 70);
       this.faturamentoCheckBox.Name = "faturamentoCheckBox";
@@ -431,8 +431,8 @@ namespace Folha
       // label12
       // 
       this.label12.AutoSize = true;
-      this.formDataBinder.SetBindActions(this.label12, ELDETEC.Windows.Forms.DataBindActions.ToPropertyAndFromProperty);
-      this.formDataBinder.SetBindFormat(this.label12, ELDETEC.Windows.Forms.DataBindFormat.Default);
+      this.formDataBinder.SetBindActions(this.label12, WK.Windows.Forms.DataBindActions.ToPropertyAndFromProperty);
+      this.formDataBinder.SetBindFormat(this.label12, WK.Windows.Forms.DataBindFormat.Default);
       this.formDataBinder.SetBindProperty(this.label12, null);
       this.label12.Location = new System.Drawing.Point(216, 26);
       this.label12.Name = "label12";
@@ -443,8 +443,8 @@ namespace Folha
       // adicionalMultaRescisoriaValorTextBox
       // 
       this.adicionalMultaRescisoriaValorTextBox.AcceptButton = this.okButton;
-      this.formDataBinder.SetBindActions(this.adicionalMultaRescisoriaValorTextBox, ELDETEC.Windows.Forms.DataBindActions.ToPropertyAndFromProperty);
-      this.formDataBinder.SetBindFormat(this.adicionalMultaRescisoriaValorTextBox, ELDETEC.Windows.Forms.DataBindFormat.Default);
+      this.formDataBinder.SetBindActions(this.adicionalMultaRescisoriaValorTextBox, WK.Windows.Forms.DataBindActions.ToPropertyAndFromProperty);
+      this.formDataBinder.SetBindFormat(this.adicionalMultaRescisoriaValorTextBox, WK.Windows.Forms.DataBindFormat.Default);
       this.formDataBinder.SetBindProperty(this.adicionalMultaRescisoriaValorTextBox, null);
       this.adicionalMultaRescisoriaValorTextBox.CasasDecimais = ((byte)(2));
       this.adicionalMultaRescisoriaValorTextBox.Location = new System.Drawing.Point(136, 43);
@@ -459,8 +459,8 @@ namespace Folha
       // adicionalFGTSValorTextBox
       // 
       this.adicionalFGTSValorTextBox.AcceptButton = this.okButton;
-      this.formDataBinder.SetBindActions(this.adicionalFGTSValorTextBox, ELDETEC.Windows.Forms.DataBindActions.ToPropertyAndFromProperty);
-      this.formDataBinder.SetBindFormat(this.adicionalFGTSValorTextBox, ELDETEC.Windows.Forms.DataBindFormat.Default);
+      this.formDataBinder.SetBindActions(this.adicionalFGTSValorTextBox, WK.Windows.Forms.DataBindActions.ToPropertyAndFromProperty);
+      this.formDataBinder.SetBindFormat(this.adicionalFGTSValorTextBox, WK.Windows.Forms.DataBindFormat.Default);
       this.formDataBinder.SetBindProperty(this.adicionalFGTSValorTextBox, null);
       this.adicionalFGTSValorTextBox.CasasDecimais = ((byte)(2));
       this.adicionalFGTSValorTextBox.Location = new System.Drawing.Point(136, 19);
@@ -475,8 +475,8 @@ namespace Folha
       // multaRescisoriaLabel
       // 
       this.multaRescisoriaLabel.AutoSize = true;
-      this.formDataBinder.SetBindActions(this.multaRescisoriaLabel, ELDETEC.Windows.Forms.DataBindActions.ToPropertyAndFromProperty);
-      this.formDataBinder.SetBindFormat(this.multaRescisoriaLabel, ELDETEC.Windows.Forms.DataBindFormat.Default);
+      this.formDataBinder.SetBindActions(this.multaRescisoriaLabel, WK.Windows.Forms.DataBindActions.ToPropertyAndFromProperty);
+      this.formDataBinder.SetBindFormat(this.multaRescisoriaLabel, WK.Windows.Forms.DataBindFormat.Default);
       this.formDataBinder.SetBindProperty(this.multaRescisoriaLabel, null);
       this.multaRescisoriaLabel.Location = new System.Drawing.Point(16, 50);
       this.multaRescisoriaLabel.Name = "multaRescisoriaLabel";
@@ -487,8 +487,8 @@ namespace Folha
       // FGTSLabel
       // 
       this.FGTSLabel.AutoSize = true;
-      this.formDataBinder.SetBindActions(this.FGTSLabel, ELDETEC.Windows.Forms.DataBindActions.ToPropertyAndFromProperty);
-      this.formDataBinder.SetBindFormat(this.FGTSLabel, ELDETEC.Windows.Forms.DataBindFormat.Default);
+      this.formDataBinder.SetBindActions(this.FGTSLabel, WK.Windows.Forms.DataBindActions.ToPropertyAndFromProperty);
+      this.formDataBinder.SetBindFormat(this.FGTSLabel, WK.Windows.Forms.DataBindFormat.Default);
       this.formDataBinder.SetBindProperty(this.FGTSLabel, null);
       this.FGTSLabel.Location = new System.Drawing.Point(16, 26);
       this.FGTSLabel.Name = "FGTSLabel";
@@ -499,8 +499,8 @@ namespace Folha
       // label13
       // 
       this.label13.AutoSize = true;
-      this.formDataBinder.SetBindActions(this.label13, ELDETEC.Windows.Forms.DataBindActions.ToPropertyAndFromProperty);
-      this.formDataBinder.SetBindFormat(this.label13, ELDETEC.Windows.Forms.DataBindFormat.Default);
+      this.formDataBinder.SetBindActions(this.label13, WK.Windows.Forms.DataBindActions.ToPropertyAndFromProperty);
+      this.formDataBinder.SetBindFormat(this.label13, WK.Windows.Forms.DataBindFormat.Default);
       this.formDataBinder.SetBindProperty(this.label13, null);
       this.label13.Location = new System.Drawing.Point(216, 50);
       this.label13.Name = "label13";
@@ -512,8 +512,8 @@ namespace Folha
       // 
       this.TipoCentralizacaoGFIPComboBox.AutoCompleteMode = System.Windows.Forms.AutoCompleteMode.Append;
       this.TipoCentralizacaoGFIPComboBox.AutoCompleteSource = System.Windows.Forms.AutoCompleteSource.ListItems;
-      this.formDataBinder.SetBindActions(this.TipoCentralizacaoGFIPComboBox, ELDETEC.Windows.Forms.DataBindActions.ToPropertyAndFromProperty);
-      this.formDataBinder.SetBindFormat(this.TipoCentralizacaoGFIPComboBox, ELDETEC.Windows.Forms.DataBindFormat.Default);
+      this.formDataBinder.SetBindActions(this.TipoCentralizacaoGFIPComboBox, WK.Windows.Forms.DataBindActions.ToPropertyAndFromProperty);
+      this.formDataBinder.SetBindFormat(this.TipoCentralizacaoGFIPComboBox, WK.Windows.Forms.DataBindFormat.Default);
       this.formDataBinder.SetBindProperty(this.TipoCentralizacaoGFIPComboBox, null);
       this.TipoCentralizacaoGFIPComboBox.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
       this.TipoCentralizacaoGFIPComboBox.Filtro = new string[0];
@@ -547,8 +547,8 @@ namespace Folha
       // rubricaPensaoPorPensionistaCheckBox
       // 
       this.rubricaPensaoPorPensionistaCheckBox.AutoSize = true;
-      this.formDataBinder.SetBindActions(this.rubricaPensaoPorPensionistaCheckBox, ELDETEC.Windows.Forms.DataBindActions.ToPropertyAndFromProperty);
-      this.formDataBinder.SetBindFormat(this.rubricaPensaoPorPensionistaCheckBox, ELDETEC.Windows.Forms.DataBindFormat.Default);
+      this.formDataBinder.SetBindActions(this.rubricaPensaoPorPensionistaCheckBox, WK.Windows.Forms.DataBindActions.ToPropertyAndFromProperty);
+      this.formDataBinder.SetBindFormat(this.rubricaPensaoPorPensionistaCheckBox, WK.Windows.Forms.DataBindFormat.Default);
       this.formDataBinder.SetBindProperty(this.rubricaPensaoPorPensionistaCheckBox, null);
       this.rubricaPensaoPorPensionistaCheckBox.Location = new System.Drawing.Point(9, 432);
       this.rubricaPensaoPorPensionistaCheckBox.Name = "rubricaPensaoPorPensionistaCheckBox";
@@ -561,8 +561,8 @@ namespace Folha
       // tipoSalarioAvosCheckableTextBox
       // 
       this.tipoSalarioAvosCheckableTextBox.BackColor = System.Drawing.SystemColors.Window;
-      this.formDataBinder.SetBindActions(this.tipoSalarioAvosCheckableTextBox, ELDETEC.Windows.Forms.DataBindActions.ToPropertyAndFromProperty);
-      this.formDataBinder.SetBindFormat(this.tipoSalarioAvosCheckableTextBox, ELDETEC.Windows.Forms.DataBindFormat.Default);
+      this.formDataBinder.SetBindActions(this.tipoSalarioAvosCheckableTextBox, WK.Windows.Forms.DataBindActions.ToPropertyAndFromProperty);
+      this.formDataBinder.SetBindFormat(this.tipoSalarioAvosCheckableTextBox, WK.Windows.Forms.DataBindFormat.Default);
       this.formDataBinder.SetBindProperty(this.tipoSalarioAvosCheckableTextBox, null);
       this.tipoSalarioAvosCheckableTextBox.Enabled = false;
       this.tipoSalarioAvosCheckableTextBox.Filtro = new string[] {
@@ -585,8 +585,8 @@ namespace Folha
       // considerarReferenciaEmAvosCheckBox
       // 
       this.considerarReferenciaEmAvosCheckBox.AutoSize = true;
-      this.formDataBinder.SetBindActions(this.considerarReferenciaEmAvosCheckBox, ELDETEC.Windows.Forms.DataBindActions.ToPropertyAndFromProperty);
-      this.formDataBinder.SetBindFormat(this.considerarReferenciaEmAvosCheckBox, ELDETEC.Windows.Forms.DataBindFormat.Default);
+      this.formDataBinder.SetBindActions(this.considerarReferenciaEmAvosCheckBox, WK.Windows.Forms.DataBindActions.ToPropertyAndFromProperty);
+      this.formDataBinder.SetBindFormat(this.considerarReferenciaEmAvosCheckBox, WK.Windows.Forms.DataBindFormat.Default);
       this.formDataBinder.SetBindProperty(this.considerarReferenciaEmAvosCheckBox, null);
       this.considerarReferenciaEmAvosCheckBox.Location = new System.Drawing.Point(9, 336);
       this.considerarReferenciaEmAvosCheckBox.Name = "considerarReferenciaEmAvosCheckBox";
@@ -599,8 +599,8 @@ namespace Folha
       // desconsiderarArredondamentoCheckBox
       // 
       this.desconsiderarArredondamentoCheckBox.AutoSize = true;
-      this.formDataBinder.SetBindActions(this.desconsiderarArredondamentoCheckBox, ELDETEC.Windows.Forms.DataBindActions.ToPropertyAndFromProperty);
-      this.formDataBinder.SetBindFormat(this.desconsiderarArredondamentoCheckBox, ELDETEC.Windows.Forms.DataBindFormat.Default);
+      this.formDataBinder.SetBindActions(this.desconsiderarArredondamentoCheckBox, WK.Windows.Forms.DataBindActions.ToPropertyAndFromProperty);
+      this.formDataBinder.SetBindFormat(this.desconsiderarArredondamentoCheckBox, WK.Windows.Forms.DataBindFormat.Default);
       this.formDataBinder.SetBindProperty(this.desconsiderarArredondamentoCheckBox, null);
       this.desconsiderarArredondamentoCheckBox.Location = new System.Drawing.Point(9, 408);
       this.desconsiderarArredondamentoCheckBox.Name = "desconsiderarArredondamentoCheckBox";
@@ -613,8 +613,8 @@ namespace Folha
       // tipoSalarioCheckableTextBox
       // 
       this.tipoSalarioCheckableTextBox.BackColor = System.Drawing.SystemColors.Window;
-      this.formDataBinder.SetBindActions(this.tipoSalarioCheckableTextBox, ELDETEC.Windows.Forms.DataBindActions.ToPropertyAndFromProperty);
-      this.formDataBinder.SetBindFormat(this.tipoSalarioCheckableTextBox, ELDETEC.Windows.Forms.DataBindFormat.Default);
+      this.formDataBinder.SetBindActions(this.tipoSalarioCheckableTextBox, WK.Windows.Forms.DataBindActions.ToPropertyAndFromProperty);
+      this.formDataBinder.SetBindFormat(this.tipoSalarioCheckableTextBox, WK.Windows.Forms.DataBindFormat.Default);
       this.formDataBinder.SetBindProperty(this.tipoSalarioCheckableTextBox, null);
       this.tipoSalarioCheckableTextBox.Enabled = false;
       this.tipoSalarioCheckableTextBox.Filtro = new string[] {
@@ -638,8 +638,8 @@ namespace Folha
       // 
       this.comissionistasGroupBox.Anchor = ((System.Windows.Forms.AnchorStyles)(((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Left)
                   | System.Windows.Forms.AnchorStyles.Right)));
-      this.formDataBinder.SetBindActions(this.comissionistasGroupBox, ELDETEC.Windows.Forms.DataBindActions.ToPropertyAndFromProperty);
-      this.formDataBinder.SetBindFormat(this.comissionistasGroupBox, ELDETEC.Windows.Forms.DataBindFormat.Default);
+      this.formDataBinder.SetBindActions(this.comissionistasGroupBox, WK.Windows.Forms.DataBindActions.ToPropertyAndFromProperty);
+      this.formDataBinder.SetBindFormat(this.comissionistasGroupBox, WK.Windows.Forms.DataBindFormat.Default);
       this.formDataBinder.SetBindProperty(this.comissionistasGroupBox, null);
       this.comissionistasGroupBox.Controls.Add(this.considerarBasesHEIndividuaisCheckBox);
       this.comissionistasGroupBox.Controls.Add(this.considerarHEEfetivamenteTrabalhadasCheckBox);
@@ -653,8 +653,8 @@ namespace Folha
       // considerarBasesHEIndividuaisCheckBox
       // 
       this.considerarBasesHEIndividuaisCheckBox.AutoSize = true;
-      this.formDataBinder.SetBindActions(this.considerarBasesHEIndividuaisCheckBox, ELDETEC.Windows.Forms.DataBindActions.ToPropertyAndFromProperty);
-      this.formDataBinder.SetBindFormat(this.considerarBasesHEIndividuaisCheckBox, ELDETEC.Windows.Forms.DataBindFormat.Default);
+      this.formDataBinder.SetBindActions(this.considerarBasesHEIndividuaisCheckBox, WK.Windows.Forms.DataBindActions.ToPropertyAndFromProperty);
+      this.formDataBinder.SetBindFormat(this.considerarBasesHEIndividuaisCheckBox, WK.Windows.Forms.DataBindFormat.Default);
       this.formDataBinder.SetBindProperty(this.considerarBasesHEIndividuaisCheckBox, null);
       this.considerarBasesHEIndividuaisCheckBox.Location = new System.Drawing.Point(5, 46);
       this.considerarBasesHEIndividuaisCheckBox.Name = "considerarBasesHEIndividuaisCheckBox";
@@ -668,8 +668,8 @@ namespace Folha
       // considerarHEEfetivamenteTrabalhadasCheckBox
       // 
       this.considerarHEEfetivamenteTrabalhadasCheckBox.AutoSize = true;
-      this.formDataBinder.SetBindActions(this.considerarHEEfetivamenteTrabalhadasCheckBox, ELDETEC.Windows.Forms.DataBindActions.ToPropertyAndFromProperty);
-      this.formDataBinder.SetBindFormat(this.considerarHEEfetivamenteTrabalhadasCheckBox, ELDETEC.Windows.Forms.DataBindFormat.Default);
+      this.formDataBinder.SetBindActions(this.considerarHEEfetivamenteTrabalhadasCheckBox, WK.Windows.Forms.DataBindActions.ToPropertyAndFromProperty);
+      this.formDataBinder.SetBindFormat(this.considerarHEEfetivamenteTrabalhadasCheckBox, WK.Windows.Forms.DataBindFormat.Default);
       this.formDataBinder.SetBindProperty(this.considerarHEEfetivamenteTrabalhadasCheckBox, null);
       this.considerarHEEfetivamenteTrabalhadasCheckBox.Location = new System.Drawing.Point(5, 22);
       this.considerarHEEfetivamenteTrabalhadasCheckBox.Name = "considerarHEEfetivamenteTrabalhadasCheckBox";
@@ -682,8 +682,8 @@ namespace Folha
       // considerarInsalubridadeProporcionalCheckBox
       // 
       this.considerarInsalubridadeProporcionalCheckBox.AutoSize = true;
-      this.formDataBinder.SetBindActions(this.considerarInsalubridadeProporcionalCheckBox, ELDETEC.Windows.Forms.DataBindActions.ToPropertyAndFromProperty);
-      this.formDataBinder.SetBindFormat(this.considerarInsalubridadeProporcionalCheckBox, ELDETEC.Windows.Forms.DataBindFormat.Default);
+      this.formDataBinder.SetBindActions(this.considerarInsalubridadeProporcionalCheckBox, WK.Windows.Forms.DataBindActions.ToPropertyAndFromProperty);
+      this.formDataBinder.SetBindFormat(this.considerarInsalubridadeProporcionalCheckBox, WK.Windows.Forms.DataBindFormat.Default);
       this.formDataBinder.SetBindProperty(this.considerarInsalubridadeProporcionalCheckBox, null);
       this.considerarInsalubridadeProporcionalCheckBox.Location = new System.Drawing.Point(9, 384);
       this.considerarInsalubridadeProporcionalCheckBox.Name = "considerarInsalubridadeProporcionalCheckBox";
@@ -697,8 +697,8 @@ namespace Folha
       // 
       this.apuracaoSaldoHoristagroupBox.Anchor = ((System.Windows.Forms.AnchorStyles)(((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Left)
                   | System.Windows.Forms.AnchorStyles.Right)));
-      this.formDataBinder.SetBindActions(this.apuracaoSaldoHoristagroupBox, ELDETEC.Windows.Forms.DataBindActions.ToPropertyAndFromProperty);
-      this.formDataBinder.SetBindFormat(this.apuracaoSaldoHoristagroupBox, ELDETEC.Windows.Forms.DataBindFormat.Default);
+      this.formDataBinder.SetBindActions(this.apuracaoSaldoHoristagroupBox, WK.Windows.Forms.DataBindActions.ToPropertyAndFromProperty);
+      this.formDataBinder.SetBindFormat(this.apuracaoSaldoHoristagroupBox, WK.Windows.Forms.DataBindFormat.Default);
       this.formDataBinder.SetBindProperty(this.apuracaoSaldoHoristagroupBox, null);
       this.apuracaoSaldoHoristagroupBox.Controls.Add(this.considerarHorasEfetivamenteTrabalhadasCheckBox);
       this.apuracaoSaldoHoristagroupBox.Location = new System.Drawing.Point(4, 457);
@@ -712,8 +712,8 @@ namespace Folha
       // considerarHorasEfetivamenteTrabalhadasCheckBox
       // 
       this.considerarHorasEfetivamenteTrabalhadasCheckBox.AutoSize = true;
-      this.formDataBinder.SetBindActions(this.considerarHorasEfetivamenteTrabalhadasCheckBox, ELDETEC.Windows.Forms.DataBindActions.ToPropertyAndFromProperty);
-      this.formDataBinder.SetBindFormat(this.considerarHorasEfetivamenteTrabalhadasCheckBox, ELDETEC.Windows.Forms.DataBindFormat.Default);
+      this.formDataBinder.SetBindActions(this.considerarHorasEfetivamenteTrabalhadasCheckBox, WK.Windows.Forms.DataBindActions.ToPropertyAndFromProperty);
+      this.formDataBinder.SetBindFormat(this.considerarHorasEfetivamenteTrabalhadasCheckBox, WK.Windows.Forms.DataBindFormat.Default);
       this.formDataBinder.SetBindProperty(this.considerarHorasEfetivamenteTrabalhadasCheckBox, null);
       this.considerarHorasEfetivamenteTrabalhadasCheckBox.Location = new System.Drawing.Point(5, 25);
       this.considerarHorasEfetivamenteTrabalhadasCheckBox.Name = "considerarHorasEfetivamenteTrabalhadasCheckBox";
@@ -726,8 +726,8 @@ namespace Folha
       // considerarHoraNotComoDiuCheckBox
       // 
       this.considerarHoraNotComoDiuCheckBox.AutoSize = true;
-      this.formDataBinder.SetBindActions(this.considerarHoraNotComoDiuCheckBox, ELDETEC.Windows.Forms.DataBindActions.ToPropertyAndFromProperty);
-      this.formDataBinder.SetBindFormat(this.considerarHoraNotComoDiuCheckBox, ELDETEC.Windows.Forms.DataBindFormat.Default);
+      this.formDataBinder.SetBindActions(this.considerarHoraNotComoDiuCheckBox, WK.Windows.Forms.DataBindActions.ToPropertyAndFromProperty);
+      this.formDataBinder.SetBindFormat(this.considerarHoraNotComoDiuCheckBox, WK.Windows.Forms.DataBindFormat.Default);
       this.formDataBinder.SetBindProperty(this.considerarHoraNotComoDiuCheckBox, null);
       this.considerarHoraNotComoDiuCheckBox.Location = new System.Drawing.Point(9, 360);
       this.considerarHoraNotComoDiuCheckBox.Name = "considerarHoraNotComoDiuCheckBox";
@@ -740,8 +740,8 @@ namespace Folha
       // 
       this.apuracaoPerdaDSRGroupBox.Anchor = ((System.Windows.Forms.AnchorStyles)(((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Left)
                   | System.Windows.Forms.AnchorStyles.Right)));
-      this.formDataBinder.SetBindActions(this.apuracaoPerdaDSRGroupBox, ELDETEC.Windows.Forms.DataBindActions.ToPropertyAndFromProperty);
-      this.formDataBinder.SetBindFormat(this.apuracaoPerdaDSRGroupBox, ELDETEC.Windows.Forms.DataBindFormat.Default);
+      this.formDataBinder.SetBindActions(this.apuracaoPerdaDSRGroupBox, WK.Windows.Forms.DataBindActions.ToPropertyAndFromProperty);
+      this.formDataBinder.SetBindFormat(this.apuracaoPerdaDSRGroupBox, WK.Windows.Forms.DataBindFormat.Default);
       this.formDataBinder.SetBindProperty(this.apuracaoPerdaDSRGroupBox, null);
       this.apuracaoPerdaDSRGroupBox.Controls.Add(this.considerarFolgaReflexoDSRCheckBox);
       this.apuracaoPerdaDSRGroupBox.Controls.Add(this.considerarMesmaSemanaPerdaDSRCheckBox);
@@ -755,8 +755,8 @@ namespace Folha
       // considerarFolgaReflexoDSRCheckBox
       // 
       this.considerarFolgaReflexoDSRCheckBox.AutoSize = true;
-      this.formDataBinder.SetBindActions(this.considerarFolgaReflexoDSRCheckBox, ELDETEC.Windows.Forms.DataBindActions.ToPropertyAndFromProperty);
-      this.formDataBinder.SetBindFormat(this.considerarFolgaReflexoDSRCheckBox, ELDETEC.Windows.Forms.DataBindFormat.Default);
+      this.formDataBinder.SetBindActions(this.considerarFolgaReflexoDSRCheckBox, WK.Windows.Forms.DataBindActions.ToPropertyAndFromProperty);
+      this.formDataBinder.SetBindFormat(this.considerarFolgaReflexoDSRCheckBox, WK.Windows.Forms.DataBindFormat.Default);
       this.formDataBinder.SetBindProperty(this.considerarFolgaReflexoDSRCheckBox, null);
       this.considerarFolgaReflexoDSRCheckBox.Location = new System.Drawing.Point(5, 46);
       this.considerarFolgaReflexoDSRCheckBox.Name = "considerarFolgaReflexoDSRCheckBox";
@@ -769,8 +769,8 @@ namespace Folha
       // considerarMesmaSemanaPerdaDSRCheckBox
       // 
       this.considerarMesmaSemanaPerdaDSRCheckBox.AutoSize = true;
-      this.formDataBinder.SetBindActions(this.considerarMesmaSemanaPerdaDSRCheckBox, ELDETEC.Windows.Forms.DataBindActions.ToPropertyAndFromProperty);
-      this.formDataBinder.SetBindFormat(this.considerarMesmaSemanaPerdaDSRCheckBox, ELDETEC.Windows.Forms.DataBindFormat.Default);
+      this.formDataBinder.SetBindActions(this.considerarMesmaSemanaPerdaDSRCheckBox, WK.Windows.Forms.DataBindActions.ToPropertyAndFromProperty);
+      this.formDataBinder.SetBindFormat(this.considerarMesmaSemanaPerdaDSRCheckBox, WK.Windows.Forms.DataBindFormat.Default);
       this.formDataBinder.SetBindProperty(this.considerarMesmaSemanaPerdaDSRCheckBox, null);
       this.considerarMesmaSemanaPerdaDSRCheckBox.Location = new System.Drawing.Point(5, 22);
       this.considerarMesmaSemanaPerdaDSRCheckBox.Name = "considerarMesmaSemanaPerdaDSRCheckBox";
@@ -783,8 +783,8 @@ namespace Folha
       // considerarReferenciaEmDiasCheckBox
       // 
       this.considerarReferenciaEmDiasCheckBox.AutoSize = true;
-      this.formDataBinder.SetBindActions(this.considerarReferenciaEmDiasCheckBox, ELDETEC.Windows.Forms.DataBindActions.ToPropertyAndFromProperty);
-      this.formDataBinder.SetBindFormat(this.considerarReferenciaEmDiasCheckBox, ELDETEC.Windows.Forms.DataBindFormat.Default);
+      this.formDataBinder.SetBindActions(this.considerarReferenciaEmDiasCheckBox, WK.Windows.Forms.DataBindActions.ToPropertyAndFromProperty);
+      this.formDataBinder.SetBindFormat(this.considerarReferenciaEmDiasCheckBox, WK.Windows.Forms.DataBindFormat.Default);
       this.formDataBinder.SetBindProperty(this.considerarReferenciaEmDiasCheckBox, null);
       this.considerarReferenciaEmDiasCheckBox.Location = new System.Drawing.Point(9, 312);
       this.considerarReferenciaEmDiasCheckBox.Name = "considerarReferenciaEmDiasCheckBox";
@@ -797,8 +797,8 @@ namespace Folha
       // 
       this.groupBox1.Anchor = ((System.Windows.Forms.AnchorStyles)(((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Left)
                   | System.Windows.Forms.AnchorStyles.Right)));
-      this.formDataBinder.SetBindActions(this.groupBox1, ELDETEC.Windows.Forms.DataBindActions.ToPropertyAndFromProperty);
-      this.formDataBinder.SetBindFormat(this.groupBox1, ELDETEC.Windows.Forms.DataBindFormat.Default);
+      this.formDataBinder.SetBindActions(this.groupBox1, WK.Windows.Forms.DataBindActions.ToPropertyAndFromProperty);
+      this.formDataBinder.SetBindFormat(this.groupBox1, WK.Windows.Forms.DataBindFormat.Default);
       this.formDataBinder.SetBindProperty(this.groupBox1, null);
       this.groupBox1.Controls.Add(this.tipoTratativaMesDemissaoComboBox);
       this.groupBox1.Controls.Add(this.label53);
@@ -817,8 +817,8 @@ namespace Folha
       // considerarHEscalaParaHExtraCheckBox
       // 
       this.considerarHEscalaParaHExtraCheckBox.AutoSize = true;
-      this.formDataBinder.SetBindActions(this.considerarHEscalaParaHExtraCheckBox, ELDETEC.Windows.Forms.DataBindActions.ToPropertyAndFromProperty);
-      this.formDataBinder.SetBindFormat(this.considerarHEscalaParaHExtraCheckBox, ELDETEC.Windows.Forms.DataBindFormat.Default);
+      this.formDataBinder.SetBindActions(this.considerarHEscalaParaHExtraCheckBox, WK.Windows.Forms.DataBindActions.ToPropertyAndFromProperty);
+      this.formDataBinder.SetBindFormat(this.considerarHEscalaParaHExtraCheckBox, WK.Windows.Forms.DataBindFormat.Default);
       this.formDataBinder.SetBindProperty(this.considerarHEscalaParaHExtraCheckBox, null);
       this.considerarHEscalaParaHExtraCheckBox.Location = new System.Drawing.Point(5, 126);
       this.considerarHEscalaParaHExtraCheckBox.Name = "considerarHEscalaParaHExtraCheckBox";
@@ -831,7 +831,7 @@ namespace Folha
       // separarHorasDSRCheckBox
       // 
       this.separarHorasDSRCheckBox.AutoSize = true;
-      this.formDataBinder.SetBindActions(this.separarHorasDSRCheckBox, ELDETEC.Windows.Forms.DataBindActions.ToPropertyAndFromProperty);
+      this.formDataBinder.SetBindActions(this.separarHorasDSRCheckBox, WK.Windows.Forms.DataBindActions.ToPropertyAndFromProperty);
 		}
 	}
 }

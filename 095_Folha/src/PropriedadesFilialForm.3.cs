@@ -12,7 +12,7 @@ using ELDETEC.Radar.Decimo;
 using ELDETEC.Radar.Folha.Biz;
 using ELDETEC.Radar.Folha.Objetos;
 using ELDETEC.Radar.Objetos.Validadores;
-using ELDETEC.Windows.Forms.Validators;
+using WK.Windows.Forms.Validators;
 using TipoCentralizacao = ELDETEC.Radar.Objetos.TipoCentralizacao;
 using ELDETEC.Radar.Folha.Windows.Validadores;
 using ELDETEC.Radar.Windows.Loader;
@@ -502,7 +502,7 @@ namespace Folha
                     FilialFolhaBiz.GravaLogAlteracao(offlineFilial, this.propFolha);
                     return true;
                 }
-                catch (ELDETEC.WKConsistenciaException wkexc)
+                catch (WK.WKConsistenciaException wkexc)
                 {
                     this.MessageBox(wkexc.Message);
                 }

@@ -9,7 +9,7 @@ namespace Folha
             //
             // centralizacaoGFIPValidator
             //
-            this.centralizacaoGFIPValidator.CustomValidation += new ELDETEC.Windows.Forms.Validators.CustomValidationEventHandler(this.centralizacaoGFIPValidator_CustomValidation);
+            this.centralizacaoGFIPValidator.CustomValidation += new WK.Windows.Forms.Validators.CustomValidationEventHandler(this.centralizacaoGFIPValidator_CustomValidation);
             //
             // fapCustomValidator
             //
@@ -17,7 +17,7 @@ namespace Folha
             this.fapCustomValidator.CustomMessage = false;
             this.fapCustomValidator.Enabled = true;
             this.fapCustomValidator.ErrorMessage = "O fator acidentário de prevenção deve estar entre 0,5 e 2,0.";
-            this.fapCustomValidator.CustomValidation += new ELDETEC.Windows.Forms.Validators.CustomValidationEventHandler(this.fapCustomValidator_CustomValidation);
+            this.fapCustomValidator.CustomValidation += new WK.Windows.Forms.Validators.CustomValidationEventHandler(this.fapCustomValidator_CustomValidation);
             //
             // anoPatValidator
             //
@@ -25,7 +25,7 @@ namespace Folha
             this.anoPatValidator.CustomMessage = false;
             this.anoPatValidator.Enabled = true;
             this.anoPatValidator.ErrorMessage = "Ano deve ser informado.";
-            this.anoPatValidator.CustomValidation += new ELDETEC.Windows.Forms.Validators.CustomValidationEventHandler(this.anoPAT_CustomValidation);
+            this.anoPatValidator.CustomValidation += new WK.Windows.Forms.Validators.CustomValidationEventHandler(this.anoPAT_CustomValidation);
             //
             // modalidadeServicoProprioValidator
             //
@@ -33,7 +33,7 @@ namespace Folha
             this.modalidadeServicoProprioValidator.CustomMessage = false;
             this.modalidadeServicoProprioValidator.Enabled = true;
             this.modalidadeServicoProprioValidator.ErrorMessage = "Campo \'% da modalidade (Serviço Próprio)\' deve ser informado.";
-            this.modalidadeServicoProprioValidator.CustomValidation += new ELDETEC.Windows.Forms.Validators.CustomValidationEventHandler(this.modalidadeValidator_CustomValidation);
+            this.modalidadeServicoProprioValidator.CustomValidation += new WK.Windows.Forms.Validators.CustomValidationEventHandler(this.modalidadeValidator_CustomValidation);
             //
             // modalidadeRefeicoesTransportadasValidator
             //
@@ -41,7 +41,7 @@ namespace Folha
             this.modalidadeRefeicoesTransportadasValidator.CustomMessage = false;
             this.modalidadeRefeicoesTransportadasValidator.Enabled = true;
             this.modalidadeRefeicoesTransportadasValidator.ErrorMessage = "Campo \'% da modalidade (Refeições Transportadas)\' deve ser informado.";
-            this.modalidadeRefeicoesTransportadasValidator.CustomValidation += new ELDETEC.Windows.Forms.Validators.CustomValidationEventHandler(this.modalidadeValidator_CustomValidation);
+            this.modalidadeRefeicoesTransportadasValidator.CustomValidation += new WK.Windows.Forms.Validators.CustomValidationEventHandler(this.modalidadeValidator_CustomValidation);
             //
             // modalidadeAdmCozinhasValidator
             //
@@ -49,7 +49,7 @@ namespace Folha
             this.modalidadeAdmCozinhasValidator.CustomMessage = false;
             this.modalidadeAdmCozinhasValidator.Enabled = true;
             this.modalidadeAdmCozinhasValidator.ErrorMessage = "Campo \'% da modalidade (Administração de Cozinhas)\' deve ser informado.";
-            this.modalidadeAdmCozinhasValidator.CustomValidation += new ELDETEC.Windows.Forms.Validators.CustomValidationEventHandler(this.modalidadeValidator_CustomValidation);
+            this.modalidadeAdmCozinhasValidator.CustomValidation += new WK.Windows.Forms.Validators.CustomValidationEventHandler(this.modalidadeValidator_CustomValidation);
             //
             // modalidadeRefeicaoConvenioValidator
             //
@@ -57,7 +57,7 @@ namespace Folha
             this.modalidadeRefeicaoConvenioValidator.CustomMessage = false;
             this.modalidadeRefeicaoConvenioValidator.Enabled = true;
             this.modalidadeRefeicaoConvenioValidator.ErrorMessage = "Campo \'% da modalidade (Refeição - Convênio)\' deve ser informado.";
-            this.modalidadeRefeicaoConvenioValidator.CustomValidation += new ELDETEC.Windows.Forms.Validators.CustomValidationEventHandler(this.modalidadeValidator_CustomValidation);
+            this.modalidadeRefeicaoConvenioValidator.CustomValidation += new WK.Windows.Forms.Validators.CustomValidationEventHandler(this.modalidadeValidator_CustomValidation);
             //
             // modalidadeCestaAlimentosValidator
             //
@@ -65,7 +65,7 @@ namespace Folha
             this.modalidadeCestaAlimentosValidator.CustomMessage = false;
             this.modalidadeCestaAlimentosValidator.Enabled = true;
             this.modalidadeCestaAlimentosValidator.ErrorMessage = "Campo \'% da modalidade (Cesta de Alimentos)\' deve ser informado.";
-            this.modalidadeCestaAlimentosValidator.CustomValidation += new ELDETEC.Windows.Forms.Validators.CustomValidationEventHandler(this.modalidadeValidator_CustomValidation);
+            this.modalidadeCestaAlimentosValidator.CustomValidation += new WK.Windows.Forms.Validators.CustomValidationEventHandler(this.modalidadeValidator_CustomValidation);
             //
             // modalidadeAlimentacaoConvenioValidator
             //
@@ -73,7 +73,7 @@ namespace Folha
             this.modalidadeAlimentacaoConvenioValidator.CustomMessage = false;
             this.modalidadeAlimentacaoConvenioValidator.Enabled = true;
             this.modalidadeAlimentacaoConvenioValidator.ErrorMessage = "Campo \'% da modalidade (Alimentação - Convênio)\' deve ser informado.";
-            this.modalidadeAlimentacaoConvenioValidator.CustomValidation += new ELDETEC.Windows.Forms.Validators.CustomValidationEventHandler(this.modalidadeValidator_CustomValidation);
+            this.modalidadeAlimentacaoConvenioValidator.CustomValidation += new WK.Windows.Forms.Validators.CustomValidationEventHandler(this.modalidadeValidator_CustomValidation);
             //
             // radiologiaCustomValidator
             //
@@ -81,7 +81,7 @@ namespace Folha
             this.radiologiaCustomValidator.CustomMessage = false;
             this.radiologiaCustomValidator.Enabled = true;
             this.radiologiaCustomValidator.ErrorMessage = "Campo \'Códigos CBO\' deve ser informado.";
-            this.radiologiaCustomValidator.CustomValidation += new ELDETEC.Windows.Forms.Validators.CustomValidationEventHandler(this.radiologiaCustomValidator_CustomValidation);
+            this.radiologiaCustomValidator.CustomValidation += new WK.Windows.Forms.Validators.CustomValidationEventHandler(this.radiologiaCustomValidator_CustomValidation);
             //
             // referenciaCustomValidator
             //
@@ -89,7 +89,7 @@ namespace Folha
             this.referenciaCustomValidator.CustomMessage = false;
             this.referenciaCustomValidator.Enabled = true;
             this.referenciaCustomValidator.ErrorMessage = "Salários para empregados com referência em dias devem ser selecionados.";
-            this.referenciaCustomValidator.CustomValidation += new ELDETEC.Windows.Forms.Validators.CustomValidationEventHandler(this.referenciaCustomValidator_CustomValidation);
+            this.referenciaCustomValidator.CustomValidation += new WK.Windows.Forms.Validators.CustomValidationEventHandler(this.referenciaCustomValidator_CustomValidation);
             //
             // agendamentoRecolhimentoFGTSCustomValidator
             //
@@ -97,7 +97,7 @@ namespace Folha
             this.agendamentoRecolhimentoFGTSCustomValidator.CustomMessage = false;
             this.agendamentoRecolhimentoFGTSCustomValidator.Enabled = true;
             this.agendamentoRecolhimentoFGTSCustomValidator.ErrorMessage = null;
-            this.agendamentoRecolhimentoFGTSCustomValidator.CustomValidation += new ELDETEC.Windows.Forms.Validators.CustomValidationEventHandler(this.agendamentoRecolhimentoFGTSCustomValidator_CustomValidation);
+            this.agendamentoRecolhimentoFGTSCustomValidator.CustomValidation += new WK.Windows.Forms.Validators.CustomValidationEventHandler(this.agendamentoRecolhimentoFGTSCustomValidator_CustomValidation);
             //
             // debitoAutomaticoFGTSCustomValidator
             //
@@ -105,7 +105,7 @@ namespace Folha
             this.debitoAutomaticoFGTSCustomValidator.CustomMessage = false;
             this.debitoAutomaticoFGTSCustomValidator.Enabled = true;
             this.debitoAutomaticoFGTSCustomValidator.ErrorMessage = null;
-            this.debitoAutomaticoFGTSCustomValidator.CustomValidation += new ELDETEC.Windows.Forms.Validators.CustomValidationEventHandler(this.debitoAutomaticoFGTSCustomValidator_CustomValidation);
+            this.debitoAutomaticoFGTSCustomValidator.CustomValidation += new WK.Windows.Forms.Validators.CustomValidationEventHandler(this.debitoAutomaticoFGTSCustomValidator_CustomValidation);
             //
             // servicosSMSCustomValidator
             //
@@ -113,7 +113,7 @@ namespace Folha
             this.servicosSMSCustomValidator.CustomMessage = false;
             this.servicosSMSCustomValidator.Enabled = true;
             this.servicosSMSCustomValidator.ErrorMessage = null;
-            this.servicosSMSCustomValidator.CustomValidation += new ELDETEC.Windows.Forms.Validators.CustomValidationEventHandler(this.servicosSMSCustomValidator_CustomValidation);
+            this.servicosSMSCustomValidator.CustomValidation += new WK.Windows.Forms.Validators.CustomValidationEventHandler(this.servicosSMSCustomValidator_CustomValidation);
             //
             // dataVencimentoONGCustomValidator
             //
@@ -121,7 +121,7 @@ namespace Folha
             this.dataVencimentoONGCustomValidator.CustomMessage = false;
             this.dataVencimentoONGCustomValidator.Enabled = true;
             this.dataVencimentoONGCustomValidator.ErrorMessage = null;
-            this.dataVencimentoONGCustomValidator.CustomValidation += new ELDETEC.Windows.Forms.Validators.CustomValidationEventHandler(this.dataVencimentoONGCustomValidator_CustomValidation);
+            this.dataVencimentoONGCustomValidator.CustomValidation += new WK.Windows.Forms.Validators.CustomValidationEventHandler(this.dataVencimentoONGCustomValidator_CustomValidation);
             //
             // visualizacaoComprovantesCustomValidator
             //
@@ -130,7 +130,7 @@ namespace Folha
             this.visualizacaoComprovantesCustomValidator.Enabled = true;
             this.visualizacaoComprovantesCustomValidator.ErrorMessage = "Quando marcada a opção \"Visualizar comprovantes a partir de:\", deve ser informado" +
     " o ano.";
-            this.visualizacaoComprovantesCustomValidator.CustomValidation += new ELDETEC.Windows.Forms.Validators.CustomValidationEventHandler(this.visualizacaoComprovantesCustomValidator_CustomValidation);
+            this.visualizacaoComprovantesCustomValidator.CustomValidation += new WK.Windows.Forms.Validators.CustomValidationEventHandler(this.visualizacaoComprovantesCustomValidator_CustomValidation);
             //
             // visualizacaoRecibosCustomValidator
             //
@@ -139,7 +139,7 @@ namespace Folha
             this.visualizacaoRecibosCustomValidator.Enabled = true;
             this.visualizacaoRecibosCustomValidator.ErrorMessage = "Quando marcada a opção \"Visualizar recibos a partir de:\", deve ser informado o me" +
     "s/ano.";
-            this.visualizacaoRecibosCustomValidator.CustomValidation += new ELDETEC.Windows.Forms.Validators.CustomValidationEventHandler(this.visualizacaoRecibosCustomValidator_CustomValidation);
+            this.visualizacaoRecibosCustomValidator.CustomValidation += new WK.Windows.Forms.Validators.CustomValidationEventHandler(this.visualizacaoRecibosCustomValidator_CustomValidation);
             //
             // dataVisualizacaoComprovantesCustomValidator
             //
@@ -147,7 +147,7 @@ namespace Folha
             this.dataVisualizacaoComprovantesCustomValidator.CustomMessage = false;
             this.dataVisualizacaoComprovantesCustomValidator.Enabled = true;
             this.dataVisualizacaoComprovantesCustomValidator.ErrorMessage = "O ano para visualização de comprovantes deve ser um ano válido.";
-            this.dataVisualizacaoComprovantesCustomValidator.CustomValidation += new ELDETEC.Windows.Forms.Validators.CustomValidationEventHandler(this.dataVisualizacaoComprovantesCustomValidator_CustomValidation);
+            this.dataVisualizacaoComprovantesCustomValidator.CustomValidation += new WK.Windows.Forms.Validators.CustomValidationEventHandler(this.dataVisualizacaoComprovantesCustomValidator_CustomValidation);
             //
             // percentualPATCustomValidator
             //
@@ -155,14 +155,14 @@ namespace Folha
             this.percentualPATCustomValidator.CustomMessage = false;
             this.percentualPATCustomValidator.Enabled = false;
             this.percentualPATCustomValidator.ErrorMessage = null;
-            this.percentualPATCustomValidator.CustomValidation += new ELDETEC.Windows.Forms.Validators.CustomValidationEventHandler(this.percentualPATCustomValidator_CustomValidation);
+            this.percentualPATCustomValidator.CustomValidation += new WK.Windows.Forms.Validators.CustomValidationEventHandler(this.percentualPATCustomValidator_CustomValidation);
             //
             // tipoTratativaMesDemissaoComboBox
             //
             this.tipoTratativaMesDemissaoComboBox.AutoCompleteMode = System.Windows.Forms.AutoCompleteMode.Append;
             this.tipoTratativaMesDemissaoComboBox.AutoCompleteSource = System.Windows.Forms.AutoCompleteSource.ListItems;
-            this.formDataBinder.SetBindActions(this.tipoTratativaMesDemissaoComboBox, ELDETEC.Windows.Forms.DataBindActions.Read);
-            this.formDataBinder.SetBindFormat(this.tipoTratativaMesDemissaoComboBox, ELDETEC.Windows.Forms.DataBindFormat.None);
+            this.formDataBinder.SetBindActions(this.tipoTratativaMesDemissaoComboBox, WK.Windows.Forms.DataBindActions.Read);
+            this.formDataBinder.SetBindFormat(this.tipoTratativaMesDemissaoComboBox, WK.Windows.Forms.DataBindFormat.None);
             this.formDataBinder.SetBindProperty(this.tipoTratativaMesDemissaoComboBox, null);
             this.tipoTratativaMesDemissaoComboBox.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
             this.tipoTratativaMesDemissaoComboBox.Enabled = false;
@@ -176,8 +176,8 @@ namespace Folha
             // label53
             //
             this.label53.AutoSize = true;
-            this.formDataBinder.SetBindActions(this.label53, ELDETEC.Windows.Forms.DataBindActions.Read);
-            this.formDataBinder.SetBindFormat(this.label53, ELDETEC.Windows.Forms.DataBindFormat.None);
+            this.formDataBinder.SetBindActions(this.label53, WK.Windows.Forms.DataBindActions.Read);
+            this.formDataBinder.SetBindFormat(this.label53, WK.Windows.Forms.DataBindFormat.None);
             this.formDataBinder.SetBindProperty(this.label53, null);
             this.label53.Location = new System.Drawing.Point(3, 76);
             this.label53.Name = "label53";
@@ -187,8 +187,8 @@ namespace Folha
             //
             // PropriedadesFilialForm
             //
-            this.formDataBinder.SetBindActions(this, ELDETEC.Windows.Forms.DataBindActions.Read);
-            this.formDataBinder.SetBindFormat(this, ELDETEC.Windows.Forms.DataBindFormat.None);
+            this.formDataBinder.SetBindActions(this, WK.Windows.Forms.DataBindActions.Read);
+            this.formDataBinder.SetBindFormat(this, WK.Windows.Forms.DataBindFormat.None);
             this.formDataBinder.SetBindProperty(this, null);
             this.ClientSize = new System.Drawing.Size(750, 629);
             this.Controls.Add(this.propriedadesFilialTabControl);

@@ -7,23 +7,23 @@ namespace Folha
         private void InitializeComponent()
         {
             this.components = new System.ComponentModel.Container();
-            this.propriedadesFilialTabControl = new ELDETEC.Windows.Forms.WKTabControl();
+            this.propriedadesFilialTabControl = new WK.Windows.Forms.WKTabControl();
             this.geralTabPage = new System.Windows.Forms.TabPage();
             this.contratacaoAprendizComboBox = new ELDETEC.Radar.Folha.Windows.TipoContratacaoAprendizComboBox();
             this.contratacaoDeficienteComboBox = new ELDETEC.Radar.Folha.Windows.TipoContratacaoDeficienteComboBox();
             this.contratacaoPorEntidadeEducativaCheckBox = new System.Windows.Forms.CheckBox();
             this.label52 = new System.Windows.Forms.Label();
             this.label51 = new System.Windows.Forms.Label();
-            this.numeroEmpresaTrabalhoTemporarioTextBox = new ELDETEC.Windows.Forms.WKTextBox();
+            this.numeroEmpresaTrabalhoTemporarioTextBox = new WK.Windows.Forms.WKTextBox();
             this.label50 = new System.Windows.Forms.Label();
             this.tipoRegistroEletronicoComboBox = new ELDETEC.Radar.Folha.Windows.TipoRegistroEletronicoComboBox();
             this.label48 = new System.Windows.Forms.Label();
             this.acordoInternacionalCheckBox = new System.Windows.Forms.CheckBox();
-            this.gradeLabel = new ELDETEC.Windows.Forms.WKToolTipLabel(this.components);
+            this.gradeLabel = new WK.Windows.Forms.WKToolTipLabel(this.components);
             this.label46 = new System.Windows.Forms.Label();
             this.tipoSistemaPontoComboBox = new ELDETEC.Radar.Folha.Windows.TipoSistemaPontoComboBox();
-            this.encerramentoRAISTextBox = new ELDETEC.Windows.Forms.DataTextBox();
-            this.fimAtividadesTextBox = new ELDETEC.Windows.Forms.DataTextBox();
+            this.encerramentoRAISTextBox = new WK.Windows.Forms.DataTextBox();
+            this.fimAtividadesTextBox = new WK.Windows.Forms.DataTextBox();
             this.label45 = new System.Windows.Forms.Label();
             this.label44 = new System.Windows.Forms.Label();
             this.label26 = new System.Windows.Forms.Label();
@@ -36,13 +36,13 @@ namespace Folha
             this.centralizacaoRAISTipoCentralizacaoComboBox = new ELDETEC.Radar.Folha.Windows.TipoCentralizacaoComboBox();
             this.centralizacaoRAISLabel = new System.Windows.Forms.Label();
             this.ongTabPage = new System.Windows.Forms.TabPage();
-            this.paginaDOUTextBox = new ELDETEC.Windows.Forms.WKTextBox();
-            this.dataPublicacaoTextBox = new ELDETEC.Windows.Forms.DataTextBox();
-            this.dataRenovacaoTextBox = new ELDETEC.Windows.Forms.DataTextBox();
-            this.protocoloTextBox = new ELDETEC.Windows.Forms.WKTextBox();
-            this.dataVencimentoTextBox = new ELDETEC.Windows.Forms.DataTextBox();
-            this.dataEmissaoTextBox = new ELDETEC.Windows.Forms.DataTextBox();
-            this.numeroCertificadoTextBox = new ELDETEC.Windows.Forms.WKTextBox();
+            this.paginaDOUTextBox = new WK.Windows.Forms.WKTextBox();
+            this.dataPublicacaoTextBox = new WK.Windows.Forms.DataTextBox();
+            this.dataRenovacaoTextBox = new WK.Windows.Forms.DataTextBox();
+            this.protocoloTextBox = new WK.Windows.Forms.WKTextBox();
+            this.dataVencimentoTextBox = new WK.Windows.Forms.DataTextBox();
+            this.dataEmissaoTextBox = new WK.Windows.Forms.DataTextBox();
+            this.numeroCertificadoTextBox = new WK.Windows.Forms.WKTextBox();
             this.paginaDOULabel = new System.Windows.Forms.Label();
             this.publicacaoLabel = new System.Windows.Forms.Label();
             this.renovacaoLabel = new System.Windows.Forms.Label();
@@ -61,31 +61,31 @@ namespace Folha
             this.simplesCheckBox = new System.Windows.Forms.CheckBox();
             this.divisor = new System.Windows.Forms.Label();
             this.label27 = new System.Windows.Forms.Label();
-            this.competenciaGPSTextBox = new ELDETEC.Windows.Forms.DataTextBox();
-            this.fapValorTextBox = new ELDETEC.Windows.Forms.WKValorTextBox();
+            this.competenciaGPSTextBox = new WK.Windows.Forms.DataTextBox();
+            this.fapValorTextBox = new WK.Windows.Forms.WKValorTextBox();
             this.okButton = new System.Windows.Forms.Button();
             this.label24 = new System.Windows.Forms.Label();
             this.label20 = new System.Windows.Forms.Label();
             this.producaoRuralButton = new System.Windows.Forms.Button();
             this.adicionaisRatButton = new System.Windows.Forms.Button();
-            this.gpsCooperativasValorTextBox = new ELDETEC.Windows.Forms.WKValorTextBox();
+            this.gpsCooperativasValorTextBox = new WK.Windows.Forms.WKValorTextBox();
             this.gpsCooperativasLabel = new System.Windows.Forms.Label();
-            this.aliquotaConveniosTextBox = new ELDETEC.Windows.Forms.WKValorTextBox();
+            this.aliquotaConveniosTextBox = new WK.Windows.Forms.WKValorTextBox();
             this.label32 = new System.Windows.Forms.Label();
             this.label33 = new System.Windows.Forms.Label();
-            this.gpsContrIndividuaisValorTextBox = new ELDETEC.Windows.Forms.WKValorTextBox();
+            this.gpsContrIndividuaisValorTextBox = new WK.Windows.Forms.WKValorTextBox();
             this.gpsContrIndividuaisLabel = new System.Windows.Forms.Label();
             this.label17 = new System.Windows.Forms.Label();
             this.codigoPagamentoGPSTextBox = new ELDETEC.Radar.Windows.PagamentoGPSTextBox();
-            this.codigoPagamentoLabel = new ELDETEC.Windows.Forms.WKToolTipLabel(this.components);
+            this.codigoPagamentoLabel = new WK.Windows.Forms.WKToolTipLabel(this.components);
             this.codigoTerceiroFPASTextBox = new ELDETEC.Radar.Windows.TerceiroFPASTextBox();
-            this.codigoTerceiroLabel = new ELDETEC.Windows.Forms.WKToolTipLabel(this.components);
+            this.codigoTerceiroLabel = new WK.Windows.Forms.WKToolTipLabel(this.components);
             this.codigoFPASTextBox = new ELDETEC.Radar.Windows.FPASTextBox();
-            this.codigoFPASLabel = new ELDETEC.Windows.Forms.WKToolTipLabel(this.components);
-            this.gpsDiretoresValorTextBox = new ELDETEC.Windows.Forms.WKValorTextBox();
-            this.gpsEmpresaValorTextBox = new ELDETEC.Windows.Forms.WKValorTextBox();
-            this.aliquotaRATValorTextBox = new ELDETEC.Windows.Forms.WKValorTextBox();
-            this.aliquotaTerceiroValorTextBox = new ELDETEC.Windows.Forms.WKValorTextBox();
+            this.codigoFPASLabel = new WK.Windows.Forms.WKToolTipLabel(this.components);
+            this.gpsDiretoresValorTextBox = new WK.Windows.Forms.WKValorTextBox();
+            this.gpsEmpresaValorTextBox = new WK.Windows.Forms.WKValorTextBox();
+            this.aliquotaRATValorTextBox = new WK.Windows.Forms.WKValorTextBox();
+            this.aliquotaTerceiroValorTextBox = new WK.Windows.Forms.WKValorTextBox();
             this.gpsDiretoresLabel = new System.Windows.Forms.Label();
             this.aliquotaSATLabel = new System.Windows.Forms.Label();
             this.gpsEmpresaLabel = new System.Windows.Forms.Label();
@@ -107,7 +107,7 @@ namespace Folha
             this.label42 = new System.Windows.Forms.Label();
             this.tipoDesoneracaoDARFComboBox = new ELDETEC.Windows.Forms.BaseEnumComboBox();
             this.label25 = new System.Windows.Forms.Label();
-            this.aliquotaImpostoTextBox = new ELDETEC.Windows.Forms.WKValorTextBox();
+            this.aliquotaImpostoTextBox = new WK.Windows.Forms.WKValorTextBox();
             this.label29 = new System.Windows.Forms.Label();
             this.fgtsTabPage = new System.Windows.Forms.TabPage();
             this.eSocialGroupBox = new System.Windows.Forms.GroupBox();
@@ -117,24 +117,24 @@ namespace Folha
             this.fgtsEmFinanciamentoCheckBox = new System.Windows.Forms.CheckBox();
             this.label43 = new System.Windows.Forms.Label();
             this.tipoContaBancariaComboBox = new ELDETEC.Radar.Windows.TipoContaBancariaComboBox();
-            this.codigoEmpresaFGTSTextBox = new ELDETEC.Windows.Forms.WKTextBox();
+            this.codigoEmpresaFGTSTextBox = new WK.Windows.Forms.WKTextBox();
             this.codigoEmpresaFGTSLabel = new System.Windows.Forms.Label();
-            this.agenciaTextBox = new ELDETEC.Windows.Forms.WKTextBox();
+            this.agenciaTextBox = new WK.Windows.Forms.WKTextBox();
             this.agenciaLabel = new System.Windows.Forms.Label();
             this.tipoModalidadEnumComboBox = new ELDETEC.Windows.Forms.BaseEnumComboBox();
-            this.bancoTextBox = new ELDETEC.Windows.Forms.WKTextBox();
+            this.bancoTextBox = new WK.Windows.Forms.WKTextBox();
             this.label18 = new System.Windows.Forms.Label();
             this.label31 = new System.Windows.Forms.Label();
             this.bancoLabel = new System.Windows.Forms.Label();
-            this.codigoRecolhimentoLabel = new ELDETEC.Windows.Forms.WKToolTipLabel(this.components);
+            this.codigoRecolhimentoLabel = new WK.Windows.Forms.WKToolTipLabel(this.components);
             this.codigoRecolhimentoTextBox = new ELDETEC.Radar.Windows.RecolhimentoTextBox();
             this.label6 = new System.Windows.Forms.Label();
             this.AdicionaisGroupBox = new System.Windows.Forms.GroupBox();
             this.liminarCheckBox = new System.Windows.Forms.CheckBox();
             this.faturamentoCheckBox = new System.Windows.Forms.CheckBox();
             this.label12 = new System.Windows.Forms.Label();
-            this.adicionalMultaRescisoriaValorTextBox = new ELDETEC.Windows.Forms.WKValorTextBox();
-            this.adicionalFGTSValorTextBox = new ELDETEC.Windows.Forms.WKValorTextBox();
+            this.adicionalMultaRescisoriaValorTextBox = new WK.Windows.Forms.WKValorTextBox();
+            this.adicionalFGTSValorTextBox = new WK.Windows.Forms.WKValorTextBox();
             this.multaRescisoriaLabel = new System.Windows.Forms.Label();
             this.FGTSLabel = new System.Windows.Forms.Label();
             this.label13 = new System.Windows.Forms.Label();
@@ -166,17 +166,17 @@ namespace Folha
             this.proporcionalizarIRRFDesFeriasCheckBox = new System.Windows.Forms.CheckBox();
             this.regimeParcialFeriasCheckBox = new System.Windows.Forms.CheckBox();
             this.feriasRadiologiaGroupBox = new System.Windows.Forms.GroupBox();
-            this.descricaoCBOLabel = new ELDETEC.Windows.Forms.WKToolTipLabel(this.components);
+            this.descricaoCBOLabel = new WK.Windows.Forms.WKToolTipLabel(this.components);
             this.label49 = new System.Windows.Forms.Label();
             this.considerarFeriasRadiologiaCheckBox = new System.Windows.Forms.CheckBox();
             this.codigoCBOTextBox = new ELDETEC.Radar.Windows.CBOTextBoxSelecaoMultipla();
             this.valeTransporteTabPage = new System.Windows.Forms.TabPage();
             this.demonstrarTotalVTCheckBox = new System.Windows.Forms.CheckBox();
             this.propVTCheckBox = new System.Windows.Forms.CheckBox();
-            this.idVBServicosTextBox = new ELDETEC.Windows.Forms.WKTextBox();
+            this.idVBServicosTextBox = new WK.Windows.Forms.WKTextBox();
             this.label19 = new System.Windows.Forms.Label();
             this.label30 = new System.Windows.Forms.Label();
-            this.percentualVTTextBox = new ELDETEC.Windows.Forms.WKValorTextBox();
+            this.percentualVTTextBox = new WK.Windows.Forms.WKValorTextBox();
             this.label28 = new System.Windows.Forms.Label();
             this.label16 = new System.Windows.Forms.Label();
             this.descontarVTUnicoEventoCheckBox = new System.Windows.Forms.CheckBox();
@@ -219,11 +219,11 @@ namespace Folha
             this.dadosPessoaisCheckBox = new System.Windows.Forms.CheckBox();
             this.reciboPagamentoCheckBox = new System.Windows.Forms.CheckBox();
             this.documentosCheckBox = new System.Windows.Forms.CheckBox();
-            this.dataVisualizacaoRecibosTextBox = new ELDETEC.Windows.Forms.DataTextBox();
+            this.dataVisualizacaoRecibosTextBox = new WK.Windows.Forms.DataTextBox();
             this.enderecoCheckBox = new System.Windows.Forms.CheckBox();
             this.visualizarRecibosCheckBox = new System.Windows.Forms.CheckBox();
             this.visualizarComprovantesCheckBox = new System.Windows.Forms.CheckBox();
-            this.dataVisualizacaoComprovantesTextBox = new ELDETEC.Windows.Forms.WKTextBox();
+            this.dataVisualizacaoComprovantesTextBox = new WK.Windows.Forms.WKTextBox();
             this.permRWContIndTabPage = new System.Windows.Forms.TabPage();
             this.desconsiderarSabadoCICheckBox = new System.Windows.Forms.CheckBox();
             this.leiauteRPCIComboBox = new ELDETEC.Radar.Windows.LeiauteComboBox();
@@ -231,28 +231,28 @@ namespace Folha
             this.comprovanteRendimentosCICheckBox = new System.Windows.Forms.CheckBox();
             this.diasAnterioresPagamentoCILabel = new System.Windows.Forms.Label();
             this.reciboPagamentoCICheckBox = new System.Windows.Forms.CheckBox();
-            this.dataVisualizacaoRecibosCITextBox = new ELDETEC.Windows.Forms.DataTextBox();
+            this.dataVisualizacaoRecibosCITextBox = new WK.Windows.Forms.DataTextBox();
             this.visualizarRecibosCICheckBox = new System.Windows.Forms.CheckBox();
             this.visualizarComprovantesCICheckBox = new System.Windows.Forms.CheckBox();
-            this.dataVisualizacaoComprovantesCITextBox = new ELDETEC.Windows.Forms.WKTextBox();
+            this.dataVisualizacaoComprovantesCITextBox = new WK.Windows.Forms.WKTextBox();
             this.tipoDiasAnterioresPagamentoCIComboBox = new ELDETEC.Radar.Folha.Windows.TipoDiasAnterioresPagamentoComboBox();
             this.PATtabPage = new System.Windows.Forms.TabPage();
             this.groupBox2 = new System.Windows.Forms.GroupBox();
-            this.modalidadeRefeicoesTransportadasTextBox = new ELDETEC.Windows.Forms.WKTextBox();
+            this.modalidadeRefeicoesTransportadasTextBox = new WK.Windows.Forms.WKTextBox();
             this.modalidadeRefeicoesTransportadasLabel = new System.Windows.Forms.Label();
             this.participaPATCheckBox = new System.Windows.Forms.CheckBox();
-            this.anoPATTextBox = new ELDETEC.Windows.Forms.WKTextBox();
+            this.anoPATTextBox = new WK.Windows.Forms.WKTextBox();
             this.label35 = new System.Windows.Forms.Label();
             this.label34 = new System.Windows.Forms.Label();
-            this.modalidadeAlimentacaoConvenioTextBox = new ELDETEC.Windows.Forms.WKTextBox();
-            this.modalidadeCestaAlimentosTextBox = new ELDETEC.Windows.Forms.WKTextBox();
+            this.modalidadeAlimentacaoConvenioTextBox = new WK.Windows.Forms.WKTextBox();
+            this.modalidadeCestaAlimentosTextBox = new WK.Windows.Forms.WKTextBox();
             this.label36 = new System.Windows.Forms.Label();
-            this.modalidadeRefeicaoConvenioTextBox = new ELDETEC.Windows.Forms.WKTextBox();
+            this.modalidadeRefeicaoConvenioTextBox = new WK.Windows.Forms.WKTextBox();
             this.label37 = new System.Windows.Forms.Label();
-            this.modalidadeAdmCozinhasTextBox = new ELDETEC.Windows.Forms.WKTextBox();
-            this.participantesAcimaCincoSalariosTextBox = new ELDETEC.Windows.Forms.WKTextBox();
-            this.participantesAteCincoSalariosTextBox = new ELDETEC.Windows.Forms.WKTextBox();
-            this.modalidadeServicoProprioTextBox = new ELDETEC.Windows.Forms.WKTextBox();
+            this.modalidadeAdmCozinhasTextBox = new WK.Windows.Forms.WKTextBox();
+            this.participantesAcimaCincoSalariosTextBox = new WK.Windows.Forms.WKTextBox();
+            this.participantesAteCincoSalariosTextBox = new WK.Windows.Forms.WKTextBox();
+            this.modalidadeServicoProprioTextBox = new WK.Windows.Forms.WKTextBox();
             this.label41 = new System.Windows.Forms.Label();
             this.label38 = new System.Windows.Forms.Label();
             this.label40 = new System.Windows.Forms.Label();
@@ -260,35 +260,35 @@ namespace Folha
             this.label1 = new System.Windows.Forms.Label();
             this.cancelarButton = new System.Windows.Forms.Button();
             this.codigoFilialTextBox = new ELDETEC.Radar.Windows.FilialTextBox();
-            this.filialLabel = new ELDETEC.Windows.Forms.WKToolTipLabel(this.components);
+            this.filialLabel = new WK.Windows.Forms.WKToolTipLabel(this.components);
             this.aplicarButton = new System.Windows.Forms.Button();
-            this.formValidator = new ELDETEC.Windows.Forms.Validators.FormValidator();
-            this.tiposSistemaPontoValidator = new ELDETEC.Windows.Forms.Validators.CustomValidator();
-            this.tipoRegistroEletronicoValidator = new ELDETEC.Windows.Forms.Validators.CustomValidator();
-            this.bancoNumericValidator = new ELDETEC.Windows.Forms.Validators.NumericValidator();
-            this.agenciaNumericValidator = new ELDETEC.Windows.Forms.Validators.NumericValidator();
-            this.codigoEmpresaFgtsNumericValidator = new ELDETEC.Windows.Forms.Validators.NumericValidator();
-            this.centralizacaoRAISValidator = new ELDETEC.Windows.Forms.Validators.CustomValidator();
-            this.centralizacaoGFIPValidator = new ELDETEC.Windows.Forms.Validators.CustomValidator();
-            this.fapCustomValidator = new ELDETEC.Windows.Forms.Validators.CustomValidator();
-            this.anoPatValidator = new ELDETEC.Windows.Forms.Validators.CustomValidator();
-            this.modalidadeServicoProprioValidator = new ELDETEC.Windows.Forms.Validators.CustomValidator();
-            this.modalidadeRefeicoesTransportadasValidator = new ELDETEC.Windows.Forms.Validators.CustomValidator();
-            this.modalidadeAdmCozinhasValidator = new ELDETEC.Windows.Forms.Validators.CustomValidator();
-            this.modalidadeRefeicaoConvenioValidator = new ELDETEC.Windows.Forms.Validators.CustomValidator();
-            this.modalidadeCestaAlimentosValidator = new ELDETEC.Windows.Forms.Validators.CustomValidator();
-            this.modalidadeAlimentacaoConvenioValidator = new ELDETEC.Windows.Forms.Validators.CustomValidator();
-            this.radiologiaCustomValidator = new ELDETEC.Windows.Forms.Validators.CustomValidator();
-            this.referenciaCustomValidator = new ELDETEC.Windows.Forms.Validators.CustomValidator();
-            this.agendamentoRecolhimentoFGTSCustomValidator = new ELDETEC.Windows.Forms.Validators.CustomValidator();
-            this.debitoAutomaticoFGTSCustomValidator = new ELDETEC.Windows.Forms.Validators.CustomValidator();
-            this.servicosSMSCustomValidator = new ELDETEC.Windows.Forms.Validators.CustomValidator();
-            this.dataVencimentoONGCustomValidator = new ELDETEC.Windows.Forms.Validators.CustomValidator();
-            this.visualizacaoComprovantesCustomValidator = new ELDETEC.Windows.Forms.Validators.CustomValidator();
-            this.visualizacaoRecibosCustomValidator = new ELDETEC.Windows.Forms.Validators.CustomValidator();
-            this.dataVisualizacaoComprovantesCustomValidator = new ELDETEC.Windows.Forms.Validators.CustomValidator();
-            this.percentualPATCustomValidator = new ELDETEC.Windows.Forms.Validators.CustomValidator();
-            this.formDataBinder = new ELDETEC.Windows.Forms.FormDataBinder();
+            this.formValidator = new WK.Windows.Forms.Validators.FormValidator();
+            this.tiposSistemaPontoValidator = new WK.Windows.Forms.Validators.CustomValidator();
+            this.tipoRegistroEletronicoValidator = new WK.Windows.Forms.Validators.CustomValidator();
+            this.bancoNumericValidator = new WK.Windows.Forms.Validators.NumericValidator();
+            this.agenciaNumericValidator = new WK.Windows.Forms.Validators.NumericValidator();
+            this.codigoEmpresaFgtsNumericValidator = new WK.Windows.Forms.Validators.NumericValidator();
+            this.centralizacaoRAISValidator = new WK.Windows.Forms.Validators.CustomValidator();
+            this.centralizacaoGFIPValidator = new WK.Windows.Forms.Validators.CustomValidator();
+            this.fapCustomValidator = new WK.Windows.Forms.Validators.CustomValidator();
+            this.anoPatValidator = new WK.Windows.Forms.Validators.CustomValidator();
+            this.modalidadeServicoProprioValidator = new WK.Windows.Forms.Validators.CustomValidator();
+            this.modalidadeRefeicoesTransportadasValidator = new WK.Windows.Forms.Validators.CustomValidator();
+            this.modalidadeAdmCozinhasValidator = new WK.Windows.Forms.Validators.CustomValidator();
+            this.modalidadeRefeicaoConvenioValidator = new WK.Windows.Forms.Validators.CustomValidator();
+            this.modalidadeCestaAlimentosValidator = new WK.Windows.Forms.Validators.CustomValidator();
+            this.modalidadeAlimentacaoConvenioValidator = new WK.Windows.Forms.Validators.CustomValidator();
+            this.radiologiaCustomValidator = new WK.Windows.Forms.Validators.CustomValidator();
+            this.referenciaCustomValidator = new WK.Windows.Forms.Validators.CustomValidator();
+            this.agendamentoRecolhimentoFGTSCustomValidator = new WK.Windows.Forms.Validators.CustomValidator();
+            this.debitoAutomaticoFGTSCustomValidator = new WK.Windows.Forms.Validators.CustomValidator();
+            this.servicosSMSCustomValidator = new WK.Windows.Forms.Validators.CustomValidator();
+            this.dataVencimentoONGCustomValidator = new WK.Windows.Forms.Validators.CustomValidator();
+            this.visualizacaoComprovantesCustomValidator = new WK.Windows.Forms.Validators.CustomValidator();
+            this.visualizacaoRecibosCustomValidator = new WK.Windows.Forms.Validators.CustomValidator();
+            this.dataVisualizacaoComprovantesCustomValidator = new WK.Windows.Forms.Validators.CustomValidator();
+            this.percentualPATCustomValidator = new WK.Windows.Forms.Validators.CustomValidator();
+            this.formDataBinder = new WK.Windows.Forms.FormDataBinder();
             this.tipoTratativaMesDemissaoComboBox = new ELDETEC.Radar.Folha.Windows.TipoTratativaMesParcialComboBox();
             this.label53 = new System.Windows.Forms.Label();
             this.propriedadesFilialTabControl.SuspendLayout();
@@ -327,8 +327,8 @@ namespace Folha
             this.propriedadesFilialTabControl.Anchor = ((System.Windows.Forms.AnchorStyles)((((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Bottom)
                         | System.Windows.Forms.AnchorStyles.Left)
                         | System.Windows.Forms.AnchorStyles.Right)));
-            this.formDataBinder.SetBindActions(this.propriedadesFilialTabControl, ELDETEC.Windows.Forms.DataBindActions.None);
-            this.formDataBinder.SetBindFormat(this.propriedadesFilialTabControl, ELDETEC.Windows.Forms.DataBindFormat.None);
+            this.formDataBinder.SetBindActions(this.propriedadesFilialTabControl, WK.Windows.Forms.DataBindActions.None);
+            this.formDataBinder.SetBindFormat(this.propriedadesFilialTabControl, WK.Windows.Forms.DataBindFormat.None);
             this.formDataBinder.SetBindProperty(this.propriedadesFilialTabControl, null);
             this.propriedadesFilialTabControl.Controls.Add(this.geralTabPage);
             this.propriedadesFilialTabControl.Controls.Add(this.ongTabPage);
@@ -389,8 +389,8 @@ namespace Folha
             // 
             this.contratacaoAprendizComboBox.AutoCompleteMode = System.Windows.Forms.AutoCompleteMode.Append;
             this.contratacaoAprendizComboBox.AutoCompleteSource = System.Windows.Forms.AutoCompleteSource.ListItems;
-            this.formDataBinder.SetBindActions(this.contratacaoAprendizComboBox, ELDETEC.Windows.Forms.DataBindActions.None);
-            this.formDataBinder.SetBindFormat(this.contratacaoAprendizComboBox, ELDETEC.Windows.Forms.DataBindFormat.None);
+            this.formDataBinder.SetBindActions(this.contratacaoAprendizComboBox, WK.Windows.Forms.DataBindActions.None);
+            this.formDataBinder.SetBindFormat(this.contratacaoAprendizComboBox, WK.Windows.Forms.DataBindFormat.None);
             this.formDataBinder.SetBindProperty(this.contratacaoAprendizComboBox, null);
             this.contratacaoAprendizComboBox.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
             this.contratacaoAprendizComboBox.Filtro = new string[0];
@@ -405,8 +405,8 @@ namespace Folha
             // 
             this.contratacaoDeficienteComboBox.AutoCompleteMode = System.Windows.Forms.AutoCompleteMode.Append;
             this.contratacaoDeficienteComboBox.AutoCompleteSource = System.Windows.Forms.AutoCompleteSource.ListItems;
-            this.formDataBinder.SetBindActions(this.contratacaoDeficienteComboBox, ELDETEC.Windows.Forms.DataBindActions.None);
-            this.formDataBinder.SetBindFormat(this.contratacaoDeficienteComboBox, ELDETEC.Windows.Forms.DataBindFormat.None);
+            this.formDataBinder.SetBindActions(this.contratacaoDeficienteComboBox, WK.Windows.Forms.DataBindActions.None);
+            this.formDataBinder.SetBindFormat(this.contratacaoDeficienteComboBox, WK.Windows.Forms.DataBindFormat.None);
             this.formDataBinder.SetBindProperty(this.contratacaoDeficienteComboBox, null);
             this.contratacaoDeficienteComboBox.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
             this.contratacaoDeficienteComboBox.Filtro = new string[0];
@@ -420,8 +420,8 @@ namespace Folha
             // contratacaoPorEntidadeEducativaCheckBox
             // 
             this.contratacaoPorEntidadeEducativaCheckBox.AutoSize = true;
-            this.formDataBinder.SetBindActions(this.contratacaoPorEntidadeEducativaCheckBox, ELDETEC.Windows.Forms.DataBindActions.None);
-            this.formDataBinder.SetBindFormat(this.contratacaoPorEntidadeEducativaCheckBox, ELDETEC.Windows.Forms.DataBindFormat.None);
+            this.formDataBinder.SetBindActions(this.contratacaoPorEntidadeEducativaCheckBox, WK.Windows.Forms.DataBindActions.None);
+            this.formDataBinder.SetBindFormat(this.contratacaoPorEntidadeEducativaCheckBox, WK.Windows.Forms.DataBindFormat.None);
             this.formDataBinder.SetBindProperty(this.contratacaoPorEntidadeEducativaCheckBox, null);
             this.contratacaoPorEntidadeEducativaCheckBox.Enabled = false;
             this.contratacaoPorEntidadeEducativaCheckBox.Location = new System.Drawing.Point(14, 228);
@@ -435,8 +435,8 @@ namespace Folha
             // label52
             // 
             this.label52.AutoSize = true;
-            this.formDataBinder.SetBindActions(this.label52, ELDETEC.Windows.Forms.DataBindActions.None);
-            this.formDataBinder.SetBindFormat(this.label52, ELDETEC.Windows.Forms.DataBindFormat.None);
+            this.formDataBinder.SetBindActions(this.label52, WK.Windows.Forms.DataBindActions.None);
+            this.formDataBinder.SetBindFormat(this.label52, WK.Windows.Forms.DataBindFormat.None);
             this.formDataBinder.SetBindProperty(this.label52, null);
             this.label52.Location = new System.Drawing.Point(11, 205);
             this.label52.Name = "label52";
@@ -447,8 +447,8 @@ namespace Folha
             // label51
             // 
             this.label51.AutoSize = true;
-            this.formDataBinder.SetBindActions(this.label51, ELDETEC.Windows.Forms.DataBindActions.None);
-            this.formDataBinder.SetBindFormat(this.label51, ELDETEC.Windows.Forms.DataBindFormat.None);
+            this.formDataBinder.SetBindActions(this.label51, WK.Windows.Forms.DataBindActions.None);
+            this.formDataBinder.SetBindFormat(this.label51, WK.Windows.Forms.DataBindFormat.None);
             this.formDataBinder.SetBindProperty(this.label51, null);
             this.label51.Location = new System.Drawing.Point(11, 178);
             this.label51.Name = "label51";
@@ -458,8 +458,8 @@ namespace Folha
             // 
             // numeroEmpresaTrabalhoTemporarioTextBox
             // 
-            this.formDataBinder.SetBindActions(this.numeroEmpresaTrabalhoTemporarioTextBox, ELDETEC.Windows.Forms.DataBindActions.None);
-            this.formDataBinder.SetBindFormat(this.numeroEmpresaTrabalhoTemporarioTextBox, ELDETEC.Windows.Forms.DataBindFormat.None);
+            this.formDataBinder.SetBindActions(this.numeroEmpresaTrabalhoTemporarioTextBox, WK.Windows.Forms.DataBindActions.None);
+            this.formDataBinder.SetBindFormat(this.numeroEmpresaTrabalhoTemporarioTextBox, WK.Windows.Forms.DataBindFormat.None);
             this.formDataBinder.SetBindProperty(this.numeroEmpresaTrabalhoTemporarioTextBox, null);
             this.numeroEmpresaTrabalhoTemporarioTextBox.Enabled = false;
             this.numeroEmpresaTrabalhoTemporarioTextBox.Location = new System.Drawing.Point(217, 36);
@@ -473,8 +473,8 @@ namespace Folha
             // label50
             // 
             this.label50.AutoSize = true;
-            this.formDataBinder.SetBindActions(this.label50, ELDETEC.Windows.Forms.DataBindActions.None);
-            this.formDataBinder.SetBindFormat(this.label50, ELDETEC.Windows.Forms.DataBindFormat.None);
+            this.formDataBinder.SetBindActions(this.label50, WK.Windows.Forms.DataBindActions.None);
+            this.formDataBinder.SetBindFormat(this.label50, WK.Windows.Forms.DataBindFormat.None);
             this.formDataBinder.SetBindProperty(this.label50, null);
             this.label50.Location = new System.Drawing.Point(11, 43);
             this.label50.Name = "label50";
@@ -486,8 +486,8 @@ namespace Folha
             // 
             this.tipoRegistroEletronicoComboBox.AutoCompleteMode = System.Windows.Forms.AutoCompleteMode.Append;
             this.tipoRegistroEletronicoComboBox.AutoCompleteSource = System.Windows.Forms.AutoCompleteSource.ListItems;
-            this.formDataBinder.SetBindActions(this.tipoRegistroEletronicoComboBox, ELDETEC.Windows.Forms.DataBindActions.None);
-            this.formDataBinder.SetBindFormat(this.tipoRegistroEletronicoComboBox, ELDETEC.Windows.Forms.DataBindFormat.None);
+            this.formDataBinder.SetBindActions(this.tipoRegistroEletronicoComboBox, WK.Windows.Forms.DataBindActions.None);
+            this.formDataBinder.SetBindFormat(this.tipoRegistroEletronicoComboBox, WK.Windows.Forms.DataBindFormat.None);
             this.formDataBinder.SetBindProperty(this.tipoRegistroEletronicoComboBox, null);
             this.tipoRegistroEletronicoComboBox.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
             this.tipoRegistroEletronicoComboBox.Filtro = new string[0];
@@ -501,8 +501,8 @@ namespace Folha
             // label48
             // 
             this.label48.AutoSize = true;
-            this.formDataBinder.SetBindActions(this.label48, ELDETEC.Windows.Forms.DataBindActions.None);
-            this.formDataBinder.SetBindFormat(this.label48, ELDETEC.Windows.Forms.DataBindFormat.None);
+            this.formDataBinder.SetBindActions(this.label48, WK.Windows.Forms.DataBindActions.None);
+            this.formDataBinder.SetBindFormat(this.label48, WK.Windows.Forms.DataBindFormat.None);
             this.formDataBinder.SetBindProperty(this.label48, null);
             this.label48.Location = new System.Drawing.Point(11, 151);
             this.label48.Name = "label48";
@@ -513,8 +513,8 @@ namespace Folha
             // acordoInternacionalCheckBox
             // 
             this.acordoInternacionalCheckBox.AutoSize = true;
-            this.formDataBinder.SetBindActions(this.acordoInternacionalCheckBox, ELDETEC.Windows.Forms.DataBindActions.None);
-            this.formDataBinder.SetBindFormat(this.acordoInternacionalCheckBox, ELDETEC.Windows.Forms.DataBindFormat.None);
+            this.formDataBinder.SetBindActions(this.acordoInternacionalCheckBox, WK.Windows.Forms.DataBindActions.None);
+            this.formDataBinder.SetBindFormat(this.acordoInternacionalCheckBox, WK.Windows.Forms.DataBindFormat.None);
             this.formDataBinder.SetBindProperty(this.acordoInternacionalCheckBox, null);
             this.acordoInternacionalCheckBox.Location = new System.Drawing.Point(14, 312);
             this.acordoInternacionalCheckBox.Name = "acordoInternacionalCheckBox";
@@ -528,8 +528,8 @@ namespace Folha
             // 
             this.gradeLabel.Anchor = ((System.Windows.Forms.AnchorStyles)(((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Left) 
             | System.Windows.Forms.AnchorStyles.Right)));
-            this.formDataBinder.SetBindActions(this.gradeLabel, ELDETEC.Windows.Forms.DataBindActions.None);
-            this.formDataBinder.SetBindFormat(this.gradeLabel, ELDETEC.Windows.Forms.DataBindFormat.None);
+            this.formDataBinder.SetBindActions(this.gradeLabel, WK.Windows.Forms.DataBindActions.None);
+            this.formDataBinder.SetBindFormat(this.gradeLabel, WK.Windows.Forms.DataBindFormat.None);
             this.formDataBinder.SetBindProperty(this.gradeLabel, null);
             this.gradeLabel.ForeColor = System.Drawing.SystemColors.ControlText;
             this.gradeLabel.Location = new System.Drawing.Point(306, 258);
@@ -541,8 +541,8 @@ namespace Folha
             // label46
             // 
             this.label46.AutoSize = true;
-            this.formDataBinder.SetBindActions(this.label46, ELDETEC.Windows.Forms.DataBindActions.None);
-            this.formDataBinder.SetBindFormat(this.label46, ELDETEC.Windows.Forms.DataBindFormat.None);
+            this.formDataBinder.SetBindActions(this.label46, WK.Windows.Forms.DataBindActions.None);
+            this.formDataBinder.SetBindFormat(this.label46, WK.Windows.Forms.DataBindFormat.None);
             this.formDataBinder.SetBindProperty(this.label46, null);
             this.label46.Location = new System.Drawing.Point(11, 124);
             this.label46.Name = "label46";
@@ -554,8 +554,8 @@ namespace Folha
             // 
             this.tipoSistemaPontoComboBox.AutoCompleteMode = System.Windows.Forms.AutoCompleteMode.Append;
             this.tipoSistemaPontoComboBox.AutoCompleteSource = System.Windows.Forms.AutoCompleteSource.ListItems;
-            this.formDataBinder.SetBindActions(this.tipoSistemaPontoComboBox, ELDETEC.Windows.Forms.DataBindActions.None);
-            this.formDataBinder.SetBindFormat(this.tipoSistemaPontoComboBox, ELDETEC.Windows.Forms.DataBindFormat.None);
+            this.formDataBinder.SetBindActions(this.tipoSistemaPontoComboBox, WK.Windows.Forms.DataBindActions.None);
+            this.formDataBinder.SetBindFormat(this.tipoSistemaPontoComboBox, WK.Windows.Forms.DataBindFormat.None);
             this.formDataBinder.SetBindProperty(this.tipoSistemaPontoComboBox, null);
             this.tipoSistemaPontoComboBox.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
             this.tipoSistemaPontoComboBox.Filtro = new string[0];
@@ -569,8 +569,8 @@ namespace Folha
             // 
             // encerramentoRAISTextBox
             // 
-            this.formDataBinder.SetBindActions(this.encerramentoRAISTextBox, ELDETEC.Windows.Forms.DataBindActions.None);
-            this.formDataBinder.SetBindFormat(this.encerramentoRAISTextBox, ELDETEC.Windows.Forms.DataBindFormat.None);
+            this.formDataBinder.SetBindActions(this.encerramentoRAISTextBox, WK.Windows.Forms.DataBindActions.None);
+            this.formDataBinder.SetBindFormat(this.encerramentoRAISTextBox, WK.Windows.Forms.DataBindFormat.None);
             this.formDataBinder.SetBindProperty(this.encerramentoRAISTextBox, "");
             this.encerramentoRAISTextBox.Location = new System.Drawing.Point(383, 339);
             this.encerramentoRAISTextBox.Name = "encerramentoRAISTextBox";
@@ -581,8 +581,8 @@ namespace Folha
             // 
             // fimAtividadesTextBox
             // 
-            this.formDataBinder.SetBindActions(this.fimAtividadesTextBox, ELDETEC.Windows.Forms.DataBindActions.None);
-            this.formDataBinder.SetBindFormat(this.fimAtividadesTextBox, ELDETEC.Windows.Forms.DataBindFormat.None);
+            this.formDataBinder.SetBindActions(this.fimAtividadesTextBox, WK.Windows.Forms.DataBindActions.None);
+            this.formDataBinder.SetBindFormat(this.fimAtividadesTextBox, WK.Windows.Forms.DataBindFormat.None);
             this.formDataBinder.SetBindProperty(this.fimAtividadesTextBox, "");
             this.fimAtividadesTextBox.Location = new System.Drawing.Point(132, 339);
             this.fimAtividadesTextBox.Name = "fimAtividadesTextBox";
@@ -594,8 +594,8 @@ namespace Folha
             // label45
             // 
             this.label45.AutoSize = true;
-            this.formDataBinder.SetBindActions(this.label45, ELDETEC.Windows.Forms.DataBindActions.None);
-            this.formDataBinder.SetBindFormat(this.label45, ELDETEC.Windows.Forms.DataBindFormat.None);
+            this.formDataBinder.SetBindActions(this.label45, WK.Windows.Forms.DataBindActions.None);
+            this.formDataBinder.SetBindFormat(this.label45, WK.Windows.Forms.DataBindFormat.None);
             this.formDataBinder.SetBindProperty(this.label45, null);
             this.label45.Location = new System.Drawing.Point(259, 344);
             this.label45.Name = "label45";
@@ -606,8 +606,8 @@ namespace Folha
             // label44
             // 
             this.label44.AutoSize = true;
-            this.formDataBinder.SetBindActions(this.label44, ELDETEC.Windows.Forms.DataBindActions.None);
-            this.formDataBinder.SetBindFormat(this.label44, ELDETEC.Windows.Forms.DataBindFormat.None);
+            this.formDataBinder.SetBindActions(this.label44, WK.Windows.Forms.DataBindActions.None);
+            this.formDataBinder.SetBindFormat(this.label44, WK.Windows.Forms.DataBindFormat.None);
             this.formDataBinder.SetBindProperty(this.label44, null);
             this.label44.Location = new System.Drawing.Point(11, 346);
             this.label44.Name = "label44";
@@ -618,8 +618,8 @@ namespace Folha
             // label26
             // 
             this.label26.AutoSize = true;
-            this.formDataBinder.SetBindActions(this.label26, ELDETEC.Windows.Forms.DataBindActions.None);
-            this.formDataBinder.SetBindFormat(this.label26, ELDETEC.Windows.Forms.DataBindFormat.None);
+            this.formDataBinder.SetBindActions(this.label26, WK.Windows.Forms.DataBindActions.None);
+            this.formDataBinder.SetBindFormat(this.label26, WK.Windows.Forms.DataBindFormat.None);
             this.formDataBinder.SetBindProperty(this.label26, null);
             this.label26.Location = new System.Drawing.Point(11, 17);
             this.label26.Name = "label26";
@@ -631,8 +631,8 @@ namespace Folha
             // 
             this.tipoCaracteristicaComboBox.AutoCompleteMode = System.Windows.Forms.AutoCompleteMode.Append;
             this.tipoCaracteristicaComboBox.AutoCompleteSource = System.Windows.Forms.AutoCompleteSource.ListItems;
-            this.formDataBinder.SetBindActions(this.tipoCaracteristicaComboBox, ELDETEC.Windows.Forms.DataBindActions.None);
-            this.formDataBinder.SetBindFormat(this.tipoCaracteristicaComboBox, ELDETEC.Windows.Forms.DataBindFormat.None);
+            this.formDataBinder.SetBindActions(this.tipoCaracteristicaComboBox, WK.Windows.Forms.DataBindActions.None);
+            this.formDataBinder.SetBindFormat(this.tipoCaracteristicaComboBox, WK.Windows.Forms.DataBindFormat.None);
             this.formDataBinder.SetBindProperty(this.tipoCaracteristicaComboBox, null);
             this.tipoCaracteristicaComboBox.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
             this.tipoCaracteristicaComboBox.Filtro = new string[0];
@@ -645,8 +645,8 @@ namespace Folha
             // 
             // gradeContabilTextBox
             // 
-            this.formDataBinder.SetBindActions(this.gradeContabilTextBox, ELDETEC.Windows.Forms.DataBindActions.None);
-            this.formDataBinder.SetBindFormat(this.gradeContabilTextBox, ELDETEC.Windows.Forms.DataBindFormat.None);
+            this.formDataBinder.SetBindActions(this.gradeContabilTextBox, WK.Windows.Forms.DataBindActions.None);
+            this.formDataBinder.SetBindFormat(this.gradeContabilTextBox, WK.Windows.Forms.DataBindFormat.None);
             this.formDataBinder.SetBindProperty(this.gradeContabilTextBox, null);
             this.gradeContabilTextBox.DescricaoLabel = this.gradeLabel;
             this.gradeContabilTextBox.GeneroMasculino = true;
@@ -659,8 +659,8 @@ namespace Folha
             // label23
             // 
             this.label23.AutoSize = true;
-            this.formDataBinder.SetBindActions(this.label23, ELDETEC.Windows.Forms.DataBindActions.None);
-            this.formDataBinder.SetBindFormat(this.label23, ELDETEC.Windows.Forms.DataBindFormat.None);
+            this.formDataBinder.SetBindActions(this.label23, WK.Windows.Forms.DataBindActions.None);
+            this.formDataBinder.SetBindFormat(this.label23, WK.Windows.Forms.DataBindFormat.None);
             this.formDataBinder.SetBindProperty(this.label23, null);
             this.label23.Location = new System.Drawing.Point(11, 258);
             this.label23.Name = "label23";
@@ -671,8 +671,8 @@ namespace Folha
             // sindicalizadaCheckBox
             // 
             this.sindicalizadaCheckBox.AutoSize = true;
-            this.formDataBinder.SetBindActions(this.sindicalizadaCheckBox, ELDETEC.Windows.Forms.DataBindActions.None);
-            this.formDataBinder.SetBindFormat(this.sindicalizadaCheckBox, ELDETEC.Windows.Forms.DataBindFormat.None);
+            this.formDataBinder.SetBindActions(this.sindicalizadaCheckBox, WK.Windows.Forms.DataBindActions.None);
+            this.formDataBinder.SetBindFormat(this.sindicalizadaCheckBox, WK.Windows.Forms.DataBindFormat.None);
             this.formDataBinder.SetBindProperty(this.sindicalizadaCheckBox, null);
             this.sindicalizadaCheckBox.Location = new System.Drawing.Point(14, 285);
             this.sindicalizadaCheckBox.Name = "sindicalizadaCheckBox";
@@ -685,8 +685,8 @@ namespace Folha
             // 
             this.tipoCentralizacaoDIRFComboBox.AutoCompleteMode = System.Windows.Forms.AutoCompleteMode.Append;
             this.tipoCentralizacaoDIRFComboBox.AutoCompleteSource = System.Windows.Forms.AutoCompleteSource.ListItems;
-            this.formDataBinder.SetBindActions(this.tipoCentralizacaoDIRFComboBox, ELDETEC.Windows.Forms.DataBindActions.None);
-            this.formDataBinder.SetBindFormat(this.tipoCentralizacaoDIRFComboBox, ELDETEC.Windows.Forms.DataBindFormat.None);
+            this.formDataBinder.SetBindActions(this.tipoCentralizacaoDIRFComboBox, WK.Windows.Forms.DataBindActions.None);
+            this.formDataBinder.SetBindFormat(this.tipoCentralizacaoDIRFComboBox, WK.Windows.Forms.DataBindFormat.None);
             this.formDataBinder.SetBindProperty(this.tipoCentralizacaoDIRFComboBox, null);
             this.tipoCentralizacaoDIRFComboBox.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
             this.tipoCentralizacaoDIRFComboBox.Filtro = new string[0];
@@ -699,8 +699,8 @@ namespace Folha
             // label14
             // 
             this.label14.AutoSize = true;
-            this.formDataBinder.SetBindActions(this.label14, ELDETEC.Windows.Forms.DataBindActions.None);
-            this.formDataBinder.SetBindFormat(this.label14, ELDETEC.Windows.Forms.DataBindFormat.None);
+            this.formDataBinder.SetBindActions(this.label14, WK.Windows.Forms.DataBindActions.None);
+            this.formDataBinder.SetBindFormat(this.label14, WK.Windows.Forms.DataBindFormat.None);
             this.formDataBinder.SetBindProperty(this.label14, null);
             this.label14.Location = new System.Drawing.Point(11, 97);
             this.label14.Name = "label14";
@@ -712,8 +712,8 @@ namespace Folha
             // 
             this.centralizacaoRAISTipoCentralizacaoComboBox.AutoCompleteMode = System.Windows.Forms.AutoCompleteMode.Append;
             this.centralizacaoRAISTipoCentralizacaoComboBox.AutoCompleteSource = System.Windows.Forms.AutoCompleteSource.ListItems;
-            this.formDataBinder.SetBindActions(this.centralizacaoRAISTipoCentralizacaoComboBox, ELDETEC.Windows.Forms.DataBindActions.None);
-            this.formDataBinder.SetBindFormat(this.centralizacaoRAISTipoCentralizacaoComboBox, ELDETEC.Windows.Forms.DataBindFormat.None);
+            this.formDataBinder.SetBindActions(this.centralizacaoRAISTipoCentralizacaoComboBox, WK.Windows.Forms.DataBindActions.None);
+            this.formDataBinder.SetBindFormat(this.centralizacaoRAISTipoCentralizacaoComboBox, WK.Windows.Forms.DataBindFormat.None);
             this.formDataBinder.SetBindProperty(this.centralizacaoRAISTipoCentralizacaoComboBox, null);
             this.centralizacaoRAISTipoCentralizacaoComboBox.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
             this.centralizacaoRAISTipoCentralizacaoComboBox.Filtro = new string[0];
@@ -726,8 +726,8 @@ namespace Folha
             // centralizacaoRAISLabel
             // 
             this.centralizacaoRAISLabel.AutoSize = true;
-            this.formDataBinder.SetBindActions(this.centralizacaoRAISLabel, ELDETEC.Windows.Forms.DataBindActions.None);
-            this.formDataBinder.SetBindFormat(this.centralizacaoRAISLabel, ELDETEC.Windows.Forms.DataBindFormat.None);
+            this.formDataBinder.SetBindActions(this.centralizacaoRAISLabel, WK.Windows.Forms.DataBindActions.None);
+            this.formDataBinder.SetBindFormat(this.centralizacaoRAISLabel, WK.Windows.Forms.DataBindFormat.None);
             this.formDataBinder.SetBindProperty(this.centralizacaoRAISLabel, null);
             this.centralizacaoRAISLabel.Location = new System.Drawing.Point(11, 70);
             this.centralizacaoRAISLabel.Name = "centralizacaoRAISLabel";
@@ -762,8 +762,8 @@ namespace Folha
             // 
             // paginaDOUTextBox
             // 
-            this.formDataBinder.SetBindActions(this.paginaDOUTextBox, ELDETEC.Windows.Forms.DataBindActions.None);
-            this.formDataBinder.SetBindFormat(this.paginaDOUTextBox, ELDETEC.Windows.Forms.DataBindFormat.None);
+            this.formDataBinder.SetBindActions(this.paginaDOUTextBox, WK.Windows.Forms.DataBindActions.None);
+            this.formDataBinder.SetBindFormat(this.paginaDOUTextBox, WK.Windows.Forms.DataBindFormat.None);
             this.formDataBinder.SetBindProperty(this.paginaDOUTextBox, null);
             this.paginaDOUTextBox.Location = new System.Drawing.Point(139, 196);
             this.paginaDOUTextBox.MaxLength = 5;
@@ -775,8 +775,8 @@ namespace Folha
             // 
             // dataPublicacaoTextBox
             // 
-            this.formDataBinder.SetBindActions(this.dataPublicacaoTextBox, ELDETEC.Windows.Forms.DataBindActions.None);
-            this.formDataBinder.SetBindFormat(this.dataPublicacaoTextBox, ELDETEC.Windows.Forms.DataBindFormat.None);
+            this.formDataBinder.SetBindActions(this.dataPublicacaoTextBox, WK.Windows.Forms.DataBindActions.None);
+            this.formDataBinder.SetBindFormat(this.dataPublicacaoTextBox, WK.Windows.Forms.DataBindFormat.None);
             this.formDataBinder.SetBindProperty(this.dataPublicacaoTextBox, null);
             this.dataPublicacaoTextBox.Location = new System.Drawing.Point(139, 169);
             this.dataPublicacaoTextBox.Name = "dataPublicacaoTextBox";
@@ -787,8 +787,8 @@ namespace Folha
             // 
             // dataRenovacaoTextBox
             // 
-            this.formDataBinder.SetBindActions(this.dataRenovacaoTextBox, ELDETEC.Windows.Forms.DataBindActions.None);
-            this.formDataBinder.SetBindFormat(this.dataRenovacaoTextBox, ELDETEC.Windows.Forms.DataBindFormat.None);
+            this.formDataBinder.SetBindActions(this.dataRenovacaoTextBox, WK.Windows.Forms.DataBindActions.None);
+            this.formDataBinder.SetBindFormat(this.dataRenovacaoTextBox, WK.Windows.Forms.DataBindFormat.None);
             this.formDataBinder.SetBindProperty(this.dataRenovacaoTextBox, null);
             this.dataRenovacaoTextBox.Location = new System.Drawing.Point(139, 142);
             this.dataRenovacaoTextBox.Name = "dataRenovacaoTextBox";
@@ -799,8 +799,8 @@ namespace Folha
             // 
             // protocoloTextBox
             // 
-            this.formDataBinder.SetBindActions(this.protocoloTextBox, ELDETEC.Windows.Forms.DataBindActions.None);
-            this.formDataBinder.SetBindFormat(this.protocoloTextBox, ELDETEC.Windows.Forms.DataBindFormat.None);
+            this.formDataBinder.SetBindActions(this.protocoloTextBox, WK.Windows.Forms.DataBindActions.None);
+            this.formDataBinder.SetBindFormat(this.protocoloTextBox, WK.Windows.Forms.DataBindFormat.None);
             this.formDataBinder.SetBindProperty(this.protocoloTextBox, null);
             this.protocoloTextBox.Location = new System.Drawing.Point(139, 115);
             this.protocoloTextBox.MaxLength = 40;

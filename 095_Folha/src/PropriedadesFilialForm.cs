@@ -7,7 +7,7 @@ using ELDETEC.Radar;
 using ELDETEC.Radar.Objetos;
 using ELDETEC.Radar.Windows;
 using ELDETEC.Windows.Forms;
-using ELDETEC.Windows.Forms.Validators;
+using WK.Windows.Forms.Validators;
 using ELDETEC.Radar.Folha.Objetos;
 using ELDETEC.Radar.Objetos.Arvore;
 using ELDETEC.Radar.Folha.Windows;

@@ -14,7 +14,7 @@ using ELDETEC.Radar.Objetos.Avisos;
 using ELDETEC.Radar.Windows;
 using ELDETEC;
 using ELDETEC.Windows.Forms;
-using ELDETEC.Windows.Forms.Validators;
+using WK.Windows.Forms.Validators;
 
 #endregion
 

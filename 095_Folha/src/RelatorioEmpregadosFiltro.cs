@@ -38,21 +38,21 @@ namespace Folha
 		private System.Windows.Forms.GroupBox grpCodigos;
 		private System.Windows.Forms.GroupBox grpDatas;
 		private System.Windows.Forms.GroupBox grpAdicionais;
-		private ELDETEC.Windows.Forms.WKTextBox txtCodigoInicial;
-		private ELDETEC.Windows.Forms.WKTextBox txtCodigoFinal;
+		private WK.Windows.Forms.WKTextBox txtCodigoInicial;
+		private WK.Windows.Forms.WKTextBox txtCodigoFinal;
 		private System.Windows.Forms.RadioButton rdoAdmissao;
 		private System.Windows.Forms.RadioButton rdoDemissao;
 		private System.Windows.Forms.RadioButton rdoNascimento;
 		private System.Windows.Forms.RadioButton rdoAniversario;
-		private ELDETEC.Windows.Forms.DataTextBox txtDataInicial;
-		private ELDETEC.Windows.Forms.DataTextBox txtDataFinal;
+		private WK.Windows.Forms.DataTextBox txtDataInicial;
+		private WK.Windows.Forms.DataTextBox txtDataFinal;
 		private ELDETEC.Windows.Forms.TipoEstadoCivilComboBox cmbEstadoCivil;
 		private ELDETEC.Radar.Windows.TipoNacionalidadeComboBox cmbNacionalidade;
 		private ELDETEC.Radar.Windows.TipoContratoComboBox cmbTipoContrato;
 		private System.Windows.Forms.CheckBox chkSemAdicional;
 		private System.Windows.Forms.CheckBox chkPericulosidade;
 		private System.Windows.Forms.CheckBox chkInsalubridade;
-		private ELDETEC.Windows.Forms.MesCheckableTextBox mesAniversarioTextBox;
+		private WK.Windows.Forms.MesCheckableTextBox mesAniversarioTextBox;
 		/// <summary> 
 		/// Required designer variable.
 		/// </summary>
@@ -106,15 +106,15 @@ namespace Folha
 			this.grpCodigos = new System.Windows.Forms.GroupBox();
 			this.label2 = new System.Windows.Forms.Label();
 			this.label1 = new System.Windows.Forms.Label();
-			this.txtCodigoFinal = new ELDETEC.Windows.Forms.WKTextBox();
-			this.txtCodigoInicial = new ELDETEC.Windows.Forms.WKTextBox();
+			this.txtCodigoFinal = new WK.Windows.Forms.WKTextBox();
+			this.txtCodigoInicial = new WK.Windows.Forms.WKTextBox();
 			this.grpDatas = new System.Windows.Forms.GroupBox();
 			this.rdoAniversario = new System.Windows.Forms.RadioButton();
-			this.txtDataFinal = new ELDETEC.Windows.Forms.DataTextBox();
+			this.txtDataFinal = new WK.Windows.Forms.DataTextBox();
 			this.label4 = new System.Windows.Forms.Label();
 			this.label3 = new System.Windows.Forms.Label();
-			this.mesAniversarioTextBox = new ELDETEC.Windows.Forms.MesCheckableTextBox();
-			this.txtDataInicial = new ELDETEC.Windows.Forms.DataTextBox();
+			this.mesAniversarioTextBox = new WK.Windows.Forms.MesCheckableTextBox();
+			this.txtDataInicial = new WK.Windows.Forms.DataTextBox();
 			this.rdoNascimento = new System.Windows.Forms.RadioButton();
 			this.rdoDemissao = new System.Windows.Forms.RadioButton();
 			this.rdoAdmissao = new System.Windows.Forms.RadioButton();

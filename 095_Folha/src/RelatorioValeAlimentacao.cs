@@ -47,7 +47,7 @@ namespace Folha
 				else
 					f.Dispose();
 			}
-			catch (ELDETEC.WKException)
+			catch (WK.WKException)
 			{
 				// WKException passes through unchanged; any other exception is wrapped in a
 				// WKBizException.
@@ -55,7 +55,7 @@ namespace Folha
 			}
 			catch (Exception ex)
 			{
-				throw new ELDETEC.WKBizException("Não foi possível exibir relatório de vale-transporte.", ex);
+				throw new WK.WKBizException("Não foi possível exibir relatório de vale-transporte.", ex);
 			}
 			finally
 			{

@@ -23,8 +23,8 @@ namespace Folha {
 		/// </summary>
 		private void InitializeComponent() {
 			this.periodoGroupBox = new System.Windows.Forms.GroupBox();
-			this.periodoFinalTextBox = new ELDETEC.Windows.Forms.DataTextBox();
-			this.periodoInicialTextBox = new ELDETEC.Windows.Forms.DataTextBox();
+			this.periodoFinalTextBox = new WK.Windows.Forms.DataTextBox();
+			this.periodoInicialTextBox = new WK.Windows.Forms.DataTextBox();
 			this.finalLabel = new System.Windows.Forms.Label();
 			this.inicialLabel = new System.Windows.Forms.Label();
 			this.emitirCopiaCheckBox = new System.Windows.Forms.CheckBox();

@@ -10,8 +10,8 @@ namespace Folha {
 		private System.Windows.Forms.CheckBox emitirCopiaCheckBox;
 		private System.Windows.Forms.GroupBox empregadosGroupBox;
 		private ELDETEC.Radar.Windows.SelecaoFuncionariosControl selecaoFuncionariosControl;
-		private ELDETEC.Windows.Forms.DataTextBox periodoInicialTextBox;
-		private ELDETEC.Windows.Forms.DataTextBox periodoFinalTextBox;
+		private WK.Windows.Forms.DataTextBox periodoInicialTextBox;
+		private WK.Windows.Forms.DataTextBox periodoFinalTextBox;
 			
 
 		/// <summary>

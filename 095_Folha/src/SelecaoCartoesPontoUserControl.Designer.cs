@@ -19,8 +19,8 @@ namespace Folha
                 /// </summary>
                 private void InitializeComponent()
                 {
-                    this.dataInicialTextBox = new ELDETEC.Windows.Forms.DataTextBox();
-                    this.dataFinalTextBox = new ELDETEC.Windows.Forms.DataTextBox();
+                    this.dataInicialTextBox = new WK.Windows.Forms.DataTextBox();
+                    this.dataFinalTextBox = new WK.Windows.Forms.DataTextBox();
                     this.labelInicial = new System.Windows.Forms.Label();
                     this.labelFinal = new System.Windows.Forms.Label();
                     this.periodoGroupBox = new System.Windows.Forms.GroupBox();
@@ -88,8 +88,8 @@ namespace Folha
                 #endregion
  		private System.ComponentModel.IContainer components;
  		private System.Windows.Forms.GroupBox periodoGroupBox;
- 		private ELDETEC.Windows.Forms.DataTextBox dataInicialTextBox;
- 		private ELDETEC.Windows.Forms.DataTextBox dataFinalTextBox;
+ 		private WK.Windows.Forms.DataTextBox dataInicialTextBox;
+ 		private WK.Windows.Forms.DataTextBox dataFinalTextBox;
  		private System.Windows.Forms.Label labelInicial;
  		private System.Windows.Forms.Label labelFinal;
  

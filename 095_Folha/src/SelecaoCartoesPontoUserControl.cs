@@ -5,7 +5,7 @@
  
  namespace Folha 
  {
- 	internal partial class SelecaoCartoesPontoUserControl : ELDETEC.Windows.Forms.DataUserControl
+ 	internal partial class SelecaoCartoesPontoUserControl : WK.Windows.Forms.DataUserControl
  	{
  		public SelecaoCartoesPontoUserControl()
  		{

@@ -9,7 +9,7 @@ using ELDETEC.Radar.Objetos;
 using ELDETEC.Radar.Windows;
 using ELDETEC.Windows;
 using ELDETEC.Windows.Forms;
-using ELDETEC.Windows.Forms.Validators;
+using WK.Windows.Forms.Validators;
 using ELDETEC.Radar.Biz;
 
 
@@ -19,17 +19,17 @@ namespace Folha
 	/// <summary>
 	/// Summary description for SelecaoComprovanteRendimentosUserControl.
 	/// </summary>
-	public class SelecaoComprovanteRendimentosUserControl : ELDETEC.Windows.Forms.DataUserControl
+	public class SelecaoComprovanteRendimentosUserControl : WK.Windows.Forms.DataUserControl
 	{
-		private ELDETEC.Windows.Forms.WKTextBox anoCalendarioTextBox;
+		private WK.Windows.Forms.WKTextBox anoCalendarioTextBox;
 		private System.Windows.Forms.Label label2;
 		private System.Windows.Forms.CheckBox apenasDIRFCheckBox;
 		private System.Windows.Forms.Label label1;
 		private ELDETEC.Radar.Windows.ResponsavelTextBox responsavelTextBox;
 		private System.Windows.Forms.Label responsavelLabel;
-		private ELDETEC.Windows.Forms.Validators.FormValidator formValidator;
-		private ELDETEC.Windows.Forms.Validators.CustomValidator responsavelCustomValidator;
-		private ELDETEC.Windows.Forms.Validators.RequiredFieldValidator anoBaseRequiredFieldValidator;
+		private WK.Windows.Forms.Validators.FormValidator formValidator;
+		private WK.Windows.Forms.Validators.CustomValidator responsavelCustomValidator;
+		private WK.Windows.Forms.Validators.RequiredFieldValidator anoBaseRequiredFieldValidator;
 		ResponsavelBiz responsavelBiz;
 		private System.Windows.Forms.CheckBox checkBoxContribuintes;
 		private System.Windows.Forms.CheckBox ordenarCPFCheckBox;
@@ -149,15 +149,15 @@ namespace Folha
 		/// </summary>
 		private void InitializeComponent()
 		{
-			this.anoCalendarioTextBox = new ELDETEC.Windows.Forms.WKTextBox();
+			this.anoCalendarioTextBox = new WK.Windows.Forms.WKTextBox();
 			this.label2 = new System.Windows.Forms.Label();
 			this.apenasDIRFCheckBox = new System.Windows.Forms.CheckBox();
 			this.responsavelTextBox = new ELDETEC.Radar.Windows.ResponsavelTextBox();
 			this.responsavelLabel = new System.Windows.Forms.Label();
 			this.label1 = new System.Windows.Forms.Label();
-			this.formValidator = new ELDETEC.Windows.Forms.Validators.FormValidator();
-			this.responsavelCustomValidator = new ELDETEC.Windows.Forms.Validators.CustomValidator();
-			this.anoBaseRequiredFieldValidator = new ELDETEC.Windows.Forms.Validators.RequiredFieldValidator();
+			this.formValidator = new WK.Windows.Forms.Validators.FormValidator();
+			this.responsavelCustomValidator = new WK.Windows.Forms.Validators.CustomValidator();
+			this.anoBaseRequiredFieldValidator = new WK.Windows.Forms.Validators.RequiredFieldValidator();
 			this.checkBoxContribuintes = new System.Windows.Forms.CheckBox();
 			this.ordenarCPFCheckBox = new System.Windows.Forms.CheckBox();
 			this.tipoOrdenacaoFuncionarioComboBox = new ELDETEC.Radar.Windows.TipoOrdenacaoFuncionarioComboBox();
@@ -219,7 +219,7 @@ namespace Folha
 			// 
 			// formValidator
 			// 
-			this.formValidator.Validators.AddRange(new ELDETEC.Windows.Forms.Validators.BaseValidator[] {
+			this.formValidator.Validators.AddRange(new WK.Windows.Forms.Validators.BaseValidator[] {
 			                                                                                        	this.anoBaseRequiredFieldValidator,
 			                                                                                        	this.responsavelCustomValidator});
 			// 
@@ -229,7 +229,7 @@ namespace Folha
 			this.responsavelCustomValidator.CustomMessage = false;
 			this.responsavelCustomValidator.Enabled = true;
 			this.responsavelCustomValidator.ErrorMessage = null;
-			this.responsavelCustomValidator.CustomValidation += new ELDETEC.Windows.Forms.Validators.CustomValidationEventHandler(this.responsavelCustomValidator_CustomValidation);
+			this.responsavelCustomValidator.CustomValidation += new WK.Windows.Forms.Validators.CustomValidationEventHandler(this.responsavelCustomValidator_CustomValidation);
 			// 
 			// anoBaseRequiredFieldValidator
 			// 

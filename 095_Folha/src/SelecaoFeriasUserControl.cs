@@ -16,9 +16,9 @@ namespace Folha
 		private System.Windows.Forms.GroupBox periodoGroupBox;
 		private System.Windows.Forms.GroupBox situacoesGroupBox;
 		private System.Windows.Forms.Label labelInicial;
-		private ELDETEC.Windows.Forms.DataTextBox inicialTextBox;
+		private WK.Windows.Forms.DataTextBox inicialTextBox;
 		private System.Windows.Forms.Label labelFinal;
-		private ELDETEC.Windows.Forms.DataTextBox finalTextBox;
+		private WK.Windows.Forms.DataTextBox finalTextBox;
 		private System.Windows.Forms.Label labelConsiderar;
 		private ELDETEC.Radar.Folha.Windows.TipoDataPeriodoFeriasComboBox tipoDataPeriodoComboBox;
 		private System.Windows.Forms.Label label1;
@@ -33,8 +33,8 @@ namespace Folha
 		private System.Windows.Forms.Label label3;
 		private System.Windows.Forms.Label label4;
 		private System.Windows.Forms.Label label5;
-		private ELDETEC.Windows.Forms.WKTextBox diasInicialTextBox;
-		private ELDETEC.Windows.Forms.WKTextBox diasFinalTextBox;
+		private WK.Windows.Forms.WKTextBox diasInicialTextBox;
+		private WK.Windows.Forms.WKTextBox diasFinalTextBox;
 		private ELDETEC.Radar.Folha.Windows.TipoSaldoFeriasComboBox saldoComboBox;
 		private System.Windows.Forms.CheckBox perdidaCheckBox;
 		/// <summary>
@@ -176,15 +176,15 @@ namespace Folha
 			this.tipoPeriodoComboBox = new ELDETEC.Radar.Folha.Windows.TipoPeriodoFeriasComboBox();
 			this.label1 = new System.Windows.Forms.Label();
 			this.labelConsiderar = new System.Windows.Forms.Label();
-			this.finalTextBox = new ELDETEC.Windows.Forms.DataTextBox();
+			this.finalTextBox = new WK.Windows.Forms.DataTextBox();
 			this.labelFinal = new System.Windows.Forms.Label();
-			this.inicialTextBox = new ELDETEC.Windows.Forms.DataTextBox();
+			this.inicialTextBox = new WK.Windows.Forms.DataTextBox();
 			this.labelInicial = new System.Windows.Forms.Label();
 			this.tipoDataPeriodoComboBox = new ELDETEC.Radar.Folha.Windows.TipoDataPeriodoFeriasComboBox();
 			this.saldoComboBox = new ELDETEC.Radar.Folha.Windows.TipoSaldoFeriasComboBox();
 			this.situacoesGroupBox = new System.Windows.Forms.GroupBox();
-			this.diasFinalTextBox = new ELDETEC.Windows.Forms.WKTextBox();
-			this.diasInicialTextBox = new ELDETEC.Windows.Forms.WKTextBox();
+			this.diasFinalTextBox = new WK.Windows.Forms.WKTextBox();
+			this.diasInicialTextBox = new WK.Windows.Forms.WKTextBox();
 			this.label5 = new System.Windows.Forms.Label();
 			this.label4 = new System.Windows.Forms.Label();
 			this.label3 = new System.Windows.Forms.Label();

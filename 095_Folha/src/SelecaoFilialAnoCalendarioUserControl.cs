@@ -5,7 +5,7 @@ using ELDETEC;
 using ELDETEC.Radar.Windows;
 using ELDETEC.Radar.Objetos;
 using ELDETEC.Windows.Forms;
-using ELDETEC.Windows.Forms.Validators;
+using WK.Windows.Forms.Validators;
 
 namespace Folha
 {
@@ -37,15 +37,15 @@ namespace Folha
 
 		private void InitializeComponent()
 		{
-			this.anoCalendarioTextBox = new ELDETEC.Windows.Forms.WKTextBox();
+			this.anoCalendarioTextBox = new WK.Windows.Forms.WKTextBox();
 			this.filialTextBox = new ELDETEC.Radar.Windows.FilialTextBox();
 			this.filialLabel = new System.Windows.Forms.Label();
 			this.label1 = new System.Windows.Forms.Label();
 			this.label2 = new System.Windows.Forms.Label();
 			this.groupBox = new System.Windows.Forms.GroupBox();
-			this.formValidator = new ELDETEC.Windows.Forms.Validators.FormValidator();
-			this.filialValidator = new ELDETEC.Windows.Forms.Validators.RequiredFieldValidator();
-			this.anoCalendarioValidator = new ELDETEC.Windows.Forms.Validators.RequiredFieldValidator();
+			this.formValidator = new WK.Windows.Forms.Validators.FormValidator();
+			this.filialValidator = new WK.Windows.Forms.Validators.RequiredFieldValidator();
+			this.anoCalendarioValidator = new WK.Windows.Forms.Validators.RequiredFieldValidator();
 			this.groupBox.SuspendLayout();
 			this.SuspendLayout();
 			// 
@@ -115,7 +115,7 @@ namespace Folha
 			// 
 			// formValidator
 			// 
-			this.formValidator.Validators.AddRange(new ELDETEC.Windows.Forms.Validators.BaseValidator[] {
+			this.formValidator.Validators.AddRange(new WK.Windows.Forms.Validators.BaseValidator[] {
             this.filialValidator,
             this.anoCalendarioValidator});
 			// 

@@ -17,7 +17,7 @@ namespace Folha
 	/// </summary>
 	public class SelecaoFuncionarioCaged : SelecaoFuncionariosControl
 	{
-		private ELDETEC.Windows.Forms.WKGridColumn wkGridColumn;
+		private WK.Windows.Forms.WKGridColumn wkGridColumn;
 		/// <summary>
 		/// Every combo choice made in the grid, keyed by employee id, whether or not that employee
 		/// is checked.
@@ -47,7 +47,7 @@ namespace Folha
 		{
 			hashSelecionados = new Hashtable();
 
-			this.wkGridColumn = new ELDETEC.Windows.Forms.WKGridColumn();
+			this.wkGridColumn = new WK.Windows.Forms.WKGridColumn();
 			this.wkGridColumn.Text = "Tipo Atualização";
 
 			items.Add(EnumHelper.GetDescricao(TipoAcerto.DeclaracaoCaged));
@@ -59,7 +59,7 @@ namespace Folha
 			// Rows start unchecked, so HashFuncionario only fills as the user checks employees.
 			IniciarSelecionados = false;
 			GridFuncionario.Columns.Add(this.wkGridColumn);
-			GridFuncionario.LoadCellStyle += new ELDETEC.Windows.Forms.LoadCellStyleEventHandler(this.CarregaCombo);
+			GridFuncionario.LoadCellStyle += new WK.Windows.Forms.LoadCellStyleEventHandler(this.CarregaCombo);
 			GridFuncionario.GridControl.SaveCellInfo +=new GridSaveCellInfoEventHandler(OnSaveCellInfo);
 			Selecionou += new SelecaoFuncionariosEventHandler(OnChecou);
 			
@@ -71,7 +71,7 @@ namespace Folha
 		/// Turns each cell of the update type column into a fixed list combo and restores that
 		/// row's earlier choice, so the grid reloading a row does not lose it.
 		/// </summary>
-		public void CarregaCombo(object sender, ELDETEC.Windows.Forms.LoadCellStyleEventArgs e)
+		public void CarregaCombo(object sender, WK.Windows.Forms.LoadCellStyleEventArgs e)
 		{
 			if (e.Column == this.wkGridColumn)
 			{

@@ -104,7 +104,7 @@ namespace Folha
             this.tipoFolhaComboBox = new ELDETEC.Radar.Windows.TipoFolhaComboBox();
             this.label4 = new System.Windows.Forms.Label();
             this.multiJanelaCheckBox = new System.Windows.Forms.CheckBox();
-            this.competenciaCalculoTextBox = new ELDETEC.Windows.Forms.CompetenciaTextBox();
+            this.competenciaCalculoTextBox = new WK.Windows.Forms.CompetenciaTextBox();
             this.label1 = new System.Windows.Forms.Label();
             this.labelReferenciaDescricao = new System.Windows.Forms.Label();
             this.referenciaLabel = new System.Windows.Forms.Label();
@@ -230,7 +230,7 @@ namespace Folha
         }
 
         // Properties
-        public ELDETEC.Competencia Competencia
+        public WK.Competencia Competencia
         {
             get
             {
@@ -240,7 +240,7 @@ namespace Folha
             }
         }
 
-        public ELDETEC.Competencia CompetenciaCalculo
+        public WK.Competencia CompetenciaCalculo
         {
             get
             {

@@ -30,24 +30,24 @@ namespace Folha
         private void InitializeComponent()
         {
             this.competenciaInicialLabel = new System.Windows.Forms.Label();
-            this.competenciaTextBox = new ELDETEC.Windows.Forms.CompetenciaTextBox();
+            this.competenciaTextBox = new WK.Windows.Forms.CompetenciaTextBox();
             this.label4 = new System.Windows.Forms.Label();
             this.tipoFolhaComboBox = new ELDETEC.Radar.Windows.TipoFolhaComboBox();
             this.tipoOrdenacaoFuncionarioComboBox = new ELDETEC.Radar.Windows.TipoOrdenacaoFuncionarioComboBox();
             this.labelOrdenarEmpregados = new System.Windows.Forms.Label();
             this.tipoOrdenacaoEventoComboBox = new ELDETEC.Radar.Windows.TipoOrdenacaoEventoComboBox();
             this.tipoEventosLabel = new System.Windows.Forms.Label();
-            this.codigoGridColumn = new ELDETEC.Windows.Forms.WKGridColumn();
+            this.codigoGridColumn = new WK.Windows.Forms.WKGridColumn();
             this.eventosGroupBox = new System.Windows.Forms.GroupBox();
-            this.adicionarButton = new ELDETEC.Windows.Forms.WKButton();
+            this.adicionarButton = new WK.Windows.Forms.WKButton();
             this.eventoTextBox = new ELDETEC.Radar.Windows.EventoTextBox();
-            this.removerButton = new ELDETEC.Windows.Forms.WKButton();
-            this.eventosGrid = new ELDETEC.Windows.Forms.WKGrid();
-            this.DescriçãoGridColumn = new ELDETEC.Windows.Forms.WKGridColumn();
+            this.removerButton = new WK.Windows.Forms.WKButton();
+            this.eventosGrid = new WK.Windows.Forms.WKGrid();
+            this.DescriçãoGridColumn = new WK.Windows.Forms.WKGridColumn();
             this.eventoLabel = new System.Windows.Forms.Label();
             this.multiJanelaCheckBox = new System.Windows.Forms.CheckBox();
-            this.eventosItensEditor = new ELDETEC.Windows.Forms.ItensEditor();
-            this.formDataBinder = new ELDETEC.Windows.Forms.FormDataBinder();
+            this.eventosItensEditor = new WK.Windows.Forms.ItensEditor();
+            this.formDataBinder = new WK.Windows.Forms.FormDataBinder();
             this.eventosGroupBox.SuspendLayout();
             ((System.ComponentModel.ISupportInitialize)(this.eventosGrid)).BeginInit();
             this.SuspendLayout();
@@ -55,8 +55,8 @@ namespace Folha
             // competenciaInicialLabel
             // 
             this.competenciaInicialLabel.AutoSize = true;
-            this.formDataBinder.SetBindActions(this.competenciaInicialLabel, ELDETEC.Windows.Forms.DataBindActions.LoadData);
-            this.formDataBinder.SetBindFormat(this.competenciaInicialLabel, ELDETEC.Windows.Forms.DataBindFormat.Text);
+            this.formDataBinder.SetBindActions(this.competenciaInicialLabel, WK.Windows.Forms.DataBindActions.LoadData);
+            this.formDataBinder.SetBindFormat(this.competenciaInicialLabel, WK.Windows.Forms.DataBindFormat.Text);
             this.formDataBinder.SetBindProperty(this.competenciaInicialLabel, null);
             this.competenciaInicialLabel.Location = new System.Drawing.Point(13, 22);
             this.competenciaInicialLabel.Name = "competenciaInicialLabel";
@@ -66,8 +66,8 @@ namespace Folha
             // 
             // competenciaTextBox
             // 
-            this.formDataBinder.SetBindActions(this.competenciaTextBox, ELDETEC.Windows.Forms.DataBindActions.LoadData);
-            this.formDataBinder.SetBindFormat(this.competenciaTextBox, ELDETEC.Windows.Forms.DataBindFormat.Text);
+            this.formDataBinder.SetBindActions(this.competenciaTextBox, WK.Windows.Forms.DataBindActions.LoadData);
+            this.formDataBinder.SetBindFormat(this.competenciaTextBox, WK.Windows.Forms.DataBindFormat.Text);
             this.formDataBinder.SetBindProperty(this.competenciaTextBox, null);
             this.competenciaTextBox.Location = new System.Drawing.Point( 128, 15 );
             this.competenciaTextBox.Name = "competenciaTextBox";
@@ -79,8 +79,8 @@ namespace Folha
             // label4
             // 
             this.label4.AutoSize = true;
-            this.formDataBinder.SetBindActions(this.label4, ELDETEC.Windows.Forms.DataBindActions.LoadData);
-            this.formDataBinder.SetBindFormat(this.label4, ELDETEC.Windows.Forms.DataBindFormat.Text);
+            this.formDataBinder.SetBindActions(this.label4, WK.Windows.Forms.DataBindActions.LoadData);
+            this.formDataBinder.SetBindFormat(this.label4, WK.Windows.Forms.DataBindFormat.Text);
             this.formDataBinder.SetBindProperty(this.label4, null);
             this.label4.Location = new System.Drawing.Point(13, 49);
             this.label4.Name = "label4";
@@ -90,8 +90,8 @@ namespace Folha
             // 
             // tipoFolhaComboBox
             // 
-            this.formDataBinder.SetBindActions(this.tipoFolhaComboBox, ELDETEC.Windows.Forms.DataBindActions.LoadData);
-            this.formDataBinder.SetBindFormat(this.tipoFolhaComboBox, ELDETEC.Windows.Forms.DataBindFormat.Text);
+            this.formDataBinder.SetBindActions(this.tipoFolhaComboBox, WK.Windows.Forms.DataBindActions.LoadData);
+            this.formDataBinder.SetBindFormat(this.tipoFolhaComboBox, WK.Windows.Forms.DataBindFormat.Text);
             this.formDataBinder.SetBindProperty(this.tipoFolhaComboBox, null);
             this.tipoFolhaComboBox.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
             this.tipoFolhaComboBox.ExibirApenasDefiniveis = false;
@@ -108,8 +108,8 @@ namespace Folha
             // 
             // tipoOrdenacaoFuncionarioComboBox
             // 
-            this.formDataBinder.SetBindActions(this.tipoOrdenacaoFuncionarioComboBox, ELDETEC.Windows.Forms.DataBindActions.LoadData);
-            this.formDataBinder.SetBindFormat(this.tipoOrdenacaoFuncionarioComboBox, ELDETEC.Windows.Forms.DataBindFormat.Text);
+            this.formDataBinder.SetBindActions(this.tipoOrdenacaoFuncionarioComboBox, WK.Windows.Forms.DataBindActions.LoadData);
+            this.formDataBinder.SetBindFormat(this.tipoOrdenacaoFuncionarioComboBox, WK.Windows.Forms.DataBindFormat.Text);
             this.formDataBinder.SetBindProperty(this.tipoOrdenacaoFuncionarioComboBox, null);
             this.tipoOrdenacaoFuncionarioComboBox.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
             this.tipoOrdenacaoFuncionarioComboBox.Filtro = new string[0];
@@ -121,8 +121,8 @@ namespace Folha
             // labelOrdenarEmpregados
             // 
             this.labelOrdenarEmpregados.AutoSize = true;
-            this.formDataBinder.SetBindActions(this.labelOrdenarEmpregados, ELDETEC.Windows.Forms.DataBindActions.LoadData);
-            this.formDataBinder.SetBindFormat(this.labelOrdenarEmpregados, ELDETEC.Windows.Forms.DataBindFormat.Text);
+            this.formDataBinder.SetBindActions(this.labelOrdenarEmpregados, WK.Windows.Forms.DataBindActions.LoadData);
+            this.formDataBinder.SetBindFormat(this.labelOrdenarEmpregados, WK.Windows.Forms.DataBindFormat.Text);
             this.formDataBinder.SetBindProperty(this.labelOrdenarEmpregados, null);
             this.labelOrdenarEmpregados.Location = new System.Drawing.Point(13, 103);
             this.labelOrdenarEmpregados.Name = "labelOrdenarEmpregados";
@@ -132,8 +132,8 @@ namespace Folha
             // 
             // tipoOrdenacaoEventoComboBox
             // 
-            this.formDataBinder.SetBindActions(this.tipoOrdenacaoEventoComboBox, ELDETEC.Windows.Forms.DataBindActions.LoadData);
-            this.formDataBinder.SetBindFormat(this.tipoOrdenacaoEventoComboBox, ELDETEC.Windows.Forms.DataBindFormat.Text);
+            this.formDataBinder.SetBindActions(this.tipoOrdenacaoEventoComboBox, WK.Windows.Forms.DataBindActions.LoadData);
+            this.formDataBinder.SetBindFormat(this.tipoOrdenacaoEventoComboBox, WK.Windows.Forms.DataBindFormat.Text);
             this.formDataBinder.SetBindProperty(this.tipoOrdenacaoEventoComboBox, null);
             this.tipoOrdenacaoEventoComboBox.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
             this.tipoOrdenacaoEventoComboBox.Filtro = new string[0];
@@ -145,8 +145,8 @@ namespace Folha
             // tipoEventosLabel
             // 
             this.tipoEventosLabel.AutoSize = true;
-            this.formDataBinder.SetBindActions(this.tipoEventosLabel, ELDETEC.Windows.Forms.DataBindActions.LoadData);
-            this.formDataBinder.SetBindFormat(this.tipoEventosLabel, ELDETEC.Windows.Forms.DataBindFormat.Text);
+            this.formDataBinder.SetBindActions(this.tipoEventosLabel, WK.Windows.Forms.DataBindActions.LoadData);
+            this.formDataBinder.SetBindFormat(this.tipoEventosLabel, WK.Windows.Forms.DataBindFormat.Text);
             this.formDataBinder.SetBindProperty(this.tipoEventosLabel, null);
             this.tipoEventosLabel.Location = new System.Drawing.Point(13, 76);
             this.tipoEventosLabel.Name = "tipoEventosLabel";
@@ -161,8 +161,8 @@ namespace Folha
             // 
             // eventosGroupBox
             // 
-            this.formDataBinder.SetBindActions(this.eventosGroupBox, ELDETEC.Windows.Forms.DataBindActions.LoadData);
-            this.formDataBinder.SetBindFormat(this.eventosGroupBox, ELDETEC.Windows.Forms.DataBindFormat.Text);
+            this.formDataBinder.SetBindActions(this.eventosGroupBox, WK.Windows.Forms.DataBindActions.LoadData);
+            this.formDataBinder.SetBindFormat(this.eventosGroupBox, WK.Windows.Forms.DataBindFormat.Text);
             this.formDataBinder.SetBindProperty(this.eventosGroupBox, null);
             this.eventosGroupBox.Controls.Add(this.adicionarButton);
             this.eventosGroupBox.Controls.Add(this.eventoTextBox);
@@ -178,8 +178,8 @@ namespace Folha
             // 
             // adicionarButton
             // 
-            this.formDataBinder.SetBindActions(this.adicionarButton, ELDETEC.Windows.Forms.DataBindActions.LoadData);
-            this.formDataBinder.SetBindFormat(this.adicionarButton, ELDETEC.Windows.Forms.DataBindFormat.Text);
+            this.formDataBinder.SetBindActions(this.adicionarButton, WK.Windows.Forms.DataBindActions.LoadData);
+            this.formDataBinder.SetBindFormat(this.adicionarButton, WK.Windows.Forms.DataBindFormat.Text);
             this.formDataBinder.SetBindProperty(this.adicionarButton, null);
             this.adicionarButton.Location = new System.Drawing.Point(189, 114);
             this.adicionarButton.Name = "adicionarButton";
@@ -189,8 +189,8 @@ namespace Folha
             // 
             // eventoTextBox
             // 
-            this.formDataBinder.SetBindActions(this.eventoTextBox, ELDETEC.Windows.Forms.DataBindActions.LoadData);
-            this.formDataBinder.SetBindFormat(this.eventoTextBox, ELDETEC.Windows.Forms.DataBindFormat.Text);
+            this.formDataBinder.SetBindActions(this.eventoTextBox, WK.Windows.Forms.DataBindActions.LoadData);
+            this.formDataBinder.SetBindFormat(this.eventoTextBox, WK.Windows.Forms.DataBindFormat.Text);
             this.formDataBinder.SetBindProperty(this.eventoTextBox, null);
             this.eventoTextBox.GeneroMasculino = true;
             this.eventoTextBox.Location = new System.Drawing.Point(61, 117);
@@ -202,8 +202,8 @@ namespace Folha
             // 
             // removerButton
             // 
-            this.formDataBinder.SetBindActions(this.removerButton, ELDETEC.Windows.Forms.DataBindActions.LoadData);
-            this.formDataBinder.SetBindFormat(this.removerButton, ELDETEC.Windows.Forms.DataBindFormat.Text);
+            this.formDataBinder.SetBindActions(this.removerButton, WK.Windows.Forms.DataBindActions.LoadData);
+            this.formDataBinder.SetBindFormat(this.removerButton, WK.Windows.Forms.DataBindFormat.Text);
             this.formDataBinder.SetBindProperty(this.removerButton, null);
             this.removerButton.Location = new System.Drawing.Point(277, 114);
             this.removerButton.Name = "removerButton";
@@ -213,10 +213,10 @@ namespace Folha
             // 
             // eventosGrid
             // 
-            this.formDataBinder.SetBindActions(this.eventosGrid, ELDETEC.Windows.Forms.DataBindActions.LoadData);
-            this.formDataBinder.SetBindFormat(this.eventosGrid, ELDETEC.Windows.Forms.DataBindFormat.Text);
+            this.formDataBinder.SetBindActions(this.eventosGrid, WK.Windows.Forms.DataBindActions.LoadData);
+            this.formDataBinder.SetBindFormat(this.eventosGrid, WK.Windows.Forms.DataBindFormat.Text);
             this.formDataBinder.SetBindProperty(this.eventosGrid, null);
-            this.eventosGrid.Columns.AddRange(new ELDETEC.Windows.Forms.WKGridColumn[] {
+            this.eventosGrid.Columns.AddRange(new WK.Windows.Forms.WKGridColumn[] {
             this.codigoGridColumn,
             this.DescriçãoGridColumn});
             this.eventosGrid.Location = new System.Drawing.Point(8, 16);
@@ -233,8 +233,8 @@ namespace Folha
             // eventoLabel
             // 
             this.eventoLabel.AutoSize = true;
-            this.formDataBinder.SetBindActions(this.eventoLabel, ELDETEC.Windows.Forms.DataBindActions.LoadData);
-            this.formDataBinder.SetBindFormat(this.eventoLabel, ELDETEC.Windows.Forms.DataBindFormat.Text);
+            this.formDataBinder.SetBindActions(this.eventoLabel, WK.Windows.Forms.DataBindActions.LoadData);
+            this.formDataBinder.SetBindFormat(this.eventoLabel, WK.Windows.Forms.DataBindFormat.Text);
             this.formDataBinder.SetBindProperty(this.eventoLabel, null);
             this.eventoLabel.Location = new System.Drawing.Point(13, 124);
             this.eventoLabel.Name = "eventoLabel";
@@ -245,8 +245,8 @@ namespace Folha
             // multiJanelaCheckBox
             // 
             this.multiJanelaCheckBox.AutoSize = true;
-            this.formDataBinder.SetBindActions(this.multiJanelaCheckBox, ELDETEC.Windows.Forms.DataBindActions.LoadData);
-            this.formDataBinder.SetBindFormat(this.multiJanelaCheckBox, ELDETEC.Windows.Forms.DataBindFormat.Text);
+            this.formDataBinder.SetBindActions(this.multiJanelaCheckBox, WK.Windows.Forms.DataBindActions.LoadData);
+            this.formDataBinder.SetBindFormat(this.multiJanelaCheckBox, WK.Windows.Forms.DataBindFormat.Text);
             this.formDataBinder.SetBindProperty(this.multiJanelaCheckBox, null);
             this.multiJanelaCheckBox.Location = new System.Drawing.Point(16, 287);
             this.multiJanelaCheckBox.Name = "multiJanelaCheckBox";
@@ -261,14 +261,14 @@ namespace Folha
             this.eventosItensEditor.Grid = this.eventosGrid;
             this.eventosItensEditor.RemoverButton = this.removerButton;
             this.eventosItensEditor.TipoDadoEdicao = typeof(ELDETEC.Radar.Objetos.Evento);
-            this.eventosItensEditor.Acao += new ELDETEC.Windows.Forms.ItensEditorEventHandler(this.eventosItensEditor_Acao);
+            this.eventosItensEditor.Acao += new WK.Windows.Forms.ItensEditorEventHandler(this.eventosItensEditor_Acao);
             // 
             // SelecaoMediasUserControl
             // 
             this.AutoScaleDimensions = new System.Drawing.SizeF(6F, 13F);
             this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
-            this.formDataBinder.SetBindActions(this, ELDETEC.Windows.Forms.DataBindActions.LoadData);
-            this.formDataBinder.SetBindFormat(this, ELDETEC.Windows.Forms.DataBindFormat.Text);
+            this.formDataBinder.SetBindActions(this, WK.Windows.Forms.DataBindActions.LoadData);
+            this.formDataBinder.SetBindFormat(this, WK.Windows.Forms.DataBindFormat.Text);
             this.formDataBinder.SetBindProperty(this, null);
             this.Controls.Add(this.multiJanelaCheckBox);
             this.Controls.Add(this.eventosGroupBox);
@@ -293,23 +293,23 @@ namespace Folha
         #endregion
 
         private System.Windows.Forms.Label competenciaInicialLabel;
-        public ELDETEC.Windows.Forms.CompetenciaTextBox competenciaTextBox;
+        public WK.Windows.Forms.CompetenciaTextBox competenciaTextBox;
         private System.Windows.Forms.Label label4;
         private ELDETEC.Radar.Windows.TipoFolhaComboBox tipoFolhaComboBox;
         private ELDETEC.Radar.Windows.TipoOrdenacaoFuncionarioComboBox tipoOrdenacaoFuncionarioComboBox;
         private System.Windows.Forms.Label labelOrdenarEmpregados;
         private ELDETEC.Radar.Windows.TipoOrdenacaoEventoComboBox tipoOrdenacaoEventoComboBox;
         private System.Windows.Forms.Label tipoEventosLabel;
-        private ELDETEC.Windows.Forms.WKGridColumn codigoGridColumn;
+        private WK.Windows.Forms.WKGridColumn codigoGridColumn;
         private System.Windows.Forms.GroupBox eventosGroupBox;
-        private ELDETEC.Windows.Forms.WKButton adicionarButton;
+        private WK.Windows.Forms.WKButton adicionarButton;
         private ELDETEC.Radar.Windows.EventoTextBox eventoTextBox;
-        private ELDETEC.Windows.Forms.WKButton removerButton;
-        private ELDETEC.Windows.Forms.WKGrid eventosGrid;
+        private WK.Windows.Forms.WKButton removerButton;
+        private WK.Windows.Forms.WKGrid eventosGrid;
         private System.Windows.Forms.Label eventoLabel;
         private System.Windows.Forms.CheckBox multiJanelaCheckBox;
-        private ELDETEC.Windows.Forms.ItensEditor eventosItensEditor;
-        private ELDETEC.Windows.Forms.FormDataBinder formDataBinder;
-        private ELDETEC.Windows.Forms.WKGridColumn DescriçãoGridColumn;
+        private WK.Windows.Forms.ItensEditor eventosItensEditor;
+        private WK.Windows.Forms.FormDataBinder formDataBinder;
+        private WK.Windows.Forms.WKGridColumn DescriçãoGridColumn;
     }
 }

@@ -22,8 +22,8 @@ namespace Folha
                 this.label1 = new System.Windows.Forms.Label();
                 this.label2 = new System.Windows.Forms.Label();
                 this.multiJanelaCheckBox = new System.Windows.Forms.CheckBox();
-                this.competenciaCalculoFinalTextBox = new ELDETEC.Windows.Forms.CompetenciaTextBox();
-                this.competenciaCalculoInicialTextBox = new ELDETEC.Windows.Forms.CompetenciaTextBox();
+                this.competenciaCalculoFinalTextBox = new WK.Windows.Forms.CompetenciaTextBox();
+                this.competenciaCalculoInicialTextBox = new WK.Windows.Forms.CompetenciaTextBox();
                 this.SuspendLayout();
                 // 
                 // label1
@@ -87,9 +87,9 @@ namespace Folha
             }
             #endregion
  		private System.ComponentModel.IContainer components;
- 		private ELDETEC.Windows.Forms.CompetenciaTextBox competenciaCalculoInicialTextBox;
+ 		private WK.Windows.Forms.CompetenciaTextBox competenciaCalculoInicialTextBox;
  		private System.Windows.Forms.Label label1;
- 		private ELDETEC.Windows.Forms.CompetenciaTextBox competenciaCalculoFinalTextBox;
+ 		private WK.Windows.Forms.CompetenciaTextBox competenciaCalculoFinalTextBox;
  		private System.Windows.Forms.Label label2;
  		private System.Windows.Forms.CheckBox multiJanelaCheckBox;
 

@@ -10,7 +10,7 @@
  
  namespace Folha    
  {   
-     public partial class SelecaoRelacaoCmpINSSUserControl : ELDETEC.Windows.Forms.DataUserControl
+     public partial class SelecaoRelacaoCmpINSSUserControl : WK.Windows.Forms.DataUserControl
  	{
  		public SelecaoRelacaoCmpINSSUserControl()
  		{			

@@ -88,8 +88,8 @@ namespace Folha
         {
             this.labelPeriodo = new System.Windows.Forms.Label();
             this.multiJanelaCheckBox = new System.Windows.Forms.CheckBox();
-            this.dataInicialTextBox = new ELDETEC.Windows.Forms.DataTextBox();
-            this.dataFinalTextBox = new ELDETEC.Windows.Forms.DataTextBox();
+            this.dataInicialTextBox = new WK.Windows.Forms.DataTextBox();
+            this.dataFinalTextBox = new WK.Windows.Forms.DataTextBox();
             this.label1 = new System.Windows.Forms.Label();
             this.selecaoIRRFUserControl = new Folha.SelecaoIRRFUserControl();
             this.SuspendLayout();
@@ -119,7 +119,7 @@ namespace Folha
             this.dataInicialTextBox.Size = new System.Drawing.Size(85, 20);
             this.dataInicialTextBox.TabIndex = 1;
             this.dataInicialTextBox.Text = "00/0000";
-            this.dataInicialTextBox.Tipo = ELDETEC.Windows.Forms.TipoDataTextBox.MesAno;
+            this.dataInicialTextBox.Tipo = WK.Windows.Forms.TipoDataTextBox.MesAno;
             // 
             // dataFinalTextBox
             // 
@@ -128,7 +128,7 @@ namespace Folha
             this.dataFinalTextBox.Size = new System.Drawing.Size(85, 20);
             this.dataFinalTextBox.TabIndex = 3;
             this.dataFinalTextBox.Text = "00/0000";
-            this.dataFinalTextBox.Tipo = ELDETEC.Windows.Forms.TipoDataTextBox.MesAno;
+            this.dataFinalTextBox.Tipo = WK.Windows.Forms.TipoDataTextBox.MesAno;
             this.dataFinalTextBox.Enter += new System.EventHandler(this.dataFinalTextBox_Enter);
             // 
             // label1

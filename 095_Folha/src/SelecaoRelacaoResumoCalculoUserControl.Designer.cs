@@ -16,8 +16,8 @@ namespace Folha
         private System.Windows.Forms.Label labelPeriodo;
         private ELDETEC.Radar.Windows.TipoOrdenacaoFuncionarioComboBox tipoOrdenacaoFuncionarioComboBox;
         private System.Windows.Forms.Label labelOrdenarEmpregados;
-        private ELDETEC.Windows.Forms.WKToolTipLabel labelPeriodoDescricao;
-        private ELDETEC.Windows.Forms.CompetenciaTextBox periodoTextBox;
+        private WK.Windows.Forms.WKToolTipLabel labelPeriodoDescricao;
+        private WK.Windows.Forms.CompetenciaTextBox periodoTextBox;
         private System.Windows.Forms.CheckBox agruparAliquotasCheckBox;
         private System.Windows.Forms.CheckBox rateioCentroDeCustoCheckBox;
         private System.Windows.Forms.CheckBox multiJanelaCheckBox;
@@ -45,12 +45,12 @@ namespace Folha
         private void InitializeComponent()
         {
             this.components = new System.ComponentModel.Container();
-            this.labelPeriodoDescricao = new ELDETEC.Windows.Forms.WKToolTipLabel(this.components);
+            this.labelPeriodoDescricao = new WK.Windows.Forms.WKToolTipLabel(this.components);
             this.labelPeriodo = new System.Windows.Forms.Label();
             this.labelOrdenarEmpregados = new System.Windows.Forms.Label();
             this.agruparAliquotasCheckBox = new System.Windows.Forms.CheckBox();
             this.multiJanelaCheckBox = new System.Windows.Forms.CheckBox();
-            this.periodoTextBox = new ELDETEC.Windows.Forms.CompetenciaTextBox();
+            this.periodoTextBox = new WK.Windows.Forms.CompetenciaTextBox();
             this.tipoOrdenacaoFuncionarioComboBox = new ELDETEC.Radar.Windows.TipoOrdenacaoFuncionarioComboBox();
             this.grrfCheckBox = new System.Windows.Forms.CheckBox();
             this.rateioCentroDeCustoCheckBox = new System.Windows.Forms.CheckBox();

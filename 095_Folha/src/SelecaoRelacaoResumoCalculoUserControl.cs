@@ -19,7 +19,7 @@ namespace Folha
 		/// This is read from the text box without any check. The Validated handler treats
 		/// Competencia.MinValue as no period entered.
 		/// </summary>
-		public ELDETEC.Competencia Competencia
+		public WK.Competencia Competencia
 		{
 			get
 			{

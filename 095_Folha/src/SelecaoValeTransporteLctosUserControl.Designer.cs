@@ -29,9 +29,9 @@ namespace Folha
         private void InitializeComponent()
         {
             System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(SelecaoValeTransporteLctosUserControl));
-            this.filtroTabControl = new ELDETEC.Windows.Forms.WKTabControl();
+            this.filtroTabControl = new WK.Windows.Forms.WKTabControl();
             this.geralTabPage = new System.Windows.Forms.TabPage();
-            this.periodoTextBox = new ELDETEC.Windows.Forms.DataTextBox();
+            this.periodoTextBox = new WK.Windows.Forms.DataTextBox();
             this.descricaoPeriodoLabel = new System.Windows.Forms.Label();
             this.ordenarEmpregadosLabel = new System.Windows.Forms.Label();
             this.tipoOrdenacaoFuncionarioComboBox = new ELDETEC.Radar.Windows.TipoOrdenacaoFuncionarioComboBox();
@@ -93,7 +93,7 @@ namespace Folha
             this.periodoTextBox.Size = new System.Drawing.Size(87, 20);
             this.periodoTextBox.TabIndex = 1;
             this.periodoTextBox.Text = "00/0000";
-            this.periodoTextBox.Tipo = ELDETEC.Windows.Forms.TipoDataTextBox.MesAno;
+            this.periodoTextBox.Tipo = WK.Windows.Forms.TipoDataTextBox.MesAno;
             // 
             // descricaoPeriodoLabel
             // 
@@ -229,7 +229,7 @@ namespace Folha
 
         #endregion
 
-        private ELDETEC.Windows.Forms.WKTabControl filtroTabControl;
+        private WK.Windows.Forms.WKTabControl filtroTabControl;
         private System.Windows.Forms.TabPage geralTabPage;
         private System.Windows.Forms.Label descricaoPeriodoLabel;
         private System.Windows.Forms.Label ordenarEmpregadosLabel;
@@ -243,6 +243,6 @@ namespace Folha
         private System.Windows.Forms.Label periodoLabel;
         private System.Windows.Forms.TabPage empregadosTabPage;
         private ELDETEC.Radar.Windows.SelecaoFuncionariosControl selecaoFuncionariosControl;
-        private ELDETEC.Windows.Forms.DataTextBox periodoTextBox;
+        private WK.Windows.Forms.DataTextBox periodoTextBox;
     }
 }

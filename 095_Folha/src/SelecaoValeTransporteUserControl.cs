@@ -129,7 +129,7 @@ namespace Folha
             this.calculoLabel = new System.Windows.Forms.Label();
             this.transporteLabel = new System.Windows.Forms.Label();
             this.linhaLabel = new System.Windows.Forms.Label();
-            this.filtroTabControl = new ELDETEC.Windows.Forms.WKTabControl();
+            this.filtroTabControl = new WK.Windows.Forms.WKTabControl();
             this.geralTabPage = new System.Windows.Forms.TabPage();
             this.quebrarPaginaCheckBox = new System.Windows.Forms.CheckBox();
             this.descricaoCalculoLabel = new System.Windows.Forms.Label();
@@ -337,7 +337,7 @@ namespace Folha
         private System.Windows.Forms.Label calculoLabel;
         private System.Windows.Forms.Label transporteLabel;
         private System.Windows.Forms.Label linhaLabel;
-        private ELDETEC.Windows.Forms.WKTabControl filtroTabControl;
+        private WK.Windows.Forms.WKTabControl filtroTabControl;
         private System.Windows.Forms.TabPage geralTabPage;
         private System.Windows.Forms.TabPage empregadosTabPage;
         private SelecaoFuncionariosControl selecaoFuncionariosControl;

@@ -133,9 +133,9 @@ namespace Folha
             private System.Windows.Forms.ComboBox anoBaseComboBox;
             private ELDETEC.Radar.Windows.EmpresasFiliaisTreeView empresasFiliaisTreeView;
             private System.Windows.Forms.Button okButton;
-            private ELDETEC.Windows.Forms.Validators.FormValidator formValidator;
-            private ELDETEC.Windows.Forms.Validators.CustomValidator arquivoCustomValidator;
-            private ELDETEC.Windows.Forms.Validators.CustomValidator anoBaseCustomValidator;
+            private WK.Windows.Forms.Validators.FormValidator formValidator;
+            private WK.Windows.Forms.Validators.CustomValidator arquivoCustomValidator;
+            private WK.Windows.Forms.Validators.CustomValidator anoBaseCustomValidator;
 
             /// <summary>
             /// Required method for Designer support - do not modify
@@ -151,9 +151,9 @@ namespace Folha
                 this.anoBaseComboBox = new System.Windows.Forms.ComboBox();
                 this.empresasFiliaisTreeView = new ELDETEC.Radar.Windows.EmpresasFiliaisTreeView();
                 this.okButton = new System.Windows.Forms.Button();
-                this.formValidator = new ELDETEC.Windows.Forms.Validators.FormValidator();
-                this.anoBaseCustomValidator = new ELDETEC.Windows.Forms.Validators.CustomValidator();
-                this.arquivoCustomValidator = new ELDETEC.Windows.Forms.Validators.CustomValidator();
+                this.formValidator = new WK.Windows.Forms.Validators.FormValidator();
+                this.anoBaseCustomValidator = new WK.Windows.Forms.Validators.CustomValidator();
+                this.arquivoCustomValidator = new WK.Windows.Forms.Validators.CustomValidator();
                 this.SuspendLayout();
                 //
                 // arquivoTextBox
@@ -234,7 +234,7 @@ namespace Folha
                 // 
                 // formValidator
                 // 
-                this.formValidator.Validators.AddRange(new ELDETEC.Windows.Forms.Validators.BaseValidator[] {
+                this.formValidator.Validators.AddRange(new WK.Windows.Forms.Validators.BaseValidator[] {
             this.anoBaseCustomValidator,
             this.arquivoCustomValidator});
                 // 
@@ -244,7 +244,7 @@ namespace Folha
                 this.anoBaseCustomValidator.CustomMessage = false;
                 this.anoBaseCustomValidator.Enabled = true;
                 this.anoBaseCustomValidator.ErrorMessage = null;
-                this.anoBaseCustomValidator.CustomValidation += new ELDETEC.Windows.Forms.Validators.CustomValidationEventHandler(this.anoBaseCustomValidator_CustomValidation);
+                this.anoBaseCustomValidator.CustomValidation += new WK.Windows.Forms.Validators.CustomValidationEventHandler(this.anoBaseCustomValidator_CustomValidation);
                 // 
                 // arquivoCustomValidator
                 // 
@@ -252,7 +252,7 @@ namespace Folha
                 this.arquivoCustomValidator.CustomMessage = false;
                 this.arquivoCustomValidator.Enabled = true;
                 this.arquivoCustomValidator.ErrorMessage = null;
-                this.arquivoCustomValidator.CustomValidation += new ELDETEC.Windows.Forms.Validators.CustomValidationEventHandler(this.arquivoCustomValidator_CustomValidation);
+                this.arquivoCustomValidator.CustomValidation += new WK.Windows.Forms.Validators.CustomValidationEventHandler(this.arquivoCustomValidator_CustomValidation);
                 // 
                 // VerificarRAISForm
                 // 

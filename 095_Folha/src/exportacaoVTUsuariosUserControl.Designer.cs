@@ -29,7 +29,7 @@ namespace Folha
         private void InitializeComponent()
         {
             System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(exportacaoVTUsuariosUserControl));
-            this.exportacaoVTTabControl = new ELDETEC.Windows.Forms.WKTabControl();
+            this.exportacaoVTTabControl = new WK.Windows.Forms.WKTabControl();
             this.filtroTabPage = new System.Windows.Forms.TabPage();
             this.caminhoLabel = new System.Windows.Forms.Label();
             this.caminhoTextBox = new ELDETEC.Windows.Forms.ArquivoTextBox();
@@ -39,13 +39,13 @@ namespace Folha
             this.cidadeLabel = new System.Windows.Forms.Label();
             this.empregadosTabPage = new System.Windows.Forms.TabPage();
             this.selecaoFuncionariosControl = new ELDETEC.Radar.Windows.SelecaoFuncionariosControl();
-            this.formValidator = new ELDETEC.Windows.Forms.Validators.FormValidator();
-            this.tipoRegistroCustomValidator = new ELDETEC.Windows.Forms.Validators.CustomValidator();
-            this.caminhoCustomValidator = new ELDETEC.Windows.Forms.Validators.CustomValidator();
+            this.formValidator = new WK.Windows.Forms.Validators.FormValidator();
+            this.tipoRegistroCustomValidator = new WK.Windows.Forms.Validators.CustomValidator();
+            this.caminhoCustomValidator = new WK.Windows.Forms.Validators.CustomValidator();
             this.recargaComboBox = new Folha.FetransporRecargaComboBox();
             this.cidadeComboBox = new Folha.FetransporCidadeComboBox();
-            this.cidadeCustomValidator = new ELDETEC.Windows.Forms.Validators.CustomValidator();
-            this.recargaCustomValidator = new ELDETEC.Windows.Forms.Validators.CustomValidator();
+            this.cidadeCustomValidator = new WK.Windows.Forms.Validators.CustomValidator();
+            this.recargaCustomValidator = new WK.Windows.Forms.Validators.CustomValidator();
             this.exportacaoVTTabControl.SuspendLayout();
             this.filtroTabPage.SuspendLayout();
             this.empregadosTabPage.SuspendLayout();
@@ -166,7 +166,7 @@ namespace Folha
             // 
             // formValidator
             // 
-            this.formValidator.Validators.AddRange(new ELDETEC.Windows.Forms.Validators.BaseValidator[] {
+            this.formValidator.Validators.AddRange(new WK.Windows.Forms.Validators.BaseValidator[] {
             this.tipoRegistroCustomValidator,
             this.cidadeCustomValidator,
             this.recargaCustomValidator,
@@ -178,7 +178,7 @@ namespace Folha
             this.tipoRegistroCustomValidator.CustomMessage = false;
             this.tipoRegistroCustomValidator.Enabled = true;
             this.tipoRegistroCustomValidator.ErrorMessage = null;
-            this.tipoRegistroCustomValidator.CustomValidation += new ELDETEC.Windows.Forms.Validators.CustomValidationEventHandler(this.tipoRegistroCustomValidator_CustomValidation);
+            this.tipoRegistroCustomValidator.CustomValidation += new WK.Windows.Forms.Validators.CustomValidationEventHandler(this.tipoRegistroCustomValidator_CustomValidation);
             // 
             // caminhoCustomValidator
             // 
@@ -186,7 +186,7 @@ namespace Folha
             this.caminhoCustomValidator.CustomMessage = false;
             this.caminhoCustomValidator.Enabled = true;
             this.caminhoCustomValidator.ErrorMessage = null;
-            this.caminhoCustomValidator.CustomValidation += new ELDETEC.Windows.Forms.Validators.CustomValidationEventHandler(this.caminhoCustomValidator_CustomValidation);
+            this.caminhoCustomValidator.CustomValidation += new WK.Windows.Forms.Validators.CustomValidationEventHandler(this.caminhoCustomValidator_CustomValidation);
             // 
             // recargaComboBox
             // 
@@ -214,7 +214,7 @@ namespace Folha
             this.cidadeCustomValidator.CustomMessage = false;
             this.cidadeCustomValidator.Enabled = true;
             this.cidadeCustomValidator.ErrorMessage = null;
-            this.cidadeCustomValidator.CustomValidation += new ELDETEC.Windows.Forms.Validators.CustomValidationEventHandler(this.cidadeCustomValidator_CustomValidation);
+            this.cidadeCustomValidator.CustomValidation += new WK.Windows.Forms.Validators.CustomValidationEventHandler(this.cidadeCustomValidator_CustomValidation);
             // 
             // recargaCustomValidator
             // 
@@ -222,7 +222,7 @@ namespace Folha
             this.recargaCustomValidator.CustomMessage = false;
             this.recargaCustomValidator.Enabled = true;
             this.recargaCustomValidator.ErrorMessage = null;
-            this.recargaCustomValidator.CustomValidation += new ELDETEC.Windows.Forms.Validators.CustomValidationEventHandler(this.recargaCustomValidator_CustomValidation);
+            this.recargaCustomValidator.CustomValidation += new WK.Windows.Forms.Validators.CustomValidationEventHandler(this.recargaCustomValidator_CustomValidation);
             // 
             // exportacaoVTUsuariosUserControl
             // 
@@ -242,7 +242,7 @@ namespace Folha
 
         #endregion
 
-        private ELDETEC.Windows.Forms.WKTabControl exportacaoVTTabControl;
+        private WK.Windows.Forms.WKTabControl exportacaoVTTabControl;
         private System.Windows.Forms.TabPage filtroTabPage;
         private System.Windows.Forms.TabPage empregadosTabPage;
         private ELDETEC.Radar.Windows.SelecaoFuncionariosControl selecaoFuncionariosControl;
@@ -254,10 +254,10 @@ namespace Folha
         private System.Windows.Forms.Label tipoRegistroLabel;
         private System.Windows.Forms.Label caminhoLabel;
         private ELDETEC.Windows.Forms.ArquivoTextBox caminhoTextBox;
-        private ELDETEC.Windows.Forms.Validators.FormValidator formValidator;
-        private ELDETEC.Windows.Forms.Validators.CustomValidator tipoRegistroCustomValidator;
-        private ELDETEC.Windows.Forms.Validators.CustomValidator cidadeCustomValidator;
-        private ELDETEC.Windows.Forms.Validators.CustomValidator recargaCustomValidator;
-        private ELDETEC.Windows.Forms.Validators.CustomValidator caminhoCustomValidator;
+        private WK.Windows.Forms.Validators.FormValidator formValidator;
+        private WK.Windows.Forms.Validators.CustomValidator tipoRegistroCustomValidator;
+        private WK.Windows.Forms.Validators.CustomValidator cidadeCustomValidator;
+        private WK.Windows.Forms.Validators.CustomValidator recargaCustomValidator;
+        private WK.Windows.Forms.Validators.CustomValidator caminhoCustomValidator;
 	}
 }

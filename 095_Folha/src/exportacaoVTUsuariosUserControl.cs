@@ -1,7 +1,7 @@
 using System;
 using System.Windows.Forms;
 using ELDETEC.Windows.Forms;
-using ELDETEC.Windows.Forms.Validators;
+using WK.Windows.Forms.Validators;
 using ELDETEC.Radar.Folha.Biz.FetransporBiz;
 
 namespace Folha
@@ -9,7 +9,7 @@ namespace Folha
     /// <summary>
     /// User control responsável por gerar o arquivo de usuários do FETRANSPOR.
     /// </summary>
-    public partial class exportacaoVTUsuariosUserControl : ELDETEC.Windows.Forms.DataUserControl
+    public partial class exportacaoVTUsuariosUserControl : WK.Windows.Forms.DataUserControl
 	{
         /// <summary>
         /// Construtor da classe.

@@ -3,7 +3,6 @@ using System.Collections;
 using System.Linq;
 using System.Windows.Forms;
 using WK;
-using WK.Globalization;
 using ELDETEC.Radar;
 using ELDETEC.Radar.Biz;
 using ELDETEC.Radar.Folha.Biz;
@@ -11,7 +10,6 @@ using ELDETEC.Radar.Folha.Objetos;
 using ELDETEC.Radar.Objetos;
 using ELDETEC.Radar.Windows;
 using WK.Windows.Forms;
-using WK.Windows.IO;
 
 
 namespace FPReinteg {

@@ -36,6 +36,9 @@ namespace WK
 			uint numero;
 			if (traco < 0 || !uint.TryParse(t.Substring(traco + 1), System.Globalization.NumberStyles.None, System.Globalization.CultureInfo.InvariantCulture, out numero))
 				throw new FormatException(string.Format("Chave inválida: '{0}'.", texto));
+			// The empty key is written with zeros ("0000-000000", as the leaves' code box shows it).
+			if (numero == 0 && t.Substring(0, traco).Trim('0').Length == 0)
+				return MinValue;
 			return new ChaveComposta(MesAno.Parse(t.Substring(0, traco)), numero);
 		}
 
@@ -72,6 +75,8 @@ namespace WK
 
 		public override string ToString()
 		{
+			if (id == 0 && mesAno == MesAno.MinValue)
+				return "0000-000000";
 			return mesAno.ToString() + "-" + id.ToString("000000");
 		}
 

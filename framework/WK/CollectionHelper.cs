@@ -15,6 +15,16 @@ namespace WK
 		}
 
 		/// <summary>
+		/// Verdadeiro quando as listas têm os mesmos itens (Equals de cada um) na mesma ordem.
+		/// </summary>
+		public static bool Equals(IList lista, IList outra)
+		{
+			if (lista == null || outra == null)
+				return lista == outra;
+			return lista.Count == outra.Count && lista.Cast<object>().SequenceEqual(outra.Cast<object>());
+		}
+
+		/// <summary>
 		/// Uma lista nova com uma cópia (Clone) de cada item; itens que não se copiam entram como estão.
 		/// </summary>
 		public static ArrayList CloneList(IEnumerable lista)

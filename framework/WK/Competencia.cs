@@ -64,6 +64,18 @@ namespace WK
 			get { return this == MinValue ? DateTime.MinValue : new DateTime(ano, mes, DateTime.DaysInMonth(ano, mes)); }
 		}
 
+		/// <summary>
+		/// A competência meses adiante (atrás, se negativo). MinValue fica MinValue, a menos que
+		/// alteraMinValue: então conta a partir de 01/0001.
+		/// </summary>
+		public Competencia Adiciona(int meses, bool alteraMinValue = false)
+		{
+			if (this == MinValue && !alteraMinValue)
+				return MinValue;
+			DateTime inicio = this == MinValue ? new DateTime(1, 1, 1) : DataInicial;
+			return new Competencia(inicio.AddMonths(meses));
+		}
+
 		/// <summary>O mesmo mês como MesAno; MinValue dá MesAno.MinValue.</summary>
 		public MesAno ParaMesAno()
 		{

@@ -63,7 +63,19 @@ namespace WK
 			return DateTime.MinValue;
 		}
 
+		/// <summary>Data e hora ("dd/MM/yyyy HH:mm"); DateTime.MinValue quando o texto não é uma data.</summary>
+		public static DateTime ParaDataHora(string valor)
+		{
+			return ParaData(valor);
+		}
+
 		/// <summary>"Sim" ou "Não", como as listas mostram uma marca.</summary>
+		/// <summary>The text of a value read from a file or a cell ("" for null).</summary>
+		public static string ParaString(object valor)
+		{
+			return valor == null ? string.Empty : Convert.ToString(valor, System.Globalization.CultureInfo.InvariantCulture);
+		}
+
 		public static string ParaString(bool valor)
 		{
 			return valor ? "Sim" : "Não";

@@ -18,6 +18,22 @@ namespace WK
 			this.valor = valor;
 		}
 
+		/// <summary>The time of day of a date.</summary>
+		public Hora(DateTime data)
+			: this(new TimeSpan(data.Hour, data.Minute, 0))
+		{
+		}
+
+		public static bool operator <(Hora a, Hora b)
+		{
+			return a.valor < b.valor;
+		}
+
+		public static bool operator >(Hora a, Hora b)
+		{
+			return a.valor > b.valor;
+		}
+
 		/// <summary>An amount of hours given as a number (7.5: 07:30), to the nearest minute.</summary>
 		public Hora(double totalHoras)
 		{

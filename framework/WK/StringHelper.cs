@@ -8,7 +8,7 @@ namespace WK
 		/// <summary>
 		/// Só os dígitos do texto, na ordem: "C-012" dá "012".
 		/// </summary>
-		public static string OnlyNumbers(string texto)
+		public static string OnlyNumbers(this string texto)
 		{
 			if (string.IsNullOrEmpty(texto))
 				return string.Empty;
@@ -35,14 +35,37 @@ namespace WK
 			return valor.ToString("N" + casasDecimais, CultureInfo.GetCultureInfo("pt-BR"));
 		}
 
+		/// <summary>As horas e minutos do intervalo: 1h05 dá "01:05" (mais de um dia soma as horas: "26:00").</summary>
+		public static string FormatTimeSpanToString(System.TimeSpan valor)
+		{
+			return string.Format("{0:00}:{1:00}", (int)valor.TotalHours, System.Math.Abs(valor.Minutes));
+		}
+
 		/// <summary>A data como o usuário a lê: "dd/MM/yyyy".</summary>
 		public static string FormatDateTimeToString(this System.DateTime data)
 		{
 			return data.ToString("dd/MM/yyyy", CultureInfo.InvariantCulture);
 		}
 
+		/// <summary>
+		/// A data como o usuário a lê, vazia para a data zerada quando vazioSeZerada; comAno false
+		/// deixa só dia e mês ("dd/MM").
+		/// </summary>
+		public static string FormatDateTimeToString(System.DateTime data, bool vazioSeZerada, bool comAno)
+		{
+			if (vazioSeZerada && data.Date == System.DateTime.MinValue)
+				return string.Empty;
+			return data.ToString(comAno ? "dd/MM/yyyy" : "dd/MM", CultureInfo.InvariantCulture);
+		}
+
+		/// <summary>Data e hora como o usuário as lê: "dd/MM/yyyy HH:mm"; vazio para a data zerada.</summary>
+		public static string FormatDateTimeWithHourToString(System.DateTime data)
+		{
+			return data.Date == System.DateTime.MinValue ? string.Empty : data.ToString("dd/MM/yyyy HH:mm", CultureInfo.InvariantCulture);
+		}
+
 		/// <summary>O texto com a primeira letra maiúscula.</summary>
-		public static string FirstCharToUpper(string texto)
+		public static string FirstCharToUpper(this string texto)
 		{
 			if (string.IsNullOrEmpty(texto))
 				return texto ?? string.Empty;

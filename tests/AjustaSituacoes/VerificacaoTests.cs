@@ -71,15 +71,15 @@ namespace Tests.AjustaSituacoes
 				verificar.PerformClick();
 
 				string[] linhas = log.Items.Cast<string>().ToArray();
-				Assert.Contains("Afastamento 1 deve ser verificado", linhas);
-				Assert.Contains("Afastamento 2 deve ser verificado", linhas);
+				Assert.Contains("Afastamento 01/2026-000001 deve ser verificado", linhas);
+				Assert.Contains("Afastamento 03/2026-000002 deve ser verificado", linhas);
 				var ids = XDocument.Load(arquivo).Root.Elements("situacao").Select(s => (int)s.Attribute("id")).ToList();
 				Assert.Equal(ids.Count, ids.Distinct().Count());
-				Assert.Equal(6, ids.Count);
+				Assert.Equal(10, ids.Count);
 				string relatorio = Directory.GetFiles(Path.GetDirectoryName(Directory.GetParent(Application.ExecutablePath).FullName))
 					.Concat(Directory.GetFiles(Directory.GetParent(Application.ExecutablePath).FullName))
 					.Where(f => f.Contains("LogSituacao") && File.GetLastWriteTime(f) >= inicio).Single();
-				Assert.Contains("Afastamento 2 deve ser verificado", File.ReadAllText(relatorio));
+				Assert.Contains("Afastamento 03/2026-000002 deve ser verificado", File.ReadAllText(relatorio));
 				File.Delete(relatorio);
 
 				RadarInstance.FechaEmpresa();

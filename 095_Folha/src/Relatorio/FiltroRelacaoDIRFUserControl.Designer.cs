@@ -9,7 +9,7 @@ namespace Folha.Relatorio {
 		/// </summary>
 		private void InitializeComponent() {
 			this.label11 = new System.Windows.Forms.Label();
-			this.anoCalendarioTextBox = new ELDETEC.Windows.Forms.WKTextBox();
+			this.anoCalendarioTextBox = new WK.Windows.Forms.WKTextBox();
 			this.apenasDIRFCheckBox = new System.Windows.Forms.CheckBox();
 			this.tipoOrdenacaoFuncionarioComboBox = new ELDETEC.Radar.Windows.TipoOrdenacaoFuncionarioComboBox();
 			this.label3 = new System.Windows.Forms.Label();
@@ -103,7 +103,7 @@ namespace Folha.Relatorio {
 		#endregion
 
 		private System.Windows.Forms.Label label11;
-		private ELDETEC.Windows.Forms.WKTextBox anoCalendarioTextBox;
+		private WK.Windows.Forms.WKTextBox anoCalendarioTextBox;
 		private System.Windows.Forms.CheckBox apenasDIRFCheckBox;
 		private ELDETEC.Radar.Windows.TipoOrdenacaoFuncionarioComboBox tipoOrdenacaoFuncionarioComboBox;
 		private System.Windows.Forms.Label label3;

@@ -56,7 +56,7 @@ namespace Folha.Relatorio
 					frmOpcoes.Dispose();
 				}
 			}
-			catch (ELDETEC.WKException)
+			catch (WK.WKException)
 			{
 				throw;
 			}
@@ -141,7 +141,7 @@ namespace Folha.Relatorio
 							frmOpcoes.Dispose();
 						}
 					}
-					catch (ELDETEC.WKException)
+					catch (WK.WKException)
 					{
 						throw;
 					}
@@ -215,7 +215,7 @@ namespace Folha.Relatorio
 							frmOpcoes.Dispose();
 						}
 					}
-					catch (ELDETEC.WKException)
+					catch (WK.WKException)
 					{
 						throw;
 					}

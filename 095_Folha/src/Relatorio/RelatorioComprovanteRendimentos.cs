@@ -66,7 +66,7 @@ namespace Folha.Relatorio
                     cp.Dispose();
                 }
             }
-            catch (ELDETEC.WKException)
+            catch (WK.WKException)
             {
                 // Application exceptions pass through unchanged; any other exception is wrapped
                 // with a user-facing message.

@@ -51,7 +51,7 @@ namespace Folha.Relatorio
 					}
 					catch ( Exception err )
 					{
-						throw new ELDETEC.WKBizException("Não foi possível exibir relatório de departamentos.", err);
+						throw new WK.WKBizException("Não foi possível exibir relatório de departamentos.", err);
 					}
 				}
 			}

@@ -59,13 +59,13 @@ namespace Folha.Relatorio
 				else
 					f.Dispose();
 			}
-			catch (ELDETEC.WKException)
+			catch (WK.WKException)
 			{
 				throw;
 			}
 			catch (Exception ex)
 			{
-				throw new ELDETEC.WKBizException("Não foi possível emitir o relatório de PPP.", ex);
+				throw new WK.WKBizException("Não foi possível emitir o relatório de PPP.", ex);
 			}
 			finally
 			{

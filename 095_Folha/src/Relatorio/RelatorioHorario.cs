@@ -60,7 +60,7 @@ namespace Folha.Relatorio
 			}
 			catch ( Exception err )
 			{
-				throw new ELDETEC.WKBizException("Não foi possível exibir relatório de horários.",err);
+				throw new WK.WKBizException("Não foi possível exibir relatório de horários.",err);
 			}
 			finally
 			{

@@ -75,7 +75,7 @@ namespace Folha.Relatorio
 							selecaoLeiauteRelacaoMedias.Dispose();
 						}
 					}
-					catch( ELDETEC.WKException )
+					catch( WK.WKException )
 					{
 						// Exceptions already of the application's type pass through unchanged. Any
 						// other exception is wrapped with a message and kept as the inner
@@ -84,7 +84,7 @@ namespace Folha.Relatorio
 					}
 					catch( Exception exception )
 					{
-						throw new ELDETEC.WKBizException( "Não foi possível exibir relatório de relação de médias.",
+						throw new WK.WKBizException( "Não foi possível exibir relatório de relação de médias.",
                             exception );
 					}
 				}

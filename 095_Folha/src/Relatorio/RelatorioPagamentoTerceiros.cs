@@ -111,7 +111,7 @@ namespace Folha.Relatorio
 							return;
 						}
 					}
-					catch (ELDETEC.WKException)
+					catch (WK.WKException)
 					{
 						throw;
 					}

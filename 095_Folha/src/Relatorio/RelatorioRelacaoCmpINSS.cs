@@ -79,7 +79,7 @@ namespace Folha.Relatorio
 							return;
 						}
 					}
-					catch (ELDETEC.WKException)
+					catch (WK.WKException)
 					{
 						throw;
 					}

@@ -65,7 +65,7 @@ namespace Folha.Relatorio
 					}
 					catch (Exception ex)
 					{
-						throw new ELDETEC.WKBizException("Não foi possível emitir a relação da GPS.", ex);
+						throw new WK.WKBizException("Não foi possível emitir a relação da GPS.", ex);
 					}
 				}
 			}

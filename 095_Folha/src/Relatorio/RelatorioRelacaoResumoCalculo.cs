@@ -70,7 +70,7 @@ namespace Folha.Relatorio
 					// catch blocks below.
 					processo.EndInvoke(asyncResult);
 				}
-				catch (ELDETEC.WKException) 
+				catch (WK.WKException) 
 				{
 					// A WKException passes through unchanged. Any other exception is wrapped in a
 					// WKBizException naming the report.
@@ -78,7 +78,7 @@ namespace Folha.Relatorio
 				}
 				catch (Exception e) 
 				{
-					throw new ELDETEC.WKBizException("Não foi possível emitir a relação de INSS.", e);
+					throw new WK.WKBizException("Não foi possível emitir a relação de INSS.", e);
 				}
 			}
 			finally
@@ -138,13 +138,13 @@ namespace Folha.Relatorio
 						Application.DoEvents();
 					processo.EndInvoke(asyncResult);
 				}
-				catch (ELDETEC.WKException) 
+				catch (WK.WKException) 
 				{
 					throw;
 				}
 				catch (Exception e) 
 				{
-					throw new ELDETEC.WKBizException("Não foi possível emitir a relação de IRRF.", e);
+					throw new WK.WKBizException("Não foi possível emitir a relação de IRRF.", e);
 				}
 			}
 			finally
@@ -203,13 +203,13 @@ namespace Folha.Relatorio
 						Application.DoEvents();
 					processo.EndInvoke(asyncResult);
 				}
-				catch (ELDETEC.WKException) 
+				catch (WK.WKException) 
 				{
 					throw;
 				}
 				catch (Exception e) 
 				{
-					throw new ELDETEC.WKBizException("Não foi possível emitir a relação de FGTS.", e);
+					throw new WK.WKBizException("Não foi possível emitir a relação de FGTS.", e);
 				}
 			}
 			finally

@@ -57,7 +57,7 @@ namespace Folha.Relatorio
 			catch ( Exception err )
 			{
 				// This catch also wraps failures of the dialog itself, not only of generation.
-				throw new ELDETEC.WKBizException("Não foi possível emitir o relatório de sindicatos padronais.",err);
+				throw new WK.WKBizException("Não foi possível emitir o relatório de sindicatos padronais.",err);
 			}
 			finally
 			{

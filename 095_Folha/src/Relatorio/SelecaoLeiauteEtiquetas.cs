@@ -30,7 +30,7 @@ namespace Folha.Relatorio
 			if (Selecionados == null || Selecionados.Length == 0)
 			{
 				MessageBox("Nenhum modelo foi selecionado", "Radar Folha", MessageBoxIcon.Information, MessageBoxButtons.OK);
-				((ELDETEC.Windows.Forms.DataForm)FindForm()).SetFocusInPrimeiroControle();
+				((WK.Windows.Forms.DataForm)FindForm()).SetFocusInPrimeiroControle();
 				return false;
 			}
 			return base.OnControleValido();

@@ -139,7 +139,7 @@ namespace Folha.Relatorio
             this.components = new System.ComponentModel.Container();
             this.label1 = new System.Windows.Forms.Label();
             this.formaPagamentoTextBox = new ELDETEC.Radar.Windows.FormaPagamentoTextBox();
-            this.descricaoFormaPagamentoLabel = new ELDETEC.Windows.Forms.WKToolTipLabel(this.components);
+            this.descricaoFormaPagamentoLabel = new WK.Windows.Forms.WKToolTipLabel(this.components);
             this.label2 = new System.Windows.Forms.Label();
             this.cedulasMoedasGroupBox = new System.Windows.Forms.GroupBox();
             this.moe1CheckBox = new System.Windows.Forms.CheckBox();
@@ -161,7 +161,7 @@ namespace Folha.Relatorio
             this.labelMotivoInterno = new System.Windows.Forms.Label();
             this.tipoMotivoComplementarComboBox = new ELDETEC.Radar.Windows.TipoMotivoComplementarComboBox();
             this.tipoFolhaComboBox = new ELDETEC.Radar.Windows.TipoFolhaComboBox();
-            this.competenciaCalculoTextBox = new ELDETEC.Windows.Forms.CompetenciaTextBox();
+            this.competenciaCalculoTextBox = new WK.Windows.Forms.CompetenciaTextBox();
             this.competenciaTextBox = new ELDETEC.Radar.Windows.CalculoTextBox();
             this.cedulasMoedasGroupBox.SuspendLayout();
             this.SuspendLayout();

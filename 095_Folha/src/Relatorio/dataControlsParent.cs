@@ -9,7 +9,7 @@ namespace Folha.Relatorio
 	/// </summary>
 	public class dataControlsParent : ELDETEC.Radar.Windows.SelecaoLeiauteForm
 	{
-		private ELDETEC.Windows.Forms.F4TextBox f4TextBox1;
+		private WK.Windows.Forms.F4TextBox f4TextBox1;
 
 		private SelecaoComprovanteRendimentosUserControl control;
 
@@ -59,7 +59,7 @@ namespace Folha.Relatorio
                 {
                     if (SelecaoFuncionariosControl.Selecionados.Length == 0)
                     {
-                        ((ELDETEC.Windows.Forms.BaseForm)FindForm()).MessageBox("Nenhum empregado foi selecionado para geração do relatório");
+                        ((WK.Windows.Forms.BaseForm)FindForm()).MessageBox("Nenhum empregado foi selecionado para geração do relatório");
                         return false;
                     }
                 }
@@ -67,7 +67,7 @@ namespace Folha.Relatorio
                 {
                     if (SelecaoFuncionariosControl.EmpresasSelecionadas.Length == 0)
                     {
-                        ((ELDETEC.Windows.Forms.BaseForm)FindForm()).MessageBox("Nenhuma empresa foi selecionada para geração do relatório");
+                        ((WK.Windows.Forms.BaseForm)FindForm()).MessageBox("Nenhuma empresa foi selecionada para geração do relatório");
                         return false;
                     }
                 }
@@ -86,7 +86,7 @@ namespace Folha.Relatorio
         #region Código gerado pelo ELDETEC.Designer
         private void InitializeComponent()
         {
-            this.f4TextBox1 = new ELDETEC.Windows.Forms.F4TextBox();
+            this.f4TextBox1 = new WK.Windows.Forms.F4TextBox();
             this.SuspendLayout();
             // 
             // f4TextBox1

@@ -251,7 +251,7 @@ namespace Folha.Relatorios
         /// </summary>
         private void InitializeComponent()
         {
-            this.f4TextBox1 = new ELDETEC.Windows.Forms.F4TextBox();
+            this.f4TextBox1 = new WK.Windows.Forms.F4TextBox();
             this.SuspendLayout();
             // 
             // f4TextBox1
@@ -275,7 +275,7 @@ namespace Folha.Relatorios
         }
         #endregion
 
-        private ELDETEC.Windows.Forms.F4TextBox f4TextBox1;
+        private WK.Windows.Forms.F4TextBox f4TextBox1;
         private SelecaoComprovanteRendimentosUserControl control;
     }
 }

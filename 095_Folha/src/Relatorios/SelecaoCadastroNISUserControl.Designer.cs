@@ -20,7 +20,7 @@ namespace Folha.Relatorios
             this.tipoNISComboBox = new ELDETEC.Radar.Folha.Windows.TipoLeiauteNISComboBox();
             this.labelTipoNIS = new System.Windows.Forms.Label();
             this.labelDataGeracao = new System.Windows.Forms.Label();
-            this.dataGeracaoTextBox = new ELDETEC.Windows.Forms.DataTextBox();
+            this.dataGeracaoTextBox = new WK.Windows.Forms.DataTextBox();
             this.tipoRemessaComboBox = new ELDETEC.Radar.Folha.Windows.TipoRemessaNISComboBox();
             this.labelTipoRemessa = new System.Windows.Forms.Label();
             this.labelResponsavel = new System.Windows.Forms.Label();
@@ -187,7 +187,7 @@ namespace Folha.Relatorios
         private ELDETEC.Radar.Folha.Windows.TipoLeiauteNISComboBox tipoNISComboBox;
         private System.Windows.Forms.Label labelTipoNIS;
         private System.Windows.Forms.Label labelDataGeracao;
-        private ELDETEC.Windows.Forms.DataTextBox dataGeracaoTextBox;
+        private WK.Windows.Forms.DataTextBox dataGeracaoTextBox;
         private ELDETEC.Radar.Folha.Windows.TipoRemessaNISComboBox tipoRemessaComboBox;
         private System.Windows.Forms.Label labelTipoRemessa;
         private System.Windows.Forms.Label labelResponsavel;

@@ -6,7 +6,7 @@ using ELDETEC;
 using ELDETEC.Radar;
 using ELDETEC.Radar.Objetos;
 using ELDETEC.Windows.Forms;
-using ELDETEC.Windows.Forms.Validators;
+using WK.Windows.Forms.Validators;
 using ELDETEC.Radar.Folha.Objetos;
 using ELDETEC.Radar.Folha.Windows;
 
@@ -20,9 +20,9 @@ namespace Folha.Relatorios
 	{
 		private System.Windows.Forms.GroupBox periodoGroupBox;
 		private System.Windows.Forms.Label labelInicial;
-		private ELDETEC.Windows.Forms.DataTextBox inicialTextBox;
+		private WK.Windows.Forms.DataTextBox inicialTextBox;
 		private System.Windows.Forms.Label labelFinal;
-		private ELDETEC.Windows.Forms.DataTextBox finalTextBox;
+		private WK.Windows.Forms.DataTextBox finalTextBox;
 		private System.Windows.Forms.Label labelConsiderar;
 		private TipoDataPeriodoFeriasComboBox tipoDataPeriodoComboBox;
 		private System.Windows.Forms.Label label1;
@@ -31,8 +31,8 @@ namespace Folha.Relatorios
 		private System.Windows.Forms.Label label3;
 		private System.Windows.Forms.Label label4;
 		private System.Windows.Forms.Label label5;
-		private ELDETEC.Windows.Forms.WKTextBox diasInicialTextBox;
-		private ELDETEC.Windows.Forms.WKTextBox diasFinalTextBox;
+		private WK.Windows.Forms.WKTextBox diasInicialTextBox;
+		private WK.Windows.Forms.WKTextBox diasFinalTextBox;
 		private TipoSaldoFeriasComboBox saldoComboBox;
 		private System.ComponentModel.Container components = null;
 		private System.Windows.Forms.CheckBox multiJanelaCheckBox;
@@ -125,17 +125,17 @@ namespace Folha.Relatorios
 			this.tipoPeriodoComboBox = new ELDETEC.Radar.Folha.Windows.TipoPeriodoFeriasComboBox();
 			this.label1 = new System.Windows.Forms.Label();
 			this.labelConsiderar = new System.Windows.Forms.Label();
-			this.finalTextBox = new ELDETEC.Windows.Forms.DataTextBox();
+			this.finalTextBox = new WK.Windows.Forms.DataTextBox();
 			this.labelFinal = new System.Windows.Forms.Label();
-			this.inicialTextBox = new ELDETEC.Windows.Forms.DataTextBox();
+			this.inicialTextBox = new WK.Windows.Forms.DataTextBox();
 			this.labelInicial = new System.Windows.Forms.Label();
 			this.tipoDataPeriodoComboBox = new ELDETEC.Radar.Folha.Windows.TipoDataPeriodoFeriasComboBox();
 			this.label5 = new System.Windows.Forms.Label();
 			this.label4 = new System.Windows.Forms.Label();
 			this.label3 = new System.Windows.Forms.Label();
 			this.labelSaldo = new System.Windows.Forms.Label();
-			this.diasFinalTextBox = new ELDETEC.Windows.Forms.WKTextBox();
-			this.diasInicialTextBox = new ELDETEC.Windows.Forms.WKTextBox();
+			this.diasFinalTextBox = new WK.Windows.Forms.WKTextBox();
+			this.diasInicialTextBox = new WK.Windows.Forms.WKTextBox();
 			this.multiJanelaCheckBox = new System.Windows.Forms.CheckBox();
 			this.labelSituacao = new System.Windows.Forms.Label();
 			this.situacaoFeriasTextBox = new ELDETEC.Radar.Folha.Windows.TipoSituacaoFeriasCheckableTextBox();

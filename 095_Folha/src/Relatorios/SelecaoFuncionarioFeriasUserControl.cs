@@ -5,7 +5,7 @@ using ELDETEC;
 using ELDETEC.Radar.Folha.Objetos;
 using ELDETEC.Radar.Objetos;
 using ELDETEC.Windows.Forms;
-using ELDETEC.Windows.Forms.Validators;
+using WK.Windows.Forms.Validators;
 using ELDETEC.Radar.Windows.Relatorio;
 
 namespace Folha.Relatorios
@@ -13,16 +13,16 @@ namespace Folha.Relatorios
     /// <summary>
     /// Employee vacation period filter with ordering choice and the simulated-only option.
     /// </summary>
-    public class SelecaoFuncionarioFeriasUserControl : ELDETEC.Windows.Forms.DataUserControl
+    public class SelecaoFuncionarioFeriasUserControl : WK.Windows.Forms.DataUserControl
     {
         private System.Windows.Forms.Label label1;
         private System.Windows.Forms.Label label2;
-        private ELDETEC.Windows.Forms.DataTextBox dataInicialTextBox;
-        private ELDETEC.Windows.Forms.DataTextBox dataFinalTextBox;
-        private ELDETEC.Windows.Forms.Validators.FormValidator formValidator;
-        private ELDETEC.Windows.Forms.Validators.DateValidator dataInicialMaiorDateValidator;
-        private ELDETEC.Windows.Forms.Validators.CustomValidator funcionariosCustomValidator;
-        private ELDETEC.Windows.Forms.Validators.CustomValidator dataInicialCustomValidator;
+        private WK.Windows.Forms.DataTextBox dataInicialTextBox;
+        private WK.Windows.Forms.DataTextBox dataFinalTextBox;
+        private WK.Windows.Forms.Validators.FormValidator formValidator;
+        private WK.Windows.Forms.Validators.DateValidator dataInicialMaiorDateValidator;
+        private WK.Windows.Forms.Validators.CustomValidator funcionariosCustomValidator;
+        private WK.Windows.Forms.Validators.CustomValidator dataInicialCustomValidator;
         private SelecaoOrdenacaoFuncionarioUserControl selecaoOrdenacaoFuncionarioUserControl;
         private CheckBox somenteSimuladosCheckBox;
 
@@ -45,12 +45,12 @@ namespace Folha.Relatorios
         {
             this.label1 = new System.Windows.Forms.Label();
             this.label2 = new System.Windows.Forms.Label();
-            this.dataInicialTextBox = new ELDETEC.Windows.Forms.DataTextBox();
-            this.dataFinalTextBox = new ELDETEC.Windows.Forms.DataTextBox();
-            this.formValidator = new ELDETEC.Windows.Forms.Validators.FormValidator();
-            this.dataInicialMaiorDateValidator = new ELDETEC.Windows.Forms.Validators.DateValidator();
-            this.funcionariosCustomValidator = new ELDETEC.Windows.Forms.Validators.CustomValidator();
-            this.dataInicialCustomValidator = new ELDETEC.Windows.Forms.Validators.CustomValidator();
+            this.dataInicialTextBox = new WK.Windows.Forms.DataTextBox();
+            this.dataFinalTextBox = new WK.Windows.Forms.DataTextBox();
+            this.formValidator = new WK.Windows.Forms.Validators.FormValidator();
+            this.dataInicialMaiorDateValidator = new WK.Windows.Forms.Validators.DateValidator();
+            this.funcionariosCustomValidator = new WK.Windows.Forms.Validators.CustomValidator();
+            this.dataInicialCustomValidator = new WK.Windows.Forms.Validators.CustomValidator();
             this.selecaoOrdenacaoFuncionarioUserControl = new ELDETEC.Radar.Windows.Relatorio.SelecaoOrdenacaoFuncionarioUserControl();
             this.somenteSimuladosCheckBox = new System.Windows.Forms.CheckBox();
             this.SuspendLayout();
@@ -118,7 +118,7 @@ namespace Folha.Relatorios
             this.dataInicialCustomValidator.CustomMessage = false;
             this.dataInicialCustomValidator.Enabled = true;
             this.dataInicialCustomValidator.ErrorMessage = "Período inicial deve ser informado.";
-            this.dataInicialCustomValidator.CustomValidation += new ELDETEC.Windows.Forms.Validators.CustomValidationEventHandler(this.dataInicialCustomValidator_CustomValidation);
+            this.dataInicialCustomValidator.CustomValidation += new WK.Windows.Forms.Validators.CustomValidationEventHandler(this.dataInicialCustomValidator_CustomValidation);
             // 
             // selecaoOrdenacaoFuncionarioUserControl
             // 
@@ -156,7 +156,7 @@ namespace Folha.Relatorios
         /// Passes when at least one date is filled, so an open-ended range such as only a final
         /// date is accepted; only both dates at DateTime.MinValue, the empty-box value, fails.
         /// </summary>
-        private void dataInicialCustomValidator_CustomValidation(object sender, ELDETEC.Windows.Forms.Validators.CustomValidationEventArgs e)
+        private void dataInicialCustomValidator_CustomValidation(object sender, WK.Windows.Forms.Validators.CustomValidationEventArgs e)
         {
             e.IsValid = true;
             if (dataInicialTextBox.Data == DateTime.MinValue && dataFinalTextBox.Data == DateTime.MinValue)

@@ -12,7 +12,7 @@ namespace Folha.Relatorios
     /// Options for the employee registration record report: employee ordering and whether to
     /// consider only the last 12 months of history.
     /// </summary>
-    class SelecaoFuncionarioFichaRegistroUserControl : ELDETEC.Windows.Forms.DataUserControl
+    class SelecaoFuncionarioFichaRegistroUserControl : WK.Windows.Forms.DataUserControl
     {
         private System.ComponentModel.IContainer components;
         private System.Windows.Forms.CheckBox apenasUltimos12MesesCheckBox;

@@ -33,7 +33,7 @@ namespace Folha.Relatorios
             this.dependentesSFCheckBox = new System.Windows.Forms.CheckBox();
             this.label3 = new System.Windows.Forms.Label();
             this.valeTransporteGroupBox = new System.Windows.Forms.GroupBox();
-            this.competenciaVTTextBox = new ELDETEC.Windows.Forms.DataTextBox();
+            this.competenciaVTTextBox = new WK.Windows.Forms.DataTextBox();
             this.labelCompetencia = new System.Windows.Forms.Label();
             this.tipoOrdenacaoFuncionarioComboBox = new ELDETEC.Radar.Windows.TipoOrdenacaoFuncionarioComboBox();
             this.dependentesGroupBox.SuspendLayout();
@@ -102,7 +102,7 @@ namespace Folha.Relatorios
             this.competenciaVTTextBox.Size = new System.Drawing.Size(82, 20);
             this.competenciaVTTextBox.TabIndex = 1;
             this.competenciaVTTextBox.Text = "00/0000\r\n";
-            this.competenciaVTTextBox.Tipo = ELDETEC.Windows.Forms.TipoDataTextBox.MesAno;
+            this.competenciaVTTextBox.Tipo = WK.Windows.Forms.TipoDataTextBox.MesAno;
             // 
             // labelCompetencia
             // 
@@ -149,7 +149,7 @@ namespace Folha.Relatorios
         private System.Windows.Forms.Label label3;
         private ELDETEC.Radar.Windows.TipoOrdenacaoFuncionarioComboBox tipoOrdenacaoFuncionarioComboBox;
         private System.Windows.Forms.GroupBox valeTransporteGroupBox;
-        private ELDETEC.Windows.Forms.DataTextBox competenciaVTTextBox;
+        private WK.Windows.Forms.DataTextBox competenciaVTTextBox;
         private System.Windows.Forms.Label labelCompetencia;
     }
 }

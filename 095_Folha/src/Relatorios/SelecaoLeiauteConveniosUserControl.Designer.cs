@@ -33,7 +33,7 @@ namespace Folha.Relatorios
             this.tipoFolhaComboBox = new ELDETEC.Radar.Windows.TipoFolhaComboBox();
             this.label4 = new System.Windows.Forms.Label();
             this.multiJanelaCheckBox = new System.Windows.Forms.CheckBox();
-            this.competenciaCalculoTextBox = new ELDETEC.Windows.Forms.CompetenciaTextBox();
+            this.competenciaCalculoTextBox = new WK.Windows.Forms.CompetenciaTextBox();
             this.label1 = new System.Windows.Forms.Label();
             this.labelReferenciaDescricao = new System.Windows.Forms.Label();
             this.referenciaLabel = new System.Windows.Forms.Label();
@@ -167,7 +167,7 @@ namespace Folha.Relatorios
         private ELDETEC.Radar.Windows.TipoFolhaComboBox tipoFolhaComboBox;
         private Label label4;
         private CheckBox multiJanelaCheckBox;
-        private ELDETEC.Windows.Forms.CompetenciaTextBox competenciaCalculoTextBox;
+        private WK.Windows.Forms.CompetenciaTextBox competenciaCalculoTextBox;
         private Label label1;
         private Label labelReferenciaDescricao;
         private Label referenciaLabel;

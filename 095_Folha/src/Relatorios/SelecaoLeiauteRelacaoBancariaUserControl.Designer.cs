@@ -17,13 +17,13 @@ namespace Folha.Relatorios {
             }
         }
 
-        public ELDETEC.Competencia Competencia {
+        public WK.Competencia Competencia {
             get {
                 return (this.competenciaTextBox.CompetenciaSelecionada);
             }
         }
 
-        public ELDETEC.Competencia CompetenciaCalculo {
+        public WK.Competencia CompetenciaCalculo {
             get {
                 return (this.competenciaCalculoTextBox.Competencia);
             }
@@ -111,23 +111,23 @@ namespace Folha.Relatorios {
             this.labelCompetencia = new System.Windows.Forms.Label();
             this.labelBanco = new System.Windows.Forms.Label();
             this.labelAgencia = new System.Windows.Forms.Label();
-            this.agenciaTextBox = new ELDETEC.Windows.Forms.WKTextBox();
+            this.agenciaTextBox = new WK.Windows.Forms.WKTextBox();
             this.labelOrdenarEmpregados = new System.Windows.Forms.Label();
             this.labelTipoFolha = new System.Windows.Forms.Label();
             this.multiJanelaCheckBox = new System.Windows.Forms.CheckBox();
             this.referenciaLabel = new System.Windows.Forms.Label();
             this.labelReferenciaDescricao = new System.Windows.Forms.Label();
             this.motivoLabel = new System.Windows.Forms.Label();
-            this.contaDVTextBox = new ELDETEC.Windows.Forms.WKTextBox();
+            this.contaDVTextBox = new WK.Windows.Forms.WKTextBox();
             this.label44 = new System.Windows.Forms.Label();
-            this.labelFormaPagamento = new ELDETEC.Windows.Forms.WKToolTipLabel(this.components);
+            this.labelFormaPagamento = new WK.Windows.Forms.WKToolTipLabel(this.components);
             this.label37 = new System.Windows.Forms.Label();
             this.somenteSimuladosCheckBox = new System.Windows.Forms.CheckBox();
             this.listarRateioPorCentroDeCustoCheckBox = new System.Windows.Forms.CheckBox();
             this.totalGeralCheckBox = new System.Windows.Forms.CheckBox();
             this.tipoMotivoComplementarComboBox = new ELDETEC.Radar.Windows.TipoMotivoComplementarComboBox();
             this.tipoFolhaCheckableTextBox = new ELDETEC.Radar.Windows.TipoFolhaCheckableTextBox();
-            this.competenciaCalculoTextBox = new ELDETEC.Windows.Forms.CompetenciaTextBox();
+            this.competenciaCalculoTextBox = new WK.Windows.Forms.CompetenciaTextBox();
             this.tipoOrdenacaoFuncionarioComboBox = new ELDETEC.Radar.Windows.TipoOrdenacaoFuncionarioComboBox();
             this.competenciaTextBox = new ELDETEC.Radar.Windows.CalculoTextBox();
             this.bancoTextBox = new ELDETEC.Radar.Windows.PortadoresTextBox();
@@ -398,11 +398,11 @@ namespace Folha.Relatorios {
         private System.Windows.Forms.Label labelBanco;
         private System.Windows.Forms.Label labelAgencia;
         private ELDETEC.Radar.Windows.PortadoresTextBox bancoTextBox;
-        private ELDETEC.Windows.Forms.WKTextBox agenciaTextBox;
+        private WK.Windows.Forms.WKTextBox agenciaTextBox;
         private ELDETEC.Radar.Windows.TipoOrdenacaoFuncionarioComboBox tipoOrdenacaoFuncionarioComboBox;
         private System.Windows.Forms.Label labelOrdenarEmpregados;
         private System.Windows.Forms.Label labelTipoFolha;
-        private ELDETEC.Windows.Forms.CompetenciaTextBox competenciaCalculoTextBox;
+        private WK.Windows.Forms.CompetenciaTextBox competenciaCalculoTextBox;
         private ELDETEC.Radar.Windows.TipoFolhaCheckableTextBox tipoFolhaCheckableTextBox;
         private System.Windows.Forms.CheckBox multiJanelaCheckBox;
         private System.Windows.Forms.Label referenciaLabel;
@@ -411,10 +411,10 @@ namespace Folha.Relatorios {
         private System.Windows.Forms.Label motivoLabel;
         private ELDETEC.Radar.Windows.TipoMotivoComplementarComboBox tipoMotivoComplementarComboBox;
         private System.Windows.Forms.Label label44;
-        private ELDETEC.Windows.Forms.WKTextBox contaDVTextBox;
+        private WK.Windows.Forms.WKTextBox contaDVTextBox;
         private System.Windows.Forms.Label label37;
         private ELDETEC.Radar.Windows.FormaPagamentoTextBox formaPagamentoTextBox;
-        private ELDETEC.Windows.Forms.WKToolTipLabel labelFormaPagamento;
+        private WK.Windows.Forms.WKToolTipLabel labelFormaPagamento;
         private System.Windows.Forms.CheckBox somenteSimuladosCheckBox;
         private System.Windows.Forms.CheckBox listarRateioPorCentroDeCustoCheckBox;
         private System.Windows.Forms.CheckBox totalGeralCheckBox;

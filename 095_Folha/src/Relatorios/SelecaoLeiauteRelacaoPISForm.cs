@@ -97,8 +97,8 @@ namespace Folha.Relatorios
         {
             this.Filtro = new FiltroPISFolha()
             {
-                Competencia = new ELDETEC.Competencia(),
-                CompetenciaCalculo = new ELDETEC.Competencia()
+                Competencia = new WK.Competencia(),
+                CompetenciaCalculo = new WK.Competencia()
             };
         }
     }

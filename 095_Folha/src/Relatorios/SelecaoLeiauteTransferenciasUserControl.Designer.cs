@@ -29,9 +29,9 @@ namespace Folha.Relatorios
         private void InitializeComponent()
         {
             this.label1 = new System.Windows.Forms.Label();
-            this.dataInicialTextBox = new ELDETEC.Windows.Forms.DataTextBox();
+            this.dataInicialTextBox = new WK.Windows.Forms.DataTextBox();
             this.label2 = new System.Windows.Forms.Label();
-            this.dataFinalTextBox = new ELDETEC.Windows.Forms.DataTextBox();
+            this.dataFinalTextBox = new WK.Windows.Forms.DataTextBox();
             this.labelTipoTransferencia = new System.Windows.Forms.Label();
             this.tipoTransferenciaComboBox = new ELDETEC.Radar.Folha.Windows.TipoTransferenciaComboBox();
             this.considerarCadastroEmpregadosCheckBox = new System.Windows.Forms.CheckBox();
@@ -125,9 +125,9 @@ namespace Folha.Relatorios
         #endregion
 
         private System.Windows.Forms.Label label1;
-        private ELDETEC.Windows.Forms.DataTextBox dataInicialTextBox;
+        private WK.Windows.Forms.DataTextBox dataInicialTextBox;
         private System.Windows.Forms.Label label2;
-        private ELDETEC.Windows.Forms.DataTextBox dataFinalTextBox;
+        private WK.Windows.Forms.DataTextBox dataFinalTextBox;
         private System.Windows.Forms.Label labelTipoTransferencia;
         private ELDETEC.Radar.Folha.Windows.TipoTransferenciaComboBox tipoTransferenciaComboBox;
         private System.Windows.Forms.CheckBox considerarCadastroEmpregadosCheckBox;

@@ -124,9 +124,9 @@ namespace Folha.Relatorios
         {
             this.components = new System.ComponentModel.Container();
             this.label1 = new System.Windows.Forms.Label();
-            this.competenciaCalculoTextBox = new ELDETEC.Windows.Forms.CompetenciaTextBox();
+            this.competenciaCalculoTextBox = new WK.Windows.Forms.CompetenciaTextBox();
             this.formaPagamentoTextBox = new ELDETEC.Radar.Windows.FormaPagamentoTextBox();
-            this.descricaoFormaPagamentoLabel = new ELDETEC.Windows.Forms.WKToolTipLabel(this.components);
+            this.descricaoFormaPagamentoLabel = new WK.Windows.Forms.WKToolTipLabel(this.components);
             this.label2 = new System.Windows.Forms.Label();
             this.cedulasMoedasGroupBox = new System.Windows.Forms.GroupBox();
             this.moe1CheckBox = new System.Windows.Forms.CheckBox();

@@ -46,7 +46,7 @@ namespace Folha.Relatorios
         {
             get { return this.tipoFolhaComboBox.TipoFolhaSelecionado; }
         }
-        public ELDETEC.Competencia Competencia
+        public WK.Competencia Competencia
         {
             get { return this.competenciaTextBox.Competencia; }
         }
@@ -54,7 +54,7 @@ namespace Folha.Relatorios
         {
             get { return this.tipoMotivoComplementarComboBox.TipoMotivoComplementarSelecionado; }
         }
-        public ELDETEC.Competencia Referencia
+        public WK.Competencia Referencia
         {
             get { return this.referenciaTextBox.CompetenciaSelecionada; }
         }

@@ -21,10 +21,10 @@ namespace Folha.Relatorios
     /// </summary>
     public class SelecaoPeriodoDARFControl : DataUserControl
     {
-        private ELDETEC.Windows.Forms.DataTextBox periodoTextBox;
+        private WK.Windows.Forms.DataTextBox periodoTextBox;
         private Label label1;
         private Label label3;
-        private ELDETEC.Windows.Forms.DataTextBox dataPagamentoTextBox;
+        private WK.Windows.Forms.DataTextBox dataPagamentoTextBox;
         private Command sugereDatasCommand;
         private System.ComponentModel.IContainer components;
         private Label periodoDescricaoLabel;
@@ -43,7 +43,7 @@ namespace Folha.Relatorios
         private CheckBox DARFCodBarrasCheckBox;
         private TipoFolhaComboBox tipoFolhaComboBox;
         private Label label4;
-        private ELDETEC.Windows.Forms.DataTextBox dataEmissaoTextBox;
+        private WK.Windows.Forms.DataTextBox dataEmissaoTextBox;
         private Label label5;
         private Label diaDaSemanaEmissaoLabel;
         private GroupBox terceiroGroupBox;
@@ -321,21 +321,21 @@ namespace Folha.Relatorios
             this.rdoPrimDecendio = new System.Windows.Forms.RadioButton();
             this.diaSemanaPagamentoLabel = new System.Windows.Forms.Label();
             this.periodoDescricaoLabel = new System.Windows.Forms.Label();
-            this.dataPagamentoTextBox = new ELDETEC.Windows.Forms.DataTextBox();
+            this.dataPagamentoTextBox = new WK.Windows.Forms.DataTextBox();
             this.label3 = new System.Windows.Forms.Label();
-            this.periodoTextBox = new ELDETEC.Windows.Forms.DataTextBox();
+            this.periodoTextBox = new WK.Windows.Forms.DataTextBox();
             this.label1 = new System.Windows.Forms.Label();
-            this.sugereDatasCommand = new ELDETEC.Windows.Forms.Command(this.components);
+            this.sugereDatasCommand = new WK.Windows.Forms.Command(this.components);
             this.label2 = new System.Windows.Forms.Label();
-            this.observacoesTextBox = new ELDETEC.Windows.Forms.WKTextBox();
+            this.observacoesTextBox = new WK.Windows.Forms.WKTextBox();
             this.emitirTerceirosCheckBox = new System.Windows.Forms.CheckBox();
             this.terceiroTextBox = new ELDETEC.Radar.Windows.TerceiroTextBoxSelecaoMultipla();
-            this.terceiroLabel = new ELDETEC.Windows.Forms.WKToolTipLabel(this.components);
+            this.terceiroLabel = new WK.Windows.Forms.WKToolTipLabel(this.components);
             this.listarRelacaoIRRFCheckBox = new System.Windows.Forms.CheckBox();
             this.DARFCodBarrasCheckBox = new System.Windows.Forms.CheckBox();
             this.tipoFolhaComboBox = new ELDETEC.Radar.Windows.TipoFolhaComboBox();
             this.label4 = new System.Windows.Forms.Label();
-            this.dataEmissaoTextBox = new ELDETEC.Windows.Forms.DataTextBox();
+            this.dataEmissaoTextBox = new WK.Windows.Forms.DataTextBox();
             this.diaDaSemanaEmissaoLabel = new System.Windows.Forms.Label();
             this.label5 = new System.Windows.Forms.Label();
             this.terceiroGroupBox = new System.Windows.Forms.GroupBox();
@@ -427,7 +427,7 @@ namespace Folha.Relatorios
             this.periodoTextBox.Size = new System.Drawing.Size(80, 20);
             this.periodoTextBox.TabIndex = 0;
             this.periodoTextBox.Text = "00/0000";
-            this.periodoTextBox.Tipo = ELDETEC.Windows.Forms.TipoDataTextBox.MesAno;
+            this.periodoTextBox.Tipo = WK.Windows.Forms.TipoDataTextBox.MesAno;
             this.periodoTextBox.TextChanged += new System.EventHandler(this.periodoTextBox_TextChanged);
             this.periodoTextBox.Validated += new System.EventHandler(this.sugereDatasCommand_CommandExecute);
             // 

@@ -150,7 +150,7 @@ namespace Folha.Relatorios
         private void InitializeComponent()
         {
             competenciaInicialLabel = new System.Windows.Forms.Label();
-            competenciaTextBox = new ELDETEC.Windows.Forms.CompetenciaTextBox();
+            competenciaTextBox = new WK.Windows.Forms.CompetenciaTextBox();
             tipoOrdenacaoFuncionarioComboBox = new ELDETEC.Radar.Windows.TipoOrdenacaoFuncionarioComboBox();
             labelOrdenarEmpregados = new System.Windows.Forms.Label();
             tipoOrdenacaoEventoComboBox = new ELDETEC.Radar.Windows.TipoOrdenacaoEventoComboBox();

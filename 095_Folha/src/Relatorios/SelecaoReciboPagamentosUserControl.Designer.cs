@@ -5,7 +5,7 @@ namespace Folha.Relatorios
         private System.ComponentModel.IContainer components;
         private System.Windows.Forms.CheckBox ordenarCentroCustoCheckBox;
         private ELDETEC.Radar.Windows.TipoFolhaComboBox tipoFolhaComboBox;
-        private ELDETEC.Windows.Forms.CompetenciaTextBox competenciaCalculoTextBox;
+        private WK.Windows.Forms.CompetenciaTextBox competenciaCalculoTextBox;
         private System.Windows.Forms.CheckBox listarRateioCheckBox;
         private System.Windows.Forms.CheckBox desconsiderarFolhaZeradaCheckBox;
         private System.Windows.Forms.Label labelTipoFolha;
@@ -14,7 +14,7 @@ namespace Folha.Relatorios
         private ELDETEC.Radar.Windows.TipoOrdenacaoEventoComboBox tipoOrdenacaoEventoComboBox;
         private System.Windows.Forms.CheckBox somenteFolhasIRRFCheckBox;
         private System.Windows.Forms.CheckBox separarRelatoriosPorEmpresaCheckBox;
-        private ELDETEC.Windows.Forms.WKToolTipLabel labelReferenciaDescricao;
+        private WK.Windows.Forms.WKToolTipLabel labelReferenciaDescricao;
         private ELDETEC.Radar.Windows.CalculoTextBox competenciaTextBox;
         private System.Windows.Forms.Label referenciaLabel;
         private ELDETEC.Radar.Windows.MascaraTextBox codigoTextBox;
@@ -26,6 +26,6 @@ namespace Folha.Relatorios
         private System.Windows.Forms.Label label3;
         private System.Windows.Forms.Label labelBanco;
         private ELDETEC.Radar.Windows.PortadoresTextBox bancoPortadoresTextBox;
-        private ELDETEC.Windows.Forms.WKToolTipLabel descricaoBancoLabel;
+        private WK.Windows.Forms.WKToolTipLabel descricaoBancoLabel;
     }
 }

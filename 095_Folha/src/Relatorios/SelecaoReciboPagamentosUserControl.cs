@@ -294,14 +294,14 @@ namespace Folha.Relatorios
             this.components = new System.ComponentModel.Container();
             this.labelTipoFolha = new System.Windows.Forms.Label();
             this.labelCompetencia = new System.Windows.Forms.Label();
-            this.labelReferenciaDescricao = new ELDETEC.Windows.Forms.WKToolTipLabel(this.components);
+            this.labelReferenciaDescricao = new WK.Windows.Forms.WKToolTipLabel(this.components);
             this.referenciaLabel = new System.Windows.Forms.Label();
             this.ordenarDepartamentoCheckBox = new System.Windows.Forms.CheckBox();
             this.labelMotivoInterno = new System.Windows.Forms.Label();
             this.tipoMotivoComplementarComboBox = new ELDETEC.Radar.Windows.TipoMotivoComplementarComboBox();
             this.tipoOrdenacaoEventoComboBox = new ELDETEC.Radar.Windows.TipoOrdenacaoEventoComboBox();
             this.tipoFolhaComboBox = new ELDETEC.Radar.Windows.TipoFolhaComboBox();
-            this.competenciaCalculoTextBox = new ELDETEC.Windows.Forms.CompetenciaTextBox();
+            this.competenciaCalculoTextBox = new WK.Windows.Forms.CompetenciaTextBox();
             this.tipoOrdenacaoFuncionarioComboBox = new ELDETEC.Radar.Windows.TipoOrdenacaoFuncionarioComboBox();
             this.competenciaTextBox = new ELDETEC.Radar.Windows.CalculoTextBox();
             this.codigoTextBox = new ELDETEC.Radar.Windows.MascaraTextBox();
@@ -314,7 +314,7 @@ namespace Folha.Relatorios
             this.somenteFolhasIRRFCheckBox = new System.Windows.Forms.CheckBox();
             this.separarRelatoriosPorEmpresaCheckBox = new System.Windows.Forms.CheckBox();
             this.bancoPortadoresTextBox = new ELDETEC.Radar.Windows.PortadoresTextBox();
-            this.descricaoBancoLabel = new ELDETEC.Windows.Forms.WKToolTipLabel(this.components);
+            this.descricaoBancoLabel = new WK.Windows.Forms.WKToolTipLabel(this.components);
             this.labelBanco = new System.Windows.Forms.Label();
             this.SuspendLayout();
             // 

@@ -63,6 +63,15 @@ namespace ELDETEC.Radar
 			return String.IsNullOrEmpty(limite) || mesAno <= WK.MesAno.Parse(limite);
 		}
 
+		/// <summary>Whether the searches of branches consider only the active ones (SetBuscarFiliaisAtivas).</summary>
+		public bool BuscarFiliaisAtivas { get; private set; }
+
+		/// <summary>From now on the company's searches of branches leave the inactive ones out.</summary>
+		public void SetBuscarFiliaisAtivas()
+		{
+			BuscarFiliaisAtivas = true;
+		}
+
 		public string Nome { get; set; }
 
 		public RadarUsuario Usuario { get; set; }

@@ -6,5 +6,24 @@ namespace ELDETEC.Radar
 	public class CompartilhamentoFilial
 	{
 		public bool CompartilhaSituacoes;
+
+		/// <summary>The code of the company whose files are shared (empty: the company has its own).</summary>
+		public string BaseCompartilhada = string.Empty;
+
+		public bool CompartilhaCargos;
+
+		public bool CompartilhaDepartamentos;
+
+		public bool CompartilhaEscalas;
+
+		public bool CompartilhaMunicipios;
+
+		public bool CompartilhaSindicatos;
+
+		public bool CompartilhaTabelaEventos;
+
+		public bool CompartilhaHistoricosPadroes;
+
+		public bool CompartilhaFaixasSalariais;
 	}
 }

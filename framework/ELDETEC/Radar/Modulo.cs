@@ -59,5 +59,18 @@ namespace ELDETEC.Radar
 		CessaoMaoObra, // the transfers of labour to third parties (AltaVia)
 		Dispositivo, // the accumulators' register (SelvaTix)
 		Administrador, // the title of the accumulators' validation messages (SelvaTix)
+		FolhaPagtoNaoAutomatizada, // the non-automated payroll: calculation memories (FPMemoria)
+		Excedente, // differentiated overtime rules (PNExcedente)
+		COMPILADOR, // the custom calculation rules (FPCompilador)
+		Todos = Radar, // the programs shared by every module
+		FP = FolhaPagamento,
+		FOLHAPAG = FolhaPagamento, // the payroll's value composition (FPCompVal)
+		RadarNucleo = Excedente + 1, // the core programs of the suite that Folha starts (DFProg, DFCAT)
+		RadarObjetos, // the shared tools that Folha starts (PNCalculadora)
+		RadarFolha = RadarObjetos + 1, // the modules whose permissions Folha's window asks (usuarios.xml names them so)
+		RadarEmpresarial = RadarObjetos + 2,
+		RadarPonto = Ponto, // the module that owns the leaves that time keeping writes (DFAfast)
+		ModuloEmpresarialRH = RadarObjetos + 3,
+		REP = Excedente + 100, // the time clocks' register (PNRep)
 	}
 }

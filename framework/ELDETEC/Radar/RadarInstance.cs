@@ -40,6 +40,18 @@ namespace ELDETEC.Radar
 		}
 
 		/// <summary>
+		/// Another company of the data folder, as the open company's user sees it (the company's first
+		/// user when that one is not there), without opening it; null when there is no such company.
+		/// </summary>
+		public static AbreEmpresaResult GetEmpresa(string codigo)
+		{
+			if (String.IsNullOrEmpty(codigo))
+				return null;
+			return RadarInterop.LeEmpresa(codigo, EmpresaAtual != null && EmpresaAtual.Usuario != null ? EmpresaAtual.Usuario.Nome : null)
+				?? RadarInterop.LeEmpresa(codigo, null);
+		}
+
+		/// <summary>
 		/// The company whose folder is named codigo, for the user AbreEmpresa opens it for, without
 		/// opening it.
 		/// </summary>

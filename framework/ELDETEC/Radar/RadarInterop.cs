@@ -68,6 +68,17 @@ namespace ELDETEC.Radar
 				BaseCompartilhada = (string)dados.Attribute("baseCompartilhada") ?? ""
 			};
 			empresa.CompartilhamentoFilial.CompartilhaSituacoes = (bool?)dados.Attribute("compartilhaSituacoes") ?? false;
+			// The records kept in the shared base (empresa.xml: compartilhaCargos="true" ...).
+			CompartilhamentoFilial c = empresa.CompartilhamentoFilial;
+			c.BaseCompartilhada = empresa.BaseCompartilhada;
+			c.CompartilhaCargos = (bool?)dados.Attribute("compartilhaCargos") ?? false;
+			c.CompartilhaDepartamentos = (bool?)dados.Attribute("compartilhaDepartamentos") ?? false;
+			c.CompartilhaEscalas = (bool?)dados.Attribute("compartilhaEscalas") ?? false;
+			c.CompartilhaMunicipios = (bool?)dados.Attribute("compartilhaMunicipios") ?? false;
+			c.CompartilhaSindicatos = (bool?)dados.Attribute("compartilhaSindicatos") ?? false;
+			c.CompartilhaTabelaEventos = (bool?)dados.Attribute("compartilhaTabelaEventos") ?? false;
+			c.CompartilhaHistoricosPadroes = (bool?)dados.Attribute("compartilhaHistoricosPadroes") ?? false;
+			c.CompartilhaFaixasSalariais = (bool?)dados.Attribute("compartilhaFaixasSalariais") ?? false;
 			return empresa;
 		}
 
@@ -139,6 +150,16 @@ namespace ELDETEC.Radar
 			string nome, senhaUsuario;
 			GetNomeSenhaUsuario(empresa, result.Usuario.Codigo, 0, out nome, out senhaUsuario);
 			return senhaUsuario == (senha ?? "") ? result : null;
+		}
+
+		/// <summary>
+		/// The Power BI panel of the company: an outside program that no part holds, so the user is told
+		/// that it is not installed.
+		/// </summary>
+		public static void OnPainelPowerBI(string empresa, ushort idUsuario, uint numeroSessao)
+		{
+			System.Windows.Forms.MessageBox.Show("O Painel Power BI não está instalado.", "Radar",
+				System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Exclamation);
 		}
 	}
 }

@@ -23,6 +23,12 @@ namespace WK.Importacao
 		/// <summary>Caminho da propriedade no objeto; vazio quando o campo é tratado pela classe de importação.</summary>
 		public string Propriedade { get; private set; }
 
+		/// <summary>O mesmo que Propriedade (o nome com que as classes de importação a leem).</summary>
+		public string BindingProperty
+		{
+			get { return Propriedade; }
+		}
+
 		/// <summary>Tipo do valor no arquivo; null usa o tipo da propriedade.</summary>
 		public Type Tipo { get; private set; }
 

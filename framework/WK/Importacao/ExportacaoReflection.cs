@@ -30,6 +30,12 @@ namespace WK.Importacao
 			get { return camposDisponiveis; }
 		}
 
+		/// <summary>The separators of the file.</summary>
+		protected FormatoImportacao FormatoAtual
+		{
+			get { return FormatoImportacao.Atual; }
+		}
+
 		/// <summary>O filtro dos registros exportados; null exporta todos.</summary>
 		public object Filtro { get; set; }
 
@@ -57,6 +63,12 @@ namespace WK.Importacao
 				if (descartavel != null)
 					descartavel.Dispose();
 			}
+		}
+
+		/// <summary>The class of the records written (the layout's, unless the export reads another shape).</summary>
+		protected virtual Type BuscaTipoObjeto()
+		{
+			return TipoReflection.BuscaTipo(tipoObjeto);
 		}
 
 		/// <summary>

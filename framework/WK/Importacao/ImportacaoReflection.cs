@@ -28,6 +28,12 @@ namespace WK.Importacao
 			get { return camposDisponiveis; }
 		}
 
+		/// <summary>The separators of the file.</summary>
+		protected FormatoImportacao FormatoAtual
+		{
+			get { return FormatoImportacao.Atual; }
+		}
+
 		/// <summary>
 		/// Cria a classe de negócio que grava os registros.
 		/// </summary>

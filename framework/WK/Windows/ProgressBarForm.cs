@@ -70,6 +70,14 @@ namespace WK.Windows
 
 		private void OnRemoteEvent(object sender, RemoteEventArgs e)
 		{
+			// The process reports from its own thread: the window, once shown, is changed on its own.
+			if (InvokeRequired)
+			{
+				emExecucao = !e.Finalizado;
+				if (IsHandleCreated && !IsDisposed)
+					Invoke(new RemoteEventHandler(OnRemoteEvent), sender, e);
+				return;
+			}
 			emExecucao = !e.Finalizado;
 			if (e.Total > 0)
 			{

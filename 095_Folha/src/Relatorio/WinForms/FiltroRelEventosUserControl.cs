@@ -3,7 +3,7 @@ using ELDETEC;
 using ELDETEC.Radar.Exceptions;
 using ELDETEC.Radar.Objetos;
 using ELDETEC.Windows.Forms;
-using ELDETEC.Windows.Forms.Validators;
+using WK.Windows.Forms.Validators;
 
 namespace Folha.Relatorio.WinForms
 {
@@ -26,7 +26,7 @@ namespace Folha.Relatorio.WinForms
         {
             this.ativoCheckBox = new System.Windows.Forms.CheckBox();
             this.selecaoEventoUserControl = new SelecaoEventoUserControl();
-            this.formValidator1 = new ELDETEC.Windows.Forms.Validators.FormValidator();
+            this.formValidator1 = new WK.Windows.Forms.Validators.FormValidator();
             this.SuspendLayout();
             // 
             // ativoCheckBox

@@ -167,17 +167,17 @@ namespace Folha.Relatorio.WinForms
 		{
 			this.components = new System.ComponentModel.Container();
 			this.rdoDemissao = new System.Windows.Forms.RadioButton();
-			this.txtPeriodoFinal = new ELDETEC.Windows.Forms.DataTextBox();
+			this.txtPeriodoFinal = new WK.Windows.Forms.DataTextBox();
 			this.lblPeriodoFinal = new System.Windows.Forms.Label();
 			this.lblPeriodoInicial = new System.Windows.Forms.Label();
-			this.txtPeriodoInicial = new ELDETEC.Windows.Forms.DataTextBox();
+			this.txtPeriodoInicial = new WK.Windows.Forms.DataTextBox();
 			this.grpPeriodo = new System.Windows.Forms.GroupBox();
 			this.rdoPagamento = new System.Windows.Forms.RadioButton();
 			this.grpMotivos = new System.Windows.Forms.GroupBox();
 			this.lstMotivos = new System.Windows.Forms.ListView();
 			this.codigoColumnHeader = new System.Windows.Forms.ColumnHeader();
 			this.descricaoColumnHeader = new System.Windows.Forms.ColumnHeader();
-			this.lblDescricaoMotivo = new ELDETEC.Windows.Forms.WKToolTipLabel(this.components);
+			this.lblDescricaoMotivo = new WK.Windows.Forms.WKToolTipLabel(this.components);
 			this.btnAdicionaMotivo = new System.Windows.Forms.Button();
 			this.btnRemoveMotivo = new System.Windows.Forms.Button();
 			this.txtMotivo = new ELDETEC.Radar.Windows.MotivoRescisaoTextBox();

@@ -88,7 +88,7 @@ namespace Folha.Relatorio.WinForms
         {
             InitializeComponent();
             // The competence defaults to the month before today.
-            calculoTextBox.CompetenciaSelecionada = new ELDETEC.Competencia( DateTimeHelper.Now.AddMonths( -1 ) );
+            calculoTextBox.CompetenciaSelecionada = new WK.Competencia( DateTimeHelper.Now.AddMonths( -1 ) );
             patronalRadioButton.Checked = true;
             // The union lookup is filtered by category from the start, here Patronal.
             sindicatoTextBox.TipoSindicato = 
@@ -100,7 +100,7 @@ namespace Folha.Relatorio.WinForms
             sindicatoTextBox.TipoSindicato = empregadosRadioButton.Checked ?
                 TipoSindicato.Empregados : TipoSindicato.Patronal;
             calculoTextBox.Enabled = empregadosRadioButton.Checked;
-            calculoTextBox.CompetenciaSelecionada = new ELDETEC.Competencia( DateTimeHelper.Now.AddMonths( -1 ) );
+            calculoTextBox.CompetenciaSelecionada = new WK.Competencia( DateTimeHelper.Now.AddMonths( -1 ) );
             // Changing the category clears the due date and resets the competence to the previous
             // month.
             vencimentoTextBox.Data = DateTime.MinValue;
@@ -281,11 +281,11 @@ namespace Folha.Relatorio.WinForms
             // 31/01/2024.
             vencimentoTextBox.Data = (diaVencimento != DateTime.MinValue ? diaVencimento : 
                  ((filialTextBox.FilialSelecionada == null || filialTextBox.FilialSelecionada.Id == 0) ? new DateTime( Conversao.ParaInt( exercicioTextBox.Text, DateTimeHelper.Now.Year ), 1, 31 ) :
-                 FeriadoBiz.GetUltimoDiaUtilMes( filialTextBox.IdFilial, new ELDETEC.MesAno( 1, (ushort)Conversao.ParaInt( exercicioTextBox.Text, DateTimeHelper.Now.Year ) ),
+                 FeriadoBiz.GetUltimoDiaUtilMes( filialTextBox.IdFilial, new WK.MesAno( 1, (ushort)Conversao.ParaInt( exercicioTextBox.Text, DateTimeHelper.Now.Year ) ),
                     false )));
             // The calculation competence is always the month before the due date, e.g. due
             // 31/01/2024 gives competence 12/2023.
-            calculoTextBox.CompetenciaSelecionada = new ELDETEC.Competencia( vencimentoTextBox.Data.AddMonths( -1 ) );
+            calculoTextBox.CompetenciaSelecionada = new WK.Competencia( vencimentoTextBox.Data.AddMonths( -1 ) );
             
             this.Cursor = Cursors.Default;
         }

@@ -306,12 +306,12 @@ namespace Folha.Relatorio.WinForms
             if (ocorrencias == null || ocorrencias.Count == 0)
                 return;
 
-            ELDETEC.Windows.Forms.WKGridColumnCollection cols =
-                new ELDETEC.Windows.Forms.WKGridColumnCollection(
-                new ELDETEC.Windows.Forms.WKGridColumn("Empresa", 100, "Empresa"),
-                new ELDETEC.Windows.Forms.WKGridColumn("Descrição", 260, "Message"));
+            WK.Windows.Forms.WKGridColumnCollection cols =
+                new WK.Windows.Forms.WKGridColumnCollection(
+                new WK.Windows.Forms.WKGridColumn("Empresa", 100, "Empresa"),
+                new WK.Windows.Forms.WKGridColumn("Descrição", 260, "Message"));
 
-            ELDETEC.Windows.Forms.OcorrenciaForm.MostraOcorrencias(ocorrencias, cols, this);
+            WK.Windows.Forms.OcorrenciaForm.MostraOcorrencias(ocorrencias, cols, this);
         }
 
         /// <summary>

@@ -18,14 +18,14 @@ namespace Folha.Relatorio.WinForms
             this.components = new System.ComponentModel.Container();
             this.labelTipoFolha = new System.Windows.Forms.Label();
             this.labelCompetencia = new System.Windows.Forms.Label();
-            this.labelReferenciaDescricao = new ELDETEC.Windows.Forms.WKToolTipLabel(this.components);
+            this.labelReferenciaDescricao = new WK.Windows.Forms.WKToolTipLabel(this.components);
             this.referenciaLabel = new System.Windows.Forms.Label();
             this.porDepartamentoCheckBox = new System.Windows.Forms.CheckBox();
             this.labelMotivoInterno = new System.Windows.Forms.Label();
             this.tipoMotivoComplementarComboBox = new ELDETEC.Radar.Windows.TipoMotivoComplementarComboBox();
             this.tipoOrdenacaoEventoComboBox = new ELDETEC.Radar.Windows.TipoOrdenacaoEventoComboBox();
             this.tipoFolhaComboBox = new ELDETEC.Radar.Windows.TipoFolhaComboBox();
-            this.competenciaCalculoTextBox = new ELDETEC.Windows.Forms.CompetenciaTextBox();
+            this.competenciaCalculoTextBox = new WK.Windows.Forms.CompetenciaTextBox();
             this.tipoOrdenacaoFuncionarioComboBox = new ELDETEC.Radar.Windows.TipoOrdenacaoFuncionarioComboBox();
             this.competenciaTextBox = new ELDETEC.Radar.Windows.CalculoTextBox();
             this.codigoTextBox = new ELDETEC.Radar.Windows.MascaraTextBox();
@@ -220,12 +220,12 @@ namespace Folha.Relatorio.WinForms
         #endregion
 
         private ELDETEC.Radar.Windows.TipoFolhaComboBox tipoFolhaComboBox;
-        private ELDETEC.Windows.Forms.CompetenciaTextBox competenciaCalculoTextBox;
+        private WK.Windows.Forms.CompetenciaTextBox competenciaCalculoTextBox;
         private System.Windows.Forms.Label labelTipoFolha;
         private System.Windows.Forms.Label labelCompetencia;
         private ELDETEC.Radar.Windows.TipoOrdenacaoFuncionarioComboBox tipoOrdenacaoFuncionarioComboBox;
         private ELDETEC.Radar.Windows.TipoOrdenacaoEventoComboBox tipoOrdenacaoEventoComboBox;
-        private ELDETEC.Windows.Forms.WKToolTipLabel labelReferenciaDescricao;
+        private WK.Windows.Forms.WKToolTipLabel labelReferenciaDescricao;
         private ELDETEC.Radar.Windows.CalculoTextBox competenciaTextBox;
         private System.Windows.Forms.Label referenciaLabel;
         private System.Windows.Forms.CheckBox porDepartamentoCheckBox;

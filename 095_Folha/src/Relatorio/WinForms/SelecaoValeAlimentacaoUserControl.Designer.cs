@@ -23,7 +23,7 @@ namespace Folha.Relatorio.WinForms
                     this.terceiroLabel = new System.Windows.Forms.Label();
                     this.alimentacaoCheckBox = new System.Windows.Forms.CheckBox();
                     this.refeicaoCheckBox = new System.Windows.Forms.CheckBox();
-                    this.periodoTextBox = new ELDETEC.Windows.Forms.DataTextBox();
+                    this.periodoTextBox = new WK.Windows.Forms.DataTextBox();
                     this.periodoLabel = new System.Windows.Forms.Label();
                     this.SuspendLayout();
                     // 
@@ -71,7 +71,7 @@ namespace Folha.Relatorio.WinForms
                     this.periodoTextBox.Size = new System.Drawing.Size(87, 20);
                     this.periodoTextBox.TabIndex = 1;
                     this.periodoTextBox.Text = "00/0000";
-                    this.periodoTextBox.Tipo = ELDETEC.Windows.Forms.TipoDataTextBox.MesAno;
+                    this.periodoTextBox.Tipo = WK.Windows.Forms.TipoDataTextBox.MesAno;
                     // 
                     // periodoLabel
                     // 
@@ -104,7 +104,7 @@ namespace Folha.Relatorio.WinForms
  		private System.Windows.Forms.Label terceiroLabel;
  		private System.Windows.Forms.CheckBox alimentacaoCheckBox;
  		private System.Windows.Forms.CheckBox refeicaoCheckBox;
- 		private ELDETEC.Windows.Forms.DataTextBox periodoTextBox;
+ 		private WK.Windows.Forms.DataTextBox periodoTextBox;
  		private System.Windows.Forms.Label periodoLabel;
  
          #pragma warning restore 1591

@@ -13,7 +13,7 @@
  
  namespace Folha.Relatorio.WinForms
  {
-     public partial class SelecaoValeAlimentacaoUserControl : ELDETEC.Windows.Forms.DataUserControl
+     public partial class SelecaoValeAlimentacaoUserControl : WK.Windows.Forms.DataUserControl
      {
          #region Campos
  

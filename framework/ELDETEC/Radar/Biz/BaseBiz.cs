@@ -44,9 +44,27 @@ namespace ELDETEC.Radar.Biz
 		}
 
 		/// <summary>The company's lock period for entries.</summary>
+		/// <summary>Writes the inclusion of the record with the key to the company's log.</summary>
+		public void LogInclusao(int chave, ELDETEC.Radar.Integracao.Radar.RadarLog.TipoProcessoLog tipo, string mensagem)
+		{
+			new ELDETEC.Radar.Integracao.Radar.RadarLog(Empresa).Inclusao(chave, tipo, mensagem);
+		}
+
+		/// <summary>Writes the deletion of the record with the key to the company's log.</summary>
+		public void LogExclusao(int chave, ELDETEC.Radar.Integracao.Radar.RadarLog.TipoProcessoLog tipo, string mensagem)
+		{
+			new ELDETEC.Radar.Integracao.Radar.RadarLog(Empresa).Exclusao(chave, tipo, mensagem);
+		}
+
 		public PeriodoMovimentacaoBloqueio LePeriodoMovimentacaoBloqueio()
 		{
 			return PeriodoMovimentacaoBloqueioDataService.Instance.Le(Empresa);
+		}
+
+		/// <summary>A copy of the company's HR properties (the defaults when none were saved).</summary>
+		public static PropriedadesRH LePropriedadesRH(AbreEmpresaResult empresa)
+		{
+			return (PropriedadesRH)PropriedadesRHDataService.Instance.Le(empresa).Clone();
 		}
 
 		/// <summary>

@@ -89,13 +89,19 @@ namespace ELDETEC.Radar.Biz
 			CalculoDataService.Instance.Exclui(Empresa, calculo.Id);
 		}
 
-		/// <summary>Undoes the calculation: its pay sheets are removed and it is only defined again.</summary>
+		/// <summary>
+		/// Undoes the calculation: its pay sheets (and the provisions of its employees, when it
+		/// makes them) are removed and it is only defined again.
+		/// </summary>
 		public void DesfazCalculo(uint id)
 		{
 			Calculo calculo = Le(id);
 			if (calculo == null)
 				return;
 			VerificaBloqueio(calculo);
+			if (calculo.GeraProvisao)
+				using (ELDETEC.Radar.Folha.Biz.ProvisaoBiz provisaoBiz = new ELDETEC.Radar.Folha.Biz.ProvisaoBiz(Empresa))
+					provisaoBiz.Exclui(calculo.Competencia, calculo.GetFuncionarios());
 			foreach (ELDETEC.Radar.Folha.Objetos.FolhaFuncionario folha in FolhaFuncionarioDataService.Instance.Busca(Empresa).Where(f => f.IdCalculo == id).ToArray())
 				FolhaFuncionarioDataService.Instance.Exclui(Empresa, folha.Id);
 			calculo = (Calculo)calculo.Clone();

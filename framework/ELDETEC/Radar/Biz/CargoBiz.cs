@@ -43,6 +43,18 @@ namespace ELDETEC.Radar.Biz
 			return id == 0 ? null : CargoDataService.Instance.Le(Empresa, id);
 		}
 
+		/// <summary>O cargo com o id de um mapeamento entre empresas (ItemDePara), ou null.</summary>
+		public Cargo Le(uint id)
+		{
+			return id > ushort.MaxValue ? null : Le((ushort)id);
+		}
+
+		/// <summary>Os cargos do tipo do filtro (sem tipo: todos).</summary>
+		public Cargo[] Busca(CargoFiltro filtro)
+		{
+			return System.Linq.Enumerable.ToArray(System.Linq.Enumerable.Where(Busca(), c => filtro == null || filtro.Tipo == null || c.Tipo == filtro.Tipo));
+		}
+
 		/// <summary>
 		/// O cargo com o código, ou null. Códigos numéricos comparam pelo valor ("7" e "007").
 		/// </summary>

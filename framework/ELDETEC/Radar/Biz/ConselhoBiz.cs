@@ -28,6 +28,12 @@ namespace ELDETEC.Radar.Biz
 			return ConselhoDataService.Instance.Busca(Empresa);
 		}
 
+		/// <summary>O conselho com o id, ou null (também para o id 0).</summary>
+		public Conselho Le(uint id)
+		{
+			return id == 0 ? null : Busca().FirstOrDefault(c => c.Id == id);
+		}
+
 		public Conselho Existe(ushort codigo)
 		{
 			return Busca().FirstOrDefault(c => c.Codigo == codigo);

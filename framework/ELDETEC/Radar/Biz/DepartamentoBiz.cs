@@ -43,6 +43,12 @@ namespace ELDETEC.Radar.Biz
 			return Busca().FirstOrDefault(d => d.Id == id);
 		}
 
+		/// <summary>The record with the id of a mapping between companies (ItemDePara), or null.</summary>
+		public Departamento Le(uint id)
+		{
+			return id > ushort.MaxValue ? null : Le((ushort)id);
+		}
+
 		public Departamento ExisteCodigo(string codigo)
 		{
 			codigo = (codigo ?? string.Empty).Trim();

@@ -36,6 +36,12 @@ namespace ELDETEC.Radar.Biz
 			return id == 0 ? null : EscalaDataService.Instance.Le(Empresa, id);
 		}
 
+		/// <summary>The record with the id of a mapping between companies (ItemDePara), or null.</summary>
+		public Escala Le(uint id)
+		{
+			return id > ushort.MaxValue ? null : Le((ushort)id);
+		}
+
 		/// <summary>The schedule with the code, or null.</summary>
 		public Escala Existe(ushort codigo)
 		{

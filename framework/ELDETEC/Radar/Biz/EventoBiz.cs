@@ -54,6 +54,12 @@ namespace ELDETEC.Radar.Biz
 			return Le(id, false);
 		}
 
+		/// <summary>The company's item with the id of a mapping between companies (ItemDePara), or null.</summary>
+		public EventoSistema Le(uint id)
+		{
+			return id > ushort.MaxValue ? null : Le((ushort)id, false);
+		}
+
 		/// <summary>The item with the id in the company's table or in the system table, or null.</summary>
 		public EventoSistema Le(ushort id, bool sistema)
 		{

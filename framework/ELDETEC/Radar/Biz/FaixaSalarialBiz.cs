@@ -33,6 +33,12 @@ namespace ELDETEC.Radar.Biz
 			return id == 0 ? null : FaixaSalarialDataService.Instance.Le(Empresa, id);
 		}
 
+		/// <summary>The record with the id of a mapping between companies (ItemDePara), or null.</summary>
+		public FaixaSalarial Le(uint id)
+		{
+			return id > ushort.MaxValue ? null : Le((ushort)id);
+		}
+
 		/// <summary>The range with the code, or null.</summary>
 		public FaixaSalarial Existe(ushort codigo)
 		{

@@ -31,6 +31,14 @@ namespace ELDETEC.Radar.Biz
 		}
 
 		/// <summary>
+		/// A filial com o código, ou null; depois de Empresa.SetBuscarFiliaisAtivas, só entre as ativas.
+		/// </summary>
+		public Filial Existe(ushort codigo)
+		{
+			return System.Linq.Enumerable.FirstOrDefault(Busca(Empresa.BuscarFiliaisAtivas), f => f.Codigo == codigo);
+		}
+
+		/// <summary>
 		/// A filial com o id, ou null (também para o id 0).
 		/// </summary>
 		public Filial Le(ushort id)

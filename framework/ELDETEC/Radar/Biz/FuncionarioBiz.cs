@@ -30,6 +30,11 @@ namespace ELDETEC.Radar.Biz
 			return id == 0 ? null : FuncionarioDataService.Instance.Le(Empresa, id);
 		}
 
+		public void Grava(ref Funcionario funcionario)
+		{
+			FuncionarioDataService.Instance.Grava(Empresa, funcionario);
+		}
+
 		public FuncionarioSimplificado LeSimplificado(uint id)
 		{
 			Funcionario funcionario = Le(id);

@@ -29,6 +29,11 @@ namespace ELDETEC.Radar.Biz
 		/// <summary>
 		/// Os municípios em ordem de nome; com uf, só os desse estado.
 		/// </summary>
+		public Municipio[] BuscaF4()
+		{
+			return Busca(null);
+		}
+
 		public Municipio[] Busca(string uf)
 		{
 			return MunicipioDataService.Instance.Busca(Empresa)

@@ -19,6 +19,12 @@ namespace ELDETEC.Radar.Biz
 			return SituacaoDataService.Instance.Busca(Empresa);
 		}
 
+		/// <summary>The situations of the filter's types.</summary>
+		public Situacao[] Busca(SituacaoFiltro filtro)
+		{
+			return Busca().Where(filtro.EhValido).ToArray();
+		}
+
 		/// <summary>
 		/// The record with the id, or null.
 		/// </summary>

@@ -36,6 +36,7 @@ namespace ELDETEC.Radar.Data
 				c.LiberarRadarWeb = XmlDeserializer.GetSafeBoolAttribute(node, "liberarRadarWeb");
 				c.Adiantar13Aniversariantes = XmlDeserializer.GetSafeBoolAttribute(node, "adiantar13Aniversariantes");
 				c.GeraProvisao = XmlDeserializer.GetSafeBoolAttribute(node, "geraProvisao");
+				c.TemFolhasAlteradas = XmlDeserializer.GetSafeBoolAttribute(node, "folhasAlteradas");
 				c.IdCalculoRef = XmlDeserializer.GetSafeUintAttribute(node, "idCalculoRef");
 				c.TipoSituacaoCalculo = XmlDeserializer.GetSafeEnumAttribute(node, "situacao", TipoSituacaoCalculo.NaoCalculado);
 				c.TipoFolhaGerada = XmlDeserializer.GetSafeEnumAttribute(node, "folhaGerada", TipoFolhaGerada.NaoGerada);
@@ -73,6 +74,10 @@ namespace ELDETEC.Radar.Data
 				XmlSerializer.UpdateAttribute(node, "liberarRadarWeb", c.LiberarRadarWeb);
 				XmlSerializer.UpdateAttribute(node, "adiantar13Aniversariantes", c.Adiantar13Aniversariantes);
 				XmlSerializer.UpdateAttribute(node, "geraProvisao", c.GeraProvisao);
+				if (c.TemFolhasAlteradas)
+					XmlSerializer.UpdateAttribute(node, "folhasAlteradas", true);
+				else
+					XmlSerializer.RemoveAttribute(node, "folhasAlteradas");
 				XmlSerializer.UpdateAttribute(node, "idCalculoRef", c.IdCalculoRef);
 				XmlSerializer.UpdateAttribute(node, "situacao", c.TipoSituacaoCalculo);
 				XmlSerializer.UpdateAttribute(node, "folhaGerada", c.TipoFolhaGerada);

@@ -7,7 +7,9 @@ namespace ELDETEC.Radar.Data
 {
 	/// <summary>
 	/// The employees' pay sheets of the company's calculations in folhasFuncionario.xml: one
-	/// &lt;folha id idCalculo idFuncionario idCentroCusto totalProventos totalDescontos&gt; each.
+	/// &lt;folha id idCalculo idFuncionario idCentroCusto totalProventos totalDescontos&gt; each, with
+	/// its pay items (&lt;evento idEvento referencia valor idCentroCusto alterado&gt;) and accumulators
+	/// (&lt;totalizador tipo base referencia valor&gt;).
 	/// </summary>
 	public class FolhaFuncionarioDataService : RadarBaseDataService
 	{
@@ -15,7 +17,7 @@ namespace ELDETEC.Radar.Data
 		{
 			protected override FolhaFuncionario Le(XmlNode node)
 			{
-				return new FolhaFuncionario
+				FolhaFuncionario folha = new FolhaFuncionario
 				{
 					Id = XmlDeserializer.GetSafeUintAttribute(node, "id"),
 					IdCalculo = XmlDeserializer.GetSafeUintAttribute(node, "idCalculo"),
@@ -24,6 +26,23 @@ namespace ELDETEC.Radar.Data
 					TotalProventos = XmlDeserializer.GetSafeDecimalAttribute(node, "totalProventos", 0),
 					TotalDescontos = XmlDeserializer.GetSafeDecimalAttribute(node, "totalDescontos", 0)
 				};
+				foreach (XmlNode filho in node.SelectNodes("evento"))
+					folha.AdicionaEventoCalculado(new EventoCalculado
+					{
+						IdEvento = XmlDeserializer.GetSafeUshortAttribute(filho, "idEvento"),
+						Referencia = XmlDeserializer.GetSafeDecimalAttribute(filho, "referencia", 0),
+						ValorCalculado = XmlDeserializer.GetSafeDecimalAttribute(filho, "valor", 0),
+						IdCentroCusto = XmlDeserializer.GetSafeUshortAttribute(filho, "idCentroCusto"),
+						Alterado = XmlDeserializer.GetSafeBoolAttribute(filho, "alterado")
+					});
+				foreach (XmlNode filho in node.SelectNodes("totalizador"))
+					folha.AdicionaTotalizador(new Totalizador(XmlDeserializer.GetSafeEnumAttribute(filho, "tipo", ELDETEC.Radar.Objetos.TipoAcumulador.Nenhum))
+					{
+						ValorBase = XmlDeserializer.GetSafeDecimalAttribute(filho, "base", 0),
+						Referencia = XmlDeserializer.GetSafeDecimalAttribute(filho, "referencia", 0),
+						ValorCalculado = XmlDeserializer.GetSafeDecimalAttribute(filho, "valor", 0)
+					});
+				return folha;
 			}
 
 			protected override void Grava(XmlNode node, FolhaFuncionario f)
@@ -34,6 +53,25 @@ namespace ELDETEC.Radar.Data
 				XmlSerializer.UpdateAttribute(node, "idCentroCusto", f.IdCentroCusto);
 				XmlSerializer.UpdateAttribute(node, "totalProventos", f.TotalProventos);
 				XmlSerializer.UpdateAttribute(node, "totalDescontos", f.TotalDescontos);
+				XmlSerializer.RemoveChildElements(node, "evento");
+				XmlSerializer.RemoveChildElements(node, "totalizador");
+				foreach (EventoCalculado evento in f.GetEventosCalculados())
+				{
+					XmlNode filho = XmlSerializer.CreateChildElement(node, "evento");
+					XmlSerializer.UpdateAttribute(filho, "idEvento", evento.IdEvento);
+					XmlSerializer.UpdateAttribute(filho, "referencia", evento.Referencia);
+					XmlSerializer.UpdateAttribute(filho, "valor", evento.ValorCalculado);
+					if (evento.IdCentroCusto != 0) XmlSerializer.UpdateAttribute(filho, "idCentroCusto", evento.IdCentroCusto);
+					if (evento.Alterado) XmlSerializer.UpdateAttribute(filho, "alterado", true);
+				}
+				foreach (Totalizador totalizador in f.GetTotalizadores())
+				{
+					XmlNode filho = XmlSerializer.CreateChildElement(node, "totalizador");
+					XmlSerializer.UpdateAttribute(filho, "tipo", totalizador.TipoAcumulador);
+					XmlSerializer.UpdateAttribute(filho, "base", totalizador.ValorBase);
+					XmlSerializer.UpdateAttribute(filho, "referencia", totalizador.Referencia);
+					XmlSerializer.UpdateAttribute(filho, "valor", totalizador.ValorCalculado);
+				}
 			}
 
 			protected override bool EhInclusao(FolhaFuncionario f)

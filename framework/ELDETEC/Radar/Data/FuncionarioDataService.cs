@@ -31,6 +31,18 @@ namespace ELDETEC.Radar.Data
 				funcionario.IdDepartamento = XmlDeserializer.GetSafeUshortAttribute(node, "departamento");
 				funcionario.IdCentroCusto = XmlDeserializer.GetSafeUshortAttribute(node, "centroCusto");
 				funcionario.IdCargo = XmlDeserializer.GetSafeUshortAttribute(node, "cargo");
+				funcionario.IdSindicato = XmlDeserializer.GetSafeUshortAttribute(node, "sindicato");
+				funcionario.IdLocalNascimento = XmlDeserializer.GetSafeUintAttribute(node, "localNascimento");
+				funcionario.IdFormaPagamento = XmlDeserializer.GetSafeUshortAttribute(node, "formaPagamento");
+				funcionario.CodigoBanco = XmlDeserializer.GetSafeUshortAttribute(node, "banco");
+				funcionario.IdConselho = XmlDeserializer.GetSafeUshortAttribute(node, "conselho");
+				funcionario.Endereco.IdCidade = XmlDeserializer.GetSafeUintAttribute(node, "cidade");
+				funcionario.Salario = XmlDeserializer.GetSafeDecimalAttribute(node, "salario", 0);
+				funcionario.TipoSalario = XmlDeserializer.GetSafeEnumAttribute(node, "tipoSalario", TipoSalario.Mensalista);
+				funcionario.DependentesIRRF = (byte)XmlDeserializer.GetSafeIntAttribute(node, "dependentesIRRF");
+				funcionario.Sexo = XmlDeserializer.GetSafeEnumAttribute(node, "sexo", TipoSexo.Masculino);
+				funcionario.CodigoCategoria = XmlDeserializer.GetSafeUshortAttribute(node, "categoria");
+				funcionario.CodigoVinculo = XmlDeserializer.GetSafeUshortAttribute(node, "vinculo");
 				return funcionario;
 			}
 
@@ -53,6 +65,18 @@ namespace ELDETEC.Radar.Data
 				if (funcionario.IdDepartamento != 0) XmlSerializer.UpdateAttribute(node, "departamento", funcionario.IdDepartamento);
 				if (funcionario.IdCentroCusto != 0) XmlSerializer.UpdateAttribute(node, "centroCusto", funcionario.IdCentroCusto);
 				if (funcionario.IdCargo != 0) XmlSerializer.UpdateAttribute(node, "cargo", funcionario.IdCargo);
+				if (funcionario.IdSindicato != 0) XmlSerializer.UpdateAttribute(node, "sindicato", funcionario.IdSindicato);
+				if (funcionario.IdLocalNascimento != 0) XmlSerializer.UpdateAttribute(node, "localNascimento", funcionario.IdLocalNascimento);
+				if (funcionario.IdFormaPagamento != 0) XmlSerializer.UpdateAttribute(node, "formaPagamento", funcionario.IdFormaPagamento);
+				if (funcionario.CodigoBanco != 0) XmlSerializer.UpdateAttribute(node, "banco", funcionario.CodigoBanco);
+				if (funcionario.IdConselho != 0) XmlSerializer.UpdateAttribute(node, "conselho", funcionario.IdConselho);
+				if (funcionario.Endereco.IdCidade != 0) XmlSerializer.UpdateAttribute(node, "cidade", funcionario.Endereco.IdCidade);
+				if (funcionario.Salario != 0) XmlSerializer.UpdateAttribute(node, "salario", funcionario.Salario);
+				if (funcionario.TipoSalario != TipoSalario.Mensalista) XmlSerializer.UpdateAttribute(node, "tipoSalario", funcionario.TipoSalario);
+				if (funcionario.DependentesIRRF != 0) XmlSerializer.UpdateAttribute(node, "dependentesIRRF", funcionario.DependentesIRRF);
+				if (funcionario.Sexo != TipoSexo.Masculino) XmlSerializer.UpdateAttribute(node, "sexo", funcionario.Sexo);
+				if (funcionario.CodigoCategoria != 0) XmlSerializer.UpdateAttribute(node, "categoria", funcionario.CodigoCategoria);
+				if (funcionario.CodigoVinculo != 0) XmlSerializer.UpdateAttribute(node, "vinculo", funcionario.CodigoVinculo);
 			}
 
 			protected override bool EhInclusao(Funcionario funcionario)
@@ -88,6 +112,16 @@ namespace ELDETEC.Radar.Data
 		public Funcionario Le(AbreEmpresaResult empresa, uint id)
 		{
 			return (Funcionario)cache[ArquivoEmpresa(empresa, "funcionarios.xml")].Get(id);
+		}
+
+		public void Grava(AbreEmpresaResult empresa, Funcionario funcionario)
+		{
+			cache[ArquivoEmpresa(empresa, "funcionarios.xml")].Save(funcionario.Id, funcionario);
+		}
+
+		public bool Exclui(AbreEmpresaResult empresa, uint id)
+		{
+			return cache[ArquivoEmpresa(empresa, "funcionarios.xml")].Delete(id);
 		}
 
 		/// <summary>The employee; when obrigatorio, a missing one is an error instead of null.</summary>

@@ -6,7 +6,8 @@ namespace ELDETEC.Radar.Data
 {
 	/// <summary>
 	/// Históricos da empresa em historicos.xml: &lt;historicos&gt; com um
-	/// &lt;historico id=".." descricao modulo&gt; por histórico.
+	/// &lt;historico id=".." descricao modulo&gt; por histórico;
+	/// grupo="true" marca um grupo de históricos, idGrupo o grupo do histórico.
 	/// </summary>
 	public class HistoricoDataService : RadarBaseDataService
 	{
@@ -18,6 +19,8 @@ namespace ELDETEC.Radar.Data
 				historico.Id = XmlDeserializer.GetSafeUshortAttribute(node, "id");
 				historico.Descricao = XmlDeserializer.GetSafeAttribute(node, "descricao", "");
 				historico.Modulo = XmlDeserializer.GetSafeEnumAttribute(node, "modulo", Modulo.Nenhum);
+				historico.EhGrupo = XmlDeserializer.GetSafeBoolAttribute(node, "grupo");
+				historico.IdGrupo = XmlDeserializer.GetSafeUshortAttribute(node, "idGrupo");
 				return historico;
 			}
 
@@ -26,6 +29,10 @@ namespace ELDETEC.Radar.Data
 				XmlSerializer.UpdateAttribute(node, "id", historico.Id);
 				XmlSerializer.UpdateAttribute(node, "descricao", historico.Descricao ?? "");
 				XmlSerializer.UpdateAttribute(node, "modulo", historico.Modulo);
+				if (historico.EhGrupo)
+					XmlSerializer.UpdateAttribute(node, "grupo", true);
+				if (historico.IdGrupo != 0)
+					XmlSerializer.UpdateAttribute(node, "idGrupo", historico.IdGrupo);
 			}
 
 			protected override bool EhInclusao(Historico historico)

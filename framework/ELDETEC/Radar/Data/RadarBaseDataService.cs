@@ -76,6 +76,34 @@ namespace ELDETEC.Radar.Data
 		}
 
 		/// <summary>
+		/// Assistente de um registro único (propriedades): um só elemento, de id="1", gravado e
+		/// lido pela chave RegistroUnico.
+		/// </summary>
+		protected abstract class RegistroUnicoCacheAssistant<T> : CacheAssistant<T>
+		{
+			public const int RegistroUnico = 1;
+
+			protected override bool EhInclusao(T registro)
+			{
+				return false;
+			}
+
+			protected override void SetId(T registro, long id)
+			{
+				throw new System.InvalidOperationException("O registro único é gravado pela sua chave.");
+			}
+
+			protected override void Grava(XmlNode node, T registro)
+			{
+				XmlSerializer.UpdateAttribute(node, "id", RegistroUnico);
+				GravaCampos(node, registro);
+			}
+
+			/// <summary>Põe os campos do registro no elemento.</summary>
+			protected abstract void GravaCampos(XmlNode node, T registro);
+		}
+
+		/// <summary>
 		/// Assistente dos cadastros só de id, código e descrição: &lt;elemento id=".." codigo=".." descricao=".."/&gt;.
 		/// </summary>
 		protected class CodigoDescricaoCacheAssistant<T> : CacheAssistant<T> where T : RegistroCodigoDescricao, new()

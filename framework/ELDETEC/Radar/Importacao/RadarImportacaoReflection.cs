@@ -15,6 +15,16 @@ namespace ELDETEC.Radar.Importacao
 		{
 		}
 
+		/// <summary>As above, for the module named (Modulo), whose records the layout imports.</summary>
+		public RadarImportacaoReflection(CampoDisponivelReflection[] camposDisponiveis, string tipoObjeto, string tipoBiz, string modulo)
+			: this(camposDisponiveis, tipoObjeto, tipoBiz)
+		{
+			Modulo = modulo;
+		}
+
+		/// <summary>The module whose records are imported, as the layout names it (empty: not named).</summary>
+		public string Modulo { get; private set; }
+
 		protected override ISupportImportacao CriaBiz(Type tipo)
 		{
 			ConstructorInfo construtor = tipo.GetConstructor(new[] { typeof(AbreEmpresaResult) });

@@ -114,6 +114,12 @@ namespace ELDETEC.Radar.Objetos
 			return funcionarios.ToArray();
 		}
 
+		/// <summary>Whether the employee's pay sheet was calculated here (the calculation holds him and is no longer uncalculated).</summary>
+		public bool TemFuncionarioCalculado(uint id)
+		{
+			return TipoSituacaoCalculo != TipoSituacaoCalculo.NaoCalculado && funcionarios.Contains(id);
+		}
+
 		public void LimpaFuncionarios()
 		{
 			funcionarios.Clear();

@@ -6,7 +6,7 @@ namespace ELDETEC.Radar.Objetos
 	/// Um empregado da empresa, com os dados que os lançamentos usam.
 	/// </summary>
 	[Serializable]
-	public class Funcionario : WK.Objetos.Pessoa
+	public class Funcionario : FuncionarioBD
 	{
 		/// <summary>Como as telas chamam o empregado.</summary>
 		public const string DescricaoTela = "empregado";
@@ -47,6 +47,14 @@ namespace ELDETEC.Radar.Objetos
 
 		public ushort IdCargo { get; set; }
 
+		/// <summary>O salário contratual: por mês do mensalista, por hora do horista.</summary>
+		public decimal Salario { get; set; }
+
+		public TipoSalario TipoSalario { get; set; }
+
+		/// <summary>Os dependentes que o empregado deduz da base do IRRF.</summary>
+		public byte DependentesIRRF { get; set; }
+
 		public bool EhEstagiario()
 		{
 			return Estagiario;
@@ -56,6 +64,83 @@ namespace ELDETEC.Radar.Objetos
 		public ushort GetEscala(DateTime data)
 		{
 			return IdEscala;
+		}
+
+		public TipoSexo Sexo { get; set; }
+
+		/// <summary>The employee's category (eSocial table 01: 5, 6 and 11 are not employees of the company).</summary>
+		public ushort CodigoCategoria { get; set; }
+
+		/// <summary>The code of the employment bond (RAIS), e.g. 80 for a director without FGTS.</summary>
+		public ushort CodigoVinculo { get; set; }
+
+		public ushort GetVinculo(DateTime data)
+		{
+			return CodigoVinculo;
+		}
+
+		public override ushort GetCentroCusto(DateTime data)
+		{
+			return IdCentroCusto;
+		}
+
+		/// <summary>The employee's union of employees (0: none).</summary>
+		public ushort IdSindicato { get; set; }
+
+		/// <summary>The municipality of birth (its IBGE code; 0: not given).</summary>
+		public uint IdLocalNascimento { get; set; }
+
+		public ushort IdFormaPagamento { get; set; }
+
+		/// <summary>The bank (portador) the salary is paid through (0: none).</summary>
+		public ushort CodigoBanco { get; set; }
+
+		/// <summary>The professional council the employee is registered with (0: none).</summary>
+		public ushort IdConselho { get; set; }
+
+		public WK.Objetos.Endereco Endereco { get; set; } = new WK.Objetos.Endereco();
+
+		/// <summary>A copy with an address of its own.</summary>
+		public object Clone()
+		{
+			Funcionario copia = (Funcionario)MemberwiseClone();
+			copia.Endereco = (WK.Objetos.Endereco)Endereco.Clone();
+			return copia;
+		}
+
+		// The data keeps each record's current value, from the admission on: the histories hold it.
+		public HistoricoIdCollection<HistoricoId> Cargos
+		{
+			get { return new HistoricoIdCollection<HistoricoId>(new[] { new HistoricoId(IdCargo, DataAdmissao) }); }
+		}
+
+		public HistoricoIdCollection<HistoricoId> Departamentos
+		{
+			get { return new HistoricoIdCollection<HistoricoId>(new[] { new HistoricoId(IdDepartamento, DataAdmissao) }); }
+		}
+
+		public HistoricoIdCollection<EscalaFuncionario> Escalas
+		{
+			get { return new HistoricoIdCollection<EscalaFuncionario>(new[] { new EscalaFuncionario(IdEscala, DataAdmissao) }); }
+		}
+
+		public HistoricoIdCollection<SindicatoFuncionario> Sindicatos
+		{
+			get { return new HistoricoIdCollection<SindicatoFuncionario>(new[] { new SindicatoFuncionario(IdSindicato, DataAdmissao) }); }
+		}
+
+		private readonly System.Collections.Generic.List<FuncionarioInformacaoAdicional> informacoesAdicionais = new System.Collections.Generic.List<FuncionarioInformacaoAdicional>();
+
+		/// <summary>What the module keeps of the employee beside the record, or null when it keeps nothing.</summary>
+		public FuncionarioInformacaoAdicional GetInformacaoAdicional(Modulo modulo)
+		{
+			return informacoesAdicionais.Find(i => i.Modulo == modulo);
+		}
+
+		public void SetInformacaoAdicional(FuncionarioInformacaoAdicional informacao)
+		{
+			informacoesAdicionais.RemoveAll(i => i.Modulo == informacao.Modulo);
+			informacoesAdicionais.Add(informacao);
 		}
 	}
 }

@@ -18,14 +18,24 @@ namespace ELDETEC.Radar.Objetos
 			this.ids = ids;
 		}
 
+		private readonly List<ushort> centrosCusto = new List<ushort>();
+
 		public void AdicionaRegra(IRegraFiltroFuncionario regra)
 		{
 			regras.Add(regra);
 		}
 
+		/// <summary>Keeps the employees of the cost centre (of any of those added).</summary>
+		public void AdicionaCentroCusto(ushort idCentroCusto)
+		{
+			if (!centrosCusto.Contains(idCentroCusto))
+				centrosCusto.Add(idCentroCusto);
+		}
+
 		public virtual bool Atende(Funcionario funcionario)
 		{
-			return (ids == null || ids.Contains(funcionario.Id)) && regras.All(r => r.Atende(funcionario));
+			return (ids == null || ids.Contains(funcionario.Id)) && (centrosCusto.Count == 0 || centrosCusto.Contains(funcionario.IdCentroCusto))
+				&& regras.All(r => r.Atende(funcionario));
 		}
 	}
 }

@@ -72,6 +72,17 @@ namespace ELDETEC.Radar.Objetos
 
 		public ushort IdEscala { get; set; }
 
+		/// <summary>Demitido na data ou antes dela.</summary>
+		public bool EstaDemitido(DateTime data)
+		{
+			return DataDemissao != DateTime.MinValue && DataDemissao.Date <= data.Date;
+		}
+
+		public static implicit operator FuncionarioSimplificado(Funcionario funcionario)
+		{
+			return funcionario == null ? null : new FuncionarioSimplificado(funcionario);
+		}
+
 		/// <summary>Sem demissão, ou demitido depois da data.</summary>
 		public bool Ativo(DateTime data)
 		{

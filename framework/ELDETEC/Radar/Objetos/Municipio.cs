@@ -11,6 +11,12 @@ namespace ELDETEC.Radar.Objetos
 	{
 		public uint Id { get; set; }
 
+		/// <summary>The IBGE code, which is the id.</summary>
+		public uint Codigo
+		{
+			get { return Id; }
+		}
+
 		public string Nome { get; set; } = string.Empty;
 
 		/// <summary>A sigla do estado.</summary>

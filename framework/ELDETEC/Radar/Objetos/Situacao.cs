@@ -58,13 +58,33 @@ namespace ELDETEC.Radar.Objetos
 		/// <summary>Medical leave is the situation that may give a work accident report (CAT).</summary>
 		public static bool SituacaoGeraCAT(TipoSituacao tipo)
 		{
-			return tipo == TipoSituacao.LicencaMedica;
+			return tipo == TipoSituacao.LicencaMedica || tipo == TipoSituacao.AcidenteTrabalhoAte15Dias || tipo == TipoSituacao.AcidenteTrabalhoMais15Dias
+				|| tipo == TipoSituacao.AcidenteTrajeto || tipo == TipoSituacao.DoencaProfissional;
 		}
 
-		/// <summary>Leaves paid by social security give a benefit request.</summary>
+		/// <summary>Leaves paid by social security give a benefit request (aux. doença after 15 days away).</summary>
 		public static bool SituacaoGeraRequerimentoBeneficio(TipoSituacao tipo)
 		{
-			return tipo == TipoSituacao.LicencaMedica || tipo == TipoSituacao.LicencaMaternade;
+			return tipo == TipoSituacao.LicencaMedica || tipo == TipoSituacao.LicencaMaternade || tipo == TipoSituacao.DoencaMais15Dias
+				|| tipo == TipoSituacao.AcidenteTrabalhoMais15Dias;
+		}
+
+		/// <summary>The maternity types (the leave and its extension).</summary>
+		public static bool EhLicencaMaternidade(TipoSituacao tipo)
+		{
+			return tipo == TipoSituacao.LicencaMaternidade || tipo == TipoSituacao.LicencaMaternade || tipo == TipoSituacao.AbonoMaternidadeAVulso
+				|| tipo == TipoSituacao.ProrrogacaoLicencaMaternidade;
+		}
+
+		public static bool EhSituacaoFerias(TipoSituacao tipo)
+		{
+			return tipo == TipoSituacao.Ferias;
+		}
+
+		/// <summary>A CAT may be given with the leave though the situation does not demand one.</summary>
+		public bool PossibilitaCAT
+		{
+			get { return SituacaoGeraCAT(TipoSituacao) && !GerarCAT; }
 		}
 
 		public string Abreviatura { get; set; }

@@ -12,6 +12,12 @@ namespace ELDETEC.Radar.Objetos
 		[Description("Anuênio")]
 		Anuenio = 1,
 		[Description("Quantidade")]
-		Quantidade = 2
+		Quantidade = 2,
+		[Description("Prêmio aniversário")]
+		PremioAniversario = 3,
+		[Description("Outros")]
+		Outros = 4,
+		[Description("Plano odontológico (ANS)")]
+		SupportPlanANS = 5
 	}
 }

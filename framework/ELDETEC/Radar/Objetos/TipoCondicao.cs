@@ -13,6 +13,9 @@ namespace ELDETEC.Radar.Objetos
 		[Description("Ou")]
 		Ou = 1,
 		[Description("Individual")]
-		Individual = 2
+		Individual = 2,
+		/// <summary>The first incidence of a clause: the employee is picked if it holds.</summary>
+		[Description("Se")]
+		Se = 3
 	}
 }

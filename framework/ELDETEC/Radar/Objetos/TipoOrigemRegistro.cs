@@ -16,6 +16,8 @@ namespace ELDETEC.Radar.Objetos
 		[Description("Individual")]
 		Individual = 3,
 		[Description("Integração")]
-		Integracao = 4
+		Integracao = 4,
+		Nenhuma = NENHUM,
+		RealizardoPeloUsuario = Usuario
 	}
 }

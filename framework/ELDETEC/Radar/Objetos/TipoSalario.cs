@@ -17,6 +17,8 @@ namespace ELDETEC.Radar.Objetos
 		[Description("13º Salário Adiantamento")] Salario13Adiantamento,
 		[Description("Rescisão")] Rescisao,
 		[Description("Adiantamento Rescisão")] AdiantamentoRescisao,
-		[Description("Falta Adiant. Rescisão 13º")] FaltaAdiantamentoRescisao13Alt
+		[Description("Falta Adiant. Rescisão 13º")] FaltaAdiantamentoRescisao13Alt,
+		/// <summary>No salary kind chosen (a clause for every kind).</summary>
+		[Description("(Todos)")] Indefinido = -1
 	}
 }

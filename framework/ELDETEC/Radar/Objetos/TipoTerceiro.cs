@@ -19,6 +19,8 @@ namespace ELDETEC.Radar.Objetos
 		Nenhum,
 		EntidadeTreinamento,
 		Instituicao,
-		TerceirosXTreinamentos
+		TerceirosXTreinamentos,
+		/// <summary>The other company that receives employees transferred without burden (FPTransf).</summary>
+		Cessionario
 	}
 }

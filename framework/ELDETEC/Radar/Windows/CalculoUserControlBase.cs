@@ -9,8 +9,19 @@ namespace ELDETEC.Radar.Windows
 	/// </summary>
 	public class CalculoUserControlBase : DataUserControl
 	{
-		/// <summary>The editor of the view's records.</summary>
-		public RegistroEditor Editor { get; set; }
+		private RegistroEditor editor;
+
+		/// <summary>The editor of the view's records; the screen's part of its saves runs on the view's thread.</summary>
+		public RegistroEditor Editor
+		{
+			get { return editor; }
+			set
+			{
+				editor = value;
+				if (editor != null)
+					editor.SynchronizingObject = this;
+			}
+		}
 
 		/// <summary>The list of the view's records.</summary>
 		public virtual WKGrid Grid

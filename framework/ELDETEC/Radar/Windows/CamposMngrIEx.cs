@@ -58,11 +58,39 @@ namespace ELDETEC.Radar.Windows
 		/// <summary>Saves the values as the extra data of the record with the id.</summary>
 		public void GravaDadosExtra(VinculoIEx vinculo, ushort id)
 		{
+			GravaDadosExtra(vinculo, (uint)id);
+		}
+
+		/// <summary>Shows in the boxes the extra data of the record with the id (empty boxes for none).</summary>
+		public void LeDadosExtra(uint id)
+		{
+			if (tabPage == null)
+				return;
+			string arquivo = Arquivo("dadosExtras.xml");
+			XElement[] dados = File.Exists(arquivo) ? XDocument.Load(arquivo).Root.Elements("dado")
+				.Where(d => (string)d.Attribute("processo") == processo.ToString() && (uint)d.Attribute("id") == id).ToArray() : new XElement[0];
+			foreach (TextBox caixa in tabPage.Controls.OfType<TextBox>())
+				caixa.Text = (string)dados.FirstOrDefault(d => (string)d.Attribute("campo") == caixa.Name)?.Attribute("valor") ?? "";
+		}
+
+		/// <summary>The record with the id was deleted: its extra data goes too.</summary>
+		public void NotificaExclusaoOrigem(uint id)
+		{
+			string arquivo = Arquivo("dadosExtras.xml");
+			if (!File.Exists(arquivo))
+				return;
+			XDocument doc = XDocument.Load(arquivo);
+			doc.Root.Elements("dado").Where(d => (string)d.Attribute("processo") == processo.ToString() && (uint)d.Attribute("id") == id).Remove();
+			doc.Save(arquivo);
+		}
+
+		public void GravaDadosExtra(VinculoIEx vinculo, uint id)
+		{
 			if (vinculo == null || vinculo.Valores.Count == 0)
 				return;
 			string arquivo = Arquivo("dadosExtras.xml");
 			XDocument doc = File.Exists(arquivo) ? XDocument.Load(arquivo) : new XDocument(new XElement("dadosExtras"));
-			doc.Root.Elements("dado").Where(d => (string)d.Attribute("processo") == vinculo.Processo && (int)d.Attribute("id") == id).Remove();
+			doc.Root.Elements("dado").Where(d => (string)d.Attribute("processo") == vinculo.Processo && (uint)d.Attribute("id") == id).Remove();
 			foreach (var valor in vinculo.Valores)
 				doc.Root.Add(new XElement("dado", new XAttribute("processo", vinculo.Processo), new XAttribute("id", id), new XAttribute("campo", valor.Key), new XAttribute("valor", valor.Value ?? "")));
 			doc.Save(arquivo);

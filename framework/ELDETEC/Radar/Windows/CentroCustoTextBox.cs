@@ -22,6 +22,15 @@ namespace ELDETEC.Radar.Windows
 			get { return RegistroSelecionado as CentroCusto; }
 		}
 
+		/// <summary>The same as CentroCustoSelecionado.</summary>
+		public CentroCusto CentroSelecionado
+		{
+			get { return CentroCustoSelecionado; }
+		}
+
+		/// <summary>The company whose cost centres F4 lists (null: the open company), as FPTransf points it at a transfer's destination.</summary>
+		public AbreEmpresaResult Empresa { get; set; }
+
 		protected override string DescricaoSelecao
 		{
 			get { return "Centros de Custos"; }
@@ -29,7 +38,7 @@ namespace ELDETEC.Radar.Windows
 
 		protected override IEnumerable<CentroCusto> Busca(AbreEmpresaResult empresa)
 		{
-			return new CentroCustoBiz(empresa).Busca().OrderBy(c => c.Codigo).ToArray();
+			return new CentroCustoBiz(Empresa ?? empresa).Busca().OrderBy(c => c.Codigo).ToArray();
 		}
 
 		protected override string GetCodigo(object registro)

@@ -13,6 +13,21 @@ namespace ELDETEC.Radar.Windows
 	{
 		public TipoTurmaComboBox TipoTurmaComboBox { get; set; }
 
+		/// <summary>The company whose escalas F4 lists (null: the open company), as FPTransf points it at a transfer's destination.</summary>
+		public AbreEmpresaResult Empresa { get; set; }
+
+		/// <summary>The id of the escala in the box (0: none); setting it shows its code.</summary>
+		public ushort IdEscala
+		{
+			get { return EscalaSelecionada == null ? (ushort)0 : EscalaSelecionada.Id; }
+			set { SetIdsSelecionados(value == 0 ? new ushort[0] : new[] { value }); }
+		}
+
+		public Escala EscalaSelecionada
+		{
+			get { return RegistroSelecionado as Escala; }
+		}
+
 		/// <summary>The code 0 is no escala: the box shows empty.</summary>
 		public override string Text
 		{
@@ -27,7 +42,7 @@ namespace ELDETEC.Radar.Windows
 
 		protected override IEnumerable<Escala> Busca(AbreEmpresaResult empresa)
 		{
-			return new EscalaBiz(empresa).Busca();
+			return new EscalaBiz(Empresa ?? empresa).Busca();
 		}
 
 		protected override string GetCodigo(object registro)

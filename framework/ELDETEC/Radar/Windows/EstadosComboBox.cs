@@ -19,6 +19,12 @@ namespace ELDETEC.Radar.Windows
 		}
 
 		/// <summary>The abbreviation chosen ("" when none); an unknown one chooses none.</summary>
+		public string Selecionado
+		{
+			get { return EstadoSelecionado; }
+			set { EstadoSelecionado = value; }
+		}
+
 		public string EstadoSelecionado
 		{
 			get { return SelectedItem as string ?? string.Empty; }

@@ -11,17 +11,32 @@ namespace ELDETEC.Radar.Windows
 	public class FilialTextBox : F4TextBox
 	{
 		private FilialBiz filialBiz;
+		private AbreEmpresaResult empresa;
 
-		/// <summary>A consulta às filiais, com a empresa aberta no momento.</summary>
+		/// <summary>The company whose branches F4 lists: the one set, else the company open at the moment.</summary>
+		public AbreEmpresaResult Empresa
+		{
+			get { return empresa ?? RadarInstance.EmpresaAtual; }
+			set { empresa = value; }
+		}
+
+		/// <summary>A consulta às filiais, com a empresa da caixa (a aberta no momento, sem outra).</summary>
 		public FilialBiz FilialBiz
 		{
 			get
 			{
 				if (filialBiz == null)
-					filialBiz = new FilialBiz(RadarInstance.EmpresaAtual);
-				filialBiz.Empresa = RadarInstance.EmpresaAtual;
+					filialBiz = new FilialBiz(Empresa);
+				filialBiz.Empresa = Empresa;
 				return filialBiz;
 			}
+		}
+
+		/// <summary>The id of the branch in the box (0: none); setting it shows its code.</summary>
+		public ushort IdFilial
+		{
+			get { return FilialSelecionada == null ? (ushort)0 : FilialSelecionada.Id; }
+			set { IdRegistroSelecionado = value == 0 ? null : (object)value; }
 		}
 
 		/// <summary>A filial da caixa, ou null; null esvazia a caixa.</summary>

@@ -37,6 +37,7 @@ namespace ELDETEC.Radar.Windows
 		public FuncionarioSimplificado FuncionarioSimplificadoSelecionado
 		{
 			get { return FuncionarioSelecionado == null ? null : new FuncionarioSimplificado(FuncionarioSelecionado); }
+			set { IdFuncionario = value == null ? 0 : value.Id; }
 		}
 
 		protected override string DescricaoSelecao

@@ -1,4 +1,5 @@
 using System.Collections.Generic;
+using System.Linq;
 using ELDETEC.Radar.Biz;
 using ELDETEC.Radar.Objetos;
 
@@ -14,9 +15,28 @@ namespace ELDETEC.Radar.Windows
 			get { return Funcionario.DescricaoTelaPluralUpper; }
 		}
 
+		/// <summary>Dismissed employees are offered too (the default).</summary>
+		public bool ExibirDemitidos { get; set; } = true;
+
+		/// <summary>When set, only the employees of the branch in that box (none chosen there: all).</summary>
+		public FilialTextBox FilialTextBox { get; set; }
+
+		/// <summary>Only the employees the filter keeps (null: all).</summary>
+		public FuncionarioFiltro Filtro { get; set; }
+
+		/// <summary>"0" stands for every employee.</summary>
+		public bool ZeroComoTodos { get; set; }
+
+		protected override bool ZeroSignificaTodos
+		{
+			get { return ZeroComoTodos; }
+		}
+
 		protected override IEnumerable<FuncionarioSimplificado> Busca(AbreEmpresaResult empresa)
 		{
-			return new FuncionarioBiz(empresa).BuscaSimplificado();
+			IEnumerable<FuncionarioSimplificado> funcionarios = Filtro == null ? new FuncionarioBiz(empresa).BuscaSimplificado() : new FuncionarioBiz(empresa).BuscaSimplificado(Filtro);
+			ushort idFilial = FilialTextBox == null ? (ushort)0 : FilialTextBox.IdFilial;
+			return funcionarios.Where(f => (idFilial == 0 || f.IdFilial == idFilial) && (ExibirDemitidos || !f.EstaDemitido(WK.DateTimeHelper.Today)));
 		}
 
 		protected override string GetCodigo(object registro)

@@ -19,6 +19,9 @@ namespace ELDETEC.Radar.Windows
 		}
 
 		public Funcionario Funcionario { get; private set; }
+
+		/// <summary>Whether the tree now shows the dismissed employees (ExibirDemitidosChanged).</summary>
+		public bool ExibirDemitidos { get; set; }
 	}
 
 	/// <summary>
@@ -33,6 +36,36 @@ namespace ELDETEC.Radar.Windows
 		public event FuncionarioTreeViewEventHandler SelecionouFuncionario;
 
 		public event TreeViewEventHandler SelecionouElementoRaiz;
+
+		/// <summary>The user turned "Exibir demitidos" of the tree's context menu on or off.</summary>
+		public event FuncionarioTreeViewEventHandler ExibirDemitidosChanged;
+
+		private bool exibirDemitidos = true;
+		private AbreEmpresaResult empresa;
+
+		public FuncionarioTreeView()
+		{
+			MenuItem demitidos = new MenuItem("Exibir demitidos") { Checked = true };
+			demitidos.Click += (s, e) => ExibirDemitidos = !ExibirDemitidos;
+			ContextMenu = new ContextMenu(new[] { demitidos });
+			ContextMenu.Popup += (s, e) => demitidos.Checked = exibirDemitidos;
+		}
+
+		/// <summary>The dismissed employees are listed (true unless turned off); changing it fills the tree again.</summary>
+		public bool ExibirDemitidos
+		{
+			get { return exibirDemitidos; }
+			set
+			{
+				if (value == exibirDemitidos)
+					return;
+				exibirDemitidos = value;
+				if (empresa != null)
+					Preenche();
+				if (ExibirDemitidosChanged != null)
+					ExibirDemitidosChanged(this, new FuncionarioTreeViewEventArgs(null) { ExibirDemitidos = value });
+			}
+		}
 
 		public bool ExibirCodigo { get; set; }
 
@@ -65,7 +98,20 @@ namespace ELDETEC.Radar.Windows
 
 		protected override void OnInicializouEmpresa(object sender, EmpresaEventArgs e)
 		{
-			Funcionario[] funcionarios = new FuncionarioBiz(e.Empresa).Busca();
+			empresa = e.Empresa;
+			Preenche();
+		}
+
+		protected override void OnFechouEmpresa(object sender, EmpresaEventArgs e)
+		{
+			empresa = null;
+			base.OnFechouEmpresa(sender, e);
+		}
+
+		private void Preenche()
+		{
+			Funcionario[] funcionarios = new FuncionarioBiz(empresa).Busca()
+				.Where(f => exibirDemitidos || f.DataDemissao == DateTime.MinValue || f.DataDemissao.Date > DateTime.Today).ToArray();
 			IOrderedEnumerable<Funcionario> ordem;
 			if (Ordenar == TipoOrdenacaoTreeView.Nome)
 				ordem = funcionarios.OrderBy(f => f.Nome);

@@ -21,11 +21,28 @@ namespace ELDETEC.Radar.Windows
 			grupo = modulo;
 		}
 
-		/// <summary>The id of the history in the box (0: none).</summary>
+		/// <summary>The id of the history in the box (0: none); setting it shows that history.</summary>
 		public ushort IdHistorico
 		{
 			get { return HistoricoSelecionado == null ? (ushort)0 : HistoricoSelecionado.Id; }
+			set { SetIdsSelecionados(new[] { value }); }
 		}
+
+		/// <summary>The box of the complements of the history, whose mask is the history's description.</summary>
+		public WK.Windows.Forms.ComplementoTextBox ComplementoTextBox { get; set; }
+
+		protected override void OnRegistroChanged(System.EventArgs e)
+		{
+			if (ComplementoTextBox != null)
+				ComplementoTextBox.MascaraComplemento = HistoricoSelecionado == null ? "*" : HistoricoSelecionado.Descricao;
+			base.OnRegistroChanged(e);
+		}
+
+		/// <summary>Lists only the groups of histories instead of the histories.</summary>
+		public bool ApenasGrupos { get; set; }
+
+		/// <summary>When not 0, lists only the histories filed under this group.</summary>
+		public ushort IdGrupo { get; set; }
 
 		public Historico HistoricoSelecionado
 		{
@@ -46,7 +63,8 @@ namespace ELDETEC.Radar.Windows
 
 		protected override IEnumerable<Historico> Busca(AbreEmpresaResult empresa)
 		{
-			return new HistoricoBiz(empresa).Busca().Where(h => h.Modulo == Modulo.Nenhum || h.Modulo == grupo).ToArray();
+			return new HistoricoBiz(empresa).Busca().Where(h => (h.Modulo == Modulo.Nenhum || h.Modulo == grupo)
+				&& h.EhGrupo == ApenasGrupos && (IdGrupo == 0 || h.IdGrupo == IdGrupo)).ToArray();
 		}
 
 		protected override string GetCodigo(object registro)

@@ -80,7 +80,7 @@ namespace ELDETEC.Radar.Windows
 					return true;
 				if (valor.All(c => c == '0'))
 					return !ValidaZero;
-				if (mascara.Length > 0 && valor.Length != mascara.Count(c => c == '#'))
+				if (mascara.Length > 0 && valor.Length != mascara.Count(c => c == '#') && !ForaDaMascara(valor))
 					return false;
 				switch (mascaraPadrao)
 				{
@@ -106,7 +106,8 @@ namespace ELDETEC.Radar.Windows
 		protected override void OnValidating(CancelEventArgs e)
 		{
 			base.OnValidating(e);
-			if (!Valido)
+			// A read-only box holds what the program wrote: the user could not mend it.
+			if (!ReadOnly && !Valido)
 			{
 				if (!string.IsNullOrEmpty(MensagemErro))
 					System.Windows.Forms.MessageBox.Show(FindForm(), MensagemErro, WinApp.Current != null ? WinApp.Current.Titulo : string.Empty,
@@ -119,6 +120,15 @@ namespace ELDETEC.Radar.Windows
 		{
 			base.Text = Formata(base.Text);
 			base.OnValidated(e);
+		}
+
+		/// <summary>
+		/// A value longer than the mask with characters that are neither the mask's nor digits (a key
+		/// "01/2026-000001") is not one the mask can show: it is shown and kept as it is.
+		/// </summary>
+		private bool ForaDaMascara(string valor)
+		{
+			return valor.Length > mascara.Count(c => c == '#') && valor.Any(c => !char.IsDigit(c));
 		}
 
 		private string Desformata(string texto)
@@ -138,6 +148,8 @@ namespace ELDETEC.Radar.Windows
 			if (mascara.Length == 0 || valor.Length == 0)
 				return valor;
 			int posicoes = mascara.Count(c => c == '#');
+			if (ForaDaMascara(valor))
+				return texto;
 			if (valor.Length > posicoes)
 				valor = valor.Substring(0, posicoes);
 			if (MostrarMascaraSempre)

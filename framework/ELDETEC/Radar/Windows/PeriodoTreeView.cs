@@ -46,12 +46,13 @@ namespace ELDETEC.Radar.Windows
 		protected override void OnAfterSelect(TreeViewEventArgs e)
 		{
 			base.OnAfterSelect(e);
-			if (e.Node == null || SelecionouPeriodo(e.Node))
+			// The periods are the open company's: without one a node chosen (the root, as the tree takes the focus) tells nothing.
+			if (e.Node == null || !RadarInstance.TemEmpresaAberta || SelecionouPeriodo(e.Node))
 				return;
 			if (e.Node.Tag is int)
 			{
 				if (SelecionouAno != null)
-					SelecionouAno(this, new AnoSelecionadoEventArgs((int)e.Node.Tag));
+					SelecionouAno(this, new AnoSelecionadoEventArgs((int)e.Node.Tag) { Node = e.Node });
 			}
 			else if (SelecionouElementoRaiz != null)
 				SelecionouElementoRaiz(this, e);

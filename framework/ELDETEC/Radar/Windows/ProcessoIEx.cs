@@ -5,6 +5,7 @@ namespace ELDETEC.Radar.Windows
 	/// </summary>
 	public enum ProcessoIEx
 	{
-		Eventos
+		Eventos,
+		TransferenciaSemOnus
 	}
 }

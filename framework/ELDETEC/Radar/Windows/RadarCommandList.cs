@@ -47,6 +47,7 @@ namespace ELDETEC.Radar.Windows
 			ColarCommand = Cria("Cola o texto da área de transferência", (s, e) => TextoEmFoco.Paste(), (s, e) => e.Enabled = TextoEmFoco != null && !TextoEmFoco.ReadOnly);
 			RecortarCommand = Cria("Recorta o texto selecionado", (s, e) => TextoEmFoco.Cut(), (s, e) => e.Enabled = TextoEmFoco != null && !TextoEmFoco.ReadOnly && TextoEmFoco.SelectionLength > 0);
 			ImprimirCommand = Cria("Imprime a lista", (s, e) => Imprime(), (s, e) => e.Enabled = RadarInstance.TemEmpresaAberta && Grid != null);
+			LocalizarCommand = Cria("Localiza um registro na lista", (s, e) => Localiza(), (s, e) => e.Enabled = RadarInstance.TemEmpresaAberta && Grid != null);
 			// The form opens its own properties dialog; the command enables the item with a company open.
 			PropriedadesCommand = Cria("Configura o cadastro", null, ComEmpresa);
 			// The events of the record shown (a saved one).
@@ -78,6 +79,7 @@ namespace ELDETEC.Radar.Windows
 		public Command ColarCommand { get; private set; }
 		public Command RecortarCommand { get; private set; }
 		public Command ImprimirCommand { get; private set; }
+		public Command LocalizarCommand { get; private set; }
 		public Command EmptyCommand { get; private set; }
 		public Command PropriedadesCommand { get; private set; }
 		public Command VisualizarEventosCommand { get; private set; }
@@ -230,7 +232,7 @@ namespace ELDETEC.Radar.Windows
 		{
 			Command comando;
 			if (vinculos.TryGetValue(componente, out comando))
-				comando.Execute();
+				comando.Execute(componente);
 		}
 
 		private void MostraMensagem(string texto)
@@ -372,6 +374,38 @@ namespace ELDETEC.Radar.Windows
 			filtro.ShowDialog(Janela);
 		}
 
+		/// <summary>
+		/// Asks for a text and chooses the next row after the one chosen (from the top again at the
+		/// end) that shows it in a visible cell, case ignored, as if the user had chosen it.
+		/// </summary>
+		private void Localiza()
+		{
+			string texto;
+			using (LocalizarForm dialogo = new LocalizarForm())
+			{
+				if (dialogo.ShowDialog(Janela) != DialogResult.OK || dialogo.Texto.Trim().Length == 0)
+					return;
+				texto = dialogo.Texto.Trim().ToUpperInvariant();
+			}
+			DataGridViewRowCollection linhas = Grid.GridControl.Rows;
+			int[] escolhidas = Grid.GetSelectedRows();
+			int inicio = escolhidas.Length > 0 ? escolhidas[0] : 0;
+			for (int i = 1; i <= linhas.Count; i++)
+			{
+				DataGridViewRow linha = linhas[(inicio + i - 1) % linhas.Count];
+				foreach (DataGridViewCell celula in linha.Cells)
+				{
+					if (celula.Visible && Convert.ToString(celula.FormattedValue).ToUpperInvariant().Contains(texto))
+					{
+						Grid.SetSelectedRows(linha.Index + 1);
+						return;
+					}
+				}
+			}
+			System.Windows.Forms.MessageBox.Show(Janela, "Nenhum registro da lista contém \"" + texto + "\".", WinApp.Current.Titulo,
+				MessageBoxButtons.OK, MessageBoxIcon.Information);
+		}
+
 		private void Imprime()
 		{
 			string titulo = Janela != null ? Janela.Text : WinApp.Current.Titulo;
@@ -386,7 +420,8 @@ namespace ELDETEC.Radar.Windows
 		{
 			if (Grid != null && !Grid.IsDisposed && Grid.Editor != null && Grid.Editor.DataSource is IList)
 			{
-				Grid.DataSource = (IList)Grid.Editor.DataSource;
+				// An editor whose list is an array (a new one at each change) is read afresh at each load.
+				Grid.DataSource = Grid.Editor.DataSource is Array ? null : (IList)Grid.Editor.DataSource;
 				Grid.Reload();
 			}
 		}

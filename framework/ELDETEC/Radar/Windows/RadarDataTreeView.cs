@@ -95,12 +95,12 @@ namespace ELDETEC.Radar.Windows
 			if (node.Tag is DateTime)
 			{
 				if (SelecionouData != null)
-					SelecionouData(this, new DataSelecionadaEventArgs((DateTime)node.Tag));
+					SelecionouData(this, new DataSelecionadaEventArgs((DateTime)node.Tag) { Node = node });
 			}
 			else if (node.Tag is MesAno)
 			{
 				if (SelecionouMesAno != null)
-					SelecionouMesAno(this, new MesAnoSelecionadoEventArgs((MesAno)node.Tag));
+					SelecionouMesAno(this, new MesAnoSelecionadoEventArgs((MesAno)node.Tag) { Node = node });
 			}
 			else
 				return false;

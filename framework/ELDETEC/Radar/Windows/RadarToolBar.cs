@@ -14,6 +14,7 @@ namespace ELDETEC.Radar.Windows
 		private RadarCommandList radarCommandList;
 
 		private readonly ToolBarButton abreEmpresaToolBarButton = Botao("Abrir", "Abrir empresa");
+		private readonly ToolBarButton fechaEmpresaToolBarButton = Botao("Fechar", "Fechar empresa");
 		private readonly ToolBarButton imprimirToolBarButton = Botao("Imprimir", "Imprimir a lista");
 		private readonly ToolBarButton recortarToolBarButton = Botao("Recortar", "Recortar");
 		private readonly ToolBarButton copiarToolBarButton = Botao("Copiar", "Copiar");
@@ -36,12 +37,16 @@ namespace ELDETEC.Radar.Windows
 			// The modules add the images of their own buttons.
 			ImageList = new ImageList();
 			Buttons.AddRange(new ToolBarButton[] {
-				abreEmpresaToolBarButton, imprimirToolBarButton, Separador(),
+				abreEmpresaToolBarButton, fechaEmpresaToolBarButton, imprimirToolBarButton, Separador(),
 				recortarToolBarButton, copiarToolBarButton, colarToolBarButton, acoesSeparatorToolBarButton,
 				incluirToolBarButton, excluirToolBarButton, limparToolBarButton, Separador(),
 				atualizarToolBarButton, filtroToolBarButton, localizarToolBarButton, Separador(),
 				sobreToolBarButton });
 		}
+
+		public ToolBarButton AbreEmpresaToolBarButton { get { return abreEmpresaToolBarButton; } }
+
+		public ToolBarButton FechaEmpresaToolBarButton { get { return fechaEmpresaToolBarButton; } }
 
 		public ToolBarButton ExcluirToolBarButton { get { return excluirToolBarButton; } }
 
@@ -126,6 +131,7 @@ namespace ELDETEC.Radar.Windows
 				if (value == null)
 					return;
 				comandos[abreEmpresaToolBarButton] = value.AbreEmpresaCommand;
+				comandos[fechaEmpresaToolBarButton] = value.FechaEmpresaCommand;
 				comandos[imprimirToolBarButton] = value.ImprimirCommand;
 				comandos[recortarToolBarButton] = value.RecortarCommand;
 				comandos[copiarToolBarButton] = value.CopiarCommand;
@@ -135,6 +141,7 @@ namespace ELDETEC.Radar.Windows
 				comandos[limparToolBarButton] = value.LimparCommand;
 				comandos[atualizarToolBarButton] = value.AtualizarCommand;
 				comandos[filtroToolBarButton] = value.FiltroCommand;
+				comandos[localizarToolBarButton] = value.LocalizarCommand;
 				comandos[sobreToolBarButton] = value.SobreCommand;
 			}
 		}

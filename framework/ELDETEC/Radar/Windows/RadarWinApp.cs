@@ -37,6 +37,9 @@ namespace ELDETEC.Radar.Windows
 			string argumentoEmpresa = GetArgumento("E").Trim('"');
 			if (!String.IsNullOrEmpty(argumentoEmpresa))
 			{
+				// Under Mono the program that started this one learns from this file that the window is up (AguardaJanela).
+				if (Type.GetType("Mono.Runtime") != null)
+					form.Shown += (s, e) => File.Create(ArquivoJanela(Process.GetCurrentProcess().Id)).Dispose();
 				uint idUsuario, sessao;
 				string nome, senha;
 				uint.TryParse(GetArgumento("U"), out idUsuario);
@@ -74,6 +77,31 @@ namespace ELDETEC.Radar.Windows
 			return string.Empty;
 		}
 
+		private static string ArquivoJanela(int idProcesso)
+		{
+			return Path.Combine(Path.GetTempPath(), "radar-janela-" + idProcesso);
+		}
+
+		/// <summary>
+		/// Waits until a program started shows its main window, as Process.WaitForInputIdle does on
+		/// Windows; Mono answers that one false at once, so there the wait is for the file that the
+		/// program started writes then. A program that ends first fails the wait, as on Windows.
+		/// </summary>
+		public static bool AguardaJanela(Process processo)
+		{
+			if (Type.GetType("Mono.Runtime") == null)
+				return processo.WaitForInputIdle();
+			string arquivo = ArquivoJanela(processo.Id);
+			while (!File.Exists(arquivo))
+			{
+				if (processo.HasExited)
+					throw new InvalidOperationException("O programa " + Path.GetFileName(processo.StartInfo.FileName) + " terminou sem abrir sua janela.");
+				System.Threading.Thread.Sleep(100);
+			}
+			File.Delete(arquivo);
+			return true;
+		}
+
 		/// <summary>
 		/// Reloads the open company's data in every screen, as after an import.
 		/// </summary>
@@ -87,6 +115,14 @@ namespace ELDETEC.Radar.Windows
 		/// </summary>
 		public static void ExecutaProgramaRadar(Modulo modulo, string programa)
 		{
+			ExecutaProgramaRadar(modulo, programa, string.Empty);
+		}
+
+		/// <summary>
+		/// The same, giving the program the arguments (BaseForm.GetParametros: "-T&lt;valor&gt;").
+		/// </summary>
+		public static void ExecutaProgramaRadar(Modulo modulo, string programa, string argumentos)
+		{
 			string arquivo = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, programa);
 			if (!File.Exists(arquivo))
 			{
@@ -97,10 +133,36 @@ namespace ELDETEC.Radar.Windows
 			ProcessStartInfo inicio = new ProcessStartInfo(Type.GetType("Mono.Runtime") == null ? arquivo : "mono");
 			if (Type.GetType("Mono.Runtime") != null)
 				inicio.Arguments = "\"" + arquivo + "\"";
+			inicio.Arguments = (inicio.Arguments + " " + argumentos).Trim();
 			inicio.UseShellExecute = false;
 			if (RadarInstance.TemEmpresaAberta)
 				inicio.EnvironmentVariables["RADAR_EMPRESA"] = RadarInstance.EmpresaAtual.Empresa;
 			Process.Start(inicio);
+		}
+
+		/// <summary>
+		/// What starts the program (bin/&lt;programa&gt;, with the arguments) in the company's session,
+		/// as the F4 lists' Incluir calls it; a message names a program that is not there.
+		/// </summary>
+		public static Action GetChamadaAplicativoRadar(AbreEmpresaResult empresa, Modulo modulo, string programa, string argumentos)
+		{
+			return () =>
+			{
+				string arquivo = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, programa);
+				if (!File.Exists(arquivo))
+				{
+					System.Windows.Forms.MessageBox.Show(string.Format("O programa {0} não está instalado.", programa), Current == null ? "" : Current.Nome,
+						MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
+					return;
+				}
+				bool mono = Type.GetType("Mono.Runtime") != null;
+				ProcessStartInfo inicio = new ProcessStartInfo(mono ? "mono" : arquivo);
+				inicio.Arguments = ((mono ? "\"" + arquivo + "\"" : "") + " " + argumentos).Trim();
+				inicio.UseShellExecute = false;
+				if (empresa != null)
+					inicio.EnvironmentVariables["RADAR_EMPRESA"] = empresa.Empresa;
+				Process.Start(inicio).WaitForExit();
+			};
 		}
 
 		/// <summary>

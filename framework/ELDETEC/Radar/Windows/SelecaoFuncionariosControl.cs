@@ -19,6 +19,7 @@ namespace ELDETEC.Radar.Windows
 		private readonly CheckedListBox lista = new CheckedListBox();
 		private uint[] marcados = new uint[0];
 		private int atualizando;
+		private bool recarregando;
 
 		private readonly CheckBox multiEmpresaCheckBox = new CheckBox { Text = "Empresas do escritório", Dock = DockStyle.Top, Visible = false };
 		private FuncionarioFiltro filtro;
@@ -29,7 +30,8 @@ namespace ELDETEC.Radar.Windows
 			lista.Dock = DockStyle.Fill;
 			lista.CheckOnClick = true;
 			lista.IntegralHeight = false;
-			lista.ItemCheck += (s, e) => BeginInvokeSeguro(LeMarcados);
+			// The checks that Reload puts are the selection already: they are not read back.
+			lista.ItemCheck += (s, e) => { if (!recarregando) BeginInvokeSeguro(LeMarcados); };
 			Controls.Add(lista);
 			multiEmpresaCheckBox.CheckedChanged += (s, e) =>
 			{
@@ -148,11 +150,12 @@ namespace ELDETEC.Radar.Windows
 			lista.BeginUpdate();
 		}
 
+		/// <summary>Ends an update: the list shows the filter and selection set meanwhile.</summary>
 		public void EndUpdate()
 		{
 			lista.EndUpdate();
-			if (atualizando > 0)
-				atualizando--;
+			if (atualizando > 0 && --atualizando == 0)
+				Reload();
 		}
 
 		/// <summary>Lists the company's employees again, checking the selected ones.</summary>
@@ -161,8 +164,16 @@ namespace ELDETEC.Radar.Windows
 			lista.Items.Clear();
 			if (!RadarInstance.TemEmpresaAberta)
 				return;
-			foreach (Funcionario f in Listados())
-				lista.Items.Add(new Item(f), marcados.Contains(f.Id));
+			recarregando = true;
+			try
+			{
+				foreach (Funcionario f in Listados())
+					lista.Items.Add(new Item(f), marcados.Contains(f.Id));
+			}
+			finally
+			{
+				recarregando = false;
+			}
 		}
 
 		public void ValidaFuncionariosEmFiliaisInativas(object sender, CustomValidationEventArgs e)

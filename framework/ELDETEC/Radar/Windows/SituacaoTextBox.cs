@@ -1,4 +1,5 @@
 using System.Collections.Generic;
+using System.Linq;
 using ELDETEC.Radar.Biz;
 using ELDETEC.Radar.Objetos;
 
@@ -9,10 +10,27 @@ namespace ELDETEC.Radar.Windows
 	/// </summary>
 	public class SituacaoTextBox : RegistroEmpresaTextBox<Situacao>
 	{
+		/// <summary>When given, only the situations of its types are offered.</summary>
+		public SituacaoFiltro Filtro { get; set; }
+
 		/// <summary>The situation whose code is in the box, or null.</summary>
 		public Situacao SituacaoSelecionada
 		{
 			get { return RegistroSelecionado as Situacao; }
+			set { IdSituacao = value == null ? (ushort)0 : value.Id; }
+		}
+
+		/// <summary>The id 0 is no situation: the box shows empty.</summary>
+		public override string Text
+		{
+			get { return base.Text; }
+			set { base.Text = value == "0" ? string.Empty : value; }
+		}
+
+		/// <summary>The situations of the open company.</summary>
+		public SituacaoBiz SituacaoBiz
+		{
+			get { return new SituacaoBiz(RadarInstance.EmpresaAtual); }
 		}
 
 		/// <summary>The id of the situation chosen (0: none); setting it shows that situation.</summary>
@@ -36,7 +54,8 @@ namespace ELDETEC.Radar.Windows
 
 		protected override IEnumerable<Situacao> Busca(AbreEmpresaResult empresa)
 		{
-			return new SituacaoBiz(empresa).Busca();
+			Situacao[] situacoes = new SituacaoBiz(empresa).Busca();
+			return Filtro == null ? situacoes : situacoes.Where(Filtro.EhValido).ToArray();
 		}
 
 		protected override string GetCodigo(object registro)

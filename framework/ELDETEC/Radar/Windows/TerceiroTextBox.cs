@@ -21,7 +21,8 @@ namespace ELDETEC.Radar.Windows
 			Controls.Add(botaoEstendido);
 		}
 
-		public TerceiroFiltro Filtro { get; set; }
+		/// <summary>Which third parties the box accepts (a new filter: all).</summary>
+		public TerceiroFiltro Filtro { get; set; } = new TerceiroFiltro();
 
 		public Button BotaoEstendido
 		{

@@ -12,6 +12,7 @@ namespace ELDETEC.Radar.Windows
 		/// <summary>Número completo, com o dígito verificador: só algarismos.</summary>
 		Completo = Numerico,
 		/// <summary>Só algarismos.</summary>
-		N = Numerico
+		N = Numerico,
+		Codigo = Todos
 	}
 }

@@ -9,6 +9,7 @@ namespace ELDETEC.Radar.Windows
 		Codigo,
 		Nome,
 		Ativo,
-		PorCodigoDecrescente
+		PorCodigoDecrescente,
+		OrdenarPorNumero = Codigo
 	}
 }

@@ -52,6 +52,12 @@ namespace WK.Windows.Filtro
 		/// <summary>
 		/// Takes a copy of the records, so that filtering again starts from all of them.
 		/// </summary>
+		/// <summary>The field named nome by ComControl.</summary>
+		public CampoFiltro<T> SelectCampo(string nome)
+		{
+			return campos.First(c => c.Nome == nome);
+		}
+
 		public void SetDataSource(IEnumerable<T> dataSource)
 		{
 			DataSource = dataSource == null ? null : dataSource.ToList();
@@ -121,6 +127,8 @@ namespace WK.Windows.Filtro
 			Form form = MontarForm(titulo);
 			if (tamanho == TamanhoTelaFiltro.Medio)
 				form.Width += form.Width / 3;
+			else if (tamanho == TamanhoTelaFiltro.Largura280)
+				form.Width += 280;
 			form.HelpRequested += (s, e) =>
 			{
 				string arquivo = System.IO.Path.Combine(diretorioAjuda, "Radar.chm");

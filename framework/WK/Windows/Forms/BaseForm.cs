@@ -66,5 +66,17 @@ namespace WK.Windows.Forms
 		{
 			return System.Windows.Forms.MessageBox.Show(this, texto, WinApp.Current != null ? WinApp.Current.Titulo : Text, botoes, icone);
 		}
+
+		/// <summary>
+		/// The arguments of a program of the suite from pairs of name and value: ("T", "SIARE") gives
+		/// "-TSIARE", ("C", "8", "O", "FP") gives "-C8 -OFP" (RadarWinApp.GetArgumento reads them).
+		/// </summary>
+		public static string GetParametros<T>(params T[] nomesValores)
+		{
+			System.Text.StringBuilder parametros = new System.Text.StringBuilder();
+			for (int i = 0; i + 1 < nomesValores.Length; i += 2)
+				parametros.Append(parametros.Length == 0 ? "-" : " -").Append(nomesValores[i]).Append(nomesValores[i + 1]);
+			return parametros.ToString();
+		}
 	}
 }

@@ -58,6 +58,12 @@ namespace WK.Windows.Forms
 		/// </summary>
 		public void Execute()
 		{
+			Execute(this);
+		}
+
+		/// <summary>The same, the handlers' sender being the item chosen (a MenuItem, a button).</summary>
+		public void Execute(object origem)
+		{
 			if (UpdateOnly || !Update().Enabled)
 			{
 				return;
@@ -65,7 +71,7 @@ namespace WK.Windows.Forms
 			EventHandler handler = CommandExecute;
 			if (handler != null)
 			{
-				handler(this, EventArgs.Empty);
+				handler(origem, EventArgs.Empty);
 			}
 		}
 

@@ -28,5 +28,16 @@ namespace WK.Windows.Forms
 				return null;
 			}
 		}
+
+		/// <summary>
+		/// The path of a menu item from its main menu, as the title of what it opens:
+		/// "Relatórios - Operacionais - Centros de Custos" (without the accelerator and the "...").
+		/// </summary>
+		public static string GetMenuItemPath(MenuItem item)
+		{
+			string caminho = item.Text.Replace("&", "").Replace("...", "").Trim();
+			MenuItem pai = item.Parent as MenuItem;
+			return pai == null ? caminho : GetMenuItemPath(pai) + " - " + caminho;
+		}
 	}
 }

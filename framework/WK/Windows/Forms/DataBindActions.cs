@@ -70,6 +70,34 @@ namespace WK.Windows.Forms
 		/// <summary>Shown and given back once bound (same as DataSource).</summary>
 		BindingComplete = DataSource,
 		/// <summary>The control's properties are bound (same as DataSource).</summary>
-		Properties = DataSource
+		Properties = DataSource,
+		Write = DataSource,
+		Read = DataSource,
+		DependentProperty = DataSource,
+		Key = DataSource,
+		Select = DataSource,
+		/// <summary>The control shows and gives back its BindProperty (same as DataSource).</summary>
+		Put = DataSource,
+		Property = DataSource,
+		/// <summary>The value is shown in the control's format (same as DataSource).</summary>
+		Format = DataSource,
+		/// <summary>Shown and given back; the binder does not change the control's Visible or Enabled (same as DataSource).</summary>
+		VisibleAndEnabled = DataSource,
+		// The names the designer of DalleLia's clauses window gives: a control unbound (Disabled,
+		// Disabling) or shown and given back (the others, same as DataSource).
+		Disabled = None,
+		Disabling = None,
+		Enabled = DataSource,
+		Visible = DataSource,
+		Create = DataSource,
+		Update = DataSource,
+		Save = DataSource,
+		Load = DataSource,
+		Ler = DataSource,
+		VirtualBinding = DataSource,
+		SaveFormat = DataSource,
+		Retrieval = DataSource,
+		OnFormModified = DataSource,
+		ReadFromSource = DataSource
 	}
 }

@@ -27,6 +27,14 @@ namespace WK.Windows.Forms
 		ShowDataControl = Default,
 		NaoSet = Default,
 		Padrao = Default,
-		Object = Default
+		Object = Default,
+		OleObject = Default,
+		// The formats the designer of DalleLia's clauses window gives (the default text).
+		Enum = Default,
+		NoFormat = Default,
+		BiggestEnum = Default,
+		Auto = Default,
+		ENTITY = Default,
+		RecordState = Default
 	}
 }

@@ -22,6 +22,31 @@ namespace WK.Windows.Forms
 			control.Focus();
 		}
 
+		/// <summary>
+		/// The control after (forward) or before the control in tab order, within the container
+		/// (null: the form), that takes the focus: a tab stop, enabled and shown. Null when none.
+		/// </summary>
+		public Control GetNextTabStop(Control control, Control container, bool forward)
+		{
+			Control dono = container ?? this;
+			Control proximo = control;
+			while ((proximo = dono.GetNextControl(proximo, forward)) != null)
+			{
+				if (proximo.TabStop && proximo.CanFocus && proximo.Controls.Count == 0)
+					return proximo;
+			}
+			return null;
+		}
+
+		/// <summary>The control that holds the focus (inside containers), or null.</summary>
+		public Control GetFocusControl()
+		{
+			Control ativo = ActiveControl;
+			while (ativo is ContainerControl && ((ContainerControl)ativo).ActiveControl != null)
+				ativo = ((ContainerControl)ativo).ActiveControl;
+			return ativo;
+		}
+
 		/// <summary>Focuses the first field of the form in tab order.</summary>
 		public virtual void SetFocusInPrimeiroControle()
 		{

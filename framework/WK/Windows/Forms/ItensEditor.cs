@@ -40,9 +40,23 @@ namespace WK.Windows.Forms
 		/// <summary>The type of the items; a new one is made for each item entered.</summary>
 		public Type TipoDadoEdicao { get; set; }
 
-		/// <summary>The item shown in the fields: the one chosen in the grid, or the new one.</summary>
+		private object objetoEmEdicao;
+
+		/// <summary>
+		/// The item shown in the fields: the one chosen in the grid, or the new one. Set by the
+		/// form (an item a dialog changed), it is shown in its place (Editar) at the same index.
+		/// </summary>
 		[Browsable(false)]
-		public object ObjetoEmEdicao { get; private set; }
+		public object ObjetoEmEdicao
+		{
+			get { return objetoEmEdicao; }
+			set
+			{
+				if (indiceEmEdicao < 0)
+					novoEmEdicao = value;
+				Mostra(value, indiceEmEdicao);
+			}
+		}
 
 		/// <summary>No item of the list is chosen: Adicionar adds a new one.</summary>
 		[Browsable(false)]
@@ -118,14 +132,38 @@ namespace WK.Windows.Forms
 			if (!escolhido)
 				indiceEmEdicao = -1;
 			if (adicionarButton != null)
-				adicionarButton.Enabled = !readOnly;
+				adicionarButton.Enabled = !readOnly && podeAdicionar;
 			if (alterarButton != null)
-				alterarButton.Enabled = escolhido && !readOnly;
+				alterarButton.Enabled = escolhido && !readOnly && podeAlterar;
 			if (removerButton != null)
 				removerButton.Enabled = escolhido && !readOnly;
 		}
 
 		private bool readOnly;
+		private bool podeAdicionar = true;
+		private bool podeAlterar = true;
+
+		/// <summary>While false Adicionar is off (Alterar and Remover follow their own rules).</summary>
+		public bool PodeAdicionar
+		{
+			get { return podeAdicionar; }
+			set
+			{
+				podeAdicionar = value;
+				AtualizaBotoes();
+			}
+		}
+
+		/// <summary>While false Alterar is off.</summary>
+		public bool PodeAlterar
+		{
+			get { return podeAlterar; }
+			set
+			{
+				podeAlterar = value;
+				AtualizaBotoes();
+			}
+		}
 
 		/// <summary>While true the items are only shown: the buttons are off.</summary>
 		public bool ReadOnly
@@ -167,7 +205,7 @@ namespace WK.Windows.Forms
 
 		private void Mostra(object item, int indice)
 		{
-			ObjetoEmEdicao = item;
+			objetoEmEdicao = item;
 			EstaMostrandoRegistro = true;
 			try
 			{

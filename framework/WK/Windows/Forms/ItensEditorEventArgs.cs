@@ -20,6 +20,12 @@ namespace WK.Windows.Forms
 			ControleOrigem = controleOrigem;
 		}
 
+		/// <summary>A step the form runs itself, with the item, the control and the index in the order the older editors give them.</summary>
+		public ItensEditorEventArgs(object objetoEmEdicao, TipoAcaoItensEditor acao, Control controleOrigem, int itemIndex)
+			: this(acao, objetoEmEdicao, itemIndex, controleOrigem)
+		{
+		}
+
 		public TipoAcaoItensEditor Acao { get; private set; }
 
 		/// <summary>The item of the step; a LimparEdicao handler may put another in its place (or null) for the step after.</summary>

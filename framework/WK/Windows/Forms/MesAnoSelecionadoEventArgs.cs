@@ -15,5 +15,8 @@ namespace WK.Windows.Forms
 		}
 
 		public MesAno MesAno { get; private set; }
+
+		/// <summary>The node chosen in the tree (null when the event was not raised by a tree).</summary>
+		public System.Windows.Forms.TreeNode Node { get; set; }
 	}
 }

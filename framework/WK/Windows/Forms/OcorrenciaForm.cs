@@ -26,6 +26,12 @@ namespace WK.Windows.Forms
 			Load += (s, e) => ocorrenciasGrid.Reload();
 		}
 
+		/// <summary>The same, under the title "Ocorrências".</summary>
+		public static void MostraOcorrencias(OcorrenciaCollection ocorrencias, WKGridColumnCollection colunas, IWin32Window dono)
+		{
+			MostraOcorrencias(ocorrencias, colunas, dono, null);
+		}
+
 		public static void MostraOcorrencias(OcorrenciaCollection ocorrencias, WKGridColumnCollection colunas, IWin32Window dono, string titulo)
 		{
 			if (ocorrencias == null || ocorrencias.Count == 0)

@@ -18,6 +18,10 @@ namespace WK.Windows.Forms
 		/// <summary>Zero is a value (a look only: the box always takes zero).</summary>
 		PermiteZero = 16,
 		/// <summary>No negative values (a look only: the box takes no minus sign).</summary>
-		NaoPermiteNegativo = 32
+		NaoPermiteNegativo = 32,
+		/// <summary>A value or a percentage.</summary>
+		OpcaoPercentual = Decimal | Percentual,
+		/// <summary>A value, not negative.</summary>
+		SomenteNumeroPositivo = Decimal | NaoPermiteNegativo
 	}
 }

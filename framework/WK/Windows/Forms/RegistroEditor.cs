@@ -167,16 +167,39 @@ namespace WK.Windows.Forms
 		{
 			RegistroCollection atuais = selecionados;
 			RegistroEventArgs e = new RegistroEventArgs(new RegistroCollection(atuais), tag);
-			OnIniciouGravacao();
+			NaTela(OnIniciouGravacao);
 			try
 			{
 				if (GravaRegistros != null)
 					GravaRegistros(this, e);
 			}
-			catch (Exception ex) when (TrataErroGravacao(ex))
+			catch (Exception ex) when (NaTela(() => TrataErroGravacao(ex)))
 			{
 				return;
 			}
+			NaTela(() => Gravou(atuais, e));
+		}
+
+		/// <summary>
+		/// The control on whose thread the screen's part of a save runs (the events before and
+		/// after it) when Grava runs on another thread, as a long calculation does.
+		/// </summary>
+		public System.ComponentModel.ISynchronizeInvoke SynchronizingObject { get; set; }
+
+		private void NaTela(Action acao)
+		{
+			NaTela(() => { acao(); return true; });
+		}
+
+		private bool NaTela(Func<bool> acao)
+		{
+			if (SynchronizingObject != null && SynchronizingObject.InvokeRequired)
+				return (bool)SynchronizingObject.Invoke(acao, null);
+			return acao();
+		}
+
+		private void Gravou(RegistroCollection atuais, RegistroEventArgs e)
+		{
 			if (RegistrosGravados != null)
 				RegistrosGravados(this, e);
 

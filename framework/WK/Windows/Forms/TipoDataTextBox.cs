@@ -8,6 +8,9 @@ namespace WK.Windows.Forms
 		/// <summary>A day, typed as a short date.</summary>
 		DataSimples,
 		/// <summary>A month, typed as MM/yyyy.</summary>
-		MesAno
+		MesAno,
+		/// <summary>The default kind: a date (same as DataSimples).</summary>
+		Padrao = DataSimples,
+		DayMonthYear = DataSimples
 	}
 }

@@ -27,6 +27,7 @@ namespace WK.Windows.Forms
 			gridControl = new WKGridControl(this);
 			gridControl.Dock = DockStyle.Fill;
 			gridControl.SelecaoAlterada += OnSelecaoAlterada;
+			gridControl.CellClick += OnCellClick;
 			Controls.Add(gridControl);
 		}
 
@@ -193,6 +194,24 @@ namespace WK.Windows.Forms
 				}
 			}
 			return visiveis;
+		}
+
+		/// <summary>Rows cleared while the grid is disposed are no change of selection for its handlers.</summary>
+		protected override void Dispose(bool disposing)
+		{
+			if (disposing)
+				gridControl.SelecaoAlterada -= OnSelecaoAlterada;
+			base.Dispose(disposing);
+		}
+
+		/// <summary>
+		/// A click on a row that is selected already (the first one is, once the list loads) opens
+		/// it when the editor is on no row of the selection.
+		/// </summary>
+		private void OnCellClick(object sender, DataGridViewCellEventArgs e)
+		{
+			if (editor != null && e.RowIndex >= 0 && !gridControl.ItensSelecionados().Any(i => editor.Selecionados.Cast<Registro>().Any(r => r.Inicial == i)))
+				OnSelecaoAlterada(sender, e);
 		}
 
 		private void OnSelecaoAlterada(object sender, EventArgs e)

@@ -55,6 +55,9 @@ namespace WK.Windows.Forms
 			}
 		}
 
+		/// <summary>The narrowest the user may make the column (0: the grid's own minimum).</summary>
+		public int MinimumWidth { get; set; }
+
 		public bool DefaultVisible
 		{
 			get { return defaultVisible; }

@@ -42,6 +42,13 @@ namespace WK.Windows.Forms
 			wkGrid.Reload();
 		}
 
+		/// <summary>The records of the WKGrid (not bound: Reload shows them, one row each).</summary>
+		public new object DataSource
+		{
+			get { return wkGrid.DataSource; }
+			set { wkGrid.DataSource = (IList)value; }
+		}
+
 		/// <summary>
 		/// Rebuilds columns and rows from the WKGrid, keeping the selected records selected.
 		/// </summary>
@@ -81,6 +88,8 @@ namespace WK.Windows.Forms
 			{
 				DataGridViewTextBoxColumn c = new DataGridViewTextBoxColumn();
 				c.HeaderText = coluna.Text;
+				if (coluna.MinimumWidth > 0)
+					c.MinimumWidth = coluna.MinimumWidth;
 				c.Width = coluna.Width;
 				c.Visible = coluna.Visible;
 				c.DefaultCellStyle.Alignment = coluna.HorizontalAlignment == GridHorizontalAlignment.Right ? DataGridViewContentAlignment.MiddleRight

@@ -23,6 +23,19 @@ namespace WK.Windows.Forms
 				Parent.SelectNextControl(this, true, true, true, true);
 		}
 
+		/// <summary>The button Enter presses while the box has the focus (a code box has its own).</summary>
+		public IButtonControl AcceptButton { get; set; }
+
+		protected override void OnKeyDown(KeyEventArgs e)
+		{
+			base.OnKeyDown(e);
+			if (!e.Handled && e.KeyCode == Keys.Enter && AcceptButton != null)
+			{
+				AcceptButton.PerformClick();
+				e.Handled = true;
+			}
+		}
+
 		protected override void OnKeyPress(KeyPressEventArgs e)
 		{
 			if (Numerico && !char.IsControl(e.KeyChar) && !char.IsDigit(e.KeyChar))

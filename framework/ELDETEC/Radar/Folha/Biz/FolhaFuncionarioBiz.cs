@@ -38,14 +38,18 @@ namespace ELDETEC.Radar.Folha.Biz
 		}
 
 		/// <summary>
-		/// Saves the calculation and its sheets (those by cost centre too): the sheets of the
-		/// employees to remove and those the calculation had before are replaced.
+		/// Saves the calculation and its sheets (those by cost centre too): the sheets the
+		/// calculation had for the employees given and for those to remove are replaced (the
+		/// removed ones leave the calculation); the other employees keep theirs.
 		/// </summary>
 		public void Grava(ref Calculo calculo, ref FolhaFuncionarioCollection folhas, ref FolhaFuncionarioCollection folhasCentroCusto, uint[] funcionariosRemover)
 		{
 			uint idCalculo = calculo.Id;
-			foreach (FolhaFuncionario antiga in FolhaFuncionarioDataService.Instance.Busca(Empresa).Where(f => f.IdCalculo == idCalculo).ToArray())
+			uint[] substituidos = folhas.GetFuncionarios().Concat(funcionariosRemover).ToArray();
+			foreach (FolhaFuncionario antiga in FolhaFuncionarioDataService.Instance.Busca(Empresa).Where(f => f.IdCalculo == idCalculo && substituidos.Contains(f.IdFuncionario)).ToArray())
 				FolhaFuncionarioDataService.Instance.Exclui(Empresa, antiga.Id);
+			foreach (uint id in funcionariosRemover)
+				calculo.RemoveFuncionario(id);
 			foreach (FolhaFuncionario folha in folhas.Concat(folhasCentroCusto ?? new FolhaFuncionarioCollection()))
 			{
 				if (funcionariosRemover.Contains(folha.IdFuncionario))
@@ -54,6 +58,7 @@ namespace ELDETEC.Radar.Folha.Biz
 				folha.IdCalculo = idCalculo;
 				FolhaFuncionarioDataService.Instance.Grava(Empresa, folha);
 			}
+			calculo.TemFolhasAlteradas = FolhaFuncionarioDataService.Instance.Busca(Empresa).Any(f => f.IdCalculo == idCalculo && f.GetEventosCalculados().Any(e => e.Alterado));
 			calculo.TipoSituacaoCalculo = TipoSituacaoCalculo.Calculado;
 			calculo.TipoFolhaGerada = calculo.TipoFolhaGerada == TipoFolhaGerada.NaoGerada ? TipoFolhaGerada.NormalGerada : calculo.TipoFolhaGerada;
 			CalculoDataService.Instance.Grava(Empresa, calculo);

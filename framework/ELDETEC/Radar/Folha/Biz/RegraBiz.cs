@@ -4,6 +4,7 @@ using System.Linq;
 using System.Xml.Linq;
 using ELDETEC.Radar.Biz;
 using ELDETEC.Radar.Objetos;
+using ELDETEC.Radar.Folha.Objetos;
 
 namespace ELDETEC.Radar.Folha.Biz
 {
@@ -48,6 +49,75 @@ namespace ELDETEC.Radar.Folha.Biz
 		public RegraDescricao LeDescricao(Evento evento)
 		{
 			return LeDescricao(evento.Regra);
+		}
+
+		private static string Arquivo
+		{
+			get { return Path.Combine(RadarInstalacao.DiretorioDados, "regras.xml"); }
+		}
+
+		/// <summary>Every rule, the shipped ones and the custom ones (personalizada="true"), by name.</summary>
+		public Regra[] Busca()
+		{
+			if (!File.Exists(Arquivo))
+				return new Regra[0];
+			return XDocument.Load(Arquivo).Root.Elements("regra").Select(no => new Regra
+			{
+				Nome = (string)no.Attribute("nome"),
+				Descricao = (string)no.Attribute("descricao") ?? "",
+				Grupo = Enum<TipoGrupoRegra>(no, "grupo"),
+				TipoValor = Enum<TipoValorRegra>(no, "tipoValor"),
+				TipoMedia = Enum<TipoMedia>(no, "tipoMedia"),
+				TipoAdicional = Enum<TipoAdicional>(no, "tipoAdicional"),
+				HabilitarValor = (bool?)no.Attribute("habilitarValor") ?? false,
+				Personalizada = (bool?)no.Attribute("personalizada") ?? false
+			}).OrderBy(r => r.Nome).ToArray();
+		}
+
+		/// <summary>
+		/// Checks and saves a custom rule beside the shipped ones; nomeAnterior is its name as stored
+		/// (null for a new one). A group takes an average kind only when it is MediaPorEvento and an
+		/// additional kind only when it is RendimentoPorTempo.
+		/// </summary>
+		public void Grava(Regra regra, string nomeAnterior)
+		{
+			regra.Nome = (regra.Nome ?? "").Trim();
+			if (!regra.Personalizada)
+				throw new WK.WKConsistenciaException("As regras do sistema não podem ser alteradas.");
+			if (regra.Nome.Length == 0)
+				throw new WK.WKConsistenciaException("Campo \"Nome\" deve ser informado.");
+			if (regra.Grupo == TipoGrupoRegra.NaoAplica)
+				throw new WK.WKConsistenciaException("Campo \"Grupo\" deve ser informado.");
+			if ((regra.Grupo == TipoGrupoRegra.MediaPorEvento) != (regra.TipoMedia != TipoMedia.NaoAplica))
+				throw new WK.WKConsistenciaException("O tipo de média é informado somente nas regras do grupo Média por rubrica, e nelas é obrigatório.");
+			if (regra.Grupo != TipoGrupoRegra.RendimentoPorTempo && regra.TipoAdicional != TipoAdicional.NaoAplica)
+				throw new WK.WKConsistenciaException("O tipo de adicional é informado somente nas regras do grupo Rendimento por tempo.");
+			XDocument xml = XDocument.Load(Arquivo);
+			XElement mesmoNome = xml.Root.Elements("regra").FirstOrDefault(r => string.Equals((string)r.Attribute("nome"), regra.Nome, StringComparison.OrdinalIgnoreCase));
+			if (mesmoNome != null && !string.Equals((string)mesmoNome.Attribute("nome"), nomeAnterior, StringComparison.OrdinalIgnoreCase))
+				throw new WK.WKConsistenciaException("Já existe uma regra com este nome.");
+			XElement no = nomeAnterior == null ? null : xml.Root.Elements("regra").FirstOrDefault(r => (string)r.Attribute("nome") == nomeAnterior);
+			if (no == null)
+				xml.Root.Add(no = new XElement("regra"));
+			no.SetAttributeValue("nome", regra.Nome);
+			no.SetAttributeValue("descricao", regra.Descricao ?? "");
+			no.SetAttributeValue("grupo", regra.Grupo);
+			no.SetAttributeValue("tipoValor", regra.TipoValor);
+			no.SetAttributeValue("tipoMedia", regra.TipoMedia == TipoMedia.NaoAplica ? null : (object)regra.TipoMedia);
+			no.SetAttributeValue("tipoAdicional", regra.TipoAdicional == TipoAdicional.NaoAplica ? null : (object)regra.TipoAdicional);
+			no.SetAttributeValue("habilitarValor", regra.HabilitarValor ? "true" : null);
+			no.SetAttributeValue("personalizada", "true");
+			xml.Save(Arquivo);
+		}
+
+		/// <summary>Deletes a custom rule; the shipped ones are refused.</summary>
+		public void Exclui(Regra regra)
+		{
+			if (!regra.Personalizada)
+				throw new WK.WKConsistenciaException("As regras do sistema não podem ser excluídas.");
+			XDocument xml = XDocument.Load(Arquivo);
+			xml.Root.Elements("regra").Where(r => (string)r.Attribute("nome") == regra.Nome).Remove();
+			xml.Save(Arquivo);
 		}
 
 		private static T Enum<T>(XElement no, string atributo) where T : struct

@@ -15,13 +15,25 @@ namespace ELDETEC.Radar.Folha.Objetos
 	{
 		public uint IdFuncionarioOrigem { get; set; }
 		public uint IdFuncionarioDestino { get; set; }
-		public string NovaFicha { get; set; } = string.Empty;
+		public uint NovaFicha { get; set; }
 		public ushort IdCargoDestino { get; set; }
 		public ushort IdDeptoDestino { get; set; }
 		public ushort IdCentroCusto { get; set; }
 		public ushort IdEscala { get; set; }
 		public ushort IdSindicato { get; set; }
 		public Funcionario FuncionarioRollback { get; set; }
+
+		/// <summary>The same employee of the origin (a copy the screen edits is the same item).</summary>
+		public override bool Equals(object obj)
+		{
+			FuncionarioTransferido outro = obj as FuncionarioTransferido;
+			return outro != null && outro.IdFuncionarioOrigem == IdFuncionarioOrigem;
+		}
+
+		public override int GetHashCode()
+		{
+			return IdFuncionarioOrigem.GetHashCode();
+		}
 
 		[XmlIgnore] public string NomeFuncionario { get; set; }
 		[XmlIgnore] public string DescricaoDeptoDestino { get; set; }

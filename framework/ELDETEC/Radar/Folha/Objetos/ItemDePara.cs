@@ -14,7 +14,7 @@ namespace ELDETEC.Radar.Folha.Objetos
 		{
 		}
 
-		public ItemDePara(int idOrigem, TipoItemDePara tipo)
+		public ItemDePara(uint idOrigem, TipoItemDePara tipo)
 		{
 			IdOrigem = idOrigem;
 			TipoObjDePara = tipo;
@@ -24,9 +24,9 @@ namespace ELDETEC.Radar.Folha.Objetos
 		public TipoItemDePara TipoObjDePara { get; set; }
 
 		[XmlAttribute("origem")]
-		public int IdOrigem { get; set; }
+		public uint IdOrigem { get; set; }
 
 		[XmlAttribute("destino")]
-		public int IdDestino { get; set; }
+		public uint IdDestino { get; set; }
 	}
 }

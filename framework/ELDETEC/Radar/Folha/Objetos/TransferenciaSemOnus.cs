@@ -12,7 +12,7 @@ namespace ELDETEC.Radar.Folha.Objetos
 	/// company, the codes of the origin mapped to the destination's (ItensDePara).
 	/// </summary>
 	[Serializable]
-	public class TransferenciaSemOnus : WKObject, ISupportGridTransferencia
+	public class TransferenciaSemOnus : WKObject, ISupportGridTransferencia, IComparable
 	{
 		private FuncionarioTransferidoCollection funcionariosTransferidos = new FuncionarioTransferidoCollection();
 		private List<ItemDePara> itensDePara = new List<ItemDePara>();
@@ -21,8 +21,8 @@ namespace ELDETEC.Radar.Folha.Objetos
 		public DateTime DataTransferencia { get; set; }
 		public TipoTransferencia TipoTransferencia { get; set; }
 		public TipoGeracaoTransferencia TipoGeracaoTransferencia { get; set; }
-		public uint IdOrigem { get; set; }
-		public uint IdDestino { get; set; }
+		public ushort IdOrigem { get; set; }
+		public ushort IdDestino { get; set; }
 		public string EmpresaDestino { get; set; } = string.Empty;
 
 		public FuncionarioTransferidoCollection FuncionariosTransferidos
@@ -50,6 +50,22 @@ namespace ELDETEC.Radar.Folha.Objetos
 		[XmlIgnore] public ushort CodigoDestino { get; set; }
 		[XmlIgnore] public uint CodigoDestinoTerceiro { get; set; }
 		[XmlIgnore] public string NomeDestino { get; set; }
+
+		/// <summary>The code shown and filtered: the year of the transfer and its number ("2026-000001").</summary>
+		public string Codigo
+		{
+			get { return string.Format("{0:0000}-{1:000000}", DataTransferencia.Year, Id); }
+		}
+
+		/// <summary>By date, then by number.</summary>
+		public int CompareTo(object obj)
+		{
+			TransferenciaSemOnus outra = obj as TransferenciaSemOnus;
+			if (outra == null)
+				return 1;
+			int c = DataTransferencia.CompareTo(outra.DataTransferencia);
+			return c != 0 ? c : Id.CompareTo(outra.Id);
+		}
 
 		protected override object CloneObject()
 		{

@@ -8,5 +8,11 @@ namespace ELDETEC.Radar.Folha.Objetos
 		public DateTime DataTransferenciaInicial { get; set; } = DateTime.MinValue;
 
 		public DateTime DataTransferenciaFinal { get; set; } = DateTime.MaxValue;
+
+		/// <summary>Whether either date narrows the list.</summary>
+		public bool TemFiltro
+		{
+			get { return DataTransferenciaInicial != DateTime.MinValue || DataTransferenciaFinal != DateTime.MaxValue; }
+		}
 	}
 }

@@ -21,7 +21,11 @@ namespace ELDETEC.Radar.Integracao.Radar
 			FolhaPagamento_INSS,
 			IRRF,
 			EXT_VerbaExterna_Gravar,
-			Calculo
+			Calculo,
+			PropriedadesPonto,
+			Ponto_Filial,
+			TransferenciaSemOnus,
+			FichasFuncionario
 		}
 
 		private static readonly object trava = new object();

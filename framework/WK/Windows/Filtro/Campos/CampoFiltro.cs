@@ -29,6 +29,7 @@ namespace WK.Windows.Filtro.Campos
 		private Action<Control> limpaControl;
 		private Func<object, IComparable> chaveValor = valor => valor as IComparable;
 		private object[] valores = new object[0];
+		private Func<object, object> deId = valor => valor;
 
 		internal CampoFiltro(Func<T, IComparable> campo)
 		{
@@ -287,6 +288,18 @@ namespace WK.Windows.Filtro.Campos
 			};
 			limpaControl = control => Propriedade(control, "ItensSelecionados").SetValue(control, null, null);
 			chaveValor = valor => chave((TItem)valor);
+			// An id given by the program (SetValores) becomes its record, as the box would choose it.
+			deId = valor =>
+			{
+				if (valor is TItem)
+					return valor;
+				using (TControl control = new TControl())
+				{
+					((F4TextBox)(Control)control).SetIdsSelecionados(new[] { valor });
+					IEnumerable itens = (IEnumerable)Propriedade(control, "ItensSelecionados").GetValue(control, null);
+					return itens == null ? null : itens.OfType<TItem>().FirstOrDefault();
+				}
+			};
 			return this;
 		}
 
@@ -303,6 +316,32 @@ namespace WK.Windows.Filtro.Campos
 			};
 			limpaControl = control => control.Text = String.Empty;
 			return this;
+		}
+
+		/// <summary>
+		/// Combo box of Sim and Não (blank: any); the value is the TipoDecisao chosen, which keeps
+		/// the records whose field is true (Sim) or false (Não).
+		/// </summary>
+		public CampoFiltro<T> TipoDecisaoComboBox()
+		{
+			criaControl = () => new WK.Windows.TipoDecisaoComboBox { Width = 100 };
+			leValores = control =>
+			{
+				TipoDecisao valor = ((WK.Windows.TipoDecisaoComboBox)control).TipoDecisaoSelecionado;
+				return valor == TipoDecisao.Nenhuma ? new object[0] : new object[] { valor };
+			};
+			limpaControl = control => ((WK.Windows.TipoDecisaoComboBox)control).TipoDecisaoSelecionado = TipoDecisao.Nenhuma;
+			chaveValor = valor => (TipoDecisao)valor == TipoDecisao.Sim;
+			return this;
+		}
+
+		/// <summary>
+		/// Gives the field the values as the program chooses them (an F4 box's records by their ids),
+		/// used by the next filtering.
+		/// </summary>
+		public void SetValores(params object[] valores)
+		{
+			this.valores = (valores ?? new object[0]).Select(deId).Where(v => v != null).ToArray();
 		}
 
 		/// <summary>Box of a day; the value is the date typed.</summary>

@@ -9,6 +9,7 @@ namespace WK.Windows.Filtro.Enums
 		Maxima,
 		Alta = Maxima,
 		Baixa = Padrao,
-		Complementar = Padrao
+		Complementar = Padrao,
+		MuitoAlta = Maxima
 	}
 }

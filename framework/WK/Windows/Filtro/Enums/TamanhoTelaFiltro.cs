@@ -10,6 +10,8 @@ namespace WK.Windows.Filtro.Enums
 		/// <summary>A narrow dialog, for short fields.</summary>
 		Pequena,
 		/// <summary>A wider dialog, for many fields.</summary>
-		Medio
+		Medio,
+		/// <summary>A dialog 280 pixels wider than its own width.</summary>
+		Largura280
 	}
 }

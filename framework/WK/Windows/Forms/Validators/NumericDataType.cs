@@ -7,6 +7,9 @@ namespace WK.Windows.Forms.Validators
 		Decimal,
 		Currency,
 		/// <summary>A whole number from 0 to 65535.</summary>
-		Ushort
+		Ushort,
+		/// <summary>A whole number from 0.</summary>
+		Unsigned,
+		Double
 	}
 }

@@ -30,10 +30,11 @@ namespace WK.Windows.Forms.Validators
 
 		private bool Converte(string texto, out decimal valor)
 		{
-			NumberStyles estilo = NumericDataType == NumericDataType.Integer || NumericDataType == NumericDataType.Ushort ? NumberStyles.Integer
+			NumberStyles estilo = NumericDataType == NumericDataType.Integer || NumericDataType == NumericDataType.Ushort || NumericDataType == NumericDataType.Unsigned ? NumberStyles.Integer
 				: NumericDataType == NumericDataType.Currency ? NumberStyles.Currency : NumberStyles.Number;
 			return decimal.TryParse(texto.Trim(), estilo, WKValorTextBox.Cultura, out valor)
-				&& (NumericDataType != NumericDataType.Ushort || (valor >= ushort.MinValue && valor <= ushort.MaxValue));
+				&& (NumericDataType != NumericDataType.Ushort || (valor >= ushort.MinValue && valor <= ushort.MaxValue))
+				&& (NumericDataType != NumericDataType.Unsigned || valor >= 0);
 		}
 
 		private decimal Limite(string texto)

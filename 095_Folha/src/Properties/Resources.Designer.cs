@@ -1,0 +1,236 @@
+namespace Folha.Properties
+{
+	/// <summary>
+	/// The descriptions and tool tips of the window's commands (Properties/Resources.resx), as
+	/// Visual Studio generates the class of a .resx.
+	/// </summary>
+	internal static class Resources
+	{
+		private static System.Resources.ResourceManager resourceManager;
+
+		internal static System.Resources.ResourceManager ResourceManager
+		{
+			get
+			{
+				if (resourceManager == null)
+					resourceManager = new System.Resources.ResourceManager("Folha.Properties.Resources", typeof(Resources).Assembly);
+				return resourceManager;
+			}
+		}
+
+		internal static string movimentosTransferenciaCommandDescription { get { return ResourceManager.GetString("movimentosTransferenciaCommandDescription"); } }
+		internal static string movimentosTransferenciaCommandToolTipText { get { return ResourceManager.GetString("movimentosTransferenciaCommandToolTipText"); } }
+		internal static string movimentosTreinamentoCommandDescription { get { return ResourceManager.GetString("movimentosTreinamentoCommandDescription"); } }
+		internal static string movimentosTreinamentoCommandToolTipText { get { return ResourceManager.GetString("movimentosTreinamentoCommandToolTipText"); } }
+		internal static string movimentosArquivoCNABPagamentoCommandDescription { get { return ResourceManager.GetString("movimentosArquivoCNABPagamentoCommandDescription"); } }
+		internal static string movimentosArquivoCNABPagamentoCommandToolTipText { get { return ResourceManager.GetString("movimentosArquivoCNABPagamentoCommandToolTipText"); } }
+		internal static string movimentosArquivoCNABAberturaCommandDescription { get { return ResourceManager.GetString("movimentosArquivoCNABAberturaCommandDescription"); } }
+		internal static string movimentosArquivoCNABAberturaCommandToolTipText { get { return ResourceManager.GetString("movimentosArquivoCNABAberturaCommandToolTipText"); } }
+		internal static string movimentosTerceirosMaoDeObraCommandDescription { get { return ResourceManager.GetString("movimentosTerceirosMaoDeObraCommandDescription"); } }
+		internal static string movimentosTerceirosMaoDeObraCommandToolTipText { get { return ResourceManager.GetString("movimentosTerceirosMaoDeObraCommandToolTipText"); } }
+		internal static string movimentosObraTerceirosPagamentosCommandDescription { get { return ResourceManager.GetString("movimentosObraTerceirosPagamentosCommandDescription"); } }
+		internal static string movimentosObraTerceirosPagamentosCommandToolTipText { get { return ResourceManager.GetString("movimentosObraTerceirosPagamentosCommandToolTipText"); } }
+		internal static string movimentosObraTerceirosRecebimentosCommandDescription { get { return ResourceManager.GetString("movimentosObraTerceirosRecebimentosCommandDescription"); } }
+		internal static string movimentosObraTerceirosRecebimentosCommandToolTipText { get { return ResourceManager.GetString("movimentosObraTerceirosRecebimentosCommandToolTipText"); } }
+		internal static string movimentosPrevidenciaSocialCompensacaoINSSCommandDescription { get { return ResourceManager.GetString("movimentosPrevidenciaSocialCompensacaoINSSCommandDescription"); } }
+		internal static string movimentosPrevidenciaSocialCompensacaoINSSCommandToolTipText { get { return ResourceManager.GetString("movimentosPrevidenciaSocialCompensacaoINSSCommandToolTipText"); } }
+		internal static string movimentosComposicaoValoresCommandDescription { get { return ResourceManager.GetString("movimentosComposicaoValoresCommandDescription"); } }
+		internal static string movimentosComposicaoValoresCommandToolTipText { get { return ResourceManager.GetString("movimentosComposicaoValoresCommandToolTipText"); } }
+		internal static string movimentosIntegracaoRadarContabilCommandDescription { get { return ResourceManager.GetString("movimentosIntegracaoRadarContabilCommandDescription"); } }
+		internal static string movimentosIntegracaoRadarContabilCommandToolTipText { get { return ResourceManager.GetString("movimentosIntegracaoRadarContabilCommandToolTipText"); } }
+		internal static string movimentosIntegracaoFinanceiroCommandDescription { get { return ResourceManager.GetString("movimentosIntegracaoFinanceiroCommandDescription"); } }
+		internal static string movimentosIntegracaoFinanceiroCommandToolTipText { get { return ResourceManager.GetString("movimentosIntegracaoFinanceiroCommandToolTipText"); } }
+		internal static string movimentosContabilizacaoSiareCommandDescription { get { return ResourceManager.GetString("movimentosContabilizacaoSiareCommandDescription"); } }
+		internal static string movimentosContabilizacaoSiareCommandToolTipText { get { return ResourceManager.GetString("movimentosContabilizacaoSiareCommandToolTipText"); } }
+		internal static string movimentosContabilizacaoKryptonCommandDescription { get { return ResourceManager.GetString("movimentosContabilizacaoKryptonCommandDescription"); } }
+		internal static string movimentosContabilizacaoKryptonCommandToolTipText { get { return ResourceManager.GetString("movimentosContabilizacaoKryptonCommandToolTipText"); } }
+		internal static string movimentosContabilizacaoAlservCommandDescription { get { return ResourceManager.GetString("movimentosContabilizacaoAlservCommandDescription"); } }
+		internal static string movimentosContabilizacaoAlservCommandToolTipText { get { return ResourceManager.GetString("movimentosContabilizacaoAlservCommandToolTipText"); } }
+		internal static string movimentosProgramacoesCommandDescription { get { return ResourceManager.GetString("movimentosProgramacoesCommandDescription"); } }
+		internal static string movimentosProgramacoesCommandToolTipText { get { return ResourceManager.GetString("movimentosProgramacoesCommandToolTipText"); } }
+		internal static string movimentosDIRFPlanoSaudeCommandDescription { get { return ResourceManager.GetString("movimentosDIRFPlanoSaudeCommandDescription"); } }
+		internal static string movimentosDIRFCommandToolTipText { get { return ResourceManager.GetString("movimentosDIRFCommandToolTipText"); } }
+		internal static string movimentosDIRFLucrosCommandDescription { get { return ResourceManager.GetString("movimentosDIRFLucrosCommandDescription"); } }
+		internal static string portaria41CommandDescription { get { return ResourceManager.GetString("portaria41CommandDescription"); } }
+		internal static string portaria41CommandToolTipText { get { return ResourceManager.GetString("portaria41CommandToolTipText"); } }
+		internal static string diversasCommandDescription { get { return ResourceManager.GetString("diversasCommandDescription"); } }
+		internal static string diversasCommandToolTipText { get { return ResourceManager.GetString("diversasCommandToolTipText"); } }
+		internal static string movimentosProvisaoCalculoCommandDescription { get { return ResourceManager.GetString("movimentosProvisaoCalculoCommandDescription"); } }
+		internal static string movimentosProvisaoCalculoCommandToolTipText { get { return ResourceManager.GetString("movimentosProvisaoCalculoCommandToolTipText"); } }
+		internal static string movimentosProvisaoConferenciaCommandDescription { get { return ResourceManager.GetString("movimentosProvisaoConferenciaCommandDescription"); } }
+		internal static string movimentosProvisaoConferenciaCommandToolTipText { get { return ResourceManager.GetString("movimentosProvisaoConferenciaCommandToolTipText"); } }
+		internal static string movimentosDesoneracaoCommandDescription { get { return ResourceManager.GetString("movimentosDesoneracaoCommandDescription"); } }
+		internal static string movimentosDesoneracaoCommandToolTipText { get { return ResourceManager.GetString("movimentosDesoneracaoCommandToolTipText"); } }
+		internal static string relCalcRateioCCCommandDescription { get { return ResourceManager.GetString("relCalcRateioCCCommandDescription"); } }
+		internal static string relCalcRateioCCCommandToolTipText { get { return ResourceManager.GetString("relCalcRateioCCCommandToolTipText"); } }
+		internal static string relCalcRecibosPagamentoCommandDescription { get { return ResourceManager.GetString("relCalcRecibosPagamentoCommandDescription"); } }
+		internal static string relCalcRecibosPagamentoCommandToolTipText { get { return ResourceManager.GetString("relCalcRecibosPagamentoCommandToolTipText"); } }
+		internal static string relCalcRecibosPagamentoCartaCommandDescription { get { return ResourceManager.GetString("relCalcRecibosPagamentoCartaCommandDescription"); } }
+		internal static string relCalcRecibosPagamentoCartaCommandToolTipText { get { return ResourceManager.GetString("relCalcRecibosPagamentoCartaCommandToolTipText"); } }
+		internal static string relCalcRecibosPensaoAlimenticiaCommandDescription { get { return ResourceManager.GetString("relCalcRecibosPensaoAlimenticiaCommandDescription"); } }
+		internal static string relCalcRecibosPensaoAlimenticiaCommandToolTipText { get { return ResourceManager.GetString("relCalcRecibosPensaoAlimenticiaCommandToolTipText"); } }
+		internal static string relCalcResumoCalculoCommandDescription { get { return ResourceManager.GetString("relCalcResumoCalculoCommandDescription"); } }
+		internal static string relCalcResumoCalculoCommandToolTipText { get { return ResourceManager.GetString("relCalcResumoCalculoCommandToolTipText"); } }
+		internal static string relCalcRelacaoCalculoCommandDescription { get { return ResourceManager.GetString("relCalcRelacaoCalculoCommandDescription"); } }
+		internal static string relCalcRelacaoCalculoCommandToolTipText { get { return ResourceManager.GetString("relCalcRelacaoCalculoCommandToolTipText"); } }
+		internal static string relCalcRelacaoConveniosCommandDescription { get { return ResourceManager.GetString("relCalcRelacaoConveniosCommandDescription"); } }
+		internal static string relCalcRelacaoConveniosCommandToolTipText { get { return ResourceManager.GetString("relCalcRelacaoConveniosCommandToolTipText"); } }
+		internal static string relCalcRelacaoCustosCommandDescription { get { return ResourceManager.GetString("relCalcRelacaoCustosCommandDescription"); } }
+		internal static string relCalcRelacaoCustosCommandToolTipText { get { return ResourceManager.GetString("relCalcRelacaoCustosCommandToolTipText"); } }
+		internal static string relCalcRelacaoLiquidosPagarCommandDescription { get { return ResourceManager.GetString("relCalcRelacaoLiquidosPagarCommandDescription"); } }
+		internal static string relCalcRelacaoLiquidosPagarCommandToolTipText { get { return ResourceManager.GetString("relCalcRelacaoLiquidosPagarCommandToolTipText"); } }
+		internal static string relCalcRelacMensalCommandDescription { get { return ResourceManager.GetString("relCalcRelacMensalCommandDescription"); } }
+		internal static string relCalcRelacMensalCommandToolTipText { get { return ResourceManager.GetString("relCalcRelacMensalCommandToolTipText"); } }
+		internal static string relCalcRelacPorPeriodoCommandDescription { get { return ResourceManager.GetString("relCalcRelacPorPeriodoCommandDescription"); } }
+		internal static string relCalcRelacPorPeriodoCommandToolTipText { get { return ResourceManager.GetString("relCalcRelacPorPeriodoCommandToolTipText"); } }
+		internal static string relCalcRelacaoFGTSCommandDescription { get { return ResourceManager.GetString("relCalcRelacaoFGTSCommandDescription"); } }
+		internal static string relCalcRelacaoFGTSCommandToolTipText { get { return ResourceManager.GetString("relCalcRelacaoFGTSCommandToolTipText"); } }
+		internal static string relCalcRelacaoIRRFCommandDescription { get { return ResourceManager.GetString("relCalcRelacaoIRRFCommandDescription"); } }
+		internal static string relCalcRelacaoIRRFCommandToolTipText { get { return ResourceManager.GetString("relCalcRelacaoIRRFCommandToolTipText"); } }
+		internal static string relCalcRelacaoINSSCommandDescription { get { return ResourceManager.GetString("relCalcRelacaoINSSCommandDescription"); } }
+		internal static string relCalcRelacaoINSSCommandToolTipText { get { return ResourceManager.GetString("relCalcRelacaoINSSCommandToolTipText"); } }
+		internal static string relCalcRelacaoRubricasCalculadasPeriodoCommandDescription { get { return ResourceManager.GetString("relCalcRelacaoRubricasCalculadasPeriodoCommandDescription"); } }
+		internal static string relCalcRelacaoRubricasCalculadasPeriodoCommandToolTipText { get { return ResourceManager.GetString("relCalcRelacaoRubricasCalculadasPeriodoCommandToolTipText"); } }
+		internal static string relCalcRelacaoPensoesAlimenticiasCommandDescription { get { return ResourceManager.GetString("relCalcRelacaoPensoesAlimenticiasCommandDescription"); } }
+		internal static string relCalcRelacaoPensoesAlimenticiasCommandToolTipText { get { return ResourceManager.GetString("relCalcRelacaoPensoesAlimenticiasCommandToolTipText"); } }
+		internal static string relCalcRelacaoPISCommandDescription { get { return ResourceManager.GetString("relCalcRelacaoPISCommandDescription"); } }
+		internal static string relCalcRelacaoPISCommandToolTipText { get { return ResourceManager.GetString("relCalcRelacaoPISCommandToolTipText"); } }
+		internal static string relCalcRelacaoCmpINSSCommandDescription { get { return ResourceManager.GetString("relCalcRelacaoCmpINSSCommandDescription"); } }
+		internal static string relCalcRelacaoCmpINSSCommandToolTipText { get { return ResourceManager.GetString("relCalcRelacaoCmpINSSCommandToolTipText"); } }
+		internal static string relCalcRelacaoCmpINSSPorGPSCommandToolTipText { get { return ResourceManager.GetString("relCalcRelacaoCmpINSSPorGPSCommandToolTipText"); } }
+		internal static string relCalcMapasTrocoCommandDescription { get { return ResourceManager.GetString("relCalcMapasTrocoCommandDescription"); } }
+		internal static string relCalcMapasTrocoCommandToolTipText { get { return ResourceManager.GetString("relCalcMapasTrocoCommandToolTipText"); } }
+		internal static string relCalcFncEmpCommandDescription { get { return ResourceManager.GetString("relCalcFncEmpCommandDescription"); } }
+		internal static string relCalcFncEmpCommandToolTipText { get { return ResourceManager.GetString("relCalcFncEmpCommandToolTipText"); } }
+		internal static string relCalcFnEveCalcCommandDescription { get { return ResourceManager.GetString("relCalcFnEveCalcCommandDescription"); } }
+		internal static string relCalcFnEveCalcCommandToolTipText { get { return ResourceManager.GetString("relCalcFnEveCalcCommandToolTipText"); } }
+		internal static string relCalcMediasCommandDescription { get { return ResourceManager.GetString("relCalcMediasCommandDescription"); } }
+		internal static string relCalcMediasCommandToolTipText { get { return ResourceManager.GetString("relCalcMediasCommandToolTipText"); } }
+		internal static string relatoriosAfasInformativosCommandDescription { get { return ResourceManager.GetString("relatoriosAfasInformativosCommandDescription"); } }
+		internal static string relatoriosAfasInformativosCommandToolTipText { get { return ResourceManager.GetString("relatoriosAfasInformativosCommandToolTipText"); } }
+		internal static string relGradeContabilCommandDescription { get { return ResourceManager.GetString("relGradeContabilCommandDescription"); } }
+		internal static string relatoriosGradeContabilCommandToolTipText { get { return ResourceManager.GetString("relatoriosGradeContabilCommandToolTipText"); } }
+		internal static string relatoriosAfasDocumentosCommandDescription { get { return ResourceManager.GetString("relatoriosAfasDocumentosCommandDescription"); } }
+		internal static string relatoriosAfasDocumentosCommandToolTipText { get { return ResourceManager.GetString("relatoriosAfasDocumentosCommandToolTipText"); } }
+		internal static string relatoriosFeriInformativosCommandDescription { get { return ResourceManager.GetString("relatoriosFeriInformativosCommandDescription"); } }
+		internal static string relatoriosFeriInformativosCommandToolTipText { get { return ResourceManager.GetString("relatoriosFeriInformativosCommandToolTipText"); } }
+		internal static string relatoriosFeriDocumentosCommandDescription { get { return ResourceManager.GetString("relatoriosFeriDocumentosCommandDescription"); } }
+		internal static string relatoriosFeriDocumentosCommandToolTipText { get { return ResourceManager.GetString("relatoriosFeriDocumentosCommandToolTipText"); } }
+		internal static string relatoriosTransferenciasCommandDescription { get { return ResourceManager.GetString("relatoriosTransferenciasCommandDescription"); } }
+		internal static string relatoriosTransferenciasCommandToolTipText { get { return ResourceManager.GetString("relatoriosTransferenciasCommandToolTipText"); } }
+		internal static string relatoriosRescInformativosCommandDescription { get { return ResourceManager.GetString("relatoriosRescInformativosCommandDescription"); } }
+		internal static string relatoriosRescInformativosCommandToolTipText { get { return ResourceManager.GetString("relatoriosRescInformativosCommandToolTipText"); } }
+		internal static string relatoriosRescDocumentosCommandDescription { get { return ResourceManager.GetString("relatoriosRescDocumentosCommandDescription"); } }
+		internal static string relatoriosRescDocumentosCommandToolTipText { get { return ResourceManager.GetString("relatoriosRescDocumentosCommandToolTipText"); } }
+		internal static string relatoriosRescRSDArquivoCommandDescription { get { return ResourceManager.GetString("relatoriosRescRSDArquivoCommandDescription"); } }
+		internal static string relatoriosRescRSDArquivoCommandToolTipText { get { return ResourceManager.GetString("relatoriosRescRSDArquivoCommandToolTipText"); } }
+		internal static string relatoriosValeLancamentosCommandDescription { get { return ResourceManager.GetString("relatoriosValeLancamentosCommandDescription"); } }
+		internal static string relatoriosValeLancamentosCommandToolTipText { get { return ResourceManager.GetString("relatoriosValeLancamentosCommandToolTipText"); } }
+		internal static string relatoriosValeRecibosEntregaListaCommandDescription { get { return ResourceManager.GetString("relatoriosValeRecibosEntregaListaCommandDescription"); } }
+		internal static string relatoriosValeRecibosEntregaListaCommandToolTipText { get { return ResourceManager.GetString("relatoriosValeRecibosEntregaListaCommandToolTipText"); } }
+		internal static string relatoriosValeRecibosEntregaDocsCommandDescription { get { return ResourceManager.GetString("relatoriosValeRecibosEntregaDocsCommandDescription"); } }
+		internal static string relatoriosValeRecibosEntregaDocsCommandToolTipText { get { return ResourceManager.GetString("relatoriosValeRecibosEntregaDocsCommandToolTipText"); } }
+		internal static string relatoriosValeMapaAnaliticosCommandDescription { get { return ResourceManager.GetString("relatoriosValeMapaAnaliticosCommandDescription"); } }
+		internal static string relatoriosValeMapaAnaliticosCommandToolTipText { get { return ResourceManager.GetString("relatoriosValeMapaAnaliticosCommandToolTipText"); } }
+		internal static string relatoriosValeMapaSinteticosCommandDescription { get { return ResourceManager.GetString("relatoriosValeMapaSinteticosCommandDescription"); } }
+		internal static string relatoriosValeMapaSinteticosCommandToolTipText { get { return ResourceManager.GetString("relatoriosValeMapaSinteticosCommandToolTipText"); } }
+		internal static string relatoriosValeRIOCUsuariosCommandDescription { get { return ResourceManager.GetString("relatoriosValeRIOCUsuariosCommandDescription"); } }
+		internal static string relatoriosValeRIOCUsuariosCommandToolTipText { get { return ResourceManager.GetString("relatoriosValeRIOCUsuariosCommandToolTipText"); } }
+		internal static string relatoriosValeRIOCPedidosCommandDescription { get { return ResourceManager.GetString("relatoriosValeRIOCPedidosCommandDescription"); } }
+		internal static string relatoriosValeRIOCPedidosCommandToolTipText { get { return ResourceManager.GetString("relatoriosValeRIOCPedidosCommandToolTipText"); } }
+		internal static string relatoriosValeVBServicosCommandDescription { get { return ResourceManager.GetString("relatoriosValeVBServicosCommandDescription"); } }
+		internal static string relatoriosValeVBServicosCommandToolTipText { get { return ResourceManager.GetString("relatoriosValeVBServicosCommandToolTipText"); } }
+		internal static string relatoriosGRBServicosCommandDescription { get { return ResourceManager.GetString("relatoriosGRBServicosCommandDescription"); } }
+		internal static string relatoriosGRBServicosCommandToolTipText { get { return ResourceManager.GetString("relatoriosGRBServicosCommandToolTipText"); } }
+		internal static string relatoriosSodexoCommandDescription { get { return ResourceManager.GetString("relatoriosSodexoCommandDescription"); } }
+		internal static string relatoriosSodexoCommandToolTipText { get { return ResourceManager.GetString("relatoriosSodexoCommandToolTipText"); } }
+		internal static string relatoriosTerceirosRPCICommandDescription { get { return ResourceManager.GetString("relatoriosTerceirosRPCICommandDescription"); } }
+		internal static string relatoriosTerceirosRPCICommandToolTipText { get { return ResourceManager.GetString("relatoriosTerceirosRPCICommandToolTipText"); } }
+		internal static string relatoriosTerceirosPagamentosCommandDescription { get { return ResourceManager.GetString("relatoriosTerceirosPagamentosCommandDescription"); } }
+		internal static string relatoriosTerceirosPagamentosCommandToolTipText { get { return ResourceManager.GetString("relatoriosTerceirosPagamentosCommandToolTipText"); } }
+		internal static string relatoriosTerceirosRecebimentosCommandDescription { get { return ResourceManager.GetString("relatoriosTerceirosRecebimentosCommandDescription"); } }
+		internal static string relatoriosTerceirosRecebimentosCommandToolTipText { get { return ResourceManager.GetString("relatoriosTerceirosRecebimentosCommandToolTipText"); } }
+		internal static string relatoriosGuiaGFIPCommandDescription { get { return ResourceManager.GetString("relatoriosGuiaGFIPCommandDescription"); } }
+		internal static string relatoriosGuiaGFIPRetificadoraCommandToolTipText { get { return ResourceManager.GetString("relatoriosGuiaGFIPRetificadoraCommandToolTipText"); } }
+		internal static string relatoriosGuiaGFIPAcordoDissidioCommandToolTipText { get { return ResourceManager.GetString("relatoriosGuiaGFIPAcordoDissidioCommandToolTipText"); } }
+		internal static string relatoriosGuiaGPSCommandDescription { get { return ResourceManager.GetString("relatoriosGuiaGPSCommandDescription"); } }
+		internal static string relatoriosGuiaGPSCommandToolTipText { get { return ResourceManager.GetString("relatoriosGuiaGPSCommandToolTipText"); } }
+		internal static string relatoriosGuiaDARFCommanDescription { get { return ResourceManager.GetString("relatoriosGuiaDARFCommanDescription"); } }
+		internal static string relatoriosGuiaDARFPISFolhaCommandToolTipText { get { return ResourceManager.GetString("relatoriosGuiaDARFPISFolhaCommandToolTipText"); } }
+		internal static string relatoriosGuiaDARFContribuicaoCommandToolTipText { get { return ResourceManager.GetString("relatoriosGuiaDARFContribuicaoCommandToolTipText"); } }
+		internal static string relatoriosGuiaDARF2aViaCommandToolTipText { get { return ResourceManager.GetString("relatoriosGuiaDARF2aViaCommandToolTipText"); } }
+		internal static string relatoriosGuiaGRRFCommandDescription { get { return ResourceManager.GetString("relatoriosGuiaGRRFCommandDescription"); } }
+		internal static string relatoriosGuiaGRRFAcordoDissidioCommandToolTipText { get { return ResourceManager.GetString("relatoriosGuiaGRRFAcordoDissidioCommandToolTipText"); } }
+		internal static string relatoriosGuiaGRRFComplementarCommandToolTipText { get { return ResourceManager.GetString("relatoriosGuiaGRRFComplementarCommandToolTipText"); } }
+		internal static string relatoriosGuiaGRRFNormalCommandToolTipText { get { return ResourceManager.GetString("relatoriosGuiaGRRFNormalCommandToolTipText"); } }
+		internal static string relatoriosGuiaContribuicoesSindicaisCommandDescription { get { return ResourceManager.GetString("relatoriosGuiaContribuicoesSindicaisCommandDescription"); } }
+		internal static string relatoriosGuiaContribuicoesSindicaisCommandToolTipText { get { return ResourceManager.GetString("relatoriosGuiaContribuicoesSindicaisCommandToolTipText"); } }
+		internal static string relatoriosGuiaContribuicoesSindicaisDiversosCommandDescription { get { return ResourceManager.GetString("relatoriosGuiaContribuicoesSindicaisDiversosCommandDescription"); } }
+		internal static string relatoriosGuiaContribuicoesSindicaisDiversosCommandToolTipText { get { return ResourceManager.GetString("relatoriosGuiaContribuicoesSindicaisDiversosCommandToolTipText"); } }
+		internal static string relatoriosLegalRAISRelatorioCommandDescription { get { return ResourceManager.GetString("relatoriosLegalRAISRelatorioCommandDescription"); } }
+		internal static string relatoriosLegalRAISRelatorioCommandToolTipText { get { return ResourceManager.GetString("relatoriosLegalRAISRelatorioCommandToolTipText"); } }
+		internal static string relLegaDIRFRelatorioCommandDescription { get { return ResourceManager.GetString("relLegaDIRFRelatorioCommandDescription"); } }
+		internal static string relatoriosLegalDIRFRelatorioCommandToolTipText { get { return ResourceManager.GetString("relatoriosLegalDIRFRelatorioCommandToolTipText"); } }
+		internal static string relatoriosLegaleSocialQualificacaoArquivoCommandDescription { get { return ResourceManager.GetString("relatoriosLegaleSocialQualificacaoArquivoCommandDescription"); } }
+		internal static string relatoriosLegaleSocialQualificacaoArquivoCommandToolTipText { get { return ResourceManager.GetString("relatoriosLegaleSocialQualificacaoArquivoCommandToolTipText"); } }
+		internal static string relatoriosLegaleSocialQualificacaoRetornoCommandDescription { get { return ResourceManager.GetString("relatoriosLegaleSocialQualificacaoRetornoCommandDescription"); } }
+		internal static string relatoriosLegaleSocialQualificacaoRetornoCommandToolTipText { get { return ResourceManager.GetString("relatoriosLegaleSocialQualificacaoRetornoCommandToolTipText"); } }
+		internal static string relatoriosLegaleSocialQualificacaoRelacaoCommandDescription { get { return ResourceManager.GetString("relatoriosLegaleSocialQualificacaoRelacaoCommandDescription"); } }
+		internal static string relatoriosLegaleSocialQualificacaoRelacaoCommandToolTipText { get { return ResourceManager.GetString("relatoriosLegaleSocialQualificacaoRelacaoCommandToolTipText"); } }
+		internal static string relatoriosLegalCAGEDRelCommandDescription { get { return ResourceManager.GetString("relatoriosLegalCAGEDRelCommandDescription"); } }
+		internal static string relatoriosLegalCAGEDRelCommandToolTipText { get { return ResourceManager.GetString("relatoriosLegalCAGEDRelCommandToolTipText"); } }
+		internal static string relLegaPPPCommandDescription { get { return ResourceManager.GetString("relLegaPPPCommandDescription"); } }
+		internal static string relatoriosLegaPPPCommandToolTipText { get { return ResourceManager.GetString("relatoriosLegaPPPCommandToolTipText"); } }
+		internal static string relatoriosLegalHomolognet { get { return ResourceManager.GetString("relatoriosLegalHomolognet"); } }
+		internal static string relCalcMANADCommandDescription { get { return ResourceManager.GetString("relCalcMANADCommandDescription"); } }
+		internal static string relatoriosLegaMANADCommandToolTipText { get { return ResourceManager.GetString("relatoriosLegaMANADCommandToolTipText"); } }
+		internal static string relatoriosLegaComprovantesRendimentosCommandDescription { get { return ResourceManager.GetString("relatoriosLegaComprovantesRendimentosCommandDescription"); } }
+		internal static string relatoriosLegaComprovantesRendimentosCommandToolTipText { get { return ResourceManager.GetString("relatoriosLegaComprovantesRendimentosCommandToolTipText"); } }
+		internal static string relatoriosOperEmpregadosSinteticoCommandDescription { get { return ResourceManager.GetString("relatoriosOperEmpregadosSinteticoCommandDescription"); } }
+		internal static string relatoriosOperEmpregadosSinteticoCommandToolTipText { get { return ResourceManager.GetString("relatoriosOperEmpregadosSinteticoCommandToolTipText"); } }
+		internal static string relatoriosOperAtestadosRelacaoCommandDescription { get { return ResourceManager.GetString("relatoriosOperAtestadosRelacaoCommandDescription"); } }
+		internal static string relatoriosOperAtestadosRelacaoCommandToolTipText { get { return ResourceManager.GetString("relatoriosOperAtestadosRelacaoCommandToolTipText"); } }
+		internal static string relatoriosOperAtestadosExamesCommandDescription { get { return ResourceManager.GetString("relatoriosOperAtestadosExamesCommandDescription"); } }
+		internal static string relatoriosOperAtestadosExamesCommandToolTipText { get { return ResourceManager.GetString("relatoriosOperAtestadosExamesCommandToolTipText"); } }
+		internal static string relatoriosOperAtestadosRequisicaoCommandDescription { get { return ResourceManager.GetString("relatoriosOperAtestadosRequisicaoCommandDescription"); } }
+		internal static string relatoriosOperAtestadosRequisicaoCommandToolTipText { get { return ResourceManager.GetString("relatoriosOperAtestadosRequisicaoCommandToolTipText"); } }
+		internal static string relOperCTPSCommandDescription { get { return ResourceManager.GetString("relOperCTPSCommandDescription"); } }
+		internal static string relatoriosOperAtualizacoesCTPSCommandToolTipText { get { return ResourceManager.GetString("relatoriosOperAtualizacoesCTPSCommandToolTipText"); } }
+		internal static string relatoriosOperContabilizacoesCommandDescription { get { return ResourceManager.GetString("relatoriosOperContabilizacoesCommandDescription"); } }
+		internal static string relatoriosOperContabilizacoesCommandToolTipText { get { return ResourceManager.GetString("relatoriosOperContabilizacoesCommandToolTipText"); } }
+		internal static string relatoriosOperDesoneracoesCommandDescription { get { return ResourceManager.GetString("relatoriosOperDesoneracoesCommandDescription"); } }
+		internal static string relatoriosOperDesoneracoesCommandToolTipText { get { return ResourceManager.GetString("relatoriosOperDesoneracoesCommandToolTipText"); } }
+		internal static string relatoriosOperEventosAltAutomTabEvtosCommandDescription { get { return ResourceManager.GetString("relatoriosOperEventosAltAutomTabEvtosCommandDescription"); } }
+		internal static string relatoriosOperEventosAltAutomTabEvtosCommandToolTipText { get { return ResourceManager.GetString("relatoriosOperEventosAltAutomTabEvtosCommandToolTipText"); } }
+		internal static string relatoriosOperEmprInformativosCommandDescription { get { return ResourceManager.GetString("relatoriosOperEmprInformativosCommandDescription"); } }
+		internal static string relatoriosOperEmprInformativosCommandToolTipText { get { return ResourceManager.GetString("relatoriosOperEmprInformativosCommandToolTipText"); } }
+		internal static string TermoQuitacaoObrigacoesTrabalhistasCommandDescription { get { return ResourceManager.GetString("TermoQuitacaoObrigacoesTrabalhistasCommandDescription"); } }
+		internal static string TermoQuitacaoObrigacoesTrabalhistasCommandToolTipText { get { return ResourceManager.GetString("TermoQuitacaoObrigacoesTrabalhistasCommandToolTipText"); } }
+		internal static string relatoriosOperAutonInformativosCommandDescription { get { return ResourceManager.GetString("relatoriosOperAutonInformativosCommandDescription"); } }
+		internal static string relatoriosOperAutonInformativosCommandToolTipText { get { return ResourceManager.GetString("relatoriosOperAutonInformativosCommandToolTipText"); } }
+		internal static string relatoriosOperEmprContratosCommandDescription { get { return ResourceManager.GetString("relatoriosOperEmprContratosCommandDescription"); } }
+		internal static string relatoriosOperEmprContratosCommandToolTipText { get { return ResourceManager.GetString("relatoriosOperEmprContratosCommandToolTipText"); } }
+		internal static string relatoriosOperEmprDocumentosCommandDescription { get { return ResourceManager.GetString("relatoriosOperEmprDocumentosCommandDescription"); } }
+		internal static string relatoriosOperEmprDocumentosCommandToolTipText { get { return ResourceManager.GetString("relatoriosOperEmprDocumentosCommandToolTipText"); } }
+		internal static string relatoriosOperEmprEtiquetasCommandDescription { get { return ResourceManager.GetString("relatoriosOperEmprEtiquetasCommandDescription"); } }
+		internal static string relatoriosOperEmprEtiquetasCommandToolTipText { get { return ResourceManager.GetString("relatoriosOperEmprEtiquetasCommandToolTipText"); } }
+		internal static string relatoriosOperEmprFichariosCommandDescription { get { return ResourceManager.GetString("relatoriosOperEmprFichariosCommandDescription"); } }
+		internal static string relatoriosOperEmprFichariosCommandToolTipText { get { return ResourceManager.GetString("relatoriosOperEmprFichariosCommandToolTipText"); } }
+		internal static string relatoriosOperEmprRelacoesCommandDescription { get { return ResourceManager.GetString("relatoriosOperEmprRelacoesCommandDescription"); } }
+		internal static string relatoriosOperEmprRelacoesCommandToolTipText { get { return ResourceManager.GetString("relatoriosOperEmprRelacoesCommandToolTipText"); } }
+		internal static string relatoriosOperEmprRelacaoSalCommandDescription { get { return ResourceManager.GetString("relatoriosOperEmprRelacaoSalCommandDescription"); } }
+		internal static string relatoriosOperEmprRelacaoSalCommandToolTipText { get { return ResourceManager.GetString("relatoriosOperEmprRelacaoSalCommandToolTipText"); } }
+		internal static string relatoriosOperProvisoesCommandDescription { get { return ResourceManager.GetString("relatoriosOperProvisoesCommandDescription"); } }
+		internal static string relatoriosOperProvisoesCommandToolTipText { get { return ResourceManager.GetString("relatoriosOperProvisoesCommandToolTipText"); } }
+		internal static string relatoriosOperSindicatosCommandDescription { get { return ResourceManager.GetString("relatoriosOperSindicatosCommandDescription"); } }
+		internal static string relatoriosOperSindicatosCommandToolTipText { get { return ResourceManager.GetString("relatoriosOperSindicatosCommandToolTipText"); } }
+		internal static string relatoriosOperDepartamentoCommandDescription { get { return ResourceManager.GetString("relatoriosOperDepartamentoCommandDescription"); } }
+		internal static string relatoriosOperDepartamentoCommandToolTipText { get { return ResourceManager.GetString("relatoriosOperDepartamentoCommandToolTipText"); } }
+		internal static string relatoriosOperCargosCommandDescription { get { return ResourceManager.GetString("relatoriosOperCargosCommandDescription"); } }
+		internal static string relatoriosOperCargosCommandToolTipText { get { return ResourceManager.GetString("relatoriosOperCargosCommandToolTipText"); } }
+		internal static string relatoriosOperFaixasSalariaisCommandDescription { get { return ResourceManager.GetString("relatoriosOperFaixasSalariaisCommandDescription"); } }
+		internal static string relatoriosOperFaixasSalariaisCommandToolTipText { get { return ResourceManager.GetString("relatoriosOperFaixasSalariaisCommandToolTipText"); } }
+		internal static string relatoriosOperCartoesPontoCommandDescription { get { return ResourceManager.GetString("relatoriosOperCartoesPontoCommandDescription"); } }
+		internal static string relatoriosOperCartoesPontoCommandToolTipText { get { return ResourceManager.GetString("relatoriosOperCartoesPontoCommandToolTipText"); } }
+	}
+}

@@ -1,0 +1,30 @@
+using System;
+using ELDETEC.Radar.Objetos;
+
+namespace ELDETEC.Radar.Folha.Objetos
+{
+	/// <summary>
+	/// An accumulator of an employee's pay sheet: the base it was taken on, the rate (Referencia)
+	/// and the value calculated (INSS, IRRF and FGTS; proventos and descontos only the value).
+	/// </summary>
+	[Serializable]
+	public class Totalizador
+	{
+		public Totalizador()
+		{
+		}
+
+		public Totalizador(TipoAcumulador tipoAcumulador)
+		{
+			TipoAcumulador = tipoAcumulador;
+		}
+
+		public TipoAcumulador TipoAcumulador { get; set; }
+
+		public decimal ValorBase { get; set; }
+
+		public decimal Referencia { get; set; }
+
+		public decimal ValorCalculado { get; set; }
+	}
+}

@@ -1,0 +1,67 @@
+using System;
+using System.Collections.Generic;
+using WK;
+
+namespace ELDETEC.Radar.Objetos
+{
+	/// <summary>
+	/// Selects leaves: of the codes and employees added (none added: all), those of dismissed
+	/// employees only with IncluirDemitidos, and those in DataInicial..DataFinal (a zero DataFinal:
+	/// no end) by their start (TipoPeriodo Inicio) or by the time away (Afastamento; an open leave
+	/// reaches on only with IncluirTermino, up to its return with IncluirRetorno; a suspended
+	/// vacation's days apart unless DesconsiderarPeriodo); whole days unless ConsiderarHora.
+	/// </summary>
+	public class AfastamentoFiltro
+	{
+		public enum TipoPeriodoAfastamento
+		{
+			Afastamento,
+			Inicio
+		}
+
+		private readonly List<uint> funcionarios = new List<uint>();
+		private readonly List<ChaveComposta> codigos = new List<ChaveComposta>();
+
+		public AfastamentoFiltro()
+		{
+		}
+
+		/// <summary>The leaves of the codes given (those a screen's filter kept, DFAfast's export).</summary>
+		public AfastamentoFiltro(IEnumerable<ChaveComposta> codigos)
+		{
+			this.codigos.AddRange(codigos);
+		}
+
+		public List<uint> Funcionarios
+		{
+			get { return funcionarios; }
+		}
+
+		public List<ChaveComposta> Codigos
+		{
+			get { return codigos; }
+		}
+
+		public bool IncluirDemitidos { get; set; }
+
+		public DateTime DataInicial { get; set; }
+
+		public DateTime DataFinal { get; set; }
+
+		public TipoPeriodoAfastamento TipoPeriodo { get; set; }
+
+		public bool ConsiderarHora { get; set; }
+
+		public bool IncluirRetorno { get; set; }
+
+		public bool IncluirTermino { get; set; }
+
+		public bool DesconsiderarPeriodo { get; set; }
+
+		public void AdicionaFuncionario(uint idFuncionario)
+		{
+			if (!funcionarios.Contains(idFuncionario))
+				funcionarios.Add(idFuncionario);
+		}
+	}
+}

@@ -1,0 +1,10 @@
+using System;
+
+namespace ELDETEC.Radar.Objetos
+{
+	/// <summary>An additional paid every month.</summary>
+	[Serializable]
+	public class ClausulaAdicionalPadrao : ClausulaAdicional
+	{
+	}
+}

@@ -1,0 +1,22 @@
+using System;
+using WK;
+
+namespace ELDETEC.Radar.Objetos
+{
+	/// <summary>
+	/// The company's HR properties, shared by the payroll and the time keeping: the default group of
+	/// histories of each and whether the report filters are remembered.
+	/// </summary>
+	[Serializable]
+	public class PropriedadesRH : WKObject
+	{
+		/// <summary>Whether the report screens remember the last filter used.</summary>
+		public bool MemorizarFiltros { get; set; }
+
+		/// <summary>The group of histories the payroll offers first (0: none).</summary>
+		public ushort IdGrupoHistoricoFolhaPadrao { get; set; }
+
+		/// <summary>The group of histories the time keeping offers first (0: none).</summary>
+		public ushort IdGrupoHistoricoPontoPadrao { get; set; }
+	}
+}

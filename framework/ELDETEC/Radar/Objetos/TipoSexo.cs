@@ -1,0 +1,13 @@
+using System.ComponentModel;
+
+namespace ELDETEC.Radar.Objetos
+{
+	/// <summary>Sex of an employee.</summary>
+	public enum TipoSexo
+	{
+		[Description("Masculino")]
+		Masculino = 0,
+		[Description("Feminino")]
+		Feminino = 1
+	}
+}

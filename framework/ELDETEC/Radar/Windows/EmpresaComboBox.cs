@@ -1,0 +1,51 @@
+using System.Linq;
+using System.Windows.Forms;
+
+namespace ELDETEC.Radar.Windows
+{
+	/// <summary>
+	/// The companies of the data folder by code, after RadarComboBox.NENHUM (Populate fills it; the
+	/// open company is not offered).
+	/// </summary>
+	public class EmpresaComboBox : ComboBox
+	{
+		/// <summary>NENHUM is listed from the start, as no company may be chosen yet.</summary>
+		public EmpresaComboBox()
+		{
+			DropDownStyle = ComboBoxStyle.DropDownList;
+			Items.Add(RadarComboBox.NENHUM);
+		}
+
+		/// <summary>Lists NENHUM and the other companies, NENHUM chosen.</summary>
+		public void Populate()
+		{
+			Items.Clear();
+			Items.Add(RadarComboBox.NENHUM);
+			string aberta = RadarInstance.TemEmpresaAberta ? RadarInstance.EmpresaAtual.Empresa : null;
+			foreach (string codigo in RadarInstalacao.GetEmpresas().Where(c => c != aberta).OrderBy(c => c))
+				Items.Add(codigo);
+			SelectedIndex = 0;
+		}
+
+		/// <summary>The code of the company chosen (NENHUM when none); setting a code not listed chooses NENHUM.</summary>
+		public string NomeEmpresaSelecionada
+		{
+			get { return SelectedItem as string ?? RadarComboBox.NENHUM; }
+			set
+			{
+				int indice = value == null ? -1 : Items.IndexOf(value);
+				SelectedIndex = indice >= 0 ? indice : (Items.Count > 0 ? 0 : -1);
+			}
+		}
+
+		/// <summary>The company chosen, as the open company's user sees it; null for NENHUM.</summary>
+		public AbreEmpresaResult EmpresaSelecionada
+		{
+			get
+			{
+				string codigo = NomeEmpresaSelecionada;
+				return codigo == RadarComboBox.NENHUM ? null : RadarInstance.GetEmpresa(codigo);
+			}
+		}
+	}
+}

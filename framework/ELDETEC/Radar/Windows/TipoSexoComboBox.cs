@@ -1,0 +1,24 @@
+using System.ComponentModel;
+using ELDETEC.Radar.Objetos;
+using ELDETEC.Windows.Forms;
+using WK.Windows.Forms;
+
+namespace ELDETEC.Radar.Windows
+{
+	/// <summary>The sexes.</summary>
+	public class TipoSexoComboBox : BaseEnumComboBox
+	{
+		public TipoSexoComboBox()
+		{
+			EnumType = typeof(TipoSexo);
+		}
+
+		[Browsable(false)]
+		[DesignerSerializationVisibility(DesignerSerializationVisibility.Hidden)]
+		public TipoSexo TipoSexoSelecionado
+		{
+			get { return SelectedEnumValue == null ? TipoSexo.Masculino : (TipoSexo)SelectedEnumValue; }
+			set { SelectedEnumValue = value; }
+		}
+	}
+}

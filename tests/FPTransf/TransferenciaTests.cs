@@ -1,0 +1,154 @@
+using System;
+using System.Collections.Generic;
+using System.IO;
+using System.Linq;
+using System.Windows.Forms;
+using System.Xml.Linq;
+using ELDETEC.Radar.Folha.Objetos;
+using ELDETEC.Radar.Folha.Windows;
+using Xunit;
+
+namespace Tests.FPTransf
+{
+	public class TransferenciaTests
+	{
+		/// <summary>A fresh copy of data/ where employee 1 works at branch 1 (the origin of the transfers).</summary>
+		private static string Dados()
+		{
+			string dados = Apoio.NovosDados();
+			string arquivo = Path.Combine(dados, "0001", "funcionarios.xml");
+			XDocument xml = XDocument.Load(arquivo);
+			xml.Root.Elements("funcionario").First(f => (string)f.Attribute("id") == "1").SetAttributeValue("filial", "1");
+			xml.Save(arquivo);
+			return dados;
+		}
+
+		private static XElement Funcionario(string dados, string empresa, string id)
+		{
+			return XDocument.Load(Path.Combine(dados, empresa, "funcionarios.xml")).Root.Elements("funcionario").FirstOrDefault(f => (string)f.Attribute("id") == id);
+		}
+
+		/// <summary>Incluir, then the header of a transfer of the type on the date, from the origin branch.</summary>
+		private static void Cabecalho(Form janela, TipoTransferencia tipo, string data, string origem)
+		{
+			Apoio.Campo<MenuItem>(janela, "editarIncluirMenuItem").PerformClick();
+			Apoio.Processa();
+			Apoio.Campo<TipoTransferenciaComboBox>(janela, "tipoTransferenciaComboBox").TipoTransferenciaSelecionada = tipo;
+			Apoio.Processa();
+			Apoio.Digita(janela, "dataTransferenciaDataTextBox", data);
+			Apoio.Digita(janela, "idFilialOrigemTextBox", origem);
+		}
+
+		/// <summary>Adds the employee with the code to the transfer, with the new cargo (code; empty: none).</summary>
+		private static List<string> Adiciona(Form janela, string empregado, string cargo)
+		{
+			Apoio.Digita(janela, "funcionarioTextBox", empregado);
+			if (cargo.Length > 0)
+				Apoio.Digita(janela, "cargoTextBox", cargo);
+			return Apoio.Clica(janela, "adicionarButton");
+		}
+
+		[Fact]
+		public void TransferenciaDeFilialMoveOEmpregadoEVoltaNaLeitura()
+		{
+			string dados = Dados();
+			Apoio.Programa(global::FPTransf.EntryPoint.Main, janela =>
+			{
+				Apoio.AbreEmpresa(janela);
+				Cabecalho(janela, TipoTransferencia.Filial, "15/03/2025", "1");
+				Apoio.Digita(janela, "idFilialDestinoTextBox", "2");
+				Assert.Empty(Adiciona(janela, "1", "3"));
+				Assert.Empty(Apoio.ClicaOk(janela));
+			});
+			XElement funcionario = Funcionario(dados, "0001", "1");
+			Assert.Equal("2", (string)funcionario.Attribute("filial"));
+			Assert.Equal("3", (string)funcionario.Attribute("cargo"));
+			Apoio.EsqueceJanelas();
+			Apoio.Programa(global::FPTransf.EntryPoint.Main, janela =>
+			{
+				Apoio.AbreEmpresa(janela);
+				TransferenciaSemOnus transferencia = Apoio.Registros<TransferenciaSemOnus>(janela).Single();
+				Assert.Equal(new DateTime(2025, 3, 15), transferencia.DataTransferencia);
+				Assert.Equal(1u, transferencia.FuncionariosTransferidos.Single().IdFuncionarioOrigem);
+			});
+		}
+
+		[Fact]
+		public void ExcluirDesfazATransferencia()
+		{
+			string dados = Dados();
+			Apoio.Programa(global::FPTransf.EntryPoint.Main, janela =>
+			{
+				Apoio.AbreEmpresa(janela);
+				Cabecalho(janela, TipoTransferencia.Filial, "15/03/2025", "1");
+				Apoio.Digita(janela, "idFilialDestinoTextBox", "2");
+				Adiciona(janela, "1", "3");
+				Apoio.ClicaOk(janela);
+				Apoio.Seleciona(janela, "transferenciasGrid", r => r is TransferenciaSemOnus);
+				Apoio.Responde(() => Apoio.Campo<MenuItem>(janela, "editarExcluirMenuItem").PerformClick(), DialogResult.Yes);
+				Apoio.Processa();
+				Assert.Empty(Apoio.Registros<TransferenciaSemOnus>(janela));
+			});
+			XElement funcionario = Funcionario(dados, "0001", "1");
+			Assert.Equal("1", (string)funcionario.Attribute("filial"));
+			Assert.Empty(XDocument.Load(Path.Combine(dados, "0001", "transferencias.xml")).Root.Elements());
+		}
+
+		[Fact]
+		public void TransferenciaParaOutraEmpresaCadastraOEmpregadoComOsCodigosDoDePara()
+		{
+			string dados = Dados();
+			// Company 0002 of this copy only: the sample's records, no employees (data/ ships one company).
+			string destino = Path.Combine(dados, "0002");
+			Directory.CreateDirectory(destino);
+			foreach (string arquivo in Directory.GetFiles(Path.Combine(dados, "0001")))
+				File.Copy(arquivo, Path.Combine(destino, Path.GetFileName(arquivo)));
+			new XDocument(new XElement("empresa", new XAttribute("codigo", "0002"), new XAttribute("nome", "Empresa Destino Ltda"), new XAttribute("modulos", "Folha"))).Save(Path.Combine(destino, "empresa.xml"));
+			new XDocument(new XElement("funcionarios")).Save(Path.Combine(destino, "funcionarios.xml"));
+			bool mapeou = false;
+			Apoio.Programa(global::FPTransf.EntryPoint.Main, janela =>
+			{
+				Apoio.AbreEmpresa(janela);
+				Cabecalho(janela, TipoTransferencia.Empresa, "15/03/2025", "1");
+				Apoio.Campo<ComboBox>(janela, "empresasComboBox").SelectedItem = "0002";
+				Apoio.Chama(janela, "AlteraEmpresaF4s");
+				Apoio.Digita(janela, "idFilialDestinoTextBox", "2");
+				Adiciona(janela, "1", "");
+				Apoio.ComDialogos(() => Apoio.Campo<Button>(janela, "okButton").PerformClick(), dialogo =>
+				{
+					if (!(dialogo is global::FPTransf.DeParaForm))
+						return;
+					// Department 3 of the origin (employee 1's) is department 2 of the destination.
+					ItemDePara item = ((global::FPTransf.DeParaForm)dialogo).ItensDepartamentoDePara.Single();
+					Assert.Equal(3u, item.IdOrigem);
+					item.IdDestino = 2;
+					mapeou = true;
+					Apoio.Clica(dialogo, "okButton");
+				});
+				Apoio.Processa();
+			});
+			Assert.True(mapeou);
+			XElement novo = Funcionario(dados, "0002", "1");
+			Assert.Equal("Ana Souza", (string)novo.Attribute("nome"));
+			Assert.Equal("2", (string)novo.Attribute("filial"));
+			Assert.Equal("2", (string)novo.Attribute("departamento"));
+			Assert.StartsWith("2025-03-14", (string)Funcionario(dados, "0001", "1").Attribute("demissao"));
+		}
+
+		[Fact]
+		public void ImportarGravaAsTransferenciasDoArquivo()
+		{
+			string dados = Dados();
+			string arquivo = Path.Combine(dados, "transferencias.txt");
+			File.WriteAllLines(arquivo, new[] { "1 - Data;2 - Tipo;3 - Origem;4 - Destino;5 - Empresa;6 - Empregados", "15/03/2025;Filial;1;2;;1^0^3^0^0^0^0" });
+			Apoio.Programa(global::FPTransf.EntryPoint.Main, janela =>
+			{
+				Apoio.AbreEmpresa(janela);
+				Assert.Contains("1 registro(s) importado(s)", Apoio.ImportaExporta(janela, "importacaoMenuItem", arquivo, "importarButton"));
+				TransferenciaSemOnus transferencia = Apoio.Registros<TransferenciaSemOnus>(janela).Single();
+				Assert.Equal(TipoGeracaoTransferencia.Importado, transferencia.TipoGeracaoTransferencia);
+			});
+			Assert.Equal("2", (string)Funcionario(dados, "0001", "1").Attribute("filial"));
+		}
+	}
+}
