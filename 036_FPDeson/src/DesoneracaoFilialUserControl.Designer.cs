@@ -29,22 +29,22 @@ namespace FPDeson
       private void InitializeComponent()
       {
          this.components = new System.ComponentModel.Container();
-         this.desoneracoesGrid = new ELDETEC.Windows.Forms.WKGrid();
-         this.mesAnoGridColumn = new ELDETEC.Windows.Forms.WKGridColumn();
-         this.centroCustoGridColumn = new ELDETEC.Windows.Forms.WKGridColumn();
-         this.receitaBrutaGridColumn = new ELDETEC.Windows.Forms.WKGridColumn();
-         this.exclusoesGridColumn = new ELDETEC.Windows.Forms.WKGridColumn();
-         this.baseCalculoGridColumn = new ELDETEC.Windows.Forms.WKGridColumn();
-         this.receitaBrutaContribuicaoGridColumn = new ELDETEC.Windows.Forms.WKGridColumn();
-         this.receitaDemaisAtividadesGridColumn = new ELDETEC.Windows.Forms.WKGridColumn();
-         this.aliquotaImpostoGridColumn = new ELDETEC.Windows.Forms.WKGridColumn();
-         this.valorImpostoGridColumn = new ELDETEC.Windows.Forms.WKGridColumn();
-         this.tipoDARFGridColumn = new ELDETEC.Windows.Forms.WKGridColumn();
-         this.desoneracaoItensEditor = new ELDETEC.Windows.Forms.ItensEditor();
+         this.desoneracoesGrid = new WK.Windows.Forms.WKGrid();
+         this.mesAnoGridColumn = new WK.Windows.Forms.WKGridColumn();
+         this.centroCustoGridColumn = new WK.Windows.Forms.WKGridColumn();
+         this.receitaBrutaGridColumn = new WK.Windows.Forms.WKGridColumn();
+         this.exclusoesGridColumn = new WK.Windows.Forms.WKGridColumn();
+         this.baseCalculoGridColumn = new WK.Windows.Forms.WKGridColumn();
+         this.receitaBrutaContribuicaoGridColumn = new WK.Windows.Forms.WKGridColumn();
+         this.receitaDemaisAtividadesGridColumn = new WK.Windows.Forms.WKGridColumn();
+         this.aliquotaImpostoGridColumn = new WK.Windows.Forms.WKGridColumn();
+         this.valorImpostoGridColumn = new WK.Windows.Forms.WKGridColumn();
+         this.tipoDARFGridColumn = new WK.Windows.Forms.WKGridColumn();
+         this.desoneracaoItensEditor = new WK.Windows.Forms.ItensEditor();
          this.adicionarButton = new System.Windows.Forms.Button();
          this.alterarButton = new System.Windows.Forms.Button();
          this.removerButton = new System.Windows.Forms.Button();
-         this.desoneracaoFormDataBinder = new ELDETEC.Windows.Forms.FormDataBinder();
+         this.desoneracaoFormDataBinder = new WK.Windows.Forms.FormDataBinder();
          this.tipoDesoneracaoDARFComboBox = new ELDETEC.Windows.Forms.BaseEnumComboBox();
          this.label1 = new System.Windows.Forms.Label();
          this.label2 = new System.Windows.Forms.Label();
@@ -58,33 +58,33 @@ namespace FPDeson
          this.label10 = new System.Windows.Forms.Label();
          this.receitaContribuicaoLabel = new System.Windows.Forms.Label();
          this.receitaDemaisAtividadesLabel = new System.Windows.Forms.Label();
-         this.horzSplitter = new ELDETEC.Windows.Forms.WKSplitter();
-         this.valorImpostoTextBox = new ELDETEC.Windows.Forms.WKValorTextBox();
-         this.aliquotaTextBox = new ELDETEC.Windows.Forms.WKValorTextBox();
-         this.receitaDemaisAtividadesTextBox = new ELDETEC.Windows.Forms.WKValorTextBox();
-         this.receitaContribuicaoTextBox = new ELDETEC.Windows.Forms.WKValorTextBox();
-         this.baseCalculoTextBox = new ELDETEC.Windows.Forms.WKValorTextBox();
-         this.exclusoesTextBox = new ELDETEC.Windows.Forms.WKValorTextBox();
-         this.receitaBrutaTextBox = new ELDETEC.Windows.Forms.WKValorTextBox();
-         this.mesAnoTextBox = new ELDETEC.Windows.Forms.DataTextBox();
+         this.horzSplitter = new WK.Windows.Forms.WKSplitter();
+         this.valorImpostoTextBox = new WK.Windows.Forms.WKValorTextBox();
+         this.aliquotaTextBox = new WK.Windows.Forms.WKValorTextBox();
+         this.receitaDemaisAtividadesTextBox = new WK.Windows.Forms.WKValorTextBox();
+         this.receitaContribuicaoTextBox = new WK.Windows.Forms.WKValorTextBox();
+         this.baseCalculoTextBox = new WK.Windows.Forms.WKValorTextBox();
+         this.exclusoesTextBox = new WK.Windows.Forms.WKValorTextBox();
+         this.receitaBrutaTextBox = new WK.Windows.Forms.WKValorTextBox();
+         this.mesAnoTextBox = new WK.Windows.Forms.DataTextBox();
          this.label11 = new System.Windows.Forms.Label();
          this.centroCustoTextBox = new ELDETEC.Radar.Windows.CentroCustoTextBox();
-         this.centroCustoDescricaoLabel = new ELDETEC.Windows.Forms.WKToolTipLabel(this.components);
-         this.desoneracaoFormValidator = new ELDETEC.Windows.Forms.Validators.FormValidator();
-         this.competenciaRequiredFieldValidator = new ELDETEC.Windows.Forms.Validators.RequiredFieldValidator();
-         this.aliquotaRequiredFieldValidator = new ELDETEC.Windows.Forms.Validators.RequiredFieldValidator();
-         this.desoneracaoCustomValidator = new ELDETEC.Windows.Forms.Validators.CustomValidator();
-         this.desoneracaoPanel = new ELDETEC.Windows.Forms.WKPanel();
+         this.centroCustoDescricaoLabel = new WK.Windows.Forms.WKToolTipLabel(this.components);
+         this.desoneracaoFormValidator = new WK.Windows.Forms.Validators.FormValidator();
+         this.competenciaRequiredFieldValidator = new WK.Windows.Forms.Validators.RequiredFieldValidator();
+         this.aliquotaRequiredFieldValidator = new WK.Windows.Forms.Validators.RequiredFieldValidator();
+         this.desoneracaoCustomValidator = new WK.Windows.Forms.Validators.CustomValidator();
+         this.desoneracaoPanel = new WK.Windows.Forms.WKPanel();
          ((System.ComponentModel.ISupportInitialize)(this.desoneracoesGrid)).BeginInit();
          this.desoneracaoPanel.SuspendLayout();
          this.SuspendLayout();
          // 
          // desoneracoesGrid
          // 
-         this.desoneracaoFormDataBinder.SetBindActions(this.desoneracoesGrid, ELDETEC.Windows.Forms.DataBindActions.None);
-         this.desoneracaoFormDataBinder.SetBindFormat(this.desoneracoesGrid, ELDETEC.Windows.Forms.DataBindFormat.None);
+         this.desoneracaoFormDataBinder.SetBindActions(this.desoneracoesGrid, WK.Windows.Forms.DataBindActions.Default);
+         this.desoneracaoFormDataBinder.SetBindFormat(this.desoneracoesGrid, WK.Windows.Forms.DataBindFormat.None);
          this.desoneracaoFormDataBinder.SetBindProperty(this.desoneracoesGrid, null);
-         this.desoneracoesGrid.Columns.AddRange(new ELDETEC.Windows.Forms.WKGridColumn[] {
+         this.desoneracoesGrid.Columns.AddRange(new WK.Windows.Forms.WKGridColumn[] {
             this.mesAnoGridColumn,
             this.centroCustoGridColumn,
             this.receitaBrutaGridColumn,
@@ -101,7 +101,7 @@ namespace FPDeson
          this.desoneracoesGrid.Size = new System.Drawing.Size(763, 138);
          this.desoneracoesGrid.TabIndex = 0;
          this.desoneracoesGrid.TabStop = false;
-         this.desoneracoesGrid.LoadCellStyle += new ELDETEC.Windows.Forms.LoadCellStyleEventHandler(this.desoneracoesGrid_LoadCellStyle);
+         this.desoneracoesGrid.LoadCellStyle += new WK.Windows.Forms.LoadCellStyleEventHandler(this.desoneracoesGrid_LoadCellStyle);
          // 
          // mesAnoGridColumn
          // 
@@ -181,8 +181,8 @@ namespace FPDeson
          // adicionarButton
          // 
          this.adicionarButton.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Right)));
-         this.desoneracaoFormDataBinder.SetBindActions(this.adicionarButton, ELDETEC.Windows.Forms.DataBindActions.None);
-         this.desoneracaoFormDataBinder.SetBindFormat(this.adicionarButton, ELDETEC.Windows.Forms.DataBindFormat.None);
+         this.desoneracaoFormDataBinder.SetBindActions(this.adicionarButton, WK.Windows.Forms.DataBindActions.Default);
+         this.desoneracaoFormDataBinder.SetBindFormat(this.adicionarButton, WK.Windows.Forms.DataBindFormat.None);
          this.desoneracaoFormDataBinder.SetBindProperty(this.adicionarButton, null);
          this.adicionarButton.Location = new System.Drawing.Point(524, 286);
          this.adicionarButton.Name = "adicionarButton";
@@ -193,8 +193,8 @@ namespace FPDeson
          // alterarButton
          // 
          this.alterarButton.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Right)));
-         this.desoneracaoFormDataBinder.SetBindActions(this.alterarButton, ELDETEC.Windows.Forms.DataBindActions.None);
-         this.desoneracaoFormDataBinder.SetBindFormat(this.alterarButton, ELDETEC.Windows.Forms.DataBindFormat.None);
+         this.desoneracaoFormDataBinder.SetBindActions(this.alterarButton, WK.Windows.Forms.DataBindActions.Default);
+         this.desoneracaoFormDataBinder.SetBindFormat(this.alterarButton, WK.Windows.Forms.DataBindFormat.None);
          this.desoneracaoFormDataBinder.SetBindProperty(this.alterarButton, null);
          this.alterarButton.Location = new System.Drawing.Point(604, 286);
          this.alterarButton.Name = "alterarButton";
@@ -205,8 +205,8 @@ namespace FPDeson
          // removerButton
          // 
          this.removerButton.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Right)));
-         this.desoneracaoFormDataBinder.SetBindActions(this.removerButton, ELDETEC.Windows.Forms.DataBindActions.None);
-         this.desoneracaoFormDataBinder.SetBindFormat(this.removerButton, ELDETEC.Windows.Forms.DataBindFormat.None);
+         this.desoneracaoFormDataBinder.SetBindActions(this.removerButton, WK.Windows.Forms.DataBindActions.Default);
+         this.desoneracaoFormDataBinder.SetBindFormat(this.removerButton, WK.Windows.Forms.DataBindFormat.None);
          this.desoneracaoFormDataBinder.SetBindProperty(this.removerButton, null);
          this.removerButton.Location = new System.Drawing.Point(684, 286);
          this.removerButton.Name = "removerButton";
@@ -218,8 +218,8 @@ namespace FPDeson
          // 
          this.tipoDesoneracaoDARFComboBox.AutoCompleteMode = System.Windows.Forms.AutoCompleteMode.Append;
          this.tipoDesoneracaoDARFComboBox.AutoCompleteSource = System.Windows.Forms.AutoCompleteSource.ListItems;
-         this.desoneracaoFormDataBinder.SetBindActions(this.tipoDesoneracaoDARFComboBox, ELDETEC.Windows.Forms.DataBindActions.None);
-         this.desoneracaoFormDataBinder.SetBindFormat(this.tipoDesoneracaoDARFComboBox, ELDETEC.Windows.Forms.DataBindFormat.None);
+         this.desoneracaoFormDataBinder.SetBindActions(this.tipoDesoneracaoDARFComboBox, WK.Windows.Forms.DataBindActions.Default);
+         this.desoneracaoFormDataBinder.SetBindFormat(this.tipoDesoneracaoDARFComboBox, WK.Windows.Forms.DataBindFormat.None);
          this.desoneracaoFormDataBinder.SetBindProperty(this.tipoDesoneracaoDARFComboBox, "TipoDesoneracaoDARF");
          this.tipoDesoneracaoDARFComboBox.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
          this.tipoDesoneracaoDARFComboBox.Filtro = new string[0];
@@ -232,8 +232,8 @@ namespace FPDeson
          // label1
          // 
          this.label1.AutoSize = true;
-         this.desoneracaoFormDataBinder.SetBindActions(this.label1, ELDETEC.Windows.Forms.DataBindActions.None);
-         this.desoneracaoFormDataBinder.SetBindFormat(this.label1, ELDETEC.Windows.Forms.DataBindFormat.None);
+         this.desoneracaoFormDataBinder.SetBindActions(this.label1, WK.Windows.Forms.DataBindActions.Default);
+         this.desoneracaoFormDataBinder.SetBindFormat(this.label1, WK.Windows.Forms.DataBindFormat.None);
          this.desoneracaoFormDataBinder.SetBindProperty(this.label1, null);
          this.label1.Location = new System.Drawing.Point(14, 23);
          this.label1.Name = "label1";
@@ -244,8 +244,8 @@ namespace FPDeson
          // label2
          // 
          this.label2.AutoSize = true;
-         this.desoneracaoFormDataBinder.SetBindActions(this.label2, ELDETEC.Windows.Forms.DataBindActions.None);
-         this.desoneracaoFormDataBinder.SetBindFormat(this.label2, ELDETEC.Windows.Forms.DataBindFormat.None);
+         this.desoneracaoFormDataBinder.SetBindActions(this.label2, WK.Windows.Forms.DataBindActions.Default);
+         this.desoneracaoFormDataBinder.SetBindFormat(this.label2, WK.Windows.Forms.DataBindFormat.None);
          this.desoneracaoFormDataBinder.SetBindProperty(this.label2, null);
          this.label2.Location = new System.Drawing.Point(14, 75);
          this.label2.Name = "label2";
@@ -256,8 +256,8 @@ namespace FPDeson
          // label3
          // 
          this.label3.AutoSize = true;
-         this.desoneracaoFormDataBinder.SetBindActions(this.label3, ELDETEC.Windows.Forms.DataBindActions.None);
-         this.desoneracaoFormDataBinder.SetBindFormat(this.label3, ELDETEC.Windows.Forms.DataBindFormat.None);
+         this.desoneracaoFormDataBinder.SetBindActions(this.label3, WK.Windows.Forms.DataBindActions.Default);
+         this.desoneracaoFormDataBinder.SetBindFormat(this.label3, WK.Windows.Forms.DataBindFormat.None);
          this.desoneracaoFormDataBinder.SetBindProperty(this.label3, null);
          this.label3.Location = new System.Drawing.Point(14, 101);
          this.label3.Name = "label3";
@@ -268,8 +268,8 @@ namespace FPDeson
          // label4
          // 
          this.label4.AutoSize = true;
-         this.desoneracaoFormDataBinder.SetBindActions(this.label4, ELDETEC.Windows.Forms.DataBindActions.None);
-         this.desoneracaoFormDataBinder.SetBindFormat(this.label4, ELDETEC.Windows.Forms.DataBindFormat.None);
+         this.desoneracaoFormDataBinder.SetBindActions(this.label4, WK.Windows.Forms.DataBindActions.Default);
+         this.desoneracaoFormDataBinder.SetBindFormat(this.label4, WK.Windows.Forms.DataBindFormat.None);
          this.desoneracaoFormDataBinder.SetBindProperty(this.label4, null);
          this.label4.Location = new System.Drawing.Point(14, 127);
          this.label4.Name = "label4";
@@ -280,8 +280,8 @@ namespace FPDeson
          // label5
          // 
          this.label5.AutoSize = true;
-         this.desoneracaoFormDataBinder.SetBindActions(this.label5, ELDETEC.Windows.Forms.DataBindActions.None);
-         this.desoneracaoFormDataBinder.SetBindFormat(this.label5, ELDETEC.Windows.Forms.DataBindFormat.None);
+         this.desoneracaoFormDataBinder.SetBindActions(this.label5, WK.Windows.Forms.DataBindActions.Default);
+         this.desoneracaoFormDataBinder.SetBindFormat(this.label5, WK.Windows.Forms.DataBindFormat.None);
          this.desoneracaoFormDataBinder.SetBindProperty(this.label5, null);
          this.label5.Location = new System.Drawing.Point(14, 153);
          this.label5.Name = "label5";
@@ -292,8 +292,8 @@ namespace FPDeson
          // label6
          // 
          this.label6.AutoSize = true;
-         this.desoneracaoFormDataBinder.SetBindActions(this.label6, ELDETEC.Windows.Forms.DataBindActions.None);
-         this.desoneracaoFormDataBinder.SetBindFormat(this.label6, ELDETEC.Windows.Forms.DataBindFormat.None);
+         this.desoneracaoFormDataBinder.SetBindActions(this.label6, WK.Windows.Forms.DataBindActions.Default);
+         this.desoneracaoFormDataBinder.SetBindFormat(this.label6, WK.Windows.Forms.DataBindFormat.None);
          this.desoneracaoFormDataBinder.SetBindProperty(this.label6, null);
          this.label6.Location = new System.Drawing.Point(14, 179);
          this.label6.Name = "label6";
@@ -304,8 +304,8 @@ namespace FPDeson
          // label7
          // 
          this.label7.AutoSize = true;
-         this.desoneracaoFormDataBinder.SetBindActions(this.label7, ELDETEC.Windows.Forms.DataBindActions.None);
-         this.desoneracaoFormDataBinder.SetBindFormat(this.label7, ELDETEC.Windows.Forms.DataBindFormat.None);
+         this.desoneracaoFormDataBinder.SetBindActions(this.label7, WK.Windows.Forms.DataBindActions.Default);
+         this.desoneracaoFormDataBinder.SetBindFormat(this.label7, WK.Windows.Forms.DataBindFormat.None);
          this.desoneracaoFormDataBinder.SetBindProperty(this.label7, null);
          this.label7.Location = new System.Drawing.Point(14, 257);
          this.label7.Name = "label7";
@@ -316,8 +316,8 @@ namespace FPDeson
          // label8
          // 
          this.label8.AutoSize = true;
-         this.desoneracaoFormDataBinder.SetBindActions(this.label8, ELDETEC.Windows.Forms.DataBindActions.None);
-         this.desoneracaoFormDataBinder.SetBindFormat(this.label8, ELDETEC.Windows.Forms.DataBindFormat.None);
+         this.desoneracaoFormDataBinder.SetBindActions(this.label8, WK.Windows.Forms.DataBindActions.Default);
+         this.desoneracaoFormDataBinder.SetBindFormat(this.label8, WK.Windows.Forms.DataBindFormat.None);
          this.desoneracaoFormDataBinder.SetBindProperty(this.label8, null);
          this.label8.Location = new System.Drawing.Point(14, 231);
          this.label8.Name = "label8";
@@ -328,8 +328,8 @@ namespace FPDeson
          // label9
          // 
          this.label9.AutoSize = true;
-         this.desoneracaoFormDataBinder.SetBindActions(this.label9, ELDETEC.Windows.Forms.DataBindActions.None);
-         this.desoneracaoFormDataBinder.SetBindFormat(this.label9, ELDETEC.Windows.Forms.DataBindFormat.None);
+         this.desoneracaoFormDataBinder.SetBindActions(this.label9, WK.Windows.Forms.DataBindActions.Default);
+         this.desoneracaoFormDataBinder.SetBindFormat(this.label9, WK.Windows.Forms.DataBindFormat.None);
          this.desoneracaoFormDataBinder.SetBindProperty(this.label9, null);
          this.label9.Location = new System.Drawing.Point(14, 205);
          this.label9.Name = "label9";
@@ -340,8 +340,8 @@ namespace FPDeson
          // label10
          // 
          this.label10.AutoSize = true;
-         this.desoneracaoFormDataBinder.SetBindActions(this.label10, ELDETEC.Windows.Forms.DataBindActions.None);
-         this.desoneracaoFormDataBinder.SetBindFormat(this.label10, ELDETEC.Windows.Forms.DataBindFormat.None);
+         this.desoneracaoFormDataBinder.SetBindActions(this.label10, WK.Windows.Forms.DataBindActions.Default);
+         this.desoneracaoFormDataBinder.SetBindFormat(this.label10, WK.Windows.Forms.DataBindFormat.None);
          this.desoneracaoFormDataBinder.SetBindProperty(this.label10, null);
          this.label10.Location = new System.Drawing.Point(384, 207);
          this.label10.Name = "label10";
@@ -352,8 +352,8 @@ namespace FPDeson
          // receitaContribuicaoLabel
          // 
          this.receitaContribuicaoLabel.AutoSize = true;
-         this.desoneracaoFormDataBinder.SetBindActions(this.receitaContribuicaoLabel, ELDETEC.Windows.Forms.DataBindActions.None);
-         this.desoneracaoFormDataBinder.SetBindFormat(this.receitaContribuicaoLabel, ELDETEC.Windows.Forms.DataBindFormat.None);
+         this.desoneracaoFormDataBinder.SetBindActions(this.receitaContribuicaoLabel, WK.Windows.Forms.DataBindActions.Default);
+         this.desoneracaoFormDataBinder.SetBindFormat(this.receitaContribuicaoLabel, WK.Windows.Forms.DataBindFormat.None);
          this.desoneracaoFormDataBinder.SetBindProperty(this.receitaContribuicaoLabel, null);
          this.receitaContribuicaoLabel.Location = new System.Drawing.Point(426, 153);
          this.receitaContribuicaoLabel.Name = "receitaContribuicaoLabel";
@@ -364,8 +364,8 @@ namespace FPDeson
          // receitaDemaisAtividadesLabel
          // 
          this.receitaDemaisAtividadesLabel.AutoSize = true;
-         this.desoneracaoFormDataBinder.SetBindActions(this.receitaDemaisAtividadesLabel, ELDETEC.Windows.Forms.DataBindActions.None);
-         this.desoneracaoFormDataBinder.SetBindFormat(this.receitaDemaisAtividadesLabel, ELDETEC.Windows.Forms.DataBindFormat.None);
+         this.desoneracaoFormDataBinder.SetBindActions(this.receitaDemaisAtividadesLabel, WK.Windows.Forms.DataBindActions.Default);
+         this.desoneracaoFormDataBinder.SetBindFormat(this.receitaDemaisAtividadesLabel, WK.Windows.Forms.DataBindFormat.None);
          this.desoneracaoFormDataBinder.SetBindProperty(this.receitaDemaisAtividadesLabel, null);
          this.receitaDemaisAtividadesLabel.Location = new System.Drawing.Point(426, 179);
          this.receitaDemaisAtividadesLabel.Name = "receitaDemaisAtividadesLabel";
@@ -375,8 +375,8 @@ namespace FPDeson
          // 
          // horzSplitter
          // 
-         this.desoneracaoFormDataBinder.SetBindActions(this.horzSplitter, ELDETEC.Windows.Forms.DataBindActions.None);
-         this.desoneracaoFormDataBinder.SetBindFormat(this.horzSplitter, ELDETEC.Windows.Forms.DataBindFormat.None);
+         this.desoneracaoFormDataBinder.SetBindActions(this.horzSplitter, WK.Windows.Forms.DataBindActions.Default);
+         this.desoneracaoFormDataBinder.SetBindFormat(this.horzSplitter, WK.Windows.Forms.DataBindFormat.None);
          this.desoneracaoFormDataBinder.SetBindProperty(this.horzSplitter, null);
          this.horzSplitter.Dock = System.Windows.Forms.DockStyle.Top;
          this.horzSplitter.Location = new System.Drawing.Point(0, 138);
@@ -387,8 +387,8 @@ namespace FPDeson
          // 
          // valorImpostoTextBox
          // 
-         this.desoneracaoFormDataBinder.SetBindActions(this.valorImpostoTextBox, ELDETEC.Windows.Forms.DataBindActions.None);
-         this.desoneracaoFormDataBinder.SetBindFormat(this.valorImpostoTextBox, ELDETEC.Windows.Forms.DataBindFormat.None);
+         this.desoneracaoFormDataBinder.SetBindActions(this.valorImpostoTextBox, WK.Windows.Forms.DataBindActions.Default);
+         this.desoneracaoFormDataBinder.SetBindFormat(this.valorImpostoTextBox, WK.Windows.Forms.DataBindFormat.None);
          this.desoneracaoFormDataBinder.SetBindProperty(this.valorImpostoTextBox, "ValorImposto");
          this.valorImpostoTextBox.CasasDecimais = ((byte)(2));
          this.valorImpostoTextBox.Location = new System.Drawing.Point(278, 226);
@@ -402,8 +402,8 @@ namespace FPDeson
          // 
          // aliquotaTextBox
          // 
-         this.desoneracaoFormDataBinder.SetBindActions(this.aliquotaTextBox, ELDETEC.Windows.Forms.DataBindActions.None);
-         this.desoneracaoFormDataBinder.SetBindFormat(this.aliquotaTextBox, ELDETEC.Windows.Forms.DataBindFormat.None);
+         this.desoneracaoFormDataBinder.SetBindActions(this.aliquotaTextBox, WK.Windows.Forms.DataBindActions.Default);
+         this.desoneracaoFormDataBinder.SetBindFormat(this.aliquotaTextBox, WK.Windows.Forms.DataBindFormat.None);
          this.desoneracaoFormDataBinder.SetBindProperty(this.aliquotaTextBox, "AliquotaImposto");
          this.aliquotaTextBox.CasasDecimais = ((byte)(2));
          this.aliquotaTextBox.Location = new System.Drawing.Point(278, 200);
@@ -417,14 +417,14 @@ namespace FPDeson
          // 
          // receitaDemaisAtividadesTextBox
          // 
-         this.desoneracaoFormDataBinder.SetBindActions(this.receitaDemaisAtividadesTextBox, ELDETEC.Windows.Forms.DataBindActions.None);
-         this.desoneracaoFormDataBinder.SetBindFormat(this.receitaDemaisAtividadesTextBox, ELDETEC.Windows.Forms.DataBindFormat.None);
+         this.desoneracaoFormDataBinder.SetBindActions(this.receitaDemaisAtividadesTextBox, WK.Windows.Forms.DataBindActions.Default);
+         this.desoneracaoFormDataBinder.SetBindFormat(this.receitaDemaisAtividadesTextBox, WK.Windows.Forms.DataBindFormat.None);
          this.desoneracaoFormDataBinder.SetBindProperty(this.receitaDemaisAtividadesTextBox, "ReceitaBrutaDemaisAtividades.Valor");
          this.receitaDemaisAtividadesTextBox.CasasDecimais = ((byte)(2));
          this.receitaDemaisAtividadesTextBox.Location = new System.Drawing.Point(278, 174);
          this.receitaDemaisAtividadesTextBox.MaximoInteiros = 14;
          this.receitaDemaisAtividadesTextBox.Name = "receitaDemaisAtividadesTextBox";
-         this.receitaDemaisAtividadesTextBox.Opcoes = ELDETEC.Windows.Forms.OpcoesValorTextBox.Percentual;
+         this.receitaDemaisAtividadesTextBox.Opcoes = WK.Windows.Forms.OpcoesValorTextBox.Percentual;
          this.receitaDemaisAtividadesTextBox.Size = new System.Drawing.Size(138, 20);
          this.receitaDemaisAtividadesTextBox.TabIndex = 7;
          this.receitaDemaisAtividadesTextBox.Text = "0,00";
@@ -434,14 +434,14 @@ namespace FPDeson
          // 
          // receitaContribuicaoTextBox
          // 
-         this.desoneracaoFormDataBinder.SetBindActions(this.receitaContribuicaoTextBox, ELDETEC.Windows.Forms.DataBindActions.None);
-         this.desoneracaoFormDataBinder.SetBindFormat(this.receitaContribuicaoTextBox, ELDETEC.Windows.Forms.DataBindFormat.None);
+         this.desoneracaoFormDataBinder.SetBindActions(this.receitaContribuicaoTextBox, WK.Windows.Forms.DataBindActions.Default);
+         this.desoneracaoFormDataBinder.SetBindFormat(this.receitaContribuicaoTextBox, WK.Windows.Forms.DataBindFormat.None);
          this.desoneracaoFormDataBinder.SetBindProperty(this.receitaContribuicaoTextBox, "ReceitaBrutaContribuicao.Valor");
          this.receitaContribuicaoTextBox.CasasDecimais = ((byte)(2));
          this.receitaContribuicaoTextBox.Location = new System.Drawing.Point(278, 148);
          this.receitaContribuicaoTextBox.MaximoInteiros = 14;
          this.receitaContribuicaoTextBox.Name = "receitaContribuicaoTextBox";
-         this.receitaContribuicaoTextBox.Opcoes = ELDETEC.Windows.Forms.OpcoesValorTextBox.Percentual;
+         this.receitaContribuicaoTextBox.Opcoes = WK.Windows.Forms.OpcoesValorTextBox.Percentual;
          this.receitaContribuicaoTextBox.Size = new System.Drawing.Size(138, 20);
          this.receitaContribuicaoTextBox.TabIndex = 5;
          this.receitaContribuicaoTextBox.Text = "0,00";
@@ -451,8 +451,8 @@ namespace FPDeson
          // 
          // baseCalculoTextBox
          // 
-         this.desoneracaoFormDataBinder.SetBindActions(this.baseCalculoTextBox, ELDETEC.Windows.Forms.DataBindActions.None);
-         this.desoneracaoFormDataBinder.SetBindFormat(this.baseCalculoTextBox, ELDETEC.Windows.Forms.DataBindFormat.None);
+         this.desoneracaoFormDataBinder.SetBindActions(this.baseCalculoTextBox, WK.Windows.Forms.DataBindActions.Default);
+         this.desoneracaoFormDataBinder.SetBindFormat(this.baseCalculoTextBox, WK.Windows.Forms.DataBindFormat.None);
          this.desoneracaoFormDataBinder.SetBindProperty(this.baseCalculoTextBox, "BaseCalculo");
          this.baseCalculoTextBox.CasasDecimais = ((byte)(2));
          this.baseCalculoTextBox.Location = new System.Drawing.Point(278, 122);
@@ -466,8 +466,8 @@ namespace FPDeson
          // 
          // exclusoesTextBox
          // 
-         this.desoneracaoFormDataBinder.SetBindActions(this.exclusoesTextBox, ELDETEC.Windows.Forms.DataBindActions.None);
-         this.desoneracaoFormDataBinder.SetBindFormat(this.exclusoesTextBox, ELDETEC.Windows.Forms.DataBindFormat.None);
+         this.desoneracaoFormDataBinder.SetBindActions(this.exclusoesTextBox, WK.Windows.Forms.DataBindActions.Default);
+         this.desoneracaoFormDataBinder.SetBindFormat(this.exclusoesTextBox, WK.Windows.Forms.DataBindFormat.None);
          this.desoneracaoFormDataBinder.SetBindProperty(this.exclusoesTextBox, "ExclusoesReceita");
          this.exclusoesTextBox.CasasDecimais = ((byte)(2));
          this.exclusoesTextBox.Location = new System.Drawing.Point(278, 96);
@@ -481,8 +481,8 @@ namespace FPDeson
          // 
          // receitaBrutaTextBox
          // 
-         this.desoneracaoFormDataBinder.SetBindActions(this.receitaBrutaTextBox, ELDETEC.Windows.Forms.DataBindActions.None);
-         this.desoneracaoFormDataBinder.SetBindFormat(this.receitaBrutaTextBox, ELDETEC.Windows.Forms.DataBindFormat.None);
+         this.desoneracaoFormDataBinder.SetBindActions(this.receitaBrutaTextBox, WK.Windows.Forms.DataBindActions.Default);
+         this.desoneracaoFormDataBinder.SetBindFormat(this.receitaBrutaTextBox, WK.Windows.Forms.DataBindFormat.None);
          this.desoneracaoFormDataBinder.SetBindProperty(this.receitaBrutaTextBox, "ReceitaBruta");
          this.receitaBrutaTextBox.CasasDecimais = ((byte)(2));
          this.receitaBrutaTextBox.Location = new System.Drawing.Point(278, 70);
@@ -496,21 +496,21 @@ namespace FPDeson
          // 
          // mesAnoTextBox
          // 
-         this.desoneracaoFormDataBinder.SetBindActions(this.mesAnoTextBox, ELDETEC.Windows.Forms.DataBindActions.None);
-         this.desoneracaoFormDataBinder.SetBindFormat(this.mesAnoTextBox, ELDETEC.Windows.Forms.DataBindFormat.None);
+         this.desoneracaoFormDataBinder.SetBindActions(this.mesAnoTextBox, WK.Windows.Forms.DataBindActions.Default);
+         this.desoneracaoFormDataBinder.SetBindFormat(this.mesAnoTextBox, WK.Windows.Forms.DataBindFormat.None);
          this.desoneracaoFormDataBinder.SetBindProperty(this.mesAnoTextBox, "MesAno");
          this.mesAnoTextBox.Location = new System.Drawing.Point(278, 18);
          this.mesAnoTextBox.Name = "mesAnoTextBox";
          this.mesAnoTextBox.Size = new System.Drawing.Size(100, 20);
          this.mesAnoTextBox.TabIndex = 0;
          this.mesAnoTextBox.Text = "00/0000";
-         this.mesAnoTextBox.Tipo = ELDETEC.Windows.Forms.TipoDataTextBox.Padrao;
+         this.mesAnoTextBox.Tipo = WK.Windows.Forms.TipoDataTextBox.Padrao;
          // 
          // label11
          // 
          this.label11.AutoSize = true;
-         this.desoneracaoFormDataBinder.SetBindActions(this.label11, ELDETEC.Windows.Forms.DataBindActions.None);
-         this.desoneracaoFormDataBinder.SetBindFormat(this.label11, ELDETEC.Windows.Forms.DataBindFormat.None);
+         this.desoneracaoFormDataBinder.SetBindActions(this.label11, WK.Windows.Forms.DataBindActions.Default);
+         this.desoneracaoFormDataBinder.SetBindFormat(this.label11, WK.Windows.Forms.DataBindFormat.None);
          this.desoneracaoFormDataBinder.SetBindProperty(this.label11, null);
          this.label11.Location = new System.Drawing.Point(14, 49);
          this.label11.Name = "label11";
@@ -520,8 +520,8 @@ namespace FPDeson
          // 
          // centroCustoTextBox
          // 
-         this.desoneracaoFormDataBinder.SetBindActions(this.centroCustoTextBox, ELDETEC.Windows.Forms.DataBindActions.None);
-         this.desoneracaoFormDataBinder.SetBindFormat(this.centroCustoTextBox, ELDETEC.Windows.Forms.DataBindFormat.None);
+         this.desoneracaoFormDataBinder.SetBindActions(this.centroCustoTextBox, WK.Windows.Forms.DataBindActions.Default);
+         this.desoneracaoFormDataBinder.SetBindFormat(this.centroCustoTextBox, WK.Windows.Forms.DataBindFormat.None);
          this.desoneracaoFormDataBinder.SetBindProperty(this.centroCustoTextBox, "IdCentroCusto");
          this.centroCustoTextBox.DescricaoLabel = this.centroCustoDescricaoLabel;
          this.centroCustoTextBox.GeneroMasculino = true;
@@ -534,8 +534,8 @@ namespace FPDeson
          // 
          this.centroCustoDescricaoLabel.Anchor = ((System.Windows.Forms.AnchorStyles)(((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Left) 
             | System.Windows.Forms.AnchorStyles.Right)));
-         this.desoneracaoFormDataBinder.SetBindActions(this.centroCustoDescricaoLabel, ELDETEC.Windows.Forms.DataBindActions.None);
-         this.desoneracaoFormDataBinder.SetBindFormat(this.centroCustoDescricaoLabel, ELDETEC.Windows.Forms.DataBindFormat.None);
+         this.desoneracaoFormDataBinder.SetBindActions(this.centroCustoDescricaoLabel, WK.Windows.Forms.DataBindActions.Default);
+         this.desoneracaoFormDataBinder.SetBindFormat(this.centroCustoDescricaoLabel, WK.Windows.Forms.DataBindFormat.None);
          this.desoneracaoFormDataBinder.SetBindProperty(this.centroCustoDescricaoLabel, null);
          this.centroCustoDescricaoLabel.Location = new System.Drawing.Point(388, 49);
          this.centroCustoDescricaoLabel.Name = "centroCustoDescricaoLabel";
@@ -544,7 +544,7 @@ namespace FPDeson
          // 
          // desoneracaoFormValidator
          // 
-         this.desoneracaoFormValidator.Validators.AddRange(new ELDETEC.Windows.Forms.Validators.BaseValidator[] {
+         this.desoneracaoFormValidator.Validators.AddRange(new WK.Windows.Forms.Validators.BaseValidator[] {
             this.competenciaRequiredFieldValidator,
             this.aliquotaRequiredFieldValidator,
             this.desoneracaoCustomValidator});
@@ -569,7 +569,7 @@ namespace FPDeson
          this.desoneracaoCustomValidator.CustomMessage = false;
          this.desoneracaoCustomValidator.Enabled = true;
          this.desoneracaoCustomValidator.ErrorMessage = null;
-         this.desoneracaoCustomValidator.CustomValidation += new ELDETEC.Windows.Forms.Validators.CustomValidationEventHandler(this.desoneracaoCustomValidator_CustomValidation);
+         this.desoneracaoCustomValidator.CustomValidation += new WK.Windows.Forms.Validators.CustomValidationEventHandler(this.desoneracaoCustomValidator_CustomValidation);
          // 
          // desoneracaoPanel
          // 
@@ -608,8 +608,8 @@ namespace FPDeson
          // 
          // DesoneracaoFilialUserControl
          // 
-         this.desoneracaoFormDataBinder.SetBindActions(this, ELDETEC.Windows.Forms.DataBindActions.None);
-         this.desoneracaoFormDataBinder.SetBindFormat(this, ELDETEC.Windows.Forms.DataBindFormat.None);
+         this.desoneracaoFormDataBinder.SetBindActions(this, WK.Windows.Forms.DataBindActions.Default);
+         this.desoneracaoFormDataBinder.SetBindFormat(this, WK.Windows.Forms.DataBindFormat.None);
          this.desoneracaoFormDataBinder.SetBindProperty(this, null);
          this.Controls.Add(this.horzSplitter);
          this.Controls.Add(this.desoneracaoPanel);
@@ -625,31 +625,31 @@ namespace FPDeson
 
       #endregion
 
-      private ELDETEC.Windows.Forms.WKGrid desoneracoesGrid;
-      private ELDETEC.Windows.Forms.ItensEditor desoneracaoItensEditor;
-      private ELDETEC.Windows.Forms.FormDataBinder desoneracaoFormDataBinder;
-      private ELDETEC.Windows.Forms.WKGridColumn mesAnoGridColumn;
-      private ELDETEC.Windows.Forms.WKGridColumn receitaBrutaGridColumn;
-      private ELDETEC.Windows.Forms.WKGridColumn exclusoesGridColumn;
-      private ELDETEC.Windows.Forms.WKGridColumn baseCalculoGridColumn;
-      private ELDETEC.Windows.Forms.WKGridColumn receitaBrutaContribuicaoGridColumn;
-      private ELDETEC.Windows.Forms.WKGridColumn receitaDemaisAtividadesGridColumn;
-      private ELDETEC.Windows.Forms.WKGridColumn aliquotaImpostoGridColumn;
-      private ELDETEC.Windows.Forms.WKGridColumn valorImpostoGridColumn;
-      private ELDETEC.Windows.Forms.WKGridColumn tipoDARFGridColumn;
-      private ELDETEC.Windows.Forms.Validators.FormValidator desoneracaoFormValidator;
-      private ELDETEC.Windows.Forms.Validators.RequiredFieldValidator competenciaRequiredFieldValidator;
+      private WK.Windows.Forms.WKGrid desoneracoesGrid;
+      private WK.Windows.Forms.ItensEditor desoneracaoItensEditor;
+      private WK.Windows.Forms.FormDataBinder desoneracaoFormDataBinder;
+      private WK.Windows.Forms.WKGridColumn mesAnoGridColumn;
+      private WK.Windows.Forms.WKGridColumn receitaBrutaGridColumn;
+      private WK.Windows.Forms.WKGridColumn exclusoesGridColumn;
+      private WK.Windows.Forms.WKGridColumn baseCalculoGridColumn;
+      private WK.Windows.Forms.WKGridColumn receitaBrutaContribuicaoGridColumn;
+      private WK.Windows.Forms.WKGridColumn receitaDemaisAtividadesGridColumn;
+      private WK.Windows.Forms.WKGridColumn aliquotaImpostoGridColumn;
+      private WK.Windows.Forms.WKGridColumn valorImpostoGridColumn;
+      private WK.Windows.Forms.WKGridColumn tipoDARFGridColumn;
+      private WK.Windows.Forms.Validators.FormValidator desoneracaoFormValidator;
+      private WK.Windows.Forms.Validators.RequiredFieldValidator competenciaRequiredFieldValidator;
       private System.Windows.Forms.Button adicionarButton;
       private System.Windows.Forms.Button alterarButton;
       private System.Windows.Forms.Button removerButton;
-      private ELDETEC.Windows.Forms.DataTextBox mesAnoTextBox;
-      private ELDETEC.Windows.Forms.WKValorTextBox receitaBrutaTextBox;
-      private ELDETEC.Windows.Forms.WKValorTextBox exclusoesTextBox;
-      private ELDETEC.Windows.Forms.WKValorTextBox baseCalculoTextBox;
-      private ELDETEC.Windows.Forms.WKValorTextBox receitaContribuicaoTextBox;
-      private ELDETEC.Windows.Forms.WKValorTextBox receitaDemaisAtividadesTextBox;
-      private ELDETEC.Windows.Forms.WKValorTextBox aliquotaTextBox;
-      private ELDETEC.Windows.Forms.WKValorTextBox valorImpostoTextBox;
+      private WK.Windows.Forms.DataTextBox mesAnoTextBox;
+      private WK.Windows.Forms.WKValorTextBox receitaBrutaTextBox;
+      private WK.Windows.Forms.WKValorTextBox exclusoesTextBox;
+      private WK.Windows.Forms.WKValorTextBox baseCalculoTextBox;
+      private WK.Windows.Forms.WKValorTextBox receitaContribuicaoTextBox;
+      private WK.Windows.Forms.WKValorTextBox receitaDemaisAtividadesTextBox;
+      private WK.Windows.Forms.WKValorTextBox aliquotaTextBox;
+      private WK.Windows.Forms.WKValorTextBox valorImpostoTextBox;
       private ELDETEC.Windows.Forms.BaseEnumComboBox tipoDesoneracaoDARFComboBox;
       private System.Windows.Forms.Label label1;
       private System.Windows.Forms.Label label2;
@@ -663,13 +663,13 @@ namespace FPDeson
       private System.Windows.Forms.Label label10;
       private System.Windows.Forms.Label receitaContribuicaoLabel;
       private System.Windows.Forms.Label receitaDemaisAtividadesLabel;
-      private ELDETEC.Windows.Forms.WKPanel desoneracaoPanel;
-      private ELDETEC.Windows.Forms.WKSplitter horzSplitter;
-      private ELDETEC.Windows.Forms.Validators.RequiredFieldValidator aliquotaRequiredFieldValidator;
-      private ELDETEC.Windows.Forms.Validators.CustomValidator desoneracaoCustomValidator;
+      private WK.Windows.Forms.WKPanel desoneracaoPanel;
+      private WK.Windows.Forms.WKSplitter horzSplitter;
+      private WK.Windows.Forms.Validators.RequiredFieldValidator aliquotaRequiredFieldValidator;
+      private WK.Windows.Forms.Validators.CustomValidator desoneracaoCustomValidator;
       private System.Windows.Forms.Label label11;
       private ELDETEC.Radar.Windows.CentroCustoTextBox centroCustoTextBox;
-      private ELDETEC.Windows.Forms.WKToolTipLabel centroCustoDescricaoLabel;
-      private ELDETEC.Windows.Forms.WKGridColumn centroCustoGridColumn;
+      private WK.Windows.Forms.WKToolTipLabel centroCustoDescricaoLabel;
+      private WK.Windows.Forms.WKGridColumn centroCustoGridColumn;
    }
 }

@@ -3,14 +3,14 @@ using System.Collections;
 using System.Collections.Generic;
 using System.ComponentModel;
 using System.Windows.Forms;
-using ELDETEC;
+using WK;
 using ELDETEC.Radar;
 using ELDETEC.Radar.Biz;
 using ELDETEC.Radar.Folha.Biz;
 using ELDETEC.Radar.Folha.Objetos;
 using ELDETEC.Radar.Objetos;
-using ELDETEC.Windows.Forms;
-using ELDETEC.Windows.Forms.Validators;
+using WK.Windows.Forms;
+using WK.Windows.Forms.Validators;
 using Desonera = ELDETEC.Radar.Folha.Objetos.Desoneracao;
 
 namespace FPDeson
@@ -36,7 +36,7 @@ namespace FPDeson
       #region Atributos.
 
       private List<Desonera> desoneracoes;
-      private PeriodoMovimentacaoBloqueio periodos;
+      private PeriodoMovimentacaoBloqueio periodos = new PeriodoMovimentacaoBloqueio();
 
       #endregion
 
@@ -137,7 +137,7 @@ namespace FPDeson
       /// </summary>
       private void VerificarPeriodosBloqueio(Desonera desoneracao, Int32 itemIndex, TipoAcaoItensEditor acao)
       {
-         if (acao == TipoAcaoItensEditor.ConfirmacaoAlteracao)
+         if (acao == TipoAcaoItensEditor.Alterar)
          {
             if (Desoneracoes[itemIndex].MesAno > Periodos.TerminoMovimentacao)
             {
@@ -203,7 +203,7 @@ namespace FPDeson
 
          switch (e.Acao)
          {
-            case (TipoAcaoItensEditor.Inclusao):
+            case (TipoAcaoItensEditor.Editar):
                // TipoValor is set before Mostra so that the bound ".Valor" is read as money or
                // percent correctly. The binder only carries the number.
                receitaContribuicaoTextBox.TipoValor = desoneracao.ReceitaBrutaContribuicao.TipoValor;
@@ -228,7 +228,7 @@ namespace FPDeson
                }
                break;
 
-            case (TipoAcaoItensEditor.Alteracao):
+            case (TipoAcaoItensEditor.LimparEdicao):
                desoneracaoFormDataBinder.Recupera(desoneracao);
                // The binder maps only ReceitaBruta*.Valor, so the money/percent kind is copied
                // back by hand.
@@ -236,8 +236,8 @@ namespace FPDeson
                desoneracao.ReceitaBrutaDemaisAtividades.TipoValor = receitaDemaisAtividadesTextBox.TipoValor;
                break;
 
-            case (TipoAcaoItensEditor.ConfirmacaoAlteracao):
-            case (TipoAcaoItensEditor.ConfirmacaoInclusao):
+            case (TipoAcaoItensEditor.Alterar):
+            case (TipoAcaoItensEditor.Incluir):
                try
                {
                   // The order is form validators, then period and lock rules, then permission.
@@ -248,7 +248,7 @@ namespace FPDeson
                      VerificarPeriodosBloqueio(desoneracao, e.ItemIndex, e.Acao);
                      VerificaPermissoes(e.Acao);
 
-                     if (e.Acao == TipoAcaoItensEditor.ConfirmacaoInclusao)
+                     if (e.Acao == TipoAcaoItensEditor.Incluir)
                      {
                         Desoneracoes.Add(desoneracao);
                      }
@@ -263,7 +263,7 @@ namespace FPDeson
                      desoneracoesGrid.DataSource = Desoneracoes.ToArray();
                      desoneracoesGrid.Reload();
 
-                     if (e.Acao == TipoAcaoItensEditor.ConfirmacaoInclusao)
+                     if (e.Acao == TipoAcaoItensEditor.Incluir)
                      {
                         // New entries are appended, so scrolling to RowCount brings the last row
                         // into view.
@@ -315,7 +315,7 @@ namespace FPDeson
          // Shares are shown with "R$" and 2 decimals, or with 4 decimals and "%".
          if (e.Column == receitaBrutaContribuicaoGridColumn)
          {
-            if (desoneracao.ReceitaBrutaContribuicao.TipoValor == TipoValor.Valor)
+            if (desoneracao.ReceitaBrutaContribuicao.TipoValor == TipoValor.Decimal)
             {
                e.Style.Text = "R$ " + StringHelper.FormatDecimalToString(desoneracao.ReceitaBrutaContribuicao.Valor, 2);
             }
@@ -326,7 +326,7 @@ namespace FPDeson
          }
          else if (e.Column == receitaDemaisAtividadesGridColumn)
          {
-            if (desoneracao.ReceitaBrutaDemaisAtividades.TipoValor == TipoValor.Valor)
+            if (desoneracao.ReceitaBrutaDemaisAtividades.TipoValor == TipoValor.Decimal)
             {
                e.Style.Text = "R$ " + StringHelper.FormatDecimalToString(desoneracao.ReceitaBrutaDemaisAtividades.Valor, 2);
             }
@@ -389,11 +389,11 @@ namespace FPDeson
          // percent uses 4.
          receitaDemaisAtividadesTextBox.TipoValor = tipoValorTextBox.TipoValor;
          receitaDemaisAtividadesTextBox.Valor = 0;
-         receitaDemaisAtividadesTextBox.CasasDecimais = tipoValorTextBox.TipoValor == TipoValor.Valor ? (Byte)2 : (Byte)4;
+         receitaDemaisAtividadesTextBox.CasasDecimais = tipoValorTextBox.TipoValor == TipoValor.Decimal ? (Byte)2 : (Byte)4;
 
          receitaContribuicaoTextBox.TipoValor = tipoValorTextBox.TipoValor;
          receitaContribuicaoTextBox.Valor = 0;
-         receitaContribuicaoTextBox.CasasDecimais = tipoValorTextBox.TipoValor == TipoValor.Valor ? (Byte)2 : (Byte)4;
+         receitaContribuicaoTextBox.CasasDecimais = tipoValorTextBox.TipoValor == TipoValor.Decimal ? (Byte)2 : (Byte)4;
 
          FormataValoresReceitasBrutas();
       }
@@ -473,8 +473,8 @@ namespace FPDeson
          }
          else
          {
-            receitaContribuicaoLabel.Text = receitaContribuicaoTextBox.TipoValor == TipoValor.Valor ? "0,0000 %" : "0,00";
-            receitaDemaisAtividadesLabel.Text = receitaDemaisAtividadesTextBox.TipoValor == TipoValor.Valor ? "0,0000 %" : "0,00";
+            receitaContribuicaoLabel.Text = receitaContribuicaoTextBox.TipoValor == TipoValor.Decimal ? "0,0000 %" : "0,00";
+            receitaDemaisAtividadesLabel.Text = receitaDemaisAtividadesTextBox.TipoValor == TipoValor.Decimal ? "0,0000 %" : "0,00";
          }
 
          FormataValorImposto();

@@ -15,7 +15,7 @@ namespace FPDeson
     public partial class DesoneracaoObraUserControl : DesoneracaoUserControl
     {
         private List<DesoneracaoObra> desoneracoes;
-        private PeriodoMovimentacaoBloqueio periodos;
+        private PeriodoMovimentacaoBloqueio periodos = new PeriodoMovimentacaoBloqueio();
 
         [DefaultValue(null)]
         [DesignerSerializationVisibility(DesignerSerializationVisibility.Hidden)]
@@ -175,7 +175,7 @@ namespace FPDeson
                     }
                     break;
 
-                case TipoAcaoItensEditor.Confirmar:
+                case TipoAcaoItensEditor.LimparEdicao:
                     // The selected cost centres are copied into a new list, so later changes to
                     // the selection do not touch the object.
                     desoneracaoObra.CentrosCusto = new List<UInt16>(centroCustoTextBox.GetIdsSelecionados<UInt16>());

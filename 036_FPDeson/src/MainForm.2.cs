@@ -1,7 +1,6 @@
 using System;
 using System.Windows.Forms;
 
-using WK.Core;
 using WK.Windows;
 using ELDETEC.Radar;
 using ELDETEC.Radar.Windows;
@@ -838,7 +837,7 @@ namespace FPDeson
 			gridDesoneracao.Reload();
 			// Editing is switched on or off again for each company, because permissions are
 			// checked against the current company.
-			ControleAtual.Editavel = PossuiPermissao();
+			ControleAtual.Editavel = PodeIncluirRegistros();
 			LimpaCampos();
 		}
 

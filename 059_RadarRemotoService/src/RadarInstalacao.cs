@@ -1,7 +1,6 @@
 using System;
 using System.Reflection;
 using System.IO;
-using ELDETEC.Resources;
 using Microsoft.Win32.SafeHandles;
 using System.Runtime.Remoting;
 using System.Diagnostics;

@@ -1,6 +1,5 @@
 using System;
 using System.ServiceProcess;
-using ELDETEC.Resources;
 using RadarRemotoService.DataServices;
 using System.Timers;
 using System.Diagnostics;
@@ -25,9 +24,19 @@ namespace RadarRemotoService
         }
 
         // The main entry point for the process
-        static void Main()
+        static void Main(string[] args)
         {
             System.Runtime.Remoting.RemotingConfiguration.CustomErrorsMode = System.Runtime.Remoting.CustomErrorsModes.Off;
+
+            // With an argument (-console) the service runs in the console until Enter or the end of the input.
+            if (args.Length > 0)
+            {
+                RadarRemotoService servico = new RadarRemotoService();
+                servico.OnStart(args);
+                Console.ReadLine();
+                servico.OnStop();
+                return;
+            }
 
             System.ServiceProcess.ServiceBase[] ServicesToRun;
             ServicesToRun = new System.ServiceProcess.ServiceBase[] { new RadarRemotoService()};

@@ -4,9 +4,9 @@ using System.Collections.Generic;
 using System.ComponentModel;
 using System.Drawing;
 using System.Windows.Forms;
-using ELDETEC;
+using WK;
 using ELDETEC.Windows;
-using ELDETEC.Windows.Forms;
+using WK.Windows.Forms;
 using ELDETEC.Radar;
 using ELDETEC.Radar.Objetos;
 using ELDETEC.Radar.Folha.Objetos;
@@ -52,8 +52,8 @@ namespace FPCTPS
 		private System.Windows.Forms.MenuItem ajudaSobreMenuItem;
 		private System.Windows.Forms.MenuItem exibirAtualizarMenuItem;
 		private System.Windows.Forms.MenuItem menuItem2;
-		private ELDETEC.Windows.Forms.FormDataBinder formDataBinder;
-		private ELDETEC.Windows.Forms.Validators.FormValidator formValidator;
+		private WK.Windows.Forms.FormDataBinder formDataBinder;
+		private WK.Windows.Forms.Validators.FormValidator formValidator;
 		private System.Windows.Forms.MenuItem editarExcluirMenuItem;
 		private System.Windows.Forms.MenuItem editarLimparMenuItem;
 		private System.Windows.Forms.MenuItem exibirBarraFerramentasMenuItem;
@@ -61,38 +61,38 @@ namespace FPCTPS
 		private ELDETEC.Radar.Windows.DepartamentoTreeView treeView;
 		private System.Windows.Forms.ToolBarButton ToolBarButton;
 		private System.Windows.Forms.MenuItem editarColarMenuItem;
-		private ELDETEC.Windows.Forms.WKTabControl ctpsTabControl;
+		private WK.Windows.Forms.WKTabControl ctpsTabControl;
 		private System.Windows.Forms.TabPage contSindTabPage;
 		private System.Windows.Forms.TabPage feriasTabPage;
 		private System.Windows.Forms.TabPage altSalTabPage;
 		private System.Windows.Forms.TabPage afastamentoTabPage;
-		private ELDETEC.Windows.Forms.WKGrid contSindicWKGrid;
-		private ELDETEC.Windows.Forms.WKGridColumn mesAnowContSindkGridColumn;
-		private ELDETEC.Windows.Forms.WKGridColumn valorContSindwkGridColumn;
-		private ELDETEC.Windows.Forms.WKGridColumn sindicatoContSindwkGridColumn;
-		private ELDETEC.Windows.Forms.WKGrid feriasWKGrid;
-		private ELDETEC.Windows.Forms.WKGridColumn periodoGozoGridColumn;
-		private ELDETEC.Windows.Forms.WKGridColumn periodoAbonoGridColumn;
-		private ELDETEC.Windows.Forms.WKGrid altSalWKGrid;
-		private ELDETEC.Windows.Forms.WKGridColumn dataAltSalGridColumn;
-		private ELDETEC.Windows.Forms.WKGridColumn valorAltSalGridColumn;
-		private ELDETEC.Windows.Forms.WKGrid afastamentosWKGrid;
-		private ELDETEC.Windows.Forms.WKGridColumn inicioAfastwkGridColumn;
-		private ELDETEC.Windows.Forms.WKGridColumn retornoAfastwkGridColumn;
-		private ELDETEC.Windows.Forms.WKGridColumn motivoAfastwkGridColumn;
-		private ELDETEC.Windows.Forms.WKGridColumn tipoAltSalGridColumn;
-		private ELDETEC.Windows.Forms.WKGridColumn motivoReajusteGridColumn;
-		private ELDETEC.Windows.Forms.WKGridColumn periodoAquisitivoGridColumn;
-		private ELDETEC.Windows.Forms.WKGridColumn terminoAfastWkGridColumn;
-		private ELDETEC.Windows.Forms.WKGridColumn periodoConcessivoGridColumn;
-		private ELDETEC.Windows.Forms.WKGridColumn diasAbonoGridColumn;
-		private ELDETEC.Windows.Forms.WKGridColumn diasGozoGridColumn;
+		private WK.Windows.Forms.WKGrid contSindicWKGrid;
+		private WK.Windows.Forms.WKGridColumn mesAnowContSindkGridColumn;
+		private WK.Windows.Forms.WKGridColumn valorContSindwkGridColumn;
+		private WK.Windows.Forms.WKGridColumn sindicatoContSindwkGridColumn;
+		private WK.Windows.Forms.WKGrid feriasWKGrid;
+		private WK.Windows.Forms.WKGridColumn periodoGozoGridColumn;
+		private WK.Windows.Forms.WKGridColumn periodoAbonoGridColumn;
+		private WK.Windows.Forms.WKGrid altSalWKGrid;
+		private WK.Windows.Forms.WKGridColumn dataAltSalGridColumn;
+		private WK.Windows.Forms.WKGridColumn valorAltSalGridColumn;
+		private WK.Windows.Forms.WKGrid afastamentosWKGrid;
+		private WK.Windows.Forms.WKGridColumn inicioAfastwkGridColumn;
+		private WK.Windows.Forms.WKGridColumn retornoAfastwkGridColumn;
+		private WK.Windows.Forms.WKGridColumn motivoAfastwkGridColumn;
+		private WK.Windows.Forms.WKGridColumn tipoAltSalGridColumn;
+		private WK.Windows.Forms.WKGridColumn motivoReajusteGridColumn;
+		private WK.Windows.Forms.WKGridColumn periodoAquisitivoGridColumn;
+		private WK.Windows.Forms.WKGridColumn terminoAfastWkGridColumn;
+		private WK.Windows.Forms.WKGridColumn periodoConcessivoGridColumn;
+		private WK.Windows.Forms.WKGridColumn diasAbonoGridColumn;
+		private WK.Windows.Forms.WKGridColumn diasGozoGridColumn;
 		private System.Windows.Forms.TabPage cargoTabPage;
-		private ELDETEC.Windows.Forms.WKGrid cargosGrid;
-		private ELDETEC.Windows.Forms.WKGridColumn cargoDataAlteracaoGridColumn;
-		private ELDETEC.Windows.Forms.WKGridColumn cargoDescricaoGridColumn;
-		private ELDETEC.Windows.Forms.WKGridColumn cargoCodigoGridColumn;
-		private ELDETEC.Windows.Forms.WKToolTipLabel descFuncionarioLabel;
+		private WK.Windows.Forms.WKGrid cargosGrid;
+		private WK.Windows.Forms.WKGridColumn cargoDataAlteracaoGridColumn;
+		private WK.Windows.Forms.WKGridColumn cargoDescricaoGridColumn;
+		private WK.Windows.Forms.WKGridColumn cargoCodigoGridColumn;
+		private WK.Windows.Forms.WKToolTipLabel descFuncionarioLabel;
 		private ELDETEC.Radar.Windows.FuncionarioTextBox funcionarioTextBox;
 		private System.Windows.Forms.Label empregadoLabel;
 		private System.ComponentModel.IContainer components;
@@ -101,13 +101,13 @@ namespace FPCTPS
 		private List<AnotacaoCTPSContribuicaoSindical> ctpsContrSind;
 		private List<AnotacaoCTPSFerias> ctpsFerias;
 		private List<AnotacaoCTPSReajusteSalarial> ctpsReaSal;
-		private ELDETEC.Windows.Forms.WKGridColumn historicoAltSalGridColumn;
-		private ELDETEC.Windows.Forms.WKTextBox contrFakeTextBox;
-		private ELDETEC.Windows.Forms.WKTextBox feriasFakeTextBox;
-		private ELDETEC.Windows.Forms.WKTextBox altSalFakeTextBox;
-		private ELDETEC.Windows.Forms.WKTextBox aftoFakeTextBox;
-		private ELDETEC.Windows.Forms.WKTextBox cargoFakeTextBox;
-		private ELDETEC.Windows.Forms.WKGridColumn situacaoGridColumn;
+		private WK.Windows.Forms.WKGridColumn historicoAltSalGridColumn;
+		private WK.Windows.Forms.WKTextBox contrFakeTextBox;
+		private WK.Windows.Forms.WKTextBox feriasFakeTextBox;
+		private WK.Windows.Forms.WKTextBox altSalFakeTextBox;
+		private WK.Windows.Forms.WKTextBox aftoFakeTextBox;
+		private WK.Windows.Forms.WKTextBox cargoFakeTextBox;
+		private WK.Windows.Forms.WKGridColumn situacaoGridColumn;
 		private bool estouMostrandoRegistro;
 		private System.Windows.Forms.MenuItem exportacaoSindicalmenuItem;
 		private MenuItem arquivoExportacaoMenuItem;
@@ -167,51 +167,51 @@ namespace FPCTPS
 			this.ajudaConteudoIndiceMenuItem = new System.Windows.Forms.MenuItem();
 			this.separator5MenuItem = new System.Windows.Forms.MenuItem();
 			this.ajudaSobreMenuItem = new System.Windows.Forms.MenuItem();
-			this.ctpsTabControl = new ELDETEC.Windows.Forms.WKTabControl();
+			this.ctpsTabControl = new WK.Windows.Forms.WKTabControl();
 			this.afastamentoTabPage = new System.Windows.Forms.TabPage();
-			this.aftoFakeTextBox = new ELDETEC.Windows.Forms.WKTextBox();
-			this.afastamentosWKGrid = new ELDETEC.Windows.Forms.WKGrid();
-			this.inicioAfastwkGridColumn = new ELDETEC.Windows.Forms.WKGridColumn();
-			this.terminoAfastWkGridColumn = new ELDETEC.Windows.Forms.WKGridColumn();
-			this.retornoAfastwkGridColumn = new ELDETEC.Windows.Forms.WKGridColumn();
-			this.motivoAfastwkGridColumn = new ELDETEC.Windows.Forms.WKGridColumn();
+			this.aftoFakeTextBox = new WK.Windows.Forms.WKTextBox();
+			this.afastamentosWKGrid = new WK.Windows.Forms.WKGrid();
+			this.inicioAfastwkGridColumn = new WK.Windows.Forms.WKGridColumn();
+			this.terminoAfastWkGridColumn = new WK.Windows.Forms.WKGridColumn();
+			this.retornoAfastwkGridColumn = new WK.Windows.Forms.WKGridColumn();
+			this.motivoAfastwkGridColumn = new WK.Windows.Forms.WKGridColumn();
 			this.altSalTabPage = new System.Windows.Forms.TabPage();
-			this.altSalFakeTextBox = new ELDETEC.Windows.Forms.WKTextBox();
-			this.altSalWKGrid = new ELDETEC.Windows.Forms.WKGrid();
-			this.dataAltSalGridColumn = new ELDETEC.Windows.Forms.WKGridColumn();
-			this.valorAltSalGridColumn = new ELDETEC.Windows.Forms.WKGridColumn();
-			this.tipoAltSalGridColumn = new ELDETEC.Windows.Forms.WKGridColumn();
-			this.motivoReajusteGridColumn = new ELDETEC.Windows.Forms.WKGridColumn();
-			this.historicoAltSalGridColumn = new ELDETEC.Windows.Forms.WKGridColumn();
+			this.altSalFakeTextBox = new WK.Windows.Forms.WKTextBox();
+			this.altSalWKGrid = new WK.Windows.Forms.WKGrid();
+			this.dataAltSalGridColumn = new WK.Windows.Forms.WKGridColumn();
+			this.valorAltSalGridColumn = new WK.Windows.Forms.WKGridColumn();
+			this.tipoAltSalGridColumn = new WK.Windows.Forms.WKGridColumn();
+			this.motivoReajusteGridColumn = new WK.Windows.Forms.WKGridColumn();
+			this.historicoAltSalGridColumn = new WK.Windows.Forms.WKGridColumn();
 			this.cargoTabPage = new System.Windows.Forms.TabPage();
-			this.cargoFakeTextBox = new ELDETEC.Windows.Forms.WKTextBox();
-			this.cargosGrid = new ELDETEC.Windows.Forms.WKGrid();
-			this.cargoDataAlteracaoGridColumn = new ELDETEC.Windows.Forms.WKGridColumn();
-			this.cargoCodigoGridColumn = new ELDETEC.Windows.Forms.WKGridColumn();
-			this.cargoDescricaoGridColumn = new ELDETEC.Windows.Forms.WKGridColumn();
+			this.cargoFakeTextBox = new WK.Windows.Forms.WKTextBox();
+			this.cargosGrid = new WK.Windows.Forms.WKGrid();
+			this.cargoDataAlteracaoGridColumn = new WK.Windows.Forms.WKGridColumn();
+			this.cargoCodigoGridColumn = new WK.Windows.Forms.WKGridColumn();
+			this.cargoDescricaoGridColumn = new WK.Windows.Forms.WKGridColumn();
 			this.contSindTabPage = new System.Windows.Forms.TabPage();
-			this.contrFakeTextBox = new ELDETEC.Windows.Forms.WKTextBox();
-			this.contSindicWKGrid = new ELDETEC.Windows.Forms.WKGrid();
-			this.mesAnowContSindkGridColumn = new ELDETEC.Windows.Forms.WKGridColumn();
-			this.valorContSindwkGridColumn = new ELDETEC.Windows.Forms.WKGridColumn();
-			this.sindicatoContSindwkGridColumn = new ELDETEC.Windows.Forms.WKGridColumn();
+			this.contrFakeTextBox = new WK.Windows.Forms.WKTextBox();
+			this.contSindicWKGrid = new WK.Windows.Forms.WKGrid();
+			this.mesAnowContSindkGridColumn = new WK.Windows.Forms.WKGridColumn();
+			this.valorContSindwkGridColumn = new WK.Windows.Forms.WKGridColumn();
+			this.sindicatoContSindwkGridColumn = new WK.Windows.Forms.WKGridColumn();
 			this.feriasTabPage = new System.Windows.Forms.TabPage();
-			this.feriasFakeTextBox = new ELDETEC.Windows.Forms.WKTextBox();
-			this.feriasWKGrid = new ELDETEC.Windows.Forms.WKGrid();
-			this.periodoAquisitivoGridColumn = new ELDETEC.Windows.Forms.WKGridColumn();
-			this.periodoConcessivoGridColumn = new ELDETEC.Windows.Forms.WKGridColumn();
-			this.diasGozoGridColumn = new ELDETEC.Windows.Forms.WKGridColumn();
-			this.periodoGozoGridColumn = new ELDETEC.Windows.Forms.WKGridColumn();
-			this.diasAbonoGridColumn = new ELDETEC.Windows.Forms.WKGridColumn();
-			this.periodoAbonoGridColumn = new ELDETEC.Windows.Forms.WKGridColumn();
-			this.situacaoGridColumn = new ELDETEC.Windows.Forms.WKGridColumn();
+			this.feriasFakeTextBox = new WK.Windows.Forms.WKTextBox();
+			this.feriasWKGrid = new WK.Windows.Forms.WKGrid();
+			this.periodoAquisitivoGridColumn = new WK.Windows.Forms.WKGridColumn();
+			this.periodoConcessivoGridColumn = new WK.Windows.Forms.WKGridColumn();
+			this.diasGozoGridColumn = new WK.Windows.Forms.WKGridColumn();
+			this.periodoGozoGridColumn = new WK.Windows.Forms.WKGridColumn();
+			this.diasAbonoGridColumn = new WK.Windows.Forms.WKGridColumn();
+			this.periodoAbonoGridColumn = new WK.Windows.Forms.WKGridColumn();
+			this.situacaoGridColumn = new WK.Windows.Forms.WKGridColumn();
 			this.funcionarioTextBox = new ELDETEC.Radar.Windows.FuncionarioTextBox();
-			this.descFuncionarioLabel = new ELDETEC.Windows.Forms.WKToolTipLabel(this.components);
+			this.descFuncionarioLabel = new WK.Windows.Forms.WKToolTipLabel(this.components);
 			this.empregadoLabel = new System.Windows.Forms.Label();
 			this.dataPanel = new System.Windows.Forms.Panel();
 			this.mainMenu = new System.Windows.Forms.MainMenu(this.components);
-			this.formDataBinder = new ELDETEC.Windows.Forms.FormDataBinder();
-			this.formValidator = new ELDETEC.Windows.Forms.Validators.FormValidator();
+			this.formDataBinder = new WK.Windows.Forms.FormDataBinder();
+			this.formValidator = new WK.Windows.Forms.Validators.FormValidator();
 			this.exportacaoSindicalmenuItem = new System.Windows.Forms.MenuItem();
 			this.separadorMenuItem5 = new System.Windows.Forms.MenuItem();
 			((System.ComponentModel.ISupportInitialize)(this.wkGrid)).BeginInit();
@@ -235,8 +235,8 @@ namespace FPCTPS
 			this.wkGrid.AllowDrop = true;
 			this.wkGrid.AutoScroll = true;
 			this.wkGrid.BackColor = System.Drawing.SystemColors.Window;
-			this.formDataBinder.SetBindActions(this.wkGrid, ELDETEC.Windows.Forms.DataBindActions.All);
-			this.formDataBinder.SetBindFormat(this.wkGrid, ELDETEC.Windows.Forms.DataBindFormat.Normal);
+			this.formDataBinder.SetBindActions(this.wkGrid, WK.Windows.Forms.DataBindActions.All);
+			this.formDataBinder.SetBindFormat(this.wkGrid, WK.Windows.Forms.DataBindFormat.Normal);
 			this.formDataBinder.SetBindProperty(this.wkGrid, null);
 			this.radarCommandList.SetCommand(this.wkGrid, null);
 			this.wkGrid.Dock = System.Windows.Forms.DockStyle.Top;
@@ -273,8 +273,8 @@ namespace FPCTPS
 			// 
 			// horzSplitter
 			// 
-			this.formDataBinder.SetBindActions(this.horzSplitter, ELDETEC.Windows.Forms.DataBindActions.All);
-			this.formDataBinder.SetBindFormat(this.horzSplitter, ELDETEC.Windows.Forms.DataBindFormat.Normal);
+			this.formDataBinder.SetBindActions(this.horzSplitter, WK.Windows.Forms.DataBindActions.All);
+			this.formDataBinder.SetBindFormat(this.horzSplitter, WK.Windows.Forms.DataBindFormat.Normal);
 			this.formDataBinder.SetBindProperty(this.horzSplitter, null);
 			this.radarCommandList.SetCommand(this.horzSplitter, null);
 			this.horzSplitter.Dock = System.Windows.Forms.DockStyle.Top;
@@ -286,8 +286,8 @@ namespace FPCTPS
 			// 
 			// vertSplitter
 			// 
-			this.formDataBinder.SetBindActions(this.vertSplitter, ELDETEC.Windows.Forms.DataBindActions.All);
-			this.formDataBinder.SetBindFormat(this.vertSplitter, ELDETEC.Windows.Forms.DataBindFormat.Normal);
+			this.formDataBinder.SetBindActions(this.vertSplitter, WK.Windows.Forms.DataBindActions.All);
+			this.formDataBinder.SetBindFormat(this.vertSplitter, WK.Windows.Forms.DataBindFormat.Normal);
 			this.formDataBinder.SetBindProperty(this.vertSplitter, null);
 			this.radarCommandList.SetCommand(this.vertSplitter, null);
 			this.vertSplitter.Location = new System.Drawing.Point(160, 27);
@@ -298,8 +298,8 @@ namespace FPCTPS
 			// 
 			// treeView
 			// 
-			this.formDataBinder.SetBindActions(this.treeView, ELDETEC.Windows.Forms.DataBindActions.All);
-			this.formDataBinder.SetBindFormat(this.treeView, ELDETEC.Windows.Forms.DataBindFormat.Normal);
+			this.formDataBinder.SetBindActions(this.treeView, WK.Windows.Forms.DataBindActions.All);
+			this.formDataBinder.SetBindFormat(this.treeView, WK.Windows.Forms.DataBindFormat.Normal);
 			this.formDataBinder.SetBindProperty(this.treeView, null);
 			this.radarCommandList.SetCommand(this.treeView, null);
 			this.treeView.Dock = System.Windows.Forms.DockStyle.Left;
@@ -315,8 +315,8 @@ namespace FPCTPS
 			// radarToolBar
 			// 
 			this.radarToolBar.Appearance = System.Windows.Forms.ToolBarAppearance.Flat;
-			this.formDataBinder.SetBindActions(this.radarToolBar, ELDETEC.Windows.Forms.DataBindActions.All);
-			this.formDataBinder.SetBindFormat(this.radarToolBar, ELDETEC.Windows.Forms.DataBindFormat.Normal);
+			this.formDataBinder.SetBindActions(this.radarToolBar, WK.Windows.Forms.DataBindActions.All);
+			this.formDataBinder.SetBindFormat(this.radarToolBar, WK.Windows.Forms.DataBindFormat.Normal);
 			this.formDataBinder.SetBindProperty(this.radarToolBar, null);
 			this.radarToolBar.Buttons.AddRange(new System.Windows.Forms.ToolBarButton[] {
 																							this.ToolBarButton});
@@ -344,8 +344,8 @@ namespace FPCTPS
 			// 
 			// radarStatusBar
 			// 
-			this.formDataBinder.SetBindActions(this.radarStatusBar, ELDETEC.Windows.Forms.DataBindActions.All);
-			this.formDataBinder.SetBindFormat(this.radarStatusBar, ELDETEC.Windows.Forms.DataBindFormat.Normal);
+			this.formDataBinder.SetBindActions(this.radarStatusBar, WK.Windows.Forms.DataBindActions.All);
+			this.formDataBinder.SetBindFormat(this.radarStatusBar, WK.Windows.Forms.DataBindFormat.Normal);
 			this.formDataBinder.SetBindProperty(this.radarStatusBar, null);
 			this.radarCommandList.SetCommand(this.radarStatusBar, null);
 			this.radarStatusBar.ExibirFiltro = false;
@@ -358,8 +358,8 @@ namespace FPCTPS
 			// okButton
 			// 
 			this.okButton.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Right)));
-			this.formDataBinder.SetBindActions(this.okButton, ELDETEC.Windows.Forms.DataBindActions.All);
-			this.formDataBinder.SetBindFormat(this.okButton, ELDETEC.Windows.Forms.DataBindFormat.Normal);
+			this.formDataBinder.SetBindActions(this.okButton, WK.Windows.Forms.DataBindActions.All);
+			this.formDataBinder.SetBindFormat(this.okButton, WK.Windows.Forms.DataBindFormat.Normal);
 			this.formDataBinder.SetBindProperty(this.okButton, null);
 			this.radarCommandList.SetCommand(this.okButton, null);
 			this.okButton.Enabled = false;
@@ -373,8 +373,8 @@ namespace FPCTPS
 			// cancelarButton
 			// 
 			this.cancelarButton.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Right)));
-			this.formDataBinder.SetBindActions(this.cancelarButton, ELDETEC.Windows.Forms.DataBindActions.All);
-			this.formDataBinder.SetBindFormat(this.cancelarButton, ELDETEC.Windows.Forms.DataBindFormat.Normal);
+			this.formDataBinder.SetBindActions(this.cancelarButton, WK.Windows.Forms.DataBindActions.All);
+			this.formDataBinder.SetBindFormat(this.cancelarButton, WK.Windows.Forms.DataBindFormat.Normal);
 			this.formDataBinder.SetBindProperty(this.cancelarButton, null);
 			this.cancelarButton.CausesValidation = false;
 			this.radarCommandList.SetCommand(this.cancelarButton, null);
@@ -388,8 +388,8 @@ namespace FPCTPS
 			// 
 			// acaoLabel
 			// 
-			this.formDataBinder.SetBindActions(this.acaoLabel, ELDETEC.Windows.Forms.DataBindActions.All);
-			this.formDataBinder.SetBindFormat(this.acaoLabel, ELDETEC.Windows.Forms.DataBindFormat.Normal);
+			this.formDataBinder.SetBindActions(this.acaoLabel, WK.Windows.Forms.DataBindActions.All);
+			this.formDataBinder.SetBindFormat(this.acaoLabel, WK.Windows.Forms.DataBindFormat.Normal);
 			this.formDataBinder.SetBindProperty(this.acaoLabel, null);
 			this.radarCommandList.SetCommand(this.acaoLabel, null);
 			this.acaoLabel.Location = new System.Drawing.Point(12, 8);
@@ -617,8 +617,8 @@ namespace FPCTPS
 			this.ctpsTabControl.Anchor = ((System.Windows.Forms.AnchorStyles)((((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Bottom) 
 				| System.Windows.Forms.AnchorStyles.Left) 
 				| System.Windows.Forms.AnchorStyles.Right)));
-			this.formDataBinder.SetBindActions(this.ctpsTabControl, ELDETEC.Windows.Forms.DataBindActions.All);
-			this.formDataBinder.SetBindFormat(this.ctpsTabControl, ELDETEC.Windows.Forms.DataBindFormat.Normal);
+			this.formDataBinder.SetBindActions(this.ctpsTabControl, WK.Windows.Forms.DataBindActions.All);
+			this.formDataBinder.SetBindFormat(this.ctpsTabControl, WK.Windows.Forms.DataBindFormat.Normal);
 			this.formDataBinder.SetBindProperty(this.ctpsTabControl, null);
 			this.radarCommandList.SetCommand(this.ctpsTabControl, null);
 			this.ctpsTabControl.Controls.Add(this.afastamentoTabPage);
@@ -647,8 +647,8 @@ namespace FPCTPS
 			// 
 			// aftoFakeTextBox
 			// 
-			this.formDataBinder.SetBindActions(this.aftoFakeTextBox, ELDETEC.Windows.Forms.DataBindActions.All);
-			this.formDataBinder.SetBindFormat(this.aftoFakeTextBox, ELDETEC.Windows.Forms.DataBindFormat.Normal);
+			this.formDataBinder.SetBindActions(this.aftoFakeTextBox, WK.Windows.Forms.DataBindActions.All);
+			this.formDataBinder.SetBindFormat(this.aftoFakeTextBox, WK.Windows.Forms.DataBindFormat.Normal);
 			this.formDataBinder.SetBindProperty(this.aftoFakeTextBox, null);
 			this.radarCommandList.SetCommand(this.aftoFakeTextBox, null);
 			this.aftoFakeTextBox.Location = new System.Drawing.Point(8, 8);
@@ -661,10 +661,10 @@ namespace FPCTPS
 			this.afastamentosWKGrid.Anchor = ((System.Windows.Forms.AnchorStyles)((((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Bottom) 
 				| System.Windows.Forms.AnchorStyles.Left) 
 				| System.Windows.Forms.AnchorStyles.Right)));
-			this.formDataBinder.SetBindActions(this.afastamentosWKGrid, ELDETEC.Windows.Forms.DataBindActions.All);
-			this.formDataBinder.SetBindFormat(this.afastamentosWKGrid, ELDETEC.Windows.Forms.DataBindFormat.Normal);
+			this.formDataBinder.SetBindActions(this.afastamentosWKGrid, WK.Windows.Forms.DataBindActions.All);
+			this.formDataBinder.SetBindFormat(this.afastamentosWKGrid, WK.Windows.Forms.DataBindFormat.Normal);
 			this.formDataBinder.SetBindProperty(this.afastamentosWKGrid, null);
-			this.afastamentosWKGrid.Columns.AddRange(new ELDETEC.Windows.Forms.WKGridColumn[] {
+			this.afastamentosWKGrid.Columns.AddRange(new WK.Windows.Forms.WKGridColumn[] {
 																							  this.inicioAfastwkGridColumn,
 																							  this.terminoAfastWkGridColumn,
 																							  this.retornoAfastwkGridColumn,
@@ -675,7 +675,7 @@ namespace FPCTPS
 			this.afastamentosWKGrid.Size = new System.Drawing.Size(512, 154);
 			this.afastamentosWKGrid.TabIndex = 1;
 			this.afastamentosWKGrid.TabStop = false;
-			this.afastamentosWKGrid.LoadCellStyle += new ELDETEC.Windows.Forms.LoadCellStyleEventHandler(this.afastamentosWKGrid_LoadCellStyle);
+			this.afastamentosWKGrid.LoadCellStyle += new WK.Windows.Forms.LoadCellStyleEventHandler(this.afastamentosWKGrid_LoadCellStyle);
 			// 
 			// inicioAfastwkGridColumn
 			// 
@@ -716,8 +716,8 @@ namespace FPCTPS
 			// 
 			// altSalFakeTextBox
 			// 
-			this.formDataBinder.SetBindActions(this.altSalFakeTextBox, ELDETEC.Windows.Forms.DataBindActions.All);
-			this.formDataBinder.SetBindFormat(this.altSalFakeTextBox, ELDETEC.Windows.Forms.DataBindFormat.Normal);
+			this.formDataBinder.SetBindActions(this.altSalFakeTextBox, WK.Windows.Forms.DataBindActions.All);
+			this.formDataBinder.SetBindFormat(this.altSalFakeTextBox, WK.Windows.Forms.DataBindFormat.Normal);
 			this.formDataBinder.SetBindProperty(this.altSalFakeTextBox, null);
 			this.radarCommandList.SetCommand(this.altSalFakeTextBox, null);
 			this.altSalFakeTextBox.Location = new System.Drawing.Point(8, 8);
@@ -730,10 +730,10 @@ namespace FPCTPS
 			this.altSalWKGrid.Anchor = ((System.Windows.Forms.AnchorStyles)((((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Bottom) 
 				| System.Windows.Forms.AnchorStyles.Left) 
 				| System.Windows.Forms.AnchorStyles.Right)));
-			this.formDataBinder.SetBindActions(this.altSalWKGrid, ELDETEC.Windows.Forms.DataBindActions.All);
-			this.formDataBinder.SetBindFormat(this.altSalWKGrid, ELDETEC.Windows.Forms.DataBindFormat.Normal);
+			this.formDataBinder.SetBindActions(this.altSalWKGrid, WK.Windows.Forms.DataBindActions.All);
+			this.formDataBinder.SetBindFormat(this.altSalWKGrid, WK.Windows.Forms.DataBindFormat.Normal);
 			this.formDataBinder.SetBindProperty(this.altSalWKGrid, null);
-			this.altSalWKGrid.Columns.AddRange(new ELDETEC.Windows.Forms.WKGridColumn[] {
+			this.altSalWKGrid.Columns.AddRange(new WK.Windows.Forms.WKGridColumn[] {
 																						this.dataAltSalGridColumn,
 																						this.valorAltSalGridColumn,
 																						this.tipoAltSalGridColumn,
@@ -745,7 +745,7 @@ namespace FPCTPS
 			this.altSalWKGrid.Size = new System.Drawing.Size(512, 154);
 			this.altSalWKGrid.TabIndex = 1;
 			this.altSalWKGrid.TabStop = false;
-			this.altSalWKGrid.LoadCellStyle += new ELDETEC.Windows.Forms.LoadCellStyleEventHandler(this.altSalWKGrid_LoadCellStyle);
+			this.altSalWKGrid.LoadCellStyle += new WK.Windows.Forms.LoadCellStyleEventHandler(this.altSalWKGrid_LoadCellStyle);
 			// 
 			// dataAltSalGridColumn
 			// 
@@ -791,8 +791,8 @@ namespace FPCTPS
 			// 
 			// cargoFakeTextBox
 			// 
-			this.formDataBinder.SetBindActions(this.cargoFakeTextBox, ELDETEC.Windows.Forms.DataBindActions.All);
-			this.formDataBinder.SetBindFormat(this.cargoFakeTextBox, ELDETEC.Windows.Forms.DataBindFormat.Normal);
+			this.formDataBinder.SetBindActions(this.cargoFakeTextBox, WK.Windows.Forms.DataBindActions.All);
+			this.formDataBinder.SetBindFormat(this.cargoFakeTextBox, WK.Windows.Forms.DataBindFormat.Normal);
 			this.formDataBinder.SetBindProperty(this.cargoFakeTextBox, null);
 			this.radarCommandList.SetCommand(this.cargoFakeTextBox, null);
 			this.cargoFakeTextBox.Location = new System.Drawing.Point(8, 8);
@@ -805,10 +805,10 @@ namespace FPCTPS
 			this.cargosGrid.Anchor = ((System.Windows.Forms.AnchorStyles)((((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Bottom) 
 				| System.Windows.Forms.AnchorStyles.Left) 
 				| System.Windows.Forms.AnchorStyles.Right)));
-			this.formDataBinder.SetBindActions(this.cargosGrid, ELDETEC.Windows.Forms.DataBindActions.All);
-			this.formDataBinder.SetBindFormat(this.cargosGrid, ELDETEC.Windows.Forms.DataBindFormat.Normal);
+			this.formDataBinder.SetBindActions(this.cargosGrid, WK.Windows.Forms.DataBindActions.All);
+			this.formDataBinder.SetBindFormat(this.cargosGrid, WK.Windows.Forms.DataBindFormat.Normal);
 			this.formDataBinder.SetBindProperty(this.cargosGrid, null);
-			this.cargosGrid.Columns.AddRange(new ELDETEC.Windows.Forms.WKGridColumn[] {
+			this.cargosGrid.Columns.AddRange(new WK.Windows.Forms.WKGridColumn[] {
 																					  this.cargoDataAlteracaoGridColumn,
 																					  this.cargoCodigoGridColumn,
 																					  this.cargoDescricaoGridColumn});
@@ -818,7 +818,7 @@ namespace FPCTPS
 			this.cargosGrid.Size = new System.Drawing.Size(512, 154);
 			this.cargosGrid.TabIndex = 1;
 			this.cargosGrid.TabStop = false;
-			this.cargosGrid.LoadCellStyle += new ELDETEC.Windows.Forms.LoadCellStyleEventHandler(this.cargosGrid_LoadCellStyle);
+			this.cargosGrid.LoadCellStyle += new WK.Windows.Forms.LoadCellStyleEventHandler(this.cargosGrid_LoadCellStyle);
 			// 
 			// cargoDataAlteracaoGridColumn
 			// 
@@ -852,8 +852,8 @@ namespace FPCTPS
 			// 
 			// contrFakeTextBox
 			// 
-			this.formDataBinder.SetBindActions(this.contrFakeTextBox, ELDETEC.Windows.Forms.DataBindActions.All);
-			this.formDataBinder.SetBindFormat(this.contrFakeTextBox, ELDETEC.Windows.Forms.DataBindFormat.Normal);
+			this.formDataBinder.SetBindActions(this.contrFakeTextBox, WK.Windows.Forms.DataBindActions.All);
+			this.formDataBinder.SetBindFormat(this.contrFakeTextBox, WK.Windows.Forms.DataBindFormat.Normal);
 			this.formDataBinder.SetBindProperty(this.contrFakeTextBox, null);
 			this.radarCommandList.SetCommand(this.contrFakeTextBox, null);
 			this.contrFakeTextBox.Location = new System.Drawing.Point(8, 8);
@@ -866,10 +866,10 @@ namespace FPCTPS
 			this.contSindicWKGrid.Anchor = ((System.Windows.Forms.AnchorStyles)((((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Bottom) 
 				| System.Windows.Forms.AnchorStyles.Left) 
 				| System.Windows.Forms.AnchorStyles.Right)));
-			this.formDataBinder.SetBindActions(this.contSindicWKGrid, ELDETEC.Windows.Forms.DataBindActions.All);
-			this.formDataBinder.SetBindFormat(this.contSindicWKGrid, ELDETEC.Windows.Forms.DataBindFormat.Normal);
+			this.formDataBinder.SetBindActions(this.contSindicWKGrid, WK.Windows.Forms.DataBindActions.All);
+			this.formDataBinder.SetBindFormat(this.contSindicWKGrid, WK.Windows.Forms.DataBindFormat.Normal);
 			this.formDataBinder.SetBindProperty(this.contSindicWKGrid, null);
-			this.contSindicWKGrid.Columns.AddRange(new ELDETEC.Windows.Forms.WKGridColumn[] {
+			this.contSindicWKGrid.Columns.AddRange(new WK.Windows.Forms.WKGridColumn[] {
 																							this.mesAnowContSindkGridColumn,
 																							this.valorContSindwkGridColumn,
 																							this.sindicatoContSindwkGridColumn});
@@ -880,7 +880,7 @@ namespace FPCTPS
 			this.contSindicWKGrid.Size = new System.Drawing.Size(512, 154);
 			this.contSindicWKGrid.TabIndex = 1;
 			this.contSindicWKGrid.TabStop = false;
-			this.contSindicWKGrid.LoadCellStyle += new ELDETEC.Windows.Forms.LoadCellStyleEventHandler(this.contSindicWKGrid_LoadCellStyle);
+			this.contSindicWKGrid.LoadCellStyle += new WK.Windows.Forms.LoadCellStyleEventHandler(this.contSindicWKGrid_LoadCellStyle);
 			// 
 			// mesAnowContSindkGridColumn
 			// 
@@ -914,8 +914,8 @@ namespace FPCTPS
 			// 
 			// feriasFakeTextBox
 			// 
-			this.formDataBinder.SetBindActions(this.feriasFakeTextBox, ELDETEC.Windows.Forms.DataBindActions.All);
-			this.formDataBinder.SetBindFormat(this.feriasFakeTextBox, ELDETEC.Windows.Forms.DataBindFormat.Normal);
+			this.formDataBinder.SetBindActions(this.feriasFakeTextBox, WK.Windows.Forms.DataBindActions.All);
+			this.formDataBinder.SetBindFormat(this.feriasFakeTextBox, WK.Windows.Forms.DataBindFormat.Normal);
 			this.formDataBinder.SetBindProperty(this.feriasFakeTextBox, null);
 			this.radarCommandList.SetCommand(this.feriasFakeTextBox, null);
 			this.feriasFakeTextBox.Location = new System.Drawing.Point(8, 8);
@@ -928,10 +928,10 @@ namespace FPCTPS
 			this.feriasWKGrid.Anchor = ((System.Windows.Forms.AnchorStyles)((((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Bottom) 
 				| System.Windows.Forms.AnchorStyles.Left) 
 				| System.Windows.Forms.AnchorStyles.Right)));
-			this.formDataBinder.SetBindActions(this.feriasWKGrid, ELDETEC.Windows.Forms.DataBindActions.All);
-			this.formDataBinder.SetBindFormat(this.feriasWKGrid, ELDETEC.Windows.Forms.DataBindFormat.Normal);
+			this.formDataBinder.SetBindActions(this.feriasWKGrid, WK.Windows.Forms.DataBindActions.All);
+			this.formDataBinder.SetBindFormat(this.feriasWKGrid, WK.Windows.Forms.DataBindFormat.Normal);
 			this.formDataBinder.SetBindProperty(this.feriasWKGrid, null);
-			this.feriasWKGrid.Columns.AddRange(new ELDETEC.Windows.Forms.WKGridColumn[] {
+			this.feriasWKGrid.Columns.AddRange(new WK.Windows.Forms.WKGridColumn[] {
 																						this.periodoAquisitivoGridColumn,
 																						this.periodoConcessivoGridColumn,
 																						this.diasGozoGridColumn,
@@ -945,7 +945,7 @@ namespace FPCTPS
 			this.feriasWKGrid.Size = new System.Drawing.Size(512, 154);
 			this.feriasWKGrid.TabIndex = 1;
 			this.feriasWKGrid.TabStop = false;
-			this.feriasWKGrid.LoadCellStyle += new ELDETEC.Windows.Forms.LoadCellStyleEventHandler(this.feriasWKGrid_LoadCellStyle);
+			this.feriasWKGrid.LoadCellStyle += new WK.Windows.Forms.LoadCellStyleEventHandler(this.feriasWKGrid_LoadCellStyle);
 			// 
 			// periodoAquisitivoGridColumn
 			// 
@@ -996,8 +996,8 @@ namespace FPCTPS
 			// 
 			// funcionarioTextBox
 			// 
-			this.formDataBinder.SetBindActions(this.funcionarioTextBox, ELDETEC.Windows.Forms.DataBindActions.All);
-			this.formDataBinder.SetBindFormat(this.funcionarioTextBox, ELDETEC.Windows.Forms.DataBindFormat.Normal);
+			this.formDataBinder.SetBindActions(this.funcionarioTextBox, WK.Windows.Forms.DataBindActions.All);
+			this.formDataBinder.SetBindFormat(this.funcionarioTextBox, WK.Windows.Forms.DataBindFormat.Normal);
 			this.formDataBinder.SetBindProperty(this.funcionarioTextBox, "Id");
 			this.radarCommandList.SetCommand(this.funcionarioTextBox, null);
 			this.funcionarioTextBox.DescricaoLabel = this.descFuncionarioLabel;
@@ -1015,8 +1015,8 @@ namespace FPCTPS
 			// 
 			this.descFuncionarioLabel.Anchor = ((System.Windows.Forms.AnchorStyles)(((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Left) 
 				| System.Windows.Forms.AnchorStyles.Right)));
-			this.formDataBinder.SetBindActions(this.descFuncionarioLabel, ELDETEC.Windows.Forms.DataBindActions.All);
-			this.formDataBinder.SetBindFormat(this.descFuncionarioLabel, ELDETEC.Windows.Forms.DataBindFormat.Normal);
+			this.formDataBinder.SetBindActions(this.descFuncionarioLabel, WK.Windows.Forms.DataBindActions.All);
+			this.formDataBinder.SetBindFormat(this.descFuncionarioLabel, WK.Windows.Forms.DataBindFormat.Normal);
 			this.formDataBinder.SetBindProperty(this.descFuncionarioLabel, null);
 			this.radarCommandList.SetCommand(this.descFuncionarioLabel, null);
 			this.descFuncionarioLabel.ForeColor = System.Drawing.SystemColors.ControlText;
@@ -1027,8 +1027,8 @@ namespace FPCTPS
 			// 
 			// empregadoLabel
 			// 
-			this.formDataBinder.SetBindActions(this.empregadoLabel, ELDETEC.Windows.Forms.DataBindActions.All);
-			this.formDataBinder.SetBindFormat(this.empregadoLabel, ELDETEC.Windows.Forms.DataBindFormat.Normal);
+			this.formDataBinder.SetBindActions(this.empregadoLabel, WK.Windows.Forms.DataBindActions.All);
+			this.formDataBinder.SetBindFormat(this.empregadoLabel, WK.Windows.Forms.DataBindFormat.Normal);
 			this.formDataBinder.SetBindProperty(this.empregadoLabel, null);
 			this.radarCommandList.SetCommand(this.empregadoLabel, null);
 			this.empregadoLabel.Location = new System.Drawing.Point(15, 33);
@@ -1073,8 +1073,8 @@ namespace FPCTPS
 			// MainForm
 			// 
 			this.AcceptButton = this.okButton;
-			this.formDataBinder.SetBindActions(this, ELDETEC.Windows.Forms.DataBindActions.All);
-			this.formDataBinder.SetBindFormat(this, ELDETEC.Windows.Forms.DataBindFormat.Normal);
+			this.formDataBinder.SetBindActions(this, WK.Windows.Forms.DataBindActions.All);
+			this.formDataBinder.SetBindFormat(this, WK.Windows.Forms.DataBindFormat.Normal);
 			this.formDataBinder.SetBindProperty(this, null);
 			this.CancelButton = this.cancelarButton;
 			this.ClientSize = new System.Drawing.Size(742, 496);
@@ -1135,8 +1135,8 @@ namespace FPCTPS
 			// because opening one raises the display and retrieval events.
 			this.Editor.StatusBar = radarStatusBar;
 			this.wkGrid.Editor = this.Editor;
-			this.Editor.MostraRegistros += new ELDETEC.Windows.Forms.RegistroEventHandler(OnMostraRegistros);
-			this.Editor.RecuperaRegistros += new ELDETEC.Windows.Forms.RegistroEventHandler(OnRecuperaRegistros);
+			this.Editor.MostraRegistros += new WK.Windows.Forms.RegistroEventHandler(OnMostraRegistros);
+			this.Editor.RecuperaRegistros += new WK.Windows.Forms.RegistroEventHandler(OnRecuperaRegistros);
 			this.radarCommandList.Grid = this.wkGrid;
 
 			this.radarCommandList.SetCommand(this.arquivoAbrirEmpresaMenuItem, this.radarCommandList.AbreEmpresaCommand);
@@ -1250,7 +1250,7 @@ namespace FPCTPS
 			}
 		}
 
-		private void OnRecuperaRegistros(object sender, ELDETEC.Windows.Forms.RegistroEventArgs e)
+		private void OnRecuperaRegistros(object sender, WK.Windows.Forms.RegistroEventArgs e)
 		{
 			this.formDataBinder.Recupera(e.Registros);
 		}
@@ -1432,14 +1432,14 @@ namespace FPCTPS
 		/// comparer is set on the month/year column so sorting it compares month/year values rather
 		/// than the formatted text.
 		/// </summary>
-		private void contSindicWKGrid_LoadCellStyle(object sender, ELDETEC.Windows.Forms.LoadCellStyleEventArgs e)
+		private void contSindicWKGrid_LoadCellStyle(object sender, WK.Windows.Forms.LoadCellStyleEventArgs e)
 		{
 			AnotacaoCTPSContribuicaoSindical anotCTPSContSind = (AnotacaoCTPSContribuicaoSindical)e.DataSource;
 			if (null != anotCTPSContSind)
 			{
 				if (this.mesAnowContSindkGridColumn == e.Column)
 				{
-					e.Column.Comparer = new ELDETEC.Windows.Forms.Grid.MesAnoComparer();
+					e.Column.Comparer = new WK.Windows.Forms.Grid.MesAnoComparer();
 					e.Style.Text = Conversao.ParaMesAno(anotCTPSContSind.DataContribuicao).ToString(true);
 				}
 				else if (this.sindicatoContSindwkGridColumn == e.Column)
@@ -1452,7 +1452,7 @@ namespace FPCTPS
 			}
 		}
 
-		private void feriasWKGrid_LoadCellStyle(object sender, ELDETEC.Windows.Forms.LoadCellStyleEventArgs e)
+		private void feriasWKGrid_LoadCellStyle(object sender, WK.Windows.Forms.LoadCellStyleEventArgs e)
 		{
 			AnotacaoCTPSFerias anotCTPSFerias = (AnotacaoCTPSFerias)e.DataSource;
 			if (null != anotCTPSFerias)
@@ -1500,7 +1500,7 @@ namespace FPCTPS
 			}
 		}
 
-		private void altSalWKGrid_LoadCellStyle(object sender, ELDETEC.Windows.Forms.LoadCellStyleEventArgs e)
+		private void altSalWKGrid_LoadCellStyle(object sender, WK.Windows.Forms.LoadCellStyleEventArgs e)
 		{
 			AnotacaoCTPSReajusteSalarial anotCTPSReAltSal = (AnotacaoCTPSReajusteSalarial)e.DataSource;
 			if (null != anotCTPSReAltSal)
@@ -1542,7 +1542,7 @@ namespace FPCTPS
 			}
 		}
 
-		private void afastamentosWKGrid_LoadCellStyle(object sender, ELDETEC.Windows.Forms.LoadCellStyleEventArgs e)
+		private void afastamentosWKGrid_LoadCellStyle(object sender, WK.Windows.Forms.LoadCellStyleEventArgs e)
 		{
 			AnotacaoCTPSAfastamento anotCTPSAfastamento = (AnotacaoCTPSAfastamento)e.DataSource;
 			if (null != anotCTPSAfastamento)
@@ -1556,7 +1556,7 @@ namespace FPCTPS
 			}
 		}
 
-		private void cargosGrid_LoadCellStyle(object sender, ELDETEC.Windows.Forms.LoadCellStyleEventArgs e)
+		private void cargosGrid_LoadCellStyle(object sender, WK.Windows.Forms.LoadCellStyleEventArgs e)
 		{
 			AnotacaoCTPSCargo anotCTPSCargo = (AnotacaoCTPSCargo)e.DataSource;
 			if (null != anotCTPSCargo)

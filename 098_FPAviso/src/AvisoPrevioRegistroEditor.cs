@@ -2,8 +2,8 @@ using System;
 using System.Collections;
 using System.Linq;
 using System.Windows.Forms;
-using ELDETEC;
-using ELDETEC.Windows.Forms;
+using WK;
+using WK.Windows.Forms;
 using ELDETEC.Radar;
 using ELDETEC.Radar.Biz;
 using ELDETEC.Radar.Windows;
@@ -12,6 +12,7 @@ using ELDETEC.Radar.Folha.Windows;
 using ELDETEC.Radar.Folha.Objetos;
 using ELDETEC.Radar.Folha.Biz;
 using ELDETEC.Radar.Folha.Biz.Helpers;
+using TipoProcessoLog = ELDETEC.Radar.Integracao.Radar.RadarLog.TipoProcessoLog;
 
 namespace FPAviso
 {

@@ -14,6 +14,7 @@ using WK.Windows;
 using WK.Windows.Filtro;
 using WK.Windows.Filtro.Objetos;
 using WK.Windows.Forms;
+using ELDETEC.Windows.Forms;
 using WK.Windows.Forms.Grid;
 using WK.Windows.Forms.Validators;
 using ELDETEC.Radar.Windows;
@@ -133,7 +134,7 @@ namespace FPAviso
 				editor.RecuperaRegistros += OnRecuperaRegistros;
 
 				wkGrid.Editor = this.Editor;
-				wkGrid.DataSource = Editor.DataSource;
+				wkGrid.DataSource = (IList)Editor.DataSource;
 				wkGrid.Reload();
 				funcionarioSelecaoTextBox.ExibirDemitidos = false;
 				funcionarioSelecaoTextBox.ValidarDemitidos = true;
@@ -166,7 +167,7 @@ namespace FPAviso
 		{
 			this.CriaFiltro(e.Empresa);
 			FiltraDataSource();
-			wkGrid.DataSource = Editor.DataSource;
+			wkGrid.DataSource = (IList)Editor.DataSource;
 			wkGrid.Reload();
 		}
 
@@ -238,9 +239,9 @@ namespace FPAviso
             this.tipoAvisoComboBox = new ELDETEC.Radar.Windows.TipoAvisoPrevioComboBox();
             this.label5 = new System.Windows.Forms.Label();
             this.label4 = new System.Windows.Forms.Label();
-            this.reducaoComboBox = new WK.Windows.Forms.BaseEnumComboBox();
+            this.reducaoComboBox = new ELDETEC.Windows.Forms.BaseEnumComboBox();
             this.pagamentoGroupBox = new System.Windows.Forms.GroupBox();
-            this.localComboBox = new WK.Windows.Forms.BaseEnumComboBox();
+            this.localComboBox = new ELDETEC.Windows.Forms.BaseEnumComboBox();
             this.label3 = new System.Windows.Forms.Label();
             this.descricaoPagamentoLabel = new WK.Windows.Forms.WKToolTipLabel(this.components);
             this.horaTextBox = new WK.Windows.Forms.HoraTextBox();
@@ -1346,7 +1347,7 @@ namespace FPAviso
 
 			// The warning about the 30 days before the salary correction applies only to motive
 			// code 1.
-			if (motivoRescisao.Codigo == 1)
+			if (motivoRescisao.Codigo.ParaUshort() == 1)
 			{
 				var sindicato = GetSindicato(funcionario.IdSindicato);
 				if (sindicato != null && sindicato.TerminoAvisoPrevioEstaNoPeriodo(terminoAvisoPrevio))
@@ -1745,7 +1746,7 @@ namespace FPAviso
                 if (motivoRescisaoTextBox.MotivoRescisaoSelecionado != null)
                 {
                     VerbaRescisoria verbaRescisoria = GetVerbaRescisoria(Funcionario, GetDataInicioAvisoPrevio(),
-                                                                         motivoRescisaoTextBox.MotivoRescisaoSelecionado.Codigo);
+                                                                         motivoRescisaoTextBox.MotivoRescisaoSelecionado.Codigo.ParaUshort());
                     MostraCampoDataAvisoPrevio(verbaRescisoria, false);
                     if (this.editor.EstaMostrandoRegistro)
                         return;
@@ -1770,7 +1771,7 @@ namespace FPAviso
                     {
                         var funcionario = funcionarioSelecaoTextBox.FuncionarioBiz.Le(idFuncionarioSelecionado);
                         var verbaRescisoria = GetVerbaRescisoria(funcionario,
-                            GetDataInicioAvisoPrevio(), this.motivoRescisaoTextBox.MotivoRescisaoSelecionado.Codigo);
+                            GetDataInicioAvisoPrevio(), this.motivoRescisaoTextBox.MotivoRescisaoSelecionado.Codigo.ParaUshort());
                         if (MostrarCampoDataAvisoPrevio(verbaRescisoria))
                         {
                             mostrarCampoAvisoPrevio = true;
@@ -1821,7 +1822,7 @@ namespace FPAviso
 		{
 			if (funcionario == null)
 				return true;
-			return motivo != null && MostrarCampoDataAvisoPrevio(funcionario, verbaRescisoria, dataDemissao, motivo.Codigo);
+			return motivo != null && MostrarCampoDataAvisoPrevio(funcionario, verbaRescisoria, dataDemissao, motivo.Codigo.ParaUshort());
 		}
 
 		public bool MostrarCampoDataAvisoPrevio(Funcionario funcionario, VerbaRescisoria verbaRescisoria, DateTime dataDemissao, ushort codigoMotivo)
@@ -1892,7 +1893,7 @@ namespace FPAviso
 		{
 			if (Funcionario != null && motivoRescisaoTextBox.MotivoRescisaoSelecionado != null)
 			{
-				var verbaRescisoria = GetVerbaRescisoria(Funcionario, GetDataInicioAvisoPrevio(), motivoRescisaoTextBox.MotivoRescisaoSelecionado.Codigo);
+				var verbaRescisoria = GetVerbaRescisoria(Funcionario, GetDataInicioAvisoPrevio(), motivoRescisaoTextBox.MotivoRescisaoSelecionado.Codigo.ParaUshort());
 				SugereDataPagamento(verbaRescisoria);
 			}
 		}
@@ -1922,7 +1923,7 @@ namespace FPAviso
 			}
 			else
 			{
-                var codigoMotivo = motivoRescisaoTextBox.MotivoRescisaoSelecionado != null ? motivoRescisaoTextBox.MotivoRescisaoSelecionado.Codigo : (ushort)0;
+                var codigoMotivo = motivoRescisaoTextBox.MotivoRescisaoSelecionado != null ? motivoRescisaoTextBox.MotivoRescisaoSelecionado.Codigo.ParaUshort() : (ushort)0;
 				dataPagamentoTextBox.Data =
 					GetDataPagamento(Funcionario, verbaRescisoria, dataComunicacaoTextBox.Data, inicioAvisoPrevioTextBox.Data, codigoMotivo);
 			}
@@ -2313,7 +2314,7 @@ namespace FPAviso
 		{
 			// Reduction is offered for worked notice except for motive code 3.
 			return tipoAvisoComboBox.SelectedEnumValue == TipoAvisoPrevio.Trabalhado &&
-				   motivoRescisaoTextBox.MotivoRescisaoSelecionado?.Codigo != 3;
+				   motivoRescisaoTextBox.MotivoRescisaoSelecionado?.Codigo.ParaUshort() != 3;
 		}
 
 		private void MostraReducaoJornada()
@@ -2415,7 +2416,7 @@ namespace FPAviso
 	        // A reduction is required when it is enabled for motives 1, 19, 20, 21 and 24.
 	        if (this.reducaoComboBox.Enabled && (TipoReducaoAvisoPrevio)reducaoComboBox.SelectedEnumValue == TipoReducaoAvisoPrevio.Nenhuma &&
 	            this.motivoRescisaoTextBox.MotivoRescisaoSelecionado != null &&
-	            new[] {1, 19, 20, 21, 24}.Contains(this.motivoRescisaoTextBox.MotivoRescisaoSelecionado.Codigo))
+	            new[] {1, 19, 20, 21, 24}.Contains(this.motivoRescisaoTextBox.MotivoRescisaoSelecionado.Codigo.ParaUshort()))
 	            e.IsValid = false;
 	    }
     }

@@ -3,6 +3,7 @@ using System.Windows.Forms;
 using ELDETEC.Radar.Folha.Biz;
 using WK.Windows;
 using WK.Windows.Forms;
+using ELDETEC.Windows.Forms;
 using WK;
 using ELDETEC.Radar.Folha.Objetos;
 

@@ -6,8 +6,8 @@ namespace FPAviso
     using ELDETEC.Radar.Folha.Objetos;
     using ELDETEC.Radar.Objetos;
     using ELDETEC.Radar.Windows;
-    using ELDETEC.Windows;
-    using ELDETEC.Windows.Forms;
+    using WK.Windows;
+    using WK.Windows.Forms;
 
     /// <summary>
     /// Tela principal do módulo de avisos prévios
@@ -423,7 +423,7 @@ namespace FPAviso
         /// <summary>
         /// Command comandos para habilitar e verificar.
         /// </summary>
-        private void command_CommandUpdate(object sender, ELDETEC.Windows.Forms.CommandUpdateEventArgs e)
+        private void command_CommandUpdate(object sender, WK.Windows.Forms.CommandUpdateEventArgs e)
         {
             // The commands that use this handler are enabled only while a company is open.
             e.Enabled = RadarInstance.TemEmpresaAberta;
@@ -441,7 +441,7 @@ namespace FPAviso
         /// <summary>
         /// Command para habilitar e verificar cancelamento
         /// </summary>
-        private void cancelarCommand_CommandUpdate(object sender, ELDETEC.Windows.Forms.CommandUpdateEventArgs e)
+        private void cancelarCommand_CommandUpdate(object sender, WK.Windows.Forms.CommandUpdateEventArgs e)
         {
             AvisoPrevio avisoPrevio = this.Editor.Selecionados[0].Editado as AvisoPrevio;
 
@@ -591,7 +591,7 @@ namespace FPAviso
             {
                 // The record id is read from the second field of the parameter, after the first
                 // '|'.
-                uint idAvisoPrevio = ELDETEC.Conversao.ParaUint(shortCutParam.Split('|')[1]);
+                uint idAvisoPrevio = WK.Conversao.ParaUint(shortCutParam.Split('|')[1]);
 
                 AvisoPrevio avisoPrevio = this.AvisoPrevioEditor.AvisoPrevioBiz.Le(idAvisoPrevio);
 

@@ -6,20 +6,15 @@ using System.Linq;
 using System.Windows.Forms;
 
 using WK;
-using WK.Core;
 using WK.Objetos;
 using WK.Windows;
 using WK.Windows.Forms;
-using WK.Windows.Forms.Tela.TelaBase;
-using WK.Windows.Forms.Tela.TelaBase.TelaRegistroMultiplo;
-using WK.Windows.Forms.Tela.TelaBase.EditorRegistroMultiplo;
 using WK.Windows.Filtro;
 
 using ELDETEC.Radar;
 using ELDETEC.Radar.Objetos;
 using ELDETEC.Radar.Biz;
 using ELDETEC.Radar.Biz.Ocorrencias;
-using ELDETEC.Radar.Windows.Forms.Tela.TelaBase.TelaRegistroMultiplo;
 
 namespace FPBEM
 {

@@ -18,6 +18,7 @@ using WK.Windows.Filtro.Enums;
 using WK.Windows.Forms;
 using WK.Windows.Forms.Grid;
 using WK.Windows.Forms.Validators;
+using ELDETEC.Windows.Forms;
 using Modulo = ELDETEC.Radar.Modulo;
 
 namespace FPBEM
@@ -171,7 +172,7 @@ namespace FPBEM
         public override void AdicionaCamposFiltro(AbreEmpresaResult empresa)
         {
             // The filter is rebuilt only when the open company changes.
-            if (FiltroHelper != null && FiltroHelper.EmpresaAtual.Empresa == empresa.Empresa)
+            if (FiltroHelper != null && ((AbreEmpresaResult)FiltroHelper.EmpresaAtual).Empresa == empresa.Empresa)
                 return;
 
             FiltroHelper = new FiltroHelper<BEMColetivo>("FiltroBEMColetivo", empresa);

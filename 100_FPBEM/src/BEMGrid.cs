@@ -8,8 +8,9 @@ using WK.Windows;
 using ELDETEC.Radar.Objetos;
 using ELDETEC.Radar.Folha.Objetos;
 using ELDETEC.Radar.Folha.Biz;
-using WK.Core;
+#if false // the report layer (SelecaoLeiauteForm) is not written yet
 using ELDETEC.Radar.Windows.SelecaoLeiauteForm;
+#endif
 #endregion
 
 namespace FPBEM
@@ -66,10 +67,12 @@ namespace FPBEM
             }
         }
 
+#if false // the report layer (SelecaoLeiauteForm) is not written yet
         private void OnGeraRelatorioBEM( LeiauteSelecionado leiauteSelecionado, BEM bem, FiltroDocumentoRescisao filtro )
         {
         }
 
         private delegate void GeraRelatorioBEMEventHandler(LeiauteSelecionado leiauteSelecionado, BEM bem);
+#endif
     }
 }

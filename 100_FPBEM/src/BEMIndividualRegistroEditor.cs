@@ -18,7 +18,7 @@ namespace FPBEM
 	public class BEMIndividualRegistroEditor : BEMRegistroEditor
 	{
 		public FiltroHelper<BEM> FiltroHelper { get; set; }
-		public IntegracoesHelper.DadosIntegracao DadosIntegracao { get; set; }
+		public ELDETEC.Radar.Folha.Biz.IntegracoesHelper.DadosIntegracao DadosIntegracao { get; set; }
 
 		public override object DataSource
 		{

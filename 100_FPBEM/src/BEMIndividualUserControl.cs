@@ -9,6 +9,7 @@ using Syncfusion.Windows.Forms.Grid;
 using WK;
 using WK.Windows.Forms;
 using WK.Windows.Forms.Validators;
+using ELDETEC.Windows.Forms;
 using ELDETEC.Radar;
 using ELDETEC.Radar.Objetos;
 using ELDETEC.Radar.Windows;

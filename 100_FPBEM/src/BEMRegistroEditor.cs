@@ -9,6 +9,7 @@ using ELDETEC.Radar.Biz;
 using ELDETEC.Radar.Folha.Biz;
 using WK.Windows.Forms;
 using ELDETEC.Radar.Windows;
+using ELDETEC.Extensions;
 
 namespace FPBEM
 {

@@ -6,16 +6,15 @@ using System.Drawing;
 using System.IO;
 using System.Text;
 using System.Windows.Forms;
-using ELDETEC;
+using WK;
 using ELDETEC.Extensions;
-using ELDETEC.Objetos;
 using ELDETEC.Radar;
 using ELDETEC.Radar.Biz;
 using ELDETEC.Radar.Folha.Objetos;
 using ELDETEC.Radar.Objetos;
 using ELDETEC.Radar.Windows;
-using ELDETEC.Windows;
-using ELDETEC.Windows.Forms;
+using WK.Windows;
+using WK.Windows.Forms;
 
 namespace FPBEM
 {
@@ -312,14 +311,14 @@ namespace FPBEM
 			this.BEMIndividualToolBarButton = new System.Windows.Forms.ToolBarButton();
 			this.BEMColetivoToolBarButton = new System.Windows.Forms.ToolBarButton();
 			this.radarCommandList = new ELDETEC.Radar.Windows.RadarCommandList(this.components);
-			this.compararEscalaCommand = new ELDETEC.Windows.Forms.Command(this.components);
-			this.BEMIndividualCommand = new ELDETEC.Windows.Forms.Command(this.components);
-			this.BEMColetivoCommand = new ELDETEC.Windows.Forms.Command(this.components);
-			this.importacaoCommand = new ELDETEC.Windows.Forms.Command(this.components);
-			this.exportacaoCommand = new ELDETEC.Windows.Forms.Command(this.components);
-			this.importarDadosBancariosCommand = new ELDETEC.Windows.Forms.Command(this.components);
-			this.dadosBancariosCommand = new ELDETEC.Windows.Forms.Command(this.components);
-			this.gerarPendenciaeSocialCommand = new ELDETEC.Windows.Forms.Command(this.components);
+			this.compararEscalaCommand = new WK.Windows.Forms.Command(this.components);
+			this.BEMIndividualCommand = new WK.Windows.Forms.Command(this.components);
+			this.BEMColetivoCommand = new WK.Windows.Forms.Command(this.components);
+			this.importacaoCommand = new WK.Windows.Forms.Command(this.components);
+			this.exportacaoCommand = new WK.Windows.Forms.Command(this.components);
+			this.importarDadosBancariosCommand = new WK.Windows.Forms.Command(this.components);
+			this.dadosBancariosCommand = new WK.Windows.Forms.Command(this.components);
+			this.gerarPendenciaeSocialCommand = new WK.Windows.Forms.Command(this.components);
 			this.radarStatusBar = new ELDETEC.Radar.Windows.RadarStatusBar();
 			this.arquivoMenuItem = new System.Windows.Forms.MenuItem();
 			this.arquivoAbrirEmpresaMenuItem = new System.Windows.Forms.MenuItem();
@@ -352,16 +351,16 @@ namespace FPBEM
 			this.cadastrosMenuItem = new System.Windows.Forms.MenuItem();
 			this.BEMIndividualMenuItem = new System.Windows.Forms.MenuItem();
 			this.BEMColetivoMenuItem = new System.Windows.Forms.MenuItem();
-			this.treeTabControl = new ELDETEC.Windows.Forms.WKTabControl();
+			this.treeTabControl = new WK.Windows.Forms.WKTabControl();
 			this.dataTabPage = new System.Windows.Forms.TabPage();
 			this.dataTreeView = new ELDETEC.Radar.Windows.RadarDataTreeView();
 			this.empregadoTabPage = new System.Windows.Forms.TabPage();
 			this.empregadoTreeView = new ELDETEC.Radar.Windows.FuncionarioTreeView();
-			this.verticalSplitter = new ELDETEC.Windows.Forms.WKSplitter();
+			this.verticalSplitter = new WK.Windows.Forms.WKSplitter();
 			this.treePanel = new System.Windows.Forms.Panel();
 			this.mainMenu = new System.Windows.Forms.MainMenu(this.components);
 			this.dataPanel = new System.Windows.Forms.Panel();
-			this.formDataBinder = new ELDETEC.Windows.Forms.FormDataBinder();
+			this.formDataBinder = new WK.Windows.Forms.FormDataBinder();
 			this.imageList = new System.Windows.Forms.ImageList(this.components);
 			this.compararEscalasMenuItem = new System.Windows.Forms.MenuItem();
 			((System.ComponentModel.ISupportInitialize)(this.radarCommandList)).BeginInit();
@@ -388,8 +387,8 @@ namespace FPBEM
 			// radarToolBar
 			// 
 			this.radarToolBar.Appearance = System.Windows.Forms.ToolBarAppearance.Flat;
-			this.formDataBinder.SetBindActions(this.radarToolBar, ELDETEC.Windows.Forms.DataBindActions.Clear);
-			this.formDataBinder.SetBindFormat(this.radarToolBar, ELDETEC.Windows.Forms.DataBindFormat.None);
+			this.formDataBinder.SetBindActions(this.radarToolBar, WK.Windows.Forms.DataBindActions.Clear);
+			this.formDataBinder.SetBindFormat(this.radarToolBar, WK.Windows.Forms.DataBindFormat.None);
 			this.formDataBinder.SetBindProperty(this.radarToolBar, null);
 			this.radarToolBar.Buttons.AddRange(new System.Windows.Forms.ToolBarButton[] {
                         this.sep1ToolBarButton,
@@ -434,7 +433,7 @@ namespace FPBEM
 			// 
 			// radarCommandList
 			// 
-			this.radarCommandList.Commands.AddRange(new ELDETEC.Windows.Forms.Command[] {
+			this.radarCommandList.Commands.AddRange(new WK.Windows.Forms.Command[] {
             this.importacaoCommand,
             this.exportacaoCommand,
             this.BEMIndividualCommand,
@@ -451,21 +450,21 @@ namespace FPBEM
 			this.compararEscalaCommand.Description = null;
 			this.compararEscalaCommand.UpdateOnly = false;
 			this.compararEscalaCommand.CommandExecute += new System.EventHandler(this.compararEscalaCommand_CommandExecute);
-			this.compararEscalaCommand.CommandUpdate += new ELDETEC.Windows.Forms.CommandUpdateEventHandler(this.compararEscalaCommand_CommandUpdate);
+			this.compararEscalaCommand.CommandUpdate += new WK.Windows.Forms.CommandUpdateEventHandler(this.compararEscalaCommand_CommandUpdate);
 			// 
 			// BEMIndividualCommand
 			// 
 			this.BEMIndividualCommand.Description = null;
 			this.BEMIndividualCommand.UpdateOnly = false;
 			this.BEMIndividualCommand.CommandExecute += new System.EventHandler(this.BEMIndividualCommand_CommandExecute);
-			this.BEMIndividualCommand.CommandUpdate += new ELDETEC.Windows.Forms.CommandUpdateEventHandler(this.BEMIndividualCommand_CommandUpdate);
+			this.BEMIndividualCommand.CommandUpdate += new WK.Windows.Forms.CommandUpdateEventHandler(this.BEMIndividualCommand_CommandUpdate);
 			// 
 			// BEMColetivoCommand
 			// 
 			this.BEMColetivoCommand.Description = null;
 			this.BEMColetivoCommand.UpdateOnly = false;
 			this.BEMColetivoCommand.CommandExecute += new System.EventHandler(this.BEMColetivaCommand_CommandExecute);
-			this.BEMColetivoCommand.CommandUpdate += new ELDETEC.Windows.Forms.CommandUpdateEventHandler(this.BEMColetivaCommand_CommandUpdate);
+			this.BEMColetivoCommand.CommandUpdate += new WK.Windows.Forms.CommandUpdateEventHandler(this.BEMColetivaCommand_CommandUpdate);
 			// 
 			// importacaoCommand
 			// 
@@ -487,7 +486,7 @@ namespace FPBEM
 			this.importarDadosBancariosCommand.ToolTipText = "Atualizar Dados Bancários do empregado";
 			this.importarDadosBancariosCommand.UpdateOnly = false;
 			this.importarDadosBancariosCommand.CommandExecute += new System.EventHandler(this.importarDadosBancariosCommand_CommandExecute);
-			this.importarDadosBancariosCommand.CommandUpdate += new ELDETEC.Windows.Forms.CommandUpdateEventHandler(this.importarDadosBancariosCommand_CommandUpdate);
+			this.importarDadosBancariosCommand.CommandUpdate += new WK.Windows.Forms.CommandUpdateEventHandler(this.importarDadosBancariosCommand_CommandUpdate);
 			// 
 			// dadosBancariosCommand
 			// 
@@ -495,19 +494,19 @@ namespace FPBEM
 			this.dadosBancariosCommand.ToolTipText = "Importar dados bancários do empregado";
 			this.dadosBancariosCommand.UpdateOnly = false;
 			this.dadosBancariosCommand.CommandExecute += new System.EventHandler(this.dadosBancariosCommand_CommandExecute);
-			this.dadosBancariosCommand.CommandUpdate += new ELDETEC.Windows.Forms.CommandUpdateEventHandler(this.dadosBancariosCommand_CommandUpdate);
+			this.dadosBancariosCommand.CommandUpdate += new WK.Windows.Forms.CommandUpdateEventHandler(this.dadosBancariosCommand_CommandUpdate);
 			// 
 			// gerarPendenciaeSocialCommand
 			// 
 			this.gerarPendenciaeSocialCommand.Description = null;
 			this.gerarPendenciaeSocialCommand.UpdateOnly = false;
 			this.gerarPendenciaeSocialCommand.CommandExecute += new System.EventHandler(this.gerarPendenciaeSocialCommand_CommandExecute);
-			this.gerarPendenciaeSocialCommand.CommandUpdate += new ELDETEC.Windows.Forms.CommandUpdateEventHandler(this.gerarPendenciaeSocialCommand_CommandUpdate);
+			this.gerarPendenciaeSocialCommand.CommandUpdate += new WK.Windows.Forms.CommandUpdateEventHandler(this.gerarPendenciaeSocialCommand_CommandUpdate);
 			// 
 			// radarStatusBar
 			// 
-			this.formDataBinder.SetBindActions(this.radarStatusBar, ELDETEC.Windows.Forms.DataBindActions.Clear);
-			this.formDataBinder.SetBindFormat(this.radarStatusBar, ELDETEC.Windows.Forms.DataBindFormat.None);
+			this.formDataBinder.SetBindActions(this.radarStatusBar, WK.Windows.Forms.DataBindActions.Clear);
+			this.formDataBinder.SetBindFormat(this.radarStatusBar, WK.Windows.Forms.DataBindFormat.None);
 			this.formDataBinder.SetBindProperty(this.radarStatusBar, null);
 			this.radarCommandList.SetCommand(this.radarStatusBar, null);
 			this.radarStatusBar.ExibirFiltro = false;
@@ -746,8 +745,8 @@ namespace FPBEM
 			// 
 			this.treeTabControl.Alignment =  TabAlignment.Bottom;
 			
-			this.formDataBinder.SetBindActions(this.treeTabControl, ELDETEC.Windows.Forms.DataBindActions.Clear);
-			this.formDataBinder.SetBindFormat(this.treeTabControl, ELDETEC.Windows.Forms.DataBindFormat.None);
+			this.formDataBinder.SetBindActions(this.treeTabControl, WK.Windows.Forms.DataBindActions.Clear);
+			this.formDataBinder.SetBindFormat(this.treeTabControl, WK.Windows.Forms.DataBindFormat.None);
 			this.formDataBinder.SetBindProperty(this.treeTabControl, null);
 			this.radarCommandList.SetCommand(this.treeTabControl, null);
 			this.treeTabControl.Controls.Add(this.dataTabPage);
@@ -773,8 +772,8 @@ namespace FPBEM
 			// 
 			// dataTreeView
 			// 
-			this.formDataBinder.SetBindActions(this.dataTreeView, ELDETEC.Windows.Forms.DataBindActions.Clear);
-			this.formDataBinder.SetBindFormat(this.dataTreeView, ELDETEC.Windows.Forms.DataBindFormat.None);
+			this.formDataBinder.SetBindActions(this.dataTreeView, WK.Windows.Forms.DataBindActions.Clear);
+			this.formDataBinder.SetBindFormat(this.dataTreeView, WK.Windows.Forms.DataBindFormat.None);
 			this.formDataBinder.SetBindProperty(this.dataTreeView, null);
 			this.radarCommandList.SetCommand(this.dataTreeView, null);
 			this.dataTreeView.Dock = System.Windows.Forms.DockStyle.Fill;
@@ -801,8 +800,8 @@ namespace FPBEM
 			// 
 			// empregadoTreeView
 			// 
-			this.formDataBinder.SetBindActions(this.empregadoTreeView, ELDETEC.Windows.Forms.DataBindActions.Clear);
-			this.formDataBinder.SetBindFormat(this.empregadoTreeView, ELDETEC.Windows.Forms.DataBindFormat.None);
+			this.formDataBinder.SetBindActions(this.empregadoTreeView, WK.Windows.Forms.DataBindActions.Clear);
+			this.formDataBinder.SetBindFormat(this.empregadoTreeView, WK.Windows.Forms.DataBindFormat.None);
 			this.formDataBinder.SetBindProperty(this.empregadoTreeView, null);
 			this.radarCommandList.SetCommand(this.empregadoTreeView, null);
 			this.empregadoTreeView.DeveExpandir = false;
@@ -823,8 +822,8 @@ namespace FPBEM
 			// 
 			// verticalSplitter
 			// 
-			this.formDataBinder.SetBindActions(this.verticalSplitter, ELDETEC.Windows.Forms.DataBindActions.Clear);
-			this.formDataBinder.SetBindFormat(this.verticalSplitter, ELDETEC.Windows.Forms.DataBindFormat.None);
+			this.formDataBinder.SetBindActions(this.verticalSplitter, WK.Windows.Forms.DataBindActions.Clear);
+			this.formDataBinder.SetBindFormat(this.verticalSplitter, WK.Windows.Forms.DataBindFormat.None);
 			this.formDataBinder.SetBindProperty(this.verticalSplitter, null);
 			this.radarCommandList.SetCommand(this.verticalSplitter, null);
 			this.verticalSplitter.Location = new System.Drawing.Point(136, 27);
@@ -879,8 +878,8 @@ namespace FPBEM
 			// 
 			// MainForm
 			// 
-			this.formDataBinder.SetBindActions(this, ELDETEC.Windows.Forms.DataBindActions.Clear);
-			this.formDataBinder.SetBindFormat(this, ELDETEC.Windows.Forms.DataBindFormat.None);
+			this.formDataBinder.SetBindActions(this, WK.Windows.Forms.DataBindActions.Clear);
+			this.formDataBinder.SetBindFormat(this, WK.Windows.Forms.DataBindFormat.None);
 			this.formDataBinder.SetBindProperty(this, null);
 			this.ClientSize = new System.Drawing.Size(819, 624);
 			this.radarCommandList.SetCommand(this, null);

@@ -1,12 +1,12 @@
 namespace FPGrdCon {
-  using ELDETEC;
+  using WK;
   using ELDETEC.Radar;
   using ELDETEC.Radar.Folha.Biz;
   using ELDETEC.Radar.Folha.Objetos;
   using ELDETEC.Radar.Objetos;
-  using ELDETEC.Windows;
-  using ELDETEC.Windows.Forms;
-  using ELDETEC.Windows.Forms.Validators;
+  using WK.Windows;
+  using WK.Windows.Forms;
+  using WK.Windows.Forms.Validators;
   using ELDETEC.Radar.Folha.Windows;
   using ELDETEC.Radar.Windows;
   using System;
@@ -21,8 +21,8 @@ namespace FPGrdCon {
     private ELDETEC.Radar.Windows.RadarStatusBar radarStatusBar;
     private ELDETEC.Radar.Windows.RadarCommandList radarCommandList;
     private ELDETEC.Radar.Windows.RadarToolBar radarToolBar;
-    private ELDETEC.Windows.Forms.WKGrid wkGrid;
-    private ELDETEC.Windows.Forms.WKSplitter horzSplitter;
+    private WK.Windows.Forms.WKGrid wkGrid;
+    private WK.Windows.Forms.WKSplitter horzSplitter;
     private System.Windows.Forms.MenuItem exibirConfigurarListaPlaceHolderMenuItem;
     private System.Windows.Forms.MenuItem exibirConfigurarListaMenuItem;
     private System.Windows.Forms.Panel dataPanel;
@@ -51,38 +51,38 @@ namespace FPGrdCon {
     private System.Windows.Forms.MenuItem ajudaSobreMenuItem;
     private System.Windows.Forms.MenuItem exibirAtualizarMenuItem;
     private System.Windows.Forms.MenuItem menuItem2;
-    private ELDETEC.Windows.Forms.FormDataBinder formDataBinder;
-    private ELDETEC.Windows.Forms.Validators.FormValidator formValidator;
+    private WK.Windows.Forms.FormDataBinder formDataBinder;
+    private WK.Windows.Forms.Validators.FormValidator formValidator;
     private System.Windows.Forms.MenuItem editarLimparMenuItem;
     private System.Windows.Forms.MenuItem exibirBarraFerramentasMenuItem;
-    private ELDETEC.Windows.Forms.WKGridColumn codigoGridColumn;
-    private ELDETEC.Windows.Forms.WKGridColumn descricaoGridColumn;
+    private WK.Windows.Forms.WKGridColumn codigoGridColumn;
+    private WK.Windows.Forms.WKGridColumn descricaoGridColumn;
     private System.Windows.Forms.Label label3;
-    private ELDETEC.Windows.Forms.WKTextBox descricaoTextBox;
+    private WK.Windows.Forms.WKTextBox descricaoTextBox;
     private System.Windows.Forms.Label label2;
-    private ELDETEC.Windows.Forms.WKTextBox novoCodigoTextBox;
-    private ELDETEC.Windows.Forms.WKTextBox codigoTextBox;
+    private WK.Windows.Forms.WKTextBox novoCodigoTextBox;
+    private WK.Windows.Forms.WKTextBox codigoTextBox;
     private System.Windows.Forms.Label label1;
     private System.Windows.Forms.Label label4;
     private ELDETEC.Radar.Folha.Windows.TipoGradeContabilComboBox tipoGradeComboBox;
-    private ELDETEC.Windows.Forms.WKGridColumn valorContabilGridColumn;
-    private ELDETEC.Windows.Forms.WKGridColumn codValorContabilGridColumn;
-    private ELDETEC.Windows.Forms.WKGridColumn classificarGridColumn;
-    private ELDETEC.Windows.Forms.WKGridColumn codClassificarGridColumn;
-    private ELDETEC.Windows.Forms.WKGridColumn filialGridColumn;
-    private ELDETEC.Windows.Forms.WKGridColumn codFilialGridColumn;
-    private ELDETEC.Windows.Forms.WKGridColumn debitoGridColumn;
-    private ELDETEC.Windows.Forms.WKGridColumn codDebitoGridColumn;
-    private ELDETEC.Windows.Forms.WKGridColumn creditoGridColumn;
-    private ELDETEC.Windows.Forms.WKGridColumn codCreditoGridColumn;
-    private ELDETEC.Windows.Forms.WKGridColumn historicoGridColumn;
-    private ELDETEC.Windows.Forms.WKGridColumn codHistoricoGridColumn;
+    private WK.Windows.Forms.WKGridColumn valorContabilGridColumn;
+    private WK.Windows.Forms.WKGridColumn codValorContabilGridColumn;
+    private WK.Windows.Forms.WKGridColumn classificarGridColumn;
+    private WK.Windows.Forms.WKGridColumn codClassificarGridColumn;
+    private WK.Windows.Forms.WKGridColumn filialGridColumn;
+    private WK.Windows.Forms.WKGridColumn codFilialGridColumn;
+    private WK.Windows.Forms.WKGridColumn debitoGridColumn;
+    private WK.Windows.Forms.WKGridColumn codDebitoGridColumn;
+    private WK.Windows.Forms.WKGridColumn creditoGridColumn;
+    private WK.Windows.Forms.WKGridColumn codCreditoGridColumn;
+    private WK.Windows.Forms.WKGridColumn historicoGridColumn;
+    private WK.Windows.Forms.WKGridColumn codHistoricoGridColumn;
     private System.ComponentModel.IContainer components;
     private System.Windows.Forms.MenuItem menuItem1;
     private System.Windows.Forms.MenuItem verificarInconsistenciasMenuItem;
     private System.Windows.Forms.ImageList imageList;
     private System.Windows.Forms.ToolBarButton consistenciasToolBarButton;
-    private ELDETEC.Windows.Forms.Command consistirGradeCommand;
+    private WK.Windows.Forms.Command consistirGradeCommand;
     private ELDETEC.Radar.Folha.Windows.LancamentosCNUserControl lancamentosCNUserControl;
     private System.Windows.Forms.MenuItem filtrarMenuItem;
 
@@ -223,16 +223,16 @@ namespace FPGrdCon {
     private void InitializeComponent() {
       components = new System.ComponentModel.Container();
       System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(MainForm));
-      this.wkGrid = new ELDETEC.Windows.Forms.WKGrid();
-      this.codigoGridColumn = new ELDETEC.Windows.Forms.WKGridColumn();
-      this.descricaoGridColumn = new ELDETEC.Windows.Forms.WKGridColumn();
+      this.wkGrid = new WK.Windows.Forms.WKGrid();
+      this.codigoGridColumn = new WK.Windows.Forms.WKGridColumn();
+      this.descricaoGridColumn = new WK.Windows.Forms.WKGridColumn();
       this.exibirConfigurarListaMenuItem = new System.Windows.Forms.MenuItem();
       this.exibirConfigurarListaPlaceHolderMenuItem = new System.Windows.Forms.MenuItem();
-      this.horzSplitter = new ELDETEC.Windows.Forms.WKSplitter();
+      this.horzSplitter = new WK.Windows.Forms.WKSplitter();
       this.radarToolBar = new ELDETEC.Radar.Windows.RadarToolBar();
       this.consistenciasToolBarButton = new System.Windows.Forms.ToolBarButton();
       this.radarCommandList = new ELDETEC.Radar.Windows.RadarCommandList(this.components);
-      this.consistirGradeCommand = new ELDETEC.Windows.Forms.Command(this.components);
+      this.consistirGradeCommand = new WK.Windows.Forms.Command(this.components);
       this.radarStatusBar = new ELDETEC.Radar.Windows.RadarStatusBar();
       this.okButton = new System.Windows.Forms.Button();
       this.cancelarButton = new System.Windows.Forms.Button();
@@ -264,30 +264,30 @@ namespace FPGrdCon {
       this.ajudaSobreMenuItem = new System.Windows.Forms.MenuItem();
       this.filtrarMenuItem = new System.Windows.Forms.MenuItem();
       this.label3 = new System.Windows.Forms.Label();
-      this.descricaoTextBox = new ELDETEC.Windows.Forms.WKTextBox();
+      this.descricaoTextBox = new WK.Windows.Forms.WKTextBox();
       this.label2 = new System.Windows.Forms.Label();
-      this.novoCodigoTextBox = new ELDETEC.Windows.Forms.WKTextBox();
-      this.codigoTextBox = new ELDETEC.Windows.Forms.WKTextBox();
+      this.novoCodigoTextBox = new WK.Windows.Forms.WKTextBox();
+      this.codigoTextBox = new WK.Windows.Forms.WKTextBox();
       this.label1 = new System.Windows.Forms.Label();
       this.label4 = new System.Windows.Forms.Label();
       this.tipoGradeComboBox = new ELDETEC.Radar.Folha.Windows.TipoGradeContabilComboBox();
       this.lancamentosCNUserControl = new ELDETEC.Radar.Folha.Windows.LancamentosCNUserControl();
-      this.valorContabilGridColumn = new ELDETEC.Windows.Forms.WKGridColumn();
-      this.codValorContabilGridColumn = new ELDETEC.Windows.Forms.WKGridColumn();
-      this.classificarGridColumn = new ELDETEC.Windows.Forms.WKGridColumn();
-      this.codClassificarGridColumn = new ELDETEC.Windows.Forms.WKGridColumn();
-      this.filialGridColumn = new ELDETEC.Windows.Forms.WKGridColumn();
-      this.codFilialGridColumn = new ELDETEC.Windows.Forms.WKGridColumn();
-      this.debitoGridColumn = new ELDETEC.Windows.Forms.WKGridColumn();
-      this.codDebitoGridColumn = new ELDETEC.Windows.Forms.WKGridColumn();
-      this.creditoGridColumn = new ELDETEC.Windows.Forms.WKGridColumn();
-      this.codCreditoGridColumn = new ELDETEC.Windows.Forms.WKGridColumn();
-      this.historicoGridColumn = new ELDETEC.Windows.Forms.WKGridColumn();
-      this.codHistoricoGridColumn = new ELDETEC.Windows.Forms.WKGridColumn();
+      this.valorContabilGridColumn = new WK.Windows.Forms.WKGridColumn();
+      this.codValorContabilGridColumn = new WK.Windows.Forms.WKGridColumn();
+      this.classificarGridColumn = new WK.Windows.Forms.WKGridColumn();
+      this.codClassificarGridColumn = new WK.Windows.Forms.WKGridColumn();
+      this.filialGridColumn = new WK.Windows.Forms.WKGridColumn();
+      this.codFilialGridColumn = new WK.Windows.Forms.WKGridColumn();
+      this.debitoGridColumn = new WK.Windows.Forms.WKGridColumn();
+      this.codDebitoGridColumn = new WK.Windows.Forms.WKGridColumn();
+      this.creditoGridColumn = new WK.Windows.Forms.WKGridColumn();
+      this.codCreditoGridColumn = new WK.Windows.Forms.WKGridColumn();
+      this.historicoGridColumn = new WK.Windows.Forms.WKGridColumn();
+      this.codHistoricoGridColumn = new WK.Windows.Forms.WKGridColumn();
       this.dataPanel = new System.Windows.Forms.Panel();
       this.mainMenu = new System.Windows.Forms.MainMenu(this.components);
-      this.formDataBinder = new ELDETEC.Windows.Forms.FormDataBinder();
-      this.formValidator = new ELDETEC.Windows.Forms.Validators.FormValidator();
+      this.formDataBinder = new WK.Windows.Forms.FormDataBinder();
+      this.formValidator = new WK.Windows.Forms.Validators.FormValidator();
      this.imageList = new System.Windows.Forms.ImageList(this.components);
       ((System.ComponentModel.ISupportInitialize)(this.wkGrid)).BeginInit();
       ((System.ComponentModel.ISupportInitialize)(this.radarCommandList)).BeginInit();
@@ -296,10 +296,10 @@ namespace FPGrdCon {
       // 
       // wkGrid
       // 
-      this.formDataBinder.SetBindActions(this.wkGrid, ELDETEC.Windows.Forms.DataBindActions.AfterDataModified);
-      this.formDataBinder.SetBindFormat(this.wkGrid, ELDETEC.Windows.Forms.DataBindFormat.None);
+      this.formDataBinder.SetBindActions(this.wkGrid, WK.Windows.Forms.DataBindActions.AfterDataModified);
+      this.formDataBinder.SetBindFormat(this.wkGrid, WK.Windows.Forms.DataBindFormat.None);
       this.formDataBinder.SetBindProperty(this.wkGrid, null);
-      this.wkGrid.Columns.AddRange(new ELDETEC.Windows.Forms.WKGridColumn[] {
+      this.wkGrid.Columns.AddRange(new WK.Windows.Forms.WKGridColumn[] {
             this.codigoGridColumn,
             this.descricaoGridColumn});
       this.radarCommandList.SetCommand(this.wkGrid, null);
@@ -337,8 +337,8 @@ namespace FPGrdCon {
       // 
       // horzSplitter
       // 
-      this.formDataBinder.SetBindActions(this.horzSplitter, ELDETEC.Windows.Forms.DataBindActions.AfterDataModified);
-      this.formDataBinder.SetBindFormat(this.horzSplitter, ELDETEC.Windows.Forms.DataBindFormat.None);
+      this.formDataBinder.SetBindActions(this.horzSplitter, WK.Windows.Forms.DataBindActions.AfterDataModified);
+      this.formDataBinder.SetBindFormat(this.horzSplitter, WK.Windows.Forms.DataBindFormat.None);
       this.formDataBinder.SetBindProperty(this.horzSplitter, null);
       this.radarCommandList.SetCommand(this.horzSplitter, null);
       this.horzSplitter.Dock = System.Windows.Forms.DockStyle.Top;
@@ -351,8 +351,8 @@ namespace FPGrdCon {
       // radarToolBar
       // 
       this.radarToolBar.Appearance = System.Windows.Forms.ToolBarAppearance.Flat;
-      this.formDataBinder.SetBindActions(this.radarToolBar, ELDETEC.Windows.Forms.DataBindActions.AfterDataModified);
-      this.formDataBinder.SetBindFormat(this.radarToolBar, ELDETEC.Windows.Forms.DataBindFormat.None);
+      this.formDataBinder.SetBindActions(this.radarToolBar, WK.Windows.Forms.DataBindActions.AfterDataModified);
+      this.formDataBinder.SetBindFormat(this.radarToolBar, WK.Windows.Forms.DataBindFormat.None);
       this.formDataBinder.SetBindProperty(this.radarToolBar, null);
       this.radarToolBar.Buttons.AddRange(new System.Windows.Forms.ToolBarButton[] {
             this.consistenciasToolBarButton});
@@ -373,7 +373,7 @@ namespace FPGrdCon {
       // 
       // radarCommandList
       // 
-      this.radarCommandList.Commands.AddRange(new ELDETEC.Windows.Forms.Command[] {
+      this.radarCommandList.Commands.AddRange(new WK.Windows.Forms.Command[] {
             this.consistirGradeCommand});
       this.radarCommandList.StatusBar = this.radarStatusBar;
       this.radarCommandList.ToolBar = this.radarToolBar;
@@ -383,12 +383,12 @@ namespace FPGrdCon {
       this.consistirGradeCommand.Description = "Verificar inconsistências na grade contábil";
       this.consistirGradeCommand.UpdateOnly = false;
       this.consistirGradeCommand.CommandExecute += new System.EventHandler(this.consistirGradeCommand_CommandExecute);
-      this.consistirGradeCommand.CommandUpdate += new ELDETEC.Windows.Forms.CommandUpdateEventHandler(this.consistirGradeCommand_CommandUpdate);
+      this.consistirGradeCommand.CommandUpdate += new WK.Windows.Forms.CommandUpdateEventHandler(this.consistirGradeCommand_CommandUpdate);
       // 
       // radarStatusBar
       // 
-      this.formDataBinder.SetBindActions(this.radarStatusBar, ELDETEC.Windows.Forms.DataBindActions.AfterDataModified);
-      this.formDataBinder.SetBindFormat(this.radarStatusBar, ELDETEC.Windows.Forms.DataBindFormat.None);
+      this.formDataBinder.SetBindActions(this.radarStatusBar, WK.Windows.Forms.DataBindActions.AfterDataModified);
+      this.formDataBinder.SetBindFormat(this.radarStatusBar, WK.Windows.Forms.DataBindFormat.None);
       this.formDataBinder.SetBindProperty(this.radarStatusBar, null);
       this.radarCommandList.SetCommand(this.radarStatusBar, null);
       this.radarStatusBar.ExibirFiltro = true;
@@ -401,8 +401,8 @@ namespace FPGrdCon {
       // okButton
       // 
       this.okButton.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Right)));
-      this.formDataBinder.SetBindActions(this.okButton, ELDETEC.Windows.Forms.DataBindActions.AfterDataModified);
-      this.formDataBinder.SetBindFormat(this.okButton, ELDETEC.Windows.Forms.DataBindFormat.None);
+      this.formDataBinder.SetBindActions(this.okButton, WK.Windows.Forms.DataBindActions.AfterDataModified);
+      this.formDataBinder.SetBindFormat(this.okButton, WK.Windows.Forms.DataBindFormat.None);
       this.formDataBinder.SetBindProperty(this.okButton, null);
       this.radarCommandList.SetCommand(this.okButton, null);
       this.okButton.Location = new System.Drawing.Point(496, 430);
@@ -415,8 +415,8 @@ namespace FPGrdCon {
       // cancelarButton
       // 
       this.cancelarButton.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Right)));
-      this.formDataBinder.SetBindActions(this.cancelarButton, ELDETEC.Windows.Forms.DataBindActions.AfterDataModified);
-      this.formDataBinder.SetBindFormat(this.cancelarButton, ELDETEC.Windows.Forms.DataBindFormat.None);
+      this.formDataBinder.SetBindActions(this.cancelarButton, WK.Windows.Forms.DataBindActions.AfterDataModified);
+      this.formDataBinder.SetBindFormat(this.cancelarButton, WK.Windows.Forms.DataBindFormat.None);
       this.formDataBinder.SetBindProperty(this.cancelarButton, null);
       this.cancelarButton.CausesValidation = false;
       this.radarCommandList.SetCommand(this.cancelarButton, null);
@@ -432,8 +432,8 @@ namespace FPGrdCon {
       // 
       this.acaoLabel.Anchor = ((System.Windows.Forms.AnchorStyles)(((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Left)
                   | System.Windows.Forms.AnchorStyles.Right)));
-      this.formDataBinder.SetBindActions(this.acaoLabel, ELDETEC.Windows.Forms.DataBindActions.AfterDataModified);
-      this.formDataBinder.SetBindFormat(this.acaoLabel, ELDETEC.Windows.Forms.DataBindFormat.None);
+      this.formDataBinder.SetBindActions(this.acaoLabel, WK.Windows.Forms.DataBindActions.AfterDataModified);
+      this.formDataBinder.SetBindFormat(this.acaoLabel, WK.Windows.Forms.DataBindFormat.None);
       this.formDataBinder.SetBindProperty(this.acaoLabel, null);
       this.radarCommandList.SetCommand(this.acaoLabel, null);
       this.acaoLabel.Location = new System.Drawing.Point(12, 8);
@@ -634,8 +634,8 @@ namespace FPGrdCon {
       // label3
       // 
       this.label3.AutoSize = true;
-      this.formDataBinder.SetBindActions(this.label3, ELDETEC.Windows.Forms.DataBindActions.AfterDataModified);
-      this.formDataBinder.SetBindFormat(this.label3, ELDETEC.Windows.Forms.DataBindFormat.None);
+      this.formDataBinder.SetBindActions(this.label3, WK.Windows.Forms.DataBindActions.AfterDataModified);
+      this.formDataBinder.SetBindFormat(this.label3, WK.Windows.Forms.DataBindFormat.None);
       this.formDataBinder.SetBindProperty(this.label3, null);
       this.radarCommandList.SetCommand(this.label3, null);
       this.label3.Location = new System.Drawing.Point(12, 62);
@@ -648,8 +648,8 @@ namespace FPGrdCon {
       // 
       this.descricaoTextBox.Anchor = ((System.Windows.Forms.AnchorStyles)(((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Left)
                   | System.Windows.Forms.AnchorStyles.Right)));
-      this.formDataBinder.SetBindActions(this.descricaoTextBox, ELDETEC.Windows.Forms.DataBindActions.AfterDataModified);
-      this.formDataBinder.SetBindFormat(this.descricaoTextBox, ELDETEC.Windows.Forms.DataBindFormat.None);
+      this.formDataBinder.SetBindActions(this.descricaoTextBox, WK.Windows.Forms.DataBindActions.AfterDataModified);
+      this.formDataBinder.SetBindFormat(this.descricaoTextBox, WK.Windows.Forms.DataBindFormat.None);
       this.formDataBinder.SetBindProperty(this.descricaoTextBox, "Descricao");
       this.radarCommandList.SetCommand(this.descricaoTextBox, null);
       this.descricaoTextBox.Location = new System.Drawing.Point(104, 59);
@@ -660,8 +660,8 @@ namespace FPGrdCon {
       // label2
       // 
       this.label2.AutoSize = true;
-      this.formDataBinder.SetBindActions(this.label2, ELDETEC.Windows.Forms.DataBindActions.AfterDataModified);
-      this.formDataBinder.SetBindFormat(this.label2, ELDETEC.Windows.Forms.DataBindFormat.None);
+      this.formDataBinder.SetBindActions(this.label2, WK.Windows.Forms.DataBindActions.AfterDataModified);
+      this.formDataBinder.SetBindFormat(this.label2, WK.Windows.Forms.DataBindFormat.None);
       this.formDataBinder.SetBindProperty(this.label2, null);
       this.radarCommandList.SetCommand(this.label2, null);
       this.label2.Location = new System.Drawing.Point(188, 39);
@@ -672,8 +672,8 @@ namespace FPGrdCon {
       // 
       // novoCodigoTextBox
       // 
-      this.formDataBinder.SetBindActions(this.novoCodigoTextBox, ELDETEC.Windows.Forms.DataBindActions.AfterDataModified);
-      this.formDataBinder.SetBindFormat(this.novoCodigoTextBox, ELDETEC.Windows.Forms.DataBindFormat.None);
+      this.formDataBinder.SetBindActions(this.novoCodigoTextBox, WK.Windows.Forms.DataBindActions.AfterDataModified);
+      this.formDataBinder.SetBindFormat(this.novoCodigoTextBox, WK.Windows.Forms.DataBindFormat.None);
       this.formDataBinder.SetBindProperty(this.novoCodigoTextBox, "Codigo");
       this.radarCommandList.SetCommand(this.novoCodigoTextBox, null);
       this.novoCodigoTextBox.Location = new System.Drawing.Point(285, 32);
@@ -685,8 +685,8 @@ namespace FPGrdCon {
       // 
       // codigoTextBox
       // 
-      this.formDataBinder.SetBindActions(this.codigoTextBox, ELDETEC.Windows.Forms.DataBindActions.AfterDataModified);
-      this.formDataBinder.SetBindFormat(this.codigoTextBox, ELDETEC.Windows.Forms.DataBindFormat.None);
+      this.formDataBinder.SetBindActions(this.codigoTextBox, WK.Windows.Forms.DataBindActions.AfterDataModified);
+      this.formDataBinder.SetBindFormat(this.codigoTextBox, WK.Windows.Forms.DataBindFormat.None);
       this.formDataBinder.SetBindProperty(this.codigoTextBox, "Codigo");
       this.radarCommandList.SetCommand(this.codigoTextBox, null);
       this.codigoTextBox.Location = new System.Drawing.Point(104, 32);
@@ -700,8 +700,8 @@ namespace FPGrdCon {
       // label1
       // 
       this.label1.AutoSize = true;
-      this.formDataBinder.SetBindActions(this.label1, ELDETEC.Windows.Forms.DataBindActions.AfterDataModified);
-      this.formDataBinder.SetBindFormat(this.label1, ELDETEC.Windows.Forms.DataBindFormat.None);
+      this.formDataBinder.SetBindActions(this.label1, WK.Windows.Forms.DataBindActions.AfterDataModified);
+      this.formDataBinder.SetBindFormat(this.label1, WK.Windows.Forms.DataBindFormat.None);
       this.formDataBinder.SetBindProperty(this.label1, null);
       this.radarCommandList.SetCommand(this.label1, null);
       this.label1.Location = new System.Drawing.Point(12, 39);
@@ -714,8 +714,8 @@ namespace FPGrdCon {
       // 
       this.label4.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Right)));
       this.label4.AutoSize = true;
-      this.formDataBinder.SetBindActions(this.label4, ELDETEC.Windows.Forms.DataBindActions.AfterDataModified);
-      this.formDataBinder.SetBindFormat(this.label4, ELDETEC.Windows.Forms.DataBindFormat.None);
+      this.formDataBinder.SetBindActions(this.label4, WK.Windows.Forms.DataBindActions.AfterDataModified);
+      this.formDataBinder.SetBindFormat(this.label4, WK.Windows.Forms.DataBindFormat.None);
       this.formDataBinder.SetBindProperty(this.label4, null);
       this.radarCommandList.SetCommand(this.label4, null);
       this.label4.Location = new System.Drawing.Point(392, 62);
@@ -729,8 +729,8 @@ namespace FPGrdCon {
       this.tipoGradeComboBox.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Right)));
       this.tipoGradeComboBox.AutoCompleteMode = System.Windows.Forms.AutoCompleteMode.Append;
       this.tipoGradeComboBox.AutoCompleteSource = System.Windows.Forms.AutoCompleteSource.ListItems;
-      this.formDataBinder.SetBindActions(this.tipoGradeComboBox, ELDETEC.Windows.Forms.DataBindActions.AfterDataModified);
-      this.formDataBinder.SetBindFormat(this.tipoGradeComboBox, ELDETEC.Windows.Forms.DataBindFormat.Enum);
+      this.formDataBinder.SetBindActions(this.tipoGradeComboBox, WK.Windows.Forms.DataBindActions.AfterDataModified);
+      this.formDataBinder.SetBindFormat(this.tipoGradeComboBox, WK.Windows.Forms.DataBindFormat.Enum);
       this.formDataBinder.SetBindProperty(this.tipoGradeComboBox, "Tipo");
       this.radarCommandList.SetCommand(this.tipoGradeComboBox, null);
       this.tipoGradeComboBox.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
@@ -748,8 +748,8 @@ namespace FPGrdCon {
       this.lancamentosCNUserControl.Anchor = (((((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Bottom) 
             | System.Windows.Forms.AnchorStyles.Left) 
             | System.Windows.Forms.AnchorStyles.Right)));
-      this.formDataBinder.SetBindActions(this.lancamentosCNUserControl, ELDETEC.Windows.Forms.DataBindActions.AfterDataModified);
-      this.formDataBinder.SetBindFormat(this.lancamentosCNUserControl, ELDETEC.Windows.Forms.DataBindFormat.None);
+      this.formDataBinder.SetBindActions(this.lancamentosCNUserControl, WK.Windows.Forms.DataBindActions.AfterDataModified);
+      this.formDataBinder.SetBindFormat(this.lancamentosCNUserControl, WK.Windows.Forms.DataBindFormat.None);
       this.formDataBinder.SetBindProperty(this.lancamentosCNUserControl, null);
       this.radarCommandList.SetCommand(this.lancamentosCNUserControl, null);
       this.lancamentosCNUserControl.Location = new System.Drawing.Point(6, 89);
@@ -866,8 +866,8 @@ namespace FPGrdCon {
       // MainForm
       // 
       this.AcceptButton = this.okButton;
-      this.formDataBinder.SetBindActions(this, ELDETEC.Windows.Forms.DataBindActions.AfterDataModified);
-      this.formDataBinder.SetBindFormat(this, ELDETEC.Windows.Forms.DataBindFormat.None);
+      this.formDataBinder.SetBindActions(this, WK.Windows.Forms.DataBindActions.AfterDataModified);
+      this.formDataBinder.SetBindFormat(this, WK.Windows.Forms.DataBindFormat.None);
       this.formDataBinder.SetBindProperty(this, null);
       this.CancelButton = this.cancelarButton;
       this.ClientSize = new System.Drawing.Size(659, 641);

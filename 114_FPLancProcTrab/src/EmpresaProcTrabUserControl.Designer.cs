@@ -19,29 +19,29 @@ namespace FPLancProcTrab
         {
             this.components = new System.ComponentModel.Container();
             this.referenciaLabel = new System.Windows.Forms.Label();
-            this.removerButton = new ELDETEC.Windows.Forms.WKButton();
-            this.alterarButton = new ELDETEC.Windows.Forms.WKButton();
-            this.adicionarButton = new ELDETEC.Windows.Forms.WKButton();
-            this.inicioReferenciaTextBox = new ELDETEC.Windows.Forms.DataTextBox();
-            this.empresaProcTrabGrid = new ELDETEC.Windows.Forms.WKGrid();
-            this.codigoReceitaGridColumn = new ELDETEC.Windows.Forms.WKGridColumn();
-            this.descricaoGridColumn = new ELDETEC.Windows.Forms.WKGridColumn();
-            this.valorGridColumn = new ELDETEC.Windows.Forms.WKGridColumn();
-            this.referenciaInicialGridColumn = new ELDETEC.Windows.Forms.WKGridColumn();
-            this.referenciaFinalGridColumn = new ELDETEC.Windows.Forms.WKGridColumn();
-            this.formValidator = new ELDETEC.Windows.Forms.Validators.FormValidator();
-            this.descricaoReclamTrabLabel = new ELDETEC.Windows.Forms.WKToolTipLabel(this.components);
-            this.valorCustomValidator = new ELDETEC.Windows.Forms.Validators.CustomValidator();
-            this.valorTextBox = new ELDETEC.Windows.Forms.WKValorTextBox();
-            this.referenciaCustomValidator = new ELDETEC.Windows.Forms.Validators.CustomValidator();
-            this.empresaProcTrabCustomValidator = new ELDETEC.Windows.Forms.Validators.CustomValidator();
-            this.itensEditor = new ELDETEC.Windows.Forms.ItensEditor();
+            this.removerButton = new WK.Windows.Forms.WKButton();
+            this.alterarButton = new WK.Windows.Forms.WKButton();
+            this.adicionarButton = new WK.Windows.Forms.WKButton();
+            this.inicioReferenciaTextBox = new WK.Windows.Forms.DataTextBox();
+            this.empresaProcTrabGrid = new WK.Windows.Forms.WKGrid();
+            this.codigoReceitaGridColumn = new WK.Windows.Forms.WKGridColumn();
+            this.descricaoGridColumn = new WK.Windows.Forms.WKGridColumn();
+            this.valorGridColumn = new WK.Windows.Forms.WKGridColumn();
+            this.referenciaInicialGridColumn = new WK.Windows.Forms.WKGridColumn();
+            this.referenciaFinalGridColumn = new WK.Windows.Forms.WKGridColumn();
+            this.formValidator = new WK.Windows.Forms.Validators.FormValidator();
+            this.descricaoReclamTrabLabel = new WK.Windows.Forms.WKToolTipLabel(this.components);
+            this.valorCustomValidator = new WK.Windows.Forms.Validators.CustomValidator();
+            this.valorTextBox = new WK.Windows.Forms.WKValorTextBox();
+            this.referenciaCustomValidator = new WK.Windows.Forms.Validators.CustomValidator();
+            this.empresaProcTrabCustomValidator = new WK.Windows.Forms.Validators.CustomValidator();
+            this.itensEditor = new WK.Windows.Forms.ItensEditor();
             this.aLabel = new System.Windows.Forms.Label();
-            this.terminoReferenciaTextBox = new ELDETEC.Windows.Forms.DataTextBox();
+            this.terminoReferenciaTextBox = new WK.Windows.Forms.DataTextBox();
             this.valorLabel = new System.Windows.Forms.Label();
             this.reclamTrabLabel = new System.Windows.Forms.Label();
             this.reclamTrabTextBox = new ELDETEC.Radar.Folha.Windows.ReclamatoriaTrabalhistaTextBox();
-            this.reclamTrabCustomValidator = new ELDETEC.Windows.Forms.Validators.CustomValidator();
+            this.reclamTrabCustomValidator = new WK.Windows.Forms.Validators.CustomValidator();
             ((System.ComponentModel.ISupportInitialize)(this.empresaProcTrabGrid)).BeginInit();
             this.SuspendLayout();
             // 
@@ -93,14 +93,14 @@ namespace FPLancProcTrab
             this.inicioReferenciaTextBox.Size = new System.Drawing.Size(89, 20);
             this.inicioReferenciaTextBox.TabIndex = 7;
             this.inicioReferenciaTextBox.Text = "00/0000";
-            this.inicioReferenciaTextBox.Tipo = ELDETEC.Windows.Forms.TipoDataTextBox.MesAno;
+            this.inicioReferenciaTextBox.Tipo = WK.Windows.Forms.TipoDataTextBox.MesAno;
             // 
             // empresaProcTrabGrid
             // 
             this.empresaProcTrabGrid.Anchor = ((System.Windows.Forms.AnchorStyles)((((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Bottom)
             | System.Windows.Forms.AnchorStyles.Left)
             | System.Windows.Forms.AnchorStyles.Right)));
-            this.empresaProcTrabGrid.Columns.AddRange(new ELDETEC.Windows.Forms.WKGridColumn[] {
+            this.empresaProcTrabGrid.Columns.AddRange(new WK.Windows.Forms.WKGridColumn[] {
             this.codigoReceitaGridColumn,
             this.descricaoGridColumn,
             this.valorGridColumn,
@@ -110,7 +110,7 @@ namespace FPLancProcTrab
             this.empresaProcTrabGrid.Name = "empresaProcTrabGrid";
             this.empresaProcTrabGrid.Size = new System.Drawing.Size(537, 171);
             this.empresaProcTrabGrid.TabIndex = 0;
-            this.empresaProcTrabGrid.LoadCellStyle += new ELDETEC.Windows.Forms.LoadCellStyleEventHandler(this.empresaProcTrabGrid_LoadCellStyle);
+            this.empresaProcTrabGrid.LoadCellStyle += new WK.Windows.Forms.LoadCellStyleEventHandler(this.empresaProcTrabGrid_LoadCellStyle);
             // 
             // codigoReceitaGridColumn
             // 
@@ -146,7 +146,7 @@ namespace FPLancProcTrab
             // 
             // formValidator
             // 
-            this.formValidator.Validators.AddRange(new ELDETEC.Windows.Forms.Validators.BaseValidator[] {
+            this.formValidator.Validators.AddRange(new WK.Windows.Forms.Validators.BaseValidator[] {
             this.reclamTrabCustomValidator,
             this.valorCustomValidator,
             this.referenciaCustomValidator,
@@ -168,7 +168,7 @@ namespace FPLancProcTrab
             this.valorCustomValidator.CustomMessage = false;
             this.valorCustomValidator.Enabled = true;
             this.valorCustomValidator.ErrorMessage = "O campo \"Valor\" deve ser informado";
-            this.valorCustomValidator.CustomValidation += new ELDETEC.Windows.Forms.Validators.CustomValidationEventHandler(this.valorCustomValidator_CustomValidation);
+            this.valorCustomValidator.CustomValidation += new WK.Windows.Forms.Validators.CustomValidationEventHandler(this.valorCustomValidator_CustomValidation);
             // 
             // valorTextBox
             // 
@@ -188,7 +188,7 @@ namespace FPLancProcTrab
             this.referenciaCustomValidator.CustomMessage = false;
             this.referenciaCustomValidator.Enabled = true;
             this.referenciaCustomValidator.ErrorMessage = "A Referencia deve estar dentro do período.";
-            this.referenciaCustomValidator.CustomValidation += new ELDETEC.Windows.Forms.Validators.CustomValidationEventHandler(this.referenciaCustomValidator_CustomValidation);
+            this.referenciaCustomValidator.CustomValidation += new WK.Windows.Forms.Validators.CustomValidationEventHandler(this.referenciaCustomValidator_CustomValidation);
             // 
             // empresaProcTrabCustomValidator
             // 
@@ -196,7 +196,7 @@ namespace FPLancProcTrab
             this.empresaProcTrabCustomValidator.CustomMessage = false;
             this.empresaProcTrabCustomValidator.Enabled = true;
             this.empresaProcTrabCustomValidator.ErrorMessage = "Já existe uma Reclamatória Trabalhista com estes dados informados.";
-            this.empresaProcTrabCustomValidator.CustomValidation += new ELDETEC.Windows.Forms.Validators.CustomValidationEventHandler(this.empresaProcTrabCustomValidator_CustomValidation);
+            this.empresaProcTrabCustomValidator.CustomValidation += new WK.Windows.Forms.Validators.CustomValidationEventHandler(this.empresaProcTrabCustomValidator_CustomValidation);
             // 
             // itensEditor
             // 
@@ -205,7 +205,7 @@ namespace FPLancProcTrab
             this.itensEditor.Grid = this.empresaProcTrabGrid;
             this.itensEditor.RemoverButton = this.removerButton;
             this.itensEditor.TipoDadoEdicao = typeof(ELDETEC.Radar.Folha.Objetos.EmpresaProcessoTrabalhista);
-            this.itensEditor.Acao += new ELDETEC.Windows.Forms.ItensEditorEventHandler(this.itensEditor_Acao);
+            this.itensEditor.Acao += new WK.Windows.Forms.ItensEditorEventHandler(this.itensEditor_Acao);
             // 
             // aLabel
             // 
@@ -225,7 +225,7 @@ namespace FPLancProcTrab
             this.terminoReferenciaTextBox.Size = new System.Drawing.Size(89, 20);
             this.terminoReferenciaTextBox.TabIndex = 9;
             this.terminoReferenciaTextBox.Text = "00/0000";
-            this.terminoReferenciaTextBox.Tipo = ELDETEC.Windows.Forms.TipoDataTextBox.MesAno;
+            this.terminoReferenciaTextBox.Tipo = WK.Windows.Forms.TipoDataTextBox.MesAno;
             // 
             // valorLabel
             // 
@@ -263,7 +263,7 @@ namespace FPLancProcTrab
             this.reclamTrabCustomValidator.CustomMessage = false;
             this.reclamTrabCustomValidator.Enabled = true;
             this.reclamTrabCustomValidator.ErrorMessage = "O campo \"Código da Receita\" deve ser informado";
-            this.reclamTrabCustomValidator.CustomValidation += new ELDETEC.Windows.Forms.Validators.CustomValidationEventHandler(this.reclamTrabCustomValidator_CustomValidation);
+            this.reclamTrabCustomValidator.CustomValidation += new WK.Windows.Forms.Validators.CustomValidationEventHandler(this.reclamTrabCustomValidator_CustomValidation);
             // 
             // EmpresaProcTrabUserControl
             // 
@@ -292,29 +292,29 @@ namespace FPLancProcTrab
 
         #endregion
 
-        private ELDETEC.Windows.Forms.WKGrid empresaProcTrabGrid;
-        private ELDETEC.Windows.Forms.DataTextBox inicioReferenciaTextBox;
+        private WK.Windows.Forms.WKGrid empresaProcTrabGrid;
+        private WK.Windows.Forms.DataTextBox inicioReferenciaTextBox;
         private System.Windows.Forms.Label referenciaLabel;
-        private ELDETEC.Windows.Forms.WKButton adicionarButton;
-        private ELDETEC.Windows.Forms.WKButton alterarButton;
-        private ELDETEC.Windows.Forms.WKButton removerButton;
-        private ELDETEC.Windows.Forms.ItensEditor itensEditor;
-        private ELDETEC.Windows.Forms.WKGridColumn codigoReceitaGridColumn;
-        private ELDETEC.Windows.Forms.WKGridColumn descricaoGridColumn;
-        private ELDETEC.Windows.Forms.WKGridColumn valorGridColumn;
-        private ELDETEC.Windows.Forms.WKGridColumn referenciaInicialGridColumn;
-        private ELDETEC.Windows.Forms.WKGridColumn referenciaFinalGridColumn;
-        private ELDETEC.Windows.Forms.Validators.FormValidator formValidator;
-        private ELDETEC.Windows.Forms.Validators.CustomValidator reclamTrabCustomValidator;
-        private ELDETEC.Windows.Forms.Validators.CustomValidator valorCustomValidator;
-        private ELDETEC.Windows.Forms.Validators.CustomValidator referenciaCustomValidator;
-        private ELDETEC.Windows.Forms.Validators.CustomValidator empresaProcTrabCustomValidator;
+        private WK.Windows.Forms.WKButton adicionarButton;
+        private WK.Windows.Forms.WKButton alterarButton;
+        private WK.Windows.Forms.WKButton removerButton;
+        private WK.Windows.Forms.ItensEditor itensEditor;
+        private WK.Windows.Forms.WKGridColumn codigoReceitaGridColumn;
+        private WK.Windows.Forms.WKGridColumn descricaoGridColumn;
+        private WK.Windows.Forms.WKGridColumn valorGridColumn;
+        private WK.Windows.Forms.WKGridColumn referenciaInicialGridColumn;
+        private WK.Windows.Forms.WKGridColumn referenciaFinalGridColumn;
+        private WK.Windows.Forms.Validators.FormValidator formValidator;
+        private WK.Windows.Forms.Validators.CustomValidator reclamTrabCustomValidator;
+        private WK.Windows.Forms.Validators.CustomValidator valorCustomValidator;
+        private WK.Windows.Forms.Validators.CustomValidator referenciaCustomValidator;
+        private WK.Windows.Forms.Validators.CustomValidator empresaProcTrabCustomValidator;
         private System.Windows.Forms.Label aLabel;
-        private ELDETEC.Windows.Forms.DataTextBox terminoReferenciaTextBox;
+        private WK.Windows.Forms.DataTextBox terminoReferenciaTextBox;
         private System.Windows.Forms.Label valorLabel;
         private ELDETEC.Radar.Folha.Windows.ReclamatoriaTrabalhistaTextBox reclamTrabTextBox;
-        private ELDETEC.Windows.Forms.WKToolTipLabel descricaoReclamTrabLabel;
+        private WK.Windows.Forms.WKToolTipLabel descricaoReclamTrabLabel;
         private System.Windows.Forms.Label reclamTrabLabel;
-        private ELDETEC.Windows.Forms.WKValorTextBox valorTextBox;
+        private WK.Windows.Forms.WKValorTextBox valorTextBox;
     }
 }

@@ -17,21 +17,21 @@ namespace FPLancProcTrab
 
         private void InitializeComponent()
         {
-            this.inssFgtsProcTrabGrid = new ELDETEC.Windows.Forms.WKGrid();
-            this.referenciaGridColumn = new ELDETEC.Windows.Forms.WKGridColumn();
-            this.dataPagamentoGridColumn = new ELDETEC.Windows.Forms.WKGridColumn();
-            this.baseInssGridColumn = new ELDETEC.Windows.Forms.WKGridColumn();
-            this.baseInssAcumuladoGridColumn = new ELDETEC.Windows.Forms.WKGridColumn();
-            this.inssGridColumn = new ELDETEC.Windows.Forms.WKGridColumn();
-            this.baseInss13GridColumn = new ELDETEC.Windows.Forms.WKGridColumn();
-            this.baseInss13AcumuladoGridColumn = new ELDETEC.Windows.Forms.WKGridColumn();
-            this.inss13GridColumn = new ELDETEC.Windows.Forms.WKGridColumn();
-            this.baseFgtsGridColumn = new ELDETEC.Windows.Forms.WKGridColumn();
-            this.fgtsGridColumn = new ELDETEC.Windows.Forms.WKGridColumn();
-            this.baseFgts13GridColumn = new ELDETEC.Windows.Forms.WKGridColumn();
-            this.fgts13GridColumn = new ELDETEC.Windows.Forms.WKGridColumn();
-            this.baseInssAnteriorGridColumn = new ELDETEC.Windows.Forms.WKGridColumn();
-            this.categoriaeSocialGridColumn = new ELDETEC.Windows.Forms.WKGridColumn();
+            this.inssFgtsProcTrabGrid = new WK.Windows.Forms.WKGrid();
+            this.referenciaGridColumn = new WK.Windows.Forms.WKGridColumn();
+            this.dataPagamentoGridColumn = new WK.Windows.Forms.WKGridColumn();
+            this.baseInssGridColumn = new WK.Windows.Forms.WKGridColumn();
+            this.baseInssAcumuladoGridColumn = new WK.Windows.Forms.WKGridColumn();
+            this.inssGridColumn = new WK.Windows.Forms.WKGridColumn();
+            this.baseInss13GridColumn = new WK.Windows.Forms.WKGridColumn();
+            this.baseInss13AcumuladoGridColumn = new WK.Windows.Forms.WKGridColumn();
+            this.inss13GridColumn = new WK.Windows.Forms.WKGridColumn();
+            this.baseFgtsGridColumn = new WK.Windows.Forms.WKGridColumn();
+            this.fgtsGridColumn = new WK.Windows.Forms.WKGridColumn();
+            this.baseFgts13GridColumn = new WK.Windows.Forms.WKGridColumn();
+            this.fgts13GridColumn = new WK.Windows.Forms.WKGridColumn();
+            this.baseInssAnteriorGridColumn = new WK.Windows.Forms.WKGridColumn();
+            this.categoriaeSocialGridColumn = new WK.Windows.Forms.WKGridColumn();
             this.descricaoVerbaLabel = new System.Windows.Forms.Label();
             ((System.ComponentModel.ISupportInitialize)(this.inssFgtsProcTrabGrid)).BeginInit();
             this.SuspendLayout();
@@ -41,7 +41,7 @@ namespace FPLancProcTrab
             this.inssFgtsProcTrabGrid.Anchor = ((System.Windows.Forms.AnchorStyles)((((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Bottom)
             | System.Windows.Forms.AnchorStyles.Left)
             | System.Windows.Forms.AnchorStyles.Right)));
-            this.inssFgtsProcTrabGrid.Columns.AddRange(new ELDETEC.Windows.Forms.WKGridColumn[] {
+            this.inssFgtsProcTrabGrid.Columns.AddRange(new WK.Windows.Forms.WKGridColumn[] {
             this.referenciaGridColumn,
             this.dataPagamentoGridColumn,
             this.baseInssGridColumn,
@@ -60,7 +60,7 @@ namespace FPLancProcTrab
             this.inssFgtsProcTrabGrid.Name = "inssFgtsProcTrabGrid";
             this.inssFgtsProcTrabGrid.Size = new System.Drawing.Size(537, 293);
             this.inssFgtsProcTrabGrid.TabIndex = 0;
-            this.inssFgtsProcTrabGrid.LoadCellStyle += new ELDETEC.Windows.Forms.LoadCellStyleEventHandler(this.inssFgtsProcTrabGrid_LoadCellStyle);
+            this.inssFgtsProcTrabGrid.LoadCellStyle += new WK.Windows.Forms.LoadCellStyleEventHandler(this.inssFgtsProcTrabGrid_LoadCellStyle);
             // 
             // referenciaGridColumn
             // 
@@ -173,21 +173,21 @@ namespace FPLancProcTrab
 
         #endregion
 
-        private ELDETEC.Windows.Forms.WKGrid inssFgtsProcTrabGrid;
+        private WK.Windows.Forms.WKGrid inssFgtsProcTrabGrid;
         private System.Windows.Forms.Label descricaoVerbaLabel;
-        private ELDETEC.Windows.Forms.WKGridColumn referenciaGridColumn;
-        private ELDETEC.Windows.Forms.WKGridColumn baseInssGridColumn;
-        private ELDETEC.Windows.Forms.WKGridColumn baseInssAcumuladoGridColumn;
-        private ELDETEC.Windows.Forms.WKGridColumn inssGridColumn;
-        private ELDETEC.Windows.Forms.WKGridColumn baseInss13GridColumn;
-        private ELDETEC.Windows.Forms.WKGridColumn baseInss13AcumuladoGridColumn;
-        private ELDETEC.Windows.Forms.WKGridColumn inss13GridColumn;
-        private ELDETEC.Windows.Forms.WKGridColumn baseFgtsGridColumn;
-        private ELDETEC.Windows.Forms.WKGridColumn fgtsGridColumn;
-        private ELDETEC.Windows.Forms.WKGridColumn baseFgts13GridColumn;
-        private ELDETEC.Windows.Forms.WKGridColumn fgts13GridColumn;
-        private ELDETEC.Windows.Forms.WKGridColumn baseInssAnteriorGridColumn;
-        private ELDETEC.Windows.Forms.WKGridColumn categoriaeSocialGridColumn;
-        private ELDETEC.Windows.Forms.WKGridColumn dataPagamentoGridColumn;
+        private WK.Windows.Forms.WKGridColumn referenciaGridColumn;
+        private WK.Windows.Forms.WKGridColumn baseInssGridColumn;
+        private WK.Windows.Forms.WKGridColumn baseInssAcumuladoGridColumn;
+        private WK.Windows.Forms.WKGridColumn inssGridColumn;
+        private WK.Windows.Forms.WKGridColumn baseInss13GridColumn;
+        private WK.Windows.Forms.WKGridColumn baseInss13AcumuladoGridColumn;
+        private WK.Windows.Forms.WKGridColumn inss13GridColumn;
+        private WK.Windows.Forms.WKGridColumn baseFgtsGridColumn;
+        private WK.Windows.Forms.WKGridColumn fgtsGridColumn;
+        private WK.Windows.Forms.WKGridColumn baseFgts13GridColumn;
+        private WK.Windows.Forms.WKGridColumn fgts13GridColumn;
+        private WK.Windows.Forms.WKGridColumn baseInssAnteriorGridColumn;
+        private WK.Windows.Forms.WKGridColumn categoriaeSocialGridColumn;
+        private WK.Windows.Forms.WKGridColumn dataPagamentoGridColumn;
     }
 }

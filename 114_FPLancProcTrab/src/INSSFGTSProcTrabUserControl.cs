@@ -1,8 +1,8 @@
 using System.Collections.Generic;
 using System.Windows.Forms;
-using ELDETEC;
+using WK;
 using ELDETEC.Radar.Folha.Objetos;
-using ELDETEC.Windows.Forms;
+using WK.Windows.Forms;
 using ELDETEC.Radar.Objetos;
 
 namespace FPLancProcTrab
@@ -29,7 +29,7 @@ namespace FPLancProcTrab
         {
             // A null argument is replaced with an empty list, so the grid is always bound to a
             // list.
-            inssFgtsProcTrabGrid.DataSource = inssFgtsProcTrab ?? new List<INSSFGTSProcessoTrabalhista>();
+            inssFgtsProcTrabGrid.DataSource = (System.Collections.IList)(inssFgtsProcTrab ?? new List<INSSFGTSProcessoTrabalhista>());
             inssFgtsProcTrabGrid.Reload();
         }
 

@@ -17,16 +17,16 @@ namespace FPLancProcTrab
 
         private void InitializeComponent()
         {
-            this.IRRFProcTrabGrid = new ELDETEC.Windows.Forms.WKGrid();
-            this.datapagamentoGridColumn = new ELDETEC.Windows.Forms.WKGridColumn();
-            this.baseIRRFGridColumn = new ELDETEC.Windows.Forms.WKGridColumn();
-            this.IRRFGridColumn = new ELDETEC.Windows.Forms.WKGridColumn();
-            this.baseIRRF13GridColumn = new ELDETEC.Windows.Forms.WKGridColumn();
-            this.IRRF13GridColumn = new ELDETEC.Windows.Forms.WKGridColumn();
-            this.baseIRRFRRAGridColumn = new ELDETEC.Windows.Forms.WKGridColumn();
-            this.baseIRRF13RRAGridColumn = new ELDETEC.Windows.Forms.WKGridColumn();
-            this.IRRFRRAGridColumn = new ELDETEC.Windows.Forms.WKGridColumn();
-            this.mesesRRAGridColumn = new ELDETEC.Windows.Forms.WKGridColumn();
+            this.IRRFProcTrabGrid = new WK.Windows.Forms.WKGrid();
+            this.datapagamentoGridColumn = new WK.Windows.Forms.WKGridColumn();
+            this.baseIRRFGridColumn = new WK.Windows.Forms.WKGridColumn();
+            this.IRRFGridColumn = new WK.Windows.Forms.WKGridColumn();
+            this.baseIRRF13GridColumn = new WK.Windows.Forms.WKGridColumn();
+            this.IRRF13GridColumn = new WK.Windows.Forms.WKGridColumn();
+            this.baseIRRFRRAGridColumn = new WK.Windows.Forms.WKGridColumn();
+            this.baseIRRF13RRAGridColumn = new WK.Windows.Forms.WKGridColumn();
+            this.IRRFRRAGridColumn = new WK.Windows.Forms.WKGridColumn();
+            this.mesesRRAGridColumn = new WK.Windows.Forms.WKGridColumn();
             this.descricaoVerbaLabel = new System.Windows.Forms.Label();
             ((System.ComponentModel.ISupportInitialize)(this.IRRFProcTrabGrid)).BeginInit();
             this.SuspendLayout();
@@ -36,7 +36,7 @@ namespace FPLancProcTrab
             this.IRRFProcTrabGrid.Anchor = ((System.Windows.Forms.AnchorStyles)((((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Bottom)
             | System.Windows.Forms.AnchorStyles.Left)
             | System.Windows.Forms.AnchorStyles.Right)));
-            this.IRRFProcTrabGrid.Columns.AddRange(new ELDETEC.Windows.Forms.WKGridColumn[] {
+            this.IRRFProcTrabGrid.Columns.AddRange(new WK.Windows.Forms.WKGridColumn[] {
             this.datapagamentoGridColumn,
             this.baseIRRFGridColumn,
             this.IRRFGridColumn,
@@ -50,7 +50,7 @@ namespace FPLancProcTrab
             this.IRRFProcTrabGrid.Name = "IRRFProcTrabGrid";
             this.IRRFProcTrabGrid.Size = new System.Drawing.Size(1014, 397);
             this.IRRFProcTrabGrid.TabIndex = 0;
-            this.IRRFProcTrabGrid.LoadCellStyle += new ELDETEC.Windows.Forms.LoadCellStyleEventHandler(this.IRRFProcTrabGrid_LoadCellStyle);
+            this.IRRFProcTrabGrid.LoadCellStyle += new WK.Windows.Forms.LoadCellStyleEventHandler(this.IRRFProcTrabGrid_LoadCellStyle);
             // 
             // datapagamentoGridColumn
             // 
@@ -133,16 +133,16 @@ namespace FPLancProcTrab
 
         #endregion
 
-        private ELDETEC.Windows.Forms.WKGrid IRRFProcTrabGrid;
+        private WK.Windows.Forms.WKGrid IRRFProcTrabGrid;
         private System.Windows.Forms.Label descricaoVerbaLabel;
-        private ELDETEC.Windows.Forms.WKGridColumn datapagamentoGridColumn;
-        private ELDETEC.Windows.Forms.WKGridColumn baseIRRFGridColumn;
-        private ELDETEC.Windows.Forms.WKGridColumn IRRFGridColumn;
-        private ELDETEC.Windows.Forms.WKGridColumn baseIRRF13GridColumn;
-        private ELDETEC.Windows.Forms.WKGridColumn IRRF13GridColumn;
-        private ELDETEC.Windows.Forms.WKGridColumn baseIRRFRRAGridColumn;
-        private ELDETEC.Windows.Forms.WKGridColumn baseIRRF13RRAGridColumn;
-        private ELDETEC.Windows.Forms.WKGridColumn IRRFRRAGridColumn;
-        private ELDETEC.Windows.Forms.WKGridColumn mesesRRAGridColumn;
+        private WK.Windows.Forms.WKGridColumn datapagamentoGridColumn;
+        private WK.Windows.Forms.WKGridColumn baseIRRFGridColumn;
+        private WK.Windows.Forms.WKGridColumn IRRFGridColumn;
+        private WK.Windows.Forms.WKGridColumn baseIRRF13GridColumn;
+        private WK.Windows.Forms.WKGridColumn IRRF13GridColumn;
+        private WK.Windows.Forms.WKGridColumn baseIRRFRRAGridColumn;
+        private WK.Windows.Forms.WKGridColumn baseIRRF13RRAGridColumn;
+        private WK.Windows.Forms.WKGridColumn IRRFRRAGridColumn;
+        private WK.Windows.Forms.WKGridColumn mesesRRAGridColumn;
     }
 }

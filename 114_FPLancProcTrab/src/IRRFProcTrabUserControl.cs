@@ -1,8 +1,8 @@
 using System.Collections.Generic;
 using System.Windows.Forms;
-using ELDETEC;
+using WK;
 using ELDETEC.Radar.Folha.Objetos;
-using ELDETEC.Windows.Forms;
+using WK.Windows.Forms;
 
 namespace FPLancProcTrab
 {
@@ -28,7 +28,7 @@ namespace FPLancProcTrab
         {
             // A null argument is replaced with an empty list, so the grid is always bound to a
             // list.
-            IRRFProcTrabGrid.DataSource = irrfProcTrab ?? new List<IRRFProcessoTrabalhista>();
+            IRRFProcTrabGrid.DataSource = (System.Collections.IList)(irrfProcTrab ?? new List<IRRFProcessoTrabalhista>());
             IRRFProcTrabGrid.Reload();
         }
 

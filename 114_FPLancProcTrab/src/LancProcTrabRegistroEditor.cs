@@ -5,14 +5,15 @@ namespace FPLancProcTrab
 	using System.Collections.Generic;
 	using System.Text;
 	using System.Windows.Forms;
-	using ELDETEC;
+	using WK;
 	using ELDETEC.Radar;
 	using ELDETEC.Radar.Biz;
 	using ELDETEC.Radar.Folha.Biz;
 	using ELDETEC.Radar.Folha.Objetos;
 	using ELDETEC.Radar.Objetos;
 	using ELDETEC.Radar.Windows;
-	using ELDETEC.Windows.Forms;
+	using TipoProcessoLog = ELDETEC.Radar.Integracao.Radar.RadarLog.TipoProcessoLog;
+	using WK.Windows.Forms;
 
 	#region classe LancProcTrabRegistroEditor
 
@@ -339,7 +340,7 @@ namespace FPLancProcTrab
 		/// </summary>
 		private void OnGravaRegistros(Object sender, RegistroEventArgs e)
 		{
-			ELDETEC.Windows.Forms.RegistroCollection regCol = new ELDETEC.Windows.Forms.RegistroCollection();
+			WK.Windows.Forms.RegistroCollection regCol = new WK.Windows.Forms.RegistroCollection();
 			Object[] editados = e.Registros.GetEditados();
 			Object[] iniciais = e.Registros.GetIniciais();
 			for (int i = 0; i < editados.Length; i++)
@@ -347,7 +348,7 @@ namespace FPLancProcTrab
 				LancamentoProcessoTrabalhista ed = editados[i] as LancamentoProcessoTrabalhista;
 				LancamentoProcessoTrabalhista ini = iniciais[i] as LancamentoProcessoTrabalhista;
 				LancamentoProcessoTrabalhistaBiz.Grava(ref ed);
-				regCol.Add(new ELDETEC.Windows.Forms.Registro(ini, ed));
+				regCol.Add(new WK.Windows.Forms.Registro(ini, ed));
 			}
 			e.Registros.Clear();
 			e.Registros.AddRange(regCol);

@@ -20,9 +20,9 @@ namespace FPLancProcTrab
                     components.Dispose();
                 }
                 ELDETEC.Radar.RadarInstance.InicializouEmpresa -= new ELDETEC.Radar.EmpresaEventHandler(OnInicializouEmpresa);
-                Editor.MostraRegistros -= new ELDETEC.Windows.Forms.RegistroEventHandler(OnMostraRegistros);
-                Editor.RecuperaRegistros -= new ELDETEC.Windows.Forms.RegistroEventHandler(OnRecuperaRegistros);
-                Editor.RegistrosGravados -= new ELDETEC.Windows.Forms.RegistroEventHandler(OnRegistrosGravados);
+                Editor.MostraRegistros -= new WK.Windows.Forms.RegistroEventHandler(OnMostraRegistros);
+                Editor.RecuperaRegistros -= new WK.Windows.Forms.RegistroEventHandler(OnRecuperaRegistros);
+                Editor.RegistrosGravados -= new WK.Windows.Forms.RegistroEventHandler(OnRegistrosGravados);
             }
             base.Dispose(disposing);
         }
@@ -37,14 +37,14 @@ namespace FPLancProcTrab
         {
             this.components = new System.ComponentModel.Container();
             System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(MainForm));
-            this.lancProcessosTrabalhistasGrid = new ELDETEC.Windows.Forms.WKGrid();
-            this.codigoProcTrabGridColumn = new ELDETEC.Windows.Forms.WKGridColumn();
-            this.descricaoProcessoGridColumn = new ELDETEC.Windows.Forms.WKGridColumn();
-            this.empregadoTerceiroGridColumn = new ELDETEC.Windows.Forms.WKGridColumn();
-            this.periodoGridColumn = new ELDETEC.Windows.Forms.WKGridColumn();
+            this.lancProcessosTrabalhistasGrid = new WK.Windows.Forms.WKGrid();
+            this.codigoProcTrabGridColumn = new WK.Windows.Forms.WKGridColumn();
+            this.descricaoProcessoGridColumn = new WK.Windows.Forms.WKGridColumn();
+            this.empregadoTerceiroGridColumn = new WK.Windows.Forms.WKGridColumn();
+            this.periodoGridColumn = new WK.Windows.Forms.WKGridColumn();
             this.exibirConfigurarListaMenuItem = new System.Windows.Forms.MenuItem();
             this.exibirConfigurarListaPlaceHolderMenuItem = new System.Windows.Forms.MenuItem();
-            this.horzSplitter = new ELDETEC.Windows.Forms.WKSplitter();
+            this.horzSplitter = new WK.Windows.Forms.WKSplitter();
             this.radarToolBar = new ELDETEC.Radar.Windows.RadarToolBar();
             this.radarCommandList = new ELDETEC.Radar.Windows.RadarCommandList(this.components);
             this.radarStatusBar = new ELDETEC.Radar.Windows.RadarStatusBar();
@@ -74,7 +74,7 @@ namespace FPLancProcTrab
             this.ajudaConteudoIndiceMenuItem = new System.Windows.Forms.MenuItem();
             this.separator5MenuItem = new System.Windows.Forms.MenuItem();
             this.ajudaSobreMenuItem = new System.Windows.Forms.MenuItem();
-            this.wkTabControl = new ELDETEC.Windows.Forms.WKTabControl();
+            this.wkTabControl = new WK.Windows.Forms.WKTabControl();
             this.verbasTabPage = new System.Windows.Forms.TabPage();
             this.verbasProcTrabUserControl = new FPLancProcTrab.VerbasProcTrabUserControl();
             this.INSSFGTSTabPage = new System.Windows.Forms.TabPage();
@@ -87,27 +87,27 @@ namespace FPLancProcTrab
             this.totaisProcTrabUserControl = new FPLancProcTrab.TotaisProcTrabUserControl();
             this.funcionarioLabel = new System.Windows.Forms.Label();
             this.funcionarioTextBox = new ELDETEC.Radar.Windows.FuncionarioTextBox();
-            this.funcionarioToolTipLabel = new ELDETEC.Windows.Forms.WKToolTipLabel(this.components);
+            this.funcionarioToolTipLabel = new WK.Windows.Forms.WKToolTipLabel(this.components);
             this.terceiroLabel = new System.Windows.Forms.Label();
             this.terceiroTextBox = new ELDETEC.Radar.Windows.FuncionarioTextBox();
-            this.terceiroToolTipLabel = new ELDETEC.Windows.Forms.WKToolTipLabel(this.components);
+            this.terceiroToolTipLabel = new WK.Windows.Forms.WKToolTipLabel(this.components);
             this.autonomoLabel = new System.Windows.Forms.Label();
             this.autonomoTextBox = new ELDETEC.Radar.Windows.FuncionarioTextBox();
-            this.autonomoToolTipLabel = new ELDETEC.Windows.Forms.WKToolTipLabel(this.components);
-            this.terminoPeriodoTextBox = new ELDETEC.Windows.Forms.DataTextBox();
-            this.inicioPeriodoTextBox = new ELDETEC.Windows.Forms.DataTextBox();
+            this.autonomoToolTipLabel = new WK.Windows.Forms.WKToolTipLabel(this.components);
+            this.terminoPeriodoTextBox = new WK.Windows.Forms.DataTextBox();
+            this.inicioPeriodoTextBox = new WK.Windows.Forms.DataTextBox();
             this.inicioPeriodoLabel = new System.Windows.Forms.Label();
             this.terminoPeriodoLabel = new System.Windows.Forms.Label();
             this.processoTrabLabel = new System.Windows.Forms.Label();
-            this.descricaoProcessoLabel = new ELDETEC.Windows.Forms.WKToolTipLabel(this.components);
+            this.descricaoProcessoLabel = new WK.Windows.Forms.WKToolTipLabel(this.components);
             this.processoTrabTextBox = new ELDETEC.Radar.Folha.Windows.ProcessoTrabalhistaTextBox();
             this.periodoGroupBox = new System.Windows.Forms.GroupBox();
-            this.processoTrabCustomValidator = new ELDETEC.Windows.Forms.Validators.CustomValidator();
-            this.funcionarioTerceiroCustomValidator = new ELDETEC.Windows.Forms.Validators.CustomValidator();
+            this.processoTrabCustomValidator = new WK.Windows.Forms.Validators.CustomValidator();
+            this.funcionarioTerceiroCustomValidator = new WK.Windows.Forms.Validators.CustomValidator();
             this.dataPanel = new System.Windows.Forms.Panel();
             this.mainMenu = new System.Windows.Forms.MainMenu(this.components);
-            this.formDataBinder = new ELDETEC.Windows.Forms.FormDataBinder();
-            this.formValidator = new ELDETEC.Windows.Forms.Validators.FormValidator();
+            this.formDataBinder = new WK.Windows.Forms.FormDataBinder();
+            this.formValidator = new WK.Windows.Forms.Validators.FormValidator();
             this.exibirEventoseSocialMenuItem = new System.Windows.Forms.MenuItem();
             ((System.ComponentModel.ISupportInitialize)(this.lancProcessosTrabalhistasGrid)).BeginInit();
             ((System.ComponentModel.ISupportInitialize)(this.radarCommandList)).BeginInit();
@@ -123,10 +123,10 @@ namespace FPLancProcTrab
             // 
             // lancProcessosTrabalhistasGrid
             // 
-            this.formDataBinder.SetBindActions(this.lancProcessosTrabalhistasGrid, ELDETEC.Windows.Forms.DataBindActions.Populate);
-            this.formDataBinder.SetBindFormat(this.lancProcessosTrabalhistasGrid, ELDETEC.Windows.Forms.DataBindFormat.Control);
+            this.formDataBinder.SetBindActions(this.lancProcessosTrabalhistasGrid, WK.Windows.Forms.DataBindActions.Populate);
+            this.formDataBinder.SetBindFormat(this.lancProcessosTrabalhistasGrid, WK.Windows.Forms.DataBindFormat.Control);
             this.formDataBinder.SetBindProperty(this.lancProcessosTrabalhistasGrid, null);
-            this.lancProcessosTrabalhistasGrid.Columns.AddRange(new ELDETEC.Windows.Forms.WKGridColumn[] {
+            this.lancProcessosTrabalhistasGrid.Columns.AddRange(new WK.Windows.Forms.WKGridColumn[] {
             this.codigoProcTrabGridColumn,
             this.descricaoProcessoGridColumn,
             this.empregadoTerceiroGridColumn,
@@ -138,7 +138,7 @@ namespace FPLancProcTrab
             this.lancProcessosTrabalhistasGrid.Size = new System.Drawing.Size(699, 38);
             this.lancProcessosTrabalhistasGrid.TabIndex = 2;
             this.lancProcessosTrabalhistasGrid.TabStop = false;
-            this.lancProcessosTrabalhistasGrid.LoadCellStyle += new ELDETEC.Windows.Forms.LoadCellStyleEventHandler(this.lancProcessosTrabalhistasGrid_LoadCellStyle);
+            this.lancProcessosTrabalhistasGrid.LoadCellStyle += new WK.Windows.Forms.LoadCellStyleEventHandler(this.lancProcessosTrabalhistasGrid_LoadCellStyle);
             // 
             // codigoProcTrabGridColumn
             // 
@@ -182,8 +182,8 @@ namespace FPLancProcTrab
             // 
             // horzSplitter
             // 
-            this.formDataBinder.SetBindActions(this.horzSplitter, ELDETEC.Windows.Forms.DataBindActions.Populate);
-            this.formDataBinder.SetBindFormat(this.horzSplitter, ELDETEC.Windows.Forms.DataBindFormat.Control);
+            this.formDataBinder.SetBindActions(this.horzSplitter, WK.Windows.Forms.DataBindActions.Populate);
+            this.formDataBinder.SetBindFormat(this.horzSplitter, WK.Windows.Forms.DataBindFormat.Control);
             this.formDataBinder.SetBindProperty(this.horzSplitter, null);
             this.radarCommandList.SetCommand(this.horzSplitter, null);
             this.horzSplitter.Dock = System.Windows.Forms.DockStyle.Top;
@@ -196,8 +196,8 @@ namespace FPLancProcTrab
             // radarToolBar
             // 
             this.radarToolBar.Appearance = System.Windows.Forms.ToolBarAppearance.Flat;
-            this.formDataBinder.SetBindActions(this.radarToolBar, ELDETEC.Windows.Forms.DataBindActions.Populate);
-            this.formDataBinder.SetBindFormat(this.radarToolBar, ELDETEC.Windows.Forms.DataBindFormat.Control);
+            this.formDataBinder.SetBindActions(this.radarToolBar, WK.Windows.Forms.DataBindActions.Populate);
+            this.formDataBinder.SetBindFormat(this.radarToolBar, WK.Windows.Forms.DataBindFormat.Control);
             this.formDataBinder.SetBindProperty(this.radarToolBar, null);
             this.radarToolBar.ButtonSize = new System.Drawing.Size(16, 15);
             this.radarToolBar.DropDownArrows = true;
@@ -212,8 +212,8 @@ namespace FPLancProcTrab
             // 
             // radarStatusBar
             // 
-            this.formDataBinder.SetBindActions(this.radarStatusBar, ELDETEC.Windows.Forms.DataBindActions.Populate);
-            this.formDataBinder.SetBindFormat(this.radarStatusBar, ELDETEC.Windows.Forms.DataBindFormat.Control);
+            this.formDataBinder.SetBindActions(this.radarStatusBar, WK.Windows.Forms.DataBindActions.Populate);
+            this.formDataBinder.SetBindFormat(this.radarStatusBar, WK.Windows.Forms.DataBindFormat.Control);
             this.formDataBinder.SetBindProperty(this.radarStatusBar, null);
             this.radarCommandList.SetCommand(this.radarStatusBar, null);
             this.radarStatusBar.ExibirFiltro = false;
@@ -226,8 +226,8 @@ namespace FPLancProcTrab
             // okButton
             // 
             this.okButton.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Right)));
-            this.formDataBinder.SetBindActions(this.okButton, ELDETEC.Windows.Forms.DataBindActions.Populate);
-            this.formDataBinder.SetBindFormat(this.okButton, ELDETEC.Windows.Forms.DataBindFormat.Control);
+            this.formDataBinder.SetBindActions(this.okButton, WK.Windows.Forms.DataBindActions.Populate);
+            this.formDataBinder.SetBindFormat(this.okButton, WK.Windows.Forms.DataBindFormat.Control);
             this.formDataBinder.SetBindProperty(this.okButton, null);
             this.radarCommandList.SetCommand(this.okButton, null);
             this.okButton.Location = new System.Drawing.Point(534, 565);
@@ -240,8 +240,8 @@ namespace FPLancProcTrab
             // cancelarButton
             // 
             this.cancelarButton.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Right)));
-            this.formDataBinder.SetBindActions(this.cancelarButton, ELDETEC.Windows.Forms.DataBindActions.Populate);
-            this.formDataBinder.SetBindFormat(this.cancelarButton, ELDETEC.Windows.Forms.DataBindFormat.Control);
+            this.formDataBinder.SetBindActions(this.cancelarButton, WK.Windows.Forms.DataBindActions.Populate);
+            this.formDataBinder.SetBindFormat(this.cancelarButton, WK.Windows.Forms.DataBindFormat.Control);
             this.formDataBinder.SetBindProperty(this.cancelarButton, null);
             this.cancelarButton.CausesValidation = false;
             this.radarCommandList.SetCommand(this.cancelarButton, null);
@@ -255,8 +255,8 @@ namespace FPLancProcTrab
             // 
             // acaoLabel
             // 
-            this.formDataBinder.SetBindActions(this.acaoLabel, ELDETEC.Windows.Forms.DataBindActions.Populate);
-            this.formDataBinder.SetBindFormat(this.acaoLabel, ELDETEC.Windows.Forms.DataBindFormat.Control);
+            this.formDataBinder.SetBindActions(this.acaoLabel, WK.Windows.Forms.DataBindActions.Populate);
+            this.formDataBinder.SetBindFormat(this.acaoLabel, WK.Windows.Forms.DataBindFormat.Control);
             this.formDataBinder.SetBindProperty(this.acaoLabel, null);
             this.radarCommandList.SetCommand(this.acaoLabel, null);
             this.acaoLabel.Location = new System.Drawing.Point(8, 11);
@@ -437,8 +437,8 @@ namespace FPLancProcTrab
             this.wkTabControl.Anchor = ((System.Windows.Forms.AnchorStyles)((((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Bottom) 
             | System.Windows.Forms.AnchorStyles.Left) 
             | System.Windows.Forms.AnchorStyles.Right)));
-            this.formDataBinder.SetBindActions(this.wkTabControl, ELDETEC.Windows.Forms.DataBindActions.Populate);
-            this.formDataBinder.SetBindFormat(this.wkTabControl, ELDETEC.Windows.Forms.DataBindFormat.Control);
+            this.formDataBinder.SetBindActions(this.wkTabControl, WK.Windows.Forms.DataBindActions.Populate);
+            this.formDataBinder.SetBindFormat(this.wkTabControl, WK.Windows.Forms.DataBindFormat.Control);
             this.formDataBinder.SetBindProperty(this.wkTabControl, null);
             this.radarCommandList.SetCommand(this.wkTabControl, null);
             this.wkTabControl.Controls.Add(this.verbasTabPage);
@@ -467,8 +467,8 @@ namespace FPLancProcTrab
             // 
             // verbasProcTrabUserControl
             // 
-            this.formDataBinder.SetBindActions(this.verbasProcTrabUserControl, ELDETEC.Windows.Forms.DataBindActions.Populate);
-            this.formDataBinder.SetBindFormat(this.verbasProcTrabUserControl, ELDETEC.Windows.Forms.DataBindFormat.Control);
+            this.formDataBinder.SetBindActions(this.verbasProcTrabUserControl, WK.Windows.Forms.DataBindActions.Populate);
+            this.formDataBinder.SetBindFormat(this.verbasProcTrabUserControl, WK.Windows.Forms.DataBindFormat.Control);
             this.formDataBinder.SetBindProperty(this.verbasProcTrabUserControl, null);
             this.radarCommandList.SetCommand(this.verbasProcTrabUserControl, null);
             this.verbasProcTrabUserControl.Dock = System.Windows.Forms.DockStyle.Fill;
@@ -489,8 +489,8 @@ namespace FPLancProcTrab
             // 
             // inssFgtsProcTrabUserControl
             // 
-            this.formDataBinder.SetBindActions(this.inssFgtsProcTrabUserControl, ELDETEC.Windows.Forms.DataBindActions.Populate);
-            this.formDataBinder.SetBindFormat(this.inssFgtsProcTrabUserControl, ELDETEC.Windows.Forms.DataBindFormat.Control);
+            this.formDataBinder.SetBindActions(this.inssFgtsProcTrabUserControl, WK.Windows.Forms.DataBindActions.Populate);
+            this.formDataBinder.SetBindFormat(this.inssFgtsProcTrabUserControl, WK.Windows.Forms.DataBindFormat.Control);
             this.formDataBinder.SetBindProperty(this.inssFgtsProcTrabUserControl, null);
             this.radarCommandList.SetCommand(this.inssFgtsProcTrabUserControl, null);
             this.inssFgtsProcTrabUserControl.Dock = System.Windows.Forms.DockStyle.Fill;
@@ -511,8 +511,8 @@ namespace FPLancProcTrab
             // 
             // irrfProcTrabUserControl
             // 
-            this.formDataBinder.SetBindActions(this.irrfProcTrabUserControl, ELDETEC.Windows.Forms.DataBindActions.Populate);
-            this.formDataBinder.SetBindFormat(this.irrfProcTrabUserControl, ELDETEC.Windows.Forms.DataBindFormat.Control);
+            this.formDataBinder.SetBindActions(this.irrfProcTrabUserControl, WK.Windows.Forms.DataBindActions.Populate);
+            this.formDataBinder.SetBindFormat(this.irrfProcTrabUserControl, WK.Windows.Forms.DataBindFormat.Control);
             this.formDataBinder.SetBindProperty(this.irrfProcTrabUserControl, null);
             this.radarCommandList.SetCommand(this.irrfProcTrabUserControl, null);
             this.irrfProcTrabUserControl.Dock = System.Windows.Forms.DockStyle.Fill;
@@ -533,8 +533,8 @@ namespace FPLancProcTrab
             // 
             // empresaProcTrabUserControl
             // 
-            this.formDataBinder.SetBindActions(this.empresaProcTrabUserControl, ELDETEC.Windows.Forms.DataBindActions.Populate);
-            this.formDataBinder.SetBindFormat(this.empresaProcTrabUserControl, ELDETEC.Windows.Forms.DataBindFormat.Control);
+            this.formDataBinder.SetBindActions(this.empresaProcTrabUserControl, WK.Windows.Forms.DataBindActions.Populate);
+            this.formDataBinder.SetBindFormat(this.empresaProcTrabUserControl, WK.Windows.Forms.DataBindFormat.Control);
             this.formDataBinder.SetBindProperty(this.empresaProcTrabUserControl, null);
             this.radarCommandList.SetCommand(this.empresaProcTrabUserControl, null);
             this.empresaProcTrabUserControl.Dock = System.Windows.Forms.DockStyle.Fill;
@@ -555,8 +555,8 @@ namespace FPLancProcTrab
             // 
             // totaisProcTrabUserControl
             // 
-            this.formDataBinder.SetBindActions(this.totaisProcTrabUserControl, ELDETEC.Windows.Forms.DataBindActions.Populate);
-            this.formDataBinder.SetBindFormat(this.totaisProcTrabUserControl, ELDETEC.Windows.Forms.DataBindFormat.Control);
+            this.formDataBinder.SetBindActions(this.totaisProcTrabUserControl, WK.Windows.Forms.DataBindActions.Populate);
+            this.formDataBinder.SetBindFormat(this.totaisProcTrabUserControl, WK.Windows.Forms.DataBindFormat.Control);
             this.formDataBinder.SetBindProperty(this.totaisProcTrabUserControl, null);
             this.radarCommandList.SetCommand(this.totaisProcTrabUserControl, null);
             this.totaisProcTrabUserControl.Dock = System.Windows.Forms.DockStyle.Fill;
@@ -568,8 +568,8 @@ namespace FPLancProcTrab
             // funcionarioLabel
             // 
             this.funcionarioLabel.AutoSize = true;
-            this.formDataBinder.SetBindActions(this.funcionarioLabel, ELDETEC.Windows.Forms.DataBindActions.Populate);
-            this.formDataBinder.SetBindFormat(this.funcionarioLabel, ELDETEC.Windows.Forms.DataBindFormat.Control);
+            this.formDataBinder.SetBindActions(this.funcionarioLabel, WK.Windows.Forms.DataBindActions.Populate);
+            this.formDataBinder.SetBindFormat(this.funcionarioLabel, WK.Windows.Forms.DataBindFormat.Control);
             this.formDataBinder.SetBindProperty(this.funcionarioLabel, null);
             this.radarCommandList.SetCommand(this.funcionarioLabel, null);
             this.funcionarioLabel.Location = new System.Drawing.Point(8, 63);
@@ -580,8 +580,8 @@ namespace FPLancProcTrab
             // 
             // funcionarioTextBox
             // 
-            this.formDataBinder.SetBindActions(this.funcionarioTextBox, ELDETEC.Windows.Forms.DataBindActions.Populate);
-            this.formDataBinder.SetBindFormat(this.funcionarioTextBox, ELDETEC.Windows.Forms.DataBindFormat.Control);
+            this.formDataBinder.SetBindActions(this.funcionarioTextBox, WK.Windows.Forms.DataBindActions.Populate);
+            this.formDataBinder.SetBindFormat(this.funcionarioTextBox, WK.Windows.Forms.DataBindFormat.Control);
             this.formDataBinder.SetBindProperty(this.funcionarioTextBox, "IdFuncionario");
             this.radarCommandList.SetCommand(this.funcionarioTextBox, null);
             this.funcionarioTextBox.DescricaoLabel = this.funcionarioToolTipLabel;
@@ -598,8 +598,8 @@ namespace FPLancProcTrab
             // funcionarioToolTipLabel
             // 
             this.funcionarioToolTipLabel.AutoSize = true;
-            this.formDataBinder.SetBindActions(this.funcionarioToolTipLabel, ELDETEC.Windows.Forms.DataBindActions.Populate);
-            this.formDataBinder.SetBindFormat(this.funcionarioToolTipLabel, ELDETEC.Windows.Forms.DataBindFormat.Control);
+            this.formDataBinder.SetBindActions(this.funcionarioToolTipLabel, WK.Windows.Forms.DataBindActions.Populate);
+            this.formDataBinder.SetBindFormat(this.funcionarioToolTipLabel, WK.Windows.Forms.DataBindFormat.Control);
             this.formDataBinder.SetBindProperty(this.funcionarioToolTipLabel, null);
             this.radarCommandList.SetCommand(this.funcionarioToolTipLabel, null);
             this.funcionarioToolTipLabel.ForeColor = System.Drawing.SystemColors.ControlText;
@@ -611,8 +611,8 @@ namespace FPLancProcTrab
             // terceiroLabel
             // 
             this.terceiroLabel.AutoSize = true;
-            this.formDataBinder.SetBindActions(this.terceiroLabel, ELDETEC.Windows.Forms.DataBindActions.Populate);
-            this.formDataBinder.SetBindFormat(this.terceiroLabel, ELDETEC.Windows.Forms.DataBindFormat.Control);
+            this.formDataBinder.SetBindActions(this.terceiroLabel, WK.Windows.Forms.DataBindActions.Populate);
+            this.formDataBinder.SetBindFormat(this.terceiroLabel, WK.Windows.Forms.DataBindFormat.Control);
             this.formDataBinder.SetBindProperty(this.terceiroLabel, null);
             this.radarCommandList.SetCommand(this.terceiroLabel, null);
             this.terceiroLabel.Location = new System.Drawing.Point(8, 89);
@@ -623,8 +623,8 @@ namespace FPLancProcTrab
             // 
             // terceiroTextBox
             // 
-            this.formDataBinder.SetBindActions(this.terceiroTextBox, ELDETEC.Windows.Forms.DataBindActions.Populate);
-            this.formDataBinder.SetBindFormat(this.terceiroTextBox, ELDETEC.Windows.Forms.DataBindFormat.Control);
+            this.formDataBinder.SetBindActions(this.terceiroTextBox, WK.Windows.Forms.DataBindActions.Populate);
+            this.formDataBinder.SetBindFormat(this.terceiroTextBox, WK.Windows.Forms.DataBindFormat.Control);
             this.formDataBinder.SetBindProperty(this.terceiroTextBox, "IdTerceiro");
             this.radarCommandList.SetCommand(this.terceiroTextBox, null);
             this.terceiroTextBox.DescricaoLabel = this.terceiroToolTipLabel;
@@ -641,8 +641,8 @@ namespace FPLancProcTrab
             // terceiroToolTipLabel
             // 
             this.terceiroToolTipLabel.AutoSize = true;
-            this.formDataBinder.SetBindActions(this.terceiroToolTipLabel, ELDETEC.Windows.Forms.DataBindActions.Populate);
-            this.formDataBinder.SetBindFormat(this.terceiroToolTipLabel, ELDETEC.Windows.Forms.DataBindFormat.Control);
+            this.formDataBinder.SetBindActions(this.terceiroToolTipLabel, WK.Windows.Forms.DataBindActions.Populate);
+            this.formDataBinder.SetBindFormat(this.terceiroToolTipLabel, WK.Windows.Forms.DataBindFormat.Control);
             this.formDataBinder.SetBindProperty(this.terceiroToolTipLabel, null);
             this.radarCommandList.SetCommand(this.terceiroToolTipLabel, null);
             this.terceiroToolTipLabel.ForeColor = System.Drawing.SystemColors.ControlText;
@@ -654,8 +654,8 @@ namespace FPLancProcTrab
             // autonomoLabel
             // 
             this.autonomoLabel.AutoSize = true;
-            this.formDataBinder.SetBindActions(this.autonomoLabel, ELDETEC.Windows.Forms.DataBindActions.Populate);
-            this.formDataBinder.SetBindFormat(this.autonomoLabel, ELDETEC.Windows.Forms.DataBindFormat.Control);
+            this.formDataBinder.SetBindActions(this.autonomoLabel, WK.Windows.Forms.DataBindActions.Populate);
+            this.formDataBinder.SetBindFormat(this.autonomoLabel, WK.Windows.Forms.DataBindFormat.Control);
             this.formDataBinder.SetBindProperty(this.autonomoLabel, null);
             this.radarCommandList.SetCommand(this.autonomoLabel, null);
             this.autonomoLabel.Location = new System.Drawing.Point(8, 115);
@@ -666,8 +666,8 @@ namespace FPLancProcTrab
             // 
             // autonomoTextBox
             // 
-            this.formDataBinder.SetBindActions(this.autonomoTextBox, ELDETEC.Windows.Forms.DataBindActions.Populate);
-            this.formDataBinder.SetBindFormat(this.autonomoTextBox, ELDETEC.Windows.Forms.DataBindFormat.Control);
+            this.formDataBinder.SetBindActions(this.autonomoTextBox, WK.Windows.Forms.DataBindActions.Populate);
+            this.formDataBinder.SetBindFormat(this.autonomoTextBox, WK.Windows.Forms.DataBindFormat.Control);
             this.formDataBinder.SetBindProperty(this.autonomoTextBox, "IdAutonomo");
             this.radarCommandList.SetCommand(this.autonomoTextBox, null);
             this.autonomoTextBox.DescricaoLabel = this.autonomoToolTipLabel;
@@ -684,8 +684,8 @@ namespace FPLancProcTrab
             // autonomoToolTipLabel
             // 
             this.autonomoToolTipLabel.AutoSize = true;
-            this.formDataBinder.SetBindActions(this.autonomoToolTipLabel, ELDETEC.Windows.Forms.DataBindActions.Populate);
-            this.formDataBinder.SetBindFormat(this.autonomoToolTipLabel, ELDETEC.Windows.Forms.DataBindFormat.Control);
+            this.formDataBinder.SetBindActions(this.autonomoToolTipLabel, WK.Windows.Forms.DataBindActions.Populate);
+            this.formDataBinder.SetBindFormat(this.autonomoToolTipLabel, WK.Windows.Forms.DataBindFormat.Control);
             this.formDataBinder.SetBindProperty(this.autonomoToolTipLabel, null);
             this.radarCommandList.SetCommand(this.autonomoToolTipLabel, null);
             this.autonomoToolTipLabel.ForeColor = System.Drawing.SystemColors.ControlText;
@@ -696,8 +696,8 @@ namespace FPLancProcTrab
             // 
             // terminoPeriodoTextBox
             // 
-            this.formDataBinder.SetBindActions(this.terminoPeriodoTextBox, ELDETEC.Windows.Forms.DataBindActions.Populate);
-            this.formDataBinder.SetBindFormat(this.terminoPeriodoTextBox, ELDETEC.Windows.Forms.DataBindFormat.Control);
+            this.formDataBinder.SetBindActions(this.terminoPeriodoTextBox, WK.Windows.Forms.DataBindActions.Populate);
+            this.formDataBinder.SetBindFormat(this.terminoPeriodoTextBox, WK.Windows.Forms.DataBindFormat.Control);
             this.formDataBinder.SetBindProperty(this.terminoPeriodoTextBox, "Processo.DataValidadeFim");
             this.radarCommandList.SetCommand(this.terminoPeriodoTextBox, null);
             this.terminoPeriodoTextBox.Location = new System.Drawing.Point(230, 18);
@@ -707,12 +707,12 @@ namespace FPLancProcTrab
             this.terminoPeriodoTextBox.TabIndex = 3;
             this.terminoPeriodoTextBox.TabStop = false;
             this.terminoPeriodoTextBox.Text = "00/0000";
-            this.terminoPeriodoTextBox.Tipo = ELDETEC.Windows.Forms.TipoDataTextBox.MesAno;
+            this.terminoPeriodoTextBox.Tipo = WK.Windows.Forms.TipoDataTextBox.MesAno;
             // 
             // inicioPeriodoTextBox
             // 
-            this.formDataBinder.SetBindActions(this.inicioPeriodoTextBox, ELDETEC.Windows.Forms.DataBindActions.Populate);
-            this.formDataBinder.SetBindFormat(this.inicioPeriodoTextBox, ELDETEC.Windows.Forms.DataBindFormat.Control);
+            this.formDataBinder.SetBindActions(this.inicioPeriodoTextBox, WK.Windows.Forms.DataBindActions.Populate);
+            this.formDataBinder.SetBindFormat(this.inicioPeriodoTextBox, WK.Windows.Forms.DataBindFormat.Control);
             this.formDataBinder.SetBindProperty(this.inicioPeriodoTextBox, "Processo.DataValidadeInicio");
             this.radarCommandList.SetCommand(this.inicioPeriodoTextBox, null);
             this.inicioPeriodoTextBox.Location = new System.Drawing.Point(55, 18);
@@ -722,13 +722,13 @@ namespace FPLancProcTrab
             this.inicioPeriodoTextBox.TabIndex = 1;
             this.inicioPeriodoTextBox.TabStop = false;
             this.inicioPeriodoTextBox.Text = "00/0000";
-            this.inicioPeriodoTextBox.Tipo = ELDETEC.Windows.Forms.TipoDataTextBox.MesAno;
+            this.inicioPeriodoTextBox.Tipo = WK.Windows.Forms.TipoDataTextBox.MesAno;
             // 
             // inicioPeriodoLabel
             // 
             this.inicioPeriodoLabel.AutoSize = true;
-            this.formDataBinder.SetBindActions(this.inicioPeriodoLabel, ELDETEC.Windows.Forms.DataBindActions.Populate);
-            this.formDataBinder.SetBindFormat(this.inicioPeriodoLabel, ELDETEC.Windows.Forms.DataBindFormat.Control);
+            this.formDataBinder.SetBindActions(this.inicioPeriodoLabel, WK.Windows.Forms.DataBindActions.Populate);
+            this.formDataBinder.SetBindFormat(this.inicioPeriodoLabel, WK.Windows.Forms.DataBindFormat.Control);
             this.formDataBinder.SetBindProperty(this.inicioPeriodoLabel, null);
             this.radarCommandList.SetCommand(this.inicioPeriodoLabel, null);
             this.inicioPeriodoLabel.Location = new System.Drawing.Point(3, 25);
@@ -740,8 +740,8 @@ namespace FPLancProcTrab
             // terminoPeriodoLabel
             // 
             this.terminoPeriodoLabel.AutoSize = true;
-            this.formDataBinder.SetBindActions(this.terminoPeriodoLabel, ELDETEC.Windows.Forms.DataBindActions.Populate);
-            this.formDataBinder.SetBindFormat(this.terminoPeriodoLabel, ELDETEC.Windows.Forms.DataBindFormat.Control);
+            this.formDataBinder.SetBindActions(this.terminoPeriodoLabel, WK.Windows.Forms.DataBindActions.Populate);
+            this.formDataBinder.SetBindFormat(this.terminoPeriodoLabel, WK.Windows.Forms.DataBindFormat.Control);
             this.formDataBinder.SetBindProperty(this.terminoPeriodoLabel, null);
             this.radarCommandList.SetCommand(this.terminoPeriodoLabel, null);
             this.terminoPeriodoLabel.Location = new System.Drawing.Point(167, 25);
@@ -753,8 +753,8 @@ namespace FPLancProcTrab
             // processoTrabLabel
             // 
             this.processoTrabLabel.AutoSize = true;
-            this.formDataBinder.SetBindActions(this.processoTrabLabel, ELDETEC.Windows.Forms.DataBindActions.Populate);
-            this.formDataBinder.SetBindFormat(this.processoTrabLabel, ELDETEC.Windows.Forms.DataBindFormat.Control);
+            this.formDataBinder.SetBindActions(this.processoTrabLabel, WK.Windows.Forms.DataBindActions.Populate);
+            this.formDataBinder.SetBindFormat(this.processoTrabLabel, WK.Windows.Forms.DataBindFormat.Control);
             this.formDataBinder.SetBindProperty(this.processoTrabLabel, null);
             this.radarCommandList.SetCommand(this.processoTrabLabel, null);
             this.processoTrabLabel.Location = new System.Drawing.Point(8, 37);
@@ -766,8 +766,8 @@ namespace FPLancProcTrab
             // descricaoProcessoLabel
             // 
             this.descricaoProcessoLabel.AutoSize = true;
-            this.formDataBinder.SetBindActions(this.descricaoProcessoLabel, ELDETEC.Windows.Forms.DataBindActions.Populate);
-            this.formDataBinder.SetBindFormat(this.descricaoProcessoLabel, ELDETEC.Windows.Forms.DataBindFormat.Control);
+            this.formDataBinder.SetBindActions(this.descricaoProcessoLabel, WK.Windows.Forms.DataBindActions.Populate);
+            this.formDataBinder.SetBindFormat(this.descricaoProcessoLabel, WK.Windows.Forms.DataBindFormat.Control);
             this.formDataBinder.SetBindProperty(this.descricaoProcessoLabel, null);
             this.radarCommandList.SetCommand(this.descricaoProcessoLabel, null);
             this.descricaoProcessoLabel.Location = new System.Drawing.Point(219, 37);
@@ -777,8 +777,8 @@ namespace FPLancProcTrab
             // 
             // processoTrabTextBox
             // 
-            this.formDataBinder.SetBindActions(this.processoTrabTextBox, ELDETEC.Windows.Forms.DataBindActions.Populate);
-            this.formDataBinder.SetBindFormat(this.processoTrabTextBox, ELDETEC.Windows.Forms.DataBindFormat.Control);
+            this.formDataBinder.SetBindActions(this.processoTrabTextBox, WK.Windows.Forms.DataBindActions.Populate);
+            this.formDataBinder.SetBindFormat(this.processoTrabTextBox, WK.Windows.Forms.DataBindFormat.Control);
             this.formDataBinder.SetBindProperty(this.processoTrabTextBox, "IdProcessoTrabalhista");
             this.radarCommandList.SetCommand(this.processoTrabTextBox, null);
             this.processoTrabTextBox.DescricaoLabel = this.descricaoProcessoLabel;
@@ -793,8 +793,8 @@ namespace FPLancProcTrab
             // 
             this.periodoGroupBox.Anchor = ((System.Windows.Forms.AnchorStyles)(((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Left) 
             | System.Windows.Forms.AnchorStyles.Right)));
-            this.formDataBinder.SetBindActions(this.periodoGroupBox, ELDETEC.Windows.Forms.DataBindActions.Populate);
-            this.formDataBinder.SetBindFormat(this.periodoGroupBox, ELDETEC.Windows.Forms.DataBindFormat.Control);
+            this.formDataBinder.SetBindActions(this.periodoGroupBox, WK.Windows.Forms.DataBindActions.Populate);
+            this.formDataBinder.SetBindFormat(this.periodoGroupBox, WK.Windows.Forms.DataBindFormat.Control);
             this.formDataBinder.SetBindProperty(this.periodoGroupBox, null);
             this.radarCommandList.SetCommand(this.periodoGroupBox, null);
             this.periodoGroupBox.Controls.Add(this.inicioPeriodoLabel);
@@ -814,7 +814,7 @@ namespace FPLancProcTrab
             this.processoTrabCustomValidator.CustomMessage = false;
             this.processoTrabCustomValidator.Enabled = true;
             this.processoTrabCustomValidator.ErrorMessage = "O campo \"Processo\" deve ser informado";
-            this.processoTrabCustomValidator.CustomValidation += new ELDETEC.Windows.Forms.Validators.CustomValidationEventHandler(this.processoTrabCustomValidator_CustomValidation);
+            this.processoTrabCustomValidator.CustomValidation += new WK.Windows.Forms.Validators.CustomValidationEventHandler(this.processoTrabCustomValidator_CustomValidation);
             // 
             // funcionarioTerceiroCustomValidator
             // 
@@ -822,7 +822,7 @@ namespace FPLancProcTrab
             this.funcionarioTerceiroCustomValidator.CustomMessage = false;
             this.funcionarioTerceiroCustomValidator.Enabled = true;
             this.funcionarioTerceiroCustomValidator.ErrorMessage = "O campo \"Empregado\" ou \"Outro Reclamante\" ou \"Autônomo\" deve ser informado";
-            this.funcionarioTerceiroCustomValidator.CustomValidation += new ELDETEC.Windows.Forms.Validators.CustomValidationEventHandler(this.funcionarioTerceiroCustomValidator_CustomValidation);
+            this.funcionarioTerceiroCustomValidator.CustomValidation += new WK.Windows.Forms.Validators.CustomValidationEventHandler(this.funcionarioTerceiroCustomValidator_CustomValidation);
             // 
             // dataPanel
             //
@@ -862,7 +862,7 @@ namespace FPLancProcTrab
             // 
             // formValidator
             // 
-            this.formValidator.Validators.AddRange(new ELDETEC.Windows.Forms.Validators.BaseValidator[] {
+            this.formValidator.Validators.AddRange(new WK.Windows.Forms.Validators.BaseValidator[] {
             this.processoTrabCustomValidator,
             this.funcionarioTerceiroCustomValidator});
             // 
@@ -876,8 +876,8 @@ namespace FPLancProcTrab
             //
             this.AcceptButton = this.okButton;
             this.AutoScroll = true;
-            this.formDataBinder.SetBindActions(this, ELDETEC.Windows.Forms.DataBindActions.Populate);
-            this.formDataBinder.SetBindFormat(this, ELDETEC.Windows.Forms.DataBindFormat.Control);
+            this.formDataBinder.SetBindActions(this, WK.Windows.Forms.DataBindActions.Populate);
+            this.formDataBinder.SetBindFormat(this, WK.Windows.Forms.DataBindFormat.Control);
             this.formDataBinder.SetBindProperty(this, null);
             this.CancelButton = this.cancelarButton;
             this.ClientSize = new System.Drawing.Size(699, 690);
@@ -915,15 +915,15 @@ namespace FPLancProcTrab
         private ELDETEC.Radar.Windows.RadarStatusBar radarStatusBar;
         private ELDETEC.Radar.Windows.RadarCommandList radarCommandList;
         private ELDETEC.Radar.Windows.RadarToolBar radarToolBar;
-        private ELDETEC.Windows.Forms.WKGrid lancProcessosTrabalhistasGrid;
-        private ELDETEC.Windows.Forms.WKSplitter horzSplitter;
+        private WK.Windows.Forms.WKGrid lancProcessosTrabalhistasGrid;
+        private WK.Windows.Forms.WKSplitter horzSplitter;
         private System.Windows.Forms.MenuItem exibirConfigurarListaPlaceHolderMenuItem;
         private System.Windows.Forms.MenuItem exibirConfigurarListaMenuItem;
         private System.Windows.Forms.Panel dataPanel;
         private System.Windows.Forms.Button okButton;
         private System.Windows.Forms.Button cancelarButton;
-        private ELDETEC.Windows.Forms.Validators.CustomValidator processoTrabCustomValidator;
-        private ELDETEC.Windows.Forms.Validators.CustomValidator funcionarioTerceiroCustomValidator;
+        private WK.Windows.Forms.Validators.CustomValidator processoTrabCustomValidator;
+        private WK.Windows.Forms.Validators.CustomValidator funcionarioTerceiroCustomValidator;
         private System.Windows.Forms.Label acaoLabel;
         private System.Windows.Forms.MainMenu mainMenu;
         private System.Windows.Forms.MenuItem arquivoMenuItem;
@@ -947,11 +947,11 @@ namespace FPLancProcTrab
         private System.Windows.Forms.MenuItem ajudaSobreMenuItem;
         private System.Windows.Forms.MenuItem exibirAtualizarMenuItem;
         private System.Windows.Forms.MenuItem menuItem2;
-        private ELDETEC.Windows.Forms.FormDataBinder formDataBinder;
-        private ELDETEC.Windows.Forms.Validators.FormValidator formValidator;
+        private WK.Windows.Forms.FormDataBinder formDataBinder;
+        private WK.Windows.Forms.Validators.FormValidator formValidator;
         private System.Windows.Forms.MenuItem editarExcluirMenuItem;
         private System.Windows.Forms.MenuItem editarLimparMenuItem;
-        private ELDETEC.Windows.Forms.WKTabControl wkTabControl;
+        private WK.Windows.Forms.WKTabControl wkTabControl;
         private System.Windows.Forms.TabPage verbasTabPage;
         private VerbasProcTrabUserControl verbasProcTrabUserControl;
         private INSSFGTSProcTrabUserControl inssFgtsProcTrabUserControl;
@@ -962,25 +962,25 @@ namespace FPLancProcTrab
         private System.Windows.Forms.TabPage IRRFTabPage;
         private System.Windows.Forms.TabPage empresaTabPage;
         private System.Windows.Forms.TabPage totaisTabPage;
-        private ELDETEC.Windows.Forms.WKGridColumn codigoProcTrabGridColumn;
-        private ELDETEC.Windows.Forms.WKGridColumn descricaoProcessoGridColumn;
-        private ELDETEC.Windows.Forms.WKGridColumn empregadoTerceiroGridColumn;
-        private ELDETEC.Windows.Forms.WKGridColumn periodoGridColumn;
-        private ELDETEC.Windows.Forms.WKToolTipLabel funcionarioToolTipLabel;
+        private WK.Windows.Forms.WKGridColumn codigoProcTrabGridColumn;
+        private WK.Windows.Forms.WKGridColumn descricaoProcessoGridColumn;
+        private WK.Windows.Forms.WKGridColumn empregadoTerceiroGridColumn;
+        private WK.Windows.Forms.WKGridColumn periodoGridColumn;
+        private WK.Windows.Forms.WKToolTipLabel funcionarioToolTipLabel;
         private System.Windows.Forms.Label funcionarioLabel;
         private ELDETEC.Radar.Windows.FuncionarioTextBox funcionarioTextBox;
-        private ELDETEC.Windows.Forms.DataTextBox terminoPeriodoTextBox;
-        private ELDETEC.Windows.Forms.DataTextBox inicioPeriodoTextBox;
+        private WK.Windows.Forms.DataTextBox terminoPeriodoTextBox;
+        private WK.Windows.Forms.DataTextBox inicioPeriodoTextBox;
         private System.Windows.Forms.Label inicioPeriodoLabel;
         private System.Windows.Forms.Label terminoPeriodoLabel;
         private System.Windows.Forms.Label processoTrabLabel;
-        private ELDETEC.Windows.Forms.WKToolTipLabel descricaoProcessoLabel;
+        private WK.Windows.Forms.WKToolTipLabel descricaoProcessoLabel;
         private ELDETEC.Radar.Folha.Windows.ProcessoTrabalhistaTextBox processoTrabTextBox;
         private System.Windows.Forms.Label terceiroLabel;
-        private ELDETEC.Windows.Forms.WKToolTipLabel terceiroToolTipLabel;
+        private WK.Windows.Forms.WKToolTipLabel terceiroToolTipLabel;
         private ELDETEC.Radar.Windows.FuncionarioTextBox terceiroTextBox;
         private System.Windows.Forms.Label autonomoLabel;
-        private ELDETEC.Windows.Forms.WKToolTipLabel autonomoToolTipLabel;
+        private WK.Windows.Forms.WKToolTipLabel autonomoToolTipLabel;
         private ELDETEC.Radar.Windows.FuncionarioTextBox autonomoTextBox;
         private System.Windows.Forms.GroupBox periodoGroupBox;
         private System.Windows.Forms.MenuItem exibirEventoseSocialMenuItem;

@@ -3,20 +3,21 @@ using System.Collections;
 using System.Collections.Generic;
 using System.Linq;
 using System.Windows.Forms;
-using ELDETEC;
+using WK;
 using ELDETEC.Radar;
 using ELDETEC.Radar.Folha.Biz;
 using ELDETEC.Radar.Folha.Objetos;
 using ELDETEC.Radar.Folha.Windows;
 using ELDETEC.Radar.Objetos;
 using ELDETEC.Radar.Windows;
+using ELDETEC.Radar.eSocial;
 using ELDETEC.Windows;
-using ELDETEC.Windows.Filtro.Objetos;
-using ELDETEC.Windows.Forms;
-using ELDETEC.Windows.Forms.Validators;
-using ELDETEC.Windows.Filtro;
-using ELDETEC.Windows.Filtro.Campos;
-using ELDETEC.Windows.Filtro.Enums;
+using WK.Windows.Filtro.Objetos;
+using WK.Windows.Forms;
+using WK.Windows.Forms.Validators;
+using WK.Windows.Filtro;
+using WK.Windows.Filtro.Campos;
+using WK.Windows.Filtro.Enums;
 
 namespace FPLancProcTrab
 {
@@ -178,7 +179,7 @@ namespace FPLancProcTrab
             FiltroHelper.FiltrarCampos();
 
             Editor.OnInclusao();
-            lancProcessosTrabalhistasGrid.DataSource = Editor.DataSource;
+            lancProcessosTrabalhistasGrid.DataSource = (IList)Editor.DataSource;
             lancProcessosTrabalhistasGrid.Reload();
         }
 

@@ -17,9 +17,9 @@ namespace FPLancProcTrab
 
         private void InitializeComponent()
         {
-            this.totaisProcTrabGrid = new ELDETEC.Windows.Forms.WKGrid();
-            this.descricaoGridColumn = new ELDETEC.Windows.Forms.WKGridColumn();
-            this.valorGridColumn = new ELDETEC.Windows.Forms.WKGridColumn();
+            this.totaisProcTrabGrid = new WK.Windows.Forms.WKGrid();
+            this.descricaoGridColumn = new WK.Windows.Forms.WKGridColumn();
+            this.valorGridColumn = new WK.Windows.Forms.WKGridColumn();
             ((System.ComponentModel.ISupportInitialize)(this.totaisProcTrabGrid)).BeginInit();
             this.SuspendLayout();
             // 
@@ -28,7 +28,7 @@ namespace FPLancProcTrab
             this.totaisProcTrabGrid.Anchor = ((System.Windows.Forms.AnchorStyles)((((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Bottom)
             | System.Windows.Forms.AnchorStyles.Left)
             | System.Windows.Forms.AnchorStyles.Right)));
-            this.totaisProcTrabGrid.Columns.AddRange(new ELDETEC.Windows.Forms.WKGridColumn[] {
+            this.totaisProcTrabGrid.Columns.AddRange(new WK.Windows.Forms.WKGridColumn[] {
             this.descricaoGridColumn,
             this.valorGridColumn});
             this.totaisProcTrabGrid.Location = new System.Drawing.Point(3, 6);
@@ -62,8 +62,8 @@ namespace FPLancProcTrab
 
         #endregion
 
-        private ELDETEC.Windows.Forms.WKGrid totaisProcTrabGrid;
-        private ELDETEC.Windows.Forms.WKGridColumn descricaoGridColumn;
-        private ELDETEC.Windows.Forms.WKGridColumn valorGridColumn;
+        private WK.Windows.Forms.WKGrid totaisProcTrabGrid;
+        private WK.Windows.Forms.WKGridColumn descricaoGridColumn;
+        private WK.Windows.Forms.WKGridColumn valorGridColumn;
     }
 }

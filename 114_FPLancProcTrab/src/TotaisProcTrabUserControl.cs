@@ -1,7 +1,7 @@
 using System.Collections.Generic;
 using System.Windows.Forms;
 using ELDETEC.Radar.Folha.Objetos;
-using ELDETEC.Windows.Forms;
+using WK.Windows.Forms;
 
 namespace FPLancProcTrab
 {

@@ -29,33 +29,33 @@ namespace FPLancProcTrab
         private void InitializeComponent()
         {
             this.referenciaLabel = new System.Windows.Forms.Label();
-            this.removerButton = new ELDETEC.Windows.Forms.WKButton();
-            this.alterarButton = new ELDETEC.Windows.Forms.WKButton();
-            this.adicionarButton = new ELDETEC.Windows.Forms.WKButton();
-            this.inicioReferenciaTextBox = new ELDETEC.Windows.Forms.DataTextBox();
-            this.verbasProcTrabGrid = new ELDETEC.Windows.Forms.WKGrid();
-            this.codigoGridColumn = new ELDETEC.Windows.Forms.WKGridColumn();
-            this.descricaoGridColumn = new ELDETEC.Windows.Forms.WKGridColumn();
-            this.valorGridColumn = new ELDETEC.Windows.Forms.WKGridColumn();
-            this.referenciaInicialGridColumn = new ELDETEC.Windows.Forms.WKGridColumn();
-            this.referenciaFinalGridColumn = new ELDETEC.Windows.Forms.WKGridColumn();
-            this.pagamentoGridColumn = new ELDETEC.Windows.Forms.WKGridColumn();
-            this.formValidator = new ELDETEC.Windows.Forms.Validators.FormValidator();
-            this.verbasCustomValidator = new ELDETEC.Windows.Forms.Validators.CustomValidator();
+            this.removerButton = new WK.Windows.Forms.WKButton();
+            this.alterarButton = new WK.Windows.Forms.WKButton();
+            this.adicionarButton = new WK.Windows.Forms.WKButton();
+            this.inicioReferenciaTextBox = new WK.Windows.Forms.DataTextBox();
+            this.verbasProcTrabGrid = new WK.Windows.Forms.WKGrid();
+            this.codigoGridColumn = new WK.Windows.Forms.WKGridColumn();
+            this.descricaoGridColumn = new WK.Windows.Forms.WKGridColumn();
+            this.valorGridColumn = new WK.Windows.Forms.WKGridColumn();
+            this.referenciaInicialGridColumn = new WK.Windows.Forms.WKGridColumn();
+            this.referenciaFinalGridColumn = new WK.Windows.Forms.WKGridColumn();
+            this.pagamentoGridColumn = new WK.Windows.Forms.WKGridColumn();
+            this.formValidator = new WK.Windows.Forms.Validators.FormValidator();
+            this.verbasCustomValidator = new WK.Windows.Forms.Validators.CustomValidator();
             this.verbaTextBox = new ELDETEC.Radar.Folha.Windows.VerbaProcessoTextBox();
             this.descricaoVerbaLabel = new System.Windows.Forms.Label();
-            this.valorCustomValidator = new ELDETEC.Windows.Forms.Validators.CustomValidator();
-            this.valorTextBox = new ELDETEC.Windows.Forms.WKValorTextBox();
-            this.referenciaCustomValidator = new ELDETEC.Windows.Forms.Validators.CustomValidator();
-            this.verbasProcTrabCustomValidator = new ELDETEC.Windows.Forms.Validators.CustomValidator();
-            this.pagamentoCustomValidator = new ELDETEC.Windows.Forms.Validators.CustomValidator();
-            this.pagamentoTextBox = new ELDETEC.Windows.Forms.DataTextBox();
-            this.categoriaeSocialCustomValidator = new ELDETEC.Windows.Forms.Validators.CustomValidator();
+            this.valorCustomValidator = new WK.Windows.Forms.Validators.CustomValidator();
+            this.valorTextBox = new WK.Windows.Forms.WKValorTextBox();
+            this.referenciaCustomValidator = new WK.Windows.Forms.Validators.CustomValidator();
+            this.verbasProcTrabCustomValidator = new WK.Windows.Forms.Validators.CustomValidator();
+            this.pagamentoCustomValidator = new WK.Windows.Forms.Validators.CustomValidator();
+            this.pagamentoTextBox = new WK.Windows.Forms.DataTextBox();
+            this.categoriaeSocialCustomValidator = new WK.Windows.Forms.Validators.CustomValidator();
             this.categoriaESocialTextBox = new ELDETEC.Radar.Windows.TipoCategoriaeSocialTextBox();
             this.DescricaoCodigoESocialLabel = new System.Windows.Forms.Label();
-            this.itensEditor = new ELDETEC.Windows.Forms.ItensEditor();
+            this.itensEditor = new WK.Windows.Forms.ItensEditor();
             this.aLabel = new System.Windows.Forms.Label();
-            this.terminoReferenciaTextBox = new ELDETEC.Windows.Forms.DataTextBox();
+            this.terminoReferenciaTextBox = new WK.Windows.Forms.DataTextBox();
             this.valorLabel = new System.Windows.Forms.Label();
             this.verbaLabel = new System.Windows.Forms.Label();
             this.pagamentoLabel = new System.Windows.Forms.Label();
@@ -113,14 +113,14 @@ namespace FPLancProcTrab
             this.inicioReferenciaTextBox.Size = new System.Drawing.Size(89, 20);
             this.inicioReferenciaTextBox.TabIndex = 7;
             this.inicioReferenciaTextBox.Text = "00/0000";
-            this.inicioReferenciaTextBox.Tipo = ELDETEC.Windows.Forms.TipoDataTextBox.MesAno;
+            this.inicioReferenciaTextBox.Tipo = WK.Windows.Forms.TipoDataTextBox.MesAno;
             // 
             // verbasProcTrabGrid
             // 
             this.verbasProcTrabGrid.Anchor = ((System.Windows.Forms.AnchorStyles)((((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Bottom)
                         | System.Windows.Forms.AnchorStyles.Left)
                         | System.Windows.Forms.AnchorStyles.Right)));
-            this.verbasProcTrabGrid.Columns.AddRange(new ELDETEC.Windows.Forms.WKGridColumn[] {
+            this.verbasProcTrabGrid.Columns.AddRange(new WK.Windows.Forms.WKGridColumn[] {
             this.codigoGridColumn,
             this.descricaoGridColumn,
             this.valorGridColumn,
@@ -131,7 +131,7 @@ namespace FPLancProcTrab
             this.verbasProcTrabGrid.Name = "verbasProcTrabGrid";
             this.verbasProcTrabGrid.Size = new System.Drawing.Size(537, 105);
             this.verbasProcTrabGrid.TabIndex = 0;
-            this.verbasProcTrabGrid.LoadCellStyle += new ELDETEC.Windows.Forms.LoadCellStyleEventHandler(this.verbasProcTrabGrid_LoadCellStyle);
+            this.verbasProcTrabGrid.LoadCellStyle += new WK.Windows.Forms.LoadCellStyleEventHandler(this.verbasProcTrabGrid_LoadCellStyle);
             // 
             // codigoGridColumn
             // 
@@ -174,7 +174,7 @@ namespace FPLancProcTrab
             // 
             // formValidator
             // 
-            this.formValidator.Validators.AddRange(new ELDETEC.Windows.Forms.Validators.BaseValidator[] {
+            this.formValidator.Validators.AddRange(new WK.Windows.Forms.Validators.BaseValidator[] {
             this.verbasCustomValidator,
             this.valorCustomValidator,
             this.referenciaCustomValidator,
@@ -188,7 +188,7 @@ namespace FPLancProcTrab
             this.verbasCustomValidator.CustomMessage = false;
             this.verbasCustomValidator.Enabled = true;
             this.verbasCustomValidator.ErrorMessage = "O campo \"Verba\" deve ser informado";
-            this.verbasCustomValidator.CustomValidation += new ELDETEC.Windows.Forms.Validators.CustomValidationEventHandler(this.verbasCustomValidator_CustomValidation);
+            this.verbasCustomValidator.CustomValidation += new WK.Windows.Forms.Validators.CustomValidationEventHandler(this.verbasCustomValidator_CustomValidation);
             // 
             // verbaTextBox
             // 
@@ -216,7 +216,7 @@ namespace FPLancProcTrab
             this.valorCustomValidator.CustomMessage = false;
             this.valorCustomValidator.Enabled = true;
             this.valorCustomValidator.ErrorMessage = "O campo \"Valor\" deve ser informado";
-            this.valorCustomValidator.CustomValidation += new ELDETEC.Windows.Forms.Validators.CustomValidationEventHandler(this.valorCustomValidator_CustomValidation);
+            this.valorCustomValidator.CustomValidation += new WK.Windows.Forms.Validators.CustomValidationEventHandler(this.valorCustomValidator_CustomValidation);
             // 
             // valorTextBox
             // 
@@ -236,7 +236,7 @@ namespace FPLancProcTrab
             this.referenciaCustomValidator.CustomMessage = false;
             this.referenciaCustomValidator.Enabled = true;
             this.referenciaCustomValidator.ErrorMessage = "A Referencia deve estar dentro do período.";
-            this.referenciaCustomValidator.CustomValidation += new ELDETEC.Windows.Forms.Validators.CustomValidationEventHandler(this.referenciaCustomValidator_CustomValidation);
+            this.referenciaCustomValidator.CustomValidation += new WK.Windows.Forms.Validators.CustomValidationEventHandler(this.referenciaCustomValidator_CustomValidation);
             // 
             // verbasProcTrabCustomValidator
             // 
@@ -244,7 +244,7 @@ namespace FPLancProcTrab
             this.verbasProcTrabCustomValidator.CustomMessage = false;
             this.verbasProcTrabCustomValidator.Enabled = true;
             this.verbasProcTrabCustomValidator.ErrorMessage = "Já existe uma verba com os dados informados.";
-            this.verbasProcTrabCustomValidator.CustomValidation += new ELDETEC.Windows.Forms.Validators.CustomValidationEventHandler(this.verbasProcTrabCustomValidator_CustomValidation);
+            this.verbasProcTrabCustomValidator.CustomValidation += new WK.Windows.Forms.Validators.CustomValidationEventHandler(this.verbasProcTrabCustomValidator_CustomValidation);
             // 
             // pagamentoCustomValidator
             // 
@@ -252,7 +252,7 @@ namespace FPLancProcTrab
             this.pagamentoCustomValidator.CustomMessage = false;
             this.pagamentoCustomValidator.Enabled = true;
             this.pagamentoCustomValidator.ErrorMessage = "O campo \'Pagamento\' deve ser informado.";
-            this.pagamentoCustomValidator.CustomValidation += new ELDETEC.Windows.Forms.Validators.CustomValidationEventHandler(this.pagamentoCustomValidator_CustomValidation);
+            this.pagamentoCustomValidator.CustomValidation += new WK.Windows.Forms.Validators.CustomValidationEventHandler(this.pagamentoCustomValidator_CustomValidation);
             // 
             // pagamentoTextBox
             // 
@@ -269,7 +269,7 @@ namespace FPLancProcTrab
             this.categoriaeSocialCustomValidator.CustomMessage = false;
             this.categoriaeSocialCustomValidator.Enabled = true;
             this.categoriaeSocialCustomValidator.ErrorMessage = "O campo \'Catetoria eSocial\' deve ser informado.";
-            this.categoriaeSocialCustomValidator.CustomValidation += new ELDETEC.Windows.Forms.Validators.CustomValidationEventHandler(this.categoriaeSocialCustomValidator_CustomValidation);
+            this.categoriaeSocialCustomValidator.CustomValidation += new WK.Windows.Forms.Validators.CustomValidationEventHandler(this.categoriaeSocialCustomValidator_CustomValidation);
             // 
             // categoriaESocialTextBox
             // 
@@ -307,7 +307,7 @@ namespace FPLancProcTrab
             this.itensEditor.RemoverButton = this.removerButton;
 
             this.itensEditor.TipoDadoEdicao = typeof(ELDETEC.Radar.Folha.Objetos.VerbaProcessoTrabalhista);
-            this.itensEditor.Acao += new ELDETEC.Windows.Forms.ItensEditorEventHandler(this.itensEditor_Acao);
+            this.itensEditor.Acao += new WK.Windows.Forms.ItensEditorEventHandler(this.itensEditor_Acao);
             // 
             // aLabel
             // 
@@ -327,7 +327,7 @@ namespace FPLancProcTrab
             this.terminoReferenciaTextBox.Size = new System.Drawing.Size(89, 20);
             this.terminoReferenciaTextBox.TabIndex = 9;
             this.terminoReferenciaTextBox.Text = "00/0000";
-            this.terminoReferenciaTextBox.Tipo = ELDETEC.Windows.Forms.TipoDataTextBox.MesAno;
+            this.terminoReferenciaTextBox.Tipo = WK.Windows.Forms.TipoDataTextBox.MesAno;
             // 
             // valorLabel
             // 
@@ -425,38 +425,38 @@ namespace FPLancProcTrab
         #endregion
 
         private System.Windows.Forms.Label referenciaLabel;
-        private ELDETEC.Windows.Forms.WKGrid verbasProcTrabGrid;
-        private ELDETEC.Windows.Forms.DataTextBox inicioReferenciaTextBox;
-        private ELDETEC.Windows.Forms.WKButton removerButton;
-        private ELDETEC.Windows.Forms.WKButton alterarButton;
-        private ELDETEC.Windows.Forms.WKButton adicionarButton;
-        private ELDETEC.Windows.Forms.ItensEditor itensEditor;
-        private ELDETEC.Windows.Forms.WKGridColumn codigoGridColumn;
-        private ELDETEC.Windows.Forms.WKGridColumn descricaoGridColumn;
-        private ELDETEC.Windows.Forms.WKGridColumn valorGridColumn;
-        private ELDETEC.Windows.Forms.WKGridColumn referenciaInicialGridColumn;
-        private ELDETEC.Windows.Forms.WKGridColumn referenciaFinalGridColumn;     
-        private ELDETEC.Windows.Forms.Validators.FormValidator formValidator;
-        private ELDETEC.Windows.Forms.Validators.CustomValidator verbasCustomValidator;
-        private ELDETEC.Windows.Forms.Validators.CustomValidator valorCustomValidator;
-        private ELDETEC.Windows.Forms.Validators.CustomValidator referenciaCustomValidator;
-        private ELDETEC.Windows.Forms.Validators.CustomValidator verbasProcTrabCustomValidator;
-        private ELDETEC.Windows.Forms.WKGridColumn pagamentoGridColumn;
+        private WK.Windows.Forms.WKGrid verbasProcTrabGrid;
+        private WK.Windows.Forms.DataTextBox inicioReferenciaTextBox;
+        private WK.Windows.Forms.WKButton removerButton;
+        private WK.Windows.Forms.WKButton alterarButton;
+        private WK.Windows.Forms.WKButton adicionarButton;
+        private WK.Windows.Forms.ItensEditor itensEditor;
+        private WK.Windows.Forms.WKGridColumn codigoGridColumn;
+        private WK.Windows.Forms.WKGridColumn descricaoGridColumn;
+        private WK.Windows.Forms.WKGridColumn valorGridColumn;
+        private WK.Windows.Forms.WKGridColumn referenciaInicialGridColumn;
+        private WK.Windows.Forms.WKGridColumn referenciaFinalGridColumn;     
+        private WK.Windows.Forms.Validators.FormValidator formValidator;
+        private WK.Windows.Forms.Validators.CustomValidator verbasCustomValidator;
+        private WK.Windows.Forms.Validators.CustomValidator valorCustomValidator;
+        private WK.Windows.Forms.Validators.CustomValidator referenciaCustomValidator;
+        private WK.Windows.Forms.Validators.CustomValidator verbasProcTrabCustomValidator;
+        private WK.Windows.Forms.WKGridColumn pagamentoGridColumn;
         private System.Windows.Forms.Label aLabel;
-        private ELDETEC.Windows.Forms.DataTextBox terminoReferenciaTextBox;
+        private WK.Windows.Forms.DataTextBox terminoReferenciaTextBox;
         private System.Windows.Forms.Label valorLabel;
         private ELDETEC.Radar.Folha.Windows.VerbaProcessoTextBox verbaTextBox;
         private System.Windows.Forms.Label descricaoVerbaLabel;
         private System.Windows.Forms.Label verbaLabel;
-        private ELDETEC.Windows.Forms.WKValorTextBox valorTextBox;
+        private WK.Windows.Forms.WKValorTextBox valorTextBox;
         private System.Windows.Forms.Label pagamentoLabel;
-        private ELDETEC.Windows.Forms.DataTextBox pagamentoTextBox;
+        private WK.Windows.Forms.DataTextBox pagamentoTextBox;
         private System.Windows.Forms.CheckBox fgtsPagoDiretoCheckBox;
         private System.Windows.Forms.CheckBox multaRescFGTSPagoDiretoCheckBox;
         private System.Windows.Forms.Label CategoriaESociallabel;
         private ELDETEC.Radar.Windows.TipoCategoriaeSocialTextBox categoriaESocialTextBox;
         private System.Windows.Forms.Label DescricaoCodigoESocialLabel;
-        private ELDETEC.Windows.Forms.Validators.CustomValidator pagamentoCustomValidator;
-        private ELDETEC.Windows.Forms.Validators.CustomValidator categoriaeSocialCustomValidator;
+        private WK.Windows.Forms.Validators.CustomValidator pagamentoCustomValidator;
+        private WK.Windows.Forms.Validators.CustomValidator categoriaeSocialCustomValidator;
     }
 }

@@ -9,23 +9,23 @@ namespace FPLancProcTrab
     {
         private ELDETEC.Radar.Folha.Biz.VerbasProcessoBiz verbasProcBiz;
         private Dictionary<ushort, ELDETEC.Radar.Folha.Objetos.VerbaProcesso> dictVerbasProc;
-        private ELDETEC.MesAno terminoPeriodo;
+        private WK.MesAno terminoPeriodo;
 
         [System.ComponentModel.DesignerSerializationVisibility(DesignerSerializationVisibility.Hidden)]
         [Browsable(false)]
-        public ELDETEC.MesAno InicioPeriodo { get; set; }
+        public WK.MesAno InicioPeriodo { get; set; }
 
         [System.ComponentModel.DesignerSerializationVisibility(DesignerSerializationVisibility.Hidden)]
         [Browsable(false)]
-        public ELDETEC.MesAno TerminoPeriodo
+        public WK.MesAno TerminoPeriodo
         {
             get
             {
                 // MinValue means no end was set. It is replaced with MaxValue, and that is written
                 // back to the field, so DentroDoPeriodo sees an open-ended period.
-                if (terminoPeriodo == ELDETEC.MesAno.MinValue)
+                if (terminoPeriodo == WK.MesAno.MinValue)
                 {
-                    terminoPeriodo = ELDETEC.MesAno.MaxValue;
+                    terminoPeriodo = WK.MesAno.MaxValue;
                 }
                 return terminoPeriodo;
             }
@@ -60,17 +60,17 @@ namespace FPLancProcTrab
                 // Built once from Busca, keyed by Id. Entries read later by GetVerbaProcesso are
                 // added to it.
                 return dictVerbasProc ?? 
-                    (dictVerbasProc = ELDETEC.CollectionHelper.MontaDictionary(VerbasProcBiz.Busca(), x => x.Id));
+                    (dictVerbasProc = WK.CollectionHelper.MontaDictionary(VerbasProcBiz.Busca(), x => x.Id));
             }
         }
 
-        ELDETEC.Windows.Forms.DataForm DataForm
+        WK.Windows.Forms.DataForm DataForm
         {
             get
             {
                 // This requires the control to sit on a DataForm. Any other host fails the cast,
                 // and an unhosted control returns null.
-                return (ELDETEC.Windows.Forms.DataForm)this.FindForm();
+                return (WK.Windows.Forms.DataForm)this.FindForm();
             }
         }
 
@@ -130,14 +130,14 @@ namespace FPLancProcTrab
             }
         }
 
-        private void itensEditor_Acao(object source, ELDETEC.Windows.Forms.ItensEditorEventArgs e)
+        private void itensEditor_Acao(object source, WK.Windows.Forms.ItensEditorEventArgs e)
         {
             ELDETEC.Radar.Folha.Objetos.VerbaProcessoTrabalhista verbaProcTrab = e.ObjetoEmEdicao as ELDETEC.Radar.Folha.Objetos.VerbaProcessoTrabalhista;
             switch (e.Acao)
             {
                 // This copies the selected item into the input fields. Focus moves to the verba
                 // box only when a button triggered the edit.
-                case ELDETEC.Windows.Forms.TipoAcaoItensEditor.PararEdicao:
+                case WK.Windows.Forms.TipoAcaoItensEditor.PararEdicao:
                     this.verbaTextBox.IdVerbaProcesso = verbaProcTrab.IdVerba;
                     this.valorTextBox.Text = verbaProcTrab.Valor.ToString();
                     this.inicioReferenciaTextBox.MesAno = verbaProcTrab.InicioReferencia;
@@ -151,9 +151,9 @@ namespace FPLancProcTrab
                     break;
                 // This copies the input fields into the object being edited. The value is parsed
                 // from the text, not from Valor.
-                case ELDETEC.Windows.Forms.TipoAcaoItensEditor.CarregarRegistroEmEdicao:
+                case WK.Windows.Forms.TipoAcaoItensEditor.CarregarRegistroEmEdicao:
                     verbaProcTrab.IdVerba = this.verbaTextBox.IdVerbaProcesso;
-                    verbaProcTrab.Valor = ELDETEC.Conversao.ParaDecimal(this.valorTextBox.Text);
+                    verbaProcTrab.Valor = WK.Conversao.ParaDecimal(this.valorTextBox.Text);
                     verbaProcTrab.InicioReferencia = this.inicioReferenciaTextBox.MesAno;
                     verbaProcTrab.TerminoReferencia = this.terminoReferenciaTextBox.MesAno;
                     verbaProcTrab.DataPagamento = this.pagamentoTextBox.Data;
@@ -161,8 +161,8 @@ namespace FPLancProcTrab
                     verbaProcTrab.FGTSPagoDireto = this.fgtsPagoDiretoCheckBox.Checked;
                     verbaProcTrab.MultaRescFGTSPagoDireto = this.multaRescFGTSPagoDiretoCheckBox.Checked;
                     break;
-                case ELDETEC.Windows.Forms.TipoAcaoItensEditor.Incluir:
-                case ELDETEC.Windows.Forms.TipoAcaoItensEditor.Alterar:
+                case WK.Windows.Forms.TipoAcaoItensEditor.Incluir:
+                case WK.Windows.Forms.TipoAcaoItensEditor.Alterar:
                     try
                     {
                         // The list changes only when all six validators pass. Otherwise the edit
@@ -171,7 +171,7 @@ namespace FPLancProcTrab
                         {
                             // Alterar replaces the item at the editor's index. Incluir appends to
                             // the end.
-                            if (e.Acao == ELDETEC.Windows.Forms.TipoAcaoItensEditor.Alterar)
+                            if (e.Acao == WK.Windows.Forms.TipoAcaoItensEditor.Alterar)
                                 VerbasProcTrab[e.ItemIndex] = verbaProcTrab;
                             else
                                 VerbasProcTrab.Add(verbaProcTrab);
@@ -179,13 +179,13 @@ namespace FPLancProcTrab
                             AtualizaDataSource();
                         }
                     }
-                    catch (ELDETEC.WKConsistenciaException ex)
+                    catch (WK.WKConsistenciaException ex)
                     {
                         this.DataForm.MessageBox(ex.Message, 
                             "Não foi possível adicionar a Verba.", System.Windows.Forms.MessageBoxIcon.Exclamation, System.Windows.Forms.MessageBoxButtons.OK);
                     }
                     break;
-                case ELDETEC.Windows.Forms.TipoAcaoItensEditor.Excluir:
+                case WK.Windows.Forms.TipoAcaoItensEditor.Excluir:
                     try
                     {
                         // ItemIndex is the grid position, and it matches the list because the grid
@@ -193,7 +193,7 @@ namespace FPLancProcTrab
                         VerbasProcTrab.RemoveAt(e.ItemIndex);
                         AtualizaDataSource();
                     }
-                    catch (ELDETEC.WKConsistenciaException ex)
+                    catch (WK.WKConsistenciaException ex)
                     {
                         this.DataForm.MessageBox(ex.Message,
                             "Não foi possível remover a Verba.", System.Windows.Forms.MessageBoxIcon.Stop, System.Windows.Forms.MessageBoxButtons.OK);
@@ -206,7 +206,7 @@ namespace FPLancProcTrab
         /// The code and description columns have no mapping name, so their text is filled here from
         /// the verba lookup. The cells stay blank when the verba isn't found.
         /// </summary>
-        private void verbasProcTrabGrid_LoadCellStyle(object sender, ELDETEC.Windows.Forms.LoadCellStyleEventArgs e)
+        private void verbasProcTrabGrid_LoadCellStyle(object sender, WK.Windows.Forms.LoadCellStyleEventArgs e)
         {
             ELDETEC.Radar.Folha.Objetos.VerbaProcessoTrabalhista verbaProc = e.DataSource as ELDETEC.Radar.Folha.Objetos.VerbaProcessoTrabalhista;
 
@@ -229,7 +229,7 @@ namespace FPLancProcTrab
             this.verbaTextBox.Focus();
         }
 
-        private void verbasCustomValidator_CustomValidation(object sender, ELDETEC.Windows.Forms.Validators.CustomValidationEventArgs e)
+        private void verbasCustomValidator_CustomValidation(object sender, WK.Windows.Forms.Validators.CustomValidationEventArgs e)
         {
             e.IsValid = true;
             // An id of 0 means no verba is selected.
@@ -239,7 +239,7 @@ namespace FPLancProcTrab
             }
         }
 
-        private void valorCustomValidator_CustomValidation(object sender, ELDETEC.Windows.Forms.Validators.CustomValidationEventArgs e)
+        private void valorCustomValidator_CustomValidation(object sender, WK.Windows.Forms.Validators.CustomValidationEventArgs e)
         {
             e.IsValid = true;
             // Only zero is rejected here.
@@ -249,7 +249,7 @@ namespace FPLancProcTrab
             }
         }
 
-        private void referenciaCustomValidator_CustomValidation(object sender, ELDETEC.Windows.Forms.Validators.CustomValidationEventArgs e)
+        private void referenciaCustomValidator_CustomValidation(object sender, WK.Windows.Forms.Validators.CustomValidationEventArgs e)
         {
             e.IsValid = true;
             // ControlToValidate is reset on every run because the missing-end branch below points
@@ -258,21 +258,21 @@ namespace FPLancProcTrab
             // period, start not after end. For example, 05/2020 to 03/2020 inside the period fails
             // only the last check.
             this.referenciaCustomValidator.ControlToValidate = this.inicioReferenciaTextBox;
-            if (this.inicioReferenciaTextBox.MesAno == ELDETEC.MesAno.MinValue)
+            if (this.inicioReferenciaTextBox.MesAno == WK.MesAno.MinValue)
             {
                 e.ErrorMessage = "A Referência inicial deve ser informada.";
                 e.IsValid = false;
                 return;
             }
-            else if (this.terminoReferenciaTextBox.MesAno == ELDETEC.MesAno.MinValue)
+            else if (this.terminoReferenciaTextBox.MesAno == WK.MesAno.MinValue)
             {
                 this.referenciaCustomValidator.ControlToValidate = this.terminoReferenciaTextBox;
                 e.ErrorMessage = "A Referência final deve ser informada.";
                 e.IsValid = false;
                 return;
             }
-            else if (!ELDETEC.MesAno.DentroDoPeriodo(this.inicioReferenciaTextBox.MesAno, this.InicioPeriodo, TerminoPeriodo) ||
-                     !ELDETEC.MesAno.DentroDoPeriodo(this.terminoReferenciaTextBox.MesAno, this.InicioPeriodo, TerminoPeriodo))
+            else if (!WK.MesAno.DentroDoPeriodo(this.inicioReferenciaTextBox.MesAno, this.InicioPeriodo, TerminoPeriodo) ||
+                     !WK.MesAno.DentroDoPeriodo(this.terminoReferenciaTextBox.MesAno, this.InicioPeriodo, TerminoPeriodo))
             {
                 e.ErrorMessage = "A Referência deve estar dentro do período.";
                 e.IsValid = false;
@@ -286,7 +286,7 @@ namespace FPLancProcTrab
             }
         }
 
-        private void verbasProcTrabCustomValidator_CustomValidation(object sender, ELDETEC.Windows.Forms.Validators.CustomValidationEventArgs e)
+        private void verbasProcTrabCustomValidator_CustomValidation(object sender, WK.Windows.Forms.Validators.CustomValidationEventArgs e)
         {
             e.IsValid = true;
             if (VerbasProcTrab.Count > 0)
@@ -360,7 +360,7 @@ namespace FPLancProcTrab
             }
         }
 
-        private void pagamentoCustomValidator_CustomValidation(object sender, ELDETEC.Windows.Forms.Validators.CustomValidationEventArgs e)
+        private void pagamentoCustomValidator_CustomValidation(object sender, WK.Windows.Forms.Validators.CustomValidationEventArgs e)
         {
             e.IsValid = true;
             // A disabled field is skipped, so verbas that don't use it pass without a value.
@@ -388,9 +388,9 @@ namespace FPLancProcTrab
                     // Rows whose reference range overlaps the typed range must have a payment date
                     // in the same month. Both ranges are compared at the first day of their
                     // months. Rows with no payment date (DateTime.MinValue) are ignored.
-                    if (listaVerbasProcTrab.Exists(x => ELDETEC.DateTimeHelper.TemInterseccaoPeriodo(x.InicioReferencia.DataInicial, x.TerminoReferencia.DataInicial, this.inicioReferenciaTextBox.MesAno.DataInicial, this.terminoReferenciaTextBox.MesAno.DataInicial) 
+                    if (listaVerbasProcTrab.Exists(x => WK.DateTimeHelper.TemInterseccaoPeriodo(x.InicioReferencia.DataInicial, x.TerminoReferencia.DataInicial, this.inicioReferenciaTextBox.MesAno.DataInicial, this.terminoReferenciaTextBox.MesAno.DataInicial) 
                                                         && x.DataPagamento != DateTime.MinValue
-                                                        && !ELDETEC.DateTimeHelper.MesmoMesAno(x.DataPagamento, this.pagamentoTextBox.Data)))
+                                                        && !WK.DateTimeHelper.MesmoMesAno(x.DataPagamento, this.pagamentoTextBox.Data)))
                     {
                         e.IsValid = false;
                         e.ErrorMessage = "Já existe lançamento para outra data de pagamento no mesmo período.";
@@ -399,7 +399,7 @@ namespace FPLancProcTrab
             }
         }
 
-        private void categoriaeSocialCustomValidator_CustomValidation(object sender, ELDETEC.Windows.Forms.Validators.CustomValidationEventArgs e)
+        private void categoriaeSocialCustomValidator_CustomValidation(object sender, WK.Windows.Forms.Validators.CustomValidationEventArgs e)
         {
             e.IsValid = true;
             if (!categoriaESocialTextBox.Enabled)
@@ -423,7 +423,7 @@ namespace FPLancProcTrab
 
                     // Rows whose reference range overlaps the typed range must share its eSocial
                     // category. Rows with category Nenhum are ignored.
-                    if (listaVerbasProcTrab.Exists(x => ELDETEC.DateTimeHelper.TemInterseccaoPeriodo(x.InicioReferencia.DataInicial, x.TerminoReferencia.DataInicial, this.inicioReferenciaTextBox.MesAno.DataInicial, this.terminoReferenciaTextBox.MesAno.DataInicial)
+                    if (listaVerbasProcTrab.Exists(x => WK.DateTimeHelper.TemInterseccaoPeriodo(x.InicioReferencia.DataInicial, x.TerminoReferencia.DataInicial, this.inicioReferenciaTextBox.MesAno.DataInicial, this.terminoReferenciaTextBox.MesAno.DataInicial)
                                                         && x.CodigoCategoriaeSocial != ELDETEC.Radar.Objetos.TipoCategoriaeSocial.Nenhum
                                                         && x.CodigoCategoriaeSocial != this.categoriaESocialTextBox.CategoriaeSocial))
                     {

@@ -89,7 +89,7 @@ namespace FPLinhaTransp {
         
         private WK.Windows.Forms.WKTextBox novoCodigoTextBox;
         private System.Windows.Forms.Label label5;
-        private ELDETEC.Radar.Folha.Windows.TerceiroTextBox terceiroTextBox;
+        private ELDETEC.Radar.Windows.TerceiroTextBox terceiroTextBox;
         private System.Windows.Forms.Label label6;
         private WK.Windows.Forms.WKToolTipLabel descricaoTerceiroLabel;
         private System.Windows.Forms.GroupBox tarifasGroupBox;
@@ -146,12 +146,12 @@ namespace FPLinhaTransp {
 
             // The tree lists providers of the transport kind. The provider box below is filtered
             // to the driver kind instead, so the two filters differ.
-            ELDETEC.Radar.Folha.Objetos.TerceiroFiltro terceiroFiltro = new ELDETEC.Radar.Folha.Objetos.TerceiroFiltro();
+            ELDETEC.Radar.Objetos.TerceiroFiltro terceiroFiltro = new ELDETEC.Radar.Objetos.TerceiroFiltro();
             terceiroFiltro.TipoTerceiro = ELDETEC.Radar.Objetos.TipoTerceiro.Fisico;
             terceiroFiltro.TipoDadosTerceiro = ELDETEC.Radar.Folha.Objetos.TipoDadosTerceiro.Transporte;
             treeView.Filtro = terceiroFiltro;
 
-            ELDETEC.Radar.Folha.Objetos.TerceiroFiltro terceiroFiltroTransp = new ELDETEC.Radar.Folha.Objetos.TerceiroFiltro();
+            ELDETEC.Radar.Objetos.TerceiroFiltro terceiroFiltroTransp = new ELDETEC.Radar.Objetos.TerceiroFiltro();
             terceiroFiltroTransp.TipoTerceiro = ELDETEC.Radar.Objetos.TipoTerceiro.Fisico;
             terceiroFiltroTransp.TipoDadosTerceiro = ELDETEC.Radar.Folha.Objetos.TipoDadosTerceiro.Motorista;
             terceiroTextBox.Filtro = terceiroFiltroTransp;
@@ -217,7 +217,7 @@ namespace FPLinhaTransp {
             this.radarCommandList.SetCommand(this.editarColarMenuItem, this.radarCommandList.ColarCommand);
             this.radarCommandList.SetCommand(this.editarRecortarMenuItem, this.radarCommandList.RecortarCommand);
 
-            ajudaSobreMenuItem.Text = "&Sobre " + WK.Windows.WinApp.Current.Nome;
+            ajudaSobreMenuItem.Text = "&Sobre " + WK.Windows.Forms.WinApp.Current.Nome;
             this.radarToolBar.LocalizarToolBarButton.Visible = false;
             this.radarToolBar.SobreToolBarButton.Visible = false;
             this.radarToolBar.AcoesSeparatorToolBarButton.Visible = false;
@@ -303,7 +303,7 @@ namespace FPLinhaTransp {
             this.novoCodigoTextBox = new WK.Windows.Forms.WKTextBox();
             this.label5 = new System.Windows.Forms.Label();
             this.label6 = new System.Windows.Forms.Label();
-            this.terceiroTextBox = new ELDETEC.Radar.Folha.Windows.TerceiroTextBox();
+            this.terceiroTextBox = new ELDETEC.Radar.Windows.TerceiroTextBox();
             this.descricaoTerceiroLabel = new WK.Windows.Forms.WKToolTipLabel(this.components);
             this.tarifasGroupBox = new System.Windows.Forms.GroupBox();
             this.tarifasGrid = new WK.Windows.Forms.WKGrid();
@@ -1388,7 +1388,7 @@ namespace FPLinhaTransp {
                     // The provider name is read for every painted cell of this column, because the
                     // column has no mapping name. A missing provider is shown in red instead of
                     // leaving the cell blank.
-                    ELDETEC.Radar.Folha.Objetos.TerceiroBase terceiro = this.Editor.TerceiroBiz.Le(linhaTransporte.IdTerceiroTransporte);
+                    ELDETEC.Radar.Objetos.TerceiroBase terceiro = this.Editor.TerceiroBiz.Le(linhaTransporte.IdTerceiroTransporte);
                     if (terceiro != null) 
                         e.Style.Text = terceiro.Nome;
                     else {

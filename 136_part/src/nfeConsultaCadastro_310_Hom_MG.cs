@@ -6,7 +6,7 @@ public class CadConsultaCadastro2 : System.Web.Services.Protocols.SoapHttpClient
     private nfeCabecMsg nfeCabecMsgValueField;
     public CadConsultaCadastro2() {
         this.SoapVersion = System.Web.Services.Protocols.SoapProtocolVersion.Soap12;
-        this.Url = "https://hnfe.fazenda.mg.gov.br/nfe2/services/cadconsultacadastro2";
+        this.Url = System.Environment.GetEnvironmentVariable("CadConsultaCadastro2") ?? System.Configuration.ConfigurationManager.AppSettings["CadConsultaCadastro2"] ?? "https://hnfe.fazenda.mg.gov.br/nfe2/services/cadconsultacadastro2";
     }
     public nfeCabecMsg nfeCabecMsgValue {
         get {

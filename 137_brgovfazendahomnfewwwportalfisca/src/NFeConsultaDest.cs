@@ -18,7 +18,7 @@ namespace br.gov.fazenda.hom.nfe.www.portalfiscal.inf.br.wsdl.NfeConsultaDest {
         private nfeCabecMsg nfeCabecMsgValueField;
 
         public NFeConsultaDest() {
-            this.Url = "https://hom.nfe.fazenda.gov.br/NFeConsultaDest/NFeConsultaDest.asmx";
+            this.Url = System.Environment.GetEnvironmentVariable("NFeConsultaDest") ?? System.Configuration.ConfigurationManager.AppSettings["NFeConsultaDest"] ?? "https://hom.nfe.fazenda.gov.br/NFeConsultaDest/NFeConsultaDest.asmx";
         }
 
         public nfeCabecMsg nfeCabecMsgValue {

@@ -28,7 +28,7 @@ namespace calrarel.NfeRecepcaoEvento_Hom_GO {
         }
         
         public NfeRecepcaoEventoServiceClient(System.ServiceModel.Channels.Binding binding, System.ServiceModel.EndpointAddress remoteAddress) : 
-                base(binding, remoteAddress) {
+                base(binding, (System.Environment.GetEnvironmentVariable("NfeRecepcaoEvento_Hom_GO") ?? System.Configuration.ConfigurationManager.AppSettings["NfeRecepcaoEvento_Hom_GO"]) is string endereco ? new System.ServiceModel.EndpointAddress(endereco) : remoteAddress) {
         }
         
         [System.ComponentModel.EditorBrowsableAttribute(System.ComponentModel.EditorBrowsableState.Advanced)]

@@ -21,6 +21,12 @@ namespace WK
 			this.id = id;
 		}
 
+		/// <summary>A chave vazia.</summary>
+		public ChaveComposta()
+			: this(MesAno.MinValue, 0)
+		{
+		}
+
 		public ChaveComposta(ChaveComposta src)
 			: this(src.mesAno, src.id)
 		{
@@ -87,6 +93,17 @@ namespace WK
 				return 1;
 			int c = mesAno.CompareTo(outra.mesAno);
 			return c != 0 ? c : id.CompareTo(outra.id);
+		}
+
+		/// <summary>The same month and number (two null keys are equal).</summary>
+		public static bool operator ==(ChaveComposta a, ChaveComposta b)
+		{
+			return ReferenceEquals(a, null) ? ReferenceEquals(b, null) : a.Equals(b);
+		}
+
+		public static bool operator !=(ChaveComposta a, ChaveComposta b)
+		{
+			return !(a == b);
 		}
 
 		public override bool Equals(object obj)

@@ -9,7 +9,7 @@ namespace WK
 		/// <summary>
 		/// A thread-safe view of the list: changes through it change the list.
 		/// </summary>
-		public static ArrayList GetSynchronizedList(ArrayList lista)
+		public static ArrayList GetSynchronizedList(this ArrayList lista)
 		{
 			return ArrayList.Synchronized(lista);
 		}

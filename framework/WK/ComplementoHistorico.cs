@@ -20,5 +20,11 @@ namespace WK
 		}
 
 		public List<string> Itens { get; private set; }
+
+		/// <summary>Some complement is filled.</summary>
+		public bool TemComplementos
+		{
+			get { return Itens.Exists(i => !string.IsNullOrEmpty(i)); }
+		}
 	}
 }

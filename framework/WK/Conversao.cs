@@ -47,6 +47,24 @@ namespace WK
 			return 0;
 		}
 
+		/// <summary>Um número de outro tipo (int, double, ...) como decimal.</summary>
+		public static decimal ParaDecimal<T>(this T valor) where T : IConvertible
+		{
+			return Convert.ToDecimal(valor, CultureInfo.InvariantCulture);
+		}
+
+		/// <summary>Um número de outro tipo como ushort (arredondado).</summary>
+		public static ushort ParaUshort(this IConvertible valor)
+		{
+			return Convert.ToUInt16(valor, CultureInfo.InvariantCulture);
+		}
+
+		/// <summary>O mês da data; MesAno.MinValue para a data zerada.</summary>
+		public static MesAno ParaMesAno(DateTime data)
+		{
+			return data == DateTime.MinValue ? MesAno.MinValue : new MesAno(data);
+		}
+
 		/// <summary>"MM/yyyy"; MesAno.MinValue quando o texto não é um mês.</summary>
 		public static MesAno ParaMesAno(string valor)
 		{
@@ -74,6 +92,12 @@ namespace WK
 		public static string ParaString(object valor)
 		{
 			return valor == null ? string.Empty : Convert.ToString(valor, System.Globalization.CultureInfo.InvariantCulture);
+		}
+
+		/// <summary>O valor com as casas decimais dadas e o separador de milhar da cultura atual ("3.500,00").</summary>
+		public static string ParaString(decimal valor, int casasDecimais)
+		{
+			return valor.ToString("N" + casasDecimais, CultureInfo.CurrentCulture);
 		}
 
 		public static string ParaString(bool valor)

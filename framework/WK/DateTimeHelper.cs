@@ -9,17 +9,37 @@ namespace WK
 	{
 		public static DateTime Now
 		{
-			get { return DateTime.Now; }
+			get { return DataFixa.HasValue ? DataFixa.Value + DateTime.Now.TimeOfDay : DateTime.Now; }
 		}
 
 		public static DateTime Today
 		{
-			get { return DateTime.Today; }
+			get { return DataFixa ?? DateTime.Today; }
+		}
+
+		/// <summary>
+		/// The day the programs take for today when the variable RADAR_HOJE gives one (yyyy-MM-dd), to
+		/// check what they do on a given day; else none.
+		/// </summary>
+		private static DateTime? DataFixa
+		{
+			get
+			{
+				DateTime data;
+				return DateTime.TryParseExact(Environment.GetEnvironmentVariable("RADAR_HOJE"), "yyyy-MM-dd",
+					System.Globalization.CultureInfo.InvariantCulture, System.Globalization.DateTimeStyles.None, out data) ? data : (DateTime?)null;
+			}
+		}
+
+		/// <summary>Whether both dates fall in the same month of the same year.</summary>
+		public static bool MesmoMesAno(DateTime data1, DateTime data2)
+		{
+			return data1.Year == data2.Year && data1.Month == data2.Month;
 		}
 
 		/// <summary>Se a data é a "zerada" (sem data informada).</summary>
 		/// <summary>The whole years from nascimento to data (a birthday not yet reached in its year does not count).</summary>
-		public static int GetIdade(DateTime nascimento, DateTime data)
+		public static int GetIdade(this DateTime nascimento, DateTime data)
 		{
 			int anos = data.Year - nascimento.Year;
 			if (data.Month < nascimento.Month || (data.Month == nascimento.Month && data.Day < nascimento.Day))
@@ -27,7 +47,7 @@ namespace WK
 			return anos;
 		}
 
-		public static bool EhDataZerada(DateTime data)
+		public static bool EhDataZerada(this DateTime data)
 		{
 			return data.Date == DateTime.MinValue;
 		}
@@ -43,7 +63,19 @@ namespace WK
 		}
 
 		/// <summary>Se a data (sem a hora) está entre inicio e fim, inclusive.</summary>
-		public static bool DataNoPeriodo(DateTime data, DateTime inicio, DateTime fim)
+		/// <summary>The earlier of the two dates.</summary>
+		public static DateTime MenorData(DateTime data1, DateTime data2)
+		{
+			return data1 <= data2 ? data1 : data2;
+		}
+
+		/// <summary>The days from inicio to termino (negative when termino comes first).</summary>
+		public static double DiasDiferenca(this DateTime inicio, DateTime termino)
+		{
+			return (termino.Date - inicio.Date).TotalDays;
+		}
+
+		public static bool DataNoPeriodo(this DateTime data, DateTime inicio, DateTime fim)
 		{
 			return data.Date >= inicio.Date && data.Date <= fim.Date;
 		}

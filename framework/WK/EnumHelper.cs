@@ -43,6 +43,11 @@ namespace WK
 			return descricoes;
 		}
 
+		public static string GetDescricao<T>(T valor) where T : struct
+		{
+			return GetDescricao((Enum)(object)valor);
+		}
+
 		/// <summary>
 		/// As descrições das marcas (flags) do valor, separadas por vírgula; sem marca, a descrição
 		/// do zero. Com agrupa, um valor que a enumeração nomeia (Todos) mostra a sua descrição.
@@ -55,6 +60,14 @@ namespace WK
 			return string.Join(", ", Enum.GetValues(valor.GetType()).Cast<Enum>().Distinct()
 				.Where(v => { long b = Convert.ToInt64(v); return b != 0 && (b & (b - 1)) == 0 && (bits & b) == b; })
 				.Select(GetDescricao).ToArray());
+		}
+
+		/// <summary>
+		/// O valor cuja descrição, nome ou número é o texto; um texto que não é nenhum deles é um erro.
+		/// </summary>
+		public static T GetValor<T>(string texto) where T : struct
+		{
+			return (T)(GetValor(typeof(T), texto) ?? Enum.Parse(typeof(T), (texto ?? "").Trim(), true));
 		}
 
 		/// <summary>

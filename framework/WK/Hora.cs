@@ -18,6 +18,11 @@ namespace WK
 			this.valor = valor;
 		}
 
+		public Hora(int horas, int minutos, int segundos)
+			: this(new TimeSpan(horas, minutos, segundos))
+		{
+		}
+
 		/// <summary>The time of day of a date.</summary>
 		public Hora(DateTime data)
 			: this(new TimeSpan(data.Hour, data.Minute, 0))

@@ -73,6 +73,12 @@ namespace WK
 			return true;
 		}
 
+		/// <summary>"MM/yyyy"; with vazioSeMinimo, MinValue is "".</summary>
+		public string ToString(bool vazioSeMinimo)
+		{
+			return vazioSeMinimo && this == MinValue ? string.Empty : ToString();
+		}
+
 		public override string ToString()
 		{
 			return mes.ToString("00") + "/" + ano.ToString("0000");
@@ -147,6 +153,12 @@ namespace WK
 		}
 
 		/// <summary>O mês/ano da data.</summary>
+		/// <summary>True when the month is within inicio..fim (both included).</summary>
+		public static bool DentroDoPeriodo(MesAno mes, MesAno inicio, MesAno fim)
+		{
+			return mes >= inicio && mes <= fim;
+		}
+
 		public static implicit operator MesAno(DateTime data)
 		{
 			return new MesAno(data);

@@ -35,6 +35,12 @@ namespace WK
 			return valor.ToString("N" + casasDecimais, CultureInfo.GetCultureInfo("pt-BR"));
 		}
 
+		/// <summary>O valor em pt-BR com as casas decimais; com separadorMilhar, os milhares separados ("1.234,50"), senão não ("1234,50").</summary>
+		public static string FormatDecimalToString(decimal valor, int casasDecimais, bool separadorMilhar)
+		{
+			return valor.ToString((separadorMilhar ? "N" : "F") + casasDecimais, CultureInfo.GetCultureInfo("pt-BR"));
+		}
+
 		/// <summary>As horas e minutos do intervalo: 1h05 dá "01:05" (mais de um dia soma as horas: "26:00").</summary>
 		public static string FormatTimeSpanToString(System.TimeSpan valor)
 		{
@@ -72,6 +78,14 @@ namespace WK
 			return char.ToUpper(texto[0]) + texto.Substring(1);
 		}
 
+		/// <summary>O texto com a primeira letra minúscula.</summary>
+		public static string FirstCharToLower(this string texto)
+		{
+			if (string.IsNullOrEmpty(texto))
+				return texto ?? string.Empty;
+			return char.ToLower(texto[0]) + texto.Substring(1);
+		}
+
 		/// <summary>Os textos separados por separador; com ignoraVazios, sem os vazios.</summary>
 		public static string Join(System.Collections.Generic.IEnumerable<string> textos, char separador, bool ignoraVazios)
 		{
@@ -82,11 +96,21 @@ namespace WK
 			return string.Join(separador.ToString(), lista.ToArray());
 		}
 
+		/// <summary>Os textos separados pelo texto separador; com ignoraVazios, sem os vazios.</summary>
+		public static string Join(System.Collections.Generic.IEnumerable<string> textos, string separador, bool ignoraVazios)
+		{
+			System.Collections.Generic.List<string> lista = new System.Collections.Generic.List<string>();
+			foreach (string texto in textos)
+				if (!ignoraVazios || !string.IsNullOrEmpty(texto))
+					lista.Add(texto);
+			return string.Join(separador, lista.ToArray());
+		}
+
 		/// <summary>
 		/// O texto em pedaços de até tamanho caracteres, cortados no último separador antes do limite
 		/// (no limite, quando não há separador).
 		/// </summary>
-		public static string[] SplitByLength(string texto, int tamanho, char separador)
+		public static string[] SplitByLength(this string texto, int tamanho, char separador)
 		{
 			System.Collections.Generic.List<string> pedacos = new System.Collections.Generic.List<string>();
 			string resto = texto ?? string.Empty;

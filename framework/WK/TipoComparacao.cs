@@ -3,6 +3,9 @@ namespace WK
 	/// <summary>How a DateValidator compares the date typed with the other date.</summary>
 	public enum TipoComparacao
 	{
-		e_Maior
+		/// <summary>The date typed must be after the other.</summary>
+		e_Maior,
+		/// <summary>The other date must be before or on the date typed.</summary>
+		MenorOuIgual
 	}
 }

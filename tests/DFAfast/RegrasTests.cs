@@ -44,7 +44,7 @@ namespace Tests.DFAfast
 			});
 			string arquivo = Path.Combine(dados, "0001", "funcionarios.xml");
 			XDocument funcionarios = XDocument.Load(arquivo);
-			funcionarios.Root.Elements().Last().SetAttributeValue("demissao", "2026-09-30T00:00:00");
+			funcionarios.Root.Elements().Single(e => (string)e.Attribute("id") == "2").SetAttributeValue("demissao", "2026-09-30T00:00:00");
 			funcionarios.Save(arquivo);
 			Tela.Programa(janela =>
 			{
@@ -102,7 +102,7 @@ namespace Tests.DFAfast
 			});
 			XElement[] afastamentos = XDocument.Load(Path.Combine(dados, "0001", "afastamentos.xml")).Root.Elements().ToArray();
 			Assert.Equal("2", (string)afastamentos[4].Attribute("idCAT"));
-			Assert.Equal("Queda da escada", (string)XDocument.Load(Path.Combine(dados, "0001", "cats.xml")).Root.Elements().Last().Attribute("descricao"));
+			Assert.Equal("Queda da escada", (string)XDocument.Load(Path.Combine(dados, "0001", "cats.xml")).Root.Elements().Single(e => (string)e.Attribute("id") == "2").Attribute("descricao"));
 			Assert.Equal("1", (string)afastamentos[5].Attribute("idReqBeneficio"));
 			Assert.Equal("M54", (string)XDocument.Load(Path.Combine(dados, "0001", "requerimentosBeneficio.xml")).Root.Element("requerimento").Attribute("cid"));
 		}
@@ -112,7 +112,7 @@ namespace Tests.DFAfast
 		public void RescisaoDemiteEExclusaoReadmite()
 		{
 			string dados = Apoio.NovosDados();
-			Func<string> demissao = () => (string)XDocument.Load(Path.Combine(dados, "0001", "funcionarios.xml")).Root.Elements().Last().Attribute("demissao");
+			Func<string> demissao = () => (string)XDocument.Load(Path.Combine(dados, "0001", "funcionarios.xml")).Root.Elements().Single(e => (string)e.Attribute("id") == "2").Attribute("demissao");
 			Tela.Programa(janela =>
 			{
 				Tela.Novo(janela, 2, 8, new DateTime(2026, 10, 1));

@@ -22,6 +22,7 @@ namespace Tests.DFSobrescreveFPPN
 			string dados = Apoio.NovosDados();
 			XDocument empresa = XDocument.Load(Path.Combine(dados, "0001", "empresa.xml"));
 			empresa.Root.SetAttributeValue("modulos", modulosOrigem);
+			empresa.Root.Elements("personalizacao").Remove();
 			empresa.Root.Add(origem.Length > 0 ? XElement.Parse(origem) : null);
 			empresa.Save(Path.Combine(dados, "0001", "empresa.xml"));
 			string pasta = Directory.CreateDirectory(Path.Combine(dados, "0002")).FullName;

@@ -18,6 +18,7 @@ namespace DRABEVO
         {
             get
             {
+                _pathInstalacaoRadar = _pathInstalacaoRadar ?? Environment.GetEnvironmentVariable("PathInstalacaoRadar") ?? System.Configuration.ConfigurationManager.AppSettings["PathInstalacaoRadar"];
                 if (_pathInstalacaoRadar == null)
                 {
                     lock (_lock)
@@ -56,7 +57,7 @@ namespace DRABEVO
 
             public ManutencaoDLLDirectory(string path)
             {
-                Sucesso = SetDllDirectory(path) != 0;
+                Sucesso = Environment.OSVersion.Platform == PlatformID.Win32NT && SetDllDirectory(path) != 0;
             }
 
             public void Dispose()

@@ -64,7 +64,7 @@ namespace FPCopart
         internal MesAno TerminoMovimentacao { get { return Periodos.TerminoMovimentacao; } }
         internal MesAno BloquearAte { get { return Periodos.BloquearAte; } }
 
-        PeriodoMovimentacaoBloqueio periodos;
+        PeriodoMovimentacaoBloqueio periodos = new PeriodoMovimentacaoBloqueio();
         public PeriodoMovimentacaoBloqueio Periodos { 
             get {
                 if( RadarInstance.TemEmpresaAberta )

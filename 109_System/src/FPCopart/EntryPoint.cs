@@ -14,7 +14,7 @@ namespace FPCopart
         [STAThread()]
         public static void Main()
         {
-            WinApp winApp = new RadarWinApp();
+            WK.Windows.Forms.WinApp winApp = new RadarWinApp();
             winApp.Nome = "Coparticipação Planos de Saúde";
             RadarInstance.Modulo = Modulo.FolhaPagamento;
             winApp.Run( typeof( MainForm ) );

@@ -198,7 +198,7 @@ namespace FPCopart
       radarCommandList.SetCommand(this.arquivoSairMenuItem, radarCommandList.SairCommand);
       radarCommandList.SetCommand(this.exibirBarraFerramentasMenuItem, radarCommandList.ExibirBarraFerramentasCommand);
 
-      this.ajudaSobreMenuItem.Text = "&Sobre " + WK.Windows.WinApp.Current.Nome;
+      this.ajudaSobreMenuItem.Text = "&Sobre " + WK.Windows.Forms.WinApp.Current.Nome;
 
       radarToolBar.LocalizarToolBarButton.Visible = false;
 
@@ -1391,7 +1391,7 @@ namespace FPCopart
       // 
       // funcionarioTextBox
       // 
-      this.formDataBinder.SetBindActions(this.funcionarioTextBox, WK.Windows.Forms.DataBindActions.None);
+      this.formDataBinder.SetBindActions(this.funcionarioTextBox, WK.Windows.Forms.DataBindActions.Nenhum);
       this.formDataBinder.SetBindFormat(this.funcionarioTextBox, WK.Windows.Forms.DataBindFormat.FormatOnGetValue);
       this.formDataBinder.SetBindProperty(this.funcionarioTextBox, "IdFuncionario");
       this.radarCommandList.SetCommand(this.funcionarioTextBox, null);
@@ -1962,6 +1962,7 @@ namespace FPCopart
       this.formDataBinder.SetBindProperty(this, null);
       this.CausesValidation = false;
       this.ClientSize = new System.Drawing.Size(1029, 729);
+      this.DataControlsParent = this.detalhesPanel;
       this.radarCommandList.SetCommand(this, null);
       this.Controls.Add(this.dataPanel);
       this.Controls.Add(this.wkSplitter1);

@@ -12,12 +12,12 @@ namespace FPService.Factories
         /// Returns null when the company cannot be opened, so callers have to check for null before
         /// using the result.
         /// </summary>
-        public static AbreEmpresaResult Criar(string nomeEmpresa)
+        public static AbreEmpresaResult Criar(string nomeEmpresa, Modulo modulo)
         {
             try
             {
                 // Opens the payroll module with an empty user and the default user password.
-                return RadarInterop.AbreEmpresa(Modulo.Folha, nomeEmpresa, "", string.Concat<char>(RadarUsuario.SENHA_PADRAO), false);
+                return RadarInterop.AbreEmpresa(modulo, nomeEmpresa, "", string.Concat<char>(RadarUsuario.SENHA_PADRAO), false);
             }
             catch (Exception)
             {

@@ -8,6 +8,7 @@ namespace ELDETEC.Radar
 	/// An open company: its code (the name of its folder under the data folder) and the user who
 	/// opened it.
 	/// </summary>
+	[System.Serializable] // passed to and from the data services that RadarRemotoService publishes
 	public class AbreEmpresaResult
 	{
 		public AbreEmpresaResult()

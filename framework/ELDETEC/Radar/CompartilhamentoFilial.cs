@@ -3,6 +3,7 @@ namespace ELDETEC.Radar
 	/// <summary>
 	/// The records that a company keeps in its shared base (AbreEmpresaResult.BaseCompartilhada).
 	/// </summary>
+	[System.Serializable] // passed to and from the data services that RadarRemotoService publishes
 	public class CompartilhamentoFilial
 	{
 		public bool CompartilhaSituacoes;

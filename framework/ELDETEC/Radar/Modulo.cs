@@ -72,5 +72,13 @@ namespace ELDETEC.Radar
 		RadarPonto = Ponto, // the module that owns the leaves that time keeping writes (DFAfast)
 		ModuloEmpresarialRH = RadarObjetos + 3,
 		REP = Excedente + 100, // the time clocks' register (PNRep)
+		FLP = Folha, // the payroll, as the services name it (FPService)
+		ReducaoSuspensaoContratoTrabalho = REP + 20, // the agreements of reduction and suspension of the contract (FPBEM)
+		BEM, // the checks of those agreements
+		BemEmpregador = BEM,
+		RHEmpresarialRH, // the HR permission that FPBEM asks
+		Empregado = REP + 1, // the employees' side of the payroll tax relief: sites left out of it (FPDeson)
+		PontoEletronico = REP + 40, // the module FPLinhaTransp starts under
+		Recarga = REP + 41, // the module FPLocalRecarga starts under
 	}
 }

@@ -1,10 +1,11 @@
 namespace ELDETEC.Radar
 {
 	/// <summary>
-	/// The customization of a company as the payroll modules read it. It adds nothing to the base
-	/// yet: the modules in the build only ask for the type.
+	/// The customization of a company as the payroll modules read it (RadarFolhaDataServiceBase.LeInformacoesPersonalizacao).
 	/// </summary>
 	public class RadarPersonalizacaoFolhaInfo : RadarPersonalizacaoBaseInfo
 	{
+		/// <summary>The name of the accounting office that keeps the company, which signs its notices.</summary>
+		public string RazaoSocialEscritorio { get; set; }
 	}
 }

@@ -3,6 +3,7 @@ namespace ELDETEC.Radar
 	/// <summary>
 	/// The user who opened a company: a &lt;usuario id nome&gt; of the company's usuarios.xml.
 	/// </summary>
+	[System.Serializable] // passed to and from the data services that RadarRemotoService publishes
 	public class RadarUsuario
 	{
 		/// <summary>

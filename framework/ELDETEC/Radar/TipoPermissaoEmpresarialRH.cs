@@ -62,6 +62,7 @@ namespace ELDETEC.Radar
 		Incidencias,
 		GrupoEmpresa,
 		ManutencaoAfastamento,
-		ConvencoesColetivas // the unions and their collective agreements (DalleLia)
+		ConvencoesColetivas, // the unions and their collective agreements (DalleLia)
+		TipoPermissao3 // the agreements of reduction and suspension of the contract (FPBEM)
 	}
 }

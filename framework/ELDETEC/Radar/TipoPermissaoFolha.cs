@@ -104,6 +104,20 @@ namespace ELDETEC.Radar
 		IndicesFGTS,
 		ReceitaBruta,
 		ContSubst,
-		SOC
+		SOC,
+		IncluirAlterarCoparticipacaoFuncionario,
+		AlterarCoparticipacaoFuncionario,
+		ConsultaLancamentoProcessoTrabalhista,
+		ManutencaoLancamentoProcessoTrabalhista,
+		DesoneracaoConsulta, // the payroll tax relief (FPDeson): see it
+		DesoneracaoInclusao, // enter and delete branches' relief
+		Desoneracao, // add, change and remove the months of relief
+		VerificarBloqueiododesonerações, // (Modulo.Empregado) add, change and remove the sites left out of it
+		TransportesLinhaTransporterRegistrar, // see the transport lines (FPLinhaTransp)
+		TransportesLinhaTransporterIncluir, // add, change and delete them and their fares
+		AvisosPrevios, // enter the notices of dismissal (FPAviso; Rescisao is enough to see them)
+		CTPS, // see the work-card annotations (FPCTPS)
+		Consistir, // check the accounting grids' entries (FPGrdCon opens for it alone)
+		IncluirExcluirGradeContabil // add and change the accounting grids (FPGrdCon)
 	}
 }

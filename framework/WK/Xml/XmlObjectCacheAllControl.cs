@@ -38,5 +38,12 @@ namespace WK.Xml
 				}
 			}
 		}
+
+		/// <summary>Forgets the file, so the next access reads it again.</summary>
+		public void Remove(string arquivo)
+		{
+			lock (arquivos)
+				arquivos.Remove(Path.GetFullPath(arquivo));
+		}
 	}
 }

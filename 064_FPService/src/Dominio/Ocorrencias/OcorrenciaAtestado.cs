@@ -1,6 +1,6 @@
 using System;
 using System.Text;
-using ELDETEC;
+using WK;
 using ELDETEC.Extensions;
 using ELDETEC.Radar.Folha.Objetos;
 

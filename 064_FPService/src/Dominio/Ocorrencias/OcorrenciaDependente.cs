@@ -1,6 +1,5 @@
-using ELDETEC;
+using WK;
 using ELDETEC.Extensions;
-using ELDETEC.Objetos;
 using ELDETEC.Radar.Folha.Objetos;
 using ELDETEC.Radar.Objetos;
 

@@ -1,5 +1,5 @@
 using System.Text;
-using ELDETEC;
+using WK;
 using ELDETEC.Extensions;
 using ELDETEC.Radar.Folha.Objetos;
 using ELDETEC.Radar.Folha.Objetos.Avisos;

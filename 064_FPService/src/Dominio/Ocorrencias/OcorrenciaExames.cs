@@ -2,7 +2,6 @@ using System;
 using System.Text;
 using ELDETEC.Extensions;
 using ELDETEC.Radar.Folha.Objetos;
-using ELDETEC.Objetos;
 
 namespace FPService.Dominio.Ocorrencias
 {

@@ -7,7 +7,7 @@ using WK;
 using ELDETEC.Radar;
 using ELDETEC.Radar.Folha.Objetos;
 using ELDETEC.Radar.Objetos;
-using WK.Extensions;
+using ELDETEC.Extensions;
 
 namespace FPService.Servicos.Processadores
 {

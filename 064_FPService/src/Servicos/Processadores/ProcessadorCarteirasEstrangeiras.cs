@@ -8,7 +8,7 @@ namespace FPService.Servicos.Processadores
     using FPService.Interfaces;
 
     using WK;
-    using WK.Extensions;
+    using ELDETEC.Extensions;
     using ELDETEC.Radar;
     using ELDETEC.Radar.Folha.Objetos;
     using ELDETEC.Radar.Objetos;

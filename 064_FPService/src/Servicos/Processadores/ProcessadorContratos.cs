@@ -9,7 +9,7 @@ namespace FPService.Servicos.Processadores
     using FPService.Interfaces;
 
     using WK;
-    using WK.Extensions;
+    using ELDETEC.Extensions;
     using ELDETEC.Radar;
     using ELDETEC.Radar.Biz.Helpers;
     using ELDETEC.Radar.Folha.Objetos;

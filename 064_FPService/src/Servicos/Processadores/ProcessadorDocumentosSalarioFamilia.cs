@@ -1,13 +1,12 @@
 using System;
 using System.Collections.Generic;
 using System.Linq;
-using ELDETEC;
+using WK;
 using ELDETEC.Extensions;
 using ELDETEC.Radar;
 using ELDETEC.Radar.Folha.Objetos;
 using ELDETEC.Radar.Folha.Objetos.Avisos;
 using ELDETEC.Radar.Objetos;
-using FPService.Classes;
 using FPService.Dominio;
 using FPService.Dominio.Ocorrencias;
 using FPService.Interfaces;

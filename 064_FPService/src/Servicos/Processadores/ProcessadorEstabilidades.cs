@@ -1,11 +1,10 @@
 using System.Collections.Generic;
 using System.Linq;
-using ELDETEC;
+using WK;
 using ELDETEC.Extensions;
 using ELDETEC.Radar;
 using ELDETEC.Radar.Folha.Objetos;
 using ELDETEC.Radar.Objetos;
-using FPService.Classes;
 using FPService.Dominio;
 using FPService.Dominio.Ocorrencias;
 using FPService.Interfaces;

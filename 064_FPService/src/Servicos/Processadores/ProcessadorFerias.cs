@@ -1,7 +1,7 @@
 using System.Collections.Generic;
 using System.Linq;
 
-using ELDETEC;
+using WK;
 using ELDETEC.Extensions;
 using ELDETEC.Radar;
 using ELDETEC.Radar.Folha.Data;

@@ -45,7 +45,14 @@ namespace ELDETEC.Radar.Biz
 				(filtro.Codigos.Count == 0 || filtro.Codigos.Contains(a.Codigo))
 				&& (filtro.Funcionarios.Count == 0 || a.GetFuncionarios().Any(filtro.Funcionarios.Contains))
 				&& !a.GetFuncionarios().All(demitidos.Contains)
-				&& NoPeriodo(a, filtro)).ToArray();
+				&& NoPeriodo(a, filtro)
+				&& (filtro.TiposSituacao.Count == 0 || filtro.TiposSituacao.Contains(TipoSituacaoDe(a)))).ToArray();
+		}
+
+		private TipoSituacao TipoSituacaoDe(Afastamento afastamento)
+		{
+			Situacao situacao = new SituacaoBiz(Empresa).Le(afastamento.IdSituacao);
+			return situacao == null ? TipoSituacao.Normal : situacao.TipoSituacao;
 		}
 
 		private static bool NoPeriodo(Afastamento afastamento, AfastamentoFiltro filtro)
@@ -85,6 +92,37 @@ namespace ELDETEC.Radar.Biz
 			filtro.DesconsiderarPeriodo = true;
 			filtro.ConsiderarHora = considerarHora;
 			return Busca(filtro);
+		}
+
+		private readonly Dictionary<string, TipoSituacao> situacoesCor = new Dictionary<string, TipoSituacao>();
+
+		/// <summary>
+		/// The kind of the situation the employee is in on the date: that of his leave on it (the
+		/// first by start), else Normal. Kept until LimpaCacheAfastamentoCor, as the trees colour
+		/// many employees at once.
+		/// </summary>
+		public TipoSituacao GetTipoSituacaoFuncionario(Funcionario funcionario, DateTime data)
+		{
+			string chave = funcionario.Id + "|" + data.Date.Ticks;
+			TipoSituacao tipo;
+			if (situacoesCor.TryGetValue(chave, out tipo))
+				return tipo;
+			tipo = TipoSituacao.Normal;
+			Afastamento afastamento = Existe(funcionario.Id, data.Date, data.Date, false).OrderBy(a => a.Inicio).FirstOrDefault();
+			if (afastamento != null)
+			{
+				Situacao situacao = new SituacaoBiz(Empresa).Le(afastamento.IdSituacao);
+				if (situacao != null)
+					tipo = situacao.TipoSituacao;
+			}
+			situacoesCor[chave] = tipo;
+			return tipo;
+		}
+
+		/// <summary>Forgets the situations GetTipoSituacaoFuncionario kept.</summary>
+		public void LimpaCacheAfastamentoCor()
+		{
+			situacoesCor.Clear();
 		}
 
 		/// <summary>

@@ -84,6 +84,26 @@ namespace ELDETEC.Radar.Biz
 			Grava(ref escala);
 		}
 
+		/// <summary>
+		/// The timetables the employee works from inicio to fim, one per day in date order: those
+		/// of the escala he holds on each day, in its first crew; the night period does not change
+		/// which timetable a day has. A day without escala is left out.
+		/// </summary>
+		public HorarioTrabalho[] BuscaHorariosTrabalho(Funcionario funcionario, ConfiguracaoHorarioNoturno configuracao, DateTime inicio, DateTime fim)
+		{
+			List<HorarioTrabalho> horarios = new List<HorarioTrabalho>();
+			for (DateTime data = inicio.Date; data <= fim.Date; data = data.AddDays(1))
+			{
+				Escala escala = Le(funcionario.GetEscala(data));
+				if (escala == null || escala.GetHorariosEscala().Length == 0)
+					continue;
+				Escala.TurmaEscala turma = escala.GetTurmasEscala().FirstOrDefault();
+				Escala.HorarioEscala horario = escala.GetHorarioEscala(data, turma != null ? turma.TipoTurma : TipoTurma.Nenhum);
+				horarios.Add(new HorarioTrabalho { Data = data, IdHorario = horario.IdHorario, IdEscala = escala.Id });
+			}
+			return horarios.ToArray();
+		}
+
 		/// <summary>The timetable of the crew on each day from inicio to fim, one per day.</summary>
 		public List<Escala.HorarioEscala> BuscaHorarios(Escala escala, TipoTurma tipoTurma, DateTime inicio, DateTime fim)
 		{

@@ -19,20 +19,41 @@ namespace ELDETEC.Radar.Biz
 		{
 		}
 
+		/// <summary>The register read and written: the employees; autonomous workers and third parties override it.</summary>
+		protected virtual FuncionarioDataService DataService
+		{
+			get { return FuncionarioDataService.Instance; }
+		}
+
+		/// <summary>Drops the register's file from memory, for a company opened again.</summary>
+		public void LimpaCaches()
+		{
+			DataService.LimpaCache(Empresa);
+		}
+
 		public Funcionario[] Busca()
 		{
-			return FuncionarioDataService.Instance.Busca(Empresa);
+			return DataService.Busca(Empresa);
 		}
 
 		/// <summary>O empregado com o Id, ou null.</summary>
 		public Funcionario Le(uint id)
 		{
-			return id == 0 ? null : FuncionarioDataService.Instance.Le(Empresa, id);
+			return id == 0 ? null : DataService.Le(Empresa, id);
 		}
 
 		public void Grava(ref Funcionario funcionario)
 		{
-			FuncionarioDataService.Instance.Grava(Empresa, funcionario);
+			DataService.Grava(Empresa, funcionario);
+		}
+
+		/// <summary>The employee with the code (not the id), or null; when obrigatorio, a missing one is an error.</summary>
+		public Funcionario Existe(uint codigo, bool obrigatorio)
+		{
+			Funcionario funcionario = Busca().FirstOrDefault(f => f.Codigo == codigo);
+			if (funcionario == null && obrigatorio)
+				throw new WK.WKConsistenciaException(String.Format("{0} com código {1} não cadastrado.", Funcionario.DescricaoTelaUpper, codigo));
+			return funcionario;
 		}
 
 		public FuncionarioSimplificado LeSimplificado(uint id)

@@ -20,7 +20,17 @@ namespace ELDETEC.Radar.Biz
 			{
 				Codigo = (string)e.Attribute("codigo") ?? string.Empty,
 				Descricao = (string)e.Attribute("descricao") ?? string.Empty,
-				Indenizacao = (bool?)e.Attribute("indenizacao") ?? false
+				Indenizacao = (bool?)e.Attribute("indenizacao") ?? false,
+				Estabilidade = (TipoPagtoEstabilidade)System.Enum.Parse(typeof(TipoPagtoEstabilidade), (string)e.Attribute("estabilidade") ?? "Nenhum"),
+				Verbas = e.Elements("verba").Select(v => new VerbaRescisoria
+				{
+					Inicio = (System.DateTime?)v.Attribute("inicio") ?? System.DateTime.MinValue,
+					Vinculo = (ushort)((uint?)v.Attribute("vinculo") ?? 0),
+					TipoContrato = v.Attribute("tipoContrato") == null ? (ELDETEC.Radar.Folha.Objetos.TipoContrato?)null
+						: (ELDETEC.Radar.Folha.Objetos.TipoContrato)System.Enum.Parse(typeof(ELDETEC.Radar.Folha.Objetos.TipoContrato), (string)v.Attribute("tipoContrato")),
+					AvisoPrevioIndenizado = (bool?)v.Attribute("avisoPrevioIndenizado") ?? false,
+					AvisoPrevioReavido = (bool?)v.Attribute("avisoPrevioReavido") ?? false
+				}).ToList()
 			}).OrderBy(m => m.Codigo).ToArray();
 		}
 
@@ -30,6 +40,23 @@ namespace ELDETEC.Radar.Biz
 			if (string.IsNullOrWhiteSpace(codigo))
 				return null;
 			return Busca().FirstOrDefault(m => m.Codigo == codigo.Trim() || m.Codigo.TrimStart('0') == codigo.Trim().TrimStart('0'));
+		}
+
+		/// <summary>
+		/// The severance rule of the motive for the termination: of those in force on the dismissal
+		/// date, for the employee's link and kind of contract (a rule naming none serves any), the one
+		/// of the latest start; null when the motive has none.
+		/// </summary>
+		public VerbaRescisoria BuscaVerbaRescisoria(VerbaRescisoriaFiltro filtro)
+		{
+			MotivoRescisao motivo = Le(filtro.CodigoMotivo.ToString(System.Globalization.CultureInfo.InvariantCulture));
+			if (motivo == null)
+				return null;
+			return motivo.Verbas.Where(v => v.Inicio <= filtro.DataDemissao
+					&& (v.Vinculo == 0 || v.Vinculo == filtro.Vinculo)
+					&& (v.TipoContrato == null || v.TipoContrato == filtro.TipoContrato))
+				.OrderByDescending(v => v.Inicio).ThenByDescending(v => v.Vinculo).ThenByDescending(v => v.TipoContrato.HasValue)
+				.FirstOrDefault();
 		}
 	}
 }

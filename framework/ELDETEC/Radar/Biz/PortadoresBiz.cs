@@ -23,6 +23,13 @@ namespace ELDETEC.Radar.Biz
 			return id == 0 ? null : PortadorDataService.Instance.Busca(Empresa).FirstOrDefault(p => p.Id == id);
 		}
 
+		/// <summary>O portador do número (o código do banco, "001"; zeros à esquerda não contam), ou null.</summary>
+		public Portador Existe(string numero)
+		{
+			string chave = (numero ?? "").Trim().TrimStart('0');
+			return PortadorDataService.Instance.Busca(Empresa).FirstOrDefault(p => (p.Numero ?? "").Trim().TrimStart('0') == chave);
+		}
+
 		/// <summary>Os portadores em ordem de número, para a lista do F4.</summary>
 		public Portador[] BuscaF4()
 		{

@@ -2,6 +2,7 @@ using System;
 using System.Globalization;
 using System.Xml;
 using WK.Xml;
+using ELDETEC.Radar.Folha.Objetos;
 using ELDETEC.Radar.Objetos;
 
 namespace ELDETEC.Radar.Data
@@ -14,9 +15,16 @@ namespace ELDETEC.Radar.Data
 	{
 		private class FuncionarioCacheAssistant : CacheAssistant<Funcionario>
 		{
+			private readonly TipoCadastroEmpregado tipo;
+
+			public FuncionarioCacheAssistant(TipoCadastroEmpregado tipo)
+			{
+				this.tipo = tipo;
+			}
+
 			protected override Funcionario Le(XmlNode node)
 			{
-				Funcionario funcionario = new Funcionario();
+				Funcionario funcionario = new Funcionario { TipoCadastroEmpregado = tipo };
 				funcionario.Id = uint.Parse(XmlDeserializer.GetSafeAttribute(node, "id", "0"), CultureInfo.InvariantCulture);
 				funcionario.Codigo = uint.Parse(XmlDeserializer.GetSafeAttribute(node, "codigo", "0"), CultureInfo.InvariantCulture);
 				funcionario.Nome = XmlDeserializer.GetSafeAttribute(node, "nome", "");
@@ -43,6 +51,22 @@ namespace ELDETEC.Radar.Data
 				funcionario.Sexo = XmlDeserializer.GetSafeEnumAttribute(node, "sexo", TipoSexo.Masculino);
 				funcionario.CodigoCategoria = XmlDeserializer.GetSafeUshortAttribute(node, "categoria");
 				funcionario.CodigoVinculo = XmlDeserializer.GetSafeUshortAttribute(node, "vinculo");
+				funcionario.Email = XmlDeserializer.GetSafeAttribute(node, "email", "");
+				funcionario.CarteiraEstrangeira = XmlDeserializer.HasAttribute(node, "carteiraEstrangeira") ? XmlDeserializer.GetAttribute(node, "carteiraEstrangeira") : null;
+				funcionario.DataValidadeCarteiraEstrangeira = XmlDeserializer.GetSafeDateTimeAttribute(node, "validadeCarteiraEstrangeira");
+				funcionario.DataChegadaPais = XmlDeserializer.GetSafeDateTimeAttribute(node, "chegadaPais");
+				XmlNode cnh = node.SelectSingleNode("cnh");
+				if (cnh != null)
+					funcionario.CNH = new CarteiraNacionalHabilitacao
+					{
+						Numero = XmlDeserializer.GetSafeAttribute(cnh, "numero", ""),
+						Categoria = XmlDeserializer.GetSafeAttribute(cnh, "categoria", ""),
+						Vencimento = XmlDeserializer.GetSafeDateTimeAttribute(cnh, "vencimento")
+					};
+				funcionario.SetInformacaoAdicional(LeFolha(node.SelectSingleNode("folha"), funcionario));
+				XmlNode conta = node.SelectSingleNode("dadosBancarios");
+				if (conta != null)
+					funcionario.DadosBancarios = BEMDataService.LeDadosBancarios(conta);
 				return funcionario;
 			}
 
@@ -77,6 +101,143 @@ namespace ELDETEC.Radar.Data
 				if (funcionario.Sexo != TipoSexo.Masculino) XmlSerializer.UpdateAttribute(node, "sexo", funcionario.Sexo);
 				if (funcionario.CodigoCategoria != 0) XmlSerializer.UpdateAttribute(node, "categoria", funcionario.CodigoCategoria);
 				if (funcionario.CodigoVinculo != 0) XmlSerializer.UpdateAttribute(node, "vinculo", funcionario.CodigoVinculo);
+				if (!string.IsNullOrEmpty(funcionario.Email)) XmlSerializer.UpdateAttribute(node, "email", funcionario.Email);
+				if (funcionario.CarteiraEstrangeira != null) XmlSerializer.UpdateAttribute(node, "carteiraEstrangeira", funcionario.CarteiraEstrangeira);
+				if (funcionario.DataValidadeCarteiraEstrangeira != DateTime.MinValue) XmlSerializer.UpdateAttribute(node, "validadeCarteiraEstrangeira", funcionario.DataValidadeCarteiraEstrangeira);
+				if (funcionario.DataChegadaPais != DateTime.MinValue) XmlSerializer.UpdateAttribute(node, "chegadaPais", funcionario.DataChegadaPais);
+				XmlSerializer.RemoveChildElements(node, "cnh");
+				if (funcionario.CNH != null)
+				{
+					XmlNode cnh = XmlSerializer.CreateChildElement(node, "cnh");
+					XmlSerializer.UpdateAttribute(cnh, "numero", funcionario.CNH.Numero ?? "");
+					XmlSerializer.UpdateAttribute(cnh, "categoria", funcionario.CNH.Categoria ?? "");
+					XmlSerializer.UpdateAttribute(cnh, "vencimento", funcionario.CNH.Vencimento);
+				}
+				GravaFolha(node, funcionario.GetInformacaoAdicional(Modulo.Folha) as FuncionarioFolhaInformacaoAdicional);
+				XmlSerializer.RemoveChildElements(node, "dadosBancarios");
+				if (funcionario.DadosBancarios.Informados())
+					BEMDataService.GravaDadosBancarios(XmlSerializer.CreateChildElement(node, "dadosBancarios"), funcionario.DadosBancarios);
+			}
+
+			/// <summary>
+			/// The payroll's data of the employee (&lt;folha tipoContrato terminoContrato terminoProrrogacao
+			/// clausulaAssecuratoria&gt; with an &lt;estabilidade codigo inicio final chaveAcordo/&gt; each); none: an
+			/// indefinite contract without stabilities.
+			/// </summary>
+			private static FuncionarioFolhaInformacaoAdicional LeFolha(XmlNode folha, Funcionario funcionario)
+			{
+				FuncionarioFolhaInformacaoAdicional info = new FuncionarioFolhaInformacaoAdicional { Funcionario = funcionario };
+				if (folha == null)
+					return info;
+				info.TipoContrato = XmlDeserializer.GetSafeEnumAttribute(folha, "tipoContrato", TipoContrato.Indefinido);
+				info.DataTerminoContrato = XmlDeserializer.GetSafeDateTimeAttribute(folha, "terminoContrato");
+				info.DataTerminoProrrogacaoContrato = XmlDeserializer.GetSafeDateTimeAttribute(folha, "terminoProrrogacao");
+				info.ClausulaAssecuratoria = XmlDeserializer.GetSafeBoolAttribute(folha, "clausulaAssecuratoria");
+				foreach (XmlNode e in folha.SelectNodes("estabilidade"))
+					info.Estabilidades.Add(new EstabilidadeFuncionario
+					{
+						Codigo = XmlDeserializer.GetSafeUshortAttribute(e, "codigo"),
+						InicioPeriodo = XmlDeserializer.GetSafeDateTimeAttribute(e, "inicio"),
+						FinalPeriodo = XmlDeserializer.GetSafeDateTimeAttribute(e, "final"),
+						ChaveAcordo = XmlDeserializer.GetSafeUintAttribute(e, "chaveAcordo")
+					});
+				foreach (XmlNode sal in folha.SelectNodes("salario"))
+					info.Salarios.Add(new Salario
+					{
+						Data = XmlDeserializer.GetSafeDateTimeAttribute(sal, "data"),
+						Valor = XmlDeserializer.GetSafeDecimalAttribute(sal, "valor", 0),
+						TipoSalario = XmlDeserializer.GetSafeEnumAttribute(sal, "tipo", TipoSalario.Mensalista),
+						IdHistorico = XmlDeserializer.GetSafeUshortAttribute(sal, "historico"),
+						IdFaixa = XmlDeserializer.GetSafeUshortAttribute(sal, "faixa")
+					});
+				foreach (XmlNode d in folha.SelectNodes("dependente"))
+				{
+					Dependente dependente = new Dependente
+					{
+						Nome = XmlDeserializer.GetSafeAttribute(d, "nome", ""),
+						Parentesco = XmlDeserializer.GetSafeEnumAttribute(d, "parentesco", TipoParentesco.Filho),
+						DataNascimento = XmlDeserializer.GetSafeDateTimeAttribute(d, "nascimento"),
+						IdMunicipio = XmlDeserializer.GetSafeUintAttribute(d, "municipio"),
+						DependenteIR = XmlDeserializer.GetSafeBoolAttribute(d, "ir"),
+						DataFimLimiteIR = XmlDeserializer.GetSafeDateTimeAttribute(d, "limiteIR"),
+						DependenteSalarioFamilia = XmlDeserializer.GetSafeBoolAttribute(d, "salarioFamilia"),
+						DataUltimaVacinacao = XmlDeserializer.GetSafeDateTimeAttribute(d, "ultimaVacinacao")
+					};
+					foreach (XmlNode e in d.SelectNodes("escolaridade"))
+						dependente.Escolaridades.Add(new HistoricoEscolaridade { DataRegistro = XmlDeserializer.GetSafeDateTimeAttribute(e, "data") });
+					info.Dependentes.Add(dependente);
+				}
+				foreach (XmlNode a in folha.SelectNodes("atestado"))
+				{
+					AtestadoFuncionario atestado = new AtestadoFuncionario
+					{
+						Data = XmlDeserializer.GetSafeDateTimeAttribute(a, "data"),
+						Validade = XmlDeserializer.GetSafeDateTimeAttribute(a, "validade"),
+						TipoAtestado = XmlDeserializer.GetSafeEnumAttribute(a, "tipo", TipoAtestadoExame.Periodico)
+					};
+					foreach (XmlNode e in a.SelectNodes("exame"))
+						atestado.Exames.Add(new ExameFuncionario { Id = XmlDeserializer.GetSafeUshortAttribute(e, "id"), Validade = XmlDeserializer.GetSafeDateTimeAttribute(e, "validade") });
+					info.Atestados.Add(atestado);
+				}
+				return info;
+			}
+
+			private static void GravaFolha(XmlNode node, FuncionarioFolhaInformacaoAdicional info)
+			{
+				XmlSerializer.RemoveChildElements(node, "folha");
+				if (info == null || (info.TipoContrato == TipoContrato.Indefinido && info.DataTerminoContrato == DateTime.MinValue
+					&& info.DataTerminoProrrogacaoContrato == DateTime.MinValue && !info.ClausulaAssecuratoria && info.Estabilidades.Count == 0 && info.Salarios.Count == 0
+					&& info.Dependentes.Count == 0 && info.Atestados.Count == 0))
+					return;
+				XmlNode folha = XmlSerializer.CreateChildElement(node, "folha");
+				XmlSerializer.UpdateAttribute(folha, "tipoContrato", info.TipoContrato);
+				if (info.DataTerminoContrato != DateTime.MinValue) XmlSerializer.UpdateAttribute(folha, "terminoContrato", info.DataTerminoContrato);
+				if (info.DataTerminoProrrogacaoContrato != DateTime.MinValue) XmlSerializer.UpdateAttribute(folha, "terminoProrrogacao", info.DataTerminoProrrogacaoContrato);
+				if (info.ClausulaAssecuratoria) XmlSerializer.UpdateAttribute(folha, "clausulaAssecuratoria", true);
+				foreach (EstabilidadeFuncionario estabilidade in info.Estabilidades)
+				{
+					XmlNode e = XmlSerializer.CreateChildElement(folha, "estabilidade");
+					XmlSerializer.UpdateAttribute(e, "codigo", estabilidade.Codigo);
+					XmlSerializer.UpdateAttribute(e, "inicio", estabilidade.InicioPeriodo);
+					if (estabilidade.FinalPeriodo != DateTime.MinValue) XmlSerializer.UpdateAttribute(e, "final", estabilidade.FinalPeriodo);
+					if (estabilidade.ChaveAcordo != 0) XmlSerializer.UpdateAttribute(e, "chaveAcordo", estabilidade.ChaveAcordo);
+				}
+				foreach (Salario salario in info.Salarios)
+				{
+					XmlNode sal = XmlSerializer.CreateChildElement(folha, "salario");
+					XmlSerializer.UpdateAttribute(sal, "data", salario.Data);
+					XmlSerializer.UpdateAttribute(sal, "valor", salario.Valor);
+					if (salario.TipoSalario != TipoSalario.Mensalista) XmlSerializer.UpdateAttribute(sal, "tipo", salario.TipoSalario);
+					if (salario.IdHistorico != 0) XmlSerializer.UpdateAttribute(sal, "historico", salario.IdHistorico);
+					if (salario.IdFaixa != 0) XmlSerializer.UpdateAttribute(sal, "faixa", salario.IdFaixa);
+				}
+				foreach (Dependente dependente in info.Dependentes)
+				{
+					XmlNode d = XmlSerializer.CreateChildElement(folha, "dependente");
+					XmlSerializer.UpdateAttribute(d, "nome", dependente.Nome ?? "");
+					XmlSerializer.UpdateAttribute(d, "parentesco", dependente.Parentesco);
+					XmlSerializer.UpdateAttribute(d, "nascimento", dependente.DataNascimento);
+					if (dependente.IdMunicipio != 0) XmlSerializer.UpdateAttribute(d, "municipio", dependente.IdMunicipio);
+					if (dependente.DependenteIR) XmlSerializer.UpdateAttribute(d, "ir", true);
+					if (dependente.DataFimLimiteIR != DateTime.MinValue) XmlSerializer.UpdateAttribute(d, "limiteIR", dependente.DataFimLimiteIR);
+					if (dependente.DependenteSalarioFamilia) XmlSerializer.UpdateAttribute(d, "salarioFamilia", true);
+					if (dependente.DataUltimaVacinacao != DateTime.MinValue) XmlSerializer.UpdateAttribute(d, "ultimaVacinacao", dependente.DataUltimaVacinacao);
+					foreach (HistoricoEscolaridade escolaridade in dependente.Escolaridades)
+						XmlSerializer.UpdateAttribute(XmlSerializer.CreateChildElement(d, "escolaridade"), "data", escolaridade.DataRegistro);
+				}
+				foreach (AtestadoFuncionario atestado in info.Atestados)
+				{
+					XmlNode a = XmlSerializer.CreateChildElement(folha, "atestado");
+					XmlSerializer.UpdateAttribute(a, "data", atestado.Data);
+					XmlSerializer.UpdateAttribute(a, "validade", atestado.Validade);
+					XmlSerializer.UpdateAttribute(a, "tipo", atestado.TipoAtestado);
+					foreach (ExameFuncionario exame in atestado.Exames)
+					{
+						XmlNode e = XmlSerializer.CreateChildElement(a, "exame");
+						XmlSerializer.UpdateAttribute(e, "id", exame.Id);
+						XmlSerializer.UpdateAttribute(e, "validade", exame.Validade);
+					}
+				}
 			}
 
 			protected override bool EhInclusao(Funcionario funcionario)
@@ -97,31 +258,68 @@ namespace ELDETEC.Radar.Data
 			get { return instance ?? (instance = new FuncionarioDataService()); }
 		}
 
+		private static FuncionarioDataService autonomos;
+
+		/// <summary>Os autônomos da empresa, em autonomos.xml, no leiaute dos empregados.</summary>
+		public static FuncionarioDataService Autonomos
+		{
+			get { return autonomos ?? (autonomos = new FuncionarioDataService("autonomos", "autonomo", "autonomos.xml", TipoCadastroEmpregado.Autonomo)); }
+		}
+
+		private static FuncionarioDataService terceirosProcTrab;
+
+		/// <summary>Os terceiros (outros reclamantes) dos processos trabalhistas, em terceirosProcTrab.xml.</summary>
+		public static FuncionarioDataService TerceirosProcTrab
+		{
+			get { return terceirosProcTrab ?? (terceirosProcTrab = new FuncionarioDataService("terceirosProcTrab", "terceiro", "terceirosProcTrab.xml", TipoCadastroEmpregado.TerceiroProcTrab)); }
+		}
+
 		private readonly XmlObjectCacheAllControl cache;
 
+		private readonly string arquivo;
+
 		private FuncionarioDataService()
+			: this("funcionarios", "funcionario", "funcionarios.xml", TipoCadastroEmpregado.Funcionario)
 		{
-			cache = new XmlObjectCacheAllControl(new FuncionarioCacheAssistant(), "funcionarios", "funcionario", "id");
+		}
+
+		private FuncionarioDataService(string raiz, string elemento, string arquivo, TipoCadastroEmpregado tipo)
+		{
+			cache = new XmlObjectCacheAllControl(new FuncionarioCacheAssistant(tipo), raiz, elemento, "id");
+			this.arquivo = arquivo;
+		}
+
+		/// <summary>Drops the company's file from memory; the next read comes from the disk.</summary>
+		public void LimpaCache(AbreEmpresaResult empresa)
+		{
+			cache.Remove(ArquivoEmpresa(empresa, arquivo));
 		}
 
 		public Funcionario[] Busca(AbreEmpresaResult empresa)
 		{
-			return (Funcionario[])cache[ArquivoEmpresa(empresa, "funcionarios.xml")].GetAll(typeof(Funcionario));
+			return (Funcionario[])cache[ArquivoEmpresa(empresa, arquivo)].GetAll(typeof(Funcionario));
+		}
+
+		/// <summary>The employees that the filter accepts (all without one).</summary>
+		public Funcionario[] Busca(AbreEmpresaResult empresa, FuncionarioFiltro filtro)
+		{
+			Funcionario[] funcionarios = Busca(empresa);
+			return filtro == null ? funcionarios : System.Array.FindAll(funcionarios, filtro.Atende);
 		}
 
 		public Funcionario Le(AbreEmpresaResult empresa, uint id)
 		{
-			return (Funcionario)cache[ArquivoEmpresa(empresa, "funcionarios.xml")].Get(id);
+			return (Funcionario)cache[ArquivoEmpresa(empresa, arquivo)].Get(id);
 		}
 
 		public void Grava(AbreEmpresaResult empresa, Funcionario funcionario)
 		{
-			cache[ArquivoEmpresa(empresa, "funcionarios.xml")].Save(funcionario.Id, funcionario);
+			cache[ArquivoEmpresa(empresa, arquivo)].Save(funcionario.Id, funcionario);
 		}
 
 		public bool Exclui(AbreEmpresaResult empresa, uint id)
 		{
-			return cache[ArquivoEmpresa(empresa, "funcionarios.xml")].Delete(id);
+			return cache[ArquivoEmpresa(empresa, arquivo)].Delete(id);
 		}
 
 		/// <summary>The employee; when obrigatorio, a missing one is an error instead of null.</summary>

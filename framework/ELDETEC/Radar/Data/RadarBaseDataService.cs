@@ -6,8 +6,9 @@ namespace ELDETEC.Radar.Data
 {
 	/// <summary>
 	/// Base dos serviços de dados: cada empresa guarda seus registros em arquivos XML na sua pasta.
+	/// MarshalByRefObject, para que o RadarRemotoService os publique (remoting) a outros processos.
 	/// </summary>
-	public abstract class RadarBaseDataService
+	public abstract class RadarBaseDataService : System.MarshalByRefObject
 	{
 		/// <summary>
 		/// O caminho do arquivo na pasta da empresa.

@@ -7,7 +7,7 @@ namespace ELDETEC.Radar.Data
 {
 	/// <summary>
 	/// Terceiros da empresa em terceiros.xml: &lt;terceiro id codigo nome treinamento tipoInscricao
-	/// inscricao&gt; (treinamento: Escola ou Instrutor); an operator of health plans has tipoPlanoSaude.
+	/// inscricao transporte motorista&gt; (treinamento: Escola ou Instrutor); an operator of health plans has tipoPlanoSaude.
 	/// </summary>
 	public class TerceiroDataService : RadarBaseDataService
 	{
@@ -24,6 +24,8 @@ namespace ELDETEC.Radar.Data
 				terceiro.TipoTerceiroTreinamento = XmlDeserializer.GetSafeEnumAttribute(node, "treinamento", TipoTerceiroTreinamento.Nenhum);
 				terceiro.TipoInscricao = XmlDeserializer.GetSafeEnumAttribute(node, "tipoInscricao", TipoInscricao.Nenhum);
 				terceiro.NumeroInscricao = XmlDeserializer.GetSafeAttribute(node, "inscricao", "");
+				terceiro.Transporte = XmlDeserializer.GetSafeBoolAttribute(node, "transporte");
+				terceiro.Motorista = XmlDeserializer.GetSafeBoolAttribute(node, "motorista");
 				return terceiro;
 			}
 
@@ -35,6 +37,10 @@ namespace ELDETEC.Radar.Data
 				XmlSerializer.UpdateAttribute(node, "treinamento", terceiro.TipoTerceiroTreinamento);
 				XmlSerializer.UpdateAttribute(node, "tipoInscricao", terceiro.TipoInscricao);
 				XmlSerializer.UpdateAttribute(node, "inscricao", terceiro.NumeroInscricao ?? "");
+				if (terceiro.Transporte)
+					XmlSerializer.UpdateAttribute(node, "transporte", true);
+				if (terceiro.Motorista)
+					XmlSerializer.UpdateAttribute(node, "motorista", true);
 			}
 
 			protected override bool EhInclusao(Terceiro terceiro)

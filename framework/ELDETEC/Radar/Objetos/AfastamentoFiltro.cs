@@ -16,7 +16,9 @@ namespace ELDETEC.Radar.Objetos
 		public enum TipoPeriodoAfastamento
 		{
 			Afastamento,
-			Inicio
+			Inicio,
+			/// <summary>By the time away, as Afastamento (the period the leave is paid for).</summary>
+			DataPagamentoEfetivo = Afastamento
 		}
 
 		private readonly List<uint> funcionarios = new List<uint>();
@@ -57,6 +59,21 @@ namespace ELDETEC.Radar.Objetos
 		public bool IncluirTermino { get; set; }
 
 		public bool DesconsiderarPeriodo { get; set; }
+
+		private readonly List<TipoSituacao> tiposSituacao = new List<TipoSituacao>();
+
+		/// <summary>The kinds of situation the leaves are of (none added: all).</summary>
+		public List<TipoSituacao> TiposSituacao
+		{
+			get { return tiposSituacao; }
+		}
+
+		public void AdicionaTipoSituacao(IEnumerable<TipoSituacao> tipos)
+		{
+			foreach (TipoSituacao tipo in tipos)
+				if (!tiposSituacao.Contains(tipo))
+					tiposSituacao.Add(tipo);
+		}
 
 		public void AdicionaFuncionario(uint idFuncionario)
 		{

@@ -222,5 +222,18 @@ namespace ELDETEC.Radar.Objetos
 			foreach (T clausula in lista)
 				AdicionaClausula(clausula);
 		}
+	
+		/// <summary>
+		/// The notice clauses of the kind that apply to the employee: those without incidences, and
+		/// those whose incidences of employee, job and sex all take him (other kinds of incidence are
+		/// not checked here). The company and the period are those of the dismissal.
+		/// </summary>
+		public ClausulaAvisoPrevio[] GetClausulasAvisoPrevio(AbreEmpresaResult empresa, Funcionario funcionario, TipoAvisoPrevioClausula tipo, DateTime inicio, DateTime fim)
+		{
+			return GetClausulas<ClausulaAvisoPrevio>().Where(c => c.TipoAvisoPrevio == tipo && c.GetIncidencias().All(i =>
+				i is IncidenciaEmpregado ? ((IncidenciaEmpregado)i).IdsEmpregados.Contains(funcionario.Id)
+				: i is IncidenciaCargo ? ((IncidenciaCargo)i).IdCargo == funcionario.IdCargo
+				: !(i is IncidenciaSexo) || ((IncidenciaSexo)i).TipoSexo == funcionario.Sexo)).ToArray();
+		}
 	}
 }

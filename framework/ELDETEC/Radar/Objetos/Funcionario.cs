@@ -25,6 +25,9 @@ namespace ELDETEC.Radar.Objetos
 
 		public uint Id { get; set; }
 
+		/// <summary>The register the person was read from (employees, autonomous workers or lawsuit third parties).</summary>
+		public TipoCadastroEmpregado TipoCadastroEmpregado { get; set; }
+
 		public uint Codigo { get; set; }
 
 		public ushort IdFilial { get; set; }
@@ -54,6 +57,24 @@ namespace ELDETEC.Radar.Objetos
 
 		/// <summary>Os dependentes que o empregado deduz da base do IRRF.</summary>
 		public byte DependentesIRRF { get; set; }
+
+		/// <summary>Whether the employee has been dismissed by today.</summary>
+		public bool EstaDemitido()
+		{
+			return DataDemissao != DateTime.MinValue && DataDemissao.Date <= WK.DateTimeHelper.Today;
+		}
+
+		public string Email { get; set; }
+
+		/// <summary>The driving licence; null: none.</summary>
+		public CarteiraNacionalHabilitacao CNH { get; set; }
+
+		/// <summary>A foreigner's work permit (its number; null: none), valid until DataValidadeCarteiraEstrangeira.</summary>
+		public string CarteiraEstrangeira { get; set; }
+
+		public DateTime DataValidadeCarteiraEstrangeira { get; set; }
+
+		public DateTime DataChegadaPais { get; set; }
 
 		public bool EhEstagiario()
 		{
@@ -95,6 +116,21 @@ namespace ELDETEC.Radar.Objetos
 		/// <summary>The bank (portador) the salary is paid through (0: none).</summary>
 		public ushort CodigoBanco { get; set; }
 
+		/// <summary>The employee's account (funcionarios.xml, &lt;dadosBancarios&gt;).</summary>
+		public DadosBancarios DadosBancarios { get; set; } = new DadosBancarios();
+
+		/// <summary>An intermittent worker on the date (eSocial category 111).</summary>
+		public bool EhIntermitente(DateTime data)
+		{
+			return CodigoCategoria == 111;
+		}
+
+		/// <summary>A director on the date: a director's category (721, 722) or bond (80).</summary>
+		public bool EhDiretor(DateTime data)
+		{
+			return CodigoCategoria == 721 || CodigoCategoria == 722 || CodigoVinculo == 80;
+		}
+
 		/// <summary>The professional council the employee is registered with (0: none).</summary>
 		public ushort IdConselho { get; set; }
 
@@ -105,6 +141,7 @@ namespace ELDETEC.Radar.Objetos
 		{
 			Funcionario copia = (Funcionario)MemberwiseClone();
 			copia.Endereco = (WK.Objetos.Endereco)Endereco.Clone();
+			copia.DadosBancarios = new DadosBancarios(DadosBancarios);
 			return copia;
 		}
 
@@ -134,7 +171,7 @@ namespace ELDETEC.Radar.Objetos
 		/// <summary>What the module keeps of the employee beside the record, or null when it keeps nothing.</summary>
 		public FuncionarioInformacaoAdicional GetInformacaoAdicional(Modulo modulo)
 		{
-			return informacoesAdicionais.Find(i => i.Modulo == modulo);
+			return informacoesAdicionais.Find(i => i.EhDoModulo(modulo));
 		}
 
 		public void SetInformacaoAdicional(FuncionarioInformacaoAdicional informacao)

@@ -32,9 +32,23 @@ namespace ELDETEC.Radar.Objetos
 				centrosCusto.Add(idCentroCusto);
 		}
 
+		private readonly List<ushort> departamentos = new List<ushort>();
+
+		/// <summary>Keeps the employees of the department (of any of those added).</summary>
+		public void AdicionaDepartamento(ushort idDepartamento)
+		{
+			if (!departamentos.Contains(idDepartamento))
+				departamentos.Add(idDepartamento);
+		}
+
+		/// <summary>The dismissed employees are kept too (the default); false keeps only those not dismissed today.</summary>
+		public bool IncluirDemitidos { get; set; } = true;
+
 		public virtual bool Atende(Funcionario funcionario)
 		{
 			return (ids == null || ids.Contains(funcionario.Id)) && (centrosCusto.Count == 0 || centrosCusto.Contains(funcionario.IdCentroCusto))
+				&& (departamentos.Count == 0 || departamentos.Contains(funcionario.IdDepartamento))
+				&& (IncluirDemitidos || funcionario.DataDemissao == System.DateTime.MinValue || funcionario.DataDemissao >= WK.DateTimeHelper.Today)
 				&& regras.All(r => r.Atende(funcionario));
 		}
 	}

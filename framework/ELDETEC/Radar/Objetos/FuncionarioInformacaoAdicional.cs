@@ -7,5 +7,11 @@ namespace ELDETEC.Radar.Objetos
 	public abstract class FuncionarioInformacaoAdicional
 	{
 		public abstract Modulo Modulo { get; }
+
+		/// <summary>Funcionario.GetInformacaoAdicional(modulo) finds it.</summary>
+		public virtual bool EhDoModulo(Modulo modulo)
+		{
+			return Modulo == modulo;
+		}
 	}
 }

@@ -9,5 +9,11 @@ namespace ELDETEC.Radar.Objetos
 
 		/// <summary>The motive may carry an indemnity of a collective agreement.</summary>
 		public bool Indenizacao { get; set; }
+
+		/// <summary>What the motive asks of an employee in stability (attribute estabilidade).</summary>
+		public TipoPagtoEstabilidade Estabilidade { get; set; }
+
+		/// <summary>The severance rules of the motive (its &lt;verba&gt; elements).</summary>
+		public System.Collections.Generic.List<VerbaRescisoria> Verbas { get; set; } = new System.Collections.Generic.List<VerbaRescisoria>();
 	}
 }

@@ -110,6 +110,21 @@ namespace ELDETEC.Radar.Objetos
 			}
 		}
 
+		/// <summary>
+		/// The notice ends in the 30 days before the union's data base (the first day of MesDataBase),
+		/// when a dismissal without cause owes the extra indemnity of Lei 7.238/84, art. 9.
+		/// </summary>
+		public bool TerminoAvisoPrevioEstaNoPeriodo(DateTime terminoAvisoPrevio)
+		{
+			foreach (int ano in new[] { terminoAvisoPrevio.Year, terminoAvisoPrevio.Year + 1 })
+			{
+				DateTime dataBase = new DateTime(ano, (int)MesDataBase, 1);
+				if (terminoAvisoPrevio.Date >= dataBase.AddDays(-30) && terminoAvisoPrevio.Date < dataBase)
+					return true;
+			}
+			return false;
+		}
+
 		private void Ordena()
 		{
 			convencoes = convencoes.OrderBy(c => c.InicioVigencia).ToList();

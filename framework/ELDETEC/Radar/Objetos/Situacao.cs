@@ -44,6 +44,14 @@ namespace ELDETEC.Radar.Objetos
 		}
 
 		/// <summary>Absences: the only situations that may cost the weekly paid rest (DSR).</summary>
+		/// <summary>The leaves during which the schedule and salary may not be reduced (BEM): those paid by the social security.</summary>
+		public static readonly TipoSituacao[] SituacoesBloqueioReducao =
+		{
+			TipoSituacao.DoencaMais15Dias, TipoSituacao.AcidenteTrabalhoMais15Dias, TipoSituacao.LicencaMaternidade,
+			TipoSituacao.LicencaMaternade, TipoSituacao.ProrrogacaoLicencaMaternidade, TipoSituacao.ServicoMilitar,
+			TipoSituacao.ReclusaoCarceraria
+		};
+
 		public static bool SituacaoGeraPerdaDSR(TipoSituacao tipo)
 		{
 			return tipo == TipoSituacao.FaltaBanco || tipo == TipoSituacao.FaltaLegal;

@@ -13,6 +13,9 @@ namespace ELDETEC.Radar.Objetos
 
 		public string Nome { get; set; } = string.Empty;
 
+		/// <summary>The holidays of the table (&lt;feriado data descricao anual/&gt;; an annual one recurs on its day and month).</summary>
+		public System.Collections.Generic.List<Feriado> Feriados { get; set; } = new System.Collections.Generic.List<Feriado>();
+
 		public override string ToString()
 		{
 			return Nome;

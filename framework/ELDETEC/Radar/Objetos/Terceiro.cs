@@ -14,5 +14,11 @@ namespace ELDETEC.Radar.Objetos
 		public TipoInscricao TipoInscricao { get; set; }
 
 		public string NumeroInscricao { get; set; } = string.Empty;
+
+		/// <summary>Presta transporte (as linhas de transporte o nomeiam).</summary>
+		public bool Transporte { get; set; }
+
+		/// <summary>É motorista (conduz o transporte).</summary>
+		public bool Motorista { get; set; }
 	}
 }

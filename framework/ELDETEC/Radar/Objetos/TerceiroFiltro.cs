@@ -10,8 +10,17 @@ namespace ELDETEC.Radar.Objetos
 
 		public TipoTerceiroTreinamento TipoTerceiroTreinamento { get; set; }
 
+		/// <summary>Transporte or Motorista: only the third parties that carry or drive.</summary>
+		public ELDETEC.Radar.Folha.Objetos.TipoDadosTerceiro TipoDadosTerceiro { get; set; }
+
 		public bool Aceita(Terceiro terceiro)
 		{
+			if ((TipoTerceiro == TipoTerceiro.Fisico && terceiro.TipoInscricao != TipoInscricao.CPF)
+				|| (TipoTerceiro == TipoTerceiro.Juridico && terceiro.TipoInscricao != TipoInscricao.CNPJ))
+				return false;
+			if ((TipoDadosTerceiro == ELDETEC.Radar.Folha.Objetos.TipoDadosTerceiro.Transporte && !terceiro.Transporte)
+				|| (TipoDadosTerceiro == ELDETEC.Radar.Folha.Objetos.TipoDadosTerceiro.Motorista && !terceiro.Motorista))
+				return false;
 			bool treinamentos = TipoTerceiro == TipoTerceiro.EntidadeTreinamento || TipoTerceiro == TipoTerceiro.Instituicao
 				|| TipoTerceiro == TipoTerceiro.TerceirosXTreinamentos;
 			if (treinamentos && terceiro.TipoTerceiroTreinamento == TipoTerceiroTreinamento.Nenhum)

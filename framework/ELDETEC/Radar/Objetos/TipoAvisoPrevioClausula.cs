@@ -12,6 +12,11 @@ namespace ELDETEC.Radar.Objetos
 		[Description("Indenizado")]
 		Indenizado = 2,
 		[Description("Trabalhado e indenizado")]
-		Ambos = 3
+		Ambos = 3,
+		[Description("Reavido")]
+		Reavido = 4,
+		// FPAviso's names: the proportional days of an indemnified notice, the days of a reavido one.
+		Proporcional = Indenizado,
+		ReajusteCategoria = Reavido
 	}
 }

@@ -22,6 +22,9 @@ namespace ELDETEC.Radar.Objetos
 		[Description("Diretor não empregado")]
 		DiretorNaoEmpregado = 721,
 		[Description("Estagiário")]
-		Estagiario = 901
+		Estagiario = 901,
+		[Description("Nenhuma")]
+		Nenhum = 0,
+		NaoInformado = Nenhum
 	}
 }

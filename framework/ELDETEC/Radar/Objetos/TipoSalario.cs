@@ -18,6 +18,8 @@ namespace ELDETEC.Radar.Objetos
 		[Description("Rescisão")] Rescisao,
 		[Description("Adiantamento Rescisão")] AdiantamentoRescisao,
 		[Description("Falta Adiant. Rescisão 13º")] FaltaAdiantamentoRescisao13Alt,
+		/// <summary>A monthly salary, as the BEM comparison names it.</summary>
+		Normal = Mensalista,
 		/// <summary>No salary kind chosen (a clause for every kind).</summary>
 		[Description("(Todos)")] Indefinido = -1
 	}

@@ -64,6 +64,18 @@ namespace ELDETEC.Radar.Objetos
 		[Description("Acidente de trabalho (cedido)")] ACIDENTE_TRABALHO_CED_MAE,
 		[Description("Acidente de trabalho (GRSAT)")] ACIDENTE_TRABALHO_GRSAT,
 		[Description("Doença profissional relacionada às atividades laborais")] DOENÇA_PROFISSIONAL_RELACIONADA_ÀS_ATIVIDADES_LABORAIS,
-		[Description("Doença relacionada às condições do trabalho")] DOENÇA_RELACIONADA_ÀS_CONDIÇÕES_DO_TRABALHO
+		[Description("Doença relacionada às condições do trabalho")] DOENÇA_RELACIONADA_ÀS_CONDIÇÕES_DO_TRABALHO,
+		// The leave kinds that a process's suspension may be linked to (FPPaj).
+		[Description("Afastamento - auxílio-doença")] AfastamentoAuxilioDoenca,
+		[Description("Afastamento - auxílio-doença por acidente de trabalho")] AfastamentoAuxilioDoencaAcidenteTrabalho,
+		[Description("Afastamento - aposentadoria por invalidez")] AfastamentoAposentadoriaPorInvalidez,
+		[Description("Afastamento - licença sem vencimentos")] AfastamentoLicencaSemVencimentos,
+		[Description("Afastamento - licença-maternidade")] AfastamentoLicencaMaternidade,
+		[Description("Afastamento - licença-paternidade")] AfastamentoLicencaPaternidade,
+		[Description("Afastamento - suspensão do contrato")] AfastamentoSuspencaoComContrato,
+		[Description("Afastamento - prisão preventiva sem conclusão")] AfastamentoPrisaoPreventivaSemConclusao,
+		[Description("Afastamento - aguardando benefício da Previdência Social")] AfastamentoAguardandoBeneficioDoPrevidenciaSocial,
+		[Description("Afastamento - aguardando benefício da Previdência Social por acidente de trabalho")] AfastamentoAguardandoBeneficioDoPrevidenciaSocialAcidenteTrabalho,
+		[Description("Afastamento - para cuidar de feridas com vida em risco")] AfastamentoParasFeridasVidaEmRisco
 	}
 }

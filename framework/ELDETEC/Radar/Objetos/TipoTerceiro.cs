@@ -21,6 +21,12 @@ namespace ELDETEC.Radar.Objetos
 		Instituicao,
 		TerceirosXTreinamentos,
 		/// <summary>The other company that receives employees transferred without burden (FPTransf).</summary>
-		Cessionario
+		Cessionario,
+		/// <summary>A client's cost centre (the revenue lines of the payroll tax relief, FPDeson).</summary>
+		Cliente,
+		/// <summary>In a TerceiroFiltro: only natural persons (CPF).</summary>
+		Fisico,
+		/// <summary>In a TerceiroFiltro: only companies (CNPJ).</summary>
+		Juridico
 	}
 }

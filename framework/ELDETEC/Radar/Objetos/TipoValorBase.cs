@@ -16,6 +16,21 @@ namespace ELDETEC.Radar.Objetos
 		[Description("Salário mínimo")]
 		SalarioMinimo = 4,
 		[Description("Valor")]
-		Valor = 5
+		Valor = 5,
+		// The bases of the compensatory aid of a BEM agreement.
+		[Description("Líquido de rescisão")]
+		LiquidoRescisao = 6,
+		[Description("Salário principal e acumulados de rescisão")]
+		SalarioPrincipalAcumuladosRescisao = 7,
+		[Description("Salário principal e acumulados do mês da rescisão")]
+		SalarioPrincipalAcumuladosMesRescisao = 8,
+		[Description("Remuneração do mês da rescisão")]
+		RemuneracaoMesRescisao = 9,
+		[Description("Líquido de férias")]
+		LiquidoFerias = 10,
+		/// <summary>No base chosen.</summary>
+		[Description("(Nenhuma)")]
+		Indefinido = -1,
+		Nenhuma = Indefinido
 	}
 }

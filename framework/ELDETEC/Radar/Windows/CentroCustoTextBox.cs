@@ -36,9 +36,23 @@ namespace ELDETEC.Radar.Windows
 			get { return "Centros de Custos"; }
 		}
 
+		private readonly List<TipoTerceiro> tiposCentroCusto = new List<TipoTerceiro>();
+
+		/// <summary>Only cost centres of the characteristics added are listed and accepted (none added: all).</summary>
+		public void AdicionaTipoCentroCusto(TipoTerceiro tipo)
+		{
+			tiposCentroCusto.Add(tipo);
+		}
+
+		/// <summary>The cost centres of the box's company.</summary>
+		public CentroCustoBiz CentroCustoBiz
+		{
+			get { return new CentroCustoBiz(Empresa ?? RadarInstance.EmpresaAtual); }
+		}
+
 		protected override IEnumerable<CentroCusto> Busca(AbreEmpresaResult empresa)
 		{
-			return new CentroCustoBiz(Empresa ?? empresa).Busca().OrderBy(c => c.Codigo).ToArray();
+			return new CentroCustoBiz(Empresa ?? empresa).Busca().Where(c => tiposCentroCusto.Count == 0 || tiposCentroCusto.Contains(c.Caracteristica)).OrderBy(c => c.Codigo).ToArray();
 		}
 
 		protected override string GetCodigo(object registro)

@@ -16,9 +16,38 @@ namespace ELDETEC.Radar.Windows
 			get { return "Centros de Custos"; }
 		}
 
+		/// <summary>"0" stands for every cost centre.</summary>
+		public bool ZeroComoTodos { get; set; }
+
+		protected override bool ZeroSignificaTodos
+		{
+			get { return ZeroComoTodos; }
+		}
+
+		/// <summary>The cost centres chosen; null clears the box.</summary>
+		public new CentroCusto[] ItensSelecionados
+		{
+			get { return base.ItensSelecionados.ToArray(); }
+			set { base.ItensSelecionados = value; }
+		}
+
+		private readonly List<TipoTerceiro> tiposCentroCusto = new List<TipoTerceiro>();
+
+		/// <summary>Only cost centres of the characteristics added are listed and accepted (none added: all).</summary>
+		public void AdicionaTipoCentroCusto(TipoTerceiro tipo)
+		{
+			tiposCentroCusto.Add(tipo);
+		}
+
+		/// <summary>The cost centres of the open company.</summary>
+		public CentroCustoBiz CentroCustoBiz
+		{
+			get { return new CentroCustoBiz(RadarInstance.EmpresaAtual); }
+		}
+
 		protected override IEnumerable<CentroCusto> Busca(AbreEmpresaResult empresa)
 		{
-			return new CentroCustoBiz(empresa).Busca().OrderBy(c => c.Codigo).ToArray();
+			return new CentroCustoBiz(empresa).Busca().Where(c => tiposCentroCusto.Count == 0 || tiposCentroCusto.Contains(c.Caracteristica)).OrderBy(c => c.Codigo).ToArray();
 		}
 
 		protected override string GetCodigo(object registro)

@@ -5,6 +5,7 @@ namespace ELDETEC.Radar.Windows
 	{
 		Verde,
 		Amarelo,
-		Vermelho
+		Vermelho,
+		Yellow = Amarelo
 	}
 }

@@ -27,6 +27,12 @@ namespace ELDETEC.Radar.Windows
 			Controls.Add(listView);
 		}
 
+		/// <summary>Lists the events of every layout for the record of the id, by either of its eSocial codes.</summary>
+		public void MostrarEventos(string codigoeSocial, string codigoeSocialFuncionario, uint idRegistro)
+		{
+			MostrarEventos(codigoeSocial, codigoeSocialFuncionario, (TipoRegistroeSocial[])System.Enum.GetValues(typeof(TipoRegistroeSocial)));
+		}
+
 		/// <summary>Lists the events of the layouts given for the record, by either of its eSocial codes.</summary>
 		public void MostrarEventos(string codigoeSocial, string codigoeSocialFuncionario, TipoRegistroeSocial[] tipos)
 		{
@@ -36,10 +42,16 @@ namespace ELDETEC.Radar.Windows
 				foreach (EventoeSocial evento in registro.Eventos)
 					listView.Items.Add(new ListViewItem(new[]
 					{
-						registro.Tipo.ToString().Replace("eSocial_", "").Insert(1, "-"),
+						registro.Tipo.ToString().Replace("eSocial_", "").Split('_')[0].Insert(1, "-"),
 						WK.EnumHelper.GetDescricao(evento.Status),
 						evento.DataGeracao.ToString("dd/MM/yyyy HH:mm")
 					}));
+		}
+
+		/// <summary>Lists the events of the layouts given for the record, by either of its eSocial ids.</summary>
+		public void MostrarEventos(VinculoeSocial vinculo, VinculoeSocial vinculoFuncionario, TipoRegistroeSocial[] tipos)
+		{
+			MostrarEventos(vinculo.CodigoeSocial, vinculoFuncionario.CodigoeSocial, tipos);
 		}
 	}
 }

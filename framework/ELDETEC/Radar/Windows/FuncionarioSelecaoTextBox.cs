@@ -45,6 +45,41 @@ namespace ELDETEC.Radar.Windows
 			set { SetIdsSelecionados(value ?? new uint[0]); }
 		}
 
+		/// <summary>The id of the one employee chosen (0: none or several).</summary>
+		public uint IdFuncionario
+		{
+			get
+			{
+				uint[] selecionados = Selecionados;
+				return selecionados.Length == 1 ? selecionados[0] : 0;
+			}
+		}
+
+		/// <summary>The list offers the dismissed employees too (else only those without a dismissal date).</summary>
+		public bool ExibirDemitidos { get; set; } = true;
+
+		/// <summary>The employees chosen (none while no company is open).</summary>
+		public Funcionario[] FuncionariosSelecionados
+		{
+			get
+			{
+				if (!RadarInstance.TemEmpresaAberta)
+					return new Funcionario[0];
+				HashSet<uint> ids = new HashSet<uint>(Selecionados);
+				return Escolhidos().Where(f => ids.Contains(f.Id)).ToArray();
+			}
+		}
+
+		/// <summary>The employee chosen when only one is, else null.</summary>
+		public Funcionario FuncionarioSelecionado
+		{
+			get
+			{
+				Funcionario[] selecionados = FuncionariosSelecionados;
+				return selecionados.Length == 1 ? selecionados[0] : null;
+			}
+		}
+
 		public uint[] GetSelecionadosConsiderandoFiliaisInativas()
 		{
 			return Escolhidos().Select(f => f.Id).ToArray();
@@ -67,6 +102,7 @@ namespace ELDETEC.Radar.Windows
 				return new Funcionario[0];
 			string filial = FilialTextBox == null ? string.Empty : FilialTextBox.Text.Trim();
 			return FuncionarioBiz.Busca()
+				.Where(f => ExibirDemitidos || f.DataDemissao == System.DateTime.MinValue)
 				.Where(f => filial.Length == 0 || f.IdFilial.ToString() == filial)
 				.OrderBy(f => f.Codigo).ToArray();
 		}

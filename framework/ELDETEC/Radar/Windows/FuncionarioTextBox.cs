@@ -19,6 +19,30 @@ namespace ELDETEC.Radar.Windows
 
 		public bool ExibirDemitidos { get; set; }
 
+		/// <summary>The people of the box's register (TipoCadastroEmpregado) in the open company.</summary>
+		public FuncionarioBiz FuncionarioBiz
+		{
+			get { return funcionarioBiz ?? (funcionarioBiz = CriaBiz(TipoCadastroEmpregado, null)); }
+		}
+
+		private FuncionarioBiz funcionarioBiz;
+
+		/// <summary>The register the box lists: employees (the default), autonomous workers or lawsuit third parties.</summary>
+		public TipoCadastroEmpregado TipoCadastroEmpregado { get; set; }
+
+		/// <summary>Only the people the rule keeps (null: all).</summary>
+		public IRegraFiltroFuncionario Filtro { get; set; }
+
+		internal static FuncionarioBiz CriaBiz(TipoCadastroEmpregado tipo, AbreEmpresaResult empresa)
+		{
+			switch (tipo)
+			{
+				case TipoCadastroEmpregado.Autonomo: return new AutonomoBiz(empresa);
+				case TipoCadastroEmpregado.TerceiroProcTrab: return new TerceiroProcTrabBiz(empresa);
+				default: return new FuncionarioBiz(empresa);
+			}
+		}
+
 		/// <summary>A branch box whose branch limits the employees listed; null lists all.</summary>
 		public F4TextBox FilialTextBox { get; set; }
 
@@ -40,6 +64,12 @@ namespace ELDETEC.Radar.Windows
 			set { IdFuncionario = value == null ? 0 : value.Id; }
 		}
 
+		/// <summary>The forms bind the box to the person's id (IdFuncionario, Id...), not to the code typed.</summary>
+		protected internal override bool LigaPeloId
+		{
+			get { return true; }
+		}
+
 		protected override string DescricaoSelecao
 		{
 			get { return "Empregados"; }
@@ -48,7 +78,8 @@ namespace ELDETEC.Radar.Windows
 		protected override IEnumerable<Funcionario> Busca(AbreEmpresaResult empresa)
 		{
 			string filial = FilialTextBox == null ? string.Empty : FilialTextBox.Text.Trim();
-			return new FuncionarioBiz(empresa).Busca()
+			return CriaBiz(TipoCadastroEmpregado, empresa).Busca()
+				.Where(f => Filtro == null || Filtro.Atende(f))
 				.Where(f => ExibirDemitidos || f.DataDemissao == System.DateTime.MinValue)
 				.Where(f => filial.Length == 0 || f.IdFilial.ToString() == filial)
 				.OrderBy(f => f.Codigo).ToArray();

@@ -24,6 +24,9 @@ namespace ELDETEC.Radar.Windows
 		/// <summary>Only the employees the filter keeps (null: all).</summary>
 		public FuncionarioFiltro Filtro { get; set; }
 
+		/// <summary>The register listed: employees (the default), autonomous workers or lawsuit third parties.</summary>
+		public TipoCadastroEmpregado TipoCadastroEmpregado { get; set; }
+
 		/// <summary>"0" stands for every employee.</summary>
 		public bool ZeroComoTodos { get; set; }
 
@@ -34,7 +37,8 @@ namespace ELDETEC.Radar.Windows
 
 		protected override IEnumerable<FuncionarioSimplificado> Busca(AbreEmpresaResult empresa)
 		{
-			IEnumerable<FuncionarioSimplificado> funcionarios = Filtro == null ? new FuncionarioBiz(empresa).BuscaSimplificado() : new FuncionarioBiz(empresa).BuscaSimplificado(Filtro);
+			FuncionarioBiz biz = FuncionarioTextBox.CriaBiz(TipoCadastroEmpregado, empresa);
+			IEnumerable<FuncionarioSimplificado> funcionarios = Filtro == null ? biz.BuscaSimplificado() : biz.BuscaSimplificado(Filtro);
 			ushort idFilial = FilialTextBox == null ? (ushort)0 : FilialTextBox.IdFilial;
 			return funcionarios.Where(f => (idFilial == 0 || f.IdFilial == idFilial) && (ExibirDemitidos || !f.EstaDemitido(WK.DateTimeHelper.Today)));
 		}

@@ -67,6 +67,9 @@ namespace ELDETEC.Radar.Windows
 			}
 		}
 
+		/// <summary>The dismissed employees' nodes are grey (true unless turned off).</summary>
+		public bool ExibirCores { get; set; } = true;
+
 		public bool ExibirCodigo { get; set; }
 
 		public bool ExibirNome { get; set; }
@@ -125,7 +128,7 @@ namespace ELDETEC.Radar.Windows
 			Nodes.Clear();
 			TreeNode raiz = Nodes.Add(RootName);
 			foreach (Funcionario f in ordem)
-				raiz.Nodes.Add(new TreeNode(Texto(f)) { Tag = f });
+				raiz.Nodes.Add(new TreeNode(Texto(f)) { Tag = f, ForeColor = ExibirCores && f.DataDemissao != DateTime.MinValue ? System.Drawing.Color.Gray : System.Drawing.Color.Empty });
 			if (DeveExpandir)
 				raiz.Expand();
 			EndUpdate();

@@ -46,6 +46,9 @@ namespace ELDETEC.Radar.Windows
 			get { return dataControlsParent; }
 			set
 			{
+				// A panel given up (the window now hosts another control's fields) is usable again.
+				if (dataControlsParent != null && dataControlsParent != this && dataControlsParent != value)
+					dataControlsParent.Enabled = true;
 				dataControlsParent = value;
 				HabilitaDados();
 			}
@@ -111,6 +114,15 @@ namespace ELDETEC.Radar.Windows
 			System.Windows.Forms.MessageBox.Show(this, "Este cadastro não possui eventos do eSocial.", Text, MessageBoxButtons.OK, MessageBoxIcon.Information);
 		}
 
+		/// <summary>
+		/// The record the window opens on, as another program gives it ("-S&lt;kind&gt;|&lt;id&gt;"); empty
+		/// when none was given.
+		/// </summary>
+		public string ParametroSelecionarRegistro
+		{
+			get { return RadarWinApp.GetArgumento("S"); }
+		}
+
 		/// <summary>The number of the module's function the window runs (its process).</summary>
 		public byte Funcao
 		{
@@ -145,10 +157,19 @@ namespace ELDETEC.Radar.Windows
 			controle.Enabled = habilita;
 		}
 
-		/// <summary>Focuses the first field of DataControlsParent in tab order.</summary>
+		/// <summary>
+		/// Focuses the first field of DataControlsParent in tab order. The field that has the focus
+		/// already keeps it untouched: selected again while it is being left (a record shown from its
+		/// Validating), Mono would keep the focus in it.
+		/// </summary>
 		public override void SetFocusInPrimeiroControle()
 		{
-			if (PainelDados != null)
+			if (PainelDados == null)
+				return;
+			Control primeiro = PainelDados.GetNextControl(null, true);
+			while (primeiro != null && !(primeiro.CanSelect && primeiro.TabStop))
+				primeiro = PainelDados.GetNextControl(primeiro, true);
+			if (primeiro == null || !primeiro.Focused)
 				PainelDados.SelectNextControl(null, true, true, true, false);
 		}
 

@@ -58,6 +58,12 @@ namespace ELDETEC.Radar.Windows
 				DescricaoLabel.Text = GetDescricao(RegistroSelecionado);
 		}
 
+		/// <summary>The forms bind the third party's id (IdTerceiro...), not its code.</summary>
+		protected internal override bool LigaPeloId
+		{
+			get { return true; }
+		}
+
 		protected override string DescricaoSelecao
 		{
 			get { return "Terceiros"; }

@@ -11,6 +11,14 @@ namespace ELDETEC.Radar.Windows
 	{
 		public TerceiroFiltro Filtro { get; set; }
 
+		/// <summary>"0" stands for every third party.</summary>
+		public bool ZeroComoTodos { get; set; }
+
+		protected override bool ZeroSignificaTodos
+		{
+			get { return ZeroComoTodos; }
+		}
+
 		protected override string DescricaoSelecao
 		{
 			get { return "Terceiros"; }

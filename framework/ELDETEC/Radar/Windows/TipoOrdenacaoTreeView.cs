@@ -10,6 +10,7 @@ namespace ELDETEC.Radar.Windows
 		Nome,
 		Ativo,
 		PorCodigoDecrescente,
-		OrdenarPorNumero = Codigo
+		OrdenarPorNumero = Codigo,
+		PorCodigo = Codigo
 	}
 }

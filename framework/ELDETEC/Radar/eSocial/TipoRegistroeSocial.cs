@@ -2,13 +2,16 @@ namespace ELDETEC.Radar.eSocial
 {
 	/// <summary>
 	/// O leiaute do evento do eSocial que um registro envia (S1030: tabela de cargos; S2200 e
-	/// S2206: admissão e alteração do contrato; S2245: treinamentos e capacitações).
+	/// S2206: admissão e alteração do contrato; S2245: treinamentos e capacitações; S2501: contribuições
+	/// decorrentes de processo trabalhista).
 	/// </summary>
 	public enum TipoRegistroeSocial
 	{
 		S1030,
 		eSocial_S2200,
 		eSocial_S2206,
-		eSocial_S2245
+		eSocial_S2245,
+		S2501_InformacoesContrProcessoTrab,
+		eSocial_S2250
 	}
 }

@@ -48,6 +48,7 @@ namespace ELDETEC.Windows.Forms
 
 		/// <summary>
 		/// The texts (as the list shows them) of the values left out of the list; empty lists every value.
+		/// The value chosen stays chosen while it is listed; one left out gives way to the first listed.
 		/// </summary>
 		public string[] Filtro
 		{
@@ -56,7 +57,12 @@ namespace ELDETEC.Windows.Forms
 			{
 				filtro = value ?? new string[0];
 				if (enumType != null)
+				{
+					object selecionado = SelectedItem;
 					EnumType = enumType;
+					if (selecionado != null)
+						SelectedIndex = Items.Contains(selecionado) ? Items.IndexOf(selecionado) : (Items.Count > 0 ? 0 : -1);
+				}
 			}
 		}
 

@@ -80,6 +80,20 @@ namespace WK.Windows.Filtro
 				lista.Add(registro);
 		}
 
+		/// <summary>The same for each record.</summary>
+		public void AtualizaRegistros(Func<T, IComparable> chave, IEnumerable<T> registros)
+		{
+			foreach (T registro in registros)
+				AtualizaRegistros(chave, registro);
+		}
+
+		/// <summary>The same for each record.</summary>
+		public void ExcluiRegistro(Func<T, IComparable> chave, IEnumerable<T> registros)
+		{
+			foreach (T registro in registros)
+				ExcluiRegistro(chave, registro);
+		}
+
 		/// <summary>
 		/// Takes the record with the same key out of DataSource, so the next filtering leaves it out.
 		/// </summary>
@@ -129,6 +143,13 @@ namespace WK.Windows.Filtro
 				form.Width += form.Width / 3;
 			else if (tamanho == TamanhoTelaFiltro.Largura280)
 				form.Width += 280;
+			else if (tamanho == TamanhoTelaFiltro.Grande)
+				form.Width += form.Width / 2;
+			else if (tamanho == TamanhoTelaFiltro.PadraoSuperiorEsquerdo)
+			{
+				form.StartPosition = FormStartPosition.Manual;
+				form.Location = System.Drawing.Point.Empty;
+			}
 			form.HelpRequested += (s, e) =>
 			{
 				string arquivo = System.IO.Path.Combine(diretorioAjuda, "Radar.chm");

@@ -78,11 +78,15 @@ namespace WK.Windows.Forms
 		Select = DataSource,
 		/// <summary>The control shows and gives back its BindProperty (same as DataSource).</summary>
 		Put = DataSource,
+		/// <summary>The field is read and converted to the property's type (same as DataSource).</summary>
+		LeCampoConvertDado = DataSource,
 		Property = DataSource,
 		/// <summary>The value is shown in the control's format (same as DataSource).</summary>
 		Format = DataSource,
 		/// <summary>Shown and given back; the binder does not change the control's Visible or Enabled (same as DataSource).</summary>
 		VisibleAndEnabled = DataSource,
+		// FPLinhaTransp's designer: shown and given back (same as DataSource).
+		PropagateSuspended = DataSource,
 		// The names the designer of DalleLia's clauses window gives: a control unbound (Disabled,
 		// Disabling) or shown and given back (the others, same as DataSource).
 		Disabled = None,
@@ -98,6 +102,11 @@ namespace WK.Windows.Forms
 		SaveFormat = DataSource,
 		Retrieval = DataSource,
 		OnFormModified = DataSource,
-		ReadFromSource = DataSource
+		ReadFromSource = DataSource,
+		Populate = DataSource,
+		// FPGrdCon's designer: shown and given back (same as DataSource).
+		AfterDataModified = DataSource,
+		// FPLocalRecarga's designer: shown and given back (same as DataSource).
+		Ctrls = DataSource
 	}
 }

@@ -11,6 +11,8 @@ namespace WK.Windows.Forms
 		Default,
 		/// <summary>The value's own text, as the control shows it (same as Default).</summary>
 		FormattedValue = Default,
+		// FPCopart's designer (here, so that Default still prints as before).
+		FormatOnGetValue = Default,
 		/// <summary>No format: the value's own text (same as Default).</summary>
 		None = Default,
 		/// <summary>The value's own text (same as Default).</summary>
@@ -20,6 +22,8 @@ namespace WK.Windows.Forms
 		Text = Default,
 		Contents = Default,
 		Normal = Default,
+		// FPLinhaTransp's designer (before String, so that Default still prints as before).
+		Visao = Default,
 		/// <summary>Shown and given back as the value's own text (same as Default).</summary>
 		TwoWay = Default,
 		/// <summary>The value as text (same as Default).</summary>
@@ -35,6 +39,10 @@ namespace WK.Windows.Forms
 		BiggestEnum = Default,
 		Auto = Default,
 		ENTITY = Default,
-		RecordState = Default
+		RecordState = Default,
+		// FPLancProcTrab's designer.
+		Control = Default,
+		// FPAviso's designer (a member named so hides Enum.ToString in DataBindFormat.ToString).
+		ToString = Default
 	}
 }

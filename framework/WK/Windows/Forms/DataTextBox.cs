@@ -58,7 +58,7 @@ namespace WK.Windows.Forms
 				MesAno mesAno;
 				if (Vazio(value))
 					base.Text = string.Empty;
-				else if (Tipo == TipoDataTextBox.MesAno)
+				else if (Tipo == TipoDataTextBox.MesAno || MesAno.TryParse(value, out mesAno)) // a month (MM/yyyy) stays one
 					base.Text = MesAno.TryParse(value, out mesAno) ? mesAno.ToString() : value;
 				else if (DateTime.TryParse(value, CultureInfo.CurrentCulture, DateTimeStyles.None, out data))
 					Data = data;

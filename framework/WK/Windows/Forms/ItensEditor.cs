@@ -246,6 +246,8 @@ namespace WK.Windows.Forms
 			{
 				object novo = novoEmEdicao ?? NovoItem();
 				novoEmEdicao = null;
+				// Once the shown one was taken (an Adicionar refused), the new item is the one in edition.
+				objetoEmEdicao = novo;
 				novo = Dispara(TipoAcaoItensEditor.LimparEdicao, novo, -1);
 				Dispara(TipoAcaoItensEditor.Incluir, novo, -1);
 			});

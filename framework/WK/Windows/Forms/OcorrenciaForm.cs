@@ -26,6 +26,12 @@ namespace WK.Windows.Forms
 			Load += (s, e) => ocorrenciasGrid.Reload();
 		}
 
+		/// <summary>The occurrences' messages and details (the record), under the title "Ocorrências".</summary>
+		public static void MostraOcorrencias(OcorrenciaCollection ocorrencias, IWin32Window dono)
+		{
+			MostraOcorrencias(ocorrencias, new WKGridColumnCollection(new WKGridColumn("Descrição", 380, "Message"), new WKGridColumn("Detalhe", 160, "DetalheMessage")), dono, null);
+		}
+
 		/// <summary>The same, under the title "Ocorrências".</summary>
 		public static void MostraOcorrencias(OcorrenciaCollection ocorrencias, WKGridColumnCollection colunas, IWin32Window dono)
 		{

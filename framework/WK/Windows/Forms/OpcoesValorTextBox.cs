@@ -22,6 +22,8 @@ namespace WK.Windows.Forms
 		/// <summary>A value or a percentage.</summary>
 		OpcaoPercentual = Decimal | Percentual,
 		/// <summary>A value, not negative.</summary>
-		SomenteNumeroPositivo = Decimal | NaoPermiteNegativo
+		SomenteNumeroPositivo = Decimal | NaoPermiteNegativo,
+		/// <summary>A value or a percentage, the kind chosen in the box.</summary>
+		PermiteTipoValor = Decimal | Percentual
 	}
 }

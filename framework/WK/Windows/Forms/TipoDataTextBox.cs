@@ -11,6 +11,9 @@ namespace WK.Windows.Forms
 		MesAno,
 		/// <summary>The default kind: a date (same as DataSimples).</summary>
 		Padrao = DataSimples,
-		DayMonthYear = DataSimples
+		DayMonthYear = DataSimples,
+		// A competência: a month (MM/yyyy).
+		Competencia = MesAno,
+		Normal = DataSimples
 	}
 }

@@ -112,6 +112,9 @@ namespace WK.Windows.Forms
 					editor.SelecionaRegistros -= OnSelecionaRegistros;
 					editor.RegistrosGravados -= OnRegistrosGravados;
 					editor.RegistrosExcluidos -= OnRegistrosGravados;
+					// Another editor in its place brings its own list.
+					if (value != editor)
+						dataSource = null;
 				}
 				editor = value;
 				if (editor != null)
@@ -137,6 +140,17 @@ namespace WK.Windows.Forms
 		/// <summary>Raised for every cell loaded, to let the form set its text.</summary>
 		public event LoadCellStyleEventHandler LoadCellStyle;
 
+		/// <summary>The style of a cell being loaded: raises LoadCellStyle; a list sets its own look and calls the base.</summary>
+		protected virtual void GetCellStyle(WKGridColumn column, object source, int rowIndex, Syncfusion.Windows.Forms.Grid.GridStyleInfo style)
+		{
+			OnLoadCellStyle(new LoadCellStyleEventArgs(column, source, style) { RowIndex = rowIndex });
+		}
+
+		internal void CarregaEstiloCelula(WKGridColumn column, object source, int rowIndex, Syncfusion.Windows.Forms.Grid.GridStyleInfo style)
+		{
+			GetCellStyle(column, source, rowIndex, style);
+		}
+
 		internal void OnLoadCellStyle(LoadCellStyleEventArgs e)
 		{
 			LoadCellStyleEventHandler handler = LoadCellStyle;
@@ -148,6 +162,14 @@ namespace WK.Windows.Forms
 
 		/// <summary>Raised when the user changes the selected rows.</summary>
 		public event RowSelectionChangedEventHandler RowSelectionChanged;
+
+		/// <summary>A grid given its own DataSource (a dialog's) shows it when it first shows.</summary>
+		protected override void OnLoad(EventArgs e)
+		{
+			base.OnLoad(e);
+			if (dataSource != null)
+				Reload();
+		}
 
 		/// <summary>Refills the rows from DataSource.</summary>
 		public void Reload()

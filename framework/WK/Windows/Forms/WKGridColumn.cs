@@ -42,6 +42,9 @@ namespace WK.Windows.Forms
 
 		public string MappingName { get; set; }
 
+		/// <summary>How the column's texts are ordered when the list is sorted by it (null: as texts).</summary>
+		public System.Collections.IComparer Comparer { get; set; }
+
 		/// <summary>Where the column's texts sit across their cells.</summary>
 		public Syncfusion.Windows.Forms.Grid.GridHorizontalAlignment HorizontalAlignment { get; set; }
 
@@ -67,6 +70,9 @@ namespace WK.Windows.Forms
 				Visible = value;
 			}
 		}
+
+		/// <summary>The column is kept hidden by the program (SetColHidden hides it).</summary>
+		public bool AlwaysInvisible { get; set; }
 
 		// Current state, changed by the user.
 		internal int Width = 100;

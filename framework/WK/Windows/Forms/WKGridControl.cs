@@ -72,6 +72,8 @@ namespace WK.Windows.Forms
 						AplicaEstilos(Rows[indice], estilos);
 					}
 				}
+				if (ordenacao != null && Columns.Count > 0)
+					ordenacao();
 				Seleciona(selecionados);
 			}
 			finally
@@ -100,6 +102,18 @@ namespace WK.Windows.Forms
 			}
 		}
 
+		/// <summary>A column with a Comparer is sorted by it.</summary>
+		protected override void OnSortCompare(DataGridViewSortCompareEventArgs e)
+		{
+			WKGridColumn coluna = e.Column.Tag as WKGridColumn;
+			if (coluna != null && coluna.Comparer != null)
+			{
+				e.SortResult = coluna.Comparer.Compare(e.CellValue1, e.CellValue2);
+				e.Handled = true;
+			}
+			base.OnSortCompare(e);
+		}
+
 		/// <summary>The texts of the item's cells; linha is its row, counted from 1.</summary>
 		private GridStyleInfo[] EstilosLinha(object item, int linha)
 		{
@@ -109,7 +123,7 @@ namespace WK.Windows.Forms
 				WKGridColumn coluna = wkGrid.Columns[i];
 				GridStyleInfo style = new GridStyleInfo();
 				style.Text = Texto(item, coluna.MappingName);
-				wkGrid.OnLoadCellStyle(new LoadCellStyleEventArgs(coluna, item, style) { RowIndex = linha });
+				wkGrid.CarregaEstiloCelula(coluna, item, linha, style);
 				estilos[i] = style;
 			}
 			return estilos;
@@ -176,9 +190,10 @@ namespace WK.Windows.Forms
 			foreach (string parte in mappingName.Split('.'))
 			{
 				PropertyInfo info = valor.GetType().GetProperty(parte, BindingFlags.Public | BindingFlags.Instance);
+				// A column bound to a property the record lacks stays empty, as a bound grid shows it.
 				if (info == null)
 				{
-					throw new ArgumentException(string.Format("A propriedade \"{0}\" não existe em {1}.", parte, valor.GetType().Name));
+					return string.Empty;
 				}
 				valor = info.GetValue(valor, null);
 				if (valor == null)
@@ -285,12 +300,72 @@ namespace WK.Windows.Forms
 			}
 		}
 
+		/// <summary>
+		/// Orders the rows by the column (counted from 1) as its records' values compare (the text
+		/// shown for a column with no MappingName); the records' list keeps its order.
+		/// </summary>
+		public void SortColumn(int coluna, System.ComponentModel.ListSortDirection direcao)
+		{
+			if (coluna < 1 || coluna > wkGrid.Columns.Count)
+				return;
+			int indice = coluna - 1;
+			WKGridColumn wkColuna = wkGrid.Columns[indice];
+			string propriedade = wkColuna.MappingName;
+			Func<DataGridViewRow, object> valor = linha => string.IsNullOrEmpty(propriedade) || linha.Tag == null
+				? linha.Cells[indice].Value
+				: linha.Tag.GetType().GetProperty(propriedade) == null ? null : linha.Tag.GetType().GetProperty(propriedade).GetValue(linha.Tag, null);
+			// The order stays for the rows that a later Reload brings, as the grid's sorted column does;
+			// a column's Comparer (set when its cells load) compares its values.
+			ordenacao = () => Sort(new ComparaLinhas(valor, direcao == System.ComponentModel.ListSortDirection.Descending ? -1 : 1, wkColuna.Comparer ?? Comparer.Default));
+			if (Columns.Count > 0)
+				ordenacao();
+		}
+
+		private Action ordenacao;
+
+		private sealed class ComparaLinhas : IComparer
+		{
+			private readonly Func<DataGridViewRow, object> valor;
+			private readonly int sentido;
+
+			private readonly IComparer comparador;
+
+			public ComparaLinhas(Func<DataGridViewRow, object> valor, int sentido, IComparer comparador)
+			{
+				this.valor = valor;
+				this.sentido = sentido;
+				this.comparador = comparador;
+			}
+
+			public int Compare(object x, object y)
+			{
+				return sentido * comparador.Compare(valor((DataGridViewRow)x), valor((DataGridViewRow)y));
+			}
+		}
+
 		/// <summary>Shows or hides the column of a WKGridColumn.</summary>
-		/// <summary>Hides (or shows) the columns from primeira to ultima (counted from 0).</summary>
+		/// <summary>
+		/// Hides (or shows) the grid's columns from primeira to ultima, numbered as Syncfusion's grid
+		/// does: 0 is the row header, column n is Columns[n - 1].
+		/// </summary>
 		public void SetColHidden(int primeira, int ultima, bool oculta)
 		{
-			for (int i = primeira; i <= ultima && i < wkGrid.Columns.Count; i++)
-				MostraColuna(wkGrid.Columns[i], !oculta);
+			for (int i = Math.Max(primeira, 1); i <= ultima && i <= wkGrid.Columns.Count; i++)
+				MostraColuna(wkGrid.Columns[i - 1], !oculta);
+		}
+
+		/// <summary>Sets the width of the columns from primeira to ultima (numbered as in SetColHidden); 0 leaves a hidden column as it is.</summary>
+		public void SetColWidth(int primeira, int ultima, int largura)
+		{
+			for (int i = Math.Max(primeira, 1); i <= ultima && i <= wkGrid.Columns.Count; i++)
+			{
+				if (largura <= 0)
+					continue;
+				wkGrid.Columns[i - 1].Width = largura;
+				foreach (DataGridViewColumn c in Columns)
+					if (c.Tag == wkGrid.Columns[i - 1])
+						c.Width = Math.Max(largura, c.MinimumWidth);
+			}
 		}
 
 		public void MostraColuna(WKGridColumn coluna, bool visivel)

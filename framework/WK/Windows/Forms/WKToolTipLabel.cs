@@ -31,6 +31,9 @@ namespace WK.Windows.Forms
 		{
 			base.OnTextChanged(e);
 			toolTip.SetToolTip(this, Text);
+			// A label drawn lower than its font (13 pixels in the designers, Mono's font is taller) shows no text.
+			if (!AutoSize && Height < PreferredHeight)
+				Height = PreferredHeight;
 		}
 
 		protected override void Dispose(bool disposing)

@@ -26,7 +26,7 @@ namespace WK.Windows.Forms
 			}
 		}
 
-		public ushort MaximoInteiros { get; set; }
+		public int MaximoInteiros { get; set; }
 
 		private OpcoesValorTextBox opcoes;
 		private TipoValor tipoValor;
@@ -62,8 +62,15 @@ namespace WK.Windows.Forms
 			}
 		}
 
+		/// <summary>Percentual alone lets the user choose an amount or a percentage.</summary>
+		private OpcoesValorTextBox OpcoesEfetivas
+		{
+			get { return opcoes == OpcoesValorTextBox.Percentual ? OpcoesValorTextBox.DecimalEPercentual : opcoes; }
+		}
+
 		private bool Permite(TipoValor tipo)
 		{
+			OpcoesValorTextBox opcoes = OpcoesEfetivas;
 			OpcoesValorTextBox opcao = tipo == TipoValor.Percentual ? OpcoesValorTextBox.Percentual
 				: tipo == TipoValor.Ponto ? OpcoesValorTextBox.Ponto : OpcoesValorTextBox.Decimal;
 			return (opcoes & opcao) != 0;
@@ -88,6 +95,7 @@ namespace WK.Windows.Forms
 					}
 				};
 			}
+			OpcoesValorTextBox opcoes = OpcoesEfetivas;
 			tipoValorLabel.Visible = (opcoes & (opcoes - 1)) != 0;
 			tipoValorLabel.Text = tipoValor == TipoValor.Percentual ? "%" : tipoValor == TipoValor.Ponto ? "pts" : "R$";
 			PosicionaTipoValor();
@@ -126,6 +134,20 @@ namespace WK.Windows.Forms
 			PosicionaTipoValor();
 		}
 
+		private bool somenteInteiros;
+
+		/// <summary>Whole numbers only: no decimal places and no comma.</summary>
+		public bool SomenteInteiros
+		{
+			get { return somenteInteiros; }
+			set
+			{
+				somenteInteiros = value;
+				if (value)
+					CasasDecimais = 0;
+			}
+		}
+
 		/// <summary>The value typed; text that is no number counts as 0.</summary>
 		public decimal Valor
 		{
@@ -137,6 +159,12 @@ namespace WK.Windows.Forms
 			set { Text = value.ToString("N" + casasDecimais, Cultura); }
 		}
 
+		/// <summary>The value typed with its kind.</summary>
+		public ValorComTipoValor ValorComTipoValor
+		{
+			get { return new ValorComTipoValor { Valor = Valor, TipoValor = TipoValor }; }
+		}
+
 		/// <summary>Only digits and the comma ($, % and p choose the kind of value); no digit beyond MaximoInteiros before the comma.</summary>
 		protected override void OnKeyPress(KeyPressEventArgs e)
 		{
@@ -146,7 +174,7 @@ namespace WK.Windows.Forms
 				TipoValor = tipo;
 				e.Handled = true;
 			}
-			else if (!char.IsControl(e.KeyChar) && !char.IsDigit(e.KeyChar) && e.KeyChar != ',')
+			else if (!char.IsControl(e.KeyChar) && !char.IsDigit(e.KeyChar) && (e.KeyChar != ',' || somenteInteiros))
 				e.Handled = true;
 			else if (char.IsDigit(e.KeyChar) && MaximoInteiros > 0 && SelectionLength == 0)
 			{

@@ -47,6 +47,19 @@ namespace ELDETEC.Radar.Folha.Biz
 			return id == 0 ? null : BeneficioDataService.Instance.Le(Empresa, id);
 		}
 
+		/// <summary>The benefit with the id (as wider ids name it), or null.</summary>
+		public Beneficio Le(uint id)
+		{
+			return id > ushort.MaxValue ? null : Le((ushort)id);
+		}
+
+		/// <summary>The months of the company's movement period.</summary>
+		public PeriodosEmpresarial GetPeriodosEmpresarial()
+		{
+			PeriodoMovimentacaoBloqueio periodo = LePeriodoMovimentacaoBloqueio();
+			return new PeriodosEmpresarial(periodo.InicioMovimentacao, periodo.TerminoMovimentacao);
+		}
+
 		public void Grava(ref Beneficio beneficio)
 		{
 			if (beneficio.Codigo == 0)

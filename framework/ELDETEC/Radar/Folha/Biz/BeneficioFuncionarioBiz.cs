@@ -1,4 +1,5 @@
 using System;
+using System.Linq;
 using ELDETEC.Radar.Biz;
 using ELDETEC.Radar.Data;
 using ELDETEC.Radar.Folha.Objetos.Beneficios;
@@ -17,6 +18,13 @@ namespace ELDETEC.Radar.Folha.Biz
 		public BeneficioFuncionario[] Busca()
 		{
 			return BeneficioFuncionarioDataService.Instance.Busca(Empresa);
+		}
+
+		/// <summary>The benefits of the filter's employees in force in its months, with its card number.</summary>
+		public BeneficioFuncionario[] Busca(BeneficioFuncionarioFiltro filtro)
+		{
+			return Busca().Where(b => filtro.TemFuncionario(b.IdFuncionario) && b.Vigente(filtro.Inicio, filtro.Termino)
+				&& (string.IsNullOrEmpty(filtro.NumeroCarteirinha) || b.TemCarteirinha(filtro.NumeroCarteirinha))).ToArray();
 		}
 
 		public void Dispose()

@@ -1,3 +1,8 @@
+using System;
+using System.Globalization;
+using System.IO;
+using System.Linq;
+using System.Xml.Linq;
 using ELDETEC.Radar.Biz;
 using ELDETEC.Radar.Folha.Objetos;
 using ELDETEC.Radar.Objetos;
@@ -17,6 +22,26 @@ namespace ELDETEC.Radar.Folha.Biz
 		{
 			Filial filial = base.Le(id);
 			return filial == null ? null : new FilialFolha(filial);
+		}
+
+		/// <summary>
+		/// With propriedadesFolha, the branch with its payroll settings (filiaisFolha.xml: &lt;filialFolha
+		/// id aliquotaImposto tipoDesoneracaoDARF/&gt;), or null when it has none (a payroll kept only
+		/// for accounting); without, as Le(id).
+		/// </summary>
+		public FilialFolha Le(ushort id, bool propriedadesFolha)
+		{
+			FilialFolha filial = Le(id);
+			if (!propriedadesFolha || filial == null)
+				return filial;
+			string arquivo = RadarInstalacao.GetDiretorioDados(Modulo.Nenhum, Empresa.Empresa) + "filiaisFolha.xml";
+			XElement folha = File.Exists(arquivo)
+				? XDocument.Load(arquivo).Root.Elements("filialFolha").FirstOrDefault(e => (uint)e.Attribute("id") == id) : null;
+			if (folha == null)
+				return null;
+			filial.AliquotaImposto = decimal.Parse((string)folha.Attribute("aliquotaImposto") ?? "0", CultureInfo.InvariantCulture);
+			filial.TipoDesoneracaoDARF = (TipoDesoneracaoDARF)Enum.Parse(typeof(TipoDesoneracaoDARF), (string)folha.Attribute("tipoDesoneracaoDARF") ?? "Nenhum");
+			return filial;
 		}
 
 		/// <summary>What the branch allows its users (release of calculations); null without the branch.</summary>

@@ -115,7 +115,6 @@ namespace ELDETEC.Radar.Folha.Biz
 			MarcaRescisao(reintegracao, false);
 			elemento.Remove();
 			doc.Save(Arquivo("reintegracoes.xml"));
-			reintegracao.Excluido = true;
 		}
 
 		/// <summary>The employee's termination on the dismissal date is marked reintegrada (or unmarked).</summary>

@@ -11,6 +11,9 @@ namespace ELDETEC.Radar.Folha.Biz
 
 		public string MensagemErro { get; set; }
 
+		/// <summary>The employees' occurrences of the calculation.</summary>
+		public WK.OcorrenciaCollection Ocorrencias { get; set; } = new WK.OcorrenciaCollection();
+
 		public FolhaFuncionarioCollection FolhasFuncionario { get; set; }
 
 		public FolhaFuncionarioCollection FolhasFuncionarioCentroCusto { get; set; }

@@ -3,7 +3,7 @@ using System.Collections.Generic;
 
 namespace ELDETEC.Radar.Folha.Objetos
 {
-	/// <summary>A dependant of an employee: name, municipality of birth and the alimonies paid to it.</summary>
+	/// <summary>A dependant of an employee: name, municipality of birth, the alimonies paid to it and what it counts for (IR, family allowance).</summary>
 	[Serializable]
 	public class Dependente
 	{
@@ -16,6 +16,40 @@ namespace ELDETEC.Radar.Folha.Objetos
 		public PensaoJudicial[] GetPensoesJudiciais()
 		{
 			return PensoesJudiciais.ToArray();
+		}
+
+		public TipoParentesco Parentesco { get; set; }
+
+		public DateTime DataNascimento { get; set; }
+
+		/// <summary>The employee deducts the dependant from the IRRF base until DataFimLimiteIR.</summary>
+		public bool DependenteIR { get; set; }
+
+		public DateTime DataFimLimiteIR { get; set; }
+
+		/// <summary>The employee is paid the family allowance for the dependant (until the 14th birthday).</summary>
+		public bool DependenteSalarioFamilia { get; set; }
+
+		/// <summary>When the dependant's vaccination card was last handed in (empty: never).</summary>
+		public DateTime DataUltimaVacinacao { get; set; }
+
+		public DateTime DataDecimoQuartoAniversario
+		{
+			get { return DataNascimento.AddYears(14); }
+		}
+
+		/// <summary>Up to this age the vaccination card is asked for; from it on, the school attendance.</summary>
+		public DateTime DataSeisAnosEOnzeMeses
+		{
+			get { return DataNascimento.AddYears(6).AddMonths(11); }
+		}
+
+		/// <summary>The proofs of school attendance handed in, one per date.</summary>
+		public HistoricoEscolaridadeCollection Escolaridades { get; set; } = new HistoricoEscolaridadeCollection();
+
+		public HistoricoEscolaridadeCollection GetEscolaridades()
+		{
+			return Escolaridades;
 		}
 	}
 }

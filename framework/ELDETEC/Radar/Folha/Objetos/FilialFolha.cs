@@ -17,5 +17,11 @@ namespace ELDETEC.Radar.Folha.Objetos
 			CalcularAdto13Aniversariantes = filial.CalcularAdto13Aniversariantes;
 			EfetuarLiberacaoCalculos = filial.EfetuarLiberacaoCalculos;
 		}
+
+		/// <summary>The rate of the contribution on the gross revenue (payroll tax relief), in %.</summary>
+		public decimal AliquotaImposto { get; set; }
+
+		/// <summary>The DARF in which the branch pays that contribution.</summary>
+		public TipoDesoneracaoDARF TipoDesoneracaoDARF { get; set; }
 	}
 }

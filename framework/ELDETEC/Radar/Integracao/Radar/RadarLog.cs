@@ -25,7 +25,9 @@ namespace ELDETEC.Radar.Integracao.Radar
 			PropriedadesPonto,
 			Ponto_Filial,
 			TransferenciaSemOnus,
-			FichasFuncionario
+			FichasFuncionario,
+			AvisoPrevioRecebidoPago,
+			LancProcTrab
 		}
 
 		private static readonly object trava = new object();

@@ -168,6 +168,20 @@ namespace WK.Windows.Filtro.Campos
 			return this;
 		}
 
+		/// <summary>The same, the values in the alphabetical order of their texts with ordernarPorSetorDesigner.</summary>
+		public CampoFiltro<T> BaseEnumComboBox<TEnum>(bool ordernarPorSetorDesigner) where TEnum : struct
+		{
+			BaseEnumComboBox<TEnum>();
+			Func<Control> cria = criaControl;
+			criaControl = () =>
+			{
+				BaseEnumComboBox comboBox = (BaseEnumComboBox)cria();
+				comboBox.OrdenacaoAlfabetica = ordernarPorSetorDesigner;
+				return comboBox;
+			};
+			return this;
+		}
+
 		/// <summary>
 		/// Combo box of TEnum's values. filtro names (or describes) values: with listados they are
 		/// the only ones listed, else they are left out (null: every value). semImportancia adds a
@@ -299,6 +313,36 @@ namespace WK.Windows.Filtro.Campos
 					IEnumerable itens = (IEnumerable)Propriedade(control, "ItensSelecionados").GetValue(control, null);
 					return itens == null ? null : itens.OfType<TItem>().FirstOrDefault();
 				}
+			};
+			return this;
+		}
+
+		/// <summary>As F4TextBoxSelecaoMultipla(chave); a filtro given is set as the box's Filtro (the records it lists).</summary>
+		public CampoFiltro<T> F4TextBoxSelecaoMultipla<TItem, TControl>(Func<TItem, IComparable> chave, object filtro)
+			where TControl : Control, new()
+		{
+			F4TextBoxSelecaoMultipla<TItem, TControl>(chave);
+			if (filtro != null)
+				criaControl = () =>
+				{
+					TControl control = new TControl { Width = 250 };
+					Propriedade(control, "Filtro").SetValue(control, filtro, null);
+					return control;
+				};
+			return this;
+		}
+
+		/// <summary>Sets a property of the control the field has just made (e.g. which register a box lists).</summary>
+		public CampoFiltro<T> SetaPropriedadeControl<TControl, TValor>(System.Linq.Expressions.Expression<Func<TControl, TValor>> propriedade, TValor valor)
+			where TControl : Control
+		{
+			PropertyInfo info = (PropertyInfo)((System.Linq.Expressions.MemberExpression)propriedade.Body).Member;
+			Func<Control> cria = criaControl;
+			criaControl = () =>
+			{
+				Control control = cria();
+				info.SetValue(control, valor, null);
+				return control;
 			};
 			return this;
 		}

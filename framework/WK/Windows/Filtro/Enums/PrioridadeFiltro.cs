@@ -10,6 +10,7 @@ namespace WK.Windows.Filtro.Enums
 		Alta = Maxima,
 		Baixa = Padrao,
 		Complementar = Padrao,
-		MuitoAlta = Maxima
+		MuitoAlta = Maxima,
+		Primaria = Maxima
 	}
 }

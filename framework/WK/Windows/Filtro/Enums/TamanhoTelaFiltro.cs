@@ -12,6 +12,9 @@ namespace WK.Windows.Filtro.Enums
 		/// <summary>A wider dialog, for many fields.</summary>
 		Medio,
 		/// <summary>A dialog 280 pixels wider than its own width.</summary>
-		Largura280
+		Largura280,
+		Grande,
+		/// <summary>The standard size, at the screen's top left corner.</summary>
+		PadraoSuperiorEsquerdo
 	}
 }

@@ -38,6 +38,17 @@ namespace WK.Windows.Filtro.Enums
 		IntervaloData = Range,
 
 		/// <summary>Same as Range.</summary>
-		Periodo = Range
+		Periodo = Range,
+
+		// The names the BEM screens use: one value to match, or a text found in the field.
+		SimNao = Nenhum,
+
+		Data1 = Nenhum,
+
+		Valor1 = Nenhum,
+
+		Texto = Like,
+
+		Ocorrencia = Like
 	}
 }

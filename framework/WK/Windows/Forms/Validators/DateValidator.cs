@@ -22,7 +22,7 @@ namespace WK.Windows.Forms.Validators
 			if (!Enabled || controle == null || controle.Data == DateTime.MinValue)
 				return true;
 			DateTime outra = ControlToCompare != null ? ControlToCompare.Data : CompareDate;
-			if (controle.Data > outra)
+			if (TipoComparacao == TipoComparacao.MenorOuIgual ? outra <= controle.Data : controle.Data > outra)
 				return true;
 			mensagem = ErrorMessage;
 			return false;

@@ -10,6 +10,8 @@ namespace WK.Windows.Forms.Validators
 		Ushort,
 		/// <summary>A whole number from 0.</summary>
 		Unsigned,
-		Double
+		Double,
+		/// <summary>A number with decimals (read as Decimal).</summary>
+		Float
 	}
 }

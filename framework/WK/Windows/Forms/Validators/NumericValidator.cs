@@ -4,7 +4,7 @@ namespace WK.Windows.Forms.Validators
 {
 	/// <summary>
 	/// Fails when the control's text is not a number of NumericDataType or lies outside MinValue
-	/// and MaxValue (texts as the user writes them, "0,01"; null: no limit).
+	/// and MaxValue (texts as the user writes them, "0,01"; null: no limit). Float is read as Decimal.
 	/// </summary>
 	public class NumericValidator : BaseValidator
 	{

@@ -43,6 +43,12 @@ namespace ELDETEC.Radar.Folha.Objetos.Beneficios
 			return beneficio;
 		}
 
+		/// <summary>The description of the benefit's plan with the id, or null when it has none.</summary>
+		public virtual string GetDescricaoPlano(ushort idPlano)
+		{
+			return null;
+		}
+
 		public override bool Equals(object obj)
 		{
 			Beneficio outro = obj as Beneficio;

@@ -30,6 +30,12 @@ namespace ELDETEC.Radar.Folha.Objetos.Beneficios
 			planos = lista == null ? new List<T>() : lista.ToList();
 		}
 
+		public override string GetDescricaoPlano(ushort idPlano)
+		{
+			T plano = planos.FirstOrDefault(p => p.Id == idPlano);
+			return plano == null ? null : plano.Descricao;
+		}
+
 		protected override object CloneObject()
 		{
 			BeneficioPlanos<T> copia = (BeneficioPlanos<T>)base.CloneObject();

@@ -1,0 +1,25 @@
+using System.Xml.Linq;
+using ELDETEC.Radar.Data;
+
+namespace ELDETEC.Radar.Folha.Data
+{
+	/// <summary>Base of the payroll's data services: what they read of the company beside its records.</summary>
+	public abstract class RadarFolhaDataServiceBase : RadarBaseDataService
+	{
+		/// <summary>
+		/// The company's customization as the payroll reads it: the &lt;personalizacao&gt; element of
+		/// its empresa.xml (razaoSocialEscritorio: the accounting office that keeps it).
+		/// </summary>
+		public static void LeInformacoesPersonalizacao(AbreEmpresaResult empresa, out RadarPersonalizacaoFolhaInfo personalizacao)
+		{
+			RadarPersonalizacaoBaseInfo baseInfo = RadarInstance.LePersonalizacaoEmpresaAtual(empresa);
+			XElement elemento = XDocument.Load(RadarInstalacao.GetDiretorioDados(Modulo.Nenhum, empresa.Empresa) + "empresa.xml").Root.Element("personalizacao");
+			personalizacao = new RadarPersonalizacaoFolhaInfo
+			{
+				CopiaEscritorio = baseInfo.CopiaEscritorio,
+				CodigoCliente = baseInfo.CodigoCliente,
+				RazaoSocialEscritorio = elemento != null ? (string)elemento.Attribute("razaoSocialEscritorio") ?? "" : ""
+			};
+		}
+	}
+}

@@ -1,0 +1,13 @@
+namespace ELDETEC.Radar.Folha.Objetos
+{
+	/// <summary>
+	/// Os dados de terceiro que um TerceiroFiltro pede: Transporte, os terceiros que prestam
+	/// transporte (os das linhas); Motorista, os que conduzem (Nenhum: todos).
+	/// </summary>
+	public enum TipoDadosTerceiro
+	{
+		Nenhum = 0,
+		Transporte,
+		Motorista
+	}
+}

@@ -1,0 +1,55 @@
+using System;
+using System.Windows.Forms;
+
+namespace WK.Windows.Forms
+{
+	/// <summary>
+	/// Text box of a file's path; F4 (or the button at its right) opens the dialog that chooses
+	/// the file, offering those of ExtensaoPadrao ("*.csv") and then all.
+	/// </summary>
+	public class ArquivoTextBox : WKTextBox
+	{
+		private readonly Button procurarButton = new Button();
+
+		public ArquivoTextBox()
+		{
+			procurarButton.Text = "...";
+			procurarButton.Width = 20;
+			procurarButton.Dock = DockStyle.Right;
+			procurarButton.Cursor = Cursors.Default;
+			procurarButton.TabStop = false;
+			procurarButton.Click += (s, e) => Procura();
+			Controls.Add(procurarButton);
+		}
+
+		/// <summary>The pattern of the files offered first ("*.csv"); empty offers all.</summary>
+		public string ExtensaoPadrao { get; set; } = string.Empty;
+
+		/// <summary>The title of the dialog.</summary>
+		public string Titulo { get; set; } = string.Empty;
+
+		protected override void OnKeyDown(KeyEventArgs e)
+		{
+			base.OnKeyDown(e);
+			if (e.KeyCode == Keys.F4 && !ReadOnly)
+			{
+				Procura();
+				e.Handled = true;
+			}
+		}
+
+		private void Procura()
+		{
+			using (OpenFileDialog dialogo = new OpenFileDialog())
+			{
+				dialogo.Title = Titulo;
+				dialogo.FileName = Text;
+				dialogo.CheckFileExists = false;
+				dialogo.Filter = (string.IsNullOrEmpty(ExtensaoPadrao) ? string.Empty
+					: string.Format("Arquivos ({0})|{0}|", ExtensaoPadrao)) + "Todos os arquivos (*.*)|*.*";
+				if (dialogo.ShowDialog(FindForm()) == DialogResult.OK)
+					Text = dialogo.FileName;
+			}
+		}
+	}
+}

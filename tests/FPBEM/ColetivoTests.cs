@@ -1,0 +1,45 @@
+using System;
+using System.Linq;
+using System.Windows.Forms;
+using ELDETEC.Radar.Biz;
+using ELDETEC.Radar.Objetos;
+using ELDETEC.Radar.Windows;
+using Xunit;
+
+namespace Tests.FPBEM
+{
+	public class ColetivoTests
+	{
+		/// <summary>
+		/// A collective reduction for two employees added together: OK writes the collective
+		/// agreement and one agreement per employee with its terms, each naming the collective one.
+		/// </summary>
+		[Fact]
+		public void GravaAcordoColetivoComUmAcordoPorEmpregado()
+		{
+			Apoio.NovosDados();
+			Apoio.Programa(Tela.Main, janela =>
+			{
+				Tela.AbreEmpresa(janela);
+				Tela.Menu(janela, "BEMColetivoMenuItem");
+				Tela.Digita(janela, "comunicacaoDataTextBox", "01/06/2026");
+				Tela.Digita(janela, "acordoDataTextBox", "03/06/2026");
+				Tela.Escolhe(janela, "tipoAdesaoBEMComboBox", TipoAdesao.Reducao);
+				Tela.Escolhe(janela, "tipoReducaoBEMComboBox", TipoReducao.Reducao50);
+				Tela.Digita(janela, "diasTextBox", "30");
+				Tela.Campo<FuncionarioSelecaoTextBox>(janela, "funcionarioTextBox").Selecionados = new uint[] { 2, 4 };
+				Tela.Digita(janela, "escalaTextBox", "2");
+				Assert.Empty(Apoio.Clica(Tela.Campo<Button>(janela, "adicionarButton")));
+				Assert.Equal(2, Apoio.Grade(Tela.Controle(janela), "empregadosGrid").Rows.Count);
+				Apoio.ComDialogos(() => Tela.Ok(janela));
+
+				BEMColetivo coletivo = new BEMBiz(ELDETEC.Radar.RadarInstance.EmpresaAtual).BuscaColetivos().Single();
+				BEM[] bems = Tela.Gravados().Where(b => b.IdColetivo == coletivo.Id).OrderBy(b => b.IdFuncionario).ToArray();
+				Assert.Equal(new uint[] { 2, 4 }, bems.Select(b => b.IdFuncionario));
+				Assert.Equal(bems.Select(b => b.Id).OrderBy(i => i), coletivo.GetBEMs().OrderBy(i => i));
+				Assert.All(bems, b => Assert.Equal(new object[] { TipoAdesao.Reducao, 50m, (ushort)2, new DateTime(2026, 7, 2) },
+					new object[] { b.TipoAdesao, b.Reducao, b.IdEscala, b.DataTermino }));
+			});
+		}
+	}
+}
