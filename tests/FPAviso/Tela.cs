@@ -21,7 +21,6 @@ namespace Tests.FPAviso
 			File.WriteAllText(Path.Combine(dados, "0001", "avisosPrevios.xml"),
 				"<avisosPrevios><avisoPrevio id=\"1\" idFuncionario=\"2\" motivo=\"2\" tipo=\"Indenizado\" reducao=\"Nenhuma\" comunicacao=\"2026-06-04T00:00:00\" "
 				+ "inicio=\"2026-06-05T00:00:00\" dias=\"45\" demissao=\"2026-06-04T00:00:00\" pagamento=\"2026-06-12T00:00:00\" horaPagamento=\"10:00\" local=\"Empresa\" /></avisosPrevios>");
-			File.WriteAllText(Path.Combine(dados, "0001", "estabilidades.xml"), "<estabilidades><estabilidade codigo=\"1\" descricao=\"Membro da CIPA\" /></estabilidades>");
 			string arquivo = Path.Combine(dados, "0001", "funcionarios.xml");
 			XDocument funcionarios = XDocument.Load(arquivo);
 			XElement carla = funcionarios.Root.Elements().Single(e => (string)e.Attribute("id") == "3");

@@ -7,8 +7,7 @@ namespace ELDETEC.Radar.Data
 {
 	/// <summary>
 	/// The system's register of the kinds of job stability, shared by every company: estabilidades.xml
-	/// beside the companies, one &lt;estabilidade codigo descricao/&gt; each (the layout of a company's
-	/// own register, EstabilidadeFolhaBiz).
+	/// beside the companies, one &lt;estabilidade codigo descricao/&gt; each.
 	/// </summary>
 	public class EstabilidadeDataService : RadarBaseDataService
 	{

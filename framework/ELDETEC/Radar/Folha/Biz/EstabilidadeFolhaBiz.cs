@@ -1,13 +1,11 @@
 using System;
-using System.IO;
 using System.Linq;
-using System.Xml.Linq;
 using ELDETEC.Radar.Biz;
 using ELDETEC.Radar.Folha.Objetos;
 
 namespace ELDETEC.Radar.Folha.Biz
 {
-	/// <summary>The kinds of job stability of the company (estabilidades.xml) and the stabilities of its employees.</summary>
+	/// <summary>The kinds of job stability (EstabilidadeDataService) and the stabilities of the company's employees.</summary>
 	public class EstabilidadeFolhaBiz : BaseBiz
 	{
 		public EstabilidadeFolhaBiz(AbreEmpresaResult empresa)
@@ -15,14 +13,10 @@ namespace ELDETEC.Radar.Folha.Biz
 		{
 		}
 
-		/// <summary>The kind of stability of the code, or null.</summary>
+		/// <summary>The kind of stability of the code (the system's register), or null.</summary>
 		public TipoEstabilidadeFolha Le(ushort codigo)
 		{
-			string arquivo = RadarInstalacao.GetDiretorioDados(Modulo.Nenhum, Empresa.Empresa) + "estabilidades.xml";
-			if (!File.Exists(arquivo))
-				return null;
-			return XDocument.Load(arquivo).Root.Elements("estabilidade").Where(e => (ushort)(uint)e.Attribute("codigo") == codigo)
-				.Select(e => new TipoEstabilidadeFolha { Codigo = codigo, Descricao = (string)e.Attribute("descricao") ?? string.Empty }).FirstOrDefault();
+			return ELDETEC.Radar.Data.EstabilidadeDataService.Instance.Le(codigo);
 		}
 
 		/// <summary>

@@ -2,7 +2,7 @@ using System;
 
 namespace ELDETEC.Radar.Folha.Objetos
 {
-	/// <summary>A kind of job stability of the company (estabilidades.xml: &lt;estabilidade codigo descricao/&gt;).</summary>
+	/// <summary>A kind of job stability (data/estabilidades.xml: &lt;estabilidade codigo descricao/&gt;).</summary>
 	[Serializable]
 	public class TipoEstabilidadeFolha
 	{
