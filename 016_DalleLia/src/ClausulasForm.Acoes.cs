@@ -227,6 +227,7 @@ namespace DalleLia
 					c.DiasFerias = Conversao.ParaUshort(diasFeriasTextBox.Text);
 					c.Minimo = minimoTextBox.Valor;
 					c.Teto = tetoIndenizacaoTextBox.Valor;
+					MostraPainelIndenizacao();
 				});
 		}
 
@@ -237,6 +238,9 @@ namespace DalleLia
 			indenizacaoFeriasPanel.Visible = ferias;
 			indenizacaoValorPanel.Visible = true;
 			fatorIndenizacaoTextBox.Enabled = valorIndenizacaoValorTextBox.TipoValor != TipoValor.Percentual;
+			// The days and the factor are asked only where their fields apply.
+			indenizacaoDiasFeriasNumericValidator.Enabled = ferias;
+			indenizacaoFatorNumericValidator.Enabled = fatorIndenizacaoTextBox.Enabled;
 		}
 
 		private void adicionaisItensEditor_Acao(object sender, ItensEditorEventArgs e)

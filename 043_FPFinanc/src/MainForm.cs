@@ -1959,7 +1959,7 @@ namespace FPFinanc
                                 nomeFuncionario = " - Coletivo";
                             }
                         } 
-                        else if (calculo.TipoMotivoComplementar != TipoMotivoComplementar.NenhumMotivo)
+                        else if (calculo.TipoMotivoComplementar != TipoMotivoComplementar.NaoInformado)
                         {
                             nomeFuncionario = " - " + calculo.TipoMotivoComplementar.GetDescricao();
                         }
@@ -1981,7 +1981,7 @@ namespace FPFinanc
                             movimento = movimento + " " + gpsIndice.TipoGPSEmpresa.GetDescricao();
                         }
 
-                        if (gpsIndice.MotivoFolhaComplementar != TipoMotivoComplementar.NenhumMotivo)
+                        if (gpsIndice.MotivoFolhaComplementar != TipoMotivoComplementar.NaoInformado)
                         {
                             movimento = movimento + " - " + gpsIndice.MotivoFolhaComplementar.GetDescricao();
                         }

@@ -466,6 +466,16 @@ namespace DFAfast
 			this.dataTreeView.PeriodosEmpresarial = periodos;
 			this.AtualizaHistorico();
 			Editor.OnInclusao();
+			// -Func, -Per or -Day: the list shows that employee's leaves, or those of the period or the day.
+			if (IdFuncionario != 0)
+			{
+				treeTabControl.SelectedTab = funcionarioTabPage;
+				funcionarioTreeView.SelectedNode = funcionarioTreeView.EncontraFuncionario(IdFuncionario);
+			}
+			else if (DataInicial != DateTime.MinValue)
+				MostraAfastamentosData(DataInicial, DataFinal);
+			else if (Data != DateTime.MinValue)
+				MostraAfastamentosData(Data, Data);
 		}
 
 		private void AtualizaHistorico()

@@ -1373,7 +1373,7 @@ namespace FPRat
                         ((DataForm)(FindForm())).SetFocusIn(this.eventoTextBox);
                     }
                     break;
-                case TipoAcaoItensEditor.Recuperar:
+                case TipoAcaoItensEditor.RecuperarItem:
                     item.IdEvento = this.eventoTextBox.IdEvento;
                     item.IdCentroCusto = this.centroCustoTextBox.IdCentro;
                     item.Percentual = this.percentualTextBox.Valor;

@@ -3,11 +3,13 @@ using System.Collections.Generic;
 using System.ComponentModel;
 using System.Drawing;
 using System.Windows.Forms;
-using ELDETEC;
+using WK;
+using ELDETEC.Radar.Biz;
 using ELDETEC.Radar.Folha.Biz;
+using WK.Radar.Folha.Biz;
 using ELDETEC.Radar.Folha.Objetos;
 using ELDETEC.Radar.Objetos;
-using ELDETEC.Windows.Forms;
+using WK.Windows.Forms;
 
 namespace FPMultVinc
 {
@@ -22,7 +24,7 @@ namespace FPMultVinc
         private MultiplosVinculos.Recolhimento recolhimentoInicial;
 		private MultiplosVinculos multiplosVinculos;
 		private ELDETEC.Radar.Folha.Objetos.TipoRecolhimento tipoRecolhimento;
-		private readonly ELDETEC.Windows.Forms.ItensEditor edicaoRecolhimento;
+		private readonly WK.Windows.Forms.ItensEditor edicaoRecolhimento;
         /// <summary>
         /// Owned by this control and reused. CarregaValores and LimpaValores clear it in place
         /// rather than replacing it.
@@ -30,40 +32,40 @@ namespace FPMultVinc
         List<MultiplosVinculos.Recolhimento> recolhimentos;
 		private System.ComponentModel.IContainer components;
 		private System.Windows.Forms.GroupBox compensacaoBox;
-		private ELDETEC.Windows.Forms.WKTextBox numeroReciboTextBox;
+		private WK.Windows.Forms.WKTextBox numeroReciboTextBox;
 		private System.Windows.Forms.Label label5;
 		private System.Windows.Forms.Label label3;
-		private ELDETEC.Windows.Forms.WKValorTextBox aliquotaTextbox;
+		private WK.Windows.Forms.WKValorTextBox aliquotaTextbox;
 		private System.Windows.Forms.Label label2;
 		private System.Windows.Forms.CheckBox pagamentoCheckBox;
-		private ELDETEC.Windows.Forms.WKToolTipLabel descricaoTerceiroLabel;
+		private WK.Windows.Forms.WKToolTipLabel descricaoTerceiroLabel;
 		private System.Windows.Forms.Label label1;
-		private ELDETEC.Windows.Forms.WKValorTextBox remuneracaoTextBox;
+		private WK.Windows.Forms.WKValorTextBox remuneracaoTextBox;
 		private System.Windows.Forms.Button alterarButton;
-		private ELDETEC.Windows.Forms.WKGrid wkGridCompensacao;
-		private ELDETEC.Windows.Forms.CompetenciaTextBox compFinalTextBox;
-		private ELDETEC.Windows.Forms.CompetenciaTextBox compInicialTextBox;
+		private WK.Windows.Forms.WKGrid wkGridCompensacao;
+		private WK.Windows.Forms.CompetenciaTextBox compFinalTextBox;
+		private WK.Windows.Forms.CompetenciaTextBox compInicialTextBox;
 		private System.Windows.Forms.Label label;
 		private System.Windows.Forms.Label labelCompetencia;
 		private System.Windows.Forms.Label labelValorRemuneracao;
 		private System.Windows.Forms.Label labelValor;
-		private ELDETEC.Windows.Forms.WKValorTextBox valorTextBox;
+		private WK.Windows.Forms.WKValorTextBox valorTextBox;
 		private System.Windows.Forms.Button removerButton;
 		private System.Windows.Forms.Button adicionarButton;
-		private ELDETEC.Radar.Folha.Windows.TerceiroTextBox outraEmpresaTextBox;
-		private ELDETEC.Windows.Forms.FormDataBinder formDataBinderRecolhimento;
-		private ELDETEC.Windows.Forms.WKGridColumn competenciaColumn;
-		private ELDETEC.Windows.Forms.WKGridColumn empresaColumn;
-		private ELDETEC.Windows.Forms.WKGridColumn remuneracaoColumn;
-		private ELDETEC.Windows.Forms.WKGridColumn valorColumn;
-		private ELDETEC.Windows.Forms.WKGridColumn aliquotaColumn;
-		private ELDETEC.Windows.Forms.Validators.RequiredFieldValidator requiredEmpresaValidator;
-		private ELDETEC.Windows.Forms.Validators.NumericValidator numeroRPAValidator;
-		private ELDETEC.Windows.Forms.Validators.NumericValidator requiredRemuneracaoValidator;
-		private ELDETEC.Windows.Forms.Validators.RequiredFieldValidator requiredCompInicialValidator;
-		private ELDETEC.Windows.Forms.Validators.NumericValidator valorRequiredValidator;
-		private ELDETEC.Windows.Forms.Validators.FormValidator formValidatorRecolhimento;
-		private ELDETEC.Windows.Forms.Validators.NumericValidator aliquotaRequiredValidator;
+		private ELDETEC.Radar.Windows.TerceiroTextBox outraEmpresaTextBox;
+		private WK.Windows.Forms.FormDataBinder formDataBinderRecolhimento;
+		private WK.Windows.Forms.WKGridColumn competenciaColumn;
+		private WK.Windows.Forms.WKGridColumn empresaColumn;
+		private WK.Windows.Forms.WKGridColumn remuneracaoColumn;
+		private WK.Windows.Forms.WKGridColumn valorColumn;
+		private WK.Windows.Forms.WKGridColumn aliquotaColumn;
+		private WK.Windows.Forms.Validators.RequiredFieldValidator requiredEmpresaValidator;
+		private WK.Windows.Forms.Validators.NumericValidator numeroRPAValidator;
+		private WK.Windows.Forms.Validators.NumericValidator requiredRemuneracaoValidator;
+		private WK.Windows.Forms.Validators.RequiredFieldValidator requiredCompInicialValidator;
+		private WK.Windows.Forms.Validators.NumericValidator valorRequiredValidator;
+		private WK.Windows.Forms.Validators.FormValidator formValidatorRecolhimento;
+		private WK.Windows.Forms.Validators.NumericValidator aliquotaRequiredValidator;
 
         private MultiplosVinculos MultiplosVinculos
         {
@@ -183,7 +185,7 @@ namespace FPMultVinc
                         ((DataForm)FindForm()).SetFocusIn(compInicialTextBox);
                     }
 					break;
-				case TipoAcaoItensEditor.Incluindo:
+				case TipoAcaoItensEditor.LimparEdicao:
 				    if (recolhimentoEditado != null)
 				    {
                         // New entries inherit the control's current type before the form values
@@ -192,7 +194,7 @@ namespace FPMultVinc
 				        formDataBinderRecolhimento.Recupera(recolhimentoEditado);
 				    }
 					break;
-				case TipoAcaoItensEditor.Adicionando:
+				case TipoAcaoItensEditor.Incluir:
 					try
 					{
 					    if (formValidatorRecolhimento.IsValid)
@@ -297,7 +299,7 @@ namespace FPMultVinc
 						((BaseForm)FindForm()).MessageBox(ex.Message, "Não foi possível adicionar o recolhimento ", MessageBoxIcon.Warning, MessageBoxButtons.OK);
 					}
 					break;
-				case TipoAcaoItensEditor.Alterando:
+				case TipoAcaoItensEditor.Alterar:
 					try
 					{
                         if (formValidatorRecolhimento.IsValid)
@@ -473,7 +475,7 @@ namespace FPMultVinc
 						((BaseForm)FindForm()).MessageBox(ex.Message, "Não foi possível alterar o recolhimento ", MessageBoxIcon.Warning, MessageBoxButtons.OK);
 					}
 					break;
-				case TipoAcaoItensEditor.Removendo:
+				case TipoAcaoItensEditor.Remover:
 					try
 					{
 					    // Removal is refused when the entry lies outside the movement period, when
@@ -629,7 +631,7 @@ namespace FPMultVinc
             }
             filtro.CompetenciaInicial = new Competencia(recolhimento.CompetenciaInicial.DataInicial);
             filtro.CompetenciaFinal = new Competencia(recolhimento.CompetenciaFinal.DataFinal);
-            filtro.TipoSituacaoCalculo = TipoSituacaoCalculo.Concluido;
+            filtro.TipoSituacaoCalculo = TipoSituacaoCalculo.Calculado;
 
             return new ELDETEC.Radar.Biz.CalculoBiz(ELDETEC.Radar.RadarInstance.EmpresaAtual).Busca(filtro).Length > 0;
             
@@ -685,7 +687,7 @@ namespace FPMultVinc
                     if ((aliquotaTextbox.Valor / 100) * remuneracaoTextBox.Valor > valorTeto)
                         valorTextBox.Valor = valorTeto;
                     else
-                        valorTextBox.Valor = (aliquotaReferencia.Percentual / 100) * remuneracaoTextBox.Valor;
+                        valorTextBox.Valor = (aliquotaTextbox.Valor / 100) * remuneracaoTextBox.Valor;
 
 			    }
 			}
@@ -709,48 +711,48 @@ namespace FPMultVinc
         {
             this.components = new System.ComponentModel.Container();
             this.compensacaoBox = new System.Windows.Forms.GroupBox();
-            this.numeroReciboTextBox = new ELDETEC.Windows.Forms.WKTextBox();
+            this.numeroReciboTextBox = new WK.Windows.Forms.WKTextBox();
             this.label5 = new System.Windows.Forms.Label();
             this.label3 = new System.Windows.Forms.Label();
-            this.aliquotaTextbox = new ELDETEC.Windows.Forms.WKValorTextBox();
+            this.aliquotaTextbox = new WK.Windows.Forms.WKValorTextBox();
             this.label2 = new System.Windows.Forms.Label();
             this.pagamentoCheckBox = new System.Windows.Forms.CheckBox();
-            this.descricaoTerceiroLabel = new ELDETEC.Windows.Forms.WKToolTipLabel(this.components);
+            this.descricaoTerceiroLabel = new WK.Windows.Forms.WKToolTipLabel(this.components);
             this.label1 = new System.Windows.Forms.Label();
-            this.remuneracaoTextBox = new ELDETEC.Windows.Forms.WKValorTextBox();
+            this.remuneracaoTextBox = new WK.Windows.Forms.WKValorTextBox();
             this.alterarButton = new System.Windows.Forms.Button();
-            this.wkGridCompensacao = new ELDETEC.Windows.Forms.WKGrid();
-            this.competenciaColumn = new ELDETEC.Windows.Forms.WKGridColumn();
-            this.empresaColumn = new ELDETEC.Windows.Forms.WKGridColumn();
-            this.remuneracaoColumn = new ELDETEC.Windows.Forms.WKGridColumn();
-            this.aliquotaColumn = new ELDETEC.Windows.Forms.WKGridColumn();
-            this.valorColumn = new ELDETEC.Windows.Forms.WKGridColumn();
-            this.compFinalTextBox = new ELDETEC.Windows.Forms.CompetenciaTextBox();
-            this.compInicialTextBox = new ELDETEC.Windows.Forms.CompetenciaTextBox();
+            this.wkGridCompensacao = new WK.Windows.Forms.WKGrid();
+            this.competenciaColumn = new WK.Windows.Forms.WKGridColumn();
+            this.empresaColumn = new WK.Windows.Forms.WKGridColumn();
+            this.remuneracaoColumn = new WK.Windows.Forms.WKGridColumn();
+            this.aliquotaColumn = new WK.Windows.Forms.WKGridColumn();
+            this.valorColumn = new WK.Windows.Forms.WKGridColumn();
+            this.compFinalTextBox = new WK.Windows.Forms.CompetenciaTextBox();
+            this.compInicialTextBox = new WK.Windows.Forms.CompetenciaTextBox();
             this.label = new System.Windows.Forms.Label();
             this.labelCompetencia = new System.Windows.Forms.Label();
             this.labelValorRemuneracao = new System.Windows.Forms.Label();
             this.labelValor = new System.Windows.Forms.Label();
-            this.valorTextBox = new ELDETEC.Windows.Forms.WKValorTextBox();
+            this.valorTextBox = new WK.Windows.Forms.WKValorTextBox();
             this.removerButton = new System.Windows.Forms.Button();
             this.adicionarButton = new System.Windows.Forms.Button();
-            this.outraEmpresaTextBox = new ELDETEC.Radar.Folha.Windows.TerceiroTextBox();
-            this.formDataBinderRecolhimento = new ELDETEC.Windows.Forms.FormDataBinder();
-            this.requiredEmpresaValidator = new ELDETEC.Windows.Forms.Validators.RequiredFieldValidator();
-            this.numeroRPAValidator = new ELDETEC.Windows.Forms.Validators.NumericValidator();
-            this.requiredRemuneracaoValidator = new ELDETEC.Windows.Forms.Validators.NumericValidator();
-            this.requiredCompInicialValidator = new ELDETEC.Windows.Forms.Validators.RequiredFieldValidator();
-            this.valorRequiredValidator = new ELDETEC.Windows.Forms.Validators.NumericValidator();
-            this.formValidatorRecolhimento = new ELDETEC.Windows.Forms.Validators.FormValidator();
-            this.aliquotaRequiredValidator = new ELDETEC.Windows.Forms.Validators.NumericValidator();
+            this.outraEmpresaTextBox = new ELDETEC.Radar.Windows.TerceiroTextBox();
+            this.formDataBinderRecolhimento = new WK.Windows.Forms.FormDataBinder();
+            this.requiredEmpresaValidator = new WK.Windows.Forms.Validators.RequiredFieldValidator();
+            this.numeroRPAValidator = new WK.Windows.Forms.Validators.NumericValidator();
+            this.requiredRemuneracaoValidator = new WK.Windows.Forms.Validators.NumericValidator();
+            this.requiredCompInicialValidator = new WK.Windows.Forms.Validators.RequiredFieldValidator();
+            this.valorRequiredValidator = new WK.Windows.Forms.Validators.NumericValidator();
+            this.formValidatorRecolhimento = new WK.Windows.Forms.Validators.FormValidator();
+            this.aliquotaRequiredValidator = new WK.Windows.Forms.Validators.NumericValidator();
             this.compensacaoBox.SuspendLayout();
             ((System.ComponentModel.ISupportInitialize)(this.wkGridCompensacao)).BeginInit();
             this.SuspendLayout();
             // 
             // compensacaoBox
             // 
-            this.formDataBinderRecolhimento.SetBindActions(this.compensacaoBox, ELDETEC.Windows.Forms.DataBindActions.Monta);
-            this.formDataBinderRecolhimento.SetBindFormat(this.compensacaoBox, ELDETEC.Windows.Forms.DataBindFormat.Numero);
+            this.formDataBinderRecolhimento.SetBindActions(this.compensacaoBox, WK.Windows.Forms.DataBindActions.Monta);
+            this.formDataBinderRecolhimento.SetBindFormat(this.compensacaoBox, WK.Windows.Forms.DataBindFormat.Numero);
             this.formDataBinderRecolhimento.SetBindProperty(this.compensacaoBox, null);
             this.compensacaoBox.Controls.Add(this.numeroReciboTextBox);
             this.compensacaoBox.Controls.Add(this.label5);
@@ -784,8 +786,8 @@ namespace FPMultVinc
             // numeroReciboTextBox
             // 
             this.numeroReciboTextBox.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Left)));
-            this.formDataBinderRecolhimento.SetBindActions(this.numeroReciboTextBox, ELDETEC.Windows.Forms.DataBindActions.Monta);
-            this.formDataBinderRecolhimento.SetBindFormat(this.numeroReciboTextBox, ELDETEC.Windows.Forms.DataBindFormat.Numero);
+            this.formDataBinderRecolhimento.SetBindActions(this.numeroReciboTextBox, WK.Windows.Forms.DataBindActions.Monta);
+            this.formDataBinderRecolhimento.SetBindFormat(this.numeroReciboTextBox, WK.Windows.Forms.DataBindFormat.Numero);
             this.formDataBinderRecolhimento.SetBindProperty(this.numeroReciboTextBox, "NumeroRPA");
             this.numeroReciboTextBox.Location = new System.Drawing.Point(384, 312);
             this.numeroReciboTextBox.MaxLength = 10;
@@ -799,8 +801,8 @@ namespace FPMultVinc
             // 
             this.label5.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Left)));
             this.label5.AutoSize = true;
-            this.formDataBinderRecolhimento.SetBindActions(this.label5, ELDETEC.Windows.Forms.DataBindActions.Monta);
-            this.formDataBinderRecolhimento.SetBindFormat(this.label5, ELDETEC.Windows.Forms.DataBindFormat.Numero);
+            this.formDataBinderRecolhimento.SetBindActions(this.label5, WK.Windows.Forms.DataBindActions.Monta);
+            this.formDataBinderRecolhimento.SetBindFormat(this.label5, WK.Windows.Forms.DataBindFormat.Numero);
             this.formDataBinderRecolhimento.SetBindProperty(this.label5, null);
             this.label5.Location = new System.Drawing.Point(317, 319);
             this.label5.Name = "label5";
@@ -812,8 +814,8 @@ namespace FPMultVinc
             // 
             this.label3.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Left)));
             this.label3.AutoSize = true;
-            this.formDataBinderRecolhimento.SetBindActions(this.label3, ELDETEC.Windows.Forms.DataBindActions.Monta);
-            this.formDataBinderRecolhimento.SetBindFormat(this.label3, ELDETEC.Windows.Forms.DataBindFormat.Numero);
+            this.formDataBinderRecolhimento.SetBindActions(this.label3, WK.Windows.Forms.DataBindActions.Monta);
+            this.formDataBinderRecolhimento.SetBindFormat(this.label3, WK.Windows.Forms.DataBindFormat.Numero);
             this.formDataBinderRecolhimento.SetBindProperty(this.label3, null);
             this.label3.Location = new System.Drawing.Point(398, 366);
             this.label3.Name = "label3";
@@ -824,8 +826,8 @@ namespace FPMultVinc
             // aliquotaTextbox
             // 
             this.aliquotaTextbox.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Left)));
-            this.formDataBinderRecolhimento.SetBindActions(this.aliquotaTextbox, ELDETEC.Windows.Forms.DataBindActions.Monta);
-            this.formDataBinderRecolhimento.SetBindFormat(this.aliquotaTextbox, ELDETEC.Windows.Forms.DataBindFormat.Numero);
+            this.formDataBinderRecolhimento.SetBindActions(this.aliquotaTextbox, WK.Windows.Forms.DataBindActions.Monta);
+            this.formDataBinderRecolhimento.SetBindFormat(this.aliquotaTextbox, WK.Windows.Forms.DataBindFormat.Numero);
             this.formDataBinderRecolhimento.SetBindProperty(this.aliquotaTextbox, "ValorAliquota");
             this.aliquotaTextbox.CasasDecimais = ((byte)(2));
             this.aliquotaTextbox.Location = new System.Drawing.Point(320, 363);
@@ -840,8 +842,8 @@ namespace FPMultVinc
             // 
             this.label2.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Left)));
             this.label2.AutoSize = true;
-            this.formDataBinderRecolhimento.SetBindActions(this.label2, ELDETEC.Windows.Forms.DataBindActions.Monta);
-            this.formDataBinderRecolhimento.SetBindFormat(this.label2, ELDETEC.Windows.Forms.DataBindFormat.Numero);
+            this.formDataBinderRecolhimento.SetBindActions(this.label2, WK.Windows.Forms.DataBindActions.Monta);
+            this.formDataBinderRecolhimento.SetBindFormat(this.label2, WK.Windows.Forms.DataBindFormat.Numero);
             this.formDataBinderRecolhimento.SetBindProperty(this.label2, null);
             this.label2.Location = new System.Drawing.Point(266, 370);
             this.label2.Name = "label2";
@@ -853,8 +855,8 @@ namespace FPMultVinc
             // 
             this.pagamentoCheckBox.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Left)));
             this.pagamentoCheckBox.AutoSize = true;
-            this.formDataBinderRecolhimento.SetBindActions(this.pagamentoCheckBox, ELDETEC.Windows.Forms.DataBindActions.Monta);
-            this.formDataBinderRecolhimento.SetBindFormat(this.pagamentoCheckBox, ELDETEC.Windows.Forms.DataBindFormat.Numero);
+            this.formDataBinderRecolhimento.SetBindActions(this.pagamentoCheckBox, WK.Windows.Forms.DataBindActions.Monta);
+            this.formDataBinderRecolhimento.SetBindFormat(this.pagamentoCheckBox, WK.Windows.Forms.DataBindFormat.Numero);
             this.formDataBinderRecolhimento.SetBindProperty(this.pagamentoCheckBox, "EhFontePagadoraPrincipal");
             this.pagamentoCheckBox.Location = new System.Drawing.Point(13, 395);
             this.pagamentoCheckBox.Name = "pagamentoCheckBox";
@@ -868,8 +870,8 @@ namespace FPMultVinc
             // 
             this.descricaoTerceiroLabel.Anchor = ((System.Windows.Forms.AnchorStyles)(((System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Left) 
             | System.Windows.Forms.AnchorStyles.Right)));
-            this.formDataBinderRecolhimento.SetBindActions(this.descricaoTerceiroLabel, ELDETEC.Windows.Forms.DataBindActions.Monta);
-            this.formDataBinderRecolhimento.SetBindFormat(this.descricaoTerceiroLabel, ELDETEC.Windows.Forms.DataBindFormat.Numero);
+            this.formDataBinderRecolhimento.SetBindActions(this.descricaoTerceiroLabel, WK.Windows.Forms.DataBindActions.Monta);
+            this.formDataBinderRecolhimento.SetBindFormat(this.descricaoTerceiroLabel, WK.Windows.Forms.DataBindFormat.Numero);
             this.formDataBinderRecolhimento.SetBindProperty(this.descricaoTerceiroLabel, null);
             this.descricaoTerceiroLabel.ForeColor = System.Drawing.SystemColors.ControlText;
             this.descricaoTerceiroLabel.Location = new System.Drawing.Point(237, 344);
@@ -881,8 +883,8 @@ namespace FPMultVinc
             // 
             this.label1.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Left)));
             this.label1.AutoSize = true;
-            this.formDataBinderRecolhimento.SetBindActions(this.label1, ELDETEC.Windows.Forms.DataBindActions.Monta);
-            this.formDataBinderRecolhimento.SetBindFormat(this.label1, ELDETEC.Windows.Forms.DataBindFormat.Numero);
+            this.formDataBinderRecolhimento.SetBindActions(this.label1, WK.Windows.Forms.DataBindActions.Monta);
+            this.formDataBinderRecolhimento.SetBindFormat(this.label1, WK.Windows.Forms.DataBindFormat.Numero);
             this.formDataBinderRecolhimento.SetBindProperty(this.label1, null);
             this.label1.Location = new System.Drawing.Point(10, 344);
             this.label1.Name = "label1";
@@ -893,8 +895,8 @@ namespace FPMultVinc
             // remuneracaoTextBox
             // 
             this.remuneracaoTextBox.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Left)));
-            this.formDataBinderRecolhimento.SetBindActions(this.remuneracaoTextBox, ELDETEC.Windows.Forms.DataBindActions.Monta);
-            this.formDataBinderRecolhimento.SetBindFormat(this.remuneracaoTextBox, ELDETEC.Windows.Forms.DataBindFormat.Numero);
+            this.formDataBinderRecolhimento.SetBindActions(this.remuneracaoTextBox, WK.Windows.Forms.DataBindActions.Monta);
+            this.formDataBinderRecolhimento.SetBindFormat(this.remuneracaoTextBox, WK.Windows.Forms.DataBindFormat.Numero);
             this.formDataBinderRecolhimento.SetBindProperty(this.remuneracaoTextBox, "ValorRemuneracao");
             this.remuneracaoTextBox.CasasDecimais = ((byte)(2));
             this.remuneracaoTextBox.Location = new System.Drawing.Point(159, 363);
@@ -909,8 +911,8 @@ namespace FPMultVinc
             // alterarButton
             // 
             this.alterarButton.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Right)));
-            this.formDataBinderRecolhimento.SetBindActions(this.alterarButton, ELDETEC.Windows.Forms.DataBindActions.Monta);
-            this.formDataBinderRecolhimento.SetBindFormat(this.alterarButton, ELDETEC.Windows.Forms.DataBindFormat.Numero);
+            this.formDataBinderRecolhimento.SetBindActions(this.alterarButton, WK.Windows.Forms.DataBindActions.Monta);
+            this.formDataBinderRecolhimento.SetBindFormat(this.alterarButton, WK.Windows.Forms.DataBindFormat.Numero);
             this.formDataBinderRecolhimento.SetBindProperty(this.alterarButton, null);
             this.alterarButton.Location = new System.Drawing.Point(507, 390);
             this.alterarButton.Name = "alterarButton";
@@ -923,10 +925,10 @@ namespace FPMultVinc
             this.wkGridCompensacao.Anchor = ((System.Windows.Forms.AnchorStyles)((((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Bottom) 
             | System.Windows.Forms.AnchorStyles.Left) 
             | System.Windows.Forms.AnchorStyles.Right)));
-            this.formDataBinderRecolhimento.SetBindActions(this.wkGridCompensacao, ELDETEC.Windows.Forms.DataBindActions.Monta);
-            this.formDataBinderRecolhimento.SetBindFormat(this.wkGridCompensacao, ELDETEC.Windows.Forms.DataBindFormat.Numero);
+            this.formDataBinderRecolhimento.SetBindActions(this.wkGridCompensacao, WK.Windows.Forms.DataBindActions.Monta);
+            this.formDataBinderRecolhimento.SetBindFormat(this.wkGridCompensacao, WK.Windows.Forms.DataBindFormat.Numero);
             this.formDataBinderRecolhimento.SetBindProperty(this.wkGridCompensacao, null);
-            this.wkGridCompensacao.Columns.AddRange(new ELDETEC.Windows.Forms.WKGridColumn[] {
+            this.wkGridCompensacao.Columns.AddRange(new WK.Windows.Forms.WKGridColumn[] {
             this.competenciaColumn,
             this.empresaColumn,
             this.remuneracaoColumn,
@@ -937,7 +939,7 @@ namespace FPMultVinc
             this.wkGridCompensacao.Size = new System.Drawing.Size(655, 283);
             this.wkGridCompensacao.TabIndex = 0;
             this.wkGridCompensacao.TabStop = false;
-            this.wkGridCompensacao.LoadCellStyle += new ELDETEC.Windows.Forms.LoadCellStyleEventHandler(this.wkGridCompensacao_LoadCellStyle);
+            this.wkGridCompensacao.LoadCellStyle += new WK.Windows.Forms.LoadCellStyleEventHandler(this.wkGridCompensacao_LoadCellStyle);
             // 
             // competenciaColumn
             // 
@@ -976,8 +978,8 @@ namespace FPMultVinc
             // compFinalTextBox
             // 
             this.compFinalTextBox.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Left)));
-            this.formDataBinderRecolhimento.SetBindActions(this.compFinalTextBox, ELDETEC.Windows.Forms.DataBindActions.Monta);
-            this.formDataBinderRecolhimento.SetBindFormat(this.compFinalTextBox, ELDETEC.Windows.Forms.DataBindFormat.Numero);
+            this.formDataBinderRecolhimento.SetBindActions(this.compFinalTextBox, WK.Windows.Forms.DataBindActions.Monta);
+            this.formDataBinderRecolhimento.SetBindFormat(this.compFinalTextBox, WK.Windows.Forms.DataBindFormat.Numero);
             this.formDataBinderRecolhimento.SetBindProperty(this.compFinalTextBox, "CompetenciaFinal");
             this.compFinalTextBox.Location = new System.Drawing.Point(247, 311);
             this.compFinalTextBox.Name = "compFinalTextBox";
@@ -988,8 +990,8 @@ namespace FPMultVinc
             // compInicialTextBox
             // 
             this.compInicialTextBox.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Left)));
-            this.formDataBinderRecolhimento.SetBindActions(this.compInicialTextBox, ELDETEC.Windows.Forms.DataBindActions.Monta);
-            this.formDataBinderRecolhimento.SetBindFormat(this.compInicialTextBox, ELDETEC.Windows.Forms.DataBindFormat.Numero);
+            this.formDataBinderRecolhimento.SetBindActions(this.compInicialTextBox, WK.Windows.Forms.DataBindActions.Monta);
+            this.formDataBinderRecolhimento.SetBindFormat(this.compInicialTextBox, WK.Windows.Forms.DataBindFormat.Numero);
             this.formDataBinderRecolhimento.SetBindProperty(this.compInicialTextBox, "CompetenciaInicial");
             this.compInicialTextBox.Location = new System.Drawing.Point(159, 311);
             this.compInicialTextBox.Name = "compInicialTextBox";
@@ -1001,8 +1003,8 @@ namespace FPMultVinc
             // 
             this.label.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Left)));
             this.label.AutoSize = true;
-            this.formDataBinderRecolhimento.SetBindActions(this.label, ELDETEC.Windows.Forms.DataBindActions.Monta);
-            this.formDataBinderRecolhimento.SetBindFormat(this.label, ELDETEC.Windows.Forms.DataBindFormat.Numero);
+            this.formDataBinderRecolhimento.SetBindActions(this.label, WK.Windows.Forms.DataBindActions.Monta);
+            this.formDataBinderRecolhimento.SetBindFormat(this.label, WK.Windows.Forms.DataBindFormat.Numero);
             this.formDataBinderRecolhimento.SetBindProperty(this.label, null);
             this.label.Location = new System.Drawing.Point(219, 319);
             this.label.Name = "label";
@@ -1014,8 +1016,8 @@ namespace FPMultVinc
             // 
             this.labelCompetencia.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Left)));
             this.labelCompetencia.AutoSize = true;
-            this.formDataBinderRecolhimento.SetBindActions(this.labelCompetencia, ELDETEC.Windows.Forms.DataBindActions.Monta);
-            this.formDataBinderRecolhimento.SetBindFormat(this.labelCompetencia, ELDETEC.Windows.Forms.DataBindFormat.Numero);
+            this.formDataBinderRecolhimento.SetBindActions(this.labelCompetencia, WK.Windows.Forms.DataBindActions.Monta);
+            this.formDataBinderRecolhimento.SetBindFormat(this.labelCompetencia, WK.Windows.Forms.DataBindFormat.Numero);
             this.formDataBinderRecolhimento.SetBindProperty(this.labelCompetencia, null);
             this.labelCompetencia.Location = new System.Drawing.Point(10, 319);
             this.labelCompetencia.Name = "labelCompetencia";
@@ -1027,8 +1029,8 @@ namespace FPMultVinc
             // 
             this.labelValorRemuneracao.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Left)));
             this.labelValorRemuneracao.AutoSize = true;
-            this.formDataBinderRecolhimento.SetBindActions(this.labelValorRemuneracao, ELDETEC.Windows.Forms.DataBindActions.Monta);
-            this.formDataBinderRecolhimento.SetBindFormat(this.labelValorRemuneracao, ELDETEC.Windows.Forms.DataBindFormat.Numero);
+            this.formDataBinderRecolhimento.SetBindActions(this.labelValorRemuneracao, WK.Windows.Forms.DataBindActions.Monta);
+            this.formDataBinderRecolhimento.SetBindFormat(this.labelValorRemuneracao, WK.Windows.Forms.DataBindFormat.Numero);
             this.formDataBinderRecolhimento.SetBindProperty(this.labelValorRemuneracao, null);
             this.labelValorRemuneracao.Location = new System.Drawing.Point(10, 370);
             this.labelValorRemuneracao.Name = "labelValorRemuneracao";
@@ -1040,8 +1042,8 @@ namespace FPMultVinc
             // 
             this.labelValor.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Left)));
             this.labelValor.AutoSize = true;
-            this.formDataBinderRecolhimento.SetBindActions(this.labelValor, ELDETEC.Windows.Forms.DataBindActions.Monta);
-            this.formDataBinderRecolhimento.SetBindFormat(this.labelValor, ELDETEC.Windows.Forms.DataBindFormat.Numero);
+            this.formDataBinderRecolhimento.SetBindActions(this.labelValor, WK.Windows.Forms.DataBindActions.Monta);
+            this.formDataBinderRecolhimento.SetBindFormat(this.labelValor, WK.Windows.Forms.DataBindFormat.Numero);
             this.formDataBinderRecolhimento.SetBindProperty(this.labelValor, null);
             this.labelValor.Location = new System.Drawing.Point(458, 370);
             this.labelValor.Name = "labelValor";
@@ -1052,8 +1054,8 @@ namespace FPMultVinc
             // valorTextBox
             // 
             this.valorTextBox.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Left)));
-            this.formDataBinderRecolhimento.SetBindActions(this.valorTextBox, ELDETEC.Windows.Forms.DataBindActions.Monta);
-            this.formDataBinderRecolhimento.SetBindFormat(this.valorTextBox, ELDETEC.Windows.Forms.DataBindFormat.Numero);
+            this.formDataBinderRecolhimento.SetBindActions(this.valorTextBox, WK.Windows.Forms.DataBindActions.Monta);
+            this.formDataBinderRecolhimento.SetBindFormat(this.valorTextBox, WK.Windows.Forms.DataBindFormat.Numero);
             this.formDataBinderRecolhimento.SetBindProperty(this.valorTextBox, "Valor");
             this.valorTextBox.CasasDecimais = ((byte)(2));
             this.valorTextBox.Location = new System.Drawing.Point(505, 363);
@@ -1067,8 +1069,8 @@ namespace FPMultVinc
             // removerButton
             // 
             this.removerButton.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Right)));
-            this.formDataBinderRecolhimento.SetBindActions(this.removerButton, ELDETEC.Windows.Forms.DataBindActions.Monta);
-            this.formDataBinderRecolhimento.SetBindFormat(this.removerButton, ELDETEC.Windows.Forms.DataBindFormat.Numero);
+            this.formDataBinderRecolhimento.SetBindActions(this.removerButton, WK.Windows.Forms.DataBindActions.Monta);
+            this.formDataBinderRecolhimento.SetBindFormat(this.removerButton, WK.Windows.Forms.DataBindFormat.Numero);
             this.formDataBinderRecolhimento.SetBindProperty(this.removerButton, null);
             this.removerButton.Location = new System.Drawing.Point(587, 390);
             this.removerButton.Name = "removerButton";
@@ -1079,8 +1081,8 @@ namespace FPMultVinc
             // adicionarButton
             // 
             this.adicionarButton.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Right)));
-            this.formDataBinderRecolhimento.SetBindActions(this.adicionarButton, ELDETEC.Windows.Forms.DataBindActions.Monta);
-            this.formDataBinderRecolhimento.SetBindFormat(this.adicionarButton, ELDETEC.Windows.Forms.DataBindFormat.Numero);
+            this.formDataBinderRecolhimento.SetBindActions(this.adicionarButton, WK.Windows.Forms.DataBindActions.Monta);
+            this.formDataBinderRecolhimento.SetBindFormat(this.adicionarButton, WK.Windows.Forms.DataBindFormat.Numero);
             this.formDataBinderRecolhimento.SetBindProperty(this.adicionarButton, null);
             this.adicionarButton.Location = new System.Drawing.Point(427, 390);
             this.adicionarButton.Name = "adicionarButton";
@@ -1091,8 +1093,8 @@ namespace FPMultVinc
             // outraEmpresaTextBox
             // 
             this.outraEmpresaTextBox.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Left)));
-            this.formDataBinderRecolhimento.SetBindActions(this.outraEmpresaTextBox, ELDETEC.Windows.Forms.DataBindActions.Monta);
-            this.formDataBinderRecolhimento.SetBindFormat(this.outraEmpresaTextBox, ELDETEC.Windows.Forms.DataBindFormat.Numero);
+            this.formDataBinderRecolhimento.SetBindActions(this.outraEmpresaTextBox, WK.Windows.Forms.DataBindActions.Monta);
+            this.formDataBinderRecolhimento.SetBindFormat(this.outraEmpresaTextBox, WK.Windows.Forms.DataBindFormat.Numero);
             this.formDataBinderRecolhimento.SetBindProperty(this.outraEmpresaTextBox, "IdOutraEmpresa");
             this.outraEmpresaTextBox.DescricaoLabel = this.descricaoTerceiroLabel;
             this.outraEmpresaTextBox.GeneroMasculino = true;
@@ -1117,7 +1119,7 @@ namespace FPMultVinc
             this.numeroRPAValidator.ErrorMessage = "E necessário informar o Número do Recibo.";            
             this.numeroRPAValidator.MaxValue = null;
             this.numeroRPAValidator.MinValue = "1";
-            this.numeroRPAValidator.NumericDataType = ELDETEC.Windows.Forms.Validators.NumericDataType.PositiveInteger;
+            this.numeroRPAValidator.NumericDataType = WK.Windows.Forms.Validators.NumericDataType.PositiveInteger;
             // 
             // requiredRemuneracaoValidator
             // 
@@ -1127,7 +1129,7 @@ namespace FPMultVinc
             this.requiredRemuneracaoValidator.ErrorMessage = "É necessário informar a remuneração.";            
             this.requiredRemuneracaoValidator.MaxValue = null;
             this.requiredRemuneracaoValidator.MinValue = "0,01";
-            this.requiredRemuneracaoValidator.NumericDataType = ELDETEC.Windows.Forms.Validators.NumericDataType.DecimalPositive;
+            this.requiredRemuneracaoValidator.NumericDataType = WK.Windows.Forms.Validators.NumericDataType.DecimalPositive;
             // 
             // requiredCompInicialValidator
             // 
@@ -1144,11 +1146,11 @@ namespace FPMultVinc
             this.valorRequiredValidator.ErrorMessage = "E necessário informar o valor.";
             this.valorRequiredValidator.MaxValue = null;
             this.valorRequiredValidator.MinValue = "0,01";
-            this.valorRequiredValidator.NumericDataType = ELDETEC.Windows.Forms.Validators.NumericDataType.DecimalPositive;
+            this.valorRequiredValidator.NumericDataType = WK.Windows.Forms.Validators.NumericDataType.DecimalPositive;
             // 
             // formValidatorRecolhimento
             // 
-            this.formValidatorRecolhimento.Validators.AddRange(new ELDETEC.Windows.Forms.Validators.BaseValidator[] { this.requiredCompInicialValidator, this.numeroRPAValidator, this.requiredEmpresaValidator, this.requiredRemuneracaoValidator, this.aliquotaRequiredValidator, this.valorRequiredValidator });
+            this.formValidatorRecolhimento.Validators.AddRange(new WK.Windows.Forms.Validators.BaseValidator[] { this.requiredCompInicialValidator, this.numeroRPAValidator, this.requiredEmpresaValidator, this.requiredRemuneracaoValidator, this.aliquotaRequiredValidator, this.valorRequiredValidator });
             // 
             // aliquotaRequiredValidator
             // 
@@ -1158,12 +1160,12 @@ namespace FPMultVinc
             this.aliquotaRequiredValidator.ErrorMessage = "É necessário informar o Aliquota do INSS";
             this.aliquotaRequiredValidator.MaxValue = null;
             this.aliquotaRequiredValidator.MinValue = "0,01";
-            this.aliquotaRequiredValidator.NumericDataType = ELDETEC.Windows.Forms.Validators.NumericDataType.DecimalPositive;
+            this.aliquotaRequiredValidator.NumericDataType = WK.Windows.Forms.Validators.NumericDataType.DecimalPositive;
             // 
             // RecolhimentoUserControl
             // 
-            this.formDataBinderRecolhimento.SetBindActions(this, ELDETEC.Windows.Forms.DataBindActions.Monta);
-            this.formDataBinderRecolhimento.SetBindFormat(this, ELDETEC.Windows.Forms.DataBindFormat.Numero);
+            this.formDataBinderRecolhimento.SetBindActions(this, WK.Windows.Forms.DataBindActions.Monta);
+            this.formDataBinderRecolhimento.SetBindFormat(this, WK.Windows.Forms.DataBindFormat.Numero);
             this.formDataBinderRecolhimento.SetBindProperty(this, null);
             this.Controls.Add(this.compensacaoBox);
             this.Name = "RecolhimentoUserControl";

@@ -7,7 +7,7 @@ namespace FPLancVT {
     using ELDETEC.Radar.Folha.Biz;
     using ELDETEC.Radar.Folha.Objetos;
     using ELDETEC.Radar.Objetos;
-    using ELDETEC.Windows.Forms;
+    using WK.Windows.Forms;
 
     [RegistroType(typeof(LancamentoValeTransporte))]
 	internal class LancamentoValeTransporteIndividualRegistroEditor : ELDETEC.Radar.Windows.RadarRegistroEditor {

@@ -1,29 +1,22 @@
-using ELDETEC;
+using WK;
 using System;
 using System.Linq;
 using System.Drawing;
-using ELDETEC.Windows;
+using WK.Windows;
 using System.Collections;
 using System.Windows.Forms;
 using System.ComponentModel;
-using ELDETEC.Windows.Forms;
-using ELDETEC.Windows.Forms.Security;
-using ELDETEC.ConstantesTexto;
+using WK.Windows.Forms;
 using ELDETEC.Radar;
 using ELDETEC.Radar.Objetos;
 using ELDETEC.Radar.Windows;
 using ELDETEC.Radar.Folha.Objetos;
-using ELDETEC.Radar.Windows.Forms;
 using ELDETEC.Radar.Folha.Windows;
-using ELDETEC.Windows.Filtro;
-using ELDETEC.Windows.Filtro.Objetos;
-using ELDETEC.Radar.RegraTerceirizado;
-using ELDETEC.Windows.Validators;
+using WK.Windows.Filtro;
+using WK.Windows.Filtro.Objetos;
 using System.Linq.Expressions;
-using ELDETEC.Resources;
-using ELDETEC.Windows.Filtro.Enums;
-using ELDETEC.Windows.Filtro.Campos;
-using ELDETEC.Radar.RegraTerceirizado.Windows;
+using WK.Windows.Filtro.Enums;
+using WK.Windows.Filtro.Campos;
 using System.Collections.Generic;
 
 
@@ -62,8 +55,8 @@ namespace FPLancVT
 		private System.Windows.Forms.MenuItem ajudaConteudoIndiceMenuItem;
 		private System.Windows.Forms.MenuItem separator5MenuItem;
 		private System.Windows.Forms.MenuItem ajudaSobreMenuItem;
-		private ELDETEC.Windows.Forms.FormDataBinder formDataBinder;
-		private ELDETEC.Windows.Forms.Validators.FormValidator formValidator;
+		private WK.Windows.Forms.FormDataBinder formDataBinder;
+		private WK.Windows.Forms.Validators.FormValidator formValidator;
 		private System.Windows.Forms.MenuItem exibirAtualizarMenuItem;
 		private System.Windows.Forms.MenuItem editarExcluirMenuItem;
 		private System.Windows.Forms.MenuItem editarLimparMenuItem;
@@ -72,8 +65,8 @@ namespace FPLancVT
 		private System.Windows.Forms.MenuItem menuItem1;
 		private System.Windows.Forms.MenuItem lancamentoVTIndividualMenuItem;
 		private System.Windows.Forms.MenuItem lancamentoVTColetivoMenuItem;
-		private ELDETEC.Windows.Forms.Command exibirLancVTIndCommand;
-		private ELDETEC.Windows.Forms.Command exibirLancVTColCommand;
+		private WK.Windows.Forms.Command exibirLancVTIndCommand;
+		private WK.Windows.Forms.Command exibirLancVTColCommand;
 		private System.Windows.Forms.ToolBarButton toolBarButtonIndividual;
 		private System.Windows.Forms.ToolBarButton toolBarButtonColetivo;
 		private System.Windows.Forms.ImageList imageList;
@@ -204,8 +197,8 @@ namespace FPLancVT
 			this.toolBarButtonIndividual = new System.Windows.Forms.ToolBarButton();
 			this.toolBarButtonColetivo = new System.Windows.Forms.ToolBarButton();
 			this.radarCommandList = new ELDETEC.Radar.Windows.RadarCommandList(this.components);
-			this.exibirLancVTIndCommand = new ELDETEC.Windows.Forms.Command(this.components);
-			this.exibirLancVTColCommand = new ELDETEC.Windows.Forms.Command(this.components);
+			this.exibirLancVTIndCommand = new WK.Windows.Forms.Command(this.components);
+			this.exibirLancVTColCommand = new WK.Windows.Forms.Command(this.components);
 			this.radarStatusBar = new ELDETEC.Radar.Windows.RadarStatusBar();
 			this.arquivoMenuItem = new System.Windows.Forms.MenuItem();
 			this.arquivoAbrirEmpresaMenuItem = new System.Windows.Forms.MenuItem();
@@ -242,8 +235,8 @@ namespace FPLancVT
 			this.lancamentoVTIndividualMenuItem = new System.Windows.Forms.MenuItem();
 			this.lancamentoVTColetivoMenuItem = new System.Windows.Forms.MenuItem();
 			this.mainMenu = new System.Windows.Forms.MainMenu(this.components);
-			this.formDataBinder = new ELDETEC.Windows.Forms.FormDataBinder();
-			this.formValidator = new ELDETEC.Windows.Forms.Validators.FormValidator();
+			this.formDataBinder = new WK.Windows.Forms.FormDataBinder();
+			this.formValidator = new WK.Windows.Forms.Validators.FormValidator();
 			this.imageList = new System.Windows.Forms.ImageList(this.components);
 			((System.ComponentModel.ISupportInitialize)(this.radarCommandList)).BeginInit();
 			this.SuspendLayout();
@@ -266,8 +259,8 @@ namespace FPLancVT
 			// radarToolBar
 			// 
 			this.radarToolBar.Appearance = System.Windows.Forms.ToolBarAppearance.Flat;
-			this.formDataBinder.SetBindActions(this.radarToolBar, ELDETEC.Windows.Forms.DataBindActions.None);
-			this.formDataBinder.SetBindFormat(this.radarToolBar, ELDETEC.Windows.Forms.DataBindFormat.Default);
+			this.formDataBinder.SetBindActions(this.radarToolBar, WK.Windows.Forms.DataBindActions.None);
+			this.formDataBinder.SetBindFormat(this.radarToolBar, WK.Windows.Forms.DataBindFormat.Default);
 			this.formDataBinder.SetBindProperty(this.radarToolBar, null);
 			this.radarToolBar.Buttons.AddRange(new System.Windows.Forms.ToolBarButton[] {
             this.toolBarButtonIndividual,
@@ -295,7 +288,7 @@ namespace FPLancVT
 			// 
 			// radarCommandList
 			// 
-			this.radarCommandList.Commands.AddRange(new ELDETEC.Windows.Forms.Command[] {
+			this.radarCommandList.Commands.AddRange(new WK.Windows.Forms.Command[] {
             this.exibirLancVTIndCommand,
             this.exibirLancVTColCommand});
 			this.radarCommandList.StatusBar = this.radarStatusBar;
@@ -307,7 +300,7 @@ namespace FPLancVT
 			this.exibirLancVTIndCommand.ToolTipText = "Vales-Transporte Individual";
 			this.exibirLancVTIndCommand.UpdateOnly = false;
 			this.exibirLancVTIndCommand.CommandExecute += new System.EventHandler(this.exibirLancVTIndCommand_CommandExecute);
-			this.exibirLancVTIndCommand.CommandUpdate += new ELDETEC.Windows.Forms.CommandUpdateEventHandler(this.exibirLancVTIndCommand_CommandUpdate);
+			this.exibirLancVTIndCommand.CommandUpdate += new WK.Windows.Forms.CommandUpdateEventHandler(this.exibirLancVTIndCommand_CommandUpdate);
 			// 
 			// exibirLancVTColCommand
 			// 
@@ -315,12 +308,12 @@ namespace FPLancVT
 			this.exibirLancVTColCommand.ToolTipText = "Vales-Transporte Coletivo";
 			this.exibirLancVTColCommand.UpdateOnly = false;
 			this.exibirLancVTColCommand.CommandExecute += new System.EventHandler(this.exibirLancVTColCommand_CommandExecute);
-			this.exibirLancVTColCommand.CommandUpdate += new ELDETEC.Windows.Forms.CommandUpdateEventHandler(this.exibirLancVTColCommand_CommandUpdate);
+			this.exibirLancVTColCommand.CommandUpdate += new WK.Windows.Forms.CommandUpdateEventHandler(this.exibirLancVTColCommand_CommandUpdate);
 			// 
 			// radarStatusBar
 			// 
-			this.formDataBinder.SetBindActions(this.radarStatusBar, ELDETEC.Windows.Forms.DataBindActions.None);
-			this.formDataBinder.SetBindFormat(this.radarStatusBar, ELDETEC.Windows.Forms.DataBindFormat.Default);
+			this.formDataBinder.SetBindActions(this.radarStatusBar, WK.Windows.Forms.DataBindActions.None);
+			this.formDataBinder.SetBindFormat(this.radarStatusBar, WK.Windows.Forms.DataBindFormat.Default);
 			this.formDataBinder.SetBindProperty(this.radarStatusBar, null);
 			this.radarCommandList.SetCommand(this.radarStatusBar, null);
 			this.radarStatusBar.ExibirFiltro = false;
@@ -597,8 +590,8 @@ namespace FPLancVT
 			// 
 			// MainForm
 			// 
-			this.formDataBinder.SetBindActions(this, ELDETEC.Windows.Forms.DataBindActions.None);
-			this.formDataBinder.SetBindFormat(this, ELDETEC.Windows.Forms.DataBindFormat.Default);
+			this.formDataBinder.SetBindActions(this, WK.Windows.Forms.DataBindActions.None);
+			this.formDataBinder.SetBindFormat(this, WK.Windows.Forms.DataBindFormat.Default);
 			this.formDataBinder.SetBindProperty(this, null);
 			this.ClientSize = new System.Drawing.Size(660, 559);
 			this.radarCommandList.SetCommand(this, null);
@@ -622,12 +615,12 @@ namespace FPLancVT
 			Application.Exit();
 		}
 
-		private void OnRecuperaRegistros(object sender, ELDETEC.Windows.Forms.RegistroEventArgs e)
+		private void OnRecuperaRegistros(object sender, WK.Windows.Forms.RegistroEventArgs e)
 		{
 			this.formDataBinder.Recupera(e.Registros);
 		}
 
-		private void OnMostraRegistros(object sender, ELDETEC.Windows.Forms.RegistroEventArgs e)
+		private void OnMostraRegistros(object sender, WK.Windows.Forms.RegistroEventArgs e)
 		{
 			this.formDataBinder.Mostra(e.Registros);
 			// Focus moves to the first field only while a new record is being added, not while an
@@ -755,7 +748,7 @@ namespace FPLancVT
 			ExibeLancamentoValeTransporteIndividual(PodeIncluirRegistros());
 		}
 
-		private void exibirLancVTIndCommand_CommandUpdate(object sender, ELDETEC.Windows.Forms.CommandUpdateEventArgs e)
+		private void exibirLancVTIndCommand_CommandUpdate(object sender, WK.Windows.Forms.CommandUpdateEventArgs e)
 		{
 			// The check mark depends on the control names set in the Exibe methods; if a name
 			// changes, these comparisons have to change with it.
@@ -768,7 +761,7 @@ namespace FPLancVT
 			ExibeLancamentoValeTransporteColetivo(this.PodeIncluirRegistros());
 		}
 
-		private void exibirLancVTColCommand_CommandUpdate(object sender, ELDETEC.Windows.Forms.CommandUpdateEventArgs e)
+		private void exibirLancVTColCommand_CommandUpdate(object sender, WK.Windows.Forms.CommandUpdateEventArgs e)
 		{
 			e.Checked = this.controleAtual.Name == "lancamentoColetivoUserControl";
 			e.Enabled = RadarInstance.TemEmpresaAberta;
@@ -829,11 +822,11 @@ namespace FPLancVT
 			// All custom fields are attached to Id because their filtering is done by the
 			// FiltroCustom callbacks and not by comparing against the property.
 			this.filtroHelper.AdicionaCampo<LancamentoValeTransporteColetivo>(x => x.Id).ComDescricao("Código: ")
-				.ParaFiltragem(TipoFiltro.Numerico)
+				.ParaFiltragem(TipoFiltro.Nenhum)
 				.ComControl("vt_cod")
 				.NumericTextBox<UInt32>();
 			this.filtroHelper.AdicionaCampo<LancamentoValeTransporteColetivo>(x => x.Observacoes).ComDescricao("Observação: ")
-				.ParaFiltragem(TipoFiltro.Alfabetico)
+				.ParaFiltragem(TipoFiltro.Like)
 				.ComControl("vt_obs")
 				.WKTextBox();
 			this.filtroHelper.AdicionaCampo<LancamentoValeTransporteColetivo>(x => x.Id)

@@ -115,7 +115,7 @@ namespace FPLancVT {
             ValeTransporte valeTransporte = (ValeTransporte)e.ObjetoEmEdicao;
             TipoLancamentoValeTransporte tipoLancamentoValeTransporte = valeTransporte.GetTipoLancamentoValeTransporte();
             switch (e.Acao) {
-                case TipoAcaoItensEditor.DadosAdicionados:
+                case TipoAcaoItensEditor.Editar:
                     // The fixed/variable choice can be changed only for a new item (ItemIndex -1).
                     // An existing entry keeps its type, because its object is already of the fixed
                     // or variable class.
@@ -142,7 +142,7 @@ namespace FPLancVT {
                         ((DataForm)this.FindForm()).SetFocusIn(this.linhaTransporteTextBox);
                     }
                     break;
-                case TipoAcaoItensEditor.AntesAlterar:
+                case TipoAcaoItensEditor.LimparEdicao:
                     // Copies the form into the entry through the binder for its own class. Each
                     // binder maps only that class's quantity fields.
                     if (tipoLancamentoValeTransporte == TipoLancamentoValeTransporte.Fixo) {
@@ -605,8 +605,8 @@ namespace FPLancVT {
       // 
       // fixoTextBox
       // 
-      this.variavelFormDataBinder.SetBindActions(this.fixoTextBox, WK.Windows.Forms.DataBindActions.None);
-      this.fixoFormDataBinder.SetBindActions(this.fixoTextBox, WK.Windows.Forms.DataBindActions.None);
+      this.variavelFormDataBinder.SetBindActions(this.fixoTextBox, WK.Windows.Forms.DataBindActions.Nenhum);
+      this.fixoFormDataBinder.SetBindActions(this.fixoTextBox, WK.Windows.Forms.DataBindActions.Nenhum);
       this.fixoFormDataBinder.SetBindFormat(this.fixoTextBox, WK.Windows.Forms.DataBindFormat.None);
       this.variavelFormDataBinder.SetBindFormat(this.fixoTextBox, WK.Windows.Forms.DataBindFormat.None);
       this.fixoFormDataBinder.SetBindProperty(this.fixoTextBox, "QuantidadeFixo");
@@ -619,8 +619,8 @@ namespace FPLancVT {
       // 
       // domingoTextBox
       // 
-      this.variavelFormDataBinder.SetBindActions(this.domingoTextBox, WK.Windows.Forms.DataBindActions.None);
-      this.fixoFormDataBinder.SetBindActions(this.domingoTextBox, WK.Windows.Forms.DataBindActions.None);
+      this.variavelFormDataBinder.SetBindActions(this.domingoTextBox, WK.Windows.Forms.DataBindActions.Nenhum);
+      this.fixoFormDataBinder.SetBindActions(this.domingoTextBox, WK.Windows.Forms.DataBindActions.Nenhum);
       this.fixoFormDataBinder.SetBindFormat(this.domingoTextBox, WK.Windows.Forms.DataBindFormat.None);
       this.variavelFormDataBinder.SetBindFormat(this.domingoTextBox, WK.Windows.Forms.DataBindFormat.None);
       this.fixoFormDataBinder.SetBindProperty(this.domingoTextBox, null);
@@ -633,8 +633,8 @@ namespace FPLancVT {
       // 
       // sabadoTextBox
       // 
-      this.variavelFormDataBinder.SetBindActions(this.sabadoTextBox, WK.Windows.Forms.DataBindActions.None);
-      this.fixoFormDataBinder.SetBindActions(this.sabadoTextBox, WK.Windows.Forms.DataBindActions.None);
+      this.variavelFormDataBinder.SetBindActions(this.sabadoTextBox, WK.Windows.Forms.DataBindActions.Nenhum);
+      this.fixoFormDataBinder.SetBindActions(this.sabadoTextBox, WK.Windows.Forms.DataBindActions.Nenhum);
       this.fixoFormDataBinder.SetBindFormat(this.sabadoTextBox, WK.Windows.Forms.DataBindFormat.None);
       this.variavelFormDataBinder.SetBindFormat(this.sabadoTextBox, WK.Windows.Forms.DataBindFormat.None);
       this.fixoFormDataBinder.SetBindProperty(this.sabadoTextBox, null);
@@ -647,8 +647,8 @@ namespace FPLancVT {
       // 
       // sextaTextBox
       // 
-      this.variavelFormDataBinder.SetBindActions(this.sextaTextBox, WK.Windows.Forms.DataBindActions.None);
-      this.fixoFormDataBinder.SetBindActions(this.sextaTextBox, WK.Windows.Forms.DataBindActions.None);
+      this.variavelFormDataBinder.SetBindActions(this.sextaTextBox, WK.Windows.Forms.DataBindActions.Nenhum);
+      this.fixoFormDataBinder.SetBindActions(this.sextaTextBox, WK.Windows.Forms.DataBindActions.Nenhum);
       this.fixoFormDataBinder.SetBindFormat(this.sextaTextBox, WK.Windows.Forms.DataBindFormat.None);
       this.variavelFormDataBinder.SetBindFormat(this.sextaTextBox, WK.Windows.Forms.DataBindFormat.None);
       this.fixoFormDataBinder.SetBindProperty(this.sextaTextBox, null);
@@ -661,8 +661,8 @@ namespace FPLancVT {
       // 
       // quintaTextBox
       // 
-      this.variavelFormDataBinder.SetBindActions(this.quintaTextBox, WK.Windows.Forms.DataBindActions.None);
-      this.fixoFormDataBinder.SetBindActions(this.quintaTextBox, WK.Windows.Forms.DataBindActions.None);
+      this.variavelFormDataBinder.SetBindActions(this.quintaTextBox, WK.Windows.Forms.DataBindActions.Nenhum);
+      this.fixoFormDataBinder.SetBindActions(this.quintaTextBox, WK.Windows.Forms.DataBindActions.Nenhum);
       this.fixoFormDataBinder.SetBindFormat(this.quintaTextBox, WK.Windows.Forms.DataBindFormat.None);
       this.variavelFormDataBinder.SetBindFormat(this.quintaTextBox, WK.Windows.Forms.DataBindFormat.None);
       this.fixoFormDataBinder.SetBindProperty(this.quintaTextBox, null);
@@ -675,8 +675,8 @@ namespace FPLancVT {
       // 
       // quartaTextBox
       // 
-      this.variavelFormDataBinder.SetBindActions(this.quartaTextBox, WK.Windows.Forms.DataBindActions.None);
-      this.fixoFormDataBinder.SetBindActions(this.quartaTextBox, WK.Windows.Forms.DataBindActions.None);
+      this.variavelFormDataBinder.SetBindActions(this.quartaTextBox, WK.Windows.Forms.DataBindActions.Nenhum);
+      this.fixoFormDataBinder.SetBindActions(this.quartaTextBox, WK.Windows.Forms.DataBindActions.Nenhum);
       this.fixoFormDataBinder.SetBindFormat(this.quartaTextBox, WK.Windows.Forms.DataBindFormat.None);
       this.variavelFormDataBinder.SetBindFormat(this.quartaTextBox, WK.Windows.Forms.DataBindFormat.None);
       this.fixoFormDataBinder.SetBindProperty(this.quartaTextBox, null);
@@ -689,8 +689,8 @@ namespace FPLancVT {
       // 
       // tercaTextBox
       // 
-      this.variavelFormDataBinder.SetBindActions(this.tercaTextBox, WK.Windows.Forms.DataBindActions.None);
-      this.fixoFormDataBinder.SetBindActions(this.tercaTextBox, WK.Windows.Forms.DataBindActions.None);
+      this.variavelFormDataBinder.SetBindActions(this.tercaTextBox, WK.Windows.Forms.DataBindActions.Nenhum);
+      this.fixoFormDataBinder.SetBindActions(this.tercaTextBox, WK.Windows.Forms.DataBindActions.Nenhum);
       this.fixoFormDataBinder.SetBindFormat(this.tercaTextBox, WK.Windows.Forms.DataBindFormat.None);
       this.variavelFormDataBinder.SetBindFormat(this.tercaTextBox, WK.Windows.Forms.DataBindFormat.None);
       this.fixoFormDataBinder.SetBindProperty(this.tercaTextBox, null);
@@ -703,8 +703,8 @@ namespace FPLancVT {
       // 
       // segundaTextBox
       // 
-      this.variavelFormDataBinder.SetBindActions(this.segundaTextBox, WK.Windows.Forms.DataBindActions.None);
-      this.fixoFormDataBinder.SetBindActions(this.segundaTextBox, WK.Windows.Forms.DataBindActions.None);
+      this.variavelFormDataBinder.SetBindActions(this.segundaTextBox, WK.Windows.Forms.DataBindActions.Nenhum);
+      this.fixoFormDataBinder.SetBindActions(this.segundaTextBox, WK.Windows.Forms.DataBindActions.Nenhum);
       this.fixoFormDataBinder.SetBindFormat(this.segundaTextBox, WK.Windows.Forms.DataBindFormat.None);
       this.variavelFormDataBinder.SetBindFormat(this.segundaTextBox, WK.Windows.Forms.DataBindFormat.None);
       this.fixoFormDataBinder.SetBindProperty(this.segundaTextBox, null);
@@ -873,8 +873,8 @@ namespace FPLancVT {
       this.tipoDeslocamentoComboBox.Anchor = ((AnchorStyles)((AnchorStyles.Bottom | AnchorStyles.Left)));
       this.tipoDeslocamentoComboBox.AutoCompleteMode = AutoCompleteMode.Append;
       this.tipoDeslocamentoComboBox.AutoCompleteSource = AutoCompleteSource.ListItems;
-      this.fixoFormDataBinder.SetBindActions(this.tipoDeslocamentoComboBox, WK.Windows.Forms.DataBindActions.None);
-      this.variavelFormDataBinder.SetBindActions(this.tipoDeslocamentoComboBox, WK.Windows.Forms.DataBindActions.None);
+      this.fixoFormDataBinder.SetBindActions(this.tipoDeslocamentoComboBox, WK.Windows.Forms.DataBindActions.Nenhum);
+      this.variavelFormDataBinder.SetBindActions(this.tipoDeslocamentoComboBox, WK.Windows.Forms.DataBindActions.Nenhum);
       this.fixoFormDataBinder.SetBindFormat(this.tipoDeslocamentoComboBox, WK.Windows.Forms.DataBindFormat.None);
       this.variavelFormDataBinder.SetBindFormat(this.tipoDeslocamentoComboBox, WK.Windows.Forms.DataBindFormat.None);
       this.fixoFormDataBinder.SetBindProperty(this.tipoDeslocamentoComboBox, "TipoDeslocamento");
@@ -890,8 +890,8 @@ namespace FPLancVT {
       // terminoVigenciaTextBox
       // 
       this.terminoVigenciaTextBox.Anchor = ((AnchorStyles)((AnchorStyles.Bottom | AnchorStyles.Left)));
-      this.variavelFormDataBinder.SetBindActions(this.terminoVigenciaTextBox, WK.Windows.Forms.DataBindActions.None);
-      this.fixoFormDataBinder.SetBindActions(this.terminoVigenciaTextBox, WK.Windows.Forms.DataBindActions.None);
+      this.variavelFormDataBinder.SetBindActions(this.terminoVigenciaTextBox, WK.Windows.Forms.DataBindActions.Nenhum);
+      this.fixoFormDataBinder.SetBindActions(this.terminoVigenciaTextBox, WK.Windows.Forms.DataBindActions.Nenhum);
       this.fixoFormDataBinder.SetBindFormat(this.terminoVigenciaTextBox, WK.Windows.Forms.DataBindFormat.None);
       this.variavelFormDataBinder.SetBindFormat(this.terminoVigenciaTextBox, WK.Windows.Forms.DataBindFormat.None);
       this.fixoFormDataBinder.SetBindProperty(this.terminoVigenciaTextBox, "TerminoVigencia");
@@ -905,8 +905,8 @@ namespace FPLancVT {
       // inicioVigenciaTextBox
       // 
       this.inicioVigenciaTextBox.Anchor = ((AnchorStyles)((AnchorStyles.Bottom | AnchorStyles.Left)));
-      this.variavelFormDataBinder.SetBindActions(this.inicioVigenciaTextBox, WK.Windows.Forms.DataBindActions.None);
-      this.fixoFormDataBinder.SetBindActions(this.inicioVigenciaTextBox, WK.Windows.Forms.DataBindActions.None);
+      this.variavelFormDataBinder.SetBindActions(this.inicioVigenciaTextBox, WK.Windows.Forms.DataBindActions.Nenhum);
+      this.fixoFormDataBinder.SetBindActions(this.inicioVigenciaTextBox, WK.Windows.Forms.DataBindActions.Nenhum);
       this.fixoFormDataBinder.SetBindFormat(this.inicioVigenciaTextBox, WK.Windows.Forms.DataBindFormat.None);
       this.variavelFormDataBinder.SetBindFormat(this.inicioVigenciaTextBox, WK.Windows.Forms.DataBindFormat.None);
       this.fixoFormDataBinder.SetBindProperty(this.inicioVigenciaTextBox, "InicioVigencia");
@@ -935,8 +935,8 @@ namespace FPLancVT {
       // linhaTransporteTextBox
       // 
       this.linhaTransporteTextBox.Anchor = ((AnchorStyles)((AnchorStyles.Bottom | AnchorStyles.Left)));
-      this.fixoFormDataBinder.SetBindActions(this.linhaTransporteTextBox, WK.Windows.Forms.DataBindActions.None);
-      this.variavelFormDataBinder.SetBindActions(this.linhaTransporteTextBox, WK.Windows.Forms.DataBindActions.None);
+      this.fixoFormDataBinder.SetBindActions(this.linhaTransporteTextBox, WK.Windows.Forms.DataBindActions.Nenhum);
+      this.variavelFormDataBinder.SetBindActions(this.linhaTransporteTextBox, WK.Windows.Forms.DataBindActions.Nenhum);
       this.variavelFormDataBinder.SetBindFormat(this.linhaTransporteTextBox, WK.Windows.Forms.DataBindFormat.None);
       this.fixoFormDataBinder.SetBindFormat(this.linhaTransporteTextBox, WK.Windows.Forms.DataBindFormat.None);
       this.variavelFormDataBinder.SetBindProperty(this.linhaTransporteTextBox, "IdLinhaTransporte");
@@ -1112,7 +1112,7 @@ namespace FPLancVT {
       this.terminoVigenciaDateValidator.CustomMessage = false;
       this.terminoVigenciaDateValidator.Enabled = true;
       this.terminoVigenciaDateValidator.ErrorMessage = "A data de término da vigência deve ser maior que a data de início";
-      this.terminoVigenciaDateValidator.TipoComparacao = TipoComparacao.GreaterThan;
+      this.terminoVigenciaDateValidator.TipoComparacao = TipoComparacao.e_Maior;
       // 
       // tipoDeslocamentoCompareValidator
       // 

@@ -65,8 +65,8 @@ namespace ElvoVan
             InitializeComponent();
             if (!DesignMode)
             {
-                System.Reflection.Assembly assemblyBizFolha = ReflectionHelper.LoadAssemblyFromGACPartialName("WK.Radar.Folha.Biz", "FP");
-                this.tipoBizRegra = assemblyBizFolha.GetType("WK.Radar.Folha.Biz.RegraBiz", true);
+                System.Reflection.Assembly assemblyBizFolha = ReflectionHelper.LoadAssemblyFromGACPartialName("ELDETEC.Radar.Folha.Biz", "FP");
+                this.tipoBizRegra = assemblyBizFolha.GetType("ELDETEC.Radar.Folha.Biz.RegraBiz", true);
                 this.regraBiz = Activator.CreateInstance(this.tipoBizRegra, new object[] { RadarInstance.EmpresaAtual }) as BaseBiz;
                 this.methodInfoRegra = this.tipoBizRegra.GetMethod("LeDescricao", new Type[] { typeof(string) });
                 this.regrasDescricaoDictionary = new Dictionary<string, RegraDescricao>();
@@ -333,7 +333,7 @@ namespace ElvoVan
                     {
                         AlteracaoEventoTipo alteracaoEventoTipo = new AlteracaoEventoTipo();
                         alteracaoEventoTipo.IdPadrao = eventoNovo.IdPadrao;
-                        alteracaoEventoTipo.TipoAlteracao = TipoAlteracao.Tipo;
+                        alteracaoEventoTipo.TipoAlteracao = TipoAlteracao.TipoEvento;
                         alteracaoEventoTipo.TipoEvento = eventoNovo.Tipo;
                         alteracaoEventoTipo.Comentario = string.Format("Alteração de Tipo Evento. Valor: {0}", alteracaoEventoTipo.TipoEvento.GetDescricao());
                         alteracoesEvento.AdicionaAlteracaoEvento(alteracaoEventoTipo);
@@ -418,7 +418,7 @@ namespace ElvoVan
                         }
                         AlteracaoEventoIdsAdicionais alteracaoEventoIdsAdicionais = new AlteracaoEventoIdsAdicionais();
                         alteracaoEventoIdsAdicionais.IdPadrao = eventoNovo.IdPadrao;
-                        alteracaoEventoIdsAdicionais.TipoAlteracao = TipoAlteracao.IdsAdicionaisIncluidos;
+                        alteracaoEventoIdsAdicionais.TipoAlteracao = TipoAlteracao.IdsAdicionaisAdicionar;
                         alteracaoEventoIdsAdicionais.IdsAdicionais = idsAdicionais.ToArray();
                         alteracaoEventoIdsAdicionais.Comentario = string.Format("Inclusão de Adicionais. Valor: {0}",
                             valor);
@@ -459,7 +459,7 @@ namespace ElvoVan
                         }
                         AlteracaoEventoIdsAdicionais alteracaoEventoIdsAdicionais = new AlteracaoEventoIdsAdicionais();
                         alteracaoEventoIdsAdicionais.IdPadrao = eventoNovo.IdPadrao;
-                        alteracaoEventoIdsAdicionais.TipoAlteracao = TipoAlteracao.IdsAdicionaisExcluidos;
+                        alteracaoEventoIdsAdicionais.TipoAlteracao = TipoAlteracao.IdsAdicionaisRemover;
                         alteracaoEventoIdsAdicionais.IdsAdicionais = idsAdicionaisExcluir.ToArray();
                         alteracaoEventoIdsAdicionais.Comentario = string.Format("Exclusão de Adicionais. Valor: {0}",
                             valor);
@@ -525,7 +525,7 @@ namespace ElvoVan
                         {
                             AlteracaoEventoAcumulador alteracaoEventoAcumulador = new AlteracaoEventoAcumulador();
                             alteracaoEventoAcumulador.IdPadrao = eventoNovo.IdPadrao;
-                            alteracaoEventoAcumulador.TipoAlteracao = TipoAlteracao.Acumulador;
+                            alteracaoEventoAcumulador.TipoAlteracao = TipoAlteracao.AcumuladorAdicionar;
                             alteracaoEventoAcumulador.Acumulador = acumulador;
                             alteracaoEventoAcumulador.Comentario = string.Format("Inclusão de Acumulador. Valor: {0} - {1}",
                                 alteracaoEventoAcumulador.Acumulador.Tipo.GetDescricao(),
@@ -546,7 +546,7 @@ namespace ElvoVan
                         {
                             AlteracaoEventoAcumulador alteracaoEventoAcumulador = new AlteracaoEventoAcumulador();
                             alteracaoEventoAcumulador.IdPadrao = eventoNovo.IdPadrao;
-                            alteracaoEventoAcumulador.TipoAlteracao = TipoAlteracao.AcumuladorExcluido;
+                            alteracaoEventoAcumulador.TipoAlteracao = TipoAlteracao.AcumuladorRemover;
                             alteracaoEventoAcumulador.Acumulador = acumulador;
                             alteracaoEventoAcumulador.Comentario = string.Format("Exclusão de Acumulador. Valor: {0} - {1}",
                                 alteracaoEventoAcumulador.Acumulador.Tipo.GetDescricao(),
@@ -572,7 +572,7 @@ namespace ElvoVan
                         {
                             AlteracaoEventoSituacaoBase alteracaoEventoSituacaoBase = new AlteracaoEventoSituacaoBase();
                             alteracaoEventoSituacaoBase.IdPadrao = eventoNovo.IdPadrao;
-                            alteracaoEventoSituacaoBase.TipoAlteracao = TipoAlteracao.SituacaoBase;
+                            alteracaoEventoSituacaoBase.TipoAlteracao = TipoAlteracao.SituacaoBaseAdicionar;
                             alteracaoEventoSituacaoBase.SituacaoBase = situacaoBase;
                             Situacao situacao = this.SituacaoBiz.Le(alteracaoEventoSituacaoBase.SituacaoBase);
                             alteracaoEventoSituacaoBase.Comentario = string.Format("Inclusão de Situação Base. Valor: {0} {1} - {2}",
@@ -591,7 +591,7 @@ namespace ElvoVan
                         {
                             AlteracaoEventoSituacaoBase alteracaoEventoSituacaoBase = new AlteracaoEventoSituacaoBase();
                             alteracaoEventoSituacaoBase.IdPadrao = eventoNovo.IdPadrao;
-                            alteracaoEventoSituacaoBase.TipoAlteracao = TipoAlteracao.SituacaoBaseExcluida;
+                            alteracaoEventoSituacaoBase.TipoAlteracao = TipoAlteracao.SituacaoBaseRemover;
                             alteracaoEventoSituacaoBase.SituacaoBase = situacaoBase;
                             Situacao situacao = this.SituacaoBiz.Le(alteracaoEventoSituacaoBase.SituacaoBase);
                             alteracaoEventoSituacaoBase.Comentario = string.Format("Exclusão de Situação Base. Valor: {0} {1} - {2}",
@@ -618,9 +618,9 @@ namespace ElvoVan
                         {
                             AlteracaoEventoBase alteracaoEventoBase = new AlteracaoEventoBase();
                             alteracaoEventoBase.IdPadrao = eventoNovo.IdPadrao;
-                            alteracaoEventoBase.TipoAlteracao = TipoAlteracao.BaseCalculo;
+                            alteracaoEventoBase.TipoAlteracao = TipoAlteracao.BaseCalculoAdicionar;
                             alteracaoEventoBase.BaseCalculo = situacaoBase;
-                            if (alteracaoEventoBase.BaseCalculo.TipoBaseEvento == TipoBaseEvento.Evento)
+                            if (alteracaoEventoBase.BaseCalculo.TipoBaseEvento == TipoBaseEvento.EVENTO)
                             {
                                 Evento evento = (Evento) this.EventoBiz.Le(alteracaoEventoBase.BaseCalculo.IdEvento);
                                 if (evento != null)
@@ -658,9 +658,9 @@ namespace ElvoVan
                         {
                             AlteracaoEventoBase alteracaoEventoBase = new AlteracaoEventoBase();
                             alteracaoEventoBase.IdPadrao = eventoNovo.IdPadrao;
-                            alteracaoEventoBase.TipoAlteracao = TipoAlteracao.BaseCalculoExcluida;
+                            alteracaoEventoBase.TipoAlteracao = TipoAlteracao.BaseCalculoRemover;
                             alteracaoEventoBase.BaseCalculo = situacaoBase;
-                            if (alteracaoEventoBase.BaseCalculo.TipoBaseEvento == TipoBaseEvento.Evento)
+                            if (alteracaoEventoBase.BaseCalculo.TipoBaseEvento == TipoBaseEvento.EVENTO)
                             {
                                 Evento evento = (Evento)this.EventoBiz.Le(alteracaoEventoBase.BaseCalculo.IdEvento);
                                 if (evento != null)
@@ -727,7 +727,7 @@ namespace ElvoVan
                         }
                         AlteracaoEventoIdVinculo alteracaoEventoIdVinculo = new AlteracaoEventoIdVinculo();
                         alteracaoEventoIdVinculo.IdPadrao = eventoNovo.IdPadrao;
-                        alteracaoEventoIdVinculo.TipoAlteracao = TipoAlteracao.IdVinculoIncluido;
+                        alteracaoEventoIdVinculo.TipoAlteracao = TipoAlteracao.IdVinculoAdicionar;
                         alteracaoEventoIdVinculo.IdsVinculo = idsVinculos.ToArray();
                         alteracaoEventoIdVinculo.Comentario = string.Format("Inclusão de Vínculo. Valor: {0}",
                             valor);
@@ -766,7 +766,7 @@ namespace ElvoVan
                         }
                         AlteracaoEventoIdVinculo alteracaoEventoIdVinculo = new AlteracaoEventoIdVinculo();
                         alteracaoEventoIdVinculo.IdPadrao = eventoNovo.IdPadrao;
-                        alteracaoEventoIdVinculo.TipoAlteracao = TipoAlteracao.IdVinculoExcluido;
+                        alteracaoEventoIdVinculo.TipoAlteracao = TipoAlteracao.IdVinculoRemover;
                         alteracaoEventoIdVinculo.IdsVinculo = idsVinculosExcluir.ToArray();
                         alteracaoEventoIdVinculo.Comentario = string.Format("Exclusão de Vínculo. Valor: {0}",
                             valor);
@@ -784,7 +784,7 @@ namespace ElvoVan
                     {
                         AlteracaoEventoDesconsiderar alteracaoEventoDesconsiderar = new AlteracaoEventoDesconsiderar();
                         alteracaoEventoDesconsiderar.IdPadrao = eventoNovo.IdPadrao;
-                        alteracaoEventoDesconsiderar.TipoAlteracao = TipoAlteracao.DesconsiderarVinculo;
+                        alteracaoEventoDesconsiderar.TipoAlteracao = TipoAlteracao.DesconsiderarDecimoTerceiro;
                         alteracaoEventoDesconsiderar.Desconsiderar = eventoNovo.DesconsideraVinculo;
                         alteracaoEventoDesconsiderar.Comentario = string.Format("Desmarcar checkbox \"Desconsiderar Selecionados\" em Vínculos.");
                         alteracoesEvento.AdicionaAlteracaoEvento(alteracaoEventoDesconsiderar);
@@ -815,7 +815,7 @@ namespace ElvoVan
                     {
                         AlteracaoEventoTipoHoras alteracaoEventoTipoHoras = new AlteracaoEventoTipoHoras();
                         alteracaoEventoTipoHoras.IdPadrao = eventoNovo.IdPadrao;
-                        alteracaoEventoTipoHoras.TipoAlteracao = TipoAlteracao.TipoHoras;
+                        alteracaoEventoTipoHoras.TipoAlteracao = TipoAlteracao.TipoListaHoras;
                         alteracaoEventoTipoHoras.TipoHoras = eventoNovo.TipoHoras;
                         alteracaoEventoTipoHoras.Comentario = string.Format("Alteração de Tipo Horas. Valor: {0}",
                             alteracaoEventoTipoHoras.TipoHoras.GetDescricao());
@@ -830,7 +830,7 @@ namespace ElvoVan
                     {
                         AlteracaoEventoDesconsiderarProvisao alteracaoEventoDesconsiderarProvisao = new AlteracaoEventoDesconsiderarProvisao();
                         alteracaoEventoDesconsiderarProvisao.IdPadrao = eventoNovo.IdPadrao;
-                        alteracaoEventoDesconsiderarProvisao.TipoAlteracao = TipoAlteracao.DesconsiderarEventoProvisao;
+                        alteracaoEventoDesconsiderarProvisao.TipoAlteracao = TipoAlteracao.DesconsiderarProvisao;
                         alteracaoEventoDesconsiderarProvisao.DesconsiderarProvisao = eventoNovo.DesconsiderarEventoProvisao;
                         // The boolean is rendered as "Sim" or "Não" in the comment.
                         alteracaoEventoDesconsiderarProvisao.Comentario = string.Format("Alteração de Desconsiderar Provisão. Valor: {0}",
@@ -846,7 +846,7 @@ namespace ElvoVan
                     {
                         AlteracaoEventoDesconsiderarReciboPagamento alteracaoDesconsiderarReciboPgto = new AlteracaoEventoDesconsiderarReciboPagamento();
                         alteracaoDesconsiderarReciboPgto.IdPadrao = eventoNovo.IdPadrao;
-                        alteracaoDesconsiderarReciboPgto.TipoAlteracao = TipoAlteracao.DesconsiderarEventoReciboPagamento;
+                        alteracaoDesconsiderarReciboPgto.TipoAlteracao = TipoAlteracao.DesconsiderarReciboPagamento;
                         alteracaoDesconsiderarReciboPgto.DesconsiderarRubricaReciboPagamento = eventoNovo.DesconsiderarRubricaReciboPagamento;
                         alteracaoDesconsiderarReciboPgto.Comentario = string.Format("Alteração de Desconsiderar Recibo de Pagamento. Valor: {0}",
                             alteracaoDesconsiderarReciboPgto.DesconsiderarRubricaReciboPagamento ? "Sim" : "Não");
@@ -883,7 +883,7 @@ namespace ElvoVan
                         }
                         AlteracaoEventoSituacao alteracaoEventoSituacao = new AlteracaoEventoSituacao();
                         alteracaoEventoSituacao.IdPadrao = eventoNovo.IdPadrao;
-                        alteracaoEventoSituacao.TipoAlteracao = TipoAlteracao.SituacaoIncluida;
+                        alteracaoEventoSituacao.TipoAlteracao = TipoAlteracao.SituacaoAdicionar;
                         alteracaoEventoSituacao.TiposSituacao = listaSit.ToArray();
                         alteracaoEventoSituacao.Comentario = string.Format("Inclusão de Situação. Valor: {0}",
                             valor);
@@ -914,7 +914,7 @@ namespace ElvoVan
                         }
                         AlteracaoEventoSituacao alteracaoEventoSituacao = new AlteracaoEventoSituacao();
                         alteracaoEventoSituacao.IdPadrao = eventoNovo.IdPadrao;
-                        alteracaoEventoSituacao.TipoAlteracao = TipoAlteracao.SituacaoExcluida;
+                        alteracaoEventoSituacao.TipoAlteracao = TipoAlteracao.SituacaoRemover;
                         alteracaoEventoSituacao.TiposSituacao = listaSitExcluir.ToArray();
                         alteracaoEventoSituacao.Comentario = string.Format("Exclusão de Situação. Valor: {0}",
                             valor);
@@ -929,7 +929,7 @@ namespace ElvoVan
                     {
                         AlteracaoEventoDesconsiderar alteracaoEventoDesconsiderar = new AlteracaoEventoDesconsiderar();
                         alteracaoEventoDesconsiderar.IdPadrao = eventoNovo.IdPadrao;
-                        alteracaoEventoDesconsiderar.TipoAlteracao = TipoAlteracao.DesconsiderarSituacao;
+                        alteracaoEventoDesconsiderar.TipoAlteracao = TipoAlteracao.DesconsiderarFerias;
                         alteracaoEventoDesconsiderar.Desconsiderar = eventoNovo.DesconsideraSituacao;
                         alteracaoEventoDesconsiderar.Comentario = string.Format("Desmarcar checkbox \"Desconsiderar Selecionados\" em Situações.");
                         alteracoesEvento.AdicionaAlteracaoEvento(alteracaoEventoDesconsiderar);
@@ -963,7 +963,7 @@ namespace ElvoVan
                         }
                         AlteracaoEventoFolha alteracaoEventoFolha = new AlteracaoEventoFolha();
                         alteracaoEventoFolha.IdPadrao = eventoNovo.IdPadrao;
-                        alteracaoEventoFolha.TipoAlteracao = TipoAlteracao.TipoFolhaIncluido;
+                        alteracaoEventoFolha.TipoAlteracao = TipoAlteracao.FolhaAdicionar;
                         alteracaoEventoFolha.TiposFolha = listTipoFolha.ToArray();
                         alteracaoEventoFolha.Comentario = string.Format("Inclusão de Tipo Folha. Valor: {0}",
                             valor);
@@ -994,7 +994,7 @@ namespace ElvoVan
                         }
                         AlteracaoEventoFolha alteracaoEventoFolha = new AlteracaoEventoFolha();
                         alteracaoEventoFolha.IdPadrao = eventoNovo.IdPadrao;
-                        alteracaoEventoFolha.TipoAlteracao = TipoAlteracao.TipoFolhaExcluido;
+                        alteracaoEventoFolha.TipoAlteracao = TipoAlteracao.FolhaRemover;
                         alteracaoEventoFolha.TiposFolha = listTipoFolhaExcluir.ToArray();
                         alteracaoEventoFolha.Comentario = string.Format("Exclusão de Tipo Folha. Valor: {0}",
                             valor);
@@ -1009,7 +1009,7 @@ namespace ElvoVan
                     {
                         AlteracaoEventoDesconsiderar alteracaoEventoDesconsiderar = new AlteracaoEventoDesconsiderar();
                         alteracaoEventoDesconsiderar.IdPadrao = eventoNovo.IdPadrao;
-                        alteracaoEventoDesconsiderar.TipoAlteracao = TipoAlteracao.DesconsiderarTipoFolha;
+                        alteracaoEventoDesconsiderar.TipoAlteracao = TipoAlteracao.DesconsiderarRescisao;
                         alteracaoEventoDesconsiderar.Desconsiderar = eventoNovo.DesconsideraTipoFolha;
                         alteracaoEventoDesconsiderar.Comentario = string.Format("Desmarcar checkbox \"Desconsiderar Selecionados\" em Tipos Folha.");
                         alteracoesEvento.AdicionaAlteracaoEvento(alteracaoEventoDesconsiderar);
@@ -1043,7 +1043,7 @@ namespace ElvoVan
                         }
                         AlteracaoEventoSalario alteracaoEventoSalario = new AlteracaoEventoSalario();
                         alteracaoEventoSalario.IdPadrao = eventoNovo.IdPadrao;
-                        alteracaoEventoSalario.TipoAlteracao = TipoAlteracao.TipoSalarioIncluido;
+                        alteracaoEventoSalario.TipoAlteracao = TipoAlteracao.SalarioAdicionar;
                         alteracaoEventoSalario.TiposSalario = listTipoSalario.ToArray();
                         alteracaoEventoSalario.Comentario = string.Format("Inclusão de Tipo Salário. Valor: {0}",
                             valor);
@@ -1074,7 +1074,7 @@ namespace ElvoVan
                         }
                         AlteracaoEventoSalario alteracaoEventoSalario = new AlteracaoEventoSalario();
                         alteracaoEventoSalario.IdPadrao = eventoNovo.IdPadrao;
-                        alteracaoEventoSalario.TipoAlteracao = TipoAlteracao.TipoSalarioExcluido;
+                        alteracaoEventoSalario.TipoAlteracao = TipoAlteracao.SalarioRemover;
                         alteracaoEventoSalario.TiposSalario = listTipoSalarioExcluir.ToArray();
                         alteracaoEventoSalario.Comentario = string.Format("Exclusão de Tipo Salário. Valor: {0}",
                             valor);
@@ -1089,7 +1089,7 @@ namespace ElvoVan
                     {
                         AlteracaoEventoDesconsiderar alteracaoEventoDesconsiderar = new AlteracaoEventoDesconsiderar();
                         alteracaoEventoDesconsiderar.IdPadrao = eventoNovo.IdPadrao;
-                        alteracaoEventoDesconsiderar.TipoAlteracao = TipoAlteracao.DesconsiderarTipoSalario;
+                        alteracaoEventoDesconsiderar.TipoAlteracao = TipoAlteracao.DesconsiderarRescisaoProporcionalizacao;
                         alteracaoEventoDesconsiderar.Desconsiderar = eventoNovo.DesconsideraTipoSalario;
                         alteracaoEventoDesconsiderar.Comentario = string.Format("Desmarcar checkbox \"Desconsiderar Selecionados\" em Tipos Salário.");
                         alteracoesEvento.AdicionaAlteracaoEvento(alteracaoEventoDesconsiderar);
@@ -1126,7 +1126,7 @@ namespace ElvoVan
                         }
                         AlteracaoEventoProporcionalizacao alteracaoEventoProporcionalizacao = new AlteracaoEventoProporcionalizacao();
                         alteracaoEventoProporcionalizacao.IdPadrao = eventoNovo.IdPadrao;
-                        alteracaoEventoProporcionalizacao.TipoAlteracao = TipoAlteracao.ProporcionalizaSituacaoIncluida;
+                        alteracaoEventoProporcionalizacao.TipoAlteracao = TipoAlteracao.ProporcionalizacaoHorasCalculadasAdicionar;
                         alteracaoEventoProporcionalizacao.TiposSituacao = listTipoSituacao.ToArray();
                         alteracaoEventoProporcionalizacao.Comentario = string.Format("Inclusão de Proporcionalidade. Valor: {0}",
                             valor);
@@ -1157,7 +1157,7 @@ namespace ElvoVan
                         }
                         AlteracaoEventoProporcionalizacao alteracaoEventoProporcionalizacao = new AlteracaoEventoProporcionalizacao();
                         alteracaoEventoProporcionalizacao.IdPadrao = eventoNovo.IdPadrao;
-                        alteracaoEventoProporcionalizacao.TipoAlteracao = TipoAlteracao.ProporcionalizaSituacaoExcluida;
+                        alteracaoEventoProporcionalizacao.TipoAlteracao = TipoAlteracao.ProporcionalizacaoHorasCalculadasRemover;
                         alteracaoEventoProporcionalizacao.TiposSituacao = listTipoSituacaoExcluir.ToArray();
                         alteracaoEventoProporcionalizacao.Comentario = string.Format("Exclusão de Proporcionalidade. Valor: {0}",
                             valor);

@@ -6,7 +6,6 @@ using ELDETEC.Radar.Objetos;
 using WK.Windows.Forms;
 using ELDETEC.Radar;
 using ELDETEC.Radar.Windows;
-using ELDETEC.Radar.Windows.Eventos;
 
 namespace ElvoVan
 {

@@ -1,6 +1,6 @@
 using System.ComponentModel;
 using System.Windows.Forms;
-using ELDETEC.Windows.Forms;
+using WK.Windows.Forms;
 using ELDETEC.Radar.Objetos;
 using ELDETEC.Radar.Windows;
 using ELDETEC.Radar.Biz;
@@ -68,7 +68,7 @@ namespace ElvoVan
         {
             this.components = new System.ComponentModel.Container();
             this.mediaEventoTextBox = new ELDETEC.Radar.Windows.MediaEventoTextBox();
-            this.dscMediaLabel = new ELDETEC.Windows.Forms.WKToolTipLabel(this.components);
+            this.dscMediaLabel = new WK.Windows.Forms.WKToolTipLabel(this.components);
             this.label13 = new System.Windows.Forms.Label();
             this.SuspendLayout();
             // 

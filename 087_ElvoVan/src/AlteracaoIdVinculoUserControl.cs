@@ -17,7 +17,7 @@ namespace ElvoVan
 	{
 		private VinculosBotaoEstendidoForm vinculosBotaoEstendidoForm;
         private System.ComponentModel.IContainer components;
-        private ELDETEC.Windows.Forms.WKToolTipLabel dscVinculo;
+        private WK.Windows.Forms.WKToolTipLabel dscVinculo;
 		private ELDETEC.Radar.Windows.VinculoTextBox vinculoTextBox;
         private Label label23;
         private ushort[] idsVinculos = new ushort[0];
@@ -159,7 +159,7 @@ namespace ElvoVan
 		private void InitializeComponent()
 		{
 			this.components = new System.ComponentModel.Container();
-			this.dscVinculo = new ELDETEC.Windows.Forms.WKToolTipLabel(this.components);
+			this.dscVinculo = new WK.Windows.Forms.WKToolTipLabel(this.components);
 			this.vinculoTextBox = new ELDETEC.Radar.Windows.VinculoTextBox();
 			this.label23 = new System.Windows.Forms.Label();
 			this.SuspendLayout();

@@ -18,7 +18,7 @@ namespace ElvoVan
 		private AdicionaisBotaoEstendidoForm adicionaisBotaoEstendidoForm;
         private System.ComponentModel.IContainer components;
 		private ELDETEC.Radar.Windows.AdicionalTextBox adicionalTextBox;
-		private ELDETEC.Windows.Forms.WKToolTipLabel dscAdicionaisLabel;
+		private WK.Windows.Forms.WKToolTipLabel dscAdicionaisLabel;
 		private Label label14;
 		private ushort[] idsAdicionais = new ushort[0];
 
@@ -152,7 +152,7 @@ namespace ElvoVan
 		{
 			this.components = new System.ComponentModel.Container();
 			this.adicionalTextBox = new ELDETEC.Radar.Windows.AdicionalTextBox();
-			this.dscAdicionaisLabel = new ELDETEC.Windows.Forms.WKToolTipLabel(this.components);
+			this.dscAdicionaisLabel = new WK.Windows.Forms.WKToolTipLabel(this.components);
 			this.label14 = new System.Windows.Forms.Label();
 			this.SuspendLayout();
 			//

@@ -14,7 +14,7 @@ namespace ElvoVan
 	public class AlteracaoNovoEventoUserControl : AlteracaoUserControl
 	{
 		private System.ComponentModel.IContainer components;
-        private ELDETEC.Windows.Forms.WKToolTipLabel dscEvento;
+        private WK.Windows.Forms.WKToolTipLabel dscEvento;
 		private Label label20;
 		private ELDETEC.Radar.Windows.EventoTextBox eventoTextBox;
         
@@ -72,7 +72,7 @@ namespace ElvoVan
 		private void InitializeComponent()
 		{
             this.components = new System.ComponentModel.Container();
-            this.dscEvento = new ELDETEC.Windows.Forms.WKToolTipLabel(this.components);
+            this.dscEvento = new WK.Windows.Forms.WKToolTipLabel(this.components);
             this.label20 = new System.Windows.Forms.Label();
             this.eventoTextBox = new ELDETEC.Radar.Windows.EventoTextBox();
             this.SuspendLayout();

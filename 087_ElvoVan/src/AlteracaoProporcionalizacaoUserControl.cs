@@ -1,7 +1,7 @@
 using System;
 using System.ComponentModel;
 using System.Windows.Forms;
-using ELDETEC;
+using WK;
 using ELDETEC.Windows.Forms;
 using ELDETEC.Radar.Objetos;
 using ELDETEC.Radar.Windows;
@@ -17,7 +17,7 @@ namespace ElvoVan
 	{
 		private SituacoesBotaoEstendidoForm situacoesBotaoEstendidoForm;
 		private System.ComponentModel.IContainer components;
-        private ELDETEC.Windows.Forms.WKToolTipLabel descLabel;
+        private WK.Windows.Forms.WKToolTipLabel descLabel;
 		private System.Windows.Forms.Button situacoesButton;
 		private Label label24;
         
@@ -115,7 +115,7 @@ namespace ElvoVan
 		private void InitializeComponent()
 		{
             this.components = new System.ComponentModel.Container();
-            this.descLabel = new ELDETEC.Windows.Forms.WKToolTipLabel(this.components);
+            this.descLabel = new WK.Windows.Forms.WKToolTipLabel(this.components);
             this.situacoesButton = new System.Windows.Forms.Button();
             this.label24 = new System.Windows.Forms.Label();
             this.SuspendLayout();

@@ -78,7 +78,7 @@ namespace ElvoVan
 
 			// With true, GetType throws if the type is not in the assembly instead of returning
 			// null.
-			Type regraTextBoxType = this.AssemblyFolhaWindows.GetType( "WK.Radar.Folha.Windows.RegraTextBox", true );
+			Type regraTextBoxType = this.AssemblyFolhaWindows.GetType( "ELDETEC.Radar.Folha.Windows.RegraTextBox", true );
 			// The as cast yields null if the created object is not a RadarF4TextBox.
 			this.regraTextBox = Activator.CreateInstance( regraTextBoxType ) as RadarF4TextBox;
 
@@ -123,8 +123,8 @@ namespace ElvoVan
 		{
 			// Both assemblies are loaded on every call to Mostra, and the results are kept in the
 			// fields behind the two properties.
-			this.assemblyFolhaWindows = ReflectionHelper.LoadAssemblyFromGACPartialName( "WK.Radar.Folha.Windows", "FP" );
-			this.assemblyFolhaObjetos = ReflectionHelper.LoadAssemblyFromGACPartialName( "WK.Radar.Folha.Objetos", "FP" );
+			this.assemblyFolhaWindows = ReflectionHelper.LoadAssemblyFromGACPartialName( "ELDETEC.Radar.Folha.Windows", "FP" );
+			this.assemblyFolhaObjetos = ReflectionHelper.LoadAssemblyFromGACPartialName( "ELDETEC.Radar.Folha.Objetos", "FP" );
 
 			if( this.AssemblyFolhaWindows == null )
 				throw new WKBizException( "Não foi possível localizar o assembly 'WK.Radar.Folha.Windows.dll'. É necessário reinstalar o produto" );

@@ -1485,7 +1485,7 @@ namespace ElvoVan
 						((BaseForm)FindForm()).MessageBox(ex.Message);
 					}
 					break;
-                case TipoAcaoItensEditor.Abrir:
+                case TipoAcaoItensEditor.Editar:
 					// Opening a change first fills the shared fields (id, type, comment), then
 					// lets the type-specific panel show its own values.
 					this.idPadraoTextBox.Text = ((AlteracaoEvento)e.ObjetoEmEdicao).IdPadrao.ToString();
@@ -1499,7 +1499,7 @@ namespace ElvoVan
 						((DataForm)FindForm()).SetFocusIn(this.idPadraoTextBox);
 
 					break;
-				case TipoAcaoItensEditor.ObterObjetoAtual:
+				case TipoAcaoItensEditor.LimparEdicao:
 					{
 						// The item editor asks for the current object here. It is built from the
 						// type chosen in the combo box, not from the type of the item that was

@@ -7,7 +7,7 @@ using ELDETEC.Radar;
 using ELDETEC.Radar.Biz;
 using ELDETEC.Radar.Objetos;
 using ELDETEC.Radar.Windows;
-using ELDETEC.Windows.Forms;
+using WK.Windows.Forms;
 
 namespace ElvoVan
 {
@@ -136,13 +136,13 @@ namespace ElvoVan
                     this.alteracaoDescricaoUserControl.Enabled = true;
                     this.alteracaoDescricaoUserControl.Mostra(ref alteracao);
                     break;
-                case TipoAlteracao.AdicionarIdsAdicionais:
-                case TipoAlteracao.RemoverIdsAdicionais:
+                case TipoAlteracao.IdsAdicionaisAdicionar:
+                case TipoAlteracao.IdsAdicionaisRemover:
                     this.alteracaoIdsAdicionaisUserControl.Visible = true;
                     this.alteracaoIdsAdicionaisUserControl.Enabled = true;
                     this.alteracaoIdsAdicionaisUserControl.Mostra(ref alteracao);
                     break;
-                case TipoAlteracao.Media:
+                case TipoAlteracao.IdMedia:
                     this.alteracaoIdMediaUserControl.Visible = true;
                     this.alteracaoIdMediaUserControl.Enabled = true;
                     this.alteracaoIdMediaUserControl.Mostra(ref alteracao);
@@ -164,7 +164,7 @@ namespace ElvoVan
                     this.alteracaoRegraUserControl.Enabled = true;
                     this.alteracaoRegraUserControl.Mostra(ref alteracao);
                     break;
-                case TipoAlteracao.Tipo:
+                case TipoAlteracao.TipoEvento:
                     this.alteracaoTipoEventoUserControl.Visible = true;
                     this.alteracaoTipoEventoUserControl.Enabled = true;
                     this.alteracaoTipoEventoUserControl.Mostra(ref alteracao);
@@ -174,58 +174,58 @@ namespace ElvoVan
                     this.alteracaoValorUserControl.Enabled = true;
                     this.alteracaoValorUserControl.Mostra(ref alteracao);
                     break;
-                case TipoAlteracao.AdicionarAcumulador:
-                case TipoAlteracao.RemoverAcumulador:
+                case TipoAlteracao.AcumuladorAdicionar:
+                case TipoAlteracao.AcumuladorRemover:
                     this.alteracaoAcumuladorUserControl.Visible = true;
                     this.alteracaoAcumuladorUserControl.Enabled = true;
                     this.alteracaoAcumuladorUserControl.Mostra(ref alteracao);
                     break;
-                case TipoAlteracao.AdicionarSituacaoBase:
-                case TipoAlteracao.RemoverSituacaoBase:
+                case TipoAlteracao.SituacaoBaseAdicionar:
+                case TipoAlteracao.SituacaoBaseRemover:
                     this.alteracaoSituacaoBaseUserControl.Visible = true;
                     this.alteracaoSituacaoBaseUserControl.Enabled = true;
                     this.alteracaoSituacaoBaseUserControl.Mostra(ref alteracao);
                     break;
-                case TipoAlteracao.AdicionarBase:
-                case TipoAlteracao.RemoverBase:
+                case TipoAlteracao.BaseCalculoAdicionar:
+                case TipoAlteracao.BaseCalculoRemover:
                     this.alteracaoBaseUserControl.Visible = true;
                     this.alteracaoBaseUserControl.Enabled = true;
                     this.alteracaoBaseUserControl.Mostra(ref alteracao);
                     break;
-                case TipoAlteracao.AdicionarIdVinculo:
-                case TipoAlteracao.RemoverIdVinculo:
+                case TipoAlteracao.IdVinculoAdicionar:
+                case TipoAlteracao.IdVinculoRemover:
                     this.alteracaoIdVinculoUserControl.Visible = true;
                     this.alteracaoIdVinculoUserControl.Enabled = true;
                     this.alteracaoIdVinculoUserControl.Mostra(ref alteracao);
                     break;
-                case TipoAlteracao.AdicionarDesconsiderar:
-                case TipoAlteracao.RemoverDesconsiderar:
-                case TipoAlteracao.AdicionarDesconsiderarInss:
-                case TipoAlteracao.RemoverDesconsiderarInss:
+                case TipoAlteracao.DesconsiderarDecimoTerceiro:
+                case TipoAlteracao.DesconsiderarFerias:
+                case TipoAlteracao.DesconsiderarRescisao:
+                case TipoAlteracao.DesconsiderarRescisaoProporcionalizacao:
                     this.alteracaoDesconsiderarUserControl.Visible = true;
                     this.alteracaoDesconsiderarUserControl.Enabled = true;
                     this.alteracaoDesconsiderarUserControl.Mostra(ref alteracao);
                     break;
-                case TipoAlteracao.AdicionarProporcionalizacao:
-                case TipoAlteracao.RemoverProporcionalizacao:
+                case TipoAlteracao.ProporcionalizacaoHorasCalculadasAdicionar:
+                case TipoAlteracao.ProporcionalizacaoHorasCalculadasRemover:
                     this.alteracaoProporcionalizacaoUserControl.Visible = true;
                     this.alteracaoProporcionalizacaoUserControl.Enabled = true;
                     this.alteracaoProporcionalizacaoUserControl.Mostra(ref alteracao);
                     break;
-                case TipoAlteracao.AdicionarSituacao:
-                case TipoAlteracao.RemoverSituacao:
+                case TipoAlteracao.SituacaoAdicionar:
+                case TipoAlteracao.SituacaoRemover:
                     this.alteracaoSituacaoUserControl.Visible = true;
                     this.alteracaoSituacaoUserControl.Enabled = true;
                     this.alteracaoSituacaoUserControl.Mostra(ref alteracao);
                     break;
-                case TipoAlteracao.AdicionarFolha:
-                case TipoAlteracao.RemoverFolha:
+                case TipoAlteracao.FolhaAdicionar:
+                case TipoAlteracao.FolhaRemover:
                     this.alteracaoFolhaUserControl.Visible = true;
                     this.alteracaoFolhaUserControl.Enabled = true;
                     this.alteracaoFolhaUserControl.Mostra(ref alteracao);
                     break;
-                case TipoAlteracao.AdicionarSalario:
-                case TipoAlteracao.RemoverSalario:
+                case TipoAlteracao.SalarioAdicionar:
+                case TipoAlteracao.SalarioRemover:
                     this.alteracaoSalarioUserControl.Visible = true;
                     this.alteracaoSalarioUserControl.Enabled = true;
                     this.alteracaoSalarioUserControl.Mostra(ref alteracao);
@@ -240,7 +240,7 @@ namespace ElvoVan
                     this.alteracaoInutilizadoUserControl.Enabled = true;
                     this.alteracaoInutilizadoUserControl.Mostra(ref alteracao);
                     break;
-                case TipoAlteracao.TipoHoras:
+                case TipoAlteracao.TipoListaHoras:
                     this.alteracaoTipoHorasUserControl.Visible = true;
                     this.alteracaoTipoHorasUserControl.Enabled = true;
                     this.alteracaoTipoHorasUserControl.Mostra(ref alteracao);
@@ -288,15 +288,15 @@ namespace ElvoVan
                     }
                     this.alteracaoDescricaoUserControl.Recupera(ref alteracao);
                     break;
-                case TipoAlteracao.AdicionarIdsAdicionais:
-                case TipoAlteracao.RemoverIdsAdicionais:
+                case TipoAlteracao.IdsAdicionaisAdicionar:
+                case TipoAlteracao.IdsAdicionaisRemover:
                     if (!(alteracao is AlteracaoEventoIdsAdicionais))
                     {
                         alteracao = new AlteracaoEventoIdsAdicionais();
                     }
                     this.alteracaoIdsAdicionaisUserControl.Recupera(ref alteracao);
                     break;
-                case TipoAlteracao.Media:
+                case TipoAlteracao.IdMedia:
                     if (!(alteracao is AlteracaoEventoIdMedia))
                     {
                         alteracao = new AlteracaoEventoIdMedia();
@@ -324,7 +324,7 @@ namespace ElvoVan
                     }
                     this.alteracaoRegraUserControl.Recupera(ref alteracao);
                     break;
-                case TipoAlteracao.Tipo:
+                case TipoAlteracao.TipoEvento:
                     if (!(alteracao is AlteracaoEventoTipo))
                     {
                         alteracao = new AlteracaoEventoTipo();
@@ -338,74 +338,74 @@ namespace ElvoVan
                     }
                     this.alteracaoValorUserControl.Recupera(ref alteracao);
                     break;
-                case TipoAlteracao.AdicionarAcumulador:
-                case TipoAlteracao.RemoverAcumulador:
+                case TipoAlteracao.AcumuladorAdicionar:
+                case TipoAlteracao.AcumuladorRemover:
                     if (!(alteracao is AlteracaoEventoAcumulador))
                     {
                         alteracao = new AlteracaoEventoAcumulador();
                     }
                     this.alteracaoAcumuladorUserControl.Recupera(ref alteracao);
                     break;
-                case TipoAlteracao.AdicionarSituacaoBase:
-                case TipoAlteracao.RemoverSituacaoBase:
+                case TipoAlteracao.SituacaoBaseAdicionar:
+                case TipoAlteracao.SituacaoBaseRemover:
                     if (!(alteracao is AlteracaoEventoSituacaoBase))
                     {
                         alteracao = new AlteracaoEventoSituacaoBase();
                     }
                     this.alteracaoSituacaoBaseUserControl.Recupera(ref alteracao);
                     break;
-                case TipoAlteracao.AdicionarBase:
-                case TipoAlteracao.RemoverBase:
+                case TipoAlteracao.BaseCalculoAdicionar:
+                case TipoAlteracao.BaseCalculoRemover:
                     if (!(alteracao is AlteracaoEventoBase))
                     {
                         alteracao = new AlteracaoEventoBase();
                     }
                     this.alteracaoBaseUserControl.Recupera(ref alteracao);
                     break;
-                case TipoAlteracao.AdicionarIdVinculo:
-                case TipoAlteracao.RemoverIdVinculo:
+                case TipoAlteracao.IdVinculoAdicionar:
+                case TipoAlteracao.IdVinculoRemover:
                     if (!(alteracao is AlteracaoEventoIdVinculo))
                     {
                         alteracao = new AlteracaoEventoIdVinculo();
                     }
                     this.alteracaoIdVinculoUserControl.Recupera(ref alteracao);
                     break;
-                case TipoAlteracao.AdicionarDesconsiderar:
-                case TipoAlteracao.RemoverDesconsiderar:
-                case TipoAlteracao.AdicionarDesconsiderarInss:
-                case TipoAlteracao.RemoverDesconsiderarInss:
+                case TipoAlteracao.DesconsiderarDecimoTerceiro:
+                case TipoAlteracao.DesconsiderarFerias:
+                case TipoAlteracao.DesconsiderarRescisao:
+                case TipoAlteracao.DesconsiderarRescisaoProporcionalizacao:
                     if (!(alteracao is AlteracaoEventoDesconsiderar))
                     {
                         alteracao = new AlteracaoEventoDesconsiderar();
                     }
                     this.alteracaoDesconsiderarUserControl.Recupera(ref alteracao);
                     break;
-                case TipoAlteracao.AdicionarProporcionalizacao:
-                case TipoAlteracao.RemoverProporcionalizacao:
+                case TipoAlteracao.ProporcionalizacaoHorasCalculadasAdicionar:
+                case TipoAlteracao.ProporcionalizacaoHorasCalculadasRemover:
                     if (!(alteracao is AlteracaoEventoProporcionalizacao))
                     {
                         alteracao = new AlteracaoEventoProporcionalizacao();
                     }
                     this.alteracaoProporcionalizacaoUserControl.Recupera(ref alteracao);
                     break;
-                case TipoAlteracao.AdicionarSituacao:
-                case TipoAlteracao.RemoverSituacao:
+                case TipoAlteracao.SituacaoAdicionar:
+                case TipoAlteracao.SituacaoRemover:
                     if (!(alteracao is AlteracaoEventoSituacao))
                     {
                         alteracao = new AlteracaoEventoSituacao();
                     }
                     this.alteracaoSituacaoUserControl.Recupera(ref alteracao);
                     break;
-                case TipoAlteracao.AdicionarFolha:
-                case TipoAlteracao.RemoverFolha:
+                case TipoAlteracao.FolhaAdicionar:
+                case TipoAlteracao.FolhaRemover:
                     if (!(alteracao is AlteracaoEventoFolha))
                     {
                         alteracao = new AlteracaoEventoFolha();
                     }
                     this.alteracaoFolhaUserControl.Recupera(ref alteracao);
                     break;
-                case TipoAlteracao.AdicionarSalario:
-                case TipoAlteracao.RemoverSalario:
+                case TipoAlteracao.SalarioAdicionar:
+                case TipoAlteracao.SalarioRemover:
                     if (!(alteracao is AlteracaoEventoSalario))
                     {
                         alteracao = new AlteracaoEventoSalario();
@@ -426,7 +426,7 @@ namespace ElvoVan
                     }
                     this.alteracaoInutilizadoUserControl.Recupera(ref alteracao);
                     break;
-                case TipoAlteracao.TipoHoras:
+                case TipoAlteracao.TipoListaHoras:
                     if (!(alteracao is AlteracaoEventoTipoHoras))
                     {
                         alteracao = new AlteracaoEventoTipoHoras();
@@ -651,7 +651,7 @@ namespace ElvoVan
                         ((DataForm)FindForm()).SetFocusIn(eventoTextBox);
                     }
                     break;
-                case TipoAcaoItensEditor.TransferirDados:
+                case TipoAcaoItensEditor.LimparEdicao:
                     // TransferirDados hands the editor the event picked in the text box. That
                     // event becomes ObjetoEmEdicao for the next Adicionar or Alterar.
                     e.ObjetoEmEdicao = eventoTextBox.EventoSelecionado;
@@ -730,25 +730,25 @@ namespace ElvoVan
         {
             this.components = new System.ComponentModel.Container();
             System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(ReplicadorAlteracaoEventosForm));
-            this.codigoEventosTextBox = new ELDETEC.Windows.Forms.WKTextBox();
+            this.codigoEventosTextBox = new WK.Windows.Forms.WKTextBox();
             this.label15 = new System.Windows.Forms.Label();
             this.tipoAlteracaoComboBox = new ELDETEC.Radar.Windows.TipoAlteracaoComboBox();
             this.label8 = new System.Windows.Forms.Label();
             this.okButton = new System.Windows.Forms.Button();
             this.cancelarButton = new System.Windows.Forms.Button();
             this.eventosGroupBox = new System.Windows.Forms.GroupBox();
-            this.descEventoLabel = new ELDETEC.Windows.Forms.WKToolTipLabel(this.components);
+            this.descEventoLabel = new WK.Windows.Forms.WKToolTipLabel(this.components);
             this.removerButton = new System.Windows.Forms.Button();
             this.alterarButton = new System.Windows.Forms.Button();
             this.adicionarButton = new System.Windows.Forms.Button();
             this.eventoTextBox = new ELDETEC.Radar.Windows.EventoTextBox();
             this.label1 = new System.Windows.Forms.Label();
-            this.eventosGrid = new ELDETEC.Windows.Forms.WKGrid();
-            this.codigoEventoGridColumn = new ELDETEC.Windows.Forms.WKGridColumn();
-            this.descricaoEventoGridColumn = new ELDETEC.Windows.Forms.WKGridColumn();
+            this.eventosGrid = new WK.Windows.Forms.WKGrid();
+            this.codigoEventoGridColumn = new WK.Windows.Forms.WKGridColumn();
+            this.descricaoEventoGridColumn = new WK.Windows.Forms.WKGridColumn();
             this.importarButton = new System.Windows.Forms.Button();
             this.label2 = new System.Windows.Forms.Label();
-            this.eventosItensEditor = new ELDETEC.Windows.Forms.ItensEditor();
+            this.eventosItensEditor = new WK.Windows.Forms.ItensEditor();
             this.alteracaoTipoHorasUserControl = new ElvoVan.AlteracaoTipoHorasUserControl();
             this.alteracaoSituacaoBaseUserControl = new ElvoVan.AlteracaoSituacaoBaseUserControl();
             this.alteracaoInutilizadoUserControl = new ElvoVan.AlteracaoInutilizadoUserControl();
@@ -928,7 +928,7 @@ namespace ElvoVan
             this.eventosGrid.Anchor = ((System.Windows.Forms.AnchorStyles)((((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Bottom) 
             | System.Windows.Forms.AnchorStyles.Left) 
             | System.Windows.Forms.AnchorStyles.Right)));
-            this.eventosGrid.Columns.AddRange(new ELDETEC.Windows.Forms.WKGridColumn[] {
+            this.eventosGrid.Columns.AddRange(new WK.Windows.Forms.WKGridColumn[] {
             this.codigoEventoGridColumn,
             this.descricaoEventoGridColumn});
             this.eventosGrid.Location = new System.Drawing.Point(6, 19);
@@ -977,7 +977,7 @@ namespace ElvoVan
             this.eventosItensEditor.Grid = this.eventosGrid;
             this.eventosItensEditor.RemoverButton = this.removerButton;
             this.eventosItensEditor.TipoDadoEdicao = null;
-            this.eventosItensEditor.Acao += new ELDETEC.Windows.Forms.ItensEditorEventHandler(this.eventosItensEditor_Acao);
+            this.eventosItensEditor.Acao += new WK.Windows.Forms.ItensEditorEventHandler(this.eventosItensEditor_Acao);
             // 
             // alteracaoTipoHorasUserControl
             // 

@@ -3,8 +3,8 @@ using System.Linq;
 using System.Collections;
 using System.Collections.Generic;
 using System.Windows.Forms;
-using ELDETEC;
-using ELDETEC.Remoting;
+using WK;
+using WK.Remoting;
 using ELDETEC.Radar;
 using ELDETEC.Radar.Biz;
 using ELDETEC.Radar.Objetos;
@@ -14,8 +14,7 @@ using ELDETEC.Radar.Folha.Biz;
 using ELDETEC.Radar.Folha.Configurations;
 using ELDETEC.Radar.Folha.Windows;
 using ELDETEC.Radar.Windows;
-using ELDETEC.Radar.Windows.Controles;
-using ELDETEC.Windows.Forms;
+using WK.Windows.Forms;
 
 namespace FPReaSal
 {

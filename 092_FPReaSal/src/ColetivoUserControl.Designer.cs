@@ -13,24 +13,24 @@ namespace FPReaSal
         private void InitializeComponent()
         {
             this.dataTreeView = new ELDETEC.Radar.Windows.RadarDataTreeView();
-            this.codigoGridColumn = new ELDETEC.Windows.Forms.WKGridColumn();
-            this.formDataBinderColetivo = new ELDETEC.Windows.Forms.FormDataBinder();
-            this.splitterVert = new ELDETEC.Windows.Forms.WKSplitter();
-            this.wkGridReajuste = new ELDETEC.Windows.Forms.WKGrid();
-            this.dataAlteracaoGridColumn = new ELDETEC.Windows.Forms.WKGridColumn();
-            this.tipoSalarioGridColumn = new ELDETEC.Windows.Forms.WKGridColumn();
-            this.tipoGridColumn = new ELDETEC.Windows.Forms.WKGridColumn();
-            this.valorGridColumn = new ELDETEC.Windows.Forms.WKGridColumn();
-            this.aplicarArredondamentoGridColumn = new ELDETEC.Windows.Forms.WKGridColumn();
-            this.pisoSalarialGridColumn = new ELDETEC.Windows.Forms.WKGridColumn();
-            this.DataBaseGridColumn = new ELDETEC.Windows.Forms.WKGridColumn();
-            this.historicoGridColumn = new ELDETEC.Windows.Forms.WKGridColumn();
-            this.motivoGridColumn = new ELDETEC.Windows.Forms.WKGridColumn();
-            this.splitterHorz = new ELDETEC.Windows.Forms.WKSplitter();
+            this.codigoGridColumn = new WK.Windows.Forms.WKGridColumn();
+            this.formDataBinderColetivo = new WK.Windows.Forms.FormDataBinder();
+            this.splitterVert = new WK.Windows.Forms.WKSplitter();
+            this.wkGridReajuste = new WK.Windows.Forms.WKGrid();
+            this.dataAlteracaoGridColumn = new WK.Windows.Forms.WKGridColumn();
+            this.tipoSalarioGridColumn = new WK.Windows.Forms.WKGridColumn();
+            this.tipoGridColumn = new WK.Windows.Forms.WKGridColumn();
+            this.valorGridColumn = new WK.Windows.Forms.WKGridColumn();
+            this.aplicarArredondamentoGridColumn = new WK.Windows.Forms.WKGridColumn();
+            this.pisoSalarialGridColumn = new WK.Windows.Forms.WKGridColumn();
+            this.DataBaseGridColumn = new WK.Windows.Forms.WKGridColumn();
+            this.historicoGridColumn = new WK.Windows.Forms.WKGridColumn();
+            this.motivoGridColumn = new WK.Windows.Forms.WKGridColumn();
+            this.splitterHorz = new WK.Windows.Forms.WKSplitter();
             this.acaoLabel = new System.Windows.Forms.Label();
             this.historicoTextBox = new ELDETEC.Radar.Windows.HistoricoTextBox();
-            this.valorTextBox = new ELDETEC.Windows.Forms.WKValorTextBox();
-            this.dataAlteracaoTextBox = new ELDETEC.Windows.Forms.DataTextBox();
+            this.valorTextBox = new WK.Windows.Forms.WKValorTextBox();
+            this.dataAlteracaoTextBox = new WK.Windows.Forms.DataTextBox();
             this.labelHistorico = new System.Windows.Forms.Label();
             this.labelValor = new System.Windows.Forms.Label();
             this.labelDataAlteracao = new System.Windows.Forms.Label();
@@ -40,22 +40,22 @@ namespace FPReaSal
             this.selecaoFuncionariosControl = new ELDETEC.Radar.Windows.SelecaoFuncionariosControl();
             this.labelCodigo = new System.Windows.Forms.Label();
             this.codigoTextBox = new ELDETEC.Radar.Windows.MascaraTextBox();
-            this.complementoHistoricoTextBox = new ELDETEC.Windows.Forms.ComplementoTextBox();
+            this.complementoHistoricoTextBox = new WK.Windows.Forms.ComplementoTextBox();
             this.tipoSalarioComboBox = new ELDETEC.Radar.Windows.TipoSalarioComboBox();
             this.labelTipoSalario = new System.Windows.Forms.Label();
             this.aplicarArredondamentoCheckBox = new System.Windows.Forms.CheckBox();
             this.manterPisoCheckBox = new System.Windows.Forms.CheckBox();
             this.label1 = new System.Windows.Forms.Label();
             this.motivoReajusteComboBox = new ELDETEC.Radar.Windows.MotivoReajusteComboBox();
-            this.formValidatorColetivo = new ELDETEC.Windows.Forms.Validators.FormValidator();
-            this.requiredDataAlteracaoValidator = new ELDETEC.Windows.Forms.Validators.RequiredFieldValidator();
-            this.customValorReajusteValidator = new ELDETEC.Windows.Forms.Validators.CustomValidator();
-            this.compareValidatorMotivoReajuste = new ELDETEC.Windows.Forms.Validators.CompareValidator();
-            this.requiredFuncionarioValidator = new ELDETEC.Windows.Forms.Validators.RequiredFieldValidator();
-            this.reajusteNaMesmaDataCustomValidator = new ELDETEC.Windows.Forms.Validators.CustomValidator();
-            this.empregadoComissionadoCustomValidator = new ELDETEC.Windows.Forms.Validators.CustomValidator();
-            this.dataAlteracaoCustomValidator = new ELDETEC.Windows.Forms.Validators.CustomValidator();
-            this.funcionariosSelecionadosFiliaisInativascustomValidator = new ELDETEC.Windows.Forms.Validators.CustomValidator();
+            this.formValidatorColetivo = new WK.Windows.Forms.Validators.FormValidator();
+            this.requiredDataAlteracaoValidator = new WK.Windows.Forms.Validators.RequiredFieldValidator();
+            this.customValorReajusteValidator = new WK.Windows.Forms.Validators.CustomValidator();
+            this.compareValidatorMotivoReajuste = new WK.Windows.Forms.Validators.CompareValidator();
+            this.requiredFuncionarioValidator = new WK.Windows.Forms.Validators.RequiredFieldValidator();
+            this.reajusteNaMesmaDataCustomValidator = new WK.Windows.Forms.Validators.CustomValidator();
+            this.empregadoComissionadoCustomValidator = new WK.Windows.Forms.Validators.CustomValidator();
+            this.dataAlteracaoCustomValidator = new WK.Windows.Forms.Validators.CustomValidator();
+            this.funcionariosSelecionadosFiliaisInativascustomValidator = new WK.Windows.Forms.Validators.CustomValidator();
             this.panelColetivo = new System.Windows.Forms.Panel();
             ((System.ComponentModel.ISupportInitialize)(this.wkGridReajuste)).BeginInit();
             this.selecaoGroupBox.SuspendLayout();
@@ -65,8 +65,8 @@ namespace FPReaSal
             // 
             // dataTreeView
             // 
-            this.formDataBinderColetivo.SetBindActions(this.dataTreeView, ELDETEC.Windows.Forms.DataBindActions.NoAction);
-            this.formDataBinderColetivo.SetBindFormat(this.dataTreeView, ELDETEC.Windows.Forms.DataBindFormat.None);
+            this.formDataBinderColetivo.SetBindActions(this.dataTreeView, WK.Windows.Forms.DataBindActions.NoAction);
+            this.formDataBinderColetivo.SetBindFormat(this.dataTreeView, WK.Windows.Forms.DataBindFormat.None);
             this.formDataBinderColetivo.SetBindProperty(this.dataTreeView, null);
             this.dataTreeView.CausesValidation = false;
             this.dataTreeView.Dock = System.Windows.Forms.DockStyle.Left;
@@ -77,8 +77,8 @@ namespace FPReaSal
             this.dataTreeView.RootName = "Competências";
             this.dataTreeView.Size = new System.Drawing.Size(160, 564);
             this.dataTreeView.TabIndex = 2;
-            this.dataTreeView.SelecionouAno += new ELDETEC.Windows.Forms.DataTreeViewAnoEventHandler(this.dataTreeView_SelecionouAno);
-            this.dataTreeView.SelecionouMesAno += new ELDETEC.Windows.Forms.DataTreeViewMesAnoEventHandler(this.dataTreeView_SelecionouMesAno);
+            this.dataTreeView.SelecionouAno += new WK.Windows.Forms.DataTreeViewAnoEventHandler(this.dataTreeView_SelecionouAno);
+            this.dataTreeView.SelecionouMesAno += new WK.Windows.Forms.DataTreeViewMesAnoEventHandler(this.dataTreeView_SelecionouMesAno);
             this.dataTreeView.SelecionouElementoRaiz += new System.Windows.Forms.TreeViewEventHandler(this.dataTreeView_SelecionouElementoRaiz);
             // 
             // codigoGridColumn
@@ -89,8 +89,8 @@ namespace FPReaSal
             // 
             // splitterVert
             // 
-            this.formDataBinderColetivo.SetBindActions(this.splitterVert, ELDETEC.Windows.Forms.DataBindActions.NoAction);
-            this.formDataBinderColetivo.SetBindFormat(this.splitterVert, ELDETEC.Windows.Forms.DataBindFormat.None);
+            this.formDataBinderColetivo.SetBindActions(this.splitterVert, WK.Windows.Forms.DataBindActions.NoAction);
+            this.formDataBinderColetivo.SetBindFormat(this.splitterVert, WK.Windows.Forms.DataBindFormat.None);
             this.formDataBinderColetivo.SetBindProperty(this.splitterVert, null);
             this.splitterVert.Location = new System.Drawing.Point(160, 0);
             this.splitterVert.Name = "splitterVert";
@@ -100,11 +100,11 @@ namespace FPReaSal
             // 
             // wkGridReajuste
             // 
-            this.formDataBinderColetivo.SetBindActions(this.wkGridReajuste, ELDETEC.Windows.Forms.DataBindActions.NoAction);
-            this.formDataBinderColetivo.SetBindFormat(this.wkGridReajuste, ELDETEC.Windows.Forms.DataBindFormat.None);
+            this.formDataBinderColetivo.SetBindActions(this.wkGridReajuste, WK.Windows.Forms.DataBindActions.NoAction);
+            this.formDataBinderColetivo.SetBindFormat(this.wkGridReajuste, WK.Windows.Forms.DataBindFormat.None);
             this.formDataBinderColetivo.SetBindProperty(this.wkGridReajuste, null);
             this.wkGridReajuste.CausesValidation = false;
-            this.wkGridReajuste.Columns.AddRange(new ELDETEC.Windows.Forms.WKGridColumn[] {
+            this.wkGridReajuste.Columns.AddRange(new WK.Windows.Forms.WKGridColumn[] {
             this.codigoGridColumn,
             this.tipoSalarioGridColumn,
             this.dataAlteracaoGridColumn,
@@ -121,7 +121,7 @@ namespace FPReaSal
             this.wkGridReajuste.Size = new System.Drawing.Size(832, 88);
             this.wkGridReajuste.TabIndex = 3;
             this.wkGridReajuste.TabStop = false;
-            this.wkGridReajuste.LoadCellStyle += new ELDETEC.Windows.Forms.LoadCellStyleEventHandler(this.wkGridReajuste_LoadCellStyle);
+            this.wkGridReajuste.LoadCellStyle += new WK.Windows.Forms.LoadCellStyleEventHandler(this.wkGridReajuste_LoadCellStyle);
             // 
             // dataAlteracaoGridColumn
             // 
@@ -181,8 +181,8 @@ namespace FPReaSal
             // 
             // splitterHorz
             // 
-            this.formDataBinderColetivo.SetBindActions(this.splitterHorz, ELDETEC.Windows.Forms.DataBindActions.NoAction);
-            this.formDataBinderColetivo.SetBindFormat(this.splitterHorz, ELDETEC.Windows.Forms.DataBindFormat.None);
+            this.formDataBinderColetivo.SetBindActions(this.splitterHorz, WK.Windows.Forms.DataBindActions.NoAction);
+            this.formDataBinderColetivo.SetBindFormat(this.splitterHorz, WK.Windows.Forms.DataBindFormat.None);
             this.formDataBinderColetivo.SetBindProperty(this.splitterHorz, null);
             this.splitterHorz.Dock = System.Windows.Forms.DockStyle.Top;
             this.splitterHorz.Location = new System.Drawing.Point(163, 88);
@@ -194,8 +194,8 @@ namespace FPReaSal
             // acaoLabel
             // 
             this.acaoLabel.AutoSize = true;
-            this.formDataBinderColetivo.SetBindActions(this.acaoLabel, ELDETEC.Windows.Forms.DataBindActions.NoAction);
-            this.formDataBinderColetivo.SetBindFormat(this.acaoLabel, ELDETEC.Windows.Forms.DataBindFormat.None);
+            this.formDataBinderColetivo.SetBindActions(this.acaoLabel, WK.Windows.Forms.DataBindActions.NoAction);
+            this.formDataBinderColetivo.SetBindFormat(this.acaoLabel, WK.Windows.Forms.DataBindFormat.None);
             this.formDataBinderColetivo.SetBindProperty(this.acaoLabel, null);
             this.acaoLabel.Location = new System.Drawing.Point(9, 8);
             this.acaoLabel.Name = "acaoLabel";
@@ -206,8 +206,8 @@ namespace FPReaSal
             // historicoTextBox
             // 
             this.historicoTextBox.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Left)));
-            this.formDataBinderColetivo.SetBindActions(this.historicoTextBox, ELDETEC.Windows.Forms.DataBindActions.All);
-            this.formDataBinderColetivo.SetBindFormat(this.historicoTextBox, ELDETEC.Windows.Forms.DataBindFormat.None);
+            this.formDataBinderColetivo.SetBindActions(this.historicoTextBox, WK.Windows.Forms.DataBindActions.All);
+            this.formDataBinderColetivo.SetBindFormat(this.historicoTextBox, WK.Windows.Forms.DataBindFormat.None);
             this.formDataBinderColetivo.SetBindProperty(this.historicoTextBox, "IdHistorico");
             this.historicoTextBox.GeneroMasculino = true;
             this.historicoTextBox.Location = new System.Drawing.Point(88, 370);
@@ -220,26 +220,26 @@ namespace FPReaSal
             // valorTextBox
             // 
             this.valorTextBox.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Left)));
-            this.formDataBinderColetivo.SetBindActions(this.valorTextBox, ELDETEC.Windows.Forms.DataBindActions.All);
-            this.formDataBinderColetivo.SetBindFormat(this.valorTextBox, ELDETEC.Windows.Forms.DataBindFormat.None);
+            this.formDataBinderColetivo.SetBindActions(this.valorTextBox, WK.Windows.Forms.DataBindActions.All);
+            this.formDataBinderColetivo.SetBindFormat(this.valorTextBox, WK.Windows.Forms.DataBindFormat.None);
             this.formDataBinderColetivo.SetBindProperty(this.valorTextBox, "ValorReajuste");
             this.valorTextBox.CasasDecimais = ((byte)(4));
             this.valorTextBox.Location = new System.Drawing.Point(358, 343);
             this.valorTextBox.MaximoInteiros = 4;
             this.valorTextBox.Name = "valorTextBox";
-            this.valorTextBox.Opcoes = ELDETEC.Windows.Forms.OpcoesValorTextBox.Nenhuma;
+            this.valorTextBox.Opcoes = WK.Windows.Forms.OpcoesValorTextBox.Nenhuma;
             this.valorTextBox.Size = new System.Drawing.Size(100, 20);
             this.valorTextBox.TabIndex = 12;
             this.valorTextBox.Text = "0,0000";
             this.valorTextBox.TextAlign = System.Windows.Forms.HorizontalAlignment.Right;
-            this.valorTextBox.TipoValor = ELDETEC.TipoValor.percentual;
+            this.valorTextBox.TipoValor = ELDETEC.Radar.Objetos.TipoValor.Percentual;
             this.valorTextBox.TipoValorChanged += new System.EventHandler(this.valorTextBox_TipoValorChanged);
             // 
             // dataAlteracaoTextBox
             // 
             this.dataAlteracaoTextBox.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Left)));
-            this.formDataBinderColetivo.SetBindActions(this.dataAlteracaoTextBox, ELDETEC.Windows.Forms.DataBindActions.All);
-            this.formDataBinderColetivo.SetBindFormat(this.dataAlteracaoTextBox, ELDETEC.Windows.Forms.DataBindFormat.None);
+            this.formDataBinderColetivo.SetBindActions(this.dataAlteracaoTextBox, WK.Windows.Forms.DataBindActions.All);
+            this.formDataBinderColetivo.SetBindFormat(this.dataAlteracaoTextBox, WK.Windows.Forms.DataBindFormat.None);
             this.formDataBinderColetivo.SetBindProperty(this.dataAlteracaoTextBox, "Alteracao");
             this.dataAlteracaoTextBox.Location = new System.Drawing.Point(88, 317);
             this.dataAlteracaoTextBox.Name = "dataAlteracaoTextBox";
@@ -251,8 +251,8 @@ namespace FPReaSal
             // 
             this.labelHistorico.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Left)));
             this.labelHistorico.AutoSize = true;
-            this.formDataBinderColetivo.SetBindActions(this.labelHistorico, ELDETEC.Windows.Forms.DataBindActions.NoAction);
-            this.formDataBinderColetivo.SetBindFormat(this.labelHistorico, ELDETEC.Windows.Forms.DataBindFormat.None);
+            this.formDataBinderColetivo.SetBindActions(this.labelHistorico, WK.Windows.Forms.DataBindActions.NoAction);
+            this.formDataBinderColetivo.SetBindFormat(this.labelHistorico, WK.Windows.Forms.DataBindFormat.None);
             this.formDataBinderColetivo.SetBindProperty(this.labelHistorico, null);
             this.labelHistorico.Location = new System.Drawing.Point(4, 377);
             this.labelHistorico.Name = "labelHistorico";
@@ -264,8 +264,8 @@ namespace FPReaSal
             // 
             this.labelValor.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Left)));
             this.labelValor.AutoSize = true;
-            this.formDataBinderColetivo.SetBindActions(this.labelValor, ELDETEC.Windows.Forms.DataBindActions.NoAction);
-            this.formDataBinderColetivo.SetBindFormat(this.labelValor, ELDETEC.Windows.Forms.DataBindFormat.None);
+            this.formDataBinderColetivo.SetBindActions(this.labelValor, WK.Windows.Forms.DataBindActions.NoAction);
+            this.formDataBinderColetivo.SetBindFormat(this.labelValor, WK.Windows.Forms.DataBindFormat.None);
             this.formDataBinderColetivo.SetBindProperty(this.labelValor, null);
             this.labelValor.Location = new System.Drawing.Point(285, 350);
             this.labelValor.Name = "labelValor";
@@ -277,8 +277,8 @@ namespace FPReaSal
             // 
             this.labelDataAlteracao.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Left)));
             this.labelDataAlteracao.AutoSize = true;
-            this.formDataBinderColetivo.SetBindActions(this.labelDataAlteracao, ELDETEC.Windows.Forms.DataBindActions.NoAction);
-            this.formDataBinderColetivo.SetBindFormat(this.labelDataAlteracao, ELDETEC.Windows.Forms.DataBindFormat.None);
+            this.formDataBinderColetivo.SetBindActions(this.labelDataAlteracao, WK.Windows.Forms.DataBindActions.NoAction);
+            this.formDataBinderColetivo.SetBindFormat(this.labelDataAlteracao, WK.Windows.Forms.DataBindFormat.None);
             this.formDataBinderColetivo.SetBindProperty(this.labelDataAlteracao, null);
             this.labelDataAlteracao.Location = new System.Drawing.Point(3, 324);
             this.labelDataAlteracao.Name = "labelDataAlteracao";
@@ -289,8 +289,8 @@ namespace FPReaSal
             // cancelarButton
             // 
             this.cancelarButton.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Right)));
-            this.formDataBinderColetivo.SetBindActions(this.cancelarButton, ELDETEC.Windows.Forms.DataBindActions.NoAction);
-            this.formDataBinderColetivo.SetBindFormat(this.cancelarButton, ELDETEC.Windows.Forms.DataBindFormat.None);
+            this.formDataBinderColetivo.SetBindActions(this.cancelarButton, WK.Windows.Forms.DataBindActions.NoAction);
+            this.formDataBinderColetivo.SetBindFormat(this.cancelarButton, WK.Windows.Forms.DataBindFormat.None);
             this.formDataBinderColetivo.SetBindProperty(this.cancelarButton, null);
             this.cancelarButton.DialogResult = System.Windows.Forms.DialogResult.Cancel;
             this.cancelarButton.Location = new System.Drawing.Point(745, 437);
@@ -303,8 +303,8 @@ namespace FPReaSal
             // okButton
             // 
             this.okButton.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Right)));
-            this.formDataBinderColetivo.SetBindActions(this.okButton, ELDETEC.Windows.Forms.DataBindActions.NoAction);
-            this.formDataBinderColetivo.SetBindFormat(this.okButton, ELDETEC.Windows.Forms.DataBindFormat.None);
+            this.formDataBinderColetivo.SetBindActions(this.okButton, WK.Windows.Forms.DataBindActions.NoAction);
+            this.formDataBinderColetivo.SetBindFormat(this.okButton, WK.Windows.Forms.DataBindFormat.None);
             this.formDataBinderColetivo.SetBindProperty(this.okButton, null);
             this.okButton.Location = new System.Drawing.Point(664, 437);
             this.okButton.Name = "okButton";
@@ -318,8 +318,8 @@ namespace FPReaSal
             this.selecaoGroupBox.Anchor = ((System.Windows.Forms.AnchorStyles)((((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Bottom)
             | System.Windows.Forms.AnchorStyles.Left)
             | System.Windows.Forms.AnchorStyles.Right)));
-            this.formDataBinderColetivo.SetBindActions(this.selecaoGroupBox, ELDETEC.Windows.Forms.DataBindActions.NoAction);
-            this.formDataBinderColetivo.SetBindFormat(this.selecaoGroupBox, ELDETEC.Windows.Forms.DataBindFormat.None);
+            this.formDataBinderColetivo.SetBindActions(this.selecaoGroupBox, WK.Windows.Forms.DataBindActions.NoAction);
+            this.formDataBinderColetivo.SetBindFormat(this.selecaoGroupBox, WK.Windows.Forms.DataBindFormat.None);
             this.formDataBinderColetivo.SetBindProperty(this.selecaoGroupBox, null);
             this.selecaoGroupBox.Controls.Add(this.selecaoFuncionariosControl);
             this.selecaoGroupBox.Location = new System.Drawing.Point(9, 49);
@@ -336,8 +336,8 @@ namespace FPReaSal
             | System.Windows.Forms.AnchorStyles.Right)));
             this.selecaoFuncionariosControl.AutoScroll = true;
             this.selecaoFuncionariosControl.AutoScrollMinSize = new System.Drawing.Size(0, 130);
-            this.formDataBinderColetivo.SetBindActions(this.selecaoFuncionariosControl, ELDETEC.Windows.Forms.DataBindActions.NoAction);
-            this.formDataBinderColetivo.SetBindFormat(this.selecaoFuncionariosControl, ELDETEC.Windows.Forms.DataBindFormat.None);
+            this.formDataBinderColetivo.SetBindActions(this.selecaoFuncionariosControl, WK.Windows.Forms.DataBindActions.NoAction);
+            this.formDataBinderColetivo.SetBindFormat(this.selecaoFuncionariosControl, WK.Windows.Forms.DataBindFormat.None);
             this.formDataBinderColetivo.SetBindProperty(this.selecaoFuncionariosControl, null);
             this.selecaoFuncionariosControl.ExibirContextMenuDemitidos = false;
             this.selecaoFuncionariosControl.Funcionarios = null;
@@ -354,8 +354,8 @@ namespace FPReaSal
             // labelCodigo
             // 
             this.labelCodigo.AutoSize = true;
-            this.formDataBinderColetivo.SetBindActions(this.labelCodigo, ELDETEC.Windows.Forms.DataBindActions.NoAction);
-            this.formDataBinderColetivo.SetBindFormat(this.labelCodigo, ELDETEC.Windows.Forms.DataBindFormat.None);
+            this.formDataBinderColetivo.SetBindActions(this.labelCodigo, WK.Windows.Forms.DataBindActions.NoAction);
+            this.formDataBinderColetivo.SetBindFormat(this.labelCodigo, WK.Windows.Forms.DataBindFormat.None);
             this.formDataBinderColetivo.SetBindProperty(this.labelCodigo, null);
             this.labelCodigo.Location = new System.Drawing.Point(9, 34);
             this.labelCodigo.Name = "labelCodigo";
@@ -365,8 +365,8 @@ namespace FPReaSal
             // 
             // codigoTextBox
             // 
-            this.formDataBinderColetivo.SetBindActions(this.codigoTextBox, ELDETEC.Windows.Forms.DataBindActions.All);
-            this.formDataBinderColetivo.SetBindFormat(this.codigoTextBox, ELDETEC.Windows.Forms.DataBindFormat.None);
+            this.formDataBinderColetivo.SetBindActions(this.codigoTextBox, WK.Windows.Forms.DataBindActions.All);
+            this.formDataBinderColetivo.SetBindFormat(this.codigoTextBox, WK.Windows.Forms.DataBindFormat.None);
             this.formDataBinderColetivo.SetBindProperty(this.codigoTextBox, "Codigo");
             this.codigoTextBox.Location = new System.Drawing.Point(72, 26);
             this.codigoTextBox.Mascara = "####-######";
@@ -384,8 +384,8 @@ namespace FPReaSal
             // 
             this.complementoHistoricoTextBox.Anchor = ((System.Windows.Forms.AnchorStyles)(((System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Left)
             | System.Windows.Forms.AnchorStyles.Right)));
-            this.formDataBinderColetivo.SetBindActions(this.complementoHistoricoTextBox, ELDETEC.Windows.Forms.DataBindActions.All);
-            this.formDataBinderColetivo.SetBindFormat(this.complementoHistoricoTextBox, ELDETEC.Windows.Forms.DataBindFormat.None);
+            this.formDataBinderColetivo.SetBindActions(this.complementoHistoricoTextBox, WK.Windows.Forms.DataBindActions.All);
+            this.formDataBinderColetivo.SetBindFormat(this.complementoHistoricoTextBox, WK.Windows.Forms.DataBindFormat.None);
             this.formDataBinderColetivo.SetBindProperty(this.complementoHistoricoTextBox, "ComplementoHistorico");
             this.complementoHistoricoTextBox.Location = new System.Drawing.Point(196, 370);
             this.complementoHistoricoTextBox.MascaraComplemento = "*";
@@ -399,8 +399,8 @@ namespace FPReaSal
             this.tipoSalarioComboBox.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Left)));
             this.tipoSalarioComboBox.AutoCompleteMode = System.Windows.Forms.AutoCompleteMode.Append;
             this.tipoSalarioComboBox.AutoCompleteSource = System.Windows.Forms.AutoCompleteSource.ListItems;
-            this.formDataBinderColetivo.SetBindActions(this.tipoSalarioComboBox, ELDETEC.Windows.Forms.DataBindActions.NoAction);
-            this.formDataBinderColetivo.SetBindFormat(this.tipoSalarioComboBox, ELDETEC.Windows.Forms.DataBindFormat.None);
+            this.formDataBinderColetivo.SetBindActions(this.tipoSalarioComboBox, WK.Windows.Forms.DataBindActions.NoAction);
+            this.formDataBinderColetivo.SetBindFormat(this.tipoSalarioComboBox, WK.Windows.Forms.DataBindFormat.None);
             this.formDataBinderColetivo.SetBindProperty(this.tipoSalarioComboBox, "TipoSalario");
             this.tipoSalarioComboBox.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
             this.tipoSalarioComboBox.Filtro = new string[] {
@@ -419,8 +419,8 @@ namespace FPReaSal
             // 
             this.labelTipoSalario.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Left)));
             this.labelTipoSalario.AutoSize = true;
-            this.formDataBinderColetivo.SetBindActions(this.labelTipoSalario, ELDETEC.Windows.Forms.DataBindActions.NoAction);
-            this.formDataBinderColetivo.SetBindFormat(this.labelTipoSalario, ELDETEC.Windows.Forms.DataBindFormat.None);
+            this.formDataBinderColetivo.SetBindActions(this.labelTipoSalario, WK.Windows.Forms.DataBindActions.NoAction);
+            this.formDataBinderColetivo.SetBindFormat(this.labelTipoSalario, WK.Windows.Forms.DataBindFormat.None);
             this.formDataBinderColetivo.SetBindProperty(this.labelTipoSalario, null);
             this.labelTipoSalario.Location = new System.Drawing.Point(3, 350);
             this.labelTipoSalario.Name = "labelTipoSalario";
@@ -432,8 +432,8 @@ namespace FPReaSal
             // 
             this.aplicarArredondamentoCheckBox.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Left)));
             this.aplicarArredondamentoCheckBox.AutoSize = true;
-            this.formDataBinderColetivo.SetBindActions(this.aplicarArredondamentoCheckBox, ELDETEC.Windows.Forms.DataBindActions.NoAction);
-            this.formDataBinderColetivo.SetBindFormat(this.aplicarArredondamentoCheckBox, ELDETEC.Windows.Forms.DataBindFormat.None);
+            this.formDataBinderColetivo.SetBindActions(this.aplicarArredondamentoCheckBox, WK.Windows.Forms.DataBindActions.NoAction);
+            this.formDataBinderColetivo.SetBindFormat(this.aplicarArredondamentoCheckBox, WK.Windows.Forms.DataBindFormat.None);
             this.formDataBinderColetivo.SetBindProperty(this.aplicarArredondamentoCheckBox, null);
             this.aplicarArredondamentoCheckBox.Location = new System.Drawing.Point(7, 395);
             this.aplicarArredondamentoCheckBox.Name = "aplicarArredondamentoCheckBox";
@@ -446,8 +446,8 @@ namespace FPReaSal
             // 
             this.manterPisoCheckBox.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Left)));
             this.manterPisoCheckBox.AutoSize = true;
-            this.formDataBinderColetivo.SetBindActions(this.manterPisoCheckBox, ELDETEC.Windows.Forms.DataBindActions.NoAction);
-            this.formDataBinderColetivo.SetBindFormat(this.manterPisoCheckBox, ELDETEC.Windows.Forms.DataBindFormat.None);
+            this.formDataBinderColetivo.SetBindActions(this.manterPisoCheckBox, WK.Windows.Forms.DataBindActions.NoAction);
+            this.formDataBinderColetivo.SetBindFormat(this.manterPisoCheckBox, WK.Windows.Forms.DataBindFormat.None);
             this.formDataBinderColetivo.SetBindProperty(this.manterPisoCheckBox, null);
             this.manterPisoCheckBox.Location = new System.Drawing.Point(7, 416);
             this.manterPisoCheckBox.Name = "manterPisoCheckBox";
@@ -460,8 +460,8 @@ namespace FPReaSal
             // 
             this.label1.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Left)));
             this.label1.AutoSize = true;
-            this.formDataBinderColetivo.SetBindActions(this.label1, ELDETEC.Windows.Forms.DataBindActions.NoAction);
-            this.formDataBinderColetivo.SetBindFormat(this.label1, ELDETEC.Windows.Forms.DataBindFormat.None);
+            this.formDataBinderColetivo.SetBindActions(this.label1, WK.Windows.Forms.DataBindActions.NoAction);
+            this.formDataBinderColetivo.SetBindFormat(this.label1, WK.Windows.Forms.DataBindFormat.None);
             this.formDataBinderColetivo.SetBindProperty(this.label1, null);
             this.label1.Location = new System.Drawing.Point(216, 324);
             this.label1.Name = "label1";
@@ -474,8 +474,8 @@ namespace FPReaSal
             this.motivoReajusteComboBox.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Left)));
             this.motivoReajusteComboBox.AutoCompleteMode = System.Windows.Forms.AutoCompleteMode.Append;
             this.motivoReajusteComboBox.AutoCompleteSource = System.Windows.Forms.AutoCompleteSource.ListItems;
-            this.formDataBinderColetivo.SetBindActions(this.motivoReajusteComboBox, ELDETEC.Windows.Forms.DataBindActions.NoAction);
-            this.formDataBinderColetivo.SetBindFormat(this.motivoReajusteComboBox, ELDETEC.Windows.Forms.DataBindFormat.None);
+            this.formDataBinderColetivo.SetBindActions(this.motivoReajusteComboBox, WK.Windows.Forms.DataBindActions.NoAction);
+            this.formDataBinderColetivo.SetBindFormat(this.motivoReajusteComboBox, WK.Windows.Forms.DataBindFormat.None);
             this.formDataBinderColetivo.SetBindProperty(this.motivoReajusteComboBox, "MotivoReajuste");
             this.motivoReajusteComboBox.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
             this.motivoReajusteComboBox.Filtro = new string[0];
@@ -487,7 +487,7 @@ namespace FPReaSal
             // 
             // formValidatorColetivo
             // 
-            this.formValidatorColetivo.Validators.AddRange(new ELDETEC.Windows.Forms.Validators.BaseValidator[] {
+            this.formValidatorColetivo.Validators.AddRange(new WK.Windows.Forms.Validators.BaseValidator[] {
             this.requiredDataAlteracaoValidator,
             this.customValorReajusteValidator,
             this.compareValidatorMotivoReajuste,
@@ -510,7 +510,7 @@ namespace FPReaSal
             this.customValorReajusteValidator.CustomMessage = false;
             this.customValorReajusteValidator.Enabled = true;
             this.customValorReajusteValidator.ErrorMessage = null;
-            this.customValorReajusteValidator.CustomValidation += new ELDETEC.Windows.Forms.Validators.CustomValidationEventHandler(this.customValidatorValor_CustomValidation);
+            this.customValorReajusteValidator.CustomValidation += new WK.Windows.Forms.Validators.CustomValidationEventHandler(this.customValidatorValor_CustomValidation);
             // 
             // compareValidatorMotivoReajuste
             // 
@@ -533,7 +533,7 @@ namespace FPReaSal
             this.reajusteNaMesmaDataCustomValidator.CustomMessage = false;
             this.reajusteNaMesmaDataCustomValidator.Enabled = true;
             this.reajusteNaMesmaDataCustomValidator.ErrorMessage = null;
-            this.reajusteNaMesmaDataCustomValidator.CustomValidation += new ELDETEC.Windows.Forms.Validators.CustomValidationEventHandler(this.reajusteNaMesmaDataCustomValidator_CustomValidation);
+            this.reajusteNaMesmaDataCustomValidator.CustomValidation += new WK.Windows.Forms.Validators.CustomValidationEventHandler(this.reajusteNaMesmaDataCustomValidator_CustomValidation);
             // 
             // empregadoComissionadoCustomValidator
             // 
@@ -548,7 +548,7 @@ namespace FPReaSal
             this.dataAlteracaoCustomValidator.CustomMessage = false;
             this.dataAlteracaoCustomValidator.Enabled = true;
             this.dataAlteracaoCustomValidator.ErrorMessage = null;
-            this.dataAlteracaoCustomValidator.CustomValidation += new ELDETEC.Windows.Forms.Validators.CustomValidationEventHandler(this.dataAlteracaoCustomValidator_CustomValidation);
+            this.dataAlteracaoCustomValidator.CustomValidation += new WK.Windows.Forms.Validators.CustomValidationEventHandler(this.dataAlteracaoCustomValidator_CustomValidation);
             // 
             // funcionariosSelecionadosFiliaisInativascustomValidator
             // 
@@ -589,8 +589,8 @@ namespace FPReaSal
             // 
             // ColetivoUserControl
             // 
-            this.formDataBinderColetivo.SetBindActions(this, ELDETEC.Windows.Forms.DataBindActions.NoAction);
-            this.formDataBinderColetivo.SetBindFormat(this, ELDETEC.Windows.Forms.DataBindFormat.None);
+            this.formDataBinderColetivo.SetBindActions(this, WK.Windows.Forms.DataBindActions.NoAction);
+            this.formDataBinderColetivo.SetBindFormat(this, WK.Windows.Forms.DataBindFormat.None);
             this.formDataBinderColetivo.SetBindProperty(this, null);
             this.Controls.Add(this.panelColetivo);
             this.Controls.Add(this.splitterHorz);
@@ -611,23 +611,23 @@ namespace FPReaSal
         #endregion
 
         private ELDETEC.Radar.Windows.RadarDataTreeView dataTreeView;
-        private ELDETEC.Windows.Forms.FormDataBinder formDataBinderColetivo;
-        private ELDETEC.Windows.Forms.Validators.FormValidator formValidatorColetivo;
-        private ELDETEC.Windows.Forms.Validators.RequiredFieldValidator requiredDataAlteracaoValidator;
-        private ELDETEC.Windows.Forms.Validators.RequiredFieldValidator requiredFuncionarioValidator;
-        private ELDETEC.Windows.Forms.Validators.CustomValidator customValorReajusteValidator;
-        private ELDETEC.Windows.Forms.WKSplitter splitterVert;
-        private ELDETEC.Windows.Forms.WKGrid wkGridReajuste;
-        private ELDETEC.Windows.Forms.WKGridColumn codigoGridColumn;
-        private ELDETEC.Windows.Forms.WKGridColumn dataAlteracaoGridColumn;
-        private ELDETEC.Windows.Forms.WKGridColumn valorGridColumn;
-        private ELDETEC.Windows.Forms.WKGridColumn historicoGridColumn;
-        private ELDETEC.Windows.Forms.WKSplitter splitterHorz;
+        private WK.Windows.Forms.FormDataBinder formDataBinderColetivo;
+        private WK.Windows.Forms.Validators.FormValidator formValidatorColetivo;
+        private WK.Windows.Forms.Validators.RequiredFieldValidator requiredDataAlteracaoValidator;
+        private WK.Windows.Forms.Validators.RequiredFieldValidator requiredFuncionarioValidator;
+        private WK.Windows.Forms.Validators.CustomValidator customValorReajusteValidator;
+        private WK.Windows.Forms.WKSplitter splitterVert;
+        private WK.Windows.Forms.WKGrid wkGridReajuste;
+        private WK.Windows.Forms.WKGridColumn codigoGridColumn;
+        private WK.Windows.Forms.WKGridColumn dataAlteracaoGridColumn;
+        private WK.Windows.Forms.WKGridColumn valorGridColumn;
+        private WK.Windows.Forms.WKGridColumn historicoGridColumn;
+        private WK.Windows.Forms.WKSplitter splitterHorz;
         private System.Windows.Forms.Panel panelColetivo;
         private System.Windows.Forms.Label acaoLabel;
         private ELDETEC.Radar.Windows.HistoricoTextBox historicoTextBox;
-        private ELDETEC.Windows.Forms.WKValorTextBox valorTextBox;
-        private ELDETEC.Windows.Forms.DataTextBox dataAlteracaoTextBox;
+        private WK.Windows.Forms.WKValorTextBox valorTextBox;
+        private WK.Windows.Forms.DataTextBox dataAlteracaoTextBox;
         private System.Windows.Forms.Label labelHistorico;
         private System.Windows.Forms.Label labelValor;
         private System.Windows.Forms.Label labelDataAlteracao;
@@ -637,23 +637,23 @@ namespace FPReaSal
         private ELDETEC.Radar.Windows.SelecaoFuncionariosControl selecaoFuncionariosControl;
         private System.Windows.Forms.Label labelCodigo;
         private ELDETEC.Radar.Windows.MascaraTextBox codigoTextBox;
-        private ELDETEC.Windows.Forms.ComplementoTextBox complementoHistoricoTextBox;
-        private ELDETEC.Windows.Forms.Validators.CustomValidator reajusteNaMesmaDataCustomValidator;
+        private WK.Windows.Forms.ComplementoTextBox complementoHistoricoTextBox;
+        private WK.Windows.Forms.Validators.CustomValidator reajusteNaMesmaDataCustomValidator;
         private ELDETEC.Radar.Windows.TipoSalarioComboBox tipoSalarioComboBox;
         private System.Windows.Forms.Label labelTipoSalario;
-        private ELDETEC.Windows.Forms.Validators.CustomValidator empregadoComissionadoCustomValidator;
-        private ELDETEC.Windows.Forms.Validators.CustomValidator dataAlteracaoCustomValidator;
+        private WK.Windows.Forms.Validators.CustomValidator empregadoComissionadoCustomValidator;
+        private WK.Windows.Forms.Validators.CustomValidator dataAlteracaoCustomValidator;
         private System.Windows.Forms.CheckBox aplicarArredondamentoCheckBox;
         protected System.Windows.Forms.CheckBox manterPisoCheckBox;
-        private ELDETEC.Windows.Forms.WKGridColumn tipoGridColumn;
-        private ELDETEC.Windows.Forms.WKGridColumn pisoSalarialGridColumn;
-        private ELDETEC.Windows.Forms.WKGridColumn aplicarArredondamentoGridColumn;
-        private ELDETEC.Windows.Forms.WKGridColumn tipoSalarioGridColumn;
-        private ELDETEC.Windows.Forms.WKGridColumn DataBaseGridColumn;
-        private ELDETEC.Windows.Forms.Validators.CustomValidator funcionariosSelecionadosFiliaisInativascustomValidator;
+        private WK.Windows.Forms.WKGridColumn tipoGridColumn;
+        private WK.Windows.Forms.WKGridColumn pisoSalarialGridColumn;
+        private WK.Windows.Forms.WKGridColumn aplicarArredondamentoGridColumn;
+        private WK.Windows.Forms.WKGridColumn tipoSalarioGridColumn;
+        private WK.Windows.Forms.WKGridColumn DataBaseGridColumn;
+        private WK.Windows.Forms.Validators.CustomValidator funcionariosSelecionadosFiliaisInativascustomValidator;
         private System.Windows.Forms.Label label1;
         private ELDETEC.Radar.Windows.MotivoReajusteComboBox motivoReajusteComboBox;
-        private ELDETEC.Windows.Forms.Validators.CompareValidator compareValidatorMotivoReajuste;
-        private ELDETEC.Windows.Forms.WKGridColumn motivoGridColumn;
+        private WK.Windows.Forms.Validators.CompareValidator compareValidatorMotivoReajuste;
+        private WK.Windows.Forms.WKGridColumn motivoGridColumn;
     }
 }

@@ -2,16 +2,16 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using System.Windows.Forms;
-using ELDETEC;
-using ELDETEC.Windows;
+using WK;
+using WK.Windows;
 using ELDETEC.Radar;
 using ELDETEC.Radar.Folha;
 using ELDETEC.Radar.Folha.Configurations;
 using ELDETEC.Radar.Folha.Objetos;
 using ELDETEC.Radar.Objetos;
-using ELDETEC.Windows.Forms;
-using ELDETEC.Windows.Filtro;
-using ELDETEC.Windows.Filtro.Objetos;
+using WK.Windows.Forms;
+using WK.Windows.Filtro;
+using WK.Windows.Filtro.Objetos;
 
 namespace FPReaSal
 {
@@ -376,7 +376,7 @@ namespace FPReaSal
             manterPisoCheckBox.Checked = false;
             historicoTextBox.Text = "";
             complementoHistoricoTextBox.MascaraComplemento = "";
-            motivoReajusteComboBox.MotivoReajusteSelecionado = MotivoReajuste.Nenhum;
+            motivoReajusteComboBox.MotivoReajusteSelecionado = TipoMotivoReajuste.Nenhum;
             selecaoFuncionariosControl.Seleciona(new FuncionarioFiltro(), false);
         }
 
@@ -411,7 +411,7 @@ namespace FPReaSal
                         }
                         else
                         {
-                            e.Style.Text = StringHelper.FormatDecimalToString(reajuste.ValorReajuste, reajuste.TipoReajuste == TipoValor.percentual ? (ushort)4 : (ushort)2);
+                            e.Style.Text = StringHelper.FormatDecimalToString(reajuste.ValorReajuste, reajuste.TipoReajuste == TipoValor.Percentual ? (ushort)4 : (ushort)2);
                         }
                     }
                 }
@@ -494,7 +494,7 @@ namespace FPReaSal
 
             if (textBox != null)
             {
-                if (textBox.TipoValor == TipoValor.valor)
+                if (textBox.TipoValor == TipoValor.Decimal)
                 {
                     if (Conversao.ParaDecimal(textBox.Text) == 0)
                     {
@@ -512,7 +512,7 @@ namespace FPReaSal
             return true;
         }
 
-        private void customValidatorValor_CustomValidation(object sender, ELDETEC.Windows.Forms.Validators.CustomValidationEventArgs e)
+        private void customValidatorValor_CustomValidation(object sender, WK.Windows.Forms.Validators.CustomValidationEventArgs e)
         {
             string mensagem;
             e.IsValid = ValidaCampoValor(sender, out mensagem);
@@ -607,7 +607,7 @@ namespace FPReaSal
             return true;
         }
 
-        private void reajusteNaMesmaDataCustomValidator_CustomValidation(object sender, ELDETEC.Windows.Forms.Validators.CustomValidationEventArgs e)
+        private void reajusteNaMesmaDataCustomValidator_CustomValidation(object sender, WK.Windows.Forms.Validators.CustomValidationEventArgs e)
         {
             string mensagem;
             e.IsValid = ValidaReajuste(out mensagem);
@@ -618,7 +618,7 @@ namespace FPReaSal
         {
             // A percentage allows 4 integer digits and 4 decimals, so any value of 10000 or more
             // cannot fit and is reset to zero; an amount allows 14 integer digits and 2 decimals.
-            if (valorTextBox.TipoValor == TipoValor.percentual)
+            if (valorTextBox.TipoValor == TipoValor.Percentual)
             {
                 valorTextBox.MaximoInteiros = 4;
                 valorTextBox.CasasDecimais = 4;
@@ -750,7 +750,7 @@ namespace FPReaSal
             }
         }
 
-        private void dataAlteracaoCustomValidator_CustomValidation(object sender, ELDETEC.Windows.Forms.Validators.CustomValidationEventArgs e)
+        private void dataAlteracaoCustomValidator_CustomValidation(object sender, WK.Windows.Forms.Validators.CustomValidationEventArgs e)
         {
             e.IsValid = true;
 

@@ -1,6 +1,6 @@
 using System;
-using ELDETEC.Remoting;
-using ELDETEC.Windows.Forms;
+using WK.Remoting;
+using WK.Windows.Forms;
 
 namespace FPReaSal
 {

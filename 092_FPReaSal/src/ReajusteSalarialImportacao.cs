@@ -1,4 +1,5 @@
 using ELDETEC.Radar.Objetos;
+using ELDETEC.Radar.Folha.Objetos;
 
 namespace FPReaSal
 {

@@ -806,7 +806,7 @@ namespace FPCalc
 
 		public SolsaZo.EMovimentosDMCNet GetMovimento()
 		{
-            return SolsaZo.EMovimentosDMCNet.eSocialCalculosFolha;
+            return SolsaZo.EMovimentosDMCNet.MOVIMENTO_FOLHA_CALCULOS_EFETUAR_CALCULOS;
 		}
 
 		public WK.ChaveComposta GetChave()

@@ -1658,7 +1658,7 @@ namespace FPCmpINSS
             {
                 switch (e.Acao)
                 {
-                    case TipoAcaoItensEditor.Entrada:
+                    case TipoAcaoItensEditor.Editar:
                         // A line with a GPS value comes from a contribution and cannot be altered
                         // or removed here.
                         Boolean CREditado = consumo.ValorGPS > 0;
@@ -1691,7 +1691,7 @@ namespace FPCmpINSS
                             }
                         }
                         break;
-                    case TipoAcaoItensEditor.Saida:
+                    case TipoAcaoItensEditor.LimparEdicao:
                         // Leaving a line copies the fields back into the object being edited,
                         // before any include or alter step reads it.
                         consumo.Competencia = this.competConsumoTextBox.Competencia;

@@ -10,6 +10,7 @@ using ELDETEC.Radar.Objetos;
 using WK.Remoting;
 using ELDETEC.Radar.Windows;
 using WK.Windows.Forms;
+using TipoProcessoLog = ELDETEC.Radar.Integracao.Radar.RadarLog.TipoProcessoLog;
 
 namespace FPFinanc
 {

@@ -1,4 +1,5 @@
 using ELDETEC.Radar;
+using ELDETEC.Radar.Biz;
 using ELDETEC.Radar.Folha.Biz;
 using WK.Importacao;
 using ELDETEC.Radar.Importacao;

@@ -6,14 +6,11 @@ namespace FPMultVinc
     using System.ComponentModel;
     using System.Drawing;
     using System.Windows.Forms;
-	using ELDETEC;
-	using ELDETEC.AppException;
-	using ELDETEC.util;
-	using ELDETEC.Configurations;
-    using ELDETEC.Windows;
-	using ELDETEC.Windows.Base;
-    using ELDETEC.Windows.Forms;
-    using ELDETEC.Windows.Forms.Validators;
+	using WK;
+	using WK.Configurations;
+    using WK.Windows;
+    using WK.Windows.Forms;
+    using WK.Windows.Forms.Validators;
 	using ELDETEC.Radar;
     using ELDETEC.Radar.Windows;
 	using ELDETEC.Radar.Objetos;
@@ -56,12 +53,12 @@ namespace FPMultVinc
 		private System.Windows.Forms.MenuItem menuItem2;
 		private System.Windows.Forms.MenuItem exibirConfigurarListaPlaceHolderMenuItem;
 		private System.Windows.Forms.MenuItem exibirConfigurarListaMenuItem;
-		private ELDETEC.Windows.Forms.FormDataBinder formDataBinder;
-		private ELDETEC.Windows.Forms.Validators.FormValidator formValidator;
+		private WK.Windows.Forms.FormDataBinder formDataBinder;
+		private WK.Windows.Forms.Validators.FormValidator formValidator;
 		private System.Windows.Forms.MenuItem editarExcluirMenuItem;
 		private System.Windows.Forms.MenuItem editarLimparMenuItem;
-		private ELDETEC.Windows.Forms.WKGrid wkGridVinculo;
-		private ELDETEC.Windows.Forms.WKSplitter wkSplitter;
+		private WK.Windows.Forms.WKGrid wkGridVinculo;
+		private WK.Windows.Forms.WKSplitter wkSplitter;
 		private System.Windows.Forms.Panel dataPanel;
 		private System.Windows.Forms.Button cancelarButton;
 		private System.Windows.Forms.Button okButton;
@@ -69,28 +66,28 @@ namespace FPMultVinc
 		private System.Windows.Forms.MenuItem exportacaoMenuItem;
 		private System.Windows.Forms.MenuItem importacaoMenuItem;
 		private System.Windows.Forms.MenuItem menuItem4;
-		private ELDETEC.Windows.Forms.Command importacaoEmpregadosCommand;
-		private ELDETEC.Windows.Forms.Command exportacaoEmpregadosCommand;
-		private ELDETEC.Windows.Forms.Command importacaoTerceirosCommand;
-		private ELDETEC.Windows.Forms.Command exportacaoTerceirosCommand;
-		private ELDETEC.Windows.Forms.WKGridColumn codigoColumn;
-		private ELDETEC.Windows.Forms.WKGridColumn nomeColumn;
+		private WK.Windows.Forms.Command importacaoEmpregadosCommand;
+		private WK.Windows.Forms.Command exportacaoEmpregadosCommand;
+		private WK.Windows.Forms.Command importacaoTerceirosCommand;
+		private WK.Windows.Forms.Command exportacaoTerceirosCommand;
+		private WK.Windows.Forms.WKGridColumn codigoColumn;
+		private WK.Windows.Forms.WKGridColumn nomeColumn;
 		private System.Windows.Forms.Label acaoLabel;
 		private System.Windows.Forms.ImageList imageList;
 		private System.Windows.Forms.ToolBarButton toolBarButtonTerceiro;
 		private System.Windows.Forms.ToolBarButton toolBarButtonFunc;
-		private ELDETEC.Windows.Forms.Command cadastroVinculoTerceiro;
-		private ELDETEC.Windows.Forms.Command cadastroVinculoFuncionario;
-		private ELDETEC.Windows.Forms.WKToolTipLabel labelDescricao;
+		private WK.Windows.Forms.Command cadastroVinculoTerceiro;
+		private WK.Windows.Forms.Command cadastroVinculoFuncionario;
+		private WK.Windows.Forms.WKToolTipLabel labelDescricao;
 		private System.Windows.Forms.Label terceiroLabel;
 		private ELDETEC.Radar.Windows.TerceiroTextBox terceiroTextBox;
 		private ELDETEC.Radar.Windows.FuncionarioTextBox funcionarioTextBox;
-		private ELDETEC.Windows.Forms.Validators.CustomValidator terceiroCustomValidator;
-		private ELDETEC.Windows.Forms.Validators.CustomValidator funcionarioCustomValidator;
+		private WK.Windows.Forms.Validators.CustomValidator terceiroCustomValidator;
+		private WK.Windows.Forms.Validators.CustomValidator funcionarioCustomValidator;
 		private System.Windows.Forms.MenuItem cadastrosMenuItem;
 		private System.Windows.Forms.MenuItem cadastroTerceiroMenuItem;
 		private System.Windows.Forms.MenuItem cadastroEmpregadoMenuItem;
-		private ELDETEC.Windows.Forms.WKTabControl multVincTabControl;
+		private WK.Windows.Forms.WKTabControl multVincTabControl;
 		private System.Windows.Forms.TabPage inssTabPage;
 		private System.Windows.Forms.TabPage irrfTabPage;
 		private System.Windows.Forms.MenuItem arquivoImportacaoEmpMenuItem;
@@ -98,7 +95,7 @@ namespace FPMultVinc
 		private System.Windows.Forms.MenuItem arquivoExportacaoEmpMenuItem;
 		private System.Windows.Forms.MenuItem arquivoExportacaoTerMenuItem;
 		private RecolhimentoUserControl recolhimentosINSSUserControl;
-		private ELDETEC.Windows.Forms.Validators.CustomValidator lancamentosCustomValidator;
+		private WK.Windows.Forms.Validators.CustomValidator lancamentosCustomValidator;
 		private System.Windows.Forms.TabPage outrasEmpresasTabPage;
 		private System.Windows.Forms.GroupBox groupBox1;
 		private RecolhimentoOutrasEmpresasUserControl recolhimentoBiroUserControl;
@@ -232,12 +229,12 @@ namespace FPMultVinc
             this.toolBarButtonFunc = new System.Windows.Forms.ToolBarButton();
             this.toolBarButtonTerceiro = new System.Windows.Forms.ToolBarButton();
             this.radarCommandList = new ELDETEC.Radar.Windows.RadarCommandList(this.components);
-            this.cadastroVinculoFuncionario = new ELDETEC.Windows.Forms.Command(this.components);
-            this.cadastroVinculoTerceiro = new ELDETEC.Windows.Forms.Command(this.components);
-            this.importacaoEmpregadosCommand = new ELDETEC.Windows.Forms.Command(this.components);
-            this.exportacaoEmpregadosCommand = new ELDETEC.Windows.Forms.Command(this.components);
-            this.importacaoTerceirosCommand = new ELDETEC.Windows.Forms.Command(this.components);
-            this.exportacaoTerceirosCommand = new ELDETEC.Windows.Forms.Command(this.components);
+            this.cadastroVinculoFuncionario = new WK.Windows.Forms.Command(this.components);
+            this.cadastroVinculoTerceiro = new WK.Windows.Forms.Command(this.components);
+            this.importacaoEmpregadosCommand = new WK.Windows.Forms.Command(this.components);
+            this.exportacaoEmpregadosCommand = new WK.Windows.Forms.Command(this.components);
+            this.importacaoTerceirosCommand = new WK.Windows.Forms.Command(this.components);
+            this.exportacaoTerceirosCommand = new WK.Windows.Forms.Command(this.components);
             this.radarStatusBar = new ELDETEC.Radar.Windows.RadarStatusBar();
             this.arquivoMenuItem = new System.Windows.Forms.MenuItem();
             this.arquivoAbrirEmpresaMenuItem = new System.Windows.Forms.MenuItem();
@@ -269,21 +266,21 @@ namespace FPMultVinc
             this.ajudaConteudoIndiceMenuItem = new System.Windows.Forms.MenuItem();
             this.separator5MenuItem = new System.Windows.Forms.MenuItem();
             this.ajudaSobreMenuItem = new System.Windows.Forms.MenuItem();
-            this.wkGridVinculo = new ELDETEC.Windows.Forms.WKGrid();
-            this.codigoColumn = new ELDETEC.Windows.Forms.WKGridColumn();
-            this.nomeColumn = new ELDETEC.Windows.Forms.WKGridColumn();
-            this.wkSplitter = new ELDETEC.Windows.Forms.WKSplitter();
+            this.wkGridVinculo = new WK.Windows.Forms.WKGrid();
+            this.codigoColumn = new WK.Windows.Forms.WKGridColumn();
+            this.nomeColumn = new WK.Windows.Forms.WKGridColumn();
+            this.wkSplitter = new WK.Windows.Forms.WKSplitter();
             this.cancelarButton = new System.Windows.Forms.Button();
             this.okButton = new System.Windows.Forms.Button();
             this.acaoLabel = new System.Windows.Forms.Label();
             this.funcionarioTextBox = new ELDETEC.Radar.Windows.FuncionarioTextBox();
-            this.labelDescricao = new ELDETEC.Windows.Forms.WKToolTipLabel(this.components);
+            this.labelDescricao = new WK.Windows.Forms.WKToolTipLabel(this.components);
             this.terceiroTextBox = new ELDETEC.Radar.Windows.TerceiroTextBox();
             this.terceiroLabel = new System.Windows.Forms.Label();
             this.cadastrosMenuItem = new System.Windows.Forms.MenuItem();
             this.cadastroEmpregadoMenuItem = new System.Windows.Forms.MenuItem();
             this.cadastroTerceiroMenuItem = new System.Windows.Forms.MenuItem();
-            this.multVincTabControl = new ELDETEC.Windows.Forms.WKTabControl();
+            this.multVincTabControl = new WK.Windows.Forms.WKTabControl();
             this.inssTabPage = new System.Windows.Forms.TabPage();
             this.recolhimentosINSSUserControl = new FPMultVinc.RecolhimentoUserControl();
             this.irrfTabPage = new System.Windows.Forms.TabPage();
@@ -292,11 +289,11 @@ namespace FPMultVinc
             this.groupBox1 = new System.Windows.Forms.GroupBox();
             this.recolhimentoBiroUserControl = new FPMultVinc.RecolhimentoOutrasEmpresasUserControl();
             this.mainMenu = new System.Windows.Forms.MainMenu(this.components);
-            this.formDataBinder = new ELDETEC.Windows.Forms.FormDataBinder();
-            this.formValidator = new ELDETEC.Windows.Forms.Validators.FormValidator();
-            this.terceiroCustomValidator = new ELDETEC.Windows.Forms.Validators.CustomValidator();
-            this.funcionarioCustomValidator = new ELDETEC.Windows.Forms.Validators.CustomValidator();
-            this.lancamentosCustomValidator = new ELDETEC.Windows.Forms.Validators.CustomValidator();
+            this.formDataBinder = new WK.Windows.Forms.FormDataBinder();
+            this.formValidator = new WK.Windows.Forms.Validators.FormValidator();
+            this.terceiroCustomValidator = new WK.Windows.Forms.Validators.CustomValidator();
+            this.funcionarioCustomValidator = new WK.Windows.Forms.Validators.CustomValidator();
+            this.lancamentosCustomValidator = new WK.Windows.Forms.Validators.CustomValidator();
             this.dataPanel = new System.Windows.Forms.Panel();
             this.imageList = new System.Windows.Forms.ImageList(this.components);
             ((System.ComponentModel.ISupportInitialize)(this.radarCommandList)).BeginInit();
@@ -312,8 +309,8 @@ namespace FPMultVinc
             // radarToolBar
             // 
             this.radarToolBar.Appearance = System.Windows.Forms.ToolBarAppearance.Flat;
-            this.formDataBinder.SetBindActions(this.radarToolBar, ELDETEC.Windows.Forms.DataBindActions.None);
-            this.formDataBinder.SetBindFormat(this.radarToolBar, ELDETEC.Windows.Forms.DataBindFormat.Normal);
+            this.formDataBinder.SetBindActions(this.radarToolBar, WK.Windows.Forms.DataBindActions.None);
+            this.formDataBinder.SetBindFormat(this.radarToolBar, WK.Windows.Forms.DataBindFormat.Normal);
             this.formDataBinder.SetBindProperty(this.radarToolBar, null);
             this.radarToolBar.Buttons.AddRange(new System.Windows.Forms.ToolBarButton[] {
             this.toolBarButtonFunc,
@@ -341,7 +338,7 @@ namespace FPMultVinc
             // 
             // radarCommandList
             // 
-            this.radarCommandList.Commands.AddRange(new ELDETEC.Windows.Forms.Command[] {
+            this.radarCommandList.Commands.AddRange(new WK.Windows.Forms.Command[] {
             this.importacaoEmpregadosCommand,
             this.exportacaoEmpregadosCommand,
             this.importacaoTerceirosCommand,
@@ -356,14 +353,14 @@ namespace FPMultVinc
             this.cadastroVinculoFuncionario.Description = null;
             this.cadastroVinculoFuncionario.UpdateOnly = false;
             this.cadastroVinculoFuncionario.CommandExecute += new System.EventHandler(this.exibirVinculoFuncionario_CommandExecute);
-            this.cadastroVinculoFuncionario.CommandUpdate += new ELDETEC.Windows.Forms.CommandUpdateEventHandler(this.exibirVinculoFuncionario_CommandUpdate);
+            this.cadastroVinculoFuncionario.CommandUpdate += new WK.Windows.Forms.CommandUpdateEventHandler(this.exibirVinculoFuncionario_CommandUpdate);
             // 
             // cadastroVinculoTerceiro
             // 
             this.cadastroVinculoTerceiro.Description = null;
             this.cadastroVinculoTerceiro.UpdateOnly = false;
             this.cadastroVinculoTerceiro.CommandExecute += new System.EventHandler(this.exibirVinculoTerceiro_CommandExecute);
-            this.cadastroVinculoTerceiro.CommandUpdate += new ELDETEC.Windows.Forms.CommandUpdateEventHandler(this.exibirVinculoTerceiro_CommandUpdate);
+            this.cadastroVinculoTerceiro.CommandUpdate += new WK.Windows.Forms.CommandUpdateEventHandler(this.exibirVinculoTerceiro_CommandUpdate);
             // 
             // importacaoEmpregadosCommand
             // 
@@ -391,8 +388,8 @@ namespace FPMultVinc
             // 
             // radarStatusBar
             // 
-            this.formDataBinder.SetBindActions(this.radarStatusBar, ELDETEC.Windows.Forms.DataBindActions.None);
-            this.formDataBinder.SetBindFormat(this.radarStatusBar, ELDETEC.Windows.Forms.DataBindFormat.Normal);
+            this.formDataBinder.SetBindActions(this.radarStatusBar, WK.Windows.Forms.DataBindActions.None);
+            this.formDataBinder.SetBindFormat(this.radarStatusBar, WK.Windows.Forms.DataBindFormat.Normal);
             this.formDataBinder.SetBindProperty(this.radarStatusBar, null);
             this.radarCommandList.SetCommand(this.radarStatusBar, null);
             this.radarStatusBar.ExibirFiltro = false;
@@ -620,10 +617,10 @@ namespace FPMultVinc
             // 
             // wkGridVinculo
             // 
-            this.formDataBinder.SetBindActions(this.wkGridVinculo, ELDETEC.Windows.Forms.DataBindActions.None);
-            this.formDataBinder.SetBindFormat(this.wkGridVinculo, ELDETEC.Windows.Forms.DataBindFormat.Normal);
+            this.formDataBinder.SetBindActions(this.wkGridVinculo, WK.Windows.Forms.DataBindActions.None);
+            this.formDataBinder.SetBindFormat(this.wkGridVinculo, WK.Windows.Forms.DataBindFormat.Normal);
             this.formDataBinder.SetBindProperty(this.wkGridVinculo, null);
-            this.wkGridVinculo.Columns.AddRange(new ELDETEC.Windows.Forms.WKGridColumn[] {
+            this.wkGridVinculo.Columns.AddRange(new WK.Windows.Forms.WKGridColumn[] {
             this.codigoColumn,
             this.nomeColumn});
             this.radarCommandList.SetCommand(this.wkGridVinculo, null);
@@ -632,7 +629,7 @@ namespace FPMultVinc
             this.wkGridVinculo.Name = "wkGridVinculo";
             this.wkGridVinculo.Size = new System.Drawing.Size(803, 122);
             this.wkGridVinculo.TabIndex = 3;
-            this.wkGridVinculo.LoadCellStyle += new ELDETEC.Windows.Forms.LoadCellStyleEventHandler(this.wkGridVinculo_LoadCellStyle);
+            this.wkGridVinculo.LoadCellStyle += new WK.Windows.Forms.LoadCellStyleEventHandler(this.wkGridVinculo_LoadCellStyle);
             // 
             // codigoColumn
             // 
@@ -648,8 +645,8 @@ namespace FPMultVinc
             // 
             // wkSplitter
             // 
-            this.formDataBinder.SetBindActions(this.wkSplitter, ELDETEC.Windows.Forms.DataBindActions.None);
-            this.formDataBinder.SetBindFormat(this.wkSplitter, ELDETEC.Windows.Forms.DataBindFormat.Normal);
+            this.formDataBinder.SetBindActions(this.wkSplitter, WK.Windows.Forms.DataBindActions.None);
+            this.formDataBinder.SetBindFormat(this.wkSplitter, WK.Windows.Forms.DataBindFormat.Normal);
             this.formDataBinder.SetBindProperty(this.wkSplitter, null);
             this.radarCommandList.SetCommand(this.wkSplitter, null);
             this.wkSplitter.Dock = System.Windows.Forms.DockStyle.Top;
@@ -662,8 +659,8 @@ namespace FPMultVinc
             // cancelarButton
             // 
             this.cancelarButton.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Right)));
-            this.formDataBinder.SetBindActions(this.cancelarButton, ELDETEC.Windows.Forms.DataBindActions.None);
-            this.formDataBinder.SetBindFormat(this.cancelarButton, ELDETEC.Windows.Forms.DataBindFormat.Normal);
+            this.formDataBinder.SetBindActions(this.cancelarButton, WK.Windows.Forms.DataBindActions.None);
+            this.formDataBinder.SetBindFormat(this.cancelarButton, WK.Windows.Forms.DataBindFormat.Normal);
             this.formDataBinder.SetBindProperty(this.cancelarButton, null);
             this.cancelarButton.CausesValidation = false;
             this.radarCommandList.SetCommand(this.cancelarButton, null);
@@ -678,8 +675,8 @@ namespace FPMultVinc
             // okButton
             // 
             this.okButton.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Right)));
-            this.formDataBinder.SetBindActions(this.okButton, ELDETEC.Windows.Forms.DataBindActions.None);
-            this.formDataBinder.SetBindFormat(this.okButton, ELDETEC.Windows.Forms.DataBindFormat.Normal);
+            this.formDataBinder.SetBindActions(this.okButton, WK.Windows.Forms.DataBindActions.None);
+            this.formDataBinder.SetBindFormat(this.okButton, WK.Windows.Forms.DataBindFormat.Normal);
             this.formDataBinder.SetBindProperty(this.okButton, null);
             this.radarCommandList.SetCommand(this.okButton, null);
             this.okButton.Location = new System.Drawing.Point(643, 330);
@@ -691,8 +688,8 @@ namespace FPMultVinc
             // 
             // acaoLabel
             // 
-            this.formDataBinder.SetBindActions(this.acaoLabel, ELDETEC.Windows.Forms.DataBindActions.None);
-            this.formDataBinder.SetBindFormat(this.acaoLabel, ELDETEC.Windows.Forms.DataBindFormat.Normal);
+            this.formDataBinder.SetBindActions(this.acaoLabel, WK.Windows.Forms.DataBindActions.None);
+            this.formDataBinder.SetBindFormat(this.acaoLabel, WK.Windows.Forms.DataBindFormat.Normal);
             this.formDataBinder.SetBindProperty(this.acaoLabel, null);
             this.radarCommandList.SetCommand(this.acaoLabel, null);
             this.acaoLabel.Location = new System.Drawing.Point(7, 8);
@@ -703,8 +700,8 @@ namespace FPMultVinc
             // 
             // funcionarioTextBox
             // 
-            this.formDataBinder.SetBindActions(this.funcionarioTextBox, ELDETEC.Windows.Forms.DataBindActions.None);
-            this.formDataBinder.SetBindFormat(this.funcionarioTextBox, ELDETEC.Windows.Forms.DataBindFormat.Normal);
+            this.formDataBinder.SetBindActions(this.funcionarioTextBox, WK.Windows.Forms.DataBindActions.Nenhum);
+            this.formDataBinder.SetBindFormat(this.funcionarioTextBox, WK.Windows.Forms.DataBindFormat.Normal);
             this.formDataBinder.SetBindProperty(this.funcionarioTextBox, "");
             this.radarCommandList.SetCommand(this.funcionarioTextBox, null);
             this.funcionarioTextBox.DescricaoLabel = this.labelDescricao;
@@ -721,8 +718,8 @@ namespace FPMultVinc
             this.labelDescricao.Anchor = ((System.Windows.Forms.AnchorStyles)(((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Left) 
             | System.Windows.Forms.AnchorStyles.Right)));
             this.labelDescricao.BackColor = System.Drawing.SystemColors.Control;
-            this.formDataBinder.SetBindActions(this.labelDescricao, ELDETEC.Windows.Forms.DataBindActions.None);
-            this.formDataBinder.SetBindFormat(this.labelDescricao, ELDETEC.Windows.Forms.DataBindFormat.Normal);
+            this.formDataBinder.SetBindActions(this.labelDescricao, WK.Windows.Forms.DataBindActions.None);
+            this.formDataBinder.SetBindFormat(this.labelDescricao, WK.Windows.Forms.DataBindFormat.Normal);
             this.formDataBinder.SetBindProperty(this.labelDescricao, null);
             this.radarCommandList.SetCommand(this.labelDescricao, null);
             this.labelDescricao.ForeColor = System.Drawing.SystemColors.ControlText;
@@ -733,8 +730,8 @@ namespace FPMultVinc
             // 
             // terceiroTextBox
             // 
-            this.formDataBinder.SetBindActions(this.terceiroTextBox, ELDETEC.Windows.Forms.DataBindActions.None);
-            this.formDataBinder.SetBindFormat(this.terceiroTextBox, ELDETEC.Windows.Forms.DataBindFormat.Normal);
+            this.formDataBinder.SetBindActions(this.terceiroTextBox, WK.Windows.Forms.DataBindActions.Nenhum);
+            this.formDataBinder.SetBindFormat(this.terceiroTextBox, WK.Windows.Forms.DataBindFormat.Normal);
             this.formDataBinder.SetBindProperty(this.terceiroTextBox, "");
             this.radarCommandList.SetCommand(this.terceiroTextBox, null);
             this.terceiroTextBox.GeneroMasculino = true;
@@ -747,8 +744,8 @@ namespace FPMultVinc
             // terceiroLabel
             // 
             this.terceiroLabel.AutoSize = true;
-            this.formDataBinder.SetBindActions(this.terceiroLabel, ELDETEC.Windows.Forms.DataBindActions.None);
-            this.formDataBinder.SetBindFormat(this.terceiroLabel, ELDETEC.Windows.Forms.DataBindFormat.Normal);
+            this.formDataBinder.SetBindActions(this.terceiroLabel, WK.Windows.Forms.DataBindActions.None);
+            this.formDataBinder.SetBindFormat(this.terceiroLabel, WK.Windows.Forms.DataBindFormat.Normal);
             this.formDataBinder.SetBindProperty(this.terceiroLabel, null);
             this.radarCommandList.SetCommand(this.terceiroLabel, null);
             this.terceiroLabel.Location = new System.Drawing.Point(14, 36);
@@ -784,8 +781,8 @@ namespace FPMultVinc
             this.multVincTabControl.Anchor = ((System.Windows.Forms.AnchorStyles)((((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Bottom) 
             | System.Windows.Forms.AnchorStyles.Left) 
             | System.Windows.Forms.AnchorStyles.Right)));
-            this.formDataBinder.SetBindActions(this.multVincTabControl, ELDETEC.Windows.Forms.DataBindActions.None);
-            this.formDataBinder.SetBindFormat(this.multVincTabControl, ELDETEC.Windows.Forms.DataBindFormat.Normal);
+            this.formDataBinder.SetBindActions(this.multVincTabControl, WK.Windows.Forms.DataBindActions.None);
+            this.formDataBinder.SetBindFormat(this.multVincTabControl, WK.Windows.Forms.DataBindFormat.Normal);
             this.formDataBinder.SetBindProperty(this.multVincTabControl, null);
             this.radarCommandList.SetCommand(this.multVincTabControl, null);
             this.multVincTabControl.Controls.Add(this.inssTabPage);
@@ -812,8 +809,8 @@ namespace FPMultVinc
             // 
             // recolhimentosINSSUserControl
             // 
-            this.formDataBinder.SetBindActions(this.recolhimentosINSSUserControl, ELDETEC.Windows.Forms.DataBindActions.None);
-            this.formDataBinder.SetBindFormat(this.recolhimentosINSSUserControl, ELDETEC.Windows.Forms.DataBindFormat.Normal);
+            this.formDataBinder.SetBindActions(this.recolhimentosINSSUserControl, WK.Windows.Forms.DataBindActions.None);
+            this.formDataBinder.SetBindFormat(this.recolhimentosINSSUserControl, WK.Windows.Forms.DataBindFormat.Normal);
             this.formDataBinder.SetBindProperty(this.recolhimentosINSSUserControl, null);
             this.radarCommandList.SetCommand(this.recolhimentosINSSUserControl, null);
             this.recolhimentosINSSUserControl.Dock = System.Windows.Forms.DockStyle.Fill;
@@ -835,8 +832,8 @@ namespace FPMultVinc
             // 
             // recolhimentosIRRFUserControl
             // 
-            this.formDataBinder.SetBindActions(this.recolhimentosIRRFUserControl, ELDETEC.Windows.Forms.DataBindActions.None);
-            this.formDataBinder.SetBindFormat(this.recolhimentosIRRFUserControl, ELDETEC.Windows.Forms.DataBindFormat.Normal);
+            this.formDataBinder.SetBindActions(this.recolhimentosIRRFUserControl, WK.Windows.Forms.DataBindActions.None);
+            this.formDataBinder.SetBindFormat(this.recolhimentosIRRFUserControl, WK.Windows.Forms.DataBindFormat.Normal);
             this.formDataBinder.SetBindProperty(this.recolhimentosIRRFUserControl, null);
             this.radarCommandList.SetCommand(this.recolhimentosIRRFUserControl, null);
             this.recolhimentosIRRFUserControl.Dock = System.Windows.Forms.DockStyle.Fill;
@@ -858,8 +855,8 @@ namespace FPMultVinc
             // 
             // groupBox1
             // 
-            this.formDataBinder.SetBindActions(this.groupBox1, ELDETEC.Windows.Forms.DataBindActions.None);
-            this.formDataBinder.SetBindFormat(this.groupBox1, ELDETEC.Windows.Forms.DataBindFormat.Normal);
+            this.formDataBinder.SetBindActions(this.groupBox1, WK.Windows.Forms.DataBindActions.None);
+            this.formDataBinder.SetBindFormat(this.groupBox1, WK.Windows.Forms.DataBindFormat.Normal);
             this.formDataBinder.SetBindProperty(this.groupBox1, null);
             this.radarCommandList.SetCommand(this.groupBox1, null);
             this.groupBox1.Controls.Add(this.recolhimentoBiroUserControl);
@@ -873,8 +870,8 @@ namespace FPMultVinc
             // 
             // recolhimentoBiroUserControl
             // 
-            this.formDataBinder.SetBindActions(this.recolhimentoBiroUserControl, ELDETEC.Windows.Forms.DataBindActions.None);
-            this.formDataBinder.SetBindFormat(this.recolhimentoBiroUserControl, ELDETEC.Windows.Forms.DataBindFormat.Normal);
+            this.formDataBinder.SetBindActions(this.recolhimentoBiroUserControl, WK.Windows.Forms.DataBindActions.None);
+            this.formDataBinder.SetBindFormat(this.recolhimentoBiroUserControl, WK.Windows.Forms.DataBindFormat.Normal);
             this.formDataBinder.SetBindProperty(this.recolhimentoBiroUserControl, null);
             this.radarCommandList.SetCommand(this.recolhimentoBiroUserControl, null);
             this.recolhimentoBiroUserControl.Dock = System.Windows.Forms.DockStyle.Fill;
@@ -895,7 +892,7 @@ namespace FPMultVinc
             // 
             // formValidator
             // 
-            this.formValidator.Validators.AddRange(new ELDETEC.Windows.Forms.Validators.BaseValidator[] {
+            this.formValidator.Validators.AddRange(new WK.Windows.Forms.Validators.BaseValidator[] {
             this.terceiroCustomValidator,
             this.funcionarioCustomValidator,
             this.lancamentosCustomValidator});
@@ -906,7 +903,7 @@ namespace FPMultVinc
             this.terceiroCustomValidator.CustomMessage = false;
             this.terceiroCustomValidator.Enabled = true;
             this.terceiroCustomValidator.ErrorMessage = "É necessário informar um Terceiro.";
-            this.terceiroCustomValidator.CustomValidation += new ELDETEC.Windows.Forms.Validators.CustomValidationEventHandler(this.terceiroCustomValidator_CustomValidation);
+            this.terceiroCustomValidator.CustomValidation += new WK.Windows.Forms.Validators.CustomValidationEventHandler(this.terceiroCustomValidator_CustomValidation);
             // 
             // funcionarioCustomValidator
             // 
@@ -914,7 +911,7 @@ namespace FPMultVinc
             this.funcionarioCustomValidator.CustomMessage = false;
             this.funcionarioCustomValidator.Enabled = true;
             this.funcionarioCustomValidator.ErrorMessage = "É necessário informar um empregado.";
-            this.funcionarioCustomValidator.CustomValidation += new ELDETEC.Windows.Forms.Validators.CustomValidationEventHandler(this.funcionarioCustomValidator_CustomValidation);
+            this.funcionarioCustomValidator.CustomValidation += new WK.Windows.Forms.Validators.CustomValidationEventHandler(this.funcionarioCustomValidator_CustomValidation);
             // 
             // lancamentosCustomValidator
             // 
@@ -922,7 +919,7 @@ namespace FPMultVinc
             this.lancamentosCustomValidator.CustomMessage = false;
             this.lancamentosCustomValidator.Enabled = true;
             this.lancamentosCustomValidator.ErrorMessage = "É necessário informar ao menos um lançamento para este vínculo";
-            this.lancamentosCustomValidator.CustomValidation += new ELDETEC.Windows.Forms.Validators.CustomValidationEventHandler(this.lancamentosCustomValidator_CustomValidation);
+            this.lancamentosCustomValidator.CustomValidation += new WK.Windows.Forms.Validators.CustomValidationEventHandler(this.lancamentosCustomValidator_CustomValidation);
             // 
             // dataPanel
             // 
@@ -952,8 +949,8 @@ namespace FPMultVinc
             // 
             // MainForm
             // 
-            this.formDataBinder.SetBindActions(this, ELDETEC.Windows.Forms.DataBindActions.None);
-            this.formDataBinder.SetBindFormat(this, ELDETEC.Windows.Forms.DataBindFormat.Normal);
+            this.formDataBinder.SetBindActions(this, WK.Windows.Forms.DataBindActions.None);
+            this.formDataBinder.SetBindFormat(this, WK.Windows.Forms.DataBindFormat.Normal);
             this.formDataBinder.SetBindProperty(this, null);
             this.ClientSize = new System.Drawing.Size(803, 536);
             this.radarCommandList.SetCommand(this, null);
@@ -1325,9 +1322,9 @@ namespace FPMultVinc
 			uint idVinc = 0;
 
 			if ( Editor.TipoVinculoAtual == TipoVinculo.Terceiro )
-				idVinc = Conversao.ParaUint(terceiroTextBox.IdRegistroSelecionado.ToString(), 0);
+				idVinc = Conversao.ParaUint(Convert.ToString(terceiroTextBox.IdRegistroSelecionado), 0);
 			else
-				idVinc = Conversao.ParaUint(funcionarioTextBox.IdRegistroSelecionado.ToString(), 0);
+				idVinc = Conversao.ParaUint(Convert.ToString(funcionarioTextBox.IdRegistroSelecionado), 0);
 
 			if ( idVinc != 0 )
 			{

@@ -4,15 +4,15 @@ using System.Linq;
 
 using System.Windows.Forms;
 
-using ELDETEC;
+using WK;
 using ELDETEC.Radar;
 using ELDETEC.Radar.Biz;
 using ELDETEC.Radar.Objetos;
 using ELDETEC.Radar.Folha.Biz;
 using ELDETEC.Radar.Folha.Objetos;
 using ELDETEC.Radar.Windows;
-using ELDETEC.Windows;
-using ELDETEC.Windows.Forms;
+using WK.Windows;
+using WK.Windows.Forms;
 
 namespace FPMultVinc
 {
@@ -204,7 +204,7 @@ namespace FPMultVinc
 
             // Blocks when any contribution starts on or before the locked month; for example, with
             // locking through 03/2024, a contribution starting 03/2024 blocks the deletion.
-            if (selecionado.GetRecolhimentos().Any(vinculo => vinculo.CompetenciaInicial <= new ELDETEC.Competencia(periodos.BloquearAte.DataFinal)))
+            if (selecionado.GetRecolhimentos().Any(vinculo => vinculo.CompetenciaInicial <= new WK.Competencia(periodos.BloquearAte.DataFinal)))
             {
                 MessageBox.Show($"Não é permitido excluir lançamentos com competência inicial menor ou igual ao mês/ano de bloqueio de lançamentos definido nas propriedades gerais ({periodos.BloquearAte}).",
                                 "Radar Folha", MessageBoxButtons.OK, MessageBoxIcon.Warning);

@@ -5,6 +5,7 @@ using System.Windows.Forms;
 using ELDETEC.Radar.Folha.Objetos;
 using ELDETEC.Radar.Biz;
 using System.ComponentModel;
+using WK;
 using WK.Windows.Forms.Validators;
 using WK.Windows.Forms;
 using ELDETEC.Radar.Objetos;
@@ -94,7 +95,7 @@ namespace FPMultVinc {
                     // Commit writes the form values into the item.
                     this.recolhimentoInicial = new RecolhimentoMultiplosVinculosEmpresaRadar(recolhimento);
                     break;
-                case TipoAcaoItensEditor.Commit:
+                case TipoAcaoItensEditor.LimparEdicao:
                     if (recolhimento != null) {
                         this.formDataBinder.Recupera(recolhimento);
                         // The company is stored by name from the combo, because the binder

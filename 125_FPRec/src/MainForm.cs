@@ -114,7 +114,7 @@ namespace FPRec
 		private RadioButton terceiroRadioButton;
 		private RadioButton filialRadioButton;
 		private CentroCustoTextBox centroCustoTextBox;
-		private ELDETEC.Radar.Folha.Windows.TerceiroTextBox terceiroTextBox;
+		private ELDETEC.Radar.Windows.TerceiroTextBox terceiroTextBox;
 		private WKGridColumn valorInssGridColumn;
 		private WK.Windows.Forms.Validators.CustomValidator dataEmissaCustomValidator;
 		private Label label10;
@@ -157,7 +157,7 @@ namespace FPRec
 			centroCustoTextBox.AdicionaTipoCentroCusto(TipoTerceiro.Setor);
 			centroCustoTextBox.AdicionaTipoCentroCusto(TipoTerceiro.Atividade);
 
-			terceiroTextBox.Filtro = new ELDETEC.Radar.Folha.Objetos.TerceiroFiltro() 
+			terceiroTextBox.Filtro = new ELDETEC.Radar.Objetos.TerceiroFiltro() 
 			{ 
 				TipoDadosTerceiro = ELDETEC.Radar.Folha.Objetos.TipoDadosTerceiro.PagamentoEmpregado, 
 				TipoTerceiro = ELDETEC.Radar.Objetos.TipoTerceiro.Beneficiario | ELDETEC.Radar.Objetos.TipoTerceiro.Empregado 
@@ -340,7 +340,7 @@ namespace FPRec
 			this.terceiroRadioButton = new System.Windows.Forms.RadioButton();
 			this.label8 = new System.Windows.Forms.Label();
 			this.centroCustoTextBox = new ELDETEC.Radar.Windows.CentroCustoTextBox();
-			this.terceiroTextBox = new ELDETEC.Radar.Folha.Windows.TerceiroTextBox();
+			this.terceiroTextBox = new ELDETEC.Radar.Windows.TerceiroTextBox();
 			this.valorBrutoNotaFiscalTextBox = new WK.Windows.Forms.WKValorTextBox();
 			this.dataNotaFiscalTextBox = new WK.Windows.Forms.DataTextBox();
 			this.dataTreeView = new ELDETEC.Radar.Windows.RadarDataTreeView();
@@ -2269,7 +2269,7 @@ namespace FPRec
 			filtroHelper.AdicionaCampo(x => x.IdTerceiro)
 						.ComDescricao("Terceiro: ")
 						.ComControl("rect_terc")
-                        .TerceiroSelecaoMultipla<TerceiroBase, ELDETEC.Radar.Folha.Windows.TerceiroTextBoxSelecaoMultipla>(
+                        .TerceiroSelecaoMultipla<TerceiroBase, ELDETEC.Radar.Windows.TerceiroTextBoxSelecaoMultipla>(
 							                            x => x.Id, terceiroTextBox.Filtro);
 
 			filtroHelper.AdicionaCampo(x => x.IdDocumento)

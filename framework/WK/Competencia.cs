@@ -4,7 +4,8 @@ using System.Globalization;
 namespace WK
 {
 	/// <summary>
-	/// Um mês de um ano ("MM/yyyy"), a unidade de lançamento da folha. MinValue é a competência
+	/// Um mês de um ano ("MM/yyyy"), a unidade de lançamento da folha; o mês 13 é o do 13º salário,
+	/// depois de dezembro (suas datas são as de dezembro). MinValue é a competência
 	/// vazia ("00/0000"). Uma classe imutável: os chamadores a comparam com null e a leem de Tag.
 	/// </summary>
 	public sealed class Competencia : IComparable, IComparable<Competencia>, IEquatable<Competencia>
@@ -16,7 +17,7 @@ namespace WK
 
 		public Competencia(int mes, int ano)
 		{
-			if (mes < 1 || mes > 12 || ano < 1 || ano > 9999)
+			if (mes < 1 || mes > 13 || ano < 1 || ano > 9999)
 				throw new ArgumentOutOfRangeException("mes", string.Format("Competência inválida: {0:00}/{1:0000}.", mes, ano));
 			this.mes = mes;
 			this.ano = ano;
@@ -55,13 +56,13 @@ namespace WK
 		/// <summary>O primeiro dia do mês (DateTime.MinValue para MinValue).</summary>
 		public DateTime DataInicial
 		{
-			get { return this == MinValue ? DateTime.MinValue : new DateTime(ano, mes, 1); }
+			get { return this == MinValue ? DateTime.MinValue : new DateTime(ano, Math.Min(mes, 12), 1); }
 		}
 
 		/// <summary>O último dia do mês (DateTime.MinValue para MinValue).</summary>
 		public DateTime DataFinal
 		{
-			get { return this == MinValue ? DateTime.MinValue : new DateTime(ano, mes, DateTime.DaysInMonth(ano, mes)); }
+			get { return this == MinValue ? DateTime.MinValue : new DateTime(ano, Math.Min(mes, 12), DateTime.DaysInMonth(ano, Math.Min(mes, 12))); }
 		}
 
 		/// <summary>

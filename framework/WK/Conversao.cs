@@ -1,5 +1,6 @@
 using System;
 using System.Globalization;
+using System.Linq;
 
 namespace WK
 {
@@ -22,6 +23,15 @@ namespace WK
 			if (valor != null && UInt32.TryParse(valor.Trim(), NumberStyles.Integer, CultureInfo.InvariantCulture, out resultado))
 				return resultado;
 			return 0;
+		}
+
+		/// <summary>O número do texto, ou o padrão quando o texto não é um.</summary>
+		public static uint ParaUint(string valor, uint padrao)
+		{
+			uint resultado;
+			if (valor != null && UInt32.TryParse(valor.Trim(), NumberStyles.Integer, CultureInfo.InvariantCulture, out resultado))
+				return resultado;
+			return padrao;
 		}
 
 		/// <summary>O número como uint (um valor numérico de outro tipo, convertido).</summary>
@@ -65,11 +75,14 @@ namespace WK
 			return data == DateTime.MinValue ? MesAno.MinValue : new MesAno(data);
 		}
 
-		/// <summary>"MM/yyyy"; MesAno.MinValue quando o texto não é um mês.</summary>
+		/// <summary>"MM/yyyy", or only digits "MMyy" (20yy) or "MMyyyy"; MesAno.MinValue quando o texto não é um mês.</summary>
 		public static MesAno ParaMesAno(string valor)
 		{
 			MesAno resultado;
-			return MesAno.TryParse(valor, out resultado) ? resultado : MesAno.MinValue;
+			string t = valor == null ? string.Empty : valor.Trim();
+			if ((t.Length == 4 || t.Length == 6) && t.All(char.IsDigit))
+				t = t.Substring(0, 2) + "/" + (t.Length == 4 ? "20" + t.Substring(2) : t.Substring(2));
+			return MesAno.TryParse(t, out resultado) ? resultado : MesAno.MinValue;
 		}
 
 		/// <summary>Uma data no formato curto; DateTime.MinValue quando o texto não é uma data.</summary>

@@ -43,6 +43,16 @@ namespace WK
 			return descricoes;
 		}
 
+		/// <summary>
+		/// Os valores da enumeração, cada um uma vez (o primeiro nome de um valor repetido), com
+		/// nome e descrição.
+		/// </summary>
+		public static ELDETEC.Radar.EnumDetalhes[] GetDetalhes(Type tipo)
+		{
+			return Enum.GetValues(tipo).Cast<Enum>().Distinct()
+				.Select(v => new ELDETEC.Radar.EnumDetalhes(v, Enum.GetName(tipo, v), GetDescricao(v))).ToArray();
+		}
+
 		public static string GetDescricao<T>(T valor) where T : struct
 		{
 			return GetDescricao((Enum)(object)valor);

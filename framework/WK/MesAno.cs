@@ -38,6 +38,12 @@ namespace WK
 			get { return ano; }
 		}
 
+		/// <summary>O mês de hoje (DateTimeHelper.Today).</summary>
+		public static MesAno Atual
+		{
+			get { return new MesAno(DateTimeHelper.Today); }
+		}
+
 		/// <summary>O primeiro dia do mês.</summary>
 		public DateTime DataInicial
 		{

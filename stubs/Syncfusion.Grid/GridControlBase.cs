@@ -78,9 +78,14 @@ namespace Syncfusion.Windows.Forms.Grid
 		/// <summary>Raised when a push button cell is clicked.</summary>
 		public event GridCellButtonClickedEventHandler CellButtonClicked;
 
+		/// <summary>Raised when a check box cell is clicked (rows and columns from 1); the handler changes its value.</summary>
+		public event GridCellClickEventHandler CheckBoxClick;
+
 		protected override void OnCellContentClick(DataGridViewCellEventArgs e)
 		{
 			base.OnCellContentClick(e);
+			if (e.RowIndex >= 0 && e.ColumnIndex >= 0 && Rows[e.RowIndex].Cells[e.ColumnIndex] is DataGridViewCheckBoxCell && CheckBoxClick != null)
+				CheckBoxClick(this, new GridCellClickEventArgs(e.RowIndex + 1, e.ColumnIndex + 1));
 			if (e.RowIndex >= 0 && e.ColumnIndex >= 0 && Rows[e.RowIndex].Cells[e.ColumnIndex] is DataGridViewButtonCell && CellButtonClicked != null)
 				CellButtonClicked(this, new GridCellButtonClickedEventArgs(e.RowIndex + 1, e.ColumnIndex + 1));
 		}

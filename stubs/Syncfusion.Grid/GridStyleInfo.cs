@@ -34,5 +34,8 @@ namespace Syncfusion.Windows.Forms.Grid
 		public GridCellAppearance CellAppearance { get; set; }
 
 		public string Description { get; set; }
+
+		/// <summary>The value of a cell whose CellType is "CheckBox" ("1": checked).</summary>
+		public object CellValue { get; set; }
 	}
 }

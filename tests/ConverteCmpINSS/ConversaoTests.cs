@@ -17,6 +17,8 @@ namespace Tests.ConverteCmpINSS
 		public void ConverteValoresQueCaem()
 		{
 			string arquivo = Path.Combine(Apoio.NovosDados(), "0001", "cmpINSS.xml");
+			// The sample company's compensations (FPCmpINSS) are in the layout of 5.6 already.
+			File.Delete(arquivo);
 			Conversor.Programa<global::ConverteCmpINSS.MainForm>(global::ConverteCmpINSS.MainForm.Main, janela =>
 			{
 				Assert.Empty(Conversor.Converte(janela, "converterCmpINSSMenuItem"));

@@ -65,5 +65,27 @@ namespace Tests.DFAfast
 				Assert.Single(arvore.Nodes[0].Nodes);
 			});
 		}
+
+		/// <summary>Job 10: started with -Func (as FPConInd starts it), -Per or -Day, the list shows that employee's leaves, or those of the period or the day.</summary>
+		[Fact]
+		public void ArgumentosPreSelecionam()
+		{
+			Apoio.NovosDados();
+			foreach (var caso in new[]
+			{
+				Tuple.Create("IdFuncionario", (object)2u, "", new uint[] { 2, 3 }),
+				Tuple.Create("DataInicial", (object)new DateTime(2026, 3, 1), "DataFinal", new uint[] { 2 }),
+				Tuple.Create("Data", (object)new DateTime(2026, 5, 5), "", new uint[] { 3 }),
+			})
+				Apoio.Programa(global::DFAfast.EntryPoint.Main, janela =>
+				{
+					var tipo = System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance;
+					janela.GetType().GetProperty(caso.Item1, tipo).SetValue(janela, caso.Item2);
+					if (caso.Item3 != "")
+						janela.GetType().GetProperty(caso.Item3, tipo).SetValue(janela, new DateTime(2026, 3, 31));
+					Apoio.AbreEmpresa(janela);
+					Assert.Equal(caso.Item4, Tela.Lista(janela));
+				});
+		}
 	}
 }

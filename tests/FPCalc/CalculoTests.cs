@@ -232,7 +232,7 @@ namespace Tests.FPCalc
 				});
 			});
 			XElement ocorrencia = XDocument.Load(Path.Combine(dados, "0001", "ocorrencias.xml")).Root.Elements().Single();
-			Assert.Equal(new[] { "1", "eSocialCalculosFolha", "11/2026-000001", "Valor divergente" },
+			Assert.Equal(new[] { "1", "MOVIMENTO_FOLHA_CALCULOS_EFETUAR_CALCULOS", "11/2026-000001", "Valor divergente" },
 				new[] { "usuario", "movimento", "chave", "descricao" }.Select(a => (string)ocorrencia.Attribute(a)));
 		}
 	}

@@ -1,3 +1,4 @@
+#if false // native glue (Module1, ATL.NativeRef): only LoginRW and the requests at the end are built
 using System;
 using System.Runtime.CompilerServices;
 using System.Runtime.InteropServices;
@@ -241,9 +242,11 @@ namespace ATL
         }
     }
 }
+#endif
 
 namespace MivaVan
 {
+#if false // native glue: NFCeMapper fills the contracts from native structs
     public partial class NFCeMapper
     {
         public static unsafe void CopiarDFAdiantamentoParaWCF(ref ValriNex.DFAdiantamento wcf, VALTANODadosDF_Adiantamento* dados)
@@ -359,6 +362,7 @@ namespace MivaVan
             CopiarNFCeItemParaWCF(ref wcf, (VALTANODadosCE_NFCeItem*)dadosItemProduto);
         }
     }
+#endif
 
     /// <summary>
     /// The credentials are sent in the JSON payloads below. Senha holds a password as a plain

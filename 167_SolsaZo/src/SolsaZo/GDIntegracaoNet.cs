@@ -1,4 +1,4 @@
-using ELDETEC;
+using WK;
 
 namespace SolsaZo
 {

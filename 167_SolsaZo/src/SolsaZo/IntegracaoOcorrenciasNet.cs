@@ -12,8 +12,7 @@ namespace SolsaZo
         MOVIMENTO_FOLHA_EMPREGADOS = 146,
         MOVIMENTO_FOLHA_CALCULOS_EFETUAR_CALCULOS = 147,
         MOVIMENTO_FOLHA_AFASTAMENTO = 148,
-        MOVIMENTO_FOLHA_RESCISAO_CALCULOS_INDIVIDUAL = 149,
-        eSocialCalculosFolha = 151
+        MOVIMENTO_FOLHA_RESCISAO_CALCULOS_INDIVIDUAL = 149
     }
 
     public interface IIntegracaoOcorrenciasNet : IBaseIntegracaoNet

@@ -1,5 +1,4 @@
 using SolsaZo;
-using SolsaZo.WKCriptografiaNet;
 using ELDETEC.Radar.Objetos;
 using ELDETEC;
 

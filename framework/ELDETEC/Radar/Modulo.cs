@@ -80,5 +80,14 @@ namespace ELDETEC.Radar
 		Empregado = REP + 1, // the employees' side of the payroll tax relief: sites left out of it (FPDeson)
 		PontoEletronico = REP + 40, // the module FPLinhaTransp starts under
 		Recarga = REP + 41, // the module FPLocalRecarga starts under
+		Folha_de_pagamento, // the module FPRat starts under
+		OrganizacionalPessoal, // the cost centre allocations' permissions (FPRat)
+		FolhaPagamentoRecebimento, // the module FPRec starts under
+		Remuneracao = REP + 60, // the changes to the system pay-item table (ElvoVan)
+		Generico, // the validators' messages of ElvoVan
+		Financ = REP + 80, // the payroll's integration with the finance system (FPFinanc)
+		BASEEMPRESAS, // the finance programs that FPFinanc starts (FNCCPA, FNCBCP, FNCTES)
+		SEGURANCA, // the module of FPFinanc's permission (FinanceiroFolha)
+		MultiplosVinculos = REP + 100, // the multiple employment links (FPMultVinc)
 	}
 }

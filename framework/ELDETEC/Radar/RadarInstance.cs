@@ -16,6 +16,12 @@ namespace ELDETEC.Radar
 
 		public static AbreEmpresaResult EmpresaAtual { get; private set; }
 
+		/// <summary>The branches the processes of the open company work on (none open: null).</summary>
+		public static ushort[] FiliaisAtivas
+		{
+			get { return EmpresaAtual == null ? null : EmpresaAtual.FiliaisAtivas; }
+		}
+
 		public static bool TemEmpresaAberta
 		{
 			get { return EmpresaAtual != null; }

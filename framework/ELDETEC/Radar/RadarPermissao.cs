@@ -78,5 +78,12 @@ namespace ELDETEC.Radar
 				usuario = usuarios.FirstOrDefault(u => (uint)u.Attribute("id") == grupo);
 			return usuario != null && usuario.Elements("permissao").Any(p => Mesma(p, permissao));
 		}
+	
+		/// <summary>The numbers of the payroll's functions that a window records as its process (Funcao).</summary>
+		public enum FuncoesRadarFolha : byte
+		{
+			/// <summary>The transport voucher entries (FPLancVT), individual and collective.</summary>
+			LancamentoVTColetivo = 1
+		}
 	}
 }

@@ -118,6 +118,19 @@ namespace ELDETEC.Radar
 		AvisosPrevios, // enter the notices of dismissal (FPAviso; Rescisao is enough to see them)
 		CTPS, // see the work-card annotations (FPCTPS)
 		Consistir, // check the accounting grids' entries (FPGrdCon opens for it alone)
-		IncluirExcluirGradeContabil // add and change the accounting grids (FPGrdCon)
+		IncluirExcluirGradeContabil, // add and change the accounting grids (FPGrdCon)
+		RateioInclusao, // (Modulo.OrganizacionalPessoal) the cost centre allocations (FPRat): any one opens the window
+		RateioAlteracao,
+		RateioExclusao,
+		RateioConsulta,
+		RateioImportacao,
+		RateioExportacao,
+		Compensacao, // the INSS compensations (FPCmpINSS)
+		ControleValeTransporte, // see the transport voucher entries (FPLancVT)
+		ControleValeTransporte_IncluirLancamentos, // add, change and delete them (either one opens the window)
+		TabelasDePercentuaisDeReajusteSalarial, // the salary adjustments, individual and collective (FPReaSal)
+		FinanceiroFolha, // (Modulo.SEGURANCA) the integration of the payroll with the finance system (FPFinanc)
+		FP_MultVinc, // the multiple employment links (FPMultVinc)
+		LancamentoReceita // (Modulo.FolhaDePagamento) the invoices received with INSS (FPRec)
 	}
 }

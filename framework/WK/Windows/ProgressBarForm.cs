@@ -52,6 +52,9 @@ namespace WK.Windows
 			}
 		}
 
+		/// <summary>The settings of the process shown (whether it runs in another process).</summary>
+		public ParametrosProgressBar ParametrosProgressBar { get; set; }
+
 		/// <summary>Raised when the user asks the process to stop.</summary>
 		public event System.EventHandler Abortou;
 

@@ -61,6 +61,13 @@ namespace ELDETEC.Radar.Biz
 			return PeriodoMovimentacaoBloqueioDataService.Instance.Le(Empresa);
 		}
 
+		/// <summary>The months of the company's movement period, which the date trees show.</summary>
+		public PeriodosEmpresarial GetPeriodosEmpresarial()
+		{
+			PeriodoMovimentacaoBloqueio periodo = LePeriodoMovimentacaoBloqueio();
+			return new PeriodosEmpresarial(periodo.InicioMovimentacao, periodo.TerminoMovimentacao);
+		}
+
 		/// <summary>A copy of the company's HR properties (the defaults when none were saved).</summary>
 		public static PropriedadesRH LePropriedadesRH(AbreEmpresaResult empresa)
 		{

@@ -155,6 +155,13 @@ namespace ELDETEC.Radar.Biz
 			VerificaBloqueio(calculo);
 		}
 
+		/// <summary>Os meses de movimentação da empresa, que as árvores de datas mostram.</summary>
+		public PeriodosEmpresarial GetPeriodosEmpresarial()
+		{
+			PeriodoMovimentacaoBloqueio periodo = LePeriodoMovimentacaoBloqueio();
+			return new PeriodosEmpresarial(periodo.InicioMovimentacao, periodo.TerminoMovimentacao);
+		}
+
 		private void VerificaBloqueio(Calculo calculo)
 		{
 			PeriodoMovimentacaoBloqueio periodo = LePeriodoMovimentacaoBloqueio();

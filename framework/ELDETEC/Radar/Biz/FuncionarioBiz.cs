@@ -36,6 +36,12 @@ namespace ELDETEC.Radar.Biz
 			return DataService.Busca(Empresa);
 		}
 
+		/// <summary>Os empregados que o filtro aceita.</summary>
+		public Funcionario[] Busca(FuncionarioFiltro filtro)
+		{
+			return Busca().Where(filtro.Atende).ToArray();
+		}
+
 		/// <summary>O empregado com o Id, ou null.</summary>
 		public Funcionario Le(uint id)
 		{

@@ -27,6 +27,20 @@ namespace ELDETEC.Radar.Biz
 			return id == 0 ? null : MediaEventoDataService.Instance.Le(Empresa, id);
 		}
 
+		/// <summary>
+		/// The record with the id, or null; without comHistoricos, a copy without its versions (the
+		/// code and description only are wanted).
+		/// </summary>
+		public MediaEvento Le(ushort id, bool comHistoricos)
+		{
+			MediaEvento media = Le(id);
+			if (media == null || comHistoricos)
+				return media;
+			MediaEvento copia = new MediaEvento(media);
+			copia.SetHistoricos(new HistoricoMedia[0]);
+			return copia;
+		}
+
 		/// <summary>The average with the code, or null.</summary>
 		public MediaEvento Existe(ushort codigo)
 		{

@@ -141,6 +141,44 @@ namespace ELDETEC.Radar.Data
 			{
 				evento.Id = (ushort)id;
 			}
+
+			internal Evento LeNo(XmlNode node)
+			{
+				return Le(node);
+			}
+
+			internal void GravaNo(XmlNode node, Evento evento)
+			{
+				Grava(node, evento);
+			}
+		}
+
+		/// <summary>The item of an &lt;evento&gt; element written as eventos.xml writes it.</summary>
+		internal static Evento LeEvento(XmlNode node)
+		{
+			return new EventoCacheAssistant().LeNo(node);
+		}
+
+		/// <summary>Writes the item into the element as eventos.xml writes it.</summary>
+		internal static void GravaEvento(XmlNode node, Evento evento)
+		{
+			new EventoCacheAssistant().GravaNo(node, evento);
+		}
+
+		/// <summary>
+		/// The items of a pay-item table file (&lt;eventos&gt; with an &lt;evento&gt; each, as
+		/// eventos.xml), read as they are in the file, without the cache.
+		/// </summary>
+		public List<Evento> LeTabela(string arquivo)
+		{
+			XmlDocument documento = new XmlDocument();
+			documento.Load(arquivo);
+			if (documento.DocumentElement == null || documento.DocumentElement.Name != "eventos")
+				throw new WK.WKException(string.Format("O arquivo {0} não é uma tabela de eventos.", arquivo));
+			List<Evento> eventos = new List<Evento>();
+			foreach (XmlNode node in documento.DocumentElement.SelectNodes("evento"))
+				eventos.Add(LeEvento(node));
+			return eventos;
 		}
 
 		private static EventoDataService instance;

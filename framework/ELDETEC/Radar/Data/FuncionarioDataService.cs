@@ -148,7 +148,8 @@ namespace ELDETEC.Radar.Data
 						Valor = XmlDeserializer.GetSafeDecimalAttribute(sal, "valor", 0),
 						TipoSalario = XmlDeserializer.GetSafeEnumAttribute(sal, "tipo", TipoSalario.Mensalista),
 						IdHistorico = XmlDeserializer.GetSafeUshortAttribute(sal, "historico"),
-						IdFaixa = XmlDeserializer.GetSafeUshortAttribute(sal, "faixa")
+						IdFaixa = XmlDeserializer.GetSafeUshortAttribute(sal, "faixa"),
+						CodigoReajusteSalarial = XmlDeserializer.GetSafeChaveCompostaAttribute(sal, "reajuste")
 					});
 				foreach (XmlNode d in folha.SelectNodes("dependente"))
 				{
@@ -210,6 +211,7 @@ namespace ELDETEC.Radar.Data
 					if (salario.TipoSalario != TipoSalario.Mensalista) XmlSerializer.UpdateAttribute(sal, "tipo", salario.TipoSalario);
 					if (salario.IdHistorico != 0) XmlSerializer.UpdateAttribute(sal, "historico", salario.IdHistorico);
 					if (salario.IdFaixa != 0) XmlSerializer.UpdateAttribute(sal, "faixa", salario.IdFaixa);
+					if (salario.CodigoReajusteSalarial != WK.ChaveComposta.MinValue) XmlSerializer.UpdateAttribute(sal, "reajuste", salario.CodigoReajusteSalarial.ToString());
 				}
 				foreach (Dependente dependente in info.Dependentes)
 				{

@@ -7,7 +7,7 @@ namespace ELDETEC.Radar.Data
 {
 	/// <summary>
 	/// Terceiros da empresa em terceiros.xml: &lt;terceiro id codigo nome treinamento tipoInscricao
-	/// inscricao transporte motorista&gt; (treinamento: Escola ou Instrutor); an operator of health plans has tipoPlanoSaude.
+	/// inscricao transporte motorista caracteristica&gt; (treinamento: Escola ou Instrutor); an operator of health plans has tipoPlanoSaude.
 	/// </summary>
 	public class TerceiroDataService : RadarBaseDataService
 	{
@@ -26,6 +26,7 @@ namespace ELDETEC.Radar.Data
 				terceiro.NumeroInscricao = XmlDeserializer.GetSafeAttribute(node, "inscricao", "");
 				terceiro.Transporte = XmlDeserializer.GetSafeBoolAttribute(node, "transporte");
 				terceiro.Motorista = XmlDeserializer.GetSafeBoolAttribute(node, "motorista");
+				terceiro.Caracteristica = XmlDeserializer.GetSafeEnumAttribute(node, "caracteristica", TipoTerceiro.Nenhum);
 				return terceiro;
 			}
 
@@ -41,6 +42,8 @@ namespace ELDETEC.Radar.Data
 					XmlSerializer.UpdateAttribute(node, "transporte", true);
 				if (terceiro.Motorista)
 					XmlSerializer.UpdateAttribute(node, "motorista", true);
+				if (terceiro.Caracteristica != TipoTerceiro.Nenhum)
+					XmlSerializer.UpdateAttribute(node, "caracteristica", terceiro.Caracteristica);
 			}
 
 			protected override bool EhInclusao(Terceiro terceiro)

@@ -20,6 +20,12 @@ namespace ELDETEC.Radar.Objetos
 		/// <summary>Which value of the pay item (IdEvento) the base takes.</summary>
 		public TipoValorEvento TipoValorEvento { get; set; }
 
+		/// <summary>The base is a pay item (IdEvento).</summary>
+		public bool EhEventoBase
+		{
+			get { return TipoBaseEvento == TipoBaseEvento.EVENTO; }
+		}
+
 		public BaseCalculoEvento()
 		{
 		}
@@ -30,6 +36,19 @@ namespace ELDETEC.Radar.Objetos
 			TipoOperacao = outra.TipoOperacao;
 			IdEvento = outra.IdEvento;
 			TipoValorEvento = outra.TipoValorEvento;
+		}
+
+		/// <summary>Two parts of a base are equal when they take the same value of the same thing the same way.</summary>
+		public override bool Equals(object obj)
+		{
+			BaseCalculoEvento outra = obj as BaseCalculoEvento;
+			return outra != null && outra.TipoBaseEvento == TipoBaseEvento && outra.IdEvento == IdEvento
+				&& outra.TipoOperacao == TipoOperacao && outra.TipoValorEvento == TipoValorEvento;
+		}
+
+		public override int GetHashCode()
+		{
+			return ((int)TipoBaseEvento * 397) ^ IdEvento;
 		}
 	}
 }

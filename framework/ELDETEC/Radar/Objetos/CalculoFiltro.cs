@@ -33,6 +33,9 @@ namespace ELDETEC.Radar.Objetos
 		/// <summary>Closed calculations too: CalculoDataService.Busca leaves them out otherwise.</summary>
 		public bool ConsiderarApurados { get; set; }
 
+		/// <summary>Only the calculations in this situation (null: any).</summary>
+		public TipoSituacaoCalculo? TipoSituacaoCalculo { get; set; }
+
 		private readonly List<uint> funcionarios = new List<uint>();
 
 		/// <summary>Only calculations that hold one of the employees added (any when none).</summary>
@@ -45,6 +48,8 @@ namespace ELDETEC.Radar.Objetos
 		public bool Atende(Calculo c)
 		{
 			if (Codigo != null && !Codigo.Equals(c.Codigo))
+				return false;
+			if (TipoSituacaoCalculo != null && c.TipoSituacaoCalculo != TipoSituacaoCalculo)
 				return false;
 			if (funcionarios.Count != 0 && !c.GetFuncionarios().Any(funcionarios.Contains))
 				return false;

@@ -388,6 +388,18 @@ namespace ELDETEC.Radar.Objetos
 			historicos.Remove(historico);
 		}
 
+		/// <summary>Same as EventoInativo: the item is inactive today.</summary>
+		public bool Inativo
+		{
+			get { return EventoInativo; }
+		}
+
+		/// <summary>The history of activation (GetHistoricos), by date, as HistoricoAtivacao entries.</summary>
+		public HistoricoAtivacao[] GetHistoricosAtivacao()
+		{
+			return GetHistoricos().Select(h => new HistoricoAtivacao { Data = h.DataHistorico, Ativo = h.Ativar }).ToArray();
+		}
+
 		/// <summary>Whether the entry in force today makes the item inactive.</summary>
 		public bool EventoInativo
 		{

@@ -44,11 +44,20 @@ namespace ELDETEC.Radar.Objetos
 		/// <summary>The dismissed employees are kept too (the default); false keeps only those not dismissed today.</summary>
 		public bool IncluirDemitidos { get; set; } = true;
 
+		/// <summary>With IncluirDemitidos, only the employees dismissed from this date on are kept among the dismissed ones (MinValue: any).</summary>
+		public System.DateTime DataInicialDemitidos { get; set; }
+
+		/// <summary>With IncluirDemitidos, only the employees dismissed up to this date are kept among the dismissed ones (MinValue: any).</summary>
+		public System.DateTime DataFinalDemitidos { get; set; }
+
 		public virtual bool Atende(Funcionario funcionario)
 		{
 			return (ids == null || ids.Contains(funcionario.Id)) && (centrosCusto.Count == 0 || centrosCusto.Contains(funcionario.IdCentroCusto))
 				&& (departamentos.Count == 0 || departamentos.Contains(funcionario.IdDepartamento))
 				&& (IncluirDemitidos || funcionario.DataDemissao == System.DateTime.MinValue || funcionario.DataDemissao >= WK.DateTimeHelper.Today)
+				&& (funcionario.DataDemissao == System.DateTime.MinValue || funcionario.DataDemissao >= WK.DateTimeHelper.Today
+					|| ((DataInicialDemitidos == System.DateTime.MinValue || funcionario.DataDemissao >= DataInicialDemitidos.Date)
+						&& (DataFinalDemitidos == System.DateTime.MinValue || funcionario.DataDemissao <= DataFinalDemitidos)))
 				&& regras.All(r => r.Atende(funcionario));
 		}
 	}

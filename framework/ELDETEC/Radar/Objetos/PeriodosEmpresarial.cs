@@ -17,6 +17,9 @@ namespace ELDETEC.Radar.Objetos
 
 		public MesAno TerminoMovimentacao { get; private set; }
 
+		/// <summary>The month up to which the integration with the finance system is locked (MinValue: none).</summary>
+		public MesAno MesAnoBloqueioIntegracao { get; set; } = MesAno.MinValue;
+
 		/// <summary>O primeiro dia de movimentação.</summary>
 		public System.DateTime DataInferiorMovimentacao
 		{

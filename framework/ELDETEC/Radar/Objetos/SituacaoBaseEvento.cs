@@ -22,5 +22,17 @@ namespace ELDETEC.Radar.Objetos
 		public bool EhPadrao { get; set; }
 
 		public TipoOperacao Operacao { get; set; }
+
+		/// <summary>Two bases are equal when they take the same situation the same way.</summary>
+		public override bool Equals(object obj)
+		{
+			SituacaoBaseEvento outra = obj as SituacaoBaseEvento;
+			return outra != null && outra.IdSituacao == IdSituacao && outra.EhPadrao == EhPadrao && outra.Operacao == Operacao;
+		}
+
+		public override int GetHashCode()
+		{
+			return IdSituacao;
+		}
 	}
 }

@@ -13,5 +13,13 @@ namespace ELDETEC.Radar.Objetos
 		public uint Codigo { get; set; }
 
 		public string Nome { get; set; } = string.Empty;
+
+		/// <summary>What the third party is to the payroll (Contribuinte_Individual...; Nenhum: not said).</summary>
+		public TipoTerceiro Caracteristica { get; set; } = TipoTerceiro.Nenhum;
+
+		public TipoTerceiro GetTipoTerceiro()
+		{
+			return Caracteristica;
+		}
 	}
 }

@@ -16,10 +16,16 @@ namespace ELDETEC.Radar.Objetos
 		public bool Aceita(Terceiro terceiro)
 		{
 			if ((TipoTerceiro == TipoTerceiro.Fisico && terceiro.TipoInscricao != TipoInscricao.CPF)
-				|| (TipoTerceiro == TipoTerceiro.Juridico && terceiro.TipoInscricao != TipoInscricao.CNPJ))
+				|| ((TipoTerceiro == TipoTerceiro.Juridico || TipoTerceiro == TipoTerceiro.TerceiroPJ) && terceiro.TipoInscricao != TipoInscricao.CNPJ))
 				return false;
 			if ((TipoDadosTerceiro == ELDETEC.Radar.Folha.Objetos.TipoDadosTerceiro.Transporte && !terceiro.Transporte)
 				|| (TipoDadosTerceiro == ELDETEC.Radar.Folha.Objetos.TipoDadosTerceiro.Motorista && !terceiro.Motorista))
+				return false;
+			// The payments of outside third parties: only those whose characteristic the filter's
+			// kinds (Beneficiario, Empregado, or both with |) name.
+			const TipoTerceiro pagamento = TipoTerceiro.Beneficiario | TipoTerceiro.Empregado;
+			if (TipoDadosTerceiro == ELDETEC.Radar.Folha.Objetos.TipoDadosTerceiro.PagamentoEmpregado
+				&& (terceiro.Caracteristica & TipoTerceiro & pagamento) == 0)
 				return false;
 			bool treinamentos = TipoTerceiro == TipoTerceiro.EntidadeTreinamento || TipoTerceiro == TipoTerceiro.Instituicao
 				|| TipoTerceiro == TipoTerceiro.TerceirosXTreinamentos;

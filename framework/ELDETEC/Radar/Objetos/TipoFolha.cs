@@ -31,6 +31,10 @@ namespace ELDETEC.Radar.Objetos
 		NaoDefinido = Nenhum,
 		/// <summary>Num filtro: as folhas mensais, em que se pagam salários e pró-labore.</summary>
 		[Description("Salário e Pró-labore")]
-		ProlaboreSalario = 9
+		ProlaboreSalario = 9,
+		[Description("Folha Coletiva")]
+		FolhaColetiva = 10,
+		[Description("Folha Coletiva de Terceiros")]
+		FolhaColetivaTerceiros = 11
 	}
 }

@@ -18,6 +18,13 @@ namespace ELDETEC.Radar.Objetos
 		[Description("Rescisão")] Rescisao,
 		[Description("Adiantamento Rescisão")] AdiantamentoRescisao,
 		[Description("Falta Adiant. Rescisão 13º")] FaltaAdiantamentoRescisao13Alt,
+		/// <summary>The salary follows a salary range (DFFaixa): an adjustment does not change it.</summary>
+		[Description("Faixa salarial")] FaixaSalarial,
+		[Description("Inativo")] Inativo,
+		[Description("Salarial")] Salarial,
+		[Description("Piso")] Piso,
+		[Description("Diária")] Diaria,
+		[Description("Tabelado")] Tabelado,
 		/// <summary>A monthly salary, as the BEM comparison names it.</summary>
 		Normal = Mensalista,
 		/// <summary>No salary kind chosen (a clause for every kind).</summary>

@@ -27,6 +27,19 @@ namespace ELDETEC.Radar.Objetos
 		/// <summary>In a TerceiroFiltro: only natural persons (CPF).</summary>
 		Fisico,
 		/// <summary>In a TerceiroFiltro: only companies (CNPJ).</summary>
-		Juridico
+		Juridico,
+		/// <summary>In a TerceiroFiltro: the third parties of the register, all of them (FPMultVinc).</summary>
+		Terceiro,
+		/// <summary>In a TerceiroFiltro: the companies (CNPJ) that pay and withhold (FPMultVinc's other paying sources).</summary>
+		TerceiroPJ,
+		/// <summary>A third party's characteristic: an individual contributor (autonomous worker).</summary>
+		Contribuinte_Individual,
+		/// <summary>A cost centre's characteristic: a project, a sector or an activity (the centres FPRec's receipts name).</summary>
+		Projeto,
+		Setor,
+		Atividade,
+		/// <summary>A third party's characteristic: paid as a beneficiary or as employees are; in a TerceiroFiltro of TipoDadosTerceiro.PagamentoEmpregado, alone or together (|), the characteristics accepted.</summary>
+		Beneficiario = 0x100,
+		Empregado = 0x200
 	}
 }

@@ -49,6 +49,7 @@ namespace ELDETEC.Radar.Windows
 		public ushort IdAdicional
 		{
 			get { return RegistroSelecionado == null ? (ushort)0 : ((Adicional)RegistroSelecionado).Id; }
+			set { SetIdsSelecionados(value == 0 ? new ushort[0] : new[] { value }); }
 		}
 
 		/// <summary>The additions shown; null clears the box.</summary>

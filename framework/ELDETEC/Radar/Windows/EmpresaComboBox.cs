@@ -5,7 +5,7 @@ namespace ELDETEC.Radar.Windows
 {
 	/// <summary>
 	/// The companies of the data folder by code, after RadarComboBox.NENHUM (Populate fills it; the
-	/// open company is not offered).
+	/// open company is offered only with MostrarEmpresaAtual).
 	/// </summary>
 	public class EmpresaComboBox : ComboBox
 	{
@@ -16,12 +16,15 @@ namespace ELDETEC.Radar.Windows
 			Items.Add(RadarComboBox.NENHUM);
 		}
 
+		/// <summary>Populate lists the open company too (FPMultVinc's lines in the same company).</summary>
+		public bool MostrarEmpresaAtual { get; set; }
+
 		/// <summary>Lists NENHUM and the other companies, NENHUM chosen.</summary>
 		public void Populate()
 		{
 			Items.Clear();
 			Items.Add(RadarComboBox.NENHUM);
-			string aberta = RadarInstance.TemEmpresaAberta ? RadarInstance.EmpresaAtual.Empresa : null;
+			string aberta = RadarInstance.TemEmpresaAberta && !MostrarEmpresaAtual ? RadarInstance.EmpresaAtual.Empresa : null;
 			foreach (string codigo in RadarInstalacao.GetEmpresas().Where(c => c != aberta).OrderBy(c => c))
 				Items.Add(codigo);
 			SelectedIndex = 0;

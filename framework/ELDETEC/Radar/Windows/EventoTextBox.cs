@@ -26,6 +26,26 @@ namespace ELDETEC.Radar.Windows
 			set { SetIdsSelecionados(value == 0 ? new ushort[0] : new[] { value }); }
 		}
 
+		/// <summary>The company's table of pay items the box lists (a company keeps one, id 1).</summary>
+		public int IdTabelaEventos { get; set; }
+
+		/// <summary>The box lists the system table's items besides the company's.</summary>
+		public bool EventosSistema { get; set; }
+
+		/// <summary>"0" (IdEvento 0) in the box stands for every item, not for a code to look up.</summary>
+		public bool ZeroComoTodos { get; set; }
+
+		protected override bool ZeroSignificaTodos
+		{
+			get { return ZeroComoTodos; }
+		}
+
+		/// <summary>The pay items of the open company.</summary>
+		public EventoBiz EventoBiz
+		{
+			get { return new EventoBiz(RadarInstance.EmpresaAtual); }
+		}
+
 		public EventoSistema EventoSelecionado
 		{
 			get { return RegistroSelecionado as EventoSistema; }
@@ -38,7 +58,7 @@ namespace ELDETEC.Radar.Windows
 
 		protected override IEnumerable<EventoSistema> Busca(AbreEmpresaResult empresa)
 		{
-			return new EventoBiz(empresa).Busca(new EventoFiltro())
+			return new EventoBiz(empresa).Busca(new EventoFiltro { IncluirEventosSistema = EventosSistema })
 				.Where(e => tiposEvento.Length == 0 || !(e is Evento) || tiposEvento.Contains(((Evento)e).Tipo)).ToArray();
 		}
 

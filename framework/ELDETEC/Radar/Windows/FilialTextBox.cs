@@ -46,6 +46,14 @@ namespace ELDETEC.Radar.Windows
 			set { IdRegistroSelecionado = value == null ? null : (object)value.Id; }
 		}
 
+		/// <summary>An empty box (0) stands for every branch.</summary>
+		public bool ZeroComoTodos { get; set; }
+
+		protected override bool ZeroSignificaTodos
+		{
+			get { return ZeroComoTodos; }
+		}
+
 		protected override string DescricaoSelecao
 		{
 			get { return "Filiais"; }

@@ -19,6 +19,9 @@ namespace ELDETEC.Radar.Windows
 
 		public bool ExibirDemitidos { get; set; }
 
+		/// <summary>The company whose people F4 lists (null: the open company), as FPMultVinc points it at another company.</summary>
+		public AbreEmpresaResult Empresa { get; set; }
+
 		/// <summary>The people of the box's register (TipoCadastroEmpregado) in the open company.</summary>
 		public FuncionarioBiz FuncionarioBiz
 		{
@@ -78,7 +81,7 @@ namespace ELDETEC.Radar.Windows
 		protected override IEnumerable<Funcionario> Busca(AbreEmpresaResult empresa)
 		{
 			string filial = FilialTextBox == null ? string.Empty : FilialTextBox.Text.Trim();
-			return CriaBiz(TipoCadastroEmpregado, empresa).Busca()
+			return CriaBiz(TipoCadastroEmpregado, Empresa ?? empresa).Busca()
 				.Where(f => Filtro == null || Filtro.Atende(f))
 				.Where(f => ExibirDemitidos || f.DataDemissao == System.DateTime.MinValue)
 				.Where(f => filial.Length == 0 || f.IdFilial.ToString() == filial)

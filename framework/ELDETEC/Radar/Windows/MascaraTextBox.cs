@@ -106,8 +106,9 @@ namespace ELDETEC.Radar.Windows
 		protected override void OnValidating(CancelEventArgs e)
 		{
 			base.OnValidating(e);
-			// A read-only box holds what the program wrote: the user could not mend it.
-			if (!ReadOnly && !Valido)
+			// A read-only or disabled box holds what the program wrote: the user could not mend it
+			// (Mono validates the disabled boxes too as the window closes).
+			if (!ReadOnly && Enabled && !Valido)
 			{
 				if (!string.IsNullOrEmpty(MensagemErro))
 					System.Windows.Forms.MessageBox.Show(FindForm(), MensagemErro, WinApp.Current != null ? WinApp.Current.Titulo : string.Empty,

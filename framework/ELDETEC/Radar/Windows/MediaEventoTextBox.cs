@@ -13,6 +13,13 @@ namespace ELDETEC.Radar.Windows
 		/// <summary>The kind of average of the pay item's rule.</summary>
 		public TipoMedia TipoMedia { get; set; }
 
+		/// <summary>The id of the average in the box (0: none); setting it shows it.</summary>
+		public ushort IdMediaEvento
+		{
+			get { return RegistroSelecionado == null ? (ushort)0 : ((MediaEvento)RegistroSelecionado).Id; }
+			set { SetIdsSelecionados(value == 0 ? new ushort[0] : new[] { value }); }
+		}
+
 		/// <summary>The id 0 (no average) shows as an empty box.</summary>
 		public override string Text
 		{

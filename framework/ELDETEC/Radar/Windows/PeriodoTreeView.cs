@@ -45,9 +45,12 @@ namespace ELDETEC.Radar.Windows
 
 		protected override void OnAfterSelect(TreeViewEventArgs e)
 		{
+			// The periods are the open company's: without one a node chosen (the root, as the tree takes the focus) tells nothing,
+			// not even to AfterSelect's handlers.
+			if (!RadarInstance.TemEmpresaAberta)
+				return;
 			base.OnAfterSelect(e);
-			// The periods are the open company's: without one a node chosen (the root, as the tree takes the focus) tells nothing.
-			if (e.Node == null || !RadarInstance.TemEmpresaAberta || SelecionouPeriodo(e.Node))
+			if (e.Node == null || SelecionouPeriodo(e.Node))
 				return;
 			if (e.Node.Tag is int)
 			{

@@ -423,6 +423,17 @@ namespace ELDETEC.Radar.Windows
 				// An editor whose list is an array (a new one at each change) is read afresh at each load.
 				Grid.DataSource = Grid.Editor.DataSource is Array ? null : (IList)Grid.Editor.DataSource;
 				Grid.Reload();
+				// Again once every handler of the company has run: an editor that loads its list in
+				// its own handler, made after this one, has it by then.
+				if (Grid.IsHandleCreated)
+				{
+					WKGrid grid = Grid;
+					grid.BeginInvoke(new Action(() =>
+					{
+						if (!grid.IsDisposed)
+							grid.Reload();
+					}));
+				}
 			}
 		}
 

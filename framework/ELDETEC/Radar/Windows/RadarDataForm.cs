@@ -123,6 +123,12 @@ namespace ELDETEC.Radar.Windows
 			get { return RadarWinApp.GetArgumento("S"); }
 		}
 
+		/// <summary>
+		/// Whether the window's run counts for the users' productivity log (a flag the windows set;
+		/// no window writes that log yet).
+		/// </summary>
+		public bool GeraLogProdutividade { get; set; }
+
 		/// <summary>The number of the module's function the window runs (its process).</summary>
 		public byte Funcao
 		{
@@ -175,6 +181,9 @@ namespace ELDETEC.Radar.Windows
 
 		protected override void OnLoad(EventArgs e)
 		{
+			// A save run on another thread does the screen's part of it on this window's.
+			if (Editor != null && Editor.SynchronizingObject == null)
+				Editor.SynchronizingObject = this;
 			HabilitaDados();
 			OnInitializeForm();
 			WKGrid grid = WKGrid;

@@ -56,7 +56,13 @@ namespace ELDETEC.Radar.Windows
 		protected override bool TrataErroGravacao(Exception ex)
 		{
 			if (ErroNaGravacao == null)
-				return false;
+			{
+				// A save on another thread has no caller to take its failure: the screen shows it.
+				if (!GravandoForaDaTela)
+					return false;
+				MostraErro(ex);
+				return true;
+			}
 			RegistroExceptionEventArgs e = new RegistroExceptionEventArgs(new WK.WKException(ex.Message, ex));
 			ErroNaGravacao(this, e);
 			return e.Handled;

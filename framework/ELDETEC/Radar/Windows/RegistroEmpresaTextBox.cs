@@ -1,5 +1,6 @@
 using System.Collections;
 using System.Collections.Generic;
+using System.Linq;
 using WK.Windows.Forms;
 
 namespace ELDETEC.Radar.Windows
@@ -11,6 +12,13 @@ namespace ELDETEC.Radar.Windows
 	{
 		/// <summary>The records of the company to pick from.</summary>
 		protected abstract IEnumerable<T> Busca(AbreEmpresaResult empresa);
+
+		/// <summary>The records shown; null clears the box.</summary>
+		public ArrayList ObjetosSelecionados
+		{
+			get { return new ArrayList(Selecionados.ToArray()); }
+			set { SetSelecionados(value == null ? null : value.Cast<object>().Where(r => r != null)); }
+		}
 
 		protected override IEnumerable BuscaRegistros()
 		{

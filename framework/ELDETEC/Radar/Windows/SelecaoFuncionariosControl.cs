@@ -42,6 +42,15 @@ namespace ELDETEC.Radar.Windows
 			Controls.Add(multiEmpresaCheckBox);
 		}
 
+		/// <summary>Raised when the user checks or unchecks an employee.</summary>
+		public event SelecaoFuncionariosEventHandler Selecionou;
+
+		/// <summary>Whether the employees dismissed before today are listed too (the default).</summary>
+		public bool ExibirDemitidos { get; set; } = true;
+
+		/// <summary>The employees listed (null: those of the open company).</summary>
+		public Funcionario[] Funcionarios { get; set; }
+
 		/// <summary>Raised when the choice of working on the office's companies changes.</summary>
 		public event EventHandler OnChangeMultiEmpresas;
 
@@ -75,6 +84,16 @@ namespace ELDETEC.Radar.Windows
 		public bool IniciarSelecionados { get; set; }
 
 		public bool UtilizaFiltroHistorico { get; set; }
+
+		/// <summary>Whether the list's pop-up menu offers to show the dismissed employees (a look only).</summary>
+		public bool ExibirContextMenuDemitidos { get; set; }
+
+		/// <summary>The branches whose employees are listed, as FiliaisFiltradas (empty: all).</summary>
+		public ushort[] IdsFiliaisSelecionadas
+		{
+			get { return filiaisFiltradas == null ? new ushort[0] : filiaisFiltradas.ToArray(); }
+			set { filiaisFiltradas = value == null ? null : new List<ushort>(value); }
+		}
 
 		/// <summary>Lists only the employees of these branches (null or empty: all).</summary>
 		public List<ushort> FiliaisFiltradas
@@ -111,6 +130,12 @@ namespace ELDETEC.Radar.Windows
 				atualizando--;
 		}
 
+		/// <summary>Checks (selecionar) or unchecks the employee.</summary>
+		public void Seleciona(uint id, bool selecionar)
+		{
+			Selecionados = selecionar ? marcados.Concat(new[] { id }).ToArray() : marcados.Where(m => m != id).ToArray();
+		}
+
 		public void LimpaSelecionados()
 		{
 			Selecionados = new uint[0];
@@ -118,8 +143,9 @@ namespace ELDETEC.Radar.Windows
 
 		private IEnumerable<Funcionario> Listados()
 		{
-			return new FuncionarioBiz(RadarInstance.EmpresaAtual).Busca()
-				.Where(f => (filtro == null || filtro.Atende(f)) && (filiaisFiltradas == null || filiaisFiltradas.Count == 0 || filiaisFiltradas.Contains(f.IdFilial)))
+			return (Funcionarios ?? new FuncionarioBiz(RadarInstance.EmpresaAtual).Busca())
+				.Where(f => (filtro == null || filtro.Atende(f)) && (filiaisFiltradas == null || filiaisFiltradas.Count == 0 || filiaisFiltradas.Contains(f.IdFilial))
+					&& (ExibirDemitidos || f.DataDemissao == DateTime.MinValue || f.DataDemissao >= WK.DateTimeHelper.Today))
 				.OrderBy(f => f.Codigo);
 		}
 
@@ -137,6 +163,13 @@ namespace ELDETEC.Radar.Windows
 				if (atualizando == 0)
 					Reload();
 			}
+		}
+
+		/// <summary>The ids of the checked employees ("1, 2"); empty when none is checked (a required field validator reads it).</summary>
+		public override string Text
+		{
+			get { return string.Join(", ", marcados.Select(id => id.ToString()).ToArray()); }
+			set { base.Text = value; }
 		}
 
 		public uint[] GetSelecionadosConsiderandoFiliaisInativas()
@@ -196,6 +229,8 @@ namespace ELDETEC.Radar.Windows
 		private void LeMarcados()
 		{
 			marcados = lista.CheckedItems.Cast<Item>().Select(i => i.Funcionario.Id).ToArray();
+			if (Selecionou != null)
+				Selecionou(this, new SelecaoFuncionariosEventArgs(Selecionados));
 		}
 
 		// ItemCheck comes before the check changes; the list is read once it has.

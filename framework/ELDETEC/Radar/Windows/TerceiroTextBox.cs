@@ -24,6 +24,12 @@ namespace ELDETEC.Radar.Windows
 		/// <summary>Which third parties the box accepts (a new filter: all).</summary>
 		public TerceiroFiltro Filtro { get; set; } = new TerceiroFiltro();
 
+		/// <summary>The third parties of the open company.</summary>
+		public TerceiroBiz TerceiroBiz
+		{
+			get { return new TerceiroBiz(RadarInstance.EmpresaAtual); }
+		}
+
 		public Button BotaoEstendido
 		{
 			get { return botaoEstendido; }
@@ -38,6 +44,11 @@ namespace ELDETEC.Radar.Windows
 				return terceiro == null ? 0 : terceiro.Id;
 			}
 			set { SetIdsSelecionados(value == 0 ? new uint[0] : new[] { value }); }
+		}
+
+		public Terceiro TerceiroSelecionado
+		{
+			get { return RegistroSelecionado as Terceiro; }
 		}
 
 		/// <summary>The chosen third parties; clearing the list clears the box.</summary>

@@ -13,6 +13,8 @@ namespace ELDETEC.Radar.Windows
 		Completo = Numerico,
 		/// <summary>Só algarismos.</summary>
 		N = Numerico,
-		Codigo = Todos
+		Codigo = Todos,
+		/// <summary>Só algarismos (FPCmpINSS's code box).</summary>
+		NumeroSemZeroAEsquerda = Numerico
 	}
 }

@@ -24,7 +24,10 @@ namespace WK.Windows.Filtro
 			EmpresaAtual = empresaAtual;
 		}
 
-		public event OnFiltrarEventHandler<T> OnFiltrar;
+		/// <summary>The handler of OnFiltrar, as the windows that create it by name spell it.</summary>
+		public delegate void OnFiltrarEvent(object sender, OnFiltrarEventArgs<T> args);
+
+		public event OnFiltrarEvent OnFiltrar;
 
 		public string Nome { get; private set; }
 
@@ -129,7 +132,7 @@ namespace WK.Windows.Filtro
 				filtrados.Add(campo);
 			}
 
-			OnFiltrarEventHandler<T> handler = OnFiltrar;
+			OnFiltrarEvent handler = OnFiltrar;
 			if (handler != null)
 				handler(this, new OnFiltrarEventArgs<T>(lista, filtrados));
 			return lista;

@@ -30,6 +30,26 @@ namespace WK.Windows.Forms
 		}
 
 		/// <summary>
+		/// Empties the data controls inside the control of the form: texts that may be edited,
+		/// choices and checks, in its children too.
+		/// </summary>
+		public static void LimpaCampos(Control formulario, Control controle)
+		{
+			foreach (Control filho in controle.Controls)
+			{
+				TextBoxBase texto = filho as TextBoxBase;
+				if (texto != null && !texto.ReadOnly)
+					texto.Text = string.Empty;
+				else if (filho is ComboBox)
+					((ComboBox)filho).SelectedIndex = -1;
+				else if (filho is CheckBox)
+					((CheckBox)filho).Checked = false;
+				else if (filho.HasChildren)
+					LimpaCampos(formulario, filho);
+			}
+		}
+
+		/// <summary>
 		/// The path of a menu item from its main menu, as the title of what it opens:
 		/// "Relatórios - Operacionais - Centros de Custos" (without the accelerator and the "...").
 		/// </summary>

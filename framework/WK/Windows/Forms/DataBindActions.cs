@@ -107,6 +107,16 @@ namespace WK.Windows.Forms
 		// FPGrdCon's designer: shown and given back (same as DataSource).
 		AfterDataModified = DataSource,
 		// FPLocalRecarga's designer: shown and given back (same as DataSource).
-		Ctrls = DataSource
+		Ctrls = DataSource,
+		// FPCmpINSS's designer: every control shown and given back (ReadOnly, same as DataSource),
+		// the code also validated (TwoWayAll, same as All).
+		ReadOnly = DataSource,
+		TwoWayAll = All,
+		// FPLancVT's designer: shown and given back (same as DataSource).
+		Set = DataSource,
+		// FPReaSal's designer: no special action, the control is bound by its BindProperty alone (same as DataSource).
+		NoAction = DataSource,
+		// FPMultVinc's designer: shown and given back (same as DataSource).
+		Monta = DataSource
 	}
 }

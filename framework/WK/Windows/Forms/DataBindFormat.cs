@@ -26,6 +26,8 @@ namespace WK.Windows.Forms
 		Visao = Default,
 		/// <summary>Shown and given back as the value's own text (same as Default).</summary>
 		TwoWay = Default,
+		// FPLancVT's designer: the value's own text (here, so that Default still prints as before).
+		Value = Default,
 		/// <summary>The value as text (same as Default).</summary>
 		String = Default,
 		ShowDataControl = Default,
@@ -43,6 +45,8 @@ namespace WK.Windows.Forms
 		// FPLancProcTrab's designer.
 		Control = Default,
 		// FPAviso's designer (a member named so hides Enum.ToString in DataBindFormat.ToString).
-		ToString = Default
+		ToString = Default,
+		// FPMultVinc's designer: the value's own text (last, so that Default still prints as before).
+		Numero = Default
 	}
 }

@@ -35,6 +35,12 @@ namespace WK.Windows.Forms
 			return true;
 		}
 
+		/// <summary>Whether the part's own fields hold valid values; a part without checks of its own accepts them.</summary>
+		protected virtual bool OnControleValido()
+		{
+			return true;
+		}
+
 		/// <summary>Limpar of the hosting form: the part empties its own fields (OnLimpaCampos).</summary>
 		public bool LimpaCampos()
 		{

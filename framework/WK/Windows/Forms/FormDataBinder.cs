@@ -32,7 +32,8 @@ namespace WK.Windows.Forms
 			Ligacao ligacao;
 			if (!ligacoes.TryGetValue(control, out ligacao))
 			{
-				ligacao = new Ligacao();
+				// A control whose actions the designer code leaves out has the designer's default.
+				ligacao = new Ligacao { Acoes = DataBindActions.Padrao };
 				ligacoes.Add(control, ligacao);
 				ordem.Add(control);
 			}
@@ -180,6 +181,11 @@ namespace WK.Windows.Forms
 			{
 				return valorTextBox.Valor.ToString(CultureInfo.CurrentCulture);
 			}
+			ComplementoTextBox complementoTextBox = control as ComplementoTextBox;
+			if (complementoTextBox != null)
+			{
+				return string.Join("\n", complementoTextBox.Complementos.Itens);
+			}
 			// A masked box left empty (or showing only the mask's zeros) holds no value.
 			ELDETEC.Radar.Windows.MascaraTextBox mascara = control as ELDETEC.Radar.Windows.MascaraTextBox;
 			if (mascara != null && mascara.TextoNaoFormatado.Trim('0').Length == 0)
@@ -204,6 +210,10 @@ namespace WK.Windows.Forms
 			else if (control is F4TextBox && ((F4TextBox)control).LigaPeloId)
 			{
 				((F4TextBox)control).IdLigado = texto;
+			}
+			else if (control is ComplementoTextBox)
+			{
+				((ComplementoTextBox)control).Complementos = new ComplementoHistorico(texto.Length == 0 ? new string[0] : texto.Split('\n'));
 			}
 			else if (control is WKValorTextBox)
 			{
@@ -266,6 +276,11 @@ namespace WK.Windows.Forms
 			{
 				return ((bool)valor).ToString();
 			}
+			// The complements of a history, one a line (a ComplementoTextBox shows them in its mask).
+			if (valor is ComplementoHistorico)
+			{
+				return string.Join("\n", ((ComplementoHistorico)valor).Itens);
+			}
 			IFormattable formatavel = valor as IFormattable;
 			return formatavel != null ? formatavel.ToString(null, CultureInfo.CurrentCulture) : valor.ToString();
 		}
@@ -309,6 +324,10 @@ namespace WK.Windows.Forms
 			if (tipo == typeof(string) || tipo == typeof(object))
 			{
 				return texto;
+			}
+			if (tipo == typeof(ComplementoHistorico))
+			{
+				return new ComplementoHistorico(texto.Length == 0 ? new string[0] : texto.Split('\n'));
 			}
 			texto = texto.Trim();
 			if (tipo == typeof(DateTime))

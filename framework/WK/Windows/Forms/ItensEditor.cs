@@ -103,16 +103,17 @@ namespace WK.Windows.Forms
 		}
 
 		/// <summary>
-		/// Starts a new item: no row chosen, and a new item of TipoDadoEdicao shown (Editar).
+		/// Starts a new item: no row chosen, and a new item of TipoDadoEdicao shown (Editar). The
+		/// buttons are set before the item is shown, so what the Editar step sets on them stands.
 		/// </summary>
 		public void OnInclusao()
 		{
 			indiceEmEdicao = -1;
 			if (grid != null)
 				grid.GridControl.Seleciona(new ArrayList());
+			AtualizaBotoes();
 			if (TipoDadoEdicao != null)
 				Mostra(novoEmEdicao = NovoItem(), -1);
-			AtualizaBotoes();
 		}
 
 		/// <summary>Chooses the item's row and shows the item (Editar).</summary>
@@ -184,8 +185,8 @@ namespace WK.Windows.Forms
 		private void Edita(int indice)
 		{
 			indiceEmEdicao = indice;
-			Mostra(Itens[indice], indice);
 			AtualizaBotoes();
+			Mostra(Itens[indice], indice);
 		}
 
 		private object NovoItem()

@@ -42,6 +42,13 @@ namespace WK.Windows.Forms
 		{
 			if (ocorrencias == null || ocorrencias.Count == 0)
 				return;
+			// Shown from another thread (a save in progress), the window opens on its owner's.
+			Control controle = dono as Control;
+			if (controle != null && controle.InvokeRequired)
+			{
+				controle.Invoke(new System.Action(() => MostraOcorrencias(ocorrencias, colunas, dono, titulo)));
+				return;
+			}
 			using (OcorrenciaForm form = new OcorrenciaForm(ocorrencias, colunas, titulo))
 				form.ShowDialog(dono);
 		}

@@ -24,6 +24,8 @@ namespace WK.Windows.Forms
 		/// <summary>A value, not negative.</summary>
 		SomenteNumeroPositivo = Decimal | NaoPermiteNegativo,
 		/// <summary>A value or a percentage, the kind chosen in the box.</summary>
-		PermiteTipoValor = Decimal | Percentual
+		PermiteTipoValor = Decimal | Percentual,
+		/// <summary>No kind to choose: the box keeps the TipoValor the code gives it.</summary>
+		Nenhuma = 0
 	}
 }

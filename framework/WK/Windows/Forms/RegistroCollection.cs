@@ -17,6 +17,12 @@ namespace WK.Windows.Forms
 		{
 		}
 
+		/// <summary>Whether one record (or none) was selected, not several.</summary>
+		public bool SelecaoIndividual
+		{
+			get { return Count <= 1; }
+		}
+
 		public object[] GetIniciais()
 		{
 			return this.Select(r => r.Inicial).ToArray();

@@ -167,6 +167,7 @@ namespace WK.Windows.Forms
 		{
 			RegistroCollection atuais = selecionados;
 			RegistroEventArgs e = new RegistroEventArgs(new RegistroCollection(atuais), tag);
+			GravandoForaDaTela = SynchronizingObject != null && SynchronizingObject.InvokeRequired;
 			NaTela(OnIniciouGravacao);
 			try
 			{
@@ -185,6 +186,9 @@ namespace WK.Windows.Forms
 		/// after it) when Grava runs on another thread, as a long calculation does.
 		/// </summary>
 		public System.ComponentModel.ISynchronizeInvoke SynchronizingObject { get; set; }
+
+		/// <summary>True while a save runs on another thread than the SynchronizingObject's.</summary>
+		protected bool GravandoForaDaTela { get; private set; }
 
 		private void NaTela(Action acao)
 		{

@@ -14,6 +14,10 @@ namespace WK.Windows.Forms
 		DayMonthYear = DataSimples,
 		// A competência: a month (MM/yyyy).
 		Competencia = MesAno,
-		Normal = DataSimples
+		Normal = DataSimples,
+		// FPReaSal's filter: a day (same as DataSimples).
+		DataComboIdeal = DataSimples,
+		// FPRec's filter: a day (same as DataSimples).
+		Data = DataSimples
 	}
 }

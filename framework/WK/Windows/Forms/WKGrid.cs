@@ -74,6 +74,13 @@ namespace WK.Windows.Forms
 			OnSelecaoAlterada(gridControl, EventArgs.Empty);
 		}
 
+		/// <summary>Scrolls so that the last row shows.</summary>
+		public void ScrollToLastRow()
+		{
+			if (gridControl.Rows.Count > 0 && gridControl.IsHandleCreated)
+				gridControl.FirstDisplayedScrollingRowIndex = gridControl.Rows.Count - 1;
+		}
+
 		/// <summary>The record of the first row selected, or null.</summary>
 		public T GetSelectedItem<T>() where T : class
 		{
@@ -124,6 +131,21 @@ namespace WK.Windows.Forms
 					editor.RegistrosExcluidos += OnRegistrosGravados;
 				}
 			}
+		}
+
+		/// <summary>
+		/// The record that the editor opens for a row's item: the item itself, unless a list shows
+		/// other objects than those it edits (an employee's entry for the employee's row).
+		/// </summary>
+		protected virtual object GetRegistroParaEdicao(object registro)
+		{
+			return registro;
+		}
+
+		/// <summary>The index in the list of the row that shows the record the editor opened (-1: none).</summary>
+		protected virtual int GetIndiceRegistro(IList list, object obj)
+		{
+			return list.IndexOf(obj);
 		}
 
 		/// <summary>Fills the list's pop-up menu with the grid's own items (a list adds them here).</summary>
@@ -247,7 +269,7 @@ namespace WK.Windows.Forms
 			{
 				return;
 			}
-			object[] selecionados = gridControl.ItensSelecionados().ToArray();
+			object[] selecionados = gridControl.ItensSelecionados().Select(GetRegistroParaEdicao).ToArray();
 			if (selecionados.Length > 0)
 			{
 				editando = true;
@@ -269,11 +291,13 @@ namespace WK.Windows.Forms
 				return;
 			}
 			ArrayList mostrados = new ArrayList();
+			IList itens = DataSource;
 			for (int i = 0; i < e.Registros.Count; i++)
 			{
 				if (e.Registros[i].Inicial != null)
 				{
-					mostrados.Add(e.Registros[i].Inicial);
+					int indice = itens == null ? -1 : GetIndiceRegistro(itens, e.Registros[i].Inicial);
+					mostrados.Add(indice >= 0 && indice < itens.Count ? itens[indice] : e.Registros[i].Inicial);
 				}
 			}
 			gridControl.Seleciona(mostrados);

@@ -141,6 +141,11 @@ namespace WK.Windows.Forms
 					cell = new DataGridViewButtonCell { Value = estilo.Description ?? estilo.Text };
 					row.Cells[i] = cell;
 				}
+				else if (estilo.CellType == "CheckBox")
+				{
+					cell = new DataGridViewCheckBoxCell { Value = Convert.ToString(estilo.CellValue) == "1" || true.Equals(estilo.CellValue) };
+					row.Cells[i] = cell;
+				}
 				if (!estilo.BackColor.IsEmpty)
 					cell.Style.BackColor = estilo.BackColor;
 				if (!estilo.TextColor.IsEmpty)
@@ -154,6 +159,23 @@ namespace WK.Windows.Forms
 		public object GetDataSourceFromRow(int rowIndex)
 		{
 			return rowIndex >= 1 && rowIndex <= Rows.Count ? Rows[rowIndex - 1].Tag : null;
+		}
+
+		/// <summary>Selects the rows of the numbers given (from 1), as if the user had chosen them.</summary>
+		public void SetSelectedRows(params int[] linhas)
+		{
+			// The rows are those of the list as it is now (a bound grid follows its list).
+			if (wkGrid.DataSource != null && wkGrid.DataSource.Count != Rows.Count)
+				wkGrid.Reload();
+			wkGrid.SetSelectedRows(linhas);
+		}
+
+		/// <summary>Loads the cells' styles again (LoadCellStyle) and repaints.</summary>
+		public override void Refresh()
+		{
+			if (!carregando)
+				Carrega();
+			base.Refresh();
 		}
 
 		/// <summary>The numbers (from 1, in order) of the rows selected.</summary>

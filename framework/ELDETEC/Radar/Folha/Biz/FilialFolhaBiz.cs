@@ -17,11 +17,27 @@ namespace ELDETEC.Radar.Folha.Biz
 		{
 		}
 
-		/// <summary>The branch with the id as the payroll sees it, or null (also for the id 0).</summary>
+		/// <summary>
+		/// The branch with the id as the payroll sees it, or null (also for the id 0), with its
+		/// characteristic (filiaisFolha.xml, caracteristica: Urbana or Rural) when it has one.
+		/// </summary>
 		public new FilialFolha Le(ushort id)
 		{
 			Filial filial = base.Le(id);
-			return filial == null ? null : new FilialFolha(filial);
+			if (filial == null)
+				return null;
+			FilialFolha folha = new FilialFolha(filial);
+			XElement elemento = LeFolha(id);
+			if (elemento != null)
+				folha.TipoCaracteristica = (TipoCaracteristica)Enum.Parse(typeof(TipoCaracteristica), (string)elemento.Attribute("caracteristica") ?? "Nenhuma");
+			return folha;
+		}
+
+		private XElement LeFolha(ushort id)
+		{
+			string arquivo = RadarInstalacao.GetDiretorioDados(Modulo.Nenhum, Empresa.Empresa) + "filiaisFolha.xml";
+			return File.Exists(arquivo)
+				? XDocument.Load(arquivo).Root.Elements("filialFolha").FirstOrDefault(e => (uint)e.Attribute("id") == id) : null;
 		}
 
 		/// <summary>

@@ -21,6 +21,12 @@ namespace ELDETEC.Radar.Folha.Biz
 			return LinhaTransporteDataService.Instance.Busca(Empresa).OrderBy(l => l.Codigo).ToArray();
 		}
 
+		/// <summary>The line with the id, or null.</summary>
+		public LinhaTransporte Le(ushort id)
+		{
+			return id == 0 ? null : LinhaTransporteDataService.Instance.Le(Empresa, id);
+		}
+
 		/// <summary>The line with the code, or null.</summary>
 		public LinhaTransporte Existe(ushort codigo)
 		{

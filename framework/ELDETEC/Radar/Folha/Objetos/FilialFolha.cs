@@ -21,6 +21,9 @@ namespace ELDETEC.Radar.Folha.Objetos
 		/// <summary>The rate of the contribution on the gross revenue (payroll tax relief), in %.</summary>
 		public decimal AliquotaImposto { get; set; }
 
+		/// <summary>Urban or rural (rural producer), for the INSS withheld on invoices (FPRec).</summary>
+		public TipoCaracteristica TipoCaracteristica { get; set; }
+
 		/// <summary>The DARF in which the branch pays that contribution.</summary>
 		public TipoDesoneracaoDARF TipoDesoneracaoDARF { get; set; }
 	}

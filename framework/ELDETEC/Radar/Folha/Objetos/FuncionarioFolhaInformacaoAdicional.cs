@@ -1,6 +1,7 @@
 using System;
 using System.Collections.Generic;
 using ELDETEC.Radar.Objetos;
+using WK;
 
 namespace ELDETEC.Radar.Folha.Objetos
 {
@@ -78,6 +79,19 @@ namespace ELDETEC.Radar.Folha.Objetos
 				if (salario.Data.Date <= data.Date && (vigente == null || salario.Data >= vigente.Data))
 					vigente = salario;
 			return vigente;
+		}
+
+		/// <summary>The salary in force at the end of the month (null: none).</summary>
+		public Salario GetSalarioPeriodo(MesAno mesAno)
+		{
+			return GetSalarioData(mesAno.DataFinal);
+		}
+
+		/// <summary>The kind of the salary in force at the end of the month; the employee's own kind when no salary is dated.</summary>
+		public TipoSalario GetTipoSalarioPeriodo(MesAno mesAno)
+		{
+			Salario salario = GetSalarioPeriodo(mesAno);
+			return salario != null ? salario.TipoSalario : funcionario != null ? funcionario.TipoSalario : TipoSalario.Mensalista;
 		}
 	}
 }

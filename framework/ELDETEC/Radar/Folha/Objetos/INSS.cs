@@ -79,6 +79,15 @@ namespace ELDETEC.Radar.Folha.Objetos
 		}
 
 		/// <summary>
+		/// The bracket of the pay: the first whose limit reaches it, above them all the last one
+		/// (null without brackets).
+		/// </summary>
+		public AliquotaINSS GetAliquotaReferencia(decimal valor)
+		{
+			return aliquotas.FirstOrDefault(a => valor <= a.ValorLimite) ?? aliquotas.LastOrDefault();
+		}
+
+		/// <summary>
 		/// Puts the bracket in place of the one at indice (a new one when indice is -1), keeping
 		/// the brackets in the order of their limits; two brackets may not share a limit.
 		/// </summary>

@@ -7,6 +7,20 @@ namespace ELDETEC.Radar.Folha.Objetos
 	[Serializable]
 	public class Salario
 	{
+		public Salario()
+		{
+		}
+
+		public Salario(Salario src)
+		{
+			Data = src.Data;
+			Valor = src.Valor;
+			TipoSalario = src.TipoSalario;
+			IdHistorico = src.IdHistorico;
+			IdFaixa = src.IdFaixa;
+			CodigoReajusteSalarial = src.CodigoReajusteSalarial;
+		}
+
 		public DateTime Data { get; set; }
 
 		public decimal Valor { get; set; }
@@ -24,5 +38,8 @@ namespace ELDETEC.Radar.Folha.Objetos
 		public ushort IdHistorico { get; set; }
 
 		public ushort IdFaixa { get; set; }
+
+		/// <summary>The salary adjustment (FPReaSal) that set this salary; MinValue: none.</summary>
+		public WK.ChaveComposta CodigoReajusteSalarial { get; set; } = WK.ChaveComposta.MinValue;
 	}
 }

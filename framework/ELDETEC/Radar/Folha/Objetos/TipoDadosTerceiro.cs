@@ -2,12 +2,14 @@ namespace ELDETEC.Radar.Folha.Objetos
 {
 	/// <summary>
 	/// Os dados de terceiro que um TerceiroFiltro pede: Transporte, os terceiros que prestam
-	/// transporte (os das linhas); Motorista, os que conduzem (Nenhum: todos).
+	/// transporte (os das linhas); Motorista, os que conduzem; PagamentoEmpregado, os de fora que
+	/// recebem como beneficiários ou empregados, pela característica (Nenhum: todos).
 	/// </summary>
 	public enum TipoDadosTerceiro
 	{
 		Nenhum = 0,
 		Transporte,
-		Motorista
+		Motorista,
+		PagamentoEmpregado
 	}
 }

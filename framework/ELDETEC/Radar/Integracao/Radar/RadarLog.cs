@@ -27,7 +27,8 @@ namespace ELDETEC.Radar.Integracao.Radar
 			TransferenciaSemOnus,
 			FichasFuncionario,
 			AvisoPrevioRecebidoPago,
-			LancProcTrab
+			LancProcTrab,
+			ChamadaModuloExterno
 		}
 
 		private static readonly object trava = new object();

@@ -34,6 +34,18 @@ namespace WK.Radar.Folha.Biz
 				.ToArray();
 		}
 
+		/// <summary>
+		/// The table in force on the date: the last one that starts by then (none of a later
+		/// competência than the one given), or null.
+		/// </summary>
+		public INSS BuscaTabelaVigente(MesAno competencia, DateTime data)
+		{
+			return INSSDataService.Instance.Busca()
+				.Where(t => t.Vigencia.Date <= data.Date && (competencia == null || t.Competencia == null || t.Competencia <= competencia))
+				.OrderBy(t => t.Vigencia)
+				.LastOrDefault();
+		}
+
 		/// <summary>The table of the competência that starts on the date, or null.</summary>
 		public INSS Existe(MesAno competencia, DateTime vigencia)
 		{

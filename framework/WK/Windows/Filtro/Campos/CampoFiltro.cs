@@ -134,6 +134,25 @@ namespace WK.Windows.Filtro.Campos
 			return this;
 		}
 
+		/// <summary>The standard text box: the same as WKTextBox.</summary>
+		public CampoFiltro<T> WKTextBoxPadrao()
+		{
+			return WKTextBox();
+		}
+
+		/// <summary>Competência box ("MM/yyyy"); the value is the competência typed.</summary>
+		public CampoFiltro<T> CompetenciaTextBox()
+		{
+			criaControl = () => new CompetenciaTextBox { Width = 70 };
+			leValores = control =>
+			{
+				Competencia competencia = ((CompetenciaTextBox)control).Competencia;
+				return competencia == null || competencia == Competencia.MinValue ? new object[0] : new object[] { competencia };
+			};
+			limpaControl = control => ((CompetenciaTextBox)control).Competencia = Competencia.MinValue;
+			return this;
+		}
+
 		public CampoFiltro<T> WKTextBox()
 		{
 			criaControl = () => new WKTextBox { Width = 250 };
@@ -405,6 +424,12 @@ namespace WK.Windows.Filtro.Campos
 			if (tipoFiltro == TipoFiltro.Nenhum)
 				tipoFiltro = TipoFiltro.Like;
 			return this;
+		}
+
+		/// <summary>The same as NumericTextBox&lt;TNum&gt;, the number's type given as a Type.</summary>
+		public CampoFiltro<T> NumericTextBox(Type tipoNumerico)
+		{
+			return (CampoFiltro<T>)GetType().GetMethod("NumericTextBox", Type.EmptyTypes).MakeGenericMethod(tipoNumerico).Invoke(this, null);
 		}
 
 		public CampoFiltro<T> DataTextBox()

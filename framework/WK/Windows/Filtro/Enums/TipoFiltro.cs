@@ -49,6 +49,12 @@ namespace WK.Windows.Filtro.Enums
 
 		Texto = Like,
 
-		Ocorrencia = Like
+		Ocorrencia = Like,
+
+		/// <summary>Same as Nenhum: one value to match (FPReaSal's filter).</summary>
+		Simples = Nenhum,
+
+		/// <summary>Same as MaiorIgual: the records from the value given on (FPRec's number and date).</summary>
+		Progressiva = MaiorIgual
 	}
 }

@@ -43,6 +43,12 @@ namespace WK.Windows.Forms.Validators
 				return true;
 			}
 
+			// A validator without a message of its own keeps the handler's, for the form to show.
+			if (string.IsNullOrEmpty(ErrorMessage) && !string.IsNullOrEmpty(e.ErrorMessage))
+			{
+				ErrorMessage = e.ErrorMessage;
+			}
+
 			if (CustomMessage)
 			{
 				mensagem = e.ErrorMessage;

@@ -12,6 +12,14 @@ namespace WK.Windows.Forms.Validators
 		Unsigned,
 		Double,
 		/// <summary>A number with decimals (read as Decimal).</summary>
-		Float
+		Float,
+		/// <summary>A currency amount (same as Currency).</summary>
+		CurrencyDecimal = Currency,
+		/// <summary>A whole number from 0 to 65535 (same as Ushort).</summary>
+		UInt16 = Ushort,
+		/// <summary>A whole number from 0 (same as Unsigned; FPMultVinc's receipt number).</summary>
+		PositiveInteger = Unsigned,
+		/// <summary>A number with decimals (same as Decimal; FPMultVinc's values).</summary>
+		DecimalPositive = Decimal
 	}
 }

@@ -1,0 +1,13 @@
+using System.Runtime.Serialization;
+
+namespace ValriNex
+{
+	/// <summary>
+	/// Filter of NFeEmissao_MontaDocumento (part 020's requests). No part names its own members: it
+	/// carries the security key, as the service's other filters do.
+	/// </summary>
+	[DataContract]
+	public class DadosMontaDocumentoNFeFiltro : ChaveSegurancaMember
+	{
+	}
+}

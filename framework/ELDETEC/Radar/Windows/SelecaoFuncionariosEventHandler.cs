@@ -1,0 +1,4 @@
+namespace ELDETEC.Radar.Windows
+{
+	public delegate void SelecaoFuncionariosEventHandler(object sender, SelecaoFuncionariosEventArgs e);
+}
