@@ -247,17 +247,13 @@ namespace DalleLia
 		{
 			if (e.Acao == TipoAcaoItensEditor.LimparEdicao && adicionalControl is IUserControlBindable)
 			{
-				// The clause of the additional's kind, from its panel, takes the common fields.
+				// A copy of the clause of the additional's kind with its panel's fields as shown (months,
+				// limit, start) takes the common fields; giving the panel a clause would clear them.
 				IUserControlBindable painel = (IUserControlBindable)adicionalControl;
-				if (!(e.ObjetoEmEdicao != null && painel.TipoClausula.IsInstanceOfType(e.ObjetoEmEdicao)))
-				{
-					ClausulaComIncidencia nova = (ClausulaComIncidencia)Activator.CreateInstance(painel.TipoClausula);
-					nova.Codigo = ((ClausulaConvencao)e.ObjetoEmEdicao).Codigo;
-					painel.ClausulaEditada = nova;
-				}
-				else
-					painel.ClausulaEditada = (ClausulaComIncidencia)e.ObjetoEmEdicao;
-				e.ObjetoEmEdicao = painel.ClausulaEditada;
+				ClausulaComIncidencia nova = (ClausulaComIncidencia)((ICloneable)painel.ClausulaEditada).Clone();
+				nova.Codigo = ((ClausulaConvencao)e.ObjetoEmEdicao).Codigo;
+				painel.ClausulaEditada = nova;
+				e.ObjetoEmEdicao = nova;
 			}
 			else if (e.Acao == TipoAcaoItensEditor.LimparEdicao && !(e.ObjetoEmEdicao is ClausulaAdicionalPadrao))
 			{

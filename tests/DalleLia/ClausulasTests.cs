@@ -236,6 +236,25 @@ namespace Tests.DalleLia
 				new object[] { media.IdMediaEvento, media.TipoPeriodoMedias, media.MesesPeriodo, media.MesesMedia, media.MesesMaiorValor });
 		}
 
+		/// <summary>Adicionais: the yearly additional by its code, with its payment month and value, added and kept.</summary>
+		[Fact]
+		public void AdicionalGravado()
+		{
+			Assert.Empty(Grava("adicionaisTabPage", form =>
+			{
+				Apoio.Digita(form, "adicionalTextBox", "1");
+				WKValorTextBox valor = Apoio.Campo<WKValorTextBox>(form, "valorAdicionalTextBox");
+				valor.TipoValor = TipoValor.Decimal;
+				valor.Valor = 50;
+				Apoio.Campo<MesCheckableTextBox>(Apoio.Campo<UserControl>(form, "adicionalControl"), "anuidadeMesCheckableTextBox").Selecionados = new[] { Mes.Janeiro };
+				Apoio.Clica(form, "adicionarAdicionalButton");
+				Assert.Equal(1, Apoio.Grade(form, "adicionaisGrid").Rows.Count);
+			}));
+			AdicionalAnuidade adicional = Convencao2024().GetClausulas<AdicionalAnuidade>().Single();
+			Assert.Equal(new object[] { (ushort)1, 50m, TipoValor.Decimal, Mes.Janeiro },
+				new object[] { adicional.IdAdicional, adicional.Valor, adicional.TipoValor, adicional.MesesPagamento.Single() });
+		}
+
 		/// <summary>Without the permission of the collective agreements the lists are read-only and OK is off.</summary>
 		[Fact]
 		public void SemPermissaoSomenteConsulta()

@@ -27,8 +27,9 @@ namespace Tests.FPMultVinc
 
 		/// <summary>
 		/// Job 1: the list (code and name) of the sample company, Configurar Lista, Sobre, Atualizar
-		/// after a change behind the program's back, Incluir and OK, Excluir (asked) and
-		/// Fechar Empresa; the program started again reads the records back.
+		/// after a change behind the program's back, Incluir and OK, Excluir (asked), Copiar/Colar/
+		/// Recortar of the command list, a third party's record opened from the list (its code and
+		/// name shown) and Fechar Empresa; the program started again reads the records back.
 		/// </summary>
 		[Fact]
 		public void ListaEComandos()
@@ -67,6 +68,28 @@ namespace Tests.FPMultVinc
 
 				Tela.Pessoa(janela, 1);
 				Assert.Single(Tela.Lista(Tela.Inss(janela)));
+
+				TextBox inicial = Apoio.Campo<TextBox>(Tela.Inss(janela), "compInicialTextBox");
+				TextBox final = Apoio.Campo<TextBox>(Tela.Inss(janela), "compFinalTextBox");
+				inicial.Text = "03/2026";
+				inicial.Focus();
+				inicial.SelectAll();
+				Apoio.Comandos(janela).CopiarCommand.Execute();
+				final.Focus();
+				final.SelectAll();
+				Apoio.Comandos(janela).ColarCommand.Execute();
+				Assert.Equal("03/2026", final.Text);
+				final.SelectAll();
+				Apoio.Comandos(janela).RecortarCommand.Execute();
+				Assert.Equal("", final.Text.Trim('/', ' ', '_'));
+				Apoio.Comandos(janela).ColarCommand.Execute();
+				Assert.Equal("03/2026", final.Text);
+
+				Apoio.Campo<Command>(janela, "cadastroVinculoTerceiro").Execute();
+				Apoio.Processa();
+				Apoio.Seleciona(janela, "wkGridVinculo", r => ((MultiplosVinculos)r).IdVinculo == 9);
+				Assert.Equal("9", Apoio.Campo<TextBox>(janela, "terceiroTextBox").Text);
+				Assert.Equal("Marcos Vieira", Apoio.Campo<Label>(janela, "labelDescricao").Text);
 
 				Apoio.Campo<MenuItem>(janela, "arquivoFecharEmpresaMenuItem").PerformClick();
 				Assert.False(RadarInstance.TemEmpresaAberta);

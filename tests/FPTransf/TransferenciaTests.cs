@@ -91,6 +91,7 @@ namespace Tests.FPTransf
 			});
 			XElement funcionario = Funcionario(dados, "0001", "1");
 			Assert.Equal("1", (string)funcionario.Attribute("filial"));
+			Assert.Null(funcionario.Attribute("cargo"));
 			Assert.Empty(XDocument.Load(Path.Combine(dados, "0001", "transferencias.xml")).Root.Elements());
 		}
 

@@ -83,13 +83,13 @@ namespace ELDETEC.Radar.Data
 				else
 					XmlSerializer.UpdateAttribute(node, "demissao", funcionario.DataDemissao);
 				XmlSerializer.UpdateAttribute(node, "estagiario", funcionario.Estagiario);
-				// Os dados de registro só entram no arquivo quando informados.
-				if (funcionario.NumeroFicha != 0) XmlSerializer.UpdateAttribute(node, "ficha", funcionario.NumeroFicha);
+				// Os dados de registro só entram no arquivo quando informados (a alocação desfeita sai dele).
+				if (funcionario.NumeroFicha != 0) XmlSerializer.UpdateAttribute(node, "ficha", funcionario.NumeroFicha); else XmlSerializer.RemoveAttribute(node, "ficha");
 				if (!string.IsNullOrEmpty(funcionario.PisPasep)) XmlSerializer.UpdateAttribute(node, "pis", funcionario.PisPasep);
-				if (funcionario.IdDepartamento != 0) XmlSerializer.UpdateAttribute(node, "departamento", funcionario.IdDepartamento);
-				if (funcionario.IdCentroCusto != 0) XmlSerializer.UpdateAttribute(node, "centroCusto", funcionario.IdCentroCusto);
-				if (funcionario.IdCargo != 0) XmlSerializer.UpdateAttribute(node, "cargo", funcionario.IdCargo);
-				if (funcionario.IdSindicato != 0) XmlSerializer.UpdateAttribute(node, "sindicato", funcionario.IdSindicato);
+				if (funcionario.IdDepartamento != 0) XmlSerializer.UpdateAttribute(node, "departamento", funcionario.IdDepartamento); else XmlSerializer.RemoveAttribute(node, "departamento");
+				if (funcionario.IdCentroCusto != 0) XmlSerializer.UpdateAttribute(node, "centroCusto", funcionario.IdCentroCusto); else XmlSerializer.RemoveAttribute(node, "centroCusto");
+				if (funcionario.IdCargo != 0) XmlSerializer.UpdateAttribute(node, "cargo", funcionario.IdCargo); else XmlSerializer.RemoveAttribute(node, "cargo");
+				if (funcionario.IdSindicato != 0) XmlSerializer.UpdateAttribute(node, "sindicato", funcionario.IdSindicato); else XmlSerializer.RemoveAttribute(node, "sindicato");
 				if (funcionario.IdLocalNascimento != 0) XmlSerializer.UpdateAttribute(node, "localNascimento", funcionario.IdLocalNascimento);
 				if (funcionario.IdFormaPagamento != 0) XmlSerializer.UpdateAttribute(node, "formaPagamento", funcionario.IdFormaPagamento);
 				if (funcionario.CodigoBanco != 0) XmlSerializer.UpdateAttribute(node, "banco", funcionario.CodigoBanco);
