@@ -196,7 +196,7 @@ namespace CR.Common
             return (baseDirectory == programDataNiPath);
         }
 
-        public static string CaminhoPadraoCR => Path.Combine(Path.GetPathRoot(Environment.SystemDirectory), "CR.WK");
+        public static string CaminhoPadraoCR => Path.Combine(Configuration.PastaRaizCR, "CR.WK");
 
         public static Task BaixaArquivo(Uri uri, string diretorioDestino, DownloadProgressChangedEventHandler downloadProgressChanged, System.ComponentModel.AsyncCompletedEventHandler downloadFileCompleted)
         {

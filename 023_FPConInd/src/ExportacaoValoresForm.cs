@@ -10,10 +10,8 @@ using ELDETEC.Radar.Biz.Comparers;
 using ELDETEC.Radar.Folha.Biz;
 using ELDETEC.Radar.Folha.Biz.Helpers;
 using ELDETEC.Radar.Folha.Objetos;
-using ELDETEC.Radar.Folha.Objetos.Helpers;
 using ELDETEC.Radar.Objetos;
 using ELDETEC.Radar.Windows;
-using ELDETEC.Radar.Windows.Logging;
 
 namespace FPConInd
 {
@@ -91,7 +89,7 @@ namespace FPConInd
             RadarPersonalizacaoBaseInfo personalizacao = RadarInstance.LePersonalizacaoEmpresaAtual(RadarInstance.EmpresaAtual);
 
             if (personalizacao != null)
-                codigoCliente = personalizacao.CodigoCliente;
+                codigoCliente = (ushort)personalizacao.CodigoCliente;
 
             // This replaces the designer's fixed filter with the client-specific one. It must run
             // after InitializeComponent or it would be overwritten.
@@ -113,7 +111,7 @@ namespace FPConInd
 
                     if (personalizacao != null)
                     {
-                        codigoCliente = personalizacao.CodigoCliente;
+                        codigoCliente = (ushort)personalizacao.CodigoCliente;
                     }
                     // The next-credit date is always read, even while its box is hidden. Only the
                     // DranoTo context uses it.

@@ -1,6 +1,6 @@
 using ELDETEC.Radar.Folha.Biz;
 using ELDETEC.Radar.Folha.Objetos;
-using ELDETEC.Radar.Folha.Windows.VisualizaFolhasControlBase;
+using static ELDETEC.Radar.Folha.Windows.VisualizaFolhasControlBase;
 using ELDETEC.Radar.Windows;
 using WK.Windows.Forms;
 

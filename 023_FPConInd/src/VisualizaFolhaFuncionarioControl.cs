@@ -5,7 +5,6 @@ using WK.Windows.Forms;
 using ELDETEC.Radar.Objetos;
 using ELDETEC.Radar.Folha.Objetos;
 using ELDETEC.Radar.Folha.Windows;
-using ELDETEC.Radar.Objetos.FundacaoDADOS;
 using System.Windows.Forms;
 
 namespace FPConInd

@@ -2,7 +2,6 @@ using ELDETEC.Radar.Folha.Windows;
 using ELDETEC.Radar.Windows;
 using ELDETEC.Radar.Folha.Objetos;
 using System.Windows.Forms;
-using ObjetosPublicos;
 using WK.Windows;
 using WK.Windows.Forms;
 using System.ComponentModel;

@@ -66,7 +66,7 @@ namespace FPCNAB
 
 		private ELDETEC.Radar.Windows.SelecaoFuncionariosControl selecaoFuncionariosControl;
 		private System.Windows.Forms.GroupBox remessaGroupBox;
-		private ELDETEC.Radar.Folha.Windows.CalculoTextBox calculoTextBox;
+		private ELDETEC.Radar.Windows.CalculoTextBox calculoTextBox;
 		private Label competenciaLabel;
 		private Label bancoLabel;
 		private Label numeroLabel;
@@ -273,7 +273,7 @@ namespace FPCNAB
 			}
 		}
 
-		public ELDETEC.Radar.Folha.Objetos.Calculo[] CalculosSelecionados
+		public ELDETEC.Radar.Objetos.Calculo[] CalculosSelecionados
 		{
 			get
 			{
@@ -285,7 +285,7 @@ namespace FPCNAB
 				{
 					foreach (object objeto in calculoTextBox.ObjetosSelecionados)
 					{
-						arrayCalculosSelecionados.Add(objeto as ELDETEC.Radar.Folha.Objetos.Calculo);
+						arrayCalculosSelecionados.Add(objeto as ELDETEC.Radar.Objetos.Calculo);
 					}
 				}
 				else if (calculoTextBox.CalculoSelecionado != null)
@@ -293,7 +293,7 @@ namespace FPCNAB
 					arrayCalculosSelecionados.Add(calculoTextBox.CalculoSelecionado);
 				}
 
-				return ((ELDETEC.Radar.Folha.Objetos.Calculo[])arrayCalculosSelecionados.ToArray(typeof(ELDETEC.Radar.Folha.Objetos.Calculo)));
+				return ((ELDETEC.Radar.Objetos.Calculo[])arrayCalculosSelecionados.ToArray(typeof(ELDETEC.Radar.Objetos.Calculo)));
 			}
 		}
 
@@ -405,10 +405,10 @@ namespace FPCNAB
 						}
 					}
 
-					// Keeps everything up to and including the last backslash, for example
+					// Keeps everything up to and including the last folder separator, for example
 					// "C:\dir\f.txt" gives "C:\dir\", so the next session opens in the same
 					// folder.
-					string caminho = arquivoTextBox.Text.Substring(0, arquivoTextBox.Text.LastIndexOf('\\') + 1);
+					string caminho = arquivoTextBox.Text.Substring(0, arquivoTextBox.Text.LastIndexOf(System.IO.Path.DirectorySeparatorChar) + 1);
 					WK.Windows.Forms.ControlHelper.WritePathOnRegistry(this, RadarInstance.EmpresaAtual.Empresa, caminho);
 					// The path and sequence number are saved before the file is generated, so they
 					// persist even if generation fails or finds no payments.
@@ -470,7 +470,7 @@ namespace FPCNAB
 			{
 				// A name ending in a separator or a drive colon has no file part. An empty name
 				// throws an exception on indexing and is reported as "Arquivo inválido".
-				if (nomeArquivo[nomeArquivo.Length - 1] == '\\' || nomeArquivo[nomeArquivo.Length - 1] == ':')
+				if (nomeArquivo[nomeArquivo.Length - 1] == System.IO.Path.DirectorySeparatorChar || nomeArquivo[nomeArquivo.Length - 1] == ':')
 				{
 					e.ErrorMessage = "Nenhum arquivo informado.";
 					e.IsValid = false;
@@ -488,7 +488,7 @@ namespace FPCNAB
 				}
 
 				// Only the folder must already exist; the file itself may be new.
-				if (!System.IO.Directory.Exists(nomeArquivo.Substring(0, nomeArquivo.LastIndexOf('\\'))))
+				if (!System.IO.Directory.Exists(nomeArquivo.Substring(0, nomeArquivo.LastIndexOf(System.IO.Path.DirectorySeparatorChar))))
 				{
 					e.ErrorMessage = "Caminho inválido.";
 					e.IsValid = false;
@@ -646,7 +646,7 @@ namespace FPCNAB
 
 				// One record is produced per calculation and selected employee, so an employee
 				// included in two selected payroll runs gets two payment records.
-				foreach (ELDETEC.Radar.Folha.Objetos.Calculo calculo in CalculosSelecionados)
+				foreach (ELDETEC.Radar.Objetos.Calculo calculo in CalculosSelecionados)
 				{
 					for (int i = 0; i < (selecaoFuncionariosControl.FuncionariosSelecionados.Length); i++)
 					{
@@ -863,7 +863,7 @@ namespace FPCNAB
 			this.portadoresTextBox = new ELDETEC.Radar.Windows.PortadoresTextBox();
 			this.descricaoBancoToolTipLabel = new WK.Windows.Forms.WKToolTipLabel(this.components);
 			this.descricaoCalculoToolTipLabel = new WK.Windows.Forms.WKToolTipLabel(this.components);
-			this.calculoTextBox = new ELDETEC.Radar.Folha.Windows.CalculoTextBox();
+			this.calculoTextBox = new ELDETEC.Radar.Windows.CalculoTextBox();
 			this.leiauteComboBox = new WK.Windows.Forms.WKComboBox();
 			this.arquivoTextBox = new WK.Windows.Forms.ArquivoTextBox();
 			this.dataEnvioTextBox = new WK.Windows.Forms.DataTextBox();

@@ -85,7 +85,7 @@ namespace FPAvulso
 				Editor.RecuperaRegistros += OnRecuperaRegistros;
 
 				wkGrid.Editor = Editor;
-				wkGrid.DataSource = Editor.DataSource;
+				wkGrid.DataSource = (IList)Editor.DataSource;
 				wkGrid.Reload();
 
 				centroCustoTextBox.AdicionaTipoCentroCusto(TipoTerceiro.Avulso);
@@ -107,7 +107,7 @@ namespace FPAvulso
 			FiltraDataSource();
 			// The workers tab starts disabled until the per-worker checkbox is ticked.
 			avulsoTabControl.EnableTab(avulsosTabPage, false);
-			wkGrid.DataSource = Editor.DataSource;
+			wkGrid.DataSource = (IList)Editor.DataSource;
 			wkGrid.Reload();
 		}
 
@@ -821,7 +821,7 @@ namespace FPAvulso
 
 		private static IEnumerable<PagtoAvulso> OnFiltrarTerceiros(object sender, OnFiltrarCustomEventArgs<PagtoAvulso> args)
 		{
-			IEnumerable<ushort> ids = args.CampoFiltro.Valores.OfType<TerceiroBase>().Select(x => x.Id);
+			IEnumerable<uint> ids = args.CampoFiltro.Valores.OfType<TerceiroBase>().Select(x => x.Id);
 
 			// A payment passes when any of its per-worker values names one of the chosen
 			// terceiros. A payment with no values never passes, and neither does any payment when

@@ -134,8 +134,8 @@ namespace FPContab
                     // disabled box can still show checked (see RowSelectionChanged) and then
                     // yields NAO.
                     c.ContabilizarProvisoes = contabilizarProvisoesCheckBox.Enabled && contabilizarProvisoesCheckBox.Checked
-                                                 ? TipoDecisao.SIM
-                                                 : TipoDecisao.NAO;
+                                                 ? TipoDecisao.Sim
+                                                 : TipoDecisao.Nao;
                     c.Contabilizar = true;
                 }
                 else
@@ -280,7 +280,7 @@ namespace FPContab
             {                
                 // Provisions stay editable while the row is at most Editando, or when a decision
                 // other than NADA was already stored.
-                contabilizarProvisoesCheckBox.Enabled = item.ContabilizarProvisoes != TipoDecisao.NADA || item.Situacao <= TipoSituacaoContabilizacao.Editando;
+                contabilizarProvisoesCheckBox.Enabled = item.ContabilizarProvisoes != TipoDecisao.Nenhuma || item.Situacao <= TipoSituacaoContabilizacao.Editando;
                 if (item.Situacao <= TipoSituacaoContabilizacao.Editando)
                 {
                     contabilizarProvisoesCheckBox.Checked = contabilizarProvisoesCheckBox.Enabled && Propriedades.ContabilizarProvisoes;                                        
@@ -289,7 +289,7 @@ namespace FPContab
                 {
                     // For rows past Editando, the box shows the stored decision, and NADA also
                     // counts as checked.
-                    contabilizarProvisoesCheckBox.Checked = (item.ContabilizarProvisoes != TipoDecisao.NAO);                                        
+                    contabilizarProvisoesCheckBox.Checked = (item.ContabilizarProvisoes != TipoDecisao.Nao);                                        
                 }
             }
             else

@@ -13,6 +13,7 @@ namespace FPContab
 	using ELDETEC.Radar.Folha.Objetos;
 	using ELDETEC.Radar.Objetos;
 	using ELDETEC.Radar.Windows;
+	using TipoProcessoLog = ELDETEC.Radar.Integracao.Radar.RadarLog.TipoProcessoLog;
 
 	[RegistroType(typeof(Contabilizacao))]
 	public class ContabilizacaoRegistroEditor : RadarRegistroEditor
@@ -316,6 +317,32 @@ namespace FPContab
 			filtro.MesAnoInicial = mesAno;
 			filtro.MesAnoFinal = mesAno;
 			Busca(filtro);
+		}
+
+		/// <summary>
+		/// The same set of payroll types as on a company change is always added, so the list holds
+		/// the same kinds of posting whatever filter is passed in.
+		/// </summary>
+		public void Busca(ContabilizacaoFiltro filtro)
+		{
+			filtro.AdicionaTipoFolha(
+				TipoFolha.Mensal,
+				TipoFolha.Adiantamento,
+				TipoFolha.Ferias,
+				TipoFolha.ComplementarMensal,
+				TipoFolha.Ajuda,
+				TipoFolha.Avulsa,
+				TipoFolha.Rescisao,
+				TipoFolha.Abono,
+				TipoFolha.RelatorioAnual,
+				TipoFolha.Aviso,
+				TipoFolha.Pro_Labore,
+				TipoFolha.Decimo_Terceiro_Salario,
+				TipoFolha.Revisao);
+
+			System.Collections.ArrayList arrayList = System.Collections.ArrayList.Synchronized(this.list);
+			arrayList.Clear();
+			arrayList.AddRange(this.ContabilizacaoBiz.Busca(filtro));
 		}
 	} // ContabilizacaoRegistroEditor
 } // FPContab

@@ -1,7 +1,7 @@
 using System ;
 using WK.Windows ;
+using WK.Windows.Forms ;
 using ELDETEC.Radar.Windows ;
-using ELDETEC.Radar.Windows.Editores ;
 using ELDETEC.Radar ;
 
 namespace FPFunc

@@ -11,8 +11,6 @@ using WK.Windows.Forms.Validators;
 using ELDETEC.Radar.Windows;
 using ELDETEC.Radar;
 using ELDETEC.Radar.Objetos;
-using ELDETEC.Radar.Windows.Internal;
-using ELDETEC.Radar.WinApp;
 using WK.Windows.Filtro;
 using WK.Windows.Filtro.Enums;
 using ELDETEC.Radar.Folha.Windows.FuncionarioExportacao;
@@ -22,7 +20,6 @@ using ELDETEC.Radar.Folha.Windows.FuncionarioUserControl;
 using System.Linq;
 using Syncfusion.Windows.Forms.Grid;
 using System.Collections.Generic;
-using Syncfusion.Windows.Forms.Grid.Grouping;
 using WK.Configurations;
 
 namespace FPFunc {
@@ -1225,7 +1222,7 @@ namespace FPFunc {
 
             radarToolBar.ExcluirToolBarButton.Visible = false;
             editarExcluirMenuItem.Visible = false;
-            ajudaSobreMenuItem.Text = "&Sobre " + WK.Windows.WinApp.Current.Nome;
+            ajudaSobreMenuItem.Text = "&Sobre " + WK.Windows.Forms.WinApp.Current.Nome;
             radarToolBar.FiltroToolBarButton.Visible = true;
             radarToolBar.LocalizarToolBarButton.Visible = false;
             radarToolBar.SobreToolBarButton.Visible = false;

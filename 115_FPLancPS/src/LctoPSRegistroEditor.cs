@@ -35,6 +35,8 @@ namespace FPLancPS
 
         private ArrayList list = new ArrayList();
 
+        public override object DataSource { get { return list; } }
+
         public LctoPSRegistroEditor()
         {
             // The designer skips these subscriptions, and no save or delete handlers are attached

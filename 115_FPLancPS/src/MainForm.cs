@@ -21,6 +21,8 @@ namespace FPLancPS
 	using WK.Windows.Forms.Validators;
 	using ELDETEC.Radar.Folha.Objetos.DIRF;
 	using Syncfusion.Windows.Forms.Grid;
+	using ELDETEC.Radar.Folha.Objetos.Beneficios;
+	using Mes = ELDETEC.Radar.Folha.Objetos.DIRF.MesDIRF;
 
 	/// <summary>
 	/// Summary description for MainForm.
@@ -1486,7 +1488,7 @@ namespace FPLancPS
 						continue;
 					}
 
-					ulong codigoTerceiro = Conversao.ParaUlong(dados[1]);
+					uint codigoTerceiro = Conversao.ParaUint(dados[1]);
 					if (codigoTerceiro == 0)
 					{
 						ocorrencias.Add(new OcorrenciaException(descricaoLinha, string.Format("Não foi possível converter o código do Terceiro - Plano de Saúde: {0}.", dados[1])));

@@ -35,7 +35,7 @@ namespace FPLancPS
             dependenteEditor.Grid = dependentesGrid;
             dependenteEditor.Acao += dependenteEditor_Acao;
 
-            valorTextBox.TipoValor = TipoValor.Valor;
+            valorTextBox.TipoValor = TipoValor.Decimal;
         }
         
         /// <summary>
@@ -116,14 +116,14 @@ namespace FPLancPS
 
         /// <summary>
         /// The saved entries are checked against the typed value, so duplicate and limit checks run
-        /// only on GravarInclusao and GravarAdicaoArvore.
+        /// only on Incluir and Alterar.
         /// </summary>
         private void dependenteEditor_Acao(object sender, ItensEditorEventArgs e)
         {
             ValorDependentePlanoSaude valorDependente = (ValorDependentePlanoSaude)e.ObjetoEmEdicao;
             switch (e.Acao)
             {
-                case TipoAcaoItensEditor.Alterar:
+                case TipoAcaoItensEditor.Editar:
                     Dependente dependente = GetDependente(valorDependente.Id);
                     if (dependente != null)
                     {
@@ -139,7 +139,7 @@ namespace FPLancPS
                     break;
 
                 // If the typed name matches no dependent, the entry is left unchanged.
-                case TipoAcaoItensEditor.GravarAlteracao:
+                case TipoAcaoItensEditor.LimparEdicao:
                     Dependente dependenteByName = GetDependente(dependenteComboBox.Text);
                     if (dependenteByName != null)
                     {
@@ -148,21 +148,21 @@ namespace FPLancPS
                     }
                     break;
 
-                case TipoAcaoItensEditor.GravarInclusao:
-                case TipoAcaoItensEditor.GravarAdicaoArvore:
+                case TipoAcaoItensEditor.Incluir:
+                case TipoAcaoItensEditor.Alterar:
                     try
                     {
                         // Validation runs first; the limit check throws rather than returning
                         // false, and the catch below shows its message.
                         if (dependentesFormValidator.IsValid && VerificaLimiteValores(e.ItemIndex, valorDependente.Id))
                         {
-                            if (e.Acao == TipoAcaoItensEditor.GravarInclusao)
+                            if (e.Acao == TipoAcaoItensEditor.Incluir)
                             {
                                 valoresDependentes.Add(valorDependente);
                             }
                             else
                             {
-                                // GravarAdicaoArvore replaces the entry at ItemIndex instead of
+                                // Alterar replaces the entry at ItemIndex instead of
                                 // appending.
                                 valoresDependentes[e.ItemIndex] = valorDependente;
                             }

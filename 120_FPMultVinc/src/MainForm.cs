@@ -167,6 +167,7 @@ namespace FPMultVinc
 			radarToolBar.FiltroToolBarButton.Visible = false;
 			exibirFiltroMenuItem.Visible = false;
 
+			DataControlsParent = dataPanel;
 			Editor.StatusBar = radarStatusBar;
 			wkGridVinculo.Editor = Editor;
 			Editor.MostraRegistros += OnMostraRegistros;

@@ -2,7 +2,7 @@ namespace PNCalc
 {
     using System;
     using ELDETEC.Radar.Ponto.Biz;
-    using ELDETEC.Remoting;
+    using WK.Remoting;
 
     /// <summary>
     /// Carries the settings and callbacks for one save from the form into OnGravaRegistros, which

@@ -1,7 +1,7 @@
 namespace PNCalc
 {
     using System.Windows.Forms;
-    using ELDETEC;
+    using WK;
     using ELDETEC.Radar;
     using ELDETEC.Radar.Biz;
     using ELDETEC.Radar.Objetos;
@@ -9,8 +9,8 @@ namespace PNCalc
     using ELDETEC.Radar.Ponto.Biz;
     using ELDETEC.Radar.Ponto.Objetos;
     using ELDETEC.Radar.Windows;
-    using ELDETEC.Remoting;
-    using ELDETEC.Windows.Forms;
+    using WK.Remoting;
+    using WK.Windows.Forms;
 
     /// <summary>
     /// Editor for Calculo records: saving runs the time-and-attendance calculation instead of only
@@ -370,7 +370,7 @@ namespace PNCalc
                         ApuracaoBiz.Exclui(calculo.Id);
                 }
 
-                LogExclusao(calculo.GetHashCode(), TipoProcessoLog.Calculo, LogPNBiz.CriaMensagem(calculo, "", Modulo.Ponto));
+                LogExclusao(calculo.GetHashCode(), TipoProcessoLog.Calculo, LogDFBiz.CriaMensagem(calculo, "", Modulo.Ponto));
             }
         }
     }

@@ -12,7 +12,7 @@ using ELDETEC.Radar.Ponto.Windows.Processos;
 using ELDETEC.Radar.Objetos;
 using ELDETEC.Radar.Biz;
 using WK.Windows.Forms.Validators;
-using WK.Compilador;
+using ELDETEC.Compilador;
 using ELDETEC.Radar.Ponto.Objetos;
 using WK.Windows;
 
@@ -1068,7 +1068,7 @@ namespace PNCalc
 			this.Editor.Busca();
 
 			// Atualiza o DataSource
-			this.efetuarCalculoGrid.DataSource = this.Editor.DataSource;
+			this.efetuarCalculoGrid.DataSource = (System.Collections.IList)this.Editor.DataSource;
 
 			this.efetuarCalculoGrid.Reload();
 

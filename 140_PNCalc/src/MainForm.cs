@@ -88,7 +88,7 @@ namespace PNCalc
 			radarCommandList.SetCommand(exibirConfigurarListaMenuItem, radarCommandList.EmptyCommand);
 			radarCommandList.SetCommand(exibirBarraFerramentasMenuItem, radarCommandList.ExibirBarraFerramentasCommand);
 	
-			ajudaSobreMenuItem.Text = "&Sobre " + WK.Windows.WinApp.Current.Nome;
+			ajudaSobreMenuItem.Text = "&Sobre " + WK.Windows.Forms.WinApp.Current.Nome;
 			
 			// Como toda esta janela é um editor, não existem estes botões na barra de menus.
 			radarToolBar.FiltroToolBarButton.Visible = false;
@@ -586,8 +586,8 @@ namespace PNCalc
 		/// </summary>
 		public override bool PossuiPermissao()
 		{
-			return (RadarPermissao.PossuiPermissao(RadarInstance.EmpresaAtual, new PermissaoAcesso(Modulo.PONTO, TipoPermissaoPonto.Calculos)) ||
-					RadarPermissao.PossuiPermissao(RadarInstance.EmpresaAtual, new PermissaoAcesso(Modulo.PONTO, TipoPermissaoPonto.ApuracoesCalculos)));
+			return (RadarPermissao.PossuiPermissao(RadarInstance.EmpresaAtual, new PermissaoAcesso(Modulo.Ponto, TipoPermissaoPonto.Calculos)) ||
+					RadarPermissao.PossuiPermissao(RadarInstance.EmpresaAtual, new PermissaoAcesso(Modulo.Ponto, TipoPermissaoPonto.ApuracoesCalculos)));
 		}
 
 		/// <summary>
@@ -712,10 +712,10 @@ namespace PNCalc
 			InicializaEditor(efetuarCalculoUserControl);
             // Titulo and Nome are set after the control is installed. The "Sobre" text below reads
             // Nome, so it must come after this line.
-            WK.Windows.WinApp.Current.Titulo = "Apurações";
-            WK.Windows.WinApp.Current.Nome = "Apurações";
+            WK.Windows.Forms.WinApp.Current.Titulo = "Apurações";
+            WK.Windows.Forms.WinApp.Current.Nome = "Apurações";
 
-			ajudaSobreMenuItem.Text = "&Sobre " + WK.Windows.WinApp.Current.Nome;
+			ajudaSobreMenuItem.Text = "&Sobre " + WK.Windows.Forms.WinApp.Current.Nome;
 		}
 
 		private void ExibeDefinirCalculo()
@@ -731,14 +731,14 @@ namespace PNCalc
 			radarToolBar.ExcluirToolBarButton.Visible = true;
 
 			InicializaEditor(definirCalculoUserControl);
-			WK.Windows.WinApp.Current.Titulo = "Definir Cálculos";
-			WK.Windows.WinApp.Current.Nome = "Definir Cálculos";
+			WK.Windows.Forms.WinApp.Current.Titulo = "Definir Cálculos";
+			WK.Windows.Forms.WinApp.Current.Nome = "Definir Cálculos";
 
 			// The grid is loaded only after InicializaEditor has wired the editor and status bar
 			// to this control.
 			definirCalculoUserControl.CarregaGrid();
 
-			ajudaSobreMenuItem.Text = "&Sobre " + WK.Windows.WinApp.Current.Nome;
+			ajudaSobreMenuItem.Text = "&Sobre " + WK.Windows.Forms.WinApp.Current.Nome;
 		}
 
 		/// <summary>
@@ -808,7 +808,7 @@ namespace PNCalc
 		{
 			using(RadarImportacaoForm form = new RadarImportacaoForm())
 			{
-				form.Modulo = ELDETEC.Radar.Modulo.PONTO;
+				form.Modulo = ELDETEC.Radar.Modulo.Ponto;
 				form.Funcao = "MarcacaoImp";
 				form.ImportacaoType = typeof(ImportacaoMarcacao);
 				form.Controle = this;
@@ -823,16 +823,16 @@ namespace PNCalc
 		// Neste evento inicializa os Command Stasts com permissão de usuário
 		public void OnInicializouEmpresa(object sender, ELDETEC.Radar.EmpresaEventArgs e)
 		{
-			possuiPermissaoColetas = RadarPermissao.PossuiPermissao(e.Empresa, new PermissaoAcesso(Modulo.PONTO, TipoPermissaoPonto.Colete));
-			possuiPermissaoDefinirCalculos = RadarPermissao.PossuiPermissao(e.Empresa, new PermissaoAcesso(Modulo.PONTO, TipoPermissaoPonto.Calculos));
-			possuiPermissaoApuracoes = RadarPermissao.PossuiPermissao(e.Empresa, new PermissaoAcesso(Modulo.PONTO, TipoPermissaoPonto.ApuracoesCalculos));
+			possuiPermissaoColetas = RadarPermissao.PossuiPermissao(e.Empresa, new PermissaoAcesso(Modulo.Ponto, TipoPermissaoPonto.Colete));
+			possuiPermissaoDefinirCalculos = RadarPermissao.PossuiPermissao(e.Empresa, new PermissaoAcesso(Modulo.Ponto, TipoPermissaoPonto.Calculos));
+			possuiPermissaoApuracoes = RadarPermissao.PossuiPermissao(e.Empresa, new PermissaoAcesso(Modulo.Ponto, TipoPermissaoPonto.ApuracoesCalculos));
 		}
 
 		private void importarBancoHorasCommand_CommandExecute(object sender, System.EventArgs e)
 		{
 			using (RadarImportacaoForm form = new RadarImportacaoForm())
 			{
-				form.Modulo = ELDETEC.Radar.Modulo.PONTO;
+				form.Modulo = ELDETEC.Radar.Modulo.Ponto;
 				form.Funcao = "SaldoBancoHorasImp";
 				form.ImportacaoType = typeof(ImportacaoSaldosBancoHoras);
 				form.Controle = this;
@@ -857,7 +857,7 @@ namespace PNCalc
 			{
 				form.Funcao = "SaldoBancoHorasExp";
 				form.ExportacaoType = typeof(ELDETEC.Radar.Ponto.Windows.Importacao.ExportacaoSaldoBancoHoras);
-				form.Modulo = ELDETEC.Radar.Modulo.PONTO;
+				form.Modulo = ELDETEC.Radar.Modulo.Ponto;
 				form.Controle = this;
 				form.Text = "Exportação de Saldos de Banco de Horas";
 

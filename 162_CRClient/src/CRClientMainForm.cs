@@ -361,7 +361,7 @@ namespace CRClient
                     return;
                 }
 
-                if (Usuario.StatusContrato == StatusContrato.Inativo)
+                if (Usuario.StatusContrato == StatusEnum.Inativo)
                 {
                     Mensagens.TratarMensagemGenericoError(515655, "O contrato de acesso está inativo. Por favor entre em contato com a produtora.");
                     return;

@@ -3,7 +3,7 @@ namespace CRClient
     using System;
     using System.Windows.Forms;
 
-    using global::CRClient.Utils.Helper;
+    using static global::CRClient.Utils.Helper;
 
     /// <summary>
     /// Formulário utilizado para informar que o CRClient está desatualizado.
@@ -43,7 +43,7 @@ namespace CRClient
         {
             // DownloadURL is never set inside this form, so the caller has to assign it before the
             // user can click the link.
-            UserControls.AbrirLink(this.DownloadURL);
+            Utils.Helper.UserControls.AbrirLink(this.DownloadURL);
         }
 
         /// <summary>

@@ -3,7 +3,7 @@ namespace CRClient
     using System;
     using System.Diagnostics.CodeAnalysis;
     using System.Windows.Forms;
-    using global::CRClient.Utils.Helper;
+    using static global::CRClient.Utils.Helper;
 
     /// <summary>
     /// Exibe mensagens com um link clicável.
@@ -34,7 +34,7 @@ namespace CRClient
             this.versaoRecomendadaLabel.Text = textoLink;
             // The handler is added, never replaced, so use one instance per call; a second call on
             // the same form makes one click open every link passed so far.
-            this.linkVersaoRecomendadaLabel.LinkClicked += (sender, e) => UserControls.AbrirLink(link);
+            this.linkVersaoRecomendadaLabel.LinkClicked += (sender, e) => Utils.Helper.UserControls.AbrirLink(link);
             this.ShowDialog(owner);
         }
 

@@ -4,7 +4,7 @@ namespace CRClient
     using System.Diagnostics.CodeAnalysis;
     using System.Windows.Forms;
 
-    using global::CRClient.Utils.Helper;
+    using static global::CRClient.Utils.Helper;
 
     /// <summary>
     /// Formulário utilizado para informar sobre a necessidade de atualizações do Windows 7 para execução do CR.
@@ -31,11 +31,11 @@ namespace CRClient
             // Windows still opens the page in the 64-bit branch.
             if (Environment.Is64BitOperatingSystem)
             {
-                UserControls.AbrirLink("https://www.microsoft.com/pt-br/download/details.aspx?id=35388");
+                Utils.Helper.UserControls.AbrirLink("https://www.microsoft.com/pt-br/download/details.aspx?id=35388");
             }
             else
             {
-                UserControls.AbrirLink("https://www.microsoft.com/pt-br/download/details.aspx?id=35391");
+                Utils.Helper.UserControls.AbrirLink("https://www.microsoft.com/pt-br/download/details.aspx?id=35391");
             }
         }
 
@@ -49,11 +49,11 @@ namespace CRClient
             // Same rule as for KB2574819: the page follows the operating system's bitness.
             if (Environment.Is64BitOperatingSystem)
             {
-                UserControls.AbrirLink("https://www.microsoft.com/en-us/download/details.aspx?id=40986");
+                Utils.Helper.UserControls.AbrirLink("https://www.microsoft.com/en-us/download/details.aspx?id=40986");
             }
             else
             {
-                UserControls.AbrirLink("https://www.microsoft.com/en-us/download/details.aspx?id=41036");
+                Utils.Helper.UserControls.AbrirLink("https://www.microsoft.com/en-us/download/details.aspx?id=41036");
             }
         }
 

@@ -4,7 +4,7 @@ namespace CRClient
     using System.Windows.Forms;
     using System.Threading;
 
-    using global::CRClient.Utils.Helper;
+    using static global::CRClient.Utils.Helper;
 
     /// <summary>
     /// Barra de progresso animada

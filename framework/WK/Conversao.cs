@@ -57,6 +57,15 @@ namespace WK
 			return 0;
 		}
 
+		/// <summary>O valor do texto (pt-BR), ou o padrão quando o texto não é um.</summary>
+		public static decimal ParaDecimal(string valor, decimal padrao)
+		{
+			decimal resultado;
+			if (valor != null && Decimal.TryParse(valor.Trim(), NumberStyles.Number, CultureInfo.GetCultureInfo("pt-BR"), out resultado))
+				return resultado;
+			return padrao;
+		}
+
 		/// <summary>Um número de outro tipo (int, double, ...) como decimal.</summary>
 		public static decimal ParaDecimal<T>(this T valor) where T : IConvertible
 		{
@@ -122,6 +131,13 @@ namespace WK
 		public static string ParaString(DateTime valor)
 		{
 			return valor.ToShortDateString();
+		}
+
+		/// <summary>The number of the text (0 when it is none).</summary>
+		public static ulong ParaUlong(string valor)
+		{
+			ulong numero;
+			return ulong.TryParse(valor, out numero) ? numero : 0;
 		}
 	}
 }

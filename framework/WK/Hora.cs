@@ -11,6 +11,12 @@ namespace WK
 	{
 		public static readonly Hora Zero = new Hora(TimeSpan.Zero);
 
+		/// <summary>The time of day now (hours and minutes).</summary>
+		public static Hora Atual
+		{
+			get { return new Hora(DateTime.Now); }
+		}
+
 		private readonly TimeSpan valor;
 
 		public Hora(TimeSpan valor)

@@ -125,5 +125,44 @@ namespace WK
 			pedacos.Add(resto);
 			return pedacos.ToArray();
 		}
+
+		/// <summary>The side a text keeps in a field of fixed width.</summary>
+		public enum Alignment
+		{
+			Left,
+			Right
+		}
+
+		/// <summary>The text without accents and without the characters that are neither letters, digits nor spaces.</summary>
+		public static string FormatString(this string texto)
+		{
+			StringBuilder sb = new StringBuilder();
+			foreach (char c in (texto ?? string.Empty).Normalize(NormalizationForm.FormD))
+			{
+				if (char.IsLetterOrDigit(c) || c == ' ')
+					sb.Append(c);
+			}
+			return sb.ToString().Normalize(NormalizationForm.FormC);
+		}
+
+		/// <summary>
+		/// The text in a field of tamanho characters: cut to it, else filled with preenchimento on
+		/// the other side of alinhamento; with removeCaracteresEspeciais (the default) without
+		/// accents and signs first (FormatString()), else as it is ("31/12/2026", "1.234,50").
+		/// </summary>
+		public static string FormatString(this string texto, int tamanho, Alignment alinhamento = Alignment.Left, char preenchimento = ' ', bool removeCaracteresEspeciais = true)
+		{
+			string valor = removeCaracteresEspeciais ? FormatString(texto) : (texto ?? string.Empty);
+			if (valor.Length > tamanho)
+				return alinhamento == Alignment.Right ? valor.Substring(valor.Length - tamanho) : valor.Substring(0, tamanho);
+			return alinhamento == Alignment.Right ? valor.PadLeft(tamanho, preenchimento) : valor.PadRight(tamanho, preenchimento);
+		}
+
+		/// <summary>The first tamanho characters of the text (all of it when shorter).</summary>
+		public static string TruncateString(string texto, int tamanho)
+		{
+			texto = texto ?? string.Empty;
+			return texto.Length > tamanho ? texto.Substring(0, tamanho) : texto;
+		}
 	}
 }

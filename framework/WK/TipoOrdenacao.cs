@@ -6,6 +6,7 @@ namespace WK
 	public enum TipoOrdenacao
 	{
 		Ascendente,
-		Descendente
+		Descendente,
+		Asc = Ascendente
 	}
 }

@@ -1,4 +1,7 @@
+using System.Linq;
 using System.Windows.Forms;
+using ELDETEC.Radar.Windows;
+using WK.Windows.Forms;
 using Microsoft.Win32;
 using Xunit;
 
@@ -39,6 +42,47 @@ namespace Tests.DFEvProg
 				Assert.Equal(new[] { false, false, false }, Estado(janela));
 			});
 			Apoio.Programa(global::DFEvProg.EntryPoint.Main, janela => Assert.Equal(new[] { false, false, false }, Estado(janela)));
+		}
+
+		/// <summary>
+		/// Job: an hours pay item (rule HEXTRA50, reference in hours) in the collective entry: typed as
+		/// hh:mm with Lançar Horas em Centésimos off and as a number of hours with it on, both are
+		/// stored as the same hours in hundredths.
+		/// </summary>
+		[Fact]
+		public void HorasDigitadasNosDoisModosSaoGravadasEmCentesimos()
+		{
+			Apoio.NovosDados();
+			using (RegistryKey chave = Registry.CurrentUser.CreateSubKey(@"Software\Rubricas Programadas\DFEvProg.MainForm"))
+				chave.DeleteValue("lancarHorasCentesimais", false);
+			Apoio.Programa(global::DFEvProg.EntryPoint.Main, janela =>
+			{
+				Apoio.AbreEmpresa(janela);
+				Tela.Modo(janela, "cadastrosEvtProgColetivoMenuItem");
+				Assert.Equal("01:30", Lanca(janela, "08/2026", "01:30"));
+				Tela.Menu(janela, "exibirLancarHorasCentesimaisMenuItem");
+				Assert.Equal("1,5", Lanca(janela, "09/2026", "1,5"));
+				Tela.Menu(janela, "exibirLancarHorasCentesimaisMenuItem");
+				Assert.Equal(new[] { 1.5m, 1.5m }, Tela.Gravados().Where(x => x.CompetenciaInicial.Ano == 2026 && x.CompetenciaInicial.Mes >= 8)
+					.SelectMany(x => x.GetEventosProgramados()).Select(x => x.ValorReferencia));
+			});
+		}
+
+		/// <summary>Enters pay item 2 for employee 1 from the month with the reference typed; the reference as shown.</summary>
+		private static string Lanca(Form janela, string competencia, string referencia)
+		{
+			Tela.Menu(janela, "editarIncluirMenuItem");
+			object uc = Tela.Controle<object>(janela, "lancamentoTodosUserControl", "coletivosUserControl");
+			Apoio.Digita(Apoio.Campo<EventoTextBox>(uc, "eventoTextBox"), "2");
+			Apoio.Digita(Apoio.Campo<CompetenciaTextBox>(uc, "compInicialTextBox"), competencia);
+			CheckedListBox lista = Tela.Controle<CheckedListBox>(janela, "lancamentoTodosUserControl", "selecaoFuncionariosControl", "lista");
+			for (int i = 0; i < lista.Items.Count; i++)
+				lista.SetItemChecked(i, lista.Items[i].ToString().StartsWith("1 "));
+			ValorRegraControl valor = Apoio.Campo<ValorRegraControl>(uc, "valorReferenciaTextBox");
+			Apoio.Digita(valor, referencia);
+			string mostrado = valor.Text;
+			Assert.Empty(Apoio.Clica(Tela.Controle<Button>(janela, "lancamentoTodosUserControl", "okLanctoButton")));
+			return mostrado;
 		}
 	}
 }

@@ -75,6 +75,7 @@ namespace Tests.DFEvProg
 				Apoio.Digita(Apoio.Campo<EventoTextBox>(uc, "eventoTextBox"), "2");
 				Apoio.Digita(Apoio.Campo<CompetenciaTextBox>(uc, "compInicialTextBox"), "02/2026");
 				MarcaEmpregados(Tela.Controle<object>(janela, "lancamentoTodosUserControl"), "1");
+				Apoio.Digita(Apoio.Campo<ValorRegraControl>(uc, "valorReferenciaTextBox"), "10:00");
 				Apoio.Digita(Apoio.Campo<ValorRegraControl>(uc, "valorCalculoTextBox"), "10");
 				Assert.Empty(Apoio.Clica(Tela.Controle<Button>(janela, "lancamentoTodosUserControl", "okLanctoButton")));
 
@@ -92,7 +93,7 @@ namespace Tests.DFEvProg
 				Apoio.Processa();
 				Assert.Equal("Horas extras", Apoio.Campo<EventoTextBox>(uc, "eventoTextBox").EventoSelecionado.Descricao);
 				Assert.Equal("02/2026", Apoio.Campo<CompetenciaTextBox>(uc, "compInicialTextBox").Text);
-				Assert.Equal(10m, Apoio.Campo<ValorRegraControl>(uc, "valorCalculoTextBox").Valor);
+				Assert.Equal("10:00", Apoio.Campo<ValorRegraControl>(uc, "valorReferenciaTextBox").Text);
 			});
 		}
 

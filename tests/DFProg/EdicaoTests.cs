@@ -1,8 +1,10 @@
 using System;
+using System.IO;
 using System.Linq;
 using System.Windows.Forms;
 using ELDETEC.Radar.Objetos;
 using ELDETEC.Radar.Windows;
+using WK;
 using WK.Windows.Forms;
 using Xunit;
 
@@ -18,7 +20,8 @@ namespace Tests.DFProg
 		[Fact]
 		public void IncluiProgramacaoComValidadores()
 		{
-			Apoio.NovosDados();
+			// An installation without the payroll, which offers Escala.
+			File.Delete(Path.Combine(Apoio.NovosDados(), "instalacao.xml"));
 			Apoio.Programa(global::DFProg.EntryPoint.Main, janela =>
 			{
 				Apoio.AbreEmpresa(janela);
@@ -72,7 +75,8 @@ namespace Tests.DFProg
 		[Fact]
 		public void AlteraExcluiELimpa()
 		{
-			Apoio.NovosDados();
+			// An installation without the payroll, which offers Escala.
+			File.Delete(Path.Combine(Apoio.NovosDados(), "instalacao.xml"));
 			Apoio.Programa(global::DFProg.EntryPoint.Main, janela =>
 			{
 				Apoio.AbreEmpresa(janela);
@@ -118,7 +122,8 @@ namespace Tests.DFProg
 		[Fact]
 		public void TipoEscolheCamposEValidadores()
 		{
-			Apoio.NovosDados();
+			// An installation without the payroll, which offers Escala.
+			File.Delete(Path.Combine(Apoio.NovosDados(), "instalacao.xml"));
 			Apoio.Programa(global::DFProg.EntryPoint.Main, janela =>
 			{
 				Apoio.AbreEmpresa(janela);
@@ -137,6 +142,20 @@ namespace Tests.DFProg
 				Assert.False(Apoio.Campo<HorarioTextBox>(janela, "horarioTextBox").Visible);
 				Assert.True(turma.Enabled);
 				Assert.Equal(new[] { "Campo \"Nova Escala\" deve ser informado." }, Apoio.ClicaOk(janela));
+			});
+		}
+
+		/// <summary>With the payroll installed (the sample installation), a new schedule is a Horário and Escala is not offered.</summary>
+		[Fact]
+		public void ComFolhaInstaladaProgramacaoEHorario()
+		{
+			Apoio.NovosDados();
+			Apoio.Programa(global::DFProg.EntryPoint.Main, janela =>
+			{
+				Apoio.AbreEmpresa(janela);
+				TipoProgramacaoComboBox tipo = Apoio.Campo<TipoProgramacaoComboBox>(janela, "tipoProgramacaoComboBox");
+				Assert.Equal(TipoProgramacao.Horario, tipo.TipoProgramacaoSelecionado);
+				Assert.DoesNotContain(tipo.Items.Cast<object>(), i => i.ToString() == EnumHelper.GetDescricao(TipoProgramacao.Escala));
 			});
 		}
 

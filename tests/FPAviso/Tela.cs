@@ -25,7 +25,11 @@ namespace Tests.FPAviso
 			XDocument funcionarios = XDocument.Load(arquivo);
 			XElement carla = funcionarios.Root.Elements().Single(e => (string)e.Attribute("id") == "3");
 			carla.SetAttributeValue("demissao", null);
-			carla.Add(XElement.Parse("<folha tipoContrato=\"Indefinido\"><estabilidade codigo=\"1\" inicio=\"2026-01-01T00:00:00\" final=\"2027-06-30T00:00:00\" /></folha>"));
+			XElement folha = carla.Element("folha");
+			if (folha == null)
+				carla.Add(folha = new XElement("folha"));
+			folha.SetAttributeValue("tipoContrato", "Indefinido");
+			folha.Add(XElement.Parse("<estabilidade codigo=\"1\" inicio=\"2026-01-01T00:00:00\" final=\"2027-06-30T00:00:00\" />"));
 			funcionarios.Save(arquivo);
 			arquivo = Path.Combine(dados, "motivosRescisao.xml");
 			XDocument motivos = XDocument.Load(arquivo);

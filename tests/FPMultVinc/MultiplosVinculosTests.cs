@@ -29,7 +29,7 @@ namespace Tests.FPMultVinc
 		/// Job 1: the list (code and name) of the sample company, Configurar Lista, Sobre, Atualizar
 		/// after a change behind the program's back, Incluir and OK, Excluir (asked), Copiar/Colar/
 		/// Recortar of the command list, a third party's record opened from the list (its code and
-		/// name shown) and Fechar Empresa; the program started again reads the records back.
+		/// name shown) and emptied by Limpar, and Fechar Empresa; the program started again reads the records back.
 		/// </summary>
 		[Fact]
 		public void ListaEComandos()
@@ -90,6 +90,8 @@ namespace Tests.FPMultVinc
 				Apoio.Seleciona(janela, "wkGridVinculo", r => ((MultiplosVinculos)r).IdVinculo == 9);
 				Assert.Equal("9", Apoio.Campo<TextBox>(janela, "terceiroTextBox").Text);
 				Assert.Equal("Marcos Vieira", Apoio.Campo<Label>(janela, "labelDescricao").Text);
+				Apoio.Campo<MenuItem>(janela, "editarLimparMenuItem").PerformClick();
+				Assert.Equal("", Apoio.Campo<TextBox>(janela, "terceiroTextBox").Text);
 
 				Apoio.Campo<MenuItem>(janela, "arquivoFecharEmpresaMenuItem").PerformClick();
 				Assert.False(RadarInstance.TemEmpresaAberta);

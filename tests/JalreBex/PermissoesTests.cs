@@ -30,14 +30,14 @@ namespace Tests.JalreBex
 				Apoio.Campo<TabControl>(janela, "wkTabControl1").SelectedIndex = 1;
 				CheckedListBox modulos = Tela.Lista(janela, "permissoesCheckedListBox");
 				CheckedListBox abas = Tela.Lista(janela, "abasCheckedListBox");
-				Assert.Equal(new[] { "Cargos", "Funcionários", "Permissões" }, modulos.Items.Cast<string>());
-				Assert.Equal(3, modulos.CheckedItems.Count);
+				Assert.Equal(new[] { "Cargos", "Funcionários", "Permissões", "Folha" }, modulos.Items.Cast<string>());
+				Assert.Equal(4, modulos.CheckedItems.Count);
 
 				Tela.Clica(modulos, "Funcionários");
 				Assert.Equal(CheckState.Indeterminate, modulos.GetItemCheckState(1));
 				Tela.Botao(janela, "avancarButton");
 				Assert.True(abas.Visible);
-				Assert.Equal(18, abas.Items.Count);
+				Assert.Equal(30, abas.Items.Count);
 				Tela.Clica(abas, "Agenda");
 				Tela.Clica(abas, "Exames");
 				Tela.Botao(janela, "regredirButton");
@@ -119,6 +119,8 @@ namespace Tests.JalreBex
 				Tela.Clica(modulos, "Funcionários");
 				Tela.Clica(modulos, "Permissões");
 				Tela.Clica(modulos, "Permissões");
+				Tela.Clica(modulos, "Folha");
+				Tela.Clica(modulos, "Folha");
 				string antes = File.ReadAllText(arquivo);
 				Assert.Equal(new[] { "As permissões do usuário devem ser informadas." }, Apoio.ClicaOk(janela));
 				Assert.Equal(antes, File.ReadAllText(arquivo));

@@ -21,6 +21,9 @@ namespace CR.Common.Models
         Maquina = 2L,
         ErroRDP = 4L,
         PerdaConexaoWS = 8L,
-        PreConexao = 16L
+        PreConexao = 16L,
+        Conexoes = 32L,
+        Desconexoes = 64L,
+        PerdaSessao = 128L
     }
 }

@@ -12,7 +12,8 @@ using CRClient.CRService;
 using CRClient.Enums;
 using CRClient.Models;
 using CRClient.Properties;
-using CRClient.Utils.Helper;
+using static CRClient.Utils.Helper;
+using Helper = CRClient.Utils.Helper;
 using Microsoft.Win32;
 using CompatibilidadeComponente = CRClient.Models.CompatibilidadeComponente;
 using DefinicaoActiveX = CRClient.Models.DefinicaoActiveX;
@@ -412,10 +413,10 @@ namespace CRClient.DataProvider
                 {
                     List<string> gatewaysADF = new List<string>();
                     if (!string.IsNullOrWhiteSpace(definicaoWS.Gateway))
-                        gatewaysADF.Add(Helper.FormatUriScheme(definicaoWS.Gateway, Uri.UriSchemeHttps));
+                        gatewaysADF.Add(CR.Common.Helper.FormatUriScheme(definicaoWS.Gateway, Uri.UriSchemeHttps));
 
                     if (!string.IsNullOrWhiteSpace(definicaoWS.GatewayAlternativo))
-                        gatewaysADF.Add(Helper.FormatUriScheme(definicaoWS.GatewayAlternativo, Uri.UriSchemeHttps));
+                        gatewaysADF.Add(CR.Common.Helper.FormatUriScheme(definicaoWS.GatewayAlternativo, Uri.UriSchemeHttps));
 
                     portalAddress = ServiceClient.GetEndpointMelhorResposta(gatewaysADF, false) ?? string.Empty;
                 }

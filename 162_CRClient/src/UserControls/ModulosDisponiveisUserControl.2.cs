@@ -32,7 +32,7 @@ namespace CRClient.UserControls
 					{
 						Process.Start(global::CR.Common.Helper.CaminhoPadraoCR);
 					}
-					else if (Helper.DALDADEXExplorerInstalador.Instalar(this.Usuario.Credentials) == global::CR.AcoesInstalador.Instalado)
+					else if (Helper.DALDADEXExplorerInstalador.Instalar(this.Usuario.Credentials) == global::CR.Common.ConfiguracaoDALDADEXExplorerInstalador.CodigosRetorno.Instalado)
 					{
 						x.LinkLabel.Text = "Abrir ELDETEC Explorer";
 					}

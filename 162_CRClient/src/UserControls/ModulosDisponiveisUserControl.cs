@@ -1,8 +1,6 @@
 using AxMSTSCLib;
 using CR.Common.Enumerations;
 using CR.Common.Models;
-using CR.Common.Utils;
-using CR.Common.Web.Proxies;
 using CRClient.Models;
 using CRClient.Utils;
 using System;

@@ -200,7 +200,8 @@ namespace CRClient.Utils
 
         #region Controle de versão do S.O.
 
-        private readonly static Version windowsVersion = Environment.OSVersion.Version;
+        // Fora do Windows (Mono), OSVersion é a versão do kernel, não a do Windows: vale a de um Windows atual.
+        private readonly static Version windowsVersion = Environment.OSVersion.Platform == PlatformID.Win32NT ? Environment.OSVersion.Version : new Version(10, 0);
 
         public static bool IsRunningAsAdmin()
         {

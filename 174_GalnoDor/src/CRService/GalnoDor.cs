@@ -1,4 +1,4 @@
-namespace GalnoDor.CRService
+namespace CRClient.CRService
 {
     using System;
     using System.CodeDom.Compiler;
@@ -153,6 +153,20 @@ namespace GalnoDor.CRService
         [FaultContract(typeof(CRWCFFault), Action="http://tempuri.org/ICRService/GetBloqueioAcessoCRWCFFaultFault", Name="CRWCFFault", Namespace="http://schemas.datacontract.org/2004/07/WcfServiceCR")]
         [FaultContract(typeof(TokenExpiredFault), Action="http://tempuri.org/ICRService/GetBloqueioAcessoTokenExpiredFaultFault", Name="TokenExpiredFault", Namespace="http://schemas.datacontract.org/2004/07/WcfServiceCR")]
         TipoBloqueioAcesso GetBloqueioAcesso(string baseDados, string ip);
+
+        [OperationContract(Action="http://tempuri.org/ICRService/GetRDPFile", ReplyAction="http://tempuri.org/ICRService/GetRDPFileResponse")]
+        [FaultContract(typeof(CRWCFFault), Action="http://tempuri.org/ICRService/GetRDPFileCRWCFFaultFault", Name="CRWCFFault", Namespace="http://schemas.datacontract.org/2004/07/WcfServiceCR")]
+        [FaultContract(typeof(TokenExpiredFault), Action="http://tempuri.org/ICRService/GetRDPFileTokenExpiredFaultFault", Name="TokenExpiredFault", Namespace="http://schemas.datacontract.org/2004/07/WcfServiceCR")]
+        string GetRDPFile();
+
+        [OperationContract(Action="http://tempuri.org/ICRService/BuscarArquivoRDP", ReplyAction="http://tempuri.org/ICRService/BuscarArquivoRDPResponse")]
+        [FaultContract(typeof(CRWCFFault), Action="http://tempuri.org/ICRService/BuscarArquivoRDPCRWCFFaultFault", Name="CRWCFFault", Namespace="http://schemas.datacontract.org/2004/07/WcfServiceCR")]
+        [FaultContract(typeof(TokenExpiredFault), Action="http://tempuri.org/ICRService/BuscarArquivoRDPTokenExpiredFaultFault", Name="TokenExpiredFault", Namespace="http://schemas.datacontract.org/2004/07/WcfServiceCR")]
+        DefinicaoAquivoRDP BuscarArquivoRDP();
+
+        [OperationContract(Action="http://tempuri.org/ICRService/BuscarImagemItem", ReplyAction="http://tempuri.org/ICRService/BuscarImagemItemResponse")]
+        [FaultContract(typeof(CRWCFFault), Action="http://tempuri.org/ICRService/BuscarImagemItemCRWCFFaultFault", Name="CRWCFFault", Namespace="http://schemas.datacontract.org/2004/07/WcfServiceCR")]
+        System.IO.Stream BuscarImagemItem(string username, TipoImagem tipoImagem, string item);
     }
 
     [GeneratedCode("System.Runtime.Serialization", "4.0.0.0"), DataContract(Name="Modulo", Namespace="http://schemas.datacontract.org/2004/07/WcfServiceCR")]

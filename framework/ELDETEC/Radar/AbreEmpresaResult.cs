@@ -83,6 +83,23 @@ namespace ELDETEC.Radar
 		}
 
 		/// <summary>The session in which the company was opened (0 outside a session).</summary>
+		/// <summary>The RH permissions (usuarios.xml) of the user who opened the company, read anew.</summary>
+		public Objetos.PermissaoRH UsuarioRH
+		{
+			get
+			{
+				using (Biz.PermissaoRHBiz biz = new Biz.PermissaoRHBiz(this))
+					return biz.Le(IdUsuario);
+			}
+		}
+
+		/// <summary>The user holds the whole RH area.</summary>
+		public bool UsuarioRHSupervisor(Objetos.TipoPermissaoRH tipo)
+		{
+			Objetos.PermissaoBase permissao = UsuarioRH.GetPermissao(tipo);
+			return permissao != null && permissao.Supervisor;
+		}
+
 		public uint NumeroSessao { get; set; }
 
 		/// <summary>The code of the company whose files this one shares; empty when it has its own.</summary>

@@ -89,5 +89,12 @@ namespace ELDETEC.Radar
 		BASEEMPRESAS, // the finance programs that FPFinanc starts (FNCCPA, FNCBCP, FNCTES)
 		SEGURANCA, // the module of FPFinanc's permission (FinanceiroFolha)
 		MultiplosVinculos = REP + 100, // the multiple employment links (FPMultVinc)
+		Calculo = REP + 125, // the payroll's health plan entries for the DIRF (FPLancPS); the employees' payroll data answer to it
+		INTEGRADOR = REP + 120, // the integration module; while a company holds it, PNCalc's Definir Cálculos deletes none
+		ContabilidadeFolha = REP + 140, // the payroll's postings to the accounting (FPContab)
+		ConferenciasIndividuais = REP + 170, // the individual check of the pay sheets (FPConInd)
+		FolhaPonto = REP + 180, // the employee complements (FPFunc); the employees' payroll data answer to it
+		SERVICOS_EMPRESARIAIS, // the module of FPFunc's permission (FUNCIONARIO_MOVIMENTACAO)
+		ESCRITORIO, // the office programs that FPFunc starts (DFFunc)
 	}
 }

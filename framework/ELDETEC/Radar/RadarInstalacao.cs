@@ -54,12 +54,16 @@ namespace ELDETEC.Radar
 		}
 
 		/// <summary>
-		/// Whether the installation has the module: here only the module of the program running
-		/// is known to be there.
+		/// Whether the installation has the module: the module of the program running, or one that
+		/// instalacao.xml of the data folder names (&lt;modulo&gt;Name&lt;/modulo&gt;).
 		/// </summary>
 		public static bool ModuloEstaInstalado(Modulo modulo)
 		{
-			return modulo != Modulo.Nenhum && modulo == RadarInstance.Modulo;
+			if (modulo == Modulo.Nenhum)
+				return false;
+			string arquivo = Path.Combine(DiretorioDados, "instalacao.xml");
+			return modulo == RadarInstance.Modulo || File.Exists(arquivo)
+				&& XDocument.Load(arquivo).Root.Elements("modulo").Any(m => Enum.IsDefined(typeof(Modulo), m.Value) && (Modulo)Enum.Parse(typeof(Modulo), m.Value) == modulo);
 		}
 
 		/// <summary>

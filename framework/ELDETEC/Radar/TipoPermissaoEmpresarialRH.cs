@@ -63,6 +63,7 @@ namespace ELDETEC.Radar
 		GrupoEmpresa,
 		ManutencaoAfastamento,
 		ConvencoesColetivas, // the unions and their collective agreements (DalleLia)
-		TipoPermissao3 // the agreements of reduction and suspension of the contract (FPBEM)
+		TipoPermissao3, // the agreements of reduction and suspension of the contract (FPBEM)
+		FUNCIONARIO_MOVIMENTACAO // (Modulo.SERVICOS_EMPRESARIAIS) the employee complements (FPFunc)
 	}
 }

@@ -131,6 +131,10 @@ namespace ELDETEC.Radar
 		TabelasDePercentuaisDeReajusteSalarial, // the salary adjustments, individual and collective (FPReaSal)
 		FinanceiroFolha, // (Modulo.SEGURANCA) the integration of the payroll with the finance system (FPFinanc)
 		FP_MultVinc, // the multiple employment links (FPMultVinc)
-		LancamentoReceita // (Modulo.FolhaDePagamento) the invoices received with INSS (FPRec)
+		LancamentoReceita, // (Modulo.FolhaDePagamento) the invoices received with INSS (FPRec)
+		PlanoSaude, // (Modulo.Calculo) the health plan entries of the employees for the DIRF (FPLancPS)
+		ConferenciaIndividual, // (Modulo.FP) see the employees' pay sheets (FPConInd)
+		ConferenciaIndividualPodeAtualizarEstado, // (Modulo.FP) change them (either one opens the window)
+		REAJUSTE_SALARIAL // the salaries of the employee complements (FPFunc)
 	}
 }

@@ -2,6 +2,9 @@ namespace ELDETEC.Radar
 {
 	public enum TipoPermissaoPonto
 	{
-		Avancado
+		Avancado,
+		Calculos, // Definir Cálculos (PNCalc)
+		ApuracoesCalculos, // Apurações (PNCalc)
+		Colete // the imports of punches and bank balances (PNCalc)
 	}
 }

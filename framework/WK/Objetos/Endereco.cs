@@ -23,6 +23,9 @@ namespace WK.Objetos
 
 		public uint CEP { get; set; }
 
+		/// <summary>A sigla do estado.</summary>
+		public string UF { get; set; } = string.Empty;
+
 		/// <summary>
 		/// O CEP como "00000-000"; ao gravar, aceita o texto com ou sem o traço (vazio é zero).
 		/// </summary>

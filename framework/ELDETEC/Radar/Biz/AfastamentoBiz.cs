@@ -119,6 +119,18 @@ namespace ELDETEC.Radar.Biz
 			return tipo;
 		}
 
+		/// <summary>
+		/// The situation the employee is in today: that of his leave on the day (the first by start),
+		/// else a work situation (Normal).
+		/// </summary>
+		public Situacao GetTipoSituacaoAtualFuncionario(FuncionarioSimplificado funcionario)
+		{
+			DateTime hoje = WK.DateTimeHelper.Today;
+			Afastamento afastamento = Existe(funcionario.Id, hoje, hoje, false).OrderBy(a => a.Inicio).FirstOrDefault();
+			Situacao situacao = afastamento == null ? null : new SituacaoBiz(Empresa).Le(afastamento.IdSituacao);
+			return situacao ?? new Situacao { TipoSituacao = TipoSituacao.Normal };
+		}
+
 		/// <summary>Forgets the situations GetTipoSituacaoFuncionario kept.</summary>
 		public void LimpaCacheAfastamentoCor()
 		{

@@ -16,6 +16,11 @@ namespace ELDETEC.Radar.Biz
 	{
 		private FilialBiz filialBiz;
 
+		/// <summary>Works on the company open at each call.</summary>
+		public CalculoBiz()
+		{
+		}
+
 		public CalculoBiz(AbreEmpresaResult empresa)
 			: base(empresa)
 		{
@@ -159,7 +164,9 @@ namespace ELDETEC.Radar.Biz
 		public PeriodosEmpresarial GetPeriodosEmpresarial()
 		{
 			PeriodoMovimentacaoBloqueio periodo = LePeriodoMovimentacaoBloqueio();
-			return new PeriodosEmpresarial(periodo.InicioMovimentacao, periodo.TerminoMovimentacao);
+			// The accounting's lock of integration (lancamentosContabeis.xml) comes with them.
+			using (ELDETEC.Radar.Folha.Biz.ContabilizacaoBiz contabilizacaoBiz = new ELDETEC.Radar.Folha.Biz.ContabilizacaoBiz(Empresa))
+				return new PeriodosEmpresarial(periodo.InicioMovimentacao, periodo.TerminoMovimentacao) { MesAnoBloqueioIntegracao = contabilizacaoBiz.LeBloqueioIntegracao() };
 		}
 
 		private void VerificaBloqueio(Calculo calculo)

@@ -66,6 +66,13 @@ namespace ELDETEC.Radar.Biz
 			return id == 0 ? null : EventoDataService.Instance.Le(Empresa, id, sistema);
 		}
 
+		/// <summary>The company's item with the id as it stood in the competência, or null.</summary>
+		public EventoSistema Le(ushort id, WK.Competencia competencia)
+		{
+			Evento evento = Le(id, false) as Evento;
+			return evento == null ? null : evento.GetHistorico(competencia);
+		}
+
 		/// <summary>The item with the id in the table read last, or null.</summary>
 		public EventoSistema Existe(ushort id)
 		{

@@ -24,8 +24,13 @@ namespace ELDETEC.Radar.Biz
 				}
 			},
 			{
-				TipoPermissaoRH.Funcionarios, Enum.GetValues(typeof(TipoPermissaoFuncionario)).Cast<Enum>()
-					.Select(t => new PermissaoAcesso(Modulo.Funcionarios, t)).ToArray()
+				TipoPermissaoRH.Funcionarios, Enum.GetValues(typeof(TipoPermissaoFuncionario)).Cast<TipoPermissaoFuncionario>()
+					.Where(t => t < TipoPermissaoFuncionario.FOLHA_ATESTADOS).Select(t => new PermissaoAcesso(Modulo.Funcionarios, t)).ToArray()
+			},
+			{
+				// the payroll tabs of the employee complements (FPFunc)
+				TipoPermissaoRH.FOLHA, Enum.GetValues(typeof(TipoPermissaoFuncionario)).Cast<TipoPermissaoFuncionario>()
+					.Where(t => t >= TipoPermissaoFuncionario.FOLHA_ATESTADOS).Select(t => new PermissaoAcesso(Modulo.Funcionarios, t)).ToArray()
 			},
 			{
 				TipoPermissaoRH.Permissao, new[]
@@ -58,7 +63,12 @@ namespace ELDETEC.Radar.Biz
 				List<PermissaoAcesso> tidas = area.Value.Where(a => usuario.Elements("permissao").Any(p => RadarPermissao.Mesma(p, a))).ToList();
 				if (tidas.Count == 0)
 					continue;
-				if (tidas.Count == area.Value.Length)
+				if (area.Key == TipoPermissaoRH.FOLHA)
+				{
+					// whole or in part, the payroll tabs are read one by one (FPFunc asks each)
+					permissao.SetPermissao(new PermissaoFuncionario { TipoPermissao = area.Key, Supervisor = tidas.Count == area.Value.Length, Permissoes = tidas.Select(a => (TipoPermissaoFuncionario)a.Tipo).ToList() });
+				}
+				else if (tidas.Count == area.Value.Length)
 				{
 					permissao.SetPermissao(new PermissaoBase { TipoPermissao = area.Key, Supervisor = true });
 				}

@@ -24,6 +24,12 @@ namespace ELDETEC.Radar.Biz
 			return TerceiroDataService.Instance.Busca(Empresa).Where(t => filtro == null || filtro.Aceita(t)).OrderBy(t => t.Codigo).ToArray();
 		}
 
+		/// <summary>Todos os terceiros, por código.</summary>
+		public TerceiroBase[] Busca()
+		{
+			return Busca(null);
+		}
+
 		/// <summary>O terceiro com o id, ou null.</summary>
 		public Terceiro Le(uint id)
 		{

@@ -44,6 +44,9 @@ namespace ELDETEC.Radar.Data
 				c.Filiais = Ids(node, "filiais").Select(x => (ushort)x).ToList();
 				c.Convocacoes = Ids(node, "convocacoes").ToList();
 				c.AdicionaFuncionario(Ids(node, "funcionarios"));
+				c.FuncionariosApuracao = Ids(node, "funcionariosApuracao").ToList();
+				c.InicioApuracao = XmlDeserializer.GetSafeDateAttribute(node, "inicioApuracao");
+				c.FinalApuracao = XmlDeserializer.GetSafeDateAttribute(node, "finalApuracao");
 				foreach (XmlNode filho in node.SelectNodes("excecao"))
 				{
 					ExcecaoPagamento e = new ExcecaoPagamento();
@@ -85,6 +88,14 @@ namespace ELDETEC.Radar.Data
 				XmlSerializer.UpdateAttribute(node, "filiais", String.Join(",", c.Filiais));
 				XmlSerializer.UpdateAttribute(node, "convocacoes", String.Join(",", c.Convocacoes));
 				XmlSerializer.UpdateAttribute(node, "funcionarios", String.Join(",", c.GetFuncionarios()));
+				// The time-keeping side (PNCalc): the employees of the apuração and the days it last covered.
+				if (c.FuncionariosApuracao.Count > 0 || node.Attributes["funcionariosApuracao"] != null)
+					XmlSerializer.UpdateAttribute(node, "funcionariosApuracao", String.Join(",", c.FuncionariosApuracao));
+				if (!DateTimeHelper.EhDataZerada(c.InicioApuracao))
+				{
+					XmlSerializer.UpdateAttribute(node, "inicioApuracao", c.InicioApuracao);
+					XmlSerializer.UpdateAttribute(node, "finalApuracao", c.FinalApuracao);
+				}
 				XmlSerializer.RemoveChildElements(node, "excecao");
 				foreach (ExcecaoPagamento e in c.ExcecoesPagamento)
 				{

@@ -17,6 +17,7 @@ namespace ELDETEC.Radar.Data
 				Filial filial = new Filial();
 				filial.Id = XmlDeserializer.GetSafeUshortAttribute(node, "id");
 				filial.RazaoSocial = XmlDeserializer.GetSafeAttribute(node, "razaoSocial", "");
+				filial.NomeFantasia = XmlDeserializer.GetSafeAttribute(node, "nomeFantasia", "");
 				filial.Codigo = XmlDeserializer.HasAttribute(node, "codigo") ? XmlDeserializer.GetSafeUshortAttribute(node, "codigo") : filial.Id;
 				filial.Inativa = XmlDeserializer.GetSafeBoolAttribute(node, "inativa");
 				filial.CalcularAdto13Aniversariantes = XmlDeserializer.GetSafeBoolAttribute(node, "calcularAdto13Aniversariantes");
@@ -33,6 +34,7 @@ namespace ELDETEC.Radar.Data
 			{
 				XmlSerializer.UpdateAttribute(node, "id", filial.Id);
 				XmlSerializer.UpdateAttribute(node, "razaoSocial", filial.RazaoSocial ?? "");
+				if (!string.IsNullOrEmpty(filial.NomeFantasia)) XmlSerializer.UpdateAttribute(node, "nomeFantasia", filial.NomeFantasia);
 				XmlSerializer.UpdateAttribute(node, "codigo", filial.Codigo);
 				XmlSerializer.UpdateAttribute(node, "inativa", filial.Inativa);
 				XmlSerializer.UpdateAttribute(node, "calcularAdto13Aniversariantes", filial.CalcularAdto13Aniversariantes);

@@ -55,6 +55,37 @@ namespace ELDETEC.Radar.Data
 				funcionario.CarteiraEstrangeira = XmlDeserializer.HasAttribute(node, "carteiraEstrangeira") ? XmlDeserializer.GetAttribute(node, "carteiraEstrangeira") : null;
 				funcionario.DataValidadeCarteiraEstrangeira = XmlDeserializer.GetSafeDateTimeAttribute(node, "validadeCarteiraEstrangeira");
 				funcionario.DataChegadaPais = XmlDeserializer.GetSafeDateTimeAttribute(node, "chegadaPais");
+				funcionario.CPF = XmlDeserializer.GetSafeAttribute(node, "cpf", "");
+				funcionario.EstadoCivil = XmlDeserializer.GetSafeEnumAttribute(node, "estadoCivil", TipoEstadoCivil.NaoInformado);
+				funcionario.RegimeCasamento = XmlDeserializer.GetSafeEnumAttribute(node, "regimeCasamento", TipoRegimeCasamento.NaoInformado);
+				XmlNode rg = node.SelectSingleNode("rg");
+				if (rg != null)
+					funcionario.RG = new RegistroGeral
+					{
+						Numero = XmlDeserializer.GetSafeAttribute(rg, "numero", ""),
+						DataEmissao = XmlDeserializer.GetSafeDateTimeAttribute(rg, "emissao"),
+						OrgaoEmissor = XmlDeserializer.GetSafeAttribute(rg, "orgao", ""),
+						UF = XmlDeserializer.GetSafeAttribute(rg, "uf", "")
+					};
+				XmlNode ctps = node.SelectSingleNode("ctps");
+				if (ctps != null)
+					funcionario.CTPS = new CarteiraTrabalho
+					{
+						Numero = XmlDeserializer.GetSafeAttribute(ctps, "numero", ""),
+						DataEmissao = XmlDeserializer.GetSafeDateTimeAttribute(ctps, "emissao"),
+						UF = XmlDeserializer.GetSafeAttribute(ctps, "uf", "")
+					};
+				// The address, but for the municipality (attribute cidade): <endereco logradouro numero complemento bairro cep uf/>.
+				XmlNode endereco = node.SelectSingleNode("endereco");
+				if (endereco != null)
+				{
+					funcionario.Endereco.Logradouro = XmlDeserializer.GetSafeAttribute(endereco, "logradouro", "");
+					funcionario.Endereco.Numero = XmlDeserializer.GetSafeUintAttribute(endereco, "numero");
+					funcionario.Endereco.Complemento = XmlDeserializer.GetSafeAttribute(endereco, "complemento", "");
+					funcionario.Endereco.Bairro = XmlDeserializer.GetSafeAttribute(endereco, "bairro", "");
+					funcionario.Endereco.CEP = XmlDeserializer.GetSafeUintAttribute(endereco, "cep");
+					funcionario.Endereco.UF = XmlDeserializer.GetSafeAttribute(endereco, "uf", "");
+				}
 				XmlNode cnh = node.SelectSingleNode("cnh");
 				if (cnh != null)
 					funcionario.CNH = new CarteiraNacionalHabilitacao
@@ -64,6 +95,14 @@ namespace ELDETEC.Radar.Data
 						Vencimento = XmlDeserializer.GetSafeDateTimeAttribute(cnh, "vencimento")
 					};
 				funcionario.SetInformacaoAdicional(LeFolha(node.SelectSingleNode("folha"), funcionario));
+				foreach (XmlNode a in node.SelectNodes("adicional"))
+					funcionario.Adicionais.Add(new AdicionalEmpregado
+					{
+						Id = XmlDeserializer.GetSafeUintAttribute(a, "id"),
+						IdAdicional = XmlDeserializer.GetSafeUshortAttribute(a, "adicional"),
+						Inicio = XmlDeserializer.GetSafeDateTimeAttribute(a, "inicio"),
+						Termino = XmlDeserializer.GetSafeDateTimeAttribute(a, "termino")
+					});
 				XmlNode conta = node.SelectSingleNode("dadosBancarios");
 				if (conta != null)
 					funcionario.DadosBancarios = BEMDataService.LeDadosBancarios(conta);
@@ -105,6 +144,39 @@ namespace ELDETEC.Radar.Data
 				if (funcionario.CarteiraEstrangeira != null) XmlSerializer.UpdateAttribute(node, "carteiraEstrangeira", funcionario.CarteiraEstrangeira);
 				if (funcionario.DataValidadeCarteiraEstrangeira != DateTime.MinValue) XmlSerializer.UpdateAttribute(node, "validadeCarteiraEstrangeira", funcionario.DataValidadeCarteiraEstrangeira);
 				if (funcionario.DataChegadaPais != DateTime.MinValue) XmlSerializer.UpdateAttribute(node, "chegadaPais", funcionario.DataChegadaPais);
+				if (!string.IsNullOrEmpty(funcionario.CPF)) XmlSerializer.UpdateAttribute(node, "cpf", funcionario.CPF); else XmlSerializer.RemoveAttribute(node, "cpf");
+				if (funcionario.EstadoCivil != TipoEstadoCivil.NaoInformado) XmlSerializer.UpdateAttribute(node, "estadoCivil", funcionario.EstadoCivil); else XmlSerializer.RemoveAttribute(node, "estadoCivil");
+				if (funcionario.RegimeCasamento != TipoRegimeCasamento.NaoInformado) XmlSerializer.UpdateAttribute(node, "regimeCasamento", funcionario.RegimeCasamento); else XmlSerializer.RemoveAttribute(node, "regimeCasamento");
+				XmlSerializer.RemoveChildElements(node, "rg");
+				if (!string.IsNullOrEmpty(funcionario.RG.Numero))
+				{
+					XmlNode rg = XmlSerializer.CreateChildElement(node, "rg");
+					XmlSerializer.UpdateAttribute(rg, "numero", funcionario.RG.Numero);
+					if (funcionario.RG.DataEmissao != DateTime.MinValue) XmlSerializer.UpdateAttribute(rg, "emissao", funcionario.RG.DataEmissao);
+					XmlSerializer.UpdateAttribute(rg, "orgao", funcionario.RG.OrgaoEmissor ?? "");
+					XmlSerializer.UpdateAttribute(rg, "uf", funcionario.RG.UF ?? "");
+				}
+				XmlSerializer.RemoveChildElements(node, "ctps");
+				if (!string.IsNullOrEmpty(funcionario.CTPS.Numero))
+				{
+					XmlNode ctps = XmlSerializer.CreateChildElement(node, "ctps");
+					XmlSerializer.UpdateAttribute(ctps, "numero", funcionario.CTPS.Numero);
+					if (funcionario.CTPS.DataEmissao != DateTime.MinValue) XmlSerializer.UpdateAttribute(ctps, "emissao", funcionario.CTPS.DataEmissao);
+					XmlSerializer.UpdateAttribute(ctps, "uf", funcionario.CTPS.UF ?? "");
+				}
+				XmlSerializer.RemoveChildElements(node, "endereco");
+				WK.Objetos.Endereco enderecoFuncionario = funcionario.Endereco;
+				if (!string.IsNullOrEmpty(enderecoFuncionario.Logradouro) || enderecoFuncionario.Numero != 0 || !string.IsNullOrEmpty(enderecoFuncionario.Complemento)
+					|| !string.IsNullOrEmpty(enderecoFuncionario.Bairro) || enderecoFuncionario.CEP != 0 || !string.IsNullOrEmpty(enderecoFuncionario.UF))
+				{
+					XmlNode endereco = XmlSerializer.CreateChildElement(node, "endereco");
+					XmlSerializer.UpdateAttribute(endereco, "logradouro", enderecoFuncionario.Logradouro ?? "");
+					XmlSerializer.UpdateAttribute(endereco, "numero", enderecoFuncionario.Numero);
+					XmlSerializer.UpdateAttribute(endereco, "complemento", enderecoFuncionario.Complemento ?? "");
+					XmlSerializer.UpdateAttribute(endereco, "bairro", enderecoFuncionario.Bairro ?? "");
+					XmlSerializer.UpdateAttribute(endereco, "cep", enderecoFuncionario.CEP);
+					XmlSerializer.UpdateAttribute(endereco, "uf", enderecoFuncionario.UF ?? "");
+				}
 				XmlSerializer.RemoveChildElements(node, "cnh");
 				if (funcionario.CNH != null)
 				{
@@ -114,6 +186,20 @@ namespace ELDETEC.Radar.Data
 					XmlSerializer.UpdateAttribute(cnh, "vencimento", funcionario.CNH.Vencimento);
 				}
 				GravaFolha(node, funcionario.GetInformacaoAdicional(Modulo.Folha) as FuncionarioFolhaInformacaoAdicional);
+				// the employee's own additionals (FPFunc); those of a collective entry stay in it, unless
+				// taken out of it (Id 0)
+				XmlSerializer.RemoveChildElements(node, "adicional");
+				foreach (AdicionalEmpregado adicional in funcionario.Adicionais)
+				{
+					if (adicional.Codigo != WK.ChaveComposta.MinValue && adicional.Id != 0)
+						continue;
+					XmlNode a = XmlSerializer.CreateChildElement(node, "adicional");
+					XmlSerializer.UpdateAttribute(a, "id", adicional.Id);
+					XmlSerializer.UpdateAttribute(a, "adicional", adicional.IdAdicional);
+					XmlSerializer.UpdateAttribute(a, "inicio", adicional.Inicio);
+					if (adicional.Termino != DateTime.MinValue)
+						XmlSerializer.UpdateAttribute(a, "termino", adicional.Termino);
+				}
 				XmlSerializer.RemoveChildElements(node, "dadosBancarios");
 				if (funcionario.DadosBancarios.Informados())
 					BEMDataService.GravaDadosBancarios(XmlSerializer.CreateChildElement(node, "dadosBancarios"), funcionario.DadosBancarios);
@@ -155,6 +241,8 @@ namespace ELDETEC.Radar.Data
 				{
 					Dependente dependente = new Dependente
 					{
+						// Without an id, the one after those read (its place among the employee's when none has one).
+						Id = d.Attributes["id"] == null ? System.Linq.Enumerable.Aggregate(info.Dependentes, 0u, (maior, x) => Math.Max(maior, x.Id)) + 1 : XmlDeserializer.GetSafeUintAttribute(d, "id"),
 						Nome = XmlDeserializer.GetSafeAttribute(d, "nome", ""),
 						Parentesco = XmlDeserializer.GetSafeEnumAttribute(d, "parentesco", TipoParentesco.Filho),
 						DataNascimento = XmlDeserializer.GetSafeDateTimeAttribute(d, "nascimento"),
@@ -216,6 +304,7 @@ namespace ELDETEC.Radar.Data
 				foreach (Dependente dependente in info.Dependentes)
 				{
 					XmlNode d = XmlSerializer.CreateChildElement(folha, "dependente");
+					if (dependente.Id != 0) XmlSerializer.UpdateAttribute(d, "id", dependente.Id);
 					XmlSerializer.UpdateAttribute(d, "nome", dependente.Nome ?? "");
 					XmlSerializer.UpdateAttribute(d, "parentesco", dependente.Parentesco);
 					XmlSerializer.UpdateAttribute(d, "nascimento", dependente.DataNascimento);

@@ -7,7 +7,8 @@ namespace ELDETEC.Radar.Data
 {
 	/// <summary>
 	/// Terceiros da empresa em terceiros.xml: &lt;terceiro id codigo nome treinamento tipoInscricao
-	/// inscricao transporte motorista caracteristica&gt; (treinamento: Escola ou Instrutor); an operator of health plans has tipoPlanoSaude.
+	/// inscricao transporte motorista caracteristica contribuinteIndividual&gt; (treinamento: Escola ou Instrutor); an operator of health plans has tipoPlanoSaude
+	/// and its pay items in &lt;evento id&gt; children.
 	/// </summary>
 	public class TerceiroDataService : RadarBaseDataService
 	{
@@ -18,6 +19,10 @@ namespace ELDETEC.Radar.Data
 				// An operator of health plans (FPBeneficio's suppliers) also says what its plans cover.
 				Terceiro terceiro = node.Attributes["tipoPlanoSaude"] == null ? new Terceiro()
 					: new PlanoSaude { TipoPlanoSaude = XmlDeserializer.GetSafeEnumAttribute(node, "tipoPlanoSaude", TipoPlanoSaude.Medico) };
+				// An operator's pay items: <evento id=".."/> children.
+				if (terceiro is PlanoSaude)
+					foreach (XmlNode evento in node.SelectNodes("evento"))
+						((PlanoSaude)terceiro).IdsEventos.Add(XmlDeserializer.GetSafeUshortAttribute(evento, "id"));
 				terceiro.Id = XmlDeserializer.GetSafeUintAttribute(node, "id");
 				terceiro.Codigo = XmlDeserializer.GetSafeUintAttribute(node, "codigo");
 				terceiro.Nome = XmlDeserializer.GetSafeAttribute(node, "nome", "");
@@ -27,6 +32,7 @@ namespace ELDETEC.Radar.Data
 				terceiro.Transporte = XmlDeserializer.GetSafeBoolAttribute(node, "transporte");
 				terceiro.Motorista = XmlDeserializer.GetSafeBoolAttribute(node, "motorista");
 				terceiro.Caracteristica = XmlDeserializer.GetSafeEnumAttribute(node, "caracteristica", TipoTerceiro.Nenhum);
+				terceiro.TipoContribuinteIndividual = XmlDeserializer.GetSafeEnumAttribute(node, "contribuinteIndividual", TipoContribuinteIndividual.Nenhum);
 				return terceiro;
 			}
 
@@ -44,6 +50,8 @@ namespace ELDETEC.Radar.Data
 					XmlSerializer.UpdateAttribute(node, "motorista", true);
 				if (terceiro.Caracteristica != TipoTerceiro.Nenhum)
 					XmlSerializer.UpdateAttribute(node, "caracteristica", terceiro.Caracteristica);
+				if (terceiro.TipoContribuinteIndividual != TipoContribuinteIndividual.Nenhum)
+					XmlSerializer.UpdateAttribute(node, "contribuinteIndividual", terceiro.TipoContribuinteIndividual);
 			}
 
 			protected override bool EhInclusao(Terceiro terceiro)

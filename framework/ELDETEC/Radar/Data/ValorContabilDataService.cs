@@ -6,7 +6,8 @@ using ELDETEC.Radar.Folha.Objetos;
 namespace ELDETEC.Radar.Data
 {
 	/// <summary>
-	/// Valores contábeis da empresa em valoresContabeis.xml: um &lt;valorContabil id=".." codigo=".." descricao=".." inativo=".."/&gt; cada.
+	/// Valores contábeis da empresa em valoresContabeis.xml: um &lt;valorContabil id=".." codigo=".." descricao=".." inativo=".."/&gt; cada, com
+	/// os eventos que o compõem numa contabilização (eventos="1,2") e terceiros="true" quando é o dos pagamentos a terceiros.
 	/// </summary>
 	public class ValorContabilDataService : RadarBaseDataService
 	{
@@ -16,6 +17,8 @@ namespace ELDETEC.Radar.Data
 			{
 				ValorContabil valor = base.Le(node);
 				valor.Inativo = XmlDeserializer.GetSafeBoolAttribute(node, "inativo");
+				valor.Eventos = XmlDeserializer.GetSafeAttribute(node, "eventos", "").Split(new[] { ',' }, System.StringSplitOptions.RemoveEmptyEntries).Select(ushort.Parse).ToList();
+				valor.PagtoTerceiros = XmlDeserializer.GetSafeBoolAttribute(node, "terceiros");
 				return valor;
 			}
 
@@ -23,6 +26,11 @@ namespace ELDETEC.Radar.Data
 			{
 				base.Grava(node, valor);
 				XmlSerializer.UpdateAttribute(node, "inativo", valor.Inativo);
+				// Written only where set, as FPVlrCon's window edits neither.
+				if (valor.Eventos.Count > 0)
+					XmlSerializer.UpdateAttribute(node, "eventos", string.Join(",", valor.Eventos));
+				if (valor.PagtoTerceiros)
+					XmlSerializer.UpdateAttribute(node, "terceiros", true);
 			}
 		}
 

@@ -15,6 +15,9 @@ namespace ELDETEC.Radar.Objetos
 	{
 		private List<uint> funcionarios = new List<uint>();
 
+		/// <summary>The pay sheets of the month's salary: monthly, complementary and collective-agreement ones.</summary>
+		public static readonly TipoFolha[] FolhasNormais = { TipoFolha.Mensal, TipoFolha.Complementar, TipoFolha.Dissidio };
+
 		public uint Id { get; set; }
 
 		public ChaveComposta Codigo
@@ -82,6 +85,14 @@ namespace ELDETEC.Radar.Objetos
 		/// <summary>The eSocial payslip id the user gave (Alterar IdeDmDev); empty: the one built.</summary>
 		public string IdeDmDev { get; set; } = string.Empty;
 
+		/// <summary>The employees of the calculation's apuração (time keeping, PNCalc).</summary>
+		public List<uint> FuncionariosApuracao { get; set; } = new List<uint>();
+
+		/// <summary>The days that the last apuração covered.</summary>
+		public DateTime InicioApuracao { get; set; }
+
+		public DateTime FinalApuracao { get; set; }
+
 		/// <summary>
 		/// The eSocial id of the calculation's payslip (ideDmDev): the one the user gave, else the
 		/// client's code, the key and, for one employee (idFuncionario &gt;= 0), the employee and
@@ -107,6 +118,22 @@ namespace ELDETEC.Radar.Objetos
 			DateTime inicio = DateTimeHelper.EhDataZerada(InicioFolha) ? Competencia.DataInicial : InicioFolha;
 			DateTime fim = DateTimeHelper.EhDataZerada(FinalFolha) ? Competencia.DataFinal : FinalFolha;
 			return new FuncionarioFiltroRegraPeriodo(comDemitidos ? inicio : fim, fim);
+		}
+
+		/// <summary>The number of the calculation among those of its competência (the posting keeps it).</summary>
+		public ushort Sequencia { get; set; }
+
+		/// <summary>
+		/// The active branches of the open company that the calculation covers (all the active
+		/// ones when it names none).
+		/// </summary>
+		public List<ushort> FiliaisAtivasCalculo
+		{
+			get
+			{
+				return new ELDETEC.Radar.Biz.FilialBiz(RadarInstance.EmpresaAtual).Busca(true)
+					.Select(f => f.Id).Where(id => Filiais.Count == 0 || Filiais.Contains(id)).ToList();
+			}
 		}
 
 		public uint[] GetFuncionarios()
@@ -143,6 +170,7 @@ namespace ELDETEC.Radar.Objetos
 			copia.funcionarios = new List<uint>(funcionarios);
 			copia.Filiais = new List<ushort>(Filiais);
 			copia.Convocacoes = new List<uint>(Convocacoes);
+			copia.FuncionariosApuracao = new List<uint>(FuncionariosApuracao);
 			copia.ExcecoesPagamento = new ExcecaoPagamentoCollection(ExcecoesPagamento);
 			return copia;
 		}
@@ -150,6 +178,40 @@ namespace ELDETEC.Radar.Objetos
 		public override string ToString()
 		{
 			return String.Format("{0} - {1}", Competencia, EnumHelper.GetDescricao(TipoFolha));
+		}
+
+		/// <summary>The competência whose tables (INSS, IRRF, ...) the calculation takes: that of the calculation.</summary>
+		public Competencia CompetenciaTabela
+		{
+			get { return CompetenciaCalculo; }
+		}
+
+		/// <summary>
+		/// The day the employee is paid: that of the first payment exception that takes his branch,
+		/// salary kind, bond, department or eSocial category, else the calculation's.
+		/// </summary>
+		public DateTime GetPagamento(uint idFuncionario)
+		{
+			Funcionario funcionario = ExcecoesPagamento.Count == 0 ? null : ELDETEC.Radar.Data.FuncionarioDataService.Instance.Le(RadarInstance.EmpresaAtual, idFuncionario);
+			if (funcionario != null)
+			{
+				foreach (ExcecaoPagamento excecao in ExcecoesPagamento)
+				{
+					ushort valor;
+					switch (excecao.TipoExcecao)
+					{
+						case TipoExcecaoPagamento.Filial: valor = funcionario.IdFilial; break;
+						case TipoExcecaoPagamento.Salario: valor = (ushort)funcionario.TipoSalario; break;
+						case TipoExcecaoPagamento.Vinculo: valor = funcionario.CodigoVinculo; break;
+						case TipoExcecaoPagamento.Departamento: valor = funcionario.IdDepartamento; break;
+						case TipoExcecaoPagamento.CategoriaeSocial: valor = funcionario.CodigoCategoria; break;
+						default: continue;
+					}
+					if (excecao.GetIds().Contains(valor))
+						return excecao.DataPagamento;
+				}
+			}
+			return Pagamento;
 		}
 	}
 }

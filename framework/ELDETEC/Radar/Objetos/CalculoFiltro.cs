@@ -45,6 +45,12 @@ namespace ELDETEC.Radar.Objetos
 				funcionarios.Add(id);
 		}
 
+		public void AdicionaFuncionario(uint[] ids)
+		{
+			foreach (uint id in ids)
+				AdicionaFuncionario(id);
+		}
+
 		public bool Atende(Calculo c)
 		{
 			if (Codigo != null && !Codigo.Equals(c.Codigo))

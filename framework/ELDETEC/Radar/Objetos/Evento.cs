@@ -17,8 +17,6 @@ namespace ELDETEC.Radar.Objetos
 
 		public string Regra { get; set; }
 
-		public TipoEvento Tipo { get; set; }
-
 		private List<Acumulador> acumuladores = new List<Acumulador>();
 		private List<AcumuladorNovoEvento> acumuladoresPersonalizados = new List<AcumuladorNovoEvento>();
 		private List<SituacaoBaseEvento> situacoesBase = new List<SituacaoBaseEvento>();
@@ -451,6 +449,15 @@ namespace ELDETEC.Radar.Objetos
 				situacoesBase.Clear();
 				TipoHoras = TipoHoras.Nenhuma;
 			}
+		}
+
+		/// <summary>
+		/// The pay item as it stood in the competência: the company keeps one definition of each
+		/// item (its history holds only when it was active), so it is this one.
+		/// </summary>
+		public Evento GetHistorico(WK.Competencia competencia)
+		{
+			return this;
 		}
 	}
 }

@@ -13,5 +13,7 @@ namespace ELDETEC.Radar.Objetos
 		public ushort Codigo { get; set; }
 
 		public string Descricao { get; set; }
+
+		public TipoEvento Tipo { get; set; }
 	}
 }

@@ -20,6 +20,9 @@ namespace ELDETEC.Radar.Objetos
 
 		public string RazaoSocial { get; set; } = string.Empty;
 
+		/// <summary>The trade name of the branch (empty: none given).</summary>
+		public string NomeFantasia { get; set; } = string.Empty;
+
 		/// <summary>How the branch is named in lists.</summary>
 		public string Identificacao
 		{

@@ -119,6 +119,50 @@ namespace ELDETEC.Radar.Objetos
 		/// <summary>The employee's account (funcionarios.xml, &lt;dadosBancarios&gt;).</summary>
 		public DadosBancarios DadosBancarios { get; set; } = new DadosBancarios();
 
+		/// <summary>The agency of the employee's account (DadosBancarios).</summary>
+		public string CodigoAgencia
+		{
+			get { return DadosBancarios.CodigoAgencia; }
+			set { DadosBancarios.CodigoAgencia = value; }
+		}
+
+		public string CodigoAgenciaDV
+		{
+			get { return DadosBancarios.CodigoAgenciaDV; }
+			set { DadosBancarios.CodigoAgenciaDV = value; }
+		}
+
+		public string NumeroConta
+		{
+			get { return DadosBancarios.NumeroConta; }
+			set { DadosBancarios.NumeroConta = value; }
+		}
+
+		public string NumeroContaDV
+		{
+			get { return DadosBancarios.NumeroContaDV; }
+			set { DadosBancarios.NumeroContaDV = value; }
+		}
+
+		public TipoContaBancaria TipoContaFuncionario
+		{
+			get { return DadosBancarios.TipoContaBancaria; }
+			set { DadosBancarios.TipoContaBancaria = value; }
+		}
+
+		/// <summary>The employee's CPF (funcionarios.xml, cpf).</summary>
+		public string CPF { get; set; } = string.Empty;
+
+		/// <summary>The identity card (&lt;rg numero emissao orgao uf/&gt;).</summary>
+		public RegistroGeral RG { get; set; } = new RegistroGeral();
+
+		/// <summary>The work card (&lt;ctps numero emissao uf/&gt;).</summary>
+		public CarteiraTrabalho CTPS { get; set; } = new CarteiraTrabalho();
+
+		public TipoEstadoCivil EstadoCivil { get; set; }
+
+		public TipoRegimeCasamento RegimeCasamento { get; set; }
+
 		/// <summary>An intermittent worker on the date (eSocial category 111).</summary>
 		public bool EhIntermitente(DateTime data)
 		{
@@ -126,6 +170,31 @@ namespace ELDETEC.Radar.Objetos
 		}
 
 		/// <summary>A director on the date: a director's category (721, 722) or bond (80).</summary>
+		/// <summary>How often the employee is paid.</summary>
+		public TipoPeriodoPagamento TipoPeriodoPagamento { get; set; }
+
+		/// <summary>A director today.</summary>
+		public bool EhDiretor()
+		{
+			return EhDiretor(WK.DateTimeHelper.Today);
+		}
+
+		/// <summary>
+		/// The additionals the employee receives (adicionais.xml), each with its vigência
+		/// (funcionarios.xml, &lt;adicional&gt;).
+		/// </summary>
+		public System.Collections.Generic.List<AdicionalEmpregado> Adicionais { get; set; } = new System.Collections.Generic.List<AdicionalEmpregado>();
+
+		public AdicionalEmpregado[] GetAdicionais()
+		{
+			return Adicionais.ToArray();
+		}
+
+		public void SetAdicionais(AdicionalEmpregado[] adicionais)
+		{
+			Adicionais = new System.Collections.Generic.List<AdicionalEmpregado>(adicionais);
+		}
+
 		public bool EhDiretor(DateTime data)
 		{
 			return CodigoCategoria == 721 || CodigoCategoria == 722 || CodigoVinculo == 80;
@@ -142,6 +211,9 @@ namespace ELDETEC.Radar.Objetos
 			Funcionario copia = (Funcionario)MemberwiseClone();
 			copia.Endereco = (WK.Objetos.Endereco)Endereco.Clone();
 			copia.DadosBancarios = new DadosBancarios(DadosBancarios);
+			copia.RG = RG.Copia();
+			copia.CTPS = CTPS.Copia();
+			copia.Adicionais = Adicionais.ConvertAll(a => new AdicionalEmpregado(a));
 			return copia;
 		}
 
@@ -166,7 +238,16 @@ namespace ELDETEC.Radar.Objetos
 			get { return new HistoricoIdCollection<SindicatoFuncionario>(new[] { new SindicatoFuncionario(IdSindicato, DataAdmissao) }); }
 		}
 
-		private readonly System.Collections.Generic.List<FuncionarioInformacaoAdicional> informacoesAdicionais = new System.Collections.Generic.List<FuncionarioInformacaoAdicional>();
+		private System.Collections.Generic.List<FuncionarioInformacaoAdicional> informacoesAdicionais = new System.Collections.Generic.List<FuncionarioInformacaoAdicional>();
+
+		/// <summary>
+		/// Gives this copy of the employee a list of module data of its own, so that setting one
+		/// leaves the employee it was copied from (and the register's cache) as it was.
+		/// </summary>
+		public void DesvinculaInformacoesAdicionais()
+		{
+			informacoesAdicionais = new System.Collections.Generic.List<FuncionarioInformacaoAdicional>(informacoesAdicionais);
+		}
 
 		/// <summary>What the module keeps of the employee beside the record, or null when it keeps nothing.</summary>
 		public FuncionarioInformacaoAdicional GetInformacaoAdicional(Modulo modulo)
@@ -178,6 +259,18 @@ namespace ELDETEC.Radar.Objetos
 		{
 			informacoesAdicionais.RemoveAll(i => i.Modulo == informacao.Modulo);
 			informacoesAdicionais.Add(informacao);
+		}
+
+		/// <summary>The employee's position on the date.</summary>
+		public ushort GetCargo(DateTime data)
+		{
+			return IdCargo;
+		}
+
+		/// <summary>The employee's department on the date.</summary>
+		public ushort GetDepartamento(DateTime data)
+		{
+			return IdDepartamento;
 		}
 	}
 }

@@ -18,6 +18,36 @@ namespace ELDETEC.Radar.Objetos
 			this.ids = ids;
 		}
 
+		private readonly List<uint> idsAdicionados = new List<uint>();
+
+		/// <summary>Keeps the employee too (with those of the constructor and those added before).</summary>
+		public void AdicionaIdFuncionario(uint id)
+		{
+			if (!idsAdicionados.Contains(id))
+				idsAdicionados.Add(id);
+		}
+
+		public void AdicionaIdFuncionario(uint[] ids)
+		{
+			foreach (uint id in ids)
+				AdicionaIdFuncionario(id);
+		}
+
+		/// <summary>The ids given and added (empty when the filter takes all).</summary>
+		public uint[] GetIdsFuncionarios()
+		{
+			return (ids ?? new uint[0]).Concat(idsAdicionados).Distinct().ToArray();
+		}
+
+		private readonly List<ushort> filiais = new List<ushort>();
+
+		/// <summary>Keeps the employees of the branch (of any of those added).</summary>
+		public void AdicionaFilial(ushort idFilial)
+		{
+			if (!filiais.Contains(idFilial))
+				filiais.Add(idFilial);
+		}
+
 		private readonly List<ushort> centrosCusto = new List<ushort>();
 
 		public void AdicionaRegra(IRegraFiltroFuncionario regra)
@@ -52,7 +82,8 @@ namespace ELDETEC.Radar.Objetos
 
 		public virtual bool Atende(Funcionario funcionario)
 		{
-			return (ids == null || ids.Contains(funcionario.Id)) && (centrosCusto.Count == 0 || centrosCusto.Contains(funcionario.IdCentroCusto))
+			return ((ids == null && idsAdicionados.Count == 0) || (ids != null && ids.Contains(funcionario.Id)) || idsAdicionados.Contains(funcionario.Id))
+				&& (filiais.Count == 0 || filiais.Contains(funcionario.IdFilial)) && (centrosCusto.Count == 0 || centrosCusto.Contains(funcionario.IdCentroCusto))
 				&& (departamentos.Count == 0 || departamentos.Contains(funcionario.IdDepartamento))
 				&& (IncluirDemitidos || funcionario.DataDemissao == System.DateTime.MinValue || funcionario.DataDemissao >= WK.DateTimeHelper.Today)
 				&& (funcionario.DataDemissao == System.DateTime.MinValue || funcionario.DataDemissao >= WK.DateTimeHelper.Today

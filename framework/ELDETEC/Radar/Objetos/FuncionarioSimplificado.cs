@@ -27,7 +27,16 @@ namespace ELDETEC.Radar.Objetos
 			IdCentroCusto = funcionario.IdCentroCusto;
 			IdCargo = funcionario.IdCargo;
 			IdEscala = funcionario.IdEscala;
+			CPF = funcionario.CPF;
+			IdSindicato = funcionario.IdSindicato;
+			TipoPeriodoPagamento = funcionario.TipoPeriodoPagamento;
 		}
+
+		public string CPF { get; set; }
+
+		public ushort IdSindicato { get; set; }
+
+		public TipoPeriodoPagamento TipoPeriodoPagamento { get; set; }
 
 		public FuncionarioSimplificado(FuncionarioSimplificado src)
 		{

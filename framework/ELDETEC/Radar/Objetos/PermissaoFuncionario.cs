@@ -1,4 +1,5 @@
 using System.Collections.Generic;
+using System.Linq;
 
 namespace ELDETEC.Radar.Objetos
 {
@@ -18,6 +19,12 @@ namespace ELDETEC.Radar.Objetos
 		public override bool PodeAbrirTela(bool parcial)
 		{
 			return Supervisor || (parcial && Permissoes != null && Permissoes.Count > 0);
+		}
+
+		/// <summary>The employee complements (FPFunc) open with some payroll tab, total or consult only.</summary>
+		public bool PodeAbrirTelaFuncionarioMovimento()
+		{
+			return Supervisor || (Permissoes != null && Permissoes.Any(p => p >= TipoPermissaoFuncionario.FOLHA_ATESTADOS));
 		}
 	}
 }

@@ -43,6 +43,15 @@ namespace ELDETEC.Radar.Objetos
 			permissoes.RemoveAll(p => p.TipoPermissao == tipo);
 		}
 
+		/// <summary>The user holds the tab: in a partial area's tabs, or as a supervisor of its area.</summary>
+		public bool TemPermissao(TipoPermissaoFuncionario tipo)
+		{
+			TipoPermissaoRH area = tipo >= TipoPermissaoFuncionario.FOLHA_ATESTADOS ? TipoPermissaoRH.FOLHA : TipoPermissaoRH.Funcionarios;
+			PermissaoBase permissao = GetPermissao(area);
+			PermissaoFuncionario abas = permissao as PermissaoFuncionario;
+			return permissao != null && (permissao.Supervisor || (abas != null && abas.Permissoes.Contains(tipo)));
+		}
+
 		/// <summary>True when some area's screen opens for the user.</summary>
 		public bool TemPermissaoRH()
 		{

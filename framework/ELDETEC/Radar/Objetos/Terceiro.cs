@@ -20,5 +20,8 @@ namespace ELDETEC.Radar.Objetos
 
 		/// <summary>É motorista (conduz o transporte).</summary>
 		public bool Motorista { get; set; }
+
+		/// <summary>The kind of individual contributor (ContribuinteIndividualAvulso: a casual worker).</summary>
+		public TipoContribuinteIndividual TipoContribuinteIndividual { get; set; }
 	}
 }

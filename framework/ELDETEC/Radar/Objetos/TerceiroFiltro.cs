@@ -13,9 +13,14 @@ namespace ELDETEC.Radar.Objetos
 		/// <summary>Transporte or Motorista: only the third parties that carry or drive.</summary>
 		public ELDETEC.Radar.Folha.Objetos.TipoDadosTerceiro TipoDadosTerceiro { get; set; }
 
+		/// <summary>Only the individual contributors of this kind (Nenhum: any third party).</summary>
+		public TipoContribuinteIndividual TipoContribuinteIndividual { get; set; }
+
 		public bool Aceita(Terceiro terceiro)
 		{
-			if ((TipoTerceiro == TipoTerceiro.Fisico && terceiro.TipoInscricao != TipoInscricao.CPF)
+			if (TipoContribuinteIndividual != TipoContribuinteIndividual.Nenhum && terceiro.TipoContribuinteIndividual != TipoContribuinteIndividual)
+				return false;
+			if (((TipoTerceiro == TipoTerceiro.Fisico || TipoTerceiro == TipoTerceiro.PessoaFisica) && terceiro.TipoInscricao != TipoInscricao.CPF)
 				|| ((TipoTerceiro == TipoTerceiro.Juridico || TipoTerceiro == TipoTerceiro.TerceiroPJ) && terceiro.TipoInscricao != TipoInscricao.CNPJ))
 				return false;
 			if ((TipoDadosTerceiro == ELDETEC.Radar.Folha.Objetos.TipoDadosTerceiro.Transporte && !terceiro.Transporte)

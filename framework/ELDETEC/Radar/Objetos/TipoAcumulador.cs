@@ -15,6 +15,16 @@ namespace ELDETEC.Radar.Objetos
 		[Description("INSS")] INSS,
 		[Description("IRRF")] IRRF,
 		[Description("FGTS")] FGTS1,
-		[Description("PIS")] PIS
+		[Description("PIS")] PIS,
+		// The bases and amounts of vacation pay that the pay-item exports of FPConInd name.
+		[Description("Base INSS Férias Indenizadas")] BaseINSS_FeriasIndenizadas,
+		[Description("Base INSS Férias Devolução")] BaseINSS_FeriasDevolucao,
+		[Description("Base INSS Férias Devidas Rescisão")] BaseINSS_FeriasDevidas_Rescisao,
+		[Description("INSS Férias Indenizadas")] INSS_FeriasIndenizadas,
+		[Description("INSS Férias Devolução")] INSS_FeriasDevolucao,
+		[Description("INSS Férias Devidas Rescisão")] INSS_FeriasDevidas_Rescisao,
+		[Description("FGTS Férias Indenizadas")] FGTS_FeriasIndenizadas,
+		[Description("FGTS Férias Devolução")] FGTS_FeriasDevolucao,
+		[Description("FGTS Férias Devidas Rescisão")] FGTS_FeriasDevidas_Rescisao
 	}
 }

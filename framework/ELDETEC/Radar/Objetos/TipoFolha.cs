@@ -35,6 +35,36 @@ namespace ELDETEC.Radar.Objetos
 		[Description("Folha Coletiva")]
 		FolhaColetiva = 10,
 		[Description("Folha Coletiva de Terceiros")]
-		FolhaColetivaTerceiros = 11
+		FolhaColetivaTerceiros = 11,
+		[Description("13º Salário de Rescisão")]
+		RecisaoDecimoTerceiro = 12,
+		// The kinds that the accounting's postings list (FPContab) and that no other value stands for.
+		[Description("Adiantamento")]
+		Adiantamento = 30,
+		[Description("Complementar Mensal")]
+		ComplementarMensal = 31,
+		[Description("Ajuda de Custo")]
+		Ajuda = 32,
+		[Description("Avulsa")]
+		Avulsa = 33,
+		[Description("Abono")]
+		Abono = 34,
+		[Description("Relatório Anual")]
+		RelatorioAnual = 35,
+		[Description("Aviso Prévio")]
+		Aviso = 36,
+		[Description("Pró-labore")]
+		Pro_Labore = 37,
+		[Description("13º Salário")]
+		Decimo_Terceiro_Salario = 38,
+		[Description("Revisão")]
+		Revisao = 39,
+		// The monthly sheets that the pay-item exports of FPConInd tell apart (the second and third carry the 13th salary).
+		[Description("Mensal 1")]
+		Mensal1 = 40,
+		[Description("Mensal 2")]
+		Mensal2 = 41,
+		[Description("Mensal 3")]
+		Mensal3 = 42
 	}
 }

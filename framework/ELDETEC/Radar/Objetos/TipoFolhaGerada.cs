@@ -12,6 +12,12 @@ namespace ELDETEC.Radar.Objetos
 		[Description("Prévia")]
 		PreviaGerada = 2,
 		[Description("Definitiva")]
-		Definitiva = 3
+		Definitiva = 3,
+		/// <summary>A calculation that pays (its competência is locked with the movement's lock month).</summary>
+		[Description("Pagamento")]
+		Pagamento = 4,
+		/// <summary>The sheet that only bases the 13th salary: no apuração of time keeping is made on it.</summary>
+		[Description("Embasamento do 13º Salário")]
+		FolhaEmbasamentoDecimoTerceiro = 5
 	}
 }

@@ -12,6 +12,9 @@ namespace ELDETEC.Radar.Objetos
 		[Description("Adição")]
 		Adicao = 1,
 		[Description("Subtração")]
-		Subtracao = 2
+		Subtracao = 2,
+		/// <summary>A pay item included in a group of pay items (its value adds).</summary>
+		[Description("Incluir")]
+		Incluir = 3
 	}
 }

@@ -25,6 +25,19 @@ namespace ELDETEC.Radar.Objetos
 		[Description("Ocorrências")] Ocorrencias,
 		[Description("Acidente de trabalho")] Acidentedetrabalho,
 		[Description("Relógios da empresa")] Relgiosdaempresa,
-		[Description("Tipos de ocorrência")] TiposdeOcorrncia
+		[Description("Tipos de ocorrência")] TiposdeOcorrncia,
+		// the payroll tabs of the employee complements (FPFunc), TipoPermissaoRH.FOLHA: total and consult only
+		[Description("Atestados")] FOLHA_ATESTADOS,
+		[Description("Atestados - consulta")] FOLHA_ATESTADOS_CONSULTAR,
+		[Description("Dependentes")] FOLHA_DEPENDENTES,
+		[Description("Dependentes - consulta")] FOLHA_DEPENDENTES_CONSULTAR,
+		[Description("Salários")] SALARIO,
+		[Description("Salários - consulta")] SALARIO_CONSULTAR,
+		[Description("Adicionais")] ADICIONAIS,
+		[Description("Adicionais - consulta")] ADICIONAIS_CONSULTAR,
+		[Description("Benefícios")] BENEFICIOS,
+		[Description("Benefícios - consulta")] BENEFICIOS_CONSULTAR,
+		[Description("Estabilidades")] ESTABILIDADES,
+		[Description("Estabilidades - consulta")] ESTABILIDADES_CONSULTAR
 	}
 }

@@ -10,6 +10,7 @@ namespace ELDETEC.Radar.Objetos
 	{
 		[Description("Cargos")] Cargos,
 		[Description("Funcionários")] Funcionarios,
-		[Description("Permissões")] Permissao
+		[Description("Permissões")] Permissao,
+		[Description("Folha")] FOLHA // the payroll tabs of the employee complements (FPFunc)
 	}
 }

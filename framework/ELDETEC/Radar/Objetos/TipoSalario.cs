@@ -25,6 +25,8 @@ namespace ELDETEC.Radar.Objetos
 		[Description("Piso")] Piso,
 		[Description("Diária")] Diaria,
 		[Description("Tabelado")] Tabelado,
+		/// <summary>A daily salary paid by the hours of the scale (FPConInd's exports).</summary>
+		[Description("Diário UTI")] DiarioUTI,
 		/// <summary>A monthly salary, as the BEM comparison names it.</summary>
 		Normal = Mensalista,
 		/// <summary>No salary kind chosen (a clause for every kind).</summary>

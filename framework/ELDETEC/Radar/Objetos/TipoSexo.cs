@@ -8,6 +8,8 @@ namespace ELDETEC.Radar.Objetos
 		[Description("Masculino")]
 		Masculino = 0,
 		[Description("Feminino")]
-		Feminino = 1
+		Feminino = 1,
+		[Description("Não informado")]
+		NaoInformado = 2
 	}
 }

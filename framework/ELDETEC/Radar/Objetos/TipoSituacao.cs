@@ -76,6 +76,7 @@ namespace ELDETEC.Radar.Objetos
 		[Description("Afastamento - prisão preventiva sem conclusão")] AfastamentoPrisaoPreventivaSemConclusao,
 		[Description("Afastamento - aguardando benefício da Previdência Social")] AfastamentoAguardandoBeneficioDoPrevidenciaSocial,
 		[Description("Afastamento - aguardando benefício da Previdência Social por acidente de trabalho")] AfastamentoAguardandoBeneficioDoPrevidenciaSocialAcidenteTrabalho,
-		[Description("Afastamento - para cuidar de feridas com vida em risco")] AfastamentoParasFeridasVidaEmRisco
+		[Description("Afastamento - para cuidar de feridas com vida em risco")] AfastamentoParasFeridasVidaEmRisco,
+		[Description("Diretor demitido")] DIRETOR_DEMITIDO // a director's leave that ends his mandate (FPFunc takes him as dismissed)
 	}
 }

@@ -38,6 +38,10 @@ namespace ELDETEC.Radar.Objetos
 		Projeto,
 		Setor,
 		Atividade,
+		/// <summary>A cost centre's characteristic: casual workers (FPAvulso's payments name these centres).</summary>
+		Avulso,
+		/// <summary>In a TerceiroFiltro: only natural persons (CPF), as Fisico.</summary>
+		PessoaFisica,
 		/// <summary>A third party's characteristic: paid as a beneficiary or as employees are; in a TerceiroFiltro of TipoDadosTerceiro.PagamentoEmpregado, alone or together (|), the characteristics accepted.</summary>
 		Beneficiario = 0x100,
 		Empregado = 0x200

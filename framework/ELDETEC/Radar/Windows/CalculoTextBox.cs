@@ -10,6 +10,15 @@ namespace ELDETEC.Radar.Windows
 		/// <summary>Whether the user types the calculation's key (else it is only shown).</summary>
 		public bool SelecaoPorCodigo { get; set; } = true;
 
+		/// <summary>Which calculations the box offers (null: every one, the simulated ones too).</summary>
+		public CalculoFiltro Filtro { get; set; }
+
+		/// <summary>Several calculations may be chosen, their keys separated by commas.</summary>
+		public void AtivaSelecaoMultipla()
+		{
+			SelecaoMultipla = true;
+		}
+
 		protected override string DescricaoSelecao
 		{
 			get { return "Cálculos"; }
@@ -24,7 +33,7 @@ namespace ELDETEC.Radar.Windows
 
 		protected override IEnumerable<Calculo> Busca(AbreEmpresaResult empresa)
 		{
-			return new CalculoBiz(empresa).Busca(new CalculoFiltro() { IncluirSimulado = true });
+			return new CalculoBiz(empresa).Busca(Filtro ?? new CalculoFiltro() { IncluirSimulado = true });
 		}
 
 		protected override string GetCodigo(object registro)

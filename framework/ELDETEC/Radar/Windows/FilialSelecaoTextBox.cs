@@ -16,6 +16,14 @@ namespace ELDETEC.Radar.Windows
 
 		public bool ExibirInativos { get; set; }
 
+		/// <summary>"0" in the box stands for every branch.</summary>
+		public bool ZeroComoTodos { get; set; }
+
+		protected override bool ZeroSignificaTodos
+		{
+			get { return ZeroComoTodos; }
+		}
+
 		public FilialBiz FilialBiz
 		{
 			get { return filialBiz ?? (filialBiz = new FilialBiz(RadarInstance.EmpresaAtual)); }
@@ -30,6 +38,23 @@ namespace ELDETEC.Radar.Windows
 		public void SetFilialFiltro(List<ushort> ids)
 		{
 			filtro = ids == null || ids.Count == 0 ? null : new List<ushort>(ids);
+		}
+
+		public void SetFilialFiltro(ushort[] ids)
+		{
+			SetFilialFiltro(ids == null ? null : new List<ushort>(ids));
+		}
+
+		/// <summary>Offers every branch again.</summary>
+		public void LimpaFiliaisFiltro()
+		{
+			filtro = null;
+		}
+
+		/// <summary>The first branch chosen, or null.</summary>
+		public new object RegistroSelecionado
+		{
+			get { return base.RegistroSelecionado; }
 		}
 
 		public new ushort[] Selecionados

@@ -1,4 +1,5 @@
 using System.Collections;
+using System.Linq;
 using ELDETEC.Radar.Biz;
 using ELDETEC.Radar.Objetos;
 using WK.Windows.Forms;
@@ -49,9 +50,19 @@ namespace ELDETEC.Radar.Windows
 		/// <summary>An empty box (0) stands for every branch.</summary>
 		public bool ZeroComoTodos { get; set; }
 
+		/// <summary>A 0 typed is looked up as a code (the default); false takes it as no branch.</summary>
+		public bool ValidaZero { get; set; } = true;
+
 		protected override bool ZeroSignificaTodos
 		{
-			get { return ZeroComoTodos; }
+			get { return ZeroComoTodos || !ValidaZero; }
+		}
+
+		/// <summary>The branches shown; null clears the box.</summary>
+		public ArrayList ObjetosSelecionados
+		{
+			get { return new ArrayList(Selecionados.ToArray()); }
+			set { SetSelecionados(value == null ? null : value.Cast<object>().Where(r => r != null)); }
 		}
 
 		protected override string DescricaoSelecao
@@ -59,9 +70,15 @@ namespace ELDETEC.Radar.Windows
 			get { return "Filiais"; }
 		}
 
+		/// <summary>Only the head office: the branch whose CNPJ has the order number 0001.</summary>
+		public bool SomenteMatriz { get; set; }
+
 		protected override IEnumerable BuscaRegistros()
 		{
-			return RadarInstance.TemEmpresaAberta ? FilialBiz.Busca() : new Filial[0];
+			if (!RadarInstance.TemEmpresaAberta)
+				return new Filial[0];
+			Filial[] filiais = FilialBiz.Busca();
+			return SomenteMatriz ? System.Array.FindAll(filiais, f => f.CPF_CNPJ.Length == 14 && f.CPF_CNPJ.Substring(8, 4) == "0001") : filiais;
 		}
 
 		protected override string GetCodigo(object registro)

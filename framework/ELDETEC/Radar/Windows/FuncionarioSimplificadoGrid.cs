@@ -8,6 +8,16 @@ namespace ELDETEC.Radar.Windows
 	/// </summary>
 	public class FuncionarioSimplificadoGrid : WKGrid
 	{
+		/// <summary>What the list shows: the employees' data, or the reports' options.</summary>
+		public enum TipoExibicao
+		{
+			Dados,
+			Relatorios
+		}
+
+		/// <summary>The list's view (FPFunc puts it on Dados while it reloads a filtered list).</summary>
+		public TipoExibicao Exibicao { get; set; }
+
 		private readonly WKGridColumn admissao = new WKGridColumn { Text = "Admissão", MappingName = "DataAdmissao", DefaultWidth = 80 };
 		private readonly WKGridColumn demissao = new WKGridColumn { Text = "Demissão", MappingName = "DataDemissao", DefaultWidth = 80 };
 		private readonly WKGridColumn filial = new WKGridColumn { Text = "Filial", MappingName = "IdFilial", DefaultWidth = 50 };

@@ -22,6 +22,8 @@ namespace ELDETEC.Radar.Windows
 		private readonly ToolBarButton acoesSeparatorToolBarButton = new ToolBarButton { Style = ToolBarButtonStyle.Separator };
 		private readonly ToolBarButton incluirToolBarButton = Botao("Incluir", "Incluir registro");
 		private readonly ToolBarButton excluirToolBarButton = Botao("Excluir", "Excluir registro");
+		// Alterar has no standard command: it stays hidden unless a window shows it.
+		private readonly ToolBarButton alterarToolBarButton = new ToolBarButton { Text = "Alterar", ToolTipText = "Alterar registro", Visible = false };
 		private readonly ToolBarButton limparToolBarButton = Botao("Limpar", "Limpar os campos");
 		private readonly ToolBarButton atualizarToolBarButton = Botao("Atualizar", "Atualizar");
 		private readonly ToolBarButton filtroToolBarButton = Botao("Filtro", "Filtrar a lista");
@@ -39,7 +41,7 @@ namespace ELDETEC.Radar.Windows
 			Buttons.AddRange(new ToolBarButton[] {
 				abreEmpresaToolBarButton, fechaEmpresaToolBarButton, imprimirToolBarButton, Separador(),
 				recortarToolBarButton, copiarToolBarButton, colarToolBarButton, acoesSeparatorToolBarButton,
-				incluirToolBarButton, excluirToolBarButton, limparToolBarButton, Separador(),
+				incluirToolBarButton, alterarToolBarButton, excluirToolBarButton, limparToolBarButton, Separador(),
 				atualizarToolBarButton, filtroToolBarButton, localizarToolBarButton, Separador(),
 				sobreToolBarButton });
 		}
@@ -51,6 +53,9 @@ namespace ELDETEC.Radar.Windows
 		public ToolBarButton ExcluirToolBarButton { get { return excluirToolBarButton; } }
 
 		public ToolBarButton IncluirToolBarButton { get { return incluirToolBarButton; } }
+
+		/// <summary>The button of Alterar (hidden unless the window shows it).</summary>
+		public ToolBarButton AlterarToolBarButton { get { return alterarToolBarButton; } }
 
 		public ToolBarButton LimparToolBarButton { get { return limparToolBarButton; } }
 

@@ -102,6 +102,36 @@ namespace ELDETEC.Radar.Windows
 			set { filiaisFiltradas = value; }
 		}
 
+		/// <summary>The filter of the employees listed (null: all); set outside an update, the list is made again.</summary>
+		public FuncionarioFiltro Filtro
+		{
+			get { return filtro; }
+			set
+			{
+				filtro = value;
+				if (atualizando == 0)
+					Reload();
+			}
+		}
+
+		/// <summary>The name under which the control keeps its settings (a look only).</summary>
+		public string NomeArquivo { get; set; }
+
+		/// <summary>Whether a tree of the branches shows beside the list (a look only).</summary>
+		public bool TreeFiliais { get; set; }
+
+		/// <summary>The checked employees (as Selecionados), in that order.</summary>
+		public FuncionarioSimplificado[] FuncionariosSelecionados
+		{
+			get
+			{
+				if (!RadarInstance.TemEmpresaAberta)
+					return new FuncionarioSimplificado[0];
+				FuncionarioBiz biz = new FuncionarioBiz(RadarInstance.EmpresaAtual);
+				return Selecionados.Select(id => biz.LeSimplificado(id)).Where(f => f != null).ToArray();
+			}
+		}
+
 		/// <summary>Lists the employees the filter accepts.</summary>
 		public void Mostra(FuncionarioFiltro filtro)
 		{

@@ -15,6 +15,8 @@ namespace ELDETEC.Radar.Windows
 		N = Numerico,
 		Codigo = Todos,
 		/// <summary>Só algarismos (FPCmpINSS's code box).</summary>
-		NumeroSemZeroAEsquerda = Numerico
+		NumeroSemZeroAEsquerda = Numerico,
+		/// <summary>Só algarismos (PNCalc's code box).</summary>
+		Numero = Numerico
 	}
 }

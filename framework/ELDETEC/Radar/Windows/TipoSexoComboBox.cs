@@ -13,6 +13,12 @@ namespace ELDETEC.Radar.Windows
 			EnumType = typeof(TipoSexo);
 		}
 
+		/// <summary>Masculino and Feminino: NaoInformado is only what a record without its sex holds.</summary>
+		protected override System.Collections.IEnumerable Valores(System.Type tipo)
+		{
+			return new[] { TipoSexo.Masculino, TipoSexo.Feminino };
+		}
+
 		[Browsable(false)]
 		[DesignerSerializationVisibility(DesignerSerializationVisibility.Hidden)]
 		public TipoSexo TipoSexoSelecionado

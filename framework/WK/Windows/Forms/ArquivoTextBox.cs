@@ -5,7 +5,8 @@ namespace WK.Windows.Forms
 {
 	/// <summary>
 	/// Text box of a file's path; F4 (or the button at its right) opens the dialog that chooses
-	/// the file, offering those of ExtensaoPadrao ("*.csv") and then all.
+	/// the file, offering those of ExtensaoPadrao ("*.csv") and then all; with Tipo Diretorio, the
+	/// folder.
 	/// </summary>
 	public class ArquivoTextBox : WKTextBox
 	{
@@ -25,8 +26,14 @@ namespace WK.Windows.Forms
 		/// <summary>The pattern of the files offered first ("*.csv"); empty offers all.</summary>
 		public string ExtensaoPadrao { get; set; } = string.Empty;
 
+		/// <summary>Whether the dialog takes only a file that exists (false: a new file's name too).</summary>
+		public bool CheckFileExists { get; set; }
+
 		/// <summary>The title of the dialog.</summary>
 		public string Titulo { get; set; } = string.Empty;
+
+		/// <summary>Whether the box takes a file or a folder (Diretorio: the dialog chooses a folder).</summary>
+		public TipoArquivoTextBox Tipo { get; set; }
 
 		protected override void OnKeyDown(KeyEventArgs e)
 		{
@@ -40,11 +47,22 @@ namespace WK.Windows.Forms
 
 		private void Procura()
 		{
+			if (Tipo == TipoArquivoTextBox.Diretorio)
+			{
+				using (FolderBrowserDialog pasta = new FolderBrowserDialog())
+				{
+					pasta.Description = Titulo;
+					pasta.SelectedPath = Text;
+					if (pasta.ShowDialog(FindForm()) == DialogResult.OK)
+						Text = pasta.SelectedPath;
+				}
+				return;
+			}
 			using (OpenFileDialog dialogo = new OpenFileDialog())
 			{
 				dialogo.Title = Titulo;
 				dialogo.FileName = Text;
-				dialogo.CheckFileExists = false;
+				dialogo.CheckFileExists = CheckFileExists;
 				dialogo.Filter = (string.IsNullOrEmpty(ExtensaoPadrao) ? string.Empty
 					: string.Format("Arquivos ({0})|{0}|", ExtensaoPadrao)) + "Todos os arquivos (*.*)|*.*";
 				if (dialogo.ShowDialog(FindForm()) == DialogResult.OK)

@@ -30,6 +30,45 @@ namespace WK.Windows.Forms
 		}
 
 		/// <summary>
+		/// The value that the control keeps for the company under the name (Software\&lt;program&gt;\&lt;control
+		/// type&gt;\&lt;company&gt;), or null when it keeps none.
+		/// </summary>
+		public static string GetValueOnRegistry(Control control, string empresa, string nome)
+		{
+			using (RegistryKey chave = GetControlRegistryKey(control))
+			{
+				if (chave == null)
+					return null;
+				using (RegistryKey chaveEmpresa = chave.OpenSubKey(empresa ?? string.Empty))
+					return chaveEmpresa == null ? null : chaveEmpresa.GetValue(nome) as string;
+			}
+		}
+
+		/// <summary>Keeps the value for the company under the name (nothing when the registry cannot be written).</summary>
+		public static void WriteValueOnRegistry(Control control, string empresa, string valor, string nome)
+		{
+			using (RegistryKey chave = GetControlRegistryKey(control))
+			{
+				if (chave == null)
+					return;
+				using (RegistryKey chaveEmpresa = chave.CreateSubKey(empresa ?? string.Empty))
+					chaveEmpresa.SetValue(nome, valor ?? string.Empty);
+			}
+		}
+
+		/// <summary>The folder that the control keeps for the company ("" when none).</summary>
+		public static string GetPathOnRegistry(Control control, string empresa)
+		{
+			return GetValueOnRegistry(control, empresa, "Path") ?? string.Empty;
+		}
+
+		/// <summary>Keeps the folder for the company.</summary>
+		public static void WritePathOnRegistry(Control control, string empresa, string caminho)
+		{
+			WriteValueOnRegistry(control, empresa, caminho, "Path");
+		}
+
+		/// <summary>
 		/// Empties the data controls inside the control of the form: texts that may be edited,
 		/// choices and checks, in its children too.
 		/// </summary>

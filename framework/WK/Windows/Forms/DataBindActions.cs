@@ -117,6 +117,8 @@ namespace WK.Windows.Forms
 		// FPReaSal's designer: no special action, the control is bound by its BindProperty alone (same as DataSource).
 		NoAction = DataSource,
 		// FPMultVinc's designer: shown and given back (same as DataSource).
-		Monta = DataSource
+		Monta = DataSource,
+		// PNCalc's designer: the control is also validated (same as FormValidate).
+		Validator = FormValidate
 	}
 }

@@ -80,10 +80,22 @@ namespace WK.Windows.Forms
 			}
 		}
 
+		private DateTime dataAnterior = DateTime.MinValue;
+
+		/// <summary>Raised when the date in the box becomes another (typed, set or emptied).</summary>
+		public event EventHandler DataChanged;
+
 		protected override void OnTextChanged(EventArgs e)
 		{
 			MostraDiaSemana();
 			base.OnTextChanged(e);
+			DateTime data = Data;
+			if (data != dataAnterior)
+			{
+				dataAnterior = data;
+				if (DataChanged != null)
+					DataChanged(this, EventArgs.Empty);
+			}
 		}
 
 		private void MostraDiaSemana()

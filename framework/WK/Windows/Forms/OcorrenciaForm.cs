@@ -11,12 +11,12 @@ namespace WK.Windows.Forms
 	{
 		private readonly WKGrid ocorrenciasGrid = new WKGrid { Name = "ocorrenciasGrid", Dock = DockStyle.Fill };
 
-		private OcorrenciaForm(OcorrenciaCollection ocorrencias, WKGridColumnCollection colunas, string titulo)
+		private OcorrenciaForm(System.Array ocorrencias, WKGridColumnCollection colunas, string titulo)
 		{
 			Button ok = new Button { Name = "okButton", Text = "OK", DialogResult = DialogResult.OK, Dock = DockStyle.Bottom };
 			foreach (WKGridColumn coluna in colunas)
 				ocorrenciasGrid.Columns.Add(coluna);
-			ocorrenciasGrid.DataSource = ocorrencias.ToArray();
+			ocorrenciasGrid.DataSource = ocorrencias;
 			Controls.Add(ocorrenciasGrid);
 			Controls.Add(ok);
 			AcceptButton = ok;
@@ -49,7 +49,27 @@ namespace WK.Windows.Forms
 				controle.Invoke(new System.Action(() => MostraOcorrencias(ocorrencias, colunas, dono, titulo)));
 				return;
 			}
-			using (OcorrenciaForm form = new OcorrenciaForm(ocorrencias, colunas, titulo))
+			using (OcorrenciaForm form = new OcorrenciaForm(ocorrencias.ToArray(), colunas, titulo))
+				form.ShowDialog(dono);
+		}
+
+		/// <summary>Occurrences of a kind of their own, under the title "Ocorrências".</summary>
+		public static void MostraOcorrencias<T>(OcorrenciaCollection<T> ocorrencias, WKGridColumnCollection colunas, IWin32Window dono) where T : OcorrenciaException
+		{
+			MostraOcorrencias(ocorrencias, colunas, dono, null);
+		}
+
+		public static void MostraOcorrencias<T>(OcorrenciaCollection<T> ocorrencias, WKGridColumnCollection colunas, IWin32Window dono, string titulo) where T : OcorrenciaException
+		{
+			if (ocorrencias == null || ocorrencias.Count == 0)
+				return;
+			Control controle = dono as Control;
+			if (controle != null && controle.InvokeRequired)
+			{
+				controle.Invoke(new System.Action(() => MostraOcorrencias(ocorrencias, colunas, dono, titulo)));
+				return;
+			}
+			using (OcorrenciaForm form = new OcorrenciaForm(ocorrencias.ToArray(), colunas, titulo))
 				form.ShowDialog(dono);
 		}
 	}

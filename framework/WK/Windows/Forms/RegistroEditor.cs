@@ -32,8 +32,13 @@ namespace WK.Windows.Forms
 		/// </summary>
 		internal event RegistroEventHandler SelecionaRegistros;
 
-		/// <summary>The list of records the module shows (the grid's list).</summary>
-		public abstract object DataSource { get; }
+		private readonly ArrayList semLista = new ArrayList();
+
+		/// <summary>The list of records the module shows (the grid's list); an editor whose lists are the screen's own has none (an empty one).</summary>
+		public virtual object DataSource
+		{
+			get { return semLista; }
+		}
 
 		/// <summary>
 		/// The records kept by the form's filter become the list shown.

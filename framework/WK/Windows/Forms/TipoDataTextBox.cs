@@ -18,6 +18,9 @@ namespace WK.Windows.Forms
 		// FPReaSal's filter: a day (same as DataSimples).
 		DataComboIdeal = DataSimples,
 		// FPRec's filter: a day (same as DataSimples).
-		Data = DataSimples
+		Data = DataSimples,
+		// FPAvulso's filter: a day (same as DataSimples).
+		Selecao = DataSimples,
+		START_DEFAULT = DataSimples
 	}
 }

@@ -87,10 +87,10 @@ namespace WK.Windows.Forms
 			return gridControl.ItensSelecionados().OfType<T>().FirstOrDefault();
 		}
 
-		/// <summary>The records of the list.</summary>
-		public IEnumerable<T> GetDataSource<T>()
+		/// <summary>The records of the list: the list itself when it is one of T (a row put in it changes the list).</summary>
+		public IList<T> GetDataSource<T>()
 		{
-			return DataSource == null ? Enumerable.Empty<T>() : DataSource.Cast<T>();
+			return DataSource as IList<T> ?? (DataSource == null ? new List<T>() : DataSource.Cast<T>().ToList());
 		}
 
 		/// <summary>Reads the records' values again (they may have changed) and repaints.</summary>

@@ -9,8 +9,34 @@ namespace ELDETEC.Radar.Biz.Comparers
 	/// accumulators, bases, filters and activation. Id, code and description do not count, so a
 	/// company item matches the system table item it derives from.
 	/// </summary>
-	public class EventoComparer : IEqualityComparer<Evento>
+	public class EventoComparer : IEqualityComparer<Evento>, IComparer<Evento>
 	{
+		/// <summary>What a list of pay items is ordered by.</summary>
+		public enum CampoComparacao
+		{
+			Codigo,
+			Descricao
+		}
+
+		private readonly CampoComparacao campo;
+
+		public EventoComparer()
+		{
+		}
+
+		/// <summary>Orders the company's pay items by the field given.</summary>
+		public EventoComparer(AbreEmpresaResult empresa, CampoComparacao campo)
+		{
+			this.campo = campo;
+		}
+
+		public int Compare(Evento x, Evento y)
+		{
+			if (x == null || y == null)
+				return x == null ? (y == null ? 0 : -1) : 1;
+			return campo == CampoComparacao.Descricao ? string.Compare(x.Descricao, y.Descricao, System.StringComparison.CurrentCulture) : x.Codigo.CompareTo(y.Codigo);
+		}
+
 		public bool Equals(Evento x, Evento y)
 		{
 			if (ReferenceEquals(x, y))

@@ -29,7 +29,12 @@ namespace ELDETEC.Radar.Folha.Biz
 			FilialFolha folha = new FilialFolha(filial);
 			XElement elemento = LeFolha(id);
 			if (elemento != null)
+			{
 				folha.TipoCaracteristica = (TipoCaracteristica)Enum.Parse(typeof(TipoCaracteristica), (string)elemento.Attribute("caracteristica") ?? "Nenhuma");
+				folha.BancoFGTS = (uint?)elemento.Attribute("bancoFGTS") ?? 0;
+				folha.AgenciaFGTS = (string)elemento.Attribute("agenciaFGTS") ?? string.Empty;
+				folha.ContaFGTS = (string)elemento.Attribute("contaFGTS") ?? string.Empty;
+			}
 			return folha;
 		}
 

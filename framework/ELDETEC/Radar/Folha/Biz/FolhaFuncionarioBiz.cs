@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 using System.Linq;
 using System.Xml.Linq;
 using ELDETEC.Radar.Biz;
@@ -27,7 +28,91 @@ namespace ELDETEC.Radar.Folha.Biz
 		{
 			FolhaFuncionarioCollection folhas = new FolhaFuncionarioCollection();
 			folhas.AddRange(FolhaFuncionarioDataService.Instance.Busca(Empresa).Where(f => f.IdCalculo == calculo.Id && (f.IdCentroCusto != 0) == centroCusto));
+			foreach (FolhaFuncionario folha in folhas)
+				SetCalculo(folha, calculo);
 			return centroCusto && folhas.Count == 0 ? null : folhas;
+		}
+
+		/// <summary>
+		/// The sheets the filter takes, one collection per calculation for the sheets of the
+		/// employees and one for those by cost centre.
+		/// </summary>
+		public FolhaFuncionarioCollection[] Busca(FolhaFuncionarioFiltro filtro)
+		{
+			List<FolhaFuncionarioCollection> resultado = new List<FolhaFuncionarioCollection>();
+			foreach (IGrouping<uint, FolhaFuncionario> grupo in FolhaFuncionarioDataService.Instance.Busca(Empresa).Where(filtro.Atende).GroupBy(f => f.IdCalculo))
+			{
+				Calculo calculo = CalculoDataService.Instance.Le(Empresa, grupo.Key);
+				foreach (IGrouping<bool, FolhaFuncionario> parte in grupo.GroupBy(f => f.IdCentroCusto != 0).OrderBy(p => p.Key))
+				{
+					FolhaFuncionarioCollection folhas = new FolhaFuncionarioCollection(parte) { IdCalculo = grupo.Key };
+					if (calculo != null)
+						foreach (FolhaFuncionario folha in folhas)
+							SetCalculo(folha, calculo);
+					resultado.Add(folhas);
+				}
+			}
+			return resultado.ToArray();
+		}
+
+		/// <summary>
+		/// The totals of the sheet, from its pay and the accumulators the calculation stored (INSS,
+		/// IRRF, FGTS); with porTipoFolha the INSS base also goes to the field of the kind of sheet.
+		/// </summary>
+		public TotalizadorFolha GetTotalizadorFolha(FolhaFuncionario folha, bool porTipoFolha, TipoFolha tipoFolha)
+		{
+			TotalizadorFolha total = new TotalizadorFolha
+			{
+				TotalProventos = folha.TotalProventos,
+				TotalDescontos = folha.TotalDescontos,
+				SalarioLiquido = folha.Liquido,
+				BaseINSS = Base(folha, TipoAcumulador.INSS),
+				BaseIRRF = Base(folha, TipoAcumulador.IRRF),
+				AcumuladoFGTS = Base(folha, TipoAcumulador.FGTS1),
+				ValorFGTS = folha.GetTotalizador(TipoAcumulador.FGTS1) == null ? 0 : folha.GetTotalizador(TipoAcumulador.FGTS1).ValorCalculado,
+				BaseINSS_FeriasDevolucao = Base(folha, TipoAcumulador.BaseINSS_FeriasDevolucao)
+			};
+			if (porTipoFolha)
+			{
+				switch (tipoFolha)
+				{
+					case TipoFolha.Ferias:
+						total.BaseINSS_Ferias = total.BaseINSS;
+						break;
+					case TipoFolha.Decimo3:
+					case TipoFolha.Adiantamento13Salario:
+					case TipoFolha.Mensal2:
+					case TipoFolha.Mensal3:
+						total.BaseINSS_13 = total.BaseINSS;
+						break;
+					case TipoFolha.Rescisao:
+						total.BaseINSS_Rescisao = total.BaseINSS;
+						break;
+					default:
+						total.BaseINSS_Mensal = total.BaseINSS;
+						break;
+				}
+			}
+			return total;
+		}
+
+		private static decimal Base(FolhaFuncionario folha, TipoAcumulador tipo)
+		{
+			Totalizador totalizador = folha.GetTotalizador(tipo);
+			return totalizador == null ? 0 : totalizador.ValorBase;
+		}
+
+		private static void SetCalculo(FolhaFuncionario folha, Calculo calculo)
+		{
+			folha.Competencia = calculo.Competencia;
+			folha.TipoFolha = calculo.TipoFolha;
+			folha.CompetenciaTabela = calculo.CompetenciaTabela;
+		}
+
+		/// <summary>The employee's net pay in the calculation: his sheet's (not those by cost centre); 0 without one.</summary>
+		public decimal GetValorLiquidoFolhaEmpregado(uint idFuncionario, uint idCalculo)
+		{
+			return FolhaFuncionarioDataService.Instance.Busca(Empresa).Where(f => f.IdCalculo == idCalculo && f.IdFuncionario == idFuncionario && f.IdCentroCusto == 0).Sum(f => f.Liquido);
 		}
 
 		public FolhaFuncionarioCollection BuscaInformacoesFolha(FolhaFuncionarioInfoFiltro filtro)
@@ -45,6 +130,7 @@ namespace ELDETEC.Radar.Folha.Biz
 		public void Grava(ref Calculo calculo, ref FolhaFuncionarioCollection folhas, ref FolhaFuncionarioCollection folhasCentroCusto, uint[] funcionariosRemover)
 		{
 			uint idCalculo = calculo.Id;
+			funcionariosRemover = funcionariosRemover ?? new uint[0];
 			uint[] substituidos = folhas.GetFuncionarios().Concat(funcionariosRemover).ToArray();
 			foreach (FolhaFuncionario antiga in FolhaFuncionarioDataService.Instance.Busca(Empresa).Where(f => f.IdCalculo == idCalculo && substituidos.Contains(f.IdFuncionario)).ToArray())
 				FolhaFuncionarioDataService.Instance.Exclui(Empresa, antiga.Id);
@@ -75,7 +161,8 @@ namespace ELDETEC.Radar.Folha.Biz
 		public PropriedadesFolha LePropriedadesFolha()
 		{
 			XElement elemento = XDocument.Load(RadarInstalacao.GetDiretorioDados(Modulo.Nenhum, Empresa.Empresa) + "empresa.xml").Root.Element("propriedadesFolha");
-			return new PropriedadesFolha { EfetuarRateioCentroCusto = elemento != null && ((bool?)elemento.Attribute("efetuarRateioCentroCusto") ?? false) };
+			return new PropriedadesFolha { EfetuarRateioCentroCusto = elemento != null && ((bool?)elemento.Attribute("efetuarRateioCentroCusto") ?? false),
+				ContabilizarProvisoes = elemento != null && ((bool?)elemento.Attribute("contabilizarProvisoes") ?? false) };
 		}
 
 		public void Dispose()

@@ -33,6 +33,19 @@ namespace ELDETEC.Radar.Folha.Biz
 			return codigo == 0 ? null : Busca().FirstOrDefault(g => g.Codigo == codigo);
 		}
 
+		/// <summary>The grids without their lines' detail needs (code and description are what lists show).</summary>
+		public GradeContabil[] BuscaSimplificado()
+		{
+			return Busca();
+		}
+
+		/// <summary>The payroll's properties of the company.</summary>
+		public PropriedadesFolha LePropriedadesFolha()
+		{
+			using (FolhaFuncionarioBiz biz = new FolhaFuncionarioBiz(Empresa))
+				return biz.LePropriedadesFolha();
+		}
+
 		public ushort SugereNovoCodigo()
 		{
 			return ProximoCodigo(Busca().Select(g => g.Codigo), "O limite de códigos de grades contábeis foi atingido.");

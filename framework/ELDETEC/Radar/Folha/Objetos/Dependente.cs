@@ -7,6 +7,9 @@ namespace ELDETEC.Radar.Folha.Objetos
 	[Serializable]
 	public class Dependente
 	{
+		/// <summary>The dependant's id among the employee's (the benefits and health plan entries name it).</summary>
+		public uint Id { get; set; }
+
 		public string Nome { get; set; } = string.Empty;
 
 		public uint IdMunicipio { get; set; }

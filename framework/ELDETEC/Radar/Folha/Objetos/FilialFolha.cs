@@ -5,11 +5,16 @@ namespace ELDETEC.Radar.Folha.Objetos
 	/// <summary>A branch with its payroll data (the branch's record seen by the payroll).</summary>
 	public class FilialFolha : Filial
 	{
+		public FilialFolha()
+		{
+		}
+
 		public FilialFolha(Filial filial)
 		{
 			Id = filial.Id;
 			Codigo = filial.Codigo;
 			RazaoSocial = filial.RazaoSocial;
+			NomeFantasia = filial.NomeFantasia;
 			TipoPessoa = filial.TipoPessoa;
 			CPF_CNPJ = filial.CPF_CNPJ;
 			IdTabelaFeriados = filial.IdTabelaFeriados;
@@ -26,5 +31,12 @@ namespace ELDETEC.Radar.Folha.Objetos
 
 		/// <summary>The DARF in which the branch pays that contribution.</summary>
 		public TipoDesoneracaoDARF TipoDesoneracaoDARF { get; set; }
+
+		/// <summary>The bank (its number) of the branch's FGTS account, which pays the salaries too (filiaisFolha.xml, bancoFGTS).</summary>
+		public uint BancoFGTS { get; set; }
+
+		public string AgenciaFGTS { get; set; } = string.Empty;
+
+		public string ContaFGTS { get; set; } = string.Empty;
 	}
 }

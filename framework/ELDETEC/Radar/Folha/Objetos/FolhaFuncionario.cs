@@ -12,6 +12,28 @@ namespace ELDETEC.Radar.Folha.Objetos
 		private List<EventoCalculado> eventosCalculados = new List<EventoCalculado>();
 		private List<Totalizador> totalizadores = new List<Totalizador>();
 
+		public FolhaFuncionario()
+		{
+		}
+
+		/// <summary>A copy of the sheet with copies of its pay items and accumulators (the copy a screen edits).</summary>
+		public FolhaFuncionario(FolhaFuncionario outra)
+		{
+			Id = outra.Id;
+			IdCalculo = outra.IdCalculo;
+			IdFuncionario = outra.IdFuncionario;
+			IdCentroCusto = outra.IdCentroCusto;
+			TotalProventos = outra.TotalProventos;
+			TotalDescontos = outra.TotalDescontos;
+			Competencia = outra.Competencia;
+			TipoFolha = outra.TipoFolha;
+			CompetenciaTabela = outra.CompetenciaTabela;
+			MesRemuneracao13 = outra.MesRemuneracao13;
+			DataPagamento = outra.DataPagamento;
+			eventosCalculados = outra.eventosCalculados.Select(e => new EventoCalculado { IdEvento = e.IdEvento, Referencia = e.Referencia, ValorCalculado = e.ValorCalculado, IdCentroCusto = e.IdCentroCusto, Alterado = e.Alterado }).ToList();
+			totalizadores = outra.totalizadores.Select(t => new Totalizador(t.TipoAcumulador) { ValorBase = t.ValorBase, Referencia = t.Referencia, ValorCalculado = t.ValorCalculado }).ToList();
+		}
+
 		public uint Id { get; set; }
 
 		public uint IdCalculo { get; set; }
@@ -20,9 +42,24 @@ namespace ELDETEC.Radar.Folha.Objetos
 
 		public ushort IdCentroCusto { get; set; }
 
+		/// <summary>The competência of the sheet's calculation (filled as the sheets are read).</summary>
+		public WK.Competencia Competencia { get; set; } = WK.Competencia.MinValue;
+
+		/// <summary>The kind of pay sheet of the sheet's calculation (filled as the sheets are read).</summary>
+		public TipoFolha TipoFolha { get; set; }
+
+		/// <summary>The competência of the tables the calculation took (filled as the sheets are read).</summary>
+		public WK.Competencia CompetenciaTabela { get; set; } = WK.Competencia.MinValue;
+
+		/// <summary>For a 13th-salary sheet, the month whose pay is its base (0: the competência's own).</summary>
+		public byte MesRemuneracao13 { get; set; }
+
 		public decimal TotalProventos { get; set; }
 
 		public decimal TotalDescontos { get; set; }
+
+		/// <summary>The day the sheet is paid (its calculation's date, or an exception's); set by who reads it so (not stored).</summary>
+		public DateTime DataPagamento { get; set; }
 
 		public decimal Liquido
 		{

@@ -8,6 +8,44 @@ namespace ELDETEC.Radar.Folha.Objetos
 	[Serializable]
 	public class FolhaFuncionarioCollection : List<FolhaFuncionario>
 	{
+		public FolhaFuncionarioCollection()
+		{
+		}
+
+		public FolhaFuncionarioCollection(IEnumerable<FolhaFuncionario> folhas)
+			: base(folhas ?? new FolhaFuncionario[0])
+		{
+		}
+
+		/// <summary>The calculation the sheets belong to.</summary>
+		public uint IdCalculo { get; set; }
+
+		/// <summary>The branches whose sheets a save is about (those changed).</summary>
+		public List<ushort> IdsFiliaisGravacao { get; set; }
+
+		/// <summary>True when a pay item of any sheet was changed by hand.</summary>
+		public bool TemFolhasAlteradas
+		{
+			get { return this.Any(f => f.GetEventosCalculados().Any(e => e.Alterado)); }
+		}
+
+		public FolhaFuncionario[] GetFolhas()
+		{
+			return ToArray();
+		}
+
+		/// <summary>The employee's sheet, or null.</summary>
+		public FolhaFuncionario GetFolhaFuncionario(uint idFuncionario)
+		{
+			return this.FirstOrDefault(f => f.IdFuncionario == idFuncionario);
+		}
+
+		/// <summary>The employee's sheets (by cost centre: one for each).</summary>
+		public FolhaFuncionario[] GetFolhasFuncionario(uint idFuncionario)
+		{
+			return this.Where(f => f.IdFuncionario == idFuncionario).ToArray();
+		}
+
 		public bool ExisteFolhaFuncionario(uint idFuncionario)
 		{
 			return this.Any(f => f.IdFuncionario == idFuncionario);

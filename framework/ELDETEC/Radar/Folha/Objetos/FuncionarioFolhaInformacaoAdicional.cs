@@ -21,10 +21,10 @@ namespace ELDETEC.Radar.Folha.Objetos
 			get { return Modulo.FolhaPagamento; }
 		}
 
-		/// <summary>The payroll's callers name it Folha, FolhaPagamento or RadarFolha.</summary>
+		/// <summary>The payroll's callers name it Folha, FolhaPagamento, RadarFolha, Calculo or FolhaPonto.</summary>
 		public override bool EhDoModulo(Modulo modulo)
 		{
-			return modulo == Modulo.FolhaPagamento || modulo == Modulo.Folha || modulo == Modulo.RadarFolha;
+			return modulo == Modulo.FolhaPagamento || modulo == Modulo.Folha || modulo == Modulo.RadarFolha || modulo == Modulo.Calculo || modulo == Modulo.FolhaPonto;
 		}
 
 		/// <summary>The employee it belongs to.</summary>
@@ -65,6 +65,65 @@ namespace ELDETEC.Radar.Folha.Objetos
 		{
 			return Dependentes.ToArray();
 		}
+
+		/// <summary>The dependant with the name (the case ignored), or null.</summary>
+		public Dependente GetDependente(string nome)
+		{
+			return Dependentes.Find(d => string.Equals(d.Nome, nome, StringComparison.CurrentCultureIgnoreCase));
+		}
+
+		/// <summary>The dependant with the id, or null.</summary>
+		public Dependente GetDependente(uint id)
+		{
+			return Dependentes.Find(d => d.Id == id);
+		}
+
+		/// <summary>
+		/// The company's benefits of the kind that the employee holds on the day (beneficiosFuncionario.xml
+		/// of the company open).
+		/// </summary>
+		public Beneficios.Beneficio[] GetBeneficios(Beneficios.TipoBeneficio tipo, DateTime data)
+		{
+			AbreEmpresaResult empresa = RadarInstance.EmpresaAtual;
+			if (funcionario == null || empresa == null)
+				return new Beneficios.Beneficio[0];
+			uint idFuncionario = funcionario.Id;
+			MesAno mes = new MesAno(data);
+			List<Beneficios.Beneficio> beneficios = new List<Beneficios.Beneficio>();
+			foreach (Beneficios.BeneficioFuncionario plano in ELDETEC.Radar.Data.BeneficioFuncionarioDataService.Instance.Busca(empresa))
+			{
+				if (plano.IdFuncionario != idFuncionario || plano.Inicio > mes || plano.Termino.Date < data.Date)
+					continue;
+				Beneficios.Beneficio beneficio = ELDETEC.Radar.Data.BeneficioDataService.Instance.Le(empresa, plano.IdBeneficio);
+				if (beneficio != null && beneficio.Tipo == tipo && !beneficios.Contains(beneficio))
+					beneficios.Add(beneficio);
+			}
+			return beneficios.ToArray();
+		}
+
+		/// <summary>The benefit plans the employee holds (beneficiosFuncionario.xml of the company open).</summary>
+		public Beneficios.BeneficioFuncionario[] GetBeneficios()
+		{
+			AbreEmpresaResult empresa = RadarInstance.EmpresaAtual;
+			if (funcionario == null || empresa == null)
+				return new Beneficios.BeneficioFuncionario[0];
+			return Array.FindAll(ELDETEC.Radar.Data.BeneficioFuncionarioDataService.Instance.Busca(empresa), b => b.IdFuncionario == funcionario.Id);
+		}
+
+		/// <summary>
+		/// The dependants as saved: those kept and those taken out (DependentesExcluidos), which the
+		/// save removes.
+		/// </summary>
+		public Dependente[] GetDependentesConsiderandoExcluidos()
+		{
+			List<Dependente> todos = new List<Dependente>(Dependentes);
+			todos.AddRange(DependentesExcluidos);
+			return todos.ToArray();
+		}
+
+		/// <summary>The dependants taken out of the employee since he was read.</summary>
+
+		public List<Dependente> DependentesExcluidos { get; } = new List<Dependente>();
 
 		public Salario[] GetSalarios()
 		{

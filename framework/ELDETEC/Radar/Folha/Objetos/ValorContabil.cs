@@ -9,5 +9,11 @@ namespace ELDETEC.Radar.Folha.Objetos
 	public class ValorContabil : RegistroCodigoDescricao
 	{
 		public bool Inativo { get; set; }
+
+		/// <summary>The pay items whose calculated values make up the value in a posting (FPContab).</summary>
+		public System.Collections.Generic.List<ushort> Eventos { get; set; } = new System.Collections.Generic.List<ushort>();
+
+		/// <summary>The value is that of the payments to third parties (pagamentosAvulsos.xml) in a posting.</summary>
+		public bool PagtoTerceiros { get; set; }
 	}
 }

@@ -28,7 +28,9 @@ namespace ELDETEC.Radar.Integracao.Radar
 			FichasFuncionario,
 			AvisoPrevioRecebidoPago,
 			LancProcTrab,
-			ChamadaModuloExterno
+			ChamadaModuloExterno,
+			Contabilizar,
+			Funcionario
 		}
 
 		private static readonly object trava = new object();

@@ -16,6 +16,54 @@ namespace ELDETEC.Radar.Ponto.Biz
 		{
 		}
 
+		/// <summary>The kind of pay sheet whose calculations time keeping works on (the monthly one).</summary>
+		public const TipoFolha TiposFolhaRadarPonto = TipoFolha.Mensal;
+
+		/// <summary>A copy of the stored apuração of the calculation, or null.</summary>
+		public FuncionariosApuradosList Le(uint idCalculo)
+		{
+			FuncionariosApuradosList lista = ApuracaoDataService.Le(Empresa, idCalculo);
+			return lista == null ? null : (FuncionariosApuradosList)lista.Clone();
+		}
+
+		/// <summary>
+		/// Stores the apuração of the calculation: the employees of apuracoes replace their stored
+		/// results, those of removidos lose theirs, the others stay.
+		/// </summary>
+		public void Grava(Calculo calculo, FuncionariosApuradosList apuracoes, uint[] removidos)
+		{
+			FuncionariosApuradosList gravada = Le(calculo.Id) ?? new FuncionariosApuradosList();
+			gravada.IdCalculo = calculo.Id;
+			foreach (uint id in removidos ?? new uint[0])
+				gravada.RemoveFuncionarioApurado(id);
+			foreach (FuncionarioApurado funcionario in apuracoes)
+			{
+				gravada.RemoveFuncionarioApurado(funcionario.IdFuncionario);
+				gravada.Add(funcionario);
+			}
+			ApuracaoDataService.Grava(Empresa, gravada);
+		}
+
+		/// <summary>Removes the whole stored apuração of the calculation.</summary>
+		public void Exclui(uint idCalculo)
+		{
+			ApuracaoDataService.Exclui(Empresa, idCalculo);
+		}
+
+		/// <summary>
+		/// The apuração of the calculation's employees over the period of the parameters. The rules
+		/// of the time-keeping calculation are not in this program yet: the result carries the
+		/// exception that says so, and nothing is stored.
+		/// </summary>
+		public ResultadoApuracao FazApuracao(AbreEmpresaResult empresa, ParametrosApuracao parametros)
+		{
+			return new ResultadoApuracao
+			{
+				FuncionariosApurados = new FuncionariosApuradosList { IdCalculo = parametros.Calculo.Id },
+				ApuracaoException = new WK.WKConsistenciaException("O cálculo da apuração de ponto ainda não está disponível.")
+			};
+		}
+
 		/// <summary>
 		/// The apurações that the filter takes, one list per calculation, with only the employees it
 		/// names (see ApuracaoFiltro).

@@ -21,7 +21,7 @@ namespace ELDETEC.Radar.Ponto.Data
 				FuncionariosApuradosList lista = new FuncionariosApuradosList { IdCalculo = XmlDeserializer.GetSafeUintAttribute(node, "idCalculo") };
 				foreach (XmlNode f in node.SelectNodes("funcionario"))
 				{
-					FuncionarioApurado funcionario = new FuncionarioApurado { IdFuncionario = XmlDeserializer.GetSafeUintAttribute(f, "id") };
+					FuncionarioApurado funcionario = new FuncionarioApurado { IdFuncionario = XmlDeserializer.GetSafeUintAttribute(f, "id"), TemAlteracoes = XmlDeserializer.GetSafeBoolAttribute(f, "alterado") };
 					foreach (XmlNode d in f.SelectNodes("dia"))
 					{
 						DiaApurado dia = new DiaApurado { Data = XmlDeserializer.GetSafeDateAttribute(d, "data") };
@@ -47,6 +47,8 @@ namespace ELDETEC.Radar.Ponto.Data
 				{
 					XmlNode f = XmlSerializer.CreateChildElement(node, "funcionario");
 					XmlSerializer.UpdateAttribute(f, "id", funcionario.IdFuncionario);
+					if (funcionario.TemAlteracoes)
+						XmlSerializer.UpdateAttribute(f, "alterado", true);
 					foreach (DiaApurado dia in funcionario.DiasApurados)
 					{
 						XmlNode d = XmlSerializer.CreateChildElement(f, "dia");
@@ -91,6 +93,17 @@ namespace ELDETEC.Radar.Ponto.Data
 		public static FuncionariosApuradosList Le(AbreEmpresaResult empresa, uint idCalculo)
 		{
 			return (FuncionariosApuradosList)cache[LocalArquivo(empresa)].Get(idCalculo);
+		}
+
+		/// <summary>Stores the apuração under the id of its calculation (in place of the one there).</summary>
+		public static void Grava(AbreEmpresaResult empresa, FuncionariosApuradosList lista)
+		{
+			cache[LocalArquivo(empresa)].Save(lista.IdCalculo, lista);
+		}
+
+		public static bool Exclui(AbreEmpresaResult empresa, uint idCalculo)
+		{
+			return cache[LocalArquivo(empresa)].Delete(idCalculo);
 		}
 	}
 }

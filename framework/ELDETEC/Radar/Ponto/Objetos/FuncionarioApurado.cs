@@ -13,5 +13,18 @@ namespace ELDETEC.Radar.Ponto.Objetos
 		public uint IdFuncionario { get; set; }
 
 		public List<DiaApurado> DiasApurados { get; private set; }
+
+		/// <summary>Whether the user changed his values on the checking screen.</summary>
+		public bool TemAlteracoes { get; set; }
+
+		/// <summary>Adds the day, keeping the days in date order.</summary>
+		public void AdicionaDiaApurado(DiaApurado dia)
+		{
+			int i = DiasApurados.FindIndex(d => d.Data > dia.Data);
+			if (i < 0)
+				DiasApurados.Add(dia);
+			else
+				DiasApurados.Insert(i, dia);
+		}
 	}
 }

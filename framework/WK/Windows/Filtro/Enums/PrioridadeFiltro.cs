@@ -11,6 +11,9 @@ namespace WK.Windows.Filtro.Enums
 		Baixa = Padrao,
 		Complementar = Padrao,
 		MuitoAlta = Maxima,
-		Primaria = Maxima
+		Primaria = Maxima,
+		// FPAvulso's filter: between Alta and the rest, placed as the rest.
+		Media = Padrao,
+		ALTA = Maxima
 	}
 }

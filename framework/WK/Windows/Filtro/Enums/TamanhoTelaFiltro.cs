@@ -15,6 +15,9 @@ namespace WK.Windows.Filtro.Enums
 		Largura280,
 		Grande,
 		/// <summary>The standard size, at the screen's top left corner.</summary>
-		PadraoSuperiorEsquerdo
+		PadraoSuperiorEsquerdo,
+		/// <summary>Same as Padrao.</summary>
+		Default = Padrao,
+		GRANDE = Grande
 	}
 }

@@ -55,6 +55,13 @@ namespace WK.Windows.Filtro.Enums
 		Simples = Nenhum,
 
 		/// <summary>Same as MaiorIgual: the records from the value given on (FPRec's number and date).</summary>
-		Progressiva = MaiorIgual
+		Progressiva = MaiorIgual,
+
+		/// <summary>Same as Nenhum: the exact value (FPAvulso's number).</summary>
+		Exata = Nenhum,
+
+		PRIMARIO = Nenhum,
+
+		SECUNDARIO = Like
 	}
 }

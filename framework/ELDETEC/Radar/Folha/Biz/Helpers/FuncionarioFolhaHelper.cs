@@ -37,6 +37,18 @@ namespace ELDETEC.Radar.Folha.Biz.Helpers
 		/// The kind of contract on the date: a fixed-term one gone past its end (the extension's, when
 		/// there is one) goes on as an indefinite one.
 		/// </summary>
+		/// <summary>
+		/// The salary a sheet is calculated on: that in force at the end of the competência, or, for
+		/// a 13th-salary sheet with the month of its pay given, at the end of that month.
+		/// </summary>
+		public Salario GetSalarioBaseCalculo(FuncionarioFolhaInformacaoAdicional informacao, WK.Competencia competencia, TipoFolha tipoFolha, byte mesRemuneracao13)
+		{
+			bool decimoTerceiro = tipoFolha == TipoFolha.Decimo3 || tipoFolha == TipoFolha.Adiantamento13Salario || tipoFolha == TipoFolha.Mensal2 || tipoFolha == TipoFolha.Mensal3;
+			if (decimoTerceiro && mesRemuneracao13 >= 1 && mesRemuneracao13 <= 12)
+				return informacao.GetSalarioData(new DateTime(competencia.Ano, mesRemuneracao13, DateTime.DaysInMonth(competencia.Ano, mesRemuneracao13)));
+			return informacao.GetSalarioData(competencia.DataFinal);
+		}
+
 		public TipoContrato GetTipoContrato(FuncionarioFolhaInformacaoAdicional informacao, DateTime data)
 		{
 			if (informacao.TipoContrato == TipoContrato.Indefinido)

@@ -6,5 +6,13 @@ namespace ELDETEC.Radar.Folha.Objetos.Beneficios
 	public class PlanoSaude : Terceiro
 	{
 		public TipoPlanoSaude TipoPlanoSaude { get; set; }
+
+		/// <summary>The pay items through which the payroll charges the employees for the plans.</summary>
+		public System.Collections.Generic.List<ushort> IdsEventos { get; set; } = new System.Collections.Generic.List<ushort>();
+
+		public ushort[] GetIdsEventos()
+		{
+			return IdsEventos.ToArray();
+		}
 	}
 }

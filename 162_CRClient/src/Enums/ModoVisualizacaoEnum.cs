@@ -1,0 +1,7 @@
+namespace CRClient.Enums
+{
+    public enum ModoVisualizacaoEnum
+    {
+        AcessoPrincipal
+    }
+}

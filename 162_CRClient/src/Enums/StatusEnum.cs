@@ -1,0 +1,8 @@
+namespace CRClient.Enums
+{
+    public enum StatusEnum
+    {
+        Inativo,
+        Ativo
+    }
+}

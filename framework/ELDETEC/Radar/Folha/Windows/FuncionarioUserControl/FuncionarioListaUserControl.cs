@@ -1,0 +1,165 @@
+using System;
+using System.ComponentModel;
+using System.Windows.Forms;
+using ELDETEC.Radar.Folha.Objetos;
+using ELDETEC.Radar.Objetos;
+
+namespace ELDETEC.Radar.Folha.Windows.FuncionarioUserControl
+{
+	/// <summary>
+	/// A tab of the employee complements (FPFunc): the employee's records of one kind in a grid,
+	/// with Incluir and Excluir; OnMostraRegistros shows the employee's, OnRecuperaRegistros puts
+	/// the grid's back in him. Read-only for a dismissed employee or without the total permission.
+	/// </summary>
+	public abstract class FuncionarioListaUserControl<T> : UserControl, ICamposFuncionarioEnable where T : class, new()
+	{
+		private readonly BindingList<T> registros = new BindingList<T>();
+		protected readonly DataGridView grid = new DataGridView();
+		protected readonly Button incluirButton = new Button();
+		protected readonly Button excluirButton = new Button();
+
+		protected FuncionarioListaUserControl()
+		{
+			grid.Name = "grid";
+			grid.AutoGenerateColumns = false;
+			grid.AllowUserToAddRows = false;
+			grid.AllowUserToDeleteRows = false;
+			grid.RowHeadersVisible = false;
+			grid.SelectionMode = DataGridViewSelectionMode.FullRowSelect;
+			grid.Dock = DockStyle.Fill;
+			grid.DataError += (s, e) => e.ThrowException = false;
+			incluirButton.Name = "incluirButton";
+			incluirButton.Text = "&Incluir";
+			incluirButton.Click += (s, e) => Inclui();
+			excluirButton.Name = "excluirButton";
+			excluirButton.Text = "E&xcluir";
+			excluirButton.Click += (s, e) => Exclui();
+			FlowLayoutPanel botoes = new FlowLayoutPanel { Dock = DockStyle.Bottom, Height = 30, FlowDirection = FlowDirection.RightToLeft };
+			botoes.Controls.Add(excluirButton);
+			botoes.Controls.Add(incluirButton);
+			Controls.Add(grid);
+			Controls.Add(botoes);
+			CriaColunas();
+			grid.DataSource = registros;
+		}
+
+		/// <summary>The day the tab's history is shown from (MinValue: all).</summary>
+		public DateTime DataHistorico { get; set; }
+
+		public TipoDependente TipoDependentes { get; set; }
+
+		/// <summary>The records the grid holds.</summary>
+		public BindingList<T> Registros
+		{
+			get { return registros; }
+		}
+
+		/// <summary>The grid's columns, each bound to a property of T.</summary>
+		protected abstract void CriaColunas();
+
+		/// <summary>The employee's records of the tab, copies that the grid may change.</summary>
+		protected abstract T[] Le(Funcionario funcionario);
+
+		/// <summary>Puts the grid's records in the employee.</summary>
+		protected abstract void Grava(Funcionario funcionario, T[] valores);
+
+		protected DataGridViewTextBoxColumn Coluna(string propriedade, string titulo, string formato = null)
+		{
+			DataGridViewTextBoxColumn coluna = new DataGridViewTextBoxColumn { Name = propriedade, DataPropertyName = propriedade, HeaderText = titulo };
+			if (formato != null)
+				coluna.DefaultCellStyle.Format = formato;
+			grid.Columns.Add(coluna);
+			return coluna;
+		}
+
+		protected DataGridViewComboBoxColumn ColunaEnum(string propriedade, string titulo, Type tipo)
+		{
+			DataGridViewComboBoxColumn coluna = new DataGridViewComboBoxColumn { Name = propriedade, DataPropertyName = propriedade, HeaderText = titulo, ValueType = tipo, DataSource = Enum.GetValues(tipo) };
+			grid.Columns.Add(coluna);
+			return coluna;
+		}
+
+		public void OnMostraRegistros(Funcionario funcionario)
+		{
+			registros.Clear();
+			foreach (T registro in Le(funcionario))
+				registros.Add(registro);
+		}
+
+		public void OnRecuperaRegistros(Funcionario funcionario)
+		{
+			grid.EndEdit();
+			T[] valores = new T[registros.Count];
+			registros.CopyTo(valores, 0);
+			Grava(funcionario, valores);
+		}
+
+		/// <summary>A new record, as Incluir adds it.</summary>
+		protected virtual T Novo()
+		{
+			return new T();
+		}
+
+		public T Inclui()
+		{
+			T registro = Novo();
+			registros.Add(registro);
+			if (grid.Rows.Count > 0)
+				grid.CurrentCell = grid.Rows[grid.Rows.Count - 1].Cells[0];
+			return registro;
+		}
+
+		protected virtual void Removido(T registro)
+		{
+		}
+
+		/// <summary>Takes the selected record out.</summary>
+		public void Exclui()
+		{
+			if (grid.CurrentRow == null || grid.CurrentRow.Index >= registros.Count)
+				return;
+			T registro = registros[grid.CurrentRow.Index];
+			registros.Remove(registro);
+			Removido(registro);
+		}
+
+		public virtual void HabilitaCamposFuncionario(bool demitido, bool possuiPermissao)
+		{
+			bool habilita = !demitido && possuiPermissao;
+			grid.ReadOnly = !habilita;
+			incluirButton.Enabled = habilita;
+			excluirButton.Enabled = habilita;
+		}
+
+		/// <summary>The employee's payroll data as read (null: none).</summary>
+		protected static FuncionarioFolhaInformacaoAdicional Folha(Funcionario funcionario)
+		{
+			return funcionario.GetInformacaoAdicional(Modulo.Folha) as FuncionarioFolhaInformacaoAdicional;
+		}
+
+		/// <summary>
+		/// A copy of the employee's payroll data set in him in place of the one read (that the
+		/// register's cache shares), for the tab to put its records in.
+		/// </summary>
+		protected static FuncionarioFolhaInformacaoAdicional FolhaEditada(Funcionario funcionario)
+		{
+			FuncionarioFolhaInformacaoAdicional lida = Folha(funcionario);
+			FuncionarioFolhaInformacaoAdicional info = new FuncionarioFolhaInformacaoAdicional { Funcionario = funcionario };
+			if (lida != null)
+			{
+				info.TipoContrato = lida.TipoContrato;
+				info.DataTerminoContrato = lida.DataTerminoContrato;
+				info.DataTerminoProrrogacaoContrato = lida.DataTerminoProrrogacaoContrato;
+				info.ClausulaAssecuratoria = lida.ClausulaAssecuratoria;
+				info.Salarios = lida.Salarios.ConvertAll(s => new Salario(s));
+				info.Atestados = new System.Collections.Generic.List<AtestadoFuncionario>(lida.Atestados);
+				info.Dependentes = new System.Collections.Generic.List<Dependente>(lida.Dependentes);
+				info.DependentesExcluidos.AddRange(lida.DependentesExcluidos);
+				info.Estabilidades = new System.Collections.Generic.List<EstabilidadeFuncionario>(lida.Estabilidades);
+			}
+			funcionario.DesvinculaInformacoesAdicionais();
+			funcionario.SetInformacaoAdicional(info);
+			return info;
+		}
+	}
+}

@@ -1,0 +1,218 @@
+using System;
+using System.Collections.Generic;
+using System.Diagnostics;
+using System.IO;
+using System.Linq;
+using System.Net;
+using System.Net.Sockets;
+using System.Windows.Forms;
+using System.Xml.Linq;
+using CR.Common;
+using CRClient;
+using CRClient.DataProvider;
+using CRClient.UserControls;
+using Microsoft.Win32;
+using Xunit;
+
+namespace Tests.CRClient
+{
+	/// <summary>
+	/// The stand-in of the remote access server (stubs/ServidorCR) on a free port of 127.0.0.1, with a copy of its
+	/// data file, and the client's settings pointed at it (service, logger, the folder of CR.WK).
+	/// </summary>
+	public sealed class ServidorCR : IDisposable
+	{
+		public readonly string Pasta = Path.Combine(Path.GetTempPath(), "crclient-" + Guid.NewGuid().ToString("N"));
+		private readonly Process servidor;
+
+		public ServidorCR()
+		{
+			Directory.CreateDirectory(Pasta);
+			XDocument dados = XDocument.Load(Path.Combine(Apoio.Raiz, "bin", "ServidorCR.xml"));
+			for (int i = 1; i <= 5; i++)
+				dados.Root.Add(new XElement("usuario", new XAttribute("apelido", "u" + i), new XAttribute("senha", "s" + i), new XAttribute("nome", "Usuário " + i),
+					new XAttribute("ativo", "true"), new XAttribute("baseAtiva", "true"), new XAttribute("contratoAtivo", "true")));
+			dados.Save(Path.Combine(Pasta, "ServidorCR.xml"));
+			TcpListener livre = new TcpListener(IPAddress.Loopback, 0);
+			livre.Start();
+			int porta = ((IPEndPoint)livre.LocalEndpoint).Port;
+			livre.Stop();
+			servidor = Process.Start(new ProcessStartInfo("mono", $"\"{Path.Combine(Apoio.Raiz, "bin", "ServidorCR.exe")}\" \"{Path.Combine(Pasta, "ServidorCR.xml")}\" {porta}") { UseShellExecute = false, RedirectStandardOutput = true });
+			servidor.StandardOutput.ReadLine(); // it says where it serves once it listens
+			Environment.SetEnvironmentVariable("CR_EndpointFixo", $"http://127.0.0.1:{porta}/CRService.svc");
+			Environment.SetEnvironmentVariable("CR_EndpointTeste", $"http://127.0.0.1:{porta}/");
+			Environment.SetEnvironmentVariable("CR_WSLoggerAddress", $"http://127.0.0.1:{porta}/WSLogger");
+			Environment.SetEnvironmentVariable("CR_WSLoggerFlushInterval", "300");
+			Environment.SetEnvironmentVariable("CR_PastaRaizCR", Path.Combine(Pasta, "raiz"));
+		}
+
+		public void Dispose()
+		{
+			servidor.Kill();
+			servidor.WaitForExit();
+			servidor.Dispose();
+		}
+	}
+
+	/// <summary>
+	/// CRClient's window against the stand-in server: the start checks, login, recent users and machine data.
+	/// The client keeps its recent users in the registry (HKCU\SOFTWARE\ELDETEC Sistemas\CRWK), cleared before each test.
+	/// </summary>
+	public class CRClientTests : IClassFixture<ServidorCR>, IDisposable
+	{
+		private readonly ServidorCR servidor;
+		private readonly List<Form> janelas = new List<Form>();
+
+		public CRClientTests(ServidorCR servidor)
+		{
+			this.servidor = servidor;
+			Registry.CurrentUser.DeleteSubKeyTree(@"SOFTWARE\ELDETEC Sistemas\CRWK", false);
+		}
+
+		public void Dispose()
+		{
+			// Hidden, not closed: closing ends the session on the server from the window's Closed event, and under
+			// Mono the next window in the same process then waits on its first call to the service.
+			foreach (Form janela in janelas.Where(j => !j.IsDisposed))
+				janela.Hide();
+		}
+
+		// The window as Program.Main runs it, shown, with its start checks done; returns the messages shown.
+		private CRClientMainForm Abre(out List<string> mensagens)
+		{
+			CRClientMainForm janela = null;
+			mensagens = Apoio.ComDialogos(() =>
+			{
+				janela = new CRClientMainForm();
+				janelas.Add(janela);
+				janela.Show();
+				// The start checks run when the window is first shown; they end enabling the login's fields.
+				Stopwatch espera = Stopwatch.StartNew();
+				while (!Apoio.Campo<ComboBox>(Apoio.Campo<LoginUserControl>(janela, "loginUserControl"), "usuarioComboBox").Enabled && espera.ElapsedMilliseconds < 10000)
+					Apoio.Processa();
+				Apoio.Processa();
+			}, dialogo =>
+			{
+				if (dialogo != janela)
+					dialogo.Close();
+			});
+			return janela;
+		}
+
+		private static List<string> Conecta(CRClientMainForm janela, string usuario, string senha, bool manterConectado = false)
+		{
+			LoginUserControl login = Apoio.Campo<LoginUserControl>(janela, "loginUserControl");
+			Apoio.Campo<ComboBox>(login, "usuarioComboBox").Text = usuario;
+			Apoio.Campo<TextBox>(login, "senhaTextBox").Text = senha;
+			Apoio.Campo<CheckBox>(login, "manterConectadoCheckBox").Checked = manterConectado;
+			return Apoio.Clica(Apoio.Campo<Button>(login, "conectarButton"));
+		}
+
+		// Sair, the link of the user's panel.
+		private static void Sai(CRClientMainForm janela)
+		{
+			Apoio.ComDialogos(() => Apoio.Chama(Apoio.Campo<LinkLabel>(Principal(janela), "sairLinkLabel"), "OnLinkClicked", new LinkLabelLinkClickedEventArgs(null)));
+			Apoio.Processa();
+		}
+
+		private static PrincipalUserControl Principal(CRClientMainForm janela) => Apoio.Campo<PrincipalUserControl>(janela, "principalUserControl");
+
+		[Fact]
+		public void InicioCriaPastasConfereServidorELiberaLogin()
+		{
+			CRClientMainForm janela = Abre(out List<string> mensagens);
+
+			Assert.Empty(mensagens);
+			Assert.StartsWith(Path.Combine(servidor.Pasta, "raiz"), Helper.CaminhoPadraoCR);
+			Assert.True(Directory.Exists(ConfiguracaoWKExplorerRepository.CaminhoPadraoDALDADEXExplorerInstalador));
+			Assert.False(global::CRClient.Utils.Helper.IsLessWindows7());
+			Assert.True(Apoio.Campo<ComboBox>(Apoio.Campo<LoginUserControl>(janela, "loginUserControl"), "usuarioComboBox").Enabled);
+		}
+
+		[Fact]
+		public void LoginMostraUsuarioEModulosOuRecusa()
+		{
+			CRClientMainForm janela = Abre(out _);
+
+			Assert.Contains(Conecta(janela, "ana", "errada"), m => m.Contains("Usuário ou senha inválidos"));
+			Assert.Contains(Conecta(janela, "bruno", "bruno123"), m => m.Contains("O contrato de acesso está inativo"));
+			Assert.Empty(Conecta(janela, "ana", "ana123"));
+			Apoio.Processa();
+
+			PrincipalUserControl principal = Principal(janela);
+			Assert.True(principal.Visible);
+			Assert.Equal("Olá Ana Souza!", Apoio.Campo<Label>(principal, "nomeUsuarioLabel").Text);
+			Assert.True(Apoio.Campo<LinkLabel>(principal, "boletoLinkLabel").Visible);
+			Panel modulos = Apoio.Campo<Panel>(principal.modulosDisponiveisUserControl, "modDispPanel");
+			Assert.Equal(new[] { "Folha de Pagamento", "Ponto", "Dados Fiscais" }, modulos.Controls.Cast<Control>().Take(3).Select(c => c.Text));
+			Assert.All(modulos.Controls.Cast<Control>(), c => Assert.True(c.Enabled));
+			Assert.StartsWith("Bearer ", janela.Usuario.Credentials.Token);
+
+			// An inactive user gets the notice and the module links disabled.
+			Sai(janela);
+			Assert.Empty(Conecta(janela, "carla", "carla123"));
+			Assert.True(Apoio.Campo<Label>(principal.modulosDisponiveisUserControl, "lblAcessoInativo").Visible);
+			Assert.All(modulos.Controls.Cast<Control>().Take(2), c => Assert.False(c.Enabled));
+		}
+
+		[Fact]
+		public void TokenExpiradoRenovaALogin()
+		{
+			var credenciais = new CR.Common.Models.Credentials("ana", "ana123") { Token = "Bearer vencido" };
+
+			Assert.Equal(CR.Common.Models.Coletas.Maquina, CRServiceDataProvider.BuscarDadosColeta(credenciais));
+			Assert.NotEqual("Bearer vencido", credenciais.Token);
+		}
+
+		[Fact]
+		public void UsuariosRecentesManterConectadoESair()
+		{
+			CRClientMainForm janela = Abre(out _);
+			Assert.Empty(Conecta(janela, "ana", "ana123", manterConectado: true));
+			janela.Hide();
+
+			// The next start lists her and logs her in.
+			janela = Abre(out List<string> mensagens);
+			Assert.Empty(mensagens);
+			Assert.Equal(new object[] { "ana" }, Apoio.Campo<ComboBox>(Apoio.Campo<LoginUserControl>(janela, "loginUserControl"), "usuarioComboBox").Items.Cast<object>());
+			Apoio.Processa();
+			Assert.True(Principal(janela).Visible);
+
+			// Sair forgets her session and the stay-connected entry.
+			Sai(janela);
+			Assert.False(Principal(janela).Visible);
+			Assert.Null(CRServiceDataProvider.BuscarManterUsuarioConectado());
+
+			// Only the last five are kept, newest first.
+			for (int i = 1; i <= 5; i++)
+			{
+				Assert.Empty(Conecta(janela, "u" + i, "s" + i));
+				Sai(janela);
+			}
+			Assert.Equal(new[] { "u5", "u4", "u3", "u2", "u1" }, CRServiceDataProvider.BuscarDadosAcessoRecente().Select(d => d.Username));
+		}
+
+		[Fact]
+		public void DadosDaMaquinaVaoAoLoggerACada90Dias()
+		{
+			string log = Path.Combine(servidor.Pasta, "wslogger.log");
+			File.Delete(log);
+			CRClientMainForm janela = Abre(out _);
+			Assert.Empty(Conecta(janela, "ana", "ana123"));
+			Stopwatch espera = Stopwatch.StartNew();
+			while (!(File.Exists(log) && File.ReadAllText(log).EndsWith("\n")) && espera.ElapsedMilliseconds < 15000)
+				Apoio.Processa();
+
+			string[] linhas = File.ReadAllLines(log);
+			Assert.Single(linhas);
+			Assert.StartsWith("ana {\"Coleta\":\"DadosMaquina\"", linhas[0]);
+			Assert.Contains("\"ComputerName\":\"" + Environment.MachineName + "\"", linhas[0]);
+
+			// Within 90 days the next login sends nothing.
+			Sai(janela);
+			Assert.Empty(Conecta(janela, "ana", "ana123"));
+			System.Threading.Thread.Sleep(1500);
+			Assert.Single(File.ReadAllLines(log));
+		}
+	}
+}
