@@ -6,6 +6,7 @@ using System.IO;
 using System.Linq;
 using System.Reflection;
 using System.Windows.Forms;
+using System.Xml.Linq;
 using ELDETEC.Radar;
 using ELDETEC.Radar.Windows;
 using WK.Windows.Forms;
@@ -43,6 +44,25 @@ namespace Tests
 			string destino = Path.Combine(Path.GetTempPath(), "radar-testes-" + Guid.NewGuid().ToString("N"));
 			Copia(Path.Combine(Raiz, "data"), destino);
 			Environment.SetEnvironmentVariable("RADAR_DADOS", destino);
+			return destino;
+		}
+
+		/// <summary>
+		/// A fresh copy of data/ whose payroll is not calculated yet: only November's calculation, not
+		/// calculated, and no payslips.
+		/// </summary>
+		public static string NovosDadosSemCalculos()
+		{
+			string destino = NovosDados();
+			string arquivo = Path.Combine(destino, "0001", "calculos.xml");
+			XElement calculos = XElement.Load(arquivo);
+			calculos.Elements("calculo").Where(c => (string)c.Attribute("id") != "1").Remove();
+			XElement novembro = calculos.Element("calculo");
+			novembro.SetAttributeValue("situacao", "NaoCalculado");
+			novembro.SetAttributeValue("folhaGerada", "NaoGerada");
+			novembro.SetAttributeValue("funcionarios", "");
+			calculos.Save(arquivo);
+			File.Delete(Path.Combine(destino, "0001", "folhasFuncionario.xml"));
 			return destino;
 		}
 

@@ -1,8 +1,8 @@
 using System;
 using System.Collections.Generic;
 using System.Net;
-using ELDETEC;
-using ELDETEC.Helpers;
+using WK;
+using WK.Helpers;
 using ELDETEC.Radar;
 using ELDETEC.Radar.Biz;
 using ELDETEC.Radar.Data;

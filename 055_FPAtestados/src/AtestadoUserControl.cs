@@ -5,17 +5,17 @@ using System.ComponentModel;
 using System.Drawing;
 using System.Linq;
 using System.Windows.Forms;
-using ELDETEC;
+using WK;
 using ELDETEC.Radar;
 using ELDETEC.Radar.Folha.Objetos;
 using ELDETEC.Radar.Objetos;
 using ELDETEC.Radar.Windows;
-using ELDETEC.Windows.Filtro.Campos;
-using ELDETEC.Windows.Forms;
-using ELDETEC.Windows.Filtro;
-using ELDETEC.Windows.Filtro.Enums;
-using ELDETEC.Windows.Filtro.Objetos;
-using ELDETEC.Windows.Forms.Validators;
+using WK.Windows.Filtro.Campos;
+using WK.Windows.Forms;
+using WK.Windows.Filtro;
+using WK.Windows.Filtro.Enums;
+using WK.Windows.Filtro.Objetos;
+using WK.Windows.Forms.Validators;
 using ELDETEC.Radar.Folha.Windows;
 using ELDETEC.Radar.Folha.Biz;
 
@@ -24,12 +24,12 @@ namespace FPAtestados
 	public class AtestadoUserControl : DataUserControl
 	{
 		private System.Windows.Forms.Panel panelAtestado;
-		private ELDETEC.Windows.Forms.WKTextBox codigoTextBox;
+		private WK.Windows.Forms.WKTextBox codigoTextBox;
 		private System.Windows.Forms.Label label1;
 		private System.Windows.Forms.Label acaoLabel;
 		private System.Windows.Forms.Button cancelarButton;
 		private AtestadoRegistroEditor editor;
-		private ELDETEC.Windows.Forms.Validators.FormValidator formValidatorAtestado;
+		private WK.Windows.Forms.Validators.FormValidator formValidatorAtestado;
 		private FormDataBinder formDataBinderAtestados;
 		private System.ComponentModel.Container components;
 		private WKGridColumn codigoGridColumn;
@@ -121,7 +121,7 @@ namespace FPAtestados
 					formDataBinderAtestados.SetBindProperty(idadeTextBox, "IdadeObrigatorio");
 				}
 				wkGrid.Editor = Editor;
-				wkGrid.DataSource = Editor.DataSource;
+				wkGrid.DataSource = (IList)Editor.DataSource;
 				wkGrid.Reload();
 
 				// The filter needs an open company. When none is open yet, it is built later in
@@ -141,7 +141,7 @@ namespace FPAtestados
 		{
 			CriaFiltro(e.Empresa);
 			FiltraDataSource();
-			wkGrid.DataSource = Editor.DataSource;
+			wkGrid.DataSource = (IList)Editor.DataSource;
 			wkGrid.Reload();
 		}
 
@@ -207,9 +207,9 @@ namespace FPAtestados
 		private void InitializeComponent()
 		{
 			this.panelAtestado = new System.Windows.Forms.Panel();
-			this.finalidadeTextBox = new ELDETEC.Windows.Forms.WKTextBox();
+			this.finalidadeTextBox = new WK.Windows.Forms.WKTextBox();
 			this.finalidadeLabel = new System.Windows.Forms.Label();
-			this.descricaoTextBox = new ELDETEC.Windows.Forms.WKTextBox();
+			this.descricaoTextBox = new WK.Windows.Forms.WKTextBox();
 			this.descricaoLabel = new System.Windows.Forms.Label();
 			this.atestadoPanel = new System.Windows.Forms.Panel();
 			this.anosLabel = new System.Windows.Forms.Label();
@@ -221,27 +221,27 @@ namespace FPAtestados
 			this.label5 = new System.Windows.Forms.Label();
 			this.label4 = new System.Windows.Forms.Label();
 			this.label3 = new System.Windows.Forms.Label();
-			this.codigoTextBox = new ELDETEC.Windows.Forms.WKTextBox();
+			this.codigoTextBox = new WK.Windows.Forms.WKTextBox();
 			this.label1 = new System.Windows.Forms.Label();
 			this.acaoLabel = new System.Windows.Forms.Label();
 			this.cancelarButton = new System.Windows.Forms.Button();
 			this.okButton = new System.Windows.Forms.Button();
-			this.codigoGridColumn = new ELDETEC.Windows.Forms.WKGridColumn();
-			this.tipoGridColumn = new ELDETEC.Windows.Forms.WKGridColumn();
-			this.cargosGridColumn = new ELDETEC.Windows.Forms.WKGridColumn();
-			this.validadeGridColumn = new ELDETEC.Windows.Forms.WKGridColumn();
-			this.formValidatorAtestado = new ELDETEC.Windows.Forms.Validators.FormValidator();
-			this.atestadosCustomValidator = new ELDETEC.Windows.Forms.Validators.CustomValidator();
-			this.mesesNumericValidator = new ELDETEC.Windows.Forms.Validators.NumericValidator();
-			this.formDataBinderAtestados = new ELDETEC.Windows.Forms.FormDataBinder();
-			this.wkGrid = new ELDETEC.Windows.Forms.WKGrid();
-			this.descricaoGridColumn = new ELDETEC.Windows.Forms.WKGridColumn();
-			this.obrigatorioGridColumn = new ELDETEC.Windows.Forms.WKGridColumn();
-			this.wkSplitter = new ELDETEC.Windows.Forms.WKSplitter();
+			this.codigoGridColumn = new WK.Windows.Forms.WKGridColumn();
+			this.tipoGridColumn = new WK.Windows.Forms.WKGridColumn();
+			this.cargosGridColumn = new WK.Windows.Forms.WKGridColumn();
+			this.validadeGridColumn = new WK.Windows.Forms.WKGridColumn();
+			this.formValidatorAtestado = new WK.Windows.Forms.Validators.FormValidator();
+			this.atestadosCustomValidator = new WK.Windows.Forms.Validators.CustomValidator();
+			this.mesesNumericValidator = new WK.Windows.Forms.Validators.NumericValidator();
+			this.formDataBinderAtestados = new WK.Windows.Forms.FormDataBinder();
+			this.wkGrid = new WK.Windows.Forms.WKGrid();
+			this.descricaoGridColumn = new WK.Windows.Forms.WKGridColumn();
+			this.obrigatorioGridColumn = new WK.Windows.Forms.WKGridColumn();
+			this.wkSplitter = new WK.Windows.Forms.WKSplitter();
 			this.panel1 = new System.Windows.Forms.Panel();
-			this.idadeTextBox = new ELDETEC.Windows.Forms.WKValorTextBox();
-			this.anosTextBox = new ELDETEC.Windows.Forms.WKValorTextBox();
-			this.mesesTextBox = new ELDETEC.Windows.Forms.WKValorTextBox();
+			this.idadeTextBox = new WK.Windows.Forms.WKValorTextBox();
+			this.anosTextBox = new WK.Windows.Forms.WKValorTextBox();
+			this.mesesTextBox = new WK.Windows.Forms.WKValorTextBox();
 			this.cargosTextBox = new CargoTextBoxSelecaoMultipla();
 			this.panelAtestado.SuspendLayout();
 			this.atestadoPanel.SuspendLayout();
@@ -273,8 +273,8 @@ namespace FPAtestados
 			// 
 			this.finalidadeTextBox.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Left) 
             | System.Windows.Forms.AnchorStyles.Right));
-			this.formDataBinderAtestados.SetBindActions(this.finalidadeTextBox, ELDETEC.Windows.Forms.DataBindActions.None);
-			this.formDataBinderAtestados.SetBindFormat(this.finalidadeTextBox, ELDETEC.Windows.Forms.DataBindFormat.Normal);
+			this.formDataBinderAtestados.SetBindActions(this.finalidadeTextBox, WK.Windows.Forms.DataBindActions.None);
+			this.formDataBinderAtestados.SetBindFormat(this.finalidadeTextBox, WK.Windows.Forms.DataBindFormat.Normal);
 			this.formDataBinderAtestados.SetBindProperty(this.finalidadeTextBox, null);
 			this.finalidadeTextBox.Location = new System.Drawing.Point(97, 91);
 			this.finalidadeTextBox.MaxLength = 800;
@@ -285,8 +285,8 @@ namespace FPAtestados
 			// finalidadeLabel
 			// 
 			this.finalidadeLabel.AutoSize = true;
-			this.formDataBinderAtestados.SetBindActions(this.finalidadeLabel, ELDETEC.Windows.Forms.DataBindActions.None);
-			this.formDataBinderAtestados.SetBindFormat(this.finalidadeLabel, ELDETEC.Windows.Forms.DataBindFormat.Normal);
+			this.formDataBinderAtestados.SetBindActions(this.finalidadeLabel, WK.Windows.Forms.DataBindActions.None);
+			this.formDataBinderAtestados.SetBindFormat(this.finalidadeLabel, WK.Windows.Forms.DataBindFormat.Normal);
 			this.formDataBinderAtestados.SetBindProperty(this.finalidadeLabel, null);
 			this.finalidadeLabel.Location = new System.Drawing.Point(7, 99);
 			this.finalidadeLabel.Name = "finalidadeLabel";
@@ -298,8 +298,8 @@ namespace FPAtestados
 			// 
 			this.descricaoTextBox.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Left) 
             | System.Windows.Forms.AnchorStyles.Right));
-			this.formDataBinderAtestados.SetBindActions(this.descricaoTextBox, ELDETEC.Windows.Forms.DataBindActions.None);
-			this.formDataBinderAtestados.SetBindFormat(this.descricaoTextBox, ELDETEC.Windows.Forms.DataBindFormat.Normal);
+			this.formDataBinderAtestados.SetBindActions(this.descricaoTextBox, WK.Windows.Forms.DataBindActions.None);
+			this.formDataBinderAtestados.SetBindFormat(this.descricaoTextBox, WK.Windows.Forms.DataBindFormat.Normal);
 			this.formDataBinderAtestados.SetBindProperty(this.descricaoTextBox, null);
 			this.descricaoTextBox.Location = new System.Drawing.Point(97, 67);
 			this.descricaoTextBox.MaxLength = 255;
@@ -310,8 +310,8 @@ namespace FPAtestados
 			// descricaoLabel
 			// 
 			this.descricaoLabel.AutoSize = true;
-			this.formDataBinderAtestados.SetBindActions(this.descricaoLabel, ELDETEC.Windows.Forms.DataBindActions.None);
-			this.formDataBinderAtestados.SetBindFormat(this.descricaoLabel, ELDETEC.Windows.Forms.DataBindFormat.Normal);
+			this.formDataBinderAtestados.SetBindActions(this.descricaoLabel, WK.Windows.Forms.DataBindActions.None);
+			this.formDataBinderAtestados.SetBindFormat(this.descricaoLabel, WK.Windows.Forms.DataBindFormat.Normal);
 			this.formDataBinderAtestados.SetBindProperty(this.descricaoLabel, null);
 			this.descricaoLabel.Location = new System.Drawing.Point(7, 73);
 			this.descricaoLabel.Name = "descricaoLabel";
@@ -342,8 +342,8 @@ namespace FPAtestados
 			// anosLabel
 			// 
 			this.anosLabel.AutoSize = true;
-			this.formDataBinderAtestados.SetBindActions(this.anosLabel, ELDETEC.Windows.Forms.DataBindActions.None);
-			this.formDataBinderAtestados.SetBindFormat(this.anosLabel, ELDETEC.Windows.Forms.DataBindFormat.Normal);
+			this.formDataBinderAtestados.SetBindActions(this.anosLabel, WK.Windows.Forms.DataBindActions.None);
+			this.formDataBinderAtestados.SetBindFormat(this.anosLabel, WK.Windows.Forms.DataBindFormat.Normal);
 			this.formDataBinderAtestados.SetBindProperty(this.anosLabel, null);
 			this.anosLabel.Location = new System.Drawing.Point(252, 86);
 			this.anosLabel.Name = "anosLabel";
@@ -354,8 +354,8 @@ namespace FPAtestados
 			// obrigatorioCheckBox
 			// 
 			this.obrigatorioCheckBox.AutoSize = true;
-			this.formDataBinderAtestados.SetBindActions(this.obrigatorioCheckBox, ELDETEC.Windows.Forms.DataBindActions.None);
-			this.formDataBinderAtestados.SetBindFormat(this.obrigatorioCheckBox, ELDETEC.Windows.Forms.DataBindFormat.Normal);
+			this.formDataBinderAtestados.SetBindActions(this.obrigatorioCheckBox, WK.Windows.Forms.DataBindActions.None);
+			this.formDataBinderAtestados.SetBindFormat(this.obrigatorioCheckBox, WK.Windows.Forms.DataBindFormat.Normal);
 			this.formDataBinderAtestados.SetBindProperty(this.obrigatorioCheckBox, null);
 			this.obrigatorioCheckBox.Location = new System.Drawing.Point(8, 85);
 			this.obrigatorioCheckBox.Name = "obrigatorioCheckBox";
@@ -369,8 +369,8 @@ namespace FPAtestados
 			// 
 			this.descricaoCargoLabel.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Left) 
             | System.Windows.Forms.AnchorStyles.Right));
-			this.formDataBinderAtestados.SetBindActions(this.descricaoCargoLabel, ELDETEC.Windows.Forms.DataBindActions.None);
-			this.formDataBinderAtestados.SetBindFormat(this.descricaoCargoLabel, ELDETEC.Windows.Forms.DataBindFormat.Normal);
+			this.formDataBinderAtestados.SetBindActions(this.descricaoCargoLabel, WK.Windows.Forms.DataBindActions.None);
+			this.formDataBinderAtestados.SetBindFormat(this.descricaoCargoLabel, WK.Windows.Forms.DataBindFormat.Normal);
 			this.formDataBinderAtestados.SetBindProperty(this.descricaoCargoLabel, null);
 			this.descricaoCargoLabel.ForeColor = System.Drawing.SystemColors.ControlText;
 			this.descricaoCargoLabel.Location = new System.Drawing.Point(178, 36);
@@ -382,8 +382,8 @@ namespace FPAtestados
 			// 
 			this.tipoAtestadoComboBox.AutoCompleteMode = System.Windows.Forms.AutoCompleteMode.Append;
 			this.tipoAtestadoComboBox.AutoCompleteSource = System.Windows.Forms.AutoCompleteSource.ListItems;
-			this.formDataBinderAtestados.SetBindActions(this.tipoAtestadoComboBox, ELDETEC.Windows.Forms.DataBindActions.None);
-			this.formDataBinderAtestados.SetBindFormat(this.tipoAtestadoComboBox, ELDETEC.Windows.Forms.DataBindFormat.Normal);
+			this.formDataBinderAtestados.SetBindActions(this.tipoAtestadoComboBox, WK.Windows.Forms.DataBindActions.None);
+			this.formDataBinderAtestados.SetBindFormat(this.tipoAtestadoComboBox, WK.Windows.Forms.DataBindFormat.Normal);
 			this.formDataBinderAtestados.SetBindProperty(this.tipoAtestadoComboBox, "TipoAtestado");
 			this.tipoAtestadoComboBox.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
 			this.tipoAtestadoComboBox.Filtro = new string[0];
@@ -396,8 +396,8 @@ namespace FPAtestados
 			// label6
 			// 
 			this.label6.AutoSize = true;
-			this.formDataBinderAtestados.SetBindActions(this.label6, ELDETEC.Windows.Forms.DataBindActions.None);
-			this.formDataBinderAtestados.SetBindFormat(this.label6, ELDETEC.Windows.Forms.DataBindFormat.Normal);
+			this.formDataBinderAtestados.SetBindActions(this.label6, WK.Windows.Forms.DataBindActions.None);
+			this.formDataBinderAtestados.SetBindFormat(this.label6, WK.Windows.Forms.DataBindFormat.Normal);
 			this.formDataBinderAtestados.SetBindProperty(this.label6, null);
 			this.label6.Location = new System.Drawing.Point(212, 62);
 			this.label6.Name = "label6";
@@ -408,8 +408,8 @@ namespace FPAtestados
 			// label2
 			// 
 			this.label2.AutoSize = true;
-			this.formDataBinderAtestados.SetBindActions(this.label2, ELDETEC.Windows.Forms.DataBindActions.None);
-			this.formDataBinderAtestados.SetBindFormat(this.label2, ELDETEC.Windows.Forms.DataBindFormat.Normal);
+			this.formDataBinderAtestados.SetBindActions(this.label2, WK.Windows.Forms.DataBindActions.None);
+			this.formDataBinderAtestados.SetBindFormat(this.label2, WK.Windows.Forms.DataBindFormat.Normal);
 			this.formDataBinderAtestados.SetBindProperty(this.label2, null);
 			this.label2.Location = new System.Drawing.Point(131, 62);
 			this.label2.Name = "label2";
@@ -420,8 +420,8 @@ namespace FPAtestados
 			// label5
 			// 
 			this.label5.AutoSize = true;
-			this.formDataBinderAtestados.SetBindActions(this.label5, ELDETEC.Windows.Forms.DataBindActions.None);
-			this.formDataBinderAtestados.SetBindFormat(this.label5, ELDETEC.Windows.Forms.DataBindFormat.Normal);
+			this.formDataBinderAtestados.SetBindActions(this.label5, WK.Windows.Forms.DataBindActions.None);
+			this.formDataBinderAtestados.SetBindFormat(this.label5, WK.Windows.Forms.DataBindFormat.Normal);
 			this.formDataBinderAtestados.SetBindProperty(this.label5, null);
 			this.label5.Location = new System.Drawing.Point(6, 62);
 			this.label5.Name = "label5";
@@ -432,8 +432,8 @@ namespace FPAtestados
 			// label4
 			// 
 			this.label4.AutoSize = true;
-			this.formDataBinderAtestados.SetBindActions(this.label4, ELDETEC.Windows.Forms.DataBindActions.None);
-			this.formDataBinderAtestados.SetBindFormat(this.label4, ELDETEC.Windows.Forms.DataBindFormat.Normal);
+			this.formDataBinderAtestados.SetBindActions(this.label4, WK.Windows.Forms.DataBindActions.None);
+			this.formDataBinderAtestados.SetBindFormat(this.label4, WK.Windows.Forms.DataBindFormat.Normal);
 			this.formDataBinderAtestados.SetBindProperty(this.label4, null);
 			this.label4.Location = new System.Drawing.Point(6, 38);
 			this.label4.Name = "label4";
@@ -444,8 +444,8 @@ namespace FPAtestados
 			// label3
 			// 
 			this.label3.AutoSize = true;
-			this.formDataBinderAtestados.SetBindActions(this.label3, ELDETEC.Windows.Forms.DataBindActions.None);
-			this.formDataBinderAtestados.SetBindFormat(this.label3, ELDETEC.Windows.Forms.DataBindFormat.Normal);
+			this.formDataBinderAtestados.SetBindActions(this.label3, WK.Windows.Forms.DataBindActions.None);
+			this.formDataBinderAtestados.SetBindFormat(this.label3, WK.Windows.Forms.DataBindFormat.Normal);
 			this.formDataBinderAtestados.SetBindProperty(this.label3, null);
 			this.label3.Location = new System.Drawing.Point(5, 12);
 			this.label3.Name = "label3";
@@ -455,8 +455,8 @@ namespace FPAtestados
 			// 
 			// codigoTextBox
 			// 
-			this.formDataBinderAtestados.SetBindActions(this.codigoTextBox, ELDETEC.Windows.Forms.DataBindActions.None);
-			this.formDataBinderAtestados.SetBindFormat(this.codigoTextBox, ELDETEC.Windows.Forms.DataBindFormat.Normal);
+			this.formDataBinderAtestados.SetBindActions(this.codigoTextBox, WK.Windows.Forms.DataBindActions.None);
+			this.formDataBinderAtestados.SetBindFormat(this.codigoTextBox, WK.Windows.Forms.DataBindFormat.Normal);
 			this.formDataBinderAtestados.SetBindProperty(this.codigoTextBox, "Codigo");
 			this.codigoTextBox.Location = new System.Drawing.Point(97, 41);
 			this.codigoTextBox.MaxLength = 3;
@@ -469,8 +469,8 @@ namespace FPAtestados
 			// label1
 			// 
 			this.label1.AutoSize = true;
-			this.formDataBinderAtestados.SetBindActions(this.label1, ELDETEC.Windows.Forms.DataBindActions.None);
-			this.formDataBinderAtestados.SetBindFormat(this.label1, ELDETEC.Windows.Forms.DataBindFormat.Normal);
+			this.formDataBinderAtestados.SetBindActions(this.label1, WK.Windows.Forms.DataBindActions.None);
+			this.formDataBinderAtestados.SetBindFormat(this.label1, WK.Windows.Forms.DataBindFormat.Normal);
 			this.formDataBinderAtestados.SetBindProperty(this.label1, null);
 			this.label1.Location = new System.Drawing.Point(6, 47);
 			this.label1.Name = "label1";
@@ -480,8 +480,8 @@ namespace FPAtestados
 			// 
 			// acaoLabel
 			// 
-			this.formDataBinderAtestados.SetBindActions(this.acaoLabel, ELDETEC.Windows.Forms.DataBindActions.None);
-			this.formDataBinderAtestados.SetBindFormat(this.acaoLabel, ELDETEC.Windows.Forms.DataBindFormat.Normal);
+			this.formDataBinderAtestados.SetBindActions(this.acaoLabel, WK.Windows.Forms.DataBindActions.None);
+			this.formDataBinderAtestados.SetBindFormat(this.acaoLabel, WK.Windows.Forms.DataBindFormat.Normal);
 			this.formDataBinderAtestados.SetBindProperty(this.acaoLabel, null);
 			this.acaoLabel.Location = new System.Drawing.Point(6, 15);
 			this.acaoLabel.Name = "acaoLabel";
@@ -492,8 +492,8 @@ namespace FPAtestados
 			// cancelarButton
 			// 
 			this.cancelarButton.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Right)));
-			this.formDataBinderAtestados.SetBindActions(this.cancelarButton, ELDETEC.Windows.Forms.DataBindActions.None);
-			this.formDataBinderAtestados.SetBindFormat(this.cancelarButton, ELDETEC.Windows.Forms.DataBindFormat.Normal);
+			this.formDataBinderAtestados.SetBindActions(this.cancelarButton, WK.Windows.Forms.DataBindActions.None);
+			this.formDataBinderAtestados.SetBindFormat(this.cancelarButton, WK.Windows.Forms.DataBindFormat.Normal);
 			this.formDataBinderAtestados.SetBindProperty(this.cancelarButton, null);
 			this.cancelarButton.CausesValidation = false;
 			this.cancelarButton.DialogResult = System.Windows.Forms.DialogResult.Cancel;
@@ -507,8 +507,8 @@ namespace FPAtestados
 			// okButton
 			// 
 			this.okButton.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Right)));
-			this.formDataBinderAtestados.SetBindActions(this.okButton, ELDETEC.Windows.Forms.DataBindActions.None);
-			this.formDataBinderAtestados.SetBindFormat(this.okButton, ELDETEC.Windows.Forms.DataBindFormat.Normal);
+			this.formDataBinderAtestados.SetBindActions(this.okButton, WK.Windows.Forms.DataBindActions.None);
+			this.formDataBinderAtestados.SetBindFormat(this.okButton, WK.Windows.Forms.DataBindFormat.Normal);
 			this.formDataBinderAtestados.SetBindProperty(this.okButton, null);
 			this.okButton.Location = new System.Drawing.Point(416, 239);
 			this.okButton.Name = "okButton";
@@ -543,7 +543,7 @@ namespace FPAtestados
 			// 
 			// formValidatorAtestado
 			//         
-			this.formValidatorAtestado.Validators.AddRange(new ELDETEC.Windows.Forms.Validators.BaseValidator[] {
+			this.formValidatorAtestado.Validators.AddRange(new WK.Windows.Forms.Validators.BaseValidator[] {
             this.atestadosCustomValidator,
             this.mesesNumericValidator});
 			// 
@@ -553,7 +553,7 @@ namespace FPAtestados
 			this.atestadosCustomValidator.CustomMessage = false;
 			this.atestadosCustomValidator.Enabled = true;
 			this.atestadosCustomValidator.ErrorMessage = null;
-			this.atestadosCustomValidator.CustomValidation += new ELDETEC.Windows.Forms.Validators.CustomValidationEventHandler(this.atestadosCustomValidator_CustomValidation);
+			this.atestadosCustomValidator.CustomValidation += new WK.Windows.Forms.Validators.CustomValidationEventHandler(this.atestadosCustomValidator_CustomValidation);
 			// 
 			// mesesNumericValidator
 			// 
@@ -563,14 +563,14 @@ namespace FPAtestados
 			this.mesesNumericValidator.ErrorMessage = "A quantidade de meses informada deve ser entre 1 e 11.";
 			this.mesesNumericValidator.MaxValue = "11";
 			this.mesesNumericValidator.MinValue = "0";
-			this.mesesNumericValidator.NumericDataType = ELDETEC.Windows.Forms.Validators.NumericDataType.Inteiro;
+			this.mesesNumericValidator.NumericDataType = WK.Windows.Forms.Validators.NumericDataType.Inteiro;
 			// 
 			// wkGrid
 			// 
-			this.formDataBinderAtestados.SetBindActions(this.wkGrid, ELDETEC.Windows.Forms.DataBindActions.None);
-			this.formDataBinderAtestados.SetBindFormat(this.wkGrid, ELDETEC.Windows.Forms.DataBindFormat.Normal);
+			this.formDataBinderAtestados.SetBindActions(this.wkGrid, WK.Windows.Forms.DataBindActions.None);
+			this.formDataBinderAtestados.SetBindFormat(this.wkGrid, WK.Windows.Forms.DataBindFormat.Normal);
 			this.formDataBinderAtestados.SetBindProperty(this.wkGrid, null);
-			this.wkGrid.Columns.AddRange(new ELDETEC.Windows.Forms.WKGridColumn[] {
+			this.wkGrid.Columns.AddRange(new WK.Windows.Forms.WKGridColumn[] {
             this.codigoGridColumn,
             this.tipoGridColumn,
             this.descricaoGridColumn,
@@ -583,7 +583,7 @@ namespace FPAtestados
 			this.wkGrid.Size = new System.Drawing.Size(588, 96);
 			this.wkGrid.TabIndex = 0;
 			this.wkGrid.TabStop = false;
-			this.wkGrid.LoadCellStyle += new ELDETEC.Windows.Forms.LoadCellStyleEventHandler(this.wkGrid_LoadCellStyle);
+			this.wkGrid.LoadCellStyle += new WK.Windows.Forms.LoadCellStyleEventHandler(this.wkGrid_LoadCellStyle);
 			// 
 			// descricaoGridColumn
 			// 
@@ -602,8 +602,8 @@ namespace FPAtestados
 			// 
 			// wkSplitter
 			// 
-			this.formDataBinderAtestados.SetBindActions(this.wkSplitter, ELDETEC.Windows.Forms.DataBindActions.None);
-			this.formDataBinderAtestados.SetBindFormat(this.wkSplitter, ELDETEC.Windows.Forms.DataBindFormat.Normal);
+			this.formDataBinderAtestados.SetBindActions(this.wkSplitter, WK.Windows.Forms.DataBindActions.None);
+			this.formDataBinderAtestados.SetBindFormat(this.wkSplitter, WK.Windows.Forms.DataBindFormat.Normal);
 			this.formDataBinderAtestados.SetBindProperty(this.wkSplitter, null);
 			this.wkSplitter.Dock = System.Windows.Forms.DockStyle.Top;
 			this.wkSplitter.Location = new System.Drawing.Point(0, 96);
@@ -623,8 +623,8 @@ namespace FPAtestados
 			// 
 			// idadeTextBox
 			// 
-			this.formDataBinderAtestados.SetBindActions(this.idadeTextBox, ELDETEC.Windows.Forms.DataBindActions.None);
-			this.formDataBinderAtestados.SetBindFormat(this.idadeTextBox, ELDETEC.Windows.Forms.DataBindFormat.Normal);
+			this.formDataBinderAtestados.SetBindActions(this.idadeTextBox, WK.Windows.Forms.DataBindActions.None);
+			this.formDataBinderAtestados.SetBindFormat(this.idadeTextBox, WK.Windows.Forms.DataBindFormat.Normal);
 			this.formDataBinderAtestados.SetBindProperty(this.idadeTextBox, null);
 			this.idadeTextBox.CasasDecimais = ((byte)(0));
 			this.idadeTextBox.Enabled = false;
@@ -638,8 +638,8 @@ namespace FPAtestados
 			// 
 			// anosTextBox
 			// 
-			this.formDataBinderAtestados.SetBindActions(this.anosTextBox, ELDETEC.Windows.Forms.DataBindActions.None);
-			this.formDataBinderAtestados.SetBindFormat(this.anosTextBox, ELDETEC.Windows.Forms.DataBindFormat.Normal);
+			this.formDataBinderAtestados.SetBindActions(this.anosTextBox, WK.Windows.Forms.DataBindActions.None);
+			this.formDataBinderAtestados.SetBindFormat(this.anosTextBox, WK.Windows.Forms.DataBindFormat.Normal);
 			this.formDataBinderAtestados.SetBindProperty(this.anosTextBox, null);
 			this.anosTextBox.CasasDecimais = ((byte)(0));
 			this.anosTextBox.Location = new System.Drawing.Point(97, 57);
@@ -652,8 +652,8 @@ namespace FPAtestados
 			// 
 			// mesesTextBox
 			// 
-			this.formDataBinderAtestados.SetBindActions(this.mesesTextBox, ELDETEC.Windows.Forms.DataBindActions.None);
-			this.formDataBinderAtestados.SetBindFormat(this.mesesTextBox, ELDETEC.Windows.Forms.DataBindFormat.Normal);
+			this.formDataBinderAtestados.SetBindActions(this.mesesTextBox, WK.Windows.Forms.DataBindActions.None);
+			this.formDataBinderAtestados.SetBindFormat(this.mesesTextBox, WK.Windows.Forms.DataBindFormat.Normal);
             this.formDataBinderAtestados.SetBindProperty(this.mesesTextBox, "");
 			this.mesesTextBox.CasasDecimais = ((byte)(0));
 			this.mesesTextBox.Location = new System.Drawing.Point(178, 57);
@@ -667,8 +667,8 @@ namespace FPAtestados
 			// 
 			// cargosTextBox
 			// 
-			this.formDataBinderAtestados.SetBindActions(this.cargosTextBox, ELDETEC.Windows.Forms.DataBindActions.None);
-			this.formDataBinderAtestados.SetBindFormat(this.cargosTextBox, ELDETEC.Windows.Forms.DataBindFormat.Normal);
+			this.formDataBinderAtestados.SetBindActions(this.cargosTextBox, WK.Windows.Forms.DataBindActions.None);
+			this.formDataBinderAtestados.SetBindFormat(this.cargosTextBox, WK.Windows.Forms.DataBindFormat.Normal);
 			this.formDataBinderAtestados.SetBindProperty(this.cargosTextBox, null);
 			this.cargosTextBox.DescricaoLabel = this.descricaoCargoLabel;
 			this.cargosTextBox.GeneroMasculino = true;
@@ -681,8 +681,8 @@ namespace FPAtestados
 			// 
 			// AtestadoUserControl
 			// 
-			this.formDataBinderAtestados.SetBindActions(this, ELDETEC.Windows.Forms.DataBindActions.None);
-			this.formDataBinderAtestados.SetBindFormat(this, ELDETEC.Windows.Forms.DataBindFormat.Normal);
+			this.formDataBinderAtestados.SetBindActions(this, WK.Windows.Forms.DataBindActions.None);
+			this.formDataBinderAtestados.SetBindFormat(this, WK.Windows.Forms.DataBindFormat.Normal);
 			this.formDataBinderAtestados.SetBindProperty(this, null);
 			this.Controls.Add(this.panelAtestado);
 			this.Controls.Add(this.wkSplitter);
@@ -802,7 +802,7 @@ namespace FPAtestados
 			Atestado atestado = e.DataSource as Atestado;
 
 			if (e.Column == tipoGridColumn)
-				e.Style.Text = ELDETEC.EnumHelper.GetDescricao(atestado.TipoAtestado);
+				e.Style.Text = WK.EnumHelper.GetDescricao(atestado.TipoAtestado);
 			else if (e.Column == cargosGridColumn)
 			{
 				ushort[] cargoIds = atestado.GetCargos();

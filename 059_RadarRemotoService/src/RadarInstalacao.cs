@@ -161,9 +161,9 @@ namespace RadarRemotoService
                     {
                         path = value.ToString();
 
-                        if (!path.EndsWith(@"\"))
+                        if (!path.EndsWith(Path.DirectorySeparatorChar.ToString()))
                         {
-                            path += @"\";
+                            path += Path.DirectorySeparatorChar;
                         }
                     }
                 }

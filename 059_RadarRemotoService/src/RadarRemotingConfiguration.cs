@@ -250,12 +250,16 @@ namespace RadarRemotoService
 
         private static string GetPath(string moduloName)
         {
-            Modulo modulo = (Modulo)Enum.Parse(typeof(Modulo), moduloName, true);
             try
             {
+                Modulo modulo = (Modulo)Enum.Parse(typeof(Modulo), moduloName, true);
                 return RadarInstalacao.GetDiretorioModulo(modulo);
             }
             catch (InvalidOperationException)
+            {
+                return "";
+            }
+            catch (ArgumentException)
             {
                 return "";
             }

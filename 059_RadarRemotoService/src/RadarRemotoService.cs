@@ -35,7 +35,8 @@ namespace RadarRemotoService
                 servico.OnStart(args);
                 Console.ReadLine();
                 servico.OnStop();
-                return;
+                // The remoting channels' threads would keep the process alive.
+                Environment.Exit(0);
             }
 
             System.ServiceProcess.ServiceBase[] ServicesToRun;

@@ -52,6 +52,12 @@ namespace RadarRemotoService
                     String objectAssemblyName = targetType.Assembly.FullName;
                     String objectType = targetType.ToString();
 
+                    // Mono refuses a second registration of a uri: published before, it stays published.
+                    if (Array.Exists(System.Runtime.Remoting.RemotingConfiguration.GetRegisteredWellKnownServiceTypes(), e => e.ObjectUri == objectUri))
+                    {
+                        return;
+                    }
+
                     System.Runtime.Remoting.WellKnownObjectMode objectMode = (Activation == RemoteTypePublicationActivation.SingleCall ? System.Runtime.Remoting.WellKnownObjectMode.SingleCall : System.Runtime.Remoting.WellKnownObjectMode.Singleton);
 
                     System.Runtime.Remoting.WellKnownServiceTypeEntry wellKnownServiceTypeEntry = new System.Runtime.Remoting.WellKnownServiceTypeEntry(objectUri, objectAssemblyName, objectType, objectMode);

@@ -9,7 +9,6 @@ using ELDETEC.Radar.Objetos;
 using WK.Windows.Forms;
 using ELDETEC.Radar.Biz;
 using ELDETEC.Radar.Data;
-using ELDETEC.Radar.Exceptions;
 using ELDETEC.Radar.Windows;
 using ELDETEC.Radar.Folha.Data;
 using ELDETEC.Radar.Folha.Biz;

@@ -6,18 +6,16 @@ using System.ComponentModel;
 using System.Linq;
 using System.Windows.Forms;
 
-using ELDETEC;
-using ELDETEC.Collections;
-using ELDETEC.Data;
-using ELDETEC.Remoting;
+using WK;
+using WK.Remoting;
 using ELDETEC.Radar;
 using ELDETEC.Radar.Folha;
 using ELDETEC.Radar.Folha.Biz;
 using ELDETEC.Radar.Folha.Objetos;
 using ELDETEC.Radar.Objetos;
-using ELDETEC.Windows;
-using ELDETEC.Windows.Forms;
-using ELDETEC.Windows.Forms.Validators;
+using WK.Windows;
+using WK.Windows.Forms;
+using WK.Windows.Forms.Validators;
 using ELDETEC.Radar.Windows;
 
 namespace FPCalcVT
@@ -290,11 +288,11 @@ namespace FPCalcVT
             this.components = new System.ComponentModel.Container();
             System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(MainForm));
             this.wkGrid = new FPCalcVT.CalculoVTGrid();
-            this.mesAnoGridColumn = new ELDETEC.Windows.Forms.WKGridColumn();
-            this.periodoGridColumn = new ELDETEC.Windows.Forms.WKGridColumn();
+            this.mesAnoGridColumn = new WK.Windows.Forms.WKGridColumn();
+            this.periodoGridColumn = new WK.Windows.Forms.WKGridColumn();
             this.exibirConfigurarListaMenuItem = new System.Windows.Forms.MenuItem();
             this.exibirConfigurarListaPlaceHolderMenuItem = new System.Windows.Forms.MenuItem();
-            this.horzSplitter = new ELDETEC.Windows.Forms.WKSplitter();
+            this.horzSplitter = new WK.Windows.Forms.WKSplitter();
             this.radarToolBar = new ELDETEC.Radar.Windows.RadarToolBar();
             this.radarCommandList = new ELDETEC.Radar.Windows.RadarCommandList(this.components);
             this.radarStatusBar = new ELDETEC.Radar.Windows.RadarStatusBar();
@@ -328,15 +326,15 @@ namespace FPCalcVT
             this.ajudaConteudoIndiceMenuItem = new System.Windows.Forms.MenuItem();
             this.separator5MenuItem = new System.Windows.Forms.MenuItem();
             this.ajudaSobreMenuItem = new System.Windows.Forms.MenuItem();
-            this.tabControl = new ELDETEC.Windows.Forms.WKTabControl();
+            this.tabControl = new WK.Windows.Forms.WKTabControl();
             this.calculoTabPage = new System.Windows.Forms.TabPage();
             this.descDataLabel = new System.Windows.Forms.Label();
-            this.obsTextBox = new ELDETEC.Windows.Forms.WKTextBox();
+            this.obsTextBox = new WK.Windows.Forms.WKTextBox();
             this.label5 = new System.Windows.Forms.Label();
-            this.dataFinalTextBox = new ELDETEC.Windows.Forms.DataTextBox();
-            this.mesAnoTextBox = new ELDETEC.Windows.Forms.DataTextBox();
-            this.dataInicialTextBox = new ELDETEC.Windows.Forms.DataTextBox();
-            this.dataEntregaTextBox = new ELDETEC.Windows.Forms.DataTextBox();
+            this.dataFinalTextBox = new WK.Windows.Forms.DataTextBox();
+            this.mesAnoTextBox = new WK.Windows.Forms.DataTextBox();
+            this.dataInicialTextBox = new WK.Windows.Forms.DataTextBox();
+            this.dataEntregaTextBox = new WK.Windows.Forms.DataTextBox();
             this.label4 = new System.Windows.Forms.Label();
             this.label3 = new System.Windows.Forms.Label();
             this.label2 = new System.Windows.Forms.Label();
@@ -345,16 +343,16 @@ namespace FPCalcVT
             this.selecaoFuncionariosControl = new ELDETEC.Radar.Windows.SelecaoFuncionariosControl();
             this.dataPanel = new System.Windows.Forms.Panel();
             this.mainMenu = new System.Windows.Forms.MainMenu(this.components);
-            this.formDataBinder = new ELDETEC.Windows.Forms.FormDataBinder();
-            this.formValidator = new ELDETEC.Windows.Forms.Validators.FormValidator();
-            this.mesAnoRequiredFieldValidator = new ELDETEC.Windows.Forms.Validators.RequiredFieldValidator();
-            this.inicioEntregaRequiredFieldValidator = new ELDETEC.Windows.Forms.Validators.RequiredFieldValidator();
-            this.terminoEntregaRequiredFieldValidator = new ELDETEC.Windows.Forms.Validators.RequiredFieldValidator();
-            this.inicioInferiorDateValidator = new ELDETEC.Windows.Forms.Validators.DateValidator();
-            this.dataEntregaRequiredFieldValidator = new ELDETEC.Windows.Forms.Validators.RequiredFieldValidator();
-            this.funcionariosCustomValidator = new ELDETEC.Windows.Forms.Validators.CustomValidator();
-            this.mesAnoCustomValidator = new ELDETEC.Windows.Forms.Validators.CustomValidator();
-            this.periodoCustomValidator = new ELDETEC.Windows.Forms.Validators.CustomValidator();
+            this.formDataBinder = new WK.Windows.Forms.FormDataBinder();
+            this.formValidator = new WK.Windows.Forms.Validators.FormValidator();
+            this.mesAnoRequiredFieldValidator = new WK.Windows.Forms.Validators.RequiredFieldValidator();
+            this.inicioEntregaRequiredFieldValidator = new WK.Windows.Forms.Validators.RequiredFieldValidator();
+            this.terminoEntregaRequiredFieldValidator = new WK.Windows.Forms.Validators.RequiredFieldValidator();
+            this.inicioInferiorDateValidator = new WK.Windows.Forms.Validators.DateValidator();
+            this.dataEntregaRequiredFieldValidator = new WK.Windows.Forms.Validators.RequiredFieldValidator();
+            this.funcionariosCustomValidator = new WK.Windows.Forms.Validators.CustomValidator();
+            this.mesAnoCustomValidator = new WK.Windows.Forms.Validators.CustomValidator();
+            this.periodoCustomValidator = new WK.Windows.Forms.Validators.CustomValidator();
             ((System.ComponentModel.ISupportInitialize)(this.wkGrid)).BeginInit();
             ((System.ComponentModel.ISupportInitialize)(this.radarCommandList)).BeginInit();
             this.tabControl.SuspendLayout();
@@ -366,10 +364,10 @@ namespace FPCalcVT
             // 
             // wkGrid
             // 
-            this.formDataBinder.SetBindActions(this.wkGrid, ELDETEC.Windows.Forms.DataBindActions.Recupera);
-            this.formDataBinder.SetBindFormat(this.wkGrid, ELDETEC.Windows.Forms.DataBindFormat.None);
+            this.formDataBinder.SetBindActions(this.wkGrid, WK.Windows.Forms.DataBindActions.Recupera);
+            this.formDataBinder.SetBindFormat(this.wkGrid, WK.Windows.Forms.DataBindFormat.None);
             this.formDataBinder.SetBindProperty(this.wkGrid, null);
-            this.wkGrid.Columns.AddRange(new ELDETEC.Windows.Forms.WKGridColumn[] {
+            this.wkGrid.Columns.AddRange(new WK.Windows.Forms.WKGridColumn[] {
             this.mesAnoGridColumn,
             this.periodoGridColumn});
             this.radarCommandList.SetCommand(this.wkGrid, null);
@@ -379,7 +377,7 @@ namespace FPCalcVT
             this.wkGrid.Size = new System.Drawing.Size(492, 128);
             this.wkGrid.TabIndex = 2;
             this.wkGrid.TabStop = false;
-            this.wkGrid.LoadCellStyle += new ELDETEC.Windows.Forms.LoadCellStyleEventHandler(this.wkGrid_LoadCellStyle);
+            this.wkGrid.LoadCellStyle += new WK.Windows.Forms.LoadCellStyleEventHandler(this.wkGrid_LoadCellStyle);
             // 
             // mesAnoGridColumn
             // 
@@ -410,8 +408,8 @@ namespace FPCalcVT
             // 
             // horzSplitter
             // 
-            this.formDataBinder.SetBindActions(this.horzSplitter, ELDETEC.Windows.Forms.DataBindActions.Recupera);
-            this.formDataBinder.SetBindFormat(this.horzSplitter, ELDETEC.Windows.Forms.DataBindFormat.None);
+            this.formDataBinder.SetBindActions(this.horzSplitter, WK.Windows.Forms.DataBindActions.Recupera);
+            this.formDataBinder.SetBindFormat(this.horzSplitter, WK.Windows.Forms.DataBindFormat.None);
             this.formDataBinder.SetBindProperty(this.horzSplitter, null);
             this.radarCommandList.SetCommand(this.horzSplitter, null);
             this.horzSplitter.Dock = System.Windows.Forms.DockStyle.Top;
@@ -424,8 +422,8 @@ namespace FPCalcVT
             // radarToolBar
             // 
             this.radarToolBar.Appearance = System.Windows.Forms.ToolBarAppearance.Flat;
-            this.formDataBinder.SetBindActions(this.radarToolBar, ELDETEC.Windows.Forms.DataBindActions.Recupera);
-            this.formDataBinder.SetBindFormat(this.radarToolBar, ELDETEC.Windows.Forms.DataBindFormat.None);
+            this.formDataBinder.SetBindActions(this.radarToolBar, WK.Windows.Forms.DataBindActions.Recupera);
+            this.formDataBinder.SetBindFormat(this.radarToolBar, WK.Windows.Forms.DataBindFormat.None);
             this.formDataBinder.SetBindProperty(this.radarToolBar, null);
             this.radarToolBar.ButtonSize = new System.Drawing.Size(16, 15);
             this.radarToolBar.DropDownArrows = true;
@@ -442,8 +440,8 @@ namespace FPCalcVT
             // 
             // radarStatusBar
             // 
-            this.formDataBinder.SetBindActions(this.radarStatusBar, ELDETEC.Windows.Forms.DataBindActions.Recupera);
-            this.formDataBinder.SetBindFormat(this.radarStatusBar, ELDETEC.Windows.Forms.DataBindFormat.None);
+            this.formDataBinder.SetBindActions(this.radarStatusBar, WK.Windows.Forms.DataBindActions.Recupera);
+            this.formDataBinder.SetBindFormat(this.radarStatusBar, WK.Windows.Forms.DataBindFormat.None);
             this.formDataBinder.SetBindProperty(this.radarStatusBar, null);
             this.radarCommandList.SetCommand(this.radarStatusBar, null);
             this.radarStatusBar.ExibirFiltro = false;
@@ -456,8 +454,8 @@ namespace FPCalcVT
             // okButton
             // 
             this.okButton.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Right)));
-            this.formDataBinder.SetBindActions(this.okButton, ELDETEC.Windows.Forms.DataBindActions.Recupera);
-            this.formDataBinder.SetBindFormat(this.okButton, ELDETEC.Windows.Forms.DataBindFormat.None);
+            this.formDataBinder.SetBindActions(this.okButton, WK.Windows.Forms.DataBindActions.Recupera);
+            this.formDataBinder.SetBindFormat(this.okButton, WK.Windows.Forms.DataBindFormat.None);
             this.formDataBinder.SetBindProperty(this.okButton, null);
             this.radarCommandList.SetCommand(this.okButton, null);
             this.okButton.Location = new System.Drawing.Point(324, 227);
@@ -470,8 +468,8 @@ namespace FPCalcVT
             // cancelarButton
             // 
             this.cancelarButton.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Right)));
-            this.formDataBinder.SetBindActions(this.cancelarButton, ELDETEC.Windows.Forms.DataBindActions.Recupera);
-            this.formDataBinder.SetBindFormat(this.cancelarButton, ELDETEC.Windows.Forms.DataBindFormat.None);
+            this.formDataBinder.SetBindActions(this.cancelarButton, WK.Windows.Forms.DataBindActions.Recupera);
+            this.formDataBinder.SetBindFormat(this.cancelarButton, WK.Windows.Forms.DataBindFormat.None);
             this.formDataBinder.SetBindProperty(this.cancelarButton, null);
             this.cancelarButton.CausesValidation = false;
             this.radarCommandList.SetCommand(this.cancelarButton, null);
@@ -485,8 +483,8 @@ namespace FPCalcVT
             // 
             // acaoLabel
             // 
-            this.formDataBinder.SetBindActions(this.acaoLabel, ELDETEC.Windows.Forms.DataBindActions.Recupera);
-            this.formDataBinder.SetBindFormat(this.acaoLabel, ELDETEC.Windows.Forms.DataBindFormat.None);
+            this.formDataBinder.SetBindActions(this.acaoLabel, WK.Windows.Forms.DataBindActions.Recupera);
+            this.formDataBinder.SetBindFormat(this.acaoLabel, WK.Windows.Forms.DataBindFormat.None);
             this.formDataBinder.SetBindProperty(this.acaoLabel, null);
             this.radarCommandList.SetCommand(this.acaoLabel, null);
             this.acaoLabel.Location = new System.Drawing.Point(12, 8);
@@ -696,8 +694,8 @@ namespace FPCalcVT
             this.tabControl.Anchor = ((System.Windows.Forms.AnchorStyles)((((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Bottom) 
             | System.Windows.Forms.AnchorStyles.Left) 
             | System.Windows.Forms.AnchorStyles.Right)));
-            this.formDataBinder.SetBindActions(this.tabControl, ELDETEC.Windows.Forms.DataBindActions.Recupera);
-            this.formDataBinder.SetBindFormat(this.tabControl, ELDETEC.Windows.Forms.DataBindFormat.None);
+            this.formDataBinder.SetBindActions(this.tabControl, WK.Windows.Forms.DataBindActions.Recupera);
+            this.formDataBinder.SetBindFormat(this.tabControl, WK.Windows.Forms.DataBindFormat.None);
             this.formDataBinder.SetBindProperty(this.tabControl, null);
             this.radarCommandList.SetCommand(this.tabControl, null);
             this.tabControl.Controls.Add(this.calculoTabPage);
@@ -733,8 +731,8 @@ namespace FPCalcVT
             // 
             // descDataLabel
             // 
-            this.formDataBinder.SetBindActions(this.descDataLabel, ELDETEC.Windows.Forms.DataBindActions.Recupera);
-            this.formDataBinder.SetBindFormat(this.descDataLabel, ELDETEC.Windows.Forms.DataBindFormat.None);
+            this.formDataBinder.SetBindActions(this.descDataLabel, WK.Windows.Forms.DataBindActions.Recupera);
+            this.formDataBinder.SetBindFormat(this.descDataLabel, WK.Windows.Forms.DataBindFormat.None);
             this.formDataBinder.SetBindProperty(this.descDataLabel, null);
             this.radarCommandList.SetCommand(this.descDataLabel, null);
             this.descDataLabel.Location = new System.Drawing.Point(194, 65);
@@ -746,8 +744,8 @@ namespace FPCalcVT
             // 
             this.obsTextBox.Anchor = ((System.Windows.Forms.AnchorStyles)(((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Left) 
             | System.Windows.Forms.AnchorStyles.Right)));
-            this.formDataBinder.SetBindActions(this.obsTextBox, ELDETEC.Windows.Forms.DataBindActions.Recupera);
-            this.formDataBinder.SetBindFormat(this.obsTextBox, ELDETEC.Windows.Forms.DataBindFormat.None);
+            this.formDataBinder.SetBindActions(this.obsTextBox, WK.Windows.Forms.DataBindActions.Recupera);
+            this.formDataBinder.SetBindFormat(this.obsTextBox, WK.Windows.Forms.DataBindFormat.None);
             this.formDataBinder.SetBindProperty(this.obsTextBox, "Observacoes");
             this.radarCommandList.SetCommand(this.obsTextBox, null);
             this.obsTextBox.Location = new System.Drawing.Point(97, 84);
@@ -759,8 +757,8 @@ namespace FPCalcVT
             // label5
             // 
             this.label5.AutoSize = true;
-            this.formDataBinder.SetBindActions(this.label5, ELDETEC.Windows.Forms.DataBindActions.Recupera);
-            this.formDataBinder.SetBindFormat(this.label5, ELDETEC.Windows.Forms.DataBindFormat.None);
+            this.formDataBinder.SetBindActions(this.label5, WK.Windows.Forms.DataBindActions.Recupera);
+            this.formDataBinder.SetBindFormat(this.label5, WK.Windows.Forms.DataBindFormat.None);
             this.formDataBinder.SetBindProperty(this.label5, null);
             this.radarCommandList.SetCommand(this.label5, null);
             this.label5.Location = new System.Drawing.Point(191, 39);
@@ -771,8 +769,8 @@ namespace FPCalcVT
             // 
             // dataFinalTextBox
             // 
-            this.formDataBinder.SetBindActions(this.dataFinalTextBox, ELDETEC.Windows.Forms.DataBindActions.Recupera);
-            this.formDataBinder.SetBindFormat(this.dataFinalTextBox, ELDETEC.Windows.Forms.DataBindFormat.None);
+            this.formDataBinder.SetBindActions(this.dataFinalTextBox, WK.Windows.Forms.DataBindActions.Recupera);
+            this.formDataBinder.SetBindFormat(this.dataFinalTextBox, WK.Windows.Forms.DataBindFormat.None);
             this.formDataBinder.SetBindProperty(this.dataFinalTextBox, "TerminoEntrega");
             this.radarCommandList.SetCommand(this.dataFinalTextBox, null);
             this.dataFinalTextBox.Location = new System.Drawing.Point(210, 32);
@@ -784,8 +782,8 @@ namespace FPCalcVT
             // 
             // mesAnoTextBox
             // 
-            this.formDataBinder.SetBindActions(this.mesAnoTextBox, ELDETEC.Windows.Forms.DataBindActions.Recupera);
-            this.formDataBinder.SetBindFormat(this.mesAnoTextBox, ELDETEC.Windows.Forms.DataBindFormat.None);
+            this.formDataBinder.SetBindActions(this.mesAnoTextBox, WK.Windows.Forms.DataBindActions.Recupera);
+            this.formDataBinder.SetBindFormat(this.mesAnoTextBox, WK.Windows.Forms.DataBindFormat.None);
             this.formDataBinder.SetBindProperty(this.mesAnoTextBox, "MesAno");
             this.radarCommandList.SetCommand(this.mesAnoTextBox, null);
             this.mesAnoTextBox.Location = new System.Drawing.Point(97, 6);
@@ -793,13 +791,13 @@ namespace FPCalcVT
             this.mesAnoTextBox.Size = new System.Drawing.Size(68, 20);
             this.mesAnoTextBox.TabIndex = 0;
             this.mesAnoTextBox.Text = "00/0000";
-            this.mesAnoTextBox.Tipo = ELDETEC.Windows.Forms.TipoDataTextBox.MesAno;
+            this.mesAnoTextBox.Tipo = WK.Windows.Forms.TipoDataTextBox.MesAno;
             this.mesAnoTextBox.Leave += new System.EventHandler(this.mesAnoTextBox_Leave);
             // 
             // dataInicialTextBox
             // 
-            this.formDataBinder.SetBindActions(this.dataInicialTextBox, ELDETEC.Windows.Forms.DataBindActions.Recupera);
-            this.formDataBinder.SetBindFormat(this.dataInicialTextBox, ELDETEC.Windows.Forms.DataBindFormat.None);
+            this.formDataBinder.SetBindActions(this.dataInicialTextBox, WK.Windows.Forms.DataBindActions.Recupera);
+            this.formDataBinder.SetBindFormat(this.dataInicialTextBox, WK.Windows.Forms.DataBindFormat.None);
             this.formDataBinder.SetBindProperty(this.dataInicialTextBox, "InicioEntrega");
             this.radarCommandList.SetCommand(this.dataInicialTextBox, null);
             this.dataInicialTextBox.Location = new System.Drawing.Point(97, 32);
@@ -811,8 +809,8 @@ namespace FPCalcVT
             // 
             // dataEntregaTextBox
             // 
-            this.formDataBinder.SetBindActions(this.dataEntregaTextBox, ELDETEC.Windows.Forms.DataBindActions.Recupera);
-            this.formDataBinder.SetBindFormat(this.dataEntregaTextBox, ELDETEC.Windows.Forms.DataBindFormat.None);
+            this.formDataBinder.SetBindActions(this.dataEntregaTextBox, WK.Windows.Forms.DataBindActions.Recupera);
+            this.formDataBinder.SetBindFormat(this.dataEntregaTextBox, WK.Windows.Forms.DataBindFormat.None);
             this.formDataBinder.SetBindProperty(this.dataEntregaTextBox, "DataEntrega");
             this.radarCommandList.SetCommand(this.dataEntregaTextBox, null);
             this.dataEntregaTextBox.DescricaoLabel = this.descDataLabel;
@@ -825,8 +823,8 @@ namespace FPCalcVT
             // label4
             // 
             this.label4.AutoSize = true;
-            this.formDataBinder.SetBindActions(this.label4, ELDETEC.Windows.Forms.DataBindActions.Recupera);
-            this.formDataBinder.SetBindFormat(this.label4, ELDETEC.Windows.Forms.DataBindFormat.None);
+            this.formDataBinder.SetBindActions(this.label4, WK.Windows.Forms.DataBindActions.Recupera);
+            this.formDataBinder.SetBindFormat(this.label4, WK.Windows.Forms.DataBindFormat.None);
             this.formDataBinder.SetBindProperty(this.label4, null);
             this.radarCommandList.SetCommand(this.label4, null);
             this.label4.Location = new System.Drawing.Point(6, 91);
@@ -838,8 +836,8 @@ namespace FPCalcVT
             // label3
             // 
             this.label3.AutoSize = true;
-            this.formDataBinder.SetBindActions(this.label3, ELDETEC.Windows.Forms.DataBindActions.Recupera);
-            this.formDataBinder.SetBindFormat(this.label3, ELDETEC.Windows.Forms.DataBindFormat.None);
+            this.formDataBinder.SetBindActions(this.label3, WK.Windows.Forms.DataBindActions.Recupera);
+            this.formDataBinder.SetBindFormat(this.label3, WK.Windows.Forms.DataBindFormat.None);
             this.formDataBinder.SetBindProperty(this.label3, null);
             this.radarCommandList.SetCommand(this.label3, null);
             this.label3.Location = new System.Drawing.Point(6, 65);
@@ -851,8 +849,8 @@ namespace FPCalcVT
             // label2
             // 
             this.label2.AutoSize = true;
-            this.formDataBinder.SetBindActions(this.label2, ELDETEC.Windows.Forms.DataBindActions.Recupera);
-            this.formDataBinder.SetBindFormat(this.label2, ELDETEC.Windows.Forms.DataBindFormat.None);
+            this.formDataBinder.SetBindActions(this.label2, WK.Windows.Forms.DataBindActions.Recupera);
+            this.formDataBinder.SetBindFormat(this.label2, WK.Windows.Forms.DataBindFormat.None);
             this.formDataBinder.SetBindProperty(this.label2, null);
             this.radarCommandList.SetCommand(this.label2, null);
             this.label2.Location = new System.Drawing.Point(6, 39);
@@ -864,8 +862,8 @@ namespace FPCalcVT
             // label1
             // 
             this.label1.AutoSize = true;
-            this.formDataBinder.SetBindActions(this.label1, ELDETEC.Windows.Forms.DataBindActions.Recupera);
-            this.formDataBinder.SetBindFormat(this.label1, ELDETEC.Windows.Forms.DataBindFormat.None);
+            this.formDataBinder.SetBindActions(this.label1, WK.Windows.Forms.DataBindActions.Recupera);
+            this.formDataBinder.SetBindFormat(this.label1, WK.Windows.Forms.DataBindFormat.None);
             this.formDataBinder.SetBindProperty(this.label1, null);
             this.radarCommandList.SetCommand(this.label1, null);
             this.label1.Location = new System.Drawing.Point(6, 13);
@@ -890,8 +888,8 @@ namespace FPCalcVT
             this.selecaoFuncionariosControl.Anchor = ((System.Windows.Forms.AnchorStyles)((((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Bottom) 
             | System.Windows.Forms.AnchorStyles.Left) 
             | System.Windows.Forms.AnchorStyles.Right)));
-            this.formDataBinder.SetBindActions(this.selecaoFuncionariosControl, ELDETEC.Windows.Forms.DataBindActions.Recupera);
-            this.formDataBinder.SetBindFormat(this.selecaoFuncionariosControl, ELDETEC.Windows.Forms.DataBindFormat.None);
+            this.formDataBinder.SetBindActions(this.selecaoFuncionariosControl, WK.Windows.Forms.DataBindActions.Recupera);
+            this.formDataBinder.SetBindFormat(this.selecaoFuncionariosControl, WK.Windows.Forms.DataBindFormat.None);
             this.formDataBinder.SetBindProperty(this.selecaoFuncionariosControl, null);
             this.radarCommandList.SetCommand(this.selecaoFuncionariosControl, null);
             this.selecaoFuncionariosControl.Funcionarios = null;
@@ -930,7 +928,7 @@ namespace FPCalcVT
             // 
             // formValidator
             // 
-            this.formValidator.Validators.AddRange(new ELDETEC.Windows.Forms.Validators.BaseValidator[] {
+            this.formValidator.Validators.AddRange(new WK.Windows.Forms.Validators.BaseValidator[] {
             this.mesAnoRequiredFieldValidator,
             this.inicioEntregaRequiredFieldValidator,
             this.terminoEntregaRequiredFieldValidator,
@@ -970,7 +968,7 @@ namespace FPCalcVT
             this.inicioInferiorDateValidator.Enabled = true;
             this.inicioInferiorDateValidator.ErrorMessage = "A data de início da entrega do vale-transporte deve ser inferior à data de término" +
                 ".";
-            this.inicioInferiorDateValidator.TipoComparacao = ELDETEC.TipoComparacao.Inferior;
+            this.inicioInferiorDateValidator.TipoComparacao = WK.TipoComparacao.Inferior;
             // 
             // dataEntregaRequiredFieldValidator
             // 
@@ -985,7 +983,7 @@ namespace FPCalcVT
             this.funcionariosCustomValidator.CustomMessage = false;
             this.funcionariosCustomValidator.Enabled = true;
             this.funcionariosCustomValidator.ErrorMessage = null;
-            this.funcionariosCustomValidator.CustomValidation += new ELDETEC.Windows.Forms.Validators.CustomValidationEventHandler(this.funcionariosCustomValidator_CustomValidation);
+            this.funcionariosCustomValidator.CustomValidation += new WK.Windows.Forms.Validators.CustomValidationEventHandler(this.funcionariosCustomValidator_CustomValidation);
             // 
             // mesAnoCustomValidator
             // 
@@ -993,7 +991,7 @@ namespace FPCalcVT
             this.mesAnoCustomValidator.CustomMessage = false;
             this.mesAnoCustomValidator.Enabled = true;
             this.mesAnoCustomValidator.ErrorMessage = null;
-            this.mesAnoCustomValidator.CustomValidation += new ELDETEC.Windows.Forms.Validators.CustomValidationEventHandler(this.mesAnoCustomValidator_CustomValidation);
+            this.mesAnoCustomValidator.CustomValidation += new WK.Windows.Forms.Validators.CustomValidationEventHandler(this.mesAnoCustomValidator_CustomValidation);
             // 
             // periodoCustomValidator
             // 
@@ -1001,13 +999,13 @@ namespace FPCalcVT
             this.periodoCustomValidator.CustomMessage = false;
             this.periodoCustomValidator.Enabled = true;
             this.periodoCustomValidator.ErrorMessage = null;
-            this.periodoCustomValidator.CustomValidation += new ELDETEC.Windows.Forms.Validators.CustomValidationEventHandler(this.periodoCustomValidator_CustomValidation);
+            this.periodoCustomValidator.CustomValidation += new WK.Windows.Forms.Validators.CustomValidationEventHandler(this.periodoCustomValidator_CustomValidation);
             // 
             // MainForm
             // 
             this.AcceptButton = this.okButton;
-            this.formDataBinder.SetBindActions(this, ELDETEC.Windows.Forms.DataBindActions.Recupera);
-            this.formDataBinder.SetBindFormat(this, ELDETEC.Windows.Forms.DataBindFormat.None);
+            this.formDataBinder.SetBindActions(this, WK.Windows.Forms.DataBindActions.Recupera);
+            this.formDataBinder.SetBindFormat(this, WK.Windows.Forms.DataBindFormat.None);
             this.formDataBinder.SetBindProperty(this, null);
             this.CancelButton = this.cancelarButton;
             this.ClientSize = new System.Drawing.Size(492, 445);
@@ -1227,7 +1225,7 @@ namespace FPCalcVT
             }
         }
 
-        private void funcionariosCustomValidator_CustomValidation(object sender, ELDETEC.Windows.Forms.Validators.CustomValidationEventArgs e)
+        private void funcionariosCustomValidator_CustomValidation(object sender, WK.Windows.Forms.Validators.CustomValidationEventArgs e)
         {
             // Multi-company runs skip this check, since employees are chosen per company and not
             // in this list.

@@ -5,7 +5,7 @@ using ELDETEC.Radar.Windows;
 
 namespace FPAtestados
 {
-    public class AtestadoRegistroEditor : RadarRegistroEditor
+    public partial class AtestadoRegistroEditor : RadarRegistroEditor
     {
 		private ELDETEC.Radar.Folha.Biz.IAtestadosBiz biz;
         private ArrayList list = new ArrayList();

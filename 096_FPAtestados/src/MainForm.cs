@@ -10,9 +10,7 @@ using ELDETEC.Radar.Folha.Windows;
 using ELDETEC.Radar.Folha.Objetos;
 
 using WK.Windows;
-using WK.Windows.Theme;
 using WK.Windows.Forms;
-using WK.Windows.Framework;
 using ELDETEC.Radar;
 
 namespace FPAtestados
@@ -64,22 +62,27 @@ namespace FPAtestados
             // after the removals or Insert throws.
             int indexButtons = 11;
             
-            // The designer adds both buttons first in the toolbar's collection. The removals use
-            // indexImages+1 and indexImages+2, which hit those two buttons only when the image
-            // count happens to line up with their button positions. If either index does not,
-            // RemoveAt drops an unrelated button or throws.
-            radarToolBar.Buttons.RemoveAt(indexImages+1); // remover ToolBarButtonAtestado definido no VS
+            // The designer appends both buttons after the bar's own; each is taken out by itself
+            // and put back after Limpar.
+            radarToolBar.Buttons.Remove(this.ToolBarButtonAtestado); // remover ToolBarButtonAtestado definido no VS
             radarToolBar.Buttons.Insert(indexButtons+1, this.ToolBarButtonAtestado);
 
-            radarToolBar.Buttons.RemoveAt(indexImages + 2); // remover ToolBarButtonExame definido no VS
+            radarToolBar.Buttons.Remove(this.ToolBarButtonExame); // remover ToolBarButtonExame definido no VS
             radarToolBar.Buttons.Insert(indexButtons + 2, this.ToolBarButtonExame);
             
-            // ToolBarButtonAtestado gets imageList image 0 (key "Exame") and ToolBarButtonExame
-            // gets image 1 (key "Atest"), so the key names and the buttons are crossed.
-            ToolBarButtonAtestado.ImageIndex = indexImages;
-            ToolBarButtonExame.ImageIndex = indexImages+1;
+            // Image 0 of imageList has the key "Exame" and image 1 "Atest".
+            ToolBarButtonAtestado.ImageIndex = indexImages+1;
+            ToolBarButtonExame.ImageIndex = indexImages;
 
             #endregion Ajusta toolbar
+        }
+
+        /// <summary>
+        /// The filter of the register shown.
+        /// </summary>
+        public override Form GetFiltroForm()
+        {
+            return this.controleAtual.GetFiltroForm();
         }
 
         /// <summary>
@@ -280,6 +283,7 @@ namespace FPAtestados
             this.CancelButton = control.CancelButton;
             this.Editor = control.Editor;
             this.DataControlsParent = control.DataPanel;
+            this.radarCommandList.Grid = control.wkGrid;
 
             radarCommandList.SetCommand(control.AcaoLabel, radarCommandList.AlteracaoConsultaCommand);
             ((RadarRegistroEditor)this.Editor).StatusBar = this.radarStatusBar;
@@ -303,9 +307,9 @@ namespace FPAtestados
             newControl.Name = "exameUserControl";
             InicializaEditor(newControl);
 
-            WK.Windows.WinApp.Current.Titulo = "Exames";
-            WK.Windows.WinApp.Current.Nome = "Exames";
-            this.ajudaSobreMenuItem.Text = "&Sobre " + WK.Windows.WinApp.Current.Nome;
+            WK.Windows.Forms.WinApp.Current.Titulo = "Exames";
+            WK.Windows.Forms.WinApp.Current.Nome = "Exames";
+            this.ajudaSobreMenuItem.Text = "&Sobre " + WK.Windows.Forms.WinApp.Current.Nome;
             // The permission manager is rebuilt so it tracks the AcceptButton of the control that
             // was just shown.
             this.AtualizaGerenciadorControlesPermissoes();
@@ -317,9 +321,9 @@ namespace FPAtestados
             newControl.Name = "atestadoUserControl";
             InicializaEditor(newControl);
 
-            WK.Windows.WinApp.Current.Titulo = "Atestados";
-            WK.Windows.WinApp.Current.Nome = "Atestados";
-            this.ajudaSobreMenuItem.Text = "&Sobre " + WK.Windows.WinApp.Current.Nome;
+            WK.Windows.Forms.WinApp.Current.Titulo = "Atestados";
+            WK.Windows.Forms.WinApp.Current.Nome = "Atestados";
+            this.ajudaSobreMenuItem.Text = "&Sobre " + WK.Windows.Forms.WinApp.Current.Nome;
             this.AtualizaGerenciadorControlesPermissoes();
         }
 

@@ -7,8 +7,8 @@ using System.Windows.Forms;
 
 using Syncfusion.Windows.Forms.Grid;
 
-using ELDETEC;
-using ELDETEC.Windows.Forms;
+using WK;
+using WK.Windows.Forms;
 using ELDETEC.Radar;
 using ELDETEC.Radar.Windows;
 using ELDETEC.Radar.Biz;
@@ -19,7 +19,7 @@ using ELDETEC.Radar.Folha.Windows;
 
 namespace FPCalcVT
 {
-    public class ResultadoCalculoValeTransporteForm : DataForm
+    public partial class ResultadoCalculoValeTransporteForm : DataForm
     {
         Hashtable hashFuncionarios;
         Hashtable hashLinhas;
@@ -230,7 +230,7 @@ namespace FPCalcVT
             {
                 adiciona = true;
                 // Os itens serão filtrados por Filial e Depto através do IdFuncionario pelo TreeView
-                if (Array.IndexOf(funcionarios, item.IdFuncionario) == -1)
+                if (!FuncionarioValido(item, funcionarios))
                 {
                     adiciona = false;
                 }
@@ -246,7 +246,7 @@ namespace FPCalcVT
                     {
                         // The line is loaded, through the HashLinhas cache, only when an operator
                         // is chosen. An item whose line cannot be read is dropped.
-                        linhaTranspDoItem = GetLinhaTransporte(item.IdLinhaTransporte);
+                        linhaTranspDoItem = GetLinhaTransporte(item);
                         if (linhaTranspDoItem == null || linhaTranspDoItem.IdTerceiroTransporte != empresaTransporteTextBox.IdTerceiro)
                         {
                             adiciona = false;
@@ -294,13 +294,13 @@ namespace FPCalcVT
 
             foreach (LinhaTransporteCalculada item in List)
             {
-                if (idsFuncs.IndexOf(item.IdFuncionario) == -1)
+                if (idsFuncs.IndexOf(ChaveFuncionario(item)) == -1)
                 {
-                    idsFuncs.Add(item.IdFuncionario);
+                    idsFuncs.Add(ChaveFuncionario(item));
                 }
-                if (idsLinhas.IndexOf(item.IdLinhaTransporte) == -1)
+                if (idsLinhas.IndexOf(ChaveLinha(item)) == -1)
                 {
-                    idsLinhas.Add(item.IdLinhaTransporte);
+                    idsLinhas.Add(ChaveLinha(item));
                 }
                 qtdTotal += item.Quantidade;
                 // This is the same product as the Valor Total column in vtGrid_LoadCellStyle, so
@@ -447,15 +447,15 @@ namespace FPCalcVT
             LinhaTransporteCalculada linhaCalc = e.DataSource as LinhaTransporteCalculada;
             if (e.Column == codGridColumn)
             {
-                e.Style.Text = GetFuncionarioSimplificado(linhaCalc.IdFuncionario).Codigo.ToString();
+                e.Style.Text = GetFuncionarioSimplificado(linhaCalc).Codigo.ToString();
             }
             else if (e.Column == funcionarioGridColumn)
             {
-                e.Style.Text = GetFuncionarioSimplificado(linhaCalc.IdFuncionario).Nome;
+                e.Style.Text = GetFuncionarioSimplificado(linhaCalc).Nome;
             }
             else if (e.Column == linhaGridColumn)
             {
-                e.Style.Text = GetLinhaTransporte(linhaCalc.IdLinhaTransporte).Nome;
+                e.Style.Text = GetLinhaTransporte(linhaCalc).Nome;
             }
             else if (e.Column == valorTotalGridColumn)
             {
@@ -902,7 +902,7 @@ namespace FPCalcVT
             this.vtGrid.Anchor = ((System.Windows.Forms.AnchorStyles)((((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Bottom)
                         | System.Windows.Forms.AnchorStyles.Left)
                         | System.Windows.Forms.AnchorStyles.Right)));
-            this.vtGrid.Columns.AddRange(new ELDETEC.Windows.Forms.WKGridColumn[] {
+            this.vtGrid.Columns.AddRange(new WK.Windows.Forms.WKGridColumn[] {
             this.codGridColumn,
             this.funcionarioGridColumn,
             this.linhaGridColumn,
@@ -915,7 +915,7 @@ namespace FPCalcVT
             this.vtGrid.Name = "vtGrid";
             this.vtGrid.Size = new System.Drawing.Size(454, 311);
             this.vtGrid.TabIndex = 0;
-            this.vtGrid.LoadCellStyle += new ELDETEC.Windows.Forms.LoadCellStyleEventHandler(this.vtGrid_LoadCellStyle);
+            this.vtGrid.LoadCellStyle += new WK.Windows.Forms.LoadCellStyleEventHandler(this.vtGrid_LoadCellStyle);
             // 
             // codGridColumn
             // 

@@ -6,7 +6,7 @@ using ELDETEC.Radar;
 using ELDETEC.Radar.Biz;
 using ELDETEC.Radar.Folha.Biz;
 using ELDETEC.Radar.Folha.Biz.Comparers;
-using ELDETEC.Radar.Folha.Biz.Exceptions;
+using WK.Radar.Folha.Biz;
 using ELDETEC.Radar.Folha.Objetos;
 using ELDETEC.Radar.Folha.Windows;
 using ELDETEC.Radar.Objetos;
@@ -181,9 +181,9 @@ namespace FPCompVal
                             case TipoAcumulador.IRRF:
                             case TipoAcumulador.IRRF13:
                                 // IRRF is always overwritten. IRRF13 is overwritten only on a
-                                // Decimo payroll, so the 13th-salary base of other payroll types
+                                // Decimo3 payroll, so the 13th-salary base of other payroll types
                                 // is left untouched.
-                                if (totalizadores[pos].TipoAcumulador != TipoAcumulador.IRRF13 || funcionario.TipoFolha == TipoFolha.Decimo)
+                                if (totalizadores[pos].TipoAcumulador != TipoAcumulador.IRRF13 || funcionario.TipoFolha == TipoFolha.Decimo3)
                                 {
                                     if (BaseIRRF != totalizadores[pos].ValorBase)
                                     {
@@ -1491,15 +1491,15 @@ namespace FPCompVal
                 baseIRRFTextBox.Valor = totFolha.BaseIRRF;
                 if (!habilitarBasesParaAlteracao && folhaFuncEditado != null)
                 {
-                    // Only Mensal, Decimo and Decimo2aParcela set the INSS base here. Any other
+                    // Only Mensal, Decimo3 and Adiantamento13Salario set the INSS base here. Any other
                     // payroll type keeps whatever value the box already held.
                     switch (folhaFuncEditado.TipoFolha)
                     {
                         case TipoFolha.Mensal:
                             salContINSSTextBox.Valor = totFolha.BaseINSS_Mensal;
                             break;
-                        case TipoFolha.Decimo:
-                        case TipoFolha.Decimo2aParcela:
+                        case TipoFolha.Decimo3:
+                        case TipoFolha.Adiantamento13Salario:
                             salContINSSTextBox.Valor = totFolha.BaseINSS_13;
                             break;
                         default:

@@ -4,7 +4,6 @@ using System.ComponentModel;
 using System.Windows.Forms;
 using WK;
 using WK.Windows;
-using WK.Windows.Interface;
 using ELDETEC.Radar;
 using WK.Windows.Forms;
 using WK.Windows.Forms.Validators;
@@ -457,7 +456,7 @@ namespace FPCompVal
 				calculo.InicioFolha = inicioFolhaTextBox.Data;
 				calculo.FinalFolha = terminoFolhaTextBox.Data;
 				calculo.Pagamento = pagamentoTextBox.Data;
-                calculo.TipoFolhaGerada = Objetos.TipoFolhaGerada.Offline;
+                calculo.TipoFolhaGerada = Objetos.TipoFolhaGerada.ComposicaoPorValor;
 
 				this.Cursor = Cursors.WaitCursor;
 
@@ -471,7 +470,7 @@ namespace FPCompVal
 				}
 				catch(WKConsistenciaException ex)
 				{
-					MessageBox.Show(this, ex.Message, this.Text, MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
+					System.Windows.Forms.MessageBox.Show(this, ex.Message, this.Text, MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
 				}
 				finally
 				{
@@ -493,7 +492,7 @@ namespace FPCompVal
                     // control win.
                     this.complementarCustomValidator.ControlToValidate = this.referenciaTextBox;
                 }
-                if (this.tipoMotivoComplementarComboBox.TipoMotivoComplementarSelecionado == Objetos.TipoMotivoComplementar.Nenhum)
+                if (this.tipoMotivoComplementarComboBox.TipoMotivoComplementarSelecionado == Objetos.TipoMotivoComplementar.NaoInformado)
                 {
                     e.IsValid = false;
                     e.ErrorMessage = "O motivo referente ao tipo de folha complementar deve ser informado.";
@@ -528,7 +527,7 @@ namespace FPCompVal
             }
             else if (this.tipoFolhaComboBox.TipoFolhaSelecionado != Objetos.TipoFolha.Decimo3)
             {
-                if (this.tipoFolhaComboBox.TipoFolhaSelecionado == Objetos.TipoFolha.Decimo3Complementar)
+                if (this.tipoFolhaComboBox.TipoFolhaSelecionado == Objetos.TipoFolha.Adiantamento13Salario)
                 {
                     e.ErrorMessage = string.Format("O mês de competência do cálculo '{0}' deve ser inferior a '12'", EnumHelper.GetDescricao(this.tipoFolhaComboBox.TipoFolhaSelecionado));
                     e.IsValid = (this.competenciaTextBox.Competencia.Mes < 12);
@@ -543,7 +542,7 @@ namespace FPCompVal
             {
                 e.ErrorMessage = string.Format("O mês de competência do cálculo '{0}' deve ser '12' ou '13'", EnumHelper.GetDescricao(this.tipoFolhaComboBox.TipoFolhaSelecionado));
                 // The 13th-month payroll accepts only months 12 and 13. Other types, checked
-                // above, accept up to 12, and Decimo3Complementar up to 11.
+                // above, accept up to 12, and Adiantamento13Salario up to 11.
                 e.IsValid = (this.competenciaTextBox.Competencia.Mes > 11); 
             }
 
@@ -570,7 +569,7 @@ namespace FPCompVal
         /// </summary>
         private void dataPagamentoCustomValidator_CustomValidation(object sender, WK.Windows.Forms.Validators.CustomValidationEventArgs e)
         {
-            // Starts valid. Only the Decimo3 and Decimo3Complementar branches compare against a
+            // Starts valid. Only the Decimo3 and Adiantamento13Salario branches compare against a
             // fixed date; other types are compared against the start date.
             e.IsValid = true;
 
@@ -598,9 +597,9 @@ namespace FPCompVal
                 e.ErrorMessage = string.Format("O data de pagamento do cálculo '{0}' não pode ser superior a '{1}'", EnumHelper.GetDescricao(this.tipoFolhaComboBox.TipoFolhaSelecionado), dataPagto.ToString("dd/MM/yyyy"));
                 e.IsValid = !(this.pagamentoTextBox.Data > dataPagto);
             }
-            else if (this.tipoFolhaComboBox.TipoFolhaSelecionado == Objetos.TipoFolha.Decimo3Complementar)
+            else if (this.tipoFolhaComboBox.TipoFolhaSelecionado == Objetos.TipoFolha.Adiantamento13Salario)
             {
-                // For Decimo3Complementar the limit is 30/11 of the competência year.
+                // For Adiantamento13Salario the limit is 30/11 of the competência year.
                 DateTime dataPagto = new DateTime(this.competenciaTextBox.Competencia.Ano, 11, 30);
 
                 e.ErrorMessage = string.Format("O data de pagamento do cálculo '{0}' não pode ser superior a '{1}'", EnumHelper.GetDescricao(this.tipoFolhaComboBox.TipoFolhaSelecionado), dataPagto.ToString("dd/MM/yyyy"));
@@ -678,7 +677,7 @@ namespace FPCompVal
             }
             else
             {
-                this.tipoMotivoComplementarComboBox.TipoMotivoComplementarSelecionado = Objetos.TipoMotivoComplementar.Nenhum;
+                this.tipoMotivoComplementarComboBox.TipoMotivoComplementarSelecionado = Objetos.TipoMotivoComplementar.NaoInformado;
                 this.pagamentoTextBox.Enabled = true;
             }
         }

@@ -5,6 +5,7 @@ using System.Windows.Forms;
 using System.Drawing;
 using ELDETEC.Radar.Folha.Objetos;
 using WK.Windows.Forms;
+using WK.Windows;
 using RadarWin = ELDETEC.Radar.Windows;
 using ELDETEC.Radar.Objetos;
 using System.IO;
@@ -227,7 +228,7 @@ namespace FPCompVal
 			this.radarCommandList.SetCommand(this.ajudaAjudaRadarMenuItem,this.radarCommandList.AjudaDoRadarCommand);
 			this.radarCommandList.SetCommand(this.ajudaConteudoIndiceMenuItem,this.radarCommandList.ConteudoEIndiceCommand);
 			
-			ajudaSobreMenuItem.Text = "&Sobre " + WK.Windows.WinApp.Current.Nome;
+			ajudaSobreMenuItem.Text = "&Sobre " + WK.Windows.Forms.WinApp.Current.Nome;
 			
 			this.radarToolBar.LocalizarToolBarButton.Visible = false;
 			this.radarToolBar.SobreToolBarButton.Visible = false;
@@ -924,7 +925,7 @@ namespace FPCompVal
 				// closes only after the other application can take input.
 				while (!loaded)
 				{
-					if (p.WaitForInputIdle())
+					if (RadarWinApp.AguardaJanela(p))
 					{
 						loaded = true;
 						this.Close();

@@ -1485,11 +1485,12 @@ namespace FPFunc {
         }
 
         /// <summary>
-        /// After a save the next queued code is opened; when the queue is empty, SetFuncionario
-        /// returns false and the editor stays as OK left it.
+        /// After a save the next queued code is opened, once OK has put the editor back on
+        /// inclusion; when the queue is empty, SetFuncionario returns false and the editor stays
+        /// as OK left it.
         /// </summary>
         private void OnRegistrosGravados(object sender, WK.Windows.Forms.RegistroEventArgs e) {
-            SetFuncionario();
+            BeginInvoke(new Func<bool>(SetFuncionario));
         }
 
         private bool UsuarioRHSupervisor() {

@@ -30,24 +30,24 @@ namespace FPSOC
 		{
 			this.label8 = new System.Windows.Forms.Label();
 			this.label7 = new System.Windows.Forms.Label();
-			this.finalGeracaoTextBox = new ELDETEC.Windows.Forms.DataTextBox();
-			this.inicioGeracaoTextBox = new ELDETEC.Windows.Forms.DataTextBox();
+			this.finalGeracaoTextBox = new WK.Windows.Forms.DataTextBox();
+			this.inicioGeracaoTextBox = new WK.Windows.Forms.DataTextBox();
 			this.label5 = new System.Windows.Forms.Label();
 			this.tipoRegistroeSocialCheckableTextBox = new ELDETEC.Radar.Windows.TipoRegistroeSocialCheckableTextBox();
-			this.eventoGridColumn = new ELDETEC.Windows.Forms.WKGridColumn();
-			this.matrizGridColumn = new ELDETEC.Windows.Forms.WKGridColumn();
-			this.tipoRegistroGridColumn = new ELDETEC.Windows.Forms.WKGridColumn();
-			this.operacaoGridColumn = new ELDETEC.Windows.Forms.WKGridColumn();
-			this.referenciaGridColumn = new ELDETEC.Windows.Forms.WKGridColumn();
-			this.ocorrenciaGridColumn = new ELDETEC.Windows.Forms.WKGridColumn();
-			this.descricaoGridColumn = new ELDETEC.Windows.Forms.WKGridColumn();
-			this.prazoGridColumn = new ELDETEC.Windows.Forms.WKGridColumn();
-			this.buscarEventosButton = new ELDETEC.Windows.Forms.WKButton();
-			this.cancelarButton = new ELDETEC.Windows.Forms.WKButton();
+			this.eventoGridColumn = new WK.Windows.Forms.WKGridColumn();
+			this.matrizGridColumn = new WK.Windows.Forms.WKGridColumn();
+			this.tipoRegistroGridColumn = new WK.Windows.Forms.WKGridColumn();
+			this.operacaoGridColumn = new WK.Windows.Forms.WKGridColumn();
+			this.referenciaGridColumn = new WK.Windows.Forms.WKGridColumn();
+			this.ocorrenciaGridColumn = new WK.Windows.Forms.WKGridColumn();
+			this.descricaoGridColumn = new WK.Windows.Forms.WKGridColumn();
+			this.prazoGridColumn = new WK.Windows.Forms.WKGridColumn();
+			this.buscarEventosButton = new WK.Windows.Forms.WKButton();
+			this.cancelarButton = new WK.Windows.Forms.WKButton();
 			this.descricaoResponsavelLabel = new System.Windows.Forms.Label();
 			this.label4 = new System.Windows.Forms.Label();
-			this.formValidator = new ELDETEC.Windows.Forms.Validators.FormValidator();
-			this.eventosCustomValidator = new ELDETEC.Windows.Forms.Validators.CustomValidator();
+			this.formValidator = new WK.Windows.Forms.Validators.FormValidator();
+			this.eventosCustomValidator = new WK.Windows.Forms.Validators.CustomValidator();
 			this.parametrosSOCTextBox = new ELDETEC.Radar.Windows.ParametrosSOCTextBox();
 			this.SuspendLayout();
 			// 
@@ -194,7 +194,7 @@ namespace FPSOC
 			// 
 			// formValidator
 			// 
-			this.formValidator.Validators.AddRange(new ELDETEC.Windows.Forms.Validators.BaseValidator[] {
+			this.formValidator.Validators.AddRange(new WK.Windows.Forms.Validators.BaseValidator[] {
             this.eventosCustomValidator});
 			// 
 			// eventosCustomValidator
@@ -203,7 +203,7 @@ namespace FPSOC
 			this.eventosCustomValidator.CustomMessage = false;
 			this.eventosCustomValidator.Enabled = true;
 			this.eventosCustomValidator.ErrorMessage = "";
-			this.eventosCustomValidator.CustomValidation += new ELDETEC.Windows.Forms.Validators.CustomValidationEventHandler(this.eventosCustomValidator_CustomValidation);
+			this.eventosCustomValidator.CustomValidation += new WK.Windows.Forms.Validators.CustomValidationEventHandler(this.eventosCustomValidator_CustomValidation);
 			// 
 			// parametrosSOCTextBox
 			// 
@@ -248,26 +248,26 @@ namespace FPSOC
 
 		#endregion
 
-		private ELDETEC.Windows.Forms.WKButton buscarEventosButton;
-		private ELDETEC.Windows.Forms.WKButton cancelarButton;
-		private ELDETEC.Windows.Forms.WKGridColumn eventoGridColumn;
-		private ELDETEC.Windows.Forms.WKGridColumn tipoRegistroGridColumn;
+		private WK.Windows.Forms.WKButton buscarEventosButton;
+		private WK.Windows.Forms.WKButton cancelarButton;
+		private WK.Windows.Forms.WKGridColumn eventoGridColumn;
+		private WK.Windows.Forms.WKGridColumn tipoRegistroGridColumn;
 		private ELDETEC.Radar.Windows.ParametrosSOCTextBox parametrosSOCTextBox;
         private System.Windows.Forms.Label descricaoResponsavelLabel;
 		private System.Windows.Forms.Label label4;
-		private ELDETEC.Windows.Forms.Validators.FormValidator formValidator;
-		private ELDETEC.Windows.Forms.Validators.CustomValidator eventosCustomValidator;
+		private WK.Windows.Forms.Validators.FormValidator formValidator;
+		private WK.Windows.Forms.Validators.CustomValidator eventosCustomValidator;
 		private System.Windows.Forms.Label label5;
 		private ELDETEC.Radar.Windows.TipoRegistroeSocialCheckableTextBox tipoRegistroeSocialCheckableTextBox;
-		private ELDETEC.Windows.Forms.WKGridColumn descricaoGridColumn;
-		private ELDETEC.Windows.Forms.WKGridColumn prazoGridColumn;
-		private ELDETEC.Windows.Forms.DataTextBox finalGeracaoTextBox;
-		private ELDETEC.Windows.Forms.DataTextBox inicioGeracaoTextBox;
+		private WK.Windows.Forms.WKGridColumn descricaoGridColumn;
+		private WK.Windows.Forms.WKGridColumn prazoGridColumn;
+		private WK.Windows.Forms.DataTextBox finalGeracaoTextBox;
+		private WK.Windows.Forms.DataTextBox inicioGeracaoTextBox;
 		private System.Windows.Forms.Label label7;
 		private System.Windows.Forms.Label label8;
-		private ELDETEC.Windows.Forms.WKGridColumn operacaoGridColumn;
-		private ELDETEC.Windows.Forms.WKGridColumn referenciaGridColumn;
-		private ELDETEC.Windows.Forms.WKGridColumn ocorrenciaGridColumn;
-		private ELDETEC.Windows.Forms.WKGridColumn matrizGridColumn;
+		private WK.Windows.Forms.WKGridColumn operacaoGridColumn;
+		private WK.Windows.Forms.WKGridColumn referenciaGridColumn;
+		private WK.Windows.Forms.WKGridColumn ocorrenciaGridColumn;
+		private WK.Windows.Forms.WKGridColumn matrizGridColumn;
 	}
 }

@@ -6,10 +6,12 @@ using ELDETEC;
 using ELDETEC.Radar;
 using ELDETEC.Radar.Biz;
 using ELDETEC.Radar.eSocial;
+using ELDETEC.Radar.eSocial.Registros;
 using ELDETEC.Radar.Objetos;
 using ELDETEC.Radar.Windows;
-using ELDETEC.Windows.Forms;
-using ELDETEC.Windows.Forms.Validators;
+using WK;
+using WK.Windows.Forms;
+using WK.Windows.Forms.Validators;
 
 namespace FPSOC
 {

@@ -28,15 +28,15 @@ namespace FPSOC
 		/// </summary>
 		private void InitializeComponent()
 		{
-			this.eventosGrid = new ELDETEC.Windows.Forms.WKGrid();
-			this.codigoGridColumn = new ELDETEC.Windows.Forms.WKGridColumn();
-			this.dataGeracaoGridColumn = new ELDETEC.Windows.Forms.WKGridColumn();
-			this.eventoGridColumn = new ELDETEC.Windows.Forms.WKGridColumn();
-			this.reciboGridColumn = new ELDETEC.Windows.Forms.WKGridColumn();
-			this.statusGridColumn = new ELDETEC.Windows.Forms.WKGridColumn();
-			this.statusEventoGridColumn = new ELDETEC.Windows.Forms.WKGridColumn();
-			this.cancelarButton = new ELDETEC.Windows.Forms.WKButton();
-			this.enviarReciboButton = new ELDETEC.Windows.Forms.WKButton();
+			this.eventosGrid = new WK.Windows.Forms.WKGrid();
+			this.codigoGridColumn = new WK.Windows.Forms.WKGridColumn();
+			this.dataGeracaoGridColumn = new WK.Windows.Forms.WKGridColumn();
+			this.eventoGridColumn = new WK.Windows.Forms.WKGridColumn();
+			this.reciboGridColumn = new WK.Windows.Forms.WKGridColumn();
+			this.statusGridColumn = new WK.Windows.Forms.WKGridColumn();
+			this.statusEventoGridColumn = new WK.Windows.Forms.WKGridColumn();
+			this.cancelarButton = new WK.Windows.Forms.WKButton();
+			this.enviarReciboButton = new WK.Windows.Forms.WKButton();
 			((System.ComponentModel.ISupportInitialize)(this.eventosGrid)).BeginInit();
 			this.SuspendLayout();
 			// 
@@ -45,7 +45,7 @@ namespace FPSOC
 			this.eventosGrid.Anchor = ((System.Windows.Forms.AnchorStyles)((((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Bottom) 
             | System.Windows.Forms.AnchorStyles.Left) 
             | System.Windows.Forms.AnchorStyles.Right)));
-			this.eventosGrid.Columns.AddRange(new ELDETEC.Windows.Forms.WKGridColumn[] {
+			this.eventosGrid.Columns.AddRange(new WK.Windows.Forms.WKGridColumn[] {
             this.codigoGridColumn,
             this.dataGeracaoGridColumn,
             this.eventoGridColumn,
@@ -57,7 +57,7 @@ namespace FPSOC
 			this.eventosGrid.Name = "eventosGrid";
 			this.eventosGrid.Size = new System.Drawing.Size(878, 312);
 			this.eventosGrid.TabIndex = 15;
-			this.eventosGrid.LoadCellStyle += new ELDETEC.Windows.Forms.LoadCellStyleEventHandler(this.EventosGrid_LoadCellStyle);
+			this.eventosGrid.LoadCellStyle += new WK.Windows.Forms.LoadCellStyleEventHandler(this.EventosGrid_LoadCellStyle);
 			// 
 			// codigoGridColumn
 			// 
@@ -140,14 +140,14 @@ namespace FPSOC
 
 		#endregion
 
-		private ELDETEC.Windows.Forms.WKGrid eventosGrid;
-		private ELDETEC.Windows.Forms.WKButton cancelarButton;
-		private ELDETEC.Windows.Forms.WKButton enviarReciboButton;
-		private ELDETEC.Windows.Forms.WKGridColumn codigoGridColumn;
-		private ELDETEC.Windows.Forms.WKGridColumn dataGeracaoGridColumn;
-		private ELDETEC.Windows.Forms.WKGridColumn eventoGridColumn;
-		private ELDETEC.Windows.Forms.WKGridColumn statusGridColumn;
-		private ELDETEC.Windows.Forms.WKGridColumn statusEventoGridColumn;
-		private ELDETEC.Windows.Forms.WKGridColumn reciboGridColumn;
+		private WK.Windows.Forms.WKGrid eventosGrid;
+		private WK.Windows.Forms.WKButton cancelarButton;
+		private WK.Windows.Forms.WKButton enviarReciboButton;
+		private WK.Windows.Forms.WKGridColumn codigoGridColumn;
+		private WK.Windows.Forms.WKGridColumn dataGeracaoGridColumn;
+		private WK.Windows.Forms.WKGridColumn eventoGridColumn;
+		private WK.Windows.Forms.WKGridColumn statusGridColumn;
+		private WK.Windows.Forms.WKGridColumn statusEventoGridColumn;
+		private WK.Windows.Forms.WKGridColumn reciboGridColumn;
 	}
 }

@@ -5,9 +5,11 @@ using System.Linq;
 using System.Windows.Forms;
 using ELDETEC.Radar.Biz;
 using ELDETEC.Radar.eSocial;
+using ELDETEC.Radar.eSocial.Registros;
 using ELDETEC.Radar.Objetos;
-using ELDETEC.Windows.Forms;
+using WK.Windows.Forms;
 using ELDETEC;
+using WK;
 
 namespace FPSOC
 {

@@ -3,7 +3,8 @@ using System.Linq;
 using System.Windows.Forms;
 using ELDETEC.Radar.Objetos;
 using ELDETEC.Radar.eSocial;
-using ELDETEC.Windows.Forms;
+using ELDETEC.Radar.eSocial.Registros;
+using WK.Windows.Forms;
 
 namespace FPSOC
 {

@@ -3,24 +3,20 @@ using System.ComponentModel;
 using System.Windows.Forms;
 
 using WK;
+using ELDETEC.Radar;
 using WK.Helpers;
 using WK.Importacao;
 using ELDETEC.Radar.Biz;
 using ELDETEC.Radar.eSocial;
+using ELDETEC.Radar.eSocial.Registros;
 using ELDETEC.Radar.eSocial.Biz;
 using ELDETEC.Radar.Objetos;
 using ELDETEC.Radar.Windows;
-using ELDETEC.Radar.eSocial.Objetos.Empregador;
 using System.Linq;
 using WK.Windows.Forms;
-using WK.Windows.Forms.Helpers;
 using WK.Windows.Forms.Validators;
-using ELDETEC.Radar.eSocial.Helpers;
 using System.Collections.Generic;
 using System.Drawing;
-using ELDETEC.Radar.Biz.Empregador;
-using ELDETEC.Radar.Empresarial.Biz;
-using ELDETEC.Radar.Empresarial.Objetos;
 
 namespace FPSOC
 {
@@ -254,7 +250,7 @@ namespace FPSOC
                             // A rejected event is reported back with status "1", a "-" in place of
                             // the receipt and the rejection occurrences as the return text; any
                             // other processed event goes as status "2" with its own receipt.
-                            if (evento.Status == StatusEventoeSocial.Rejeitado)
+                            if (evento.Status == StatusRegistroeSocial.Rejeitado)
                             {
                                 parametros.Status = "1";
                                 parametros.Recibo = "-";
@@ -322,16 +318,16 @@ namespace FPSOC
         /// <summary>
         /// Statuses not listed fall back to black.
         /// </summary>
-        private Color GetColorStatuseSocial(StatusEventoeSocial status)
+        private Color GetColorStatuseSocial(StatusRegistroeSocial status)
         {
             switch (status)
             {
-                case StatusEventoeSocial.Assinado: return Color.OrangeRed;
-                case StatusEventoeSocial.AssinadoAguardandoLote: return Color.DarkGreen;
-                case StatusEventoeSocial.AguardandoEnvioConsultaIdentificadoresLoteSalvo:
-                case StatusEventoeSocial.AguardandoConsultaLote: return Color.DarkBlue;
-                case StatusEventoeSocial.Rejeitado: return Color.DarkRed;
-                case StatusEventoeSocial.Finalizado: return Color.Gray;
+                case StatusRegistroeSocial.Assinado: return Color.OrangeRed;
+                case StatusRegistroeSocial.AssinadoAguardandoLote: return Color.DarkGreen;
+                case StatusRegistroeSocial.AguardandoEnvioConsultaIdentificadoresLoteSalvo:
+                case StatusRegistroeSocial.AguardandoConsultaLote: return Color.DarkBlue;
+                case StatusRegistroeSocial.Rejeitado: return Color.DarkRed;
+                case StatusRegistroeSocial.Finalizado: return Color.Gray;
             }
 
             return Color.Black;
@@ -500,7 +496,7 @@ namespace FPSOC
         {
             // A zeroed viewing start would leave the date tree and the lower bound of the list
             // filter without a valid start, so it is rejected up front.
-            if (Periodos.InicioVisualizacao.DataInicial == DateTime.MinValue)
+            if (Periodos.InicioVisualizacao == DateTime.MinValue)
                 throw new WKException("O campo 'Visualizar movimentos a partir de:', em Propriedades Gerais do Radar Folha, não pode conter valor zerado");
 
             radarDataTreeView.SetPeriodo(Periodos.InicioVisualizacao, Periodos.TerminoVisualizacao);
@@ -540,13 +536,13 @@ namespace FPSOC
             // An unfiltered selection leaves DataInicial at its default, which is below the
             // viewing start and so is lifted to it here; a selected year, month or day earlier
             // than the viewing start is clipped the same way.
-            if (filtro.DataInicial < this.Periodos.InicioVisualizacao.DataInicial)
-                filtro.DataInicial = Periodos.InicioVisualizacao.DataInicial;
+            if (filtro.DataInicial < this.Periodos.InicioVisualizacao)
+                filtro.DataInicial = Periodos.InicioVisualizacao;
 
             // With no date selected DataFinal stays zeroed, so the range is closed at the end of
             // the viewing period.
             if (DateTimeHelper.EhDataZerada(filtro.DataFinal))
-                filtro.DataFinal = Periodos.TerminoVisualizacao.DataFinal;
+                filtro.DataFinal = Periodos.TerminoVisualizacao;
 
             if (FilialSelecionada != null)
                 filtro.AdicionaFilial(FilialSelecionada.Id);

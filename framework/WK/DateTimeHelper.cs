@@ -47,6 +47,12 @@ namespace WK
 			return anos;
 		}
 
+		/// <summary>The date and time as dd/MM/yyyy HH:mm:ss; an empty date gives "".</summary>
+		public static string FormatDateTimeWithHourToString(this DateTime data)
+		{
+			return EhDataZerada(data) ? string.Empty : data.ToString("dd/MM/yyyy HH:mm:ss");
+		}
+
 		public static bool EhDataZerada(this DateTime data)
 		{
 			return data.Date == DateTime.MinValue;

@@ -53,6 +53,12 @@ namespace WK
 				.Select(v => new ELDETEC.Radar.EnumDetalhes(v, Enum.GetName(tipo, v), GetDescricao(v))).ToArray();
 		}
 
+		/// <summary>Os valores da enumeração, uma vez cada, na ordem em que ela os declara.</summary>
+		public static System.Collections.Generic.List<T> GetEnumList<T>() where T : struct
+		{
+			return Enum.GetValues(typeof(T)).Cast<T>().Distinct().ToList();
+		}
+
 		public static string GetDescricao<T>(T valor) where T : struct
 		{
 			return GetDescricao((Enum)(object)valor);

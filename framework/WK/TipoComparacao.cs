@@ -6,6 +6,8 @@ namespace WK
 		/// <summary>The date typed must be after the other.</summary>
 		e_Maior,
 		/// <summary>The other date must be before or on the date typed.</summary>
-		MenorOuIgual
+		MenorOuIgual,
+		/// <summary>The date typed must be before the other (an empty other date is left to a RequiredFieldValidator).</summary>
+		Inferior
 	}
 }

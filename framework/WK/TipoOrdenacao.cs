@@ -7,6 +7,7 @@ namespace WK
 	{
 		Ascendente,
 		Descendente,
-		Asc = Ascendente
+		Asc = Ascendente,
+		Decrescente = Descendente
 	}
 }

@@ -8,12 +8,19 @@ using Xunit;
 
 namespace Tests.DFAutoImp
 {
-	public class AutoImpTests
+	public class AutoImpTests : IDisposable
 	{
 		private const string Cabecalho = "1 - Código;2 - Tipo;3 - Classificação;4 - Descrição;5 - CBO";
 
 		private string dados;
 		private readonly StringWriter console = new StringWriter();
+		private readonly string temp = Environment.GetEnvironmentVariable("TEMP");
+
+		/// <summary>TEMP back as it was, for the programs that later tests start.</summary>
+		public void Dispose()
+		{
+			Environment.SetEnvironmentVariable("TEMP", temp);
+		}
 
 		/// <summary>A fresh copy of the data, TEMP pointed into it; returns the path of arquivo in it, written with linhas.</summary>
 		private string Arquivo(string arquivo, params string[] linhas)

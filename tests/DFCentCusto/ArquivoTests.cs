@@ -29,13 +29,13 @@ namespace Tests.DFCentCusto
 				File.Delete(Path.Combine(dados, "0001", "centrosCusto.xml"));
 				Apoio.AbreEmpresa(janela);
 				Assert.Empty(Apoio.Registros<CentroCusto>(janela));
-				Assert.Contains("5 registro(s) importado(s), 0 com erro.", Apoio.ImportaExporta(janela, "importacaoMenuItem", arquivo, "importarButton"));
-				Assert.Equal(5, Apoio.Registros<CentroCusto>(janela).Length);
+				Assert.Contains("6 registro(s) importado(s), 0 com erro.", Apoio.ImportaExporta(janela, "importacaoMenuItem", arquivo, "importarButton"));
+				Assert.Equal(6, Apoio.Registros<CentroCusto>(janela).Length);
 			});
 			CentroCusto[] centros = new CentroCustoBiz(RadarInstance.AbreEmpresa("0001")).Busca();
-			Assert.Equal(new[] { "01", "01.01", "01.02", "02", "02.01" }, centros.Select(c => c.Classificacao));
-			Assert.Equal(new ushort[] { 1, 2, 3, 4, 5 }, centros.Select(c => c.Codigo));
-			Assert.Equal(new[] { TipoConta.Sintetico, TipoConta.Analitico, TipoConta.Analitico, TipoConta.Sintetico, TipoConta.Analitico },
+			Assert.Equal(new[] { "01", "01.01", "01.02", "02", "02.01", "02.02" }, centros.Select(c => c.Classificacao));
+			Assert.Equal(new ushort[] { 1, 2, 3, 4, 5, 6 }, centros.Select(c => c.Codigo));
+			Assert.Equal(new[] { TipoConta.Sintetico, TipoConta.Analitico, TipoConta.Analitico, TipoConta.Sintetico, TipoConta.Analitico, TipoConta.Analitico },
 				centros.Select(c => c.TipoCentroCusto).ToArray());
 		}
 

@@ -23,7 +23,7 @@ namespace Tests.DFCentCusto
 			{
 				Apoio.AbreEmpresa(janela);
 				Apoio.Campo<MenuItem>(janela, "editarIncluirMenuItem").PerformClick();
-				Assert.Equal("6", Apoio.Campo<TextBox>(janela, "codigoTextBox").Text);
+				Assert.Equal("7", Apoio.Campo<TextBox>(janela, "codigoTextBox").Text);
 				Apoio.Digita(janela, "classificacaoTextBox", "03");
 				Apoio.Digita(janela, "nomeTextBox", "Vendas");
 				Assert.Empty(Apoio.ClicaOk(janela));
@@ -43,9 +43,9 @@ namespace Tests.DFCentCusto
 			});
 			CentroCustoBiz biz = new CentroCustoBiz(RadarInstance.AbreEmpresa("0001"));
 			CentroCusto vendas = biz.ExisteClassificacao("03"), loja = biz.ExisteClassificacao("03.01");
-			Assert.Equal(6, vendas.Codigo);
+			Assert.Equal(7, vendas.Codigo);
 			Assert.Equal(TipoConta.Sintetico, vendas.TipoCentroCusto);
-			Assert.Equal(7, loja.Codigo);
+			Assert.Equal(8, loja.Codigo);
 			Assert.Equal(TipoConta.Analitico, loja.TipoCentroCusto);
 			Assert.Equal(TipoTerceiro.Contado, loja.Caracteristica);
 			Assert.Equal("Finanças", biz.Le(3).Nome);
@@ -82,7 +82,7 @@ namespace Tests.DFCentCusto
 				Apoio.Digita(janela, "classificacaoTextBox", "01.03");
 				Apoio.Campo<RadioButton>(janela, "analiticoRadioButton").PerformClick();
 				Assert.Equal(new[] { "Campo \"Característica\" deve ser informado." }, Apoio.ClicaOk(janela));
-				Assert.Equal(5, Apoio.Registros<CentroCusto>(janela).Length);
+				Assert.Equal(6, Apoio.Registros<CentroCusto>(janela).Length);
 
 				Apoio.Campo<MenuItem>(janela, "editarLimparMenuItem").PerformClick();
 				Assert.Equal("", Apoio.Campo<TextBox>(janela, "nomeTextBox").Text);
@@ -111,7 +111,7 @@ namespace Tests.DFCentCusto
 					Apoio.ComDialogos(excluir.Execute));
 			});
 			CentroCustoBiz biz = new CentroCustoBiz(RadarInstance.AbreEmpresa("0001"));
-			Assert.Equal(new[] { "01", "01.01", "02", "02.01" }, biz.Busca().Select(c => c.Classificacao));
+			Assert.Equal(new[] { "01", "01.01", "02", "02.01", "02.02" }, biz.Busca().Select(c => c.Classificacao));
 		}
 	}
 }

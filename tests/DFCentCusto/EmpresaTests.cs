@@ -20,7 +20,7 @@ namespace Tests.DFCentCusto
 				Apoio.AbreEmpresa(janela);
 				Assert.True(RadarInstance.TemEmpresaAberta);
 				Assert.Equal(new[] { "01 Administração", "02 Produção" }, Textos(arvore.Nodes[0].Nodes));
-				Assert.Equal(5, Auxiliar.Coluna(janela, 0).Length);
+				Assert.Equal(6, Auxiliar.Coluna(janela, 0).Length);
 
 				Apoio.Campo<MenuItem>(janela, "arquivoFecharEmpresaMenuItem").PerformClick();
 				Apoio.Processa();

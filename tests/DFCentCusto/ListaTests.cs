@@ -28,7 +28,7 @@ namespace Tests.DFCentCusto
 
 				string arquivo = Path.Combine(dados, "0001", "centrosCusto.xml");
 				XDocument xml = XDocument.Load(arquivo);
-				xml.Root.Add(new XElement("centroCusto", new XAttribute("id", 6), new XAttribute("codigo", 6), new XAttribute("classificacao", "01.03"),
+				xml.Root.Add(new XElement("centroCusto", new XAttribute("id", 7), new XAttribute("codigo", 7), new XAttribute("classificacao", "01.03"),
 					new XAttribute("nome", "Jurídico"), new XAttribute("tipo", "Analitico"), new XAttribute("caracteristica", "Contado")));
 				xml.Save(arquivo);
 				Apoio.Campo<MenuItem>(janela, "exibirAtualizarMenuItem").PerformClick();

@@ -41,7 +41,7 @@ namespace Tests.DFCentCusto
 			});
 			CentroCustoBiz biz = new CentroCustoBiz(RadarInstance.AbreEmpresa("0001"));
 			Assert.Equal("999.999", biz.LeFormasAcesso().MascaraClassificacao);
-			Assert.Equal(new[] { "001", "001.001", "001.002", "002", "002.001" }, biz.Busca().Select(c => c.Classificacao));
+			Assert.Equal(new[] { "001", "001.001", "001.002", "002", "002.001", "002.002" }, biz.Busca().Select(c => c.Classificacao));
 		}
 	}
 }

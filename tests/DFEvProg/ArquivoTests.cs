@@ -23,16 +23,16 @@ namespace Tests.DFEvProg
 				Tela.Modo(janela, "cadastrosEvtProgEmpMenuItem");
 				Apoio.ImportaExporta(janela, "arquivoExportarMenuItem", exportados, "exportarButton");
 				string[] linhas = File.ReadAllLines(exportados);
-				Assert.Equal(5, linhas.Length);
+				Assert.Equal(6, linhas.Length);
 				Assert.Equal("1;1;2;0;500;01/2026;12/2026;Mensal;00/0000;Somar;Gratificação de função", linhas[1]);
 
 				Apoio.ImportaExporta(janela, "exportarQuestorMenuItem", personalizado, "exportarButton");
-				Assert.Equal(16, File.ReadAllLines(personalizado).Length);
+				Assert.Equal(28, File.ReadAllLines(personalizado).Length);
 
 				File.AppendAllLines(exportados, new[] { "9;1;0;0;10;02/2026;02/2026;Mensal;00/0000;Somar;" });
 				string resultado = Apoio.ImportaExporta(janela, "arquivoImportarMenuItem", exportados, "importarButton");
-				Assert.Contains("4 registro(s) importado(s), 1 com erro.", resultado);
-				Assert.Contains("Linha 6: Empregado 9 não cadastrado.", resultado);
+				Assert.Contains("5 registro(s) importado(s), 1 com erro.", resultado);
+				Assert.Contains("Linha 7: Empregado 9 não cadastrado.", resultado);
 			});
 			Apoio.Programa(global::DFEvProg.EntryPoint.Main, janela =>
 			{

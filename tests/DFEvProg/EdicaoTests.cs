@@ -60,7 +60,7 @@ namespace Tests.DFEvProg
 					}
 					Assert.Equal(new[] { caso[2] }, ClicaOk(janela));
 				}
-				Assert.Equal(3, Tela.Gravados().Length);
+				Assert.Equal(4, Tela.Gravados().Length);
 			});
 		}
 
@@ -111,7 +111,7 @@ namespace Tests.DFEvProg
 			{
 				Apoio.AbreEmpresa(janela);
 				Tela.Modo(janela, "cadastrosEvtProgEmpMenuItem");
-				Assert.Equal(new uint[] { 2, 3 }, Apoio.Registros<EvtosProgramados>(janela).Select(x => x.Id).OrderBy(x => x));
+				Assert.Equal(new uint[] { 2, 3, 4 }, Apoio.Registros<EvtosProgramados>(janela).Select(x => x.Id).OrderBy(x => x));
 				Assert.Equal("Horas extras de plantão", Apoio.Registros<EvtosProgramados>(janela).Single(x => x.Id == 2).Observacao);
 			});
 		}

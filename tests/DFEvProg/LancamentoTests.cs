@@ -32,7 +32,7 @@ namespace Tests.DFEvProg
 				Apoio.Digita(Apoio.Campo<CentroCustoTextBox>(uc, "centroCustoTextBox"), "2");
 				Assert.Empty(Apoio.Clica(Apoio.Campo<Button>(uc, "adicionarButton")));
 				Assert.Empty(Apoio.Clica(Tela.Controle<Button>(janela, "lancamentoTodosUserControl", "okLanctoButton")));
-				Assert.Equal(4, Apoio.Registros<EvtosProgramados>(janela).Length);
+				Assert.Equal(5, Apoio.Registros<EvtosProgramados>(janela).Length);
 			});
 			Apoio.Programa(global::DFEvProg.EntryPoint.Main, janela =>
 			{
@@ -120,7 +120,7 @@ namespace Tests.DFEvProg
 				MarcaEmpregados(Tela.Controle<object>(janela, "lancamentoTodosUserControl"), "1", "2");
 				Apoio.Digita(Apoio.Campo<ValorRegraControl>(uc, "valorCalculoTextBox"), "30");
 				Assert.Empty(Apoio.Clica(Tela.Controle<Button>(janela, "lancamentoTodosUserControl", "okLanctoButton")));
-				Assert.Equal(4, Apoio.Registros<EvtosProgramados>(janela).Length);
+				Assert.Equal(5, Apoio.Registros<EvtosProgramados>(janela).Length);
 			});
 			Apoio.Programa(global::DFEvProg.EntryPoint.Main, janela =>
 			{
@@ -160,7 +160,7 @@ namespace Tests.DFEvProg
 				Assert.False(Apoio.Campo<RadarToolBar>(janela, "radarToolBar").ExcluirToolBarButton.Enabled);
 				if (inclui)
 				{
-					Assert.Equal(1, itens.RowCount);
+					Assert.Equal(2, itens.RowCount);
 					Apoio.Digita(Apoio.Campo<EventoTextBox>(uc, "eventoTextBox"), "1");
 					Apoio.Digita(Apoio.Campo<ValorRegraControl>(uc, "valorCalculoTextBox"), "200");
 					Apoio.Campo<TipoTratamentoRedundanciaComboBox>(uc, "tipoTratamentoRedundanciaComboBox").TipoTratamentoRedundanciaSelecionado = TipoTratamentoRedundancia.Somar;
@@ -169,8 +169,8 @@ namespace Tests.DFEvProg
 				}
 				else
 				{
-					Assert.Equal(2, itens.RowCount);
-					EvtosProgramados ep = Tela.Gravados().Single(x => x.Id == 4);
+					Assert.Equal(3, itens.RowCount);
+					EvtosProgramados ep = Tela.Gravados().Single(x => x.Id == 5);
 					Assert.Equal("04/2026", ep.CompetenciaInicial.ToString());
 					Assert.Equal(TipoFolha.Mensal, ep.TipoFolha);
 					EvtoProgramado item = ep.GetEventosProgramados().Single();

@@ -35,7 +35,7 @@ namespace Tests.DFEvProg
 				Apoio.AbreEmpresa(janela);
 				Assert.Equal("0001", RadarInstance.EmpresaAtual.Empresa);
 				Tela.Modo(janela, "cadastrosEvtProgEmpMenuItem");
-				Assert.Equal(3, Grade(janela).Rows.Count);
+				Assert.Equal(4, Grade(janela).Rows.Count);
 
 				Tela.Menu(janela, "arquivoFecharEmpresaMenuItem");
 				Assert.False(RadarInstance.TemEmpresaAberta);
@@ -60,9 +60,9 @@ namespace Tests.DFEvProg
 				Apoio.AbreEmpresa(janela);
 				Tela.Modo(janela, "cadastrosEvtProgEmpMenuItem");
 				DataGridView grade = Grade(janela);
-				Assert.Equal(new[] { "01/2026", "03/2026", "06/2026" }, Coluna(grade, 0));
-				Assert.Equal(new[] { "Ana Souza", "Bruno Lima", "2 empregados" }, Coluna(grade, 5));
-				Assert.Equal(new[] { "Salário", "Horas extras", "Vale transporte" }, Coluna(grade, 7));
+				Assert.Equal(new[] { "01/2026", "01/2026", "03/2026", "06/2026" }, Coluna(grade, 0));
+				Assert.Equal(new[] { "Ana Souza", "Ana Souza", "Bruno Lima", "2 empregados" }, Coluna(grade, 5));
+				Assert.Equal(new[] { "Salário", "Plano de saúde", "Horas extras", "Vale transporte" }, Coluna(grade, 7));
 
 				Apoio.ComDialogos(() => Tela.Menu(janela, "exibirFiltroMenuItem"), dialogo =>
 				{
@@ -74,7 +74,7 @@ namespace Tests.DFEvProg
 				string arquivo = Path.Combine(dados, "0001", "evtosProgramados.xml");
 				XDocument xml = XDocument.Load(arquivo);
 				XElement novo = new XElement(xml.Root.Elements().First());
-				novo.SetAttributeValue("id", 4);
+				novo.SetAttributeValue("id", 5);
 				novo.SetAttributeValue("observacao", "Horas extras noturnas");
 				xml.Root.Add(novo);
 				xml.Save(arquivo);
@@ -103,8 +103,8 @@ namespace Tests.DFEvProg
 				Tela.Modo(janela, "cadastrosEvtProgEmpMenuItem");
 				PrintDocument documento = ((PrintPreviewDialog)Apoio.Dialogo(() => Apoio.Comandos(janela).ImprimirCommand.Execute())).Document;
 				List<string[]> linhas = Apoio.LinhasImpressas(documento);
-				Assert.Equal(3, linhas.Count);
-				Assert.Equal(new[] { "03/2026", "", "Mensal" }, linhas[1].Take(3));
+				Assert.Equal(4, linhas.Count);
+				Assert.Equal(new[] { "03/2026", "", "Mensal" }, linhas[2].Take(3));
 
 				Form sobre = Apoio.Dialogo(() => Tela.Menu(janela, "ajudaSobreMenuItem"));
 				Assert.NotNull(sobre);

@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 using System.IO;
 using System.Linq;
 using System.Windows.Forms;
@@ -35,7 +36,7 @@ namespace Tests.DalleLia
 		[Fact]
 		public void ComandosDaJanela()
 		{
-			ComandosCadastro.Verifica(Main, "sindicatos.xml", 2, janela => { });
+			ComandosCadastro.Verifica(Main, "sindicatos.xml", 3, janela => { });
 		}
 
 		/// <summary>
@@ -82,6 +83,36 @@ namespace Tests.DalleLia
 		}
 
 		/// <summary>
+		/// Job c: Copiar Cláusulas... of the agreement of 2025 from the one of 2024, the Folha group
+		/// ticked with Todas: the clauses are copied, the leave date moved by the year between the two
+		/// starts, and the union saved keeps them.
+		/// </summary>
+		[Fact]
+		public void CopiaClausulas()
+		{
+			Apoio.NovosDados();
+			List<string> mensagens = null;
+			Apoio.Programa(Main, janela =>
+			{
+				UserControl convencoes = AbreSindicato(janela);
+				Apoio.Seleciona(convencoes, "convencoesGrid", r => ((ConvencaoColetiva)r).InicioVigencia.Year == 2025);
+				mensagens = Apoio.ComDialogos(() => Apoio.Chama(Apoio.Campo<WKGrid>(convencoes, "convencoesGrid"), "OnCopiarClausulasMenuItem", null, EventArgs.Empty), dialogo =>
+				{
+					Apoio.Seleciona(dialogo, "convencoesCopiaGrid", r => ((ConvencaoColetiva)r).InicioVigencia.Year == 2024);
+					CheckBox todas = Apoio.Campo<CheckBox>(dialogo, "todosFolhaCheckBox");
+					todas.Checked = true;
+					Apoio.Chama(dialogo, "todosFolhaCheckBox_Click", todas, EventArgs.Empty);
+					Apoio.Campo<Button>(dialogo, "okButton").PerformClick();
+				}, DialogResult.Yes);
+				Assert.Empty(Apoio.ClicaOk(janela));
+			});
+			Assert.Equal(new[] { "Confirma a cópia da(s) cláusula(s) ? ", "Cláusula(s) copiada(s) com sucesso." }, mensagens);
+			ConvencaoColetiva copia = Sindicato(1).GetConvencoesColetivas().Single(c => c.InicioVigencia.Year == 2025);
+			Assert.Equal(1650m, copia.GetClausulas(TipoClausulaConvencao.PISO).Cast<ClausulaPisoSalarial>().Single().ValorPiso);
+			Assert.Equal(new DateTime(2025, 12, 24), copia.GetClausulas(TipoClausulaConvencao.DIVERSOS).Cast<DiversosLicencaRemuneradaFerias>().Single().DataLicencaRemuneradaFerias);
+		}
+
+		/// <summary>
 		/// Job d: Exportar and Importar Sindicatos (a row of no type refused) and Exportar and
 		/// Importar Convenções of Folha, to a file and back.
 		/// </summary>
@@ -108,7 +139,7 @@ namespace Tests.DalleLia
 					sindicato.RemoveConvencaoColetiva(1);
 					biz.Grava(sindicato);
 				}
-				Assert.Contains("1 registro(s) importado(s), 0 com erro.", Apoio.ImportaExporta(janela, "importarConvencoesMenuItem", convencoes, "importarButton"));
+				Assert.Contains("2 registro(s) importado(s), 0 com erro.", Apoio.ImportaExporta(janela, "importarConvencoesMenuItem", convencoes, "importarButton"));
 			});
 			Assert.Equal(TipoSindicato.Empregados, new SindicatoBiz(RadarInstance.AbreEmpresa("0001")).Existe(5).GetTipoSindicato());
 			Assert.Equal(2, Sindicato(1).GetConvencoesColetivas().Length);

@@ -11,16 +11,12 @@ namespace Tests.FPAvulso
 	internal static class Tela
 	{
 		/// <summary>
-		/// A copy of data/ with a cost centre of casual workers (6, which the sample company cannot
-		/// hold: DFCentCusto pins its five) and two payments: 1 by totals, 2 with a line of worker 11.
+		/// A copy of data/ with two payments on the sample company's cost centre of casual workers
+		/// (6): 1 by totals, 2 with a line of worker 11.
 		/// </summary>
 		public static string Dados()
 		{
 			string dados = Apoio.NovosDados();
-			string arquivo = Path.Combine(dados, "0001", "centrosCusto.xml");
-			XDocument centros = XDocument.Load(arquivo);
-			centros.Root.Add(XElement.Parse("<centroCusto id=\"6\" codigo=\"6\" classificacao=\"02.02\" nome=\"Carga e Descarga\" tipo=\"Analitico\" caracteristica=\"Avulso\" />"));
-			centros.Save(arquivo);
 			File.WriteAllText(Path.Combine(dados, "0001", "pagamentosAvulsos.xml"),
 				"<pagamentosAvulsos>"
 				+ "<pagamentoAvulso id=\"1\" codigo=\"1\" filial=\"1\" centroCusto=\"6\" documento=\"3\" numero=\"100\" emissao=\"2026-03-05T00:00:00\" pagamento=\"2026-03-10T00:00:00\" individualizado=\"false\" remuneracao=\"5000\" remuneracao13=\"500\" descontoINSS=\"550\" baseFGTS=\"5500\" />"

@@ -13,12 +13,12 @@ namespace Tests.FPCNAB
 	internal static class Tela
 	{
 		/// <summary>
-		/// A copy of data/ with November's payroll calculated (net pay: Ana 3.626,59, Bruno 2.749,79), a
-		/// vacation calculation of Bruno (11/2026-000002, net 1.000,00) and Ana's account at Itaú.
+		/// A copy of data/ with November's payroll calculated (net pay: Ana 3.626,59, Bruno 2.749,79) and a
+		/// vacation calculation of Bruno (11/2026-000002, net 1.000,00); both have their accounts at Itaú.
 		/// </summary>
 		public static string Dados()
 		{
-			string dados = Apoio.NovosDados();
+			string dados = Apoio.NovosDadosSemCalculos();
 			string empresa = Path.Combine(dados, "0001");
 			XDocument calculos = XDocument.Load(Path.Combine(empresa, "calculos.xml"));
 			XElement novembro = calculos.Root.Element("calculo");
@@ -35,13 +35,6 @@ namespace Tests.FPCNAB
 				+ "<folha id=\"1\" idCalculo=\"1\" idFuncionario=\"1\" idCentroCusto=\"0\" totalProventos=\"4000.00\" totalDescontos=\"373.41\" />"
 				+ "<folha id=\"2\" idCalculo=\"1\" idFuncionario=\"2\" idCentroCusto=\"0\" totalProventos=\"2800.00\" totalDescontos=\"50.21\" />"
 				+ "<folha id=\"3\" idCalculo=\"2\" idFuncionario=\"2\" idCentroCusto=\"0\" totalProventos=\"1000.00\" totalDescontos=\"0\" /></folhasFuncionario>");
-			string arquivo = Path.Combine(empresa, "funcionarios.xml");
-			XDocument funcionarios = XDocument.Load(arquivo);
-			XElement ana = funcionarios.Root.Elements().Single(e => (string)e.Attribute("id") == "1");
-			ana.SetAttributeValue("banco", "2");
-			ana.SetAttributeValue("cpf", "39053344705");
-			ana.Add(XElement.Parse("<dadosBancarios tipoConta=\"ContaCorrente\" banco=\"2\" agencia=\"1500\" agenciaDV=\"3\" conta=\"44556\" contaDV=\"7\" />"));
-			funcionarios.Save(arquivo);
 			return dados;
 		}
 

@@ -49,7 +49,7 @@ namespace Tests.FPCalc
 		[Fact]
 		public void TrocaVisoes()
 		{
-			Apoio.NovosDados();
+			Apoio.NovosDadosSemCalculos();
 			Apoio.Programa(global::FPCalc.EntryPoint.Main, janela =>
 			{
 				Apoio.AbreEmpresa(janela);
@@ -68,7 +68,7 @@ namespace Tests.FPCalc
 		[Fact]
 		public void AbreEmDefinirComArgumento()
 		{
-			Apoio.NovosDados();
+			Apoio.NovosDadosSemCalculos();
 			string programa = new Uri(typeof(global::FPCalc.EntryPoint).Assembly.CodeBase).LocalPath;
 			ProcessStartInfo info = new ProcessStartInfo("mono", "\"" + programa + "\" -TDEF") { UseShellExecute = false };
 			info.EnvironmentVariables["RADAR_EMPRESA"] = "0001";
@@ -90,7 +90,7 @@ namespace Tests.FPCalc
 		[Fact]
 		public void DefineCalculoComExcecao()
 		{
-			string dados = Apoio.NovosDados();
+			string dados = Apoio.NovosDadosSemCalculos();
 			Apoio.Programa(global::FPCalc.EntryPoint.Main, janela =>
 			{
 				Apoio.AbreEmpresa(janela);
@@ -124,7 +124,7 @@ namespace Tests.FPCalc
 		[Fact]
 		public void RecusaCompetenciaBloqueada()
 		{
-			string dados = Apoio.NovosDados();
+			string dados = Apoio.NovosDadosSemCalculos();
 			Apoio.Programa(global::FPCalc.EntryPoint.Main, janela =>
 			{
 				Apoio.AbreEmpresa(janela);
@@ -143,7 +143,7 @@ namespace Tests.FPCalc
 		[Fact]
 		public void GravaNasEmpresasDoEscritorio()
 		{
-			string dados = Apoio.NovosDados();
+			string dados = Apoio.NovosDadosSemCalculos();
 			foreach (string empresa in new[] { "0001", "0002", "0003" })
 			{
 				string pasta = Path.Combine(dados, empresa);
@@ -179,7 +179,7 @@ namespace Tests.FPCalc
 		[Fact]
 		public void ExcluiAposPergunta()
 		{
-			string dados = Apoio.NovosDados();
+			string dados = Apoio.NovosDadosSemCalculos();
 			Apoio.Programa(global::FPCalc.EntryPoint.Main, janela =>
 			{
 				Apoio.AbreEmpresa(janela);
@@ -197,7 +197,7 @@ namespace Tests.FPCalc
 		[Fact]
 		public void AlteraIdeDmDev()
 		{
-			string dados = Apoio.NovosDados();
+			string dados = Apoio.NovosDadosSemCalculos();
 			Apoio.Programa(global::FPCalc.EntryPoint.Main, janela =>
 			{
 				Apoio.AbreEmpresa(janela);
@@ -218,7 +218,7 @@ namespace Tests.FPCalc
 		[Fact]
 		public void AbreOcorrencia()
 		{
-			string dados = Apoio.NovosDados();
+			string dados = Apoio.NovosDadosSemCalculos();
 			Apoio.Programa(global::FPCalc.EntryPoint.Main, janela =>
 			{
 				Apoio.AbreEmpresa(janela);

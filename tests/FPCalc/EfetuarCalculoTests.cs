@@ -68,12 +68,12 @@ namespace Tests.FPCalc
 				new XElement("acumulador", new XAttribute("tipo", "IncideIRRF"), new XAttribute("operacao", "Adicao")),
 				new XElement("acumulador", new XAttribute("tipo", "FGTS1"), new XAttribute("operacao", "Adicao")) };
 			Altera(dados, "eventos.xml", r => r.Add(
-				new XElement("evento", new XAttribute("id", 5), new XAttribute("codigo", 5), new XAttribute("descricao", "Anuênio"), new XAttribute("regra", "ANUENIO"), new XAttribute("tipo", "Provento"), new XAttribute("grupoRegra", "RendimentoPorTempo"), new XAttribute("valor", 1), incidencias),
-				new XElement("evento", new XAttribute("id", 6), new XAttribute("codigo", 6), new XAttribute("descricao", "Média de horas extras"), new XAttribute("regra", "MEDIAHE"), new XAttribute("tipo", "Provento"), new XAttribute("grupoRegra", "MediaPorEvento"), new XAttribute("idMedia", 1),
+				new XElement("evento", new XAttribute("id", 6), new XAttribute("codigo", 6), new XAttribute("descricao", "Anuênio"), new XAttribute("regra", "ANUENIO"), new XAttribute("tipo", "Provento"), new XAttribute("grupoRegra", "RendimentoPorTempo"), new XAttribute("valor", 1), incidencias),
+				new XElement("evento", new XAttribute("id", 7), new XAttribute("codigo", 7), new XAttribute("descricao", "Média de horas extras"), new XAttribute("regra", "MEDIAHE"), new XAttribute("tipo", "Provento"), new XAttribute("grupoRegra", "MediaPorEvento"), new XAttribute("idMedia", 1),
 					new XElement("base", new XAttribute("tipo", "Rubrica"), new XAttribute("idEvento", 2), new XAttribute("operacao", "Adicao")), incidencias),
-				new XElement("evento", new XAttribute("id", 7), new XAttribute("codigo", 7), new XAttribute("descricao", "IRRF"), new XAttribute("regra", "IRRF"), new XAttribute("tipo", "Desconto"), new XAttribute("grupoRegra", "Remuneracao")),
-				new XElement("evento", new XAttribute("id", 8), new XAttribute("codigo", 8), new XAttribute("descricao", "FGTS"), new XAttribute("regra", "FGTS"), new XAttribute("tipo", "Informativo"), new XAttribute("grupoRegra", "Remuneracao"))));
-			Altera(dados, "evtosProgramados.xml", r => r.Add(XElement.Parse("<evtoProgramado id=\"4\" compInicial=\"11/2026\" compFinal=\"11/2026\" tipoFolha=\"Mensal\" referencia=\"00/0000\" redundancia=\"NaoTrata\" observacao=\"Horas extras de novembro\" origem=\"Usuario\" inclusao=\"2026-11-25T00:00:00\">"
+				new XElement("evento", new XAttribute("id", 8), new XAttribute("codigo", 8), new XAttribute("descricao", "IRRF"), new XAttribute("regra", "IRRF"), new XAttribute("tipo", "Desconto"), new XAttribute("grupoRegra", "Remuneracao")),
+				new XElement("evento", new XAttribute("id", 9), new XAttribute("codigo", 9), new XAttribute("descricao", "FGTS"), new XAttribute("regra", "FGTS"), new XAttribute("tipo", "Informativo"), new XAttribute("grupoRegra", "Remuneracao"))));
+			Altera(dados, "evtosProgramados.xml", r => r.Add(XElement.Parse("<evtoProgramado id=\"5\" compInicial=\"11/2026\" compFinal=\"11/2026\" tipoFolha=\"Mensal\" referencia=\"00/0000\" redundancia=\"NaoTrata\" observacao=\"Horas extras de novembro\" origem=\"Usuario\" inclusao=\"2026-11-25T00:00:00\">"
 				+ "<item funcionario=\"1\" evento=\"2\" centroCusto=\"0\" referencia=\"8\" valor=\"0\" /></evtoProgramado>")));
 			Altera(dados, "composicaoValMedias.xml", r => r.Add(XElement.Parse("<composicao id=\"2\" idFuncionario=\"2\" tipoFolha=\"Mensal\" idRubrica=\"2\" competenciaInicial=\"05/2026\" competenciaFinal=\"10/2026\" referencia=\"12\" valor=\"0\" />")));
 		}
@@ -85,13 +85,14 @@ namespace Tests.FPCalc
 		[Fact]
 		public void CalculaEGravaAsFolhas()
 		{
-			string dados = Apoio.NovosDados();
+			string dados = Apoio.NovosDadosSemCalculos();
 			Apoio.Programa(global::FPCalc.EntryPoint.Main, janela =>
 			{
 				Apoio.AbreEmpresa(janela);
 				Assert.Empty(Calcula(janela, new uint[] { 1, 2 }));
 			});
-			Assert.Equal(2, XElement.Load(Path.Combine(dados, "0001", "folhasFuncionario.xml")).Elements("folha").Count());
+			// Two sheets and Bruno's part of cost centre 5 (the company splits by cost centre).
+			Assert.Equal(3, XElement.Load(Path.Combine(dados, "0001", "folhasFuncionario.xml")).Elements("folha").Count());
 			Apoio.EsqueceJanelas();
 			Apoio.Programa(global::FPCalc.EntryPoint.Main, janela =>
 			{
@@ -108,24 +109,25 @@ namespace Tests.FPCalc
 		/// <summary>
 		/// The figures of the known employees: Ana's salary with the scheduled 500 added (Somar),
 		/// 6 years of 1%, 8 entered hours at 60%, INSS by the brackets of 2025's table, IRRF less
-		/// one dependant, FGTS and net pay; Bruno's 5 years, scheduled 10 hours and 6-hour average.
+		/// one dependant, FGTS and net pay (less her health plan's 500); Bruno's 5 years, scheduled 10
+		/// hours and 6-hour average.
 		/// </summary>
 		[Fact]
 		public void CalculaOsValoresPelasRegras()
 		{
-			string dados = Apoio.NovosDados();
+			string dados = Apoio.NovosDadosSemCalculos();
 			RubricasCompletas(dados);
 			Apoio.Programa(global::FPCalc.EntryPoint.Main, janela =>
 			{
 				Apoio.AbreEmpresa(janela);
 				Calcula(janela, new uint[] { 1, 2 });
 				FolhaFuncionario ana = Folhas().Single(f => f.IdFuncionario == 1);
-				Assert.Equal(new[] { 4000m, 210m, 203.64m, 427.51m, 144.78m, 336.80m }, new ushort[] { 1, 5, 2, 3, 7, 8 }.Select(e => Item(ana, e).ValorCalculado));
+				Assert.Equal(new[] { 4000m, 210m, 203.64m, 427.51m, 144.78m, 336.80m }, new ushort[] { 1, 6, 2, 3, 8, 9 }.Select(e => Item(ana, e).ValorCalculado));
 				Assert.Equal(new[] { 4413.64m, 3592.90m, 4210m }, new[] { TipoAcumulador.INSS, TipoAcumulador.IRRF, TipoAcumulador.FGTS1 }.Select(t => ana.GetTotalizador(t).ValorBase));
-				Assert.Equal(3841.35m, ana.Liquido);
+				Assert.Equal(3341.35m, ana.Liquido);
 				FolhaFuncionario bruno = Folhas().Single(f => f.IdFuncionario == 2);
-				Assert.Equal(new[] { 10m, 203.64m, 6m, 122.18m }, new[] { Item(bruno, 2).Referencia, Item(bruno, 2).ValorCalculado, Item(bruno, 6).Referencia, Item(bruno, 6).ValorCalculado });
-				Assert.Equal(140m, Item(bruno, 5).ValorCalculado);
+				Assert.Equal(new[] { 10m, 203.64m, 6m, 122.18m }, new[] { Item(bruno, 2).Referencia, Item(bruno, 2).ValorCalculado, Item(bruno, 7).Referencia, Item(bruno, 7).ValorCalculado });
+				Assert.Equal(140m, Item(bruno, 6).ValorCalculado);
 			});
 		}
 
@@ -133,7 +135,7 @@ namespace Tests.FPCalc
 		[Fact]
 		public void SimulaMarcandoOCalculo()
 		{
-			Apoio.NovosDados();
+			Apoio.NovosDadosSemCalculos();
 			Apoio.Programa(global::FPCalc.EntryPoint.Main, janela =>
 			{
 				Apoio.AbreEmpresa(janela);
@@ -150,7 +152,7 @@ namespace Tests.FPCalc
 		[Fact]
 		public void MantemValoresAlteradosQuandoPedido()
 		{
-			string dados = Apoio.NovosDados();
+			string dados = Apoio.NovosDadosSemCalculos();
 			Apoio.Programa(global::FPCalc.EntryPoint.Main, janela =>
 			{
 				Apoio.AbreEmpresa(janela);
@@ -177,7 +179,7 @@ namespace Tests.FPCalc
 		[Fact]
 		public void EmpregadoRetiradoPerdeAFolha()
 		{
-			Apoio.NovosDados();
+			Apoio.NovosDadosSemCalculos();
 			Apoio.Programa(global::FPCalc.EntryPoint.Main, janela =>
 			{
 				Apoio.AbreEmpresa(janela);
@@ -195,7 +197,7 @@ namespace Tests.FPCalc
 		[Fact]
 		public void RecusaBaixaNoFinanceiroEPeriodoBloqueado()
 		{
-			string dados = Apoio.NovosDados();
+			string dados = Apoio.NovosDadosSemCalculos();
 			new XElement("titulos", new XElement("titulo", new XAttribute("idCalculo", 1), new XAttribute("baixado", true))).Save(Path.Combine(dados, "0001", "titulosFinanceiro.xml"));
 			Apoio.Programa(global::FPCalc.EntryPoint.Main, janela =>
 			{
@@ -217,7 +219,7 @@ namespace Tests.FPCalc
 		[Fact]
 		public void ExcluirDesfazOCalculo()
 		{
-			Apoio.NovosDados();
+			Apoio.NovosDadosSemCalculos();
 			Apoio.Programa(global::FPCalc.EntryPoint.Main, janela =>
 			{
 				Apoio.AbreEmpresa(janela);
@@ -233,7 +235,7 @@ namespace Tests.FPCalc
 		[Fact]
 		public void VisualizarMostraAsFolhas()
 		{
-			Apoio.NovosDados();
+			Apoio.NovosDadosSemCalculos();
 			Apoio.Programa(global::FPCalc.EntryPoint.Main, janela =>
 			{
 				Apoio.AbreEmpresa(janela);
@@ -245,7 +247,7 @@ namespace Tests.FPCalc
 					linhas = dialogo.Controls.OfType<ListView>().Single().Items.Cast<ListViewItem>().Select(i => i.SubItems[1].Text + " " + i.SubItems[4].Text).ToArray();
 					dialogo.Close();
 				});
-				Assert.Equal(new[] { "1 - Ana Souza " + 3626.59m.ToString("N2"), "2 - Bruno Lima " + 2749.79m.ToString("N2") }, linhas);
+				Assert.Equal(new[] { "1 - Ana Souza " + 3126.59m.ToString("N2"), "2 - Bruno Lima " + 2749.79m.ToString("N2") }, linhas);
 			});
 		}
 			/// <summary>
@@ -256,7 +258,7 @@ namespace Tests.FPCalc
 		[Fact]
 		public void SelecionaAniversariantesDoAdiantamento13()
 		{
-			string dados = Apoio.NovosDados();
+			string dados = Apoio.NovosDadosSemCalculos();
 			Altera(dados, "calculos.xml", r =>
 			{
 				XElement adiantamento = new XElement(r.Element("calculo"));
@@ -281,7 +283,7 @@ namespace Tests.FPCalc
 		[Fact]
 		public void LiberaWebSoComPermissaoDaFilial()
 		{
-			string dados = Apoio.NovosDados();
+			string dados = Apoio.NovosDadosSemCalculos();
 			Apoio.Programa(global::FPCalc.EntryPoint.Main, janela =>
 			{
 				Apoio.AbreEmpresa(janela);
@@ -306,7 +308,7 @@ namespace Tests.FPCalc
 		[Fact]
 		public void CalculaEExcluiNasEmpresasDoEscritorio()
 		{
-			string dados = Apoio.NovosDados();
+			string dados = Apoio.NovosDadosSemCalculos();
 			Directory.CreateDirectory(Path.Combine(dados, "0002"));
 			foreach (string arquivo in Directory.GetFiles(Path.Combine(dados, "0001")))
 				File.Copy(arquivo, Path.Combine(dados, "0002", Path.GetFileName(arquivo)));

@@ -201,16 +201,37 @@ namespace Tests.FPComVal
 			});
 		}
 
-		/// <summary>Job: Cadastros > Folhas names FPCompVal.exe when it is not in the programs' folder; the window stays.</summary>
+		/// <summary>
+		/// Job: Cadastros > Folhas starts FPCompVal.exe in the same session (-E"&lt;empresa&gt;" -U&lt;usuário&gt;
+		/// -L&lt;sessão&gt;) and closes once FPCompVal's window is up in it.
+		/// </summary>
 		[Fact]
-		public void FolhasSemOProgramaODiz()
+		public void FolhasIniciaOFPCompVal()
 		{
 			Programa(janela =>
 			{
-				string mensagem = Apoio.ComDialogos(() => Apoio.Campo<MenuItem>(janela, "folhasMenuItem").PerformClick()).Single();
-				Assert.Contains("FPCompVal.exe", mensagem);
-				Assert.True(janela.Visible);
+				int[] antes = System.Diagnostics.Process.GetProcesses().Select(p => p.Id).ToArray();
+				Apoio.Campo<MenuItem>(janela, "folhasMenuItem").PerformClick();
+				System.Diagnostics.Process programa = System.Diagnostics.Process.GetProcesses().Where(p => !antes.Contains(p.Id))
+					.FirstOrDefault(p => Le("/proc/" + p.Id + "/cmdline").Contains("FPCompVal.exe"));
+				Assert.NotNull(programa);
+				string linha = Le("/proc/" + programa.Id + "/cmdline");
+				programa.Kill();
+				Assert.Contains("-E0001\0-U1\0-L" + RadarInstance.EmpresaAtual.NumeroSessao, linha);
+				Assert.True(janela.IsDisposed || !janela.Visible);
 			});
+		}
+
+		private static string Le(string arquivo)
+		{
+			try
+			{
+				return System.IO.File.ReadAllText(arquivo);
+			}
+			catch (System.IO.IOException)
+			{
+				return string.Empty;
+			}
 		}
 	}
 }

@@ -8,16 +8,16 @@ using ELDETEC.Radar.Folha.Windows;
 namespace Tests.FPConInd
 {
 	/// <summary>
-	/// The data of FPConInd's tests: a copy of data/ whose company 0001 also holds a concluded
-	/// monthly calculation of 10/2026 (id 2, paid 05/11) and a simulated one (id 3, paid 04/11) for
-	/// Ana (1) and Bruno (2), with their sheets and Ana's split by cost centre (FPCalc's tests
-	/// count the calculations of data/, so these live here).
+	/// The data of FPConInd's tests: a copy of data/ whose company 0001 holds, in place of the
+	/// shipped calculations of 11/2026, a concluded monthly calculation of 10/2026 (id 2, paid 05/11)
+	/// and a simulated one (id 3, paid 04/11) for Ana (1) and Bruno (2), with their sheets and
+	/// Ana's split by cost centre, whose figures the tests pin.
 	/// </summary>
 	internal static class Tela
 	{
 		public static string Dados()
 		{
-			string dados = Apoio.NovosDados();
+			string dados = Apoio.NovosDadosSemCalculos();
 			string empresa = Path.Combine(dados, "0001");
 			XDocument calculos = XDocument.Load(Path.Combine(empresa, "calculos.xml"));
 			calculos.Root.Add(Calculo(2, false, "2026-11-05", "Folha mensal de outubro"), Calculo(3, true, "2026-11-04", "Simulação de outubro"));

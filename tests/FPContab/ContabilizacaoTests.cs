@@ -28,13 +28,12 @@ namespace Tests.FPContab
 
 		private static string Dados()
 		{
-			string dados = Apoio.NovosDados();
+			string dados = Apoio.NovosDadosSemCalculos();
 			Altera(dados, "calculos.xml", r => { r.Element("calculo").SetAttributeValue("situacao", "Calculado"); r.Element("calculo").SetAttributeValue("funcionarios", "1,2"); });
 			Altera(dados, "folhasFuncionario.xml", r => r.Add(
 				XElement.Parse("<folha id=\"1\" idCalculo=\"1\" idFuncionario=\"1\" idCentroCusto=\"0\" totalProventos=\"3700\" totalDescontos=\"0\"><evento idEvento=\"1\" referencia=\"30\" valor=\"3500\" /><evento idEvento=\"2\" referencia=\"8\" valor=\"200\" /></folha>"),
 				XElement.Parse("<folha id=\"2\" idCalculo=\"1\" idFuncionario=\"2\" idCentroCusto=\"0\" totalProventos=\"2800\" totalDescontos=\"250\"><evento idEvento=\"1\" referencia=\"30\" valor=\"2800\" /><evento idEvento=\"3\" referencia=\"9\" valor=\"250\" /></folha>")));
 			Altera(dados, "gradesContabeis.xml", r => r.Element("grade").Add(
-				XElement.Parse("<lancamento valorContabil=\"1\" classificar=\"3\" filial=\"0\" debito=\"2\" credito=\"3\" historico=\"2\" />"),
 				XElement.Parse("<lancamento valorContabil=\"1\" classificar=\"0\" filial=\"0\" debito=\"4\" credito=\"3\" historico=\"3\" />")));
 			Altera(dados, "provisoes.xml", r => r.Add(XElement.Parse("<provisao competencia=\"11/2026\" idFuncionario=\"1\" idValorContabil=\"1\" valor=\"291.67\" />")));
 			return dados;

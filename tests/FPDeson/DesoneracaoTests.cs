@@ -221,14 +221,14 @@ namespace Tests.FPDeson
 			string dados = DadosComMesesBloqueados();
 			string centros = Path.Combine(dados, "0001", "centrosCusto.xml");
 			XDocument xml = XDocument.Load(centros);
-			xml.Root.Add(new XElement("centroCusto", new XAttribute("id", 6), new XAttribute("codigo", 6), new XAttribute("classificacao", "03"),
+			xml.Root.Add(new XElement("centroCusto", new XAttribute("id", 7), new XAttribute("codigo", 7), new XAttribute("classificacao", "03"),
 				new XAttribute("nome", "Obra Centro"), new XAttribute("tipo", "Analitico"), new XAttribute("caracteristica", "Obra")));
 			xml.Save(centros);
 			Func<UserControl, string, string, List<string>> periodo = (controle, inicio, termino) =>
 			{
 				Apoio.Digita(Apoio.Campo<TextBox>(controle, "inicioVigenciaTextBox"), inicio);
 				Apoio.Digita(Apoio.Campo<TextBox>(controle, "terminoVigenciaTextBox"), termino);
-				Apoio.Digita(Apoio.Campo<TextBox>(controle, "centroCustoTextBox"), "6");
+				Apoio.Digita(Apoio.Campo<TextBox>(controle, "centroCustoTextBox"), "7");
 				return Apoio.Clica(Apoio.Campo<Button>(controle, "adicionarButton"));
 			};
 			Apoio.Programa(global::FPDeson.EntryPoint.Main, janela =>
@@ -244,7 +244,7 @@ namespace Tests.FPDeson
 				Assert.Equal(new[] { "1 Empresa Exemplo Ltda" }, Filiais(janela));
 			});
 			XElement obra = XDocument.Load(Path.Combine(dados, "0001", "obrasNaoDesoneradas.xml")).Root.Elements().Single();
-			Assert.Equal(new[] { "1", "02/2024", "06/2024", "6" }, new[] { "idFilial", "inicioVigencia", "terminoVigencia", "centrosCusto" }.Select(a => obra.Attribute(a).Value));
+			Assert.Equal(new[] { "1", "02/2024", "06/2024", "7" }, new[] { "idFilial", "inicioVigencia", "terminoVigencia", "centrosCusto" }.Select(a => obra.Attribute(a).Value));
 			Apoio.Programa(global::FPDeson.EntryPoint.Main, janela =>
 			{
 				Apoio.AbreEmpresa(janela);

@@ -111,7 +111,7 @@ namespace Tests.FPGrdCon
 			});
 			XElement grade = XDocument.Load(Path.Combine(dados, "0001", "gradesContabeis.xml")).Root.Elements().Single();
 			Assert.Equal("7", (string)grade.Attribute("codigo"));
-			Assert.Equal(2, grade.Elements("lancamento").Count());
+			Assert.Equal(3, grade.Elements("lancamento").Count());
 		}
 
 		/// <summary>Job e: Filtro opens the control's filter form and the list keeps the grids that match.</summary>

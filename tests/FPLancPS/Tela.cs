@@ -14,17 +14,14 @@ namespace Tests.FPLancPS
 	internal static class Tela
 	{
 		/// <summary>
-		/// A copy of data/ with what the sample company lacks for the entries (FPCalc and DFEvento pin the
-		/// counts of calculations and pay items): the pay item 5 "Plano de saúde" of the operator 3, and
-		/// calculated payrolls carrying it: 01/2025 paid 05/02/2025 (Ana 300, Bruno 250), Férias paid
+		/// A copy of data/ whose calculated payrolls, in place of the shipped ones, carry the pay item 5
+		/// "Plano de saúde" of the operator 3 in years the tests pin: 01/2025 paid 05/02/2025 (Ana 300, Bruno 250), Férias paid
 		/// 10/03/2025 (Ana 100), 07/2025 paid 05/08/2025 (Ana 300, Bruno 250, whose plan ended 30/06/2025)
 		/// and 12/2025 paid in 2026 (Ana 300). The company's customer code is 279 (Importar shows).
 		/// </summary>
 		public static string Dados()
 		{
-			string dados = Apoio.NovosDados();
-			Altera(dados, "eventos.xml", r => r.Add(XElement.Parse("<evento id=\"5\" codigo=\"70\" descricao=\"Plano de saúde\" tipo=\"Desconto\" />")));
-			Altera(dados, "terceiros.xml", r => r.Elements().Single(t => (string)t.Attribute("id") == "3").Add(XElement.Parse("<evento id=\"5\" />")));
+			string dados = Apoio.NovosDadosSemCalculos();
 			Altera(dados, "empresa.xml", r => r.Element("personalizacao").SetAttributeValue("codigoCliente", 279));
 			XElement folhas = new XElement("folhasFuncionario");
 			Altera(dados, "calculos.xml", r =>

@@ -11,10 +11,10 @@ namespace Tests.FPMultVinc
 	/// <summary>The steps on the multiple links' window: its start on the sample company, a withholding typed in a tab.</summary>
 	internal static class Tela
 	{
-		/// <summary>A copy of data/ with a second company, 0002, and its employee 1 (Rita Gomes).</summary>
+		/// <summary>A copy of data/ (November's payroll not calculated) with a second company, 0002, and its employee 1 (Rita Gomes).</summary>
 		public static string Dados()
 		{
-			string dados = Apoio.NovosDados();
+			string dados = Apoio.NovosDadosSemCalculos();
 			string pasta = Directory.CreateDirectory(Path.Combine(dados, "0002")).FullName;
 			File.WriteAllText(Path.Combine(pasta, "empresa.xml"), "<empresa codigo=\"0002\" nome=\"Empresa Coligada Ltda\" modulos=\"Folha\" />");
 			File.Copy(Path.Combine(dados, "0001", "usuarios.xml"), Path.Combine(pasta, "usuarios.xml"));

@@ -123,6 +123,10 @@ namespace Tests.FPTransf
 					ItemDePara item = ((global::FPTransf.DeParaForm)dialogo).ItensDepartamentoDePara.Single();
 					Assert.Equal(3u, item.IdOrigem);
 					item.IdDestino = 2;
+					// Her other records (escala, union, payment form, bank: the destination is a copy) keep their ids.
+					foreach (System.Reflection.PropertyInfo lista in typeof(global::FPTransf.DeParaForm).GetProperties().Where(p => p.Name.StartsWith("Itens") && p.Name != "ItensDepartamentoDePara"))
+						foreach (ItemDePara outro in (ItemDePara[])lista.GetValue(dialogo) ?? new ItemDePara[0])
+							outro.IdDestino = outro.IdOrigem;
 					mapeou = true;
 					Apoio.Clica(dialogo, "okButton");
 				});

@@ -47,7 +47,7 @@ namespace Tests.PNCalc
 		[Fact]
 		public void Comandos()
 		{
-			string dados = Apoio.NovosDados();
+			string dados = Apoio.NovosDadosSemCalculos();
 			Apoio.Programa(global::PNCalc.EntryPoint.Main, janela =>
 			{
 				Assert.False(Comando(janela, "apuracoesCommand").Update().Enabled);
@@ -87,7 +87,7 @@ namespace Tests.PNCalc
 		[Fact]
 		public void TrocaVisoes()
 		{
-			string dados = Apoio.NovosDados();
+			string dados = Apoio.NovosDadosSemCalculos();
 			Troca(dados, "usuarios.xml", "<permissao modulo=\"Ponto\" tipo=\"ApuracoesCalculos\" />", "");
 			Apoio.Programa(global::PNCalc.EntryPoint.Main, janela =>
 			{
@@ -108,7 +108,7 @@ namespace Tests.PNCalc
 		[Fact]
 		public void AbreEmDefinirComArgumento()
 		{
-			Apoio.NovosDados();
+			Apoio.NovosDadosSemCalculos();
 			string programa = new Uri(typeof(global::PNCalc.EntryPoint).Assembly.CodeBase).LocalPath;
 			ProcessStartInfo info = new ProcessStartInfo("mono", "\"" + programa + "\" -TDEF") { UseShellExecute = false };
 			info.EnvironmentVariables["RADAR_EMPRESA"] = "0001";
@@ -131,7 +131,7 @@ namespace Tests.PNCalc
 		[Fact]
 		public void DefineEExcluiCalculo()
 		{
-			string dados = Apoio.NovosDados();
+			string dados = Apoio.NovosDadosSemCalculos();
 			Apoio.Programa(global::PNCalc.EntryPoint.Main, janela =>
 			{
 				Apoio.AbreEmpresa(janela);
@@ -175,7 +175,7 @@ namespace Tests.PNCalc
 		[Fact]
 		public void ExcluiApuracao()
 		{
-			string dados = Apoio.NovosDados();
+			string dados = Apoio.NovosDadosSemCalculos();
 			Troca(dados, "calculos.xml", "folhaGerada=\"NaoGerada\"", "folhaGerada=\"Pagamento\"");
 			Troca(dados, "periodoMovimentacao.xml", "bloquearAte=\"12/2023\"", "bloquearAte=\"11/2026\"");
 			Apoio.Programa(global::PNCalc.EntryPoint.Main, janela =>
@@ -203,7 +203,7 @@ namespace Tests.PNCalc
 		[Fact]
 		public void ImportaAfd()
 		{
-			string dados = Apoio.NovosDados();
+			string dados = Apoio.NovosDadosSemCalculos();
 			string afd = Path.Combine(dados, "Ponto", "AFD00004000070001234.txt");
 			Apoio.Programa(global::PNCalc.EntryPoint.Main, janela =>
 			{
@@ -215,9 +215,8 @@ namespace Tests.PNCalc
 				Apoio.Campo<MenuItem>(janela, "definirCalculoMenuItem").PerformClick();
 				Assert.False(Comando(janela, "importarAFDCommand").Update().Enabled);
 			});
-			XElement[] marcacoes = Elementos(dados, "marcacoes.xml");
+			XElement[] marcacoes = Elementos(dados, "marcacoes.xml").Where(m => (string)m.Attribute("idRep") == "1").ToArray();
 			Assert.Equal(new[] { "1 08:00", "1 12:00", "1 13:00", "1 17:00", "2 08:05" }, marcacoes.Select(m => (string)m.Attribute("idFuncionario") + " " + (string)m.Attribute("hora")));
-			Assert.All(marcacoes, m => Assert.Equal("1", (string)m.Attribute("idRep")));
 		}
 
 		/// <summary>
@@ -228,7 +227,8 @@ namespace Tests.PNCalc
 		[Fact]
 		public void ImportaMarcacoesESaldos()
 		{
-			string dados = Apoio.NovosDados();
+			string dados = Apoio.NovosDadosSemCalculos();
+			int marcacoesDaAmostra = Elementos(dados, "marcacoes.xml").Length;
 			Apoio.Programa(global::PNCalc.EntryPoint.Main, janela =>
 			{
 				Apoio.AbreEmpresa(janela);
@@ -237,7 +237,7 @@ namespace Tests.PNCalc
 				Assert.Contains("Linha 4: O empregado 9 não está cadastrado.", resultado);
 				Assert.StartsWith("2 registro(s) importado(s), 0 com erro.", Apoio.ImportaExporta(janela, "importarBancoHorasMenuItem", Path.Combine(dados, "Ponto", "saldosBancoHoras.txt"), "importarButton"));
 			});
-			Assert.Equal(new[] { "1 2026-11-04 08:00", "2 2026-11-04 08:02" }, Elementos(dados, "marcacoes.xml")
+			Assert.Equal(new[] { "1 2026-11-04 08:00", "2 2026-11-04 08:02" }, Elementos(dados, "marcacoes.xml").Skip(marcacoesDaAmostra)
 				.Select(m => (string)m.Attribute("idFuncionario") + " " + ((DateTime)m.Attribute("data")).ToString("yyyy-MM-dd") + " " + (string)m.Attribute("hora")));
 			Assert.Equal(new[] { "1 12:30", "2 -03:15" }, Elementos(dados, "saldosBancoHoras.xml").Select(s => (string)s.Attribute("idFuncionario") + " " + (string)s.Attribute("saldo")));
 

@@ -69,12 +69,12 @@ namespace Tests.RadarRemotoService
 			File.WriteAllText(Path.Combine(dir, "values.xml"), "<values>" + valores + "</values>");
 		}
 
-		private void Inicia(bool comModuloDF = true)
+		private void Inicia(bool comModuloDF = true, string programa = null)
 		{
 			Chave(Path.Combine(pasta, "registro"), "", "Mensagens", Path.Combine(dados, "Remoto"), "Cadastros", Path.Combine(dados, "Remoto"));
 			if (comModuloDF)
 				Chave(Path.Combine(pasta, "registro"), "radar empresarial", "Path", Path.Combine(dados, "Remoto", "DF"));
-			ProcessStartInfo inicio = new ProcessStartInfo("mono", $"\"{Path.Combine(Apoio.Raiz, "bin", "RadarRemotoService.exe")}\" -console")
+			ProcessStartInfo inicio = new ProcessStartInfo("mono", $"\"{programa ?? Path.Combine(Apoio.Raiz, "bin", "RadarRemotoService.exe")}\" -console")
 			{
 				UseShellExecute = false,
 				RedirectStandardInput = true
@@ -82,6 +82,7 @@ namespace Tests.RadarRemotoService
 			inicio.EnvironmentVariables["MONO_REGISTRY_PATH"] = Path.Combine(pasta, "registro");
 			inicio.EnvironmentVariables["MONO_EVENTLOG_TYPE"] = "local:" + Path.Combine(pasta, "eventos");
 			inicio.EnvironmentVariables["MONO_IOMAP"] = "all";
+			inicio.EnvironmentVariables["MONO_PATH"] = Path.Combine(Apoio.Raiz, "bin");
 			servico = Process.Start(inicio);
 		}
 
@@ -127,6 +128,78 @@ namespace Tests.RadarRemotoService
 			string log = Log("não foi encontrado");
 			Assert.Contains("O caminho para configuração do módulo DF não foi encontrado. Módulo não configurado.", log);
 			Assert.Throws<RemotingException>(() => Remoto(porta).Busca(Empresa()));
+		}
+
+		[Fact]
+		public void ModuloDesconhecidoFicaNoLogEOsOutrosSaoPublicados()
+		{
+			Remoto("wk.radar.remoting.config", c => c.Replace("<modulo name=\"DF\"", "<modulo name=\"XX\" /><modulo name=\"DF\""));
+			Inicia();
+
+			Assert.Contains("O caminho para configuração do módulo XX não foi encontrado. Módulo não configurado.", Log("Classes publicadas"));
+			Assert.Equal(4, Remoto(porta).Busca(Empresa()).Length);
+		}
+
+		[Fact]
+		public void TipoQueNaoEhMarshalByRefFicaNoLogENaoEhPublicado()
+		{
+			Remoto(Path.Combine("DF", "wk.radar.remoting.exportedtypes.config"), c => c.Replace("Data.FuncionarioDataService", "Objetos.Funcionario"));
+			Inicia();
+
+			Assert.Contains("não é MarshalByRefObject", Log("MarshalByRefObject"));
+			// The part's code throws it on: the service does not start.
+			Assert.True(servico.WaitForExit(10000));
+			Assert.Throws<RemotingException>(() => Remoto(porta).Busca(Empresa()));
+		}
+
+		[Fact]
+		public void ComPastaCentralizadaSoODFEhPublicado()
+		{
+			// A copy of the program with its own .config (the framework found through MONO_PATH).
+			string programa = Path.Combine(pasta, "RadarRemotoService.exe");
+			Directory.CreateDirectory(pasta);
+			File.Copy(Path.Combine(Apoio.Raiz, "bin", "RadarRemotoService.exe"), programa);
+			File.WriteAllText(programa + ".config", "<configuration><appSettings><add key=\"centralizaPastaRadar\" value=\"true\" /></appSettings></configuration>");
+			int portaFP = PortaLivre();
+			Remoto("wk.radar.remoting.config", c => c.Replace("<modulo name=\"DF\"", "<modulo name=\"FP\" port=\"" + portaFP + "\" /><modulo name=\"DF\""));
+			Chave(Path.Combine(pasta, "registro"), "radar folha", "Path", Path.Combine(dados, "Remoto", "DF"));
+			Inicia(true, programa);
+
+			Log("Classes publicadas");
+			Assert.Equal(4, Remoto(porta).Busca(Empresa()).Length);
+			Assert.Throws<RemotingException>(() => Remoto(portaFP).Busca(Empresa()));
+		}
+
+		[Fact]
+		public void MudancaNaConfiguracaoPublicaDeNovo()
+		{
+			Inicia();
+			Log("Classes publicadas");
+			int outra = PortaLivre();
+
+			File.WriteAllText(Path.Combine(dados, "Remoto", "wk.radar.remoting.config"), File.ReadAllText(Path.Combine(dados, "Remoto", "wk.radar.remoting.config")).Replace("port=\"" + porta + "\"", "port=\"" + outra + "\""));
+
+			Assert.Contains("Arquivo de configuração remota alterado.", Log("alterado"));
+			for (int i = 0; i < 50 && Log("").Split(new[] { "Classes publicadas" }, StringSplitOptions.None).Length < 3; i++)
+				Thread.Sleep(100);
+			Assert.Equal(4, Remoto(outra).Busca(Empresa()).Length);
+			Assert.Throws<RemotingException>(() => Remoto(porta).Busca(Empresa()));
+		}
+
+		[Fact]
+		public void NoHorarioDosAvisosIniciaOFPService()
+		{
+			if (DateTime.Now.Second > 50)
+				Thread.Sleep((61 - DateTime.Now.Second) * 1000);
+			// The first tick of the minute timer comes a minute after the start.
+			Remoto("configAvisos.xml", c => c.Replace("07:00", DateTime.Now.AddMinutes(1).ToString("HH:mm")));
+			Chave(Path.Combine(pasta, "registro"), "radar folha", "Path", Path.Combine(Apoio.Raiz, "bin"));
+			Inicia();
+
+			string avisos = Path.Combine(dados, "0001", "avisosVencimento.xml");
+			for (int i = 0; i < 100 && !File.Exists(avisos); i++)
+				Thread.Sleep(1000);
+			Assert.True(File.Exists(avisos));
 		}
 	}
 }

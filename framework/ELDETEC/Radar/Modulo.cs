@@ -96,5 +96,8 @@ namespace ELDETEC.Radar
 		FolhaPonto = REP + 180, // the employee complements (FPFunc); the employees' payroll data answer to it
 		SERVICOS_EMPRESARIAIS, // the module of FPFunc's permission (FUNCIONARIO_MOVIMENTACAO)
 		ESCRITORIO, // the office programs that FPFunc starts (DFFunc)
+		Atestados, // the certificates and exams (FPAtestados)
+		Radar_Folha, // the payroll programs that start under the suite's payroll (FPCalcVT)
+		FolhaPontoEletronico = REP + 200, // the eSocial panel that FPSOC starts (FPPainel)
 	}
 }

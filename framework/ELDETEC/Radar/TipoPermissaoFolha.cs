@@ -135,6 +135,10 @@ namespace ELDETEC.Radar
 		PlanoSaude, // (Modulo.Calculo) the health plan entries of the employees for the DIRF (FPLancPS)
 		ConferenciaIndividual, // (Modulo.FP) see the employees' pay sheets (FPConInd)
 		ConferenciaIndividualPodeAtualizarEstado, // (Modulo.FP) change them (either one opens the window)
-		REAJUSTE_SALARIAL // the salaries of the employee complements (FPFunc)
+		REAJUSTE_SALARIAL, // the salaries of the employee complements (FPFunc)
+		MarcacaoExames, // (Modulo.FolhaPagamento) the register of exams and certificates (FPAtestados): add, change
+		MarcacaoAtestados, // (Modulo.FolhaPagamento) either one opens the window
+		fpPermissaoAcessoES, // (Modulo.FOLHAPAG) the payroll's value composition (FPCompVal)
+		ValeTransporte // (Modulo.Folha) the transport voucher calculations (FPCalcVT)
 	}
 }

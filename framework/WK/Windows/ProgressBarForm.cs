@@ -15,6 +15,8 @@ namespace WK.Windows
 		private readonly Label mensagemLabel = new Label { Dock = DockStyle.Top, Height = 36 };
 		private readonly RemoteEventHandler handler;
 		private bool emExecucao;
+		// The last progress the process reported that the user may stop: Abortar stops it.
+		private ProgressEventArgs progresso;
 
 		public ProgressBarForm()
 		{
@@ -43,6 +45,8 @@ namespace WK.Windows
 					abortarButton.Click += (s, e) =>
 					{
 						abortarButton.Enabled = false;
+						if (progresso != null)
+							progresso.Aborta();
 						if (Abortou != null)
 							Abortou(this, System.EventArgs.Empty);
 					};
@@ -73,6 +77,8 @@ namespace WK.Windows
 
 		private void OnRemoteEvent(object sender, RemoteEventArgs e)
 		{
+			if (e is ProgressEventArgs)
+				progresso = (ProgressEventArgs)e;
 			// The process reports from its own thread: the window, once shown, is changed on its own.
 			if (InvokeRequired)
 			{

@@ -6,8 +6,13 @@ namespace ELDETEC.Radar.Biz
 	/// <summary>
 	/// Consulta às filiais da empresa.
 	/// </summary>
-	public class FilialBiz : BaseBiz
+	public class FilialBiz : BaseBiz, WK.Helpers.IRepository<ushort, Filial>
 	{
+		/// <summary>Works on the company open at each call.</summary>
+		public FilialBiz()
+		{
+		}
+
 		public FilialBiz(AbreEmpresaResult empresa)
 			: base(empresa)
 		{

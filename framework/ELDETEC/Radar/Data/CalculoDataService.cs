@@ -24,6 +24,7 @@ namespace ELDETEC.Radar.Data
 				c.CompetenciaCalculo = LeCompetencia(node, "competenciaCalculo");
 				c.TipoFolha = XmlDeserializer.GetSafeEnumAttribute(node, "tipoFolha", TipoFolha.Nenhum);
 				c.TipoMotivoComplementar = XmlDeserializer.GetSafeEnumAttribute(node, "motivoComplementar", TipoMotivoComplementar.NaoInformado);
+				c.Sequencia = XmlDeserializer.GetSafeUshortAttribute(node, "sequencia");
 				c.InicioFolha = XmlDeserializer.GetSafeDateAttribute(node, "inicioFolha");
 				c.FinalFolha = XmlDeserializer.GetSafeDateAttribute(node, "finalFolha");
 				c.InicioPonto = XmlDeserializer.GetSafeDateAttribute(node, "inicioPonto");
@@ -65,6 +66,7 @@ namespace ELDETEC.Radar.Data
 				XmlSerializer.UpdateAttribute(node, "competenciaCalculo", c.CompetenciaCalculo.ToString());
 				XmlSerializer.UpdateAttribute(node, "tipoFolha", c.TipoFolha);
 				XmlSerializer.UpdateAttribute(node, "motivoComplementar", c.TipoMotivoComplementar);
+				if (c.Sequencia != 0) XmlSerializer.UpdateAttribute(node, "sequencia", c.Sequencia);
 				XmlSerializer.UpdateAttribute(node, "inicioFolha", c.InicioFolha);
 				XmlSerializer.UpdateAttribute(node, "finalFolha", c.FinalFolha);
 				XmlSerializer.UpdateAttribute(node, "inicioPonto", c.InicioPonto);

@@ -9,7 +9,7 @@ namespace ELDETEC.Radar.Data
 	/// The employees' pay sheets of the company's calculations in folhasFuncionario.xml: one
 	/// &lt;folha id idCalculo idFuncionario idCentroCusto totalProventos totalDescontos&gt; each, with
 	/// its pay items (&lt;evento idEvento referencia valor idCentroCusto alterado&gt;) and accumulators
-	/// (&lt;totalizador tipo base referencia valor&gt;).
+	/// (&lt;totalizador tipo base referencia valor acumulado&gt;); dataPagamentoFerias when given.
 	/// </summary>
 	public class FolhaFuncionarioDataService : RadarBaseDataService
 	{
@@ -24,7 +24,8 @@ namespace ELDETEC.Radar.Data
 					IdFuncionario = XmlDeserializer.GetSafeUintAttribute(node, "idFuncionario"),
 					IdCentroCusto = XmlDeserializer.GetSafeUshortAttribute(node, "idCentroCusto"),
 					TotalProventos = XmlDeserializer.GetSafeDecimalAttribute(node, "totalProventos", 0),
-					TotalDescontos = XmlDeserializer.GetSafeDecimalAttribute(node, "totalDescontos", 0)
+					TotalDescontos = XmlDeserializer.GetSafeDecimalAttribute(node, "totalDescontos", 0),
+					DataPagamentoFerias = XmlDeserializer.GetSafeDateTimeAttribute(node, "dataPagamentoFerias")
 				};
 				foreach (XmlNode filho in node.SelectNodes("evento"))
 					folha.AdicionaEventoCalculado(new EventoCalculado
@@ -40,7 +41,8 @@ namespace ELDETEC.Radar.Data
 					{
 						ValorBase = XmlDeserializer.GetSafeDecimalAttribute(filho, "base", 0),
 						Referencia = XmlDeserializer.GetSafeDecimalAttribute(filho, "referencia", 0),
-						ValorCalculado = XmlDeserializer.GetSafeDecimalAttribute(filho, "valor", 0)
+						ValorCalculado = XmlDeserializer.GetSafeDecimalAttribute(filho, "valor", 0),
+						ValorAcumulado = XmlDeserializer.GetSafeDecimalAttribute(filho, "acumulado", 0)
 					});
 				return folha;
 			}
@@ -53,6 +55,7 @@ namespace ELDETEC.Radar.Data
 				XmlSerializer.UpdateAttribute(node, "idCentroCusto", f.IdCentroCusto);
 				XmlSerializer.UpdateAttribute(node, "totalProventos", f.TotalProventos);
 				XmlSerializer.UpdateAttribute(node, "totalDescontos", f.TotalDescontos);
+				if (!WK.DateTimeHelper.EhDataZerada(f.DataPagamentoFerias)) XmlSerializer.UpdateAttribute(node, "dataPagamentoFerias", f.DataPagamentoFerias);
 				XmlSerializer.RemoveChildElements(node, "evento");
 				XmlSerializer.RemoveChildElements(node, "totalizador");
 				foreach (EventoCalculado evento in f.GetEventosCalculados())
@@ -71,6 +74,7 @@ namespace ELDETEC.Radar.Data
 					XmlSerializer.UpdateAttribute(filho, "base", totalizador.ValorBase);
 					XmlSerializer.UpdateAttribute(filho, "referencia", totalizador.Referencia);
 					XmlSerializer.UpdateAttribute(filho, "valor", totalizador.ValorCalculado);
+					if (totalizador.ValorAcumulado != 0) XmlSerializer.UpdateAttribute(filho, "acumulado", totalizador.ValorAcumulado);
 				}
 			}
 

@@ -18,7 +18,8 @@ namespace ELDETEC.Radar.Data
 				{
 					MemorizarFiltros = XmlDeserializer.GetSafeBoolAttribute(node, "memorizarFiltros"),
 					IdGrupoHistoricoFolhaPadrao = XmlDeserializer.GetSafeUshortAttribute(node, "idGrupoHistoricoFolhaPadrao"),
-					IdGrupoHistoricoPontoPadrao = XmlDeserializer.GetSafeUshortAttribute(node, "idGrupoHistoricoPontoPadrao")
+					IdGrupoHistoricoPontoPadrao = XmlDeserializer.GetSafeUshortAttribute(node, "idGrupoHistoricoPontoPadrao"),
+					VersaoSistemaEmpresarialNet = XmlDeserializer.GetSafeIntAttribute(node, "versaoSistemaEmpresarialNet")
 				};
 			}
 
@@ -27,6 +28,8 @@ namespace ELDETEC.Radar.Data
 				XmlSerializer.UpdateAttribute(node, "memorizarFiltros", propriedades.MemorizarFiltros);
 				XmlSerializer.UpdateAttribute(node, "idGrupoHistoricoFolhaPadrao", propriedades.IdGrupoHistoricoFolhaPadrao);
 				XmlSerializer.UpdateAttribute(node, "idGrupoHistoricoPontoPadrao", propriedades.IdGrupoHistoricoPontoPadrao);
+				if (propriedades.VersaoSistemaEmpresarialNet != 0)
+					XmlSerializer.UpdateAttribute(node, "versaoSistemaEmpresarialNet", propriedades.VersaoSistemaEmpresarialNet);
 			}
 		}
 

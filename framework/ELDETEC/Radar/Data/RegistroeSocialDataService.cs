@@ -9,7 +9,7 @@ namespace ELDETEC.Radar.Data
 	/// <summary>
 	/// Eventos do eSocial gerados para os registros da empresa, em registroseSocial.xml: um
 	/// &lt;registro id=".." tipo="S1030" idRegistro=".."&gt; com um &lt;evento idHistorico=".."
-	/// status=".." dataGeracao=".."/&gt; por evento.
+	/// status=".." dataGeracao=".." [idEvento nroRecibo idLote operacao]/&gt; por evento.
 	/// </summary>
 	public class RegistroeSocialDataService : RadarBaseDataService
 	{
@@ -29,7 +29,11 @@ namespace ELDETEC.Radar.Data
 					{
 						IdHistorico = XmlDeserializer.GetSafeUshortAttribute(e, "idHistorico"),
 						Status = XmlDeserializer.GetSafeEnumAttribute(e, "status", StatusRegistroeSocial.Pendente),
-						DataGeracao = XmlDeserializer.GetSafeDateTimeAttribute(e, "dataGeracao")
+						DataGeracao = XmlDeserializer.GetSafeDateTimeAttribute(e, "dataGeracao"),
+						IDEvento = XmlDeserializer.GetSafeAttribute(e, "idEvento", ""),
+						NroRecibo = XmlDeserializer.GetSafeAttribute(e, "nroRecibo", ""),
+						IdLote = XmlDeserializer.GetSafeUintAttribute(e, "idLote"),
+						OperacaoeSocial = XmlDeserializer.GetSafeEnumAttribute(e, "operacao", TipoOperacaoeSocial.Inclusao)
 					});
 				}
 				return registro;
@@ -47,6 +51,15 @@ namespace ELDETEC.Radar.Data
 					XmlSerializer.UpdateAttribute(e, "idHistorico", evento.IdHistorico);
 					XmlSerializer.UpdateAttribute(e, "status", evento.Status);
 					XmlSerializer.UpdateAttribute(e, "dataGeracao", evento.DataGeracao);
+					// The file, the receipt, the batch and the operation are written only when the event has them.
+					if (!string.IsNullOrEmpty(evento.IDEvento))
+						XmlSerializer.UpdateAttribute(e, "idEvento", evento.IDEvento);
+					if (!string.IsNullOrEmpty(evento.NroRecibo))
+						XmlSerializer.UpdateAttribute(e, "nroRecibo", evento.NroRecibo);
+					if (evento.IdLote != 0)
+						XmlSerializer.UpdateAttribute(e, "idLote", evento.IdLote);
+					if (evento.OperacaoeSocial != TipoOperacaoeSocial.Inclusao)
+						XmlSerializer.UpdateAttribute(e, "operacao", evento.OperacaoeSocial);
 				}
 			}
 

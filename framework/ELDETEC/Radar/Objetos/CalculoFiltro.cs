@@ -33,6 +33,9 @@ namespace ELDETEC.Radar.Objetos
 		/// <summary>Closed calculations too: CalculoDataService.Busca leaves them out otherwise.</summary>
 		public bool ConsiderarApurados { get; set; }
 
+		/// <summary>Only the calculations whose sheets were made so (null: any).</summary>
+		public TipoFolhaGerada? TipoFolhaGerada { get; set; }
+
 		/// <summary>Only the calculations in this situation (null: any).</summary>
 		public TipoSituacaoCalculo? TipoSituacaoCalculo { get; set; }
 
@@ -56,6 +59,8 @@ namespace ELDETEC.Radar.Objetos
 			if (Codigo != null && !Codigo.Equals(c.Codigo))
 				return false;
 			if (TipoSituacaoCalculo != null && c.TipoSituacaoCalculo != TipoSituacaoCalculo)
+				return false;
+			if (TipoFolhaGerada != null && c.TipoFolhaGerada != TipoFolhaGerada)
 				return false;
 			if (funcionarios.Count != 0 && !c.GetFuncionarios().Any(funcionarios.Contains))
 				return false;

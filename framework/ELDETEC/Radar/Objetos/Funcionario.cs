@@ -64,6 +64,12 @@ namespace ELDETEC.Radar.Objetos
 			return DataDemissao != DateTime.MinValue && DataDemissao.Date <= WK.DateTimeHelper.Today;
 		}
 
+		/// <summary>Dismissed on the date or before.</summary>
+		public bool EstaDemitido(DateTime data)
+		{
+			return DataDemissao != DateTime.MinValue && DataDemissao.Date <= data.Date;
+		}
+
 		public string Email { get; set; }
 
 		/// <summary>The driving licence; null: none.</summary>

@@ -55,6 +55,20 @@ namespace ELDETEC.Radar.Objetos
 			IdEscala = src.IdEscala;
 		}
 
+		/// <summary>Orders employees by their code.</summary>
+		public class CodigoComparer : System.Collections.Generic.IComparer<FuncionarioSimplificado>
+		{
+			public static CodigoComparer CreateInstance()
+			{
+				return new CodigoComparer();
+			}
+
+			public int Compare(FuncionarioSimplificado x, FuncionarioSimplificado y)
+			{
+				return x.Codigo.CompareTo(y.Codigo);
+			}
+		}
+
 		public uint Id { get; set; }
 
 		public uint Codigo { get; set; }

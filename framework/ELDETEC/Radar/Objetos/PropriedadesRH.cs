@@ -18,5 +18,8 @@ namespace ELDETEC.Radar.Objetos
 
 		/// <summary>The group of histories the time keeping offers first (0: none).</summary>
 		public ushort IdGrupoHistoricoPontoPadrao { get; set; }
+
+		/// <summary>The version of the HR system (Empresarial .Net) that the company's data is kept in.</summary>
+		public int VersaoSistemaEmpresarialNet { get; set; }
 	}
 }

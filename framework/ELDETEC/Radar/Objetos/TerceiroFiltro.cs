@@ -23,7 +23,7 @@ namespace ELDETEC.Radar.Objetos
 			if (((TipoTerceiro == TipoTerceiro.Fisico || TipoTerceiro == TipoTerceiro.PessoaFisica) && terceiro.TipoInscricao != TipoInscricao.CPF)
 				|| ((TipoTerceiro == TipoTerceiro.Juridico || TipoTerceiro == TipoTerceiro.TerceiroPJ) && terceiro.TipoInscricao != TipoInscricao.CNPJ))
 				return false;
-			if ((TipoDadosTerceiro == ELDETEC.Radar.Folha.Objetos.TipoDadosTerceiro.Transporte && !terceiro.Transporte)
+			if (((TipoDadosTerceiro == ELDETEC.Radar.Folha.Objetos.TipoDadosTerceiro.Transporte || TipoDadosTerceiro == ELDETEC.Radar.Folha.Objetos.TipoDadosTerceiro.OperadoraTransporteValeTransporte) && !terceiro.Transporte)
 				|| (TipoDadosTerceiro == ELDETEC.Radar.Folha.Objetos.TipoDadosTerceiro.Motorista && !terceiro.Motorista))
 				return false;
 			// The payments of outside third parties: only those whose characteristic the filter's

@@ -25,6 +25,11 @@ namespace ELDETEC.Radar.Objetos
 		[Description("INSS Férias Devidas Rescisão")] INSS_FeriasDevidas_Rescisao,
 		[Description("FGTS Férias Indenizadas")] FGTS_FeriasIndenizadas,
 		[Description("FGTS Férias Devolução")] FGTS_FeriasDevolucao,
-		[Description("FGTS Férias Devidas Rescisão")] FGTS_FeriasDevidas_Rescisao
+		[Description("FGTS Férias Devidas Rescisão")] FGTS_FeriasDevidas_Rescisao,
+		// The FGTS base split over more accumulators, and the 13th salary's INSS and IRRF (Composição de Valores).
+		[Description("FGTS 2")] FGTS2,
+		[Description("FGTS 3")] FGTS3,
+		[Description("INSS 13º Salário")] INSS13,
+		[Description("IRRF 13º Salário")] IRRF13
 	}
 }

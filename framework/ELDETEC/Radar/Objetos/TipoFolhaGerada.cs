@@ -18,6 +18,9 @@ namespace ELDETEC.Radar.Objetos
 		Pagamento = 4,
 		/// <summary>The sheet that only bases the 13th salary: no apuração of time keeping is made on it.</summary>
 		[Description("Embasamento do 13º Salário")]
-		FolhaEmbasamentoDecimoTerceiro = 5
+		FolhaEmbasamentoDecimoTerceiro = 5,
+		/// <summary>A calculation whose sheets are typed or imported (Composição de Valores), not calculated.</summary>
+		[Description("Composição de Valores")]
+		ComposicaoPorValor = 6
 	}
 }

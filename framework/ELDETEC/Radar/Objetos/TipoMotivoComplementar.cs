@@ -10,6 +10,9 @@ namespace ELDETEC.Radar.Objetos
 		[Description("Dissídio")]
 		Dissidio = 1,
 		[Description("Diferenças salariais")]
-		DiferencasSalariais = 2
+		DiferencasSalariais = 2,
+		/// <summary>A 13th salary of those admitted after the competência's 13th-salary calculation.</summary>
+		[Description("Nova admissão")]
+		NovaAdmissao = 3
 	}
 }

@@ -31,6 +31,12 @@ namespace ELDETEC.Radar.Windows
 			set { SetSelecionados(value == null ? new object[0] : new object[] { value }); }
 		}
 
+		/// <summary>The competência of the calculation shown (MinValue: none).</summary>
+		public WK.Competencia CompetenciaSelecionada
+		{
+			get { return CalculoSelecionado == null ? WK.Competencia.MinValue : CalculoSelecionado.Competencia; }
+		}
+
 		protected override IEnumerable<Calculo> Busca(AbreEmpresaResult empresa)
 		{
 			return new CalculoBiz(empresa).Busca(Filtro ?? new CalculoFiltro() { IncluirSimulado = true });

@@ -16,6 +16,20 @@ namespace ELDETEC.Radar.Windows
 			get { return "Cargos"; }
 		}
 
+		/// <summary>"0" stands for every cargo.</summary>
+		public bool ZeroComoTodos { get; set; }
+
+		protected override bool ZeroSignificaTodos
+		{
+			get { return ZeroComoTodos; }
+		}
+
+		/// <summary>The cargos of the open company.</summary>
+		public CargoBiz CargoBiz
+		{
+			get { return new CargoBiz(RadarInstance.EmpresaAtual); }
+		}
+
 		protected override IEnumerable<Cargo> Busca(AbreEmpresaResult empresa)
 		{
 			return new CargoBiz(empresa).Busca().OrderBy(r => r.Id).ToArray();

@@ -7,15 +7,11 @@ namespace ELDETEC.Radar.Windows
 {
 	/// <summary>
 	/// Code box of several departments of the open company (codes separated by commas); F4 lists
-	/// them. The ids (Get/SetIdsSelecionados) are the departments' Id.
+	/// them. The ids (Get/SetIdsSelecionados) are the departments' Id; the filters read the choice
+	/// as ItensSelecionados.
 	/// </summary>
-	public class DepartamentoTextBoxSelecaoMultipla : RegistroEmpresaTextBox<Departamento>
+	public class DepartamentoTextBoxSelecaoMultipla : TextBoxSelecaoMultipla<Departamento>
 	{
-		public DepartamentoTextBoxSelecaoMultipla()
-		{
-			SelecaoMultipla = true;
-		}
-
 		/// <summary>"0" in the box stands for every department.</summary>
 		public bool ZeroComoTodos { get; set; }
 

@@ -29,6 +29,9 @@ namespace ELDETEC.Radar.Windows
 		/// <summary>The company's table of pay items the box lists (a company keeps one, id 1).</summary>
 		public int IdTabelaEventos { get; set; }
 
+		/// <summary>The competência of the tables: only the items active in it are listed (null: every one).</summary>
+		public WK.Competencia Competencia { get; set; }
+
 		/// <summary>The box lists the system table's items besides the company's.</summary>
 		public bool EventosSistema { get; set; }
 
@@ -59,7 +62,14 @@ namespace ELDETEC.Radar.Windows
 		protected override IEnumerable<EventoSistema> Busca(AbreEmpresaResult empresa)
 		{
 			return new EventoBiz(empresa).Busca(new EventoFiltro { IncluirEventosSistema = EventosSistema })
-				.Where(e => tiposEvento.Length == 0 || !(e is Evento) || tiposEvento.Contains(((Evento)e).Tipo)).ToArray();
+				.Where(e => tiposEvento.Length == 0 || !(e is Evento) || tiposEvento.Contains(((Evento)e).Tipo))
+				.Where(e => Competencia == null || Competencia == WK.Competencia.MinValue || !(e is Evento) || Ativo((Evento)e, Competencia.DataFinal)).ToArray();
+		}
+
+		private static bool Ativo(Evento evento, System.DateTime data)
+		{
+			Evento.HistoricoEvento historico = evento.GetHistoricoData(data);
+			return historico == null || historico.Ativar;
 		}
 
 		protected override string GetCodigo(object registro)

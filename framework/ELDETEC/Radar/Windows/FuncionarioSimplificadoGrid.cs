@@ -1,3 +1,7 @@
+using System.Collections;
+using System.Windows.Forms;
+using ELDETEC.Radar.Biz;
+using ELDETEC.Radar.Objetos;
 using WK.Windows.Forms;
 
 namespace ELDETEC.Radar.Windows
@@ -28,6 +32,8 @@ namespace ELDETEC.Radar.Windows
 		private readonly WKGridColumn nascimento = new WKGridColumn { Text = "Nascimento", MappingName = "DataNascimento", DefaultWidth = 80, DefaultVisible = false };
 		private readonly WKGridColumn ficha = new WKGridColumn { Text = "Ficha", MappingName = "NumeroFicha", DefaultWidth = 50, DefaultVisible = false };
 		private readonly WKGridColumn pis = new WKGridColumn { Text = "PIS/PASEP", MappingName = "PisPasep", DefaultWidth = 90, DefaultVisible = false };
+		private readonly WKGridColumn cpf = new WKGridColumn { Text = "CPF", MappingName = "CPF", DefaultWidth = 90, DefaultVisible = false };
+		private readonly WKGridColumn sindicato = new WKGridColumn { Text = "Sindicato", MappingName = "IdSindicato", DefaultWidth = 60, DefaultVisible = false };
 
 		public FuncionarioSimplificadoGrid()
 		{
@@ -35,7 +41,7 @@ namespace ELDETEC.Radar.Windows
 			{
 				new WKGridColumn { Text = "Código", MappingName = "Codigo", DefaultWidth = 60 },
 				new WKGridColumn { Text = "Nome", MappingName = "Nome", DefaultWidth = 200 },
-				admissao, demissao, filial, departamento, cargo, escala, centroCusto, nascimento, ficha, pis
+				admissao, demissao, filial, departamento, cargo, escala, centroCusto, nascimento, ficha, pis, cpf, sindicato
 			});
 		}
 
@@ -101,6 +107,66 @@ namespace ELDETEC.Radar.Windows
 		{
 			get { return pis.DefaultVisible; }
 			set { pis.DefaultVisible = value; }
+		}
+
+		public bool ExibirCPFFuncionario
+		{
+			get { return cpf.DefaultVisible; }
+			set { cpf.DefaultVisible = value; }
+		}
+
+		/// <summary>The union (its id).</summary>
+		public bool ExibirSindicatoFuncionario
+		{
+			get { return sindicato.DefaultVisible; }
+			set { sindicato.DefaultVisible = value; }
+		}
+
+		/// <summary>
+		/// The editor edits the whole employee (Funcionario, read from the register) for the row
+		/// chosen, not the row's FuncionarioSimplificado.
+		/// </summary>
+		public bool EditarFuncionarioCompleto { get; set; }
+
+		/// <summary>The list's pop-up menu offers the reports' view (Exibicao Relatorios).</summary>
+		public bool MostraOpcaoRelatorios { get; set; }
+
+		protected override object GetRegistroParaEdicao(object registro)
+		{
+			FuncionarioSimplificado simplificado = registro as FuncionarioSimplificado;
+			if (!EditarFuncionarioCompleto || simplificado == null || RadarInstance.EmpresaAtual == null)
+				return registro;
+			Funcionario funcionario = new FuncionarioBiz(RadarInstance.EmpresaAtual).Le(simplificado.Id);
+			return funcionario ?? registro;
+		}
+
+		/// <summary>The row of the employee that the editor opened (by its id, when it edits the whole employee).</summary>
+		protected override int GetIndiceRegistro(IList list, object obj)
+		{
+			Funcionario funcionario = obj as Funcionario;
+			if (funcionario != null)
+			{
+				for (int i = 0; i < list.Count; i++)
+				{
+					FuncionarioSimplificado item = list[i] as FuncionarioSimplificado;
+					if (item != null && item.Id == funcionario.Id)
+						return i;
+				}
+			}
+			return base.GetIndiceRegistro(list, obj);
+		}
+
+		protected override void OnContextMenu(ContextMenu menu)
+		{
+			base.OnContextMenu(menu);
+			if (!MostraOpcaoRelatorios)
+				return;
+			MenuItem relatorios = new MenuItem("&Relatórios") { Checked = Exibicao == TipoExibicao.Relatorios };
+			relatorios.Click += delegate
+			{
+				Exibicao = Exibicao == TipoExibicao.Relatorios ? TipoExibicao.Dados : TipoExibicao.Relatorios;
+			};
+			menu.MenuItems.Add(relatorios);
 		}
 	}
 }

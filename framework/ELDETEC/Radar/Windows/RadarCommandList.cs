@@ -130,6 +130,11 @@ namespace ELDETEC.Radar.Windows
 				vinculos.Remove(componente);
 				return;
 			}
+			// EmptyCommand only puts an item under the list's control: one bound to a command of
+			// the module already (FPFunc's Importar and Exportar) keeps it.
+			Command atual;
+			if (comando == EmptyCommand && vinculos.TryGetValue(componente, out atual) && atual != null)
+				return;
 			vinculos[componente] = comando;
 			if (ligados.Add(componente))
 				Liga(componente);
@@ -263,6 +268,8 @@ namespace ELDETEC.Radar.Windows
 				{
 					if (botao.Enabled != estado.Enabled)
 						botao.Enabled = estado.Enabled;
+					if (vinculo.Value.TemAtualizacao && botao.Pushed != estado.Checked)
+						botao.Pushed = estado.Checked;
 					continue;
 				}
 				Label rotulo = vinculo.Key as Label;

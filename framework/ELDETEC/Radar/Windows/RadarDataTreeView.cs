@@ -31,6 +31,24 @@ namespace ELDETEC.Radar.Windows
 		/// <summary>The months hold a node per day (true unless set otherwise).</summary>
 		public bool MostrarData { get; set; } = true;
 
+		/// <summary>The year of the node selected when it is a year's (0 otherwise).</summary>
+		public int AnoSelecionado
+		{
+			get { return SelectedNode != null && SelectedNode.Tag is int ? (int)SelectedNode.Tag : 0; }
+		}
+
+		/// <summary>The month of the node selected when it is a month's (MesAno.MinValue otherwise).</summary>
+		public MesAno MesAnoSelecionado
+		{
+			get { return SelectedNode != null && SelectedNode.Tag is MesAno ? (MesAno)SelectedNode.Tag : MesAno.MinValue; }
+		}
+
+		/// <summary>The day of the node selected when it is a day's (DateTime.MinValue otherwise).</summary>
+		public DateTime DataSelecionada
+		{
+			get { return SelectedNode != null && SelectedNode.Tag is DateTime ? (DateTime)SelectedNode.Tag : DateTime.MinValue; }
+		}
+
 		public string RootName
 		{
 			get { return rootName; }

@@ -18,6 +18,13 @@ namespace ELDETEC.Radar.Windows
 			RegistrosExcluidos += OnRegistrosExcluidosStatus;
 		}
 
+		/// <summary>An editor of the records of the type given (one editor class for several types).</summary>
+		protected RadarRegistroEditor(Type registroType)
+			: this()
+		{
+			RegistroType = registroType;
+		}
+
 		public RadarStatusBar StatusBar
 		{
 			get { return statusBar; }

@@ -171,6 +171,12 @@ namespace ELDETEC.Radar.Windows
 			Selecionados = new uint[0];
 		}
 
+		/// <summary>Undoes the choice of the office's companies (MultiEmpresa).</summary>
+		public void LimpaEmpresasSelecionadas()
+		{
+			MultiEmpresa = false;
+		}
+
 		private IEnumerable<Funcionario> Listados()
 		{
 			return (Funcionarios ?? new FuncionarioBiz(RadarInstance.EmpresaAtual).Busca())

@@ -3,7 +3,8 @@ namespace ELDETEC.Radar.eSocial
 	/// <summary>
 	/// O leiaute do evento do eSocial que um registro envia (S1030: tabela de cargos; S2200 e
 	/// S2206: admissão e alteração do contrato; S2245: treinamentos e capacitações; S2501: contribuições
-	/// decorrentes de processo trabalhista).
+	/// decorrentes de processo trabalhista; S2210, S2220 e S2240: comunicação de acidente de trabalho,
+	/// monitoramento da saúde do trabalhador e condições ambientais do trabalho, que vêm do SOC).
 	/// </summary>
 	public enum TipoRegistroeSocial
 	{
@@ -12,6 +13,9 @@ namespace ELDETEC.Radar.eSocial
 		eSocial_S2206,
 		eSocial_S2245,
 		S2501_InformacoesContrProcessoTrab,
-		eSocial_S2250
+		eSocial_S2250,
+		eSocial_S2210,
+		eSocial_S2220,
+		eSocial_S2240
 	}
 }

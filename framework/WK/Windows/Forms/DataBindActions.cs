@@ -59,7 +59,7 @@ namespace WK.Windows.Forms
 		SomenteLeituraAlteracao = 32,
 		/// <summary>The control shows the property but Recupera does not copy it back.</summary>
 		NaoRecupera = 64,
-		/// <summary>Not bound: the binder leaves the control alone.</summary>
+		/// <summary>No special action: the control is bound by its BindProperty alone (one without is left alone).</summary>
 		None = 0,
 		/// <summary>No special action: the control is bound by its BindProperty alone (same as DataSource).</summary>
 		Nenhum = DataSource,
@@ -119,6 +119,12 @@ namespace WK.Windows.Forms
 		// FPMultVinc's designer: shown and given back (same as DataSource).
 		Monta = DataSource,
 		// PNCalc's designer: the control is also validated (same as FormValidate).
-		Validator = FormValidate
+		Validator = FormValidate,
+		// FPSOC's designer: shown and given back (same as DataSource).
+		Ambas = DataSource,
+		/// <summary>FPFunc's designer: the record's value is shown (the code boxes) but never given back by Recupera.</summary>
+		NAO_BINDAVEL = DataSource | NaoRecupera,
+		/// <summary>FPFunc's designer: shown in its format, read-only, never given back by Recupera.</summary>
+		FORMATAR_SOMENTE_LEITURA = DataSource | SomenteLeitura | NaoRecupera
 	}
 }

@@ -47,6 +47,8 @@ namespace WK.Windows.Forms
 		// FPAviso's designer (a member named so hides Enum.ToString in DataBindFormat.ToString).
 		ToString = Default,
 		// FPMultVinc's designer: the value's own text (last, so that Default still prints as before).
-		Numero = Default
+		Numero = Default,
+		// FPCompVal's designer (last, so that Default still prints as before).
+		Ninguno = Default
 	}
 }

@@ -70,7 +70,8 @@ namespace WK.Windows.Forms
 			foreach (Control control in ordem)
 			{
 				Ligacao ligacao = ligacoes[control];
-				if ((ligacao.Acoes & DataBindActions.DataSource) != 0 && !string.IsNullOrWhiteSpace(ligacao.Propriedade))
+				// None is the designer's "no special action": the BindProperty alone binds the control.
+				if ((ligacao.Acoes == DataBindActions.None || (ligacao.Acoes & DataBindActions.DataSource) != 0) && !string.IsNullOrWhiteSpace(ligacao.Propriedade))
 				{
 					yield return new KeyValuePair<Control, Ligacao>(control, ligacao);
 				}

@@ -62,7 +62,7 @@ namespace WK.Windows.Forms
 		private Type registroType;
 
 		/// <summary>The type of the records, as an editor sets it in its constructor (else TipoRegistro's attribute).</summary>
-		protected Type RegistroType
+		public Type RegistroType
 		{
 			get { return TipoRegistro; }
 			set { registroType = value; }

@@ -45,6 +45,13 @@ namespace WK.Windows.Forms
 			set { dataSource = value; }
 		}
 
+		/// <summary>Several rows may be selected at once.</summary>
+		public bool MultipleSelection
+		{
+			get { return gridControl.MultiSelect; }
+			set { gridControl.MultiSelect = value; }
+		}
+
 		/// <summary>Whether a click on a column's heading sorts the rows by it.</summary>
 		[DefaultValue(true)]
 		public bool CanSort { get; set; } = true;
@@ -85,6 +92,12 @@ namespace WK.Windows.Forms
 		public T GetSelectedItem<T>() where T : class
 		{
 			return gridControl.ItensSelecionados().OfType<T>().FirstOrDefault();
+		}
+
+		/// <summary>The records of the rows selected, in their order.</summary>
+		public IList<T> GetSelectedItems<T>() where T : class
+		{
+			return gridControl.ItensSelecionados().OfType<T>().ToList();
 		}
 
 		/// <summary>The records of the list: the list itself when it is one of T (a row put in it changes the list).</summary>

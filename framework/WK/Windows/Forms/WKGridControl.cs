@@ -289,12 +289,26 @@ namespace WK.Windows.Forms
 		/// </summary>
 		protected override void OnHandleCreated(EventArgs e)
 		{
+			MantemSelecao(() => base.OnHandleCreated(e));
+		}
+
+		/// <summary>
+		/// Nor is the empty selection that Mono's grid makes when its window's binding context reaches
+		/// it, as the window is created.
+		/// </summary>
+		protected override void OnBindingContextChanged(EventArgs e)
+		{
+			MantemSelecao(() => base.OnBindingContextChanged(e));
+		}
+
+		private void MantemSelecao(Action acao)
+		{
 			List<object> selecionados = ItensSelecionados();
 			bool anterior = carregando;
 			carregando = true;
 			try
 			{
-				base.OnHandleCreated(e);
+				acao();
 				Seleciona(selecionados);
 			}
 			finally

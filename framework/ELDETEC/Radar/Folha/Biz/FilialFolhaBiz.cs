@@ -12,6 +12,11 @@ namespace ELDETEC.Radar.Folha.Biz
 	/// <summary>The company's branches seen by the payroll.</summary>
 	public class FilialFolhaBiz : FilialBiz
 	{
+		/// <summary>Works on the company open at each call.</summary>
+		public FilialFolhaBiz()
+		{
+		}
+
 		public FilialFolhaBiz(AbreEmpresaResult empresa)
 			: base(empresa)
 		{

@@ -12,6 +12,11 @@ namespace ELDETEC.Radar.Folha.Biz
 	/// <summary>The employees' pay sheets of the company's calculations.</summary>
 	public class FolhaFuncionarioBiz : BaseBiz, IDisposable
 	{
+		/// <summary>Works on the company open at each call.</summary>
+		public FolhaFuncionarioBiz()
+		{
+		}
+
 		public FolhaFuncionarioBiz(AbreEmpresaResult empresa)
 			: base(empresa)
 		{
@@ -70,7 +75,9 @@ namespace ELDETEC.Radar.Folha.Biz
 				BaseIRRF = Base(folha, TipoAcumulador.IRRF),
 				AcumuladoFGTS = Base(folha, TipoAcumulador.FGTS1),
 				ValorFGTS = folha.GetTotalizador(TipoAcumulador.FGTS1) == null ? 0 : folha.GetTotalizador(TipoAcumulador.FGTS1).ValorCalculado,
-				BaseINSS_FeriasDevolucao = Base(folha, TipoAcumulador.BaseINSS_FeriasDevolucao)
+				BaseINSS_FeriasDevolucao = Base(folha, TipoAcumulador.BaseINSS_FeriasDevolucao),
+				AliquotaIRRF = folha.GetTotalizador(TipoAcumulador.IRRF) == null ? 0 : folha.GetTotalizador(TipoAcumulador.IRRF).Referencia,
+				AcumuladoINSS = folha.GetTotalizador(TipoAcumulador.INSS) == null ? 0 : folha.GetTotalizador(TipoAcumulador.INSS).ValorAcumulado
 			};
 			if (porTipoFolha)
 			{
@@ -94,6 +101,54 @@ namespace ELDETEC.Radar.Folha.Biz
 				}
 			}
 			return total;
+		}
+
+		/// <summary>The totals of the sheet, the INSS base by the kind of its own calculation.</summary>
+		public TotalizadorFolha GetTotalizadorFolha(FolhaFuncionario folha, bool porTipoFolha)
+		{
+			return GetTotalizadorFolha(folha, porTipoFolha, folha.TipoFolha);
+		}
+
+		/// <summary>
+		/// Adds to the totals the bases of the accumulators: the INSS (and its 13th salary's), the
+		/// IRRF (the 13th salary's only in a 13th-salary sheet) and what the FGTS accumulators
+		/// (FGTS, FGTS 2 and 3) added; with porTipoFolha the INSS base also goes to the field of the
+		/// kind of sheet.
+		/// </summary>
+		public static void GetValoresTotalizadores(Totalizador[] totalizadores, TipoFolha tipoFolha, bool porTipoFolha, ref TotalizadorFolha total)
+		{
+			foreach (Totalizador totalizador in totalizadores)
+			{
+				switch (totalizador.TipoAcumulador)
+				{
+					case TipoAcumulador.INSS:
+					case TipoAcumulador.INSS13:
+						total.BaseINSS += totalizador.ValorBase;
+						total.AcumuladoINSS += totalizador.ValorAcumulado;
+						break;
+					case TipoAcumulador.IRRF:
+						total.BaseIRRF += totalizador.ValorBase;
+						total.AliquotaIRRF = totalizador.Referencia;
+						break;
+					case TipoAcumulador.IRRF13:
+						if (tipoFolha == TipoFolha.Decimo3)
+							total.BaseIRRF += totalizador.ValorBase;
+						break;
+					case TipoAcumulador.FGTS1:
+					case TipoAcumulador.FGTS2:
+					case TipoAcumulador.FGTS3:
+						total.AcumuladoFGTS += totalizador.ValorAcumulado;
+						total.ValorFGTS += totalizador.ValorCalculado;
+						break;
+				}
+			}
+			if (porTipoFolha)
+			{
+				if (tipoFolha == TipoFolha.Decimo3 || tipoFolha == TipoFolha.Adiantamento13Salario)
+					total.BaseINSS_13 = total.BaseINSS;
+				else if (tipoFolha == TipoFolha.Mensal)
+					total.BaseINSS_Mensal = total.BaseINSS;
+			}
 		}
 
 		private static decimal Base(FolhaFuncionario folha, TipoAcumulador tipo)

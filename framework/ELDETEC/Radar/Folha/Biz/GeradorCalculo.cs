@@ -151,7 +151,49 @@ namespace ELDETEC.Radar.Folha.Biz
 					itens.RemoveAll(e => e.IdEvento == alterado.IdEvento);
 					itens.Add(alterado);
 				}
+			Totaliza(contexto, funcionario, folha, itens);
+			return folha;
+		}
 
+		/// <summary>
+		/// Processes the sheets of a composition of values: their items stay as they were typed or
+		/// imported; the taxes (INSS, IRRF, FGTS), the totals and the accumulators are calculated
+		/// on them as in a calculation. The processed sheets take the place of those given.
+		/// </summary>
+		public void ProcessaComposicaoValores(ParametrosComposicaoValores parametros)
+		{
+			FolhaFuncionarioCollection folhas = parametros.FolhaFuncionarioCollection;
+			FolhaFuncionarioCollection processadas = new FolhaFuncionarioCollection { IdCalculo = parametros.Calculo.Id };
+			try
+			{
+				Contexto contexto = new Contexto(parametros.Empresa, parametros.Calculo);
+				for (int i = 0; i < folhas.Count; i++)
+				{
+					FolhaFuncionario folha = folhas[i];
+					Funcionario funcionario = FuncionarioDataService.Instance.Le(parametros.Empresa, folha.IdFuncionario);
+					if (funcionario == null)
+						throw new WKConsistenciaException(String.Format("Empregado {0} não encontrado.", folha.IdFuncionario));
+					Informa(parametros.Progresso, parametros.ProgressEventArgs, i + 1, folhas.Count, String.Format("Processando {0} - {1}", funcionario.Codigo, funcionario.Nome), false);
+					FolhaFuncionario processada = new FolhaFuncionario(folha);
+					processada.IdCalculo = parametros.Calculo.Id;
+					processada.LimpaTotalizadores();
+					List<EventoCalculado> itens = processada.GetEventosCalculados().ToList();
+					foreach (EventoCalculado item in itens)
+						processada.RemoveEventoCalculado(item);
+					Totaliza(contexto, funcionario, processada, itens);
+					processadas.Add(processada);
+				}
+			}
+			finally
+			{
+				Informa(parametros.Progresso, parametros.ProgressEventArgs, folhas.Count, folhas.Count, "Processamento concluído.", true);
+			}
+			parametros.FolhaFuncionarioCollection = processadas;
+		}
+
+		/// <summary>The taxes of the sheet's items, its items, totals and accumulators.</summary>
+		private static void Totaliza(Contexto contexto, Funcionario funcionario, FolhaFuncionario folha, List<EventoCalculado> itens)
+		{
 			decimal baseINSS = Base(contexto, itens, TipoAcumulador.IncidePrevidencia);
 			decimal inss = Tributo(contexto, itens, funcionario, "INSS", () => CalculaINSS(contexto.TabelaINSS, baseINSS), out decimal aliquotaINSS);
 			decimal baseIRRF = Math.Max(0m, Base(contexto, itens, TipoAcumulador.IncideIRRF) - inss - funcionario.DependentesIRRF * contexto.TabelaIRRF.DeducaoDependente);
@@ -165,10 +207,9 @@ namespace ELDETEC.Radar.Folha.Biz
 			folha.TotalDescontos = Soma(contexto, itens, TipoEvento.Desconto);
 			folha.AdicionaTotalizador(new Totalizador(TipoAcumulador.Provento) { ValorCalculado = folha.TotalProventos });
 			folha.AdicionaTotalizador(new Totalizador(TipoAcumulador.Desconto) { ValorCalculado = folha.TotalDescontos });
-			folha.AdicionaTotalizador(new Totalizador(TipoAcumulador.INSS) { ValorBase = baseINSS, Referencia = aliquotaINSS, ValorCalculado = inss });
-			folha.AdicionaTotalizador(new Totalizador(TipoAcumulador.IRRF) { ValorBase = baseIRRF, Referencia = aliquotaIRRF, ValorCalculado = irrf });
-			folha.AdicionaTotalizador(new Totalizador(TipoAcumulador.FGTS1) { ValorBase = baseFGTS, Referencia = aliquotaFGTS, ValorCalculado = fgts });
-			return folha;
+			folha.AdicionaTotalizador(new Totalizador(TipoAcumulador.INSS) { ValorBase = baseINSS, Referencia = aliquotaINSS, ValorCalculado = inss, ValorAcumulado = baseINSS });
+			folha.AdicionaTotalizador(new Totalizador(TipoAcumulador.IRRF) { ValorBase = baseIRRF, Referencia = aliquotaIRRF, ValorCalculado = irrf, ValorAcumulado = baseIRRF });
+			folha.AdicionaTotalizador(new Totalizador(TipoAcumulador.FGTS1) { ValorBase = baseFGTS, Referencia = aliquotaFGTS, ValorCalculado = fgts, ValorAcumulado = baseFGTS });
 		}
 
 		/// <summary>
@@ -342,14 +383,18 @@ namespace ELDETEC.Radar.Folha.Biz
 
 		private static void Informa(ParametrosCalculo parametros, int posicao, int total, string mensagem, bool finalizado)
 		{
-			if (parametros.Progresso == null)
+			Informa(parametros.Progresso, parametros.ProgressEventArgs, posicao, total, mensagem, finalizado);
+		}
+
+		private static void Informa(RemoteEventHandler handler, ProgressEventArgs progresso, int posicao, int total, string mensagem, bool finalizado)
+		{
+			if (handler == null)
 				return;
-			ProgressEventArgs progresso = parametros.ProgressEventArgs;
 			progresso.Posicao = posicao;
 			progresso.Total = total;
 			progresso.Mensagem = mensagem;
 			progresso.Finalizado = finalizado;
-			parametros.Progresso(null, progresso);
+			handler(null, progresso);
 		}
 
 		/// <summary>What every sheet of a calculation uses: the pay items that apply, their rules, the entries and the tables in force.</summary>

@@ -30,6 +30,12 @@ namespace ELDETEC.Radar.Folha.Biz
 			return LancamentoValeTransporteDataService.Instance.Busca(Empresa).OrderBy(l => l.IdFuncionario).ToArray();
 		}
 
+		/// <summary>The entries with a voucher in force in the filter's period.</summary>
+		public LancamentoValeTransporte[] Busca(LancamentoValeTransporteFiltro filtro)
+		{
+			return Busca().Where(l => l.GetValesTransporte().Any(filtro.Atende)).ToArray();
+		}
+
 		/// <summary>The entry of the employee, or null.</summary>
 		public LancamentoValeTransporte Existe(uint idFuncionario)
 		{

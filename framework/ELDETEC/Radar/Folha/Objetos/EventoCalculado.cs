@@ -8,7 +8,7 @@ namespace ELDETEC.Radar.Folha.Objetos
 	/// (Conferência Individual).
 	/// </summary>
 	[Serializable]
-	public class EventoCalculado
+	public class EventoCalculado : ICloneable
 	{
 		public ushort IdEvento { get; set; }
 
@@ -17,6 +17,15 @@ namespace ELDETEC.Radar.Folha.Objetos
 		public decimal ValorCalculado { get; set; }
 
 		public ushort IdCentroCusto { get; set; }
+
+		/// <summary>The company's table of pay items the item was taken from.</summary>
+		public int IdTabelaEventos { get; set; }
+
+		/// <summary>A copy with the same values (an item changed in a list is edited in one).</summary>
+		public object Clone()
+		{
+			return MemberwiseClone();
+		}
 
 		public bool Alterado { get; set; }
 	}

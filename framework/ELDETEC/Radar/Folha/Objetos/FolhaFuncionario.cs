@@ -30,8 +30,10 @@ namespace ELDETEC.Radar.Folha.Objetos
 			CompetenciaTabela = outra.CompetenciaTabela;
 			MesRemuneracao13 = outra.MesRemuneracao13;
 			DataPagamento = outra.DataPagamento;
+			CompetenciaCalculo = outra.CompetenciaCalculo;
+			DataPagamentoFerias = outra.DataPagamentoFerias;
 			eventosCalculados = outra.eventosCalculados.Select(e => new EventoCalculado { IdEvento = e.IdEvento, Referencia = e.Referencia, ValorCalculado = e.ValorCalculado, IdCentroCusto = e.IdCentroCusto, Alterado = e.Alterado }).ToList();
-			totalizadores = outra.totalizadores.Select(t => new Totalizador(t.TipoAcumulador) { ValorBase = t.ValorBase, Referencia = t.Referencia, ValorCalculado = t.ValorCalculado }).ToList();
+			totalizadores = outra.totalizadores.Select(t => new Totalizador(t.TipoAcumulador) { ValorBase = t.ValorBase, Referencia = t.Referencia, ValorCalculado = t.ValorCalculado, ValorAcumulado = t.ValorAcumulado }).ToList();
 		}
 
 		public uint Id { get; set; }
@@ -54,6 +56,12 @@ namespace ELDETEC.Radar.Folha.Objetos
 		/// <summary>For a 13th-salary sheet, the month whose pay is its base (0: the competência's own).</summary>
 		public byte MesRemuneracao13 { get; set; }
 
+		/// <summary>The competência the sheet's calculation was made in (filled as the sheets are read).</summary>
+		public WK.Competencia CompetenciaCalculo { get; set; } = WK.Competencia.MinValue;
+
+		/// <summary>The day the vacation paid in the sheet was paid (Composição de Valores).</summary>
+		public DateTime DataPagamentoFerias { get; set; }
+
 		public decimal TotalProventos { get; set; }
 
 		public decimal TotalDescontos { get; set; }
@@ -66,6 +74,12 @@ namespace ELDETEC.Radar.Folha.Objetos
 			get { return TotalProventos - TotalDescontos; }
 		}
 
+		/// <summary>The sheet's pay items themselves (an import adds to them).</summary>
+		public List<EventoCalculado> EventosCalculados
+		{
+			get { return eventosCalculados; }
+		}
+
 		public EventoCalculado[] GetEventosCalculados()
 		{
 			return eventosCalculados.ToArray();
@@ -74,6 +88,22 @@ namespace ELDETEC.Radar.Folha.Objetos
 		public void AdicionaEventoCalculado(EventoCalculado evento)
 		{
 			eventosCalculados.Add(evento);
+		}
+
+		/// <summary>Removes the item; a copy of it (an editor's) removes the first one with its values.</summary>
+		public void RemoveEventoCalculado(EventoCalculado evento)
+		{
+			if (!eventosCalculados.Remove(evento))
+			{
+				int indice = eventosCalculados.FindIndex(e => e.IdEvento == evento.IdEvento && e.Referencia == evento.Referencia && e.ValorCalculado == evento.ValorCalculado);
+				if (indice >= 0)
+					eventosCalculados.RemoveAt(indice);
+			}
+		}
+
+		public int QtdeEventosCalculados
+		{
+			get { return eventosCalculados.Count; }
 		}
 
 		public Totalizador[] GetTotalizadores()
@@ -85,6 +115,17 @@ namespace ELDETEC.Radar.Folha.Objetos
 		public Totalizador GetTotalizador(TipoAcumulador tipo)
 		{
 			return totalizadores.FirstOrDefault(t => t.TipoAcumulador == tipo);
+		}
+
+		public void LimpaTotalizadores()
+		{
+			totalizadores.Clear();
+		}
+
+		public void AdicionaTotalizador(Totalizador[] totalizadores)
+		{
+			foreach (Totalizador totalizador in totalizadores)
+				AdicionaTotalizador(totalizador);
 		}
 
 		/// <summary>Puts the accumulator in place of the one of the same kind.</summary>

@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.Linq;
 using ELDETEC.Radar.Objetos;
 using WK;
 
@@ -64,6 +65,23 @@ namespace ELDETEC.Radar.Folha.Objetos
 		public Dependente[] GetDependentes()
 		{
 			return Dependentes.ToArray();
+		}
+
+		/// <summary>
+		/// The dependants for the income tax on the date (within their limit, when they have one);
+		/// when none is marked so, the number the employee declares (dependentesIRRF, the one the
+		/// calculation deducts).
+		/// </summary>
+		public int GetQuantidadeDependentesIR(DateTime data)
+		{
+			int marcados = Dependentes.Count(d => d.DependenteIR && (DateTimeHelper.EhDataZerada(d.DataFimLimiteIR) || d.DataFimLimiteIR.Date >= data.Date));
+			return marcados == 0 && funcionario != null ? funcionario.DependentesIRRF : marcados;
+		}
+
+		/// <summary>The dependants for the family allowance that are not 14 years old yet.</summary>
+		public int QuantidadeDependentesSalarioFamilia
+		{
+			get { return Dependentes.Count(d => d.DependenteSalarioFamilia && d.DataDecimoQuartoAniversario > DateTimeHelper.Today); }
 		}
 
 		/// <summary>The dependant with the name (the case ignored), or null.</summary>

@@ -2,21 +2,23 @@ using System.ComponentModel;
 
 namespace ELDETEC.Radar.Folha.Objetos
 {
-	/// <summary>The kind of an occupational health certificate (ASO), by the eSocial codes.</summary>
+	/// <summary>The kind of an occupational health certificate (ASO) or exam; 0 is none chosen.</summary>
 	public enum TipoAtestadoExame
 	{
 		[Description("Admissional")]
-		Admissional = 0,
+		Admissional = 1,
 		[Description("Periódico")]
-		Periodico = 1,
+		Periodico = 2,
 		[Description("Retorno ao trabalho")]
-		Retorno = 2,
+		Retorno = 3,
 		[Description("Mudança de função")]
-		MudancaFuncao = 3,
+		MudancaFuncao = 4,
 		[Description("Monitoração pontual")]
-		ExameOcupacional = 4,
+		ExameOcupacional = 5,
 		[Description("Demissional")]
-		Demissional = 9,
+		Demissional = 6,
+		[Description("Atestado de comparecimento")]
+		AtestadoComparecimento = 7,
 
 		Admissao = Admissional,
 		Mudanca = MudancaFuncao,

@@ -10,6 +10,7 @@ namespace ELDETEC.Radar.Folha.Objetos
 		Nenhum = 0,
 		Transporte,
 		Motorista,
-		PagamentoEmpregado
+		PagamentoEmpregado,
+		OperadoraTransporteValeTransporte // the transport providers whose lines give the transport vouchers (FPCalcVT)
 	}
 }

@@ -26,5 +26,8 @@ namespace ELDETEC.Radar.Folha.Objetos
 		public decimal Referencia { get; set; }
 
 		public decimal ValorCalculado { get; set; }
+
+		/// <summary>What the items added to the accumulator, before a ceiling or a change of the base.</summary>
+		public decimal ValorAcumulado { get; set; }
 	}
 }

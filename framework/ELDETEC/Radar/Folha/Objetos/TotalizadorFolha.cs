@@ -3,6 +3,18 @@ namespace ELDETEC.Radar.Folha.Objetos
 	/// <summary>The totals of a pay sheet: its pay, the INSS, IRRF and FGTS bases and the FGTS due, the INSS base also by kind of sheet.</summary>
 	public class TotalizadorFolha
 	{
+		public TotalizadorFolha()
+		{
+		}
+
+		/// <summary>The totals of the sheet's pay (its bases come from its accumulators: FolhaFuncionarioBiz.GetValoresTotalizadores).</summary>
+		public TotalizadorFolha(FolhaFuncionario folha)
+		{
+			TotalProventos = folha.TotalProventos;
+			TotalDescontos = folha.TotalDescontos;
+			SalarioLiquido = folha.Liquido;
+		}
+
 		public decimal TotalProventos { get; set; }
 
 		public decimal TotalDescontos { get; set; }
@@ -22,6 +34,12 @@ namespace ELDETEC.Radar.Folha.Objetos
 		public decimal BaseINSS_FeriasDevolucao { get; set; }
 
 		public decimal BaseIRRF { get; set; }
+
+		/// <summary>The IRRF's rate.</summary>
+		public decimal AliquotaIRRF { get; set; }
+
+		/// <summary>What the items added to the INSS base, before its ceiling.</summary>
+		public decimal AcumuladoINSS { get; set; }
 
 		/// <summary>The FGTS base.</summary>
 		public decimal AcumuladoFGTS { get; set; }

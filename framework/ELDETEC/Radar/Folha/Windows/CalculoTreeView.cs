@@ -43,7 +43,10 @@ namespace ELDETEC.Radar.Folha.Windows
 
 		public bool MostrarCalculoRescisao { get; set; } = true;
 
-		/// <summary>The competência of the node chosen (of a calculation's node, its own), else MinValue.</summary>
+		/// <summary>Only the calculations whose sheets were made so (null: every one).</summary>
+		public TipoFolhaGerada? MostrarTipoFolhaGerada { get; set; }
+
+		/// <summary>The competência of the node chosen (of a calculation's node, its own), else MinValue; set, its node is chosen.</summary>
 		public Competencia CompetenciaSelecionada
 		{
 			get
@@ -52,6 +55,13 @@ namespace ELDETEC.Radar.Folha.Windows
 					if (node.Tag is Competencia)
 						return (Competencia)node.Tag;
 				return Competencia.MinValue;
+			}
+			set
+			{
+				foreach (TreeNode noAno in Nodes.Count == 0 ? new TreeNode[0] : Nodes[0].Nodes.Cast<TreeNode>().ToArray())
+					foreach (TreeNode noCompetencia in noAno.Nodes)
+						if (value != null && value.Equals(noCompetencia.Tag))
+							SelectedNode = noCompetencia;
 			}
 		}
 
@@ -62,7 +72,7 @@ namespace ELDETEC.Radar.Folha.Windows
 			TreeNode raiz = Nodes.Add("Cálculos");
 			if (RadarInstance.TemEmpresaAberta)
 			{
-				CalculoFiltro filtro = new CalculoFiltro { IncluirFerias = MostrarCalculoFerias, IncluirRescisao = MostrarCalculoRescisao };
+				CalculoFiltro filtro = new CalculoFiltro { IncluirFerias = MostrarCalculoFerias, IncluirRescisao = MostrarCalculoRescisao, TipoFolhaGerada = MostrarTipoFolhaGerada };
 				Calculo[] calculos = new CalculoBiz(RadarInstance.EmpresaAtual).Busca(filtro);
 				foreach (IGrouping<int, Calculo> ano in calculos.GroupBy(c => c.Competencia.Ano).OrderByDescending(g => g.Key))
 				{

@@ -27,6 +27,9 @@ namespace ELDETEC.Radar.Folha.Windows
 			}
 		}
 
+		/// <summary>The box of the provider whose lines are listed (null or empty: the lines of all).</summary>
+		public TerceiroTextBox TerceiroTextBox { get; set; }
+
 		protected internal override bool LigaPeloId
 		{
 			get { return true; }
@@ -39,7 +42,10 @@ namespace ELDETEC.Radar.Folha.Windows
 
 		protected override IEnumerable<LinhaTransporte> Busca(AbreEmpresaResult empresa)
 		{
-			return new LinhaTransporteBiz(empresa).Busca();
+			LinhaTransporte[] linhas = new LinhaTransporteBiz(empresa).Busca();
+			if (TerceiroTextBox == null || TerceiroTextBox.IdTerceiro == 0)
+				return linhas;
+			return System.Linq.Enumerable.Where(linhas, l => l.IdTerceiroTransporte == TerceiroTextBox.IdTerceiro);
 		}
 
 		protected override string GetCodigo(object registro)

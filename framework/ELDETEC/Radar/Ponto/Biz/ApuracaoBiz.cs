@@ -28,7 +28,8 @@ namespace ELDETEC.Radar.Ponto.Biz
 
 		/// <summary>
 		/// Stores the apuração of the calculation: the employees of apuracoes replace their stored
-		/// results, those of removidos lose theirs, the others stay.
+		/// results, those of removidos lose theirs, the others stay. The calculation keeps the
+		/// employees of its apuração (FuncionariosApuracao) as given.
 		/// </summary>
 		public void Grava(Calculo calculo, FuncionariosApuradosList apuracoes, uint[] removidos)
 		{
@@ -42,6 +43,13 @@ namespace ELDETEC.Radar.Ponto.Biz
 				gravada.Add(funcionario);
 			}
 			ApuracaoDataService.Grava(Empresa, gravada);
+			Calculo calculoGravado = CalculoDataService.Instance.Le(Empresa, calculo.Id);
+			if (calculoGravado != null && !calculoGravado.FuncionariosApuracao.SequenceEqual(calculo.FuncionariosApuracao))
+			{
+				calculoGravado.FuncionariosApuracao.Clear();
+				calculoGravado.FuncionariosApuracao.AddRange(calculo.FuncionariosApuracao);
+				CalculoDataService.Instance.Grava(Empresa, calculoGravado);
+			}
 		}
 
 		/// <summary>Removes the whole stored apuração of the calculation.</summary>
@@ -51,17 +59,13 @@ namespace ELDETEC.Radar.Ponto.Biz
 		}
 
 		/// <summary>
-		/// The apuração of the calculation's employees over the period of the parameters. The rules
-		/// of the time-keeping calculation are not in this program yet: the result carries the
-		/// exception that says so, and nothing is stored.
+		/// The apuração of the calculation's employees over the period of the parameters (see
+		/// GeradorApuracao); nothing is stored (Grava stores it). A failure is given in the result's
+		/// ApuracaoException.
 		/// </summary>
 		public ResultadoApuracao FazApuracao(AbreEmpresaResult empresa, ParametrosApuracao parametros)
 		{
-			return new ResultadoApuracao
-			{
-				FuncionariosApurados = new FuncionariosApuradosList { IdCalculo = parametros.Calculo.Id },
-				ApuracaoException = new WK.WKConsistenciaException("O cálculo da apuração de ponto ainda não está disponível.")
-			};
+			return new GeradorApuracao(empresa, parametros).Apura();
 		}
 
 		/// <summary>

@@ -14,12 +14,16 @@ namespace ELDETEC.Radar.Ponto.Biz
 				throw new ArgumentNullException("calculo");
 			Calculo = calculo;
 			RemoteEventHandler = remoteEventHandler;
+			ProgressEventArgs = new ProgressEventArgs { PodeAbortar = true };
 		}
 
 		public Calculo Calculo { get; private set; }
 
 		/// <summary>Where the apuração reports its progress.</summary>
 		public RemoteEventHandler RemoteEventHandler { get; private set; }
+
+		/// <summary>The progress the apuração reports; aborted (the progress window's Abortar), it stops.</summary>
+		public ProgressEventArgs ProgressEventArgs { get; private set; }
 
 		public DateTime InicioPeriodoApuracao { get; set; }
 

@@ -25,6 +25,12 @@ namespace ELDETEC.Radar.Ponto.Biz
 			PropriedadesRHDataService.Instance.Grava(Empresa, propriedades);
 		}
 
+		/// <summary>The company's customization as the time keeping reads it (its version, client code); null without one.</summary>
+		public static RadarPersonalizacaoBaseInfo LeInformacoesPersonalizacao(AbreEmpresaResult empresa)
+		{
+			return RadarInstalacao.LeInformacoesPersonalizacaoBase(Modulo.Ponto, empresa);
+		}
+
 		/// <summary>A copy of the time-keeping properties, to be edited and given to GravaPropriedadesPonto.</summary>
 		public PropriedadesPonto LePropriedadesPonto()
 		{

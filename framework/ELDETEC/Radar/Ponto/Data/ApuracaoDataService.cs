@@ -10,7 +10,8 @@ namespace ELDETEC.Radar.Ponto.Data
 	/// <summary>
 	/// The stored apurações in apuracoes.xml, one &lt;apuracao idCalculo&gt; per calculation: its
 	/// &lt;funcionario id&gt;, their &lt;dia data&gt; and, in each day, &lt;situacao idSituacao horas
-	/// idCustomExcedenteUtilizado/&gt;.
+	/// idCustomExcedenteUtilizado/&gt;; after the days, the movements of the employee's bank of hours
+	/// (&lt;movimentoBH data tipo horas saldo/&gt;).
 	/// </summary>
 	public class ApuracaoDataService : RadarBaseDataService
 	{
@@ -34,6 +35,14 @@ namespace ELDETEC.Radar.Ponto.Data
 							});
 						funcionario.DiasApurados.Add(dia);
 					}
+					foreach (XmlNode m in f.SelectNodes("movimentoBH"))
+						funcionario.MovimentosBancoDeHoras.Add(new MovimentoBancoDeHoras
+						{
+							Data = XmlDeserializer.GetSafeDateAttribute(m, "data"),
+							Tipo = XmlDeserializer.GetSafeEnumAttribute(m, "tipo", TipoMovimentoBH.Credito),
+							Horas = Horas(XmlDeserializer.GetSafeAttribute(m, "horas", "00:00")),
+							Saldo = Horas(XmlDeserializer.GetSafeAttribute(m, "saldo", "00:00"))
+						});
 					lista.Add(funcionario);
 				}
 				return lista;
@@ -61,7 +70,30 @@ namespace ELDETEC.Radar.Ponto.Data
 							XmlSerializer.UpdateAttribute(s, "idCustomExcedenteUtilizado", situacao.IdCustomExcedenteUtilizado ?? "");
 						}
 					}
+					foreach (MovimentoBancoDeHoras movimento in funcionario.MovimentosBancoDeHoras)
+					{
+						XmlNode m = XmlSerializer.CreateChildElement(f, "movimentoBH");
+						XmlSerializer.UpdateAttribute(m, "data", movimento.Data.Date);
+						XmlSerializer.UpdateAttribute(m, "tipo", movimento.Tipo);
+						XmlSerializer.UpdateAttribute(m, "horas", Texto(movimento.Horas));
+						XmlSerializer.UpdateAttribute(m, "saldo", Texto(movimento.Saldo));
+					}
 				}
+			}
+
+			// Hours of the bank as "HH:mm", "-HH:mm" when negative; more than a day stays in hours.
+			private static string Texto(TimeSpan horas)
+			{
+				TimeSpan valor = horas.Duration();
+				return string.Format("{0}{1:00}:{2:00}", horas < TimeSpan.Zero ? "-" : "", (int)valor.TotalHours, valor.Minutes);
+			}
+
+			private static TimeSpan Horas(string texto)
+			{
+				bool negativo = texto.StartsWith("-");
+				string[] partes = texto.TrimStart('-').Split(':');
+				TimeSpan valor = new TimeSpan(int.Parse(partes[0]), int.Parse(partes[1]), 0);
+				return negativo ? valor.Negate() : valor;
 			}
 
 			// An apuração is stored under the id of its calculation.

@@ -9,7 +9,7 @@ namespace ELDETEC.Radar.Ponto.Data
 {
 	/// <summary>
 	/// The employees' punches in marcacoes.xml: a &lt;marcacao id idFuncionario data hora ("HH:mm")
-	/// idRep nsr/&gt; each.
+	/// idRep nsr idHistorico/&gt; each (idHistorico only on a punch the apuração set aside).
 	/// </summary>
 	public class MarcacaoDataService : RadarBaseDataService
 	{
@@ -24,7 +24,8 @@ namespace ELDETEC.Radar.Ponto.Data
 					Data = XmlDeserializer.GetSafeDateAttribute(node, "data"),
 					Hora = TimeSpan.Parse(XmlDeserializer.GetSafeAttribute(node, "hora", "00:00")),
 					IdRep = XmlDeserializer.GetSafeUshortAttribute(node, "idRep"),
-					Nsr = XmlDeserializer.GetSafeUintAttribute(node, "nsr")
+					Nsr = XmlDeserializer.GetSafeUintAttribute(node, "nsr"),
+					IdHistorico = XmlDeserializer.GetSafeUshortAttribute(node, "idHistorico")
 				};
 			}
 
@@ -36,6 +37,10 @@ namespace ELDETEC.Radar.Ponto.Data
 				XmlSerializer.UpdateAttribute(node, "hora", marcacao.Hora.ToString(@"hh\:mm"));
 				XmlSerializer.UpdateAttribute(node, "idRep", marcacao.IdRep);
 				XmlSerializer.UpdateAttribute(node, "nsr", marcacao.Nsr);
+				if (marcacao.IdHistorico != 0)
+					XmlSerializer.UpdateAttribute(node, "idHistorico", marcacao.IdHistorico);
+				else
+					XmlSerializer.RemoveAttribute(node, "idHistorico");
 			}
 
 			protected override bool EhInclusao(Marcacao marcacao)

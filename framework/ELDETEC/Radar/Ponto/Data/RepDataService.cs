@@ -23,7 +23,8 @@ namespace ELDETEC.Radar.Ponto.Data
 					IdFilial = XmlDeserializer.GetSafeUshortAttribute(node, "idFilial"),
 					NumeroRep = XmlDeserializer.GetSafeAttribute(node, "numeroRep", ""),
 					TipoIntegracao = XmlDeserializer.GetSafeEnumAttribute(node, "tipoIntegracao", TipoIntegracaoRep.ArquivoAfd),
-					IpServidor = XmlDeserializer.GetSafeAttribute(node, "ipServidor", "")
+					IpServidor = XmlDeserializer.GetSafeAttribute(node, "ipServidor", ""),
+					Endereco = XmlDeserializer.GetSafeAttribute(node, "endereco", "")
 				};
 			}
 
@@ -36,6 +37,8 @@ namespace ELDETEC.Radar.Ponto.Data
 				XmlSerializer.UpdateAttribute(node, "numeroRep", rep.NumeroRep ?? "");
 				XmlSerializer.UpdateAttribute(node, "tipoIntegracao", rep.TipoIntegracao);
 				XmlSerializer.UpdateAttribute(node, "ipServidor", rep.IpServidor ?? "");
+				if (!string.IsNullOrEmpty(rep.Endereco))
+					XmlSerializer.UpdateAttribute(node, "endereco", rep.Endereco);
 			}
 
 			protected override bool EhInclusao(Rep rep)

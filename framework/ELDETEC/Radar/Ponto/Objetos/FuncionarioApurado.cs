@@ -8,11 +8,15 @@ namespace ELDETEC.Radar.Ponto.Objetos
 		public FuncionarioApurado()
 		{
 			DiasApurados = new List<DiaApurado>();
+			MovimentosBancoDeHoras = new List<MovimentoBancoDeHoras>();
 		}
 
 		public uint IdFuncionario { get; set; }
 
 		public List<DiaApurado> DiasApurados { get; private set; }
+
+		/// <summary>The movements of his bank of hours in the apuração, the last one his closing balance (SaldoFinal); none without a bank.</summary>
+		public List<MovimentoBancoDeHoras> MovimentosBancoDeHoras { get; private set; }
 
 		/// <summary>Whether the user changed his values on the checking screen.</summary>
 		public bool TemAlteracoes { get; set; }

@@ -49,6 +49,7 @@ namespace ELDETEC.Radar.Ponto.Objetos
 				FuncionarioApurado f = new FuncionarioApurado { IdFuncionario = funcionario.IdFuncionario, TemAlteracoes = funcionario.TemAlteracoes };
 				foreach (DiaApurado dia in funcionario.DiasApurados)
 					f.AdicionaDiaApurado(dia);
+				f.MovimentosBancoDeHoras.AddRange(funcionario.MovimentosBancoDeHoras);
 				copia.Add(f);
 			}
 			return copia;

@@ -21,5 +21,14 @@ namespace ELDETEC.Radar.Ponto.Objetos
 
 		/// <summary>Its NSR in the REP's AFD (0: none).</summary>
 		public uint Nsr { get; set; }
+
+		/// <summary>The history under which the apuração set the punch aside (0: none, the punch counts).</summary>
+		public ushort IdHistorico { get; set; }
+
+		/// <summary>Whether the apuração counts the punch (none set it aside).</summary>
+		public bool EhMarcacaoApuravel
+		{
+			get { return IdHistorico == 0; }
+		}
 	}
 }

@@ -4,7 +4,8 @@ namespace ELDETEC.Radar.Ponto.Objetos
 {
 	/// <summary>
 	/// The hours of a day that went to a situation. Overtime that a differentiated overtime rule
-	/// took records the rule in IdCustomExcedenteUtilizado as "&lt;x&gt;|&lt;id of the rule&gt;" (empty: none).
+	/// took records the rule in IdCustomExcedenteUtilizado as "&lt;number of the rule's interval&gt;|&lt;id of the rule&gt;"
+	/// (empty: none).
 	/// </summary>
 	public class SituacaoApurada
 	{

@@ -9,6 +9,12 @@ namespace ELDETEC.Radar.eSocial.Registros
 	[Serializable]
 	public class RegistroeSocial
 	{
+		/// <summary>Os leiautes cujos eventos vêm do SOC.</summary>
+		public static readonly TipoRegistroeSocial[] RegistrosImportacaoSOC =
+		{
+			TipoRegistroeSocial.eSocial_S2210, TipoRegistroeSocial.eSocial_S2220, TipoRegistroeSocial.eSocial_S2240
+		};
+
 		private readonly List<EventoeSocial> eventos = new List<EventoeSocial>();
 
 		public uint Id { get; set; }

@@ -62,6 +62,12 @@ namespace WK.Windows.Filtro.Enums
 
 		PRIMARIO = Nenhum,
 
-		SECUNDARIO = Like
+		SECUNDARIO = Like,
+
+		/// <summary>Same as Nenhum: the whole number given (FPAtestados' code and validity).</summary>
+		Inteiro = Nenhum,
+
+		/// <summary>Same as Like: the text contains the one given (FPAtestados' description and purpose).</summary>
+		String = Like
 	}
 }

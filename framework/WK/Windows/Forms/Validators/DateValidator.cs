@@ -22,7 +22,8 @@ namespace WK.Windows.Forms.Validators
 			if (!Enabled || controle == null || controle.Data == DateTime.MinValue)
 				return true;
 			DateTime outra = ControlToCompare != null ? ControlToCompare.Data : CompareDate;
-			if (TipoComparacao == TipoComparacao.MenorOuIgual ? outra <= controle.Data : controle.Data > outra)
+			if (TipoComparacao == TipoComparacao.Inferior ? outra == DateTime.MinValue || controle.Data < outra
+				: TipoComparacao == TipoComparacao.MenorOuIgual ? outra <= controle.Data : controle.Data > outra)
 				return true;
 			mensagem = ErrorMessage;
 			return false;

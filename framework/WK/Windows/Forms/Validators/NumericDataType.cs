@@ -20,6 +20,8 @@ namespace WK.Windows.Forms.Validators
 		/// <summary>A whole number from 0 (same as Unsigned; FPMultVinc's receipt number).</summary>
 		PositiveInteger = Unsigned,
 		/// <summary>A number with decimals (same as Decimal; FPMultVinc's values).</summary>
-		DecimalPositive = Decimal
+		DecimalPositive = Decimal,
+		/// <summary>A whole number (same as Integer; FPAtestados' months).</summary>
+		Inteiro = Integer
 	}
 }

@@ -28,6 +28,23 @@ namespace ELDETEC.Radar.Folha.Windows.FuncionarioUserControl
 			grid.SelectionMode = DataGridViewSelectionMode.FullRowSelect;
 			grid.Dock = DockStyle.Fill;
 			grid.DataError += (s, e) => e.ThrowException = false;
+			// A date not given (an additional with no end) shows empty, and an emptied cell is no date.
+			grid.CellFormatting += (s, e) =>
+			{
+				if (e.Value is DateTime && (DateTime)e.Value == DateTime.MinValue)
+				{
+					e.Value = string.Empty;
+					e.FormattingApplied = true;
+				}
+			};
+			grid.CellParsing += (s, e) =>
+			{
+				if (e.DesiredType == typeof(DateTime) && string.IsNullOrWhiteSpace(e.Value as string))
+				{
+					e.Value = DateTime.MinValue;
+					e.ParsingApplied = true;
+				}
+			};
 			incluirButton.Name = "incluirButton";
 			incluirButton.Text = "&Incluir";
 			incluirButton.Click += (s, e) => Inclui();

@@ -23,5 +23,8 @@ namespace ELDETEC.Radar.Ponto.Objetos.REPs
 		public TipoIntegracaoRep TipoIntegracao { get; set; }
 
 		public string IpServidor { get; set; } = string.Empty;
+
+		/// <summary>Where the REP answers on the network ("host:porta"; empty: none), for the automatic collection.</summary>
+		public string Endereco { get; set; } = string.Empty;
 	}
 }

@@ -1,3 +1,4 @@
+using System;
 using System.Linq;
 using ELDETEC.Radar.Biz;
 using ELDETEC.Radar.Ponto.Biz;
@@ -7,8 +8,11 @@ using WK.Importacao;
 namespace ELDETEC.Radar.Ponto.Windows.Importacao
 {
 	/// <summary>
-	/// Exports the stored balances of the bank of hours (layout SaldoBancoHorasExp) of the employees
-	/// of the filter (an ApuracaoFiltro; all when it names none); field 1 is the employee's code.
+	/// Exports balances of the bank of hours (layout SaldoBancoHorasExp, read back by
+	/// SaldoBancoHorasImp): with a filter (an ApuracaoFiltro) that names calculations, the closing
+	/// balance (SaldoFinal) of each employee in their stored apurações, on its day; otherwise the
+	/// stored opening balances. Only the filter's employees (all when it names none); field 1 is
+	/// the employee's code, field 3 the balance as "HH:mm" ("-HH:mm" when owed).
 	/// </summary>
 	public class ExportacaoSaldoBancoHoras : ExportacaoReflection
 	{
@@ -20,6 +24,18 @@ namespace ELDETEC.Radar.Ponto.Windows.Importacao
 		protected override object[] BuscaRegistros()
 		{
 			ApuracaoFiltro filtro = Filtro as ApuracaoFiltro;
+			if (filtro != null && filtro.Calculos.Count > 0)
+			{
+				using (ApuracaoBiz biz = new ApuracaoBiz(RadarInstance.EmpresaAtual))
+				{
+					return biz.Busca(filtro).SelectMany(l => l).Where(f => f.MovimentosBancoDeHoras.Count > 0).Select(f => new SaldoBancoHoras
+					{
+						IdFuncionario = f.IdFuncionario,
+						Data = f.MovimentosBancoDeHoras.Last().Data,
+						Saldo = f.MovimentosBancoDeHoras.Last().Saldo
+					}).Cast<object>().ToArray();
+				}
+			}
 			using (SaldoBancoHorasBiz biz = new SaldoBancoHorasBiz(RadarInstance.EmpresaAtual))
 			{
 				return biz.Busca().Where(s => filtro == null || filtro.Funcionarios.Count == 0 || filtro.Funcionarios.Contains(s.IdFuncionario)).Cast<object>().ToArray();
@@ -28,6 +44,11 @@ namespace ELDETEC.Radar.Ponto.Windows.Importacao
 
 		protected override object GetValorReflection(object objeto, CampoDisponivelReflection campo)
 		{
+			if (campo.Codigo == 3)
+			{
+				TimeSpan saldo = ((SaldoBancoHoras)objeto).Saldo;
+				return string.Format("{0}{1:00}:{2:00}", saldo < TimeSpan.Zero ? "-" : "", (int)saldo.Duration().TotalHours, saldo.Duration().Minutes);
+			}
 			if (campo.Codigo != 1)
 				return base.GetValorReflection(objeto, campo);
 			using (FuncionarioBiz biz = new FuncionarioBiz(RadarInstance.EmpresaAtual))

@@ -3,6 +3,7 @@ using System.Collections.Generic;
 using System.IO;
 using System.Linq;
 using System.Windows.Forms;
+using System.Xml.Linq;
 using ELDETEC.Radar;
 using ELDETEC.Radar.Folha.Objetos;
 using ELDETEC.Radar.Folha.Windows.FuncionarioUserControl;
@@ -44,8 +45,9 @@ namespace Tests.FPFunc
 		}
 
 		/// <summary>
-		/// Job 1: the list of the employees, Atualizar, Sobre, Limpar; the report codes 1|2 open
-		/// employee 1 and, after OK, employee 2; Fechar Empresa empties the list.
+		/// Job 1 and 8: the tree's root lists the employees, Imprimir prints them, Configurar
+		/// Lista hides a column, Sobre; the report codes 1|2 open employee 1 and, after OK,
+		/// employee 2; Fechar Empresa empties the list.
 		/// </summary>
 		[Fact]
 		public void ListaEParametroRelatorio()
@@ -54,6 +56,14 @@ namespace Tests.FPFunc
 			Apoio.Programa(Main, janela =>
 			{
 				Assert.Empty(Apoio.AbreEmpresa(janela));
+				No(janela, "Departamentos");
+				Assert.Equal(new uint[] { 1, 2, 3, 4 }, Apoio.Registros<FuncionarioSimplificado>(janela).Select(f => f.Codigo));
+				Form impressao = Apoio.Dialogo(() => Apoio.Campo<MenuItem>(janela, "arquivoImprimirMenuItem").PerformClick());
+				Assert.Equal(4, Apoio.LinhasImpressas(((PrintPreviewDialog)impressao).Document).Count);
+				MenuItem configurar = Apoio.Campo<MenuItem>(janela, "exibirConfigurarListaMenuItem");
+				configurar.PerformSelect();
+				configurar.MenuItems[1].PerformClick();
+				Assert.False(Apoio.Grade(janela, "wkGrid").Columns[1].Visible);
 				Assert.Equal("Sobre Empregados - Complementos", Apoio.Dialogo(() => Apoio.Campo<MenuItem>(janela, "ajudaSobreMenuItem").PerformClick()).Text);
 				Abre(janela, 1, 2);
 				Assert.Equal("1", Apoio.Campo<TextBox>(janela, "funcionarioTextBox").Text);
@@ -62,6 +72,53 @@ namespace Tests.FPFunc
 				Apoio.Campo<MenuItem>(janela, "arquivoFecharEmpresaMenuItem").PerformClick();
 				Apoio.Processa();
 				Assert.Empty(Apoio.Registros<FuncionarioSimplificado>(janela));
+			});
+		}
+
+		/// <summary>Chooses the tree's node with the text (the root is "Departamentos").</summary>
+		private static void No(Form janela, string texto)
+		{
+			TreeView arvore = Apoio.Campo<TreeView>(janela, "treeView");
+			arvore.SelectedNode = null;
+			arvore.SelectedNode = arvore.Nodes[0].Text == texto ? arvore.Nodes[0] : Nos(arvore.Nodes).Single(n => n.Text == texto);
+			Apoio.Processa();
+		}
+
+		private static IEnumerable<TreeNode> Nos(TreeNodeCollection nodes)
+		{
+			foreach (TreeNode n in nodes)
+			{
+				yield return n;
+				foreach (TreeNode f in Nos(n.Nodes))
+					yield return f;
+			}
+		}
+
+		/// <summary>
+		/// Job 2: a department of the tree narrows the list to its employees (dismissed ones too);
+		/// Filtro by name narrows it further; emptied, the filter brings the department back.
+		/// </summary>
+		[Fact]
+		public void ArvoreEFiltroReduzemLista()
+		{
+			Apoio.NovosDados();
+			Apoio.Programa(Main, janela =>
+			{
+				Apoio.AbreEmpresa(janela);
+				No(janela, "02 Produção");
+				Assert.Equal(new uint[] { 2, 3 }, Apoio.Registros<FuncionarioSimplificado>(janela).Select(f => f.Codigo));
+				Apoio.ComDialogos(() => Apoio.Campo<MenuItem>(janela, "filtrarMenuItem").PerformClick(), dialogo =>
+				{
+					dialogo.Controls.Find("emp_nome", true)[0].Text = "Carla";
+					((Button)dialogo.AcceptButton).PerformClick();
+				});
+				Assert.Equal(new uint[] { 3 }, Apoio.Registros<FuncionarioSimplificado>(janela).Select(f => f.Codigo));
+				Apoio.ComDialogos(() => Apoio.Campo<MenuItem>(janela, "filtrarMenuItem").PerformClick(), dialogo =>
+				{
+					dialogo.Controls.Find("emp_nome", true)[0].Text = "";
+					((Button)dialogo.AcceptButton).PerformClick();
+				});
+				Assert.Equal(new uint[] { 2, 3 }, Apoio.Registros<FuncionarioSimplificado>(janela).Select(f => f.Codigo));
 			});
 		}
 
@@ -183,18 +240,59 @@ namespace Tests.FPFunc
 			}
 		}
 
-		/// <summary>Job 7: the Empregado button starts DFFunc.exe with -W and the code, a program no part holds.</summary>
+		/// <summary>
+		/// Job 7: the Empregado button starts DFFunc.exe with -W and the code, a program no part
+		/// holds: a message names it; put in its place (a copy of this program), it starts with -W2.
+		/// </summary>
 		[Fact]
 		public void EmpregadoChamaDFFunc()
 		{
 			Apoio.NovosDados();
+			string dffunc = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "DFFunc.exe");
 			Apoio.Programa(Main, janela =>
 			{
 				Apoio.AbreEmpresa(janela);
 				Abre(janela, 2);
-				Assert.Equal(new[] { "O programa DFFunc.exe não está instalado." },
-					Apoio.ComDialogos(() => Apoio.Campo<WK.Windows.Forms.Command>(janela, "empregadoCommand").Execute()));
+				WK.Windows.Forms.Command empregado = Apoio.Campo<WK.Windows.Forms.Command>(janela, "empregadoCommand");
+				Assert.Equal(new[] { "O programa DFFunc.exe não está instalado." }, Apoio.ComDialogos(() => empregado.Execute()));
+				File.Copy(typeof(global::FPFunc.EntryPoint).Assembly.Location, dffunc, true);
+				try
+				{
+					int[] antes = System.Diagnostics.Process.GetProcesses().Select(p => p.Id).ToArray();
+					empregado.Execute();
+					System.Diagnostics.Process programa = null;
+					string linha = null;
+					for (int i = 0; i < 50 && programa == null; i++, System.Threading.Thread.Sleep(100))
+						foreach (System.Diagnostics.Process p in System.Diagnostics.Process.GetProcesses().Where(p => !antes.Contains(p.Id)))
+						{
+							linha = LinhaComando(p.Id);
+							if (linha.Contains("DFFunc.exe"))
+							{
+								programa = p;
+								break;
+							}
+						}
+					Assert.NotNull(programa);
+					programa.Kill();
+					Assert.EndsWith("DFFunc.exe -W2", linha);
+				}
+				finally
+				{
+					File.Delete(dffunc);
+				}
 			});
+		}
+
+		private static string LinhaComando(int processo)
+		{
+			try
+			{
+				return File.ReadAllText("/proc/" + processo + "/cmdline").Replace('\0', ' ').Trim();
+			}
+			catch (IOException)
+			{
+				return string.Empty;
+			}
 		}
 
 		/// <summary>Job 9: Exportar writes the employees' salaries and additionals; Importar reads a changed salary back.</summary>
@@ -208,9 +306,10 @@ namespace Tests.FPFunc
 				Apoio.AbreEmpresa(janela);
 				Apoio.ImportaExporta(janela, "arquivoExportacaoMenuItem", arquivo, "exportarButton");
 				string[] linhas = File.ReadAllLines(arquivo);
-				Assert.Contains(linhas, l => l.StartsWith("1") && l.Contains("3500"));
-				File.WriteAllLines(arquivo, new[] { linhas[0], linhas.First(l => l.StartsWith("1")).Replace("3500", "3600") });
-				Apoio.ImportaExporta(janela, "arquivoImportacaoMenuItem", arquivo, "importarButton");
+				string ana = linhas.Skip(1).First(l => l.StartsWith("1;"));
+				Assert.Contains("3500", ana);
+				File.WriteAllLines(arquivo, new[] { linhas[0], ana.Replace("3500", "3600") });
+				Assert.StartsWith("1 registro(s) importado(s)", Apoio.ImportaExporta(janela, "arquivoImportacaoMenuItem", arquivo, "importarButton"));
 				Assert.Equal(3600m, Le(1).Salario);
 			});
 		}

@@ -1,0 +1,4 @@
+namespace ELDETEC.Radar.Windows
+{
+	public delegate void FilialTreeViewEventHandler(object sender, FilialTreeViewEventArgs e);
+}
