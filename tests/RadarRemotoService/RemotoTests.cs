@@ -43,6 +43,19 @@ namespace Tests.RadarRemotoService
 			Apoio.EsqueceJanelas();
 		}
 
+		private static bool Escuta(int porta)
+		{
+			try
+			{
+				using (new System.Net.Sockets.TcpClient("127.0.0.1", porta))
+					return true;
+			}
+			catch (System.Net.Sockets.SocketException)
+			{
+				return false;
+			}
+		}
+
 		private static int PortaLivre()
 		{
 			TcpListener livre = new TcpListener(IPAddress.Loopback, 0);
@@ -101,6 +114,9 @@ namespace Tests.RadarRemotoService
 
 		private FuncionarioDataService Remoto(int portaServico)
 		{
+			// The channel may open a moment after the log says the classes are published (5 s at most).
+			for (int i = 0; i < 50 && !Escuta(portaServico); i++)
+				Thread.Sleep(100);
 			return (FuncionarioDataService)Activator.GetObject(typeof(FuncionarioDataService), "tcp://127.0.0.1:" + portaServico + "/ELDETEC.Radar.Data.FuncionarioDataService");
 		}
 
