@@ -32,6 +32,7 @@ namespace FPRecalculaAcumuladores
         }
     }
 
+#if false // 126_ELDETEC/src/FPRecalculaAcumuladores/RecalculaDataService.cs is the service built (README)
     [SupportRemoting]
     public class RecalculaDataService : FolhaFuncionarioDataService
     {
@@ -560,4 +561,5 @@ namespace FPRecalculaAcumuladores
             folha.AdicionaTotalizador(novoTotalizador);
         }
     }
+#endif
 }

@@ -8,8 +8,6 @@ using ELDETEC.Radar.Interop;
 using ELDETEC.Radar.Relatorio;
 using ELDETEC.Radar.Relatorio.Leiaute;
 using ELDETEC.Radar.Windows;
-using ELDETEC.Radar.Windows.Relatorio;
-using ELDETEC.Radar.Windows.Relatorio.Leiaute;
 using WK.Windows;
 using WK.Windows.Forms;
 using RadarWinApp = ELDETEC.Radar.Windows.RadarWinApp;

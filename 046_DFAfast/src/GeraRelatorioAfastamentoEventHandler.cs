@@ -1,5 +1,5 @@
 using ELDETEC.Radar.Objetos;
-using ELDETEC.Radar.Windows.SelecaoLeiauteForm;
+using LeiauteSelecionado = ELDETEC.Radar.Windows.SelecaoLeiauteForm.LeiauteSelecionado;
 
 namespace DFAfast
 {

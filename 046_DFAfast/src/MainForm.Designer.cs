@@ -6,7 +6,7 @@ namespace DFAfast
 		{
 			components = new global::System.ComponentModel.Container();
 			global::System.ComponentModel.ComponentResourceManager resources = new global::System.ComponentModel.ComponentResourceManager(typeof(DFAfast.MainForm));
-			wkGrid = new global::WK.Windows.Forms.WKGrid();
+			wkGrid = new global::DFAfast.AfastamentoGrid();
 			codigoGridColumn = new global::WK.Windows.Forms.WKGridColumn();
 			funcionarioGridColumn = new global::WK.Windows.Forms.WKGridColumn();
 			situacaoGridColumn = new global::WK.Windows.Forms.WKGridColumn();

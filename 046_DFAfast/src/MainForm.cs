@@ -18,7 +18,7 @@ namespace DFAfast
 		private RadarStatusBar radarStatusBar;
 		private RadarCommandList radarCommandList;
 		private RadarToolBar radarToolBar;
-		private WKGrid wkGrid;
+		private AfastamentoGrid wkGrid;
 		private WK.Windows.Forms.WKSplitter horzSplitter;
 		private MenuItem exibirConfigurarListaPlaceHolderMenuItem;
 		private MenuItem exibirConfigurarListaMenuItem;

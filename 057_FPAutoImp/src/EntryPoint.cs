@@ -3,9 +3,8 @@ using System.Text;
 using System.IO;
 using System.Windows.Forms;
 
-using ELDETEC;
+using WK;
 using ELDETEC.Radar;
-using ELDETEC.Radar.Batch;
 using ELDETEC.Radar.Folha.Objetos;
 
 namespace FPAutoImp
@@ -31,6 +30,8 @@ namespace FPAutoImp
                 {
                     // Any exception in command-line mode becomes exit code -1, so callers see
                     // failure only through the exit code.
+                    // The dates of the arguments are dd/MM/yyyy, whatever the machine's language.
+                    System.Threading.Thread.CurrentThread.CurrentCulture = System.Globalization.CultureInfo.GetCultureInfo("pt-BR");
                     return ExecCommandLine(args);
                 }
                 catch (Exception)

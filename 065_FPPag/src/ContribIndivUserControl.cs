@@ -2,8 +2,8 @@
 using System;
 using System.Collections;
 using System.Windows.Forms;
-using ELDETEC;
-using ELDETEC.Windows.Forms;
+using WK;
+using WK.Windows.Forms;
 using ELDETEC.Radar.Objetos;
 using ELDETEC.Radar.Folha.Objetos;
 
@@ -14,7 +14,7 @@ namespace FPPag
 	/// <summary>
 	/// Summary description for ContribIndivUserControl.
 	/// </summary>
-	public class ContribIndivUserControl : ELDETEC.Windows.Forms.DataUserControl
+	public class ContribIndivUserControl : WK.Windows.Forms.DataUserControl
 	{
 		#region [ Components Disposing ]
 		/// <summary>
@@ -41,38 +41,38 @@ namespace FPPag
         private PagtoTerceiroBase pagtoContribIndivEditado;
         private PagtoTerceiroRegistroEditor editor;
         private System.ComponentModel.IContainer components;
-        private ELDETEC.Windows.Forms.WKValorTextBox valorLiquidoTextBox;
+        private WK.Windows.Forms.WKValorTextBox valorLiquidoTextBox;
         private System.Windows.Forms.Label label29;
-        private ELDETEC.Windows.Forms.WKValorTextBox outrosDescontosTextBox;
+        private WK.Windows.Forms.WKValorTextBox outrosDescontosTextBox;
         private System.Windows.Forms.GroupBox issGroupBox;
         private System.Windows.Forms.Label label16;
-        private ELDETEC.Windows.Forms.WKValorTextBox issValorTextBox;
-        private ELDETEC.Windows.Forms.WKValorTextBox issAliquotaTextBox;
-        private ELDETEC.Windows.Forms.WKValorTextBox issBaseTextBox;
+        private WK.Windows.Forms.WKValorTextBox issValorTextBox;
+        private WK.Windows.Forms.WKValorTextBox issAliquotaTextBox;
+        private WK.Windows.Forms.WKValorTextBox issBaseTextBox;
         private System.Windows.Forms.Label label20;
         private System.Windows.Forms.Label label26;
         private System.Windows.Forms.Label label27;
         private System.Windows.Forms.Label label28;
         private System.Windows.Forms.GroupBox irrfGroupBox;
         private System.Windows.Forms.Label label15;
-        private ELDETEC.Windows.Forms.WKValorTextBox irrfValorTextBox;
-        private ELDETEC.Windows.Forms.WKValorTextBox irrfAliquotaTextBox;
-        private ELDETEC.Windows.Forms.WKValorTextBox irrfBaseTextBox;
+        private WK.Windows.Forms.WKValorTextBox irrfValorTextBox;
+        private WK.Windows.Forms.WKValorTextBox irrfAliquotaTextBox;
+        private WK.Windows.Forms.WKValorTextBox irrfBaseTextBox;
         private System.Windows.Forms.Label label17;
         private System.Windows.Forms.Label label18;
         private System.Windows.Forms.Label label19;
         private System.Windows.Forms.GroupBox inssGroupBox;
         private System.Windows.Forms.Label label25;
         private System.Windows.Forms.Label label14;
-        private ELDETEC.Windows.Forms.WKValorTextBox outrasEntidadesValorTextBox;
-        private ELDETEC.Windows.Forms.WKValorTextBox outrasEntidadesAliquotaTextBox;
-        private ELDETEC.Windows.Forms.WKValorTextBox outrasEntidadesBaseTextBox;
-        private ELDETEC.Windows.Forms.WKValorTextBox inssValorTextBox;
-        private ELDETEC.Windows.Forms.WKValorTextBox inssBaseAnteriorTextBox;
-        private ELDETEC.Windows.Forms.WKValorTextBox inssBaseLimiteTextBox;
-        private ELDETEC.Windows.Forms.WKValorTextBox inssValorAnteriorTextBox;
-        private ELDETEC.Windows.Forms.WKValorTextBox inssAliquotaTextBox;
-        private ELDETEC.Windows.Forms.WKValorTextBox inssBaseTextBox;
+        private WK.Windows.Forms.WKValorTextBox outrasEntidadesValorTextBox;
+        private WK.Windows.Forms.WKValorTextBox outrasEntidadesAliquotaTextBox;
+        private WK.Windows.Forms.WKValorTextBox outrasEntidadesBaseTextBox;
+        private WK.Windows.Forms.WKValorTextBox inssValorTextBox;
+        private WK.Windows.Forms.WKValorTextBox inssBaseAnteriorTextBox;
+        private WK.Windows.Forms.WKValorTextBox inssBaseLimiteTextBox;
+        private WK.Windows.Forms.WKValorTextBox inssValorAnteriorTextBox;
+        private WK.Windows.Forms.WKValorTextBox inssAliquotaTextBox;
+        private WK.Windows.Forms.WKValorTextBox inssBaseTextBox;
         private System.Windows.Forms.Label label10;
         private System.Windows.Forms.Label label11;
         private System.Windows.Forms.Label label12;
@@ -82,11 +82,11 @@ namespace FPPag
         private System.Windows.Forms.Label label4;
         private System.Windows.Forms.Label label5;
         private System.Windows.Forms.Label label6;
-        private ELDETEC.Windows.Forms.WKValorTextBox dependentesTextBox;
+        private WK.Windows.Forms.WKValorTextBox dependentesTextBox;
         private System.Windows.Forms.Label label32;
-        private ELDETEC.Windows.Forms.WKValorTextBox irrfValorAnteriorTextBox;
-        private ELDETEC.Windows.Forms.WKValorTextBox irrfBaseAnteriorTextBox;
-        private ELDETEC.Windows.Forms.WKValorTextBox rendimentosTributaveisTextBox;
+        private WK.Windows.Forms.WKValorTextBox irrfValorAnteriorTextBox;
+        private WK.Windows.Forms.WKValorTextBox irrfBaseAnteriorTextBox;
+        private WK.Windows.Forms.WKValorTextBox rendimentosTributaveisTextBox;
         private System.Windows.Forms.Label label21;
         private System.Windows.Forms.Label label22;
         private System.Windows.Forms.Label label23;
@@ -110,23 +110,23 @@ namespace FPPag
         /// formDataBinder paths drive the change marking and the reading back of values;
         /// editadoFormDataBinder paths drive display.
         /// </summary>
-        private ELDETEC.Windows.Forms.FormDataBinder formDataBinder;
+        private WK.Windows.Forms.FormDataBinder formDataBinder;
         private System.Windows.Forms.Label label24;
         private PensaoAlimenticiaTextBox pensaoAlimenticiaValorTextBox;
-        private ELDETEC.Windows.Forms.FormDataBinder editadoFormDataBinder;
+        private WK.Windows.Forms.FormDataBinder editadoFormDataBinder;
 
         #endregion [ Private Var ]
         #region [ InitializeComponent ]
         private void InitializeComponent()
 		{
-			this.valorLiquidoTextBox = new ELDETEC.Windows.Forms.WKValorTextBox();
+			this.valorLiquidoTextBox = new WK.Windows.Forms.WKValorTextBox();
 			this.label29 = new System.Windows.Forms.Label();
-			this.outrosDescontosTextBox = new ELDETEC.Windows.Forms.WKValorTextBox();
+			this.outrosDescontosTextBox = new WK.Windows.Forms.WKValorTextBox();
 			this.issGroupBox = new System.Windows.Forms.GroupBox();
 			this.label16 = new System.Windows.Forms.Label();
-			this.issValorTextBox = new ELDETEC.Windows.Forms.WKValorTextBox();
-			this.issAliquotaTextBox = new ELDETEC.Windows.Forms.WKValorTextBox();
-			this.issBaseTextBox = new ELDETEC.Windows.Forms.WKValorTextBox();
+			this.issValorTextBox = new WK.Windows.Forms.WKValorTextBox();
+			this.issAliquotaTextBox = new WK.Windows.Forms.WKValorTextBox();
+			this.issBaseTextBox = new WK.Windows.Forms.WKValorTextBox();
 			this.label20 = new System.Windows.Forms.Label();
 			this.label26 = new System.Windows.Forms.Label();
 			this.label27 = new System.Windows.Forms.Label();
@@ -134,33 +134,33 @@ namespace FPPag
 			this.irrfGroupBox = new System.Windows.Forms.GroupBox();
 			this.pensaoAlimenticiaValorTextBox = new PensaoAlimenticiaTextBox();
 			this.label24 = new System.Windows.Forms.Label();
-			this.dependentesTextBox = new ELDETEC.Windows.Forms.WKValorTextBox();
+			this.dependentesTextBox = new WK.Windows.Forms.WKValorTextBox();
 			this.label32 = new System.Windows.Forms.Label();
-			this.irrfValorAnteriorTextBox = new ELDETEC.Windows.Forms.WKValorTextBox();
-			this.irrfBaseAnteriorTextBox = new ELDETEC.Windows.Forms.WKValorTextBox();
-			this.rendimentosTributaveisTextBox = new ELDETEC.Windows.Forms.WKValorTextBox();
+			this.irrfValorAnteriorTextBox = new WK.Windows.Forms.WKValorTextBox();
+			this.irrfBaseAnteriorTextBox = new WK.Windows.Forms.WKValorTextBox();
+			this.rendimentosTributaveisTextBox = new WK.Windows.Forms.WKValorTextBox();
 			this.label21 = new System.Windows.Forms.Label();
 			this.label22 = new System.Windows.Forms.Label();
 			this.label23 = new System.Windows.Forms.Label();
 			this.label15 = new System.Windows.Forms.Label();
-			this.irrfValorTextBox = new ELDETEC.Windows.Forms.WKValorTextBox();
-			this.irrfAliquotaTextBox = new ELDETEC.Windows.Forms.WKValorTextBox();
-			this.irrfBaseTextBox = new ELDETEC.Windows.Forms.WKValorTextBox();
+			this.irrfValorTextBox = new WK.Windows.Forms.WKValorTextBox();
+			this.irrfAliquotaTextBox = new WK.Windows.Forms.WKValorTextBox();
+			this.irrfBaseTextBox = new WK.Windows.Forms.WKValorTextBox();
 			this.label17 = new System.Windows.Forms.Label();
 			this.label18 = new System.Windows.Forms.Label();
 			this.label19 = new System.Windows.Forms.Label();
 			this.inssGroupBox = new System.Windows.Forms.GroupBox();
 			this.label25 = new System.Windows.Forms.Label();
 			this.label14 = new System.Windows.Forms.Label();
-			this.outrasEntidadesValorTextBox = new ELDETEC.Windows.Forms.WKValorTextBox();
-			this.outrasEntidadesAliquotaTextBox = new ELDETEC.Windows.Forms.WKValorTextBox();
-			this.outrasEntidadesBaseTextBox = new ELDETEC.Windows.Forms.WKValorTextBox();
-			this.inssValorTextBox = new ELDETEC.Windows.Forms.WKValorTextBox();
-			this.inssBaseAnteriorTextBox = new ELDETEC.Windows.Forms.WKValorTextBox();
-			this.inssBaseLimiteTextBox = new ELDETEC.Windows.Forms.WKValorTextBox();
-			this.inssValorAnteriorTextBox = new ELDETEC.Windows.Forms.WKValorTextBox();
-			this.inssAliquotaTextBox = new ELDETEC.Windows.Forms.WKValorTextBox();
-			this.inssBaseTextBox = new ELDETEC.Windows.Forms.WKValorTextBox();
+			this.outrasEntidadesValorTextBox = new WK.Windows.Forms.WKValorTextBox();
+			this.outrasEntidadesAliquotaTextBox = new WK.Windows.Forms.WKValorTextBox();
+			this.outrasEntidadesBaseTextBox = new WK.Windows.Forms.WKValorTextBox();
+			this.inssValorTextBox = new WK.Windows.Forms.WKValorTextBox();
+			this.inssBaseAnteriorTextBox = new WK.Windows.Forms.WKValorTextBox();
+			this.inssBaseLimiteTextBox = new WK.Windows.Forms.WKValorTextBox();
+			this.inssValorAnteriorTextBox = new WK.Windows.Forms.WKValorTextBox();
+			this.inssAliquotaTextBox = new WK.Windows.Forms.WKValorTextBox();
+			this.inssBaseTextBox = new WK.Windows.Forms.WKValorTextBox();
 			this.label10 = new System.Windows.Forms.Label();
 			this.label11 = new System.Windows.Forms.Label();
 			this.label12 = new System.Windows.Forms.Label();
@@ -170,8 +170,8 @@ namespace FPPag
 			this.label4 = new System.Windows.Forms.Label();
 			this.label5 = new System.Windows.Forms.Label();
 			this.label6 = new System.Windows.Forms.Label();
-			this.formDataBinder = new ELDETEC.Windows.Forms.FormDataBinder();
-			this.editadoFormDataBinder = new ELDETEC.Windows.Forms.FormDataBinder();
+			this.formDataBinder = new WK.Windows.Forms.FormDataBinder();
+			this.editadoFormDataBinder = new WK.Windows.Forms.FormDataBinder();
 			this.issGroupBox.SuspendLayout();
 			this.irrfGroupBox.SuspendLayout();
 			this.inssGroupBox.SuspendLayout();
@@ -179,10 +179,10 @@ namespace FPPag
 			// 
 			// valorLiquidoTextBox
 			// 
-			this.editadoFormDataBinder.SetBindActions(this.valorLiquidoTextBox, ELDETEC.Windows.Forms.DataBindActions.Now);
-			this.formDataBinder.SetBindActions(this.valorLiquidoTextBox, ELDETEC.Windows.Forms.DataBindActions.Now);
-			this.formDataBinder.SetBindFormat(this.valorLiquidoTextBox, ELDETEC.Windows.Forms.DataBindFormat.None);
-			this.editadoFormDataBinder.SetBindFormat(this.valorLiquidoTextBox, ELDETEC.Windows.Forms.DataBindFormat.None);
+			this.editadoFormDataBinder.SetBindActions(this.valorLiquidoTextBox, WK.Windows.Forms.DataBindActions.Now);
+			this.formDataBinder.SetBindActions(this.valorLiquidoTextBox, WK.Windows.Forms.DataBindActions.Now);
+			this.formDataBinder.SetBindFormat(this.valorLiquidoTextBox, WK.Windows.Forms.DataBindFormat.None);
+			this.editadoFormDataBinder.SetBindFormat(this.valorLiquidoTextBox, WK.Windows.Forms.DataBindFormat.None);
 			this.editadoFormDataBinder.SetBindProperty(this.valorLiquidoTextBox, "ValorLiquido");
 			this.formDataBinder.SetBindProperty(this.valorLiquidoTextBox, "");
 			this.valorLiquidoTextBox.CasasDecimais = ((byte)(2));
@@ -198,10 +198,10 @@ namespace FPPag
 			// label29
 			// 
 			this.label29.AutoSize = true;
-			this.formDataBinder.SetBindActions(this.label29, ELDETEC.Windows.Forms.DataBindActions.Now);
-			this.editadoFormDataBinder.SetBindActions(this.label29, ELDETEC.Windows.Forms.DataBindActions.Now);
-			this.editadoFormDataBinder.SetBindFormat(this.label29, ELDETEC.Windows.Forms.DataBindFormat.None);
-			this.formDataBinder.SetBindFormat(this.label29, ELDETEC.Windows.Forms.DataBindFormat.None);
+			this.formDataBinder.SetBindActions(this.label29, WK.Windows.Forms.DataBindActions.Now);
+			this.editadoFormDataBinder.SetBindActions(this.label29, WK.Windows.Forms.DataBindActions.Now);
+			this.editadoFormDataBinder.SetBindFormat(this.label29, WK.Windows.Forms.DataBindFormat.None);
+			this.formDataBinder.SetBindFormat(this.label29, WK.Windows.Forms.DataBindFormat.None);
 			this.formDataBinder.SetBindProperty(this.label29, null);
 			this.editadoFormDataBinder.SetBindProperty(this.label29, null);
 			this.label29.Location = new System.Drawing.Point(237, 260);
@@ -212,10 +212,10 @@ namespace FPPag
 			// 
 			// outrosDescontosTextBox
 			// 
-			this.editadoFormDataBinder.SetBindActions(this.outrosDescontosTextBox, ELDETEC.Windows.Forms.DataBindActions.Now);
-			this.formDataBinder.SetBindActions(this.outrosDescontosTextBox, ELDETEC.Windows.Forms.DataBindActions.Now);
-			this.formDataBinder.SetBindFormat(this.outrosDescontosTextBox, ELDETEC.Windows.Forms.DataBindFormat.None);
-			this.editadoFormDataBinder.SetBindFormat(this.outrosDescontosTextBox, ELDETEC.Windows.Forms.DataBindFormat.None);
+			this.editadoFormDataBinder.SetBindActions(this.outrosDescontosTextBox, WK.Windows.Forms.DataBindActions.Now);
+			this.formDataBinder.SetBindActions(this.outrosDescontosTextBox, WK.Windows.Forms.DataBindActions.Now);
+			this.formDataBinder.SetBindFormat(this.outrosDescontosTextBox, WK.Windows.Forms.DataBindFormat.None);
+			this.editadoFormDataBinder.SetBindFormat(this.outrosDescontosTextBox, WK.Windows.Forms.DataBindFormat.None);
 			this.editadoFormDataBinder.SetBindProperty(this.outrosDescontosTextBox, "OutrosDescontos");
 			this.formDataBinder.SetBindProperty(this.outrosDescontosTextBox, "OutrosDescontos");
 			this.outrosDescontosTextBox.CasasDecimais = ((byte)(2));
@@ -230,10 +230,10 @@ namespace FPPag
 			// 
 			// issGroupBox
 			// 
-			this.editadoFormDataBinder.SetBindActions(this.issGroupBox, ELDETEC.Windows.Forms.DataBindActions.Now);
-			this.formDataBinder.SetBindActions(this.issGroupBox, ELDETEC.Windows.Forms.DataBindActions.Now);
-			this.formDataBinder.SetBindFormat(this.issGroupBox, ELDETEC.Windows.Forms.DataBindFormat.None);
-			this.editadoFormDataBinder.SetBindFormat(this.issGroupBox, ELDETEC.Windows.Forms.DataBindFormat.None);
+			this.editadoFormDataBinder.SetBindActions(this.issGroupBox, WK.Windows.Forms.DataBindActions.Now);
+			this.formDataBinder.SetBindActions(this.issGroupBox, WK.Windows.Forms.DataBindActions.Now);
+			this.formDataBinder.SetBindFormat(this.issGroupBox, WK.Windows.Forms.DataBindFormat.None);
+			this.editadoFormDataBinder.SetBindFormat(this.issGroupBox, WK.Windows.Forms.DataBindFormat.None);
 			this.editadoFormDataBinder.SetBindProperty(this.issGroupBox, null);
 			this.formDataBinder.SetBindProperty(this.issGroupBox, null);
 			this.issGroupBox.Controls.Add(this.label16);
@@ -252,10 +252,10 @@ namespace FPPag
 			// 
 			// label16
 			// 
-			this.formDataBinder.SetBindActions(this.label16, ELDETEC.Windows.Forms.DataBindActions.Now);
-			this.editadoFormDataBinder.SetBindActions(this.label16, ELDETEC.Windows.Forms.DataBindActions.Now);
-			this.editadoFormDataBinder.SetBindFormat(this.label16, ELDETEC.Windows.Forms.DataBindFormat.None);
-			this.formDataBinder.SetBindFormat(this.label16, ELDETEC.Windows.Forms.DataBindFormat.None);
+			this.formDataBinder.SetBindActions(this.label16, WK.Windows.Forms.DataBindActions.Now);
+			this.editadoFormDataBinder.SetBindActions(this.label16, WK.Windows.Forms.DataBindActions.Now);
+			this.editadoFormDataBinder.SetBindFormat(this.label16, WK.Windows.Forms.DataBindFormat.None);
+			this.formDataBinder.SetBindFormat(this.label16, WK.Windows.Forms.DataBindFormat.None);
 			this.formDataBinder.SetBindProperty(this.label16, null);
 			this.editadoFormDataBinder.SetBindProperty(this.label16, null);
 			this.label16.Location = new System.Drawing.Point(428, 19);
@@ -266,10 +266,10 @@ namespace FPPag
 			// 
 			// issValorTextBox
 			// 
-			this.editadoFormDataBinder.SetBindActions(this.issValorTextBox, ELDETEC.Windows.Forms.DataBindActions.Now);
-			this.formDataBinder.SetBindActions(this.issValorTextBox, ELDETEC.Windows.Forms.DataBindActions.Now);
-			this.formDataBinder.SetBindFormat(this.issValorTextBox, ELDETEC.Windows.Forms.DataBindFormat.None);
-			this.editadoFormDataBinder.SetBindFormat(this.issValorTextBox, ELDETEC.Windows.Forms.DataBindFormat.None);
+			this.editadoFormDataBinder.SetBindActions(this.issValorTextBox, WK.Windows.Forms.DataBindActions.Now);
+			this.formDataBinder.SetBindActions(this.issValorTextBox, WK.Windows.Forms.DataBindActions.Now);
+			this.formDataBinder.SetBindFormat(this.issValorTextBox, WK.Windows.Forms.DataBindFormat.None);
+			this.editadoFormDataBinder.SetBindFormat(this.issValorTextBox, WK.Windows.Forms.DataBindFormat.None);
 			this.editadoFormDataBinder.SetBindProperty(this.issValorTextBox, "ISSValor");
 			this.formDataBinder.SetBindProperty(this.issValorTextBox, "");
 			this.issValorTextBox.CasasDecimais = ((byte)(2));
@@ -284,10 +284,10 @@ namespace FPPag
 			// 
 			// issAliquotaTextBox
 			// 
-			this.editadoFormDataBinder.SetBindActions(this.issAliquotaTextBox, ELDETEC.Windows.Forms.DataBindActions.Now);
-			this.formDataBinder.SetBindActions(this.issAliquotaTextBox, ELDETEC.Windows.Forms.DataBindActions.Now);
-			this.formDataBinder.SetBindFormat(this.issAliquotaTextBox, ELDETEC.Windows.Forms.DataBindFormat.None);
-			this.editadoFormDataBinder.SetBindFormat(this.issAliquotaTextBox, ELDETEC.Windows.Forms.DataBindFormat.None);
+			this.editadoFormDataBinder.SetBindActions(this.issAliquotaTextBox, WK.Windows.Forms.DataBindActions.Now);
+			this.formDataBinder.SetBindActions(this.issAliquotaTextBox, WK.Windows.Forms.DataBindActions.Now);
+			this.formDataBinder.SetBindFormat(this.issAliquotaTextBox, WK.Windows.Forms.DataBindFormat.None);
+			this.editadoFormDataBinder.SetBindFormat(this.issAliquotaTextBox, WK.Windows.Forms.DataBindFormat.None);
 			this.editadoFormDataBinder.SetBindProperty(this.issAliquotaTextBox, "ISSAliquota.Vlr");
 			this.formDataBinder.SetBindProperty(this.issAliquotaTextBox, "ISSAliquota.Vlr");
 			this.issAliquotaTextBox.CasasDecimais = ((byte)(2));
@@ -302,10 +302,10 @@ namespace FPPag
 			// 
 			// issBaseTextBox
 			// 
-			this.editadoFormDataBinder.SetBindActions(this.issBaseTextBox, ELDETEC.Windows.Forms.DataBindActions.Now);
-			this.formDataBinder.SetBindActions(this.issBaseTextBox, ELDETEC.Windows.Forms.DataBindActions.Now);
-			this.formDataBinder.SetBindFormat(this.issBaseTextBox, ELDETEC.Windows.Forms.DataBindFormat.None);
-			this.editadoFormDataBinder.SetBindFormat(this.issBaseTextBox, ELDETEC.Windows.Forms.DataBindFormat.None);
+			this.editadoFormDataBinder.SetBindActions(this.issBaseTextBox, WK.Windows.Forms.DataBindActions.Now);
+			this.formDataBinder.SetBindActions(this.issBaseTextBox, WK.Windows.Forms.DataBindActions.Now);
+			this.formDataBinder.SetBindFormat(this.issBaseTextBox, WK.Windows.Forms.DataBindFormat.None);
+			this.editadoFormDataBinder.SetBindFormat(this.issBaseTextBox, WK.Windows.Forms.DataBindFormat.None);
 			this.editadoFormDataBinder.SetBindProperty(this.issBaseTextBox, "ISSBase.Vlr");
 			this.formDataBinder.SetBindProperty(this.issBaseTextBox, "ISSBase.Vlr");
 			this.issBaseTextBox.CasasDecimais = ((byte)(2));
@@ -321,10 +321,10 @@ namespace FPPag
 			// label20
 			// 
 			this.label20.AutoSize = true;
-			this.formDataBinder.SetBindActions(this.label20, ELDETEC.Windows.Forms.DataBindActions.Now);
-			this.editadoFormDataBinder.SetBindActions(this.label20, ELDETEC.Windows.Forms.DataBindActions.Now);
-			this.editadoFormDataBinder.SetBindFormat(this.label20, ELDETEC.Windows.Forms.DataBindFormat.None);
-			this.formDataBinder.SetBindFormat(this.label20, ELDETEC.Windows.Forms.DataBindFormat.None);
+			this.formDataBinder.SetBindActions(this.label20, WK.Windows.Forms.DataBindActions.Now);
+			this.editadoFormDataBinder.SetBindActions(this.label20, WK.Windows.Forms.DataBindActions.Now);
+			this.editadoFormDataBinder.SetBindFormat(this.label20, WK.Windows.Forms.DataBindFormat.None);
+			this.formDataBinder.SetBindFormat(this.label20, WK.Windows.Forms.DataBindFormat.None);
 			this.formDataBinder.SetBindProperty(this.label20, null);
 			this.editadoFormDataBinder.SetBindProperty(this.label20, null);
 			this.label20.Location = new System.Drawing.Point(449, 20);
@@ -336,10 +336,10 @@ namespace FPPag
 			// label26
 			// 
 			this.label26.AutoSize = true;
-			this.formDataBinder.SetBindActions(this.label26, ELDETEC.Windows.Forms.DataBindActions.Now);
-			this.editadoFormDataBinder.SetBindActions(this.label26, ELDETEC.Windows.Forms.DataBindActions.Now);
-			this.editadoFormDataBinder.SetBindFormat(this.label26, ELDETEC.Windows.Forms.DataBindFormat.None);
-			this.formDataBinder.SetBindFormat(this.label26, ELDETEC.Windows.Forms.DataBindFormat.None);
+			this.formDataBinder.SetBindActions(this.label26, WK.Windows.Forms.DataBindActions.Now);
+			this.editadoFormDataBinder.SetBindActions(this.label26, WK.Windows.Forms.DataBindActions.Now);
+			this.editadoFormDataBinder.SetBindFormat(this.label26, WK.Windows.Forms.DataBindFormat.None);
+			this.formDataBinder.SetBindFormat(this.label26, WK.Windows.Forms.DataBindFormat.None);
 			this.formDataBinder.SetBindProperty(this.label26, null);
 			this.editadoFormDataBinder.SetBindProperty(this.label26, null);
 			this.label26.Location = new System.Drawing.Point(231, 20);
@@ -351,10 +351,10 @@ namespace FPPag
 			// label27
 			// 
 			this.label27.AutoSize = true;
-			this.formDataBinder.SetBindActions(this.label27, ELDETEC.Windows.Forms.DataBindActions.Now);
-			this.editadoFormDataBinder.SetBindActions(this.label27, ELDETEC.Windows.Forms.DataBindActions.Now);
-			this.editadoFormDataBinder.SetBindFormat(this.label27, ELDETEC.Windows.Forms.DataBindFormat.None);
-			this.formDataBinder.SetBindFormat(this.label27, ELDETEC.Windows.Forms.DataBindFormat.None);
+			this.formDataBinder.SetBindActions(this.label27, WK.Windows.Forms.DataBindActions.Now);
+			this.editadoFormDataBinder.SetBindActions(this.label27, WK.Windows.Forms.DataBindActions.Now);
+			this.editadoFormDataBinder.SetBindFormat(this.label27, WK.Windows.Forms.DataBindFormat.None);
+			this.formDataBinder.SetBindFormat(this.label27, WK.Windows.Forms.DataBindFormat.None);
 			this.formDataBinder.SetBindProperty(this.label27, null);
 			this.editadoFormDataBinder.SetBindProperty(this.label27, null);
 			this.label27.Location = new System.Drawing.Point(6, 20);
@@ -366,10 +366,10 @@ namespace FPPag
 			// label28
 			// 
 			this.label28.AutoSize = true;
-			this.formDataBinder.SetBindActions(this.label28, ELDETEC.Windows.Forms.DataBindActions.Now);
-			this.editadoFormDataBinder.SetBindActions(this.label28, ELDETEC.Windows.Forms.DataBindActions.Now);
-			this.editadoFormDataBinder.SetBindFormat(this.label28, ELDETEC.Windows.Forms.DataBindFormat.None);
-			this.formDataBinder.SetBindFormat(this.label28, ELDETEC.Windows.Forms.DataBindFormat.None);
+			this.formDataBinder.SetBindActions(this.label28, WK.Windows.Forms.DataBindActions.Now);
+			this.editadoFormDataBinder.SetBindActions(this.label28, WK.Windows.Forms.DataBindActions.Now);
+			this.editadoFormDataBinder.SetBindFormat(this.label28, WK.Windows.Forms.DataBindFormat.None);
+			this.formDataBinder.SetBindFormat(this.label28, WK.Windows.Forms.DataBindFormat.None);
 			this.formDataBinder.SetBindProperty(this.label28, null);
 			this.editadoFormDataBinder.SetBindProperty(this.label28, null);
 			this.label28.Location = new System.Drawing.Point(12, 260);
@@ -380,10 +380,10 @@ namespace FPPag
 			// 
 			// irrfGroupBox
 			// 
-			this.editadoFormDataBinder.SetBindActions(this.irrfGroupBox, ELDETEC.Windows.Forms.DataBindActions.Now);
-			this.formDataBinder.SetBindActions(this.irrfGroupBox, ELDETEC.Windows.Forms.DataBindActions.Now);
-			this.formDataBinder.SetBindFormat(this.irrfGroupBox, ELDETEC.Windows.Forms.DataBindFormat.None);
-			this.editadoFormDataBinder.SetBindFormat(this.irrfGroupBox, ELDETEC.Windows.Forms.DataBindFormat.None);
+			this.editadoFormDataBinder.SetBindActions(this.irrfGroupBox, WK.Windows.Forms.DataBindActions.Now);
+			this.formDataBinder.SetBindActions(this.irrfGroupBox, WK.Windows.Forms.DataBindActions.Now);
+			this.formDataBinder.SetBindFormat(this.irrfGroupBox, WK.Windows.Forms.DataBindFormat.None);
+			this.editadoFormDataBinder.SetBindFormat(this.irrfGroupBox, WK.Windows.Forms.DataBindFormat.None);
 			this.editadoFormDataBinder.SetBindProperty(this.irrfGroupBox, null);
 			this.formDataBinder.SetBindProperty(this.irrfGroupBox, null);
 			this.irrfGroupBox.Controls.Add(this.pensaoAlimenticiaValorTextBox);
@@ -412,10 +412,10 @@ namespace FPPag
 			// 
 			// pensaoAlimenticiaValorTextBox
 			// 
-			this.formDataBinder.SetBindActions(this.pensaoAlimenticiaValorTextBox, ELDETEC.Windows.Forms.DataBindActions.Now);
-			this.editadoFormDataBinder.SetBindActions(this.pensaoAlimenticiaValorTextBox, ELDETEC.Windows.Forms.DataBindActions.Now);
-			this.editadoFormDataBinder.SetBindFormat(this.pensaoAlimenticiaValorTextBox, ELDETEC.Windows.Forms.DataBindFormat.None);
-			this.formDataBinder.SetBindFormat(this.pensaoAlimenticiaValorTextBox, ELDETEC.Windows.Forms.DataBindFormat.None);
+			this.formDataBinder.SetBindActions(this.pensaoAlimenticiaValorTextBox, WK.Windows.Forms.DataBindActions.Now);
+			this.editadoFormDataBinder.SetBindActions(this.pensaoAlimenticiaValorTextBox, WK.Windows.Forms.DataBindActions.Now);
+			this.editadoFormDataBinder.SetBindFormat(this.pensaoAlimenticiaValorTextBox, WK.Windows.Forms.DataBindFormat.None);
+			this.formDataBinder.SetBindFormat(this.pensaoAlimenticiaValorTextBox, WK.Windows.Forms.DataBindFormat.None);
 			this.formDataBinder.SetBindProperty(this.pensaoAlimenticiaValorTextBox, "");
 			this.editadoFormDataBinder.SetBindProperty(this.pensaoAlimenticiaValorTextBox, null);
 			this.pensaoAlimenticiaValorTextBox.GeneroMasculino = true;
@@ -430,10 +430,10 @@ namespace FPPag
 			// label24
 			// 
 			this.label24.AutoSize = true;
-			this.formDataBinder.SetBindActions(this.label24, ELDETEC.Windows.Forms.DataBindActions.Now);
-			this.editadoFormDataBinder.SetBindActions(this.label24, ELDETEC.Windows.Forms.DataBindActions.Now);
-			this.editadoFormDataBinder.SetBindFormat(this.label24, ELDETEC.Windows.Forms.DataBindFormat.None);
-			this.formDataBinder.SetBindFormat(this.label24, ELDETEC.Windows.Forms.DataBindFormat.None);
+			this.formDataBinder.SetBindActions(this.label24, WK.Windows.Forms.DataBindActions.Now);
+			this.editadoFormDataBinder.SetBindActions(this.label24, WK.Windows.Forms.DataBindActions.Now);
+			this.editadoFormDataBinder.SetBindFormat(this.label24, WK.Windows.Forms.DataBindFormat.None);
+			this.formDataBinder.SetBindFormat(this.label24, WK.Windows.Forms.DataBindFormat.None);
 			this.formDataBinder.SetBindProperty(this.label24, null);
 			this.editadoFormDataBinder.SetBindProperty(this.label24, null);
 			this.label24.Location = new System.Drawing.Point(231, 46);
@@ -444,10 +444,10 @@ namespace FPPag
 			// 
 			// dependentesTextBox
 			// 
-			this.editadoFormDataBinder.SetBindActions(this.dependentesTextBox, ELDETEC.Windows.Forms.DataBindActions.Now);
-			this.formDataBinder.SetBindActions(this.dependentesTextBox, ELDETEC.Windows.Forms.DataBindActions.Now);
-			this.formDataBinder.SetBindFormat(this.dependentesTextBox, ELDETEC.Windows.Forms.DataBindFormat.None);
-			this.editadoFormDataBinder.SetBindFormat(this.dependentesTextBox, ELDETEC.Windows.Forms.DataBindFormat.None);
+			this.editadoFormDataBinder.SetBindActions(this.dependentesTextBox, WK.Windows.Forms.DataBindActions.Now);
+			this.formDataBinder.SetBindActions(this.dependentesTextBox, WK.Windows.Forms.DataBindActions.Now);
+			this.formDataBinder.SetBindFormat(this.dependentesTextBox, WK.Windows.Forms.DataBindFormat.None);
+			this.editadoFormDataBinder.SetBindFormat(this.dependentesTextBox, WK.Windows.Forms.DataBindFormat.None);
 			this.editadoFormDataBinder.SetBindProperty(this.dependentesTextBox, null);
 			this.formDataBinder.SetBindProperty(this.dependentesTextBox, null);
 			this.dependentesTextBox.CasasDecimais = ((byte)(2));
@@ -463,10 +463,10 @@ namespace FPPag
 			// label32
 			// 
 			this.label32.AutoSize = true;
-			this.formDataBinder.SetBindActions(this.label32, ELDETEC.Windows.Forms.DataBindActions.Now);
-			this.editadoFormDataBinder.SetBindActions(this.label32, ELDETEC.Windows.Forms.DataBindActions.Now);
-			this.editadoFormDataBinder.SetBindFormat(this.label32, ELDETEC.Windows.Forms.DataBindFormat.None);
-			this.formDataBinder.SetBindFormat(this.label32, ELDETEC.Windows.Forms.DataBindFormat.None);
+			this.formDataBinder.SetBindActions(this.label32, WK.Windows.Forms.DataBindActions.Now);
+			this.editadoFormDataBinder.SetBindActions(this.label32, WK.Windows.Forms.DataBindActions.Now);
+			this.editadoFormDataBinder.SetBindFormat(this.label32, WK.Windows.Forms.DataBindFormat.None);
+			this.formDataBinder.SetBindFormat(this.label32, WK.Windows.Forms.DataBindFormat.None);
 			this.formDataBinder.SetBindProperty(this.label32, null);
 			this.editadoFormDataBinder.SetBindProperty(this.label32, null);
 			this.label32.Location = new System.Drawing.Point(6, 46);
@@ -477,10 +477,10 @@ namespace FPPag
 			// 
 			// irrfValorAnteriorTextBox
 			// 
-			this.editadoFormDataBinder.SetBindActions(this.irrfValorAnteriorTextBox, ELDETEC.Windows.Forms.DataBindActions.Now);
-			this.formDataBinder.SetBindActions(this.irrfValorAnteriorTextBox, ELDETEC.Windows.Forms.DataBindActions.Now);
-			this.formDataBinder.SetBindFormat(this.irrfValorAnteriorTextBox, ELDETEC.Windows.Forms.DataBindFormat.None);
-			this.editadoFormDataBinder.SetBindFormat(this.irrfValorAnteriorTextBox, ELDETEC.Windows.Forms.DataBindFormat.None);
+			this.editadoFormDataBinder.SetBindActions(this.irrfValorAnteriorTextBox, WK.Windows.Forms.DataBindActions.Now);
+			this.formDataBinder.SetBindActions(this.irrfValorAnteriorTextBox, WK.Windows.Forms.DataBindActions.Now);
+			this.formDataBinder.SetBindFormat(this.irrfValorAnteriorTextBox, WK.Windows.Forms.DataBindFormat.None);
+			this.editadoFormDataBinder.SetBindFormat(this.irrfValorAnteriorTextBox, WK.Windows.Forms.DataBindFormat.None);
 			this.editadoFormDataBinder.SetBindProperty(this.irrfValorAnteriorTextBox, null);
 			this.formDataBinder.SetBindProperty(this.irrfValorAnteriorTextBox, null);
 			this.irrfValorAnteriorTextBox.CasasDecimais = ((byte)(2));
@@ -496,10 +496,10 @@ namespace FPPag
 			// 
 			// irrfBaseAnteriorTextBox
 			// 
-			this.editadoFormDataBinder.SetBindActions(this.irrfBaseAnteriorTextBox, ELDETEC.Windows.Forms.DataBindActions.Now);
-			this.formDataBinder.SetBindActions(this.irrfBaseAnteriorTextBox, ELDETEC.Windows.Forms.DataBindActions.Now);
-			this.formDataBinder.SetBindFormat(this.irrfBaseAnteriorTextBox, ELDETEC.Windows.Forms.DataBindFormat.None);
-			this.editadoFormDataBinder.SetBindFormat(this.irrfBaseAnteriorTextBox, ELDETEC.Windows.Forms.DataBindFormat.None);
+			this.editadoFormDataBinder.SetBindActions(this.irrfBaseAnteriorTextBox, WK.Windows.Forms.DataBindActions.Now);
+			this.formDataBinder.SetBindActions(this.irrfBaseAnteriorTextBox, WK.Windows.Forms.DataBindActions.Now);
+			this.formDataBinder.SetBindFormat(this.irrfBaseAnteriorTextBox, WK.Windows.Forms.DataBindFormat.None);
+			this.editadoFormDataBinder.SetBindFormat(this.irrfBaseAnteriorTextBox, WK.Windows.Forms.DataBindFormat.None);
 			this.editadoFormDataBinder.SetBindProperty(this.irrfBaseAnteriorTextBox, null);
 			this.formDataBinder.SetBindProperty(this.irrfBaseAnteriorTextBox, null);
 			this.irrfBaseAnteriorTextBox.CasasDecimais = ((byte)(2));
@@ -515,10 +515,10 @@ namespace FPPag
 			// 
 			// rendimentosTributaveisTextBox
 			// 
-			this.editadoFormDataBinder.SetBindActions(this.rendimentosTributaveisTextBox, ELDETEC.Windows.Forms.DataBindActions.Now);
-			this.formDataBinder.SetBindActions(this.rendimentosTributaveisTextBox, ELDETEC.Windows.Forms.DataBindActions.Now);
-			this.formDataBinder.SetBindFormat(this.rendimentosTributaveisTextBox, ELDETEC.Windows.Forms.DataBindFormat.None);
-			this.editadoFormDataBinder.SetBindFormat(this.rendimentosTributaveisTextBox, ELDETEC.Windows.Forms.DataBindFormat.None);
+			this.editadoFormDataBinder.SetBindActions(this.rendimentosTributaveisTextBox, WK.Windows.Forms.DataBindActions.Now);
+			this.formDataBinder.SetBindActions(this.rendimentosTributaveisTextBox, WK.Windows.Forms.DataBindActions.Now);
+			this.formDataBinder.SetBindFormat(this.rendimentosTributaveisTextBox, WK.Windows.Forms.DataBindFormat.None);
+			this.editadoFormDataBinder.SetBindFormat(this.rendimentosTributaveisTextBox, WK.Windows.Forms.DataBindFormat.None);
 			this.editadoFormDataBinder.SetBindProperty(this.rendimentosTributaveisTextBox, null);
 			this.formDataBinder.SetBindProperty(this.rendimentosTributaveisTextBox, null);
 			this.rendimentosTributaveisTextBox.CasasDecimais = ((byte)(2));
@@ -534,10 +534,10 @@ namespace FPPag
 			// label21
 			// 
 			this.label21.AutoSize = true;
-			this.formDataBinder.SetBindActions(this.label21, ELDETEC.Windows.Forms.DataBindActions.Now);
-			this.editadoFormDataBinder.SetBindActions(this.label21, ELDETEC.Windows.Forms.DataBindActions.Now);
-			this.editadoFormDataBinder.SetBindFormat(this.label21, ELDETEC.Windows.Forms.DataBindFormat.None);
-			this.formDataBinder.SetBindFormat(this.label21, ELDETEC.Windows.Forms.DataBindFormat.None);
+			this.formDataBinder.SetBindActions(this.label21, WK.Windows.Forms.DataBindActions.Now);
+			this.editadoFormDataBinder.SetBindActions(this.label21, WK.Windows.Forms.DataBindActions.Now);
+			this.editadoFormDataBinder.SetBindFormat(this.label21, WK.Windows.Forms.DataBindFormat.None);
+			this.formDataBinder.SetBindFormat(this.label21, WK.Windows.Forms.DataBindFormat.None);
 			this.formDataBinder.SetBindProperty(this.label21, null);
 			this.editadoFormDataBinder.SetBindProperty(this.label21, null);
 			this.label21.Location = new System.Drawing.Point(449, 20);
@@ -549,10 +549,10 @@ namespace FPPag
 			// label22
 			// 
 			this.label22.AutoSize = true;
-			this.formDataBinder.SetBindActions(this.label22, ELDETEC.Windows.Forms.DataBindActions.Now);
-			this.editadoFormDataBinder.SetBindActions(this.label22, ELDETEC.Windows.Forms.DataBindActions.Now);
-			this.editadoFormDataBinder.SetBindFormat(this.label22, ELDETEC.Windows.Forms.DataBindFormat.None);
-			this.formDataBinder.SetBindFormat(this.label22, ELDETEC.Windows.Forms.DataBindFormat.None);
+			this.formDataBinder.SetBindActions(this.label22, WK.Windows.Forms.DataBindActions.Now);
+			this.editadoFormDataBinder.SetBindActions(this.label22, WK.Windows.Forms.DataBindActions.Now);
+			this.editadoFormDataBinder.SetBindFormat(this.label22, WK.Windows.Forms.DataBindFormat.None);
+			this.formDataBinder.SetBindFormat(this.label22, WK.Windows.Forms.DataBindFormat.None);
 			this.formDataBinder.SetBindProperty(this.label22, null);
 			this.editadoFormDataBinder.SetBindProperty(this.label22, null);
 			this.label22.Location = new System.Drawing.Point(231, 20);
@@ -564,10 +564,10 @@ namespace FPPag
 			// label23
 			// 
 			this.label23.AutoSize = true;
-			this.formDataBinder.SetBindActions(this.label23, ELDETEC.Windows.Forms.DataBindActions.Now);
-			this.editadoFormDataBinder.SetBindActions(this.label23, ELDETEC.Windows.Forms.DataBindActions.Now);
-			this.editadoFormDataBinder.SetBindFormat(this.label23, ELDETEC.Windows.Forms.DataBindFormat.None);
-			this.formDataBinder.SetBindFormat(this.label23, ELDETEC.Windows.Forms.DataBindFormat.None);
+			this.formDataBinder.SetBindActions(this.label23, WK.Windows.Forms.DataBindActions.Now);
+			this.editadoFormDataBinder.SetBindActions(this.label23, WK.Windows.Forms.DataBindActions.Now);
+			this.editadoFormDataBinder.SetBindFormat(this.label23, WK.Windows.Forms.DataBindFormat.None);
+			this.formDataBinder.SetBindFormat(this.label23, WK.Windows.Forms.DataBindFormat.None);
 			this.formDataBinder.SetBindProperty(this.label23, null);
 			this.editadoFormDataBinder.SetBindProperty(this.label23, null);
 			this.label23.Location = new System.Drawing.Point(6, 20);
@@ -578,10 +578,10 @@ namespace FPPag
 			// 
 			// label15
 			// 
-			this.formDataBinder.SetBindActions(this.label15, ELDETEC.Windows.Forms.DataBindActions.Now);
-			this.editadoFormDataBinder.SetBindActions(this.label15, ELDETEC.Windows.Forms.DataBindActions.Now);
-			this.editadoFormDataBinder.SetBindFormat(this.label15, ELDETEC.Windows.Forms.DataBindFormat.None);
-			this.formDataBinder.SetBindFormat(this.label15, ELDETEC.Windows.Forms.DataBindFormat.None);
+			this.formDataBinder.SetBindActions(this.label15, WK.Windows.Forms.DataBindActions.Now);
+			this.editadoFormDataBinder.SetBindActions(this.label15, WK.Windows.Forms.DataBindActions.Now);
+			this.editadoFormDataBinder.SetBindFormat(this.label15, WK.Windows.Forms.DataBindFormat.None);
+			this.formDataBinder.SetBindFormat(this.label15, WK.Windows.Forms.DataBindFormat.None);
 			this.formDataBinder.SetBindProperty(this.label15, null);
 			this.editadoFormDataBinder.SetBindProperty(this.label15, null);
 			this.label15.Location = new System.Drawing.Point(428, 71);
@@ -592,10 +592,10 @@ namespace FPPag
 			// 
 			// irrfValorTextBox
 			// 
-			this.editadoFormDataBinder.SetBindActions(this.irrfValorTextBox, ELDETEC.Windows.Forms.DataBindActions.Now);
-			this.formDataBinder.SetBindActions(this.irrfValorTextBox, ELDETEC.Windows.Forms.DataBindActions.Now);
-			this.formDataBinder.SetBindFormat(this.irrfValorTextBox, ELDETEC.Windows.Forms.DataBindFormat.None);
-			this.editadoFormDataBinder.SetBindFormat(this.irrfValorTextBox, ELDETEC.Windows.Forms.DataBindFormat.None);
+			this.editadoFormDataBinder.SetBindActions(this.irrfValorTextBox, WK.Windows.Forms.DataBindActions.Now);
+			this.formDataBinder.SetBindActions(this.irrfValorTextBox, WK.Windows.Forms.DataBindActions.Now);
+			this.formDataBinder.SetBindFormat(this.irrfValorTextBox, WK.Windows.Forms.DataBindFormat.None);
+			this.editadoFormDataBinder.SetBindFormat(this.irrfValorTextBox, WK.Windows.Forms.DataBindFormat.None);
 			this.editadoFormDataBinder.SetBindProperty(this.irrfValorTextBox, "IRRFValor.Vlr");
 			this.formDataBinder.SetBindProperty(this.irrfValorTextBox, "IRRFValor.Vlr");
 			this.irrfValorTextBox.CasasDecimais = ((byte)(2));
@@ -610,10 +610,10 @@ namespace FPPag
 			// 
 			// irrfAliquotaTextBox
 			// 
-			this.editadoFormDataBinder.SetBindActions(this.irrfAliquotaTextBox, ELDETEC.Windows.Forms.DataBindActions.Now);
-			this.formDataBinder.SetBindActions(this.irrfAliquotaTextBox, ELDETEC.Windows.Forms.DataBindActions.Now);
-			this.formDataBinder.SetBindFormat(this.irrfAliquotaTextBox, ELDETEC.Windows.Forms.DataBindFormat.None);
-			this.editadoFormDataBinder.SetBindFormat(this.irrfAliquotaTextBox, ELDETEC.Windows.Forms.DataBindFormat.None);
+			this.editadoFormDataBinder.SetBindActions(this.irrfAliquotaTextBox, WK.Windows.Forms.DataBindActions.Now);
+			this.formDataBinder.SetBindActions(this.irrfAliquotaTextBox, WK.Windows.Forms.DataBindActions.Now);
+			this.formDataBinder.SetBindFormat(this.irrfAliquotaTextBox, WK.Windows.Forms.DataBindFormat.None);
+			this.editadoFormDataBinder.SetBindFormat(this.irrfAliquotaTextBox, WK.Windows.Forms.DataBindFormat.None);
 			this.editadoFormDataBinder.SetBindProperty(this.irrfAliquotaTextBox, "IRRFAliquota.Vlr");
 			this.formDataBinder.SetBindProperty(this.irrfAliquotaTextBox, "IRRFAliquota.Vlr");
 			this.irrfAliquotaTextBox.CasasDecimais = ((byte)(2));
@@ -629,10 +629,10 @@ namespace FPPag
 			// 
 			// irrfBaseTextBox
 			// 
-			this.editadoFormDataBinder.SetBindActions(this.irrfBaseTextBox, ELDETEC.Windows.Forms.DataBindActions.Now);
-			this.formDataBinder.SetBindActions(this.irrfBaseTextBox, ELDETEC.Windows.Forms.DataBindActions.Now);
-			this.formDataBinder.SetBindFormat(this.irrfBaseTextBox, ELDETEC.Windows.Forms.DataBindFormat.None);
-			this.editadoFormDataBinder.SetBindFormat(this.irrfBaseTextBox, ELDETEC.Windows.Forms.DataBindFormat.None);
+			this.editadoFormDataBinder.SetBindActions(this.irrfBaseTextBox, WK.Windows.Forms.DataBindActions.Now);
+			this.formDataBinder.SetBindActions(this.irrfBaseTextBox, WK.Windows.Forms.DataBindActions.Now);
+			this.formDataBinder.SetBindFormat(this.irrfBaseTextBox, WK.Windows.Forms.DataBindFormat.None);
+			this.editadoFormDataBinder.SetBindFormat(this.irrfBaseTextBox, WK.Windows.Forms.DataBindFormat.None);
 			this.editadoFormDataBinder.SetBindProperty(this.irrfBaseTextBox, "IRRFBase.Vlr");
 			this.formDataBinder.SetBindProperty(this.irrfBaseTextBox, "IRRFBase.Vlr");
 			this.irrfBaseTextBox.CasasDecimais = ((byte)(2));
@@ -648,10 +648,10 @@ namespace FPPag
 			// label17
 			// 
 			this.label17.AutoSize = true;
-			this.formDataBinder.SetBindActions(this.label17, ELDETEC.Windows.Forms.DataBindActions.Now);
-			this.editadoFormDataBinder.SetBindActions(this.label17, ELDETEC.Windows.Forms.DataBindActions.Now);
-			this.editadoFormDataBinder.SetBindFormat(this.label17, ELDETEC.Windows.Forms.DataBindFormat.None);
-			this.formDataBinder.SetBindFormat(this.label17, ELDETEC.Windows.Forms.DataBindFormat.None);
+			this.formDataBinder.SetBindActions(this.label17, WK.Windows.Forms.DataBindActions.Now);
+			this.editadoFormDataBinder.SetBindActions(this.label17, WK.Windows.Forms.DataBindActions.Now);
+			this.editadoFormDataBinder.SetBindFormat(this.label17, WK.Windows.Forms.DataBindFormat.None);
+			this.formDataBinder.SetBindFormat(this.label17, WK.Windows.Forms.DataBindFormat.None);
 			this.formDataBinder.SetBindProperty(this.label17, null);
 			this.editadoFormDataBinder.SetBindProperty(this.label17, null);
 			this.label17.Location = new System.Drawing.Point(449, 72);
@@ -663,10 +663,10 @@ namespace FPPag
 			// label18
 			// 
 			this.label18.AutoSize = true;
-			this.formDataBinder.SetBindActions(this.label18, ELDETEC.Windows.Forms.DataBindActions.Now);
-			this.editadoFormDataBinder.SetBindActions(this.label18, ELDETEC.Windows.Forms.DataBindActions.Now);
-			this.editadoFormDataBinder.SetBindFormat(this.label18, ELDETEC.Windows.Forms.DataBindFormat.None);
-			this.formDataBinder.SetBindFormat(this.label18, ELDETEC.Windows.Forms.DataBindFormat.None);
+			this.formDataBinder.SetBindActions(this.label18, WK.Windows.Forms.DataBindActions.Now);
+			this.editadoFormDataBinder.SetBindActions(this.label18, WK.Windows.Forms.DataBindActions.Now);
+			this.editadoFormDataBinder.SetBindFormat(this.label18, WK.Windows.Forms.DataBindFormat.None);
+			this.formDataBinder.SetBindFormat(this.label18, WK.Windows.Forms.DataBindFormat.None);
 			this.formDataBinder.SetBindProperty(this.label18, null);
 			this.editadoFormDataBinder.SetBindProperty(this.label18, null);
 			this.label18.Location = new System.Drawing.Point(231, 72);
@@ -678,10 +678,10 @@ namespace FPPag
 			// label19
 			// 
 			this.label19.AutoSize = true;
-			this.formDataBinder.SetBindActions(this.label19, ELDETEC.Windows.Forms.DataBindActions.Now);
-			this.editadoFormDataBinder.SetBindActions(this.label19, ELDETEC.Windows.Forms.DataBindActions.Now);
-			this.editadoFormDataBinder.SetBindFormat(this.label19, ELDETEC.Windows.Forms.DataBindFormat.None);
-			this.formDataBinder.SetBindFormat(this.label19, ELDETEC.Windows.Forms.DataBindFormat.None);
+			this.formDataBinder.SetBindActions(this.label19, WK.Windows.Forms.DataBindActions.Now);
+			this.editadoFormDataBinder.SetBindActions(this.label19, WK.Windows.Forms.DataBindActions.Now);
+			this.editadoFormDataBinder.SetBindFormat(this.label19, WK.Windows.Forms.DataBindFormat.None);
+			this.formDataBinder.SetBindFormat(this.label19, WK.Windows.Forms.DataBindFormat.None);
 			this.formDataBinder.SetBindProperty(this.label19, null);
 			this.editadoFormDataBinder.SetBindProperty(this.label19, null);
 			this.label19.Location = new System.Drawing.Point(6, 72);
@@ -692,10 +692,10 @@ namespace FPPag
 			// 
 			// inssGroupBox
 			// 
-			this.editadoFormDataBinder.SetBindActions(this.inssGroupBox, ELDETEC.Windows.Forms.DataBindActions.Now);
-			this.formDataBinder.SetBindActions(this.inssGroupBox, ELDETEC.Windows.Forms.DataBindActions.Now);
-			this.formDataBinder.SetBindFormat(this.inssGroupBox, ELDETEC.Windows.Forms.DataBindFormat.None);
-			this.editadoFormDataBinder.SetBindFormat(this.inssGroupBox, ELDETEC.Windows.Forms.DataBindFormat.None);
+			this.editadoFormDataBinder.SetBindActions(this.inssGroupBox, WK.Windows.Forms.DataBindActions.Now);
+			this.formDataBinder.SetBindActions(this.inssGroupBox, WK.Windows.Forms.DataBindActions.Now);
+			this.formDataBinder.SetBindFormat(this.inssGroupBox, WK.Windows.Forms.DataBindFormat.None);
+			this.editadoFormDataBinder.SetBindFormat(this.inssGroupBox, WK.Windows.Forms.DataBindFormat.None);
 			this.editadoFormDataBinder.SetBindProperty(this.inssGroupBox, null);
 			this.formDataBinder.SetBindProperty(this.inssGroupBox, null);
 			this.inssGroupBox.Controls.Add(this.label25);
@@ -727,10 +727,10 @@ namespace FPPag
 			// 
 			// label25
 			// 
-			this.formDataBinder.SetBindActions(this.label25, ELDETEC.Windows.Forms.DataBindActions.Now);
-			this.editadoFormDataBinder.SetBindActions(this.label25, ELDETEC.Windows.Forms.DataBindActions.Now);
-			this.editadoFormDataBinder.SetBindFormat(this.label25, ELDETEC.Windows.Forms.DataBindFormat.None);
-			this.formDataBinder.SetBindFormat(this.label25, ELDETEC.Windows.Forms.DataBindFormat.None);
+			this.formDataBinder.SetBindActions(this.label25, WK.Windows.Forms.DataBindActions.Now);
+			this.editadoFormDataBinder.SetBindActions(this.label25, WK.Windows.Forms.DataBindActions.Now);
+			this.editadoFormDataBinder.SetBindFormat(this.label25, WK.Windows.Forms.DataBindFormat.None);
+			this.formDataBinder.SetBindFormat(this.label25, WK.Windows.Forms.DataBindFormat.None);
 			this.formDataBinder.SetBindProperty(this.label25, null);
 			this.editadoFormDataBinder.SetBindProperty(this.label25, null);
 			this.label25.Location = new System.Drawing.Point(428, 48);
@@ -741,10 +741,10 @@ namespace FPPag
 			// 
 			// label14
 			// 
-			this.formDataBinder.SetBindActions(this.label14, ELDETEC.Windows.Forms.DataBindActions.Now);
-			this.editadoFormDataBinder.SetBindActions(this.label14, ELDETEC.Windows.Forms.DataBindActions.Now);
-			this.editadoFormDataBinder.SetBindFormat(this.label14, ELDETEC.Windows.Forms.DataBindFormat.None);
-			this.formDataBinder.SetBindFormat(this.label14, ELDETEC.Windows.Forms.DataBindFormat.None);
+			this.formDataBinder.SetBindActions(this.label14, WK.Windows.Forms.DataBindActions.Now);
+			this.editadoFormDataBinder.SetBindActions(this.label14, WK.Windows.Forms.DataBindActions.Now);
+			this.editadoFormDataBinder.SetBindFormat(this.label14, WK.Windows.Forms.DataBindFormat.None);
+			this.formDataBinder.SetBindFormat(this.label14, WK.Windows.Forms.DataBindFormat.None);
 			this.formDataBinder.SetBindProperty(this.label14, null);
 			this.editadoFormDataBinder.SetBindProperty(this.label14, null);
 			this.label14.Location = new System.Drawing.Point(428, 74);
@@ -755,10 +755,10 @@ namespace FPPag
 			// 
 			// outrasEntidadesValorTextBox
 			// 
-			this.editadoFormDataBinder.SetBindActions(this.outrasEntidadesValorTextBox, ELDETEC.Windows.Forms.DataBindActions.Now);
-			this.formDataBinder.SetBindActions(this.outrasEntidadesValorTextBox, ELDETEC.Windows.Forms.DataBindActions.Now);
-			this.formDataBinder.SetBindFormat(this.outrasEntidadesValorTextBox, ELDETEC.Windows.Forms.DataBindFormat.None);
-			this.editadoFormDataBinder.SetBindFormat(this.outrasEntidadesValorTextBox, ELDETEC.Windows.Forms.DataBindFormat.None);
+			this.editadoFormDataBinder.SetBindActions(this.outrasEntidadesValorTextBox, WK.Windows.Forms.DataBindActions.Now);
+			this.formDataBinder.SetBindActions(this.outrasEntidadesValorTextBox, WK.Windows.Forms.DataBindActions.Now);
+			this.formDataBinder.SetBindFormat(this.outrasEntidadesValorTextBox, WK.Windows.Forms.DataBindFormat.None);
+			this.editadoFormDataBinder.SetBindFormat(this.outrasEntidadesValorTextBox, WK.Windows.Forms.DataBindFormat.None);
 			this.editadoFormDataBinder.SetBindProperty(this.outrasEntidadesValorTextBox, null);
 			this.formDataBinder.SetBindProperty(this.outrasEntidadesValorTextBox, null);
 			this.outrasEntidadesValorTextBox.CasasDecimais = ((byte)(2));
@@ -773,10 +773,10 @@ namespace FPPag
 			// 
 			// outrasEntidadesAliquotaTextBox
 			// 
-			this.editadoFormDataBinder.SetBindActions(this.outrasEntidadesAliquotaTextBox, ELDETEC.Windows.Forms.DataBindActions.Now);
-			this.formDataBinder.SetBindActions(this.outrasEntidadesAliquotaTextBox, ELDETEC.Windows.Forms.DataBindActions.Now);
-			this.formDataBinder.SetBindFormat(this.outrasEntidadesAliquotaTextBox, ELDETEC.Windows.Forms.DataBindFormat.None);
-			this.editadoFormDataBinder.SetBindFormat(this.outrasEntidadesAliquotaTextBox, ELDETEC.Windows.Forms.DataBindFormat.None);
+			this.editadoFormDataBinder.SetBindActions(this.outrasEntidadesAliquotaTextBox, WK.Windows.Forms.DataBindActions.Now);
+			this.formDataBinder.SetBindActions(this.outrasEntidadesAliquotaTextBox, WK.Windows.Forms.DataBindActions.Now);
+			this.formDataBinder.SetBindFormat(this.outrasEntidadesAliquotaTextBox, WK.Windows.Forms.DataBindFormat.None);
+			this.editadoFormDataBinder.SetBindFormat(this.outrasEntidadesAliquotaTextBox, WK.Windows.Forms.DataBindFormat.None);
 			this.editadoFormDataBinder.SetBindProperty(this.outrasEntidadesAliquotaTextBox, null);
 			this.formDataBinder.SetBindProperty(this.outrasEntidadesAliquotaTextBox, null);
 			this.outrasEntidadesAliquotaTextBox.CasasDecimais = ((byte)(2));
@@ -791,10 +791,10 @@ namespace FPPag
 			// 
 			// outrasEntidadesBaseTextBox
 			// 
-			this.editadoFormDataBinder.SetBindActions(this.outrasEntidadesBaseTextBox, ELDETEC.Windows.Forms.DataBindActions.Now);
-			this.formDataBinder.SetBindActions(this.outrasEntidadesBaseTextBox, ELDETEC.Windows.Forms.DataBindActions.Now);
-			this.formDataBinder.SetBindFormat(this.outrasEntidadesBaseTextBox, ELDETEC.Windows.Forms.DataBindFormat.None);
-			this.editadoFormDataBinder.SetBindFormat(this.outrasEntidadesBaseTextBox, ELDETEC.Windows.Forms.DataBindFormat.None);
+			this.editadoFormDataBinder.SetBindActions(this.outrasEntidadesBaseTextBox, WK.Windows.Forms.DataBindActions.Now);
+			this.formDataBinder.SetBindActions(this.outrasEntidadesBaseTextBox, WK.Windows.Forms.DataBindActions.Now);
+			this.formDataBinder.SetBindFormat(this.outrasEntidadesBaseTextBox, WK.Windows.Forms.DataBindFormat.None);
+			this.editadoFormDataBinder.SetBindFormat(this.outrasEntidadesBaseTextBox, WK.Windows.Forms.DataBindFormat.None);
 			this.editadoFormDataBinder.SetBindProperty(this.outrasEntidadesBaseTextBox, null);
 			this.formDataBinder.SetBindProperty(this.outrasEntidadesBaseTextBox, null);
 			this.outrasEntidadesBaseTextBox.CasasDecimais = ((byte)(2));
@@ -809,10 +809,10 @@ namespace FPPag
 			// 
 			// inssValorTextBox
 			// 
-			this.editadoFormDataBinder.SetBindActions(this.inssValorTextBox, ELDETEC.Windows.Forms.DataBindActions.Now);
-			this.formDataBinder.SetBindActions(this.inssValorTextBox, ELDETEC.Windows.Forms.DataBindActions.Now);
-			this.formDataBinder.SetBindFormat(this.inssValorTextBox, ELDETEC.Windows.Forms.DataBindFormat.None);
-			this.editadoFormDataBinder.SetBindFormat(this.inssValorTextBox, ELDETEC.Windows.Forms.DataBindFormat.None);
+			this.editadoFormDataBinder.SetBindActions(this.inssValorTextBox, WK.Windows.Forms.DataBindActions.Now);
+			this.formDataBinder.SetBindActions(this.inssValorTextBox, WK.Windows.Forms.DataBindActions.Now);
+			this.formDataBinder.SetBindFormat(this.inssValorTextBox, WK.Windows.Forms.DataBindFormat.None);
+			this.editadoFormDataBinder.SetBindFormat(this.inssValorTextBox, WK.Windows.Forms.DataBindFormat.None);
 			this.editadoFormDataBinder.SetBindProperty(this.inssValorTextBox, "INSSValor.Vlr");
 			this.formDataBinder.SetBindProperty(this.inssValorTextBox, "INSSValor.Vlr");
 			this.inssValorTextBox.CasasDecimais = ((byte)(2));
@@ -827,10 +827,10 @@ namespace FPPag
 			// 
 			// inssBaseAnteriorTextBox
 			// 
-			this.editadoFormDataBinder.SetBindActions(this.inssBaseAnteriorTextBox, ELDETEC.Windows.Forms.DataBindActions.Now);
-			this.formDataBinder.SetBindActions(this.inssBaseAnteriorTextBox, ELDETEC.Windows.Forms.DataBindActions.Now);
-			this.formDataBinder.SetBindFormat(this.inssBaseAnteriorTextBox, ELDETEC.Windows.Forms.DataBindFormat.None);
-			this.editadoFormDataBinder.SetBindFormat(this.inssBaseAnteriorTextBox, ELDETEC.Windows.Forms.DataBindFormat.None);
+			this.editadoFormDataBinder.SetBindActions(this.inssBaseAnteriorTextBox, WK.Windows.Forms.DataBindActions.Now);
+			this.formDataBinder.SetBindActions(this.inssBaseAnteriorTextBox, WK.Windows.Forms.DataBindActions.Now);
+			this.formDataBinder.SetBindFormat(this.inssBaseAnteriorTextBox, WK.Windows.Forms.DataBindFormat.None);
+			this.editadoFormDataBinder.SetBindFormat(this.inssBaseAnteriorTextBox, WK.Windows.Forms.DataBindFormat.None);
 			this.editadoFormDataBinder.SetBindProperty(this.inssBaseAnteriorTextBox, null);
 			this.formDataBinder.SetBindProperty(this.inssBaseAnteriorTextBox, null);
 			this.inssBaseAnteriorTextBox.CasasDecimais = ((byte)(2));
@@ -845,10 +845,10 @@ namespace FPPag
 			// 
 			// inssBaseLimiteTextBox
 			// 
-			this.editadoFormDataBinder.SetBindActions(this.inssBaseLimiteTextBox, ELDETEC.Windows.Forms.DataBindActions.Now);
-			this.formDataBinder.SetBindActions(this.inssBaseLimiteTextBox, ELDETEC.Windows.Forms.DataBindActions.Now);
-			this.formDataBinder.SetBindFormat(this.inssBaseLimiteTextBox, ELDETEC.Windows.Forms.DataBindFormat.None);
-			this.editadoFormDataBinder.SetBindFormat(this.inssBaseLimiteTextBox, ELDETEC.Windows.Forms.DataBindFormat.None);
+			this.editadoFormDataBinder.SetBindActions(this.inssBaseLimiteTextBox, WK.Windows.Forms.DataBindActions.Now);
+			this.formDataBinder.SetBindActions(this.inssBaseLimiteTextBox, WK.Windows.Forms.DataBindActions.Now);
+			this.formDataBinder.SetBindFormat(this.inssBaseLimiteTextBox, WK.Windows.Forms.DataBindFormat.None);
+			this.editadoFormDataBinder.SetBindFormat(this.inssBaseLimiteTextBox, WK.Windows.Forms.DataBindFormat.None);
 			this.editadoFormDataBinder.SetBindProperty(this.inssBaseLimiteTextBox, null);
 			this.formDataBinder.SetBindProperty(this.inssBaseLimiteTextBox, null);
 			this.inssBaseLimiteTextBox.CasasDecimais = ((byte)(2));
@@ -863,10 +863,10 @@ namespace FPPag
 			// 
 			// inssValorAnteriorTextBox
 			// 
-			this.editadoFormDataBinder.SetBindActions(this.inssValorAnteriorTextBox, ELDETEC.Windows.Forms.DataBindActions.Now);
-			this.formDataBinder.SetBindActions(this.inssValorAnteriorTextBox, ELDETEC.Windows.Forms.DataBindActions.Now);
-			this.formDataBinder.SetBindFormat(this.inssValorAnteriorTextBox, ELDETEC.Windows.Forms.DataBindFormat.None);
-			this.editadoFormDataBinder.SetBindFormat(this.inssValorAnteriorTextBox, ELDETEC.Windows.Forms.DataBindFormat.None);
+			this.editadoFormDataBinder.SetBindActions(this.inssValorAnteriorTextBox, WK.Windows.Forms.DataBindActions.Now);
+			this.formDataBinder.SetBindActions(this.inssValorAnteriorTextBox, WK.Windows.Forms.DataBindActions.Now);
+			this.formDataBinder.SetBindFormat(this.inssValorAnteriorTextBox, WK.Windows.Forms.DataBindFormat.None);
+			this.editadoFormDataBinder.SetBindFormat(this.inssValorAnteriorTextBox, WK.Windows.Forms.DataBindFormat.None);
 			this.editadoFormDataBinder.SetBindProperty(this.inssValorAnteriorTextBox, null);
 			this.formDataBinder.SetBindProperty(this.inssValorAnteriorTextBox, null);
 			this.inssValorAnteriorTextBox.CasasDecimais = ((byte)(2));
@@ -881,10 +881,10 @@ namespace FPPag
 			// 
 			// inssAliquotaTextBox
 			// 
-			this.editadoFormDataBinder.SetBindActions(this.inssAliquotaTextBox, ELDETEC.Windows.Forms.DataBindActions.Now);
-			this.formDataBinder.SetBindActions(this.inssAliquotaTextBox, ELDETEC.Windows.Forms.DataBindActions.Now);
-			this.formDataBinder.SetBindFormat(this.inssAliquotaTextBox, ELDETEC.Windows.Forms.DataBindFormat.None);
-			this.editadoFormDataBinder.SetBindFormat(this.inssAliquotaTextBox, ELDETEC.Windows.Forms.DataBindFormat.None);
+			this.editadoFormDataBinder.SetBindActions(this.inssAliquotaTextBox, WK.Windows.Forms.DataBindActions.Now);
+			this.formDataBinder.SetBindActions(this.inssAliquotaTextBox, WK.Windows.Forms.DataBindActions.Now);
+			this.formDataBinder.SetBindFormat(this.inssAliquotaTextBox, WK.Windows.Forms.DataBindFormat.None);
+			this.editadoFormDataBinder.SetBindFormat(this.inssAliquotaTextBox, WK.Windows.Forms.DataBindFormat.None);
 			this.editadoFormDataBinder.SetBindProperty(this.inssAliquotaTextBox, "INSSAliquota.Vlr");
 			this.formDataBinder.SetBindProperty(this.inssAliquotaTextBox, "INSSAliquota.Vlr");
 			this.inssAliquotaTextBox.CasasDecimais = ((byte)(2));
@@ -899,10 +899,10 @@ namespace FPPag
 			// 
 			// inssBaseTextBox
 			// 
-			this.editadoFormDataBinder.SetBindActions(this.inssBaseTextBox, ELDETEC.Windows.Forms.DataBindActions.Now);
-			this.formDataBinder.SetBindActions(this.inssBaseTextBox, ELDETEC.Windows.Forms.DataBindActions.Now);
-			this.formDataBinder.SetBindFormat(this.inssBaseTextBox, ELDETEC.Windows.Forms.DataBindFormat.None);
-			this.editadoFormDataBinder.SetBindFormat(this.inssBaseTextBox, ELDETEC.Windows.Forms.DataBindFormat.None);
+			this.editadoFormDataBinder.SetBindActions(this.inssBaseTextBox, WK.Windows.Forms.DataBindActions.Now);
+			this.formDataBinder.SetBindActions(this.inssBaseTextBox, WK.Windows.Forms.DataBindActions.Now);
+			this.formDataBinder.SetBindFormat(this.inssBaseTextBox, WK.Windows.Forms.DataBindFormat.None);
+			this.editadoFormDataBinder.SetBindFormat(this.inssBaseTextBox, WK.Windows.Forms.DataBindFormat.None);
 			this.editadoFormDataBinder.SetBindProperty(this.inssBaseTextBox, "INSSBase.Vlr");
 			this.formDataBinder.SetBindProperty(this.inssBaseTextBox, "INSSBase.Vlr");
 			this.inssBaseTextBox.CasasDecimais = ((byte)(2));
@@ -918,10 +918,10 @@ namespace FPPag
 			// label10
 			// 
 			this.label10.AutoSize = true;
-			this.formDataBinder.SetBindActions(this.label10, ELDETEC.Windows.Forms.DataBindActions.Now);
-			this.editadoFormDataBinder.SetBindActions(this.label10, ELDETEC.Windows.Forms.DataBindActions.Now);
-			this.editadoFormDataBinder.SetBindFormat(this.label10, ELDETEC.Windows.Forms.DataBindFormat.None);
-			this.formDataBinder.SetBindFormat(this.label10, ELDETEC.Windows.Forms.DataBindFormat.None);
+			this.formDataBinder.SetBindActions(this.label10, WK.Windows.Forms.DataBindActions.Now);
+			this.editadoFormDataBinder.SetBindActions(this.label10, WK.Windows.Forms.DataBindActions.Now);
+			this.editadoFormDataBinder.SetBindFormat(this.label10, WK.Windows.Forms.DataBindFormat.None);
+			this.formDataBinder.SetBindFormat(this.label10, WK.Windows.Forms.DataBindFormat.None);
 			this.formDataBinder.SetBindProperty(this.label10, null);
 			this.editadoFormDataBinder.SetBindProperty(this.label10, null);
 			this.label10.Location = new System.Drawing.Point(449, 75);
@@ -933,10 +933,10 @@ namespace FPPag
 			// label11
 			// 
 			this.label11.AutoSize = true;
-			this.formDataBinder.SetBindActions(this.label11, ELDETEC.Windows.Forms.DataBindActions.Now);
-			this.editadoFormDataBinder.SetBindActions(this.label11, ELDETEC.Windows.Forms.DataBindActions.Now);
-			this.editadoFormDataBinder.SetBindFormat(this.label11, ELDETEC.Windows.Forms.DataBindFormat.None);
-			this.formDataBinder.SetBindFormat(this.label11, ELDETEC.Windows.Forms.DataBindFormat.None);
+			this.formDataBinder.SetBindActions(this.label11, WK.Windows.Forms.DataBindActions.Now);
+			this.editadoFormDataBinder.SetBindActions(this.label11, WK.Windows.Forms.DataBindActions.Now);
+			this.editadoFormDataBinder.SetBindFormat(this.label11, WK.Windows.Forms.DataBindFormat.None);
+			this.formDataBinder.SetBindFormat(this.label11, WK.Windows.Forms.DataBindFormat.None);
 			this.formDataBinder.SetBindProperty(this.label11, null);
 			this.editadoFormDataBinder.SetBindProperty(this.label11, null);
 			this.label11.Location = new System.Drawing.Point(231, 75);
@@ -948,10 +948,10 @@ namespace FPPag
 			// label12
 			// 
 			this.label12.AutoSize = true;
-			this.formDataBinder.SetBindActions(this.label12, ELDETEC.Windows.Forms.DataBindActions.Now);
-			this.editadoFormDataBinder.SetBindActions(this.label12, ELDETEC.Windows.Forms.DataBindActions.Now);
-			this.editadoFormDataBinder.SetBindFormat(this.label12, ELDETEC.Windows.Forms.DataBindFormat.None);
-			this.formDataBinder.SetBindFormat(this.label12, ELDETEC.Windows.Forms.DataBindFormat.None);
+			this.formDataBinder.SetBindActions(this.label12, WK.Windows.Forms.DataBindActions.Now);
+			this.editadoFormDataBinder.SetBindActions(this.label12, WK.Windows.Forms.DataBindActions.Now);
+			this.editadoFormDataBinder.SetBindFormat(this.label12, WK.Windows.Forms.DataBindFormat.None);
+			this.formDataBinder.SetBindFormat(this.label12, WK.Windows.Forms.DataBindFormat.None);
 			this.formDataBinder.SetBindProperty(this.label12, null);
 			this.editadoFormDataBinder.SetBindProperty(this.label12, null);
 			this.label12.Location = new System.Drawing.Point(6, 75);
@@ -963,10 +963,10 @@ namespace FPPag
 			// label7
 			// 
 			this.label7.AutoSize = true;
-			this.formDataBinder.SetBindActions(this.label7, ELDETEC.Windows.Forms.DataBindActions.Now);
-			this.editadoFormDataBinder.SetBindActions(this.label7, ELDETEC.Windows.Forms.DataBindActions.Now);
-			this.editadoFormDataBinder.SetBindFormat(this.label7, ELDETEC.Windows.Forms.DataBindFormat.None);
-			this.formDataBinder.SetBindFormat(this.label7, ELDETEC.Windows.Forms.DataBindFormat.None);
+			this.formDataBinder.SetBindActions(this.label7, WK.Windows.Forms.DataBindActions.Now);
+			this.editadoFormDataBinder.SetBindActions(this.label7, WK.Windows.Forms.DataBindActions.Now);
+			this.editadoFormDataBinder.SetBindFormat(this.label7, WK.Windows.Forms.DataBindFormat.None);
+			this.formDataBinder.SetBindFormat(this.label7, WK.Windows.Forms.DataBindFormat.None);
 			this.formDataBinder.SetBindProperty(this.label7, null);
 			this.editadoFormDataBinder.SetBindProperty(this.label7, null);
 			this.label7.Location = new System.Drawing.Point(449, 49);
@@ -978,10 +978,10 @@ namespace FPPag
 			// label8
 			// 
 			this.label8.AutoSize = true;
-			this.formDataBinder.SetBindActions(this.label8, ELDETEC.Windows.Forms.DataBindActions.Now);
-			this.editadoFormDataBinder.SetBindActions(this.label8, ELDETEC.Windows.Forms.DataBindActions.Now);
-			this.editadoFormDataBinder.SetBindFormat(this.label8, ELDETEC.Windows.Forms.DataBindFormat.None);
-			this.formDataBinder.SetBindFormat(this.label8, ELDETEC.Windows.Forms.DataBindFormat.None);
+			this.formDataBinder.SetBindActions(this.label8, WK.Windows.Forms.DataBindActions.Now);
+			this.editadoFormDataBinder.SetBindActions(this.label8, WK.Windows.Forms.DataBindActions.Now);
+			this.editadoFormDataBinder.SetBindFormat(this.label8, WK.Windows.Forms.DataBindFormat.None);
+			this.formDataBinder.SetBindFormat(this.label8, WK.Windows.Forms.DataBindFormat.None);
 			this.formDataBinder.SetBindProperty(this.label8, null);
 			this.editadoFormDataBinder.SetBindProperty(this.label8, null);
 			this.label8.Location = new System.Drawing.Point(231, 23);
@@ -993,10 +993,10 @@ namespace FPPag
 			// label9
 			// 
 			this.label9.AutoSize = true;
-			this.formDataBinder.SetBindActions(this.label9, ELDETEC.Windows.Forms.DataBindActions.Now);
-			this.editadoFormDataBinder.SetBindActions(this.label9, ELDETEC.Windows.Forms.DataBindActions.Now);
-			this.editadoFormDataBinder.SetBindFormat(this.label9, ELDETEC.Windows.Forms.DataBindFormat.None);
-			this.formDataBinder.SetBindFormat(this.label9, ELDETEC.Windows.Forms.DataBindFormat.None);
+			this.formDataBinder.SetBindActions(this.label9, WK.Windows.Forms.DataBindActions.Now);
+			this.editadoFormDataBinder.SetBindActions(this.label9, WK.Windows.Forms.DataBindActions.Now);
+			this.editadoFormDataBinder.SetBindFormat(this.label9, WK.Windows.Forms.DataBindFormat.None);
+			this.formDataBinder.SetBindFormat(this.label9, WK.Windows.Forms.DataBindFormat.None);
 			this.formDataBinder.SetBindProperty(this.label9, null);
 			this.editadoFormDataBinder.SetBindProperty(this.label9, null);
 			this.label9.Location = new System.Drawing.Point(6, 49);
@@ -1008,10 +1008,10 @@ namespace FPPag
 			// label4
 			// 
 			this.label4.AutoSize = true;
-			this.formDataBinder.SetBindActions(this.label4, ELDETEC.Windows.Forms.DataBindActions.Now);
-			this.editadoFormDataBinder.SetBindActions(this.label4, ELDETEC.Windows.Forms.DataBindActions.Now);
-			this.editadoFormDataBinder.SetBindFormat(this.label4, ELDETEC.Windows.Forms.DataBindFormat.None);
-			this.formDataBinder.SetBindFormat(this.label4, ELDETEC.Windows.Forms.DataBindFormat.None);
+			this.formDataBinder.SetBindActions(this.label4, WK.Windows.Forms.DataBindActions.Now);
+			this.editadoFormDataBinder.SetBindActions(this.label4, WK.Windows.Forms.DataBindActions.Now);
+			this.editadoFormDataBinder.SetBindFormat(this.label4, WK.Windows.Forms.DataBindFormat.None);
+			this.formDataBinder.SetBindFormat(this.label4, WK.Windows.Forms.DataBindFormat.None);
 			this.formDataBinder.SetBindProperty(this.label4, null);
 			this.editadoFormDataBinder.SetBindProperty(this.label4, null);
 			this.label4.Location = new System.Drawing.Point(449, 23);
@@ -1023,10 +1023,10 @@ namespace FPPag
 			// label5
 			// 
 			this.label5.AutoSize = true;
-			this.formDataBinder.SetBindActions(this.label5, ELDETEC.Windows.Forms.DataBindActions.Now);
-			this.editadoFormDataBinder.SetBindActions(this.label5, ELDETEC.Windows.Forms.DataBindActions.Now);
-			this.editadoFormDataBinder.SetBindFormat(this.label5, ELDETEC.Windows.Forms.DataBindFormat.None);
-			this.formDataBinder.SetBindFormat(this.label5, ELDETEC.Windows.Forms.DataBindFormat.None);
+			this.formDataBinder.SetBindActions(this.label5, WK.Windows.Forms.DataBindActions.Now);
+			this.editadoFormDataBinder.SetBindActions(this.label5, WK.Windows.Forms.DataBindActions.Now);
+			this.editadoFormDataBinder.SetBindFormat(this.label5, WK.Windows.Forms.DataBindFormat.None);
+			this.formDataBinder.SetBindFormat(this.label5, WK.Windows.Forms.DataBindFormat.None);
 			this.formDataBinder.SetBindProperty(this.label5, null);
 			this.editadoFormDataBinder.SetBindProperty(this.label5, null);
 			this.label5.Location = new System.Drawing.Point(231, 49);
@@ -1038,10 +1038,10 @@ namespace FPPag
 			// label6
 			// 
 			this.label6.AutoSize = true;
-			this.formDataBinder.SetBindActions(this.label6, ELDETEC.Windows.Forms.DataBindActions.Now);
-			this.editadoFormDataBinder.SetBindActions(this.label6, ELDETEC.Windows.Forms.DataBindActions.Now);
-			this.editadoFormDataBinder.SetBindFormat(this.label6, ELDETEC.Windows.Forms.DataBindFormat.None);
-			this.formDataBinder.SetBindFormat(this.label6, ELDETEC.Windows.Forms.DataBindFormat.None);
+			this.formDataBinder.SetBindActions(this.label6, WK.Windows.Forms.DataBindActions.Now);
+			this.editadoFormDataBinder.SetBindActions(this.label6, WK.Windows.Forms.DataBindActions.Now);
+			this.editadoFormDataBinder.SetBindFormat(this.label6, WK.Windows.Forms.DataBindFormat.None);
+			this.formDataBinder.SetBindFormat(this.label6, WK.Windows.Forms.DataBindFormat.None);
 			this.formDataBinder.SetBindProperty(this.label6, null);
 			this.editadoFormDataBinder.SetBindProperty(this.label6, null);
 			this.label6.Location = new System.Drawing.Point(6, 23);
@@ -1052,10 +1052,10 @@ namespace FPPag
 			// 
 			// this
 			// 
-			this.editadoFormDataBinder.SetBindActions(this, ELDETEC.Windows.Forms.DataBindActions.Now);
-			this.formDataBinder.SetBindActions(this, ELDETEC.Windows.Forms.DataBindActions.Now);
-			this.editadoFormDataBinder.SetBindFormat(this, ELDETEC.Windows.Forms.DataBindFormat.None);
-			this.formDataBinder.SetBindFormat(this, ELDETEC.Windows.Forms.DataBindFormat.None);
+			this.editadoFormDataBinder.SetBindActions(this, WK.Windows.Forms.DataBindActions.Now);
+			this.formDataBinder.SetBindActions(this, WK.Windows.Forms.DataBindActions.Now);
+			this.editadoFormDataBinder.SetBindFormat(this, WK.Windows.Forms.DataBindFormat.None);
+			this.formDataBinder.SetBindFormat(this, WK.Windows.Forms.DataBindFormat.None);
 			this.editadoFormDataBinder.SetBindProperty(this, null);
 			this.formDataBinder.SetBindProperty(this, null);
 			this.Controls.Add(this.valorLiquidoTextBox);
@@ -1360,7 +1360,7 @@ namespace FPPag
             }
         }
 
-        public override void OnMostraRegistros(ELDETEC.Windows.Forms.RegistroEventArgs e)
+        public override void OnMostraRegistros(WK.Windows.Forms.RegistroEventArgs e)
         {
             // Registros is assumed non-empty. A record that is not a PagtoTerceiroBase leaves the
             // field null and skips the suggestion step.
@@ -1386,7 +1386,7 @@ namespace FPPag
             this.valorLiquidoTextBox.Valor = this.pagtoContribIndivEditado.ValorLiquido;
         }
 
-        public override void OnRecuperaRegistros(ELDETEC.Windows.Forms.RegistroEventArgs e)
+        public override void OnRecuperaRegistros(WK.Windows.Forms.RegistroEventArgs e)
         {
             if (e.Registros[0].Editado is PagtoTerceiroBase)
             {
@@ -1652,7 +1652,7 @@ namespace FPPag
                                 if (propName.EndsWith(".Vlr") && this.pagtoContribIndivEditado != null)
                                 {
                                     propName = propName.Replace(".Vlr", ".Alterado");
-                                    valorAlterado = (bool)ELDETEC.ReflectionHelper.GetPropertyValue(this.pagtoContribIndivEditado, propName);
+                                    valorAlterado = (bool)WK.ReflectionHelper.GetPropertyValue(this.pagtoContribIndivEditado, propName);
                                 }
 
                                 if (valorAlterado)

@@ -3,6 +3,7 @@ using ELDETEC.Radar;
 using ELDETEC.Radar.Folha.Windows;
 using ELDETEC.Radar.Windows;
 using WK.Windows;
+using WK.Windows.Forms;
 
 namespace FPPag
 {

@@ -40,7 +40,7 @@ namespace FPPag
         /// </summary>
         public void SetContribuinte(ushort idTerceiro)
         {
-            var bizTerceiro = new ELDETEC.Radar.Folha.Biz.TerceiroBiz(ELDETEC.Radar.RadarInstance.EmpresaAtual);
+            var bizTerceiro = new ELDETEC.Radar.Biz.TerceiroBiz(ELDETEC.Radar.RadarInstance.EmpresaAtual);
             this.Contribuinte = bizTerceiro.Le(idTerceiro) as ELDETEC.Radar.Objetos.ContribuinteIndividual;
         }
     }

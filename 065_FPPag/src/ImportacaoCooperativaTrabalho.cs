@@ -28,7 +28,7 @@ namespace FPPag
             {
                 // The value is cast straight to decimal, so field 8 must arrive as a boxed decimal
                 // or the cast throws.
-                if (!this.FormatoAtual.GetCamposEscolhidos().Any(x => x.Codigo == 9) && Cooperativa != null)                
+                if (!this.FormatoAtual.GetItensEscolhidos().Any(x => x.Codigo == 9) && Cooperativa != null)                
                     pagtoTerceiro.INSSBase.Vlr = ((decimal)valor * Cooperativa.ValorBrutoConsiderar);
             }
 
@@ -72,7 +72,7 @@ namespace FPPag
         /// </summary>
         public void SetCooperativa(ushort idTerceiro)
         {
-            var bizTerceiro = new ELDETEC.Radar.Folha.Biz.TerceiroBiz(ELDETEC.Radar.RadarInstance.EmpresaAtual);
+            var bizTerceiro = new ELDETEC.Radar.Biz.TerceiroBiz(ELDETEC.Radar.RadarInstance.EmpresaAtual);
             this.Cooperativa = bizTerceiro.Le(idTerceiro) as ELDETEC.Radar.Objetos.CooperativaTrabalho;
         }
     }

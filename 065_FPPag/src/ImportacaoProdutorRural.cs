@@ -38,7 +38,7 @@ namespace FPPag
         /// </summary>
         public void SetProdutor(ushort idTerceiro)
         {
-            var bizTerceiro = new ELDETEC.Radar.Folha.Biz.TerceiroBiz(ELDETEC.Radar.RadarInstance.EmpresaAtual);
+            var bizTerceiro = new ELDETEC.Radar.Biz.TerceiroBiz(ELDETEC.Radar.RadarInstance.EmpresaAtual);
             this.Produtor = bizTerceiro.Le(idTerceiro) as ELDETEC.Radar.Objetos.ProdutorRural;
         }
     }

@@ -15,35 +15,35 @@ namespace FPPag {
         {
             this.components = new System.ComponentModel.Container();
             System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(MainForm));
-            this.codigoGridColumn = new ELDETEC.Windows.Forms.WKGridColumn();
-            this.filialGridColumn = new ELDETEC.Windows.Forms.WKGridColumn();
-            this.centroCustoGridColumn = new ELDETEC.Windows.Forms.WKGridColumn();
-            this.terceiroGridColumn = new ELDETEC.Windows.Forms.WKGridColumn();
-            this.documentoGridColumn = new ELDETEC.Windows.Forms.WKGridColumn();
-            this.numeroGridColumn = new ELDETEC.Windows.Forms.WKGridColumn();
-            this.dataEmissaoGridColumn = new ELDETEC.Windows.Forms.WKGridColumn();
-            this.dataPagtoGridColumn = new ELDETEC.Windows.Forms.WKGridColumn();
-            this.valorBrutoGridColumn = new ELDETEC.Windows.Forms.WKGridColumn();
-            this.valorINSSGridColumn = new ELDETEC.Windows.Forms.WKGridColumn();
-            this.valorIRGridColumn = new ELDETEC.Windows.Forms.WKGridColumn();
-            this.valorISSGridColumn = new ELDETEC.Windows.Forms.WKGridColumn();
-            this.valorLiquidoGridColumn = new ELDETEC.Windows.Forms.WKGridColumn();
-            this.departamentoGridColumn = new ELDETEC.Windows.Forms.WKGridColumn();
+            this.codigoGridColumn = new WK.Windows.Forms.WKGridColumn();
+            this.filialGridColumn = new WK.Windows.Forms.WKGridColumn();
+            this.centroCustoGridColumn = new WK.Windows.Forms.WKGridColumn();
+            this.terceiroGridColumn = new WK.Windows.Forms.WKGridColumn();
+            this.documentoGridColumn = new WK.Windows.Forms.WKGridColumn();
+            this.numeroGridColumn = new WK.Windows.Forms.WKGridColumn();
+            this.dataEmissaoGridColumn = new WK.Windows.Forms.WKGridColumn();
+            this.dataPagtoGridColumn = new WK.Windows.Forms.WKGridColumn();
+            this.valorBrutoGridColumn = new WK.Windows.Forms.WKGridColumn();
+            this.valorINSSGridColumn = new WK.Windows.Forms.WKGridColumn();
+            this.valorIRGridColumn = new WK.Windows.Forms.WKGridColumn();
+            this.valorISSGridColumn = new WK.Windows.Forms.WKGridColumn();
+            this.valorLiquidoGridColumn = new WK.Windows.Forms.WKGridColumn();
+            this.departamentoGridColumn = new WK.Windows.Forms.WKGridColumn();
             this.exibirConfigurarListaMenuItem = new System.Windows.Forms.MenuItem();
             this.exibirConfigurarListaPlaceHolderMenuItem = new System.Windows.Forms.MenuItem();
-            this.horzSplitter = new ELDETEC.Windows.Forms.WKSplitter();
-            this.vertSplitter = new ELDETEC.Windows.Forms.WKSplitter();
+            this.horzSplitter = new WK.Windows.Forms.WKSplitter();
+            this.vertSplitter = new WK.Windows.Forms.WKSplitter();
             this.treeView = new ELDETEC.Radar.Windows.RadarDataTreeView();
             this.radarToolBar = new ELDETEC.Radar.Windows.RadarToolBar();
             this.copiarPagamentoToolBarButton = new System.Windows.Forms.ToolBarButton();
             this.radarCommandList = new ELDETEC.Radar.Windows.RadarCommandList(this.components);
-            this.copiarPagamentoCommand = new ELDETEC.Windows.Forms.Command(this.components);
-            this.exportacaoContribuinteIndividualCommand = new ELDETEC.Windows.Forms.Command(this.components);
-            this.importacaoContribuinteIndividualCommand = new ELDETEC.Windows.Forms.Command(this.components);
-            this.exportacaoProdutorRuralCommand = new ELDETEC.Windows.Forms.Command(this.components);
-            this.importacaoProdutorRuralCommand = new ELDETEC.Windows.Forms.Command(this.components);
-            this.exportacaoCooperativaTrabalhoCommand = new ELDETEC.Windows.Forms.Command(this.components);
-            this.importacaoCooperativaTrabalhoCommand = new ELDETEC.Windows.Forms.Command(this.components);
+            this.copiarPagamentoCommand = new WK.Windows.Forms.Command(this.components);
+            this.exportacaoContribuinteIndividualCommand = new WK.Windows.Forms.Command(this.components);
+            this.importacaoContribuinteIndividualCommand = new WK.Windows.Forms.Command(this.components);
+            this.exportacaoProdutorRuralCommand = new WK.Windows.Forms.Command(this.components);
+            this.importacaoProdutorRuralCommand = new WK.Windows.Forms.Command(this.components);
+            this.exportacaoCooperativaTrabalhoCommand = new WK.Windows.Forms.Command(this.components);
+            this.importacaoCooperativaTrabalhoCommand = new WK.Windows.Forms.Command(this.components);
             this.radarStatusBar = new ELDETEC.Radar.Windows.RadarStatusBar();
             this.arquivoMenuItem = new System.Windows.Forms.MenuItem();
             this.arquivoAbrirEmpresaMenuItem = new System.Windows.Forms.MenuItem();
@@ -89,33 +89,33 @@ namespace FPPag {
             this.label1 = new System.Windows.Forms.Label();
             this.tabControl = new System.Windows.Forms.TabControl();
             this.principalTabPage = new System.Windows.Forms.TabPage();
-            this.departamentoToolTip = new ELDETEC.Windows.Forms.WKToolTipLabel(this.components);
+            this.departamentoToolTip = new WK.Windows.Forms.WKToolTipLabel(this.components);
             this.departamentoTextBox = new ELDETEC.Radar.Windows.DepartamentoTextBox();
             this.departamentoLabel = new System.Windows.Forms.Label();
             this.valoresNotaGroupBox = new System.Windows.Forms.GroupBox();
-            this.valorDeducoesTextBox = new ELDETEC.Windows.Forms.WKValorTextBox();
-            this.valorServicosTextBox = new ELDETEC.Windows.Forms.WKValorTextBox();
-            this.valorMateriaisEquipamentosTextBox = new ELDETEC.Windows.Forms.WKValorTextBox();
+            this.valorDeducoesTextBox = new WK.Windows.Forms.WKValorTextBox();
+            this.valorServicosTextBox = new WK.Windows.Forms.WKValorTextBox();
+            this.valorMateriaisEquipamentosTextBox = new WK.Windows.Forms.WKValorTextBox();
             this.label10 = new System.Windows.Forms.Label();
             this.label11 = new System.Windows.Forms.Label();
             this.label12 = new System.Windows.Forms.Label();
-            this.valorBrutoTextBox = new ELDETEC.Windows.Forms.WKValorTextBox();
+            this.valorBrutoTextBox = new WK.Windows.Forms.WKValorTextBox();
             this.label6 = new System.Windows.Forms.Label();
             this.tipoServicoTabelaESocialF4TextBox = new ELDETEC.Radar.Windows.ItensTabelaESocialF4TextBox();
-            this.tipoServicoToolTipLabel = new ELDETEC.Windows.Forms.WKToolTipLabel(this.components);
+            this.tipoServicoToolTipLabel = new WK.Windows.Forms.WKToolTipLabel(this.components);
             this.produtorRuralUserControl = new ProdutorRuralUserControl();
             this.label8 = new System.Windows.Forms.Label();
-            this.dataPagamentoTextBox = new ELDETEC.Windows.Forms.DataTextBox();
+            this.dataPagamentoTextBox = new WK.Windows.Forms.DataTextBox();
             this.label30 = new System.Windows.Forms.Label();
-            this.dataEmissaoTextBox = new ELDETEC.Windows.Forms.DataTextBox();
+            this.dataEmissaoTextBox = new WK.Windows.Forms.DataTextBox();
             this.label7 = new System.Windows.Forms.Label();
-            this.numeroRPATextBox = new ELDETEC.Windows.Forms.WKTextBox();
+            this.numeroRPATextBox = new WK.Windows.Forms.WKTextBox();
             this.label5 = new System.Windows.Forms.Label();
             this.cooperativaUserControl = new CooperativaUserControl();
-            this.descDoctoLabel = new ELDETEC.Windows.Forms.WKToolTipLabel(this.components);
-            this.descCentroCustoLabel = new ELDETEC.Windows.Forms.WKToolTipLabel(this.components);
-            this.descFilialLabel = new ELDETEC.Windows.Forms.WKToolTipLabel(this.components);
-            this.descTerceiroLabel = new ELDETEC.Windows.Forms.WKToolTipLabel(this.components);
+            this.descDoctoLabel = new WK.Windows.Forms.WKToolTipLabel(this.components);
+            this.descCentroCustoLabel = new WK.Windows.Forms.WKToolTipLabel(this.components);
+            this.descFilialLabel = new WK.Windows.Forms.WKToolTipLabel(this.components);
+            this.descTerceiroLabel = new WK.Windows.Forms.WKToolTipLabel(this.components);
             this.label9 = new System.Windows.Forms.Label();
             this.label4 = new System.Windows.Forms.Label();
             this.label3 = new System.Windows.Forms.Label();
@@ -123,28 +123,28 @@ namespace FPPag {
             this.documentoTextBox = new ELDETEC.Radar.Windows.DocumentoTextBox();
             this.filialTextBox = new ELDETEC.Radar.Windows.FilialTextBox();
             this.centroCustoTextBox = new ELDETEC.Radar.Windows.CentroCustoTextBox();
-            this.terceiroTextBox = new ELDETEC.Radar.Folha.Windows.TerceiroTextBox();
+            this.terceiroTextBox = new ELDETEC.Radar.Windows.TerceiroTextBox();
             this.contribIndivUserControl = new ContribIndivUserControl();
             this.codigoTextBox = new ELDETEC.Radar.Windows.MascaraTextBox();
             this.wkGrid = new PagamentosGrid();
             this.mainMenu = new System.Windows.Forms.MainMenu(this.components);
-            this.formDataBinder = new ELDETEC.Windows.Forms.FormDataBinder();
-            this.formValidator = new ELDETEC.Windows.Forms.Validators.FormValidator();
-            this.filialRequiredFieldValidator = new ELDETEC.Windows.Forms.Validators.RequiredFieldValidator();
-            this.terceiroRequiredFieldValidator = new ELDETEC.Windows.Forms.Validators.RequiredFieldValidator();
-            this.documentoRequiredFieldValidator = new ELDETEC.Windows.Forms.Validators.RequiredFieldValidator();
-            this.dataEmissaoRequiredFieldValidator = new ELDETEC.Windows.Forms.Validators.RequiredFieldValidator();
-            this.dataPagamentoRequiredFieldValidator = new ELDETEC.Windows.Forms.Validators.RequiredFieldValidator();
-            this.valorBrutoNumericValidator = new ELDETEC.Windows.Forms.Validators.NumericValidator();
-            this.dataPagtoMaiorDateValidator = new ELDETEC.Windows.Forms.Validators.DateValidator();
-            this.dataEmissaoCustomValidator = new ELDETEC.Windows.Forms.Validators.CustomValidator();
-            this.valorMateriaisCustomValidator = new ELDETEC.Windows.Forms.Validators.CustomValidator();
-            this.valorServicosCustomValidator = new ELDETEC.Windows.Forms.Validators.CustomValidator();
-            this.valorDeducoesCustomValidator = new ELDETEC.Windows.Forms.Validators.CustomValidator();
-            this.somaValoresMateriaisServicosCustomValidator = new ELDETEC.Windows.Forms.Validators.CustomValidator();
-            this.lancamentoIgualCustomValidator = new ELDETEC.Windows.Forms.Validators.CustomValidator();
+            this.formDataBinder = new WK.Windows.Forms.FormDataBinder();
+            this.formValidator = new WK.Windows.Forms.Validators.FormValidator();
+            this.filialRequiredFieldValidator = new WK.Windows.Forms.Validators.RequiredFieldValidator();
+            this.terceiroRequiredFieldValidator = new WK.Windows.Forms.Validators.RequiredFieldValidator();
+            this.documentoRequiredFieldValidator = new WK.Windows.Forms.Validators.RequiredFieldValidator();
+            this.dataEmissaoRequiredFieldValidator = new WK.Windows.Forms.Validators.RequiredFieldValidator();
+            this.dataPagamentoRequiredFieldValidator = new WK.Windows.Forms.Validators.RequiredFieldValidator();
+            this.valorBrutoNumericValidator = new WK.Windows.Forms.Validators.NumericValidator();
+            this.dataPagtoMaiorDateValidator = new WK.Windows.Forms.Validators.DateValidator();
+            this.dataEmissaoCustomValidator = new WK.Windows.Forms.Validators.CustomValidator();
+            this.valorMateriaisCustomValidator = new WK.Windows.Forms.Validators.CustomValidator();
+            this.valorServicosCustomValidator = new WK.Windows.Forms.Validators.CustomValidator();
+            this.valorDeducoesCustomValidator = new WK.Windows.Forms.Validators.CustomValidator();
+            this.somaValoresMateriaisServicosCustomValidator = new WK.Windows.Forms.Validators.CustomValidator();
+            this.lancamentoIgualCustomValidator = new WK.Windows.Forms.Validators.CustomValidator();
             this.dataPanel = new System.Windows.Forms.Panel();
-            this.dataPagamentoCustomValidator = new ELDETEC.Windows.Forms.Validators.CustomValidator();
+            this.dataPagamentoCustomValidator = new WK.Windows.Forms.Validators.CustomValidator();
             this.imageList = new System.Windows.Forms.ImageList(this.components);
             ((System.ComponentModel.ISupportInitialize)(this.radarCommandList)).BeginInit();
             this.tabControl.SuspendLayout();
@@ -263,8 +263,8 @@ namespace FPPag {
             // 
             // horzSplitter
             // 
-            this.formDataBinder.SetBindActions(this.horzSplitter, ELDETEC.Windows.Forms.DataBindActions.Insert);
-            this.formDataBinder.SetBindFormat(this.horzSplitter, ELDETEC.Windows.Forms.DataBindFormat.None);
+            this.formDataBinder.SetBindActions(this.horzSplitter, WK.Windows.Forms.DataBindActions.Insert);
+            this.formDataBinder.SetBindFormat(this.horzSplitter, WK.Windows.Forms.DataBindFormat.None);
             this.formDataBinder.SetBindProperty(this.horzSplitter, null);
             this.radarCommandList.SetCommand(this.horzSplitter, null);
             this.horzSplitter.Dock = System.Windows.Forms.DockStyle.Top;
@@ -276,8 +276,8 @@ namespace FPPag {
             // 
             // vertSplitter
             // 
-            this.formDataBinder.SetBindActions(this.vertSplitter, ELDETEC.Windows.Forms.DataBindActions.Insert);
-            this.formDataBinder.SetBindFormat(this.vertSplitter, ELDETEC.Windows.Forms.DataBindFormat.None);
+            this.formDataBinder.SetBindActions(this.vertSplitter, WK.Windows.Forms.DataBindActions.Insert);
+            this.formDataBinder.SetBindFormat(this.vertSplitter, WK.Windows.Forms.DataBindFormat.None);
             this.formDataBinder.SetBindProperty(this.vertSplitter, null);
             this.radarCommandList.SetCommand(this.vertSplitter, null);
             this.vertSplitter.Location = new System.Drawing.Point(121, 27);
@@ -288,8 +288,8 @@ namespace FPPag {
             // 
             // treeView
             // 
-            this.formDataBinder.SetBindActions(this.treeView, ELDETEC.Windows.Forms.DataBindActions.Insert);
-            this.formDataBinder.SetBindFormat(this.treeView, ELDETEC.Windows.Forms.DataBindFormat.None);
+            this.formDataBinder.SetBindActions(this.treeView, WK.Windows.Forms.DataBindActions.Insert);
+            this.formDataBinder.SetBindFormat(this.treeView, WK.Windows.Forms.DataBindFormat.None);
             this.formDataBinder.SetBindProperty(this.treeView, null);
             this.radarCommandList.SetCommand(this.treeView, null);
             this.treeView.Dock = System.Windows.Forms.DockStyle.Left;
@@ -299,16 +299,16 @@ namespace FPPag {
             this.treeView.RootName = "Datas";
             this.treeView.Size = new System.Drawing.Size(121, 789);
             this.treeView.TabIndex = 1;
-            this.treeView.SelecionouAno += new ELDETEC.Windows.Forms.DataTreeViewAnoEventHandler(this.treeView_SelecionouAno);
-            this.treeView.SelecionouMesAno += new ELDETEC.Windows.Forms.DataTreeViewMesAnoEventHandler(this.treeView_SelecionouMesAno);
-            this.treeView.SelecionouData += new ELDETEC.Windows.Forms.DataTreeViewDataEventHandler(this.treeView_SelecionouData);
+            this.treeView.SelecionouAno += new WK.Windows.Forms.DataTreeViewAnoEventHandler(this.treeView_SelecionouAno);
+            this.treeView.SelecionouMesAno += new WK.Windows.Forms.DataTreeViewMesAnoEventHandler(this.treeView_SelecionouMesAno);
+            this.treeView.SelecionouData += new WK.Windows.Forms.DataTreeViewDataEventHandler(this.treeView_SelecionouData);
             this.treeView.SelecionouElementoRaiz += new System.Windows.Forms.TreeViewEventHandler(this.treeView_SelecionouElementoRaiz);
             // 
             // radarToolBar
             // 
             this.radarToolBar.Appearance = System.Windows.Forms.ToolBarAppearance.Flat;
-            this.formDataBinder.SetBindActions(this.radarToolBar, ELDETEC.Windows.Forms.DataBindActions.Insert);
-            this.formDataBinder.SetBindFormat(this.radarToolBar, ELDETEC.Windows.Forms.DataBindFormat.None);
+            this.formDataBinder.SetBindActions(this.radarToolBar, WK.Windows.Forms.DataBindActions.Insert);
+            this.formDataBinder.SetBindFormat(this.radarToolBar, WK.Windows.Forms.DataBindFormat.None);
             this.formDataBinder.SetBindProperty(this.radarToolBar, null);
             this.radarToolBar.Buttons.AddRange(new System.Windows.Forms.ToolBarButton[] {
             this.copiarPagamentoToolBarButton});
@@ -328,7 +328,7 @@ namespace FPPag {
             // 
             // radarCommandList
             // 
-            this.radarCommandList.Commands.AddRange(new ELDETEC.Windows.Forms.Command[] {
+            this.radarCommandList.Commands.AddRange(new WK.Windows.Forms.Command[] {
             this.exportacaoContribuinteIndividualCommand,
             this.importacaoContribuinteIndividualCommand,
             this.exportacaoProdutorRuralCommand,
@@ -345,7 +345,7 @@ namespace FPPag {
             this.copiarPagamentoCommand.ToolTipText = "Copiar Pagamento";
             this.copiarPagamentoCommand.UpdateOnly = false;
             this.copiarPagamentoCommand.CommandExecute += new System.EventHandler(this.copiarPagamentoCommand_CommandExecute);
-            this.copiarPagamentoCommand.CommandUpdate += new ELDETEC.Windows.Forms.CommandUpdateEventHandler(this.copiarPagamentoCommand_CommandUpdate);
+            this.copiarPagamentoCommand.CommandUpdate += new WK.Windows.Forms.CommandUpdateEventHandler(this.copiarPagamentoCommand_CommandUpdate);
             // 
             // exportacaoContribuinteIndividualCommand
             // 
@@ -391,8 +391,8 @@ namespace FPPag {
             // 
             // radarStatusBar
             // 
-            this.formDataBinder.SetBindActions(this.radarStatusBar, ELDETEC.Windows.Forms.DataBindActions.Insert);
-            this.formDataBinder.SetBindFormat(this.radarStatusBar, ELDETEC.Windows.Forms.DataBindFormat.None);
+            this.formDataBinder.SetBindActions(this.radarStatusBar, WK.Windows.Forms.DataBindActions.Insert);
+            this.formDataBinder.SetBindFormat(this.radarStatusBar, WK.Windows.Forms.DataBindFormat.None);
             this.formDataBinder.SetBindProperty(this.radarStatusBar, null);
             this.radarCommandList.SetCommand(this.radarStatusBar, null);
             this.radarStatusBar.ExibirFiltro = false;
@@ -681,8 +681,8 @@ namespace FPPag {
             // okButton
             // 
             this.okButton.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Right)));
-            this.formDataBinder.SetBindActions(this.okButton, ELDETEC.Windows.Forms.DataBindActions.Insert);
-            this.formDataBinder.SetBindFormat(this.okButton, ELDETEC.Windows.Forms.DataBindFormat.None);
+            this.formDataBinder.SetBindActions(this.okButton, WK.Windows.Forms.DataBindActions.Insert);
+            this.formDataBinder.SetBindFormat(this.okButton, WK.Windows.Forms.DataBindFormat.None);
             this.formDataBinder.SetBindProperty(this.okButton, null);
             this.radarCommandList.SetCommand(this.okButton, null);
             this.okButton.Location = new System.Drawing.Point(548, 666);
@@ -695,8 +695,8 @@ namespace FPPag {
             // cancelarButton
             // 
             this.cancelarButton.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Right)));
-            this.formDataBinder.SetBindActions(this.cancelarButton, ELDETEC.Windows.Forms.DataBindActions.Insert);
-            this.formDataBinder.SetBindFormat(this.cancelarButton, ELDETEC.Windows.Forms.DataBindFormat.None);
+            this.formDataBinder.SetBindActions(this.cancelarButton, WK.Windows.Forms.DataBindActions.Insert);
+            this.formDataBinder.SetBindFormat(this.cancelarButton, WK.Windows.Forms.DataBindFormat.None);
             this.formDataBinder.SetBindProperty(this.cancelarButton, null);
             this.cancelarButton.CausesValidation = false;
             this.radarCommandList.SetCommand(this.cancelarButton, null);
@@ -710,8 +710,8 @@ namespace FPPag {
             // 
             // acaoLabel
             // 
-            this.formDataBinder.SetBindActions(this.acaoLabel, ELDETEC.Windows.Forms.DataBindActions.Insert);
-            this.formDataBinder.SetBindFormat(this.acaoLabel, ELDETEC.Windows.Forms.DataBindFormat.None);
+            this.formDataBinder.SetBindActions(this.acaoLabel, WK.Windows.Forms.DataBindActions.Insert);
+            this.formDataBinder.SetBindFormat(this.acaoLabel, WK.Windows.Forms.DataBindFormat.None);
             this.formDataBinder.SetBindProperty(this.acaoLabel, null);
             this.radarCommandList.SetCommand(this.acaoLabel, null);
             this.acaoLabel.Location = new System.Drawing.Point(3, 8);
@@ -723,8 +723,8 @@ namespace FPPag {
             // label1
             // 
             this.label1.AutoSize = true;
-            this.formDataBinder.SetBindActions(this.label1, ELDETEC.Windows.Forms.DataBindActions.Insert);
-            this.formDataBinder.SetBindFormat(this.label1, ELDETEC.Windows.Forms.DataBindFormat.None);
+            this.formDataBinder.SetBindActions(this.label1, WK.Windows.Forms.DataBindActions.Insert);
+            this.formDataBinder.SetBindFormat(this.label1, WK.Windows.Forms.DataBindFormat.None);
             this.formDataBinder.SetBindProperty(this.label1, null);
             this.radarCommandList.SetCommand(this.label1, null);
             this.label1.Location = new System.Drawing.Point(3, 30);
@@ -738,8 +738,8 @@ namespace FPPag {
             this.tabControl.Anchor = ((System.Windows.Forms.AnchorStyles)((((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Bottom) 
             | System.Windows.Forms.AnchorStyles.Left) 
             | System.Windows.Forms.AnchorStyles.Right)));
-            this.formDataBinder.SetBindActions(this.tabControl, ELDETEC.Windows.Forms.DataBindActions.Insert);
-            this.formDataBinder.SetBindFormat(this.tabControl, ELDETEC.Windows.Forms.DataBindFormat.None);
+            this.formDataBinder.SetBindActions(this.tabControl, WK.Windows.Forms.DataBindActions.Insert);
+            this.formDataBinder.SetBindFormat(this.tabControl, WK.Windows.Forms.DataBindFormat.None);
             this.formDataBinder.SetBindProperty(this.tabControl, null);
             this.radarCommandList.SetCommand(this.tabControl, null);
             this.tabControl.Controls.Add(this.principalTabPage);
@@ -790,8 +790,8 @@ namespace FPPag {
             // 
             // departamentoToolTip
             // 
-            this.formDataBinder.SetBindActions(this.departamentoToolTip, ELDETEC.Windows.Forms.DataBindActions.Insert);
-            this.formDataBinder.SetBindFormat(this.departamentoToolTip, ELDETEC.Windows.Forms.DataBindFormat.None);
+            this.formDataBinder.SetBindActions(this.departamentoToolTip, WK.Windows.Forms.DataBindActions.Insert);
+            this.formDataBinder.SetBindFormat(this.departamentoToolTip, WK.Windows.Forms.DataBindFormat.None);
             this.formDataBinder.SetBindProperty(this.departamentoToolTip, null);
             this.radarCommandList.SetCommand(this.departamentoToolTip, null);
             this.departamentoToolTip.Location = new System.Drawing.Point(227, 91);
@@ -801,8 +801,8 @@ namespace FPPag {
             // 
             // departamentoTextBox
             // 
-            this.formDataBinder.SetBindActions(this.departamentoTextBox, ELDETEC.Windows.Forms.DataBindActions.Insert);
-            this.formDataBinder.SetBindFormat(this.departamentoTextBox, ELDETEC.Windows.Forms.DataBindFormat.None);
+            this.formDataBinder.SetBindActions(this.departamentoTextBox, WK.Windows.Forms.DataBindActions.Insert);
+            this.formDataBinder.SetBindFormat(this.departamentoTextBox, WK.Windows.Forms.DataBindFormat.None);
             this.formDataBinder.SetBindProperty(this.departamentoTextBox, "IdDepartamento");
             this.radarCommandList.SetCommand(this.departamentoTextBox, null);
             this.departamentoTextBox.DescricaoLabel = this.departamentoToolTip;
@@ -817,8 +817,8 @@ namespace FPPag {
             // departamentoLabel
             // 
             this.departamentoLabel.AutoSize = true;
-            this.formDataBinder.SetBindActions(this.departamentoLabel, ELDETEC.Windows.Forms.DataBindActions.Insert);
-            this.formDataBinder.SetBindFormat(this.departamentoLabel, ELDETEC.Windows.Forms.DataBindFormat.None);
+            this.formDataBinder.SetBindActions(this.departamentoLabel, WK.Windows.Forms.DataBindActions.Insert);
+            this.formDataBinder.SetBindFormat(this.departamentoLabel, WK.Windows.Forms.DataBindFormat.None);
             this.formDataBinder.SetBindProperty(this.departamentoLabel, null);
             this.radarCommandList.SetCommand(this.departamentoLabel, null);
             this.departamentoLabel.Location = new System.Drawing.Point(15, 90);
@@ -829,8 +829,8 @@ namespace FPPag {
             // 
             // valoresNotaGroupBox
             // 
-            this.formDataBinder.SetBindActions(this.valoresNotaGroupBox, ELDETEC.Windows.Forms.DataBindActions.Insert);
-            this.formDataBinder.SetBindFormat(this.valoresNotaGroupBox, ELDETEC.Windows.Forms.DataBindFormat.None);
+            this.formDataBinder.SetBindActions(this.valoresNotaGroupBox, WK.Windows.Forms.DataBindActions.Insert);
+            this.formDataBinder.SetBindFormat(this.valoresNotaGroupBox, WK.Windows.Forms.DataBindFormat.None);
             this.formDataBinder.SetBindProperty(this.valoresNotaGroupBox, null);
             this.radarCommandList.SetCommand(this.valoresNotaGroupBox, null);
             this.valoresNotaGroupBox.Controls.Add(this.valorDeducoesTextBox);
@@ -850,8 +850,8 @@ namespace FPPag {
             // 
             // valorDeducoesTextBox
             // 
-            this.formDataBinder.SetBindActions(this.valorDeducoesTextBox, ELDETEC.Windows.Forms.DataBindActions.Insert);
-            this.formDataBinder.SetBindFormat(this.valorDeducoesTextBox, ELDETEC.Windows.Forms.DataBindFormat.None);
+            this.formDataBinder.SetBindActions(this.valorDeducoesTextBox, WK.Windows.Forms.DataBindActions.Insert);
+            this.formDataBinder.SetBindFormat(this.valorDeducoesTextBox, WK.Windows.Forms.DataBindFormat.None);
             this.formDataBinder.SetBindProperty(this.valorDeducoesTextBox, "");
             this.valorDeducoesTextBox.CasasDecimais = ((byte)(2));
             this.radarCommandList.SetCommand(this.valorDeducoesTextBox, null);
@@ -866,8 +866,8 @@ namespace FPPag {
             // 
             // valorServicosTextBox
             // 
-            this.formDataBinder.SetBindActions(this.valorServicosTextBox, ELDETEC.Windows.Forms.DataBindActions.Insert);
-            this.formDataBinder.SetBindFormat(this.valorServicosTextBox, ELDETEC.Windows.Forms.DataBindFormat.None);
+            this.formDataBinder.SetBindActions(this.valorServicosTextBox, WK.Windows.Forms.DataBindActions.Insert);
+            this.formDataBinder.SetBindFormat(this.valorServicosTextBox, WK.Windows.Forms.DataBindFormat.None);
             this.formDataBinder.SetBindProperty(this.valorServicosTextBox, "");
             this.valorServicosTextBox.CasasDecimais = ((byte)(2));
             this.radarCommandList.SetCommand(this.valorServicosTextBox, null);
@@ -882,8 +882,8 @@ namespace FPPag {
             // 
             // valorMateriaisEquipamentosTextBox
             // 
-            this.formDataBinder.SetBindActions(this.valorMateriaisEquipamentosTextBox, ELDETEC.Windows.Forms.DataBindActions.Insert);
-            this.formDataBinder.SetBindFormat(this.valorMateriaisEquipamentosTextBox, ELDETEC.Windows.Forms.DataBindFormat.None);
+            this.formDataBinder.SetBindActions(this.valorMateriaisEquipamentosTextBox, WK.Windows.Forms.DataBindActions.Insert);
+            this.formDataBinder.SetBindFormat(this.valorMateriaisEquipamentosTextBox, WK.Windows.Forms.DataBindFormat.None);
             this.formDataBinder.SetBindProperty(this.valorMateriaisEquipamentosTextBox, "");
             this.valorMateriaisEquipamentosTextBox.CasasDecimais = ((byte)(2));
             this.radarCommandList.SetCommand(this.valorMateriaisEquipamentosTextBox, null);
@@ -899,8 +899,8 @@ namespace FPPag {
             // label10
             // 
             this.label10.AutoSize = true;
-            this.formDataBinder.SetBindActions(this.label10, ELDETEC.Windows.Forms.DataBindActions.Insert);
-            this.formDataBinder.SetBindFormat(this.label10, ELDETEC.Windows.Forms.DataBindFormat.None);
+            this.formDataBinder.SetBindActions(this.label10, WK.Windows.Forms.DataBindActions.Insert);
+            this.formDataBinder.SetBindFormat(this.label10, WK.Windows.Forms.DataBindFormat.None);
             this.formDataBinder.SetBindProperty(this.label10, null);
             this.radarCommandList.SetCommand(this.label10, null);
             this.label10.Location = new System.Drawing.Point(6, 46);
@@ -912,8 +912,8 @@ namespace FPPag {
             // label11
             // 
             this.label11.AutoSize = true;
-            this.formDataBinder.SetBindActions(this.label11, ELDETEC.Windows.Forms.DataBindActions.Insert);
-            this.formDataBinder.SetBindFormat(this.label11, ELDETEC.Windows.Forms.DataBindFormat.None);
+            this.formDataBinder.SetBindActions(this.label11, WK.Windows.Forms.DataBindActions.Insert);
+            this.formDataBinder.SetBindFormat(this.label11, WK.Windows.Forms.DataBindFormat.None);
             this.formDataBinder.SetBindProperty(this.label11, null);
             this.radarCommandList.SetCommand(this.label11, null);
             this.label11.Location = new System.Drawing.Point(328, 46);
@@ -925,8 +925,8 @@ namespace FPPag {
             // label12
             // 
             this.label12.AutoSize = true;
-            this.formDataBinder.SetBindActions(this.label12, ELDETEC.Windows.Forms.DataBindActions.Insert);
-            this.formDataBinder.SetBindFormat(this.label12, ELDETEC.Windows.Forms.DataBindFormat.None);
+            this.formDataBinder.SetBindActions(this.label12, WK.Windows.Forms.DataBindActions.Insert);
+            this.formDataBinder.SetBindFormat(this.label12, WK.Windows.Forms.DataBindFormat.None);
             this.formDataBinder.SetBindProperty(this.label12, null);
             this.radarCommandList.SetCommand(this.label12, null);
             this.label12.Location = new System.Drawing.Point(328, 20);
@@ -937,8 +937,8 @@ namespace FPPag {
             // 
             // valorBrutoTextBox
             // 
-            this.formDataBinder.SetBindActions(this.valorBrutoTextBox, ELDETEC.Windows.Forms.DataBindActions.Insert);
-            this.formDataBinder.SetBindFormat(this.valorBrutoTextBox, ELDETEC.Windows.Forms.DataBindFormat.None);
+            this.formDataBinder.SetBindActions(this.valorBrutoTextBox, WK.Windows.Forms.DataBindActions.Insert);
+            this.formDataBinder.SetBindFormat(this.valorBrutoTextBox, WK.Windows.Forms.DataBindFormat.None);
             this.formDataBinder.SetBindProperty(this.valorBrutoTextBox, "ValorBruto");
             this.valorBrutoTextBox.CasasDecimais = ((byte)(2));
             this.radarCommandList.SetCommand(this.valorBrutoTextBox, null);
@@ -954,8 +954,8 @@ namespace FPPag {
             // label6
             // 
             this.label6.AutoSize = true;
-            this.formDataBinder.SetBindActions(this.label6, ELDETEC.Windows.Forms.DataBindActions.Insert);
-            this.formDataBinder.SetBindFormat(this.label6, ELDETEC.Windows.Forms.DataBindFormat.None);
+            this.formDataBinder.SetBindActions(this.label6, WK.Windows.Forms.DataBindActions.Insert);
+            this.formDataBinder.SetBindFormat(this.label6, WK.Windows.Forms.DataBindFormat.None);
             this.formDataBinder.SetBindProperty(this.label6, null);
             this.radarCommandList.SetCommand(this.label6, null);
             this.label6.Location = new System.Drawing.Point(6, 19);
@@ -966,8 +966,8 @@ namespace FPPag {
             // 
             // tipoServicoTabelaESocialF4TextBox
             // 
-            this.formDataBinder.SetBindActions(this.tipoServicoTabelaESocialF4TextBox, ELDETEC.Windows.Forms.DataBindActions.Insert);
-            this.formDataBinder.SetBindFormat(this.tipoServicoTabelaESocialF4TextBox, ELDETEC.Windows.Forms.DataBindFormat.None);
+            this.formDataBinder.SetBindActions(this.tipoServicoTabelaESocialF4TextBox, WK.Windows.Forms.DataBindActions.Insert);
+            this.formDataBinder.SetBindFormat(this.tipoServicoTabelaESocialF4TextBox, WK.Windows.Forms.DataBindFormat.None);
             this.formDataBinder.SetBindProperty(this.tipoServicoTabelaESocialF4TextBox, "IdTipoServico");
             this.radarCommandList.SetCommand(this.tipoServicoTabelaESocialF4TextBox, null);
             this.tipoServicoTabelaESocialF4TextBox.DescricaoLabel = this.tipoServicoToolTipLabel;
@@ -977,14 +977,14 @@ namespace FPPag {
             this.tipoServicoTabelaESocialF4TextBox.Name = "tipoServicoTabelaESocialF4TextBox";
             this.tipoServicoTabelaESocialF4TextBox.Size = new System.Drawing.Size(88, 20);
             this.tipoServicoTabelaESocialF4TextBox.TabIndex = 12;
-            this.tipoServicoTabelaESocialF4TextBox.TipoTabela = ELDETEC.TipoTabelaESocial.ITENS_LISTASERVICOST4;
+            this.tipoServicoTabelaESocialF4TextBox.TipoTabela = WK.TipoTabelaESocial.ITENS_LISTASERVICOST4;
             // 
             // tipoServicoToolTipLabel
             // 
             this.tipoServicoToolTipLabel.Anchor = ((System.Windows.Forms.AnchorStyles)(((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Left) 
             | System.Windows.Forms.AnchorStyles.Right)));
-            this.formDataBinder.SetBindActions(this.tipoServicoToolTipLabel, ELDETEC.Windows.Forms.DataBindActions.Insert);
-            this.formDataBinder.SetBindFormat(this.tipoServicoToolTipLabel, ELDETEC.Windows.Forms.DataBindFormat.None);
+            this.formDataBinder.SetBindActions(this.tipoServicoToolTipLabel, WK.Windows.Forms.DataBindActions.Insert);
+            this.formDataBinder.SetBindFormat(this.tipoServicoToolTipLabel, WK.Windows.Forms.DataBindFormat.None);
             this.formDataBinder.SetBindProperty(this.tipoServicoToolTipLabel, null);
             this.radarCommandList.SetCommand(this.tipoServicoToolTipLabel, null);
             this.tipoServicoToolTipLabel.ForeColor = System.Drawing.SystemColors.ControlText;
@@ -995,8 +995,8 @@ namespace FPPag {
             // 
             // produtorRuralUserControl
             // 
-            this.formDataBinder.SetBindActions(this.produtorRuralUserControl, ELDETEC.Windows.Forms.DataBindActions.Insert);
-            this.formDataBinder.SetBindFormat(this.produtorRuralUserControl, ELDETEC.Windows.Forms.DataBindFormat.None);
+            this.formDataBinder.SetBindActions(this.produtorRuralUserControl, WK.Windows.Forms.DataBindActions.Insert);
+            this.formDataBinder.SetBindFormat(this.produtorRuralUserControl, WK.Windows.Forms.DataBindFormat.None);
             this.formDataBinder.SetBindProperty(this.produtorRuralUserControl, null);
             this.radarCommandList.SetCommand(this.produtorRuralUserControl, null);
             this.produtorRuralUserControl.Location = new System.Drawing.Point(0, 236);
@@ -1007,8 +1007,8 @@ namespace FPPag {
             // label8
             // 
             this.label8.AutoSize = true;
-            this.formDataBinder.SetBindActions(this.label8, ELDETEC.Windows.Forms.DataBindActions.Insert);
-            this.formDataBinder.SetBindFormat(this.label8, ELDETEC.Windows.Forms.DataBindFormat.None);
+            this.formDataBinder.SetBindActions(this.label8, WK.Windows.Forms.DataBindActions.Insert);
+            this.formDataBinder.SetBindFormat(this.label8, WK.Windows.Forms.DataBindFormat.None);
             this.formDataBinder.SetBindProperty(this.label8, null);
             this.radarCommandList.SetCommand(this.label8, null);
             this.label8.Location = new System.Drawing.Point(15, 39);
@@ -1019,8 +1019,8 @@ namespace FPPag {
             // 
             // dataPagamentoTextBox
             // 
-            this.formDataBinder.SetBindActions(this.dataPagamentoTextBox, ELDETEC.Windows.Forms.DataBindActions.Insert);
-            this.formDataBinder.SetBindFormat(this.dataPagamentoTextBox, ELDETEC.Windows.Forms.DataBindFormat.None);
+            this.formDataBinder.SetBindActions(this.dataPagamentoTextBox, WK.Windows.Forms.DataBindActions.Insert);
+            this.formDataBinder.SetBindFormat(this.dataPagamentoTextBox, WK.Windows.Forms.DataBindFormat.None);
             this.formDataBinder.SetBindProperty(this.dataPagamentoTextBox, "DataPagamento");
             this.radarCommandList.SetCommand(this.dataPagamentoTextBox, null);
             this.dataPagamentoTextBox.Location = new System.Drawing.Point(598, 136);
@@ -1033,8 +1033,8 @@ namespace FPPag {
             // label30
             // 
             this.label30.AutoSize = true;
-            this.formDataBinder.SetBindActions(this.label30, ELDETEC.Windows.Forms.DataBindActions.Insert);
-            this.formDataBinder.SetBindFormat(this.label30, ELDETEC.Windows.Forms.DataBindFormat.None);
+            this.formDataBinder.SetBindActions(this.label30, WK.Windows.Forms.DataBindActions.Insert);
+            this.formDataBinder.SetBindFormat(this.label30, WK.Windows.Forms.DataBindFormat.None);
             this.formDataBinder.SetBindProperty(this.label30, null);
             this.radarCommandList.SetCommand(this.label30, null);
             this.label30.Location = new System.Drawing.Point(499, 143);
@@ -1045,8 +1045,8 @@ namespace FPPag {
             // 
             // dataEmissaoTextBox
             // 
-            this.formDataBinder.SetBindActions(this.dataEmissaoTextBox, ELDETEC.Windows.Forms.DataBindActions.Insert);
-            this.formDataBinder.SetBindFormat(this.dataEmissaoTextBox, ELDETEC.Windows.Forms.DataBindFormat.None);
+            this.formDataBinder.SetBindActions(this.dataEmissaoTextBox, WK.Windows.Forms.DataBindActions.Insert);
+            this.formDataBinder.SetBindFormat(this.dataEmissaoTextBox, WK.Windows.Forms.DataBindFormat.None);
             this.formDataBinder.SetBindProperty(this.dataEmissaoTextBox, "DataEmissao");
             this.radarCommandList.SetCommand(this.dataEmissaoTextBox, null);
             this.dataEmissaoTextBox.Location = new System.Drawing.Point(598, 110);
@@ -1059,8 +1059,8 @@ namespace FPPag {
             // label7
             // 
             this.label7.AutoSize = true;
-            this.formDataBinder.SetBindActions(this.label7, ELDETEC.Windows.Forms.DataBindActions.Insert);
-            this.formDataBinder.SetBindFormat(this.label7, ELDETEC.Windows.Forms.DataBindFormat.None);
+            this.formDataBinder.SetBindActions(this.label7, WK.Windows.Forms.DataBindActions.Insert);
+            this.formDataBinder.SetBindFormat(this.label7, WK.Windows.Forms.DataBindFormat.None);
             this.formDataBinder.SetBindProperty(this.label7, null);
             this.radarCommandList.SetCommand(this.label7, null);
             this.label7.Location = new System.Drawing.Point(499, 117);
@@ -1071,8 +1071,8 @@ namespace FPPag {
             // 
             // numeroRPATextBox
             // 
-            this.formDataBinder.SetBindActions(this.numeroRPATextBox, ELDETEC.Windows.Forms.DataBindActions.Insert);
-            this.formDataBinder.SetBindFormat(this.numeroRPATextBox, ELDETEC.Windows.Forms.DataBindFormat.None);
+            this.formDataBinder.SetBindActions(this.numeroRPATextBox, WK.Windows.Forms.DataBindActions.Insert);
+            this.formDataBinder.SetBindFormat(this.numeroRPATextBox, WK.Windows.Forms.DataBindFormat.None);
             this.formDataBinder.SetBindProperty(this.numeroRPATextBox, "NumeroRPA");
             this.radarCommandList.SetCommand(this.numeroRPATextBox, null);
             this.numeroRPATextBox.Location = new System.Drawing.Point(598, 84);
@@ -1084,8 +1084,8 @@ namespace FPPag {
             // label5
             // 
             this.label5.AutoSize = true;
-            this.formDataBinder.SetBindActions(this.label5, ELDETEC.Windows.Forms.DataBindActions.Insert);
-            this.formDataBinder.SetBindFormat(this.label5, ELDETEC.Windows.Forms.DataBindFormat.None);
+            this.formDataBinder.SetBindActions(this.label5, WK.Windows.Forms.DataBindActions.Insert);
+            this.formDataBinder.SetBindFormat(this.label5, WK.Windows.Forms.DataBindFormat.None);
             this.formDataBinder.SetBindProperty(this.label5, null);
             this.radarCommandList.SetCommand(this.label5, null);
             this.label5.Location = new System.Drawing.Point(499, 91);
@@ -1096,8 +1096,8 @@ namespace FPPag {
             // 
             // cooperativaUserControl
             // 
-            this.formDataBinder.SetBindActions(this.cooperativaUserControl, ELDETEC.Windows.Forms.DataBindActions.Insert);
-            this.formDataBinder.SetBindFormat(this.cooperativaUserControl, ELDETEC.Windows.Forms.DataBindFormat.None);
+            this.formDataBinder.SetBindActions(this.cooperativaUserControl, WK.Windows.Forms.DataBindActions.Insert);
+            this.formDataBinder.SetBindFormat(this.cooperativaUserControl, WK.Windows.Forms.DataBindFormat.None);
             this.formDataBinder.SetBindProperty(this.cooperativaUserControl, "");
             this.radarCommandList.SetCommand(this.cooperativaUserControl, null);
             this.cooperativaUserControl.Location = new System.Drawing.Point(0, 236);
@@ -1109,8 +1109,8 @@ namespace FPPag {
             // 
             this.descDoctoLabel.Anchor = ((System.Windows.Forms.AnchorStyles)(((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Left) 
             | System.Windows.Forms.AnchorStyles.Right)));
-            this.formDataBinder.SetBindActions(this.descDoctoLabel, ELDETEC.Windows.Forms.DataBindActions.Insert);
-            this.formDataBinder.SetBindFormat(this.descDoctoLabel, ELDETEC.Windows.Forms.DataBindFormat.None);
+            this.formDataBinder.SetBindActions(this.descDoctoLabel, WK.Windows.Forms.DataBindActions.Insert);
+            this.formDataBinder.SetBindFormat(this.descDoctoLabel, WK.Windows.Forms.DataBindFormat.None);
             this.formDataBinder.SetBindProperty(this.descDoctoLabel, null);
             this.radarCommandList.SetCommand(this.descDoctoLabel, null);
             this.descDoctoLabel.ForeColor = System.Drawing.SystemColors.ControlText;
@@ -1123,8 +1123,8 @@ namespace FPPag {
             // 
             this.descCentroCustoLabel.Anchor = ((System.Windows.Forms.AnchorStyles)(((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Left) 
             | System.Windows.Forms.AnchorStyles.Right)));
-            this.formDataBinder.SetBindActions(this.descCentroCustoLabel, ELDETEC.Windows.Forms.DataBindActions.Insert);
-            this.formDataBinder.SetBindFormat(this.descCentroCustoLabel, ELDETEC.Windows.Forms.DataBindFormat.None);
+            this.formDataBinder.SetBindActions(this.descCentroCustoLabel, WK.Windows.Forms.DataBindActions.Insert);
+            this.formDataBinder.SetBindFormat(this.descCentroCustoLabel, WK.Windows.Forms.DataBindFormat.None);
             this.formDataBinder.SetBindProperty(this.descCentroCustoLabel, null);
             this.radarCommandList.SetCommand(this.descCentroCustoLabel, null);
             this.descCentroCustoLabel.ForeColor = System.Drawing.SystemColors.ControlText;
@@ -1137,8 +1137,8 @@ namespace FPPag {
             // 
             this.descFilialLabel.Anchor = ((System.Windows.Forms.AnchorStyles)(((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Left) 
             | System.Windows.Forms.AnchorStyles.Right)));
-            this.formDataBinder.SetBindActions(this.descFilialLabel, ELDETEC.Windows.Forms.DataBindActions.Insert);
-            this.formDataBinder.SetBindFormat(this.descFilialLabel, ELDETEC.Windows.Forms.DataBindFormat.None);
+            this.formDataBinder.SetBindActions(this.descFilialLabel, WK.Windows.Forms.DataBindActions.Insert);
+            this.formDataBinder.SetBindFormat(this.descFilialLabel, WK.Windows.Forms.DataBindFormat.None);
             this.formDataBinder.SetBindProperty(this.descFilialLabel, null);
             this.radarCommandList.SetCommand(this.descFilialLabel, null);
             this.descFilialLabel.ForeColor = System.Drawing.SystemColors.ControlText;
@@ -1151,8 +1151,8 @@ namespace FPPag {
             // 
             this.descTerceiroLabel.Anchor = ((System.Windows.Forms.AnchorStyles)(((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Left) 
             | System.Windows.Forms.AnchorStyles.Right)));
-            this.formDataBinder.SetBindActions(this.descTerceiroLabel, ELDETEC.Windows.Forms.DataBindActions.Insert);
-            this.formDataBinder.SetBindFormat(this.descTerceiroLabel, ELDETEC.Windows.Forms.DataBindFormat.None);
+            this.formDataBinder.SetBindActions(this.descTerceiroLabel, WK.Windows.Forms.DataBindActions.Insert);
+            this.formDataBinder.SetBindFormat(this.descTerceiroLabel, WK.Windows.Forms.DataBindFormat.None);
             this.formDataBinder.SetBindProperty(this.descTerceiroLabel, null);
             this.radarCommandList.SetCommand(this.descTerceiroLabel, null);
             this.descTerceiroLabel.ForeColor = System.Drawing.SystemColors.ControlText;
@@ -1164,8 +1164,8 @@ namespace FPPag {
             // label9
             // 
             this.label9.AutoSize = true;
-            this.formDataBinder.SetBindActions(this.label9, ELDETEC.Windows.Forms.DataBindActions.Insert);
-            this.formDataBinder.SetBindFormat(this.label9, ELDETEC.Windows.Forms.DataBindFormat.None);
+            this.formDataBinder.SetBindActions(this.label9, WK.Windows.Forms.DataBindActions.Insert);
+            this.formDataBinder.SetBindFormat(this.label9, WK.Windows.Forms.DataBindFormat.None);
             this.formDataBinder.SetBindProperty(this.label9, null);
             this.radarCommandList.SetCommand(this.label9, null);
             this.label9.Location = new System.Drawing.Point(15, 143);
@@ -1177,8 +1177,8 @@ namespace FPPag {
             // label4
             // 
             this.label4.AutoSize = true;
-            this.formDataBinder.SetBindActions(this.label4, ELDETEC.Windows.Forms.DataBindActions.Insert);
-            this.formDataBinder.SetBindFormat(this.label4, ELDETEC.Windows.Forms.DataBindFormat.None);
+            this.formDataBinder.SetBindActions(this.label4, WK.Windows.Forms.DataBindActions.Insert);
+            this.formDataBinder.SetBindFormat(this.label4, WK.Windows.Forms.DataBindFormat.None);
             this.formDataBinder.SetBindProperty(this.label4, null);
             this.radarCommandList.SetCommand(this.label4, null);
             this.label4.Location = new System.Drawing.Point(15, 117);
@@ -1190,8 +1190,8 @@ namespace FPPag {
             // label3
             // 
             this.label3.AutoSize = true;
-            this.formDataBinder.SetBindActions(this.label3, ELDETEC.Windows.Forms.DataBindActions.Insert);
-            this.formDataBinder.SetBindFormat(this.label3, ELDETEC.Windows.Forms.DataBindFormat.None);
+            this.formDataBinder.SetBindActions(this.label3, WK.Windows.Forms.DataBindActions.Insert);
+            this.formDataBinder.SetBindFormat(this.label3, WK.Windows.Forms.DataBindFormat.None);
             this.formDataBinder.SetBindProperty(this.label3, null);
             this.radarCommandList.SetCommand(this.label3, null);
             this.label3.Location = new System.Drawing.Point(15, 65);
@@ -1203,8 +1203,8 @@ namespace FPPag {
             // label2
             // 
             this.label2.AutoSize = true;
-            this.formDataBinder.SetBindActions(this.label2, ELDETEC.Windows.Forms.DataBindActions.Insert);
-            this.formDataBinder.SetBindFormat(this.label2, ELDETEC.Windows.Forms.DataBindFormat.None);
+            this.formDataBinder.SetBindActions(this.label2, WK.Windows.Forms.DataBindActions.Insert);
+            this.formDataBinder.SetBindFormat(this.label2, WK.Windows.Forms.DataBindFormat.None);
             this.formDataBinder.SetBindProperty(this.label2, null);
             this.radarCommandList.SetCommand(this.label2, null);
             this.label2.Location = new System.Drawing.Point(15, 13);
@@ -1215,8 +1215,8 @@ namespace FPPag {
             // 
             // documentoTextBox
             // 
-            this.formDataBinder.SetBindActions(this.documentoTextBox, ELDETEC.Windows.Forms.DataBindActions.Insert);
-            this.formDataBinder.SetBindFormat(this.documentoTextBox, ELDETEC.Windows.Forms.DataBindFormat.None);
+            this.formDataBinder.SetBindActions(this.documentoTextBox, WK.Windows.Forms.DataBindActions.Insert);
+            this.formDataBinder.SetBindFormat(this.documentoTextBox, WK.Windows.Forms.DataBindFormat.None);
             this.formDataBinder.SetBindProperty(this.documentoTextBox, "IdDocumento");
             this.radarCommandList.SetCommand(this.documentoTextBox, null);
             this.documentoTextBox.DescricaoLabel = this.descDoctoLabel;
@@ -1231,8 +1231,8 @@ namespace FPPag {
             // 
             // filialTextBox
             // 
-            this.formDataBinder.SetBindActions(this.filialTextBox, ELDETEC.Windows.Forms.DataBindActions.Insert);
-            this.formDataBinder.SetBindFormat(this.filialTextBox, ELDETEC.Windows.Forms.DataBindFormat.None);
+            this.formDataBinder.SetBindActions(this.filialTextBox, WK.Windows.Forms.DataBindActions.Insert);
+            this.formDataBinder.SetBindFormat(this.filialTextBox, WK.Windows.Forms.DataBindFormat.None);
             this.formDataBinder.SetBindProperty(this.filialTextBox, "IdFilial");
             this.radarCommandList.SetCommand(this.filialTextBox, null);
             this.filialTextBox.DescricaoLabel = this.descFilialLabel;
@@ -1246,8 +1246,8 @@ namespace FPPag {
             // 
             // centroCustoTextBox
             // 
-            this.formDataBinder.SetBindActions(this.centroCustoTextBox, ELDETEC.Windows.Forms.DataBindActions.Insert);
-            this.formDataBinder.SetBindFormat(this.centroCustoTextBox, ELDETEC.Windows.Forms.DataBindFormat.None);
+            this.formDataBinder.SetBindActions(this.centroCustoTextBox, WK.Windows.Forms.DataBindActions.Insert);
+            this.formDataBinder.SetBindFormat(this.centroCustoTextBox, WK.Windows.Forms.DataBindFormat.None);
             this.formDataBinder.SetBindProperty(this.centroCustoTextBox, "IdCentroCusto");
             this.radarCommandList.SetCommand(this.centroCustoTextBox, null);
             this.centroCustoTextBox.DescricaoLabel = this.descCentroCustoLabel;
@@ -1260,8 +1260,8 @@ namespace FPPag {
             // 
             // terceiroTextBox
             // 
-            this.formDataBinder.SetBindActions(this.terceiroTextBox, ELDETEC.Windows.Forms.DataBindActions.Insert);
-            this.formDataBinder.SetBindFormat(this.terceiroTextBox, ELDETEC.Windows.Forms.DataBindFormat.None);
+            this.formDataBinder.SetBindActions(this.terceiroTextBox, WK.Windows.Forms.DataBindActions.Insert);
+            this.formDataBinder.SetBindFormat(this.terceiroTextBox, WK.Windows.Forms.DataBindFormat.None);
             this.formDataBinder.SetBindProperty(this.terceiroTextBox, "IdTerceiro");
             this.radarCommandList.SetCommand(this.terceiroTextBox, null);
             this.terceiroTextBox.DescricaoLabel = this.descTerceiroLabel;
@@ -1276,8 +1276,8 @@ namespace FPPag {
             // contribIndivUserControl
             // 
             this.contribIndivUserControl.AutoSize = true;
-            this.formDataBinder.SetBindActions(this.contribIndivUserControl, ELDETEC.Windows.Forms.DataBindActions.Insert);
-            this.formDataBinder.SetBindFormat(this.contribIndivUserControl, ELDETEC.Windows.Forms.DataBindFormat.None);
+            this.formDataBinder.SetBindActions(this.contribIndivUserControl, WK.Windows.Forms.DataBindActions.Insert);
+            this.formDataBinder.SetBindFormat(this.contribIndivUserControl, WK.Windows.Forms.DataBindFormat.None);
             this.formDataBinder.SetBindProperty(this.contribIndivUserControl, null);
             this.radarCommandList.SetCommand(this.contribIndivUserControl, null);
             this.contribIndivUserControl.Location = new System.Drawing.Point(0, 236);
@@ -1287,8 +1287,8 @@ namespace FPPag {
             // 
             // codigoTextBox
             // 
-            this.formDataBinder.SetBindActions(this.codigoTextBox, ELDETEC.Windows.Forms.DataBindActions.Insert);
-            this.formDataBinder.SetBindFormat(this.codigoTextBox, ELDETEC.Windows.Forms.DataBindFormat.None);
+            this.formDataBinder.SetBindActions(this.codigoTextBox, WK.Windows.Forms.DataBindActions.Insert);
+            this.formDataBinder.SetBindFormat(this.codigoTextBox, WK.Windows.Forms.DataBindFormat.None);
             this.formDataBinder.SetBindProperty(this.codigoTextBox, "Codigo");
             this.radarCommandList.SetCommand(this.codigoTextBox, null);
             this.codigoTextBox.Location = new System.Drawing.Point(61, 27);
@@ -1306,10 +1306,10 @@ namespace FPPag {
             // 
             // wkGrid
             // 
-            this.formDataBinder.SetBindActions(this.wkGrid, ELDETEC.Windows.Forms.DataBindActions.Insert);
-            this.formDataBinder.SetBindFormat(this.wkGrid, ELDETEC.Windows.Forms.DataBindFormat.None);
+            this.formDataBinder.SetBindActions(this.wkGrid, WK.Windows.Forms.DataBindActions.Insert);
+            this.formDataBinder.SetBindFormat(this.wkGrid, WK.Windows.Forms.DataBindFormat.None);
             this.formDataBinder.SetBindProperty(this.wkGrid, null);
-            this.wkGrid.Columns.AddRange(new ELDETEC.Windows.Forms.WKGridColumn[] {
+            this.wkGrid.Columns.AddRange(new WK.Windows.Forms.WKGridColumn[] {
             this.codigoGridColumn,
             this.filialGridColumn,
             this.centroCustoGridColumn,
@@ -1332,7 +1332,7 @@ namespace FPPag {
             this.wkGrid.Size = new System.Drawing.Size(726, 89);
             this.wkGrid.TabIndex = 2;
             this.wkGrid.TabStop = false;
-            this.wkGrid.LoadCellStyle += new ELDETEC.Windows.Forms.LoadCellStyleEventHandler(this.wkGrid_LoadCellStyle);
+            this.wkGrid.LoadCellStyle += new WK.Windows.Forms.LoadCellStyleEventHandler(this.wkGrid_LoadCellStyle);
             // 
             // mainMenu
             // 
@@ -1344,7 +1344,7 @@ namespace FPPag {
             // 
             // formValidator
             // 
-            this.formValidator.Validators.AddRange(new ELDETEC.Windows.Forms.Validators.BaseValidator[] {
+            this.formValidator.Validators.AddRange(new WK.Windows.Forms.Validators.BaseValidator[] {
             this.filialRequiredFieldValidator,
             this.terceiroRequiredFieldValidator,
             this.documentoRequiredFieldValidator,
@@ -1402,7 +1402,7 @@ namespace FPPag {
             this.valorBrutoNumericValidator.ErrorMessage = "O valor bruto deve ser informado.";
             this.valorBrutoNumericValidator.MaxValue = null;
             this.valorBrutoNumericValidator.MinValue = "0,01";
-            this.valorBrutoNumericValidator.NumericDataType = ELDETEC.Windows.Forms.Validators.NumericDataType.Currency;
+            this.valorBrutoNumericValidator.NumericDataType = WK.Windows.Forms.Validators.NumericDataType.Currency;
             // 
             // dataPagtoMaiorDateValidator
             // 
@@ -1412,7 +1412,7 @@ namespace FPPag {
             this.dataPagtoMaiorDateValidator.CustomMessage = false;
             this.dataPagtoMaiorDateValidator.Enabled = true;
             this.dataPagtoMaiorDateValidator.ErrorMessage = "A data de pagamento não pode ser inferior à data de emissão";
-            this.dataPagtoMaiorDateValidator.TipoComparacao = ELDETEC.TipoComparacao.MaiorOuIgual;
+            this.dataPagtoMaiorDateValidator.TipoComparacao = WK.TipoComparacao.MaiorOuIgual;
             // 
             // dataEmissaoCustomValidator
             // 
@@ -1420,7 +1420,7 @@ namespace FPPag {
             this.dataEmissaoCustomValidator.CustomMessage = false;
             this.dataEmissaoCustomValidator.Enabled = true;
             this.dataEmissaoCustomValidator.ErrorMessage = null;
-            this.dataEmissaoCustomValidator.CustomValidation += new ELDETEC.Windows.Forms.Validators.CustomValidationEventHandler(this.dataEmissaoCustomValidator_CustomValidation);
+            this.dataEmissaoCustomValidator.CustomValidation += new WK.Windows.Forms.Validators.CustomValidationEventHandler(this.dataEmissaoCustomValidator_CustomValidation);
             // 
             // valorMateriaisCustomValidator
             // 
@@ -1428,7 +1428,7 @@ namespace FPPag {
             this.valorMateriaisCustomValidator.CustomMessage = false;
             this.valorMateriaisCustomValidator.Enabled = true;
             this.valorMateriaisCustomValidator.ErrorMessage = "O valor materiais/equipamentos não pode ser superior ao valor bruto.";
-            this.valorMateriaisCustomValidator.CustomValidation += new ELDETEC.Windows.Forms.Validators.CustomValidationEventHandler(this.valorMateriaisCustomValidator_CustomValidation);
+            this.valorMateriaisCustomValidator.CustomValidation += new WK.Windows.Forms.Validators.CustomValidationEventHandler(this.valorMateriaisCustomValidator_CustomValidation);
             // 
             // valorServicosCustomValidator
             // 
@@ -1436,7 +1436,7 @@ namespace FPPag {
             this.valorServicosCustomValidator.CustomMessage = false;
             this.valorServicosCustomValidator.Enabled = true;
             this.valorServicosCustomValidator.ErrorMessage = "O valor serviços não pode ser superior ao valor bruto.";
-            this.valorServicosCustomValidator.CustomValidation += new ELDETEC.Windows.Forms.Validators.CustomValidationEventHandler(this.valorServicosCustomValidator_CustomValidation);
+            this.valorServicosCustomValidator.CustomValidation += new WK.Windows.Forms.Validators.CustomValidationEventHandler(this.valorServicosCustomValidator_CustomValidation);
             // 
             // valorDeducoesCustomValidator
             // 
@@ -1444,7 +1444,7 @@ namespace FPPag {
             this.valorDeducoesCustomValidator.CustomMessage = false;
             this.valorDeducoesCustomValidator.Enabled = true;
             this.valorDeducoesCustomValidator.ErrorMessage = "O valor deduções da base de cálculo não pode ser superior ao valor de serviços.";
-            this.valorDeducoesCustomValidator.CustomValidation += new ELDETEC.Windows.Forms.Validators.CustomValidationEventHandler(this.valorDeducoesCustomValidator_CustomValidation);
+            this.valorDeducoesCustomValidator.CustomValidation += new WK.Windows.Forms.Validators.CustomValidationEventHandler(this.valorDeducoesCustomValidator_CustomValidation);
             // 
             // somaValoresMateriaisServicosCustomValidator
             // 
@@ -1453,7 +1453,7 @@ namespace FPPag {
             this.somaValoresMateriaisServicosCustomValidator.Enabled = true;
             this.somaValoresMateriaisServicosCustomValidator.ErrorMessage = "O valor materiais/equipamentos somado a serviços não pode ser superior ao valor b" +
                 "ruto.";
-            this.somaValoresMateriaisServicosCustomValidator.CustomValidation += new ELDETEC.Windows.Forms.Validators.CustomValidationEventHandler(this.somaValoresMateriaisServicosCustomValidator_CustomValidation);
+            this.somaValoresMateriaisServicosCustomValidator.CustomValidation += new WK.Windows.Forms.Validators.CustomValidationEventHandler(this.somaValoresMateriaisServicosCustomValidator_CustomValidation);
             // 
             // lancamentoIgualCustomValidator
             // 
@@ -1461,7 +1461,7 @@ namespace FPPag {
             this.lancamentoIgualCustomValidator.CustomMessage = false;
             this.lancamentoIgualCustomValidator.Enabled = true;
             this.lancamentoIgualCustomValidator.ErrorMessage = null;
-            this.lancamentoIgualCustomValidator.CustomValidation += new ELDETEC.Windows.Forms.Validators.CustomValidationEventHandler(this.lancamentoIgualCustomValidator_CustomValidation);
+            this.lancamentoIgualCustomValidator.CustomValidation += new WK.Windows.Forms.Validators.CustomValidationEventHandler(this.lancamentoIgualCustomValidator_CustomValidation);
             // 
             // dataPanel
             // 
@@ -1486,7 +1486,7 @@ namespace FPPag {
             this.dataPagamentoCustomValidator.CustomMessage = false;
             this.dataPagamentoCustomValidator.Enabled = true;
             this.dataPagamentoCustomValidator.ErrorMessage = null;
-            this.dataPagamentoCustomValidator.CustomValidation += new ELDETEC.Windows.Forms.Validators.CustomValidationEventHandler(this.dataPagamentoCustomValidator_CustomValidation);
+            this.dataPagamentoCustomValidator.CustomValidation += new WK.Windows.Forms.Validators.CustomValidationEventHandler(this.dataPagamentoCustomValidator_CustomValidation);
             // 
             // imageList
             // 
@@ -1497,8 +1497,8 @@ namespace FPPag {
             // MainForm
             // 
             this.AcceptButton = this.okButton;
-            this.formDataBinder.SetBindActions(this, ELDETEC.Windows.Forms.DataBindActions.Insert);
-            this.formDataBinder.SetBindFormat(this, ELDETEC.Windows.Forms.DataBindFormat.None);
+            this.formDataBinder.SetBindActions(this, WK.Windows.Forms.DataBindActions.Insert);
+            this.formDataBinder.SetBindFormat(this, WK.Windows.Forms.DataBindFormat.None);
             this.formDataBinder.SetBindProperty(this, null);
             this.CancelButton = this.cancelarButton;
             this.ClientSize = new System.Drawing.Size(850, 838);

@@ -87,7 +87,7 @@ namespace FPPag
             else if (pagto is PagtoTerceiroContribIndiv || pagto is PagtoTerceiroOutrasEmpresas ||
                      pagto is PagtoTerceiroEventoDesportivo)
             {
-                ExibeUserControl(TipoTerceiro.ContribuinteIndividual);
+                ExibeUserControl(TipoTerceiro.Contribuinte_Individual);
                 contribIndivUserControl.OnMostraRegistros(e);
             }
             else if (pagto is PagtoTerceiroProdutorRural)
@@ -293,7 +293,7 @@ namespace FPPag
             // Any type contained in the cooperative flag set selects the cooperative control.
             // Enabled and Visible are set together, so a hidden control is never left enabled.
             cooperativaUserControl.Enabled = cooperativaUserControl.Visible = Terceiro.TiposTerceirosCooperativasTrabalho.HasFlag(tipoTerceiro);
-            contribIndivUserControl.Enabled = contribIndivUserControl.Visible = tipoTerceiro == TipoTerceiro.ContribuinteIndividual ||
+            contribIndivUserControl.Enabled = contribIndivUserControl.Visible = tipoTerceiro == TipoTerceiro.Contribuinte_Individual ||
                                                                                 tipoTerceiro == TipoTerceiro.EventoDesportivo ||
                                                                                 tipoTerceiro == TipoTerceiro.OutrasEmpresas;
             produtorRuralUserControl.Enabled = produtorRuralUserControl.Visible = tipoTerceiro == TipoTerceiro.ProdutorRural;
@@ -543,7 +543,7 @@ namespace FPPag
 
         private void terceiroTextBox_RegistroChanged(object sender, EventArgs e)
         {
-            AtualizaTipoTerceiro(terceiroTextBox.IdTerceiro);
+            AtualizaTipoTerceiro((ushort)terceiroTextBox.IdTerceiro);
             if (terceiroTextBox.IdTerceiro != 0)
             {
                 TipoTerceiro tipo = terceiroTextBox.TerceiroSelecionado.GetTipoTerceiro();
@@ -551,7 +551,7 @@ namespace FPPag
                 PagtoTerceiro pagamento = PagtoTerceiroEditado;
                 PagtoTerceiro pagamentoAnterior = null;
                 ContribuinteIndividual contribuinteIndividual = null;
-                if (tipo == TipoTerceiro.ContribuinteIndividual)
+                if (tipo == TipoTerceiro.Contribuinte_Individual)
                 {
                     contribuinteIndividual = terceiroTextBox.TerceiroSelecionado as ContribuinteIndividual;
                     if (!(pagamento is PagtoTerceiroContribIndiv))
@@ -597,7 +597,7 @@ namespace FPPag
                         produtorRuralUserControl.PagtoTerceiroEditado = pagamento;
                     }
                 }
-                HabilitaDepartamento(tipo == TipoTerceiro.ContribuinteIndividual);
+                HabilitaDepartamento(tipo == TipoTerceiro.Contribuinte_Individual);
 
                 // Durante o processo de inclusão, sempre cria um novo objeto pagamento, para evitar que
                 // os campos do antigo seja mantidos na hora que a aplicação tentar gravar
@@ -622,7 +622,7 @@ namespace FPPag
                 // from the contributor only while including.
                 if ((Editor.EmInclusao) && (pagamento.IdTerceiro != terceiroTextBox.IdTerceiro))
                 {
-                    if ((tipo == TipoTerceiro.ContribuinteIndividual) && (contribuinteIndividual != null))
+                    if ((tipo == TipoTerceiro.Contribuinte_Individual) && (contribuinteIndividual != null))
                     {
                         departamentoTextBox.IdDepartamento = contribuinteIndividual.IdDepartamento;
                     }   
@@ -634,7 +634,7 @@ namespace FPPag
                 bool mesmoTerceiroEditado = !(editadoIdTerceiro == pagamento.IdTerceiro);
 
                 // Salva o valor de IdTerceiro (para que não altere os outros controles)
-                pagamento.IdTerceiro = terceiroTextBox.IdTerceiro;
+                pagamento.IdTerceiro = (ushort)terceiroTextBox.IdTerceiro;
                 if (contribuinteIndividual != null)
                 {
                     // Define o TipoContribuinte para poder calcular a Sugestão de Pagamento

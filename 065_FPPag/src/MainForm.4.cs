@@ -3,18 +3,12 @@ using System.Windows.Forms;
 using ELDETEC.Radar.Windows;
 using ELDETEC.Radar.Biz;
 using ELDETEC.Radar.Objetos;
-using WK.GlobalNames;
-using Syncfusion.Grid;
-using ELDETEC.Radar.Windows.Objetos;
 using ELDETEC.Radar.Folha.Windows;
 using ELDETEC.Radar.Folha.Biz;
 using ELDETEC.Radar.Folha.Objetos;
 using System.Linq;
 using ELDETEC.Radar;
 using WK.Windows.Forms.Validators;
-using WK.Windows.Forms.ActiveReports;
-using ELDETEC.Radar.Folha.MovGerais.Windows;
-using WK.Linq;
 using WK;
 
 using WK.Windows.Forms;
@@ -427,9 +421,9 @@ namespace FPPag
 
                 if (produtorRural != null)
                 {
-                    // A registration type other than CPF uses the Fis properties, and CPF uses the
-                    // Jur properties. If the producer can't be loaded, the earlier rates are kept.
-                    if (produtorRural.TipoInscricao != TipoInscricao.CPF)
+                    // A natural person (any registration but CNPJ) uses the Fis properties, a company
+                    // (CNPJ) the Jur properties. If the producer can't be loaded, the earlier rates are kept.
+                    if (produtorRural.TipoInscricao != TipoInscricao.CNPJ)
                     {
                         pagtoProdutorRural.INSSAliquota.Vlr = Editor.PropGoverno.ProdRuralFisGPSEmpresa;
                         pagtoProdutorRural.RATAliquota.Vlr = Editor.PropGoverno.ProdRuralFisAliqRAT;
@@ -546,7 +540,7 @@ namespace FPPag
             if (Editor.Selecionados[0].Editado is PagtoTerceiroContribIndiv)
             {
                 DateTime dr;
-                if (!Editor.ValidaDataEmissao(terceiroTextBox.IdTerceiro, dataEmissaoTextBox.Data, out dr))
+                if (!Editor.ValidaDataEmissao((ushort)terceiroTextBox.IdTerceiro, dataEmissaoTextBox.Data, out dr))
                 {
                     e.IsValid = false;
                     e.ErrorMessage = string.Format("A data de emissão não pode ser inferior a {0}", WK.StringHelper.FormatDateTimeToString(dr));

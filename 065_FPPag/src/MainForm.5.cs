@@ -5,18 +5,18 @@ using System.ComponentModel;
 using System.Drawing;
 using System.Linq;
 using System.Windows.Forms;
-using ELDETEC;
+using WK;
 using ELDETEC.Radar;
 using ELDETEC.Radar.Folha.Objetos;
 using ELDETEC.Radar.Folha.Windows;
 using ELDETEC.Radar.Objetos;
 using ELDETEC.Radar.Windows;
-using ELDETEC.Windows.Filtro;
-using ELDETEC.Windows.Filtro.Campos;
-using ELDETEC.Windows.Filtro.Enums;
-using ELDETEC.Windows.Filtro.Objetos;
-using ELDETEC.Windows.Forms;
-using ELDETEC.Windows.Forms.Validators;
+using WK.Windows.Filtro;
+using WK.Windows.Filtro.Campos;
+using WK.Windows.Filtro.Enums;
+using WK.Windows.Filtro.Objetos;
+using WK.Windows.Forms;
+using WK.Windows.Forms.Validators;
 using Syncfusion.Windows.Forms;
 
 namespace FPPag
@@ -30,7 +30,7 @@ namespace FPPag
             // The minimum-date check applies only to individual-contributor payments; other
             // payment types always pass. Selecionados[0] is read without a count check, so a
             // record must already be selected when this validator runs.
-            if (pagamentoContribuinteIndividual != null && !Editor.ValidaDataPagamento(terceiroTextBox.IdTerceiro, dataPagamentoTextBox.Data, out dataMinimaPagamento))
+            if (pagamentoContribuinteIndividual != null && !Editor.ValidaDataPagamento((ushort)terceiroTextBox.IdTerceiro, dataPagamentoTextBox.Data, out dataMinimaPagamento))
             {
                 e.IsValid = false;
                 e.ErrorMessage = string.Format("A data de pagamento não pode ser inferior a {0}", StringHelper.FormatDateTimeToString(dataMinimaPagamento));

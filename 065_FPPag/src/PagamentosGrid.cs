@@ -69,7 +69,7 @@ namespace FPPag
         {
 
             // Only one payment is passed and the last argument is false.
-            DocumentoRPCI.Gera(new GeradorLeiautes(leiauteSelecionado.TipoLeiaute.Modulo,
+            DocumentoRPCI.Gera(new GeradorDocumentos(leiauteSelecionado.TipoLeiaute.Modulo,
                 leiauteSelecionado.TipoLeiaute.Funcao, leiauteSelecionado.TipoLeiaute.Descricao),
                 new[] { pagtoTerceiro },
                 leiauteSelecionado.Modelo, false);

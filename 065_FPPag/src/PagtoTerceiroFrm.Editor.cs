@@ -7,6 +7,7 @@ using ELDETEC.Radar;
 using ELDETEC.Radar.Biz;
 using ELDETEC.Radar.Folha;
 using ELDETEC.Radar.Folha.Biz;
+using WK.Radar.Folha.Biz;
 using ELDETEC.Radar.Folha.Objetos;
 using ELDETEC.Radar.Objetos;
 using ELDETEC.Radar.Windows;
@@ -138,7 +139,7 @@ namespace FPPag
                 if (terceiro != null)
                 {
 
-                    cacheTerceiros.Add(terceiro.Id, terceiro);
+                    cacheTerceiros.Add((ushort)terceiro.Id, terceiro);
                 }
             }
             return !cacheTerceiros.ContainsKey(id) ? null : cacheTerceiros[id];
@@ -187,7 +188,7 @@ namespace FPPag
             decimal valorBase = 0;
             foreach (ushort idTerceiro in idsTerceiro)
             {
-                var multVinc = MultiplosVinculosBiz.Le(idTerceiro, TipoVinculo.Normal);
+                var multVinc = MultiplosVinculosBiz.Le(idTerceiro, TipoVinculo.Terceiro);
                 if (multVinc != null)
                 {
                     foreach (var recolhimento in multVinc.GetRecolhimentos(tipoRecolhimento, competencia))
@@ -207,7 +208,7 @@ namespace FPPag
             decimal valorVinculos = 0;
             foreach (ushort idTerceiro in idsTerceiro)
             {
-                var multVinc = MultiplosVinculosBiz.Le(idTerceiro, TipoVinculo.Normal);
+                var multVinc = MultiplosVinculosBiz.Le(idTerceiro, TipoVinculo.Terceiro);
                 if (multVinc != null)
                 {
                     foreach (var recolhimento in multVinc.GetRecolhimentos(tipoRecolhimento, competencia))

@@ -3,7 +3,7 @@ namespace FPPag
     using System;
     using System.Windows.Forms;
     using ELDETEC.Radar.Folha.Objetos;
-    using ELDETEC.Windows.Forms;
+    using WK.Windows.Forms;
 
     /// <summary>
     /// Summary description for ProdutorRuralUserControl.
@@ -25,45 +25,45 @@ namespace FPPag
         private decimal sugestaoIRRFAliquota;
         private decimal sugestaoISSBase;
         private decimal sugestaoISSAliquota;
-        private ELDETEC.Windows.Forms.WKValorTextBox valorLiquidoTextBox;
+        private WK.Windows.Forms.WKValorTextBox valorLiquidoTextBox;
         private System.Windows.Forms.Label label29;
-        private ELDETEC.Windows.Forms.WKValorTextBox outrosDescontosTextBox;
+        private WK.Windows.Forms.WKValorTextBox outrosDescontosTextBox;
         private System.Windows.Forms.GroupBox issGroupBox;
         private System.Windows.Forms.Label label16;
-        private ELDETEC.Windows.Forms.WKValorTextBox issValorTextBox;
-        private ELDETEC.Windows.Forms.WKValorTextBox issAliquotaTextBox;
-        private ELDETEC.Windows.Forms.WKValorTextBox issBaseTextBox;
+        private WK.Windows.Forms.WKValorTextBox issValorTextBox;
+        private WK.Windows.Forms.WKValorTextBox issAliquotaTextBox;
+        private WK.Windows.Forms.WKValorTextBox issBaseTextBox;
         private System.Windows.Forms.Label label20;
         private System.Windows.Forms.Label label26;
         private System.Windows.Forms.Label label27;
         private System.Windows.Forms.Label label28;
         private System.Windows.Forms.GroupBox irrfGroupBox;
         private System.Windows.Forms.Label label15;
-        private ELDETEC.Windows.Forms.WKValorTextBox irrfValorTextBox;
-        private ELDETEC.Windows.Forms.WKValorTextBox irrfAliquotaTextBox;
-        private ELDETEC.Windows.Forms.WKValorTextBox irrfBaseTextBox;
+        private WK.Windows.Forms.WKValorTextBox irrfValorTextBox;
+        private WK.Windows.Forms.WKValorTextBox irrfAliquotaTextBox;
+        private WK.Windows.Forms.WKValorTextBox irrfBaseTextBox;
         private System.Windows.Forms.Label label17;
         private System.Windows.Forms.Label label18;
         private System.Windows.Forms.Label label19;
         private System.Windows.Forms.GroupBox inssGroupBox;
         private System.Windows.Forms.Label label13;
-        private ELDETEC.Windows.Forms.WKValorTextBox inssAliquota;
-        private ELDETEC.Windows.Forms.WKValorTextBox inssValorTextBox;
-        private ELDETEC.Windows.Forms.WKValorTextBox inssBaseTextBox;
+        private WK.Windows.Forms.WKValorTextBox inssAliquota;
+        private WK.Windows.Forms.WKValorTextBox inssValorTextBox;
+        private WK.Windows.Forms.WKValorTextBox inssBaseTextBox;
         private System.Windows.Forms.Label label8;
         private System.Windows.Forms.Label label4;
         private System.Windows.Forms.Label label6;
-        private ELDETEC.Windows.Forms.FormDataBinder formDataBinder;
-        private ELDETEC.Windows.Forms.FormDataBinder editadoFormDataBinder;
+        private WK.Windows.Forms.FormDataBinder formDataBinder;
+        private WK.Windows.Forms.FormDataBinder editadoFormDataBinder;
         private System.Windows.Forms.Label label14;
-        private ELDETEC.Windows.Forms.WKValorTextBox outrasEntidadesValorTextBox;
-        private ELDETEC.Windows.Forms.WKValorTextBox outrasEntidadesAliquotaTextBox;
+        private WK.Windows.Forms.WKValorTextBox outrasEntidadesValorTextBox;
+        private WK.Windows.Forms.WKValorTextBox outrasEntidadesAliquotaTextBox;
         private System.Windows.Forms.Label label10;
         private System.Windows.Forms.Label label11;
         private System.Windows.Forms.Label label2;
-        private ELDETEC.Windows.Forms.WKValorTextBox ratAliquotaTextBox;
+        private WK.Windows.Forms.WKValorTextBox ratAliquotaTextBox;
         private System.Windows.Forms.Label label1;
-        private ELDETEC.Windows.Forms.WKValorTextBox ratValorTextBox;
+        private WK.Windows.Forms.WKValorTextBox ratValorTextBox;
         private System.Windows.Forms.Label label3;
 
         #region Componentes
@@ -257,7 +257,7 @@ namespace FPPag
                                 // Example: "INSSBase.Vlr" becomes "INSSBase.Alterado", read by
                                 // reflection as a bool.
                                 bindProperty = bindProperty.Replace(".Vlr", ".Alterado");
-                                alterado = (bool)ELDETEC.ReflectionHelper.GetPropertyValue(this.pagtoPREditado, bindProperty);
+                                alterado = (bool)WK.ReflectionHelper.GetPropertyValue(this.pagtoPREditado, bindProperty);
                             }
 
                             if (alterado)
@@ -327,46 +327,46 @@ namespace FPPag
         /// </summary>
         private void InitializeComponent()
         {
-            this.valorLiquidoTextBox = new ELDETEC.Windows.Forms.WKValorTextBox();
+            this.valorLiquidoTextBox = new WK.Windows.Forms.WKValorTextBox();
             this.label29 = new System.Windows.Forms.Label();
-            this.outrosDescontosTextBox = new ELDETEC.Windows.Forms.WKValorTextBox();
+            this.outrosDescontosTextBox = new WK.Windows.Forms.WKValorTextBox();
             this.issGroupBox = new System.Windows.Forms.GroupBox();
             this.label16 = new System.Windows.Forms.Label();
-            this.issValorTextBox = new ELDETEC.Windows.Forms.WKValorTextBox();
-            this.issAliquotaTextBox = new ELDETEC.Windows.Forms.WKValorTextBox();
-            this.issBaseTextBox = new ELDETEC.Windows.Forms.WKValorTextBox();
+            this.issValorTextBox = new WK.Windows.Forms.WKValorTextBox();
+            this.issAliquotaTextBox = new WK.Windows.Forms.WKValorTextBox();
+            this.issBaseTextBox = new WK.Windows.Forms.WKValorTextBox();
             this.label20 = new System.Windows.Forms.Label();
             this.label26 = new System.Windows.Forms.Label();
             this.label27 = new System.Windows.Forms.Label();
             this.label28 = new System.Windows.Forms.Label();
             this.irrfGroupBox = new System.Windows.Forms.GroupBox();
             this.label15 = new System.Windows.Forms.Label();
-            this.irrfValorTextBox = new ELDETEC.Windows.Forms.WKValorTextBox();
-            this.irrfAliquotaTextBox = new ELDETEC.Windows.Forms.WKValorTextBox();
-            this.irrfBaseTextBox = new ELDETEC.Windows.Forms.WKValorTextBox();
+            this.irrfValorTextBox = new WK.Windows.Forms.WKValorTextBox();
+            this.irrfAliquotaTextBox = new WK.Windows.Forms.WKValorTextBox();
+            this.irrfBaseTextBox = new WK.Windows.Forms.WKValorTextBox();
             this.label17 = new System.Windows.Forms.Label();
             this.label18 = new System.Windows.Forms.Label();
             this.label19 = new System.Windows.Forms.Label();
             this.inssGroupBox = new System.Windows.Forms.GroupBox();
-            this.ratValorTextBox = new ELDETEC.Windows.Forms.WKValorTextBox();
+            this.ratValorTextBox = new WK.Windows.Forms.WKValorTextBox();
             this.label14 = new System.Windows.Forms.Label();
-            this.outrasEntidadesValorTextBox = new ELDETEC.Windows.Forms.WKValorTextBox();
-            this.outrasEntidadesAliquotaTextBox = new ELDETEC.Windows.Forms.WKValorTextBox();
+            this.outrasEntidadesValorTextBox = new WK.Windows.Forms.WKValorTextBox();
+            this.outrasEntidadesAliquotaTextBox = new WK.Windows.Forms.WKValorTextBox();
             this.label10 = new System.Windows.Forms.Label();
             this.label11 = new System.Windows.Forms.Label();
             this.label2 = new System.Windows.Forms.Label();
             this.label13 = new System.Windows.Forms.Label();
-            this.ratAliquotaTextBox = new ELDETEC.Windows.Forms.WKValorTextBox();
-            this.inssAliquota = new ELDETEC.Windows.Forms.WKValorTextBox();
-            this.inssValorTextBox = new ELDETEC.Windows.Forms.WKValorTextBox();
-            this.inssBaseTextBox = new ELDETEC.Windows.Forms.WKValorTextBox();
+            this.ratAliquotaTextBox = new WK.Windows.Forms.WKValorTextBox();
+            this.inssAliquota = new WK.Windows.Forms.WKValorTextBox();
+            this.inssValorTextBox = new WK.Windows.Forms.WKValorTextBox();
+            this.inssBaseTextBox = new WK.Windows.Forms.WKValorTextBox();
             this.label1 = new System.Windows.Forms.Label();
             this.label8 = new System.Windows.Forms.Label();
             this.label3 = new System.Windows.Forms.Label();
             this.label4 = new System.Windows.Forms.Label();
             this.label6 = new System.Windows.Forms.Label();
-            this.formDataBinder = new ELDETEC.Windows.Forms.FormDataBinder();
-            this.editadoFormDataBinder = new ELDETEC.Windows.Forms.FormDataBinder();
+            this.formDataBinder = new WK.Windows.Forms.FormDataBinder();
+            this.editadoFormDataBinder = new WK.Windows.Forms.FormDataBinder();
             this.issGroupBox.SuspendLayout();
             this.irrfGroupBox.SuspendLayout();
             this.inssGroupBox.SuspendLayout();
@@ -374,10 +374,10 @@ namespace FPPag
             // 
             // valorLiquidoTextBox
             // 
-            this.editadoFormDataBinder.SetBindActions(this.valorLiquidoTextBox, ELDETEC.Windows.Forms.DataBindActions.Show | ELDETEC.Windows.Forms.DataBindActions.Clear);
-            this.formDataBinder.SetBindActions(this.valorLiquidoTextBox, ELDETEC.Windows.Forms.DataBindActions.Show | ELDETEC.Windows.Forms.DataBindActions.Clear);
-            this.formDataBinder.SetBindFormat(this.valorLiquidoTextBox, ELDETEC.Windows.Forms.DataBindFormat.Valor);
-            this.editadoFormDataBinder.SetBindFormat(this.valorLiquidoTextBox, ELDETEC.Windows.Forms.DataBindFormat.Valor);
+            this.editadoFormDataBinder.SetBindActions(this.valorLiquidoTextBox, WK.Windows.Forms.DataBindActions.Show | WK.Windows.Forms.DataBindActions.Clear);
+            this.formDataBinder.SetBindActions(this.valorLiquidoTextBox, WK.Windows.Forms.DataBindActions.Show | WK.Windows.Forms.DataBindActions.Clear);
+            this.formDataBinder.SetBindFormat(this.valorLiquidoTextBox, WK.Windows.Forms.DataBindFormat.Valor);
+            this.editadoFormDataBinder.SetBindFormat(this.valorLiquidoTextBox, WK.Windows.Forms.DataBindFormat.Valor);
             this.formDataBinder.SetBindProperty(this.valorLiquidoTextBox, "");
             this.editadoFormDataBinder.SetBindProperty(this.valorLiquidoTextBox, "ValorLiquido");
             this.valorLiquidoTextBox.CasasDecimais = ((byte)(2));
@@ -393,10 +393,10 @@ namespace FPPag
             // label29
             // 
             this.label29.AutoSize = true;
-            this.editadoFormDataBinder.SetBindActions(this.label29, ELDETEC.Windows.Forms.DataBindActions.Show | ELDETEC.Windows.Forms.DataBindActions.Clear);
-            this.formDataBinder.SetBindActions(this.label29, ELDETEC.Windows.Forms.DataBindActions.Show | ELDETEC.Windows.Forms.DataBindActions.Clear);
-            this.formDataBinder.SetBindFormat(this.label29, ELDETEC.Windows.Forms.DataBindFormat.Valor);
-            this.editadoFormDataBinder.SetBindFormat(this.label29, ELDETEC.Windows.Forms.DataBindFormat.Valor);
+            this.editadoFormDataBinder.SetBindActions(this.label29, WK.Windows.Forms.DataBindActions.Show | WK.Windows.Forms.DataBindActions.Clear);
+            this.formDataBinder.SetBindActions(this.label29, WK.Windows.Forms.DataBindActions.Show | WK.Windows.Forms.DataBindActions.Clear);
+            this.formDataBinder.SetBindFormat(this.label29, WK.Windows.Forms.DataBindFormat.Valor);
+            this.editadoFormDataBinder.SetBindFormat(this.label29, WK.Windows.Forms.DataBindFormat.Valor);
             this.editadoFormDataBinder.SetBindProperty(this.label29, null);
             this.formDataBinder.SetBindProperty(this.label29, null);
             this.label29.Location = new System.Drawing.Point(237, 228);
@@ -407,10 +407,10 @@ namespace FPPag
             // 
             // outrosDescontosTextBox
             // 
-            this.editadoFormDataBinder.SetBindActions(this.outrosDescontosTextBox, ELDETEC.Windows.Forms.DataBindActions.Show | ELDETEC.Windows.Forms.DataBindActions.Clear);
-            this.formDataBinder.SetBindActions(this.outrosDescontosTextBox, ELDETEC.Windows.Forms.DataBindActions.Show | ELDETEC.Windows.Forms.DataBindActions.Clear);
-            this.formDataBinder.SetBindFormat(this.outrosDescontosTextBox, ELDETEC.Windows.Forms.DataBindFormat.Valor);
-            this.editadoFormDataBinder.SetBindFormat(this.outrosDescontosTextBox, ELDETEC.Windows.Forms.DataBindFormat.Valor);
+            this.editadoFormDataBinder.SetBindActions(this.outrosDescontosTextBox, WK.Windows.Forms.DataBindActions.Show | WK.Windows.Forms.DataBindActions.Clear);
+            this.formDataBinder.SetBindActions(this.outrosDescontosTextBox, WK.Windows.Forms.DataBindActions.Show | WK.Windows.Forms.DataBindActions.Clear);
+            this.formDataBinder.SetBindFormat(this.outrosDescontosTextBox, WK.Windows.Forms.DataBindFormat.Valor);
+            this.editadoFormDataBinder.SetBindFormat(this.outrosDescontosTextBox, WK.Windows.Forms.DataBindFormat.Valor);
             this.formDataBinder.SetBindProperty(this.outrosDescontosTextBox, "OutrosDescontos");
             this.editadoFormDataBinder.SetBindProperty(this.outrosDescontosTextBox, "OutrosDescontos");
             this.outrosDescontosTextBox.CasasDecimais = ((byte)(2));
@@ -425,10 +425,10 @@ namespace FPPag
             // 
             // issGroupBox
             // 
-            this.editadoFormDataBinder.SetBindActions(this.issGroupBox, ELDETEC.Windows.Forms.DataBindActions.Show | ELDETEC.Windows.Forms.DataBindActions.Clear);
-            this.formDataBinder.SetBindActions(this.issGroupBox, ELDETEC.Windows.Forms.DataBindActions.Show | ELDETEC.Windows.Forms.DataBindActions.Clear);
-            this.formDataBinder.SetBindFormat(this.issGroupBox, ELDETEC.Windows.Forms.DataBindFormat.Valor);
-            this.editadoFormDataBinder.SetBindFormat(this.issGroupBox, ELDETEC.Windows.Forms.DataBindFormat.Valor);
+            this.editadoFormDataBinder.SetBindActions(this.issGroupBox, WK.Windows.Forms.DataBindActions.Show | WK.Windows.Forms.DataBindActions.Clear);
+            this.formDataBinder.SetBindActions(this.issGroupBox, WK.Windows.Forms.DataBindActions.Show | WK.Windows.Forms.DataBindActions.Clear);
+            this.formDataBinder.SetBindFormat(this.issGroupBox, WK.Windows.Forms.DataBindFormat.Valor);
+            this.editadoFormDataBinder.SetBindFormat(this.issGroupBox, WK.Windows.Forms.DataBindFormat.Valor);
             this.editadoFormDataBinder.SetBindProperty(this.issGroupBox, null);
             this.formDataBinder.SetBindProperty(this.issGroupBox, null);
             this.issGroupBox.Controls.Add(this.label16);
@@ -447,10 +447,10 @@ namespace FPPag
             // 
             // label16
             // 
-            this.editadoFormDataBinder.SetBindActions(this.label16, ELDETEC.Windows.Forms.DataBindActions.Show | ELDETEC.Windows.Forms.DataBindActions.Clear);
-            this.formDataBinder.SetBindActions(this.label16, ELDETEC.Windows.Forms.DataBindActions.Show | ELDETEC.Windows.Forms.DataBindActions.Clear);
-            this.formDataBinder.SetBindFormat(this.label16, ELDETEC.Windows.Forms.DataBindFormat.Valor);
-            this.editadoFormDataBinder.SetBindFormat(this.label16, ELDETEC.Windows.Forms.DataBindFormat.Valor);
+            this.editadoFormDataBinder.SetBindActions(this.label16, WK.Windows.Forms.DataBindActions.Show | WK.Windows.Forms.DataBindActions.Clear);
+            this.formDataBinder.SetBindActions(this.label16, WK.Windows.Forms.DataBindActions.Show | WK.Windows.Forms.DataBindActions.Clear);
+            this.formDataBinder.SetBindFormat(this.label16, WK.Windows.Forms.DataBindFormat.Valor);
+            this.editadoFormDataBinder.SetBindFormat(this.label16, WK.Windows.Forms.DataBindFormat.Valor);
             this.editadoFormDataBinder.SetBindProperty(this.label16, null);
             this.formDataBinder.SetBindProperty(this.label16, null);
             this.label16.Location = new System.Drawing.Point(428, 22);
@@ -461,10 +461,10 @@ namespace FPPag
             // 
             // issValorTextBox
             // 
-            this.editadoFormDataBinder.SetBindActions(this.issValorTextBox, ELDETEC.Windows.Forms.DataBindActions.Show | ELDETEC.Windows.Forms.DataBindActions.Clear);
-            this.formDataBinder.SetBindActions(this.issValorTextBox, ELDETEC.Windows.Forms.DataBindActions.Show | ELDETEC.Windows.Forms.DataBindActions.Clear);
-            this.formDataBinder.SetBindFormat(this.issValorTextBox, ELDETEC.Windows.Forms.DataBindFormat.Valor);
-            this.editadoFormDataBinder.SetBindFormat(this.issValorTextBox, ELDETEC.Windows.Forms.DataBindFormat.Valor);
+            this.editadoFormDataBinder.SetBindActions(this.issValorTextBox, WK.Windows.Forms.DataBindActions.Show | WK.Windows.Forms.DataBindActions.Clear);
+            this.formDataBinder.SetBindActions(this.issValorTextBox, WK.Windows.Forms.DataBindActions.Show | WK.Windows.Forms.DataBindActions.Clear);
+            this.formDataBinder.SetBindFormat(this.issValorTextBox, WK.Windows.Forms.DataBindFormat.Valor);
+            this.editadoFormDataBinder.SetBindFormat(this.issValorTextBox, WK.Windows.Forms.DataBindFormat.Valor);
             this.formDataBinder.SetBindProperty(this.issValorTextBox, "");
             this.editadoFormDataBinder.SetBindProperty(this.issValorTextBox, "ISSValor");
             this.issValorTextBox.CasasDecimais = ((byte)(2));
@@ -479,10 +479,10 @@ namespace FPPag
             // 
             // issAliquotaTextBox
             // 
-            this.editadoFormDataBinder.SetBindActions(this.issAliquotaTextBox, ELDETEC.Windows.Forms.DataBindActions.Show | ELDETEC.Windows.Forms.DataBindActions.Clear);
-            this.formDataBinder.SetBindActions(this.issAliquotaTextBox, ELDETEC.Windows.Forms.DataBindActions.Show | ELDETEC.Windows.Forms.DataBindActions.Clear);
-            this.formDataBinder.SetBindFormat(this.issAliquotaTextBox, ELDETEC.Windows.Forms.DataBindFormat.Valor);
-            this.editadoFormDataBinder.SetBindFormat(this.issAliquotaTextBox, ELDETEC.Windows.Forms.DataBindFormat.Valor);
+            this.editadoFormDataBinder.SetBindActions(this.issAliquotaTextBox, WK.Windows.Forms.DataBindActions.Show | WK.Windows.Forms.DataBindActions.Clear);
+            this.formDataBinder.SetBindActions(this.issAliquotaTextBox, WK.Windows.Forms.DataBindActions.Show | WK.Windows.Forms.DataBindActions.Clear);
+            this.formDataBinder.SetBindFormat(this.issAliquotaTextBox, WK.Windows.Forms.DataBindFormat.Valor);
+            this.editadoFormDataBinder.SetBindFormat(this.issAliquotaTextBox, WK.Windows.Forms.DataBindFormat.Valor);
             this.formDataBinder.SetBindProperty(this.issAliquotaTextBox, "ISSAliquota.Vlr");
             this.editadoFormDataBinder.SetBindProperty(this.issAliquotaTextBox, "ISSAliquota.Vlr");
             this.issAliquotaTextBox.CasasDecimais = ((byte)(2));
@@ -497,10 +497,10 @@ namespace FPPag
             // 
             // issBaseTextBox
             // 
-            this.editadoFormDataBinder.SetBindActions(this.issBaseTextBox, ELDETEC.Windows.Forms.DataBindActions.Show | ELDETEC.Windows.Forms.DataBindActions.Clear);
-            this.formDataBinder.SetBindActions(this.issBaseTextBox, ELDETEC.Windows.Forms.DataBindActions.Show | ELDETEC.Windows.Forms.DataBindActions.Clear);
-            this.formDataBinder.SetBindFormat(this.issBaseTextBox, ELDETEC.Windows.Forms.DataBindFormat.Valor);
-            this.editadoFormDataBinder.SetBindFormat(this.issBaseTextBox, ELDETEC.Windows.Forms.DataBindFormat.Valor);
+            this.editadoFormDataBinder.SetBindActions(this.issBaseTextBox, WK.Windows.Forms.DataBindActions.Show | WK.Windows.Forms.DataBindActions.Clear);
+            this.formDataBinder.SetBindActions(this.issBaseTextBox, WK.Windows.Forms.DataBindActions.Show | WK.Windows.Forms.DataBindActions.Clear);
+            this.formDataBinder.SetBindFormat(this.issBaseTextBox, WK.Windows.Forms.DataBindFormat.Valor);
+            this.editadoFormDataBinder.SetBindFormat(this.issBaseTextBox, WK.Windows.Forms.DataBindFormat.Valor);
             this.formDataBinder.SetBindProperty(this.issBaseTextBox, "ISSBase.Vlr");
             this.editadoFormDataBinder.SetBindProperty(this.issBaseTextBox, "ISSBase.Vlr");
             this.issBaseTextBox.CasasDecimais = ((byte)(2));
@@ -516,10 +516,10 @@ namespace FPPag
             // label20
             // 
             this.label20.AutoSize = true;
-            this.editadoFormDataBinder.SetBindActions(this.label20, ELDETEC.Windows.Forms.DataBindActions.Show | ELDETEC.Windows.Forms.DataBindActions.Clear);
-            this.formDataBinder.SetBindActions(this.label20, ELDETEC.Windows.Forms.DataBindActions.Show | ELDETEC.Windows.Forms.DataBindActions.Clear);
-            this.formDataBinder.SetBindFormat(this.label20, ELDETEC.Windows.Forms.DataBindFormat.Valor);
-            this.editadoFormDataBinder.SetBindFormat(this.label20, ELDETEC.Windows.Forms.DataBindFormat.Valor);
+            this.editadoFormDataBinder.SetBindActions(this.label20, WK.Windows.Forms.DataBindActions.Show | WK.Windows.Forms.DataBindActions.Clear);
+            this.formDataBinder.SetBindActions(this.label20, WK.Windows.Forms.DataBindActions.Show | WK.Windows.Forms.DataBindActions.Clear);
+            this.formDataBinder.SetBindFormat(this.label20, WK.Windows.Forms.DataBindFormat.Valor);
+            this.editadoFormDataBinder.SetBindFormat(this.label20, WK.Windows.Forms.DataBindFormat.Valor);
             this.editadoFormDataBinder.SetBindProperty(this.label20, null);
             this.formDataBinder.SetBindProperty(this.label20, null);
             this.label20.Location = new System.Drawing.Point(449, 23);
@@ -531,10 +531,10 @@ namespace FPPag
             // label26
             // 
             this.label26.AutoSize = true;
-            this.editadoFormDataBinder.SetBindActions(this.label26, ELDETEC.Windows.Forms.DataBindActions.Show | ELDETEC.Windows.Forms.DataBindActions.Clear);
-            this.formDataBinder.SetBindActions(this.label26, ELDETEC.Windows.Forms.DataBindActions.Show | ELDETEC.Windows.Forms.DataBindActions.Clear);
-            this.formDataBinder.SetBindFormat(this.label26, ELDETEC.Windows.Forms.DataBindFormat.Valor);
-            this.editadoFormDataBinder.SetBindFormat(this.label26, ELDETEC.Windows.Forms.DataBindFormat.Valor);
+            this.editadoFormDataBinder.SetBindActions(this.label26, WK.Windows.Forms.DataBindActions.Show | WK.Windows.Forms.DataBindActions.Clear);
+            this.formDataBinder.SetBindActions(this.label26, WK.Windows.Forms.DataBindActions.Show | WK.Windows.Forms.DataBindActions.Clear);
+            this.formDataBinder.SetBindFormat(this.label26, WK.Windows.Forms.DataBindFormat.Valor);
+            this.editadoFormDataBinder.SetBindFormat(this.label26, WK.Windows.Forms.DataBindFormat.Valor);
             this.editadoFormDataBinder.SetBindProperty(this.label26, null);
             this.formDataBinder.SetBindProperty(this.label26, null);
             this.label26.Location = new System.Drawing.Point(231, 23);
@@ -546,10 +546,10 @@ namespace FPPag
             // label27
             // 
             this.label27.AutoSize = true;
-            this.editadoFormDataBinder.SetBindActions(this.label27, ELDETEC.Windows.Forms.DataBindActions.Show | ELDETEC.Windows.Forms.DataBindActions.Clear);
-            this.formDataBinder.SetBindActions(this.label27, ELDETEC.Windows.Forms.DataBindActions.Show | ELDETEC.Windows.Forms.DataBindActions.Clear);
-            this.formDataBinder.SetBindFormat(this.label27, ELDETEC.Windows.Forms.DataBindFormat.Valor);
-            this.editadoFormDataBinder.SetBindFormat(this.label27, ELDETEC.Windows.Forms.DataBindFormat.Valor);
+            this.editadoFormDataBinder.SetBindActions(this.label27, WK.Windows.Forms.DataBindActions.Show | WK.Windows.Forms.DataBindActions.Clear);
+            this.formDataBinder.SetBindActions(this.label27, WK.Windows.Forms.DataBindActions.Show | WK.Windows.Forms.DataBindActions.Clear);
+            this.formDataBinder.SetBindFormat(this.label27, WK.Windows.Forms.DataBindFormat.Valor);
+            this.editadoFormDataBinder.SetBindFormat(this.label27, WK.Windows.Forms.DataBindFormat.Valor);
             this.editadoFormDataBinder.SetBindProperty(this.label27, null);
             this.formDataBinder.SetBindProperty(this.label27, null);
             this.label27.Location = new System.Drawing.Point(6, 23);
@@ -561,10 +561,10 @@ namespace FPPag
             // label28
             // 
             this.label28.AutoSize = true;
-            this.editadoFormDataBinder.SetBindActions(this.label28, ELDETEC.Windows.Forms.DataBindActions.Show | ELDETEC.Windows.Forms.DataBindActions.Clear);
-            this.formDataBinder.SetBindActions(this.label28, ELDETEC.Windows.Forms.DataBindActions.Show | ELDETEC.Windows.Forms.DataBindActions.Clear);
-            this.formDataBinder.SetBindFormat(this.label28, ELDETEC.Windows.Forms.DataBindFormat.Valor);
-            this.editadoFormDataBinder.SetBindFormat(this.label28, ELDETEC.Windows.Forms.DataBindFormat.Valor);
+            this.editadoFormDataBinder.SetBindActions(this.label28, WK.Windows.Forms.DataBindActions.Show | WK.Windows.Forms.DataBindActions.Clear);
+            this.formDataBinder.SetBindActions(this.label28, WK.Windows.Forms.DataBindActions.Show | WK.Windows.Forms.DataBindActions.Clear);
+            this.formDataBinder.SetBindFormat(this.label28, WK.Windows.Forms.DataBindFormat.Valor);
+            this.editadoFormDataBinder.SetBindFormat(this.label28, WK.Windows.Forms.DataBindFormat.Valor);
             this.editadoFormDataBinder.SetBindProperty(this.label28, null);
             this.formDataBinder.SetBindProperty(this.label28, null);
             this.label28.Location = new System.Drawing.Point(12, 228);
@@ -575,10 +575,10 @@ namespace FPPag
             // 
             // irrfGroupBox
             // 
-            this.editadoFormDataBinder.SetBindActions(this.irrfGroupBox, ELDETEC.Windows.Forms.DataBindActions.Show | ELDETEC.Windows.Forms.DataBindActions.Clear);
-            this.formDataBinder.SetBindActions(this.irrfGroupBox, ELDETEC.Windows.Forms.DataBindActions.Show | ELDETEC.Windows.Forms.DataBindActions.Clear);
-            this.formDataBinder.SetBindFormat(this.irrfGroupBox, ELDETEC.Windows.Forms.DataBindFormat.Valor);
-            this.editadoFormDataBinder.SetBindFormat(this.irrfGroupBox, ELDETEC.Windows.Forms.DataBindFormat.Valor);
+            this.editadoFormDataBinder.SetBindActions(this.irrfGroupBox, WK.Windows.Forms.DataBindActions.Show | WK.Windows.Forms.DataBindActions.Clear);
+            this.formDataBinder.SetBindActions(this.irrfGroupBox, WK.Windows.Forms.DataBindActions.Show | WK.Windows.Forms.DataBindActions.Clear);
+            this.formDataBinder.SetBindFormat(this.irrfGroupBox, WK.Windows.Forms.DataBindFormat.Valor);
+            this.editadoFormDataBinder.SetBindFormat(this.irrfGroupBox, WK.Windows.Forms.DataBindFormat.Valor);
             this.editadoFormDataBinder.SetBindProperty(this.irrfGroupBox, null);
             this.formDataBinder.SetBindProperty(this.irrfGroupBox, null);
             this.irrfGroupBox.Controls.Add(this.label15);
@@ -597,10 +597,10 @@ namespace FPPag
             // 
             // label15
             // 
-            this.editadoFormDataBinder.SetBindActions(this.label15, ELDETEC.Windows.Forms.DataBindActions.Show | ELDETEC.Windows.Forms.DataBindActions.Clear);
-            this.formDataBinder.SetBindActions(this.label15, ELDETEC.Windows.Forms.DataBindActions.Show | ELDETEC.Windows.Forms.DataBindActions.Clear);
-            this.formDataBinder.SetBindFormat(this.label15, ELDETEC.Windows.Forms.DataBindFormat.Valor);
-            this.editadoFormDataBinder.SetBindFormat(this.label15, ELDETEC.Windows.Forms.DataBindFormat.Valor);
+            this.editadoFormDataBinder.SetBindActions(this.label15, WK.Windows.Forms.DataBindActions.Show | WK.Windows.Forms.DataBindActions.Clear);
+            this.formDataBinder.SetBindActions(this.label15, WK.Windows.Forms.DataBindActions.Show | WK.Windows.Forms.DataBindActions.Clear);
+            this.formDataBinder.SetBindFormat(this.label15, WK.Windows.Forms.DataBindFormat.Valor);
+            this.editadoFormDataBinder.SetBindFormat(this.label15, WK.Windows.Forms.DataBindFormat.Valor);
             this.editadoFormDataBinder.SetBindProperty(this.label15, null);
             this.formDataBinder.SetBindProperty(this.label15, null);
             this.label15.Location = new System.Drawing.Point(428, 22);
@@ -611,10 +611,10 @@ namespace FPPag
             // 
             // irrfValorTextBox
             // 
-            this.editadoFormDataBinder.SetBindActions(this.irrfValorTextBox, ELDETEC.Windows.Forms.DataBindActions.Show | ELDETEC.Windows.Forms.DataBindActions.Clear);
-            this.formDataBinder.SetBindActions(this.irrfValorTextBox, ELDETEC.Windows.Forms.DataBindActions.Show | ELDETEC.Windows.Forms.DataBindActions.Clear);
-            this.formDataBinder.SetBindFormat(this.irrfValorTextBox, ELDETEC.Windows.Forms.DataBindFormat.Valor);
-            this.editadoFormDataBinder.SetBindFormat(this.irrfValorTextBox, ELDETEC.Windows.Forms.DataBindFormat.Valor);
+            this.editadoFormDataBinder.SetBindActions(this.irrfValorTextBox, WK.Windows.Forms.DataBindActions.Show | WK.Windows.Forms.DataBindActions.Clear);
+            this.formDataBinder.SetBindActions(this.irrfValorTextBox, WK.Windows.Forms.DataBindActions.Show | WK.Windows.Forms.DataBindActions.Clear);
+            this.formDataBinder.SetBindFormat(this.irrfValorTextBox, WK.Windows.Forms.DataBindFormat.Valor);
+            this.editadoFormDataBinder.SetBindFormat(this.irrfValorTextBox, WK.Windows.Forms.DataBindFormat.Valor);
             this.formDataBinder.SetBindProperty(this.irrfValorTextBox, "");
             this.editadoFormDataBinder.SetBindProperty(this.irrfValorTextBox, "IRRFValor");
             this.irrfValorTextBox.CasasDecimais = ((byte)(2));
@@ -629,10 +629,10 @@ namespace FPPag
             // 
             // irrfAliquotaTextBox
             // 
-            this.editadoFormDataBinder.SetBindActions(this.irrfAliquotaTextBox, ELDETEC.Windows.Forms.DataBindActions.Show | ELDETEC.Windows.Forms.DataBindActions.Clear);
-            this.formDataBinder.SetBindActions(this.irrfAliquotaTextBox, ELDETEC.Windows.Forms.DataBindActions.Show | ELDETEC.Windows.Forms.DataBindActions.Clear);
-            this.formDataBinder.SetBindFormat(this.irrfAliquotaTextBox, ELDETEC.Windows.Forms.DataBindFormat.Valor);
-            this.editadoFormDataBinder.SetBindFormat(this.irrfAliquotaTextBox, ELDETEC.Windows.Forms.DataBindFormat.Valor);
+            this.editadoFormDataBinder.SetBindActions(this.irrfAliquotaTextBox, WK.Windows.Forms.DataBindActions.Show | WK.Windows.Forms.DataBindActions.Clear);
+            this.formDataBinder.SetBindActions(this.irrfAliquotaTextBox, WK.Windows.Forms.DataBindActions.Show | WK.Windows.Forms.DataBindActions.Clear);
+            this.formDataBinder.SetBindFormat(this.irrfAliquotaTextBox, WK.Windows.Forms.DataBindFormat.Valor);
+            this.editadoFormDataBinder.SetBindFormat(this.irrfAliquotaTextBox, WK.Windows.Forms.DataBindFormat.Valor);
             this.formDataBinder.SetBindProperty(this.irrfAliquotaTextBox, "IRRFAliquota.Vlr");
             this.editadoFormDataBinder.SetBindProperty(this.irrfAliquotaTextBox, "IRRFAliquota.Vlr");
             this.irrfAliquotaTextBox.CasasDecimais = ((byte)(2));
@@ -647,10 +647,10 @@ namespace FPPag
             // 
             // irrfBaseTextBox
             // 
-            this.editadoFormDataBinder.SetBindActions(this.irrfBaseTextBox, ELDETEC.Windows.Forms.DataBindActions.Show | ELDETEC.Windows.Forms.DataBindActions.Clear);
-            this.formDataBinder.SetBindActions(this.irrfBaseTextBox, ELDETEC.Windows.Forms.DataBindActions.Show | ELDETEC.Windows.Forms.DataBindActions.Clear);
-            this.formDataBinder.SetBindFormat(this.irrfBaseTextBox, ELDETEC.Windows.Forms.DataBindFormat.Valor);
-            this.editadoFormDataBinder.SetBindFormat(this.irrfBaseTextBox, ELDETEC.Windows.Forms.DataBindFormat.Valor);
+            this.editadoFormDataBinder.SetBindActions(this.irrfBaseTextBox, WK.Windows.Forms.DataBindActions.Show | WK.Windows.Forms.DataBindActions.Clear);
+            this.formDataBinder.SetBindActions(this.irrfBaseTextBox, WK.Windows.Forms.DataBindActions.Show | WK.Windows.Forms.DataBindActions.Clear);
+            this.formDataBinder.SetBindFormat(this.irrfBaseTextBox, WK.Windows.Forms.DataBindFormat.Valor);
+            this.editadoFormDataBinder.SetBindFormat(this.irrfBaseTextBox, WK.Windows.Forms.DataBindFormat.Valor);
             this.formDataBinder.SetBindProperty(this.irrfBaseTextBox, "IRRFBase.Vlr");
             this.editadoFormDataBinder.SetBindProperty(this.irrfBaseTextBox, "IRRFBase.Vlr");
             this.irrfBaseTextBox.CasasDecimais = ((byte)(2));
@@ -666,10 +666,10 @@ namespace FPPag
             // label17
             // 
             this.label17.AutoSize = true;
-            this.editadoFormDataBinder.SetBindActions(this.label17, ELDETEC.Windows.Forms.DataBindActions.Show | ELDETEC.Windows.Forms.DataBindActions.Clear);
-            this.formDataBinder.SetBindActions(this.label17, ELDETEC.Windows.Forms.DataBindActions.Show | ELDETEC.Windows.Forms.DataBindActions.Clear);
-            this.formDataBinder.SetBindFormat(this.label17, ELDETEC.Windows.Forms.DataBindFormat.Valor);
-            this.editadoFormDataBinder.SetBindFormat(this.label17, ELDETEC.Windows.Forms.DataBindFormat.Valor);
+            this.editadoFormDataBinder.SetBindActions(this.label17, WK.Windows.Forms.DataBindActions.Show | WK.Windows.Forms.DataBindActions.Clear);
+            this.formDataBinder.SetBindActions(this.label17, WK.Windows.Forms.DataBindActions.Show | WK.Windows.Forms.DataBindActions.Clear);
+            this.formDataBinder.SetBindFormat(this.label17, WK.Windows.Forms.DataBindFormat.Valor);
+            this.editadoFormDataBinder.SetBindFormat(this.label17, WK.Windows.Forms.DataBindFormat.Valor);
             this.editadoFormDataBinder.SetBindProperty(this.label17, null);
             this.formDataBinder.SetBindProperty(this.label17, null);
             this.label17.Location = new System.Drawing.Point(449, 23);
@@ -681,10 +681,10 @@ namespace FPPag
             // label18
             // 
             this.label18.AutoSize = true;
-            this.editadoFormDataBinder.SetBindActions(this.label18, ELDETEC.Windows.Forms.DataBindActions.Show | ELDETEC.Windows.Forms.DataBindActions.Clear);
-            this.formDataBinder.SetBindActions(this.label18, ELDETEC.Windows.Forms.DataBindActions.Show | ELDETEC.Windows.Forms.DataBindActions.Clear);
-            this.formDataBinder.SetBindFormat(this.label18, ELDETEC.Windows.Forms.DataBindFormat.Valor);
-            this.editadoFormDataBinder.SetBindFormat(this.label18, ELDETEC.Windows.Forms.DataBindFormat.Valor);
+            this.editadoFormDataBinder.SetBindActions(this.label18, WK.Windows.Forms.DataBindActions.Show | WK.Windows.Forms.DataBindActions.Clear);
+            this.formDataBinder.SetBindActions(this.label18, WK.Windows.Forms.DataBindActions.Show | WK.Windows.Forms.DataBindActions.Clear);
+            this.formDataBinder.SetBindFormat(this.label18, WK.Windows.Forms.DataBindFormat.Valor);
+            this.editadoFormDataBinder.SetBindFormat(this.label18, WK.Windows.Forms.DataBindFormat.Valor);
             this.editadoFormDataBinder.SetBindProperty(this.label18, null);
             this.formDataBinder.SetBindProperty(this.label18, null);
             this.label18.Location = new System.Drawing.Point(231, 23);
@@ -696,10 +696,10 @@ namespace FPPag
             // label19
             // 
             this.label19.AutoSize = true;
-            this.editadoFormDataBinder.SetBindActions(this.label19, ELDETEC.Windows.Forms.DataBindActions.Show | ELDETEC.Windows.Forms.DataBindActions.Clear);
-            this.formDataBinder.SetBindActions(this.label19, ELDETEC.Windows.Forms.DataBindActions.Show | ELDETEC.Windows.Forms.DataBindActions.Clear);
-            this.formDataBinder.SetBindFormat(this.label19, ELDETEC.Windows.Forms.DataBindFormat.Valor);
-            this.editadoFormDataBinder.SetBindFormat(this.label19, ELDETEC.Windows.Forms.DataBindFormat.Valor);
+            this.editadoFormDataBinder.SetBindActions(this.label19, WK.Windows.Forms.DataBindActions.Show | WK.Windows.Forms.DataBindActions.Clear);
+            this.formDataBinder.SetBindActions(this.label19, WK.Windows.Forms.DataBindActions.Show | WK.Windows.Forms.DataBindActions.Clear);
+            this.formDataBinder.SetBindFormat(this.label19, WK.Windows.Forms.DataBindFormat.Valor);
+            this.editadoFormDataBinder.SetBindFormat(this.label19, WK.Windows.Forms.DataBindFormat.Valor);
             this.editadoFormDataBinder.SetBindProperty(this.label19, null);
             this.formDataBinder.SetBindProperty(this.label19, null);
             this.label19.Location = new System.Drawing.Point(6, 23);
@@ -710,10 +710,10 @@ namespace FPPag
             // 
             // inssGroupBox
             // 
-            this.editadoFormDataBinder.SetBindActions(this.inssGroupBox, ELDETEC.Windows.Forms.DataBindActions.Show | ELDETEC.Windows.Forms.DataBindActions.Clear);
-            this.formDataBinder.SetBindActions(this.inssGroupBox, ELDETEC.Windows.Forms.DataBindActions.Show | ELDETEC.Windows.Forms.DataBindActions.Clear);
-            this.formDataBinder.SetBindFormat(this.inssGroupBox, ELDETEC.Windows.Forms.DataBindFormat.Valor);
-            this.editadoFormDataBinder.SetBindFormat(this.inssGroupBox, ELDETEC.Windows.Forms.DataBindFormat.Valor);
+            this.editadoFormDataBinder.SetBindActions(this.inssGroupBox, WK.Windows.Forms.DataBindActions.Show | WK.Windows.Forms.DataBindActions.Clear);
+            this.formDataBinder.SetBindActions(this.inssGroupBox, WK.Windows.Forms.DataBindActions.Show | WK.Windows.Forms.DataBindActions.Clear);
+            this.formDataBinder.SetBindFormat(this.inssGroupBox, WK.Windows.Forms.DataBindFormat.Valor);
+            this.editadoFormDataBinder.SetBindFormat(this.inssGroupBox, WK.Windows.Forms.DataBindFormat.Valor);
             this.editadoFormDataBinder.SetBindProperty(this.inssGroupBox, null);
             this.formDataBinder.SetBindProperty(this.inssGroupBox, null);
             this.inssGroupBox.Controls.Add(this.ratValorTextBox);
@@ -742,10 +742,10 @@ namespace FPPag
             // 
             // ratValorTextBox
             // 
-            this.editadoFormDataBinder.SetBindActions(this.ratValorTextBox, ELDETEC.Windows.Forms.DataBindActions.Show | ELDETEC.Windows.Forms.DataBindActions.Clear);
-            this.formDataBinder.SetBindActions(this.ratValorTextBox, ELDETEC.Windows.Forms.DataBindActions.Show | ELDETEC.Windows.Forms.DataBindActions.Clear);
-            this.formDataBinder.SetBindFormat(this.ratValorTextBox, ELDETEC.Windows.Forms.DataBindFormat.Valor);
-            this.editadoFormDataBinder.SetBindFormat(this.ratValorTextBox, ELDETEC.Windows.Forms.DataBindFormat.Valor);
+            this.editadoFormDataBinder.SetBindActions(this.ratValorTextBox, WK.Windows.Forms.DataBindActions.Show | WK.Windows.Forms.DataBindActions.Clear);
+            this.formDataBinder.SetBindActions(this.ratValorTextBox, WK.Windows.Forms.DataBindActions.Show | WK.Windows.Forms.DataBindActions.Clear);
+            this.formDataBinder.SetBindFormat(this.ratValorTextBox, WK.Windows.Forms.DataBindFormat.Valor);
+            this.editadoFormDataBinder.SetBindFormat(this.ratValorTextBox, WK.Windows.Forms.DataBindFormat.Valor);
             this.formDataBinder.SetBindProperty(this.ratValorTextBox, "");
             this.editadoFormDataBinder.SetBindProperty(this.ratValorTextBox, "RATValor");
             this.ratValorTextBox.CasasDecimais = ((byte)(2));
@@ -761,10 +761,10 @@ namespace FPPag
             // label14
             // 
             this.label14.AutoSize = true;
-            this.editadoFormDataBinder.SetBindActions(this.label14, ELDETEC.Windows.Forms.DataBindActions.Show | ELDETEC.Windows.Forms.DataBindActions.Clear);
-            this.formDataBinder.SetBindActions(this.label14, ELDETEC.Windows.Forms.DataBindActions.Show | ELDETEC.Windows.Forms.DataBindActions.Clear);
-            this.formDataBinder.SetBindFormat(this.label14, ELDETEC.Windows.Forms.DataBindFormat.Valor);
-            this.editadoFormDataBinder.SetBindFormat(this.label14, ELDETEC.Windows.Forms.DataBindFormat.Valor);
+            this.editadoFormDataBinder.SetBindActions(this.label14, WK.Windows.Forms.DataBindActions.Show | WK.Windows.Forms.DataBindActions.Clear);
+            this.formDataBinder.SetBindActions(this.label14, WK.Windows.Forms.DataBindActions.Show | WK.Windows.Forms.DataBindActions.Clear);
+            this.formDataBinder.SetBindFormat(this.label14, WK.Windows.Forms.DataBindFormat.Valor);
+            this.editadoFormDataBinder.SetBindFormat(this.label14, WK.Windows.Forms.DataBindFormat.Valor);
             this.editadoFormDataBinder.SetBindProperty(this.label14, null);
             this.formDataBinder.SetBindProperty(this.label14, null);
             this.label14.Location = new System.Drawing.Point(428, 74);
@@ -775,10 +775,10 @@ namespace FPPag
             // 
             // outrasEntidadesValorTextBox
             // 
-            this.editadoFormDataBinder.SetBindActions(this.outrasEntidadesValorTextBox, ELDETEC.Windows.Forms.DataBindActions.Show | ELDETEC.Windows.Forms.DataBindActions.Clear);
-            this.formDataBinder.SetBindActions(this.outrasEntidadesValorTextBox, ELDETEC.Windows.Forms.DataBindActions.Show | ELDETEC.Windows.Forms.DataBindActions.Clear);
-            this.formDataBinder.SetBindFormat(this.outrasEntidadesValorTextBox, ELDETEC.Windows.Forms.DataBindFormat.Valor);
-            this.editadoFormDataBinder.SetBindFormat(this.outrasEntidadesValorTextBox, ELDETEC.Windows.Forms.DataBindFormat.Valor);
+            this.editadoFormDataBinder.SetBindActions(this.outrasEntidadesValorTextBox, WK.Windows.Forms.DataBindActions.Show | WK.Windows.Forms.DataBindActions.Clear);
+            this.formDataBinder.SetBindActions(this.outrasEntidadesValorTextBox, WK.Windows.Forms.DataBindActions.Show | WK.Windows.Forms.DataBindActions.Clear);
+            this.formDataBinder.SetBindFormat(this.outrasEntidadesValorTextBox, WK.Windows.Forms.DataBindFormat.Valor);
+            this.editadoFormDataBinder.SetBindFormat(this.outrasEntidadesValorTextBox, WK.Windows.Forms.DataBindFormat.Valor);
             this.formDataBinder.SetBindProperty(this.outrasEntidadesValorTextBox, "");
             this.editadoFormDataBinder.SetBindProperty(this.outrasEntidadesValorTextBox, "OutrasEntidadesValor");
             this.outrasEntidadesValorTextBox.CasasDecimais = ((byte)(2));
@@ -793,10 +793,10 @@ namespace FPPag
             // 
             // outrasEntidadesAliquotaTextBox
             // 
-            this.editadoFormDataBinder.SetBindActions(this.outrasEntidadesAliquotaTextBox, ELDETEC.Windows.Forms.DataBindActions.Show | ELDETEC.Windows.Forms.DataBindActions.Clear);
-            this.formDataBinder.SetBindActions(this.outrasEntidadesAliquotaTextBox, ELDETEC.Windows.Forms.DataBindActions.Show | ELDETEC.Windows.Forms.DataBindActions.Clear);
-            this.formDataBinder.SetBindFormat(this.outrasEntidadesAliquotaTextBox, ELDETEC.Windows.Forms.DataBindFormat.Valor);
-            this.editadoFormDataBinder.SetBindFormat(this.outrasEntidadesAliquotaTextBox, ELDETEC.Windows.Forms.DataBindFormat.Valor);
+            this.editadoFormDataBinder.SetBindActions(this.outrasEntidadesAliquotaTextBox, WK.Windows.Forms.DataBindActions.Show | WK.Windows.Forms.DataBindActions.Clear);
+            this.formDataBinder.SetBindActions(this.outrasEntidadesAliquotaTextBox, WK.Windows.Forms.DataBindActions.Show | WK.Windows.Forms.DataBindActions.Clear);
+            this.formDataBinder.SetBindFormat(this.outrasEntidadesAliquotaTextBox, WK.Windows.Forms.DataBindFormat.Valor);
+            this.editadoFormDataBinder.SetBindFormat(this.outrasEntidadesAliquotaTextBox, WK.Windows.Forms.DataBindFormat.Valor);
             this.formDataBinder.SetBindProperty(this.outrasEntidadesAliquotaTextBox, "OutrasEntidadesAliquota.Vlr");
             this.editadoFormDataBinder.SetBindProperty(this.outrasEntidadesAliquotaTextBox, "OutrasEntidadesAliquota.Vlr");
             this.outrasEntidadesAliquotaTextBox.CasasDecimais = ((byte)(2));
@@ -812,10 +812,10 @@ namespace FPPag
             // label10
             // 
             this.label10.AutoSize = true;
-            this.editadoFormDataBinder.SetBindActions(this.label10, ELDETEC.Windows.Forms.DataBindActions.Show | ELDETEC.Windows.Forms.DataBindActions.Clear);
-            this.formDataBinder.SetBindActions(this.label10, ELDETEC.Windows.Forms.DataBindActions.Show | ELDETEC.Windows.Forms.DataBindActions.Clear);
-            this.formDataBinder.SetBindFormat(this.label10, ELDETEC.Windows.Forms.DataBindFormat.Valor);
-            this.editadoFormDataBinder.SetBindFormat(this.label10, ELDETEC.Windows.Forms.DataBindFormat.Valor);
+            this.editadoFormDataBinder.SetBindActions(this.label10, WK.Windows.Forms.DataBindActions.Show | WK.Windows.Forms.DataBindActions.Clear);
+            this.formDataBinder.SetBindActions(this.label10, WK.Windows.Forms.DataBindActions.Show | WK.Windows.Forms.DataBindActions.Clear);
+            this.formDataBinder.SetBindFormat(this.label10, WK.Windows.Forms.DataBindFormat.Valor);
+            this.editadoFormDataBinder.SetBindFormat(this.label10, WK.Windows.Forms.DataBindFormat.Valor);
             this.editadoFormDataBinder.SetBindProperty(this.label10, null);
             this.formDataBinder.SetBindProperty(this.label10, null);
             this.label10.Location = new System.Drawing.Point(449, 75);
@@ -827,10 +827,10 @@ namespace FPPag
             // label11
             // 
             this.label11.AutoSize = true;
-            this.editadoFormDataBinder.SetBindActions(this.label11, ELDETEC.Windows.Forms.DataBindActions.Show | ELDETEC.Windows.Forms.DataBindActions.Clear);
-            this.formDataBinder.SetBindActions(this.label11, ELDETEC.Windows.Forms.DataBindActions.Show | ELDETEC.Windows.Forms.DataBindActions.Clear);
-            this.formDataBinder.SetBindFormat(this.label11, ELDETEC.Windows.Forms.DataBindFormat.Valor);
-            this.editadoFormDataBinder.SetBindFormat(this.label11, ELDETEC.Windows.Forms.DataBindFormat.Valor);
+            this.editadoFormDataBinder.SetBindActions(this.label11, WK.Windows.Forms.DataBindActions.Show | WK.Windows.Forms.DataBindActions.Clear);
+            this.formDataBinder.SetBindActions(this.label11, WK.Windows.Forms.DataBindActions.Show | WK.Windows.Forms.DataBindActions.Clear);
+            this.formDataBinder.SetBindFormat(this.label11, WK.Windows.Forms.DataBindFormat.Valor);
+            this.editadoFormDataBinder.SetBindFormat(this.label11, WK.Windows.Forms.DataBindFormat.Valor);
             this.editadoFormDataBinder.SetBindProperty(this.label11, null);
             this.formDataBinder.SetBindProperty(this.label11, null);
             this.label11.Location = new System.Drawing.Point(231, 75);
@@ -842,10 +842,10 @@ namespace FPPag
             // label2
             // 
             this.label2.AutoSize = true;
-            this.editadoFormDataBinder.SetBindActions(this.label2, ELDETEC.Windows.Forms.DataBindActions.Show | ELDETEC.Windows.Forms.DataBindActions.Clear);
-            this.formDataBinder.SetBindActions(this.label2, ELDETEC.Windows.Forms.DataBindActions.Show | ELDETEC.Windows.Forms.DataBindActions.Clear);
-            this.formDataBinder.SetBindFormat(this.label2, ELDETEC.Windows.Forms.DataBindFormat.Valor);
-            this.editadoFormDataBinder.SetBindFormat(this.label2, ELDETEC.Windows.Forms.DataBindFormat.Valor);
+            this.editadoFormDataBinder.SetBindActions(this.label2, WK.Windows.Forms.DataBindActions.Show | WK.Windows.Forms.DataBindActions.Clear);
+            this.formDataBinder.SetBindActions(this.label2, WK.Windows.Forms.DataBindActions.Show | WK.Windows.Forms.DataBindActions.Clear);
+            this.formDataBinder.SetBindFormat(this.label2, WK.Windows.Forms.DataBindFormat.Valor);
+            this.editadoFormDataBinder.SetBindFormat(this.label2, WK.Windows.Forms.DataBindFormat.Valor);
             this.editadoFormDataBinder.SetBindProperty(this.label2, null);
             this.formDataBinder.SetBindProperty(this.label2, null);
             this.label2.Location = new System.Drawing.Point(428, 48);
@@ -857,10 +857,10 @@ namespace FPPag
             // label13
             // 
             this.label13.AutoSize = true;
-            this.editadoFormDataBinder.SetBindActions(this.label13, ELDETEC.Windows.Forms.DataBindActions.Show | ELDETEC.Windows.Forms.DataBindActions.Clear);
-            this.formDataBinder.SetBindActions(this.label13, ELDETEC.Windows.Forms.DataBindActions.Show | ELDETEC.Windows.Forms.DataBindActions.Clear);
-            this.formDataBinder.SetBindFormat(this.label13, ELDETEC.Windows.Forms.DataBindFormat.Valor);
-            this.editadoFormDataBinder.SetBindFormat(this.label13, ELDETEC.Windows.Forms.DataBindFormat.Valor);
+            this.editadoFormDataBinder.SetBindActions(this.label13, WK.Windows.Forms.DataBindActions.Show | WK.Windows.Forms.DataBindActions.Clear);
+            this.formDataBinder.SetBindActions(this.label13, WK.Windows.Forms.DataBindActions.Show | WK.Windows.Forms.DataBindActions.Clear);
+            this.formDataBinder.SetBindFormat(this.label13, WK.Windows.Forms.DataBindFormat.Valor);
+            this.editadoFormDataBinder.SetBindFormat(this.label13, WK.Windows.Forms.DataBindFormat.Valor);
             this.editadoFormDataBinder.SetBindProperty(this.label13, null);
             this.formDataBinder.SetBindProperty(this.label13, null);
             this.label13.Location = new System.Drawing.Point(428, 22);
@@ -871,10 +871,10 @@ namespace FPPag
             // 
             // ratAliquotaTextBox
             // 
-            this.editadoFormDataBinder.SetBindActions(this.ratAliquotaTextBox, ELDETEC.Windows.Forms.DataBindActions.Show | ELDETEC.Windows.Forms.DataBindActions.Clear);
-            this.formDataBinder.SetBindActions(this.ratAliquotaTextBox, ELDETEC.Windows.Forms.DataBindActions.Show | ELDETEC.Windows.Forms.DataBindActions.Clear);
-            this.formDataBinder.SetBindFormat(this.ratAliquotaTextBox, ELDETEC.Windows.Forms.DataBindFormat.Valor);
-            this.editadoFormDataBinder.SetBindFormat(this.ratAliquotaTextBox, ELDETEC.Windows.Forms.DataBindFormat.Valor);
+            this.editadoFormDataBinder.SetBindActions(this.ratAliquotaTextBox, WK.Windows.Forms.DataBindActions.Show | WK.Windows.Forms.DataBindActions.Clear);
+            this.formDataBinder.SetBindActions(this.ratAliquotaTextBox, WK.Windows.Forms.DataBindActions.Show | WK.Windows.Forms.DataBindActions.Clear);
+            this.formDataBinder.SetBindFormat(this.ratAliquotaTextBox, WK.Windows.Forms.DataBindFormat.Valor);
+            this.editadoFormDataBinder.SetBindFormat(this.ratAliquotaTextBox, WK.Windows.Forms.DataBindFormat.Valor);
             this.formDataBinder.SetBindProperty(this.ratAliquotaTextBox, "RATAliquota.Vlr");
             this.editadoFormDataBinder.SetBindProperty(this.ratAliquotaTextBox, "RATAliquota.Vlr");
             this.ratAliquotaTextBox.CasasDecimais = ((byte)(2));
@@ -889,10 +889,10 @@ namespace FPPag
             // 
             // inssAliquota
             // 
-            this.editadoFormDataBinder.SetBindActions(this.inssAliquota, ELDETEC.Windows.Forms.DataBindActions.Show | ELDETEC.Windows.Forms.DataBindActions.Clear);
-            this.formDataBinder.SetBindActions(this.inssAliquota, ELDETEC.Windows.Forms.DataBindActions.Show | ELDETEC.Windows.Forms.DataBindActions.Clear);
-            this.formDataBinder.SetBindFormat(this.inssAliquota, ELDETEC.Windows.Forms.DataBindFormat.Valor);
-            this.editadoFormDataBinder.SetBindFormat(this.inssAliquota, ELDETEC.Windows.Forms.DataBindFormat.Valor);
+            this.editadoFormDataBinder.SetBindActions(this.inssAliquota, WK.Windows.Forms.DataBindActions.Show | WK.Windows.Forms.DataBindActions.Clear);
+            this.formDataBinder.SetBindActions(this.inssAliquota, WK.Windows.Forms.DataBindActions.Show | WK.Windows.Forms.DataBindActions.Clear);
+            this.formDataBinder.SetBindFormat(this.inssAliquota, WK.Windows.Forms.DataBindFormat.Valor);
+            this.editadoFormDataBinder.SetBindFormat(this.inssAliquota, WK.Windows.Forms.DataBindFormat.Valor);
             this.formDataBinder.SetBindProperty(this.inssAliquota, "INSSAliquota.Vlr");
             this.editadoFormDataBinder.SetBindProperty(this.inssAliquota, "INSSAliquota.Vlr");
             this.inssAliquota.CasasDecimais = ((byte)(2));
@@ -907,10 +907,10 @@ namespace FPPag
             // 
             // inssValorTextBox
             // 
-            this.editadoFormDataBinder.SetBindActions(this.inssValorTextBox, ELDETEC.Windows.Forms.DataBindActions.Show | ELDETEC.Windows.Forms.DataBindActions.Update);
-            this.formDataBinder.SetBindActions(this.inssValorTextBox, ELDETEC.Windows.Forms.DataBindActions.Show | ELDETEC.Windows.Forms.DataBindActions.Update);
-            this.formDataBinder.SetBindFormat(this.inssValorTextBox, ELDETEC.Windows.Forms.DataBindFormat.Valor);
-            this.editadoFormDataBinder.SetBindFormat(this.inssValorTextBox, ELDETEC.Windows.Forms.DataBindFormat.Valor);
+            this.editadoFormDataBinder.SetBindActions(this.inssValorTextBox, WK.Windows.Forms.DataBindActions.Show | WK.Windows.Forms.DataBindActions.Update);
+            this.formDataBinder.SetBindActions(this.inssValorTextBox, WK.Windows.Forms.DataBindActions.Show | WK.Windows.Forms.DataBindActions.Update);
+            this.formDataBinder.SetBindFormat(this.inssValorTextBox, WK.Windows.Forms.DataBindFormat.Valor);
+            this.editadoFormDataBinder.SetBindFormat(this.inssValorTextBox, WK.Windows.Forms.DataBindFormat.Valor);
             this.formDataBinder.SetBindProperty(this.inssValorTextBox, "");
             this.editadoFormDataBinder.SetBindProperty(this.inssValorTextBox, "INSSValor.Vlr");
             this.inssValorTextBox.CasasDecimais = ((byte)(2));
@@ -925,10 +925,10 @@ namespace FPPag
             // 
             // inssBaseTextBox
             // 
-            this.editadoFormDataBinder.SetBindActions(this.inssBaseTextBox, ELDETEC.Windows.Forms.DataBindActions.Show | ELDETEC.Windows.Forms.DataBindActions.Clear);
-            this.formDataBinder.SetBindActions(this.inssBaseTextBox, ELDETEC.Windows.Forms.DataBindActions.Show | ELDETEC.Windows.Forms.DataBindActions.Clear);
-            this.formDataBinder.SetBindFormat(this.inssBaseTextBox, ELDETEC.Windows.Forms.DataBindFormat.Valor);
-            this.editadoFormDataBinder.SetBindFormat(this.inssBaseTextBox, ELDETEC.Windows.Forms.DataBindFormat.Valor);
+            this.editadoFormDataBinder.SetBindActions(this.inssBaseTextBox, WK.Windows.Forms.DataBindActions.Show | WK.Windows.Forms.DataBindActions.Clear);
+            this.formDataBinder.SetBindActions(this.inssBaseTextBox, WK.Windows.Forms.DataBindActions.Show | WK.Windows.Forms.DataBindActions.Clear);
+            this.formDataBinder.SetBindFormat(this.inssBaseTextBox, WK.Windows.Forms.DataBindFormat.Valor);
+            this.editadoFormDataBinder.SetBindFormat(this.inssBaseTextBox, WK.Windows.Forms.DataBindFormat.Valor);
             this.formDataBinder.SetBindProperty(this.inssBaseTextBox, "INSSBase.Vlr");
             this.editadoFormDataBinder.SetBindProperty(this.inssBaseTextBox, "INSSBase.Vlr");
             this.inssBaseTextBox.CasasDecimais = ((byte)(2));
@@ -944,10 +944,10 @@ namespace FPPag
             // label1
             // 
             this.label1.AutoSize = true;
-            this.editadoFormDataBinder.SetBindActions(this.label1, ELDETEC.Windows.Forms.DataBindActions.Show | ELDETEC.Windows.Forms.DataBindActions.Clear);
-            this.formDataBinder.SetBindActions(this.label1, ELDETEC.Windows.Forms.DataBindActions.Show | ELDETEC.Windows.Forms.DataBindActions.Clear);
-            this.formDataBinder.SetBindFormat(this.label1, ELDETEC.Windows.Forms.DataBindFormat.Valor);
-            this.editadoFormDataBinder.SetBindFormat(this.label1, ELDETEC.Windows.Forms.DataBindFormat.Valor);
+            this.editadoFormDataBinder.SetBindActions(this.label1, WK.Windows.Forms.DataBindActions.Show | WK.Windows.Forms.DataBindActions.Clear);
+            this.formDataBinder.SetBindActions(this.label1, WK.Windows.Forms.DataBindActions.Show | WK.Windows.Forms.DataBindActions.Clear);
+            this.formDataBinder.SetBindFormat(this.label1, WK.Windows.Forms.DataBindFormat.Valor);
+            this.editadoFormDataBinder.SetBindFormat(this.label1, WK.Windows.Forms.DataBindFormat.Valor);
             this.editadoFormDataBinder.SetBindProperty(this.label1, null);
             this.formDataBinder.SetBindProperty(this.label1, null);
             this.label1.Location = new System.Drawing.Point(231, 49);
@@ -959,10 +959,10 @@ namespace FPPag
             // label8
             // 
             this.label8.AutoSize = true;
-            this.editadoFormDataBinder.SetBindActions(this.label8, ELDETEC.Windows.Forms.DataBindActions.Show | ELDETEC.Windows.Forms.DataBindActions.Clear);
-            this.formDataBinder.SetBindActions(this.label8, ELDETEC.Windows.Forms.DataBindActions.Show | ELDETEC.Windows.Forms.DataBindActions.Clear);
-            this.formDataBinder.SetBindFormat(this.label8, ELDETEC.Windows.Forms.DataBindFormat.Valor);
-            this.editadoFormDataBinder.SetBindFormat(this.label8, ELDETEC.Windows.Forms.DataBindFormat.Valor);
+            this.editadoFormDataBinder.SetBindActions(this.label8, WK.Windows.Forms.DataBindActions.Show | WK.Windows.Forms.DataBindActions.Clear);
+            this.formDataBinder.SetBindActions(this.label8, WK.Windows.Forms.DataBindActions.Show | WK.Windows.Forms.DataBindActions.Clear);
+            this.formDataBinder.SetBindFormat(this.label8, WK.Windows.Forms.DataBindFormat.Valor);
+            this.editadoFormDataBinder.SetBindFormat(this.label8, WK.Windows.Forms.DataBindFormat.Valor);
             this.editadoFormDataBinder.SetBindProperty(this.label8, null);
             this.formDataBinder.SetBindProperty(this.label8, null);
             this.label8.Location = new System.Drawing.Point(231, 23);
@@ -974,10 +974,10 @@ namespace FPPag
             // label3
             // 
             this.label3.AutoSize = true;
-            this.editadoFormDataBinder.SetBindActions(this.label3, ELDETEC.Windows.Forms.DataBindActions.Show | ELDETEC.Windows.Forms.DataBindActions.Clear);
-            this.formDataBinder.SetBindActions(this.label3, ELDETEC.Windows.Forms.DataBindActions.Show | ELDETEC.Windows.Forms.DataBindActions.Clear);
-            this.formDataBinder.SetBindFormat(this.label3, ELDETEC.Windows.Forms.DataBindFormat.Valor);
-            this.editadoFormDataBinder.SetBindFormat(this.label3, ELDETEC.Windows.Forms.DataBindFormat.Valor);
+            this.editadoFormDataBinder.SetBindActions(this.label3, WK.Windows.Forms.DataBindActions.Show | WK.Windows.Forms.DataBindActions.Clear);
+            this.formDataBinder.SetBindActions(this.label3, WK.Windows.Forms.DataBindActions.Show | WK.Windows.Forms.DataBindActions.Clear);
+            this.formDataBinder.SetBindFormat(this.label3, WK.Windows.Forms.DataBindFormat.Valor);
+            this.editadoFormDataBinder.SetBindFormat(this.label3, WK.Windows.Forms.DataBindFormat.Valor);
             this.editadoFormDataBinder.SetBindProperty(this.label3, null);
             this.formDataBinder.SetBindProperty(this.label3, null);
             this.label3.Location = new System.Drawing.Point(449, 49);
@@ -989,10 +989,10 @@ namespace FPPag
             // label4
             // 
             this.label4.AutoSize = true;
-            this.editadoFormDataBinder.SetBindActions(this.label4, ELDETEC.Windows.Forms.DataBindActions.Show | ELDETEC.Windows.Forms.DataBindActions.Clear);
-            this.formDataBinder.SetBindActions(this.label4, ELDETEC.Windows.Forms.DataBindActions.Show | ELDETEC.Windows.Forms.DataBindActions.Clear);
-            this.formDataBinder.SetBindFormat(this.label4, ELDETEC.Windows.Forms.DataBindFormat.Valor);
-            this.editadoFormDataBinder.SetBindFormat(this.label4, ELDETEC.Windows.Forms.DataBindFormat.Valor);
+            this.editadoFormDataBinder.SetBindActions(this.label4, WK.Windows.Forms.DataBindActions.Show | WK.Windows.Forms.DataBindActions.Clear);
+            this.formDataBinder.SetBindActions(this.label4, WK.Windows.Forms.DataBindActions.Show | WK.Windows.Forms.DataBindActions.Clear);
+            this.formDataBinder.SetBindFormat(this.label4, WK.Windows.Forms.DataBindFormat.Valor);
+            this.editadoFormDataBinder.SetBindFormat(this.label4, WK.Windows.Forms.DataBindFormat.Valor);
             this.editadoFormDataBinder.SetBindProperty(this.label4, null);
             this.formDataBinder.SetBindProperty(this.label4, null);
             this.label4.Location = new System.Drawing.Point(449, 23);
@@ -1004,10 +1004,10 @@ namespace FPPag
             // label6
             // 
             this.label6.AutoSize = true;
-            this.editadoFormDataBinder.SetBindActions(this.label6, ELDETEC.Windows.Forms.DataBindActions.Show | ELDETEC.Windows.Forms.DataBindActions.Clear);
-            this.formDataBinder.SetBindActions(this.label6, ELDETEC.Windows.Forms.DataBindActions.Show | ELDETEC.Windows.Forms.DataBindActions.Clear);
-            this.formDataBinder.SetBindFormat(this.label6, ELDETEC.Windows.Forms.DataBindFormat.Valor);
-            this.editadoFormDataBinder.SetBindFormat(this.label6, ELDETEC.Windows.Forms.DataBindFormat.Valor);
+            this.editadoFormDataBinder.SetBindActions(this.label6, WK.Windows.Forms.DataBindActions.Show | WK.Windows.Forms.DataBindActions.Clear);
+            this.formDataBinder.SetBindActions(this.label6, WK.Windows.Forms.DataBindActions.Show | WK.Windows.Forms.DataBindActions.Clear);
+            this.formDataBinder.SetBindFormat(this.label6, WK.Windows.Forms.DataBindFormat.Valor);
+            this.editadoFormDataBinder.SetBindFormat(this.label6, WK.Windows.Forms.DataBindFormat.Valor);
             this.editadoFormDataBinder.SetBindProperty(this.label6, null);
             this.formDataBinder.SetBindProperty(this.label6, null);
             this.label6.Location = new System.Drawing.Point(6, 23);
@@ -1018,10 +1018,10 @@ namespace FPPag
             // 
             // formDataBinder
             // 
-            this.formDataBinder.SetBindActions(this, ELDETEC.Windows.Forms.DataBindActions.Show | ELDETEC.Windows.Forms.DataBindActions.Clear);
-            this.editadoFormDataBinder.SetBindActions(this, ELDETEC.Windows.Forms.DataBindActions.Show | ELDETEC.Windows.Forms.DataBindActions.Clear);
-            this.editadoFormDataBinder.SetBindFormat(this, ELDETEC.Windows.Forms.DataBindFormat.Valor);
-            this.formDataBinder.SetBindFormat(this, ELDETEC.Windows.Forms.DataBindFormat.Valor);
+            this.formDataBinder.SetBindActions(this, WK.Windows.Forms.DataBindActions.Show | WK.Windows.Forms.DataBindActions.Clear);
+            this.editadoFormDataBinder.SetBindActions(this, WK.Windows.Forms.DataBindActions.Show | WK.Windows.Forms.DataBindActions.Clear);
+            this.editadoFormDataBinder.SetBindFormat(this, WK.Windows.Forms.DataBindFormat.Valor);
+            this.formDataBinder.SetBindFormat(this, WK.Windows.Forms.DataBindFormat.Valor);
             this.formDataBinder.SetBindProperty(this, null);
             this.editadoFormDataBinder.SetBindProperty(this, null);
             // 

@@ -6,7 +6,7 @@ using System.Windows.Forms;
 using Syncfusion.Windows.Forms.Grid;
 using ELDETEC.Radar;
 using ELDETEC.Radar.Windows;
-using ELDETEC.Windows.Forms;
+using WK.Windows.Forms;
 
 namespace FPPag
 {
@@ -134,7 +134,7 @@ namespace FPPag
                         if (somenteVisualizacao)
                         {   habilitaBotoes(false);  }
                         break;
-                    case TipoAcaoItensEditor.Valida:
+                    case TipoAcaoItensEditor.LimparEdicao:
                         // A missing combo selection gives a null name here; Incluir and Alterar
                         // reject it by checking the combo, not this object.
                         valorPensaoEditado.NomeDependente = (string)dependenteComboBox.SelectedItem;

@@ -155,7 +155,7 @@ namespace PNInteg
 
             // When the viewing window starts inside this year, the start is narrowed to it, for
             // example a window starting in March gives March to 13.
-            if ( periodo.InicioVisualizacao.Ano == ano && 
+            if ( periodo.InicioVisualizacao.Year == ano && 
                  periodo.InicioVisualizacao > filtro.CompetenciaCalculoInicial.ParaMesAno() )
             {
                 filtro.CompetenciaCalculoInicial = new Competencia(periodo.InicioVisualizacao);

@@ -8,7 +8,6 @@ using ELDETEC.Radar.Objetos;
 using WK.Importacao;
 using ELDETEC.Radar;
 using ELDETEC.Radar.Biz;
-using WK.Exceptions;
 using System.Collections.Generic;
 using ELDETEC.Radar.Windows;
 

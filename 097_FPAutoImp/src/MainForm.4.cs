@@ -3,9 +3,7 @@ using WK;
 using ELDETEC.Radar;
 using ELDETEC.Radar.Folha.Biz;
 using ELDETEC.Radar.Folha.Objetos;
-using ELDETEC.Radar.Folha.Objetos.IDs;
 using ELDETEC.Radar.Objetos;
-using ELDETEC.Radar.Objetos.IDs;
 using WK.Windows;
 using WK.Windows.Forms;
 

@@ -24,10 +24,6 @@ namespace FPAutoImp
         /// Keyed by import name; each value lists the companies already imported for that import.
         /// </summary>
         private Dictionary<String, List<String>> empresasImportadasPorImportacao = new Dictionary<String, List<String>>();
-        /// <summary>
-        /// Maps a record-type checkbox to the text fields it governs.
-        /// </summary>
-        private Dictionary<CheckBox, TextBox[]> campos;
 
         private IContainer components;
         private WKTabControl tabControl;

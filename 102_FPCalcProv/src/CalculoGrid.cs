@@ -9,7 +9,8 @@ using ELDETEC.Radar.Folha.Biz;
 using ELDETEC.Radar.Folha.Objetos;
 using ELDETEC.Radar.Folha.Windows;
 using ELDETEC.Radar.Objetos;
-using ELDETEC.Windows.Forms;
+using WK.Windows.Forms;
+using WK;
 using ELDETEC.Radar.Windows;
 
 namespace FPCalcProv

@@ -3,7 +3,7 @@ using System;
 using ELDETEC.Radar.Folha.Objetos;
 using ELDETEC.Radar.Folha.Biz;
 using ELDETEC.Radar;
-using ELDETEC.Remoting;
+using WK.Remoting;
 
 namespace FPCalcProv
 {

@@ -3,7 +3,9 @@ using System.Collections;
 using System.Collections.Generic;
 
 using ELDETEC;
-using ELDETEC.Configurations;
+using WK.Configurations;
+using WK;
+using TipoProcessoLog = ELDETEC.Radar.Integracao.Radar.RadarLog.TipoProcessoLog;
 using ELDETEC.Radar;
 using ELDETEC.Radar.Folha.Biz;
 using ELDETEC.Radar.Folha.Objetos;
@@ -14,7 +16,7 @@ namespace FPCalcProv
 	/// <summary>
 	/// Binds this editor to CalculoProvisao records for the form framework.
 	/// </summary>
-	[ELDETEC.Windows.Forms.RegistroType(typeof(ELDETEC.Radar.Folha.Objetos.CalculoProvisao))]
+	[WK.Windows.Forms.RegistroType(typeof(ELDETEC.Radar.Folha.Objetos.CalculoProvisao))]
 	internal sealed class ProvisoesRegistroEditor : ELDETEC.Radar.Windows.RadarRegistroEditor
 	{
 		#region private
@@ -103,8 +105,8 @@ namespace FPCalcProv
 			{
 				// Handlers are removed before the business objects are disposed so no event
 				// reaches a disposed object.
-				GravaRegistros -= new ELDETEC.Windows.Forms.RegistroEventHandler(OnGravaRegistros);
-				RegistrosGravados -= new ELDETEC.Windows.Forms.RegistroEventHandler(OnRegistrosGravados);
+				GravaRegistros -= new WK.Windows.Forms.RegistroEventHandler(OnGravaRegistros);
+				RegistrosGravados -= new WK.Windows.Forms.RegistroEventHandler(OnRegistrosGravados);
 				// The static company event keeps a reference to this editor; without this
 				// unsubscribe the editor would never be collected.
 				RadarInstance.InicializouEmpresa -= new ELDETEC.Radar.EmpresaEventHandler(OnInicializouEmpresa);
@@ -125,8 +127,8 @@ namespace FPCalcProv
 	
 		public ProvisoesRegistroEditor()
 		{
-			GravaRegistros += new ELDETEC.Windows.Forms.RegistroEventHandler(OnGravaRegistros);
-			RegistrosGravados += new ELDETEC.Windows.Forms.RegistroEventHandler(OnRegistrosGravados);
+			GravaRegistros += new WK.Windows.Forms.RegistroEventHandler(OnGravaRegistros);
+			RegistrosGravados += new WK.Windows.Forms.RegistroEventHandler(OnRegistrosGravados);
 			RadarInstance.InicializouEmpresa += new ELDETEC.Radar.EmpresaEventHandler(OnInicializouEmpresa);
 		}
 
@@ -149,7 +151,7 @@ namespace FPCalcProv
 		/// </summary>
 		public void LoadGrid(Competencia competencia)
 		{
-			ArrayList items			 = ELDETEC.CollectionHelper.GetSynchronizedList(this.list);
+			ArrayList items			 = WK.CollectionHelper.GetSynchronizedList(this.list);
 			items.Clear();
 
 			CalculoProvisao calculo = this.BizProvisao.ExisteCalculo(competencia);
@@ -161,7 +163,7 @@ namespace FPCalcProv
 
 		public void LoadGrid(int ano)
 		{
-			ArrayList items = ELDETEC.CollectionHelper.GetSynchronizedList(this.list);
+			ArrayList items = WK.CollectionHelper.GetSynchronizedList(this.list);
 			items.Clear();
 
 			// With no open company the grid stays empty.
@@ -209,17 +211,17 @@ namespace FPCalcProv
 
 		public override object DataSource
 		{
-			get	{ return ELDETEC.CollectionHelper.GetSynchronizedList(list);	}
+			get	{ return WK.CollectionHelper.GetSynchronizedList(list);	}
 		}
 
-		private void OnRegistrosGravados(object sender, ELDETEC.Windows.Forms.RegistroEventArgs e)
+		private void OnRegistrosGravados(object sender, WK.Windows.Forms.RegistroEventArgs e)
 		{
 			if (e.Registros.Count > 0)
 			{
 				// Only the first saved record is put back into the grid, replacing the row with
 				// the same month.
 				object registroAlterado = e.Registros[0].Editado;
-				IList arr = ELDETEC.CollectionHelper.GetSynchronizedList(this.list);
+				IList arr = WK.CollectionHelper.GetSynchronizedList(this.list);
 				for (int j = 0; j < arr.Count; j++)
 				{
 					if ( (arr[j] as CalculoProvisao).Competencia == ((CalculoProvisao)registroAlterado).Competencia )
@@ -231,16 +233,16 @@ namespace FPCalcProv
 			}
 		}
 
-		private void OnGravaRegistros	(object sender, ELDETEC.Windows.Forms.RegistroEventArgs e)
+		private void OnGravaRegistros	(object sender, WK.Windows.Forms.RegistroEventArgs e)
 		{
-			ELDETEC.Windows.Forms.RegistroCollection registros = new ELDETEC.Windows.Forms.RegistroCollection();
+			WK.Windows.Forms.RegistroCollection registros = new WK.Windows.Forms.RegistroCollection();
 			
 			// Edited and initial arrays are read by the same index, so they must be the same
 			// length and in the same order.
 			object[] arrEditados = e.Registros.GetEditados();
 			object[] arrIniciais = e.Registros.GetIniciais();
 
-			ELDETEC.Remoting.RemoteEventHandler remoteEventHandler = ((CalculoProvisaoTag)e.Tag).RemoteEventHandler;
+			WK.Remoting.RemoteEventHandler remoteEventHandler = ((CalculoProvisaoTag)e.Tag).RemoteEventHandler;
 			
 			for (int i = 0; i < arrEditados.Length; i++)
 			{
@@ -248,7 +250,7 @@ namespace FPCalcProv
 				CalculoProvisao inicial			= arrIniciais[i] as CalculoProvisao;
 
 				//Efetuar o Cálculo
-				ELDETEC.Remoting.RemoteEventListener remoteEventListener = new ELDETEC.Remoting.RemoteEventListener();
+				WK.Remoting.RemoteEventListener remoteEventListener = new WK.Remoting.RemoteEventListener();
 				// A fresh listener per record forwards remote progress events to the caller's
 				// handler.
 				remoteEventListener.RemoteEvent += remoteEventHandler;
@@ -309,7 +311,7 @@ namespace FPCalcProv
 
 						// Only records saved here are put back into e.Registros at the end, so a
 						// skipped record disappears from the save results.
-						registros.Add (new ELDETEC.Windows.Forms.Registro(arrIniciais[i], calculo));
+						registros.Add (new WK.Windows.Forms.Registro(arrIniciais[i], calculo));
 					}
 						// Senão, ...
 					else if (e.Tag is CalculoProvisaoEmpresasTag)
@@ -328,7 +330,7 @@ namespace FPCalcProv
 
 						// Reloads the calculation for the open company so the grid shows what was
 						// stored.
-						registros.Add(new ELDETEC.Windows.Forms.Registro(arrIniciais[i], this.BizProvisao.LeCalculo(calculo.Competencia) ) );
+						registros.Add(new WK.Windows.Forms.Registro(arrIniciais[i], this.BizProvisao.LeCalculo(calculo.Competencia) ) );
 					}
 				}
 				finally
@@ -336,7 +338,7 @@ namespace FPCalcProv
 					//envia o evento de que o processamento foi encerrado quando está executando a automação de testes.
 					if((WKAppSettings.ConfiguracaoTesteAutomatizado) && !parametros.ProgressEventArgs.Abortado)
 					{
-						ELDETEC.Remoting.RemoteEventBroadcaster bc = new ELDETEC.Remoting.RemoteEventBroadcaster();
+						WK.Remoting.RemoteEventBroadcaster bc = new WK.Remoting.RemoteEventBroadcaster();
 						bc.RemoteEvent += remoteEventHandler;
 
 						parametros.ProgressEventArgs.PodeAbortar = true;
@@ -350,7 +352,7 @@ namespace FPCalcProv
 			e.Registros.AddRange(registros);			
 		}
 
-		public void ExcluiEmpresaUnica(ELDETEC.Windows.Forms.RegistroEventArgs e)
+		public void ExcluiEmpresaUnica(WK.Windows.Forms.RegistroEventArgs e)
 		{
 			// Processing stops at the first pair with a null initial or edited record; earlier
 			// pairs stay deleted.

@@ -5,10 +5,11 @@ using System.Drawing;
 using System.Linq;
 using System.Windows.Forms;
 using WK;
-using WK.Extensions;
+using ELDETEC.Extensions;
 using ELDETEC.Radar;
 using ELDETEC.Radar.Biz;
 using ELDETEC.Radar.eSocial;
+using ELDETEC.Radar.eSocial.Registros;
 using ELDETEC.Radar.Folha.Biz;
 using ELDETEC.Radar.Folha.Objetos;
 using ELDETEC.Radar.Folha.Windows.Helpers;
@@ -36,7 +37,7 @@ namespace FPPainel
             RegistroCollection reg = new RegistroCollection();
             var editado = e.Registros[0].Editado as RegistroeSocial;
             var inicial = e.Registros[0].Inicial as RegistroeSocial;
-            if (inicial.Tipo == TipoRegistroeSocial.MinValue)
+            if (inicial.Tipo == TipoRegistroeSocial.Nenhum)
             {
                 this.Cursor = Cursors.WaitCursor;
                 var wait = new WaitForm(this.FindForm(), 1);
@@ -109,7 +110,7 @@ namespace FPPainel
                 this.eventoCustomValidator.ControlToValidate = empresaComboBox;
             }
 
-            else if (this.tipoRegistroComboBox.TipoSelecionado == TipoRegistroeSocial.MinValue)
+            else if (this.tipoRegistroComboBox.TipoSelecionado == TipoRegistroeSocial.Nenhum)
             {
                 e.IsValid = false;
                 e.ErrorMessage = "Campo 'Evento' deve ser informado.";
@@ -242,7 +243,7 @@ namespace FPPainel
                         continue;
 
                     using TreinamentoBiz tBiz = new TreinamentoBiz(empresa);
-                    if (tBiz.ConsideraTreinamento(movto) && movto.ConsideraEvento(TipoRegistroeSocial.S2206, func, movto.DataOcorrencia))
+                    if (tBiz.ConsideraTreinamento(movto) && movto.ConsideraEvento(TipoRegistroeSocial.eSocial_S2206, func, movto.DataOcorrencia))
                         rbiz.GravaRegistroeSocial(movto);
                 }
                 info.GerouPendenciaTreinamentoeSocial = true;
@@ -386,13 +387,13 @@ namespace FPPainel
             this.codigoTextBox.Text = ChaveRegistroeSocial.MinValue.ToString();
             this.empresaComboBox.NomeEmpresaSelecionada = EmpresasSelecionadas.Count == 1 ? EmpresasSelecionadas.First() : RadarComboBox.NENHUM;
             this.empresaComboBox.Enabled = this.empresaComboBox.NomeEmpresaSelecionada == RadarComboBox.NENHUM;
-            this.tipoRegistroComboBox.TipoSelecionado = TipoRegistroeSocial.MinValue;
+            this.tipoRegistroComboBox.TipoSelecionado = TipoRegistroeSocial.Nenhum;
             this.filialTextBox.IdFilial = 0;
         }
         
         private void PreencheTree()
         {
-            if (this.Periodos.InicioVisualizacao.DataInicial == DateTime.MinValue)
+            if (this.Periodos.InicioVisualizacao == DateTime.MinValue)
                 throw new WKException("O campo 'Visualizar movimentos a partir de:' em Propriedades Gerais do Radar Folha, não pode conter valor zerado");
 
             this.dataTreeView.SetPeriodo(this.Periodos.InicioVisualizacao, this.Periodos.TerminoVisualizacao);

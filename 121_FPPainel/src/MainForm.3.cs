@@ -10,6 +10,7 @@ using WK.Windows.Forms;
 using ELDETEC.Radar.Objetos;
 using ELDETEC.Radar.Windows;
 using ELDETEC.Radar.eSocial;
+using ELDETEC.Radar.eSocial.Registros;
 
 using ELDETEC.Radar.Folha.Objetos;
 using ELDETEC.Radar.Folha.Biz;
@@ -18,6 +19,7 @@ using ELDETEC.Radar.Folha.Windows.Helpers;
 using FPPainel.Controls;
 using System.Linq;
 using ELDETEC.Radar.Folha.eSocial;
+using TipoProcessoLog = ELDETEC.Radar.Integracao.Radar.RadarLog.TipoProcessoLog;
 
 namespace FPPainel
 {
@@ -530,7 +532,7 @@ namespace FPPainel
             {
                 this.responsavelTextBox.Empresa = this.empresaComboBox.EmpresaSelecionada;
                 // A branch can only be chosen once a record type is selected.
-                this.filialTextBox.Enabled = this.tipoRegistroComboBox.TipoSelecionado != TipoRegistroeSocial.NENHUM;
+                this.filialTextBox.Enabled = this.tipoRegistroComboBox.TipoSelecionado != TipoRegistroeSocial.Nenhum;
                 this.filialTextBox.Empresa = this.empresaComboBox.EmpresaSelecionada;
                 this.eventosUserControl.SetEmpresa(this.empresaComboBox.EmpresaSelecionada, this.Usuario);
 

@@ -14,8 +14,8 @@ using ELDETEC.Radar.Folha.Biz;
 using ELDETEC.Radar.Objetos;
 using ELDETEC.Radar.Windows;
 using ELDETEC.Radar.eSocial;
+using ELDETEC.Radar.eSocial.Registros;
 using FPPainel.Controls;
-using Syncfusion.Grid;
 
 namespace FPPainel
 {
@@ -84,7 +84,7 @@ namespace FPPainel
             return (Sindicatos.ContainsKey(empresa) && Sindicatos[empresa].ContainsKey(id) ? Sindicatos[empresa][id] : null);
         }
 
-        private Processo GetProcesso(string empresa, uint id)
+        private Processo GetProcesso(string empresa, ushort id)
         {
             if (!Processos.ContainsKey(empresa) && Empresas.ContainsKey(empresa))
             {
@@ -276,7 +276,7 @@ namespace FPPainel
                         control = MostraControleConformeTipoID(empresa, tipoIdRegistroeSocialComboBox.TipoSelecionado, x, y);
                         break;
                     // Ids: 1030, 1040
-                    case TipoRegistroeSocial.TabelaCargos:
+                    case TipoRegistroeSocial.S1030:
                     case TipoRegistroeSocial.TabelaCargosPublicos:
                         control = new CargoUserControl(y, x) { Empresa = empresa, Dock = DockStyle.Fill };
                         MostraControlesTipoIdRegistro(false);
@@ -292,13 +292,13 @@ namespace FPPainel
                         MostraControlesTipoIdRegistro(false);
                         break;
                     // Ids: 2200, 2205, 2206, 2230, 2250, 2260, 2299, 2300, 2306
-                    case TipoRegistroeSocial.Admissao:
+                    case TipoRegistroeSocial.eSocial_S2200:
                     case TipoRegistroeSocial.AlteracaoCadastralTrabalhador:
-                    case TipoRegistroeSocial.AlteracaoContratual:
+                    case TipoRegistroeSocial.eSocial_S2206:
                     case TipoRegistroeSocial.AfastamentoTemporario:
-                    case TipoRegistroeSocial.AvisoPrevio:
+                    case TipoRegistroeSocial.eSocial_S2250:
                     case TipoRegistroeSocial.ConvocacaoTrabalhoIntermitente:
-                    case TipoRegistroeSocial.Desligamento:
+                    case TipoRegistroeSocial.eSocial_S2299:
                     case TipoRegistroeSocial.DadosTrabalhadorPorTSVInicio:
                     case TipoRegistroeSocial.AlteracaoContratualTSV:
                         // Worker-related records show the freelancer control when the record's id
@@ -355,17 +355,17 @@ namespace FPPainel
                             case TipoRegistroeSocial.LotacoesTributarias:
                             case TipoRegistroeSocial.Rubricas:
                             case TipoRegistroeSocial.TabelaTerceiros:
-                            case TipoRegistroeSocial.TabelaCargos:
+                            case TipoRegistroeSocial.S1030:
                             case TipoRegistroeSocial.TabelaCargosPublicos:
                             case TipoRegistroeSocial.TabelaHorarios:
                             case TipoRegistroeSocial.AdmissaoPreliminar:
-                            case TipoRegistroeSocial.Admissao:
+                            case TipoRegistroeSocial.eSocial_S2200:
                             case TipoRegistroeSocial.AlteracaoCadastralTrabalhador:
-                            case TipoRegistroeSocial.AlteracaoContratual:
+                            case TipoRegistroeSocial.eSocial_S2206:
                             case TipoRegistroeSocial.AfastamentoTemporario:
-                            case TipoRegistroeSocial.AvisoPrevio:
+                            case TipoRegistroeSocial.eSocial_S2250:
                             case TipoRegistroeSocial.ConvocacaoTrabalhoIntermitente:
-                            case TipoRegistroeSocial.Desligamento:
+                            case TipoRegistroeSocial.eSocial_S2299:
                             case TipoRegistroeSocial.DadosTrabalhadorPorTSVInicio:
                             case TipoRegistroeSocial.AlteracaoContratualTSV:
                                 formDataBinder.SetBindProperty(PainelUserControl.Control, "IdRegistro.Id");
@@ -569,7 +569,7 @@ namespace FPPainel
                         case TipoRegistroeSocial.TabelaTerceiros:
                             // The id type is taken from the combo box, since the bound fields do
                             // not carry it.
-                            registro.IdRegistro.Tipo = tipoIdRegistroeSocialComboBox.TipoSelecionado;
+                            registro.IdRegistro = new VinculoeSocial(registro.IdRegistro.Id, tipoIdRegistroeSocialComboBox.TipoSelecionado, registro.IdRegistro.Sequencia);
                             registro.GeraEvento(registro.IdFilial, null, null, TipoIdRegistroeSocial.Nenhum, TipoOperacaoEvento.Inclusao, 0, "");
                             break;
                         // Only these types, plus the two cases above, get an event here on

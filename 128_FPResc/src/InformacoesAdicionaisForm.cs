@@ -104,7 +104,7 @@ namespace FPResc
 				{
 					case TipoInscricao.CNPJ:
 					case TipoInscricao.CPF:
-					case TipoInscricao.NaoPreenchido:
+					case TipoInscricao.Nenhum:
 						break;
 
 					default:

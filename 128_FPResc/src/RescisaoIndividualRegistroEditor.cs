@@ -12,9 +12,10 @@ using ELDETEC.Radar.Folha.Biz;
 using ELDETEC.Radar.Folha.Biz.Comparers;
 using ELDETEC.Radar.Folha.Objetos;
 using ELDETEC.Radar.Windows;
-using ELDETEC.Remoting;
-using ELDETEC.Windows.Filtro;
-using ELDETEC.Windows.Forms;
+using WK.Remoting;
+using WK.Windows.Filtro;
+using WK;
+using WK.Windows.Forms;
 using ELDETEC.Radar.Folha.Biz.IntegracoesHelper;
 
 namespace FPResc
@@ -110,7 +111,7 @@ namespace FPResc
 
 				// A copy is passed by ref, so whatever Grava changes stays off funcAux, which is
 				// still used for the log below.
-				Funcionario funcionario = new Funcionario( funcAux );
+				Funcionario funcionario = ( Funcionario ) funcAux.Clone();
 
 				Calculo calculoOrigem = null;
 				DadosIntegracao dadosIntegOrigem = null;
@@ -423,7 +424,7 @@ namespace FPResc
 		protected override void OnIniciouGravacao()
 		{
 			if( StatusBar != null )
-				StatusBar.CorSemaforo = CorSemaforo.Amarela;
+				StatusBar.CorSemaforo = CorSemaforo.Amarelo;
 		}
 		#endregion
 

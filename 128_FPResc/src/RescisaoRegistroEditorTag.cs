@@ -2,7 +2,7 @@ using System;
 
 using ELDETEC.Radar.Folha.Biz.IntegracoesHelper;
 using ELDETEC.Radar.Folha.Objetos;
-using ELDETEC.Remoting;
+using WK.Remoting;
 
 namespace FPResc
 {

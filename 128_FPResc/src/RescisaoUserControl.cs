@@ -5,24 +5,16 @@ using System.Windows.Forms;
 using System.Linq;
 using Syncfusion.Windows.Forms.Grid;
 using ELDETEC;
-using ELDETEC.Collections;
-using ELDETEC.Biz;
-using ELDETEC.Conexao.Comandos;
-using ELDETEC.Globalization;
-using ELDETEC.Objetos;
-using ELDETEC.Properties;
 using ELDETEC.Radar;
 using ELDETEC.Radar.Biz;
 using ELDETEC.Radar.Folha;
 using ELDETEC.Radar.Folha.Biz;
 using ELDETEC.Radar.Folha.Objetos;
-using ELDETEC.Radar.Folha.Objetos.Intuitive;
 using ELDETEC.Radar.Objetos;
 using ELDETEC.Radar.Windows;
 using ELDETEC.Windows;
-using ELDETEC.Windows.Forms;
-using ELDETEC.Windows.Forms.Design;
-using ELDETEC.Radar.Objetos.Acumulador;
+using WK;
+using WK.Windows.Forms;
 
 namespace FPResc
 {
@@ -103,7 +95,7 @@ namespace FPResc
     /// The filtered list is copied into an ArrayList before it is bound. The filter indicator is on
     /// only when at least one field was filtered, and the editor then goes back to insert mode.
     /// </summary>
-    public void OnFiltrar<T>(object sender, ELDETEC.Windows.Filtro.Objetos.OnFiltrarEventArgs<T> args)
+    public void OnFiltrar<T>(object sender, WK.Windows.Filtro.Objetos.OnFiltrarEventArgs<T> args)
       where T : RescisaoBase
     {
       Grid.GridControl.BeginUpdate();
@@ -240,7 +232,6 @@ namespace FPResc
           // These contract types fall through to the reason-specific check below. Any type not
           // listed keeps dismissal + 9.
           case TipoContrato.Indeterminado:
-          case TipoContrato.PrazoDeterminado:
           case TipoContrato.Temporario:
           case TipoContrato.Aprendiz:
             break;
@@ -285,7 +276,7 @@ namespace FPResc
         return false;
       }
 
-      return motivo != null && MostrarCampoDataAvisoPrevio(funcionario, dataDemissao, motivo.Codigo);
+      return motivo != null && MostrarCampoDataAvisoPrevio(funcionario, dataDemissao, motivo.Codigo.ParaUshort());
     }
 
     public bool MostrarCampoDataAvisoPrevio(VerbaRescisoria verbaRescisoria)
@@ -348,7 +339,6 @@ namespace FPResc
       avisoPrevio.IdFuncionario = funcionario;
       avisoPrevio.InicioAvisoPrevio = dataAvisoPrevio;
       avisoPrevio.DiasAvisoPrevio = diasAvisoPrevio;
-      avisoPrevio.TipoAvisoPrevio = TipoAvisoPrevio.Estendido;
 
       infoProrrogacao = Editor.AvisoPrevioBiz.GetProrrogacaoAviso(avisoPrevio);
     }
@@ -385,7 +375,7 @@ namespace FPResc
         // Paid-out notice uses the larger of the union clause and the legal service-based days.
         // Worked-back notice below uses only the clause.
         DiasAvisoPrevio = Math.Max(DiasAvisoPrevioClausulaSindical,
-          QuantidadeDiasAvisoPrevio(funcionario, motivo.Codigo, dataDemissao, dataAvisoPrevio));
+          QuantidadeDiasAvisoPrevio(funcionario, motivo.Codigo.ParaUshort(), dataDemissao, dataAvisoPrevio));
 
         GetQuantidadeDiasProrrogacaoAvisoPrevio(funcionario.Id, dataAvisoPrevio, DiasAvisoPrevio, out infoProrrogacao);
         
@@ -424,7 +414,7 @@ namespace FPResc
         return true;
       }
 
-      return motivoRescisao != null && HabilitarConsiderarArt14(funcionario, motivoRescisao.Codigo);
+      return motivoRescisao != null && HabilitarConsiderarArt14(funcionario, motivoRescisao.Codigo.ParaUshort());
     }
 
     /// <summary>
@@ -588,9 +578,9 @@ namespace FPResc
         FuncionarioFolhaInformacaoAdicional info = funcionario.GetInformacaoAdicional(Modulo.FolhaPonto) as FuncionarioFolhaInformacaoAdicional;
         if (info != null)
         {
-          foreach (EstabilidadeEmpregado estabilidadeEmpregado in Editor.EstabilidadeBiz.GetEstabilidades(info, dataDemissao))
+          foreach (EstabilidadeFuncionario estabilidadeEmpregado in Editor.EstabilidadeBiz.GetEstabilidades(info, dataDemissao))
           {
-            TipoEstabilidade tipoEstabilidade = Editor.EstabilidadeBiz.Le(estabilidadeEmpregado.Codigo);
+            TipoEstabilidadeFolha tipoEstabilidade = Editor.EstabilidadeBiz.Le(estabilidadeEmpregado.Codigo);
             if (tipoEstabilidade != null)
             {
               if (estabilidadeEmpregado.FinalPeriodo == DateTime.MinValue)
@@ -717,13 +707,13 @@ namespace FPResc
     /// </summary>
     public bool RescisaoPrecisaAtestadoDemissional(MotivoRescisao motivoRescisao)
     {
-      if (motivoRescisao.Codigo == 16 ||
-          motivoRescisao.Codigo == 17 ||
-          motivoRescisao.Codigo == 18 ||
-          motivoRescisao.Codigo == 21 ||
-          motivoRescisao.Codigo == 24 ||
-          motivoRescisao.Codigo == 26 ||
-          motivoRescisao.Codigo == 27)
+      if (motivoRescisao.Codigo.ParaUshort() == 16 ||
+          motivoRescisao.Codigo.ParaUshort() == 17 ||
+          motivoRescisao.Codigo.ParaUshort() == 18 ||
+          motivoRescisao.Codigo.ParaUshort() == 21 ||
+          motivoRescisao.Codigo.ParaUshort() == 24 ||
+          motivoRescisao.Codigo.ParaUshort() == 26 ||
+          motivoRescisao.Codigo.ParaUshort() == 27)
       {
         return false;
       }

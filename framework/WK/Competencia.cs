@@ -77,10 +77,10 @@ namespace WK
 			return new Competencia(inicio.AddMonths(meses));
 		}
 
-		/// <summary>O mesmo mês como MesAno; MinValue dá MesAno.MinValue.</summary>
+		/// <summary>O mesmo mês como MesAno (a competência 13 é dezembro); MinValue dá MesAno.MinValue.</summary>
 		public MesAno ParaMesAno()
 		{
-			return this == MinValue ? MesAno.MinValue : new MesAno(mes, ano);
+			return this == MinValue ? MesAno.MinValue : new MesAno(Math.Min(mes, 12), ano);
 		}
 
 		/// <summary>

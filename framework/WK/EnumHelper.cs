@@ -59,6 +59,12 @@ namespace WK
 			return Enum.GetValues(typeof(T)).Cast<T>().Distinct().ToList();
 		}
 
+		/// <summary>The value of the name (any case).</summary>
+		public static T Parse<T>(string nome) where T : struct
+		{
+			return (T)Enum.Parse(typeof(T), nome, true);
+		}
+
 		public static string GetDescricao<T>(T valor) where T : struct
 		{
 			return GetDescricao((Enum)(object)valor);

@@ -57,6 +57,12 @@ namespace WK
 		}
 
 		/// <summary>Lê "MM/yyyy" (ou "M/yyyy").</summary>
+		/// <summary>The month meses after this one (before it when negative).</summary>
+		public MesAno Adiciona(int meses)
+		{
+			return new MesAno(DataInicial.AddMonths(meses));
+		}
+
 		public static MesAno Parse(string texto)
 		{
 			MesAno valor;

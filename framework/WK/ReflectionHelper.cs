@@ -38,10 +38,26 @@ namespace WK
 		/// <summary>O valor da propriedade pública do objeto.</summary>
 		public static object GetPropertyValue(object objeto, string propriedade)
 		{
+			// A path ("IRRFBase.Alterado"): the property of the property.
+			int ponto = propriedade.IndexOf('.');
+			if (ponto > 0)
+			{
+				object valor = GetPropertyValue(objeto, propriedade.Substring(0, ponto));
+				return valor == null ? null : GetPropertyValue(valor, propriedade.Substring(ponto + 1));
+			}
 			PropertyInfo info = objeto.GetType().GetProperty(propriedade, BindingFlags.Public | BindingFlags.Instance);
 			if (info == null)
 				throw new WKException(string.Format("O tipo {0} não possui a propriedade {1}.", objeto.GetType().Name, propriedade));
 			return info.GetValue(objeto, null);
+		}
+
+		/// <summary>O valor do campo público do objeto.</summary>
+		public static object GetFieldValue(object objeto, string campo)
+		{
+			FieldInfo info = objeto.GetType().GetField(campo, BindingFlags.Public | BindingFlags.Instance);
+			if (info == null)
+				throw new WKException(string.Format("O tipo {0} não possui o campo {1}.", objeto.GetType().Name, campo));
+			return info.GetValue(objeto);
 		}
 	}
 }

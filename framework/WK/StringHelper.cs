@@ -41,6 +41,29 @@ namespace WK
 			return valor.ToString((separadorMilhar ? "N" : "F") + casasDecimais, CultureInfo.GetCultureInfo("pt-BR"));
 		}
 
+		/// <summary>As above; exibeZero false leaves a zero value empty.</summary>
+		public static string FormatDecimalToString(decimal valor, int casasDecimais, bool separadorMilhar, bool exibeZero)
+		{
+			return !exibeZero && valor == 0 ? string.Empty : FormatDecimalToString(valor, casasDecimais, separadorMilhar);
+		}
+
+		/// <summary>How many times parte occurs in texto (not overlapping).</summary>
+		public static int GetQtdOcorrencias(string parte, string texto)
+		{
+			if (string.IsNullOrEmpty(parte) || string.IsNullOrEmpty(texto))
+				return 0;
+			int quantidade = 0;
+			for (int i = texto.IndexOf(parte, System.StringComparison.Ordinal); i >= 0; i = texto.IndexOf(parte, i + parte.Length, System.StringComparison.Ordinal))
+				quantidade++;
+			return quantidade;
+		}
+
+		/// <summary>The text without the character (the text itself for '\0').</summary>
+		public static string RemoveChar(this string texto, char caractere)
+		{
+			return caractere == '\0' || texto == null ? texto : texto.Replace(caractere.ToString(), string.Empty);
+		}
+
 		/// <summary>As horas e minutos do intervalo: 1h05 dá "01:05" (mais de um dia soma as horas: "26:00").</summary>
 		public static string FormatTimeSpanToString(System.TimeSpan valor)
 		{

@@ -8,6 +8,8 @@ namespace WK
 		/// <summary>The other date must be before or on the date typed.</summary>
 		MenorOuIgual,
 		/// <summary>The date typed must be before the other (an empty other date is left to a RequiredFieldValidator).</summary>
-		Inferior
+		Inferior,
+		/// <summary>The date typed must be on or after the other (FPPag: payment not before issue).</summary>
+		MaiorOuIgual
 	}
 }

@@ -7,6 +7,8 @@ namespace WK
 	{
 		Ascendente,
 		Descendente,
+		/// <summary>By date, the dismissed employees' records by their dismissal date.</summary>
+		DataCescDemitido = 2,
 		Asc = Ascendente,
 		Decrescente = Descendente
 	}

@@ -7,13 +7,17 @@
 //    "<usuário> <json>" in wslogger.log beside the data file, answer WKCRResult 0 (4 for a post already recorded,
 //    1 for wrong credentials);
 //  - GET /arquivos/<nome>: the files of the folder "arquivos" beside the data file (the client's new version);
-//  - any other GET or HEAD: 200 with no body (the client's test of the address).
+//  - any other GET or HEAD: 200 with no body (the client's test of the address);
+//  - on TCP 127.0.0.1:<porta + 1>, the stand-in of the remote desktop server (the RDP control stand-in of
+//    stubs/MSTSCLib connects there): each line "<usuário>\t<programa>\t<parâmetros>" is recorded in rdp.log beside
+//    the data file and answered "OK".
 // Usage: ServidorCR.exe [dados.xml] [porta]; defaults ServidorCR.xml beside the program and 8686.
 using System;
 using System.Collections.Generic;
 using System.IO;
 using System.Linq;
 using System.Net;
+using System.Net.Sockets;
 using System.Security.Cryptography;
 using System.Text;
 using System.Threading;
@@ -40,11 +44,31 @@ namespace ServidorCR
             var listener = new HttpListener();
             listener.Prefixes.Add(_prefixo);
             listener.Start();
+            var rdp = new TcpListener(IPAddress.Loopback, porta + 1);
+            rdp.Start();
+            new Thread(() => { while (true) { var cliente = rdp.AcceptTcpClient(); ThreadPool.QueueUserWorkItem(_ => AtendeRDP(cliente)); } }) { IsBackground = true }.Start();
             Console.WriteLine("ServidorCR em " + _prefixo);
             while (true)
             {
                 var contexto = listener.GetContext();
                 ThreadPool.QueueUserWorkItem(_ => Atende(contexto));
+            }
+        }
+
+        private static void AtendeRDP(TcpClient cliente)
+        {
+            using (cliente)
+            {
+                var fluxo = cliente.GetStream();
+                var leitor = new StreamReader(fluxo, Encoding.UTF8);
+                var escritor = new StreamWriter(fluxo, new UTF8Encoding(false)) { AutoFlush = true };
+                string linha;
+                while ((linha = leitor.ReadLine()) != null)
+                {
+                    lock (_trava)
+                        File.AppendAllText(Path.Combine(Path.GetDirectoryName(_arquivoDados), "rdp.log"), linha.Replace('\t', ' ') + "\n");
+                    escritor.WriteLine("OK");
+                }
             }
         }
 
@@ -306,8 +330,18 @@ namespace ServidorCR
                     UsuarioDoToken(autorizacao);
                     return (long?)Usuario(parametro("username"))?.Attribute("coletas") ?? 0L;
                 case "SetConfiguracoesUsuario":
+                case "SetSSOConfig":
                     UsuarioDoToken(autorizacao);
                     return true;
+                case "BuscarDefinicaoActiveX":
+                    // Os membros em ordem alfabética, como o DataContractSerializer os lê.
+                    return new[]
+                    {
+                        new XElement(Dc + "Domain", "RADAR"),
+                        new XElement(Dc + "RemoteProgramMode", "true"),
+                        new XElement(Dc + "Server", "127.0.0.1"),
+                        new XElement(Dc + "UserName", UsuarioDoToken(autorizacao)),
+                    };
                 case "EncerrarSessao":
                 {
                     var apelido = parametro("username");

@@ -214,5 +214,48 @@ namespace Tests.CRClient
 			System.Threading.Thread.Sleep(1500);
 			Assert.Single(File.ReadAllLines(log));
 		}
+
+		[Fact]
+		public void LinkDoModuloAbreProgramaRemotoOuRegistraRecusa()
+		{
+			int porta = new Uri(Environment.GetEnvironmentVariable("CR_EndpointTeste")).Port;
+			string rdp = Path.Combine(servidor.Pasta, "rdp.log"), log = Path.Combine(servidor.Pasta, "wslogger.log");
+			File.Delete(rdp);
+			File.Delete(log);
+			// Ana's collections with the connections and disconnections (Conexoes 32, Desconexoes 64).
+			string dados = Path.Combine(servidor.Pasta, "ServidorCR.xml");
+			XDocument xml = XDocument.Load(dados);
+			xml.Root.Elements("usuario").First(u => (string)u.Attribute("apelido") == "ana").SetAttributeValue("coletas", 98);
+			xml.Save(dados);
+			CRClientMainForm janela = Abre(out _);
+			Assert.Empty(Conecta(janela, "ana", "ana123"));
+			xml.Root.Elements("usuario").First(u => (string)u.Attribute("apelido") == "ana").SetAttributeValue("coletas", 2);
+			xml.Save(dados);
+			Panel modulos = Apoio.Campo<Panel>(Principal(janela).modulosDisponiveisUserControl, "modDispPanel");
+			LinkLabel folha = (LinkLabel)modulos.Controls[0];
+
+			Environment.SetEnvironmentVariable("CR_PortalAddressFixo", "127.0.0.1:" + (porta + 1));
+			Assert.Empty(Apoio.ComDialogos(() => Apoio.Chama(folha, "OnLinkClicked", new LinkLabelLinkClickedEventArgs(folha.Links[0]))));
+			Assert.Equal(new[] { "ana Folha " }, File.ReadAllLines(rdp));
+			Assert.Single(Apoio.Campo<GroupBox>(janela, "axContainerGroupBox").Controls);
+			Assert.True(folha.Enabled);
+
+			// Refused: Disconnected with its reason, and the control dropped.
+			TcpListener livre = new TcpListener(IPAddress.Loopback, 0);
+			livre.Start();
+			Environment.SetEnvironmentVariable("CR_PortalAddressFixo", "127.0.0.1:" + ((IPEndPoint)livre.LocalEndpoint).Port);
+			livre.Stop();
+			Apoio.ComDialogos(() => Apoio.Chama(folha, "OnLinkClicked", new LinkLabelLinkClickedEventArgs(folha.Links[0])));
+			Assert.Single(File.ReadAllLines(rdp));
+			Assert.Single(Apoio.Campo<GroupBox>(janela, "axContainerGroupBox").Controls);
+			Stopwatch espera = Stopwatch.StartNew();
+			while (!(File.Exists(log) && File.ReadAllText(log).Contains("\"Coleta\":\"Disconnected\"")) && espera.ElapsedMilliseconds < 15000)
+				Apoio.Processa();
+			string[] coletas = File.ReadAllLines(log);
+			Assert.Single(coletas, l => l.Contains("\"Coleta\":\"PreConexao\""));
+			Assert.Single(coletas, l => l.Contains("\"Coleta\":\"ConexaoInicial\""));
+			Assert.Contains(coletas, l => l.Contains("\"Coleta\":\"Disconnected\"") && l.Contains("516"));
+			Environment.SetEnvironmentVariable("CR_PortalAddressFixo", null);
+		}
 	}
 }

@@ -26,28 +26,28 @@ namespace Tests.DFEvento
 			Apoio.Programa(() => global::DFEvento.EntryPoint.Main(), janela =>
 			{
 				Apoio.AbreEmpresa(janela);
-				Assert.Equal(new[] { "1", "2", "3", "40", "50" }, Codigos(janela));
+				Assert.Equal(new[] { "1", "2", "3", "6", "7", "8", "9", "40", "50" }, Codigos(janela));
 				Apoio.ComDialogos(() => Apoio.Campo<MenuItem>(janela, "exibirFiltroMenuItem").PerformClick(), dialogo =>
 				{
 					dialogo.Controls.Find("ev_reg", true)[0].Text = "extras";
 					((Button)dialogo.AcceptButton).PerformClick();
 				});
-				Assert.Equal(new[] { "2" }, Codigos(janela));
+				Assert.Equal(new[] { "2", "7" }, Codigos(janela));
 				Apoio.ComDialogos(() => Apoio.Campo<MenuItem>(janela, "exibirFiltroMenuItem").PerformClick(), dialogo =>
 				{
 					dialogo.Controls.Find("ev_reg", true)[0].Text = "";
 					((ComboBox)dialogo.Controls.Find("ev_tipo", true)[0]).SelectedItem = TipoEvento.Desconto;
 					((Button)dialogo.AcceptButton).PerformClick();
 				});
-				Assert.Equal(new[] { "3", "40", "50" }, Codigos(janela));
+				Assert.Equal(new[] { "3", "8", "40", "50" }, Codigos(janela));
 
 				string arquivo = Path.Combine(dados, "0001", "eventos.xml");
 				XDocument xml = XDocument.Load(arquivo);
-				xml.Root.Add(new XElement("evento", new XAttribute("id", 6), new XAttribute("codigo", 60), new XAttribute("descricao", "Pensão alimentícia"), new XAttribute("tipo", "Desconto")));
+				xml.Root.Add(new XElement("evento", new XAttribute("id", 10), new XAttribute("codigo", 60), new XAttribute("descricao", "Pensão alimentícia"), new XAttribute("tipo", "Desconto")));
 				xml.Save(arquivo);
 				Apoio.Campo<MenuItem>(janela, "exibirAtualizarMenuItem").PerformClick();
 				Apoio.Processa();
-				Assert.Equal(new[] { "3", "40", "50", "60" }, Codigos(janela));
+				Assert.Equal(new[] { "3", "8", "40", "50", "60" }, Codigos(janela));
 
 				MenuItem configurar = Apoio.Campo<MenuItem>(janela, "exibirConfigurarListaMenuItem");
 				configurar.PerformSelect();

@@ -324,7 +324,7 @@ namespace Tests.ElvoVan
 				Apoio.Campo<MenuItem>(janela, "arquivoReplicarAlteracoesMenuItem").PerformClick();
 				Apoio.Processa();
 				Form replicador = Application.OpenForms.OfType<global::ElvoVan.ReplicadorAlteracaoEventosForm>().Single();
-				Apoio.Digita(replicador, "codigoEventosTextBox", "2;8;50;2");
+				Apoio.Digita(replicador, "codigoEventosTextBox", "2;98;50;2");
 				Assert.Equal(new[] { "Os códigos dos eventos foram importados." }, Apoio.Clica(replicador, "importarButton"));
 				EventoTextBox evento = Apoio.Campo<EventoTextBox>(replicador, "eventoTextBox");
 				evento.IdEvento = 1;

@@ -1,4 +1,5 @@
 using System;
+using System.Diagnostics;
 using System.IO;
 using System.Linq;
 using System.Windows.Forms;
@@ -162,6 +163,67 @@ namespace Tests.FPAtestados
 				Assert.StartsWith("1 registro(s) importado(s), 0 com erro.", Apoio.ImportaExporta(janela, "importarMenuItem", arquivo, "importarButton"));
 				Assert.Equal(new[] { "1|Periódico|Vários|1 ano" }, Tela.Lista(janela));
 			});
+		}
+
+		/// <summary>
+		/// Job a: a user who holds only the certificate permission opens the window but may not
+		/// include; the exam permission lets him; Sobre names the register shown.
+		/// </summary>
+		[Theory]
+		[InlineData("MarcacaoAtestados", false)]
+		[InlineData("MarcacaoExames", true)]
+		public void PermissaoDeInclusao(string permissao, bool inclui)
+		{
+			string dados = Apoio.NovosDados();
+			XDocument xml = XDocument.Load(Arquivo(dados, "usuarios.xml"));
+			xml.Root.Add(new XElement("usuario", new XAttribute("id", 2), new XAttribute("nome", "MARIA"),
+				new XElement("permissao", new XAttribute("modulo", "FolhaPagamento"), new XAttribute("tipo", permissao))));
+			xml.Save(Arquivo(dados, "usuarios.xml"));
+			Environment.SetEnvironmentVariable("RADAR_USUARIO", "MARIA");
+			try
+			{
+				Tela.Programa(janela =>
+				{
+					Assert.True(ELDETEC.Radar.RadarInstance.TemEmpresaAberta);
+					Menu(janela, "exibirAtualizarMenuItem");
+					Assert.Equal(inclui, Apoio.Campo<MenuItem>(janela, "editarIncluirMenuItem").Enabled);
+					Assert.Equal("Sobre Atestados", Apoio.Dialogo(() => Apoio.Campo<MenuItem>(janela, "ajudaSobreMenuItem").PerformClick()).Text);
+				});
+			}
+			finally
+			{
+				Environment.SetEnvironmentVariable("RADAR_USUARIO", null);
+			}
+		}
+
+		/// <summary>
+		/// Job b: Cadastros > Exames and Atestados swap the control and the title, the current one
+		/// checked; started with -TEX the window opens on exams.
+		/// </summary>
+		[Fact]
+		public void TrocaCadastros()
+		{
+			Apoio.NovosDados();
+			Tela.Programa(janela =>
+			{
+				Menu(janela, "cadastroExameMenuItem");
+				Assert.Equal("exameUserControl|Exames|True|False", Tela.Atual(janela).Name + "|" + WinApp.Current.Titulo + "|"
+					+ Apoio.Campo<MenuItem>(janela, "cadastroExameMenuItem").Checked + "|" + Apoio.Campo<MenuItem>(janela, "cadastroAtestadoMenuItem").Checked);
+				Menu(janela, "cadastroAtestadoMenuItem");
+				Assert.Equal("atestadoUserControl|Atestados|True", Tela.Atual(janela).Name + "|" + WinApp.Current.Titulo + "|"
+					+ Apoio.Campo<MenuItem>(janela, "cadastroAtestadoMenuItem").Checked);
+			});
+			string programa = new Uri(typeof(global::FPAtestados.EntryPoint).Assembly.CodeBase).LocalPath;
+			ProcessStartInfo info = new ProcessStartInfo("mono", "\"" + programa + "\" -TEX") { UseShellExecute = false };
+			info.EnvironmentVariables["RADAR_EMPRESA"] = "0001";
+			using (Process atestados = Process.Start(info))
+			using (Process busca = Process.Start(new ProcessStartInfo("timeout", "60 xdotool search --sync --name \"^Exames - 0001\"") { UseShellExecute = false, RedirectStandardOutput = true }))
+			{
+				string achada = busca.StandardOutput.ReadToEnd();
+				busca.WaitForExit();
+				atestados.Kill();
+				Assert.NotEqual("", achada.Trim());
+			}
 		}
 	}
 }

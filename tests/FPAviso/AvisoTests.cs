@@ -178,13 +178,37 @@ namespace Tests.FPAviso
 			Assert.Contains("de 05/06/2026 a 19/07/2026", documento);
 		}
 
-		/// <summary>Job 7: Exibir > Rescisões starts FPResc, which is not built yet: a message names it.</summary>
+		/// <summary>Job 7: Exibir > Rescisões starts FPResc (part 128) in the open company; the test closes it again.</summary>
 		[Fact]
-		public void RescisoesNomeiaOPrograma()
+		public void RescisoesAbreOPrograma()
 		{
 			Tela.Dados();
-			Tela.Programa(janela => Assert.Equal(new[] { "O programa FPResc.exe não está instalado." },
-				Apoio.ComDialogos(() => Apoio.Campo<MenuItem>(janela, "exibirRescisaoMenuItem").PerformClick())));
+			Tela.Programa(janela => Assert.Empty(Apoio.ComDialogos(() => Apoio.Campo<MenuItem>(janela, "exibirRescisaoMenuItem").PerformClick())));
+			string fpresc = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "FPResc.exe");
+			Process[] iniciados = new Process[0];
+			for (int i = 0; i < 50 && iniciados.Length == 0; i++)
+			{
+				System.Threading.Thread.Sleep(100);
+				iniciados = Process.GetProcesses().Where(p => LinhaComando(p.Id).Contains(fpresc)).ToArray();
+			}
+			Assert.Single(iniciados);
+			iniciados[0].Kill();
+		}
+
+		private static string LinhaComando(int id)
+		{
+			try
+			{
+				return File.ReadAllText("/proc/" + id + "/cmdline");
+			}
+			catch (IOException)
+			{
+				return string.Empty;
+			}
+			catch (UnauthorizedAccessException)
+			{
+				return string.Empty;
+			}
 		}
 
 		/// <summary>

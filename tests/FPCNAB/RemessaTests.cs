@@ -1,4 +1,5 @@
 using System;
+using System.Diagnostics;
 using System.IO;
 using System.Linq;
 using System.Windows.Forms;
@@ -47,6 +48,30 @@ namespace Tests.FPCNAB
 				Apoio.Campo<MenuItem>(janela, "arquivoFecharEmpresaMenuItem").PerformClick();
 				Assert.False(RadarInstance.TemEmpresaAberta);
 			});
+		}
+
+		/// <summary>
+		/// Job 1: Cancelar (Esc, the window's cancel button) and Arquivo > Sair end the program.
+		/// </summary>
+		[Theory]
+		[InlineData("Escape")]
+		[InlineData("alt+a s")]
+		public void CancelarESairEncerram(string teclas)
+		{
+			Apoio.NovosDados();
+			string programa = new Uri(typeof(global::FPCNAB.EntryPoint).Assembly.CodeBase).LocalPath;
+			ProcessStartInfo info = new ProcessStartInfo("mono", "\"" + programa + "\"") { UseShellExecute = false };
+			info.EnvironmentVariables["RADAR_EMPRESA"] = "0001";
+			using (Process cnab = Process.Start(info))
+			{
+				using (Process teclado = Process.Start(new ProcessStartInfo("sh", "-c \"w=$(timeout 60 xdotool search --sync --onlyvisible --name '^ - 0001 - Empresa'); sleep 3;"
+					+ " for k in " + teclas + "; do xdotool key --window $w $k; sleep 1; done\"") { UseShellExecute = false }))
+					teclado.WaitForExit(90000);
+				bool encerrou = cnab.WaitForExit(20000);
+				if (!encerrou)
+					cnab.Kill();
+				Assert.True(encerrou);
+			}
 		}
 
 		/// <summary>

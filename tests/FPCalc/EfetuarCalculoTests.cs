@@ -57,22 +57,9 @@ namespace Tests.FPCalc
 			raiz.Save(caminho);
 		}
 
-		/// <summary>
-		/// The pay items that the sample company's table lacks (its table is pinned by DFEvento's
-		/// tests): the length-of-service bonus, the average of overtime, IRRF and FGTS; 8 hours of
-		/// overtime entered for Ana in 11/2026, and 12 hours a month for Bruno's average.
-		/// </summary>
-		private static void RubricasCompletas(string dados)
+		/// <summary>8 hours of overtime entered for Ana in 11/2026, and 12 hours a month for Bruno's average.</summary>
+		private static void Lancamentos(string dados)
 		{
-			XElement[] incidencias = { new XElement("acumulador", new XAttribute("tipo", "IncidePrevidencia"), new XAttribute("operacao", "Adicao")),
-				new XElement("acumulador", new XAttribute("tipo", "IncideIRRF"), new XAttribute("operacao", "Adicao")),
-				new XElement("acumulador", new XAttribute("tipo", "FGTS1"), new XAttribute("operacao", "Adicao")) };
-			Altera(dados, "eventos.xml", r => r.Add(
-				new XElement("evento", new XAttribute("id", 6), new XAttribute("codigo", 6), new XAttribute("descricao", "Anuênio"), new XAttribute("regra", "ANUENIO"), new XAttribute("tipo", "Provento"), new XAttribute("grupoRegra", "RendimentoPorTempo"), new XAttribute("valor", 1), incidencias),
-				new XElement("evento", new XAttribute("id", 7), new XAttribute("codigo", 7), new XAttribute("descricao", "Média de horas extras"), new XAttribute("regra", "MEDIAHE"), new XAttribute("tipo", "Provento"), new XAttribute("grupoRegra", "MediaPorEvento"), new XAttribute("idMedia", 1),
-					new XElement("base", new XAttribute("tipo", "Rubrica"), new XAttribute("idEvento", 2), new XAttribute("operacao", "Adicao")), incidencias),
-				new XElement("evento", new XAttribute("id", 8), new XAttribute("codigo", 8), new XAttribute("descricao", "IRRF"), new XAttribute("regra", "IRRF"), new XAttribute("tipo", "Desconto"), new XAttribute("grupoRegra", "Remuneracao")),
-				new XElement("evento", new XAttribute("id", 9), new XAttribute("codigo", 9), new XAttribute("descricao", "FGTS"), new XAttribute("regra", "FGTS"), new XAttribute("tipo", "Informativo"), new XAttribute("grupoRegra", "Remuneracao"))));
 			Altera(dados, "evtosProgramados.xml", r => r.Add(XElement.Parse("<evtoProgramado id=\"5\" compInicial=\"11/2026\" compFinal=\"11/2026\" tipoFolha=\"Mensal\" referencia=\"00/0000\" redundancia=\"NaoTrata\" observacao=\"Horas extras de novembro\" origem=\"Usuario\" inclusao=\"2026-11-25T00:00:00\">"
 				+ "<item funcionario=\"1\" evento=\"2\" centroCusto=\"0\" referencia=\"8\" valor=\"0\" /></evtoProgramado>")));
 			Altera(dados, "composicaoValMedias.xml", r => r.Add(XElement.Parse("<composicao id=\"2\" idFuncionario=\"2\" tipoFolha=\"Mensal\" idRubrica=\"2\" competenciaInicial=\"05/2026\" competenciaFinal=\"10/2026\" referencia=\"12\" valor=\"0\" />")));
@@ -102,7 +89,7 @@ namespace Tests.FPCalc
 				Assert.Equal(new uint[] { 1, 2 }, calculo.GetFuncionarios().OrderBy(f => f).ToArray());
 				FolhaFuncionario ana = Folhas().Single(f => f.IdFuncionario == 1);
 				Assert.Equal(4000m, Item(ana, 1).ValorCalculado);
-				Assert.Equal(new[] { 4000m, 3437m, 4000m }, new[] { TipoAcumulador.INSS, TipoAcumulador.IRRF, TipoAcumulador.FGTS1 }.Select(t => ana.GetTotalizador(t).ValorBase));
+				Assert.Equal(new[] { 4210m, 3621.41m, 4210m }, new[] { TipoAcumulador.INSS, TipoAcumulador.IRRF, TipoAcumulador.FGTS1 }.Select(t => ana.GetTotalizador(t).ValorBase));
 			});
 		}
 
@@ -115,8 +102,7 @@ namespace Tests.FPCalc
 		[Fact]
 		public void CalculaOsValoresPelasRegras()
 		{
-			string dados = Apoio.NovosDadosSemCalculos();
-			RubricasCompletas(dados);
+			Lancamentos(Apoio.NovosDadosSemCalculos());
 			Apoio.Programa(global::FPCalc.EntryPoint.Main, janela =>
 			{
 				Apoio.AbreEmpresa(janela);
@@ -171,7 +157,7 @@ namespace Tests.FPCalc
 				Apoio.AbreEmpresa(janela);
 				Assert.Contains("Conferência Individual", Calcula(janela, new uint[] { 1 }, resposta: DialogResult.Yes).Single());
 				FolhaFuncionario ana = Folhas().Single();
-				Assert.Equal(new[] { 1000m, 75m }, new[] { Item(ana, 1).ValorCalculado, Item(ana, 3).ValorCalculado });
+				Assert.Equal(new[] { 1000m, 90.75m }, new[] { Item(ana, 1).ValorCalculado, Item(ana, 3).ValorCalculado });
 			});
 		}
 
@@ -215,6 +201,36 @@ namespace Tests.FPCalc
 			Assert.False(File.Exists(Path.Combine(dados, "0001", "folhasFuncionario.xml")));
 		}
 
+		/// <summary>
+		/// Abortar in the progress window stops the engine after the employee it reports first: the
+		/// calculation ends aborted and gives no sheet to save.
+		/// </summary>
+		[Fact]
+		public void AbortarParaOCalculo()
+		{
+			Apoio.NovosDadosSemCalculos();
+			Apoio.Programa(global::FPCalc.EntryPoint.Main, janela =>
+			{
+				Apoio.AbreEmpresa(janela);
+				using (WK.Windows.ProgressBarForm janelaProgresso = new WK.Windows.ProgressBarForm { FormPodeAbortar = true })
+				{
+					System.Collections.Generic.List<string> mensagens = new System.Collections.Generic.List<string>();
+					WK.Remoting.RemoteEventListener listener = new WK.Remoting.RemoteEventListener();
+					listener.RemoteEvent += janelaProgresso.GetRemoteEventHandler();
+					listener.RemoteEvent += (s, e) =>
+					{
+						mensagens.Add(e.Mensagem);
+						if (mensagens.Count == 1)
+							Apoio.Chama(janelaProgresso.Controls.OfType<Button>().Single(), "OnClick", EventArgs.Empty);
+					};
+					ParametrosCalculo parametros = new ParametrosCalculo(new CalculoFolhaBiz(RadarInstance.EmpresaAtual).Le(1), new uint[] { 1, 2 }, listener.GetLocalRemoteEventHandler());
+					ResultadoCalculo resultado = new GeradorCalculo().FazCalculo(RadarInstance.EmpresaAtual, parametros);
+					Assert.Empty(resultado.FolhasFuncionario);
+					Assert.Equal(new[] { "Empresa 0001: calculando 1 - Ana Souza", "Cálculo abortado." }, mensagens);
+				}
+			});
+		}
+
 		/// <summary>Excluir, confirmed, undoes the calculation: its sheets go and it is no longer calculated.</summary>
 		[Fact]
 		public void ExcluirDesfazOCalculo()
@@ -247,10 +263,11 @@ namespace Tests.FPCalc
 					linhas = dialogo.Controls.OfType<ListView>().Single().Items.Cast<ListViewItem>().Select(i => i.SubItems[1].Text + " " + i.SubItems[4].Text).ToArray();
 					dialogo.Close();
 				});
-				Assert.Equal(new[] { "1 - Ana Souza " + 3126.59m.ToString("N2"), "2 - Bruno Lima " + 2749.79m.ToString("N2") }, linhas);
+				Assert.Equal(new[] { "1 - Ana Souza " + 3161.95m.ToString("N2"), "2 - Bruno Lima " + 2854.95m.ToString("N2") }, linhas);
 			});
 		}
-			/// <summary>
+
+		/// <summary>
 		/// A 13th-salary advance calculation for the birthdays of the month, without employees yet:
 		/// on being picked it offers to select the employees of the branches with that rule who
 		/// were born in the month (Ana, in November).
@@ -324,6 +341,14 @@ namespace Tests.FPCalc
 				Apoio.Processa();
 				Assert.Equal(new[] { 2, 2 }, new[] { "0001", "0002" }.Select(e => XElement.Load(Path.Combine(dados, e, "folhasFuncionario.xml")).Elements("folha").Count()));
 				Escolhe(janela, 1);
+				// Visualizar Todas... of the grid's menu lists the sheets of both companies.
+				string[] empresas = null;
+				Apoio.ComDialogos(() => Apoio.Chama(Apoio.Campo<object>(efetuar, "efetuarCalculoGrid"), "OnMenuVisualizarCalculoEmpresas", null, EventArgs.Empty), dialogo =>
+				{
+					empresas = dialogo.Controls.OfType<ListView>().Single().Items.Cast<ListViewItem>().Select(i => i.SubItems[0].Text).ToArray();
+					dialogo.Close();
+				});
+				Assert.Equal(new[] { "0001", "0001", "0002", "0002" }, empresas);
 				Apoio.Campo<SelecaoFuncionariosControl>(efetuar, "selecaoFuncionariosControl").MultiEmpresa = true;
 				Apoio.Responde(() => Apoio.Comandos(janela).ExcluirCommand.Execute(), DialogResult.Yes);
 			});

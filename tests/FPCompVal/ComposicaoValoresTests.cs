@@ -190,7 +190,7 @@ namespace Tests.FPCompVal
 				List<string> mensagens = Apoio.Clica(Apoio.Campo<Button>(tela, "okButton"));
 				Assert.Contains(mensagens, m => m.StartsWith("As rubricas calculadas foram processadas."));
 				// INSS by the brackets of 2025 on 3738.64; IRRF on 3500 - 342.05 - one dependant; FGTS 8% of 3500.
-				Assert.Equal(new[] { 3738.64m, 542.05m, 3196.59m, 3738.64m, 3500m, 280m, 2968.36m },
+				Assert.Equal(new[] { 3738.64m, 593.14m, 3145.50m, 3738.64m, 3500m, 280m, 2968.36m },
 					new[] { "proventosTextBox", "descontosTextBox", "valorLiqTextBox", "salContINSSTextBox", "baseFGTSTextBox", "fgtsMesTextBox", "baseIRRFTextBox" }.Select(c => Total(janela, c)));
 				Assert.True(Apoio.Campo<WKValorTextBox>(tela, "baseFGTSTextBox").Enabled);
 				Assert.Empty(Gravadas(calculo));
@@ -198,9 +198,9 @@ namespace Tests.FPCompVal
 				Apoio.Digita(Apoio.Campo<TextBox>(tela, "baseFGTSTextBox"), "3600");
 				Apoio.Clica(Apoio.Campo<Button>(tela, "okButton"));
 				FolhaFuncionario folha = Gravadas(calculo).Single();
-				Assert.Equal(new object[] { 1u, 3738.64m, 542.05m, 3600m, 288m },
+				Assert.Equal(new object[] { 1u, 3738.64m, 593.14m, 3600m, 288m },
 					new object[] { folha.IdFuncionario, folha.TotalProventos, folha.TotalDescontos, folha.GetTotalizador(TipoAcumulador.FGTS1).ValorBase, folha.GetTotalizador(TipoAcumulador.FGTS1).ValorCalculado });
-				Assert.Equal(new ushort[] { 1, 2, 4, 3 }, folha.GetEventosCalculados().Select(e => e.IdEvento));
+				Assert.Equal(new ushort[] { 1, 2, 4, 3, 8, 9 }, folha.GetEventosCalculados().Select(e => e.IdEvento));
 				Assert.Equal(1, Apoio.Grade(tela, "funcGrid").Rows.Count);
 			});
 		}
@@ -221,7 +221,7 @@ namespace Tests.FPCompVal
 				Apoio.Clica(Apoio.Campo<Button>(tela, "okButton"));
 				Assert.Equal("Ana Souza", Convert.ToString(Apoio.Grade(tela, "funcGrid").Rows[0].Cells[1].Value));
 				Apoio.Digita(Apoio.Campo<TextBox>(tela, "funcionarioTextBox"), "1");
-				Assert.Equal(4, Apoio.Grade(tela, "eventosCalculadosGrid").Rows.Count);
+				Assert.Equal(6, Apoio.Grade(tela, "eventosCalculadosGrid").Rows.Count);
 
 				Apoio.Campo<TabControl>(tela, "treesTabControl").SelectedIndex = 1;
 				Apoio.Processa();
@@ -230,7 +230,7 @@ namespace Tests.FPCompVal
 				Apoio.Processa();
 				Assert.Equal(new[] { calculo.Id }, Apoio.Grade(tela, "calculoGrid").Rows.Cast<DataGridViewRow>().Select(r => ((Calculo)r.Tag).Id));
 				Apoio.Seleciona(tela, "calculoGrid", r => ((Calculo)r).Id == calculo.Id);
-				Assert.Equal(4, Apoio.Grade(tela, "eventosCalculadosGrid").Rows.Count);
+				Assert.Equal(6, Apoio.Grade(tela, "eventosCalculadosGrid").Rows.Count);
 				Assert.Equal(3738.64m, Total(janela, "proventosTextBox"));
 			});
 		}
@@ -267,7 +267,7 @@ namespace Tests.FPCompVal
 				Assert.Equal("2 registro(s) importado(s), 0 com erro.", resultado);
 				FolhaFuncionarioCollection folhas = Gravadas(calculo);
 				Assert.Equal(new[] { 3500m, 2800m }, folhas.OrderBy(f => f.IdFuncionario).Select(f => f.TotalProventos));
-				Assert.Equal(3, folhas.GetFolhaFuncionario(1).QtdeEventosCalculados);
+				Assert.Equal(5, folhas.GetFolhaFuncionario(1).QtdeEventosCalculados);
 			});
 		}
 

@@ -341,7 +341,7 @@ namespace Tests.FPFinanc
 			ProcessStartInfo info = new ProcessStartInfo("mono", "\"" + programa + "\" -P1126-000003") { UseShellExecute = false };
 			info.EnvironmentVariables["RADAR_EMPRESA"] = "0001";
 			using (Process financ = Process.Start(info))
-			using (Process cliques = Process.Start(new ProcessStartInfo("sh", "-c \"xdotool search --sync --name '^Integra' >/dev/null; sleep 3; w=$(xdotool search --name '^OK$' | head -1); xdotool mousemove --window $w 5 5 click 1; sleep 4; xdotool key Return; sleep 2\"") { UseShellExecute = false }))
+			using (Process cliques = Process.Start(new ProcessStartInfo("sh", "-c \"xdotool search --sync --name '^Integra' >/dev/null; sleep 3; w=$(xdotool search --onlyvisible --name '^OK$' | head -1); xdotool mousemove --window $w 5 5 click 1; sleep 4; xdotool key Return; sleep 2\"") { UseShellExecute = false }))
 			{
 				bool terminou = cliques.WaitForExit(60000);
 				financ.Kill();

@@ -295,6 +295,187 @@ namespace Tests.FPFunc
 			}
 		}
 
+		/// <summary>
+		/// Atestados tab: a certificate added takes its validity from the register's certificate of
+		/// its kind (12 months, here for every cargo) and its exam's from the exam (18 months); one
+		/// valid before its date is refused; saved, changed and removed, each read back. The
+		/// dismissal certificate that -TATD asks for is a new one of that kind.
+		/// </summary>
+		[Fact]
+		public void AtestadosGravadosELidos()
+		{
+			string dados = Apoio.NovosDados();
+			string registro = Path.Combine(dados, "0001", "atestados.xml");
+			XDocument xml = XDocument.Load(registro);
+			xml.Descendants("cargo").Remove();
+			xml.Save(registro);
+			Apoio.Programa(Main, janela =>
+			{
+				Apoio.AbreEmpresa(janela);
+				Abre(janela, 1);
+				AtestadosUserControl atestados = Aba<AtestadosUserControl>(janela, "atestadosUserControl");
+				Assert.Equal(new ushort[] { 1, 2 }, atestados.Registros.Single().Exames.Select(e => e.Id));
+				AtestadoFuncionario novo = atestados.Inclui();
+				Assert.Equal(WK.DateTimeHelper.Today.AddMonths(12), novo.Validade);
+				novo.Data = new DateTime(2026, 12, 1);
+				novo.Exames.Add(new ExameFuncionario { Id = 3 });
+				atestados.SugereValidade(novo);
+				Assert.Equal(new DateTime(2027, 12, 1), novo.Validade);
+				Assert.Equal(new DateTime(2028, 6, 1), novo.Exames[0].Validade);
+				novo.Validade = new DateTime(2026, 11, 1);
+				Assert.Equal(new[] { "A validade do atestado de 01/12/2026 é anterior à sua data." }, Apoio.ClicaOk(janela));
+				novo.Validade = new DateTime(2027, 12, 1);
+				atestados.Registros[0].Exames.RemoveAt(1);
+				Assert.Empty(Apoio.ClicaOk(janela));
+
+				AtestadoFuncionario[] lidos = ((FuncionarioFolhaInformacaoAdicional)Le(1).GetInformacaoAdicional(Modulo.Folha)).GetAtestados();
+				Assert.Equal(new[] { new DateTime(2026, 6, 20), new DateTime(2026, 12, 1) }, lidos.Select(a => a.Data));
+				Assert.Equal(new ushort[] { 1 }, lidos[0].Exames.Select(e => e.Id));
+				Assert.Equal(new DateTime(2028, 6, 1), lidos[1].Exames.Single(e => e.Id == 3).Validade);
+
+				Abre(janela, 1);
+				atestados.Registros.RemoveAt(0);
+				atestados.AlteraTipoAtestadoParaDemissional();
+				Assert.Equal(TipoAtestadoExame.Demissional, atestados.Registros.Last().TipoAtestado);
+				Assert.Empty(Apoio.ClicaOk(janela));
+				Assert.Equal(new[] { (int)TipoAtestadoExame.Periodico, (int)TipoAtestadoExame.Demissional },
+					((FuncionarioFolhaInformacaoAdicional)Le(1).GetInformacaoAdicional(Modulo.Folha)).GetAtestados().Select(a => (int)a.TipoAtestado).ToArray());
+			});
+		}
+
+		/// <summary>
+		/// Dependentes tab: Pedro's alimony (30% of the salary, monthly and in the 13th) shows; a
+		/// dependant without birth and an alimony without its form of payment are refused by the
+		/// form's validator; completed, both are saved and read back.
+		/// </summary>
+		[Fact]
+		public void DependentesEPensaoGravados()
+		{
+			Apoio.NovosDados();
+			Apoio.Programa(Main, janela =>
+			{
+				Apoio.AbreEmpresa(janela);
+				Abre(janela, 1);
+				DependentesPensaoJudicialUserControl dependentes = Aba<DependentesPensaoJudicialUserControl>(janela, "dependentesUserControl");
+				PensaoJudicial pensaoPedro = dependentes.Registros.Single(d => d.Nome == "Pedro Souza").PensoesJudiciais.Single();
+				Assert.Equal(30m, pensaoPedro.ItensComposicaoValor13.Single().Percentual);
+				Dependente novo = dependentes.Inclui();
+				novo.Nome = "Rita Souza";
+				Assert.Equal(new[] { "Informe o nome e a data de nascimento de cada dependente." }, Apoio.ClicaOk(janela));
+				novo.DataNascimento = new DateTime(2018, 4, 2);
+				PensaoJudicial pensao = new PensaoJudicial();
+				pensao.ItensComposicaoValorMensal.Add(new ComposicaoValorCalculo { IdEvento = 1, Percentual = 15 });
+				novo.PensoesJudiciais.Add(pensao);
+				Assert.Equal(new[] { "Informe a forma de pagamento da pensão judicial de Rita Souza." }, Apoio.ClicaOk(janela));
+				pensao.IdFormaPagamento = 2;
+				Assert.Empty(Apoio.ClicaOk(janela));
+
+				Dependente[] lidos = ((FuncionarioFolhaInformacaoAdicional)Le(1).GetInformacaoAdicional(Modulo.Folha)).GetDependentes();
+				Assert.Equal(new[] { "Pedro Souza", "Lia Souza", "Rita Souza" }, lidos.Select(d => d.Nome));
+				Assert.Equal(30m, lidos[0].PensoesJudiciais.Single().ItensComposicaoValorMensal.Single().Percentual);
+				PensaoJudicial lida = lidos[2].PensoesJudiciais.Single();
+				Assert.Equal(2, lida.IdFormaPagamento);
+				Assert.Equal(15m, lida.ItensComposicaoValorMensal.Single().Percentual);
+			});
+		}
+
+		/// <summary>Estabilidades tab: a period ending before its start is refused; corrected, it is saved and read back.</summary>
+		[Fact]
+		public void EstabilidadeGravada()
+		{
+			Apoio.NovosDados();
+			Apoio.Programa(Main, janela =>
+			{
+				Apoio.AbreEmpresa(janela);
+				Abre(janela, 2);
+				EstabilidadesUserControl estabilidades = Aba<EstabilidadesUserControl>(janela, "estabilidadesUserControl");
+				Assert.Equal(new ushort[] { 1 }, estabilidades.Registros.Select(e => e.Codigo));
+				EstabilidadeFuncionario nova = estabilidades.Inclui();
+				nova.Codigo = 3;
+				nova.InicioPeriodo = new DateTime(2027, 1, 10);
+				nova.FinalPeriodo = new DateTime(2027, 1, 9);
+				Assert.Equal(new[] { "O final da estabilidade 'Acidente de trabalho' é anterior ao seu início." }, Apoio.ClicaOk(janela));
+				nova.FinalPeriodo = new DateTime(2028, 1, 9);
+				Assert.Empty(Apoio.ClicaOk(janela));
+
+				EstabilidadeFuncionario lida = ((FuncionarioFolhaInformacaoAdicional)Le(2).GetInformacaoAdicional(Modulo.Folha)).GetEstabilidades().Single(e => e.Codigo == 3);
+				Assert.Equal(new DateTime(2028, 1, 9), lida.FinalPeriodo);
+			});
+		}
+
+		/// <summary>
+		/// Benefícios tab: a plan of FPBeneficio's health benefit in force in a month Bruno's first
+		/// one still holds is refused; from the month after, it is saved (open end) and read back.
+		/// </summary>
+		[Fact]
+		public void BeneficioGravado()
+		{
+			Apoio.NovosDados();
+			Apoio.Programa(Main, janela =>
+			{
+				Apoio.AbreEmpresa(janela);
+				Abre(janela, 2);
+				BeneficiosUserControl beneficios = Aba<BeneficiosUserControl>(janela, "beneficiosUserControl");
+				Assert.Equal(new DateTime(2025, 6, 30), beneficios.Registros.Single().Termino);
+				ELDETEC.Radar.Folha.Objetos.Beneficios.BeneficioFuncionario novo = beneficios.Inclui();
+				novo.IdBeneficio = 1;
+				novo.IdPlano = 1;
+				novo.Numero = "0020002";
+				novo.Inicio = new WK.MesAno(6, 2025);
+				Assert.Equal(new[] { "O benefício 'Plano de saúde Saúde Vida' está mais de uma vez em vigência no mesmo período." }, Apoio.ClicaOk(janela));
+				novo.Inicio = new WK.MesAno(7, 2025);
+				Assert.Empty(Apoio.ClicaOk(janela));
+
+				Abre(janela, 2);
+				ELDETEC.Radar.Folha.Objetos.Beneficios.BeneficioFuncionario lido = beneficios.Registros.Single(b => b.Numero == "0020002");
+				Assert.Equal(new WK.MesAno(7, 2025), lido.Inicio);
+				Assert.Equal(DateTime.MaxValue, lido.Termino);
+				Assert.Equal(2, beneficios.Registros.Count);
+			});
+		}
+
+		/// <summary>
+		/// The four tabs follow their RH permission: certificates for consult only open with the
+		/// control disabled, no dependants' permission closes that tab; for a dismissed employee
+		/// the tabs' fields are disabled.
+		/// </summary>
+		[Fact]
+		public void AbasSeguemPermissaoEDemissao()
+		{
+			string dados = Apoio.NovosDados();
+			string arquivo = Path.Combine(dados, "0001", "usuarios.xml");
+			XDocument usuarios = XDocument.Load(arquivo);
+			XElement consulta = new XElement(usuarios.Root.Elements("usuario").First());
+			consulta.SetAttributeValue("id", 2);
+			consulta.SetAttributeValue("nome", "CONSULTA");
+			consulta.SetAttributeValue("supervisor", null);
+			consulta.Elements("permissao").Where(p => (string)p.Attribute("modulo") == "Funcionarios"
+				&& ((string)p.Attribute("tipo") == "FOLHA_ATESTADOS" || ((string)p.Attribute("tipo")).StartsWith("FOLHA_DEPENDENTES"))).Remove();
+			usuarios.Root.Add(consulta);
+			usuarios.Save(arquivo);
+			Environment.SetEnvironmentVariable("RADAR_USUARIO", "CONSULTA");
+			try
+			{
+				Apoio.Programa(Main, janela =>
+				{
+					Apoio.AbreEmpresa(janela);
+					Assert.True(Aba<TabPage>(janela, "atestadosTabPage").Enabled);
+					Assert.False(Aba<AtestadosUserControl>(janela, "atestadosUserControl").Enabled);
+					Assert.False(Aba<TabPage>(janela, "dependentesTabPage").Enabled);
+					Assert.True(Aba<EstabilidadesUserControl>(janela, "estabilidadesUserControl").Enabled);
+					Abre(janela, 2);
+					Assert.True(Apoio.Campo<Button>(Aba<BeneficiosUserControl>(janela, "beneficiosUserControl"), "incluirButton").Enabled);
+					Abre(janela, 3);
+					foreach (string aba in new[] { "estabilidadesUserControl", "beneficiosUserControl" })
+						Assert.False(Apoio.Campo<Button>(Apoio.Campo<UserControl>(janela, aba), "incluirButton").Enabled);
+				});
+			}
+			finally
+			{
+				Environment.SetEnvironmentVariable("RADAR_USUARIO", null);
+			}
+		}
+
 		/// <summary>Job 9: Exportar writes the employees' salaries and additionals; Importar reads a changed salary back.</summary>
 		[Fact]
 		public void ExportaEImporta()

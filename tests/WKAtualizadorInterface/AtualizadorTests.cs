@@ -142,7 +142,7 @@ namespace Tests.WKAtualizadorInterface
 		[Fact]
 		public void PacoteSubstituiArquivosMenosOAtualizador()
 		{
-			Atualiza(servidor.Endereco + "pacote.zip");
+			Assert.Equal("", Atualiza(servidor.Endereco + "pacote.zip"));
 			Assert.Equal("WKRadar versão nova\n", Conteudo("Leiame.txt"));
 			Assert.Equal("modelo novo\n", Conteudo(Path.Combine("Relatorios", "modelo.txt")));
 			Assert.False(File.Exists(Path.Combine(trabalho, "WKAtualizadorInterface.exe")));

@@ -4,6 +4,7 @@ using System.Collections.Generic;
 using WK;
 using ELDETEC.Radar;
 using ELDETEC.Radar.Windows;
+using WK.Windows.Forms;
 using ELDETEC.Radar.Data;
 using ELDETEC.Radar.Biz;
 using ELDETEC.Radar.Biz.Ocorrencias;
@@ -118,7 +119,7 @@ namespace FPRecalculaAcumuladores
                     waitForm.Description = string.Format("Efetuando processamento de Informações Folha: {0}..", calculo.Competencia);
 
                     //Não tem informações folha para uma folha parcial
-                    if (calculo.TipoFolhaGerada != TipoFolhaGerada.FolhaParcial)
+                    if (calculo.TipoFolhaGerada != TipoFolhaGerada.ComposicaoPorValor)
                     {
                         folhaFiltro = new FolhaFuncionarioFiltro();
                         folhaFiltro.AdicionaCalculo(calculo.Id);
@@ -326,7 +327,7 @@ namespace FPRecalculaAcumuladores
                     filtroCalculo.CompetenciaCalculoFinal = competenciaFinal;
                     // Monthly, weekly and fortnightly sheet types are combined as flags in one
                     // filter.
-                    filtroCalculo.TipoFolha = TipoFolha.FolhaMensal | Calculo.FolhasSemanais | Calculo.FolhasQuinzenais;
+                    filtroCalculo.TipoFolha = TipoFolha.Mensal | Calculo.FolhasSemanais | Calculo.FolhasQuinzenais;
                     List<Calculo> calculos = new List<Calculo>(FolhaFuncionarioDataServiceBase.DataServiceCalculo.Busca(empresa, filtroCalculo));
 
                     waitForm.Description = string.Format("Efetuando rateio por centro de custo: {0}..", competenciaInicial);
@@ -388,7 +389,7 @@ namespace FPRecalculaAcumuladores
                 biz.ConsisteValoresRais(obj, empresas, null, waitForm.GetRemoteEventHandler(), caminho);
                 // The difference report is opened from raisdif.txt in the parent directory of
                 // caminho, after the consistency check has finished.
-                System.Diagnostics.Process.Start(System.IO.Directory.GetParent(caminho) + "\\raisdif.txt");
+                RadarWinApp.AbreArquivo(Path.Combine(Directory.GetParent(caminho).FullName, "raisdif.txt"));
             }
             catch
             {
@@ -408,7 +409,7 @@ namespace FPRecalculaAcumuladores
             {
                 ano = ano.Remove(0, 2);
             }
-            return string.Format(@"{0}fopa{1}{2}.xml", RadarInstalacao.GetDiretorioDados(Modulo.OperadorCaixa, empresa.Empresa), mes, ano);
+            return string.Format(@"{0}fopa{1}{2}.xml", RadarInstalacao.GetDiretorioDados(Modulo.Radar, empresa.Empresa), mes, ano);
         }
 
         internal string LocalArquivoCentroCusto(AbreEmpresaResult empresa, Competencia competencia)
@@ -421,7 +422,7 @@ namespace FPRecalculaAcumuladores
             {
                 ano = ano.Remove(0, 2);
             }
-            return string.Format(@"{0}focc{1}{2}.xml", RadarInstalacao.GetDiretorioDados(Modulo.OperadorCaixa, empresa.Empresa), mes, ano);
+            return string.Format(@"{0}focc{1}{2}.xml", RadarInstalacao.GetDiretorioDados(Modulo.Radar, empresa.Empresa), mes, ano);
         }
 
         /// <summary>
@@ -472,12 +473,12 @@ namespace FPRecalculaAcumuladores
                         // Official sheets are updated in the XML cache, keyed by sheet type and
                         // calculation id. Partial sheets are written through the composition
                         // service. Other generated types are recalculated but not saved.
-                        if (calculo.TipoFolhaGerada == TipoFolhaGerada.FolhaOficialRadar)
+                        if (calculo.TipoFolhaGerada == TipoFolhaGerada.NormalGerada)
                         {
                             FolhaFuncionarioUserData folhaFuncionarioUserData = new FolhaFuncionarioDataServiceBase.FolhaFuncionarioUserData(empresa, calculo, null, true);
                             CacheFOPA[LocalArquivo(empresa, folhaCollection.Competencia)].Update(new XmlKeyAttributeValues(new object[] { folhaCollection.TipoFolha, folhaCollection.IdCalculo }), folhaCollection, folhaFuncionarioUserData);
                         }
-                        else if (calculo.TipoFolhaGerada == TipoFolhaGerada.FolhaParcial)
+                        else if (calculo.TipoFolhaGerada == TipoFolhaGerada.ComposicaoPorValor)
                         {
                             FolhaFuncionarioDataServiceBase.DataServiceComposicaoValoresFolha.Grava(empresa, calculo, ref folhaCollection, null);
                         }
@@ -563,7 +564,7 @@ namespace FPRecalculaAcumuladores
                     total.ValorCalculado += info.ValorCalculado;
                 }
 
-                TipoOperacao tipoOperacao = TipoOperacao.None;
+                TipoOperacao tipoOperacao = TipoOperacao.Nenhuma;
 				// If an event has several accumulators of the same type, the operation of the last
 				// one is used.
 				foreach (Acumulador acumulador in evento.GetAcumuladores())
@@ -574,14 +575,14 @@ namespace FPRecalculaAcumuladores
                     }
 				}
 
-                if (tipoOperacao != TipoOperacao.None)
+                if (tipoOperacao != TipoOperacao.Nenhuma)
                 {
 					switch (tipoOperacao)
 					{
-						case TipoOperacao.Addition:
+						case TipoOperacao.Adicao:
 							total.ValorAcumulado += info.ValorCalculado;
 							break;
-						case TipoOperacao.Subtraction:
+						case TipoOperacao.Subtracao:
 							total.ValorAcumulado -= info.ValorCalculado;
 							break;
 					}

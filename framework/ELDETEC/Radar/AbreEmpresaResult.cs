@@ -30,6 +30,46 @@ namespace ELDETEC.Radar
 			filiaisAtivas = outra.filiaisAtivas;
 		}
 
+		/// <summary>
+		/// The company of the data folder opened (read, not made the open one) for the user with the
+		/// id (ushort.MaxValue: the company's first user); somenteFiliaisAtivas leaves the inactive
+		/// branches out of its searches.
+		/// </summary>
+		public AbreEmpresaResult(string empresa, ushort usuario, bool exclusivo, bool somenteFiliaisAtivas)
+			: this(Le(empresa, usuario))
+		{
+			Exclusivo = exclusivo;
+			if (somenteFiliaisAtivas)
+				SetBuscarFiliaisAtivas();
+		}
+
+		/// <summary>As above, in the session (login) that the caller holds.</summary>
+		public AbreEmpresaResult(string empresa, ushort usuario, int sessao, bool exclusivo)
+			: this(Le(empresa, usuario))
+		{
+			NumeroSessao = (uint)sessao;
+			Exclusivo = exclusivo;
+		}
+
+		private static AbreEmpresaResult Le(string empresa, ushort usuario)
+		{
+			string nome = null;
+			if (usuario != ushort.MaxValue)
+			{
+				XElement dados = RadarPermissao.LeUsuarios(empresa).FirstOrDefault(u => (uint)u.Attribute("id") == usuario);
+				if (dados == null)
+					throw new ApplicationException(String.Format("Usuário {0} não cadastrado na empresa {1}.", usuario, empresa));
+				nome = (string)dados.Attribute("nome");
+			}
+			AbreEmpresaResult lida = RadarInterop.LeEmpresa(empresa, nome);
+			if (lida == null)
+				throw new ApplicationException(String.Format("Empresa {0} não encontrada.", empresa));
+			return lida;
+		}
+
+		/// <summary>Opened for this process alone (no other session shares it).</summary>
+		public bool Exclusivo { get; set; }
+
 		public string Empresa { get; set; }
 
 		/// <summary>The client's code of the company's customization (0 without one).</summary>
@@ -74,6 +114,12 @@ namespace ELDETEC.Radar
 		}
 
 		public string Nome { get; set; }
+
+		/// <summary>The company's name (Nome), as the lists of companies show it.</summary>
+		public string RazaoSocial
+		{
+			get { return Nome; }
+		}
 
 		public RadarUsuario Usuario { get; set; }
 

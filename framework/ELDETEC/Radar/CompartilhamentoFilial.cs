@@ -26,5 +26,11 @@ namespace ELDETEC.Radar
 		public bool CompartilhaHistoricosPadroes;
 
 		public bool CompartilhaFaixasSalariais;
+
+		public bool CompartilhaHorarios;
+
+		public bool CompartilhaCentrosDeCusto;
+
+		public bool CompartilhaConselhos;
 	}
 }

@@ -99,5 +99,12 @@ namespace ELDETEC.Radar
 		Atestados, // the certificates and exams (FPAtestados)
 		Radar_Folha, // the payroll programs that start under the suite's payroll (FPCalcVT)
 		FolhaPontoEletronico = REP + 200, // the eSocial panel that FPSOC starts (FPPainel)
+		Estatistica = REP + 210, // the module PNInteg starts under (time keeping's integration into the payroll)
+		AutoImp = REP + 220, // the automatic imports into several companies (FPAutoImp)
+		Pagamentos = REP + 230, // the module FPPag starts under (payments to third parties)
+		Terceiros = REP + 231, // (FPPag) the permission of the payments to third parties is of this module
+		FPTercCrise = REP + 232, // the third parties' register (FPTerc.exe, in no part) that FPPag's alimony window starts
+		eSocial = REP + 240, // the eSocial programs that FPPainel starts (FPEnvEvts, FPPeriodo)
+		CalculoProvisao = REP + 250, // the module FPCalcProv starts under (provisions of vacation and 13th salary)
 	}
 }

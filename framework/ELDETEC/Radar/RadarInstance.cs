@@ -14,7 +14,19 @@ namespace ELDETEC.Radar
 	{
 		public static Modulo Modulo { get; set; }
 
+		/// <summary>The title the program's messages carry (the program's name).</summary>
+		public static string CurrentUserInterfaceDescription
+		{
+			get { return WK.Windows.Forms.WinApp.Current != null ? WK.Windows.Forms.WinApp.Current.Titulo : System.Windows.Forms.Application.ProductName; }
+		}
+
 		public static AbreEmpresaResult EmpresaAtual { get; private set; }
+
+		/// <summary>The open company sends its events to the eSocial: a head office has the day it started.</summary>
+		public static bool HabilitareSocial
+		{
+			get { return TemEmpresaAberta && new Biz.FilialBiz(EmpresaAtual).Busca().Any(f => f.Matriz && f.InicioeSocial != DateTime.MinValue); }
+		}
 
 		/// <summary>The branches the processes of the open company work on (none open: null).</summary>
 		public static ushort[] FiliaisAtivas
@@ -115,7 +127,8 @@ namespace ELDETEC.Radar
 			return new RadarPersonalizacaoBaseInfo
 			{
 				CopiaEscritorio = personalizacao != null && ((bool?)personalizacao.Attribute("copiaEscritorio") ?? false),
-				CodigoCliente = personalizacao != null ? ((int?)personalizacao.Attribute("codigoCliente") ?? 0) : 0
+				CodigoCliente = personalizacao != null ? ((int?)personalizacao.Attribute("codigoCliente") ?? 0) : 0,
+				TemImportacaoSST = personalizacao != null && ((bool?)personalizacao.Attribute("importacaoSST") ?? false)
 			};
 		}
 

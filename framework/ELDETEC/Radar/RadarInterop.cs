@@ -79,6 +79,9 @@ namespace ELDETEC.Radar
 			c.CompartilhaTabelaEventos = (bool?)dados.Attribute("compartilhaTabelaEventos") ?? false;
 			c.CompartilhaHistoricosPadroes = (bool?)dados.Attribute("compartilhaHistoricosPadroes") ?? false;
 			c.CompartilhaFaixasSalariais = (bool?)dados.Attribute("compartilhaFaixasSalariais") ?? false;
+			c.CompartilhaHorarios = (bool?)dados.Attribute("compartilhaHorarios") ?? false;
+			c.CompartilhaCentrosDeCusto = (bool?)dados.Attribute("compartilhaCentrosDeCusto") ?? false;
+			c.CompartilhaConselhos = (bool?)dados.Attribute("compartilhaConselhos") ?? false;
 			return empresa;
 		}
 
@@ -103,6 +106,25 @@ namespace ELDETEC.Radar
 		public static string[] GetEmpresasInstaladas(Modulo modulo)
 		{
 			return RadarInstalacao.GetEmpresas();
+		}
+
+		/// <summary>
+		/// The companies of the data folder for the filter's module; with FiltrarVersaoDaBase, those
+		/// whose base (empresa.xml, &lt;personalizacao versaoSistema&gt;) is newer than the installation's
+		/// (instalacao.xml, versaoSistema; none: no limit) are left out.
+		/// </summary>
+		public static string[] GetEmpresasInstaladas(FiltroEmpresas filtro)
+		{
+			string[] empresas = GetEmpresasInstaladas(filtro.Modulo);
+			string instalacao = Path.Combine(RadarInstalacao.DiretorioDados, "instalacao.xml");
+			int? versao = File.Exists(instalacao) ? (int?)XDocument.Load(instalacao).Root.Attribute("versaoSistema") : null;
+			if (!filtro.FiltrarVersaoDaBase || versao == null)
+				return empresas;
+			return empresas.Where(e =>
+			{
+				XElement personalizacao = XDocument.Load(RadarInstalacao.GetDiretorioDados(Modulo.Nenhum, e) + "empresa.xml").Root.Element("personalizacao");
+				return ((int?)personalizacao?.Attribute("versaoSistema") ?? 0) <= versao;
+			}).ToArray();
 		}
 
 		/// <summary>

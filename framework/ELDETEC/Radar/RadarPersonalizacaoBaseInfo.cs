@@ -16,5 +16,8 @@ namespace ELDETEC.Radar
 
 		/// <summary>The version of the system that the company's data is kept in.</summary>
 		public int VersaoSistema { get; set; }
+
+		/// <summary>The company imports occupational health and safety (SST) data from outside (importacaoSST).</summary>
+		public bool TemImportacaoSST { get; set; }
 	}
 }

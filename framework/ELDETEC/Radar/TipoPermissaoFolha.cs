@@ -139,6 +139,8 @@ namespace ELDETEC.Radar
 		MarcacaoExames, // (Modulo.FolhaPagamento) the register of exams and certificates (FPAtestados): add, change
 		MarcacaoAtestados, // (Modulo.FolhaPagamento) either one opens the window
 		fpPermissaoAcessoES, // (Modulo.FOLHAPAG) the payroll's value composition (FPCompVal)
-		ValeTransporte // (Modulo.Folha) the transport voucher calculations (FPCalcVT)
+		ValeTransporte, // (Modulo.Folha) the transport voucher calculations (FPCalcVT)
+		PagamentoTerceiros, // (Modulo.Terceiros) the payments to third parties (FPPag)
+		HabilitaMigracaoESocial // (Modulo.Folha) the eSocial panel's conversions and XML export (FPPainel)
 	}
 }

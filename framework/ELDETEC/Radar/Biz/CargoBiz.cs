@@ -164,7 +164,7 @@ namespace ELDETEC.Radar.Biz
 
 		/// <summary>
 		/// Reescreve as classificações com as larguras da nova máscara ("1.2" em "99.999" vira
-		/// "01.002"). Nada é gravado se alguma não couber.
+		/// "01.002") e grava a máscara. Nada é gravado se alguma não couber.
 		/// </summary>
 		public void TrocaMascara(string mascara)
 		{
@@ -185,6 +185,10 @@ namespace ELDETEC.Radar.Biz
 				Cargo cargo = c;
 				CargoDataService.Instance.Grava(Empresa, ref cargo);
 			}
+			FormasAcesso formasAcesso = LeFormasAcesso();
+			formasAcesso.MascaraClassificacao = mascara;
+			formasAcesso.Cadastro = Cadastro;
+			FormasAcessoDataService.Instance.Grava(Empresa, formasAcesso);
 		}
 
 		/// <summary>

@@ -126,6 +126,26 @@ namespace ELDETEC.Radar.Biz
 			FormasAcessoDataService.Instance.Grava(Empresa, formasAcesso);
 		}
 
+		/// <summary>
+		/// Passa a máscara da classificação à informada e reescreve as classificações gravadas com as
+		/// larguras dela ("1.2" em "99.999" vira "01.002").
+		/// </summary>
+		public void TrocaMascara(string mascara)
+		{
+			FormasAcesso formasAcesso = LeFormasAcesso();
+			formasAcesso.MascaraClassificacao = mascara;
+			GravaFormasAcesso(ref formasAcesso);
+			foreach (CentroCusto c in Busca())
+			{
+				string nova = ClassificacaoHelper.AplicaMascara(c.Classificacao, mascara);
+				if (nova == c.Classificacao)
+					continue;
+				CentroCusto centroCusto = c;
+				centroCusto.Classificacao = nova;
+				CentroCustoDataService.Instance.Grava(Empresa, ref centroCusto);
+			}
+		}
+
 		private void ValidaClassificacao(CentroCusto centroCusto, CentroCusto[] centros)
 		{
 			string classificacao = (centroCusto.Classificacao ?? string.Empty).Trim();

@@ -139,6 +139,14 @@ namespace ELDETEC.Radar.Biz
 			}
 		}
 
+		/// <summary>Passa a máscara da classificação à informada, reescrevendo as classificações gravadas.</summary>
+		public void TrocaMascara(string mascara)
+		{
+			FormasAcesso formasAcesso = LeFormasAcesso();
+			formasAcesso.MascaraClassificacao = mascara;
+			GravaFormasAcesso(ref formasAcesso);
+		}
+
 		private void ValidaClassificacao(Departamento departamento, Departamento[] departamentos)
 		{
 			string classificacao = (departamento.Classificacao ?? string.Empty).Trim();

@@ -13,6 +13,30 @@ namespace ELDETEC.Radar.Biz
 		{
 		}
 
+		/// <summary>
+		/// The ordem-th business day counted from the date (itself included) forward, or back when
+		/// anterior; Sundays and the holidays of the branch (0: the company's first branch) are not
+		/// business days, Saturdays only when sabadoUtil.
+		/// </summary>
+		public DateTime GetDiaUtil(ushort idFilial, DateTime data, bool sabadoUtil, bool anterior, int ordem)
+		{
+			if (idFilial == 0)
+				idFilial = FilialDataService.Instance.Busca(Empresa).Select(f => f.Id).DefaultIfEmpty().Min();
+			for (int contados = 0; ; data = data.AddDays(anterior ? -1 : 1))
+			{
+				bool util = data.DayOfWeek != DayOfWeek.Sunday && (sabadoUtil || data.DayOfWeek != DayOfWeek.Saturday)
+					&& !EhFeriadoCalendarioNaFilial(idFilial, data);
+				if (util && ++contados >= ordem)
+					return data.Date;
+			}
+		}
+
+		/// <summary>The first business day from the date (itself included), forward or back.</summary>
+		public DateTime GetDiaUtil(ushort idFilial, DateTime data, bool sabadoUtil, bool anterior)
+		{
+			return GetDiaUtil(idFilial, data, sabadoUtil, anterior, 1);
+		}
+
 		/// <summary>The date is a holiday in the table of the branch.</summary>
 		public bool EhFeriadoCalendarioNaFilial(ushort idFilial, DateTime data)
 		{

@@ -43,6 +43,13 @@ namespace ELDETEC.Radar.Biz
 			return Busca().Where(filtro.Atende).ToArray();
 		}
 
+		/// <summary>Os empregados do filtro; somenteAtivos deixa fora os demitidos, ordenaPorNome os ordena pelo nome (senão pelo Id).</summary>
+		public Funcionario[] Busca(FuncionarioFiltro filtro, bool somenteAtivos, bool ordenaPorNome)
+		{
+			System.Collections.Generic.IEnumerable<Funcionario> funcionarios = Busca(filtro).Where(f => !somenteAtivos || !f.EstaDemitido());
+			return (ordenaPorNome ? funcionarios.OrderBy(f => f.Nome) : funcionarios.OrderBy(f => f.Id)).ToArray();
+		}
+
 		/// <summary>O empregado com o Id, ou null.</summary>
 		public Funcionario Le(uint id)
 		{
@@ -79,13 +86,17 @@ namespace ELDETEC.Radar.Biz
 		/// <summary>
 		/// Saves the complements of the movement in the employee's record: salaries, certificates,
 		/// dependants (those taken out leave), stabilities and his own additionals, a new line of
-		/// which gets its id; the movement is then the employee as saved.
+		/// which gets its id, and his benefit plans (beneficiosFuncionario.xml); the movement is
+		/// then the employee as saved. Nothing is saved when a certificate, stability or plan breaks
+		/// its rules.
 		/// </summary>
 		public void GravaMovimento(ref ELDETEC.Radar.Folha.Objetos.FuncionarioMovimento movimento, Funcionario funcionario)
 		{
 			Funcionario gravado = Le(funcionario.Id);
 			if (gravado == null)
 				throw new WK.WKConsistenciaException(String.Format("{0} com código {1} não cadastrado.", Funcionario.DescricaoTelaUpper, funcionario.Codigo));
+			new ELDETEC.Radar.Folha.Biz.AtestadoBiz(Empresa).Consiste(movimento.GetAtestados());
+			new ELDETEC.Radar.Folha.Biz.EstabilidadeFolhaBiz(Empresa).Consiste(movimento.GetEstabilidades());
 			ELDETEC.Radar.Folha.Objetos.FuncionarioFolhaInformacaoAdicional anterior = gravado.GetInformacaoAdicional(Modulo.Folha) as ELDETEC.Radar.Folha.Objetos.FuncionarioFolhaInformacaoAdicional;
 			ELDETEC.Radar.Folha.Objetos.FuncionarioFolhaInformacaoAdicional info = new ELDETEC.Radar.Folha.Objetos.FuncionarioFolhaInformacaoAdicional { Funcionario = gravado };
 			if (anterior != null)
@@ -115,6 +126,8 @@ namespace ELDETEC.Radar.Biz
 				gravado.Salario = ultimo.Valor;
 				gravado.TipoSalario = ultimo.TipoSalario;
 			}
+			using (ELDETEC.Radar.Folha.Biz.BeneficioFuncionarioBiz beneficios = new ELDETEC.Radar.Folha.Biz.BeneficioFuncionarioBiz(Empresa))
+				beneficios.Grava(gravado.Id, movimento.GetBeneficios());
 			DataService.Grava(Empresa, gravado);
 			ELDETEC.Radar.Folha.Objetos.FuncionarioMovimento salvo = new ELDETEC.Radar.Folha.Objetos.FuncionarioMovimento(gravado);
 			salvo.SetAdicionais(movimento.GetAdicionais());
@@ -154,6 +167,12 @@ namespace ELDETEC.Radar.Biz
 			GravaMovimento(ref movimento, funcionario);
 			using (ELDETEC.Radar.Folha.Biz.ReajusteSalarialBiz reajustes = new ELDETEC.Radar.Folha.Biz.ReajusteSalarialBiz(Empresa))
 				reajustes.Grava(ref movimento, inicial.GetSalarios(), movimento.GetSalarios());
+		}
+
+		/// <summary>How many employees the company has: the active ones (no dismissal date up to today), or all with incluirDemitidos.</summary>
+		public int VerificaQuantidadeFuncionarios(bool incluirDemitidos)
+		{
+			return Busca().Count(f => incluirDemitidos || !f.EstaDemitido());
 		}
 
 		public FuncionarioSimplificado LeSimplificado(uint id)

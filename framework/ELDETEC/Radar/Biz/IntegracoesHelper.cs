@@ -21,6 +21,14 @@ namespace ELDETEC.Radar.Biz
 			return dados;
 		}
 
+		/// <summary>The integrations of the calculation (none when there is no calculation).</summary>
+		public static DadosIntegracao GetDadosIntegracaoEfetuada(Calculo calculo, FinanceiroBiz financeiroBiz)
+		{
+			if (calculo == null)
+				return new DadosIntegracao();
+			return GetDadosIntegracaoEfetuada(calculo, financeiroBiz, new ContabilizacaoBiz(financeiroBiz.Empresa));
+		}
+
 		/// <summary>Logs, in the company's log, that a calculation integrated elsewhere was changed.</summary>
 		public static void FazLogIntegracao(DadosIntegracao dados, FinanceiroBiz financeiroBiz, ContabilizacaoBiz contabilizacaoBiz, RadarRegistroEditor editor)
 		{

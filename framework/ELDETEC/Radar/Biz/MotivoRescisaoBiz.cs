@@ -29,7 +29,9 @@ namespace ELDETEC.Radar.Biz
 					TipoContrato = v.Attribute("tipoContrato") == null ? (ELDETEC.Radar.Folha.Objetos.TipoContrato?)null
 						: (ELDETEC.Radar.Folha.Objetos.TipoContrato)System.Enum.Parse(typeof(ELDETEC.Radar.Folha.Objetos.TipoContrato), (string)v.Attribute("tipoContrato")),
 					AvisoPrevioIndenizado = (bool?)v.Attribute("avisoPrevioIndenizado") ?? false,
-					AvisoPrevioReavido = (bool?)v.Attribute("avisoPrevioReavido") ?? false
+					AvisoPrevioReavido = (bool?)v.Attribute("avisoPrevioReavido") ?? false,
+					CodigoGFIP = (string)v.Attribute("codigoGFIP") ?? string.Empty,
+					FGTSMesAnterior = (bool?)v.Attribute("fgtsMesAnterior") ?? false
 				}).ToList()
 			}).OrderBy(m => m.Codigo).ToArray();
 		}

@@ -53,6 +53,18 @@ namespace ELDETEC.Radar.Biz
 			ResponsavelDataService.Instance.Grava(Empresa, ref responsavel);
 		}
 
+		/// <summary>Those who give the information of the declaration (Nenhum: all).</summary>
+		public Responsavel[] BuscaInformacao(TipoDocumento documento)
+		{
+			return Busca().Where(r => (r.ResponsavelInformacao & documento) == documento).ToArray();
+		}
+
+		/// <summary>The principal responsible for the information of the declaration, or null.</summary>
+		public Responsavel GetPrincipalInformacao(TipoDocumento documento)
+		{
+			return BuscaInformacao(documento).FirstOrDefault(r => (r.PrincipalResponsavelInformacao & documento) == documento);
+		}
+
 		public void Exclui(Responsavel responsavel)
 		{
 			ResponsavelDataService.Instance.Exclui(Empresa, responsavel.Id);

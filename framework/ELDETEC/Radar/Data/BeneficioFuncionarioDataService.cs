@@ -101,5 +101,16 @@ namespace ELDETEC.Radar.Data
 		{
 			return (BeneficioFuncionario[])cache[LocalArquivo(empresa)].GetAll(typeof(BeneficioFuncionario));
 		}
+
+		/// <summary>A new one (Id 0) gets the next free id.</summary>
+		public void Grava(AbreEmpresaResult empresa, BeneficioFuncionario beneficio)
+		{
+			cache[LocalArquivo(empresa)].Save(beneficio.Id, beneficio);
+		}
+
+		public bool Exclui(AbreEmpresaResult empresa, uint id)
+		{
+			return cache[LocalArquivo(empresa)].Delete(id);
+		}
 	}
 }

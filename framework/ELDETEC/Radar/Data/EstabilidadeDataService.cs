@@ -21,11 +21,18 @@ namespace ELDETEC.Radar.Data
 		/// <summary>The kind of stability of the code, or null.</summary>
 		public TipoEstabilidadeFolha Le(ushort codigo)
 		{
+			return Busca().FirstOrDefault(e => e.Codigo == codigo);
+		}
+
+		/// <summary>Every kind of stability, by code (none without the file).</summary>
+		public TipoEstabilidadeFolha[] Busca()
+		{
 			string arquivo = Path.Combine(RadarInstalacao.DiretorioDados, "estabilidades.xml");
 			if (!File.Exists(arquivo))
-				return null;
-			return XDocument.Load(arquivo).Root.Elements("estabilidade").Where(e => (ushort)(uint)e.Attribute("codigo") == codigo)
-				.Select(e => new TipoEstabilidadeFolha { Codigo = codigo, Descricao = (string)e.Attribute("descricao") ?? string.Empty }).FirstOrDefault();
+				return new TipoEstabilidadeFolha[0];
+			return XDocument.Load(arquivo).Root.Elements("estabilidade")
+				.Select(e => new TipoEstabilidadeFolha { Codigo = (ushort)(uint)e.Attribute("codigo"), Descricao = (string)e.Attribute("descricao") ?? string.Empty })
+				.OrderBy(e => e.Codigo).ToArray();
 		}
 	}
 }

@@ -220,6 +220,12 @@ namespace ELDETEC.Radar.Data
 			return (Evento)cache[sistema ? ArquivoSistema : ArquivoEmpresa(empresa, "eventos.xml")].Get(id);
 		}
 
+		/// <summary>The item with the id in the company's table; null when there is none.</summary>
+		public Evento Le(AbreEmpresaResult empresa, ushort id)
+		{
+			return Le(empresa, id, false);
+		}
+
 		/// <summary>Saves the item (a new one gets the next id) in the company's or the system table.</summary>
 		public void Grava(AbreEmpresaResult empresa, Evento evento, bool sistema)
 		{

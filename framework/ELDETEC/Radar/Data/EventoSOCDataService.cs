@@ -74,12 +74,7 @@ namespace ELDETEC.Radar.Data
 			/// <summary>"F1": o empregado 1; "PT1": o processo trabalhista 1; outro texto: nenhum registro.</summary>
 			private static VinculoeSocial Vinculo(string codigo)
 			{
-				uint id;
-				if (codigo.StartsWith("PT") && uint.TryParse(codigo.Substring(2), out id))
-					return new VinculoeSocial(id, TipoIdRegistroeSocial.ProcessoTrabalhista);
-				if (codigo.StartsWith("F") && uint.TryParse(codigo.Substring(1), out id))
-					return new VinculoeSocial(id, TipoIdRegistroeSocial.Funcionario);
-				return VinculoeSocial.MinValue;
+				return VinculoeSocial.Parse(codigo);
 			}
 		}
 

@@ -27,6 +27,7 @@ namespace ELDETEC.Radar.Data
 				ep.Observacao = XmlDeserializer.GetSafeAttribute(node, "observacao", "");
 				ep.TipoOrigemRegistro = XmlDeserializer.GetSafeEnumAttribute(node, "origem", TipoOrigemRegistro.NENHUM);
 				ep.DataInclusao = XmlDeserializer.GetSafeDateTimeAttribute(node, "inclusao");
+				ep.IdCalculoIntegracao = uint.Parse(XmlDeserializer.GetSafeAttribute(node, "calculoIntegracao", "0"), CultureInfo.InvariantCulture);
 				foreach (XmlNode item in node.SelectNodes("item"))
 				{
 					EvtoProgramado evento = new EvtoProgramado();
@@ -51,6 +52,11 @@ namespace ELDETEC.Radar.Data
 				XmlSerializer.UpdateAttribute(node, "observacao", ep.Observacao ?? "");
 				XmlSerializer.UpdateAttribute(node, "origem", ep.TipoOrigemRegistro);
 				XmlSerializer.UpdateAttribute(node, "inclusao", ep.DataInclusao);
+				// Only the groups that an integration made name their calculation.
+				if (ep.IdCalculoIntegracao == 0)
+					XmlSerializer.RemoveAttribute(node, "calculoIntegracao");
+				else
+					XmlSerializer.UpdateAttribute(node, "calculoIntegracao", ep.IdCalculoIntegracao);
 				XmlSerializer.RemoveChildElements(node, "item");
 				foreach (EvtoProgramado evento in ep.GetEventosProgramados())
 				{

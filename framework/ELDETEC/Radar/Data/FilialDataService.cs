@@ -25,6 +25,7 @@ namespace ELDETEC.Radar.Data
 				filial.TipoPessoa = XmlDeserializer.GetSafeEnumAttribute(node, "tipoPessoa", TipoPessoa.Juridica);
 				filial.CPF_CNPJ = XmlDeserializer.GetSafeAttribute(node, "inscricao", "");
 				filial.IdTabelaFeriados = XmlDeserializer.GetSafeUshortAttribute(node, "idTabelaFeriados");
+				filial.InicioeSocial = XmlDeserializer.GetSafeDateTimeAttribute(node, "inicioeSocial");
 				CentroCustoDataService.LeEndereco(node.SelectSingleNode("endereco"), filial.Endereco);
 				CentroCustoDataService.LeTelefone(node.SelectSingleNode("telefone"), filial.Telefone);
 				return filial;
@@ -42,6 +43,7 @@ namespace ELDETEC.Radar.Data
 				XmlSerializer.UpdateAttribute(node, "tipoPessoa", filial.TipoPessoa);
 				XmlSerializer.UpdateAttribute(node, "inscricao", filial.CPF_CNPJ ?? "");
 				XmlSerializer.UpdateAttribute(node, "idTabelaFeriados", filial.IdTabelaFeriados);
+				if (filial.InicioeSocial != System.DateTime.MinValue) XmlSerializer.UpdateAttribute(node, "inicioeSocial", filial.InicioeSocial);
 				XmlSerializer.RemoveChildElements(node, "endereco");
 				CentroCustoDataService.GravaEndereco(XmlSerializer.CreateChildElement(node, "endereco"), filial.Endereco);
 				XmlSerializer.RemoveChildElements(node, "telefone");

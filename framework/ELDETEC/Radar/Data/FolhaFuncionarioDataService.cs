@@ -1,6 +1,8 @@
+using System.Collections.Generic;
 using System.Linq;
 using System.Xml;
 using WK.Xml;
+using ELDETEC.Radar.Folha.Data;
 using ELDETEC.Radar.Folha.Objetos;
 
 namespace ELDETEC.Radar.Data
@@ -11,7 +13,7 @@ namespace ELDETEC.Radar.Data
 	/// its pay items (&lt;evento idEvento referencia valor idCentroCusto alterado&gt;) and accumulators
 	/// (&lt;totalizador tipo base referencia valor acumulado&gt;); dataPagamentoFerias when given.
 	/// </summary>
-	public class FolhaFuncionarioDataService : RadarBaseDataService
+	public class FolhaFuncionarioDataService : FolhaFuncionarioDataServiceBase
 	{
 		private class FolhaCacheAssistant : CacheAssistant<FolhaFuncionario>
 		{
@@ -98,7 +100,7 @@ namespace ELDETEC.Radar.Data
 
 		private readonly XmlObjectCacheAllControl cache;
 
-		private FolhaFuncionarioDataService()
+		protected FolhaFuncionarioDataService()
 		{
 			cache = new XmlObjectCacheAllControl(new FolhaCacheAssistant(), "folhasFuncionario", "folha", "id");
 		}
@@ -116,6 +118,43 @@ namespace ELDETEC.Radar.Data
 		public void Grava(AbreEmpresaResult empresa, FolhaFuncionario folha)
 		{
 			cache[LocalArquivo(empresa)].Save(folha.Id, folha);
+		}
+
+		/// <summary>
+		/// The sheets the filter takes (calculations, competência range of the calculation), one
+		/// collection per calculation for the employees' sheets and one for those by cost centre,
+		/// each with the calculation's competência and kind of sheet.
+		/// </summary>
+		public FolhaFuncionarioCollection[] Busca(AbreEmpresaResult empresa, FolhaFuncionarioFiltro filtro)
+		{
+			List<FolhaFuncionarioCollection> resultado = new List<FolhaFuncionarioCollection>();
+			foreach (IGrouping<uint, FolhaFuncionario> grupo in Busca(empresa).Where(filtro.Atende).GroupBy(f => f.IdCalculo))
+			{
+				ELDETEC.Radar.Objetos.Calculo calculo = CalculoDataService.Instance.Le(empresa, grupo.Key);
+				if (calculo == null || !filtro.AtendeCompetencia(calculo.Competencia))
+					continue;
+				foreach (IGrouping<bool, FolhaFuncionario> parte in grupo.GroupBy(f => f.IdCentroCusto != 0).OrderBy(p => p.Key))
+				{
+					FolhaFuncionarioCollection folhas = new FolhaFuncionarioCollection(parte) { IdCalculo = grupo.Key, Competencia = calculo.Competencia, TipoFolha = calculo.TipoFolha };
+					foreach (FolhaFuncionario folha in folhas)
+					{
+						folha.Competencia = calculo.Competencia;
+						folha.TipoFolha = calculo.TipoFolha;
+					}
+					resultado.Add(folhas);
+				}
+			}
+			return resultado.ToArray();
+		}
+
+		/// <summary>Saves the sheets of the calculation (one of composition of values), each in place of the one stored.</summary>
+		public void Grava(AbreEmpresaResult empresa, ELDETEC.Radar.Objetos.Calculo calculo, ref FolhaFuncionarioCollection folhas, object transacao)
+		{
+			foreach (FolhaFuncionario folha in folhas)
+			{
+				folha.IdCalculo = calculo.Id;
+				Grava(empresa, folha);
+			}
 		}
 
 		public void Exclui(AbreEmpresaResult empresa, uint id)

@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 using System.Globalization;
 using System.Xml;
 using WK.Xml;
@@ -254,6 +255,18 @@ namespace ELDETEC.Radar.Data
 					};
 					foreach (XmlNode e in d.SelectNodes("escolaridade"))
 						dependente.Escolaridades.Add(new HistoricoEscolaridade { DataRegistro = XmlDeserializer.GetSafeDateTimeAttribute(e, "data") });
+					foreach (XmlNode p in d.SelectNodes("pensao"))
+					{
+						PensaoJudicial pensao = new PensaoJudicial
+						{
+							IdFormaPagamento = XmlDeserializer.GetSafeUshortAttribute(p, "formaPagamento"),
+							CodigoBanco = XmlDeserializer.GetSafeUshortAttribute(p, "banco")
+						};
+						LeComposicao(p, "mensal", pensao.ItensComposicaoValorMensal);
+						LeComposicao(p, "ferias", pensao.ItensComposicaoValorFerias);
+						LeComposicao(p, "decimoTerceiro", pensao.ItensComposicaoValor13);
+						dependente.PensoesJudiciais.Add(pensao);
+					}
 					info.Dependentes.Add(dependente);
 				}
 				foreach (XmlNode a in folha.SelectNodes("atestado"))
@@ -269,6 +282,23 @@ namespace ELDETEC.Radar.Data
 					info.Atestados.Add(atestado);
 				}
 				return info;
+			}
+
+			/// <summary>The pay items of an alimony's base (&lt;mensal|ferias|decimoTerceiro evento percentual/&gt;).</summary>
+			private static void LeComposicao(XmlNode pensao, string nome, List<ComposicaoValorCalculo> itens)
+			{
+				foreach (XmlNode i in pensao.SelectNodes(nome))
+					itens.Add(new ComposicaoValorCalculo { IdEvento = XmlDeserializer.GetSafeUshortAttribute(i, "evento"), Percentual = XmlDeserializer.GetSafeDecimalAttribute(i, "percentual", 0) });
+			}
+
+			private static void GravaComposicao(XmlNode pensao, string nome, List<ComposicaoValorCalculo> itens)
+			{
+				foreach (ComposicaoValorCalculo item in itens)
+				{
+					XmlNode i = XmlSerializer.CreateChildElement(pensao, nome);
+					XmlSerializer.UpdateAttribute(i, "evento", item.IdEvento);
+					XmlSerializer.UpdateAttribute(i, "percentual", item.Percentual);
+				}
 			}
 
 			private static void GravaFolha(XmlNode node, FuncionarioFolhaInformacaoAdicional info)
@@ -315,18 +345,27 @@ namespace ELDETEC.Radar.Data
 					if (dependente.DataUltimaVacinacao != DateTime.MinValue) XmlSerializer.UpdateAttribute(d, "ultimaVacinacao", dependente.DataUltimaVacinacao);
 					foreach (HistoricoEscolaridade escolaridade in dependente.Escolaridades)
 						XmlSerializer.UpdateAttribute(XmlSerializer.CreateChildElement(d, "escolaridade"), "data", escolaridade.DataRegistro);
+					foreach (PensaoJudicial pensao in dependente.PensoesJudiciais)
+					{
+						XmlNode p = XmlSerializer.CreateChildElement(d, "pensao");
+						if (pensao.IdFormaPagamento != 0) XmlSerializer.UpdateAttribute(p, "formaPagamento", pensao.IdFormaPagamento);
+						if (pensao.CodigoBanco != 0) XmlSerializer.UpdateAttribute(p, "banco", pensao.CodigoBanco);
+						GravaComposicao(p, "mensal", pensao.ItensComposicaoValorMensal);
+						GravaComposicao(p, "ferias", pensao.ItensComposicaoValorFerias);
+						GravaComposicao(p, "decimoTerceiro", pensao.ItensComposicaoValor13);
+					}
 				}
 				foreach (AtestadoFuncionario atestado in info.Atestados)
 				{
 					XmlNode a = XmlSerializer.CreateChildElement(folha, "atestado");
 					XmlSerializer.UpdateAttribute(a, "data", atestado.Data);
-					XmlSerializer.UpdateAttribute(a, "validade", atestado.Validade);
+					if (atestado.Validade != DateTime.MinValue) XmlSerializer.UpdateAttribute(a, "validade", atestado.Validade);
 					XmlSerializer.UpdateAttribute(a, "tipo", atestado.TipoAtestado);
 					foreach (ExameFuncionario exame in atestado.Exames)
 					{
 						XmlNode e = XmlSerializer.CreateChildElement(a, "exame");
 						XmlSerializer.UpdateAttribute(e, "id", exame.Id);
-						XmlSerializer.UpdateAttribute(e, "validade", exame.Validade);
+						if (exame.Validade != DateTime.MinValue) XmlSerializer.UpdateAttribute(e, "validade", exame.Validade);
 					}
 				}
 			}
@@ -395,6 +434,11 @@ namespace ELDETEC.Radar.Data
 		public Funcionario[] Busca(AbreEmpresaResult empresa, FuncionarioFiltro filtro)
 		{
 			Funcionario[] funcionarios = Busca(empresa);
+			if (filtro != null && !filtro.IncluirFiliaisInativas)
+			{
+				Filial[] inativas = System.Array.FindAll(FilialDataService.Instance.Busca(empresa), f => f.Inativa);
+				funcionarios = System.Array.FindAll(funcionarios, f => !System.Array.Exists(inativas, i => i.Id == f.IdFilial));
+			}
 			return filtro == null ? funcionarios : System.Array.FindAll(funcionarios, filtro.Atende);
 		}
 

@@ -19,7 +19,8 @@ namespace ELDETEC.Radar.Data
 					MemorizarFiltros = XmlDeserializer.GetSafeBoolAttribute(node, "memorizarFiltros"),
 					IdGrupoHistoricoFolhaPadrao = XmlDeserializer.GetSafeUshortAttribute(node, "idGrupoHistoricoFolhaPadrao"),
 					IdGrupoHistoricoPontoPadrao = XmlDeserializer.GetSafeUshortAttribute(node, "idGrupoHistoricoPontoPadrao"),
-					VersaoSistemaEmpresarialNet = XmlDeserializer.GetSafeIntAttribute(node, "versaoSistemaEmpresarialNet")
+					VersaoSistemaEmpresarialNet = XmlDeserializer.GetSafeIntAttribute(node, "versaoSistemaEmpresarialNet"),
+					GerouPendenciaTreinamentoeSocial = XmlDeserializer.GetSafeBoolAttribute(node, "gerouPendenciaTreinamentoeSocial")
 				};
 			}
 
@@ -30,6 +31,8 @@ namespace ELDETEC.Radar.Data
 				XmlSerializer.UpdateAttribute(node, "idGrupoHistoricoPontoPadrao", propriedades.IdGrupoHistoricoPontoPadrao);
 				if (propriedades.VersaoSistemaEmpresarialNet != 0)
 					XmlSerializer.UpdateAttribute(node, "versaoSistemaEmpresarialNet", propriedades.VersaoSistemaEmpresarialNet);
+				if (propriedades.GerouPendenciaTreinamentoeSocial)
+					XmlSerializer.UpdateAttribute(node, "gerouPendenciaTreinamentoeSocial", true);
 			}
 		}
 
@@ -52,6 +55,12 @@ namespace ELDETEC.Radar.Data
 		{
 			return (PropriedadesRH)cache[ArquivoEmpresa(empresa, "propriedadesRH.xml")].Get(RegistroUnicoCacheAssistant<PropriedadesRH>.RegistroUnico)
 				?? new PropriedadesRH();
+		}
+
+		/// <summary>The properties of the company of the code (the defaults when it has none).</summary>
+		public PropriedadesRH LeInfoRH(string empresa)
+		{
+			return Le(RadarInstance.GetEmpresa(empresa));
 		}
 
 		public void Grava(AbreEmpresaResult empresa, PropriedadesRH propriedades)

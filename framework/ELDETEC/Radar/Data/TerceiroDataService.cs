@@ -17,7 +17,7 @@ namespace ELDETEC.Radar.Data
 			protected override Terceiro Le(XmlNode node)
 			{
 				// An operator of health plans (FPBeneficio's suppliers) also says what its plans cover.
-				Terceiro terceiro = node.Attributes["tipoPlanoSaude"] == null ? new Terceiro()
+				Terceiro terceiro = node.Attributes["tipoPlanoSaude"] == null ? Novo(node)
 					: new PlanoSaude { TipoPlanoSaude = XmlDeserializer.GetSafeEnumAttribute(node, "tipoPlanoSaude", TipoPlanoSaude.Medico) };
 				// An operator's pay items: <evento id=".."/> children.
 				if (terceiro is PlanoSaude)
@@ -33,7 +33,44 @@ namespace ELDETEC.Radar.Data
 				terceiro.Motorista = XmlDeserializer.GetSafeBoolAttribute(node, "motorista");
 				terceiro.Caracteristica = XmlDeserializer.GetSafeEnumAttribute(node, "caracteristica", TipoTerceiro.Nenhum);
 				terceiro.TipoContribuinteIndividual = XmlDeserializer.GetSafeEnumAttribute(node, "contribuinteIndividual", TipoContribuinteIndividual.Nenhum);
+				LeContribuinte(node, terceiro as ContribuinteIndividual);
+				if (terceiro is CooperativaTrabalho)
+					((CooperativaTrabalho)terceiro).ValorBrutoConsiderar = XmlDeserializer.GetSafeDecimalAttribute(node, "valorBrutoConsiderar", 1m);
 				return terceiro;
+			}
+
+			/// <summary>The class of the third party's characteristic: an individual contributor, a work cooperative, a rural producer, or a plain one.</summary>
+			private static Terceiro Novo(XmlNode node)
+			{
+				TipoTerceiro caracteristica = XmlDeserializer.GetSafeEnumAttribute(node, "caracteristica", TipoTerceiro.Nenhum);
+				if (caracteristica == TipoTerceiro.Contribuinte_Individual)
+					return new ContribuinteIndividual();
+				if (caracteristica == TipoTerceiro.ProdutorRural)
+					return new ProdutorRural();
+				if (caracteristica != TipoTerceiro.Outros && Terceiro.TiposTerceirosCooperativasTrabalho.HasFlag(caracteristica))
+					return new CooperativaTrabalho();
+				return new Terceiro();
+			}
+
+			/// <summary>An individual contributor's categoria, departamento, dataCEI, transportador and &lt;dependente nome nascimento dependenteIR fimIR&gt; children.</summary>
+			private static void LeContribuinte(XmlNode node, ContribuinteIndividual ci)
+			{
+				if (ci == null)
+					return;
+				ci.CodigoCategoria = XmlDeserializer.GetSafeUshortAttribute(node, "categoria");
+				ci.IdDepartamento = XmlDeserializer.GetSafeUshortAttribute(node, "departamento");
+				ci.DataCEI = XmlDeserializer.GetSafeDateAttribute(node, "dataCEI");
+				ci.TipoTransportador = XmlDeserializer.GetSafeEnumAttribute(node, "transportador", TipoTransportadorAutonomo.Cargas);
+				uint id = 0;
+				foreach (XmlNode d in node.SelectNodes("dependente"))
+					ci.Dependentes.Add(new ELDETEC.Radar.Folha.Objetos.Dependente
+					{
+						Id = ++id,
+						Nome = XmlDeserializer.GetSafeAttribute(d, "nome", ""),
+						DataNascimento = XmlDeserializer.GetSafeDateAttribute(d, "nascimento"),
+						DependenteIR = XmlDeserializer.GetSafeBoolAttribute(d, "dependenteIR"),
+						DataFimLimiteIR = XmlDeserializer.GetSafeDateAttribute(d, "fimIR")
+					});
 			}
 
 			protected override void Grava(XmlNode node, Terceiro terceiro)
@@ -52,6 +89,11 @@ namespace ELDETEC.Radar.Data
 					XmlSerializer.UpdateAttribute(node, "caracteristica", terceiro.Caracteristica);
 				if (terceiro.TipoContribuinteIndividual != TipoContribuinteIndividual.Nenhum)
 					XmlSerializer.UpdateAttribute(node, "contribuinteIndividual", terceiro.TipoContribuinteIndividual);
+				ContribuinteIndividual ci = terceiro as ContribuinteIndividual;
+				if (ci != null && ci.CodigoCategoria != 0)
+					XmlSerializer.UpdateAttribute(node, "categoria", ci.CodigoCategoria);
+				if (ci != null && ci.IdDepartamento != 0)
+					XmlSerializer.UpdateAttribute(node, "departamento", ci.IdDepartamento);
 			}
 
 			protected override bool EhInclusao(Terceiro terceiro)

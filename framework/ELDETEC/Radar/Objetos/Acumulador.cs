@@ -6,6 +6,10 @@ namespace ELDETEC.Radar.Objetos
 	/// </summary>
 	public class Acumulador
 	{
+		/// <summary>The accumulators whose values are the FGTS deposited for the month.</summary>
+		public static readonly System.Collections.ObjectModel.ReadOnlyCollection<TipoAcumulador> AcumuladoresFGTS =
+			System.Array.AsReadOnly(new[] { TipoAcumulador.FGTS1, TipoAcumulador.FGTS2, TipoAcumulador.FGTS3 });
+
 		public TipoAcumulador Tipo { get; set; }
 
 		public TipoOperacao Operacao { get; set; }

@@ -80,5 +80,11 @@ namespace ELDETEC.Radar.Objetos
 			if (!funcionarios.Contains(idFuncionario))
 				funcionarios.Add(idFuncionario);
 		}
+
+		public void AdicionaFuncionario(IEnumerable<uint> idsFuncionarios)
+		{
+			foreach (uint idFuncionario in idsFuncionarios)
+				AdicionaFuncionario(idFuncionario);
+		}
 	}
 }

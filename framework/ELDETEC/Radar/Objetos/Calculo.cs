@@ -18,6 +18,11 @@ namespace ELDETEC.Radar.Objetos
 		/// <summary>The pay sheets of the month's salary: monthly, complementary and collective-agreement ones.</summary>
 		public static readonly TipoFolha[] FolhasNormais = { TipoFolha.Mensal, TipoFolha.Complementar, TipoFolha.Dissidio };
 
+		/// <summary>The kinds of weekly and of fortnightly sheets, joined to a filter's kind: the suite has none.</summary>
+		public const TipoFolha FolhasSemanais = TipoFolha.Nenhum;
+
+		public const TipoFolha FolhasQuinzenais = TipoFolha.Nenhum;
+
 		public uint Id { get; set; }
 
 		public ChaveComposta Codigo

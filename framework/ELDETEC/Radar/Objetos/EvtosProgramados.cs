@@ -36,6 +36,7 @@ namespace ELDETEC.Radar.Objetos
 			TipoOrigemRegistro = src.TipoOrigemRegistro;
 			DataInclusao = src.DataInclusao;
 			AtualizarDataInclusao = src.AtualizarDataInclusao;
+			IdCalculoIntegracao = src.IdCalculoIntegracao;
 			eventos = src.eventos.Select(x => new EvtoProgramado(x)).ToList();
 		}
 
@@ -69,6 +70,9 @@ namespace ELDETEC.Radar.Objetos
 		public TipoOrigemRegistro TipoOrigemRegistro { get; set; }
 
 		public DateTime DataInclusao { get; set; }
+
+		/// <summary>O cálculo cuja integração do ponto gerou o grupo (0: nenhum); o desfazimento a retira.</summary>
+		public uint IdCalculoIntegracao { get; set; }
 
 		/// <summary>Com true (o padrão) a gravação marca a data de inclusão com o momento atual.</summary>
 		public bool AtualizarDataInclusao { get; set; }

@@ -32,6 +32,15 @@ namespace ELDETEC.Radar.Objetos
 		/// <summary>Whether the branch is no longer in activity.</summary>
 		public bool Inativa { get; set; }
 
+		/// <summary>A head office: a CNPJ of order 0001.</summary>
+		public bool Matriz
+		{
+			get { return CPF_CNPJ != null && CPF_CNPJ.Length == 14 && CPF_CNPJ.Substring(8, 4) == "0001"; }
+		}
+
+		/// <summary>The day the head office's events start going to the eSocial (zero: not given).</summary>
+		public System.DateTime InicioeSocial { get; set; }
+
 		/// <summary>Whether the 13th salary advance is paid to the employees in their birthday month.</summary>
 		public bool CalcularAdto13Aniversariantes { get; set; }
 

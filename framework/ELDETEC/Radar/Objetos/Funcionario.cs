@@ -170,6 +170,14 @@ namespace ELDETEC.Radar.Objetos
 		public TipoRegimeCasamento RegimeCasamento { get; set; }
 
 		/// <summary>An intermittent worker on the date (eSocial category 111).</summary>
+		/// <summary>Hired under the Contrato Verde e Amarelo (MP 905/2019, in force from 2020-01-01 to 2020-04-20).</summary>
+		public bool ContratoVerdeAmarelo { get; set; }
+
+		public bool EhVerdeAmarelo(DateTime data)
+		{
+			return ContratoVerdeAmarelo && DataAdmissao >= new DateTime(2020, 1, 1) && DataAdmissao <= new DateTime(2020, 4, 20);
+		}
+
 		public bool EhIntermitente(DateTime data)
 		{
 			return CodigoCategoria == 111;

@@ -74,6 +74,15 @@ namespace ELDETEC.Radar.Objetos
 		/// <summary>The dismissed employees are kept too (the default); false keeps only those not dismissed today.</summary>
 		public bool IncluirDemitidos { get; set; } = true;
 
+		/// <summary>The employees of inactive branches are kept too (the default); false leaves them out of FuncionarioDataService.Busca.</summary>
+		public bool IncluirFiliaisInativas { get; set; } = true;
+
+		/// <summary>
+		/// Deleted employees are wanted too; the register keeps none (deleting one takes him out of
+		/// funcionarios.xml), so every employee it has is given either way.
+		/// </summary>
+		public bool ConsiderarExcluidos { get; set; }
+
 		/// <summary>With IncluirDemitidos, only the employees dismissed from this date on are kept among the dismissed ones (MinValue: any).</summary>
 		public System.DateTime DataInicialDemitidos { get; set; }
 

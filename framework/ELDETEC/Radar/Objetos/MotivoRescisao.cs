@@ -5,6 +5,13 @@ namespace ELDETEC.Radar.Objetos
 	{
 		public string Codigo { get; set; } = string.Empty;
 
+		/// <summary>Codes of the motives that rules name.</summary>
+		public static class Motivo
+		{
+			/// <summary>The dismissal by the employer (without just cause).</summary>
+			public const string DispensaJustaCausa = "02";
+		}
+
 		public string Descricao { get; set; } = string.Empty;
 
 		/// <summary>The motive may carry an indemnity of a collective agreement.</summary>

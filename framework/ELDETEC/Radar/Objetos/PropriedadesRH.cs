@@ -21,5 +21,14 @@ namespace ELDETEC.Radar.Objetos
 
 		/// <summary>The version of the HR system (Empresarial .Net) that the company's data is kept in.</summary>
 		public int VersaoSistemaEmpresarialNet { get; set; }
+
+		/// <summary>The version of the system the company's data is kept in (VersaoSistemaEmpresarialNet).</summary>
+		public int VersaoSistema
+		{
+			get { return VersaoSistemaEmpresarialNet; }
+		}
+
+		/// <summary>The eSocial panel already made the pending events of the trainings given before it.</summary>
+		public bool GerouPendenciaTreinamentoeSocial { get; set; }
 	}
 }

@@ -23,5 +23,9 @@ namespace ELDETEC.Radar.Objetos
 
 		/// <summary>The kind of individual contributor (ContribuinteIndividualAvulso: a casual worker).</summary>
 		public TipoContribuinteIndividual TipoContribuinteIndividual { get; set; }
+
+		/// <summary>The characteristics of the work cooperatives (a work one, of farm or extractive production, one that takes their services).</summary>
+		public const TipoTerceiro TiposTerceirosCooperativasTrabalho = TipoTerceiro.CooperativaTrabalho | TipoTerceiro.PJCooperativaProducaoAgropecuaria
+			| TipoTerceiro.PJCooperativaProducaoExtrativa | TipoTerceiro.TomadorCooperativa;
 	}
 }

@@ -16,8 +16,26 @@ namespace ELDETEC.Radar.Objetos
 		/// <summary>Only the individual contributors of this kind (Nenhum: any third party).</summary>
 		public TipoContribuinteIndividual TipoContribuinteIndividual { get; set; }
 
+		/// <summary>Only the third parties of these kinds of inscription (null: any); a work cooperative is taken whatever its inscription.</summary>
+		public TipoInscricao[] TiposInscricao { get; set; }
+
 		public bool Aceita(Terceiro terceiro)
 		{
+			// The payments to third parties (FPPag): the kinds that the filter's flags name.
+			const TipoTerceiro pagtoTerceiro = TipoTerceiro.TercCpf | TipoTerceiro.TercAutonomo | TipoTerceiro.TercFormulaCalculo | Terceiro.TiposTerceirosCooperativasTrabalho;
+			if ((TipoTerceiro & pagtoTerceiro) != 0)
+			{
+				bool cooperativa = terceiro.Caracteristica != TipoTerceiro.Outros && (TipoTerceiro & Terceiro.TiposTerceirosCooperativasTrabalho).HasFlag(terceiro.Caracteristica);
+				bool pessoa = (TipoTerceiro & (TipoTerceiro.TercCpf | TipoTerceiro.TercAutonomo)) != 0 && terceiro.Caracteristica == TipoTerceiro.Contribuinte_Individual;
+				bool formula = (TipoTerceiro & TipoTerceiro.TercFormulaCalculo) != 0 && (terceiro.Caracteristica == TipoTerceiro.ProdutorRural
+					|| terceiro.Caracteristica == TipoTerceiro.EventoDesportivo || terceiro.Caracteristica == TipoTerceiro.OutrasEmpresas);
+				if (!cooperativa && !pessoa && !formula)
+					return false;
+				if (!cooperativa && TiposInscricao != null && TiposInscricao.Length > 0 && terceiro.Caracteristica == TipoTerceiro.Contribuinte_Individual
+					&& System.Array.IndexOf(TiposInscricao, terceiro.TipoInscricao) < 0)
+					return false;
+				return true;
+			}
 			if (TipoContribuinteIndividual != TipoContribuinteIndividual.Nenhum && terceiro.TipoContribuinteIndividual != TipoContribuinteIndividual)
 				return false;
 			if (((TipoTerceiro == TipoTerceiro.Fisico || TipoTerceiro == TipoTerceiro.PessoaFisica) && terceiro.TipoInscricao != TipoInscricao.CPF)

@@ -30,6 +30,20 @@ namespace ELDETEC.Radar.Objetos
 		[Description("FGTS 2")] FGTS2,
 		[Description("FGTS 3")] FGTS3,
 		[Description("INSS 13º Salário")] INSS13,
-		[Description("IRRF 13º Salário")] IRRF13
+		[Description("IRRF 13º Salário")] IRRF13,
+		// The hours' references and the 13th salary's differences that Recalcula Acumuladores recalculates.
+		[Description("Horas extras do cartão")] HoraExtraCartao,
+		[Description("Horas extras 100% do cartão")] HoraExtra100Cartao,
+		[Description("Número de horas extras 300%")] NumeroHoraExtra300,
+		[Description("Número de horas extras 350%")] NumeroHoraExtra350,
+		[Description("Número de horas noturnas")] NumeroHoraNoturna,
+		[Description("Número de horas noturnas extras")] NumeroHoraNoturnoExtra,
+		[Description("Referência histórica de horas extras")] ReferenciaHoraExtraHistorica,
+		[Description("IRRF devido do 13º Salário")] DevidoIrrf13Salario,
+		[Description("INSS devido do 13º Salário")] DevidoInss13Salario,
+		// The withdrawals of a period (a third party's payment, FPPag): the IR brackets.
+		[Description("Retirada do período")] RetiradaPeriodo,
+		// A payment to a third party as the payroll sees it (FPPag's IRRF): the IR brackets.
+		[Description("Pagamento a terceiros")] FPPagFolha
 	}
 }

@@ -7,6 +7,12 @@ namespace ELDETEC.Radar.Objetos
 	{
 		Nenhum = 0,
 		/// <summary>Trabalhador avulso (não portuário), pago pelos pagamentos a avulsos (FPAvulso).</summary>
-		ContribuinteIndividualAvulso
+		ContribuinteIndividualAvulso,
+		/// <summary>Pago pelos pagamentos a terceiros (FPPag): só este tem a alíquota do INSS; o eventual não soma o INSS de um pagamento anterior do mês; o ministro religioso não recolhe INSS.</summary>
+		ContribuinteIndividual,
+		Eventual,
+		MinistroReligiosoMembroInstituicao,
+		/// <summary>Recebe uma pensão: não recolhe INSS.</summary>
+		Pensionista
 	}
 }

@@ -14,6 +14,14 @@ namespace ELDETEC.Radar.Objetos
 		Auxiliar,
 		CPT,
 		CPZ,
-		Coberturista
+		Coberturista,
+		/// <summary>Normal, worked on Sundays.</summary>
+		NormalDomingo,
+		/// <summary>Normal, worked on holidays.</summary>
+		NormalFeriado,
+		/// <summary>The weekly paid rest of a schedule that works Saturdays.</summary>
+		DSR,
+		/// <summary>The weekly paid rest (descanso semanal remunerado) on Saturday.</summary>
+		DescansoSemanalRemunerado
 	}
 }

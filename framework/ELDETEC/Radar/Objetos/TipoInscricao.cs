@@ -30,6 +30,11 @@ namespace ELDETEC.Radar.Objetos
 		CNO = 5,
 		CAEPF = 6,
 		/// <summary>Um tipo lido que não é nenhum dos outros (p.ex. na importação).</summary>
-		Indefinido = 7
+		Indefinido = 7,
+		/// <summary>Só a matrícula CEI; o CPF e a matrícula CEI (um contribuinte individual).</summary>
+		[Description("Apenas CEI")]
+		ApenasCEI = 8,
+		[Description("CPF/CEI")]
+		CPFCEI = 9
 	}
 }

@@ -8,6 +8,8 @@ namespace ELDETEC.Radar.Objetos
 		Empregador,
 		/// <summary>The remaining days of stability must be paid.</summary>
 		TemquePagarDiasRestantes,
-		Obrigatorio
+		Obrigatorio,
+		/// <summary>Paying the remaining stability is the employer's choice.</summary>
+		Opcional
 	}
 }

@@ -44,6 +44,19 @@ namespace ELDETEC.Radar.Objetos
 		PessoaFisica,
 		/// <summary>A third party's characteristic: paid as a beneficiary or as employees are; in a TerceiroFiltro of TipoDadosTerceiro.PagamentoEmpregado, alone or together (|), the characteristics accepted.</summary>
 		Beneficiario = 0x100,
-		Empregado = 0x200
+		Empregado = 0x200,
+		/// <summary>In a TerceiroFiltro (FPPag): the natural persons, the autonomous workers and those whose taxes a formula computes (the individual contributors, rural producers, sporting events, other companies).</summary>
+		TercCpf = 0x400,
+		TercAutonomo = 0x800,
+		TercFormulaCalculo = 0x1000,
+		/// <summary>A third party's characteristic: a work cooperative, of farm or extractive production, or one that takes the cooperative's services (Terceiro.TiposTerceirosCooperativasTrabalho).</summary>
+		CooperativaTrabalho = 0x2000,
+		PJCooperativaProducaoAgropecuaria = 0x4000,
+		PJCooperativaProducaoExtrativa = 0x8000,
+		TomadorCooperativa = 0x10000,
+		/// <summary>A third party's characteristic: a rural producer, a sporting event's promoter, another company (FPPag's payments).</summary>
+		ProdutorRural = 0x20000,
+		EventoDesportivo = 0x40000,
+		OutrasEmpresas = 0x80000
 	}
 }

@@ -19,5 +19,11 @@ namespace ELDETEC.Radar.Objetos
 		public bool AvisoPrevioIndenizado { get; set; }
 
 		public bool AvisoPrevioReavido { get; set; }
+
+		/// <summary>The code of the movement in the GFIP (I1...I5, L: the FGTS paid by GRRF).</summary>
+		public string CodigoGFIP { get; set; } = string.Empty;
+
+		/// <summary>The FGTS of the month goes with the previous month's (the GRRF pays it).</summary>
+		public bool FGTSMesAnterior { get; set; }
 	}
 }

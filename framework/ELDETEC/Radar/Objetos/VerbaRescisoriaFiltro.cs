@@ -16,5 +16,8 @@ namespace ELDETEC.Radar.Objetos
 		public ELDETEC.Radar.Folha.Objetos.TipoContrato TipoContrato { get; set; }
 
 		public bool ClausulaAssecuratoria { get; set; }
+
+		/// <summary>Why an apprentice's contract ended early (none for the others).</summary>
+		public ELDETEC.Radar.Folha.Objetos.CausaRescisaoAprendiz CausaRescisaoAprendiz { get; set; }
 	}
 }

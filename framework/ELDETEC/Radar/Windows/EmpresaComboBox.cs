@@ -22,12 +22,35 @@ namespace ELDETEC.Radar.Windows
 		/// <summary>Lists NENHUM and the other companies, NENHUM chosen.</summary>
 		public void Populate()
 		{
+			empresas.Clear();
 			Items.Clear();
 			Items.Add(RadarComboBox.NENHUM);
 			string aberta = RadarInstance.TemEmpresaAberta && !MostrarEmpresaAtual ? RadarInstance.EmpresaAtual.Empresa : null;
 			foreach (string codigo in RadarInstalacao.GetEmpresas().Where(c => c != aberta).OrderBy(c => c))
 				Items.Add(codigo);
 			SelectedIndex = 0;
+		}
+
+		private readonly System.Collections.Generic.List<AbreEmpresaResult> empresas = new System.Collections.Generic.List<AbreEmpresaResult>();
+
+		/// <summary>Lists NENHUM and the companies given (as opened), NENHUM chosen.</summary>
+		public void SetEmpresas(System.Collections.Generic.IEnumerable<AbreEmpresaResult> lista)
+		{
+			empresas.Clear();
+			empresas.AddRange(lista.Where(e => e != null));
+			Items.Clear();
+			Items.Add(RadarComboBox.NENHUM);
+			foreach (AbreEmpresaResult empresa in empresas)
+				Items.Add(empresa.Empresa);
+			SelectedIndex = 0;
+		}
+
+		/// <summary>The companies listed: those given to SetEmpresas, else those of the codes listed.</summary>
+		public System.Collections.Generic.List<AbreEmpresaResult> GetEmpresas()
+		{
+			if (empresas.Count > 0)
+				return new System.Collections.Generic.List<AbreEmpresaResult>(empresas);
+			return Items.OfType<string>().Where(c => c != RadarComboBox.NENHUM).Select(c => RadarInstance.GetEmpresa(c)).Where(e => e != null).ToList();
 		}
 
 		/// <summary>The code of the company chosen (NENHUM when none); setting a code not listed chooses NENHUM.</summary>
@@ -47,7 +70,7 @@ namespace ELDETEC.Radar.Windows
 			get
 			{
 				string codigo = NomeEmpresaSelecionada;
-				return codigo == RadarComboBox.NENHUM ? null : RadarInstance.GetEmpresa(codigo);
+				return codigo == RadarComboBox.NENHUM ? null : (empresas.FirstOrDefault(e => e.Empresa == codigo) ?? RadarInstance.GetEmpresa(codigo));
 			}
 		}
 	}

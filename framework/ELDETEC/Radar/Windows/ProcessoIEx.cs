@@ -6,6 +6,7 @@ namespace ELDETEC.Radar.Windows
 	public enum ProcessoIEx
 	{
 		Eventos,
-		TransferenciaSemOnus
+		TransferenciaSemOnus,
+		FolhaPagamento // the payments to third parties (FPPag)
 	}
 }

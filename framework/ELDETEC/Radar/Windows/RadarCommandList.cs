@@ -270,6 +270,9 @@ namespace ELDETEC.Radar.Windows
 						botao.Enabled = estado.Enabled;
 					if (vinculo.Value.TemAtualizacao && botao.Pushed != estado.Checked)
 						botao.Pushed = estado.Checked;
+					// A button that has no tip of its own shows its command's.
+					if (string.IsNullOrEmpty(botao.ToolTipText) && !string.IsNullOrEmpty(vinculo.Value.ToolTipText))
+						botao.ToolTipText = vinculo.Value.ToolTipText;
 					continue;
 				}
 				Label rotulo = vinculo.Key as Label;

@@ -227,14 +227,16 @@ namespace ELDETEC.Radar.Windows
 		}
 
 		/// <summary>
-		/// The record a report asks the module to open, given to the program as "-R&lt;valor&gt;";
+		/// The record a report asks the module to open, given to the program as "-R&lt;valor&gt;", or
+		/// as another program opens one, "-W&lt;valor&gt;" (FPFunc's Empregado button so starts DFFunc);
 		/// null when none was given.
 		/// </summary>
 		protected string ParametroRelatorio
 		{
 			get
 			{
-				string argumento = Environment.GetCommandLineArgs().Skip(1).FirstOrDefault(a => a.StartsWith("-R", StringComparison.OrdinalIgnoreCase));
+				string argumento = Environment.GetCommandLineArgs().Skip(1).FirstOrDefault(a => a.StartsWith("-R", StringComparison.OrdinalIgnoreCase))
+					?? Environment.GetCommandLineArgs().Skip(1).FirstOrDefault(a => a.StartsWith("-W", StringComparison.OrdinalIgnoreCase));
 				return argumento == null ? null : argumento.Substring(2);
 			}
 		}

@@ -99,6 +99,12 @@ namespace ELDETEC.Radar.Windows
 			Log.Exclusao(chave, tipo, mensagem);
 		}
 
+		/// <summary>Logs an exclusion in the log of the company given.</summary>
+		protected void LogExclusao(int chave, AbreEmpresaResult empresa, RadarLog.TipoProcessoLog tipo, string mensagem)
+		{
+			new RadarLog(empresa).Exclusao(chave, tipo, mensagem);
+		}
+
 		/// <summary>The log text of a record, in pieces that each fit one log entry.</summary>
 		public virtual string[] MontaTextoLog(WK.WKObject obj)
 		{

@@ -113,6 +113,24 @@ namespace ELDETEC.Radar.Windows
 		/// <summary>
 		/// Starts another program of the suite (bin/&lt;programa&gt;) in the open company's session.
 		/// </summary>
+		/// <summary>
+		/// Opens a file with its program on Windows; elsewhere, where no program is associated with
+		/// it, the program shows the file's text in a window.
+		/// </summary>
+		public static void AbreArquivo(string arquivo)
+		{
+			if (Environment.OSVersion.Platform == PlatformID.Win32NT)
+			{
+				Process.Start(arquivo);
+				return;
+			}
+			using (Form janela = new Form { Text = Path.GetFileName(arquivo), ClientSize = new Size(640, 400), StartPosition = FormStartPosition.CenterScreen, ShowInTaskbar = false })
+			{
+				janela.Controls.Add(new TextBox { Name = "textoTextBox", Multiline = true, ReadOnly = true, ScrollBars = ScrollBars.Both, WordWrap = false, Dock = DockStyle.Fill, Text = File.ReadAllText(arquivo) });
+				janela.ShowDialog();
+			}
+		}
+
 		public static void ExecutaProgramaRadar(Modulo modulo, string programa)
 		{
 			ExecutaProgramaRadar(modulo, programa, string.Empty);

@@ -77,7 +77,8 @@ namespace ELDETEC.Radar.Windows
 			Items.Clear();
 			foreach (TipoInscricao tipo in Enum.GetValues(typeof(TipoInscricao)).Cast<TipoInscricao>().Distinct())
 			{
-				if (Array.IndexOf(filtro, Descricao(tipo)) < 0)
+				// The kinds that only a payment's filter of individual contributors names (FPPag) are not offered.
+				if (Array.IndexOf(filtro, Descricao(tipo)) < 0 && tipo != TipoInscricao.ApenasCEI && tipo != TipoInscricao.CPFCEI)
 					Items.Add(tipo);
 			}
 		}

@@ -14,10 +14,24 @@ namespace ELDETEC.Radar.eSocial
 
 		public ChaveEventoeSocial(TipoRegistroeSocial tipo, VinculoeSocial idRegistro, ushort idEvento)
 		{
+			Empresa = null;
+			IdFilial = 0;
 			Tipo = tipo;
 			IdRegistro = idRegistro;
 			IdEvento = idEvento;
 		}
+
+		/// <summary>The event of a record of the eSocial panel: of the company and head office given.</summary>
+		public ChaveEventoeSocial(string empresa, TipoRegistroeSocial tipo, VinculoeSocial idRegistro, ushort idFilial, ushort idEvento)
+			: this(tipo, idRegistro, idEvento)
+		{
+			Empresa = empresa;
+			IdFilial = idFilial;
+		}
+
+		public string Empresa { get; }
+
+		public ushort IdFilial { get; }
 
 		public TipoRegistroeSocial Tipo { get; }
 

@@ -16,6 +16,27 @@ namespace ELDETEC.Radar.eSocial
 		eSocial_S2250,
 		eSocial_S2210,
 		eSocial_S2220,
-		eSocial_S2240
+		eSocial_S2240,
+		eSocial_S2299,
+		// The eSocial panel's other layouts (FPPainel): the table, periodic and closing ones and the
+		// remaining non-periodic ones; Nenhum: no layout chosen.
+		Nenhum,
+		InformacoesEmpregador,
+		TabelaTerceiros,
+		Rubricas,
+		LotacoesTributarias,
+		TabelaCargosPublicos,
+		TabelaHorarios,
+		SolicitacaoTotalizacaoContingencia,
+		ReaberturaEventosPeriodicos,
+		FechamentoEventosPeriodicos,
+		AdmissaoPreliminar,
+		AlteracaoCadastralTrabalhador,
+		AfastamentoTemporario,
+		ConvocacaoTrabalhoIntermitente,
+		DadosTrabalhadorPorTSVInicio,
+		AlteracaoContratualTSV,
+		ExclusaoEventos,
+		ExclusaoEventosExtemporaneo
 	}
 }

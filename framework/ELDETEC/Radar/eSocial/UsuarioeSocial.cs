@@ -15,7 +15,22 @@ namespace ELDETEC.Radar.eSocial
 			Ambiente = ambiente;
 		}
 
-		public TipoIdentificacaoAmbiente Ambiente { get; private set; }
+		/// <summary>A user in the environment of the setting (see Atual), to be filled in.</summary>
+		public UsuarioeSocial()
+			: this(Atual.Ambiente)
+		{
+		}
+
+		public TipoIdentificacaoAmbiente Ambiente { get; set; }
+
+		/// <summary>The number of the user's saved settings (0: none saved).</summary>
+		public uint Id { get; set; }
+
+		/// <summary>The program user (RadarUsuario.Id) whose settings these are.</summary>
+		public ushort IdUsuario { get; set; }
+
+		/// <summary>The company the settings were read from and are saved to.</summary>
+		public string Empresa { get; set; }
 
 		public static UsuarioeSocial Atual
 		{

@@ -148,6 +148,8 @@ namespace WK.Windows.Filtro
 				form.Width += 280;
 			else if (tamanho == TamanhoTelaFiltro.Grande)
 				form.Width += form.Width / 2;
+			else if (tamanho == TamanhoTelaFiltro.MediaLarga)
+				form.Width += form.Width * 5 / 12;
 			else if (tamanho == TamanhoTelaFiltro.PadraoSuperiorEsquerdo)
 			{
 				form.StartPosition = FormStartPosition.Manual;

@@ -31,6 +31,31 @@ namespace WK.Windows.Forms
 			};
 		}
 
+		/// <summary>The help file of the window's module: F1 opens it.</summary>
+		public ContextHelp ContextHelp { get; } = new ContextHelp();
+
+		/// <summary>Whether Escape closes the window (cancels it); a window that should close so says true.</summary>
+		public virtual bool DeveFecharComEscape
+		{
+			get { return false; }
+		}
+
+		protected override bool ProcessCmdKey(ref Message msg, Keys keyData)
+		{
+			if (keyData == Keys.F1 && System.IO.File.Exists(ContextHelp.Arquivo))
+			{
+				Help.ShowHelp(this, ContextHelp.Arquivo);
+				return true;
+			}
+			if (keyData == Keys.Escape && DeveFecharComEscape)
+			{
+				DialogResult = DialogResult.Cancel;
+				Close();
+				return true;
+			}
+			return base.ProcessCmdKey(ref msg, keyData);
+		}
+
 		public DialogResult MessageBox(string texto)
 		{
 			return System.Windows.Forms.MessageBox.Show(this, texto, WinApp.Current != null ? WinApp.Current.Titulo : Text,

@@ -125,6 +125,9 @@ namespace WK.Windows.Forms
 		/// <summary>FPFunc's designer: the record's value is shown (the code boxes) but never given back by Recupera.</summary>
 		NAO_BINDAVEL = DataSource | NaoRecupera,
 		/// <summary>FPFunc's designer: shown in its format, read-only, never given back by Recupera.</summary>
-		FORMATAR_SOMENTE_LEITURA = DataSource | SomenteLeitura | NaoRecupera
+		FORMATAR_SOMENTE_LEITURA = DataSource | SomenteLeitura | NaoRecupera,
+		// FPPag's designer: shown and given back (same as DataSource).
+		Now = DataSource,
+		Insert = DataSource
 	}
 }

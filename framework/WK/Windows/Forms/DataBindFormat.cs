@@ -49,6 +49,8 @@ namespace WK.Windows.Forms
 		// FPMultVinc's designer: the value's own text (last, so that Default still prints as before).
 		Numero = Default,
 		// FPCompVal's designer (last, so that Default still prints as before).
-		Ninguno = Default
+		Ninguno = Default,
+		// FPPag's designer: the value's own text (last, so that Default still prints as before).
+		Valor = Default
 	}
 }

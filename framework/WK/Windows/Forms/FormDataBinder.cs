@@ -65,6 +65,13 @@ namespace WK.Windows.Forms
 			GetLigacao(control).Propriedade = propriedade;
 		}
 
+		/// <summary>The record property the control shows (null: a control the binder does not know or that has none).</summary>
+		public string GetBindProperty(Control control)
+		{
+			Ligacao ligacao;
+			return ligacoes.TryGetValue(control, out ligacao) ? ligacao.Propriedade : null;
+		}
+
 		private IEnumerable<KeyValuePair<Control, Ligacao>> Ligados()
 		{
 			foreach (Control control in ordem)

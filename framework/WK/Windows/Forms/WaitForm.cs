@@ -51,6 +51,16 @@ namespace WK.Windows.Forms
 			}
 		}
 
+		/// <summary>The handler through which a process shows its progress text in the window.</summary>
+		public WK.Remoting.RemoteEventHandler GetRemoteEventHandler()
+		{
+			return (sender, e) =>
+			{
+				if (!form.IsDisposed && !string.IsNullOrEmpty(e.Mensagem))
+					Description = e.Mensagem;
+			};
+		}
+
 		public void Close()
 		{
 			if (!form.IsDisposed)

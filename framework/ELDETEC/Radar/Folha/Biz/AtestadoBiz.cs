@@ -45,6 +45,49 @@ namespace ELDETEC.Radar.Folha.Biz
 			AtestadoDataService.Instance.Grava(Empresa, atestado);
 		}
 
+		/// <summary>
+		/// The validity of an employee's certificate of the kind made on the date: the date plus the
+		/// months of the register's certificate of that kind for his cargo (one for no cargo serves
+		/// every cargo); MinValue when the register has none or gives no validity.
+		/// </summary>
+		public DateTime SugereValidade(ELDETEC.Radar.Objetos.Funcionario funcionario, TipoAtestadoExame tipo, DateTime data)
+		{
+			if (data == DateTime.MinValue)
+				return DateTime.MinValue;
+			ushort cargo = funcionario.GetCargo(data);
+			Atestado atestado = Busca().Where(a => a.TipoAtestado == tipo && (a.Cargos.Count == 0 || a.Cargos.Contains(cargo)))
+				.OrderByDescending(a => a.Cargos.Count > 0).FirstOrDefault();
+			return atestado == null || atestado.Validade == 0 ? DateTime.MinValue : data.Date.AddMonths(atestado.Validade);
+		}
+
+		/// <summary>
+		/// The rules of an employee's certificates (FPFunc's Atestados tab): each with its date and
+		/// kind, a validity (when given) not before the date, and exams of the register, each once,
+		/// their validity (when given) not before the date either.
+		/// </summary>
+		public void Consiste(AtestadoFuncionario[] atestados)
+		{
+			Exame[] exames = new ExameBiz(Empresa).Busca();
+			foreach (AtestadoFuncionario atestado in atestados)
+			{
+				if (atestado.Data == DateTime.MinValue)
+					throw new WKConsistenciaException("Informe a data do atestado.");
+				if (!Enum.IsDefined(typeof(TipoAtestadoExame), atestado.TipoAtestado))
+					throw new WKConsistenciaException(string.Format("Informe o tipo do atestado de {0:dd/MM/yyyy}.", atestado.Data));
+				if (atestado.Validade != DateTime.MinValue && atestado.Validade.Date < atestado.Data.Date)
+					throw new WKConsistenciaException(string.Format("A validade do atestado de {0:dd/MM/yyyy} é anterior à sua data.", atestado.Data));
+				foreach (ExameFuncionario exame in atestado.Exames)
+				{
+					if (!exames.Any(e => e.Id == exame.Id))
+						throw new WKConsistenciaException(string.Format("Informe o exame do atestado de {0:dd/MM/yyyy}.", atestado.Data));
+					if (atestado.Exames.Count(e => e.Id == exame.Id) > 1)
+						throw new WKConsistenciaException(string.Format("O exame {0} está mais de uma vez no atestado de {1:dd/MM/yyyy}.", exames.First(e => e.Id == exame.Id), atestado.Data));
+					if (exame.Validade != DateTime.MinValue && exame.Validade.Date < atestado.Data.Date)
+						throw new WKConsistenciaException(string.Format("A validade do exame {0} é anterior à data do atestado.", exames.First(e => e.Id == exame.Id)));
+				}
+			}
+		}
+
 		/// <summary>The rules that certificates and exams share; outro is the record that holds the code.</summary>
 		internal static void Consiste(Atestado atestado, IAtestado outro, string nome)
 		{

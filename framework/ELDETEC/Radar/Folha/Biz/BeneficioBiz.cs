@@ -101,7 +101,7 @@ namespace ELDETEC.Radar.Folha.Biz
 				plano.Id = (ushort)++proximo;
 		}
 
-		private static BeneficioPlano[] Planos(Beneficio beneficio)
+		internal static BeneficioPlano[] Planos(Beneficio beneficio)
 		{
 			if (beneficio is BeneficioPlanoSaude)
 				return ((BeneficioPlanoSaude)beneficio).GetPlanos();

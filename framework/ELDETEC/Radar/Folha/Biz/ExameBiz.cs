@@ -1,3 +1,4 @@
+using System;
 using System.Linq;
 using WK;
 using WK.Importacao;
@@ -36,6 +37,16 @@ namespace ELDETEC.Radar.Folha.Biz
 		public string SugereNovoCodigo()
 		{
 			return ProximoCodigo(Busca().Select(e => e.Codigo), "O limite de códigos de exames foi atingido.").ToString();
+		}
+
+		/// <summary>
+		/// The validity of an exam done on the date for a certificate: the date plus the exam's
+		/// months, or the certificate's validity when the exam gives none.
+		/// </summary>
+		public DateTime SugereValidade(ushort id, DateTime data, DateTime validadeAtestado)
+		{
+			Exame exame = Busca().FirstOrDefault(e => e.Id == id);
+			return exame == null || exame.Validade == 0 || data == DateTime.MinValue ? validadeAtestado : data.Date.AddMonths(exame.Validade);
 		}
 
 		public void Grava(ref Exame exame)

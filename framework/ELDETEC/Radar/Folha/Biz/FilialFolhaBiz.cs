@@ -6,6 +6,7 @@ using System.Xml.Linq;
 using ELDETEC.Radar.Biz;
 using ELDETEC.Radar.Folha.Objetos;
 using ELDETEC.Radar.Objetos;
+using WK;
 
 namespace ELDETEC.Radar.Folha.Biz
 {
@@ -39,6 +40,15 @@ namespace ELDETEC.Radar.Folha.Biz
 				folha.BancoFGTS = (uint?)elemento.Attribute("bancoFGTS") ?? 0;
 				folha.AgenciaFGTS = (string)elemento.Attribute("agenciaFGTS") ?? string.Empty;
 				folha.ContaFGTS = (string)elemento.Attribute("contaFGTS") ?? string.Empty;
+				// The branch's GPS history: <gps inicio="MM/yyyy" codigoFPAS gpsCooperativas aposentadoriaEspecial/> children.
+				foreach (XElement gps in elemento.Elements("gps"))
+					folha.GPSHistoricos.Add(new FilialFolha.GPSFilialFolhaHistorico
+					{
+						Inicio = MesAno.Parse((string)gps.Attribute("inicio")),
+						CodigoFPAS = (ushort?)(int?)gps.Attribute("codigoFPAS") ?? 0,
+						GPSCooperativas = decimal.Parse((string)gps.Attribute("gpsCooperativas") ?? "0", CultureInfo.InvariantCulture),
+						TemAposentadoriaEspecial = (bool?)gps.Attribute("aposentadoriaEspecial") ?? false
+					});
 			}
 			return folha;
 		}

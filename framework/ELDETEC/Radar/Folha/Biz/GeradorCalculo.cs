@@ -34,7 +34,7 @@ namespace ELDETEC.Radar.Folha.Biz
 			}
 			finally
 			{
-				Informa(parametros, parametros.Funcionarios.Length, parametros.Funcionarios.Length, "Cálculo concluído.", true);
+				Informa(parametros, parametros.Funcionarios.Length, parametros.Funcionarios.Length, parametros.ProgressEventArgs.Abortado ? "Cálculo abortado." : "Cálculo concluído.", true);
 			}
 		}
 
@@ -49,6 +49,8 @@ namespace ELDETEC.Radar.Folha.Biz
 			Calculo modelo = parametros.Calculo;
 			foreach (AbreEmpresaResult empresa in empresas)
 			{
+				if (parametros.ProgressEventArgs.Abortado)
+					break;
 				try
 				{
 					using (CalculoBiz calculoBiz = new CalculoBiz(empresa))
@@ -62,6 +64,9 @@ namespace ELDETEC.Radar.Folha.Biz
 						uint[] funcionarios = new FuncionarioBiz(empresa).BuscaSimplificado(filtro).Select(f => f.Id).ToArray();
 						ParametrosCalculo pars = new ParametrosCalculo(calculo, funcionarios, parametros.Progresso) { ManterValoresAlterados = manterValoresAlterados };
 						ResultadoCalculo resultado = Calcula(empresa, pars, funcionarios);
+						// Abortar in the window stops the company's run and the companies after it.
+						if (pars.ProgressEventArgs.Abortado)
+							parametros.ProgressEventArgs.Aborta();
 						if (gravar && resultado.FolhasFuncionario.Count > 0)
 						{
 							calculo.LimpaFuncionarios();
@@ -78,7 +83,7 @@ namespace ELDETEC.Radar.Folha.Biz
 					resultados.Add(new ResultadoCalculo { Empresa = empresa, OcorreuErro = true, MensagemErro = ex.Message, FolhasFuncionario = new FolhaFuncionarioCollection() });
 				}
 			}
-			Informa(parametros, empresas.Length, empresas.Length, "Cálculo concluído.", true);
+			Informa(parametros, empresas.Length, empresas.Length, parametros.ProgressEventArgs.Abortado ? "Cálculo abortado." : "Cálculo concluído.", true);
 			return resultados.ToArray();
 		}
 
@@ -100,7 +105,10 @@ namespace ELDETEC.Radar.Folha.Biz
 				if (folha != null)
 					resultado.FolhasFuncionario.Add(folha);
 			}
-			if (new FolhaFuncionarioBiz(empresa).LePropriedadesFolha().EfetuarRateioCentroCusto)
+			// An aborted calculation gives no sheets to save.
+			if (parametros.ProgressEventArgs.Abortado)
+				resultado.FolhasFuncionario.Clear();
+			else if (new FolhaFuncionarioBiz(empresa).LePropriedadesFolha().EfetuarRateioCentroCusto)
 				resultado.FolhasFuncionarioCentroCusto = RateiaCentroCusto(contexto, resultado.FolhasFuncionario);
 			return resultado;
 		}

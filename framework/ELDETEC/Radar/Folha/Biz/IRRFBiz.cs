@@ -31,6 +31,18 @@ namespace ELDETEC.Radar.Folha.Biz
 				.ToArray();
 		}
 
+		/// <summary>
+		/// The table in force on the date: the last one that starts by then (none of a later
+		/// competência than the one given), or null.
+		/// </summary>
+		public IRRF BuscaTabelaVigente(MesAno competencia, DateTime data)
+		{
+			return IRRFDataService.Instance.Busca()
+				.Where(t => t.Vigencia.Date <= data.Date && (competencia == null || t.Competencia == null || t.Competencia <= competencia))
+				.OrderBy(t => t.Vigencia)
+				.LastOrDefault();
+		}
+
 		/// <summary>The table of the competência that starts on the date, or null.</summary>
 		public IRRF Existe(MesAno competencia, DateTime vigencia)
 		{

@@ -11,7 +11,7 @@ namespace ELDETEC.Radar.Folha.Biz
 			Calculo = calculo;
 			Funcionarios = funcionarios ?? calculo.GetFuncionarios();
 			Progresso = progresso;
-			ProgressEventArgs = new ProgressEventArgs();
+			ProgressEventArgs = new ProgressEventArgs { PodeAbortar = true };
 		}
 
 		public Calculo Calculo { get; private set; }

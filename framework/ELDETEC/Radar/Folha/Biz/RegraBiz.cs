@@ -56,6 +56,12 @@ namespace ELDETEC.Radar.Folha.Biz
 			get { return Path.Combine(RadarInstalacao.DiretorioDados, "regras.xml"); }
 		}
 
+		/// <summary>The rule of the name (null when there is none).</summary>
+		public Regra Le(string nome)
+		{
+			return Busca().FirstOrDefault(r => r.Nome == nome);
+		}
+
 		/// <summary>Every rule, the shipped ones and the custom ones (personalizada="true"), by name.</summary>
 		public Regra[] Busca()
 		{

@@ -1,41 +1,488 @@
 using System;
+using System.Collections.Generic;
+using System.Globalization;
 using System.IO;
 using System.Linq;
 using System.Xml.Linq;
+using WK;
+using WK.Remoting;
 using ELDETEC.Radar.Biz;
+using ELDETEC.Radar.Data;
+using ELDETEC.Radar.eSocial;
+using ELDETEC.Radar.eSocial.Biz;
+using ELDETEC.Radar.Folha.Data;
 using ELDETEC.Radar.Folha.Objetos;
+using ELDETEC.Radar.Objetos;
 
 namespace ELDETEC.Radar.Folha.Biz
 {
 	/// <summary>
-	/// The employees' terminations (FPResc, rescisoes.xml: &lt;rescisao id idFuncionario data&gt;,
-	/// with the GRRF's amounts fgtsMes fgtsMesAnterior multaFGTS).
-	/// Only the company it works on so far: the reinstatement (ReintegracaoBiz) marks and unmarks
-	/// the termination it undoes.
+	/// The employees' terminations (FPResc, rescisoes.xml: &lt;rescisao id idFuncionario data
+	/// motivo tipo ...&gt; with the severance amounts and the GRRF's fgtsMes fgtsMesAnterior
+	/// multaFGTS, and an &lt;informacaoAdicional&gt;). Grava computes the termination payslip
+	/// with the payroll engine's tables (a calculation of TipoFolha.Rescisao in the dismissal's
+	/// month) and dismisses the employee; Exclui undoes both. The reinstatement (ReintegracaoBiz)
+	/// marks and unmarks the termination it undoes (attribute reintegrada).
 	/// </summary>
 	public class RescisaoBiz : BaseBiz, IDisposable
 	{
+		private const decimal PercentualFGTS = 8m;
+
 		public RescisaoBiz(AbreEmpresaResult empresa)
 			: base(empresa)
 		{
 		}
 
+		private string Arquivo
+		{
+			get { return RadarInstalacao.GetDiretorioDados(Modulo.Nenhum, Empresa.Empresa) + "rescisoes.xml"; }
+		}
+
+		private XDocument Documento()
+		{
+			return File.Exists(Arquivo) ? XDocument.Load(Arquivo) : new XDocument(new XElement("rescisoes"));
+		}
+
 		/// <summary>The termination with the id, or null.</summary>
 		public Rescisao Le(uint id)
 		{
-			string arquivo = RadarInstalacao.GetDiretorioDados(Modulo.Nenhum, Empresa.Empresa) + "rescisoes.xml";
-			XElement e = !File.Exists(arquivo) ? null : XDocument.Load(arquivo).Root.Elements("rescisao").FirstOrDefault(r => (uint?)r.Attribute("id") == id);
-			if (e == null)
-				return null;
-			return new Rescisao
+			XElement e = Documento().Root.Elements("rescisao").FirstOrDefault(r => (uint?)r.Attribute("id") == id);
+			return e == null ? null : Converte(e);
+		}
+
+		/// <summary>The employee's termination in force (not deleted, simulated or undone), or null.</summary>
+		public Rescisao Existe(uint idFuncionario)
+		{
+			return Busca(new RescisaoFiltro()).FirstOrDefault(r => r.IdFuncionario == idFuncionario);
+		}
+
+		/// <summary>Every termination of the company, deleted ones and reinstatements too (simulations left out).</summary>
+		public Rescisao[] Busca()
+		{
+			return Busca(new RescisaoFiltro { ConsiderarExcluidos = true, ConsiderarReintegracao = true });
+		}
+
+		public Rescisao[] Busca(RescisaoFiltro filtro)
+		{
+			uint[] funcionarios = filtro.GetFuncionarios();
+			return Documento().Root.Elements("rescisao").Select(Converte)
+				.Where(r => funcionarios.Length == 0 || funcionarios.Contains(r.IdFuncionario))
+				.Where(r => r.DataDemissao.Date >= filtro.DataInicial.Date && r.DataDemissao.Date <= filtro.DataFinal.Date)
+				.Where(r => filtro.IncluirRescisaoSimulada || (r.TipoRescisao != TipoRescisao.Simulada && r.TipoRescisao != TipoRescisao.SimuladaForaPeriodo))
+				.Where(r => filtro.ConsiderarExcluidos || !r.Excluido)
+				.Where(r => filtro.ConsiderarReintegracao || !r.Reintegracao)
+				.ToArray();
+		}
+
+		/// <summary>The severance rule of the termination's motive for the employee's link on the dismissal date, or null.</summary>
+		public VerbaRescisoria BuscaVerbaRescisoria(Funcionario funcionario, Rescisao rescisao)
+		{
+			return new MotivoRescisaoBiz().BuscaVerbaRescisoria(new VerbaRescisoriaFiltro
+				{
+					CodigoMotivo = rescisao.CodigoMotivo,
+					DataDemissao = rescisao.DataDemissao,
+				Vinculo = funcionario.GetVinculo(rescisao.DataDemissao)
+			});
+		}
+
+		/// <summary>The customer's licence data of the company (the employees it allows).</summary>
+		public RadarPersonalizacaoFolhaInfo LeInformacoesPersonalizacao()
+		{
+			RadarPersonalizacaoFolhaInfo personalizacao;
+			RadarFolhaDataServiceBase.LeInformacoesPersonalizacao(Empresa, out personalizacao);
+			return personalizacao;
+		}
+
+		/// <summary>
+		/// Computes the termination payslip and, unless the termination is simulated, keeps it: the
+		/// calculation of the dismissal's month (TipoFolha.Rescisao) with the payslip, the
+		/// termination with its amounts, the employee dismissed and the eSocial's S-2299 pending.
+		/// A simulated one keeps nothing and gives its figures as occurrences. The result holds the
+		/// payslips that did not close (negative net pay).
+		/// </summary>
+		public ResultadoCalculo Grava(ref Funcionario funcionario, ref Rescisao rescisao, RemoteEventHandler progresso, bool manterValores)
+		{
+			Valida(funcionario, rescisao);
+			bool simulada = rescisao.TipoRescisao == TipoRescisao.Simulada || rescisao.TipoRescisao == TipoRescisao.SimuladaForaPeriodo;
+			ResultadoCalculo resultado = new ResultadoCalculo { Empresa = Empresa, FolhasFuncionario = new FolhaFuncionarioCollection() };
+			Informa(progresso, 0, "Calculando a rescisão de " + funcionario.Nome);
+
+			using (CalculoBiz calculoBiz = new CalculoBiz(Empresa))
 			{
-				Id = id,
-				IdFuncionario = (uint?)e.Attribute("idFuncionario") ?? 0,
-				Data = (DateTime?)e.Attribute("data") ?? DateTime.MinValue,
-				ValorFGTSMes = (decimal?)e.Attribute("fgtsMes") ?? 0,
-				ValorFGTSMesAnterior = (decimal?)e.Attribute("fgtsMesAnterior") ?? 0,
-				ValorMultaFGTS = (decimal?)e.Attribute("multaFGTS") ?? 0
+				Calculo calculo = rescisao.IdCalculo != 0 ? calculoBiz.Le(rescisao.IdCalculo) : null;
+				FolhaFuncionario anterior = null;
+				uint idFuncionario = funcionario.Id;
+				if (calculo != null && manterValores)
+					anterior = new FolhaFuncionarioBiz(Empresa).Busca(calculo).FirstOrDefault(f => f.IdFuncionario == idFuncionario);
+				if (calculo == null)
+					calculo = NovoCalculo(rescisao, funcionario);
+				calculo.Pagamento = rescisao.DataPagamento;
+				calculo.Simulado = simulada;
+
+				FolhaFuncionario folha = Calcula(funcionario, rescisao, calculo, anterior);
+				if (simulada)
+				{
+					resultado.Ocorrencias.Add(new OcorrenciaException(String.Format("{0} - {1}", funcionario.Codigo, funcionario.Nome),
+						String.Format(CultureInfo.GetCultureInfo("pt-BR"), "Simulação: proventos {0:N2}, descontos {1:N2}, líquido {2:N2}, multa do FGTS {3:N2}",
+							rescisao.TotalProventos, rescisao.TotalDescontos, rescisao.Liquido, rescisao.ValorMultaFGTS)));
+					Informa(progresso, 100, "Simulação concluída.");
+					return resultado;
+				}
+
+				calculoBiz.Grava(ref calculo);
+				FolhaFuncionarioCollection folhas = new FolhaFuncionarioCollection { folha }, centroCusto = new FolhaFuncionarioCollection();
+				calculo.LimpaFuncionarios();
+				calculo.AdicionaFuncionario(new[] { funcionario.Id });
+				using (FolhaFuncionarioBiz folhaBiz = new FolhaFuncionarioBiz(Empresa))
+					folhaBiz.Grava(ref calculo, ref folhas, ref centroCusto, new uint[0]);
+				rescisao.IdCalculo = calculo.Id;
+				if (folha.Liquido < 0)
+					resultado.FolhasFuncionario.Add(folha);
+			}
+
+			GravaRegistro(rescisao);
+			funcionario.DataDemissao = rescisao.DataDemissao;
+			FuncionarioDataService.Instance.Grava(Empresa, funcionario);
+			new RegistroeSocialBiz(Empresa).GravaPendencia(TipoRegistroeSocial.eSocial_S2299, Rescisao.GetCodigoeSocial(rescisao.Id));
+			Informa(progresso, 100, "Rescisão calculada.");
+			return resultado;
+		}
+
+		/// <summary>
+		/// Undoes the termination: its payslip and calculation are removed and the employee is
+		/// active again. A termination whose eSocial events were accepted stays, marked deleted
+		/// (Excluido), so that its exclusion can be sent.
+		/// </summary>
+		public void Exclui(ref Rescisao rescisao)
+		{
+			if (rescisao.IdCalculo != 0)
+				using (CalculoBiz calculoBiz = new CalculoBiz(Empresa))
+				{
+					Calculo calculo = calculoBiz.Le(rescisao.IdCalculo);
+					if (calculo != null)
+					{
+						calculoBiz.DesfazCalculo(calculo.Id);
+						calculoBiz.Exclui(calculo);
+					}
+				}
+			Funcionario funcionario = FuncionarioDataService.Instance.Le(Empresa, rescisao.IdFuncionario);
+			if (funcionario != null && funcionario.DataDemissao.Date == rescisao.DataDemissao.Date)
+			{
+				funcionario = (Funcionario)funcionario.Clone();
+				funcionario.DataDemissao = DateTime.MinValue;
+				FuncionarioDataService.Instance.Grava(Empresa, funcionario);
+			}
+			bool enviado = new RegistroeSocialBiz(Empresa).GetDetalhesEventos(Rescisao.GetCodigoeSocial(rescisao.Id), Funcionario.GetCodigoeSocial(rescisao.IdFuncionario), null)
+				.Any(d => d.Ativo && d.Efetivo);
+			XDocument doc = Documento();
+			uint id = rescisao.Id;
+			XElement elemento = doc.Root.Elements("rescisao").FirstOrDefault(r => (uint?)r.Attribute("id") == id);
+			rescisao.IdCalculo = 0;
+			if (enviado)
+			{
+				rescisao.Excluido = true;
+				elemento?.ReplaceWith(Converte(rescisao));
+			}
+			else
+				elemento?.Remove();
+			doc.Save(Arquivo);
+		}
+
+		#region Cálculo
+
+		/// <summary>What the termination may not be saved with (WKConsistenciaException).</summary>
+		private void Valida(Funcionario funcionario, Rescisao rescisao)
+		{
+			if (funcionario == null)
+				throw new WKConsistenciaException("Empregado não encontrado.");
+			if (rescisao.CodigoMotivo == 0 || new MotivoRescisaoBiz().Le(rescisao.CodigoMotivo.ToString(CultureInfo.InvariantCulture)) == null)
+				throw new WKConsistenciaException("O motivo da rescisão deve ser informado.");
+			if (rescisao.DataDemissao == DateTime.MinValue)
+				throw new WKConsistenciaException("A data de demissão deve ser informada.");
+			if (rescisao.DataDemissao.Date < funcionario.DataAdmissao.Date)
+				throw new WKConsistenciaException("A data de demissão não pode ser anterior à admissão (" + funcionario.DataAdmissao.ToString("dd/MM/yyyy") + ").");
+			if (rescisao.DataPagamento != DateTime.MinValue && rescisao.DataPagamento.Date < rescisao.DataDemissao.Date)
+				throw new WKConsistenciaException("A data de pagamento não pode ser anterior à demissão.");
+			MesAno bloqueio = LePeriodoMovimentacaoBloqueio().BloquearAte;
+			if (bloqueio != MesAno.MinValue && rescisao.DataDemissao <= bloqueio.DataFinal)
+				throw new WKConsistenciaException(String.Format("Não é permitido calcular rescisões com data de demissão menor ou igual ao mês/ano de bloqueio de lançamentos ({0}).", bloqueio));
+			uint id = rescisao.Id;
+			if (Busca(new RescisaoFiltro()).Any(r => r.IdFuncionario == funcionario.Id && r.Id != id))
+				throw new WKConsistenciaException(String.Format("O empregado {0} - {1} já possui rescisão.", funcionario.Codigo, funcionario.Nome));
+		}
+
+		private static Calculo NovoCalculo(Rescisao rescisao, Funcionario funcionario)
+		{
+			DateTime inicio = new DateTime(rescisao.DataDemissao.Year, rescisao.DataDemissao.Month, 1);
+			return new Calculo
+			{
+				Competencia = new Competencia(inicio),
+				CompetenciaCalculo = new Competencia(inicio),
+				TipoFolha = TipoFolha.Rescisao,
+				InicioFolha = inicio,
+				FinalFolha = inicio.AddMonths(1).AddDays(-1),
+				Descricao = String.Format("Rescisão de {0} - {1}", funcionario.Codigo, funcionario.Nome)
 			};
 		}
+
+		/// <summary>
+		/// The severance amounts (CLT): the balance of salary of the days of the month up to the
+		/// dismissal; the indemnified notice (salary / 30 per day still due); the 13th salary and
+		/// the vacation in twelfths (a month with 15 days or more counts) up to the notice's
+		/// projected end, vacation with its third; the INSS and IRRF on the salary balance and on
+		/// the 13th apart (vacation and notice paid off are exempt); the FGTS on salary, notice and
+		/// 13th; the fine on the FGTS balance (40% for a dismissal by the employer, 20% by
+		/// agreement). Dismissal for just cause loses notice, 13th and proportional vacation.
+		/// Amounts become the payslip's items on the company's pay items of those rules.
+		/// </summary>
+		private FolhaFuncionario Calcula(Funcionario funcionario, Rescisao rescisao, Calculo calculo, FolhaFuncionario anterior)
+		{
+			DateTime demissao = rescisao.DataDemissao.Date;
+			decimal salario = funcionario.TipoSalario == TipoSalario.PorHora220 ? funcionario.Salario * 220m : funcionario.Salario;
+			bool justaCausa = rescisao.CodigoMotivo == 1;
+			MotivoRescisao motivo = new MotivoRescisaoBiz().Le(rescisao.CodigoMotivo.ToString(CultureInfo.InvariantCulture));
+			VerbaRescisoria verba = new MotivoRescisaoBiz().BuscaVerbaRescisoria(new VerbaRescisoriaFiltro { CodigoMotivo = rescisao.CodigoMotivo, DataDemissao = demissao, Vinculo = funcionario.CodigoVinculo });
+
+			DateTime inicioMes = new DateTime(demissao.Year, demissao.Month, 1);
+			DateTime de = funcionario.DataAdmissao.Date > inicioMes ? funcionario.DataAdmissao.Date : inicioMes;
+			decimal diasSaldo = Math.Min(30, (demissao - de).Days + 1);
+			rescisao.SaldoSalario = Math.Round(salario * diasSaldo / 30m, 2);
+
+			ushort diasAviso = verba != null && verba.AvisoPrevioIndenizado && !justaCausa
+				? (rescisao.DataAvisoPrevio == DateTime.MinValue ? rescisao.DiasAvisoPrevio : Rescisao.GetQuantidadeDiasApuradosAvisoPrevio(demissao, rescisao.DataAvisoPrevio, rescisao.DiasAvisoPrevio))
+				: (ushort)0;
+			rescisao.AvisoPrevioIndenizado = Math.Round(salario * diasAviso / 30m, 2);
+			DateTime projetada = demissao.AddDays(diasAviso);
+
+			DateTime inicioAno = new DateTime(projetada.Year, 1, 1);
+			int avos13 = justaCausa ? 0 : Avos(funcionario.DataAdmissao.Date > inicioAno ? funcionario.DataAdmissao.Date : inicioAno, projetada);
+			rescisao.DecimoTerceiroProporcional = Math.Round(salario * avos13 / 12m, 2);
+
+			DateTime aquisitivo = funcionario.DataAdmissao.Date;
+			while (aquisitivo.AddYears(1) <= projetada)
+				aquisitivo = aquisitivo.AddYears(1);
+			int avosFerias = justaCausa ? 0 : Math.Min(12, Avos(aquisitivo, projetada));
+			rescisao.FeriasProporcionais = Math.Round(salario * avosFerias / 12m, 2);
+			rescisao.TercoFerias = Math.Round(rescisao.FeriasProporcionais / 3m, 2);
+
+			DateTime fim = calculo.FinalFolha;
+			INSS tabelaINSS = INSSDataService.Instance.Busca().Where(t => t.Vigencia <= fim && t.GetAliquotas().Length > 0).OrderBy(t => t.Vigencia).LastOrDefault();
+			IRRF tabelaIRRF = IRRFDataService.Instance.Busca().Where(t => t.Vigencia <= fim).OrderBy(t => t.Vigencia).LastOrDefault();
+			if (tabelaINSS == null)
+				throw new WKConsistenciaException(String.Format("Não há tabela do INSS em vigor na competência {0}.", calculo.Competencia));
+			if (tabelaIRRF == null)
+				throw new WKConsistenciaException(String.Format("Não há tabela do IRRF em vigor na competência {0}.", calculo.Competencia));
+			decimal inssSaldo = GeradorCalculo.CalculaINSS(tabelaINSS, rescisao.SaldoSalario).Item1;
+			decimal inss13 = GeradorCalculo.CalculaINSS(tabelaINSS, rescisao.DecimoTerceiroProporcional).Item1;
+			decimal deducao = funcionario.DependentesIRRF * tabelaIRRF.DeducaoDependente;
+			decimal irrfSaldo = GeradorCalculo.CalculaIRRF(tabelaIRRF, Math.Max(0, rescisao.SaldoSalario - inssSaldo - deducao)).Item1;
+			decimal irrf13 = GeradorCalculo.CalculaIRRF(tabelaIRRF, Math.Max(0, rescisao.DecimoTerceiroProporcional - inss13 - deducao)).Item1;
+			rescisao.INSS = inssSaldo + inss13;
+			rescisao.IRRF = irrfSaldo + irrf13;
+			decimal baseFGTS = rescisao.SaldoSalario + rescisao.AvisoPrevioIndenizado + rescisao.DecimoTerceiroProporcional;
+			rescisao.ValorFGTSMes = Math.Round(baseFGTS * PercentualFGTS / 100, 2);
+
+			decimal percentualMulta = rescisao.TipoRescisao == TipoRescisao.AcordoTrabalho ? 20m
+				: motivo != null && motivo.Codigo == MotivoRescisao.Motivo.DispensaJustaCausa ? 40m : 0m;
+			decimal saldoFGTS = SaldoFGTS(funcionario.Id, rescisao.IdCalculo) + rescisao.ValorFGTSMes;
+			rescisao.ValorMultaFGTS = Math.Round(saldoFGTS * percentualMulta / 100, 2);
+
+			// The payslip: each amount on the company's pay item of its rule.
+			Evento[] eventos = EventoDataService.Instance.Busca(Empresa);
+			List<EventoCalculado> itens = new List<EventoCalculado>();
+			Item(eventos, itens, "SALARIO", diasSaldo, rescisao.SaldoSalario);
+			Item(eventos, itens, "AVISOIND", diasAviso, rescisao.AvisoPrevioIndenizado);
+			Item(eventos, itens, "13PROP", avos13, rescisao.DecimoTerceiroProporcional);
+			Item(eventos, itens, "FERPROP", avosFerias, rescisao.FeriasProporcionais);
+			Item(eventos, itens, "TERCOFER", 0, rescisao.TercoFerias);
+			Item(eventos, itens, "INSS", 0, rescisao.INSS);
+			Item(eventos, itens, "IRRF", 0, rescisao.IRRF);
+			Item(eventos, itens, "FGTS", PercentualFGTS, rescisao.ValorFGTSMes);
+			Item(eventos, itens, "MULTAFGTS", percentualMulta, rescisao.ValorMultaFGTS);
+			// The values the user changed by hand (Conferência Individual) stay, when asked to.
+			if (anterior != null)
+				foreach (EventoCalculado alterado in anterior.GetEventosCalculados().Where(e => e.Alterado))
+				{
+					itens.RemoveAll(e => e.IdEvento == alterado.IdEvento);
+					itens.Add(alterado);
+				}
+
+			FolhaFuncionario folha = new FolhaFuncionario { IdCalculo = calculo.Id, IdFuncionario = funcionario.Id, Competencia = calculo.Competencia, TipoFolha = TipoFolha.Rescisao, DataPagamento = rescisao.DataPagamento };
+			foreach (EventoCalculado item in itens)
+				folha.AdicionaEventoCalculado(item);
+			rescisao.TotalProventos = rescisao.SaldoSalario + rescisao.AvisoPrevioIndenizado + rescisao.DecimoTerceiroProporcional + rescisao.FeriasProporcionais + rescisao.TercoFerias;
+			rescisao.TotalDescontos = rescisao.INSS + rescisao.IRRF;
+			foreach (EventoCalculado alterado in itens.Where(i => i.Alterado))
+			{
+				Evento evento = eventos.First(e => e.Id == alterado.IdEvento);
+				decimal calculado = Valor(eventos, evento.Regra, rescisao);
+				if (evento.Tipo == TipoEvento.Provento)
+					rescisao.TotalProventos += alterado.ValorCalculado - calculado;
+				else if (evento.Tipo == TipoEvento.Desconto)
+					rescisao.TotalDescontos += alterado.ValorCalculado - calculado;
+			}
+			folha.TotalProventos = rescisao.TotalProventos;
+			folha.TotalDescontos = rescisao.TotalDescontos;
+			folha.AdicionaTotalizador(new Totalizador(TipoAcumulador.Provento) { ValorCalculado = folha.TotalProventos });
+			folha.AdicionaTotalizador(new Totalizador(TipoAcumulador.Desconto) { ValorCalculado = folha.TotalDescontos });
+			folha.AdicionaTotalizador(new Totalizador(TipoAcumulador.INSS) { ValorBase = rescisao.SaldoSalario + rescisao.DecimoTerceiroProporcional, ValorCalculado = rescisao.INSS });
+			folha.AdicionaTotalizador(new Totalizador(TipoAcumulador.IRRF) { ValorCalculado = rescisao.IRRF });
+			folha.AdicionaTotalizador(new Totalizador(TipoAcumulador.FGTS1) { ValorBase = baseFGTS, Referencia = PercentualFGTS, ValorCalculado = rescisao.ValorFGTSMes, ValorAcumulado = baseFGTS });
+			return folha;
+		}
+
+		/// <summary>The amount of the termination that the rule names.</summary>
+		private static decimal Valor(Evento[] eventos, string regra, Rescisao rescisao)
+		{
+			switch (regra)
+			{
+				case "SALARIO": return rescisao.SaldoSalario;
+				case "AVISOIND": return rescisao.AvisoPrevioIndenizado;
+				case "13PROP": return rescisao.DecimoTerceiroProporcional;
+				case "FERPROP": return rescisao.FeriasProporcionais;
+				case "TERCOFER": return rescisao.TercoFerias;
+				case "INSS": return rescisao.INSS;
+				case "IRRF": return rescisao.IRRF;
+				default: return 0m;
+			}
+		}
+
+		private static void Item(Evento[] eventos, List<EventoCalculado> itens, string regra, decimal referencia, decimal valor)
+		{
+			Evento evento = eventos.FirstOrDefault(e => e.Regra == regra);
+			if (evento != null && valor != 0)
+				itens.Add(new EventoCalculado { IdEvento = evento.Id, Referencia = referencia, ValorCalculado = valor });
+		}
+
+		/// <summary>The twelfths from one date to another: each month (from the start's day) with 15 days or more.</summary>
+		private static int Avos(DateTime inicio, DateTime fim)
+		{
+			if (fim < inicio)
+				return 0;
+			int avos = 0;
+			DateTime mes = inicio;
+			while (mes <= fim)
+			{
+				DateTime proximo = mes.AddMonths(1);
+				DateTime ate = proximo.AddDays(-1) < fim ? proximo.AddDays(-1) : fim;
+				if ((ate - mes).Days + 1 >= 15)
+					avos++;
+				mes = proximo;
+			}
+			return avos;
+		}
+
+		/// <summary>The FGTS deposited for the employee in his payslips, but those of the calculation given.</summary>
+		private decimal SaldoFGTS(uint idFuncionario, uint idCalculoExcluido)
+		{
+			return FolhaFuncionarioDataService.Instance.Busca(Empresa)
+				.Where(f => f.IdFuncionario == idFuncionario && f.IdCalculo != idCalculoExcluido && f.IdCentroCusto == 0)
+				.Select(f => f.GetTotalizador(TipoAcumulador.FGTS1))
+				.Where(t => t != null)
+				.Sum(t => t.ValorCalculado);
+		}
+
+		private static void Informa(RemoteEventHandler progresso, int posicao, string mensagem)
+		{
+			if (progresso != null)
+				progresso(null, new ProgressEventArgs { Posicao = posicao, Total = 100, Mensagem = mensagem, Finalizado = posicao == 100 });
+		}
+
+		#endregion
+
+		#region XML
+
+		private void GravaRegistro(Rescisao rescisao)
+		{
+			XDocument doc = Documento();
+			if (rescisao.Id == 0)
+				rescisao.Id = doc.Root.Elements("rescisao").Select(r => (uint?)r.Attribute("id") ?? 0).DefaultIfEmpty(0u).Max() + 1;
+			uint id = rescisao.Id;
+			XElement existente = doc.Root.Elements("rescisao").FirstOrDefault(r => (uint?)r.Attribute("id") == id);
+			if (existente != null)
+				existente.ReplaceWith(Converte(rescisao));
+			else
+				doc.Root.Add(Converte(rescisao));
+			doc.Save(Arquivo);
+		}
+
+		private static XElement Converte(Rescisao r)
+		{
+			RescisaoInformacaoAdicional info = r.InformacaoAdicional ?? new RescisaoInformacaoAdicional();
+			XElement e = new XElement("rescisao",
+				new XAttribute("id", r.Id), new XAttribute("idFuncionario", r.IdFuncionario), new XAttribute("data", r.DataDemissao),
+				new XAttribute("motivo", r.CodigoMotivo), new XAttribute("tipo", r.TipoRescisao),
+				Atributo("dataAvisoPrevio", r.DataAvisoPrevio), new XAttribute("diasAvisoPrevio", r.DiasAvisoPrevio),
+				Atributo("dataPagamento", r.DataPagamento), Atributo("dataComplemento", r.DataComplemento),
+				new XAttribute("idCalculo", r.IdCalculo), new XAttribute("pagamentoEstabilidade", r.PagamentoEstabilidade),
+				r.Reintegracao ? new XAttribute("reintegrada", true) : null, r.Excluido ? new XAttribute("excluido", true) : null,
+				new XAttribute("qtdMesesBancoHoras", r.QtdMesesBancoHoras), new XAttribute("qtdMesesGratificacoes", r.QtdMesesGratificacoes),
+				new XAttribute("qtdMesesReajusteColetivo", r.QtdMesesReajusteColetivo),
+				new XAttribute("saldoSalario", r.SaldoSalario), new XAttribute("avisoPrevioIndenizado", r.AvisoPrevioIndenizado),
+				new XAttribute("decimoTerceiro", r.DecimoTerceiroProporcional), new XAttribute("ferias", r.FeriasProporcionais),
+				new XAttribute("tercoFerias", r.TercoFerias), new XAttribute("inss", r.INSS), new XAttribute("irrf", r.IRRF),
+				new XAttribute("totalProventos", r.TotalProventos), new XAttribute("totalDescontos", r.TotalDescontos),
+				new XAttribute("fgtsMes", r.ValorFGTSMes), new XAttribute("fgtsMesAnterior", r.ValorFGTSMesAnterior), new XAttribute("multaFGTS", r.ValorMultaFGTS),
+				new XElement("informacaoAdicional",
+					new XAttribute("chaveIdentificacao", info.ChaveIdentificacao ?? ""), new XAttribute("codigoSeguranca", info.CodigoSeguranca ?? ""),
+					new XAttribute("numeroTRCT", info.NumeroTRCT ?? ""), new XAttribute("registroObito", info.RegistroObito ?? ""),
+					new XAttribute("comprovouTrabalhoDuranteAviso", info.ComprovouTrabalhoDuranteAviso), new XAttribute("tipoInscricao", info.TipoInscricao),
+					new XAttribute("inscricaoSucessora", info.InscricaoSucessora ?? ""), Atributo("dataQuarentena", info.DataQuarentena)));
+			return e;
+		}
+
+		private static XAttribute Atributo(string nome, DateTime data)
+		{
+			return data == DateTime.MinValue ? null : new XAttribute(nome, data);
+		}
+
+		private static Rescisao Converte(XElement e)
+		{
+			XElement info = e.Element("informacaoAdicional");
+			return new Rescisao
+			{
+				Id = (uint?)e.Attribute("id") ?? 0,
+				IdFuncionario = (uint?)e.Attribute("idFuncionario") ?? 0,
+				Data = (DateTime?)e.Attribute("data") ?? DateTime.MinValue,
+				CodigoMotivo = (ushort)((uint?)e.Attribute("motivo") ?? 0),
+				TipoRescisao = e.Attribute("tipo") == null ? TipoRescisao.Normal : (TipoRescisao)Enum.Parse(typeof(TipoRescisao), (string)e.Attribute("tipo")),
+				DataAvisoPrevio = (DateTime?)e.Attribute("dataAvisoPrevio") ?? DateTime.MinValue,
+				DiasAvisoPrevio = (ushort)((uint?)e.Attribute("diasAvisoPrevio") ?? 0),
+				DataPagamento = (DateTime?)e.Attribute("dataPagamento") ?? DateTime.MinValue,
+				DataComplemento = (DateTime?)e.Attribute("dataComplemento") ?? DateTime.MinValue,
+				IdCalculo = (uint?)e.Attribute("idCalculo") ?? 0,
+				PagamentoEstabilidade = e.Attribute("pagamentoEstabilidade") == null ? TipoPagtoEstabilidade.Nenhum : (TipoPagtoEstabilidade)Enum.Parse(typeof(TipoPagtoEstabilidade), (string)e.Attribute("pagamentoEstabilidade")),
+				Reintegracao = (bool?)e.Attribute("reintegrada") ?? false,
+				Excluido = (bool?)e.Attribute("excluido") ?? false,
+				QtdMesesBancoHoras = (ushort)((uint?)e.Attribute("qtdMesesBancoHoras") ?? 0),
+				QtdMesesGratificacoes = (ushort)((uint?)e.Attribute("qtdMesesGratificacoes") ?? 0),
+				QtdMesesReajusteColetivo = (ushort)((uint?)e.Attribute("qtdMesesReajusteColetivo") ?? 0),
+				SaldoSalario = (decimal?)e.Attribute("saldoSalario") ?? 0,
+				AvisoPrevioIndenizado = (decimal?)e.Attribute("avisoPrevioIndenizado") ?? 0,
+				DecimoTerceiroProporcional = (decimal?)e.Attribute("decimoTerceiro") ?? 0,
+				FeriasProporcionais = (decimal?)e.Attribute("ferias") ?? 0,
+				TercoFerias = (decimal?)e.Attribute("tercoFerias") ?? 0,
+				INSS = (decimal?)e.Attribute("inss") ?? 0,
+				IRRF = (decimal?)e.Attribute("irrf") ?? 0,
+				TotalProventos = (decimal?)e.Attribute("totalProventos") ?? 0,
+				TotalDescontos = (decimal?)e.Attribute("totalDescontos") ?? 0,
+				ValorFGTSMes = (decimal?)e.Attribute("fgtsMes") ?? 0,
+				ValorFGTSMesAnterior = (decimal?)e.Attribute("fgtsMesAnterior") ?? 0,
+				ValorMultaFGTS = (decimal?)e.Attribute("multaFGTS") ?? 0,
+				InformacaoAdicional = info == null ? new RescisaoInformacaoAdicional() : new RescisaoInformacaoAdicional
+				{
+					ChaveIdentificacao = (string)info.Attribute("chaveIdentificacao") ?? "",
+					CodigoSeguranca = (string)info.Attribute("codigoSeguranca") ?? "",
+					NumeroTRCT = (string)info.Attribute("numeroTRCT") ?? "",
+					RegistroObito = (string)info.Attribute("registroObito") ?? "",
+					ComprovouTrabalhoDuranteAviso = (bool?)info.Attribute("comprovouTrabalhoDuranteAviso") ?? false,
+					TipoInscricao = info.Attribute("tipoInscricao") == null ? default(TipoInscricao) : (TipoInscricao)Enum.Parse(typeof(TipoInscricao), (string)info.Attribute("tipoInscricao")),
+					InscricaoSucessora = (string)info.Attribute("inscricaoSucessora") ?? "",
+					DataQuarentena = (DateTime?)info.Attribute("dataQuarentena") ?? DateTime.MinValue
+				}
+			};
+		}
+
+		#endregion
 	}
 }

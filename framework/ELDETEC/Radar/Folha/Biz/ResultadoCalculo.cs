@@ -9,6 +9,9 @@ namespace ELDETEC.Radar.Folha.Biz
 
 		public bool OcorreuErro { get; set; }
 
+		/// <summary>The failure of the calculation, when OcorreuErro.</summary>
+		public System.Exception CalculoException { get; set; }
+
 		public string MensagemErro { get; set; }
 
 		/// <summary>The employees' occurrences of the calculation.</summary>

@@ -133,6 +133,17 @@ namespace ELDETEC.Radar.Folha.Biz
 		/// <summary>
 		/// Um evento S-2245 pendente para o lançamento, que o envio ao eSocial leva.
 		/// </summary>
+		/// <summary>A copy of the HR properties, to be edited and given to GravaPropriedadesRH.</summary>
+		public PropriedadesRH LePropriedadesRH()
+		{
+			return LePropriedadesRH(Empresa);
+		}
+
+		public void GravaPropriedadesRH(PropriedadesRH propriedades)
+		{
+			PropriedadesRHDataService.Instance.Grava(Empresa, propriedades);
+		}
+
 		public void GravaRegistroeSocial(TreinamentoMovimentoEmpregado treinamento)
 		{
 			new RegistroeSocialBiz(Empresa).GravaPendencia(TipoRegistroeSocial.eSocial_S2245, treinamento.Codigo.ToString());

@@ -8,7 +8,7 @@ namespace ELDETEC.Radar.Folha.Data
 	{
 		/// <summary>
 		/// The company's customization as the payroll reads it: the &lt;personalizacao&gt; element of
-		/// its empresa.xml (razaoSocialEscritorio: the accounting office that keeps it).
+		/// its empresa.xml (razaoSocialEscritorio: the accounting office that keeps it; quantidadeFuncionarios: the active employees its licence allows).
 		/// </summary>
 		public static void LeInformacoesPersonalizacao(AbreEmpresaResult empresa, out RadarPersonalizacaoFolhaInfo personalizacao)
 		{
@@ -18,7 +18,8 @@ namespace ELDETEC.Radar.Folha.Data
 			{
 				CopiaEscritorio = baseInfo.CopiaEscritorio,
 				CodigoCliente = baseInfo.CodigoCliente,
-				RazaoSocialEscritorio = elemento != null ? (string)elemento.Attribute("razaoSocialEscritorio") ?? "" : ""
+				RazaoSocialEscritorio = elemento != null ? (string)elemento.Attribute("razaoSocialEscritorio") ?? "" : "",
+				QuantidadeFuncionarios = elemento != null ? (uint?)elemento.Attribute("quantidadeFuncionarios") ?? 0 : 0
 			};
 		}
 	}

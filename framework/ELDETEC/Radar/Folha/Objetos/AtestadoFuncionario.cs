@@ -10,6 +10,19 @@ namespace ELDETEC.Radar.Folha.Objetos
 	[Serializable]
 	public class AtestadoFuncionario
 	{
+		public AtestadoFuncionario()
+		{
+		}
+
+		/// <summary>The copy that the employee's tab changes: the exams copied too.</summary>
+		public AtestadoFuncionario(AtestadoFuncionario atestado)
+		{
+			Data = atestado.Data;
+			Validade = atestado.Validade;
+			TipoAtestado = atestado.TipoAtestado;
+			Exames = atestado.Exames.ConvertAll(e => new ExameFuncionario { Id = e.Id, Validade = e.Validade });
+		}
+
 		public DateTime Data { get; set; }
 
 		public DateTime Validade { get; set; }

@@ -19,5 +19,15 @@ namespace ELDETEC.Radar.Folha.Objetos
 		public ushort IdCentroCusto { get; set; }
 
 		public decimal Valor { get; set; }
+
+		/// <summary>The branch that the DARF collects for.</summary>
+		public ushort IdFilial { get; set; }
+
+		public TipoDARF TipoDARF { get; set; }
+
+		public DateTime DataVencimento { get; set; }
+
+		/// <summary>The tax itself, without fine and interest.</summary>
+		public decimal ValorPrincipal { get; set; }
 	}
 }

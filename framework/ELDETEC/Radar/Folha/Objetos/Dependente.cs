@@ -7,6 +7,26 @@ namespace ELDETEC.Radar.Folha.Objetos
 	[Serializable]
 	public class Dependente
 	{
+		public Dependente()
+		{
+		}
+
+		/// <summary>The copy that the employee's tab changes: its alimonies and school proofs copied too.</summary>
+		public Dependente(Dependente dependente)
+		{
+			Id = dependente.Id;
+			Nome = dependente.Nome;
+			IdMunicipio = dependente.IdMunicipio;
+			PensoesJudiciais = dependente.PensoesJudiciais.ConvertAll(p => new PensaoJudicial(p));
+			Parentesco = dependente.Parentesco;
+			DataNascimento = dependente.DataNascimento;
+			DependenteIR = dependente.DependenteIR;
+			DataFimLimiteIR = dependente.DataFimLimiteIR;
+			DependenteSalarioFamilia = dependente.DependenteSalarioFamilia;
+			DataUltimaVacinacao = dependente.DataUltimaVacinacao;
+			Escolaridades.AddRange(dependente.Escolaridades);
+		}
+
 		/// <summary>The dependant's id among the employee's (the benefits and health plan entries name it).</summary>
 		public uint Id { get; set; }
 
@@ -29,6 +49,12 @@ namespace ELDETEC.Radar.Folha.Objetos
 		public bool DependenteIR { get; set; }
 
 		public DateTime DataFimLimiteIR { get; set; }
+
+		/// <summary>Whether the dependant is deducted from the IRRF base on the date: marked so, until DataFimLimiteIR (none: no end).</summary>
+		public bool EhDependenteIR(DateTime data)
+		{
+			return DependenteIR && (DataFimLimiteIR == DateTime.MinValue || data.Date <= DataFimLimiteIR.Date);
+		}
 
 		/// <summary>The employee is paid the family allowance for the dependant (until the 14th birthday).</summary>
 		public bool DependenteSalarioFamilia { get; set; }

@@ -10,6 +10,18 @@ namespace ELDETEC.Radar.Folha.Objetos
 	[Serializable]
 	public class EstabilidadeFuncionario
 	{
+		public EstabilidadeFuncionario()
+		{
+		}
+
+		public EstabilidadeFuncionario(EstabilidadeFuncionario estabilidade)
+		{
+			Codigo = estabilidade.Codigo;
+			InicioPeriodo = estabilidade.InicioPeriodo;
+			FinalPeriodo = estabilidade.FinalPeriodo;
+			ChaveAcordo = estabilidade.ChaveAcordo;
+		}
+
 		public ushort Codigo { get; set; }
 
 		public DateTime InicioPeriodo { get; set; }

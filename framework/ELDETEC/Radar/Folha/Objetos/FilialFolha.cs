@@ -38,5 +38,29 @@ namespace ELDETEC.Radar.Folha.Objetos
 		public string AgenciaFGTS { get; set; } = string.Empty;
 
 		public string ContaFGTS { get; set; } = string.Empty;
+
+		/// <summary>The branch's GPS settings from a month on: its FPAS code, the rate on the invoices of work cooperatives and whether it has special retirement.</summary>
+		public class GPSFilialFolhaHistorico
+		{
+			public WK.MesAno Inicio { get; set; }
+
+			public ushort CodigoFPAS { get; set; }
+
+			public decimal GPSCooperativas { get; set; }
+
+			public bool TemAposentadoriaEspecial { get; set; }
+		}
+
+		public System.Collections.Generic.List<GPSFilialFolhaHistorico> GPSHistoricos { get; } = new System.Collections.Generic.List<GPSFilialFolhaHistorico>();
+
+		/// <summary>The settings in force in the month (the last that starts by then), or null.</summary>
+		public GPSFilialFolhaHistorico GetGPSHistorico(WK.MesAno mesAno)
+		{
+			GPSFilialFolhaHistorico vigente = null;
+			foreach (GPSFilialFolhaHistorico historico in GPSHistoricos)
+				if (historico.Inicio <= mesAno && (vigente == null || historico.Inicio > vigente.Inicio))
+					vigente = historico;
+			return vigente;
+		}
 	}
 }

@@ -106,6 +106,11 @@ namespace ELDETEC.Radar.Folha.Objetos
 			get { return eventosCalculados.Count; }
 		}
 
+		public bool TemEventosCalculados
+		{
+			get { return eventosCalculados.Count > 0; }
+		}
+
 		public Totalizador[] GetTotalizadores()
 		{
 			return totalizadores.ToArray();
@@ -115,6 +120,12 @@ namespace ELDETEC.Radar.Folha.Objetos
 		public Totalizador GetTotalizador(TipoAcumulador tipo)
 		{
 			return totalizadores.FirstOrDefault(t => t.TipoAcumulador == tipo);
+		}
+
+		/// <summary>Removes the sheet's accumulator of the totalizer's kind.</summary>
+		public void RemoveTotalizador(Totalizador totalizador)
+		{
+			totalizadores.RemoveAll(t => t.TipoAcumulador == totalizador.TipoAcumulador);
 		}
 
 		public void LimpaTotalizadores()

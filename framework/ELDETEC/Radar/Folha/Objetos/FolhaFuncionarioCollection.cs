@@ -20,6 +20,12 @@ namespace ELDETEC.Radar.Folha.Objetos
 		/// <summary>The calculation the sheets belong to.</summary>
 		public uint IdCalculo { get; set; }
 
+		/// <summary>The competência of the sheets' calculation.</summary>
+		public WK.Competencia Competencia { get; set; } = WK.Competencia.MinValue;
+
+		/// <summary>The kind of sheet of the sheets' calculation.</summary>
+		public ELDETEC.Radar.Objetos.TipoFolha TipoFolha { get; set; }
+
 		/// <summary>The branches whose sheets a save is about (those changed).</summary>
 		public List<ushort> IdsFiliaisGravacao { get; set; }
 

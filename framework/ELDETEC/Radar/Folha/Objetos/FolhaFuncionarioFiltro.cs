@@ -14,6 +14,23 @@ namespace ELDETEC.Radar.Folha.Objetos
 
 		public bool IncluirCentroCusto { get; set; }
 
+		/// <summary>The range of the calculations' competência (MinValue: open), checked by AtendeCompetencia.</summary>
+		public WK.Competencia CompetenciaInicial { get; set; } = WK.Competencia.MinValue;
+
+		public WK.Competencia CompetenciaFinal { get; set; } = WK.Competencia.MinValue;
+
+		public void AdicionaCalculo(uint idCalculo)
+		{
+			if (!calculos.Contains(idCalculo))
+				calculos.Add(idCalculo);
+		}
+
+		public bool AtendeCompetencia(WK.Competencia competencia)
+		{
+			return (CompetenciaInicial == null || CompetenciaInicial == WK.Competencia.MinValue || competencia >= CompetenciaInicial)
+				&& (CompetenciaFinal == null || CompetenciaFinal == WK.Competencia.MinValue || competencia <= CompetenciaFinal);
+		}
+
 		public bool FiltrarPorCentroCusto { get; set; }
 
 		public void FiltraPorCalculo(Calculo calculo)

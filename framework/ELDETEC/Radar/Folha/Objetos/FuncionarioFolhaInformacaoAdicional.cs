@@ -119,9 +119,14 @@ namespace ELDETEC.Radar.Folha.Objetos
 			return beneficios.ToArray();
 		}
 
-		/// <summary>The benefit plans the employee holds (beneficiosFuncionario.xml of the company open).</summary>
+		/// <summary>The benefit plans as the employee's tab left them, which the save keeps (null: none edited).</summary>
+		public List<Beneficios.BeneficioFuncionario> BeneficiosEditados { get; set; }
+
+		/// <summary>The benefit plans the employee holds (beneficiosFuncionario.xml of the company open, or those edited).</summary>
 		public Beneficios.BeneficioFuncionario[] GetBeneficios()
 		{
+			if (BeneficiosEditados != null)
+				return BeneficiosEditados.ToArray();
 			AbreEmpresaResult empresa = RadarInstance.EmpresaAtual;
 			if (funcionario == null || empresa == null)
 				return new Beneficios.BeneficioFuncionario[0];

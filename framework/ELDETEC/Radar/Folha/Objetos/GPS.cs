@@ -6,7 +6,7 @@ namespace ELDETEC.Radar.Folha.Objetos
 {
 	/// <summary>A social security payment slip (GPS) of a month, as the payroll generated it (gps.xml).</summary>
 	[Serializable]
-	public class GPS
+	public class GPS : IRelacaoGPS
 	{
 		public uint Id { get; set; }
 
@@ -24,5 +24,22 @@ namespace ELDETEC.Radar.Folha.Objetos
 		public TipoMotivoComplementar MotivoFolhaComplementar { get; set; }
 
 		public decimal Valor { get; set; }
+
+		// The values that make it up (gps.xml: valorSegurados=".." ...).
+		public decimal ValorSegurados { get; set; }
+		public decimal ValorSeguradosDiretores { get; set; }
+		public decimal ValorSeguradosContribuintes { get; set; }
+		public decimal ValorEmpresa { get; set; }
+		public decimal ValorOcorrencias { get; set; }
+		public decimal ValorOcorrenciasCI { get; set; }
+		public decimal ValorSAT { get; set; }
+		public decimal ValorContribuicaoDiretores { get; set; }
+		public decimal ValorContribuicaoContribuintes { get; set; }
+		public decimal ValorContribuicaoCooperativas { get; set; }
+		public decimal ValorTerceiros { get; set; }
+		public decimal ValorSalarioFamilia { get; set; }
+		public decimal ValorLicencaMaternidade { get; set; }
+		public decimal ValorRetencaoFPAS { get; set; }
+		public decimal ValorCompensacao { get; set; }
 	}
 }

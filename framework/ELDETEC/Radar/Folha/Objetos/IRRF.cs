@@ -110,6 +110,16 @@ namespace ELDETEC.Radar.Folha.Objetos
 
 		public AliquotasIRRF AliquotasPLR { get; private set; }
 
+		/// <summary>
+		/// The bracket of the value: the first whose limit reaches it, else the last; the brackets of
+		/// the IR (AliquotasIR) for the withdrawals of a period and for every other accumulator.
+		/// </summary>
+		public AliquotaIR GetAliquotaReferencia(decimal valor, ELDETEC.Radar.Objetos.TipoAcumulador tipoAcumulador)
+		{
+			AliquotaIR[] faixas = AliquotasIR.GetAliquotas();
+			return faixas.FirstOrDefault(a => valor <= a.ValorLimite) ?? faixas.LastOrDefault();
+		}
+
 		protected override object CloneObject()
 		{
 			return new IRRF(this);

@@ -115,6 +115,12 @@ namespace ELDETEC.Radar.Folha.Objetos
 			return recolhimentos.Where(r => r.TipoRecolhimento == tipoRecolhimento).ToArray();
 		}
 
+		/// <summary>The withholdings of the kind that cover the competência.</summary>
+		public Recolhimento[] GetRecolhimentos(TipoRecolhimento tipoRecolhimento, Competencia competencia)
+		{
+			return recolhimentos.Where(r => r.TipoRecolhimento == tipoRecolhimento && r.Abrange(competencia)).ToArray();
+		}
+
 		public T[] GetRecolhimentos<T>() where T : Recolhimento
 		{
 			return GetRecolhimentos().OfType<T>().ToArray();

@@ -11,6 +11,25 @@ namespace ELDETEC.Radar.Folha.Objetos
 	[Serializable]
 	public class PensaoJudicial
 	{
+		public PensaoJudicial()
+		{
+		}
+
+		public PensaoJudicial(PensaoJudicial pensao)
+		{
+			ItensComposicaoValorMensal = pensao.ItensComposicaoValorMensal.ConvertAll(Copia);
+			ItensComposicaoValorFerias = pensao.ItensComposicaoValorFerias.ConvertAll(Copia);
+			ItensComposicaoValor13 = pensao.ItensComposicaoValor13.ConvertAll(Copia);
+			Endereco = pensao.Endereco;
+			IdFormaPagamento = pensao.IdFormaPagamento;
+			CodigoBanco = pensao.CodigoBanco;
+		}
+
+		private static ComposicaoValorCalculo Copia(ComposicaoValorCalculo item)
+		{
+			return new ComposicaoValorCalculo { IdEvento = item.IdEvento, Percentual = item.Percentual };
+		}
+
 		public List<ComposicaoValorCalculo> ItensComposicaoValorMensal { get; set; } = new List<ComposicaoValorCalculo>();
 
 		public List<ComposicaoValorCalculo> ItensComposicaoValorFerias { get; set; } = new List<ComposicaoValorCalculo>();

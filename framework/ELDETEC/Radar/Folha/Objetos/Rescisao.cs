@@ -1,17 +1,88 @@
 using System;
+using System.Globalization;
+using ELDETEC.Radar.Objetos;
 
 namespace ELDETEC.Radar.Folha.Objetos
 {
-	/// <summary>An employee's termination.</summary>
+	/// <summary>
+	/// An employee's termination: the motive, the dismissal, notice and payment dates, the
+	/// calculation that holds its payslip and the severance amounts it computed.
+	/// </summary>
 	[Serializable]
-	public class Rescisao
+	public class Rescisao : RescisaoBase
 	{
-		public uint Id { get; set; }
-
 		public uint IdFuncionario { get; set; }
 
 		/// <summary>The date of the dismissal.</summary>
 		public DateTime Data { get; set; }
+
+		/// <summary>The date of the dismissal (the same as Data).</summary>
+		public DateTime DataDemissao
+		{
+			get { return Data; }
+			set { Data = value; }
+		}
+
+		/// <summary>The code of the motive of termination (motivosRescisao.xml).</summary>
+		public ushort CodigoMotivo { get; set; }
+
+		public TipoRescisao TipoRescisao { get; set; }
+
+		public DateTime DataAvisoPrevio { get; set; }
+
+		/// <summary>The notice days (union clause or the legal proportional days, with the extension).</summary>
+		public ushort DiasAvisoPrevio { get; set; }
+
+		public DateTime DataPagamento { get; set; }
+
+		/// <summary>The date of a complement to the termination.</summary>
+		public DateTime DataComplemento { get; set; }
+
+		/// <summary>The calculation (TipoFolha.Rescisao) that holds the termination payslip.</summary>
+		public uint IdCalculo { get; set; }
+
+		/// <summary>Undone by a reinstatement (FPReinteg).</summary>
+		public bool Reintegracao { get; set; }
+
+		/// <summary>Deleted, but kept for its eSocial events.</summary>
+		public bool Excluido { get; set; }
+
+		public TipoPagtoEstabilidade PagamentoEstabilidade { get; set; }
+
+		public ushort QtdMesesBancoHoras { get; set; }
+
+		public ushort QtdMesesGratificacoes { get; set; }
+
+		public ushort QtdMesesReajusteColetivo { get; set; }
+
+		public RescisaoInformacaoAdicional InformacaoAdicional { get; set; } = new RescisaoInformacaoAdicional();
+
+		#region Verbas rescisórias
+
+		public decimal SaldoSalario { get; set; }
+
+		public decimal AvisoPrevioIndenizado { get; set; }
+
+		public decimal DecimoTerceiroProporcional { get; set; }
+
+		public decimal FeriasProporcionais { get; set; }
+
+		public decimal TercoFerias { get; set; }
+
+		public decimal INSS { get; set; }
+
+		public decimal IRRF { get; set; }
+
+		public decimal TotalProventos { get; set; }
+
+		public decimal TotalDescontos { get; set; }
+
+		public decimal Liquido
+		{
+			get { return TotalProventos - TotalDescontos; }
+		}
+
+		#endregion
 
 		/// <summary>The FGTS of the month of the dismissal, paid with the GRRF.</summary>
 		public decimal ValorFGTSMes { get; set; }
@@ -21,6 +92,12 @@ namespace ELDETEC.Radar.Folha.Objetos
 
 		/// <summary>The fine on the FGTS balance (multa rescisória), paid with the GRRF.</summary>
 		public decimal ValorMultaFGTS { get; set; }
+
+		/// <summary>The termination's identification in the eSocial records (registroseSocial.xml).</summary>
+		public static string GetCodigoeSocial(uint idRescisao)
+		{
+			return "R" + idRescisao.ToString(CultureInfo.InvariantCulture);
+		}
 
 		/// <summary>
 		/// The days of notice still due at the dismissal: the notice's days counted from its start,

@@ -11,6 +11,7 @@ namespace ELDETEC.Radar.Folha.Objetos
 		Transporte,
 		Motorista,
 		PagamentoEmpregado,
-		OperadoraTransporteValeTransporte // the transport providers whose lines give the transport vouchers (FPCalcVT)
+		OperadoraTransporteValeTransporte, // the transport providers whose lines give the transport vouchers (FPCalcVT)
+		Folha // the third parties with the payroll's data (FPPag's payments)
 	}
 }

@@ -8,6 +8,9 @@ namespace ELDETEC.Radar.Folha.Objetos
 		[Description("Principal")]
 		Principal = 0,
 		[Description("Complementar")]
-		Complementar = 1
+		Complementar = 1,
+		/// <summary>The social security contributions (the due date asked by ContextoGPS).</summary>
+		[Description("Previdência")]
+		Previdencia = 2
 	}
 }

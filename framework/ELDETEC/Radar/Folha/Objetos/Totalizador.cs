@@ -19,6 +19,23 @@ namespace ELDETEC.Radar.Folha.Objetos
 			TipoAcumulador = tipoAcumulador;
 		}
 
+		/// <summary>A copy of the totalizer.</summary>
+		public Totalizador(Totalizador outro)
+		{
+			TipoAcumulador = outro.TipoAcumulador;
+			ValorBase = outro.ValorBase;
+			Referencia = outro.Referencia;
+			ValorCalculado = outro.ValorCalculado;
+			ValorAcumulado = outro.ValorAcumulado;
+			Competencia = outro.Competencia;
+			IdFuncionario = outro.IdFuncionario;
+		}
+
+		/// <summary>The competência of the sheet it is of.</summary>
+		public WK.Competencia Competencia { get; set; }
+
+		public uint IdFuncionario { get; set; }
+
 		public TipoAcumulador TipoAcumulador { get; set; }
 
 		public decimal ValorBase { get; set; }

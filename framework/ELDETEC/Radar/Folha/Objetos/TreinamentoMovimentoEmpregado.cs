@@ -16,6 +16,22 @@ namespace ELDETEC.Radar.Folha.Objetos
 		/// <summary>Excluído depois de enviado ao eSocial: fica, marcado, até a exclusão ser enviada.</summary>
 		public bool Excluido { get; set; }
 
+		/// <summary>The day the training took place (its start).</summary>
+		public DateTime DataOcorrencia
+		{
+			get { return DataInicio; }
+		}
+
+		/// <summary>
+		/// The movement counts for the employee's event of the layout: it took place once the eSocial
+		/// took trainings, while the employee worked for the company.
+		/// </summary>
+		public bool ConsideraEvento(ELDETEC.Radar.eSocial.TipoRegistroeSocial tipo, ELDETEC.Radar.Objetos.Funcionario funcionario, DateTime data)
+		{
+			return data.Date >= INICIO_TREINAMENTOS && funcionario.DataAdmissao.Date <= data.Date
+				&& (funcionario.DataDemissao == DateTime.MinValue || funcionario.DataDemissao.Date >= data.Date);
+		}
+
 		/// <summary>
 		/// O lançamento sai do coletivo quando muda o que o coletivo define para todos: o empregado,
 		/// o treinamento ou as datas.

@@ -19,8 +19,31 @@ namespace ELDETEC.Radar.Folha.Objetos
 			Alterado = origem.Alterado;
 		}
 
+		/// <summary>A value with its marks: changed from the suggestion (Alterado), typed by the user (Informado).</summary>
+		public ValorAlteravel(decimal vlr, bool alterado, bool informado)
+		{
+			Vlr = vlr;
+			Alterado = alterado;
+			Informado = informado;
+		}
+
 		public decimal Vlr { get; set; }
 
+		/// <summary>The user typed the value (FPPag); whether it differs from the suggestion is Alterado.</summary>
+		public bool Informado { get; set; }
+
 		public bool Alterado { get; set; }
+
+		/// <summary>The value's text (a box bound to the value itself shows it).</summary>
+		public override string ToString()
+		{
+			return Vlr.ToString(System.Globalization.CultureInfo.CurrentCulture);
+		}
+
+		/// <summary>A value typed in a box bound to the value itself (not marked).</summary>
+		public static ValorAlteravel Parse(string texto)
+		{
+			return new ValorAlteravel { Vlr = string.IsNullOrWhiteSpace(texto) ? 0m : decimal.Parse(texto, System.Globalization.CultureInfo.CurrentCulture) };
+		}
 	}
 }

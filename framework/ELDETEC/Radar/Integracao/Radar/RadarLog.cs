@@ -30,7 +30,10 @@ namespace ELDETEC.Radar.Integracao.Radar
 			LancProcTrab,
 			ChamadaModuloExterno,
 			Contabilizar,
-			Funcionario
+			Funcionario,
+			Rescisao,
+			Importacao,
+			CalculoProvisao
 		}
 
 		private static readonly object trava = new object();

@@ -13,7 +13,16 @@ namespace ELDETEC.Radar.Relatorio.Leiaute
 			Descricao = descricao;
 		}
 
+		public TipoLeiaute(Modulo modulo, string funcao, TipoModelador tipoModelador, string descricao)
+			: this(modulo, funcao, descricao)
+		{
+			TipoModelador = tipoModelador;
+		}
+
 		public Modulo Modulo { get; private set; }
+
+		/// <summary>The editor of the layout's models (Default: the text models).</summary>
+		public TipoModelador TipoModelador { get; private set; }
 
 		public string Funcao { get; private set; }
 

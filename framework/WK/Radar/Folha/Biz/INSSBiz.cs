@@ -40,10 +40,12 @@ namespace WK.Radar.Folha.Biz
 		/// </summary>
 		public INSS BuscaTabelaVigente(MesAno competencia, DateTime data)
 		{
-			return INSSDataService.Instance.Busca()
+			INSS tabela = INSSDataService.Instance.Busca()
 				.Where(t => t.Vigencia.Date <= data.Date && (competencia == null || t.Competencia == null || t.Competencia <= competencia))
 				.OrderBy(t => t.Vigencia)
 				.LastOrDefault();
+			// A copy: a caller may change a rate of it (FPPag's special rates) without changing the stored table.
+			return tabela == null ? null : new INSS(tabela);
 		}
 
 		/// <summary>The table of the competência that starts on the date, or null.</summary>

@@ -16,6 +16,8 @@ namespace WK.Windows.Filtro.Enums
 		Grande,
 		/// <summary>The standard size, at the screen's top left corner.</summary>
 		PadraoSuperiorEsquerdo,
+		/// <summary>A dialog between Medio and Grande (FPPag's filter).</summary>
+		MediaLarga,
 		/// <summary>Same as Padrao.</summary>
 		Default = Padrao,
 		GRANDE = Grande

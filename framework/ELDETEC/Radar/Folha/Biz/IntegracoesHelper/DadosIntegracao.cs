@@ -17,6 +17,16 @@ namespace ELDETEC.Radar.Folha.Biz.IntegracoesHelper
 
 		public Competencia Competencia { get; set; } = Competencia.MinValue;
 
+		/// <summary>Where the calculation was integrated.</summary>
+		public TiposIntegracoesExistentes IntegracoesExistentes
+		{
+			get
+			{
+				return (IntegradoFinanceiro ? TiposIntegracoesExistentes.Financeiro : TiposIntegracoesExistentes.Nenhuma)
+					| (IntegradoContabilidade ? TiposIntegracoesExistentes.Contabilidade : TiposIntegracoesExistentes.Nenhuma);
+			}
+		}
+
 		public string GetModulo()
 		{
 			return IntegradoFinanceiro ? (IntegradoContabilidade ? "Financeiro e na Contabilidade" : "Financeiro") : "Contabilidade";

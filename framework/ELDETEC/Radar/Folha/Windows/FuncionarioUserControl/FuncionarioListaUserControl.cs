@@ -21,30 +21,10 @@ namespace ELDETEC.Radar.Folha.Windows.FuncionarioUserControl
 		protected FuncionarioListaUserControl()
 		{
 			grid.Name = "grid";
-			grid.AutoGenerateColumns = false;
+			ConfiguraGrade(grid);
 			grid.AllowUserToAddRows = false;
 			grid.AllowUserToDeleteRows = false;
-			grid.RowHeadersVisible = false;
-			grid.SelectionMode = DataGridViewSelectionMode.FullRowSelect;
-			grid.Dock = DockStyle.Fill;
-			grid.DataError += (s, e) => e.ThrowException = false;
-			// A date not given (an additional with no end) shows empty, and an emptied cell is no date.
-			grid.CellFormatting += (s, e) =>
-			{
-				if (e.Value is DateTime && (DateTime)e.Value == DateTime.MinValue)
-				{
-					e.Value = string.Empty;
-					e.FormattingApplied = true;
-				}
-			};
-			grid.CellParsing += (s, e) =>
-			{
-				if (e.DesiredType == typeof(DateTime) && string.IsNullOrWhiteSpace(e.Value as string))
-				{
-					e.Value = DateTime.MinValue;
-					e.ParsingApplied = true;
-				}
-			};
+			grid.CurrentCellChanged += (s, e) => Selecionou(Selecionado);
 			incluirButton.Name = "incluirButton";
 			incluirButton.Text = "&Incluir";
 			incluirButton.Click += (s, e) => Inclui();
@@ -58,6 +38,67 @@ namespace ELDETEC.Radar.Folha.Windows.FuncionarioUserControl
 			Controls.Add(botoes);
 			CriaColunas();
 			grid.DataSource = registros;
+		}
+
+		/// <summary>
+		/// A grid of the tab (the records' or the selected record's details): bound columns only,
+		/// whole rows selected; a date not given (an additional with no end) shows empty, and an
+		/// emptied cell is no date.
+		/// </summary>
+		protected static void ConfiguraGrade(DataGridView grade)
+		{
+			grade.AutoGenerateColumns = false;
+			grade.RowHeadersVisible = false;
+			grade.SelectionMode = DataGridViewSelectionMode.FullRowSelect;
+			grade.Dock = DockStyle.Fill;
+			grade.DataError += (s, e) => e.ThrowException = false;
+			grade.CellFormatting += (s, e) =>
+			{
+				if (e.Value is DateTime && (DateTime)e.Value == DateTime.MinValue)
+				{
+					e.Value = string.Empty;
+					e.FormattingApplied = true;
+				}
+				else if (e.RowIndex >= 0 && e.ColumnIndex >= 0 && grade[e.ColumnIndex, e.RowIndex] is DataGridViewComboBoxCell)
+				{
+					// a list's cell shows the text of its value's item (Mono's cell shows the value)
+					DataGridViewComboBoxCell celula = (DataGridViewComboBoxCell)grade[e.ColumnIndex, e.RowIndex];
+					DataGridViewComboBoxColumn coluna = grade.Columns[e.ColumnIndex] as DataGridViewComboBoxColumn;
+					if (coluna == null)
+						return;
+					System.Collections.IList itens = (celula.DataSource ?? coluna.DataSource) as System.Collections.IList;
+					string valor = string.IsNullOrEmpty(celula.ValueMember) ? coluna.ValueMember : celula.ValueMember;
+					string texto = string.IsNullOrEmpty(celula.DisplayMember) ? coluna.DisplayMember : celula.DisplayMember;
+					if (itens == null || string.IsNullOrEmpty(valor) || string.IsNullOrEmpty(texto))
+						return;
+					foreach (object item in itens)
+						if (Equals(TypeDescriptor.GetProperties(item)[valor].GetValue(item), e.Value))
+						{
+							e.Value = TypeDescriptor.GetProperties(item)[texto].GetValue(item);
+							e.FormattingApplied = true;
+							return;
+						}
+				}
+			};
+			grade.CellParsing += (s, e) =>
+			{
+				if (e.DesiredType == typeof(DateTime) && string.IsNullOrWhiteSpace(e.Value as string))
+				{
+					e.Value = DateTime.MinValue;
+					e.ParsingApplied = true;
+				}
+			};
+		}
+
+		/// <summary>The record of the grid's current row (null: none).</summary>
+		public T Selecionado
+		{
+			get { return grid.CurrentRow != null && grid.CurrentRow.Index < registros.Count ? registros[grid.CurrentRow.Index] : null; }
+		}
+
+		/// <summary>The grid's current record changed (null: none); a tab shows its details.</summary>
+		protected virtual void Selecionou(T registro)
+		{
 		}
 
 		/// <summary>The day the tab's history is shown from (MinValue: all).</summary>
@@ -82,10 +123,15 @@ namespace ELDETEC.Radar.Folha.Windows.FuncionarioUserControl
 
 		protected DataGridViewTextBoxColumn Coluna(string propriedade, string titulo, string formato = null)
 		{
+			return Coluna(grid, propriedade, titulo, formato);
+		}
+
+		protected static DataGridViewTextBoxColumn Coluna(DataGridView grade, string propriedade, string titulo, string formato = null)
+		{
 			DataGridViewTextBoxColumn coluna = new DataGridViewTextBoxColumn { Name = propriedade, DataPropertyName = propriedade, HeaderText = titulo };
 			if (formato != null)
 				coluna.DefaultCellStyle.Format = formato;
-			grid.Columns.Add(coluna);
+			grade.Columns.Add(coluna);
 			return coluna;
 		}
 
@@ -101,6 +147,7 @@ namespace ELDETEC.Radar.Folha.Windows.FuncionarioUserControl
 			registros.Clear();
 			foreach (T registro in Le(funcionario))
 				registros.Add(registro);
+			Selecionou(Selecionado);
 		}
 
 		public void OnRecuperaRegistros(Funcionario funcionario)
@@ -123,6 +170,7 @@ namespace ELDETEC.Radar.Folha.Windows.FuncionarioUserControl
 			registros.Add(registro);
 			if (grid.Rows.Count > 0)
 				grid.CurrentCell = grid.Rows[grid.Rows.Count - 1].Cells[0];
+			Selecionou(Selecionado);
 			return registro;
 		}
 
@@ -138,6 +186,7 @@ namespace ELDETEC.Radar.Folha.Windows.FuncionarioUserControl
 			T registro = registros[grid.CurrentRow.Index];
 			registros.Remove(registro);
 			Removido(registro);
+			Selecionou(Selecionado);
 		}
 
 		public virtual void HabilitaCamposFuncionario(bool demitido, bool possuiPermissao)
@@ -173,6 +222,7 @@ namespace ELDETEC.Radar.Folha.Windows.FuncionarioUserControl
 				info.Dependentes = new System.Collections.Generic.List<Dependente>(lida.Dependentes);
 				info.DependentesExcluidos.AddRange(lida.DependentesExcluidos);
 				info.Estabilidades = new System.Collections.Generic.List<EstabilidadeFuncionario>(lida.Estabilidades);
+				info.BeneficiosEditados = lida.BeneficiosEditados;
 			}
 			funcionario.DesvinculaInformacoesAdicionais();
 			funcionario.SetInformacaoAdicional(info);

@@ -1,0 +1,171 @@
+using System;
+using System.IO;
+using System.Linq;
+using System.Windows.Forms;
+using ELDETEC.Radar;
+using ELDETEC.Radar.Biz;
+using ELDETEC.Radar.Objetos;
+using ELDETEC.Radar.Windows;
+using WK.Windows.Forms;
+using Xunit;
+
+namespace Tests.FPAutoImp
+{
+	public class ImportacaoTests
+	{
+		private string dados;
+
+		/// <summary>
+		/// A copy of data/ with a second company, 0002 (the sample's files under another code), then
+		/// the program started through its Main, without arguments: roteiro runs on its window.
+		/// </summary>
+		private void Programa(Action<Form> roteiro)
+		{
+			dados = Apoio.NovosDados();
+			string segunda = Directory.CreateDirectory(Path.Combine(dados, "0002")).FullName;
+			foreach (string arquivo in Directory.GetFiles(Path.Combine(dados, "0001")))
+				File.Copy(arquivo, Path.Combine(segunda, Path.GetFileName(arquivo)));
+			File.WriteAllText(Path.Combine(segunda, "empresa.xml"), File.ReadAllText(Path.Combine(segunda, "empresa.xml"))
+				.Replace("codigo=\"0001\" nome=\"Empresa Exemplo Ltda\"", "codigo=\"0002\" nome=\"Empresa Coligada Ltda\""));
+			Exception falha = null;
+			Timer timer = new Timer { Interval = 100 };
+			timer.Tick += (s, e) =>
+			{
+				Form janela = Application.OpenForms.Cast<Form>().FirstOrDefault(f => f is global::FPAutoImp.MainForm && f.Visible);
+				if (janela == null)
+					return;
+				timer.Stop();
+				try
+				{
+					roteiro(janela);
+				}
+				catch (Exception ex)
+				{
+					falha = ex;
+				}
+				janela.Close();
+			};
+			timer.Start();
+			Assert.Equal(0, global::FPAutoImp.EntryPoint.Main(new string[0]));
+			timer.Dispose();
+			if (falha != null)
+				throw new Exception("Roteiro falhou", falha);
+		}
+
+		/// <summary>On the Empresas tab, as the user: the origin typed, the company chosen, the button clicked; returns the messages.</summary>
+		private static string[] Mapeia(Form janela, string origem, string empresa, string botao = "adicionarButton")
+		{
+			Apoio.Campo<WKTabControl>(janela, "tabControl").SelectedTab = Apoio.Campo<TabPage>(janela, "tabEmpresas");
+			Apoio.Processa();
+			Apoio.Campo<TextBox>(janela, "empOrigemTextBox").Text = origem;
+			Apoio.Campo<ComboBox>(janela, "empRadarComboBox").SelectedItem = empresa;
+			return Apoio.Clica(janela, botao).ToArray();
+		}
+
+		private static string[] Mapeamentos(Form janela)
+		{
+			return Apoio.Campo<ListView>(janela, "empresasListView").Items.Cast<ListViewItem>().Select(i => i.Text + ">" + i.SubItems[1].Text).ToArray();
+		}
+
+		private string Arquivo(string nome, params string[] linhas)
+		{
+			string caminho = Path.Combine(dados, nome);
+			File.WriteAllLines(caminho, linhas);
+			return caminho;
+		}
+
+		private static void Marca(Form janela, string registro, string arquivo)
+		{
+			Apoio.Campo<CheckBox>(janela, registro + "CheckBox").Checked = true;
+			Apoio.Campo<ArquivoTextBox>(janela, "arq" + char.ToUpper(registro[0]) + registro.Substring(1) + "TextBox").Text = arquivo;
+		}
+
+		/// <summary>Job: Empresas tab: Adicionar, Novo, Alterar and Remover the mappings; an origin mapped twice is refused.</summary>
+		[Fact]
+		public void MapeiaEmpresasOrigem()
+		{
+			Programa(janela =>
+			{
+				Assert.Equal(new object[] { "0001", "0002" }, Apoio.Campo<ComboBox>(janela, "empRadarComboBox").Items.Cast<object>());
+				Mapeia(janela, "01", "0001");
+				Mapeia(janela, "02", "0002");
+				Assert.Equal(new[] { "Esta empresa origem já foi adicionada." }, Mapeia(janela, "01", "0002"));
+				Assert.Equal(new[] { "Empresa Radar deve ser selecionada." }, Mapeia(janela, "03", null));
+
+				Apoio.Campo<ListView>(janela, "empresasListView").Items[0].Selected = true;
+				Apoio.Processa();
+				Assert.Equal("Novo", Apoio.Campo<Button>(janela, "adicionarButton").Text);
+				Assert.Equal(new[] { "Esta empresa origem já foi adicionada." }, Mapeia(janela, "02", "0001", "alterarButton"));
+				Mapeia(janela, "11", "0002", "alterarButton");
+				Assert.Equal(new[] { "11>0002", "02>0002" }, Mapeamentos(janela));
+
+				Apoio.Campo<ListView>(janela, "empresasListView").Items[1].Selected = true;
+				Apoio.Processa();
+				Apoio.Clica(janela, "removerButton");
+				Assert.Equal(new[] { "11>0002" }, Mapeamentos(janela));
+				Assert.Equal("Adicionar", Apoio.Campo<Button>(janela, "adicionarButton").Text);
+			});
+		}
+
+		/// <summary>Job: OK asks for a register, a company, and the file and layout of each ticked register.</summary>
+		[Fact]
+		public void OkVerificaCampos()
+		{
+			Programa(janela =>
+			{
+				Assert.Equal(new[] { "Pelo menos um cadastro ou movimento deve ser selecionado." }, Apoio.ClicaOk(janela));
+				Apoio.Campo<CheckBox>(janela, "cargosCheckBox").Checked = true;
+				Assert.Equal(new[] { "Pelo menos uma empresa deve ser informada." }, Apoio.ClicaOk(janela));
+				Assert.Same(Apoio.Campo<TabPage>(janela, "tabEmpresas"), Apoio.Campo<WKTabControl>(janela, "tabControl").SelectedTab);
+				Mapeia(janela, "01", "0001");
+				Assert.Equal(new[] { "O campo 'Arquivo' de Cargos deve ser informado" }, Apoio.ClicaOk(janela));
+				Apoio.Campo<ArquivoTextBox>(janela, "arqCargosTextBox").Text = "cargos.txt";
+				Apoio.Campo<ImportacaoTextBox>(janela, "importacaoCargosTextBox").Text = "";
+				Assert.Equal(new[] { "O campo 'Modelo' de Cargos deve ser informado" }, Apoio.ClicaOk(janela));
+			});
+		}
+
+		/// <summary>
+		/// Job: the registers go into every mapped company (cargos with their mask); a file of several
+		/// origin companies (faixas salariais) is split per origin; an origin without lines is listed
+		/// by company and register.
+		/// </summary>
+		[Fact]
+		public void ImportaCadastrosNasEmpresas()
+		{
+			Programa(janela =>
+			{
+				Mapeia(janela, "01", "0001");
+				Mapeia(janela, "02", "0002");
+				Mapeia(janela, "03", "0002");
+				Marca(janela, "cargos", Arquivo("cargos.txt", "1 - Código;2 - Tipo;3 - Classificação;4 - Descrição;5 - CBO", "20;G;03;Vendas;", "21;C;03.001;Vendedor;521110"));
+				Apoio.Campo<TextBox>(janela, "mascaraCargosTextBox").Text = "99.999";
+				Marca(janela, "deptos", Arquivo("deptos.txt", "1 - Código;2 - Classificação;3 - Descrição", "30;03;Vendas", "31;03.001;Loja"));
+				Apoio.Campo<TextBox>(janela, "mascaraDeptosTextBox").Text = "99.999";
+				Marca(janela, "sindicatosPatronais", Arquivo("patronais.txt", "1 - Tipo;2 - Código;3 - Nome;4 - CNPJ;19 - Entidade", "P;77;Sindicato do Comércio;;Sindicato"));
+				Marca(janela, "faixasSalariais", Arquivo("faixas.txt",
+					"\"01\";1 - Código;2 - Classe;3 - Tipo;4 - Quantidade", "\"01\";91;1;SalarioMinimo;2",
+					"\"02\";1 - Código;2 - Classe;3 - Tipo;4 - Quantidade", "\"02\";92;2;SalarioMinimo;3"));
+
+				string[] ocorrencias = null;
+				Apoio.ComDialogos(() => Apoio.Campo<Button>(janela, "okButton").PerformClick(), dialogo =>
+				{
+					ocorrencias = Apoio.Grade(dialogo, "ocorrenciasGrid").Rows.Cast<DataGridViewRow>().Select(r => Convert.ToString(r.Cells[0].Value)).ToArray();
+					dialogo.Close();
+				});
+				Assert.Equal(new[] { "03 - 0002 - Faixas Salariais", "Nenhum dado foi adicionado a empresa 0002." }, ocorrencias);
+			});
+			foreach (string empresa in new[] { "0001", "0002" })
+			{
+				AbreEmpresaResult aberta = RadarInstance.AbreEmpresa(empresa);
+				Cargo[] cargos = new CargoBiz(aberta).Busca();
+				Assert.Equal("03.001", cargos.Single(c => c.CodigoUtilizado == "21").Classificacao);
+				Assert.Equal("01.001", cargos.First(c => c.Classificacao.StartsWith("01.")).Classificacao);
+				Assert.Equal(new[] { "01", "01.001", "03", "03.001" }, new DepartamentoBiz(aberta).Busca().Select(d => d.Classificacao).Where(c => c.StartsWith("01") || c.StartsWith("03")).OrderBy(c => c).Take(4));
+				Assert.Equal("Sindicato do Comércio", new SindicatoBiz(aberta).Existe(77).Nome);
+				FaixaSalarial[] faixas = new FaixaSalarialBiz(aberta).Busca();
+				Assert.Equal(empresa == "0001" ? 91 : 92, faixas.Single(f => f.Codigo >= 91).Codigo);
+			}
+		}
+	}
+}

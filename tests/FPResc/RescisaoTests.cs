@@ -1,0 +1,243 @@
+using System;
+using System.IO;
+using System.Linq;
+using System.Windows.Forms;
+using System.Xml.Linq;
+using ELDETEC.Radar;
+using ELDETEC.Radar.Data;
+using ELDETEC.Radar.Folha.Objetos;
+using ELDETEC.Radar.Objetos;
+using WK.Windows.Forms;
+using Xunit;
+
+namespace Tests.FPResc
+{
+	public class RescisaoTests
+	{
+		private static global::FPResc.RescisaoUserControl Tela(Form janela)
+		{
+			return Apoio.Campo<global::FPResc.RescisaoUserControl>(janela, "rescisaoUserControl");
+		}
+
+		private static DateTime Demissao(uint id)
+		{
+			return FuncionarioDataService.Instance.Le(RadarInstance.AbreEmpresa("0001"), id).DataDemissao;
+		}
+
+		private static XElement[] Rescisoes(string dados)
+		{
+			return XDocument.Load(Path.Combine(dados, "0001", "rescisoes.xml")).Root.Elements("rescisao").ToArray();
+		}
+
+		/// <summary>Incluir, then Ana's dismissal by the employer on 20/05/2026 with the notice given the same day.</summary>
+		private static void Preenche(Form janela)
+		{
+			Control tela = Tela(janela);
+			Apoio.Campo<MenuItem>(janela, "editarIncluirMenuItem").PerformClick();
+			Apoio.Digita(Apoio.Campo<TextBox>(tela, "funcionarioTextBox"), "1");
+			Apoio.Digita(Apoio.Campo<TextBox>(tela, "motivoRescisaoTextBox"), "02");
+			Apoio.Digita(Apoio.Campo<TextBox>(tela, "dataDemissaoTextBox"), new DateTime(2026, 5, 20).ToShortDateString());
+			Apoio.Digita(Apoio.Campo<TextBox>(tela, "dataAvisoPrevioTextBox"), new DateTime(2026, 5, 20).ToShortDateString());
+		}
+
+		/// <summary>OK (or Simular) answering Yes to the questions; returns the messages shown.</summary>
+		private static System.Collections.Generic.List<string> Calcula(Form janela, string botao)
+		{
+			Button b = Apoio.Campo<Button>(Tela(janela), botao);
+			System.Collections.Generic.List<string> mensagens = Apoio.Responde(() => b.PerformClick(), DialogResult.Yes);
+			Apoio.Processa();
+			return mensagens;
+		}
+
+		/// <summary>The window's standard commands: the list, Filtro, Configurar Lista, Atualizar, Incluir, Limpar, Sobre, Fechar Empresa and Sair.</summary>
+		[Fact]
+		public void ComandosDaJanela()
+		{
+			Apoio.NovosDados();
+			Apoio.Programa(global::FPResc.EntryPoint.Main, janela =>
+			{
+				Apoio.AbreEmpresa(janela);
+				DataGridView grade = Apoio.Grade(Tela(janela), "wkGrid");
+				Assert.Equal(new uint[] { 3, 4 }, Apoio.Registros<Rescisao>(janela).Select(r => r.IdFuncionario));
+				MenuItem configurar = Apoio.Campo<MenuItem>(janela, "exibirConfigurarListaMenuItem");
+				configurar.PerformSelect();
+				configurar.MenuItems[1].PerformClick();
+				Assert.False(grade.Columns[1].Visible);
+				Form filtro = Apoio.Dialogo(() => Apoio.Campo<MenuItem>(janela, "exibirFiltroMenuItem").PerformClick());
+				Assert.NotNull(filtro);
+				Assert.Equal("Sobre " + WinApp.Current.Nome, Apoio.Dialogo(() => Apoio.Campo<MenuItem>(janela, "ajudaSobreMenuItem").PerformClick()).Text);
+				Apoio.Campo<MenuItem>(janela, "exibirAtualizarMenuItem").PerformClick();
+				Apoio.Processa();
+				Assert.Equal(2, grade.Rows.Count);
+				Preenche(janela);
+				Assert.Equal("Inclusão", Apoio.Campo<Label>(Tela(janela), "acaoLabel").Text);
+				Apoio.Campo<MenuItem>(janela, "editarLimparMenuItem").PerformClick();
+				Assert.Equal("", Apoio.Campo<TextBox>(Tela(janela), "funcionarioTextBox").Text);
+				Apoio.Campo<MenuItem>(janela, "arquivoFecharEmpresaMenuItem").PerformClick();
+				Apoio.Processa();
+				Assert.Equal(0, grade.Rows.Count);
+				Apoio.Campo<MenuItem>(janela, "arquivoSairMenuItem").PerformClick();
+				Assert.True(janela.IsDisposed || !janela.Visible);
+			});
+		}
+
+		/// <summary>
+		/// A termination: the notice days, projected date and payment date follow from the dates;
+		/// OK computes and saves the payslip and dismisses the employee; read back after a restart.
+		/// </summary>
+		[Fact]
+		public void RescisaoIndividual()
+		{
+			string dados = Apoio.NovosDados();
+			Apoio.Programa(global::FPResc.EntryPoint.Main, janela =>
+			{
+				Apoio.AbreEmpresa(janela);
+				Preenche(janela);
+				Control tela = Tela(janela);
+				Assert.Equal("54 dias de aviso prévio (54 a apurar)", Apoio.Campo<Label>(tela, "diasAvisoPrevioLabel").Text);
+				Assert.Equal("Projetado até 13/07/2026", Apoio.Campo<Label>(tela, "avisoProjetadoLabel").Text);
+				Assert.Equal(new DateTime(2026, 5, 29), Apoio.Campo<DataTextBox>(tela, "dataPagamentoTextBox").Data);
+				Assert.Contains("Empregado(a) '1 - Ana Souza' não possui exame médico demissional.\n\nDeseja continuar?", Calcula(janela, "okButton"));
+			});
+			Rescisao rescisao = new ELDETEC.Radar.Folha.Biz.RescisaoBiz(RadarInstance.AbreEmpresa("0001")).Existe(1);
+			// 20 days of salary, 54 of notice (48 and the 6 of the leave from 01/07), 6/12 of 13th and 5/12 of vacation up to 13/07.
+			Assert.Equal(new decimal[] { 2333.33m, 6300.00m, 1750.00m, 1458.33m, 486.11m, 321.96m, 0, 830.67m },
+				new[] { rescisao.SaldoSalario, rescisao.AvisoPrevioIndenizado, rescisao.DecimoTerceiroProporcional, rescisao.FeriasProporcionais, rescisao.TercoFerias, rescisao.INSS, rescisao.IRRF, rescisao.ValorFGTSMes });
+			// The fine: 40% of the FGTS of her earlier payslips and of the termination's.
+			decimal depositado = FolhaFuncionarioDataService.Instance.Busca(RadarInstance.AbreEmpresa("0001"))
+				.Where(f => f.IdFuncionario == 1 && f.IdCalculo != rescisao.IdCalculo && f.IdCentroCusto == 0).Sum(f => f.GetTotalizador(TipoAcumulador.FGTS1) == null ? 0 : f.GetTotalizador(TipoAcumulador.FGTS1).ValorCalculado);
+			Assert.Equal(Math.Round((depositado + 830.67m) * 0.4m, 2), rescisao.ValorMultaFGTS);
+			ELDETEC.Radar.Folha.Objetos.FolhaFuncionario folha = FolhaFuncionarioDataService.Instance.Busca(RadarInstance.AbreEmpresa("0001")).Single(f => f.IdCalculo == rescisao.IdCalculo);
+			Assert.Equal(12327.77m - 321.96m, folha.Liquido);
+			Assert.Equal(new DateTime(2026, 5, 20), Demissao(1));
+			Apoio.Programa(global::FPResc.EntryPoint.Main, janela =>
+			{
+				Apoio.AbreEmpresa(janela);
+				Apoio.Seleciona(Tela(janela), "wkGrid", r => ((Rescisao)r).IdFuncionario == 1);
+				Assert.Equal("Alteração", Apoio.Campo<Label>(Tela(janela), "acaoLabel").Text);
+				Assert.Equal(new DateTime(2026, 5, 29), Apoio.Campo<DataTextBox>(Tela(janela), "dataPagamentoTextBox").Data);
+			});
+		}
+
+		/// <summary>Simular shows the figures as an occurrence and keeps nothing.</summary>
+		[Fact]
+		public void Simular()
+		{
+			string dados = Apoio.NovosDados();
+			Apoio.Programa(global::FPResc.EntryPoint.Main, janela =>
+			{
+				Apoio.AbreEmpresa(janela);
+				Preenche(janela);
+				string[] ocorrencias = null;
+				Apoio.ComDialogos(() => Apoio.Campo<Button>(Tela(janela), "simularButton").PerformClick(), dialogo =>
+				{
+					if (dialogo is OcorrenciaForm)
+						ocorrencias = Apoio.Grade(dialogo, "ocorrenciasGrid").Rows.Cast<DataGridViewRow>().Select(r => ((WK.OcorrenciaException)r.Tag).DetalheMessage).ToArray();
+					dialogo.DialogResult = DialogResult.Yes;
+				}, DialogResult.Yes);
+				Assert.Single(ocorrencias);
+				Assert.StartsWith("Simulação: proventos 12.327,77, descontos 321,96, líquido 12.005,81", ocorrencias[0]);
+			});
+			Assert.Equal(2, Rescisoes(dados).Length);
+			Assert.Equal(DateTime.MinValue, Demissao(1));
+		}
+
+		/// <summary>Informações Adicionais refuses a quarantine ending before the dismissal; what it takes is kept with the termination.</summary>
+		[Fact]
+		public void InformacoesAdicionais()
+		{
+			string dados = Apoio.NovosDados();
+			Apoio.Programa(global::FPResc.EntryPoint.Main, janela =>
+			{
+				Apoio.AbreEmpresa(janela);
+				Preenche(janela);
+				System.Collections.Generic.List<string> mensagens = Apoio.ComDialogos(() => Apoio.Campo<Button>(Tela(janela), "informacoesAdicionaisButton").PerformClick(), dialogo =>
+				{
+					if (!(dialogo is global::FPResc.InformacoesAdicionaisForm))
+						return;
+					Apoio.Campo<TextBox>(dialogo, "numeroTRCTTextBox").Text = "TRCT-77";
+					DataTextBox quarentena = Apoio.Campo<DataTextBox>(dialogo, "dataQuarentenaDataTextBox");
+					quarentena.Data = new DateTime(2026, 5, 10);
+					Apoio.Campo<Button>(dialogo, "okButton").PerformClick();
+					quarentena.Data = new DateTime(2026, 8, 20);
+					Apoio.Campo<Button>(dialogo, "okButton").PerformClick();
+				});
+				Assert.Equal(new[] { "Data final da quarentena deve ser posterior a data de término do contrato (20/05/2026)." }, mensagens);
+				Calcula(janela, "okButton");
+			});
+			XElement info = Rescisoes(dados).Single(r => (string)r.Attribute("idFuncionario") == "1").Element("informacaoAdicional");
+			Assert.Equal("TRCT-77", (string)info.Attribute("numeroTRCT"));
+			Assert.Equal(new DateTime(2026, 8, 20), (DateTime)info.Attribute("dataQuarentena"));
+		}
+
+		/// <summary>
+		/// Excluir refuses a calculation paid off in the Financeiro, the locked period and, the sample company holding no
+		/// licensed number of employees, the licence's limit. The termination's eSocial records are listed before.
+		/// </summary>
+		[Fact]
+		public void ExcluirEEventoseSocial()
+		{
+			string dados = Apoio.NovosDados();
+			Apoio.Programa(global::FPResc.EntryPoint.Main, janela =>
+			{
+				Apoio.AbreEmpresa(janela);
+				Preenche(janela);
+				Calcula(janela, "okButton");
+				Apoio.Seleciona(Tela(janela), "wkGrid", r => ((Rescisao)r).IdFuncionario == 1);
+				string eventos = Apoio.ComDialogos(() => Apoio.Campo<MenuItem>(janela, "exibirEventoseSocialMenuItem").PerformClick()).Single();
+				Assert.StartsWith("eSocial_S2299 - Pendente em ", eventos);
+
+				// A title of the termination's calculation paid off in the Financeiro.
+				string titulos = Path.Combine(dados, "0001", "titulosFinanceiro.xml");
+				string original = File.ReadAllText(titulos);
+				uint calculo = Apoio.Registros<Rescisao>(janela).Single(r => r.IdFuncionario == 1).IdCalculo;
+				File.WriteAllText(titulos, original.Replace("</titulosFinanceiro>", "<titulo id=\"9\" idCalculo=\"" + calculo + "\" baixado=\"true\" /></titulosFinanceiro>"));
+				Assert.Equal(new[] { "O cálculo não pode ser removido pois o mesmo já possui baixas no Financeiro" }, Apoio.Responde(() => Apoio.Campo<MenuItem>(janela, "editarExcluirMenuItem").PerformClick(), DialogResult.Yes));
+				File.WriteAllText(titulos, original);
+
+				string periodo = Path.Combine(dados, "0001", "periodoMovimentacao.xml");
+				File.WriteAllText(periodo, File.ReadAllText(periodo).Replace("bloquearAte=\"12/2023\"", "bloquearAte=\"06/2026\""));
+				string bloqueio = Apoio.Responde(() => Apoio.Campo<MenuItem>(janela, "editarExcluirMenuItem").PerformClick(), DialogResult.Yes).Single();
+				Assert.StartsWith("Não é permitido excluir rescisões com data de demissão menor ou igual ao mês/ano de bloqueio", bloqueio);
+				File.WriteAllText(periodo, File.ReadAllText(periodo).Replace("bloquearAte=\"06/2026\"", "bloquearAte=\"12/2023\""));
+
+				// The sample company holds no licensed number of employees (its personalization): the licence check refuses.
+				string licenca = Apoio.Responde(() => Apoio.Campo<MenuItem>(janela, "editarExcluirMenuItem").PerformClick(), DialogResult.Yes).Single();
+				Assert.StartsWith("A quantidade de empregados cadastrados excede o limite permitido.", licenca);
+				Apoio.Processa();
+				Assert.Contains(Apoio.Registros<Rescisao>(janela), r => r.IdFuncionario == 1);
+			});
+			Assert.Equal(3, Rescisoes(dados).Length);
+		}
+
+		/// <summary>Calculated again after a value was changed by hand, the termination asks to keep it and keeps it.</summary>
+		[Fact]
+		public void ManterValoresAlterados()
+		{
+			string dados = Apoio.NovosDados();
+			Apoio.Programa(global::FPResc.EntryPoint.Main, janela =>
+			{
+				Apoio.AbreEmpresa(janela);
+				Preenche(janela);
+				Calcula(janela, "okButton");
+				Rescisao rescisao = Apoio.Registros<Rescisao>(janela).Single(r => r.IdFuncionario == 1);
+				// The salary balance changed in Conferência Individual.
+				string folhas = Path.Combine(dados, "0001", "folhasFuncionario.xml");
+				XDocument xml = XDocument.Load(folhas);
+				XElement saldo = xml.Root.Elements("folha").Single(f => (uint)f.Attribute("idCalculo") == rescisao.IdCalculo).Elements("evento").Single(e => (string)e.Attribute("idEvento") == "1");
+				saldo.SetAttributeValue("valor", "2500.00");
+				saldo.SetAttributeValue("alterado", "true");
+				xml.Save(folhas);
+				string calculos = Path.Combine(dados, "0001", "calculos.xml");
+				xml = XDocument.Load(calculos);
+				xml.Root.Elements("calculo").Single(c => (uint)c.Attribute("id") == rescisao.IdCalculo).SetAttributeValue("folhasAlteradas", "true");
+				xml.Save(calculos);
+
+				Apoio.Seleciona(Tela(janela), "wkGrid", r => ((Rescisao)r).IdFuncionario == 1);
+				Assert.Contains("Existem algumas rubricas incluídas/alteradas ou removidas através da tela de Conferência Individual. Deseja manter as alterações?", Calcula(janela, "okButton"));
+			});
+			Rescisao recalculada = new ELDETEC.Radar.Folha.Biz.RescisaoBiz(RadarInstance.AbreEmpresa("0001")).Existe(1);
+			Assert.Equal(12327.77m + 2500.00m - 2333.33m, recalculada.TotalProventos);
+		}
+	}
+}
