@@ -903,8 +903,9 @@ namespace DalleLia
 
 		private void descontarVTUnicoEventoCheckBox_CheckedChanged(object sender, EventArgs e)
 		{
-			demonstrarTotalVTCheckBox.Enabled = !descontarVTUnicoEventoCheckBox.Checked;
-			if (descontarVTUnicoEventoCheckBox.Checked)
+			// The total is shown in the one pay item, so only when the discount is in one.
+			demonstrarTotalVTCheckBox.Enabled = descontarVTUnicoEventoCheckBox.Checked;
+			if (!descontarVTUnicoEventoCheckBox.Checked)
 				demonstrarTotalVTCheckBox.Checked = false;
 		}
 

@@ -11,6 +11,7 @@ using ELDETEC.Radar.Windows;
 using WK.Windows.Forms;
 using WK.Windows.Forms.Validators;
 using Syncfusion.Windows.Forms.Grid;
+using FPBeneficio;
 
 namespace DalleLia
 {

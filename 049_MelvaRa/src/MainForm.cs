@@ -9,7 +9,7 @@ using ELDETEC.Radar.Objetos;
 using ELDETEC.Radar.Ponto.Biz;
 using ELDETEC.Radar.Ponto.Objetos;
 using ELDETEC.Radar.Relatorio;
-using ELDETEC.Radar.RadarInterop;
+using static ELDETEC.Radar.RadarInterop;
 using ELDETEC.Radar.Windows;
 using WK.Windows.Forms;
 

@@ -1,4 +1,5 @@
 using System.Windows.Forms;
+using WK.Windows.Forms;
 
 namespace FPBeneficio
 {

@@ -514,6 +514,7 @@ namespace FPBeneficio
         }
     }
 
+#if false // a second copy of WK.Windows.Forms.IncidenciaValidator (framework), which the incidence editors share with DalleLia
     /// <summary>
     /// Holds the result of checking one rule. It starts out valid with an empty message, and it can
     /// name a control to focus when the check fails.
@@ -548,4 +549,5 @@ namespace FPBeneficio
                 this.controlFocus.Focus();
         }
     }
+#endif
 }

@@ -5,7 +5,6 @@ using System.Collections;
 using System.Collections.Generic;
 using WK;
 using WK.Remoting;
-using WK.Expressoes;
 using ELDETEC.Radar;
 using ELDETEC.Radar.Biz;
 using ELDETEC.Radar.Objetos;

@@ -3,7 +3,7 @@ using System.IO;
 using ELDETEC;
 using ELDETEC.Radar;
 using ELDETEC.Radar.Objetos;
-using ELDETEC.Radar.RadarInterop;
+using static ELDETEC.Radar.RadarInterop;
 using ELDETEC.Radar.Relatorio;
 using ELDETEC.Radar.Relatorio.Leiaute;
 using ELDETEC.Radar.Windows.ExportacaoAutomatica;

@@ -19,7 +19,7 @@ namespace Folha
         {
             this.OKButton = new System.Windows.Forms.Button();
             this.button1 = new System.Windows.Forms.Button();
-            this.VTUsuariosUserControl = new Folha.ExportacaoVTUsuariosUserControl();
+            this.VTUsuariosUserControl = new Folha.exportacaoVTUsuariosUserControl();
             this.limparButton = new System.Windows.Forms.Button();
             this.manterFiltroAtivado = new System.Windows.Forms.CheckBox();
             this.SuspendLayout();
@@ -97,7 +97,7 @@ namespace Folha
 
         private System.Windows.Forms.Button OKButton;
         private System.Windows.Forms.Button button1;
-        private ExportacaoVTUsuariosUserControl VTUsuariosUserControl;
+        private exportacaoVTUsuariosUserControl VTUsuariosUserControl;
         private System.Windows.Forms.Button limparButton;
         private System.Windows.Forms.CheckBox manterFiltroAtivado;
     }

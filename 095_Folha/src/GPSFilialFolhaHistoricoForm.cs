@@ -8,6 +8,7 @@ using System.Linq;
 using System.Windows.Forms;
 using ELDETEC.Radar.Folha.Objetos.FilialFolha;
 using ELDETEC.Windows.Forms;
+using WK.Windows.Forms;
 
 namespace Folha
 {

@@ -14,6 +14,7 @@ using ELDETEC.Radar.Folha.Windows;
 using ELDETEC.Radar.Integracao.Financeiro;
 using ELDETEC.Radar.Objetos;
 using ELDETEC.Windows.Forms;
+using WK.Windows.Forms;
 using WK.Windows.Forms.Validators;
 using ELDETEC.Radar.Windows;
 #endregion

@@ -1036,7 +1036,7 @@ namespace Folha
 					this.permissoes.PermissoesWeb &= ~PermissoesWeb.Comprovante;
 				// The year text becomes a ushort; an empty box, the state when viewing is off, is
 				// what the loader treats as 0, meaning no limit.
-				this.permissoes.DataVisualizacaoComprovantes = ELDETEC.Conversao.ParaUshort(this.dataVisualizacaoComprovantesTextBox.Text);
+				this.permissoes.DataVisualizacaoComprovantes = WK.Conversao.ParaUshort(this.dataVisualizacaoComprovantesTextBox.Text);
 
 				// With no layout selected an empty name is stored, and the loader then leaves the
 				// combo unselected.
@@ -1099,7 +1099,7 @@ namespace Folha
 					this.permissoes.PermissoesWebCI |= PermissoesWeb.Comprovante;
 				else
 					this.permissoes.PermissoesWebCI &= ~PermissoesWeb.Comprovante;
-				this.permissoes.DataVisualizacaoComprovantesCI = ELDETEC.Conversao.ParaUshort(this.dataVisualizacaoComprovantesCITextBox.Text);
+				this.permissoes.DataVisualizacaoComprovantesCI = WK.Conversao.ParaUshort(this.dataVisualizacaoComprovantesCITextBox.Text);
 
 				modelo = this.leiauteRPCIComboBox.SelectedItem as InfoModelo;
 				if (modelo != null)
@@ -1180,7 +1180,7 @@ namespace Folha
 				// MesAno.MinValue stands for "no start month" for receipts.
 				this.visualizarRecibosCheckBox.Checked = (this.permissoes.DataVisualizacaoRecibos != ELDETEC.MesAno.MinValue);
 
-				this.dataVisualizacaoComprovantesTextBox.Text = ELDETEC.Conversao.ParaString(this.permissoes.DataVisualizacaoComprovantes);
+				this.dataVisualizacaoComprovantesTextBox.Text = WK.Conversao.ParaString(this.permissoes.DataVisualizacaoComprovantes);
 				this.dataVisualizacaoRecibosTextBox.MesAno = this.permissoes.DataVisualizacaoRecibos;
 
 				this.tipoDiasAnterioresPagamentoComboBox.TipoDiasAnterioresPagamentoSelecionado = this.permissoes.DiasAnterioresPagamento;
@@ -1215,7 +1215,7 @@ namespace Folha
 
 				this.comprovanteRendimentosCICheckBox.Checked = this.permissoes.LiberadoComprovanteCI;
 				this.visualizarComprovantesCICheckBox.Checked = (this.permissoes.DataVisualizacaoComprovantesCI != 0);
-				this.dataVisualizacaoComprovantesCITextBox.Text = ELDETEC.Conversao.ParaString(this.permissoes.DataVisualizacaoComprovantesCI);
+				this.dataVisualizacaoComprovantesCITextBox.Text = WK.Conversao.ParaString(this.permissoes.DataVisualizacaoComprovantesCI);
 				this.reciboPagamentoCICheckBox.Checked = this.permissoes.LiberadoReciboCI;
 				this.visualizarRecibosCICheckBox.Checked = (this.permissoes.DataVisualizacaoRecibosCI != ELDETEC.MesAno.MinValue);
 				this.dataVisualizacaoRecibosCITextBox.MesAno = this.permissoes.DataVisualizacaoRecibosCI;
@@ -1348,7 +1348,7 @@ namespace Folha
 			e.IsValid = true;
 			if (this.visualizarComprovantesCheckBox.Checked)
 			{
-				long ano = ELDETEC.Conversao.ParaLong(this.dataVisualizacaoComprovantesTextBox.Text);
+				long ano = WK.Conversao.ParaLong(this.dataVisualizacaoComprovantesTextBox.Text);
 				// Accepts years from 1850 to 2100 inclusive; non-numeric text converts to a value
 				// outside this range and fails.
 				e.IsValid = ano >= 1850 && ano <= 2100;
@@ -1517,7 +1517,7 @@ namespace Folha
 					// Sorted in descending order so that taking the first "limite" entries picks
 					// the most recent vacation records; the cap is applied before filtering by
 					// branch, so records from other branches still use up the count.
-					Array.Sort(todasFerias, new FeriasIndividualComparer(ELDETEC.TipoOrdenacao.Decrescente));
+					Array.Sort(todasFerias, new FeriasIndividualComparer(WK.TipoOrdenacao.Decrescente));
 					// Number of periods comes from the period-quantity combo; with the Nenhum
 					// option the result depends on PeriodoHelper.
 					int limite = PeriodoHelper.DefineQuantidadePeriodos(this.tipoQuantidadePeriodoFeriasComboBox.TipoQuantidadePeriodoSelecionado);

@@ -17,6 +17,7 @@ using TipoCentralizacao = ELDETEC.Radar.Objetos.TipoCentralizacao;
 using ELDETEC.Radar.Folha.Windows.Validadores;
 using ELDETEC.Radar.Windows.Loader;
 using ELDETEC.Windows.Forms;
+using WK.Windows.Forms;
 
 namespace Folha
 {

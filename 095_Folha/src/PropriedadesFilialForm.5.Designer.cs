@@ -1,5 +1,6 @@
 using System.Windows.Forms;
 using ELDETEC.Windows.Forms;
+using WK.Windows.Forms;
 namespace Folha
 {
     partial class PropriedadesFilialForm

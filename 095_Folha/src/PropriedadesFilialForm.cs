@@ -7,6 +7,7 @@ using ELDETEC.Radar;
 using ELDETEC.Radar.Objetos;
 using ELDETEC.Radar.Windows;
 using ELDETEC.Windows.Forms;
+using WK.Windows.Forms;
 using WK.Windows.Forms.Validators;
 using ELDETEC.Radar.Folha.Objetos;
 using ELDETEC.Radar.Objetos.Arvore;

@@ -14,6 +14,7 @@ using ELDETEC.Radar.Objetos.Avisos;
 using ELDETEC.Radar.Windows;
 using ELDETEC;
 using ELDETEC.Windows.Forms;
+using WK.Windows.Forms;
 using WK.Windows.Forms.Validators;
 
 #endregion

@@ -110,7 +110,7 @@ namespace Folha
         private System.Windows.Forms.CheckBox separarIntegracaoContribuicaoSindicalCheckBox;
         private System.Windows.Forms.Label label7;
         private ELDETEC.Radar.Windows.PeriodicidadeComboBox periodicidadeComboBox;
-        private ELDETEC.Windows.Forms.DiaDaSemanaCheckableTextBox diasSemanaCheckableTextBox;
+        private WK.Windows.Forms.DiaDaSemanaCheckableTextBox diasSemanaCheckableTextBox;
         private System.Windows.Forms.Label diasLabel;
         private WK.Windows.Forms.WKTextBox diasMesTextBox;
         private WK.Windows.Forms.Validators.CustomValidator diasMesCustomValidator;

@@ -3,12 +3,13 @@ using System.Drawing;
 using System.ComponentModel;
 using System.Windows.Forms;
 using ELDETEC;
-using ELDETEC.Objetos;
+using WK;
 using ELDETEC.Radar.Objetos;
 using ELDETEC.Radar.Windows;
 using ELDETEC.Radar.Folha.Windows;
 using ELDETEC.Windows;
 using ELDETEC.Windows.Forms;
+using WK.Windows.Forms;
 using ELDETEC.Radar.Folha.Relatorio.Leiaute.DocumentoEmpregados.FiltroEmpregados;
 
 
@@ -24,7 +25,7 @@ namespace Folha
 		private System.Windows.Forms.Label label2;
 		private System.Windows.Forms.Label label3;
 		private System.Windows.Forms.Label label4;
-		private ELDETEC.Windows.Forms.TipoSexoComboBox cmbSexo;
+		private ELDETEC.Radar.Windows.TipoSexoComboBox cmbSexo;
 		private ELDETEC.Radar.Windows.TipoGrauInstrucaoComboBox cmbGrauInstrucao;
 		private ELDETEC.Radar.Windows.TipoTurnoComboBox cmbTurno;
 		private ELDETEC.Radar.Windows.TipoSalarioComboBox cmbTipoSalario;
@@ -98,7 +99,7 @@ namespace Folha
 			this.cmbTipoContrato = new ELDETEC.Radar.Windows.TipoContratoComboBox();
 			this.cmbTipoSalario = new ELDETEC.Radar.Windows.TipoSalarioComboBox();
 			this.cmbTurno = new ELDETEC.Radar.Windows.TipoTurnoComboBox();
-			this.cmbSexo = new ELDETEC.Windows.Forms.TipoSexoComboBox();
+			this.cmbSexo = new ELDETEC.Radar.Windows.TipoSexoComboBox();
 			this.grpAdicionais = new System.Windows.Forms.GroupBox();
 			this.chkInsalubridade = new System.Windows.Forms.CheckBox();
 			this.chkPericulosidade = new System.Windows.Forms.CheckBox();

@@ -1,6 +1,7 @@
 using System;
 using ELDETEC.Radar.Objetos;
 using ELDETEC.Windows.Forms;
+using WK.Windows.Forms;
 
 namespace Folha {
 	public partial class SelecaoAtualizacoesCTPSUserControl : DataUserControl {

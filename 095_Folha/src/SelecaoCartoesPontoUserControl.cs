@@ -2,6 +2,7 @@
  using ELDETEC.Radar.Folha.Relatorio.Leiaute;
  using ELDETEC.Radar.Folha.Windows;
  using ELDETEC.Windows.Forms;
+ using WK.Windows.Forms;
  
  namespace Folha 
  {

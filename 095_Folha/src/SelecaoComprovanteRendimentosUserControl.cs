@@ -3,12 +3,12 @@ using System.ComponentModel;
 using System.Drawing;
 using System.Windows.Forms;
 using ELDETEC;
-using ELDETEC.Data.SQL;
 using ELDETEC.Radar;
 using ELDETEC.Radar.Objetos;
 using ELDETEC.Radar.Windows;
 using ELDETEC.Windows;
 using ELDETEC.Windows.Forms;
+using WK.Windows.Forms;
 using WK.Windows.Forms.Validators;
 using ELDETEC.Radar.Biz;
 
@@ -65,7 +65,7 @@ namespace Folha
 
 		public uint GetResponsavel()
 		{
-			return ELDETEC.Conversao.ParaUint(ControlHelper.GetValueOnRegistry(responsavelTextBox, RadarInstance.EmpresaAtual.Empresa, "Responsavel"), 0);
+			return WK.Conversao.ParaUint(ControlHelper.GetValueOnRegistry(responsavelTextBox, RadarInstance.EmpresaAtual.Empresa, "Responsavel"), 0);
 		}
 
 		public SelecaoComprovanteRendimentosUserControl()
@@ -84,7 +84,7 @@ namespace Folha
 		{
 			// The box accepts at most four digits, so any year typed, up to 9999, fits in a
 			// ushort.
-			get {return ELDETEC.Conversao.ParaUshort(anoCalendarioTextBox.Text);}
+			get {return WK.Conversao.ParaUshort(anoCalendarioTextBox.Text);}
 		}
 
 		public uint IdResponsavel

@@ -4,6 +4,7 @@ namespace Folha {
     using System.Windows.Forms;
 
     using ELDETEC.Windows.Forms;
+    using WK.Windows.Forms;
     using ELDETEC.Radar.Windows;
     using ELDETEC.Radar.Objetos;
     using ELDETEC.Radar.Folha.Objetos;

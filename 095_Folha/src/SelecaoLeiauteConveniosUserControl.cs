@@ -5,11 +5,12 @@ namespace Folha
     using System.Drawing;
     using System.Windows.Forms;
     using ELDETEC;
-    using ELDETEC.Core;
+    using WK;
     using ELDETEC.Radar;
     using ELDETEC.Radar.Objetos;
     using ELDETEC.Radar.Windows;
     using ELDETEC.Windows.Forms;
+    using WK.Windows.Forms;
 
     /// <summary>
     /// Selection panel for benefit-agreement reports: calculation period, payroll type,

@@ -2,10 +2,12 @@ using System;
 using System.Collections;
 using System.Windows.Forms;
 using ELDETEC;
+using WK;
 using ELDETEC.Radar;
 using ELDETEC.Radar.Biz;
 using ELDETEC.Radar.Objetos;
 using ELDETEC.Windows.Forms;
+using WK.Windows.Forms;
 
 namespace Folha
 {

@@ -6,6 +6,7 @@
  using ELDETEC.Radar.Objetos;
  using ELDETEC.Radar.Windows;
  using ELDETEC.Windows.Forms;
+ using WK.Windows.Forms;
  using ELDETEC.Radar.Folha.Relatorio.Leiaute;
  
  namespace Folha    

@@ -2,6 +2,7 @@ using System;
 using System.Drawing;
 using System.Windows.Forms;
 using ELDETEC.Windows.Forms;
+using WK.Windows.Forms;
 using ELDETEC.Radar.Folha.Objetos;
 using ELDETEC.Radar;
 using Syncfusion.Windows.Forms.Grid;

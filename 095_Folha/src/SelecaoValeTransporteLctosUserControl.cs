@@ -8,6 +8,7 @@ using ELDETEC.Radar.Folha.Relatorio.Leiaute;
 using ELDETEC.Radar.Folha.Objetos;
 using ELDETEC.Radar.Objetos;
 using ELDETEC.Windows.Forms;
+using WK.Windows.Forms;
 using Folha.Relatorio.WinForms;
 
 namespace Folha

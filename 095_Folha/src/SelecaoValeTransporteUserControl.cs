@@ -8,6 +8,7 @@ namespace Folha
     using ELDETEC.Radar.Windows;
     using ELDETEC.Radar.Folha.Windows;
     using ELDETEC.Windows.Forms;
+    using WK.Windows.Forms;
     using ELDETEC.Radar;
 
     /// <summary>

@@ -11,8 +11,9 @@ namespace Folha
     using ELDETEC.Radar.Folha.Objetos;
     using ELDETEC.Radar.Windows;
     using ELDETEC.Windows.Forms;
+    using WK.Windows.Forms;
     using System.ComponentModel;
-    using ELDETEC.Windows.Forms.Validators;
+    using WK.Windows.Forms.Validators;
 
     /// <summary>
     /// Rotina de consistência dos valores da RAIS gerada de uma empresa.
@@ -127,7 +128,7 @@ namespace Folha
         #region Windows Form Designer generated code
 
             private System.ComponentModel.IContainer components;
-            private ELDETEC.Windows.Forms.ArquivoTextBox arquivoTextBox;
+            private WK.Windows.Forms.ArquivoTextBox arquivoTextBox;
             private System.Windows.Forms.Label label7;
             private System.Windows.Forms.Label label6;
             private System.Windows.Forms.ComboBox anoBaseComboBox;
@@ -145,7 +146,7 @@ namespace Folha
             {
                 this.components = new System.ComponentModel.Container();
                 System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(VerificarRAISForm));
-                this.arquivoTextBox = new ELDETEC.Windows.Forms.ArquivoTextBox();
+                this.arquivoTextBox = new WK.Windows.Forms.ArquivoTextBox();
                 this.label7 = new System.Windows.Forms.Label();
                 this.label6 = new System.Windows.Forms.Label();
                 this.anoBaseComboBox = new System.Windows.Forms.ComboBox();

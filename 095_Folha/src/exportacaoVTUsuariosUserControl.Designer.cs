@@ -32,7 +32,7 @@ namespace Folha
             this.exportacaoVTTabControl = new WK.Windows.Forms.WKTabControl();
             this.filtroTabPage = new System.Windows.Forms.TabPage();
             this.caminhoLabel = new System.Windows.Forms.Label();
-            this.caminhoTextBox = new ELDETEC.Windows.Forms.ArquivoTextBox();
+            this.caminhoTextBox = new WK.Windows.Forms.ArquivoTextBox();
             this.tipoRegistroComboBox = new System.Windows.Forms.ComboBox();
             this.tipoRegistroLabel = new System.Windows.Forms.Label();
             this.recargaLabel = new System.Windows.Forms.Label();
@@ -98,7 +98,7 @@ namespace Folha
             this.caminhoTextBox.Name = "caminhoTextBox";
             this.caminhoTextBox.Size = new System.Drawing.Size(477, 20);
             this.caminhoTextBox.TabIndex = 3;
-            this.caminhoTextBox.Tipo = ELDETEC.Windows.Forms.TipoArquivoTextBox.LocalCapicuaSalvar;
+            this.caminhoTextBox.Tipo = WK.Windows.Forms.TipoArquivoTextBox.LocalCapicuaSalvar;
             // 
             // tipoRegistroComboBox
             // 
@@ -253,7 +253,7 @@ namespace Folha
         private System.Windows.Forms.ComboBox tipoRegistroComboBox;
         private System.Windows.Forms.Label tipoRegistroLabel;
         private System.Windows.Forms.Label caminhoLabel;
-        private ELDETEC.Windows.Forms.ArquivoTextBox caminhoTextBox;
+        private WK.Windows.Forms.ArquivoTextBox caminhoTextBox;
         private WK.Windows.Forms.Validators.FormValidator formValidator;
         private WK.Windows.Forms.Validators.CustomValidator tipoRegistroCustomValidator;
         private WK.Windows.Forms.Validators.CustomValidator cidadeCustomValidator;

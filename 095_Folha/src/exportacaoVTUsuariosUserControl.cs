@@ -1,6 +1,7 @@
 using System;
 using System.Windows.Forms;
 using ELDETEC.Windows.Forms;
+using WK.Windows.Forms;
 using WK.Windows.Forms.Validators;
 using ELDETEC.Radar.Folha.Biz.FetransporBiz;
 

@@ -11,7 +11,7 @@ namespace FPResc
 {
 	/// <summary>
 	/// The window of the terminations: Cadastros swaps in the screen of an individual termination
-	/// (and, once it is built, of a collective one); the standard commands of a register act on
+	/// or of a collective one; the standard commands of a register act on
 	/// the screen shown, its list, filter and editor.
 	/// </summary>
 	public class MainForm : RadarMainForm
@@ -24,10 +24,10 @@ namespace FPResc
 		private MainMenu mainMenu;
 		private MenuItem arquivoAbrirEmpresaMenuItem, arquivoFecharEmpresaMenuItem, arquivoSairMenuItem;
 		private MenuItem editarIncluirMenuItem, editarExcluirMenuItem, editarLimparMenuItem;
-		private MenuItem cadastrosIndividualMenuItem;
+		private MenuItem cadastrosIndividualMenuItem, cadastrosColetivaMenuItem;
 		private MenuItem exibirAtualizarMenuItem, exibirFiltroMenuItem, exibirConfigurarListaMenuItem, exibirEventoseSocialMenuItem;
 		private MenuItem ajudaSobreMenuItem;
-		private ToolBarButton individualToolBarButton;
+		private ToolBarButton individualToolBarButton, coletivaToolBarButton;
 		private RescisaoUserControl rescisaoUserControl;
 
 		public MainForm()
@@ -134,6 +134,11 @@ namespace FPResc
 			radarToolBar.Buttons.Add(new ToolBarButton { Style = ToolBarButtonStyle.Separator });
 			radarToolBar.Buttons.Add(individualToolBarButton);
 			radarCommandList.SetCommand(individualToolBarButton, individualCommand);
+			Command coletivaCommand = new Command { Description = "Rescisão de vários empregados" };
+			coletivaCommand.CommandExecute += (s, e) => Troca(new RescisaoColetivaUserControl());
+			coletivaToolBarButton = new ToolBarButton { Text = "Coletiva", ToolTipText = "Rescisão Coletiva" };
+			radarToolBar.Buttons.Add(coletivaToolBarButton);
+			radarCommandList.SetCommand(coletivaToolBarButton, coletivaCommand);
 
 			mainMenu = new MainMenu(components);
 			mainMenu.MenuItems.AddRange(new[] {
@@ -147,7 +152,8 @@ namespace FPResc
 					editarExcluirMenuItem = Item("&Excluir", radarCommandList.ExcluirCommand, Shortcut.CtrlE),
 					editarLimparMenuItem = Item("&Limpar", radarCommandList.LimparCommand, Shortcut.CtrlL)),
 				Submenu("&Cadastros",
-					cadastrosIndividualMenuItem = Item("Rescisão &Individual", individualCommand)),
+					cadastrosIndividualMenuItem = Item("Rescisão &Individual", individualCommand),
+					cadastrosColetivaMenuItem = Item("Rescisão &Coletiva", coletivaCommand)),
 				Submenu("E&xibir",
 					exibirAtualizarMenuItem = Item("&Atualizar", radarCommandList.AtualizarCommand, Shortcut.F5),
 					exibirFiltroMenuItem = Item("F&iltro...", radarCommandList.FiltroCommand, Shortcut.F9),

@@ -134,6 +134,27 @@ namespace FPSOC
 				.SelectMany(r => r.Eventos).FirstOrDefault(e => e.IdHistorico == chave.IdEvento);
 		}
 
+		/// <summary>
+		/// Limpar empties the event's fields, which are all read-only (the SOC event comes from SOC),
+		/// and its statuses: OK then saves nothing (an event needs its file's Id).
+		/// </summary>
+		public override void LimpaCampos()
+		{
+			base.LimpaCampos();
+			foreach (string nome in new[] { "statusSOCLabel", "statuseSocialLabel" })
+				foreach (Control status in eventosSOCUserControl.Controls.Find(nome, true))
+					status.Text = string.Empty;
+		}
+
+		protected override void LimpaCampoControle(Control controle)
+		{
+			TextBoxBase texto = controle as TextBoxBase;
+			if (texto != null && texto.ReadOnly)
+				texto.Text = string.Empty;
+			else
+				base.LimpaCampoControle(controle);
+		}
+
 		/// <summary>Filters the events the trees chose with the filter applied last.</summary>
 		public new void SetDataSourceFiltro()
 		{

@@ -11,6 +11,7 @@ using System.Threading.Tasks;
 using System.Timers;
 using System.Threading;
 using CRClient.Properties;
+using Mutex = MutexWindows.Mutex;
 
 namespace CRClient
 {
@@ -295,7 +296,9 @@ namespace CRClient
                 ss.WriteString(string.Empty);
             }
 
-            Application.Exit();
+            // Este evento chega noutra thread, e no Mono Application.Exit só encerra o laço de mensagens da thread que o chama.
+            Form frm = Application.OpenForms.Count > 0 ? Application.OpenForms[0] : null;
+            if (frm != null && frm.InvokeRequired) frm.Invoke(new Action(Application.Exit)); else Application.Exit();
         }
 
         private delegate bool EfetuaLoginLinhaComando_Delegated();

@@ -8,7 +8,7 @@ namespace GalnoDor
         public bool UsuarioIsAtivo { get; set; }
         public bool LoginDisponivel { get; set; }
 
-		public void SetDadosRetornoValidacaoLogin(GalnoDor.CRService.DadosValidacaoLogin resultado)
+		public void SetDadosRetornoValidacaoLogin(CRClient.CRService.DadosValidacaoLogin resultado)
 		{
             this.LoginValido = resultado.LoginValido;
             this.UsuarioIsAtivo = resultado.UsuarioIsAtivo;

@@ -11,7 +11,7 @@ namespace GalnoDor
         public string BaseDadosRadar { get; set; }
         public string PasswordRadar { get; set; }
 		public string UrlClienteRW { get; set; }
-        public void SetDadosRetornoCR(GalnoDor.CRService.DadosWSRadar resultado)
+        public void SetDadosRetornoCR(CRClient.CRService.DadosWSRadar resultado)
 		{
             UrlWSRadar = resultado.UrlWSRadar;
             UsernameRadar = resultado.UsernameRadar;

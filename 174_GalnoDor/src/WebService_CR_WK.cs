@@ -32,7 +32,7 @@ namespace GalnoDor
 
 			using (var client = Helper.GetCRServiceClient())
 			{
-				CRService.DadosWSRadar retorno = client.GetDadosWSRadar(sUsuario);
+				CRClient.CRService.DadosWSRadar retorno = client.GetDadosWSRadar(sUsuario);
 				resultado.SetDadosRetornoCR(retorno);
             }
             return resultado;

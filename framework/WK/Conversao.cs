@@ -9,6 +9,12 @@ namespace WK
 	/// </summary>
 	public static class Conversao
 	{
+		/// <summary>Uma quantidade de horas dada como número (7.5: 07:30), ao minuto mais próximo.</summary>
+		public static TimeSpan ParaTimeSpan(double totalHoras)
+		{
+			return TimeSpan.FromMinutes(Math.Round(totalHoras * 60));
+		}
+
 		public static ushort ParaUshort(this string valor)
 		{
 			ushort resultado;
@@ -44,6 +50,15 @@ namespace WK
 		{
 			int resultado;
 			if (valor != null && Int32.TryParse(valor.Trim(), NumberStyles.Integer, CultureInfo.InvariantCulture, out resultado))
+				return resultado;
+			return 0;
+		}
+
+		/// <summary>O número do texto, ou 0 quando o texto não é um.</summary>
+		public static long ParaLong(string valor)
+		{
+			long resultado;
+			if (valor != null && Int64.TryParse(valor.Trim(), NumberStyles.Integer, CultureInfo.InvariantCulture, out resultado))
 				return resultado;
 			return 0;
 		}

@@ -87,6 +87,21 @@ namespace WK
 		}
 
 		/// <summary>
+		/// Se o instante (data e hora) está entre inicio e fim, os dois inclusive; um fim zerado é um
+		/// período em aberto.
+		/// </summary>
+		public static bool DataHoraNoPeriodo(this DateTime data, DateTime inicio, DateTime fim)
+		{
+			return data >= inicio && (EhDataZerada(fim) || data <= fim);
+		}
+
+		/// <summary>O próximo dia da semana a partir da data (a própria data quando já é esse dia).</summary>
+		public static DateTime LocalizaDiaSemanaSeguinte(DateTime data, DayOfWeek diaSemana)
+		{
+			return data.Date.AddDays(((int)diaSemana - (int)data.DayOfWeek + 7) % 7);
+		}
+
+		/// <summary>
 		/// Se os períodos inicio-termino e inicial-final têm um instante em comum; um termino ou final
 		/// zerado é um período em aberto.
 		/// </summary>

@@ -11,6 +11,7 @@
 //  - on TCP 127.0.0.1:<porta + 1>, the stand-in of the remote desktop server (the RDP control stand-in of
 //    stubs/MSTSCLib connects there): each line "<usuário>\t<programa>\t<parâmetros>" is recorded in rdp.log beside
 //    the data file and answered "OK".
+//  - with a certificate for <porta + 2> in Mono's folder of HttpListener certificates, the same on https://127.0.0.1:<porta + 2>/;
 // Usage: ServidorCR.exe [dados.xml] [porta]; defaults ServidorCR.xml beside the program and 8686.
 using System;
 using System.Collections.Generic;
@@ -43,6 +44,10 @@ namespace ServidorCR
             _prefixo = $"http://127.0.0.1:{porta}/";
             var listener = new HttpListener();
             listener.Prefixes.Add(_prefixo);
+            // With a certificate for porta + 2 (Mono's HttpListener reads <ApplicationData>/.mono/httplistener/<porta>.cer and .pvk),
+            // the same service over https there too, for the clients that take only https addresses.
+            if (File.Exists(Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.ApplicationData), ".mono", "httplistener", (porta + 2) + ".cer")))
+                listener.Prefixes.Add($"https://127.0.0.1:{porta + 2}/");
             listener.Start();
             var rdp = new TcpListener(IPAddress.Loopback, porta + 1);
             rdp.Start();
@@ -319,6 +324,31 @@ namespace ServidorCR
                     lock (_trava)
                         _tokens[token] = Tuple.Create((string)u.Attribute("apelido"), DateTime.Now.AddMinutes((double?)Dados().Attribute("tokenMinutos") ?? 60));
                     return token;
+                }
+                case "ValidaLogin":
+                {
+                    var u = Usuario(parametro("username"));
+                    bool valido = u != null && SenhaCodificada((string)u.Attribute("senha")) == parametro("encryptedPassword");
+                    Func<string, string> b = nome => valido && (bool?)u.Attribute(nome) == true ? "true" : "false";
+                    return new[]
+                    {
+                        new XElement(Dc + "LoginDisponivel", valido && (bool?)u.Attribute("baseAtiva") == true && (bool?)u.Attribute("contratoAtivo") == true ? "true" : "false"),
+                        new XElement(Dc + "LoginValido", valido ? "true" : "false"),
+                        new XElement(Dc + "UsuarioIsAtivo", b("ativo")),
+                    };
+                }
+                case "GetDadosWSRadar":
+                {
+                    var ws = (Usuario(parametro("username")) ?? throw FalhaCR(operacao, "Usuário não encontrado.")).Element("wsRadar");
+                    Func<string, string> a = nome => (string)ws?.Attribute(nome) ?? string.Empty;
+                    return new[]
+                    {
+                        new XElement(Dc + "BaseDadosRadar", a("base")),
+                        new XElement(Dc + "PasswordRadar", a("senha")),
+                        new XElement(Dc + "UrlClienteRW", a("clienteRW")),
+                        new XElement(Dc + "UrlWSRadar", a("url")),
+                        new XElement(Dc + "UsernameRadar", a("usuario")),
+                    };
                 }
                 case "CreateDALDADEXExplorerPassHash":
                 {

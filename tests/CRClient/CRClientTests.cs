@@ -17,12 +17,13 @@ using Xunit;
 namespace Tests.CRClient
 {
 	/// <summary>
-	/// The stand-in of the remote access server (stubs/ServidorCR) on a free port of 127.0.0.1, with a copy of its
-	/// data file, and the client's settings pointed at it (service, logger, the folder of CR.WK).
+	/// The stand-in of the remote access server (stubs/ServidorCR) on a free port of 127.0.0.1 (https on port + 2), with a
+	/// copy of its data file, and the client's settings pointed at it (service, logger, the folder of CR.WK).
 	/// </summary>
 	public sealed class ServidorCR : IDisposable
 	{
 		public readonly string Pasta = Path.Combine(Path.GetTempPath(), "crclient-" + Guid.NewGuid().ToString("N"));
+		public readonly string Certificado;
 		private readonly Process servidor;
 
 		public ServidorCR()
@@ -33,17 +34,50 @@ namespace Tests.CRClient
 				dados.Root.Add(new XElement("usuario", new XAttribute("apelido", "u" + i), new XAttribute("senha", "s" + i), new XAttribute("nome", "Usuário " + i),
 					new XAttribute("ativo", "true"), new XAttribute("baseAtiva", "true"), new XAttribute("contratoAtivo", "true")));
 			dados.Save(Path.Combine(Pasta, "ServidorCR.xml"));
-			TcpListener livre = new TcpListener(IPAddress.Loopback, 0);
-			livre.Start();
-			int porta = ((IPEndPoint)livre.LocalEndpoint).Port;
-			livre.Stop();
-			servidor = Process.Start(new ProcessStartInfo("mono", $"\"{Path.Combine(Apoio.Raiz, "bin", "ServidorCR.exe")}\" \"{Path.Combine(Pasta, "ServidorCR.xml")}\" {porta}") { UseShellExecute = false, RedirectStandardOutput = true });
+			int porta = PortasLivres();
+			// A certificate of its own for porta + 2, where it serves https too (GalnoDor takes only https addresses).
+			string certificados = Path.Combine(Pasta, "config", ".mono", "httplistener");
+			Directory.CreateDirectory(certificados);
+			Certificado = Path.Combine(certificados, (porta + 2) + ".cer");
+			Process.Start(new ProcessStartInfo("makecert", $"-r -eku 1.3.6.1.5.5.7.3.1 -n CN=127.0.0.1 -sv \"{Path.ChangeExtension(Certificado, ".pvk")}\" \"{Certificado}\"") { UseShellExecute = false, RedirectStandardOutput = true }).WaitForExit();
+			var inicio = new ProcessStartInfo("mono", $"\"{Path.Combine(Apoio.Raiz, "bin", "ServidorCR.exe")}\" \"{Path.Combine(Pasta, "ServidorCR.xml")}\" {porta}") { UseShellExecute = false, RedirectStandardOutput = true };
+			inicio.EnvironmentVariables["XDG_CONFIG_HOME"] = Path.Combine(Pasta, "config");
+			servidor = Process.Start(inicio);
 			servidor.StandardOutput.ReadLine(); // it says where it serves once it listens
 			Environment.SetEnvironmentVariable("CR_EndpointFixo", $"http://127.0.0.1:{porta}/CRService.svc");
 			Environment.SetEnvironmentVariable("CR_EndpointTeste", $"http://127.0.0.1:{porta}/");
 			Environment.SetEnvironmentVariable("CR_WSLoggerAddress", $"http://127.0.0.1:{porta}/WSLogger");
 			Environment.SetEnvironmentVariable("CR_WSLoggerFlushInterval", "300");
 			Environment.SetEnvironmentVariable("CR_PastaRaizCR", Path.Combine(Pasta, "raiz"));
+		}
+
+		/// <summary>A free port whose next two (the RDP listener, https) are free too.</summary>
+		private static int PortasLivres()
+		{
+			while (true)
+			{
+				TcpListener[] livres = new TcpListener[3];
+				try
+				{
+					livres[0] = new TcpListener(IPAddress.Loopback, 0);
+					livres[0].Start();
+					int porta = ((IPEndPoint)livres[0].LocalEndpoint).Port;
+					for (int i = 1; i < 3; i++)
+					{
+						livres[i] = new TcpListener(IPAddress.Loopback, porta + i);
+						livres[i].Start();
+					}
+					return porta;
+				}
+				catch (SocketException)
+				{
+				}
+				finally
+				{
+					foreach (TcpListener livre in livres)
+						livre?.Stop();
+				}
+			}
 		}
 
 		public void Dispose()
@@ -256,6 +290,172 @@ namespace Tests.CRClient
 			Assert.Single(coletas, l => l.Contains("\"Coleta\":\"ConexaoInicial\""));
 			Assert.Contains(coletas, l => l.Contains("\"Coleta\":\"Disconnected\"") && l.Contains("516"));
 			Environment.SetEnvironmentVariable("CR_PortalAddressFixo", null);
+		}
+
+		// CRClient.exe started as another program starts it, with the arguments given; the settings (CR_ variables) are this process's.
+		private static Process Inicia(params string[] argumentos) =>
+			Process.Start(new ProcessStartInfo("mono", $"\"{Path.Combine(Apoio.Raiz, "bin", "CRClient.exe")}\" " + string.Join(" ", argumentos.Select(a => "\"" + a + "\""))) { UseShellExecute = false });
+
+		// The credentials argument, user@password encoded as the calling program encodes it.
+		private static string Credenciais(string usuario, string senha) =>
+			"/yZ5dDs:" + Convert.ToBase64String(System.Text.Encoding.UTF8.GetBytes("PARAM_CR_CLIENT_" + usuario + "@" + senha).Select(b => (byte)(b ^ 139)).ToArray());
+
+		private string[] ProgramasRemotos(int quantos)
+		{
+			string rdp = Path.Combine(servidor.Pasta, "rdp.log");
+			Stopwatch espera = Stopwatch.StartNew();
+			while ((!File.Exists(rdp) || File.ReadAllLines(rdp).Length < quantos) && espera.ElapsedMilliseconds < 40000)
+				System.Threading.Thread.Sleep(100);
+			return File.Exists(rdp) ? File.ReadAllLines(rdp) : new string[0];
+		}
+
+		// Not this process's child: Mono's WaitForExit does not wait for it; /proc tells (gone, or a zombie nobody reaps).
+		private static bool Terminou(Process processo)
+		{
+			try
+			{
+				return File.ReadAllText($"/proc/{processo.Id}/stat").Contains(") Z ");
+			}
+			catch (IOException)
+			{
+				return true;
+			}
+		}
+
+		private void PortalDoServidor()
+		{
+			File.Delete(Path.Combine(servidor.Pasta, "rdp.log"));
+			Environment.SetEnvironmentVariable("CR_PortalAddressFixo", "127.0.0.1:" + (new Uri(Environment.GetEnvironmentVariable("CR_EndpointTeste")).Port + 1));
+		}
+
+		[Fact]
+		public void LinhaDeComandoEntraEscondidaEASegundaPassaSeusArgumentosAPrimeira()
+		{
+			PortalDoServidor();
+			Process primeira = Inicia(Credenciais("ana", "ana123"), "/igFODY:Abrir");
+			try
+			{
+				Assert.Equal(new[] { "ana WKCSCR -igFODY\"Abrir\"" }, ProgramasRemotos(1));
+
+				// The second start hands its arguments over the pipe and ends; the first logs the new user in.
+				using (Process segunda = Inicia(Credenciais("u1", "s1"), "/Pr91Bq:FPFunc", "/X:1"))
+					Assert.True(segunda.WaitForExit(30000));
+				Assert.Equal("u1 WKCSCR -Pr91Bq\"FPFunc\" -X\"1\"", ProgramasRemotos(2).Last());
+
+				// The first serves one start at a time: one that comes while it still opens WKCSCR is lost, and the caller starts again.
+				for (int i = 0; i < 5 && !primeira.HasExited; i++)
+				{
+					using (Process fim = Inicia("/69brC4:desconectado"))
+						Assert.True(fim.WaitForExit(30000));
+					primeira.WaitForExit(3000);
+				}
+				Assert.True(primeira.HasExited);
+			}
+			finally
+			{
+				if (!primeira.HasExited)
+					primeira.Kill();
+				Environment.SetEnvironmentVariable("CR_PortalAddressFixo", null);
+			}
+		}
+
+		[Fact]
+		public void PrimeiraInstanciaTerminaComOProgramaQueAIniciou()
+		{
+			PortalDoServidor();
+			Process pai = Process.Start(new ProcessStartInfo("sh", $"-c 'mono \"{Path.Combine(Apoio.Raiz, "bin", "CRClient.exe")}\" \"{Credenciais("ana", "ana123")}\" & echo $!; wait'")
+				{ UseShellExecute = false, RedirectStandardOutput = true });
+			Process cliente = Process.GetProcessById(int.Parse(pai.StandardOutput.ReadLine()));
+			try
+			{
+				Assert.Single(ProgramasRemotos(1));
+				System.Threading.Thread.Sleep(1000); // the program shown and the progress bar gone
+				pai.Kill();
+				Stopwatch espera = Stopwatch.StartNew();
+				while (!Terminou(cliente) && espera.ElapsedMilliseconds < 30000)
+					System.Threading.Thread.Sleep(100);
+				Assert.True(Terminou(cliente));
+			}
+			finally
+			{
+				if (!Terminou(cliente))
+					cliente.Kill();
+				Environment.SetEnvironmentVariable("CR_PortalAddressFixo", null);
+			}
+		}
+
+		[Fact]
+		public void LinkDoExplorerInstalaOuAbreEAtualizaPeloInstalador()
+		{
+			// The installer is in no part: a stand-in that records its arguments and answers the exit code set for each command.
+			string pasta = ConfiguracaoWKExplorerRepository.CaminhoPadraoDALDADEXExplorerInstalador, instalador = Path.Combine(pasta, "DALDADEXExplorerInstalador.exe");
+			File.WriteAllText(instalador, "#!/bin/sh\ncd \"$(dirname \"$0\")\"\necho \"$@\" >> chamadas.log\nc=$(sed -n \"s#^$1 ##p\" codigos)\nexit ${c:-0}\n");
+			Process.Start("chmod", $"+x \"{instalador}\"").WaitForExit();
+			Action<string> codigos = texto => File.WriteAllText(Path.Combine(pasta, "codigos"), texto.Replace(";", "\n") + "\n");
+			string chamadas = Path.Combine(pasta, "chamadas.log");
+			try
+			{
+				// Not installed, out of date and, updating, deleted.
+				codigos("/verificar_instalado 2;/verificar_atualizacao 3;/atualizar 4;/instalar 6");
+				CRClientMainForm janela = Abre(out _);
+				Assert.Contains(Conecta(janela, "ana", "ana123"), m => m.Contains("deletado indevidamente"));
+				string credenciais = Security.Encrypt("ana") + " " + Security.Encrypt(CRServiceDataProvider.CreateDALDADEXExplorerPassHash(new CR.Common.Models.Credentials("ana", "ana123")));
+				Assert.Equal(new[] { "/verificar_instalado", "/atualizar_configuracoes " + credenciais, "/verificar_atualizacao", "/atualizar " + credenciais }, File.ReadAllLines(chamadas));
+				LinkLabel explorer = Apoio.Campo<Panel>(Principal(janela).modulosDisponiveisUserControl, "modDispPanel").Controls.Cast<LinkLabel>().Last();
+				Assert.Equal("Instalar ELDETEC Explorer", explorer.Text);
+
+				// Permission refused keeps the link; installed, it opens.
+				File.Delete(chamadas);
+				Apoio.Chama(explorer, "OnLinkClicked", new LinkLabelLinkClickedEventArgs(explorer.Links[0]));
+				Assert.Equal("Instalar ELDETEC Explorer", explorer.Text);
+				codigos("/verificar_instalado 2;/instalar 1");
+				Apoio.Chama(explorer, "OnLinkClicked", new LinkLabelLinkClickedEventArgs(explorer.Links[0]));
+				Assert.Equal("Abrir ELDETEC Explorer", explorer.Text);
+				Assert.Equal(new[] { "/verificar_instalado", "/instalar " + credenciais, "/verificar_instalado", "/instalar " + credenciais }, File.ReadAllLines(chamadas));
+			}
+			finally
+			{
+				File.Delete(instalador);
+			}
+		}
+
+		[Fact]
+		public void GalnoDorValidaLoginEBuscaDadosDoServidor()
+		{
+			// GalnoDor reads its addresses from the program's settings (ENDPOINTS_PRINCIPAIS, https only): a domain with a configuration of its own.
+			string configuracao = Path.Combine(servidor.Pasta, "GalnoDor.config");
+			new XElement("configuration", new XElement("appSettings", new XElement("add", new XAttribute("key", "ENDPOINTS_PRINCIPAIS"),
+				new XAttribute("value", $"https://127.0.0.1:{new Uri(Environment.GetEnvironmentVariable("CR_EndpointTeste")).Port + 2}/CRService.svc")))).Save(configuracao);
+			AppDomain dominio = AppDomain.CreateDomain("GalnoDor", null, new AppDomainSetup { ApplicationBase = AppDomain.CurrentDomain.BaseDirectory, ConfigurationFile = configuracao });
+			try
+			{
+				dominio.SetData("certificado", servidor.Certificado);
+				dominio.DoCallBack(ChamaGalnoDor);
+				Assert.Equal(new[] { "True True True", "False False False", "http://127.0.0.1:8585/RadarWS WKRADAR RADAR_0001 radar123 http://127.0.0.1:8585/RadarWeb", "True" },
+					(string[])dominio.GetData("respostas"));
+			}
+			finally
+			{
+				AppDomain.Unload(dominio);
+			}
+		}
+
+		private static void ChamaGalnoDor()
+		{
+			// Trusts the stand-in's own certificate.
+			string certificado = new System.Security.Cryptography.X509Certificates.X509Certificate((string)AppDomain.CurrentDomain.GetData("certificado")).GetCertHashString();
+			ServicePointManager.ServerCertificateValidationCallback = (s, c, cadeia, erros) => c.GetCertHashString() == certificado;
+			var valido = GalnoDor.WebService_CR_WK.ValidaLogin("ana", "ana123");
+			var invalido = GalnoDor.WebService_CR_WK.ValidaLogin("ana", "errada");
+			var ws = GalnoDor.WebService_CR_WK.GetDadosWSRadar("ana");
+			string hash = GalnoDor.WebService_CR_WK.CreateDALDADEXExplorerPassHash("ana", "ana123");
+			AppDomain.CurrentDomain.SetData("respostas", new[]
+			{
+				$"{valido.LoginValido} {valido.UsuarioIsAtivo} {valido.LoginDisponivel}",
+				$"{invalido.LoginValido} {invalido.UsuarioIsAtivo} {invalido.LoginDisponivel}",
+				$"{ws.UrlWSRadar} {ws.UsernameRadar} {ws.BaseDadosRadar} {ws.PasswordRadar} {ws.UrlClienteRW}",
+				(hash == Security.Encrypt(CRServiceDataProvider.CreateDALDADEXExplorerPassHash(new CR.Common.Models.Credentials("ana", "ana123")))).ToString(),
+			});
 		}
 	}
 }

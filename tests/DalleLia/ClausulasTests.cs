@@ -13,14 +13,14 @@ namespace Tests.DalleLia
 {
 	public class ClausulasTests
 	{
-		private static ConvencaoColetiva Convencao2024()
+		internal static ConvencaoColetiva Convencao2024()
 		{
 			using (SindicatoBiz biz = new SindicatoBiz(RadarInstance.AbreEmpresa("0001")))
 				return ((SindicatoEmpregados)biz.Le(1)).GetConvencaoColetiva(new DateTime(2024, 6, 1));
 		}
 
 		/// <summary>Opens Cláusulas... of the 2024 agreement of the union of employees and hands the window to roteiro.</summary>
-		private static System.Collections.Generic.List<string> Clausulas(Form janela, Action<Form> roteiro)
+		internal static System.Collections.Generic.List<string> Clausulas(Form janela, Action<Form> roteiro)
 		{
 			Apoio.AbreEmpresa(janela);
 			Apoio.Seleciona(janela, "wkGrid", r => ((SindicatoBase)r).Codigo == 1);

@@ -11,7 +11,7 @@ using Xunit;
 
 namespace Tests.FPAutoImp
 {
-	public class ImportacaoTests
+	public partial class ImportacaoTests
 	{
 		private string dados;
 
@@ -165,6 +165,51 @@ namespace Tests.FPAutoImp
 				Assert.Equal("Sindicato do Comércio", new SindicatoBiz(aberta).Existe(77).Nome);
 				FaixaSalarial[] faixas = new FaixaSalarialBiz(aberta).Busca();
 				Assert.Equal(empresa == "0001" ? 91 : 92, faixas.Single(f => f.Codigo >= 91).Codigo);
+			}
+		}
+	
+
+		/// <summary>
+		/// Job: horários (with their shifts) and the escalas that name them go into every mapped
+		/// company; the third-party kinds read one file of several origins, each origin's third
+		/// parties into its company, with the kind of its box.
+		/// </summary>
+		[Fact]
+		public void ImportaHorariosETerceiros()
+		{
+			Programa(janela =>
+			{
+				Mapeia(janela, "01", "0001");
+				Mapeia(janela, "02", "0002");
+				Marca(janela, "horarios", Arquivo("horarios.txt", "1 - Código;2 - Descrição;10 - Turnos", "50;Noturno;22:00^05:00"));
+				Marca(janela, "escalas", Arquivo("escalas.txt", "1 - Código;2 - Descrição;9 - Horários;10 - Turmas", "60;Noites;50|50;Turma1^01/12/2026"));
+				Apoio.Campo<CheckBox>(janela, "terceirosCheckBox").Checked = true;
+				string cabecalho = ";1 - Código;2 - Nome;3 - Tipo de inscrição;4 - Inscrição";
+				Marca(janela, "alimentacao", Arquivo("alimentacao.txt", "\"01\"" + cabecalho, "\"01\";40;Cozinha Boa;CNPJ;12345678000195", "\"02\"" + cabecalho, "\"02\";41;Marmitas Sul;CNPJ;98765432000198"));
+				Marca(janela, "individual", Arquivo("individual.txt", "\"01\"" + cabecalho + ";6 - Categoria", "\"01\";42;Ana Lima;CPF;52998224725;701",
+					"\"02\"" + cabecalho + ";6 - Categoria", "\"02\";42;Bruno Reis;CPF;11144477735;711"));
+				Marca(janela, "transporte", Arquivo("transporte.txt", "\"01\"" + cabecalho, "\"01\";43;Rápido Azul;CNPJ;11222333000181", "\"02\"" + cabecalho, "\"02\";43;Via Norte;CNPJ;44555666000106"));
+
+				string[] ocorrencias = new string[0];
+				var mensagens = Apoio.ComDialogos(() => Apoio.Campo<Button>(janela, "okButton").PerformClick(), dialogo =>
+				{
+					ocorrencias = Apoio.Grade(dialogo, "ocorrenciasGrid").Rows.Cast<DataGridViewRow>().Select(r => r.Cells[0].Value + " " + r.Cells[1].Value).ToArray();
+					dialogo.Close();
+				});
+				Assert.Empty(ocorrencias);
+				Assert.Equal(new[] { "Importação concluída com sucesso." }, mensagens);
+			});
+			foreach (string empresa in new[] { "0001", "0002" })
+			{
+				AbreEmpresaResult aberta = RadarInstance.AbreEmpresa(empresa);
+				Horario horario = new HorarioBiz(aberta).Busca().Single(h => h.Codigo == 50);
+				Assert.Equal("07:00", horario.TotalHoras.ToString());
+				Assert.Equal(horario.Id, new EscalaBiz(aberta).Busca().Single(e => e.CodEscala == 60).GetHorariosEscala()[1].IdHorario);
+				Terceiro[] terceiros = new TerceiroBiz(aberta).Busca(null).Where(t => t.Codigo >= 40).ToArray();
+				Assert.Equal(new uint[] { empresa == "0001" ? 40u : 41u, 42, 43 }, terceiros.Select(t => t.Codigo));
+				Assert.Equal(TipoTerceiro.Alimentacao, terceiros[0].Caracteristica);
+				Assert.Equal(empresa == "0001" ? 701 : 711, ((ContribuinteIndividual)terceiros[1]).CodigoCategoria);
+				Assert.True(terceiros[2].Transporte);
 			}
 		}
 	}

@@ -1,3 +1,4 @@
+using System;
 using System.IO;
 using System.Linq;
 using System.Windows.Forms;
@@ -13,6 +14,52 @@ namespace Tests.FPCalcProv
 		{
 			return XDocument.Load(Path.Combine(dados, empresa, "provisoes.xml")).Root.Elements("provisao")
 				.Where(p => (uint)p.Attribute("idFuncionario") == idFuncionario).Select(p => (string)p.Attribute("idValorContabil") + "=" + (string)p.Attribute("valor")).ToArray();
+		}
+
+		/// <summary>
+		/// The standard commands: the list of the visible period's calculations, narrowed to a year by
+		/// the tree; Atualizar after a calculation written behind the program's back; Configurar Lista;
+		/// Limpar on a calculation shown (OK then asks for the competência); Sobre; Fechar Empresa; Sair.
+		/// </summary>
+		[Fact]
+		public void ComandosDaJanela()
+		{
+			string dados = Apoio.NovosDados();
+			Apoio.Programa(global::FPCalcProv.EntryPoint.Main, janela =>
+			{
+				Apoio.AbreEmpresa(janela);
+				Assert.Empty(Apoio.Registros<CalculoProvisao>(janela));
+				new XElement("calculosProvisao",
+					new XElement("calculoProvisao", new XAttribute("competencia", "03/2025"), new XAttribute("funcionarios", "1")),
+					new XElement("calculoProvisao", new XAttribute("competencia", "11/2026"), new XAttribute("funcionarios", "1,2")))
+					.Save(Path.Combine(dados, "0001", "calculosProvisao.xml"));
+				Apoio.Campo<MenuItem>(janela, "exibirAtualizarMenuItem").PerformClick();
+				Apoio.Processa();
+				Func<string[]> lista = () => Apoio.Registros<CalculoProvisao>(janela).Select(c => c.Competencia + " " + c.QuantidadeFuncionarios).ToArray();
+				Assert.Equal(new[] { "03/2025 1", "11/2026 2" }, lista());
+				TreeView anos = Apoio.Campo<TreeView>(janela, "competenciaTreeView");
+				anos.SelectedNode = anos.Nodes[0].Nodes.Cast<TreeNode>().Single(n => n.Text == "2026");
+				Assert.Equal(new[] { "11/2026 2" }, lista());
+
+				MenuItem configurar = Apoio.Campo<MenuItem>(janela, "exibirConfigurarListaMenuItem");
+				configurar.PerformSelect();
+				configurar.MenuItems.Cast<MenuItem>().Single(m => m.Text == "Empregados").PerformClick();
+				Assert.False(Apoio.Grade(janela, "calculoGrid").Columns[1].Visible);
+
+				Apoio.Seleciona(janela, "calculoGrid", r => true);
+				TextBox competencia = Apoio.Campo<TextBox>(janela, "competenciaTextBox");
+				Assert.Equal(new object[] { "11/2026", false }, new object[] { competencia.Text, competencia.Enabled });
+				Apoio.Campo<MenuItem>(janela, "editarLimparMenuItem").PerformClick();
+				Assert.Equal("", competencia.Text);
+				Assert.Equal(new[] { "Campo \"Competência\" deve ser informado." }, Apoio.ClicaOk(janela));
+
+				Assert.Equal("Sobre " + WK.Windows.Forms.WinApp.Current.Nome, Apoio.Dialogo(() => Apoio.Campo<MenuItem>(janela, "ajudaSobreMenuItem").PerformClick()).Text);
+				Assert.Empty(Apoio.ComDialogos(() => Apoio.Campo<MenuItem>(janela, "arquivoFecharEmpresaMenuItem").PerformClick()));
+				Assert.False(ELDETEC.Radar.RadarInstance.TemEmpresaAberta);
+				Assert.Empty(Apoio.Registros<CalculoProvisao>(janela));
+				Apoio.Campo<MenuItem>(janela, "arquivoSairMenuItem").PerformClick();
+				Assert.True(janela.IsDisposed || !janela.Visible);
+			});
 		}
 
 		/// <summary>

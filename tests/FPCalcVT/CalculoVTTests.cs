@@ -1,3 +1,5 @@
+using System;
+using System.Collections.Generic;
 using System.IO;
 using System.Linq;
 using System.Windows.Forms;
@@ -6,6 +8,8 @@ using ELDETEC.Radar;
 using ELDETEC.Radar.Folha.Biz;
 using ELDETEC.Radar.Folha.Objetos;
 using ELDETEC.Radar.Windows;
+using WK.Remoting;
+using WK.Windows;
 using WK.Windows.Forms;
 using Xunit;
 
@@ -146,6 +150,45 @@ namespace Tests.FPCalcVT
 				Assert.Equal(new[] { "03/2025 01/03-31/03 1,3" }, Tela.Calculos(janela));
 				CalculoValeTransporteFuncionarioFiltro filtro = new CalculoValeTransporteFuncionarioFiltro();
 				Assert.Equal(new[] { 403.60m, 210m }, new CalculoValeTransporteFuncionarioBiz(RadarInstance.EmpresaAtual).Busca(filtro).Single().Select(c => c.ValorTotal));
+			});
+		}
+
+		/// <summary>
+		/// Abortar in the progress window stops the calculation at the employee after the one it
+		/// reports first: nothing is saved and the abort is listed.
+		/// </summary>
+		[Fact]
+		public void AbortarParaOCalculo()
+		{
+			Apoio.NovosDados();
+			Tela.Programa(janela =>
+			{
+				Tela.Periodo(janela, "03/2025", "01/03/2025", "31/03/2025");
+				((RadarDataForm)janela).Editor.Recupera();
+				string[] problemas = null;
+				List<string> mensagens = new List<string>();
+				using (ProgressBarForm progresso = new ProgressBarForm { FormPodeAbortar = true })
+				{
+					progresso.Abortou += (s, e) => Apoio.Chama(janela, "OnAbortouCalculo", s, e);
+					RemoteEventHandler janelaProgresso = progresso.GetRemoteEventHandler();
+					RemoteEventHandler handler = (s, e) =>
+					{
+						janelaProgresso(s, e);
+						mensagens.Add(e.Mensagem);
+						if (e.Mensagem.StartsWith("Empresa 0001: calculando"))
+							Apoio.Chama(progresso.Controls.OfType<Button>().Single(), "OnClick", System.EventArgs.Empty);
+					};
+					Apoio.ComDialogos(() => Apoio.Chama(janela, "OnGravaVT", new global::FPCalcVT.CalculoVTEmpresaUnicaTag(new uint[0], handler)), f =>
+					{
+						if (f is OcorrenciaForm)
+							problemas = Apoio.Grade(f, "ocorrenciasGrid").Rows.Cast<DataGridViewRow>().Select(r => Convert.ToString(r.Cells[2].Value)).ToArray();
+						f.Close();
+					});
+				}
+				Apoio.Processa();
+				Assert.Equal(new[] { "O cálculo do vale-transporte foi abortado; nada foi gravado." }, problemas);
+				Assert.Empty(Tela.Calculos(janela));
+				Assert.Empty(new CalculoValeTransporteBiz(RadarInstance.EmpresaAtual).Busca(new CalculoValeTransporteFiltro()));
 			});
 		}
 

@@ -103,9 +103,9 @@ namespace Tests.FPResc
 			// 20 days of salary, 54 of notice (48 and the 6 of the leave from 01/07), 6/12 of 13th and 5/12 of vacation up to 13/07.
 			Assert.Equal(new decimal[] { 2333.33m, 6300.00m, 1750.00m, 1458.33m, 486.11m, 321.96m, 0, 830.67m },
 				new[] { rescisao.SaldoSalario, rescisao.AvisoPrevioIndenizado, rescisao.DecimoTerceiroProporcional, rescisao.FeriasProporcionais, rescisao.TercoFerias, rescisao.INSS, rescisao.IRRF, rescisao.ValorFGTSMes });
-			// The fine: 40% of the FGTS of her earlier payslips and of the termination's.
+			// The fine: 40% of the FGTS of her earlier payslips (the simulated calculation 2 deposits nothing) and of the termination's.
 			decimal depositado = FolhaFuncionarioDataService.Instance.Busca(RadarInstance.AbreEmpresa("0001"))
-				.Where(f => f.IdFuncionario == 1 && f.IdCalculo != rescisao.IdCalculo && f.IdCentroCusto == 0).Sum(f => f.GetTotalizador(TipoAcumulador.FGTS1) == null ? 0 : f.GetTotalizador(TipoAcumulador.FGTS1).ValorCalculado);
+				.Where(f => f.IdFuncionario == 1 && f.IdCalculo != rescisao.IdCalculo && f.IdCalculo != 2 && f.IdCentroCusto == 0).Sum(f => f.GetTotalizador(TipoAcumulador.FGTS1) == null ? 0 : f.GetTotalizador(TipoAcumulador.FGTS1).ValorCalculado);
 			Assert.Equal(Math.Round((depositado + 830.67m) * 0.4m, 2), rescisao.ValorMultaFGTS);
 			ELDETEC.Radar.Folha.Objetos.FolhaFuncionario folha = FolhaFuncionarioDataService.Instance.Busca(RadarInstance.AbreEmpresa("0001")).Single(f => f.IdCalculo == rescisao.IdCalculo);
 			Assert.Equal(12327.77m - 321.96m, folha.Liquido);

@@ -151,6 +151,30 @@ namespace Tests.FPSOC
 		}
 
 		/// <summary>
+		/// Limpar empties the chosen event's fields, all read-only, and its statuses; OK then saves
+		/// nothing: an event without its file's Id is refused.
+		/// </summary>
+		[Fact]
+		public void Limpar()
+		{
+			string dados = Apoio.NovosDados();
+			Apoio.Programa(global::FPSOC.EntryPoint.Main, janela =>
+			{
+				Apoio.AbreEmpresa(janela);
+				Apoio.Seleciona(Controle(janela), "eventosGrid", r => ((EventoSOC)r).Codigo == 1);
+				string[] campos = { "codigoTextBox", "wkTextBox1", "reciboTextBox", "filialTextBox", "parametrosSOCTextBox", "dataGeracaoTextBox", "tipoRegistroComboBox", "statusSOCLabel", "statuseSocialLabel" };
+				Func<string> textos = () => string.Join("|", campos.Select(c => Controle(janela).Controls.Find(c, true)[0].Text));
+				Assert.Equal("1|ID1112223330000002025031010000000001|1.2.0000000000000000101|1|1|10/03/2025|S-2220 - Monitoramento da Saúde do Trabalhador|Processado|Processado", textos());
+				Apoio.Campo<MenuItem>(janela, "editarLimparMenuItem").PerformClick();
+				Apoio.Processa();
+				Assert.Equal("||||||||", textos());
+				string gravados = File.ReadAllText(Path.Combine(dados, "0001", "eventosSOC.xml"));
+				Assert.Equal(new[] { "O evento do SOC não tem Id de arquivo." }, Apoio.Clica(Apoio.Campo<Button>(Controle(janela), "okButton")));
+				Assert.Equal(gravados, File.ReadAllText(Path.Combine(dados, "0001", "eventosSOC.xml")));
+			});
+		}
+
+		/// <summary>
 		/// Job 2: the Data tree (year, month, day) and the Matriz tree narrow the list; Status SOC and Status eSocial
 		/// in their colours; a zero viewing start is refused with its message.
 		/// </summary>

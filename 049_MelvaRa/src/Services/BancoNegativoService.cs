@@ -29,7 +29,7 @@ namespace MelvaRa.Services
         private static bool TerminouComSaldoNegativo(MovimentoBancoDeHoras ultimoMovimento)
         {
             // A removal-type closing balance means the bank ended negative.
-            return ultimoMovimento.Tipo == TipoMovimentoBH.SaldoFinal && ultimoMovimento.TipoOperacaoSaldo == TipoOperacao.Remocao;
+            return ultimoMovimento.Tipo == TipoMovimentoBH.SaldoFinal && ultimoMovimento.TipoOperacaoSaldo == TipoOperacao.Subtracao;
         }
     }
 }

@@ -5,6 +5,7 @@ using ELDETEC.Radar.Objetos;
 using WK.Windows.Forms;
 using ELDETEC.Radar;
 using ELDETEC.Radar.Folha.Biz;
+using TipoProcessoLog = ELDETEC.Radar.Integracao.Radar.RadarLog.TipoProcessoLog;
 
 namespace FPFerias.Controls {
 

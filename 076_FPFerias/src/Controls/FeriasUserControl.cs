@@ -9,8 +9,6 @@ using ELDETEC.Radar.Biz;
 using ELDETEC.Radar.Folha.Objetos;
 using WK.Windows.Filtro.Objetos;
 using ELDETEC.Radar.Objetos;
-using ELDETEC.Radar.Exceptions;
-using WK.Core.Tx;
 
 namespace FPFerias.Controls
 {

@@ -4,7 +4,7 @@ using ELDETEC;
 using ELDETEC.Radar;
 using ELDETEC.Radar.Exceptions;
 using ELDETEC.Radar.Interop;
-using ELDETEC.Radar.RadarInterop;
+using static ELDETEC.Radar.RadarInterop;
 using ELDETEC.Radar.Objetos;
 using ELDETEC.Radar.Relatorio.Leiaute;
 using ELDETEC.Radar.Folha.Relatorio.Leiaute;

@@ -8,7 +8,7 @@ namespace Folha.Relatorio
     using ELDETEC.Radar.Folha.Objetos;
     using ELDETEC.Radar.Folha.Relatorio.Leiaute;
     using ELDETEC.Radar.Relatorio.Leiaute;
-    using ELDETEC.Radar.RadarInterop;
+    using static ELDETEC.Radar.RadarInterop;
     using ELDETEC.Radar.Windows;
     using ELDETEC.Windows.Forms;
 

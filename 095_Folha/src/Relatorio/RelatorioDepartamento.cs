@@ -3,7 +3,7 @@ using ELDETEC;
 using ELDETEC.Radar;
 using ELDETEC.Radar.Folha.Relatorio.Leiaute;
 using ELDETEC.Radar.Relatorio.Leiaute;
-using ELDETEC.Radar.RadarInterop;
+using static ELDETEC.Radar.RadarInterop;
 using ELDETEC.Radar.Windows;
 
 namespace Folha.Relatorio

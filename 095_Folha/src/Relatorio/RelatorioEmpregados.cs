@@ -6,7 +6,7 @@ using WK.Windows;
 using ELDETEC.Radar;
 using ELDETEC.Radar.Windows;
 using Folha.Relatorio.WinForms;
-using ELDETEC.Radar.RadarInterop;
+using static ELDETEC.Radar.RadarInterop;
 using ELDETEC.Radar.Relatorio.Leiaute;
 using ELDETEC.Radar.Folha.Biz;
 using ELDETEC.Radar.Folha.Objetos;

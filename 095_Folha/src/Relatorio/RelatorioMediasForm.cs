@@ -4,7 +4,7 @@ using ELDETEC.Radar.Objetos.Filtro;
 using ELDETEC.Radar.Windows;
 using Folha.Relatorio.WinForms;
 using ELDETEC.Radar.Folha.Biz.Relatorio;
-using ELDETEC.Radar.RadarInterop;
+using static ELDETEC.Radar.RadarInterop;
 using System.Windows.Forms;
 using ELDETEC.Radar.Folha.Windows;
 

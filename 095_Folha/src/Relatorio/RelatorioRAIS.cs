@@ -7,7 +7,7 @@ using ELDETEC.Radar.Gerencial.Leiaute;
 using WK.Windows;
 using ELDETEC.Radar;
 using ELDETEC.Radar.Windows;
-using ELDETEC.Radar.RadarInterop;
+using static ELDETEC.Radar.RadarInterop;
 using ELDETEC.Radar.Relatorio.Leiaute;
 using ELDETEC.Radar.Relatorio;
 using ELDETEC.Radar.Folha.Relatorio.Leiaute;

@@ -4,7 +4,7 @@ using System.Windows.Forms;
 using ELDETEC;
 using ELDETEC.Windows;
 using ELDETEC.Radar;
-using ELDETEC.Radar.RadarInterop;
+using static ELDETEC.Radar.RadarInterop;
 using ELDETEC.Radar.Windows;
 using ELDETEC.Radar.Folha.Relatorio.Leiaute;
 using RadarInstance = ELDETEC.Radar.RadarInstance;

@@ -2,7 +2,7 @@ using System;
 using ELDETEC;
 using ELDETEC.Windows;
 using ELDETEC.Radar;
-using ELDETEC.Radar.RadarInterop;
+using static ELDETEC.Radar.RadarInterop;
 using ELDETEC.Radar.Relatorio;
 using ELDETEC.Radar.Relatorio.Leiaute;
 using ELDETEC.Radar.Windows;

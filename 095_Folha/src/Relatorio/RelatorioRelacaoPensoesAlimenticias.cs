@@ -9,7 +9,7 @@ namespace Folha.Relatorio
     using ELDETEC.Radar.Folha.Windows;
     using ELDETEC.Radar.Folha.Windows.WinForms;
     using ELDETEC.Radar.Relatorio.Leiaute;
-    using ELDETEC.Radar.RadarInterop;
+    using static ELDETEC.Radar.RadarInterop;
     using ELDETEC.Radar.Windows;
     using ELDETEC.Windows.Forms;
 

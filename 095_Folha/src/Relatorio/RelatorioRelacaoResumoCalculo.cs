@@ -6,7 +6,7 @@ using ELDETEC.Radar.Folha.Relatorio.Leiaute;
 using ELDETEC.Radar.Folha.Windows;
 using ELDETEC.Radar.Folha.Objetos;
 using ELDETEC.Radar.Relatorio.Leiaute;
-using ELDETEC.Radar.RadarInterop;
+using static ELDETEC.Radar.RadarInterop;
 using Folha.Relatorio.WinForms;
 
 namespace Folha.Relatorio

@@ -5,7 +5,7 @@ using ELDETEC.Radar;
 using ELDETEC.Radar.Gerencial.Leiaute;
 using ELDETEC.Radar.Windows;
 using WK.Windows;
-using ELDETEC.Radar.RadarInterop;
+using static ELDETEC.Radar.RadarInterop;
 using ELDETEC.Radar.Relatorio.Leiaute;
 using System.Windows.Forms;
 using WK.Windows.Forms;

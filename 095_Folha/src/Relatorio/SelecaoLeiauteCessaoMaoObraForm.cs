@@ -3,7 +3,7 @@ using ELDETEC;
 using ELDETEC.Collections;
 using ELDETEC.Radar;
 using ELDETEC.Radar.Biz;
-using ELDETEC.Radar.RadarInterop;
+using static ELDETEC.Radar.RadarInterop;
 using ELDETEC.Radar.Windows;
 using ELDETEC.Windows;
 using ELDETEC.Windows.Forms;

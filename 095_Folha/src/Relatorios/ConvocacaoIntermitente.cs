@@ -3,7 +3,7 @@ using System.Windows.Forms;
 using WK;
 using ELDETEC.Radar;
 using ELDETEC.Radar.Windows;
-using ELDETEC.Radar.RadarInterop;
+using static ELDETEC.Radar.RadarInterop;
 using ELDETEC.Radar.Folha.Windows;
 using ELDETEC.Radar.Folha.Biz.Relatorio;
 using ELDETEC.Radar.Windows.Relatorio;

@@ -5,7 +5,6 @@ using System.Drawing;
 using System.Linq;
 using System.Windows.Forms;
 using WK;
-using WK.Collections.Specialized;
 using ELDETEC.Radar.Folha.Objetos;
 using WK.Windows.Forms;
 

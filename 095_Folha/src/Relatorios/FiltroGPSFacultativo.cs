@@ -3,6 +3,7 @@ namespace Folha.Relatorios
 {
     using System;
     using ELDETEC;
+    using WK;
 
     /// <summary>
     /// Informações em memória sobre o filtro utilizado na emissão da GPS de facultativo.

@@ -3,6 +3,7 @@ namespace Folha.Relatorios
 {
     using System;
     using ELDETEC;
+    using WK;
     using ELDETEC.Radar.Objetos;
 
     /// <summary>

@@ -7,10 +7,9 @@ using ELDETEC.Radar.Windows;
 using ELDETEC.Radar.Relatorio.Leiaute;
 
 
-using ELDETEC.Radar.RadarInterop;
+using static ELDETEC.Radar.RadarInterop;
 using ELDETEC.Radar.Folha.Biz.Relatorio;
 using ELDETEC.Radar.Windows.Relatorio;
-using WK.Utilitarios;
 
 using ELDETEC.Radar.EmissaoDocumentos;
 using ELDETEC.Radar.DaoFactories;

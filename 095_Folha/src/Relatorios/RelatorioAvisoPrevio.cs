@@ -11,7 +11,6 @@ using ELDETEC.Radar.Relatorio.Leiaute;
 using ELDETEC.Radar.Windows;
 using WK.Windows;
 using WK.Windows.Forms;
-using WK.WKPlus;
 
 namespace Folha.Relatorios
 {

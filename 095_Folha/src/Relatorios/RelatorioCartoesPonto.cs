@@ -15,12 +15,10 @@ namespace Folha.Relatorios
     using ELDETEC.Radar.Folha.Relatorio.Leiaute;
     using ELDETEC.Radar.Interop;
     using ELDETEC.Radar.Objetos;
-    using WK.Security;
     using WK.Windows;
     using WK.Windows.Forms;
     using ELDETEC.Radar.Relatorio.Leiaute;
     using WK.Windows.Grid.Data;
-    using WK.Extensoes;
     using ELDETEC.Radar.Windows;
 
     /// <summary>

@@ -5,7 +5,6 @@ using ELDETEC.Radar.Interop;
 using ELDETEC.Radar.Windows;
 using WK.Windows;
 using WK.Windows.Forms;
-using WK.WKPlus;
 using ELDETEC.Radar.Relatorio.Leiaute;
 using ELDETEC.Radar.Objetos;
 using System;

@@ -8,7 +8,7 @@ using ELDETEC.Radar.Relatorio.Leiaute;
 using ELDETEC.Radar.Folha.Objetos;
 using ELDETEC.Radar.Windows.Relatorio;
 
-using ELDETEC.Radar.RadarInterop;
+using static ELDETEC.Radar.RadarInterop;
 using ELDETEC.Radar.Folha.Biz.Relatorio;
 
 #endregion

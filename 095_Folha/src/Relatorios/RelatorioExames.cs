@@ -7,13 +7,12 @@ using ELDETEC.Radar.Windows;
 using ELDETEC.Radar.Relatorio.Leiaute;
 using ELDETEC.Radar.Folha.Objetos;
 
-using ELDETEC.Radar.RadarInterop;
+using static ELDETEC.Radar.RadarInterop;
 using ELDETEC.Radar.Folha.Biz.Relatorio;
 
 using ELDETEC.Radar.EmissaoDocumentos;
 using ELDETEC.Radar.DaoFactories;
 using ELDETEC.Radar.Windows.Relatorio;
-using WK.Utilitarios;
 using ELDETEC.Radar.Relatorio;
 using ELDETEC.Radar.Folha.Relatorio.Leiaute;
 

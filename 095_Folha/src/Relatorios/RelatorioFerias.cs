@@ -9,7 +9,7 @@ using ELDETEC.Radar.Folha.Relatorio.Leiaute;
 using ELDETEC.Radar.Folha.Windows;
 using Folha.Properties;
 using ELDETEC.Radar.Interop;
-using ELDETEC.Radar.RadarInterop;
+using static ELDETEC.Radar.RadarInterop;
 using ELDETEC.Radar.Relatorio.Leiaute;
 using ELDETEC.Radar.Windows;
 using ELDETEC.Radar.Windows.Relatorio;

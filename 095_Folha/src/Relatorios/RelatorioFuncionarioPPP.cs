@@ -1,6 +1,7 @@
 using System;
 using System.Windows.Forms;
 using ELDETEC;
+using WK;
 using ELDETEC.Radar;
 using ELDETEC.Radar.Folha.Objetos;
 using ELDETEC.Radar.Folha.Windows;
@@ -8,7 +9,8 @@ using ELDETEC.Radar.Windows;
 using ELDETEC.Windows;
 using ELDETEC.Radar.Folha.Relatorio.Leiaute;
 using ELDETEC.Windows.Forms;
-using ELDETEC.Radar.RadarInterop;
+using WK.Windows.Forms;
+using static ELDETEC.Radar.RadarInterop;
 using ELDETEC.Radar.Interop;
 
 namespace Folha.Relatorios {

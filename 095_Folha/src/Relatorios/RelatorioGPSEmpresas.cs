@@ -5,7 +5,7 @@ using WK;
 using ELDETEC.Radar;
 using ELDETEC.Radar.Folha.Biz.Relatorio;
 using ELDETEC.Radar.Folha.Objetos;
-using ELDETEC.Radar.RadarInterop;
+using static ELDETEC.Radar.RadarInterop;
 using ELDETEC.Radar.Relatorio.Leiaute;
 using ELDETEC.Radar.Windows;
 using ELDETEC.Radar.Folha.Windows;

@@ -3,7 +3,7 @@ using System.Windows.Forms;
 using ELDETEC;
 using ELDETEC.Radar;
 using ELDETEC.Radar.Mensagens;
-using ELDETEC.Radar.RadarInterop;
+using static ELDETEC.Radar.RadarInterop;
 using ELDETEC.Radar.Windows;
 using ELDETEC.Windows;
 using ELDETEC.Radar.Folha.Relatorio.Leiaute;

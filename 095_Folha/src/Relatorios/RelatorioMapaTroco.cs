@@ -1,15 +1,17 @@
 using System;
 using System.Windows.Forms;
 using ELDETEC;
+using WK;
 using ELDETEC.Radar.Folha.Objetos;
 using ELDETEC.Radar.Folha.Windows;
 using ELDETEC.Radar.Folha.Relatorio.Leiaute;
 using ELDETEC.Radar.Relatorio.Leiaute;
-using ELDETEC.Radar.RadarInterop;
+using static ELDETEC.Radar.RadarInterop;
 using ELDETEC.Radar.Windows;
 using ELDETEC.Radar;
 using ELDETEC.Windows;
 using ELDETEC.Windows.Forms;
+using WK.Windows.Forms;
 
 namespace Folha.Relatorios
 {

@@ -7,6 +7,7 @@ using ELDETEC.Radar.Folha.Relatorio.Leiaute;
 using ELDETEC.Radar.Folha.Windows;
 using ELDETEC.Radar.Windows;
 using ELDETEC.Windows.Forms;
+using WK.Windows.Forms;
 using ELDETEC.Radar.Folha.Objetos;
 using ELDETEC.Radar.Mensagens;
 using ELDETEC.Radar.Relatorio;

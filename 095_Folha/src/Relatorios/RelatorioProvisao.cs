@@ -3,7 +3,7 @@ using WK;
 using ELDETEC.Radar;
 using ELDETEC.Radar.Folha.Objetos;
 using ELDETEC.Radar.Folha.Windows;
-using ELDETEC.Radar.RadarInterop;
+using static ELDETEC.Radar.RadarInterop;
 using ELDETEC.Radar.Windows;
 using ELDETEC.Radar.Relatorio;
 using ELDETEC.Radar.Folha.Relatorio.Leiaute;

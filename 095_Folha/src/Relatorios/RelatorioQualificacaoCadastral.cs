@@ -9,7 +9,9 @@ using System.Windows.Forms;
 using ELDETEC.Radar;
 using ELDETEC.Radar.Folha.Biz;
 using ELDETEC.Windows.Forms;
+using WK.Windows.Forms;
 using ELDETEC;
+using WK;
 using ELDETEC.Radar.Objetos;
 
 using ELDETEC.Radar.Folha.Objetos.Helpers;

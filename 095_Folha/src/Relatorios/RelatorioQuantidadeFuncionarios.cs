@@ -5,7 +5,7 @@ using System.Windows.Forms;
 using ELDETEC.Radar.Folha.Windows;
 using ELDETEC.Radar.Windows;
 
-using ELDETEC.Radar.RadarInterop;
+using static ELDETEC.Radar.RadarInterop;
 using ELDETEC.Radar.Folha.Biz.Relatorio;
 using ELDETEC.Radar.Windows.Relatorio;
 

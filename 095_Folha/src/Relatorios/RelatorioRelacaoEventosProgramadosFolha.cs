@@ -7,7 +7,7 @@ using ELDETEC.Radar.Windows;
 using ELDETEC.WKReports;
 using ELDETEC.Radar.Relatorio.Leiaute;
 using ELDETEC.Radar.RadarInterop.Tabelas;
-using ELDETEC.Radar.RadarInterop;
+using static ELDETEC.Radar.RadarInterop;
 using ELDETEC.Radar.Folha.Windows;
 using ELDETEC.Radar.Folha.Objetos;
 using ELDETEC.Radar.Interop;

@@ -6,7 +6,7 @@ using ELDETEC.Radar.Folha.Objetos;
 using ELDETEC.Radar.Folha.Relatorio.Leiaute;
 using ELDETEC.Radar.Interop;
 using ELDETEC.Radar.Relatorio.Leiaute;
-using ELDETEC.Radar.RadarInterop;
+using static ELDETEC.Radar.RadarInterop;
 using ELDETEC.Radar.Windows;
 using WK.Windows;
 using WK.Windows.Forms;

@@ -4,7 +4,7 @@ using Folha.Relatorios;
 using WK;
 using ELDETEC.Radar.Folha.Relatorio.Leiaute;
 using ELDETEC.Radar.Folha.Relatorio.Leiaute.DocumentoRelacaoGPSPeriodo;
-using ELDETEC.Radar.RadarInterop;
+using static ELDETEC.Radar.RadarInterop;
 using ELDETEC.Radar.Relatorio.Leiaute;
 using ELDETEC.Radar.Windows;
 using WK.Windows;

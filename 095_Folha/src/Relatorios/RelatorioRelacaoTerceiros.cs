@@ -3,7 +3,7 @@ using System.Windows.Forms;
 using ELDETEC;
 using ELDETEC.Radar;
 using ELDETEC.Radar.Folha.Biz.Relatorio;
-using ELDETEC.Radar.RadarInterop;
+using static ELDETEC.Radar.RadarInterop;
 using ELDETEC.Radar.Relatorio;
 using ELDETEC.Radar.Relatorio.Leiaute;
 using ELDETEC.Radar.Windows;

@@ -9,7 +9,7 @@ using ELDETEC.Radar.Folha.Objetos;
 using ELDETEC.Radar.Folha.Biz;
 using ELDETEC.Radar.Folha.Windows;
 using ELDETEC.Radar.Objetos;
-using ELDETEC.Radar.RadarInterop;
+using static ELDETEC.Radar.RadarInterop;
 using ELDETEC.Radar.Folha.Relatorio.Leiaute;
 using ELDETEC.Radar.Folha.Biz.InterfacesPlugIns;
 

@@ -10,7 +10,7 @@ using ELDETEC.Radar.Folha.Biz;
 using ELDETEC.Radar.Folha.Windows;
 using ELDETEC.Radar.Windows.Relatorio;
 using ELDETEC.Radar.Folha.Biz.Relatorio;
-using ELDETEC.Radar.RadarInterop;
+using static ELDETEC.Radar.RadarInterop;
 using ELDETEC.Radar.Folha.Biz.InterfacesPlugIns;
 using WK.Windows.Forms;
 

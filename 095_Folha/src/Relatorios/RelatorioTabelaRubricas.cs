@@ -3,12 +3,13 @@ using System.Windows.Forms;
 using ELDETEC;
 using ELDETEC.Radar;
 using ELDETEC.Radar.Folha.Biz.Relatorio;
-using ELDETEC.Radar.RadarInterop;
+using static ELDETEC.Radar.RadarInterop;
 using ELDETEC.Radar.Windows;
 using ELDETEC.Radar.Windows.Relatorio;
 using ELDETEC.Radar.Windows.Relatorio.Leiaute;
 using ELDETEC.Windows;
 using ELDETEC.Windows.Forms;
+using WK.Windows.Forms;
 
 namespace Folha.Relatorios
 {

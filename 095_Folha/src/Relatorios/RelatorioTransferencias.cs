@@ -1,10 +1,9 @@
 using System;
 using System.Windows.Forms;
 using ELDETEC;
-using ELDETEC.WKReports;
 using ELDETEC.Windows;
 using ELDETEC.Radar;
-using ELDETEC.Radar.RadarInterop;
+using static ELDETEC.Radar.RadarInterop;
 using ELDETEC.Radar.Windows;
 using ELDETEC.Radar.Relatorio.Leiaute;
 using ELDETEC.Radar.Modulos.Escalas;

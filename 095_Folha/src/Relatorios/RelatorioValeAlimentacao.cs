@@ -8,7 +8,7 @@ using ELDETEC.Radar.Folha.Objetos;
 using ELDETEC.Radar.Folha.Biz.Relatorio;
 using ELDETEC.Radar.Folha.Relatorio.Leiaute;
 using ELDETEC.Radar.Relatorio.Leiaute;
-using ELDETEC.Radar.Windows.SelecaoLeiauteForm;
+using static ELDETEC.Radar.Windows.SelecaoLeiauteForm;
 using WK.Windows;
 using ELDETEC.Radar.Interop;
 

@@ -3,7 +3,7 @@ using System.Windows.Forms;
 
 using ELDETEC.Radar.Folha.Biz.Relatorio;
 using ELDETEC.Radar.Folha.Objetos;
-using ELDETEC.Radar.RadarInterop;
+using static ELDETEC.Radar.RadarInterop;
 using ELDETEC.Radar.Windows;
 
 namespace Folha.Relatorios

@@ -26,7 +26,7 @@ namespace Folha.Relatorios
             this.labelResponsavel = new System.Windows.Forms.Label();
             this.labelLocalArquivo = new System.Windows.Forms.Label();
             this.responsavelTextBox = new ELDETEC.Radar.Windows.ResponsavelTextBox();
-            this.localArquivoTextBox = new ELDETEC.Windows.Forms.ArquivoTextBox();
+            this.localArquivoTextBox = new WK.Windows.Forms.ArquivoTextBox();
             this.labelResponsavelSelecionado = new System.Windows.Forms.Label();
             this.label1 = new System.Windows.Forms.Label();
             this.tipoArquivoNISComboBox = new ELDETEC.Radar.Folha.Windows.TipoArquivoNISComboBox();
@@ -129,7 +129,7 @@ namespace Folha.Relatorios
             this.localArquivoTextBox.Name = "localArquivoTextBox";
             this.localArquivoTextBox.Size = new System.Drawing.Size(225, 20);
             this.localArquivoTextBox.TabIndex = 10;
-            this.localArquivoTextBox.Tipo = ELDETEC.Windows.Forms.TipoArquivoTextBox.Diretorio;
+            this.localArquivoTextBox.Tipo = WK.Windows.Forms.TipoArquivoTextBox.Diretorio;
             // 
             // labelResponsavelSelecionado
             // 
@@ -193,7 +193,7 @@ namespace Folha.Relatorios
         private System.Windows.Forms.Label labelResponsavel;
         private System.Windows.Forms.Label labelLocalArquivo;
         private ELDETEC.Radar.Windows.ResponsavelTextBox responsavelTextBox;
-        private ELDETEC.Windows.Forms.ArquivoTextBox localArquivoTextBox;
+        private WK.Windows.Forms.ArquivoTextBox localArquivoTextBox;
         private System.Windows.Forms.Label labelResponsavelSelecionado;
         private System.Windows.Forms.Label label1;
         private ELDETEC.Radar.Folha.Windows.TipoArquivoNISComboBox tipoArquivoNISComboBox;

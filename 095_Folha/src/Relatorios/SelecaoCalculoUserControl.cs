@@ -1,8 +1,10 @@
 using System;
 using ELDETEC;
+using WK;
 using ELDETEC.Radar.Objetos;
 using ELDETEC.Radar;
 using ELDETEC.Windows.Forms;
+using WK.Windows.Forms;
 using ELDETEC.Radar.Windows;
 
 namespace Folha.Relatorios

@@ -1,6 +1,5 @@
 using System.Windows.Forms;
 using WK;
-using WK.Extensoes;
 using ELDETEC.Radar.Folha.Relatorio.Leiaute;
 using ELDETEC.Radar.Relatorio.Modelador;
 using ELDETEC.Radar.Windows.Relatorio;

@@ -6,6 +6,7 @@ using ELDETEC;
 using ELDETEC.Radar;
 using ELDETEC.Radar.Objetos;
 using ELDETEC.Windows.Forms;
+using WK.Windows.Forms;
 using WK.Windows.Forms.Validators;
 using ELDETEC.Radar.Folha.Objetos;
 using ELDETEC.Radar.Folha.Windows;

@@ -3,6 +3,7 @@ using ELDETEC;
 using ELDETEC.Radar.Objetos;
 using ELDETEC.Radar.Windows;
 using ELDETEC.Windows.Forms;
+using WK.Windows.Forms;
 using ELDETEC.Radar.Relatorio.Leiaute;
 
 namespace Folha.Relatorios

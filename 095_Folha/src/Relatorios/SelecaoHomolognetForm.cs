@@ -2,6 +2,7 @@ using System;
 using System.Linq;
 using System.Windows.Forms;
 using ELDETEC;
+using WK;
 using ELDETEC.Radar.Folha.Biz;
 using ELDETEC.Radar.Folha.Objetos;
 using ELDETEC.Radar.Folha.Windows;
@@ -9,6 +10,7 @@ using ELDETEC.Radar.Objetos;
 using ELDETEC.Radar.Windows;
 using ELDETEC.Windows;
 using ELDETEC.Windows.Forms;
+using WK.Windows.Forms;
 
 namespace Folha.Relatorios
 {

@@ -6,10 +6,7 @@ using ELDETEC.Radar.Folha.Relatorio.Leiaute;
 using ELDETEC.Radar.Folha.Objetos.Relatorio.Leiaute.Filtro;
 using ELDETEC.Radar.Objetos;
 using ELDETEC.Radar.Windows;
-using WK.Security;
 using WK.Windows.Forms;
-using WK.Security.Exceptions;
-using WK.Extensoes;
 
 namespace Folha.Relatorios
 {

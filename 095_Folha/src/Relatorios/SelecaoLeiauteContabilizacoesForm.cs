@@ -1,6 +1,7 @@
 using System.Windows.Forms;
 using ELDETEC.Radar.Windows;
 using ELDETEC.Windows.Forms;
+using WK.Windows.Forms;
 using ELDETEC.Radar.Relatorio.Leiaute;
 using ELDETEC.Radar.Objetos;
 using ELDETEC.Radar;

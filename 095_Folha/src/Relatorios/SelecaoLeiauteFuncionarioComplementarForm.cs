@@ -5,6 +5,7 @@ using ELDETEC.Radar.Folha.Relatorio.Leiaute.DocumentoRescisao;
 
 using ELDETEC.Radar.Windows;
 using ELDETEC.Windows.Forms;
+using WK.Windows.Forms;
 
 namespace Folha.Relatorios
 {

@@ -7,6 +7,7 @@ using ELDETEC.Radar.Objetos;
 using ELDETEC.Radar.Folha.Relatorio.Leiaute.DocumentoRelacaoBancaria;
 using ELDETEC.Radar.Windows;
 using ELDETEC.Windows.Forms;
+using WK.Windows.Forms;
 
 namespace Folha.Relatorios {
     public partial class SelecaoLeiauteRelacaoBancariaUserControl : DataUserControl {

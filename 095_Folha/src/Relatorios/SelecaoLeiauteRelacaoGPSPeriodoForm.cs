@@ -6,7 +6,7 @@ using ELDETEC.Radar.Folha.Objetos;
 using ELDETEC.Radar.Folha.Relatorio.Leiaute.DocumentoRelacaoGPSPeriodo;
 using ELDETEC.Radar.Relatorio.Leiaute;
 using ELDETEC.Radar.Relatorio.Leiaute.Proxy;
-using ELDETEC.Radar.RadarInterop;
+using static ELDETEC.Radar.RadarInterop;
 using ELDETEC.Radar.Windows;
 using ELDETEC.Radar.Windows.Relatorio;
 

@@ -13,6 +13,7 @@ using System.Collections;
 using ELDETEC.Radar.Folha.Biz.Relatorio;
 
 using ELDETEC.Windows.Forms;
+using WK.Windows.Forms;
 using ELDETEC.Radar.Windows.Relatorio.Leiaute;
 
 using ELDETEC.Radar.Windows.ExportacaoAutomatica;

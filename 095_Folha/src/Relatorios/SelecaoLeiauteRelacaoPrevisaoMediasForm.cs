@@ -11,6 +11,7 @@ using ELDETEC.Radar.Relatorio.Leiaute;
 using ELDETEC.Radar.Folha.Biz.Relatorio;
 
 using ELDETEC.Windows.Forms;
+using WK.Windows.Forms;
 using ELDETEC.Radar.Windows.Relatorio.Leiaute;
 using ELDETEC.Radar.Folha.Relatorio.Leiaute;
 

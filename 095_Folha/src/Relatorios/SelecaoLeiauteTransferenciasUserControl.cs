@@ -3,6 +3,7 @@ using System.Windows.Forms;
 using ELDETEC.Radar.Folha.Objetos;
 using ELDETEC.Radar.Folha.Relatorio.Leiaute;
 using ELDETEC.Windows.Forms;
+using WK.Windows.Forms;
 
 namespace Folha.Relatorios
 {

@@ -2,10 +2,12 @@ using System;
 using System.ComponentModel;
 using System.Windows.Forms;
 using ELDETEC;
+using WK;
 using ELDETEC.Radar.Folha.Relatorio.Leiaute;
 using ELDETEC.Radar.Objetos;
 using ELDETEC.Radar.Windows;
 using ELDETEC.Windows.Forms;
+using WK.Windows.Forms;
 
 namespace Folha.Relatorios
 {

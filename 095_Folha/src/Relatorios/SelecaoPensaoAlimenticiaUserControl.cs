@@ -6,6 +6,7 @@ using ELDETEC.Radar;
 using ELDETEC.Radar.Folha.Biz.Relatorio;
 using ELDETEC.Radar.Windows;
 using ELDETEC.Windows.Forms;
+using WK.Windows.Forms;
 using ELDETEC.Radar.Folha.Relatorio.Leiaute;
 using ELDETEC.Radar.Windows.Relatorio;
 using Objetos = ELDETEC.Radar.Objetos;

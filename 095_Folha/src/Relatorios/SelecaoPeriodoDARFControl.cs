@@ -6,6 +6,7 @@ using System.Windows.Forms;
 using System.Drawing;
 using ELDETEC;
 using ELDETEC.Windows.Forms;
+using WK.Windows.Forms;
 using ELDETEC.Radar.Objetos;
 using ELDETEC.Radar.Windows;
 using ELDETEC.Radar.Folha.Objetos;

@@ -2,7 +2,9 @@ using System;
 using System.Windows.Forms;
 
 using ELDETEC;
+using WK;
 using ELDETEC.Windows.Forms;
+using WK.Windows.Forms;
 using ELDETEC.Radar;
 using ELDETEC.Radar.Windows;
 using ELDETEC.Radar.Objetos;

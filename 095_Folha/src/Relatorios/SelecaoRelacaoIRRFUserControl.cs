@@ -3,6 +3,7 @@ using System.Drawing;
 using System.Windows.Forms;
 using ELDETEC;
 using ELDETEC.Windows.Forms;
+using WK.Windows.Forms;
 using ELDETEC.Windows;
 using ELDETEC.Radar;
 using ELDETEC.Radar.Windows;

@@ -8,6 +8,7 @@ using ELDETEC.Radar.Folha.Biz.Relatorio.DocumentoRescisaoRSD;
 using ELDETEC.Radar.Folha.Objetos;
 using ELDETEC.Radar.Folha.Relatorio;
 using ELDETEC.Windows.Forms;
+using WK.Windows.Forms;
 
 namespace Folha.Relatorios {
 	/// <summary>

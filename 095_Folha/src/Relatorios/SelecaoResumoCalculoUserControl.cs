@@ -6,13 +6,14 @@ namespace Folha.Relatorios
     using System.Drawing;
     using System.Windows.Forms;
     using ELDETEC;
-    using ELDETEC.Core;
+    using WK;
     using ELDETEC.Radar;
     using ELDETEC.Radar.Folha;
     using ELDETEC.Radar.Folha.Relatorio.Leiaute;
     using ELDETEC.Radar.Objetos;
     using ELDETEC.Radar.Windows;
     using ELDETEC.Windows.Forms;
+    using WK.Windows.Forms;
 
     internal sealed class SelecaoResumoCalculoUserControl : DataUserControl
     {

@@ -1,6 +1,7 @@
 namespace Folha.Relatorios
 {
     using ELDETEC;
+    using WK;
 
     /// <summary>
     /// Tipo de emissão da GPS.

@@ -6,6 +6,7 @@ using System.Xml;
 using WK.Windows.Forms;
 using WK.Helpers;
 using ELDETEC.Radar.Helper;
+using ELDETEC.Helpers;
 
 namespace FPPainel.Controls
 {

@@ -106,5 +106,8 @@ namespace ELDETEC.Radar
 		FPTercCrise = REP + 232, // the third parties' register (FPTerc.exe, in no part) that FPPag's alimony window starts
 		eSocial = REP + 240, // the eSocial programs that FPPainel starts (FPEnvEvts, FPPeriodo)
 		CalculoProvisao = REP + 250, // the module FPCalcProv starts under (provisions of vacation and 13th salary)
+		FERIAS = REP + 260, // the module FPFerias starts under (the employees' vacations)
+		Html = REP + 270, // the module of the web payslips' layouts (Folha's branch properties, LeiauteComboBox)
+		RSF = REP + 271, // the module of the layouts of the receipts the web shows (Folha's branch permissions, LeiauteComboBox)
 	}
 }

@@ -21,14 +21,51 @@ namespace ELDETEC.Radar
 			Normal,
 			Emissao,
 			MesVigencia,
-			Todos
+			Todos,
+			Periodo,
+			DataDoSistema,
+			SemData,
+			Data,
+			AtualObrigatoria,
+			CalendarioWindows,
+			Corrente,
+			PeriodoCompetencia,
+			PeriodoInclusivo,
+			Competencia,
+			DataInicio,
+			Evento,
+			Nenhuma,
+			None,
+			Sistema,
+			Varia
 		}
 
 		/// <summary>Whether a report prints subordinate lines (and how).</summary>
 		public enum TipoUtilizacaoLinhaSub
 		{
 			NaoUtilizar,
-			Informativo
+			Informativo,
+			/// <summary>The subordinate lines as the report's layout sets them.</summary>
+			LayoutRelatorio,
+			AdicionaLinhaRelatorioMoedaSemNumSeq,
+			AtuFmtParamLin,
+			COMUM,
+			ComLinhaQuebraGrupo,
+			DemaisRelatorios,
+			Dinamica,
+			ESCALONADA,
+			Flexivel,
+			LinhaEspecifica,
+			Nao,
+			NaoUsa,
+			Nenhum,
+			Nenhuma,
+			Normal,
+			ParaFolha,
+			SemLinhaGrupo,
+			TabelaEventos,
+			Titulo,
+			TransformaeCalcula
 		}
 
 		/// <summary>What the user chose in a report's configuration (RadarWinApp.ConfiguraRelatorio).</summary>

@@ -141,6 +141,7 @@ namespace ELDETEC.Radar
 		fpPermissaoAcessoES, // (Modulo.FOLHAPAG) the payroll's value composition (FPCompVal)
 		ValeTransporte, // (Modulo.Folha) the transport voucher calculations (FPCalcVT)
 		PagamentoTerceiros, // (Modulo.Terceiros) the payments to third parties (FPPag)
-		HabilitaMigracaoESocial // (Modulo.Folha) the eSocial panel's conversions and XML export (FPPainel)
+		HabilitaMigracaoESocial, // (Modulo.Folha) the eSocial panel's conversions and XML export (FPPainel)
+		Ferias // (Modulo.Folha) the employees' vacations, individual and collective (FPFerias)
 	}
 }

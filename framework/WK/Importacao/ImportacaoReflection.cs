@@ -28,6 +28,12 @@ namespace WK.Importacao
 			get { return camposDisponiveis; }
 		}
 
+		/// <summary>
+		/// The values that every record takes whatever the file says (property path, text), as the
+		/// layout's &lt;fixo&gt; elements give them: the kind of record a function imports.
+		/// </summary>
+		public IDictionary<string, string> ValoresFixos { get; set; }
+
 		/// <summary>The separators of the file.</summary>
 		protected FormatoImportacao FormatoAtual
 		{
@@ -80,6 +86,14 @@ namespace WK.Importacao
 					ImportaGrupo(registro, campo, celula);
 				else
 					SetValorReflection(registro, campo, FormatoArquivoImportacao.ConverteValor(FormatoArquivoImportacao.Desescapa(celula), GetCampoType(registro, campo)));
+			}
+			if (ValoresFixos != null)
+			{
+				foreach (KeyValuePair<string, string> fixo in ValoresFixos)
+				{
+					CampoDisponivelReflection campo = new CampoDisponivelReflection(0, fixo.Key, fixo.Key, null, null, null);
+					SetValorReflection(registro, campo, FormatoArquivoImportacao.ConverteValor(fixo.Value, GetCampoType(registro, campo)));
+				}
 			}
 
 			ISupportImportacao biz = CriaBiz(TipoReflection.BuscaTipo(tipoBiz));

@@ -3,6 +3,7 @@ using ELDETEC;
 using ELDETEC.Radar.Exceptions;
 using ELDETEC.Radar.Objetos;
 using ELDETEC.Windows.Forms;
+using WK.Windows.Forms;
 using WK.Windows.Forms.Validators;
 
 namespace Folha.Relatorio.WinForms

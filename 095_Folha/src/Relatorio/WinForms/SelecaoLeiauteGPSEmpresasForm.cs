@@ -14,7 +14,7 @@ using ELDETEC.Radar.Windows;
 using ELDETEC.Radar.Folha.Biz;
 using ELDETEC.Radar.Folha.Objetos;
 using ELDETEC.Radar.Folha.Relatorio.Leiaute;
-using ELDETEC.Radar.RadarInterop;
+using static ELDETEC.Radar.RadarInterop;
 using ELDETEC.Windows;
 using ELDETEC.Windows.Forms;
 using ELDETEC.Radar.Relatorio.Leiaute;

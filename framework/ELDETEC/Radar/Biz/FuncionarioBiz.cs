@@ -137,11 +137,17 @@ namespace ELDETEC.Radar.Biz
 
 		/// <summary>
 		/// Imports an employee's complements (FPFunc, EmpregadoMovImp): the employee of the code
-		/// gets the salaries (one on a date he has replaces it) and the additionals he has not yet
-		/// (same additional and start); new or changed salaries get their individual adjustment.
+		/// gets the salaries (one on a date he has replaces it), the additionals he has not yet
+		/// (same additional and start) and the dependants he has not yet (same name); new or
+		/// changed salaries get their individual adjustment. A plain employee is a new one (EmpregadoImp).
 		/// </summary>
 		void WK.Importacao.ISupportImportacao.Grava(object registro)
 		{
+			if (!(registro is ELDETEC.Radar.Folha.Objetos.FuncionarioMovimento))
+			{
+				ImportaFuncionario((Funcionario)registro);
+				return;
+			}
 			ELDETEC.Radar.Folha.Objetos.FuncionarioMovimento importado = (ELDETEC.Radar.Folha.Objetos.FuncionarioMovimento)registro;
 			Funcionario funcionario = Existe(importado.Codigo, true);
 			ELDETEC.Radar.Folha.Objetos.FuncionarioMovimento inicial = LeMovimento(funcionario);
@@ -164,9 +170,44 @@ namespace ELDETEC.Radar.Biz
 					adicionais.Add(new AdicionalEmpregado(adicional) { Id = 0, Codigo = WK.ChaveComposta.MinValue });
 			}
 			movimento.SetAdicionais(adicionais.ToArray());
+			List<ELDETEC.Radar.Folha.Objetos.Dependente> dependentes = movimento.GetDependentes().ToList();
+			foreach (ELDETEC.Radar.Folha.Objetos.Dependente dependente in importado.GetDependentes())
+			{
+				if (string.IsNullOrWhiteSpace(dependente.Nome))
+					throw new WK.WKConsistenciaException("Informe o nome do dependente.");
+				if (!dependentes.Any(d => string.Equals(d.Nome.Trim(), dependente.Nome.Trim(), StringComparison.OrdinalIgnoreCase)))
+					dependentes.Add(dependente);
+			}
+			movimento.SetDependentes(dependentes.ToArray());
 			GravaMovimento(ref movimento, funcionario);
 			using (ELDETEC.Radar.Folha.Biz.ReajusteSalarialBiz reajustes = new ELDETEC.Radar.Folha.Biz.ReajusteSalarialBiz(Empresa))
 				reajustes.Grava(ref movimento, inicial.GetSalarios(), movimento.GetSalarios());
+		}
+
+		/// <summary>
+		/// A new employee (FPAutoImp, EmpregadoImp): a code not in use, his name, a branch of the
+		/// company and his admission; his salary becomes his first dated salary, at admission.
+		/// </summary>
+		private void ImportaFuncionario(Funcionario funcionario)
+		{
+			if (funcionario.Codigo == 0)
+				throw new WK.WKConsistenciaException("Informe o código do empregado.");
+			if (Existe(funcionario.Codigo, false) != null)
+				throw new WK.WKConsistenciaException(String.Format("{0} com código {1} já cadastrado.", Funcionario.DescricaoTelaUpper, funcionario.Codigo));
+			if (string.IsNullOrWhiteSpace(funcionario.Nome))
+				throw new WK.WKConsistenciaException("Informe o nome do empregado.");
+			if (new FilialBiz(Empresa).Le(funcionario.IdFilial) == null)
+				throw new WK.WKConsistenciaException(String.Format("A filial {0} não está cadastrada.", funcionario.IdFilial));
+			if (funcionario.DataAdmissao == DateTime.MinValue)
+				throw new WK.WKConsistenciaException("Informe a data de admissão.");
+			funcionario.Id = 0;
+			DataService.Grava(Empresa, funcionario);
+			if (funcionario.Salario > 0)
+			{
+				ELDETEC.Radar.Folha.Objetos.FuncionarioMovimento movimento = LeMovimento(funcionario);
+				movimento.SetSalarios(new[] { new ELDETEC.Radar.Folha.Objetos.Salario { Data = funcionario.DataAdmissao, Valor = funcionario.Salario, TipoSalario = funcionario.TipoSalario } });
+				GravaMovimento(ref movimento, funcionario);
+			}
 		}
 
 		/// <summary>How many employees the company has: the active ones (no dismissal date up to today), or all with incluirDemitidos.</summary>
@@ -185,6 +226,48 @@ namespace ELDETEC.Radar.Biz
 		public FuncionarioSimplificado[] BuscaSimplificado()
 		{
 			return Busca().OrderBy(f => f.Codigo).Select(f => new FuncionarioSimplificado(f)).ToArray();
+		}
+
+		/// <summary>
+		/// The employee works on the date: his schedule gives a working slot that day (without a
+		/// schedule of slots, Monday to Saturday) and it is no holiday of his branch.
+		/// </summary>
+		public bool EhDiaTrabalhado(Funcionario funcionario, DateTime data)
+		{
+			TipoTurma tipoTurma;
+			ushort idEscala = funcionario.GetEscala(data, out tipoTurma);
+			Escala escala = EscalaDataService.Instance.Busca(Empresa).FirstOrDefault(e => e.Id == idEscala);
+			bool trabalha;
+			if (escala == null || escala.GetHorariosEscala().Length == 0)
+				trabalha = data.DayOfWeek != DayOfWeek.Sunday;
+			else
+			{
+				TipoHorarioSistema tipo = escala.GetHorarioEscala(data, tipoTurma).TipoHorarioSistema;
+				trabalha = tipo != TipoHorarioSistema.Folga && tipo != TipoHorarioSistema.FolgaExtra && tipo != TipoHorarioSistema.Descanso;
+			}
+			return trabalha && !new FeriadoBiz(Empresa).EhFeriadoCalendarioNaFilial(funcionario.IdFilial, data);
+		}
+
+		/// <summary>The first day after the date that the employee works (the next day when none within a year).</summary>
+		public DateTime GetNextDiaTrabalhado(uint idFuncionario, DateTime data)
+		{
+			return DiaTrabalhado(idFuncionario, data, 1);
+		}
+
+		/// <summary>The last day before the date that the employee works (the day before when none within a year).</summary>
+		public DateTime GetPrevDiaTrabalhado(uint idFuncionario, DateTime data)
+		{
+			return DiaTrabalhado(idFuncionario, data, -1);
+		}
+
+		private DateTime DiaTrabalhado(uint idFuncionario, DateTime data, int sentido)
+		{
+			Funcionario funcionario = Le(idFuncionario);
+			if (funcionario != null)
+				for (int i = 1; i <= 366; i++)
+					if (EhDiaTrabalhado(funcionario, data.Date.AddDays(i * sentido)))
+						return data.Date.AddDays(i * sentido);
+			return data.Date.AddDays(sentido);
 		}
 
 		/// <summary>Os empregados que o filtro aceita, pelo código.</summary>

@@ -1,5 +1,6 @@
 using System.Linq;
 using WK;
+using WK.Importacao;
 using ELDETEC.Radar.Data;
 using ELDETEC.Radar.Objetos;
 
@@ -9,7 +10,7 @@ namespace ELDETEC.Radar.Biz
 	/// Os horários de trabalho da empresa: a code used once (the next free one when none is
 	/// given) and a description.
 	/// </summary>
-	public class HorarioBiz : BaseBiz
+	public class HorarioBiz : BaseBiz, ISupportImportacao
 	{
 		public HorarioBiz()
 		{
@@ -50,6 +51,28 @@ namespace ELDETEC.Radar.Biz
 				throw new WKConsistenciaException(string.Format("O código {0} já está cadastrado para outro horário.", codigo));
 
 			HorarioDataService.Instance.Grava(Empresa, ref horario);
+		}
+
+		/// <summary>
+		/// An imported timetable (HorarioImp): a shift's tolerance not given is the shift's own time
+		/// (none), and the times are taken as times of day; a code already used is refused.
+		/// </summary>
+		void ISupportImportacao.Grava(object registro)
+		{
+			Horario horario = (Horario)registro;
+			foreach (TurnoHorario turno in horario.Turnos)
+			{
+				if (turno.AntesInicio == Hora.Zero)
+					turno.AntesInicio = turno.HoraInicio;
+				if (turno.AposInicio == Hora.Zero)
+					turno.AposInicio = turno.HoraInicio;
+				if (turno.AntesFim == Hora.Zero)
+					turno.AntesFim = turno.HoraFim;
+				if (turno.AposFim == Hora.Zero)
+					turno.AposFim = turno.HoraFim;
+				turno.AjustaTurnoHorario();
+			}
+			Grava(ref horario);
 		}
 
 		public void Exclui(ushort id)

@@ -1,13 +1,15 @@
 using System.Linq;
 using ELDETEC.Radar.Data;
 using ELDETEC.Radar.Objetos;
+using WK;
+using WK.Importacao;
 
 namespace ELDETEC.Radar.Biz
 {
 	/// <summary>
-	/// Consultas dos terceiros da empresa.
+	/// Consultas dos terceiros da empresa, e a gravação dos importados.
 	/// </summary>
-	public class TerceiroBiz : BaseBiz
+	public class TerceiroBiz : BaseBiz, ISupportImportacao
 	{
 		public TerceiroBiz()
 		{
@@ -57,6 +59,30 @@ namespace ELDETEC.Radar.Biz
 			return new[] { (ushort)contribuinte.Id }.Concat(TerceiroDataService.Instance.Busca(Empresa)
 				.Where(t => t.Id != contribuinte.Id && !string.IsNullOrEmpty(contribuinte.NumeroInscricao) && t.NumeroInscricao == contribuinte.NumeroInscricao)
 				.Select(t => (ushort)t.Id)).ToArray();
+		}
+
+		/// <summary>
+		/// Checks and saves the third party: a name is required; a new one without a code gets the
+		/// next free code; a code already used by another is refused.
+		/// </summary>
+		public void Grava(Terceiro terceiro)
+		{
+			terceiro.Nome = (terceiro.Nome ?? string.Empty).Trim();
+			if (terceiro.Nome.Length == 0)
+				throw new WKConsistenciaException("O nome do terceiro deve ser informado.");
+			Terceiro[] terceiros = TerceiroDataService.Instance.Busca(Empresa);
+			if (terceiro.Codigo == 0)
+				terceiro.Codigo = terceiros.Select(t => t.Codigo).DefaultIfEmpty(0u).Max() + 1;
+			Terceiro mesmoCodigo = terceiros.FirstOrDefault(t => t.Id != terceiro.Id && t.Codigo == terceiro.Codigo);
+			if (mesmoCodigo != null)
+				throw new WKConsistenciaException(string.Format("O código {0} já está cadastrado para o terceiro {1}.", terceiro.Codigo, mesmoCodigo.Nome));
+			TerceiroDataService.Instance.Grava(Empresa, terceiro);
+		}
+
+		/// <summary>An imported third party (TerceiroAlimentacaoImp, ContribuinteIndividualImp, ...).</summary>
+		void ISupportImportacao.Grava(object registro)
+		{
+			Grava((Terceiro)registro);
 		}
 
 		/// <summary>O terceiro com o id, ou null.</summary>

@@ -8,7 +8,7 @@ namespace ELDETEC.Radar.Data
 	/// <summary>
 	/// Terceiros da empresa em terceiros.xml: &lt;terceiro id codigo nome treinamento tipoInscricao
 	/// inscricao transporte motorista caracteristica contribuinteIndividual&gt; (treinamento: Escola ou Instrutor); an operator of health plans has tipoPlanoSaude
-	/// and its pay items in &lt;evento id&gt; children.
+	/// and its pay items in &lt;evento id&gt; children; a work cooperative, valorBrutoConsiderar.
 	/// </summary>
 	public class TerceiroDataService : RadarBaseDataService
 	{
@@ -47,7 +47,8 @@ namespace ELDETEC.Radar.Data
 					return new ContribuinteIndividual();
 				if (caracteristica == TipoTerceiro.ProdutorRural)
 					return new ProdutorRural();
-				if (caracteristica != TipoTerceiro.Outros && Terceiro.TiposTerceirosCooperativasTrabalho.HasFlag(caracteristica))
+				if (caracteristica != TipoTerceiro.Outros && Terceiro.TiposTerceirosCooperativasTrabalho.HasFlag(caracteristica)
+					|| caracteristica == TipoTerceiro.CooperativaTrabalhoMedico || caracteristica == TipoTerceiro.CooperativaTrabalhoOdontologico)
 					return new CooperativaTrabalho();
 				return new Terceiro();
 			}
@@ -94,6 +95,19 @@ namespace ELDETEC.Radar.Data
 					XmlSerializer.UpdateAttribute(node, "categoria", ci.CodigoCategoria);
 				if (ci != null && ci.IdDepartamento != 0)
 					XmlSerializer.UpdateAttribute(node, "departamento", ci.IdDepartamento);
+				if (ci != null && ci.DataCEI != System.DateTime.MinValue)
+					XmlSerializer.UpdateAttribute(node, "dataCEI", ci.DataCEI);
+				CooperativaTrabalho cooperativa = terceiro as CooperativaTrabalho;
+				if (cooperativa != null)
+					XmlSerializer.UpdateAttribute(node, "valorBrutoConsiderar", cooperativa.ValorBrutoConsiderar);
+				PlanoSaude plano = terceiro as PlanoSaude;
+				if (plano != null)
+				{
+					XmlSerializer.UpdateAttribute(node, "tipoPlanoSaude", plano.TipoPlanoSaude);
+					XmlSerializer.RemoveChildElements(node, "evento");
+					foreach (ushort idEvento in plano.IdsEventos)
+						XmlSerializer.UpdateAttribute(XmlSerializer.CreateChildElement(node, "evento"), "id", idEvento);
+				}
 			}
 
 			protected override bool EhInclusao(Terceiro terceiro)
@@ -124,6 +138,12 @@ namespace ELDETEC.Radar.Data
 		public Terceiro[] Busca(AbreEmpresaResult empresa)
 		{
 			return (Terceiro[])cache[ArquivoEmpresa(empresa, "terceiros.xml")].GetAll(typeof(Terceiro));
+		}
+
+		/// <summary>A new third party (Id 0) gets the next free id.</summary>
+		public void Grava(AbreEmpresaResult empresa, Terceiro terceiro)
+		{
+			cache[ArquivoEmpresa(empresa, "terceiros.xml")].Save(terceiro.Id, terceiro);
 		}
 	}
 }

@@ -44,15 +44,21 @@ namespace ELDETEC.Radar.Importacao
 					RadarInstance.Inicializa(empresa);
 
 				LayoutImportacao layout = LayoutImportacao.Le(UtilizarModelosPreDefinidos ? nomeImportacao : leiaute);
-				if (!UtilizarModelosPreDefinidos && layout.TipoObjeto != LayoutImportacao.Le(nomeImportacao).TipoObjeto)
+				LayoutImportacao modelo = UtilizarModelosPreDefinidos ? layout : LayoutImportacao.Le(nomeImportacao);
+				if (layout.TipoObjeto != modelo.TipoObjeto)
 					throw new ImportacaoException(string.Format("O leiaute '{0}' não é da importação '{1}'.", leiaute, nomeImportacao));
 				Type tipo = GetTipoImportacao(layout);
 
 				List<string> erros = new List<string>();
 				using (StreamReader leitor = new StreamReader(arquivo, Encoding.UTF8))
 				{
-					ImportacaoReflection.Importa(leitor,
-						() => (ImportacaoReflection)Activator.CreateInstance(tipo, layout.Campos, layout.TipoObjeto, layout.TipoBiz), erros);
+					// The fixed values (the kind of record) are the function's, whatever layout is used.
+					ImportacaoReflection.Importa(leitor, () =>
+					{
+						ImportacaoReflection importacao = (ImportacaoReflection)Activator.CreateInstance(tipo, layout.Campos, layout.TipoObjeto, layout.TipoBiz);
+						importacao.ValoresFixos = modelo.Fixos;
+						return importacao;
+					}, erros);
 				}
 				ocorrencias.AddRange(erros.Select(erro => new OcorrenciaException(erro, string.Empty)));
 				concluido = true;

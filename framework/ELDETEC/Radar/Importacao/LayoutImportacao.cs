@@ -39,6 +39,12 @@ namespace ELDETEC.Radar.Importacao
 		/// </summary>
 		public string TipoImportacao { get; private set; }
 
+		/// <summary>
+		/// The values every record of the function takes (&lt;fixo propriedade=".." valor=".."/&gt;):
+		/// the kind of third party that TerceiroAlimentacaoImp imports, ...
+		/// </summary>
+		public Dictionary<string, string> Fixos { get; private set; }
+
 		public static string GetArquivo(string funcao)
 		{
 			return Path.Combine(Path.Combine(RadarInstalacao.DiretorioDados, "Importacao"), funcao + ".xml");
@@ -51,7 +57,11 @@ namespace ELDETEC.Radar.Importacao
 				throw new ImportacaoException(string.Format("Layout '{0}' não encontrado em {1}.", funcao, arquivo));
 			XElement raiz = XDocument.Load(arquivo).Root;
 			return new LayoutImportacao(funcao, (string)raiz.Attribute("tipoObjeto"), (string)raiz.Attribute("tipoBiz"),
-				LeCampos(raiz)) { TipoImportacao = (string)raiz.Attribute("importacao") };
+				LeCampos(raiz))
+			{
+				TipoImportacao = (string)raiz.Attribute("importacao"),
+				Fixos = raiz.Elements("fixo").ToDictionary(e => (string)e.Attribute("propriedade"), e => (string)e.Attribute("valor"))
+			};
 		}
 
 		private static CampoDisponivelReflection[] LeCampos(XElement pai)

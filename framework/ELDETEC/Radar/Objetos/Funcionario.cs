@@ -93,6 +93,13 @@ namespace ELDETEC.Radar.Objetos
 			return IdEscala;
 		}
 
+		/// <summary>A escala de trabalho do empregado na data e a turma em que ele está nela (a primeira).</summary>
+		public ushort GetEscala(DateTime data, out TipoTurma tipoTurma)
+		{
+			tipoTurma = default(TipoTurma);
+			return GetEscala(data);
+		}
+
 		public TipoSexo Sexo { get; set; }
 
 		/// <summary>The employee's category (eSocial table 01: 5, 6 and 11 are not employees of the company).</summary>

@@ -71,6 +71,12 @@ namespace ELDETEC.Radar.Objetos
 			get { return TotalHoras.ToString(); }
 		}
 
+		/// <summary>The shifts, in their order (an import's group of shifts adds to it).</summary>
+		public List<TurnoHorario> Turnos
+		{
+			get { return turnos; }
+		}
+
 		public TurnoHorario[] GetTurnosHorario()
 		{
 			return turnos.ToArray();

@@ -57,6 +57,15 @@ namespace ELDETEC.Radar.Objetos
 		/// <summary>A third party's characteristic: a rural producer, a sporting event's promoter, another company (FPPag's payments).</summary>
 		ProdutorRural = 0x20000,
 		EventoDesportivo = 0x40000,
-		OutrasEmpresas = 0x80000
+		OutrasEmpresas = 0x80000,
+		/// <summary>A third party's characteristic: a supplier of meals or food (FPAutoImp's TerceiroAlimentacaoImp).</summary>
+		Alimentacao = 0x100000,
+		/// <summary>A third party's characteristic: a work cooperative of physicians or of dentists (FPAutoImp's TerceiroCooperativaTrabalhoMedicoImp, ...OdontologicaImp).</summary>
+		CooperativaTrabalhoMedico = 0x200000,
+		CooperativaTrabalhoOdontologico = 0x400000,
+		/// <summary>A third party's characteristic: an insurer (FPAutoImp's TerceiroSeguroImp).</summary>
+		Seguro = 0x800000,
+		/// <summary>A third party's characteristic: the school or the agent of a trainee's internship (FPAutoImp's TerceiroInfoEstagioImp).</summary>
+		InformacoesEstagio = 0x1000000
 	}
 }

@@ -25,6 +25,14 @@ namespace ELDETEC.Radar.Windows
 		/// <summary>A branch box whose branch limits the employees listed; null lists all.</summary>
 		public F4TextBox FilialTextBox { get; set; }
 
+		/// <summary>"0" in the box stands for every employee.</summary>
+		public bool ZeroComoTodos { get; set; }
+
+		protected override bool ZeroSignificaTodos
+		{
+			get { return ZeroComoTodos; }
+		}
+
 		/// <summary>Dismissed employees are to be refused (a look only: the list offers them all).</summary>
 		public bool ValidarDemitidos { get; set; }
 

@@ -17,6 +17,7 @@ namespace ELDETEC.Radar.Windows
 		private readonly string titulo;
 		private readonly List<WKGridColumn> colunas;
 		private readonly List<string[]> linhas = new List<string[]>();
+		private readonly string[] cabecalho = new string[0];
 		private int proximaLinha;
 		private int pagina;
 
@@ -34,16 +35,23 @@ namespace ELDETEC.Radar.Windows
 		}
 
 		/// <summary>A report's lines under the titles of its columns.</summary>
-		private ImpressaoLista(string titulo, string[] titulosColunas, IEnumerable<string[]> linhas)
+		private ImpressaoLista(string titulo, string[] cabecalho, string[] titulosColunas, IEnumerable<string[]> linhas)
 		{
 			this.titulo = titulo;
+			this.cabecalho = cabecalho;
 			colunas = titulosColunas.Select(t => new WKGridColumn { Text = t, DefaultWidth = Math.Max(60, t.Length * 8) }).ToList();
 			this.linhas.AddRange(linhas);
 		}
 
 		public static void Visualiza(string titulo, string[] titulosColunas, IEnumerable<string[]> linhas, IWin32Window dono)
 		{
-			Visualiza(new ImpressaoLista(titulo, titulosColunas, linhas), titulo, dono);
+			Visualiza(titulo, new string[0], titulosColunas, linhas, dono);
+		}
+
+		/// <summary>A report's lines under its header lines and the titles of its columns.</summary>
+		public static void Visualiza(string titulo, string[] cabecalho, string[] titulosColunas, IEnumerable<string[]> linhas, IWin32Window dono)
+		{
+			Visualiza(new ImpressaoLista(titulo, cabecalho, titulosColunas, linhas), titulo, dono);
 		}
 
 		public static void Visualiza(WKGrid grid, string titulo, IWin32Window dono)
@@ -78,6 +86,13 @@ namespace ELDETEC.Radar.Windows
 				g.DrawString(titulo, fonteTitulo, Brushes.Black, area.Left, y);
 				g.DrawString("Página " + pagina, fonte, Brushes.Black, area.Right - 80, y);
 				y += fonteTitulo.GetHeight(g) + 8;
+				foreach (string linhaCabecalho in cabecalho)
+				{
+					g.DrawString(linhaCabecalho, fonte, Brushes.Black, area.Left, y);
+					y += fonte.GetHeight(g) + 2;
+				}
+				if (cabecalho.Length > 0)
+					y += 6;
 
 				int total = Math.Max(1, colunas.Sum(c => Math.Max(c.DefaultWidth, 20)));
 				float[] x = new float[colunas.Count];
@@ -98,9 +113,11 @@ namespace ELDETEC.Radar.Windows
 				while (proximaLinha < linhas.Count && y + altura <= area.Bottom)
 				{
 					string[] linha = linhas[proximaLinha++];
-					for (int i = 0; i < linha.Length; i++)
+					for (int i = 0; i < linha.Length && i < x.Length; i++)
 					{
-						float largura = (i + 1 < x.Length ? x[i + 1] : area.Right) - x[i] - 4;
+						// The last text of a line (a report's subordinate line) runs to the right margin.
+						bool ultimo = linha.Skip(i + 1).All(string.IsNullOrEmpty);
+						float largura = (!ultimo && i + 1 < x.Length ? x[i + 1] : area.Right) - x[i] - 4;
 						g.DrawString(linha[i], fonte, Brushes.Black, new RectangleF(x[i], y, largura, altura));
 					}
 					y += altura;

@@ -77,7 +77,7 @@ namespace ELDETEC.Radar.Windows
 		}
 
 		/// <summary>Whether the user may include and change records (else only consults them).</summary>
-		public virtual bool PodeIncluirRegistros()
+		public override bool PodeIncluirRegistros()
 		{
 			return PossuiPermissao();
 		}

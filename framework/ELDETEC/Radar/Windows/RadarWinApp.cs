@@ -209,19 +209,48 @@ namespace ELDETEC.Radar.Windows
 			return resultado;
 		}
 
+		/// <summary>Asks how the report is made, for a report whose subordinate lines the value says.</summary>
+		public static ExibeConfiguradorResult ConfiguraRelatorio(Modulo modulo, string funcao, string titulo, TipoUtilizacaoLinhaSub linhaSub)
+		{
+			return ConfiguraRelatorio(modulo, funcao, titulo, TipoDataRelatorio.Original, linhaSub);
+		}
+
+		/// <summary>
+		/// Makes the document's report of each company and shows each in its own print preview
+		/// (the companies' reports apart); nothing is made when the user cancelled its configuration.
+		/// </summary>
+		public static void ExibeRelatoriosWKRel(AbreEmpresaResult[] empresas, IGeradorWKRel documento, ExibeConfiguradorResult configurador, object ocorrencias = null)
+		{
+			foreach (AbreEmpresaResult empresa in empresas)
+				ExibeRelatoriosWKRel(empresa, documento, configurador, ocorrencias);
+		}
+
 		/// <summary>
 		/// Makes the document's report of the company and shows it in a print preview, from which it
-		/// is printed; nothing is shown when the document had nothing to report.
+		/// is printed; nothing is made when the user cancelled its configuration, nothing is shown
+		/// when the document had nothing to report.
 		/// </summary>
-		public static void ExibeRelatoriosWKRel(AbreEmpresaResult empresa, IGeradorWKRel documento, ExibeConfiguradorResult configurador, object ocorrencias)
+		public static void ExibeRelatoriosWKRel(AbreEmpresaResult empresa, IGeradorWKRel documento, ExibeConfiguradorResult configurador, object ocorrencias = null)
 		{
-			string arquivo = documento.GeraRelatorio(empresa, configurador.nomeRelatorio, null);
+			if (!configurador.GerarRelatorio)
+				return;
+			ExibeRelatoriosWKRel(configurador, documento.GeraRelatorio(empresa, configurador.nomeRelatorio, null));
+		}
+
+		/// <summary>
+		/// Shows a report's file (IGeradorWKRel) in a print preview: the lines that start with "#"
+		/// before the titles of the columns go under the report's name, as its header.
+		/// </summary>
+		public static void ExibeRelatoriosWKRel(ExibeConfiguradorResult configurador, string arquivo)
+		{
 			if (string.IsNullOrEmpty(arquivo))
 				return;
-			string[][] linhas = File.ReadAllLines(arquivo).Select(l => l.Split('\t')).ToArray();
+			string[] texto = File.ReadAllLines(arquivo);
+			string[] cabecalho = texto.TakeWhile(l => l.StartsWith("#")).Select(l => l.Substring(1)).ToArray();
+			string[][] linhas = texto.Skip(cabecalho.Length).Select(l => l.Split('\t')).ToArray();
 			if (linhas.Length == 0)
 				return;
-			ImpressaoLista.Visualiza(configurador.nomeRelatorio, linhas[0], linhas.Skip(1), Current == null ? null : Current.MainForm);
+			ImpressaoLista.Visualiza(configurador.nomeRelatorio, cabecalho, linhas[0], linhas.Skip(1), Current == null ? null : Current.MainForm);
 		}
 	}
 }

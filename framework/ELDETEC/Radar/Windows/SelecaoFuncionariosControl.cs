@@ -9,8 +9,8 @@ using WK.Windows.Forms.Validators;
 namespace ELDETEC.Radar.Windows
 {
 	/// <summary>
-	/// Checked list of the employees of the open company. An employee whose branch no longer
-	/// exists among the company's branches counts as one of an inactive branch: Selecionados
+	/// Checked list of the employees of the open company. An employee whose branch is inactive
+	/// (or no longer exists among the company's branches) is one of an inactive branch: Selecionados
 	/// leaves such employees out, GetSelecionadosConsiderandoFiliaisInativas keeps them, and
 	/// ValidaFuncionariosEmFiliaisInativas fails while any is checked.
 	/// </summary>
@@ -258,7 +258,7 @@ namespace ELDETEC.Radar.Windows
 		{
 			if (!RadarInstance.TemEmpresaAberta || marcados.Length == 0)
 				return new Funcionario[0];
-			HashSet<ushort> filiais = new HashSet<ushort>(new FilialBiz(RadarInstance.EmpresaAtual).Busca().Select(f => f.Id));
+			HashSet<ushort> filiais = new HashSet<ushort>(new FilialBiz(RadarInstance.EmpresaAtual).Busca(true).Select(f => f.Id));
 			return new FuncionarioBiz(RadarInstance.EmpresaAtual).Busca().Where(f => f.IdFilial != 0 && !filiais.Contains(f.IdFilial));
 		}
 

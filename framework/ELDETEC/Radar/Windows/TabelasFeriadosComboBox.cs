@@ -6,7 +6,7 @@ using ELDETEC.Radar.Objetos;
 namespace ELDETEC.Radar.Windows
 {
 	/// <summary>
-	/// Combo das tabelas de feriados da empresa aberta, preenchido quando ela é inicializada. O
+	/// Combo das tabelas de feriados da empresa aberta, preenchido quando ela é inicializada (ou já, quando está aberta). O
 	/// Text é o id da tabela escolhida ("0" para Nenhuma), o valor que o FormDataBinder liga.
 	/// </summary>
 	public class TabelasFeriadosComboBox : ComboBox
@@ -20,6 +20,9 @@ namespace ELDETEC.Radar.Windows
 			DropDownStyle = ComboBoxStyle.DropDownList;
 			RadarInstance.InicializouEmpresa += OnInicializouEmpresa;
 			RadarInstance.FechouEmpresa += OnFechouEmpresa;
+			// Um combo criado com a empresa já aberta (um diálogo) é preenchido já.
+			if (RadarInstance.TemEmpresaAberta)
+				Preenche(TabelaFeriadosDataService.Instance.Busca(RadarInstance.EmpresaAtual));
 		}
 
 		/// <summary>Lista também "(Nenhuma)", de id 0.</summary>

@@ -6,7 +6,7 @@ namespace WK.Windows.Forms
 	/// <summary>
 	/// Text box of a file's path; F4 (or the button at its right) opens the dialog that chooses
 	/// the file, offering those of ExtensaoPadrao ("*.csv") and then all; with Tipo Diretorio, the
-	/// folder.
+	/// folder; with LocalCapicuaSalvar, the name of a file to save (a new one, or one to replace).
 	/// </summary>
 	public class ArquivoTextBox : WKTextBox
 	{
@@ -58,11 +58,11 @@ namespace WK.Windows.Forms
 				}
 				return;
 			}
-			using (OpenFileDialog dialogo = new OpenFileDialog())
+			using (FileDialog dialogo = Tipo == TipoArquivoTextBox.LocalCapicuaSalvar ? (FileDialog)new SaveFileDialog() : new OpenFileDialog())
 			{
 				dialogo.Title = Titulo;
 				dialogo.FileName = Text;
-				dialogo.CheckFileExists = CheckFileExists;
+				dialogo.CheckFileExists = CheckFileExists && Tipo != TipoArquivoTextBox.LocalCapicuaSalvar;
 				dialogo.Filter = (string.IsNullOrEmpty(ExtensaoPadrao) ? string.Empty
 					: string.Format("Arquivos ({0})|{0}|", ExtensaoPadrao)) + "Todos os arquivos (*.*)|*.*";
 				if (dialogo.ShowDialog(FindForm()) == DialogResult.OK)

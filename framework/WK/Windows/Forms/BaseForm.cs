@@ -31,6 +31,12 @@ namespace WK.Windows.Forms
 			};
 		}
 
+		/// <summary>Whether the user may include and change records in the window (RadarDataForm: by his permission).</summary>
+		public virtual bool PodeIncluirRegistros()
+		{
+			return true;
+		}
+
 		/// <summary>The help file of the window's module: F1 opens it.</summary>
 		public ContextHelp ContextHelp { get; } = new ContextHelp();
 

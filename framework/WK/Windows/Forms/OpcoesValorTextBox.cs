@@ -19,6 +19,8 @@ namespace WK.Windows.Forms
 		PermiteZero = 16,
 		/// <summary>No negative values (a look only: the box takes no minus sign).</summary>
 		NaoPermiteNegativo = 32,
+		/// <summary>Negative values are allowed (the box's PermiteValoresNegativos takes the minus sign).</summary>
+		PermiteValoresNegativos = 64,
 		/// <summary>A value or a percentage.</summary>
 		OpcaoPercentual = Decimal | Percentual,
 		/// <summary>A value, not negative.</summary>

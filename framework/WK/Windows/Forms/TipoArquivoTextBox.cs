@@ -1,9 +1,10 @@
 namespace WK.Windows.Forms
 {
-	/// <summary>What an ArquivoTextBox chooses: a file, or a folder.</summary>
+	/// <summary>What an ArquivoTextBox chooses: a file, a folder, or the name of a file to save.</summary>
 	public enum TipoArquivoTextBox
 	{
 		Arquivo = 0,
-		Diretorio = 1
+		Diretorio = 1,
+		LocalCapicuaSalvar = 2
 	}
 }

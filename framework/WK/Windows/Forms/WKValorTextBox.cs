@@ -148,6 +148,9 @@ namespace WK.Windows.Forms
 			}
 		}
 
+		/// <summary>A minus sign may be typed before the value.</summary>
+		public bool PermiteValoresNegativos { get; set; }
+
 		/// <summary>The value typed; text that is no number counts as 0.</summary>
 		public decimal Valor
 		{
@@ -173,6 +176,9 @@ namespace WK.Windows.Forms
 			{
 				TipoValor = tipo;
 				e.Handled = true;
+			}
+			else if (e.KeyChar == '-' && PermiteValoresNegativos && SelectionStart == 0 && !Text.StartsWith("-"))
+			{
 			}
 			else if (!char.IsControl(e.KeyChar) && !char.IsDigit(e.KeyChar) && (e.KeyChar != ',' || somenteInteiros))
 				e.Handled = true;

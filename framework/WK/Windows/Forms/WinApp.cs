@@ -62,7 +62,9 @@ namespace WK.Windows.Forms
 			MainForm = (Form)(args != null && formType.GetConstructor(new[] { typeof(string[]) }) != null
 				? Activator.CreateInstance(formType, new object[] { args }) : Activator.CreateInstance(formType, true));
 			OnMainFormCriado(MainForm);
-			Application.Run(MainForm);
+			// A window that closed while the program started (its company refused) ends the program.
+			if (!MainForm.IsDisposed)
+				Application.Run(MainForm);
 		}
 
 		protected virtual void OnMainFormCriado(Form form)

@@ -22,6 +22,12 @@ namespace ELDETEC.Radar.Folha.Biz
 		{
 		}
 
+		/// <summary>The employee's sheet in the calculation (not that by cost centre), or null.</summary>
+		public FolhaFuncionario Le(uint idFuncionario, uint idCalculo)
+		{
+			return FolhaFuncionarioDataService.Instance.Busca(Empresa).FirstOrDefault(f => f.IdFuncionario == idFuncionario && f.IdCalculo == idCalculo && f.IdCentroCusto == 0);
+		}
+
 		/// <summary>The sheets of the calculation (without those by cost centre).</summary>
 		public FolhaFuncionarioCollection Busca(Calculo calculo)
 		{

@@ -248,6 +248,27 @@ namespace ELDETEC.Radar.Folha.Biz
 		}
 
 		/// <summary>
+		/// The averages of a month for the employee in the calculation (a vacation's, FeriasBiz):
+		/// the items of average rules that apply to its kind of pay sheet, by the same rule as in a
+		/// calculation; those of no value left out.
+		/// </summary>
+		internal EventoCalculado[] CalculaMedias(AbreEmpresaResult empresa, Calculo calculo, Funcionario funcionario)
+		{
+			Contexto contexto = new Contexto(empresa, calculo);
+			List<EventoCalculado> medias = new List<EventoCalculado>();
+			foreach (Evento evento in contexto.Eventos)
+			{
+				RegraDescricao regra = contexto.Regra(evento);
+				if (regra == null || regra.TipoMedia == TipoMedia.NaoAplica)
+					continue;
+				EventoCalculado media = CalculaMedia(contexto, evento, regra.TipoMedia, funcionario, medias);
+				if (media.ValorCalculado != 0)
+					medias.Add(media);
+			}
+			return medias.ToArray();
+		}
+
+		/// <summary>
 		/// The average of the 12 months before the competência of the values that make it up
 		/// (Composição de Valores) for the items that are its bases; by hours it is paid at the
 		/// hour's pay with the base item's percentage.

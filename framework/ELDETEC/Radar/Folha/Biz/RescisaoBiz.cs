@@ -24,7 +24,7 @@ namespace ELDETEC.Radar.Folha.Biz
 	/// month) and dismisses the employee; Exclui undoes both. The reinstatement (ReintegracaoBiz)
 	/// marks and unmarks the termination it undoes (attribute reintegrada).
 	/// </summary>
-	public class RescisaoBiz : BaseBiz, IDisposable
+	public class RescisaoBiz : BaseBiz, IDisposable, WK.Importacao.ISupportImportacao
 	{
 		private const decimal PercentualFGTS = 8m;
 
@@ -102,6 +102,16 @@ namespace ELDETEC.Radar.Folha.Biz
 		/// </summary>
 		public ResultadoCalculo Grava(ref Funcionario funcionario, ref Rescisao rescisao, RemoteEventHandler progresso, bool manterValores)
 		{
+			return Grava(ref funcionario, ref rescisao, progresso, manterValores, false);
+		}
+
+		/// <summary>
+		/// As above; with gravarSimulacao a simulated termination is kept too (the collective
+		/// termination's Simular): its calculation marked simulated, the employee not dismissed and
+		/// no eSocial record.
+		/// </summary>
+		public ResultadoCalculo Grava(ref Funcionario funcionario, ref Rescisao rescisao, RemoteEventHandler progresso, bool manterValores, bool gravarSimulacao)
+		{
 			Valida(funcionario, rescisao);
 			bool simulada = rescisao.TipoRescisao == TipoRescisao.Simulada || rescisao.TipoRescisao == TipoRescisao.SimuladaForaPeriodo;
 			ResultadoCalculo resultado = new ResultadoCalculo { Empresa = Empresa, FolhasFuncionario = new FolhaFuncionarioCollection() };
@@ -120,7 +130,7 @@ namespace ELDETEC.Radar.Folha.Biz
 				calculo.Simulado = simulada;
 
 				FolhaFuncionario folha = Calcula(funcionario, rescisao, calculo, anterior);
-				if (simulada)
+				if (simulada && !gravarSimulacao)
 				{
 					resultado.Ocorrencias.Add(new OcorrenciaException(String.Format("{0} - {1}", funcionario.Codigo, funcionario.Nome),
 						String.Format(CultureInfo.GetCultureInfo("pt-BR"), "Simulação: proventos {0:N2}, descontos {1:N2}, líquido {2:N2}, multa do FGTS {3:N2}",
@@ -141,6 +151,11 @@ namespace ELDETEC.Radar.Folha.Biz
 			}
 
 			GravaRegistro(rescisao);
+			if (simulada)
+			{
+				Informa(progresso, 100, "Simulação gravada.");
+				return resultado;
+			}
 			funcionario.DataDemissao = rescisao.DataDemissao;
 			FuncionarioDataService.Instance.Grava(Empresa, funcionario);
 			new RegistroeSocialBiz(Empresa).GravaPendencia(TipoRegistroeSocial.eSocial_S2299, Rescisao.GetCodigoeSocial(rescisao.Id));
@@ -191,6 +206,21 @@ namespace ELDETEC.Radar.Folha.Biz
 		#region Cálculo
 
 		/// <summary>What the termination may not be saved with (WKConsistenciaException).</summary>
+		/// <summary>
+		/// An imported termination (FPAutoImp, RescisaoImp): the employee's (by id) termination is
+		/// computed and kept as Grava does; a payslip that does not close is refused.
+		/// </summary>
+		void WK.Importacao.ISupportImportacao.Grava(object registro)
+		{
+			Rescisao rescisao = (Rescisao)registro;
+			Funcionario funcionario = new FuncionarioBiz(Empresa).Le(rescisao.IdFuncionario);
+			if (funcionario == null)
+				throw new WKConsistenciaException(String.Format("Empregado {0} não encontrado.", rescisao.IdFuncionario));
+			ResultadoCalculo resultado = Grava(ref funcionario, ref rescisao, null, false);
+			if (resultado.FolhasFuncionario.Count > 0)
+				throw new WKConsistenciaException(String.Format("A rescisão de {0} - {1} tem líquido negativo.", funcionario.Codigo, funcionario.Nome));
+		}
+
 		private void Valida(Funcionario funcionario, Rescisao rescisao)
 		{
 			if (funcionario == null)
@@ -248,10 +278,10 @@ namespace ELDETEC.Radar.Folha.Biz
 			decimal diasSaldo = Math.Min(30, (demissao - de).Days + 1);
 			rescisao.SaldoSalario = Math.Round(salario * diasSaldo / 30m, 2);
 
-			ushort diasAviso = verba != null && verba.AvisoPrevioIndenizado && !justaCausa
+			ushort diasAviso = verba != null && verba.AvisoPrevioIndenizado && !justaCausa && !rescisao.DesconsiderarSaldoAviso
 				? (rescisao.DataAvisoPrevio == DateTime.MinValue ? rescisao.DiasAvisoPrevio : Rescisao.GetQuantidadeDiasApuradosAvisoPrevio(demissao, rescisao.DataAvisoPrevio, rescisao.DiasAvisoPrevio))
 				: (ushort)0;
-			rescisao.AvisoPrevioIndenizado = Math.Round(salario * diasAviso / 30m, 2);
+			rescisao.AvisoPrevioIndenizado = Math.Round(salario * diasAviso / 30m * (rescisao.MediasAcordo50PorCento ? 0.5m : 1m), 2);
 			DateTime projetada = demissao.AddDays(diasAviso);
 
 			DateTime inicioAno = new DateTime(projetada.Year, 1, 1);
@@ -284,8 +314,13 @@ namespace ELDETEC.Radar.Folha.Biz
 
 			decimal percentualMulta = rescisao.TipoRescisao == TipoRescisao.AcordoTrabalho ? 20m
 				: motivo != null && motivo.Codigo == MotivoRescisao.Motivo.DispensaJustaCausa ? 40m : 0m;
+			rescisao.ValorFGTSMesAnterior = rescisao.ConsiderarFGTSMesAnterior ? rescisao.FGTSMesAnterior : 0m;
 			decimal saldoFGTS = SaldoFGTS(funcionario.Id, rescisao.IdCalculo) + rescisao.ValorFGTSMes;
 			rescisao.ValorMultaFGTS = Math.Round(saldoFGTS * percentualMulta / 100, 2);
+			rescisao.FGTSValorGRRF = rescisao.ValorFGTSMes + rescisao.ValorFGTSMesAnterior + rescisao.ValorMultaFGTS;
+			// Art. 14 of Lei 5.889/73: 1/12 of the salary per month of service; Art. 477, § 8, of the CLT: one salary.
+			rescisao.IndenizacaoArt14 = rescisao.ConsiderarIndenizacaoSafrista ? Math.Round(salario * Avos(funcionario.DataAdmissao.Date, demissao) / 12m, 2) : 0m;
+			rescisao.MultaArt477 = rescisao.ConsiderarPagtoArt477 ? salario : 0m;
 
 			// The payslip: each amount on the company's pay item of its rule.
 			Evento[] eventos = EventoDataService.Instance.Busca(Empresa);
@@ -310,7 +345,8 @@ namespace ELDETEC.Radar.Folha.Biz
 			FolhaFuncionario folha = new FolhaFuncionario { IdCalculo = calculo.Id, IdFuncionario = funcionario.Id, Competencia = calculo.Competencia, TipoFolha = TipoFolha.Rescisao, DataPagamento = rescisao.DataPagamento };
 			foreach (EventoCalculado item in itens)
 				folha.AdicionaEventoCalculado(item);
-			rescisao.TotalProventos = rescisao.SaldoSalario + rescisao.AvisoPrevioIndenizado + rescisao.DecimoTerceiroProporcional + rescisao.FeriasProporcionais + rescisao.TercoFerias;
+			rescisao.TotalProventos = rescisao.SaldoSalario + rescisao.AvisoPrevioIndenizado + rescisao.DecimoTerceiroProporcional + rescisao.FeriasProporcionais + rescisao.TercoFerias
+				+ rescisao.IndenizacaoArt14 + rescisao.MultaArt477;
 			rescisao.TotalDescontos = rescisao.INSS + rescisao.IRRF;
 			foreach (EventoCalculado alterado in itens.Where(i => i.Alterado))
 			{
@@ -375,11 +411,51 @@ namespace ELDETEC.Radar.Folha.Biz
 		/// <summary>The FGTS deposited for the employee in his payslips, but those of the calculation given.</summary>
 		private decimal SaldoFGTS(uint idFuncionario, uint idCalculoExcluido)
 		{
+			return DepositosFGTS(idFuncionario, idCalculoExcluido, c => true).Sum(t => t.ValorCalculado);
+		}
+
+		/// <summary>
+		/// The FGTS totals of the employee's payslips of the calculations chosen, but the one given;
+		/// a simulated calculation deposits nothing.
+		/// </summary>
+		private Totalizador[] DepositosFGTS(uint idFuncionario, uint idCalculoExcluido, Func<Calculo, bool> calculo)
+		{
+			Dictionary<uint, Calculo> calculos = CalculoDataService.Instance.Busca(Empresa).ToDictionary(c => c.Id);
 			return FolhaFuncionarioDataService.Instance.Busca(Empresa)
 				.Where(f => f.IdFuncionario == idFuncionario && f.IdCalculo != idCalculoExcluido && f.IdCentroCusto == 0)
+				.Where(f => calculos.ContainsKey(f.IdCalculo) && !calculos[f.IdCalculo].Simulado && calculo(calculos[f.IdCalculo]))
 				.Select(f => f.GetTotalizador(TipoAcumulador.FGTS1))
 				.Where(t => t != null)
-				.Sum(t => t.ValorCalculado);
+				.ToArray();
+		}
+
+		/// <summary>
+		/// The balance for the termination's purposes (Saldo para Fins Rescisórios) from the
+		/// employee's payslips: the FGTS deposit and its base (remuneration) of the month before the
+		/// dismissal, and all that was deposited before the termination (the fine's base).
+		/// </summary>
+		public void CalculaSaldoFinsRescisorios(Rescisao rescisao)
+		{
+			DateTime mesAnterior = new DateTime(rescisao.DataDemissao.Year, rescisao.DataDemissao.Month, 1).AddMonths(-1);
+			Totalizador[] anterior = DepositosFGTS(rescisao.IdFuncionario, rescisao.IdCalculo, c => c.InicioFolha.Year == mesAnterior.Year && c.InicioFolha.Month == mesAnterior.Month);
+			rescisao.FGTSMesAnterior = anterior.Sum(t => t.ValorCalculado);
+			rescisao.FGTSRemuneracao = anterior.Sum(t => t.ValorBase);
+			rescisao.FGTSSaldoRescisao = SaldoFGTS(rescisao.IdFuncionario, rescisao.IdCalculo);
+		}
+
+		/// <summary>
+		/// What the GRRF pays for the saved termination: the FGTS of its payslip, the previous
+		/// month's FGTS it carries and the fine (WKConsistenciaException: not computed yet).
+		/// </summary>
+		public decimal GetValorGRRF(uint idRescisao)
+		{
+			Rescisao rescisao = Le(idRescisao);
+			if (rescisao == null || rescisao.IdCalculo == 0)
+				throw new WKConsistenciaException("A rescisão deve ser calculada antes da GRRF.");
+			decimal fgtsMes = FolhaFuncionarioDataService.Instance.Busca(Empresa)
+				.Where(f => f.IdCalculo == rescisao.IdCalculo && f.IdFuncionario == rescisao.IdFuncionario && f.IdCentroCusto == 0)
+				.Select(f => f.GetTotalizador(TipoAcumulador.FGTS1)).Where(t => t != null).Sum(t => t.ValorCalculado);
+			return fgtsMes + rescisao.ValorFGTSMesAnterior + rescisao.ValorMultaFGTS;
 		}
 
 		private static void Informa(RemoteEventHandler progresso, int posicao, string mensagem)
@@ -423,12 +499,34 @@ namespace ELDETEC.Radar.Folha.Biz
 				new XAttribute("tercoFerias", r.TercoFerias), new XAttribute("inss", r.INSS), new XAttribute("irrf", r.IRRF),
 				new XAttribute("totalProventos", r.TotalProventos), new XAttribute("totalDescontos", r.TotalDescontos),
 				new XAttribute("fgtsMes", r.ValorFGTSMes), new XAttribute("fgtsMesAnterior", r.ValorFGTSMesAnterior), new XAttribute("multaFGTS", r.ValorMultaFGTS),
+				Opcoes(r),
 				new XElement("informacaoAdicional",
 					new XAttribute("chaveIdentificacao", info.ChaveIdentificacao ?? ""), new XAttribute("codigoSeguranca", info.CodigoSeguranca ?? ""),
 					new XAttribute("numeroTRCT", info.NumeroTRCT ?? ""), new XAttribute("registroObito", info.RegistroObito ?? ""),
 					new XAttribute("comprovouTrabalhoDuranteAviso", info.ComprovouTrabalhoDuranteAviso), new XAttribute("tipoInscricao", info.TipoInscricao),
 					new XAttribute("inscricaoSucessora", info.InscricaoSucessora ?? ""), Atributo("dataQuarentena", info.DataQuarentena)));
 			return e;
+		}
+
+		/// <summary>The calculation's options and the balance for the termination's purposes, those set only.</summary>
+		private static XAttribute[] Opcoes(Rescisao r)
+		{
+			return new[] {
+				r.MediasAcordo50PorCento ? new XAttribute("medias50", true) : null,
+				r.CausaRescisaoAprendiz != CausaRescisaoAprendiz.Nenhuma ? new XAttribute("causaAprendiz", r.CausaRescisaoAprendiz) : null,
+				r.ConsiderarIndenizacaoSafrista ? new XAttribute("art14", true) : null,
+				r.ConsiderarPagtoArt477 ? new XAttribute("art477", true) : null,
+				r.ConsiderarFGTSMesAnterior ? new XAttribute("considerarFgtsMesAnterior", true) : null,
+				r.DesconsiderarSaldoAviso ? new XAttribute("desconsiderarSaldoAviso", true) : null,
+				r.ConsiderarDescansoIndenizado ? new XAttribute("descansoIndenizado", true) : null,
+				r.ReposicaoVaga ? new XAttribute("reposicaoVaga", true) : null,
+				r.ValorPensaoAlimenticia != 0 ? new XAttribute("pensaoAlimenticia", r.ValorPensaoAlimenticia) : null,
+				r.FGTSMesAnterior != 0 ? new XAttribute("depositoMesAnterior", r.FGTSMesAnterior) : null,
+				r.FGTSRemuneracao != 0 ? new XAttribute("remuneracaoMesAnterior", r.FGTSRemuneracao) : null,
+				r.FGTSSaldoRescisao != 0 ? new XAttribute("saldoFinsRescisorios", r.FGTSSaldoRescisao) : null,
+				r.FGTSValorGRRF != 0 ? new XAttribute("valorGRRF", r.FGTSValorGRRF) : null,
+				r.IndenizacaoArt14 != 0 ? new XAttribute("indenizacaoArt14", r.IndenizacaoArt14) : null,
+				r.MultaArt477 != 0 ? new XAttribute("multaArt477", r.MultaArt477) : null };
 		}
 
 		private static XAttribute Atributo(string nome, DateTime data)
@@ -469,6 +567,21 @@ namespace ELDETEC.Radar.Folha.Biz
 				ValorFGTSMes = (decimal?)e.Attribute("fgtsMes") ?? 0,
 				ValorFGTSMesAnterior = (decimal?)e.Attribute("fgtsMesAnterior") ?? 0,
 				ValorMultaFGTS = (decimal?)e.Attribute("multaFGTS") ?? 0,
+				MediasAcordo50PorCento = (bool?)e.Attribute("medias50") ?? false,
+				CausaRescisaoAprendiz = e.Attribute("causaAprendiz") == null ? CausaRescisaoAprendiz.Nenhuma : (CausaRescisaoAprendiz)Enum.Parse(typeof(CausaRescisaoAprendiz), (string)e.Attribute("causaAprendiz")),
+				ConsiderarIndenizacaoSafrista = (bool?)e.Attribute("art14") ?? false,
+				ConsiderarPagtoArt477 = (bool?)e.Attribute("art477") ?? false,
+				ConsiderarFGTSMesAnterior = (bool?)e.Attribute("considerarFgtsMesAnterior") ?? false,
+				DesconsiderarSaldoAviso = (bool?)e.Attribute("desconsiderarSaldoAviso") ?? false,
+				ConsiderarDescansoIndenizado = (bool?)e.Attribute("descansoIndenizado") ?? false,
+				ReposicaoVaga = (bool?)e.Attribute("reposicaoVaga") ?? false,
+				ValorPensaoAlimenticia = (decimal?)e.Attribute("pensaoAlimenticia") ?? 0,
+				FGTSMesAnterior = (decimal?)e.Attribute("depositoMesAnterior") ?? 0,
+				FGTSRemuneracao = (decimal?)e.Attribute("remuneracaoMesAnterior") ?? 0,
+				FGTSSaldoRescisao = (decimal?)e.Attribute("saldoFinsRescisorios") ?? 0,
+				FGTSValorGRRF = (decimal?)e.Attribute("valorGRRF") ?? 0,
+				IndenizacaoArt14 = (decimal?)e.Attribute("indenizacaoArt14") ?? 0,
+				MultaArt477 = (decimal?)e.Attribute("multaArt477") ?? 0,
 				InformacaoAdicional = info == null ? new RescisaoInformacaoAdicional() : new RescisaoInformacaoAdicional
 				{
 					ChaveIdentificacao = (string)info.Attribute("chaveIdentificacao") ?? "",

@@ -82,6 +82,12 @@ namespace ELDETEC.Radar.Folha.Objetos
 			atestados = new List<AtestadoFuncionario>(valores);
 		}
 
+		/// <summary>The dependants, as the import layout (DependenteImp) names them.</summary>
+		public List<Dependente> Dependentes
+		{
+			get { return dependentes; }
+		}
+
 		public Dependente[] GetDependentes()
 		{
 			return dependentes.ToArray();

@@ -9,8 +9,13 @@ namespace ELDETEC.Radar.Folha.Objetos
 	/// calculation that holds its payslip and the severance amounts it computed.
 	/// </summary>
 	[Serializable]
-	public class Rescisao : RescisaoBase
+	public class Rescisao : RescisaoBase, ICloneable
 	{
+		public object Clone()
+		{
+			return MemberwiseClone();
+		}
+
 		public uint IdFuncionario { get; set; }
 
 		/// <summary>The date of the dismissal.</summary>
@@ -57,6 +62,51 @@ namespace ELDETEC.Radar.Folha.Objetos
 
 		public RescisaoInformacaoAdicional InformacaoAdicional { get; set; } = new RescisaoInformacaoAdicional();
 
+		#region Opções do cálculo (rescisão coletiva)
+
+		/// <summary>The indemnified notice (salary and averages) is paid at half, as in a termination by agreement.</summary>
+		public bool MediasAcordo50PorCento { get; set; }
+
+		public CausaRescisaoAprendiz CausaRescisaoAprendiz { get; set; }
+
+		/// <summary>Pays the indemnity of Art. 14 of Lei 5.889/73 (1/12 of the salary per month of service).</summary>
+		public bool ConsiderarIndenizacaoSafrista { get; set; }
+
+		/// <summary>Pays the fine of Art. 477, § 8, of the CLT (one salary) for a late payment.</summary>
+		public bool ConsiderarPagtoArt477 { get; set; }
+
+		/// <summary>The previous month's FGTS (FGTSMesAnterior) is still unpaid: it goes with the GRRF.</summary>
+		public bool ConsiderarFGTSMesAnterior { get; set; }
+
+		/// <summary>The notice's balance still due is not paid.</summary>
+		public bool DesconsiderarSaldoAviso { get; set; }
+
+		public bool ConsiderarDescansoIndenizado { get; set; }
+
+		/// <summary>The post is to be filled again (reported with the termination).</summary>
+		public bool ReposicaoVaga { get; set; }
+
+		/// <summary>The alimony taken from the FGTS.</summary>
+		public decimal ValorPensaoAlimenticia { get; set; }
+
+		#endregion
+
+		#region Saldo para fins rescisórios
+
+		/// <summary>The FGTS deposit of the month before the dismissal.</summary>
+		public decimal FGTSMesAnterior { get; set; }
+
+		/// <summary>The FGTS base (remuneration) of the month before the dismissal.</summary>
+		public decimal FGTSRemuneracao { get; set; }
+
+		/// <summary>The FGTS deposited for the employee before the termination (the fine's base).</summary>
+		public decimal FGTSSaldoRescisao { get; set; }
+
+		/// <summary>What the GRRF pays: the FGTS of the month, of the month before and the fine.</summary>
+		public decimal FGTSValorGRRF { get; set; }
+
+		#endregion
+
 		#region Verbas rescisórias
 
 		public decimal SaldoSalario { get; set; }
@@ -72,6 +122,12 @@ namespace ELDETEC.Radar.Folha.Objetos
 		public decimal INSS { get; set; }
 
 		public decimal IRRF { get; set; }
+
+		/// <summary>The indemnity of Art. 14 of Lei 5.889/73.</summary>
+		public decimal IndenizacaoArt14 { get; set; }
+
+		/// <summary>The fine of Art. 477 of the CLT.</summary>
+		public decimal MultaArt477 { get; set; }
 
 		public decimal TotalProventos { get; set; }
 

@@ -33,7 +33,9 @@ namespace ELDETEC.Radar.Integracao.Radar
 			Funcionario,
 			Rescisao,
 			Importacao,
-			CalculoProvisao
+			CalculoProvisao,
+			RegistroFerias, // an employee's vacation (FPFerias)
+			ProcessoFolha_Ferias // a collective vacation (FPFerias)
 		}
 
 		private static readonly object trava = new object();

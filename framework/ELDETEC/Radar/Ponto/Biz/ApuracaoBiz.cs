@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 using System.Linq;
 using ELDETEC.Radar.Biz;
 using ELDETEC.Radar.Data;
@@ -70,16 +71,21 @@ namespace ELDETEC.Radar.Ponto.Biz
 
 		/// <summary>
 		/// The apurações that the filter takes, one list per calculation, with only the employees it
-		/// names (see ApuracaoFiltro).
+		/// names (see ApuracaoFiltro); a calculation the filter names that has no stored apuração
+		/// gives an empty list.
 		/// </summary>
 		public FuncionariosApuradosList[] Busca(ApuracaoFiltro filtro)
 		{
-			return ApuracaoDataService.Busca(Empresa).Where(l => Aceita(l.IdCalculo, filtro)).Select(l =>
+			List<FuncionariosApuradosList> listas = ApuracaoDataService.Busca(Empresa).Where(l => Aceita(l.IdCalculo, filtro)).Select(l =>
 			{
 				FuncionariosApuradosList lista = new FuncionariosApuradosList { IdCalculo = l.IdCalculo };
 				lista.AddRange(l.Where(f => filtro.Funcionarios.Count == 0 || filtro.Funcionarios.Contains(f.IdFuncionario)));
 				return lista;
-			}).ToArray();
+			}).ToList();
+			foreach (uint id in filtro.Calculos.Distinct().Where(c => !listas.Any(l => l.IdCalculo == c)))
+				if (CalculoDataService.Instance.Le(Empresa, id) != null && Aceita(id, filtro))
+					listas.Add(new FuncionariosApuradosList { IdCalculo = id });
+			return listas.ToArray();
 		}
 
 		private bool Aceita(uint idCalculo, ApuracaoFiltro filtro)

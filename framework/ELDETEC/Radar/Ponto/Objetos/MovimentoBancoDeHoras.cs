@@ -1,4 +1,6 @@
 using System;
+using WK;
+using ELDETEC.Radar.Objetos;
 
 namespace ELDETEC.Radar.Ponto.Objetos
 {
@@ -15,5 +17,17 @@ namespace ELDETEC.Radar.Ponto.Objetos
 		public TimeSpan Horas { get; set; }
 
 		public TimeSpan Saldo { get; set; }
+
+		/// <summary>The balance after the movement, without its sign (TipoOperacaoSaldo tells it).</summary>
+		public Hora SaldoCompensacao
+		{
+			get { return new Hora(Saldo.Duration()); }
+		}
+
+		/// <summary>Whether the balance after the movement is hours to the employee (Adicao) or owed by him (Subtracao).</summary>
+		public TipoOperacao TipoOperacaoSaldo
+		{
+			get { return Saldo < TimeSpan.Zero ? TipoOperacao.Subtracao : TipoOperacao.Adicao; }
+		}
 	}
 }

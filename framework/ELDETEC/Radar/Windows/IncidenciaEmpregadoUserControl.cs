@@ -2,10 +2,9 @@ using System.Drawing;
 using System.Linq;
 using System.Windows.Forms;
 using ELDETEC.Radar;
-using ELDETEC.Radar.Windows;
 using WK.Windows.Forms;
 
-namespace DalleLia
+namespace ELDETEC.Radar.Windows
 {
 	/// <summary>The employees of an incidence, chosen by their codes.</summary>
 	public class IncidenciaEmpregadoUserControl : WKUserControl
@@ -49,21 +48,6 @@ namespace DalleLia
 			{
 				uint[] ids = IdsEmpregados;
 				return ids.Length == 1 ? descricaoLabel.Text : string.Format("{0} empregado(s)", ids.Length);
-			}
-		}
-
-		public IncidenciaValidator Validador
-		{
-			get
-			{
-				IncidenciaValidator retorno = new IncidenciaValidator();
-				if (IdsEmpregados.Length == 0)
-				{
-					retorno.Message = "Nenhum empregado selecionado para a incidência.";
-					retorno.Valid = false;
-					retorno.SetControlToFocus(funcionariosTextBox);
-				}
-				return retorno;
 			}
 		}
 	}

@@ -1,11 +1,10 @@
 using System.Drawing;
 using System.Windows.Forms;
 using ELDETEC.Radar;
-using ELDETEC.Radar.Windows;
 using ELDETEC.Radar.Objetos;
 using WK.Windows.Forms;
 
-namespace DalleLia
+namespace ELDETEC.Radar.Windows
 {
 	/// <summary>The sex of an incidence.</summary>
 	public class IncidenciaSexoUserControl : WKUserControl

@@ -1,21 +1,15 @@
 using System.Drawing;
 using System.Windows.Forms;
 using ELDETEC.Radar;
-using ELDETEC.Radar.Windows;
 using WK.Windows.Forms;
 
-namespace DalleLia
+namespace ELDETEC.Radar.Windows
 {
 	/// <summary>The job (DFCargo's records) of an incidence.</summary>
 	public class IncidenciaCargoUserControl : WKUserControl
 	{
 		private readonly CargoTextBox cargoTextBox = new CargoTextBox { Name = "cargoTextBox", Location = new Point(45, 3), Size = new Size(80, 20) };
 		private readonly Label descricaoLabel = new Label { Location = new Point(130, 6), Size = new Size(150, 16) };
-
-		public CargoTextBox CargoTextBox
-		{
-			get { return cargoTextBox; }
-		}
 
 		public IncidenciaCargoUserControl()
 		{
@@ -34,21 +28,6 @@ namespace DalleLia
 		public string CargoDescricao
 		{
 			get { return cargoTextBox.CargoSelecionado == null ? string.Empty : cargoTextBox.CargoSelecionado.Descricao; }
-		}
-
-		public IncidenciaValidator Validador
-		{
-			get
-			{
-				IncidenciaValidator retorno = new IncidenciaValidator();
-				if (cargoTextBox.CargoSelecionado == null)
-				{
-					retorno.Message = "Campo \"Cargo\" deve ser selecionado.";
-					retorno.Valid = false;
-					retorno.SetControlToFocus(cargoTextBox);
-				}
-				return retorno;
-			}
 		}
 	}
 }

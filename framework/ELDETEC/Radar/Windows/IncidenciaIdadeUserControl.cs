@@ -1,11 +1,10 @@
 using System.Drawing;
 using System.Windows.Forms;
 using ELDETEC.Radar;
-using ELDETEC.Radar.Windows;
 using WK;
 using WK.Windows.Forms;
 
-namespace DalleLia
+namespace ELDETEC.Radar.Windows
 {
 	/// <summary>The ages (years) of an incidence; the end, when given, is past the start.</summary>
 	public class IncidenciaIdadeUserControl : WKUserControl

@@ -1,0 +1,154 @@
+using System;
+using System.Drawing;
+using System.Windows.Forms;
+using WK;
+using WK.Windows.Forms;
+using ELDETEC.Radar;
+using ELDETEC.Radar.Objetos;
+using ELDETEC.Radar.Windows;
+using FPFerias.Controls;
+
+namespace FPFerias
+{
+	/// <summary>
+	/// The window of the vacations: Cadastros swaps in the screen of the individual vacations
+	/// (and, once it is built, of the collective ones); the standard commands of a register act on
+	/// the screen shown, its list, filter and editor.
+	/// </summary>
+	public class MainForm : RadarMainForm
+	{
+		private System.ComponentModel.IContainer components;
+		private RadarCommandList radarCommandList;
+		private RadarToolBar radarToolBar;
+		private RadarStatusBar radarStatusBar;
+		private MainMenu mainMenu;
+		private MenuItem arquivoAbrirEmpresaMenuItem, arquivoFecharEmpresaMenuItem, arquivoSairMenuItem;
+		private MenuItem editarIncluirMenuItem, editarExcluirMenuItem, editarLimparMenuItem;
+		private MenuItem cadastrosIndividualMenuItem;
+		private MenuItem exibirAtualizarMenuItem, exibirFiltroMenuItem, exibirConfigurarListaMenuItem;
+		private MenuItem ajudaSobreMenuItem;
+		private ToolBarButton individualToolBarButton;
+		private FeriasUserControl feriasUserControl;
+
+		public MainForm()
+		{
+			InitializeComponent();
+			Troca(new FeriasIndividualUserControl());
+		}
+
+		/// <summary>The screen shown (individual or collective vacations).</summary>
+		internal FeriasUserControl FeriasUserControl
+		{
+			get { return feriasUserControl; }
+		}
+
+		public override bool PossuiPermissao()
+		{
+			return RadarPermissao.PossuiPermissao(RadarInstance.EmpresaAtual, new PermissaoAcesso(Modulo.Folha, TipoPermissaoFolha.Ferias));
+		}
+
+		/// <summary>Shows the screen given in place of the one shown, its editor, list and buttons taken by the window.</summary>
+		internal void Troca(FeriasUserControl controle)
+		{
+			if (feriasUserControl != null)
+			{
+				Controls.Remove(feriasUserControl);
+				feriasUserControl.Dispose();
+			}
+			// The screens sit on the window itself (the collective one takes its window as Parent).
+			feriasUserControl = controle;
+			controle.Dock = DockStyle.Fill;
+			Controls.Add(controle);
+			controle.BringToFront();
+			Editor = controle.Editor;
+			controle.Editor.StatusBar = radarStatusBar;
+			radarCommandList.Grid = controle.Grid;
+			radarCommandList.SetCommand(controle.AcaoLabel, radarCommandList.AlteracaoConsultaCommand);
+			AcceptButton = controle.AcceptButton;
+			CancelButton = controle.CancelButton;
+			DataControlsParent = controle.AcceptButton.Parent;
+			controle.Editor.OnInclusao();
+		}
+
+		public override Form GetFiltroForm()
+		{
+			FeriasIndividualUserControl individual = feriasUserControl as FeriasIndividualUserControl;
+			return RadarInstance.TemEmpresaAberta && individual != null ? individual.FiltroForm : null;
+		}
+
+		private void exibirConfigurarListaMenuItem_Select(object sender, EventArgs e)
+		{
+			exibirConfigurarListaMenuItem.MenuItems.Clear();
+			feriasUserControl.Grid.AdicionaMenuConfiguracao(exibirConfigurarListaMenuItem);
+			radarCommandList.SetCommandsGrid(exibirConfigurarListaMenuItem.MenuItems);
+		}
+
+		protected override void Dispose(bool disposing)
+		{
+			if (disposing && components != null)
+				components.Dispose();
+			base.Dispose(disposing);
+		}
+
+		#region Código gerado pelo Designer
+
+		private void InitializeComponent()
+		{
+			components = new System.ComponentModel.Container();
+			radarCommandList = new RadarCommandList(components);
+			radarToolBar = new RadarToolBar { Name = "radarToolBar", Appearance = ToolBarAppearance.Flat, ShowToolTips = true, RadarCommandList = radarCommandList };
+			radarStatusBar = new RadarStatusBar { Name = "radarStatusBar", ShowPanels = true };
+			radarCommandList.ToolBar = radarToolBar;
+			radarCommandList.StatusBar = radarStatusBar;
+			Command individualCommand = new Command { Description = "Férias de um empregado" };
+			individualCommand.CommandExecute += (s, e) => Troca(new FeriasIndividualUserControl());
+			individualToolBarButton = new ToolBarButton { Text = "Individuais", ToolTipText = "Férias Individuais" };
+			radarToolBar.Buttons.Add(new ToolBarButton { Style = ToolBarButtonStyle.Separator });
+			radarToolBar.Buttons.Add(individualToolBarButton);
+			radarCommandList.SetCommand(individualToolBarButton, individualCommand);
+
+			mainMenu = new MainMenu(components);
+			mainMenu.MenuItems.AddRange(new[] {
+				Submenu("&Arquivo",
+					arquivoAbrirEmpresaMenuItem = Item("&Abrir Empresa...", radarCommandList.AbreEmpresaCommand),
+					arquivoFecharEmpresaMenuItem = Item("&Fechar Empresa", radarCommandList.FechaEmpresaCommand),
+					new MenuItem("-"),
+					arquivoSairMenuItem = Item("Sai&r", radarCommandList.SairCommand)),
+				Submenu("&Editar",
+					editarIncluirMenuItem = Item("&Incluir", radarCommandList.IncluirCommand, Shortcut.CtrlI),
+					editarExcluirMenuItem = Item("&Excluir", radarCommandList.ExcluirCommand, Shortcut.CtrlE),
+					editarLimparMenuItem = Item("&Limpar", radarCommandList.LimparCommand, Shortcut.CtrlL)),
+				Submenu("&Cadastros",
+					cadastrosIndividualMenuItem = Item("Férias &Individuais", individualCommand)),
+				Submenu("E&xibir",
+					exibirAtualizarMenuItem = Item("&Atualizar", radarCommandList.AtualizarCommand, Shortcut.F5),
+					exibirFiltroMenuItem = Item("F&iltro...", radarCommandList.FiltroCommand, Shortcut.F9),
+					exibirConfigurarListaMenuItem = new MenuItem("&Configurar Lista", new[] { new MenuItem("") })),
+				Submenu("Aj&uda",
+					ajudaSobreMenuItem = Item("&Sobre " + WinApp.Current.Nome, radarCommandList.SobreCommand)) });
+			exibirConfigurarListaMenuItem.Select += exibirConfigurarListaMenuItem_Select;
+
+			ClientSize = new Size(800, 640);
+			Controls.Add(radarStatusBar);
+			Controls.Add(radarToolBar);
+			KeyPreview = true;
+			Menu = mainMenu;
+			Name = "MainForm";
+			Text = "Férias";
+		}
+
+		#endregion
+
+		private static MenuItem Submenu(string texto, params MenuItem[] itens)
+		{
+			return new MenuItem(texto, itens);
+		}
+
+		private MenuItem Item(string texto, Command comando, Shortcut atalho = Shortcut.None)
+		{
+			MenuItem item = new MenuItem(texto) { Shortcut = atalho };
+			radarCommandList.SetCommand(item, comando);
+			return item;
+		}
+	}
+}

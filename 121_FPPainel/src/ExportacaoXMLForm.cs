@@ -1,0 +1,151 @@
+using System;
+using System.Collections.Generic;
+using System.Drawing;
+using System.IO;
+using System.Linq;
+using System.Windows.Forms;
+using System.Xml.Linq;
+using WK;
+using ELDETEC.Radar;
+using ELDETEC.Radar.Biz;
+using ELDETEC.Radar.Objetos;
+using ELDETEC.Radar.eSocial;
+using ELDETEC.Radar.eSocial.Biz;
+using ELDETEC.Radar.eSocial.Registros;
+using FPPainel.Controls;
+using WK.Windows.Forms;
+
+namespace FPPainel
+{
+	/// <summary>
+	/// Writes the eSocial XML of the last event of each record checked (the open company's) to a
+	/// folder, one file a event named by its Id; an event not generated yet gets its Id and becomes
+	/// Gerado. The last event written shows as a tree, the help of the field chosen beside it.
+	/// </summary>
+	public class ExportacaoXMLForm : Form
+	{
+		// The events' root elements, by layout (others: "evt" and the layout's number).
+		private static readonly Dictionary<TipoRegistroeSocial, string> Elementos = new Dictionary<TipoRegistroeSocial, string>
+		{
+			{ TipoRegistroeSocial.InformacoesEmpregador, "evtInfoEmpregador" }, { TipoRegistroeSocial.TabelaTerceiros, "evtTabEstab" },
+			{ TipoRegistroeSocial.Rubricas, "evtTabRubrica" }, { TipoRegistroeSocial.LotacoesTributarias, "evtTabLotacao" },
+			{ TipoRegistroeSocial.S1030, "evtTabCargo" }, { TipoRegistroeSocial.TabelaHorarios, "evtTabHorTur" },
+			{ TipoRegistroeSocial.FechamentoEventosPeriodicos, "evtFechaEvPer" }, { TipoRegistroeSocial.AdmissaoPreliminar, "evtAdmPrelim" },
+			{ TipoRegistroeSocial.eSocial_S2200, "evtAdmissao" }, { TipoRegistroeSocial.eSocial_S2206, "evtAltContratual" },
+			{ TipoRegistroeSocial.eSocial_S2210, "evtCAT" }, { TipoRegistroeSocial.eSocial_S2220, "evtMonit" },
+			{ TipoRegistroeSocial.eSocial_S2240, "evtExpRisco" }, { TipoRegistroeSocial.eSocial_S2299, "evtDeslig" },
+			{ TipoRegistroeSocial.DadosTrabalhadorPorTSVInicio, "evtTSVInicio" }, { TipoRegistroeSocial.S2501_InformacoesContrProcessoTrab, "evtContProc" }
+		};
+
+		private readonly CheckedListBox registrosCheckedListBox = new CheckedListBox { CheckOnClick = true, HorizontalScrollbar = true };
+		private readonly TextBox pastaTextBox = new TextBox();
+		private readonly Label resultadoLabel = new Label { AutoSize = true };
+		private readonly Button exportarButton = new Button { Text = "&Exportar" };
+		private readonly UsuarioPainel usuario;
+		private readonly RegistroeSocialBiz biz = new RegistroeSocialBiz(RadarInstance.EmpresaAtual);
+		private readonly RegistroeSocial[] registros;
+		private readonly WKTreeView xmlTreeView = new WKTreeView();
+		private readonly RichTextBox ajudaRichTextBox = new RichTextBox { ReadOnly = true };
+		private readonly XmleSocialHelper xmlHelper;
+
+		public ExportacaoXMLForm(UsuarioPainel usuario)
+		{
+			this.usuario = usuario;
+			Text = "Exportar XML";
+			FormBorderStyle = FormBorderStyle.FixedDialog;
+			StartPosition = FormStartPosition.CenterParent;
+			MaximizeBox = MinimizeBox = false;
+			ShowInTaskbar = false;
+			ClientSize = new Size(800, 360);
+
+			registros = biz.Busca(RadarInstance.EmpresaAtual, TipoGrupoRegistroeSocial.Todos).Where(r => r.TemEventos()).ToArray();
+			foreach (RegistroeSocial registro in registros)
+				registrosCheckedListBox.Items.Add(string.Format("{0} {1} ({2})", RegistroeSocial.GetCodigoTipoEvento(registro.Tipo), registro.CodigoRegistro, EnumHelper.GetDescricao(registro.Status)));
+			registrosCheckedListBox.SetBounds(10, 10, 480, 230);
+			Label pastaLabel = new Label { Text = "Pasta:", AutoSize = true, Location = new Point(10, 253) };
+			pastaTextBox.SetBounds(60, 250, 345, 20);
+			Button pastaButton = new Button { Text = "..." };
+			pastaButton.SetBounds(410, 249, 30, 22);
+			pastaButton.Click += (s, e) =>
+			{
+				using (FolderBrowserDialog dialogo = new FolderBrowserDialog { SelectedPath = pastaTextBox.Text })
+				{
+					if (dialogo.ShowDialog(this) == DialogResult.OK)
+						pastaTextBox.Text = dialogo.SelectedPath;
+				}
+			};
+			resultadoLabel.Location = new Point(10, 285);
+			exportarButton.SetBounds(634, 328, 75, 23);
+			exportarButton.Click += exportarButton_Click;
+			Button fecharButton = new Button { Text = "Fechar", DialogResult = DialogResult.Cancel };
+			fecharButton.SetBounds(715, 328, 75, 23);
+			xmlTreeView.SetBounds(500, 10, 290, 200);
+			ajudaRichTextBox.SetBounds(500, 215, 290, 105);
+			xmlHelper = new XmleSocialHelper(xmlTreeView, ajudaRichTextBox);
+			Controls.AddRange(new Control[] { xmlTreeView, ajudaRichTextBox, registrosCheckedListBox, pastaLabel, pastaTextBox, pastaButton, resultadoLabel, exportarButton, fecharButton });
+			CancelButton = fecharButton;
+		}
+
+		private void exportarButton_Click(object sender, EventArgs e)
+		{
+			if (string.IsNullOrEmpty(pastaTextBox.Text) || !Directory.Exists(pastaTextBox.Text))
+				resultadoLabel.Text = "Informe uma pasta existente.";
+			else if (registrosCheckedListBox.CheckedIndices.Count == 0)
+				resultadoLabel.Text = "Selecione ao menos um registro.";
+			else
+			{
+				int exportados = 0;
+				string ultimo = null;
+				foreach (int indice in registrosCheckedListBox.CheckedIndices.Cast<int>().ToList())
+				{
+					ultimo = Exporta(registros[indice], pastaTextBox.Text);
+					exportados++;
+				}
+				xmlHelper.Clear();
+				xmlHelper.SetEvento(File.ReadAllText(ultimo));
+				resultadoLabel.Text = string.Format("{0} evento(s) exportado(s).", exportados);
+			}
+		}
+
+		/// <summary>Writes the XML of the record's last event to the folder; returns the file.</summary>
+		private string Exporta(RegistroeSocial registro, string pasta)
+		{
+			AbreEmpresaResult empresa = RadarInstance.EmpresaAtual;
+			Filial[] filiais = new FilialBiz(empresa).Busca();
+			Filial matriz = filiais.FirstOrDefault(f => f.Id == registro.IdFilial && f.Matriz) ?? filiais.FirstOrDefault(f => f.Matriz) ?? filiais.First();
+			string inscricao = (matriz.CPF_CNPJ ?? string.Empty).PadRight(14, '0');
+			EventoeSocial evento = registro.Eventos.OrderBy(ev => ev.IdHistorico).Last();
+			if (string.IsNullOrEmpty(evento.IDEvento))
+			{
+				// ID, the kind of inscription (1: CNPJ), the employer's root filled to 14 digits, the moment and a sequence.
+				DateTime agora = DateTimeHelper.Now;
+				evento.IDEvento = "ID1" + inscricao.Substring(0, 8).PadRight(14, '0') + agora.ToString("yyyyMMddHHmmss") + (registro.Id % 100000).ToString("00000");
+				if (evento.Status == StatusRegistroeSocial.Pendente)
+					evento.Status = StatusRegistroeSocial.Gerado;
+				RegistroeSocial gravado = registro;
+				biz.GravaRegistro(ref gravado, matriz);
+			}
+			string nome;
+			if (!Elementos.TryGetValue(registro.Tipo, out nome))
+				nome = "evt" + RegistroeSocial.GetCodigoTipoEvento(registro.Tipo).Replace("-", string.Empty);
+			XNamespace ns = "http://www.esocial.gov.br/schema/evt/" + nome + "/v_S_01_0" + ((int)evento.VersaoLeiaute - 10) + "_00";
+			XElement xml = new XElement(ns + "eSocial",
+				new XElement(ns + nome, new XAttribute("Id", evento.IDEvento),
+					new XElement(ns + "ideEvento",
+						new XElement(ns + "indRetif", evento.OperacaoeSocial == TipoOperacaoeSocial.Alteracao ? 2 : 1),
+						new XElement(ns + "tpAmb", (int)usuario.Ambiente),
+						new XElement(ns + "procEmi", 1),
+						new XElement(ns + "verProc", "FPPainel")),
+					new XElement(ns + "ideEmpregador",
+						new XElement(ns + "tpInsc", 1),
+						new XElement(ns + "nrInsc", inscricao.Substring(0, 8))),
+					new XElement(ns + "ideRegistro",
+						new XElement(ns + "codigo", registro.CodigoRegistro),
+						new XElement(ns + "operacao", evento.OperacaoeSocial),
+						registro.Periodo != Competencia.MinValue ? new XElement(ns + "perApur", registro.Periodo.DataInicial.ToString("yyyy-MM")) : null)));
+			string arquivo = Path.Combine(pasta, evento.IDEvento + ".xml");
+			xml.Save(arquivo);
+			return arquivo;
+		}
+	}
+}
