@@ -1,6 +1,7 @@
 using System;
 using System.Linq;
 using System.Xml;
+using WK.Helpers;
 using WK.Xml;
 using ELDETEC.Radar.Data;
 using ELDETEC.Radar.Ponto.Objetos;
@@ -75,17 +76,10 @@ namespace ELDETEC.Radar.Ponto.Data
 						XmlNode m = XmlSerializer.CreateChildElement(f, "movimentoBH");
 						XmlSerializer.UpdateAttribute(m, "data", movimento.Data.Date);
 						XmlSerializer.UpdateAttribute(m, "tipo", movimento.Tipo);
-						XmlSerializer.UpdateAttribute(m, "horas", Texto(movimento.Horas));
-						XmlSerializer.UpdateAttribute(m, "saldo", Texto(movimento.Saldo));
+						XmlSerializer.UpdateAttribute(m, "horas", TimeSpanHelper.TimeSpanToString(movimento.Horas));
+						XmlSerializer.UpdateAttribute(m, "saldo", TimeSpanHelper.TimeSpanToString(movimento.Saldo));
 					}
 				}
-			}
-
-			// Hours of the bank as "HH:mm", "-HH:mm" when negative; more than a day stays in hours.
-			private static string Texto(TimeSpan horas)
-			{
-				TimeSpan valor = horas.Duration();
-				return string.Format("{0}{1:00}:{2:00}", horas < TimeSpan.Zero ? "-" : "", (int)valor.TotalHours, valor.Minutes);
 			}
 
 			private static TimeSpan Horas(string texto)

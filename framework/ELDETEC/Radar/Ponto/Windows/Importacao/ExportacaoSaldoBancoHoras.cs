@@ -3,6 +3,7 @@ using System.Linq;
 using ELDETEC.Radar.Biz;
 using ELDETEC.Radar.Ponto.Biz;
 using ELDETEC.Radar.Ponto.Objetos;
+using WK.Helpers;
 using WK.Importacao;
 
 namespace ELDETEC.Radar.Ponto.Windows.Importacao
@@ -46,8 +47,7 @@ namespace ELDETEC.Radar.Ponto.Windows.Importacao
 		{
 			if (campo.Codigo == 3)
 			{
-				TimeSpan saldo = ((SaldoBancoHoras)objeto).Saldo;
-				return string.Format("{0}{1:00}:{2:00}", saldo < TimeSpan.Zero ? "-" : "", (int)saldo.Duration().TotalHours, saldo.Duration().Minutes);
+				return TimeSpanHelper.TimeSpanToString(((SaldoBancoHoras)objeto).Saldo);
 			}
 			if (campo.Codigo != 1)
 				return base.GetValorReflection(objeto, campo);
