@@ -48,8 +48,20 @@ namespace Tests
 		}
 
 		/// <summary>
+		/// A company folder that the test fills itself, in place of the shipped one of that code
+		/// (data/ ships 0002, a second company of the office): empty, its path.
+		/// </summary>
+		public static string NovaEmpresa(string dados, string empresa)
+		{
+			string pasta = Path.Combine(dados, empresa);
+			if (Directory.Exists(pasta))
+				Directory.Delete(pasta, true);
+			return Directory.CreateDirectory(pasta).FullName;
+		}
+
+		/// <summary>
 		/// A fresh copy of data/ whose payroll is not calculated yet: only November's calculation, not
-		/// calculated, and no payslips.
+		/// calculated, and no payslips nor provisions.
 		/// </summary>
 		public static string NovosDadosSemCalculos()
 		{
@@ -63,6 +75,13 @@ namespace Tests
 			novembro.SetAttributeValue("funcionarios", "");
 			calculos.Save(arquivo);
 			File.Delete(Path.Combine(destino, "0001", "folhasFuncionario.xml"));
+			// The provisions and time-keeping results of the calculations taken out go with them.
+			foreach (string provisoes in Directory.GetFiles(Path.Combine(destino, "0001"), "focc*.xml").Concat(new[] { "provisoes.xml", "calculosProvisao.xml" }.Select(n => Path.Combine(destino, "0001", n))))
+				File.Delete(provisoes);
+			string apuracoes = Path.Combine(destino, "0001", "apuracoes.xml");
+			XElement raiz = XElement.Load(apuracoes);
+			raiz.Elements("apuracao").Where(a => (string)a.Attribute("idCalculo") != "1").Remove();
+			raiz.Save(apuracoes);
 			return destino;
 		}
 

@@ -7,6 +7,8 @@ using ELDETEC.Radar.Folha.Biz;
 using static ELDETEC.Radar.Folha.Biz.FetransporBiz;
 using ELDETEC.Radar.Windows;
 using WKConsistenciaException = WK.WKConsistenciaException;
+using WK.Windows.Forms;
+using WK;
 
 namespace Folha
 {

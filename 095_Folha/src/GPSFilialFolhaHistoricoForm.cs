@@ -6,7 +6,7 @@ using System.Data;
 using System.Drawing;
 using System.Linq;
 using System.Windows.Forms;
-using ELDETEC.Radar.Folha.Objetos.FilialFolha;
+using static ELDETEC.Radar.Folha.Objetos.FilialFolha;
 using ELDETEC.Windows.Forms;
 using WK.Windows.Forms;
 
@@ -44,7 +44,7 @@ namespace Folha
         public Object DataSource
         {
             get { return this.historicoGrid.DataSource; }
-            set { this.historicoGrid.DataSource = value; }
+            set { this.historicoGrid.DataSource = (IList)value; }
         }
 
         /// <summary>
@@ -67,7 +67,7 @@ namespace Folha
             this.DialogResult = DialogResult.OK;
         }
 
-        public GPSFilialFolha GPSFilialFolhaHistoricoSelecionado { get; set; }
+        public GPSFilialFolhaHistorico GPSFilialFolhaHistoricoSelecionado { get; set; }
 
         private void historicoGrid_RowSelectionChanged(object sender, RowSelectionChangedEventArgs e)
         {
@@ -79,7 +79,7 @@ namespace Folha
                 int rowIndex = rows[0] - 1;
                 // The DataSource must be an IList whose items are all GPSFilialFolha, or the cast
                 // throws.
-                GPSFilialFolhaHistoricoSelecionado = ((IList)DataSource).Cast<GPSFilialFolha>().ToList()[rowIndex];
+                GPSFilialFolhaHistoricoSelecionado = ((IList)DataSource).Cast<GPSFilialFolhaHistorico>().ToList()[rowIndex];
             }
         }
 

@@ -48,6 +48,7 @@ namespace Folha
 			this.radarCommandList.SetCommand(this.ajudaAjudaRadarMenuItem, this.radarCommandList.AjudaDoRadarCommand);
 			this.radarCommandList.SetCommand(this.ajudaConteudoIndiceMenuItem, this.radarCommandList.ConteudoEIndiceCommand);
 			this.radarCommandList.SetCommand(this.ajudaSobreMenuItem, this.radarCommandList.SobreCommand);
+			this.ajudaAtualizacoesMenuItem.Click += new EventHandler(this.ajudaAtualizacoesMenuItem_Click);
 
 			// The module's buttons show the images of toolBarImageList, in the order of its keys.
 			int primeiraImagem = this.radarToolBar.ImageList.Images.Count;
@@ -145,6 +146,11 @@ namespace Folha
 			MessageBox(string.Format("A tela {0} não está instalada.", tela), MessageBoxIcon.Exclamation);
 		}
 
+		private void ajudaAtualizacoesMenuItem_Click(object sender, EventArgs e)
+		{
+			TelaNaoInstalada("Atualizações");
+		}
+
 		public void ExecutaTelaHolerites(object sender, EventArgs e)
 		{
 			TelaNaoInstalada("CNABForm");
@@ -157,7 +163,7 @@ namespace Folha
 
 		private void relLegalCadastroNISRetornoMenuItem_Click(object sender, EventArgs e)
 		{
-			Dialogo(() => new NISForm());
+			Dialogo(() => new NISForm(RadarInstance.EmpresaAtual));
 		}
 
 		private void relTercRelacoesMenuItem_Click(object sender, EventArgs e)
@@ -439,16 +445,16 @@ namespace Folha
 			Relatorio(() => Folha.Relatorio.RelatorioAfastamento.FazRelatorioAfastamentoInformativo("Relatórios - Afastamentos - Informativos"));
 		}
 		private void relCalcFichaFnEveCalcCommand_CommandExecute(object sender, EventArgs e) {
-			Relatorio(() => Folha.Relatorios.RelatorioRelacaoEventosCalculados.FazRelatorio("Relatórios - Cálculos - Ficha Financeira - Rubrica X Empregados", Folha.Relatorio.TipoRelatorioEventoCalculado.FichaFinanceiraRubrica));
+			Relatorio(() => Folha.Relatorios.RelatorioRelacaoEventosCalculados.FazRelatorio("Relatórios - Cálculos - Ficha Financeira - Rubrica X Empregados", Folha.Relatorio.TipoRelatorioEventoCalculado.FichaFinanceiraPorEventoCalculado));
 		}
 		private void relCalcFichaFncEmpCommand_CommandExecute(object sender, EventArgs e) {
-			Relatorio(() => Folha.Relatorios.RelatorioRelacaoEventosCalculados.FazRelatorio("Relatórios - Cálculos - Ficha Financeira - Empregado X Rubricas", Folha.Relatorio.TipoRelatorioEventoCalculado.FichaFinanceiraEmpregado));
+			Relatorio(() => Folha.Relatorios.RelatorioRelacaoEventosCalculados.FazRelatorio("Relatórios - Cálculos - Ficha Financeira - Empregado X Rubricas", Folha.Relatorio.TipoRelatorioEventoCalculado.FichaFinanceiraPorFuncionario));
 		}
 		private void relatoriosCalcMapasTrocoCommand_CommandExecute(object sender, EventArgs e) {
 			Relatorio(() => Folha.Relatorios.RelatorioMapaTroco.FazRelatorio("Relatórios - Cálculos - Mapa de Troco"));
 		}
 		private void relCalclMediasCommand_CommandExecute(object sender, EventArgs e) {
-			Relatorio(() => Folha.Relatorios.RelatorioMedias.FazRelatorio("Relatórios - Cálculos - Relação de Médias - Médias Calculadas", TipoRelatorioMedia.MediasCalculadas));
+			Relatorio(() => Folha.Relatorios.RelatorioMedias.FazRelatorio("Relatórios - Cálculos - Relação de Médias - Médias Calculadas", TipoRelatorioMedia.Media));
 		}
 		private void relatoriosCalcPrevisaoMediasCommand_CommandExecute(object sender, EventArgs e) {
 			Relatorio(() => Folha.Relatorios.RelatorioMedias.FazRelatorio("Relatórios - Cálculos - Relação de Médias - Previsão de Médias", TipoRelatorioMedia.PrevisaoMedias));
@@ -505,7 +511,7 @@ namespace Folha
 			Relatorio(() => Folha.Relatorios.RelatorioRelacaoPensoesAlimenticias.FazRelatorioRelacaoPensaoAlimenticia("Relatórios - Cálculos - Relação de Pensões Alimentícias"));
 		}
 		private void relatoriosCalcRelacaoEventosCalculadosCommand_CommandExecute(object sender, EventArgs e) {
-			Relatorio(() => Folha.Relatorios.RelatorioRelacaoEventosCalculados.FazRelatorio("Relatórios - Cálculos - Relação de Rubricas Calculadas - Período", Folha.Relatorio.TipoRelatorioEventoCalculado.Relacao));
+			Relatorio(() => Folha.Relatorios.RelatorioRelacaoEventosCalculados.FazRelatorio("Relatórios - Cálculos - Relação de Rubricas Calculadas - Período", Folha.Relatorio.TipoRelatorioEventoCalculado.RelEveCalculado));
 		}
 		private void relatoriosCalcResumoCalculoCommand_CommandExecute(object sender, EventArgs e) {
 			Relatorio(() => Folha.Relatorios.RelatorioResumoCalculo.FazRelatorio("Relatórios - Cálculos - Resumo de Cálculo"));
@@ -748,13 +754,13 @@ namespace Folha
 			Relatorio(() => Folha.Relatorios.RelatorioFuncionario.FazRelatorioRequisicao("Relatórios - Operacionais - Empregados - Requisição"));
 		}
 		private void relatoriosOperEventosCommand_CommandExecute(object sender, EventArgs e) {
-			Relatorio(() => Folha.Relatorio.RelatorioEventos.FazRelatorioEventos(Modulo.Folha, "Relatórios - Operacionais - Rubricas - Tabela Rubricas"));
+			Relatorio(() => Folha.Relatorio.RelatorioEventos.FazRelatorioEventos("Relatórios - Operacionais - Rubricas - Tabela Rubricas"));
 		}
 		private void relatoriosOperEvtosProgramadosCommand_CommandExecute(object sender, EventArgs e) {
 			Relatorio(() => Folha.Relatorios.RelatorioRelacaoEventosProgramadosFolha.FazRelatorio("Relatórios - Operacionais - Rubricas Programadas"));
 		}
 		private void relatoriosOperHorariosCommand_CommandExecute(object sender, EventArgs e) {
-			Relatorio(() => Folha.Relatorio.RelatorioHorario.FazRelatorioHorarios("Relatórios - Operacionais - Horários"));
+			Relatorio(() => Folha.Relatorio.RelatorioHorario.FazRelatorioHorarios());
 		}
 		private void relatoriosOperProvisaoRescisoesCommand_CommandExecute(object sender, EventArgs e) {
 			TelaNaoInstalada("RelatorioProvisaoRescisoes");
@@ -793,10 +799,10 @@ namespace Folha
 			Relatorio(() => Folha.Relatorios.RelatorioLancamentosVT.FazRelatorio("Relatórios - Vales-Transporte - Lançamentos"));
 		}
 		private void relatoriosValeMapaAnaliticosCommand_CommandExecute(object sender, EventArgs e) {
-			Relatorio(() => Folha.Relatorios.RelatorioValeTransporte.FazRelatorio("Relatórios - Vales-Transporte - Mapas de Compra - Analíticos", TipoRelatorioVT.Analitico));
+			Relatorio(() => Folha.Relatorios.RelatorioValeTransporte.FazRelatorio("Relatórios - Vales-Transporte - Mapas de Compra - Analíticos", ELDETEC.Radar.Folha.Relatorio.Leiaute.DocumentoValeTransporte.TipoRelatorioVT.Analitico));
 		}
 		private void relatoriosValeMapaSinteticosCommand_CommandExecute(object sender, EventArgs e) {
-			Relatorio(() => Folha.Relatorios.RelatorioValeTransporte.FazRelatorio("Relatórios - Vales-Transporte - Mapas de Compra - Sintéticos", TipoRelatorioVT.Sintetico));
+			Relatorio(() => Folha.Relatorios.RelatorioValeTransporte.FazRelatorio("Relatórios - Vales-Transporte - Mapas de Compra - Sintéticos", ELDETEC.Radar.Folha.Relatorio.Leiaute.DocumentoValeTransporte.TipoRelatorioVT.Sintetico));
 		}
 		private void relatoriosValeRIOCPedidosCommand_CommandExecute(object sender, EventArgs e) {
 			TelaNaoInstalada("ExportacaoVTPedidosForm");
@@ -808,7 +814,7 @@ namespace Folha
 			Relatorio(() => Folha.Relatorios.RelatorioValeTransporte.FazDocumentoRecibo("Relatórios - Vales-Transporte - Recibos de Entrega - Documentos"));
 		}
 		private void relatoriosValeRecibosEntregaCommand_CommandExecute(object sender, EventArgs e) {
-			Relatorio(() => Folha.Relatorios.RelatorioValeTransporte.FazRelatorio("Relatórios - Vales-Transporte - Recibos de Entrega - Lista", TipoRelatorioVT.Lista));
+			Relatorio(() => Folha.Relatorios.RelatorioValeTransporte.FazRelatorio("Relatórios - Vales-Transporte - Recibos de Entrega - Lista", ELDETEC.Radar.Folha.Relatorio.Leiaute.DocumentoValeTransporte.TipoRelatorioVT.Recibo));
 		}
 		private void relatoriosValeVBServicosCommand_CommandExecute(object sender, EventArgs e) {
 			TelaNaoInstalada("ExportacaoVBServicosForm");

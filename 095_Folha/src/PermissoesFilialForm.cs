@@ -282,7 +282,7 @@ namespace Folha
 			this.codigoFilialTextBox.Size = new System.Drawing.Size(70, 20);
 			this.codigoFilialTextBox.SomenteMatriz = false;
 			this.codigoFilialTextBox.TabIndex = 1;
-			this.codigoFilialTextBox.ValidaTexto += new ELDETEC.Windows.Forms.ValidaTextoEventHandler(this.codigoFilialTextBox_ValidaTexto);
+			this.codigoFilialTextBox.ValidaTexto += new WK.Windows.Forms.ValidaTextoEventHandler(this.codigoFilialTextBox_ValidaTexto);
 			this.codigoFilialTextBox.RegistroChanged += new EventHandler(this.codigoFilialTextBox_RegistroChanged);
 			// 
 			// filialLabel
@@ -1162,7 +1162,7 @@ namespace Folha
 			{
 				// Freezes repainting while dozens of controls are set one by one; it must be
 				// paired with UnlockWindowUpdate, which only the non-null branch reaches.
-				ELDETEC.Windows.Win32.LockWindowUpdate(this);
+				WK.Windows.Win32.LockWindowUpdate(this);
 
 				ELDETEC.Radar.Objetos.PropriedadesRH rh = this.FilialFolhaBiz.LePropriedadesRH();
 				// Both tabs stay disabled unless the HR properties enable web availability.
@@ -1178,7 +1178,7 @@ namespace Folha
 				// A stored 0 year means "no start year", so the sub-option is unchecked.
 				this.visualizarComprovantesCheckBox.Checked = (this.permissoes.DataVisualizacaoComprovantes != 0);
 				// MesAno.MinValue stands for "no start month" for receipts.
-				this.visualizarRecibosCheckBox.Checked = (this.permissoes.DataVisualizacaoRecibos != ELDETEC.MesAno.MinValue);
+				this.visualizarRecibosCheckBox.Checked = (this.permissoes.DataVisualizacaoRecibos != WK.MesAno.MinValue);
 
 				this.dataVisualizacaoComprovantesTextBox.Text = WK.Conversao.ParaString(this.permissoes.DataVisualizacaoComprovantes);
 				this.dataVisualizacaoRecibosTextBox.MesAno = this.permissoes.DataVisualizacaoRecibos;
@@ -1217,7 +1217,7 @@ namespace Folha
 				this.visualizarComprovantesCICheckBox.Checked = (this.permissoes.DataVisualizacaoComprovantesCI != 0);
 				this.dataVisualizacaoComprovantesCITextBox.Text = WK.Conversao.ParaString(this.permissoes.DataVisualizacaoComprovantesCI);
 				this.reciboPagamentoCICheckBox.Checked = this.permissoes.LiberadoReciboCI;
-				this.visualizarRecibosCICheckBox.Checked = (this.permissoes.DataVisualizacaoRecibosCI != ELDETEC.MesAno.MinValue);
+				this.visualizarRecibosCICheckBox.Checked = (this.permissoes.DataVisualizacaoRecibosCI != WK.MesAno.MinValue);
 				this.dataVisualizacaoRecibosCITextBox.MesAno = this.permissoes.DataVisualizacaoRecibosCI;
 
 				this.tipoDiasAnterioresPagamentoCIComboBox.TipoDiasAnterioresPagamentoSelecionado = this.permissoes.DiasAnterioresPagamentoCI;
@@ -1232,7 +1232,7 @@ namespace Folha
 				}
 
 				this.filialLabel.Update();
-				ELDETEC.Windows.Win32.UnlockWindowUpdate();
+				WK.Windows.Win32.UnlockWindowUpdate();
 			}
 			else
 				this.LimpaCampos();
@@ -1245,7 +1245,7 @@ namespace Folha
 			this.Cursor = Cursors.Default;
 		}
 
-		private void codigoFilialTextBox_ValidaTexto(object sender, ELDETEC.Windows.Forms.ValidaTextoEventArgs e)
+		private void codigoFilialTextBox_ValidaTexto(object sender, WK.Windows.Forms.ValidaTextoEventArgs e)
 		{
 			if (this.codigoFilialTextBox.FilialSelecionada == null)
 				this.codigoFilialTextBox.Focus();
@@ -1274,7 +1274,7 @@ namespace Folha
 		{
 			this.dataVisualizacaoRecibosTextBox.Enabled = this.visualizarRecibosCheckBox.Checked;
 			if (! this.dataVisualizacaoRecibosTextBox.Enabled)
-				this.dataVisualizacaoRecibosTextBox.MesAno = ELDETEC.MesAno.MinValue;
+				this.dataVisualizacaoRecibosTextBox.MesAno = WK.MesAno.MinValue;
 			this.propriedadesFilial_ValueChanged(sender, e);
 		}
 
@@ -1305,7 +1305,7 @@ namespace Folha
 			if (!this.visualizarRecibosCheckBox.Enabled)
 			{
 				this.visualizarRecibosCheckBox.Checked = false;
-				this.dataVisualizacaoRecibosTextBox.MesAno = ELDETEC.MesAno.MinValue;
+				this.dataVisualizacaoRecibosTextBox.MesAno = WK.MesAno.MinValue;
 				this.tipoDiasAnterioresPagamentoComboBox.TipoDiasAnterioresPagamentoSelecionado = TipoDiasAnterioresPagamento.Nenhum;
 				this.desconsiderarSabadoCheckBox.Checked = false;
 				this.efetuarLiberacaoCalculosCheckBox.Checked = false;
@@ -1339,7 +1339,7 @@ namespace Folha
 			// A checked month option needs an actual month. MinValue is what the unchecked state
 			// stores.
 			if (this.visualizarRecibosCheckBox.Checked)
-				e.IsValid = (dataVisualizacaoRecibosTextBox.MesAno != ELDETEC.MesAno.MinValue);
+				e.IsValid = (dataVisualizacaoRecibosTextBox.MesAno != WK.MesAno.MinValue);
 		}
 
 		private void dataVisualizacaoComprovantesCustomValidator_CustomValidation(object sender,
@@ -1385,7 +1385,7 @@ namespace Folha
 			if (!this.visualizarRecibosCICheckBox.Enabled)
 			{
 				this.visualizarRecibosCICheckBox.Checked = false;
-				this.dataVisualizacaoRecibosCITextBox.MesAno = ELDETEC.MesAno.MinValue;
+				this.dataVisualizacaoRecibosCITextBox.MesAno = WK.MesAno.MinValue;
 				this.tipoDiasAnterioresPagamentoCIComboBox.TipoDiasAnterioresPagamentoSelecionado = TipoDiasAnterioresPagamento.Nenhum;
 				this.desconsiderarSabadoCICheckBox.Checked = false;
 			}
@@ -1397,7 +1397,7 @@ namespace Folha
 		{
 			this.dataVisualizacaoRecibosCITextBox.Enabled = this.visualizarRecibosCICheckBox.Checked;
 			if (!this.dataVisualizacaoRecibosCITextBox.Enabled)
-				this.dataVisualizacaoRecibosCITextBox.MesAno = ELDETEC.MesAno.MinValue;
+				this.dataVisualizacaoRecibosCITextBox.MesAno = WK.MesAno.MinValue;
 			this.propriedadesFilial_ValueChanged(sender, e);
 		}
 
@@ -1440,7 +1440,7 @@ namespace Folha
 				WK.MesAno de = this.dataVisualizacaoRecibosTextBox.MesAno;
 				// The starting month bounds the search, so without it there is no range to
 				// release; the checkbox stays marked but nothing is rewritten.
-				if (de == ELDETEC.MesAno.MinValue)
+				if (de == WK.MesAno.MinValue)
 				{
 					MessageBox(@"A data em ""Visualizar recibos a partir de"" deve ser informada.");
 					return;
@@ -1464,7 +1464,7 @@ namespace Folha
 					// Range runs from the "view receipts from" month up to the current competence,
 					// matching the period named in the confirmation text.
 					filtro.CompetenciaInicial = new WK.Competencia(de);
-					filtro.CompetenciaFinal = ELDETEC.Competencia.Atual;
+					filtro.CompetenciaFinal = WK.Competencia.Atual;
 
 					// The search covers every branch, so only calculations whose Filiais list
 					// holds the selected branch are kept. Vacation, termination and simulated

@@ -1,8 +1,6 @@
 using System.Collections.Generic;
 using System.Windows.Forms;
-using ELDETEC;
-using ELDETEC.Data;
-using ELDETEC.Objetos;
+using WK;
 using ELDETEC.Radar;
 using ELDETEC.Radar.Objetos;
 using ELDETEC.Radar.Windows;
@@ -10,15 +8,11 @@ using ELDETEC.Windows.Forms;
 using WK.Windows.Forms;
 using WK.Windows.Forms.Validators;
 using ELDETEC.Radar.Folha.Objetos;
-using ELDETEC.Radar.Objetos.Arvore;
 using ELDETEC.Radar.Folha.Windows;
 using ELDETEC.Windows;
-using ELDETEC.Radar.Folha.Objetos.eSocial;
-using ELDETEC.Radar.Web;
 using Syncfusion.Windows.Forms.Grid;
 using ELDETEC.Radar.Folha.Biz;
 using ELDETEC.Radar.Biz;
-using ELDETEC.Radar.Folha.EntidadesEducativas.WebService.Interfaces;
 
 namespace Folha
 {

@@ -8,9 +8,10 @@ using ELDETEC.Radar.Biz;
 using ELDETEC.Radar.Folha.Biz;
 using ELDETEC.Radar.Folha.Objetos;
 using ELDETEC.Radar.Folha.Windows;
+using ELDETEC.Radar.eSocial;
 using ELDETEC.Radar.Helper;
 using ELDETEC.Radar.Objetos;
-using ELDETEC.Radar.Objetos.Avisos;
+using WK;
 using ELDETEC.Radar.Windows;
 using ELDETEC;
 using ELDETEC.Windows.Forms;
@@ -305,14 +306,14 @@ namespace Folha
                     criarLotesAutomaticamenteCheckBox.Checked = envioAutomaticoGrupo.CriarLotesAutomaticamente;
                     responsavelEnvioLoteTextBox.IdResponsavel = envioAutomaticoGrupo.IdResponsavel;
                     break;
-                case TipoAcaoItensEditor.Cancelar:
+                case TipoAcaoItensEditor.LimparEdicao:
                     envioAutomaticoGrupo.TiposGrupo = tipoGrupoRegistroeSocialCheckableTextBox.Selecionados.ToList();
                     envioAutomaticoGrupo.DiasEnvioAntecipado = (ushort)envioAntecipadoLoteNumericUpDown.Value;
                     envioAutomaticoGrupo.CriarLotesAutomaticamente = criarLotesAutomaticamenteCheckBox.Checked;
                     envioAutomaticoGrupo.IdResponsavel = responsavelEnvioLoteTextBox.IdResponsavel;
                     break;
                 case TipoAcaoItensEditor.Incluir:
-                case TipoAcaoItensEditor.Aplicar:
+                case TipoAcaoItensEditor.Alterar:
                     // If input is invalid, the list and the grid stay as they were.
                     if (!loteProgramadoFormValidator.IsValid)
                     {

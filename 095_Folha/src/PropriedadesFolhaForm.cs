@@ -268,13 +268,13 @@ namespace Folha
 
             // The vacation box lists only FERIAS situations.
             SituacaoFiltro sitFiltroFerias = new SituacaoFiltro();
-            sitFiltroFerias.AdicionaTipoSituacao(TipoSituacao.FERIAS);
+            sitFiltroFerias.AdicionaTipoSituacao(TipoSituacao.Ferias);
             feriasSituacaoTextBox.Filtro = sitFiltroFerias;
 
             // The termination box is filtered to TRABALHANDO, not to a termination type. A change
             // here alters which situations the user can pick for termination.
             SituacaoFiltro sitFiltroRescisao = new SituacaoFiltro();
-            sitFiltroRescisao.AdicionaTipoSituacao(TipoSituacao.TRABALHANDO);
+            sitFiltroRescisao.AdicionaTipoSituacao(TipoSituacao.Trabalho);
             rescisaoSituacaoTextBox.Filtro = sitFiltroRescisao;
 
             // The intermittent-work box lists only PERIODO_DE_DESCANSO situations.
@@ -313,7 +313,7 @@ namespace Folha
 
             // The responsible person for scheduled eSocial batch sending is tied to the
             // ENVIO_LOTE_eSOCIAL document type.
-            responsavelEnvioLoteTextBox.TipoDocumentoEnvio = ELDETEC.Radar.Objetos.TipoDocumento.ENVIO_LOTE_eSOCIAL;
+            responsavelEnvioLoteTextBox.TipoDocumento = ELDETEC.Radar.Objetos.TipoDocumento.ESocial;
             // Choosing eSocial record groups is allowed only when eSocial is enabled for this
             // instance (RadarInstance.HabilitareSocial).
             tipoGrupoRegistroeSocialCheckableTextBox.Enabled = ELDETEC.Radar.RadarInstance.HabilitareSocial;

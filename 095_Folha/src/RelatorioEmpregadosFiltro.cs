@@ -6,11 +6,12 @@ using ELDETEC;
 using WK;
 using ELDETEC.Radar.Objetos;
 using ELDETEC.Radar.Windows;
+using ELDETEC.Radar.Folha.Objetos;
 using ELDETEC.Radar.Folha.Windows;
 using ELDETEC.Windows;
 using ELDETEC.Windows.Forms;
 using WK.Windows.Forms;
-using ELDETEC.Radar.Folha.Relatorio.Leiaute.DocumentoEmpregados.FiltroEmpregados;
+using static ELDETEC.Radar.Folha.Relatorio.Leiaute.DocumentoEmpregados.FiltroEmpregados;
 
 
 namespace Folha
@@ -47,7 +48,7 @@ namespace Folha
 		private System.Windows.Forms.RadioButton rdoAniversario;
 		private WK.Windows.Forms.DataTextBox txtDataInicial;
 		private WK.Windows.Forms.DataTextBox txtDataFinal;
-		private ELDETEC.Windows.Forms.TipoEstadoCivilComboBox cmbEstadoCivil;
+		private ELDETEC.Radar.Windows.TipoEstadoCivilComboBox cmbEstadoCivil;
 		private ELDETEC.Radar.Windows.TipoNacionalidadeComboBox cmbNacionalidade;
 		private ELDETEC.Radar.Windows.TipoContratoComboBox cmbTipoContrato;
 		private System.Windows.Forms.CheckBox chkSemAdicional;
@@ -87,7 +88,7 @@ namespace Folha
 		/// </summary>
 		private void InitializeComponent() {
 			this.cmbNacionalidade = new ELDETEC.Radar.Windows.TipoNacionalidadeComboBox();
-			this.cmbEstadoCivil = new ELDETEC.Windows.Forms.TipoEstadoCivilComboBox();
+			this.cmbEstadoCivil = new ELDETEC.Radar.Windows.TipoEstadoCivilComboBox();
 			this.cmbGrauInstrucao = new ELDETEC.Radar.Windows.TipoGrauInstrucaoComboBox();
 			this.label11 = new System.Windows.Forms.Label();
 			this.label10 = new System.Windows.Forms.Label();

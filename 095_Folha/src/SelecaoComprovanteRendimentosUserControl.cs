@@ -19,7 +19,7 @@ namespace Folha
 	/// <summary>
 	/// Summary description for SelecaoComprovanteRendimentosUserControl.
 	/// </summary>
-	public class SelecaoComprovanteRendimentosUserControl : WK.Windows.Forms.DataUserControl
+	public partial class SelecaoComprovanteRendimentosUserControl : WK.Windows.Forms.DataUserControl
 	{
 		private WK.Windows.Forms.WKTextBox anoCalendarioTextBox;
 		private System.Windows.Forms.Label label2;

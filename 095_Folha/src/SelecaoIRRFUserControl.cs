@@ -31,7 +31,7 @@ namespace Folha {
         /// </summary>
         public List<TipoFolha> TiposFolha {
             get {
-                if (tipoFolhaComboBox.TipoFolhaSelecionado != TipoFolha.NENHUMA)
+                if (tipoFolhaComboBox.TipoFolhaSelecionado != TipoFolha.Nenhum)
                     return new List<TipoFolha>(new TipoFolha[] {
                         tipoFolhaComboBox.TipoFolhaSelecionado
                     });                
@@ -39,11 +39,11 @@ namespace Folha {
                 List<TipoFolha> tiposFolhaIRRF = new List<TipoFolha>();
                 tiposFolhaIRRF.AddRange(Calculo.FolhasNormais);
                 tiposFolhaIRRF.Add(TipoFolha.PLR);
-                tiposFolhaIRRF.Add(TipoFolha.RESCISAO);
-                tiposFolhaIRRF.Add(TipoFolha.FERIAS);
-                tiposFolhaIRRF.Add(TipoFolha.DECIMO_TERCEIRO);
+                tiposFolhaIRRF.Add(TipoFolha.Rescisao);
+                tiposFolhaIRRF.Add(TipoFolha.Ferias);
+                tiposFolhaIRRF.Add(TipoFolha.Decimo3);
                 tiposFolhaIRRF.Add(TipoFolha.RESCISAO_COMPLEMENTAR);
-                tiposFolhaIRRF.Add(TipoFolha.ADIANTAMENTO_SALARIO);
+                tiposFolhaIRRF.Add(TipoFolha.CompAdiantamentoSalario);
                 return tiposFolhaIRRF;
             }
         }
@@ -62,7 +62,7 @@ namespace Folha {
                         totalizadoresIRRF.Add(TipoAcumulador.DESCONTO_IRRF_FERIAS_NAO_INCIDENTE);
                     }
                     if ((TipoFiltroAcumulador & TipoFiltroAcumulador.DECIMO_TERCEIRO) == TipoFiltroAcumulador.DECIMO_TERCEIRO) {
-                        totalizadoresIRRF.Add(TipoAcumulador.IRRF_DECIMO_TERCEIRO);
+                        totalizadoresIRRF.Add(TipoAcumulador.IRRF13);
                         totalizadoresIRRF.Add(TipoAcumulador.DESCONTO_IRRF_COMPLEMENTAR);
                     }
                     if ((TipoFiltroAcumulador & TipoFiltroAcumulador.PARTICIPACAO) == TipoFiltroAcumulador.PARTICIPACAO) {
@@ -118,27 +118,27 @@ namespace Folha {
             ELDETEC.Radar.Objetos.TipoFolha tipoFolhaSelecionado = tipoFolhaComboBox.TipoFolhaSelecionado;
 
             switch (tipoFolhaSelecionado) {
-                case ELDETEC.Radar.Objetos.TipoFolha.NENHUMA:
-                case ELDETEC.Radar.Objetos.TipoFolha.NORMAL:
-                case ELDETEC.Radar.Objetos.TipoFolha.SALARIO_COMPLEMENTAR:
-                case ELDETEC.Radar.Objetos.TipoFolha.ADIANTAMENTO:
+                case ELDETEC.Radar.Objetos.TipoFolha.Nenhum:
+                case ELDETEC.Radar.Objetos.TipoFolha.Mensal:
+                case ELDETEC.Radar.Objetos.TipoFolha.Complementar:
+                case ELDETEC.Radar.Objetos.TipoFolha.Adiantamento:
                 case ELDETEC.Radar.Objetos.TipoFolha.DEVOLUCAO:
                 case ELDETEC.Radar.Objetos.TipoFolha.RETROATIVO:
                 case ELDETEC.Radar.Objetos.TipoFolha.SOMAL_FOLHA:
                 case ELDETEC.Radar.Objetos.TipoFolha.PLR_ADIANTAMENTO:
                 case ELDETEC.Radar.Objetos.TipoFolha.PLR_PAGAMENTO:
-                case ELDETEC.Radar.Objetos.TipoFolha.RESCISAO:
+                case ELDETEC.Radar.Objetos.TipoFolha.Rescisao:
                 case ELDETEC.Radar.Objetos.TipoFolha.RESCISAO_COMPLEMENTAR:
                     HabilitaTiposIRRF(true, true, true, true);
                 break;
-                case ELDETEC.Radar.Objetos.TipoFolha.ADIANTAMENTO_SALARIO:
+                case ELDETEC.Radar.Objetos.TipoFolha.CompAdiantamentoSalario:
                     HabilitaTiposIRRF(true, false, false, false);
                     break;
-                case ELDETEC.Radar.Objetos.TipoFolha.DECIMO_TERCEIRO:
+                case ELDETEC.Radar.Objetos.TipoFolha.Decimo3:
                 case ELDETEC.Radar.Objetos.TipoFolha.DECIMO_TERCEIRO_COMPLEMENTAR:
                     HabilitaTiposIRRF(false, false, true, false);
                     break;
-                case ELDETEC.Radar.Objetos.TipoFolha.FERIAS:
+                case ELDETEC.Radar.Objetos.TipoFolha.Ferias:
                     HabilitaTiposIRRF(false, true, false, false);
                     break;
                 case ELDETEC.Radar.Objetos.TipoFolha.PLR:

@@ -1,6 +1,8 @@
 using System;
 using ELDETEC;
 using ELDETEC.Radar;
+using Folha.Relatorios;
+using WK;
 using Folha.Relatorio.WinForms;
 
 namespace Folha

@@ -5,8 +5,6 @@ using ELDETEC.Radar.Objetos;
 using ELDETEC.Windows.Forms;
 using WK.Windows.Forms;
 using WK;
-using ELDETEC.Radar.Objetos.Selecao;
-using ELDETEC.Radar.Objetos.Evento;
 using ELDETEC.Radar.Windows;
 using Folha.Relatorio.WinForms;
 

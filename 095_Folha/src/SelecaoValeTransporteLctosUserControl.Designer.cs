@@ -38,7 +38,7 @@ namespace Folha
             this.descricaoLinhaLabel = new System.Windows.Forms.Label();
             this.descricaoTerceirolabel = new System.Windows.Forms.Label();
             this.linhaTransporteTextBox = new ELDETEC.Radar.Folha.Windows.LinhaTransporteTextBox();
-            this.terceiroTextBox = new ELDETEC.Radar.Folha.Windows.TerceiroTextBox();
+            this.terceiroTextBox = new ELDETEC.Radar.Windows.TerceiroTextBox();
             this.linhaLabel = new System.Windows.Forms.Label();
             this.transporteLabel = new System.Windows.Forms.Label();
             this.periodoLabel = new System.Windows.Forms.Label();
@@ -237,7 +237,7 @@ namespace Folha
         private System.Windows.Forms.Label descricaoLinhaLabel;
         private System.Windows.Forms.Label descricaoTerceirolabel;
         private ELDETEC.Radar.Folha.Windows.LinhaTransporteTextBox linhaTransporteTextBox;
-        private ELDETEC.Radar.Folha.Windows.TerceiroTextBox terceiroTextBox;
+        private ELDETEC.Radar.Windows.TerceiroTextBox terceiroTextBox;
         private System.Windows.Forms.Label linhaLabel;
         private System.Windows.Forms.Label transporteLabel;
         private System.Windows.Forms.Label periodoLabel;

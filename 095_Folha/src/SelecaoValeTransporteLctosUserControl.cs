@@ -10,6 +10,7 @@ using ELDETEC.Radar.Objetos;
 using ELDETEC.Windows.Forms;
 using WK.Windows.Forms;
 using Folha.Relatorio.WinForms;
+using WK;
 
 namespace Folha
 {
@@ -45,6 +46,24 @@ namespace Folha
         /// Checks the month, then the employees. The first failure warns, focuses that field and
         /// returns false, so base validation runs only when both pass.
         /// </summary>
+        public void InicializaControles(RelatorioLancamentoVTFiltro filtro)
+        {
+            terceiroTextBox.IdRegistroSelecionado = filtro.IdEmpresa;
+            linhaTransporteTextBox.IdRegistroSelecionado = filtro.IdLinha;
+            periodoTextBox.MesAno = filtro.Periodo ?? MesAno.MinValue;
+            selecaoFuncionariosControl.Selecionados = filtro.IdsFuncionarios ?? new uint[0];
+            tipoOrdenacaoFuncionarioComboBox.TipoOrdenacaoFuncionarioSelecionado = filtro.TipoOrdenacaoFuncionario;
+        }
+
+        public string BuscaMensagemErro()
+        {
+            if (periodoTextBox.MesAno == MesAno.MinValue)
+                return "O período deve ser informado.";
+            if (selecaoFuncionariosControl.Selecionados.Length == 0)
+                return String.Format("Nenhum {0} foi selecionado", Funcionario.DescricaoTela);
+            return string.Empty;
+        }
+
         internal bool ControleValido()
         {
             if (periodoTextBox.MesAno == MesAno.MinValue)

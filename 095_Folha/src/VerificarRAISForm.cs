@@ -5,7 +5,7 @@ namespace Folha
     using System.Diagnostics;
     using System.IO;
     using System.Windows.Forms;
-    using ELDETEC;
+    using WK;
     using ELDETEC.Radar;
     using ELDETEC.Radar.Folha.Biz;
     using ELDETEC.Radar.Folha.Objetos;

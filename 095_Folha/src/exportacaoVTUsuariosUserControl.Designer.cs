@@ -42,8 +42,8 @@ namespace Folha
             this.formValidator = new WK.Windows.Forms.Validators.FormValidator();
             this.tipoRegistroCustomValidator = new WK.Windows.Forms.Validators.CustomValidator();
             this.caminhoCustomValidator = new WK.Windows.Forms.Validators.CustomValidator();
-            this.recargaComboBox = new Folha.FetransporRecargaComboBox();
-            this.cidadeComboBox = new Folha.FetransporCidadeComboBox();
+            this.recargaComboBox = new ELDETEC.Radar.Folha.Windows.FetransporRecargaComboBox();
+            this.cidadeComboBox = new ELDETEC.Radar.Folha.Windows.FetransporCidadeComboBox();
             this.cidadeCustomValidator = new WK.Windows.Forms.Validators.CustomValidator();
             this.recargaCustomValidator = new WK.Windows.Forms.Validators.CustomValidator();
             this.exportacaoVTTabControl.SuspendLayout();
@@ -246,10 +246,10 @@ namespace Folha
         private System.Windows.Forms.TabPage filtroTabPage;
         private System.Windows.Forms.TabPage empregadosTabPage;
         private ELDETEC.Radar.Windows.SelecaoFuncionariosControl selecaoFuncionariosControl;
-        private FetransporRecargaComboBox recargaComboBox;
+        private ELDETEC.Radar.Folha.Windows.FetransporRecargaComboBox recargaComboBox;
         private System.Windows.Forms.Label recargaLabel;
         private System.Windows.Forms.Label cidadeLabel;
-        private FetransporCidadeComboBox cidadeComboBox;
+        private ELDETEC.Radar.Folha.Windows.FetransporCidadeComboBox cidadeComboBox;
         private System.Windows.Forms.ComboBox tipoRegistroComboBox;
         private System.Windows.Forms.Label tipoRegistroLabel;
         private System.Windows.Forms.Label caminhoLabel;

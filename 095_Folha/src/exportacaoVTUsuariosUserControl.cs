@@ -3,7 +3,7 @@ using System.Windows.Forms;
 using ELDETEC.Windows.Forms;
 using WK.Windows.Forms;
 using WK.Windows.Forms.Validators;
-using ELDETEC.Radar.Folha.Biz.FetransporBiz;
+using static ELDETEC.Radar.Folha.Biz.FetransporBiz;
 
 namespace Folha
 {
@@ -75,6 +75,29 @@ namespace Folha
         /// <summary>
         /// Limpa os funcionários da selecaoFuncionariosControl.
         /// </summary>
+        public TipoRegistroRioCard TipoRegistroSelecionado
+        {
+            get { return (TipoRegistroRioCard)Math.Max(tipoRegistroComboBox.SelectedIndex, 0); }
+        }
+
+        /// <summary>One file for the head office with every branch's employees (kept with the remembered filter).</summary>
+        public bool CentralizarFiliais { get; set; }
+
+        public void InicializarControles(FiltroUsuariosRioCard filtro)
+        {
+            tipoRegistroComboBox.SelectedIndex = (int)filtro.TipoRegistro;
+            cidadeComboBox.CidadeFetransporSelecionada = filtro.CodigoCidade;
+            recargaComboBox.RecargaFetransporSelecionada = filtro.RedeRecarga;
+            CentralizarFiliais = filtro.CentralizarInformacoesMatriz;
+            caminhoTextBox.Text = filtro.Caminho ?? string.Empty;
+            selecaoFuncionariosControl.Selecionados = filtro.IdsFuncionarios ?? new uint[0];
+        }
+
+        public void SetFocusNoPrimeiroControle()
+        {
+            tipoRegistroComboBox.Focus();
+        }
+
         public void LimpaSelecionados()
         {
             // Restores the designer setting that hides dismissed employees before clearing the

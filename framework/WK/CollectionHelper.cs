@@ -81,7 +81,13 @@ namespace WK
 		}
 
 		/// <summary>Os itens pela chave; chaves repetidas ficam com o último item.</summary>
-		public static Dictionary<TChave, T> MontaDictionary<TChave, T>(this IEnumerable<T> itens, System.Func<T, TChave> chave)
+		/// <summary>Whether any of the values procurados is in the collection.</summary>
+		public static bool Contem<T>(IEnumerable<T> colecao, IEnumerable<T> procurados)
+		{
+			return procurados != null && colecao != null && procurados.Any(v => colecao.Contains(v));
+		}
+
+				public static Dictionary<TChave, T> MontaDictionary<TChave, T>(this IEnumerable<T> itens, System.Func<T, TChave> chave)
 		{
 			Dictionary<TChave, T> dicionario = new Dictionary<TChave, T>();
 			foreach (T item in itens)

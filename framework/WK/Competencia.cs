@@ -23,6 +23,12 @@ namespace WK
 			this.ano = ano;
 		}
 
+		/// <summary>Nenhuma competência (igual a MinValue), como o XmlSerializer e os filtros a criam.</summary>
+		public Competencia()
+			: this(DateTime.MinValue)
+		{
+		}
+
 		/// <summary>A competência da data; DateTime.MinValue dá MinValue.</summary>
 		public Competencia(DateTime data)
 		{
@@ -41,6 +47,12 @@ namespace WK
 		public Competencia(MesAno mesAno)
 			: this(mesAno.Mes, mesAno.Ano)
 		{
+		}
+
+		/// <summary>The competence of the current month.</summary>
+		public static Competencia Atual
+		{
+			get { return new Competencia(MesAno.Atual); }
 		}
 
 		public int Mes

@@ -23,7 +23,7 @@ namespace WK
 			return 0;
 		}
 
-		public static uint ParaUint(string valor)
+		public static uint ParaUint(this string valor)
 		{
 			uint resultado;
 			if (valor != null && UInt32.TryParse(valor.Trim(), NumberStyles.Integer, CultureInfo.InvariantCulture, out resultado))
@@ -131,6 +131,12 @@ namespace WK
 			return valor == null ? string.Empty : Convert.ToString(valor, System.Globalization.CultureInfo.InvariantCulture);
 		}
 
+		/// <summary>The text of a decimal, as ParaString(object) gives it.</summary>
+		public static string ParaString(this decimal valor)
+		{
+			return ParaString((object)valor);
+		}
+
 		/// <summary>O valor com as casas decimais dadas e o separador de milhar da cultura atual ("3.500,00").</summary>
 		public static string ParaString(decimal valor, int casasDecimais)
 		{
@@ -149,7 +155,7 @@ namespace WK
 		}
 
 		/// <summary>The number of the text (0 when it is none).</summary>
-		public static ulong ParaUlong(string valor)
+		public static ulong ParaUlong(this string valor)
 		{
 			ulong numero;
 			return ulong.TryParse(valor, out numero) ? numero : 0;

@@ -5,6 +5,12 @@ namespace WK
 {
 	public static class StringHelper
 	{
+		/// <summary>O texto é nulo, vazio ou só de espaços.</summary>
+		public static bool IsNullOrEmpty(string texto)
+		{
+			return string.IsNullOrWhiteSpace(texto);
+		}
+
 		/// <summary>
 		/// Só os dígitos do texto, na ordem: "C-012" dá "012".
 		/// </summary>

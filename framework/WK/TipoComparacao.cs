@@ -10,6 +10,8 @@ namespace WK
 		/// <summary>The date typed must be before the other (an empty other date is left to a RequiredFieldValidator).</summary>
 		Inferior,
 		/// <summary>The date typed must be on or after the other (FPPag: payment not before issue).</summary>
-		MaiorOuIgual
+		MaiorOuIgual,
+		/// <summary>The date of the control to compare is not after the date validated (a period's start and end).</summary>
+		ValorControleComparacaoMaiorQue
 	}
 }

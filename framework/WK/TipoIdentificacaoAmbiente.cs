@@ -6,6 +6,8 @@ namespace WK
 	/// </summary>
 	public enum TipoIdentificacaoAmbiente
 	{
+		/// <summary>None chosen yet.</summary>
+		Indefinido = 0,
 		Producao = 1,
 		Homologacao = 2
 	}

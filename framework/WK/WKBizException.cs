@@ -12,5 +12,14 @@ namespace WK
 		public WKBizException(string message, System.Exception innerException) : base(message, innerException)
 		{
 		}
+
+		/// <summary>The message, with a detail for the user (the cause's own message).</summary>
+		public WKBizException(string message, string detalhe, System.Exception innerException) : base(message, innerException)
+		{
+			Detalhe = detalhe;
+		}
+
+		/// <summary>The detail of the message (empty when none).</summary>
+		public string Detalhe { get; private set; } = string.Empty;
 	}
 }

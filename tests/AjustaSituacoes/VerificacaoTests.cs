@@ -35,7 +35,7 @@ namespace Tests.AjustaSituacoes
 		public void ArvoreListaEmpresasEMarca()
 		{
 			string dados = Apoio.NovosDados();
-			Directory.CreateDirectory(Path.Combine(dados, "0002"));
+			Apoio.NovaEmpresa(dados, "0002");
 			File.WriteAllText(Path.Combine(dados, "0002", "empresa.xml"), "<empresa codigo=\"0002\" nome=\"Filial Sul\" />");
 			File.Copy(Path.Combine(dados, "0001", "usuarios.xml"), Path.Combine(dados, "0002", "usuarios.xml"));
 			Programa(janela =>

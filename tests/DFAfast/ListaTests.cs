@@ -62,7 +62,7 @@ namespace Tests.DFAfast
 				arvore.ContextMenu.MenuItems[0].PerformClick();
 				Apoio.Processa();
 				Assert.Equal(new uint[] { 2, 3 }, Tela.Lista(janela));
-				Assert.Single(arvore.Nodes[0].Nodes);
+				Assert.Equal(new[] { "2 - Bruno Lima", "5 - Elisa Prado" }, arvore.Nodes[0].Nodes.Cast<TreeNode>().Select(n => n.Text));
 			});
 		}
 

@@ -1,3 +1,4 @@
+using System.Linq;
 using System.Windows.Forms;
 using ELDETEC.Radar;
 using Xunit;
@@ -14,17 +15,19 @@ namespace Tests.DFCargo
 		public void AbreFechaEmpresaESai()
 		{
 			Apoio.NovosDados();
-			int listadas = -1;
+			string[] listadas = null;
 			Apoio.Programa(global::DFCargo.EntryPoint.Main, janela =>
 			{
 				Apoio.ComDialogos(() => Apoio.Campo<MenuItem>(janela, "arquivoAbrirEmpresaMenuItem").PerformClick(), dialogo =>
 				{
 					ListBox empresas = Apoio.Campo<ListBox>(dialogo, "empresasListBox");
-					listadas = empresas.Items.Count;
+					listadas = empresas.Items.Cast<object>().Select(e => e.ToString()).ToArray();
 					empresas.SelectedIndex = 0;
 					((Button)dialogo.AcceptButton).PerformClick();
 				});
-				Assert.Equal(1, listadas);
+				// The sample company and the second company of its office.
+				Assert.Equal(2, listadas.Length);
+				Assert.Contains("0002", listadas[1]);
 				Assert.True(RadarInstance.TemEmpresaAberta);
 				Assert.Equal("0001", RadarInstance.EmpresaAtual.Empresa);
 				Assert.Contains("Empresa Exemplo", janela.Text);

@@ -23,7 +23,7 @@ namespace Tests.DFProg
 				Assert.Equal(3, Tela.Linhas(janela).Length);
 				FuncionarioTreeView arvore = Apoio.Campo<FuncionarioTreeView>(janela, "funcionarioTreeView");
 				Assert.Equal("Empregados", arvore.Nodes[0].Text);
-				Assert.Equal(new[] { "4 - Diego Ramos", "3 - Carla Mendes", "2 - Bruno Lima", "1 - Ana Souza" }, arvore.Nodes[0].Nodes.Cast<TreeNode>().Select(n => n.Text));
+				Assert.Equal(new[] { "5 - Elisa Prado", "4 - Diego Ramos", "3 - Carla Mendes", "2 - Bruno Lima", "1 - Ana Souza" }, arvore.Nodes[0].Nodes.Cast<TreeNode>().Select(n => n.Text));
 
 				Tela.Empregado(janela, "Ana Souza");
 				Assert.Equal(new[] { "1", "Vários" }, Tela.Linhas(janela).Select(l => l[0]));

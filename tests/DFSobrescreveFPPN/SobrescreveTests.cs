@@ -25,7 +25,7 @@ namespace Tests.DFSobrescreveFPPN
 			empresa.Root.Elements("personalizacao").Remove();
 			empresa.Root.Add(origem.Length > 0 ? XElement.Parse(origem) : null);
 			empresa.Save(Path.Combine(dados, "0001", "empresa.xml"));
-			string pasta = Directory.CreateDirectory(Path.Combine(dados, "0002")).FullName;
+			string pasta = Apoio.NovaEmpresa(dados, "0002");
 			File.Copy(Path.Combine(dados, "0001", "usuarios.xml"), Path.Combine(pasta, "usuarios.xml"));
 			File.WriteAllText(Path.Combine(pasta, "empresa.xml"), "<empresa codigo=\"0002\" nome=\"Empresa Destino S.A.\" modulos=\"Folha,Ponto\">" + destino + "</empresa>");
 			File.WriteAllText(Path.Combine(pasta, "cargos.xml"), "<cargos><cargo id=\"1\" codigo=\"1\" classificacao=\"01\" descricao=\"Operacional\" tipo=\"Grupo\" /></cargos>");

@@ -16,17 +16,21 @@ namespace Tests.FPAutoImp
 		private string dados;
 
 		/// <summary>
-		/// A copy of data/ with a second company, 0002 (the sample's files under another code), then
-		/// the program started through its Main, without arguments: roteiro runs on its window.
+		/// A copy of data/ (with comoAPrimeira, its second company 0002 made of the sample's files
+		/// under another code, else the shipped one), then the program started through its Main,
+		/// without arguments: roteiro runs on its window.
 		/// </summary>
-		private void Programa(Action<Form> roteiro)
+		private void Programa(Action<Form> roteiro, bool comoAPrimeira = true)
 		{
 			dados = Apoio.NovosDados();
-			string segunda = Directory.CreateDirectory(Path.Combine(dados, "0002")).FullName;
-			foreach (string arquivo in Directory.GetFiles(Path.Combine(dados, "0001")))
-				File.Copy(arquivo, Path.Combine(segunda, Path.GetFileName(arquivo)));
-			File.WriteAllText(Path.Combine(segunda, "empresa.xml"), File.ReadAllText(Path.Combine(segunda, "empresa.xml"))
-				.Replace("codigo=\"0001\" nome=\"Empresa Exemplo Ltda\"", "codigo=\"0002\" nome=\"Empresa Coligada Ltda\""));
+			if (comoAPrimeira)
+			{
+				string segunda = Apoio.NovaEmpresa(dados, "0002");
+				foreach (string arquivo in Directory.GetFiles(Path.Combine(dados, "0001")))
+					File.Copy(arquivo, Path.Combine(segunda, Path.GetFileName(arquivo)));
+				File.WriteAllText(Path.Combine(segunda, "empresa.xml"), File.ReadAllText(Path.Combine(segunda, "empresa.xml"))
+					.Replace("codigo=\"0001\" nome=\"Empresa Exemplo Ltda\"", "codigo=\"0002\" nome=\"Empresa Coligada Ltda\""));
+			}
 			Exception falha = null;
 			Timer timer = new Timer { Interval = 100 };
 			timer.Tick += (s, e) =>
@@ -80,7 +84,7 @@ namespace Tests.FPAutoImp
 			Apoio.Campo<ArquivoTextBox>(janela, "arq" + char.ToUpper(registro[0]) + registro.Substring(1) + "TextBox").Text = arquivo;
 		}
 
-		/// <summary>Job: Empresas tab: Adicionar, Novo, Alterar and Remover the mappings; an origin mapped twice is refused.</summary>
+		/// <summary>Job: Empresas tab, over the shipped companies: Adicionar, Novo, Alterar and Remover the mappings; an origin mapped twice is refused.</summary>
 		[Fact]
 		public void MapeiaEmpresasOrigem()
 		{
@@ -104,7 +108,7 @@ namespace Tests.FPAutoImp
 				Apoio.Clica(janela, "removerButton");
 				Assert.Equal(new[] { "11>0002" }, Mapeamentos(janela));
 				Assert.Equal("Adicionar", Apoio.Campo<Button>(janela, "adicionarButton").Text);
-			});
+			}, false);
 		}
 
 		/// <summary>Job: OK asks for a register, a company, and the file and layout of each ticked register.</summary>

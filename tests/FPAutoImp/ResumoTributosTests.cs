@@ -19,7 +19,7 @@ namespace Tests.FPAutoImp
 			return retorno;
 		}
 
-		/// <summary>Job: -RT writes the branch's DARFs of IRRF of the month, its GPS (cost centre 0) and the FGTS of the calculated payroll.</summary>
+		/// <summary>Job: -RT writes the branch's DARFs of IRRF of the month, its GPS (cost centre 0) and the FGTS of the calculated payroll (Ana's 336.80, Bruno's 235.20 and Elisa's 234.32).</summary>
 		[Fact]
 		public void GeraResumoDaFilial()
 		{
@@ -30,7 +30,7 @@ namespace Tests.FPAutoImp
 				"IRRF_QTD=2", "IRRF_VENCIMENTO=18/12/2026", "IRRF_VALOR=355,85",
 				"INSS_QTD=1", "INSS_VENCIMENTO=18/12/2026", "INSS_VALOR_EMPREGADOS=669,65", "INSS_VALOR_EMPREGADOR=1617,88",
 				"INSS_VALOR_TERCEIROS=426,71", "INSS_DEDUCOES_FPAS=84,82",
-				"FGTS_VALOR_GRF=572,00", "FGTS_VENCIMENTO=07/12/2026"
+				"FGTS_VALOR_GRF=806,32", "FGTS_VENCIMENTO=07/12/2026"
 			}, linhas);
 		}
 

@@ -86,9 +86,9 @@ namespace Tests.FPCTPS
 				Tela.No(janela, "02 Produção");
 				Assert.Equal(new[] { "Bruno Lima", "Carla Mendes" }, Tela.Empregados(janela));
 				Tela.No(janela, "01.01 Recursos Humanos");
-				Assert.Equal(new[] { "Ana Souza", "Diego Ramos" }, Tela.Empregados(janela));
+				Assert.Equal(new[] { "Ana Souza", "Diego Ramos", "Elisa Prado" }, Tela.Empregados(janela));
 				Tela.No(janela, "Departamentos");
-				Assert.Equal(4, Tela.Empregados(janela).Length);
+				Assert.Equal(5, Tela.Empregados(janela).Length);
 			});
 		}
 

@@ -149,7 +149,7 @@ namespace Tests.FPCalc
 				string pasta = Path.Combine(dados, empresa);
 				if (empresa != "0001")
 				{
-					Directory.CreateDirectory(pasta);
+					Apoio.NovaEmpresa(dados, empresa);
 					foreach (string arquivo in new[] { "usuarios.xml", "filiais.xml", "periodoMovimentacao.xml" })
 						File.WriteAllText(Path.Combine(pasta, arquivo), File.ReadAllText(Path.Combine(dados, "0001", arquivo)).Replace("empresa=\"0001\"", "empresa=\"" + empresa + "\""));
 				}

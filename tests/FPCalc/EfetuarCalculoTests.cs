@@ -78,8 +78,9 @@ namespace Tests.FPCalc
 				Apoio.AbreEmpresa(janela);
 				Assert.Empty(Calcula(janela, new uint[] { 1, 2 }));
 			});
-			// Two sheets and Bruno's part of cost centre 5 (the company splits by cost centre).
-			Assert.Equal(3, XElement.Load(Path.Combine(dados, "0001", "folhasFuncionario.xml")).Elements("folha").Count());
+			// Two sheets and their parts by cost centre (the company splits by cost centre): Ana's in
+			// Financeiro (3), Bruno's in his Diretoria (2) and his overtime's in Fábrica (5).
+			Assert.Equal(5, XElement.Load(Path.Combine(dados, "0001", "folhasFuncionario.xml")).Elements("folha").Count());
 			Apoio.EsqueceJanelas();
 			Apoio.Programa(global::FPCalc.EntryPoint.Main, janela =>
 			{
@@ -326,7 +327,7 @@ namespace Tests.FPCalc
 		public void CalculaEExcluiNasEmpresasDoEscritorio()
 		{
 			string dados = Apoio.NovosDadosSemCalculos();
-			Directory.CreateDirectory(Path.Combine(dados, "0002"));
+			Apoio.NovaEmpresa(dados, "0002");
 			foreach (string arquivo in Directory.GetFiles(Path.Combine(dados, "0001")))
 				File.Copy(arquivo, Path.Combine(dados, "0002", Path.GetFileName(arquivo)));
 			foreach (string empresa in new[] { "0001", "0002" })
@@ -339,7 +340,8 @@ namespace Tests.FPCalc
 				Apoio.Campo<SelecaoFuncionariosControl>(efetuar, "selecaoFuncionariosControl").MultiEmpresa = true;
 				Assert.Equal(2, Apoio.Responde(() => Apoio.Campo<Button>(efetuar, "okEfetuarCalculoButton").PerformClick(), DialogResult.Yes).Count);
 				Apoio.Processa();
-				Assert.Equal(new[] { 2, 2 }, new[] { "0001", "0002" }.Select(e => XElement.Load(Path.Combine(dados, e, "folhasFuncionario.xml")).Elements("folha").Count()));
+				// Ana, Bruno and Elisa in each (these companies do not split by cost centre).
+				Assert.Equal(new[] { 3, 3 }, new[] { "0001", "0002" }.Select(e => XElement.Load(Path.Combine(dados, e, "folhasFuncionario.xml")).Elements("folha").Count()));
 				Escolhe(janela, 1);
 				// Visualizar Todas... of the grid's menu lists the sheets of both companies.
 				string[] empresas = null;
@@ -348,7 +350,7 @@ namespace Tests.FPCalc
 					empresas = dialogo.Controls.OfType<ListView>().Single().Items.Cast<ListViewItem>().Select(i => i.SubItems[0].Text).ToArray();
 					dialogo.Close();
 				});
-				Assert.Equal(new[] { "0001", "0001", "0002", "0002" }, empresas);
+				Assert.Equal(new[] { "0001", "0001", "0001", "0002", "0002", "0002" }, empresas);
 				Apoio.Campo<SelecaoFuncionariosControl>(efetuar, "selecaoFuncionariosControl").MultiEmpresa = true;
 				Apoio.Responde(() => Apoio.Comandos(janela).ExcluirCommand.Execute(), DialogResult.Yes);
 			});

@@ -278,25 +278,15 @@ namespace Tests.FPCalcVT
 		}
 
 		/// <summary>
-		/// With the office's companies chosen, OK calculates 03/2025 in each company of the office
-		/// (a copy of the sample as 0002) and the result window shows them all.
+		/// With the office's companies chosen, OK calculates 03/2025 in each company of the office:
+		/// the sample's Ana (fixed line 1, 44 passes at 4,40; variable line 2) and Carla (line 2 by
+		/// the collective entry), and in 0002 Rita (fixed, 40 at 6,00) and Otávio (2 passes each
+		/// Monday, Tuesday and Wednesday: 13 days of March, 26 at 6,00); the result window shows them all.
 		/// </summary>
 		[Fact]
 		public void MultiEmpresa()
 		{
-			string dados = Apoio.NovosDados();
-			string segunda = Path.Combine(dados, "0002");
-			Directory.CreateDirectory(segunda);
-			foreach (string arquivo in Directory.GetFiles(Path.Combine(dados, "0001")))
-				File.Copy(arquivo, Path.Combine(segunda, Path.GetFileName(arquivo)));
-			foreach (string empresa in new[] { "0001", "0002" })
-			{
-				string caminho = Path.Combine(dados, empresa, "empresa.xml");
-				XElement xml = XElement.Load(caminho);
-				xml.SetAttributeValue("codigo", empresa);
-				xml.Element("personalizacao").SetAttributeValue("copiaEscritorio", "true");
-				xml.Save(caminho);
-			}
+			Apoio.NovosDados();
 			Tela.Programa(janela =>
 			{
 				Selecao(janela).MultiEmpresa = true;
@@ -308,12 +298,11 @@ namespace Tests.FPCalcVT
 					linhas = Tela.Linhas(f);
 					totais = Tela.Totais(f);
 				}));
-				Assert.Equal(6, linhas.Length);
-				Assert.Equal("4 4 256 1.227,20", totais);
+				Assert.Equal(5, linhas.Length);
+				Assert.Equal("4 3 194 1.009,60", totais);
 				AbreEmpresaResult[] escritorio = RadarInstance.GetEmpresasEscritorio(RadarInstance.EmpresaAtual);
 				Assert.Equal(new[] { "0001", "0002" }, escritorio.Select(e => e.Empresa));
-				foreach (AbreEmpresaResult empresa in escritorio)
-					Assert.Equal(new uint[] { 1, 3 }, new CalculoValeTransporteBiz(empresa).Busca(new CalculoValeTransporteFiltro()).Single().GetFuncionarios());
+				Assert.Equal(new[] { "1,3", "1,2" }, escritorio.Select(e => string.Join(",", new CalculoValeTransporteBiz(e).Busca(new CalculoValeTransporteFiltro()).Single().GetFuncionarios())));
 			});
 		}
 	}

@@ -57,9 +57,9 @@ namespace Tests.FPFunc
 			{
 				Assert.Empty(Apoio.AbreEmpresa(janela));
 				No(janela, "Departamentos");
-				Assert.Equal(new uint[] { 1, 2, 3, 4 }, Apoio.Registros<FuncionarioSimplificado>(janela).Select(f => f.Codigo));
+				Assert.Equal(new uint[] { 1, 2, 3, 4, 5 }, Apoio.Registros<FuncionarioSimplificado>(janela).Select(f => f.Codigo));
 				Form impressao = Apoio.Dialogo(() => Apoio.Campo<MenuItem>(janela, "arquivoImprimirMenuItem").PerformClick());
-				Assert.Equal(4, Apoio.LinhasImpressas(((PrintPreviewDialog)impressao).Document).Count);
+				Assert.Equal(5, Apoio.LinhasImpressas(((PrintPreviewDialog)impressao).Document).Count);
 				MenuItem configurar = Apoio.Campo<MenuItem>(janela, "exibirConfigurarListaMenuItem");
 				configurar.PerformSelect();
 				configurar.MenuItems[1].PerformClick();

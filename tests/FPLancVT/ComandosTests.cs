@@ -25,14 +25,14 @@ namespace Tests.FPLancVT
 			{
 				Apoio.AbreEmpresa(janela);
 				DataGridView funcionarios = Apoio.Grade(Tela.Controle(janela), "funcionarioGrid");
-				Assert.Equal(4, funcionarios.Rows.Count);
+				Assert.Equal(5, funcionarios.Rows.Count);
 				MenuItem configurar = Apoio.Campo<MenuItem>(janela, "exibirConfigurarListaMenuItem");
 				configurar.PerformSelect();
 				configurar.MenuItems[1].PerformClick();
 				Assert.False(funcionarios.Columns[1].Visible);
 				Assert.Equal("Sobre " + WinApp.Current.Nome, Apoio.Dialogo(() => Tela.Menu(janela, "ajudaSobreMenuItem")).Text);
 				Form impressao = Apoio.Dialogo(() => Apoio.Comandos(janela).ImprimirCommand.Execute());
-				Assert.Equal(4, Apoio.LinhasImpressas(((PrintPreviewDialog)impressao).Document).Count);
+				Assert.Equal(5, Apoio.LinhasImpressas(((PrintPreviewDialog)impressao).Document).Count);
 
 				Tela.Menu(janela, "lancamentoVTColetivoMenuItem");
 				Assert.Equal(new uint[] { 1 }, Tela.Coletivos(janela));

@@ -15,7 +15,7 @@ namespace Tests.FPMultVinc
 		public static string Dados()
 		{
 			string dados = Apoio.NovosDadosSemCalculos();
-			string pasta = Directory.CreateDirectory(Path.Combine(dados, "0002")).FullName;
+			string pasta = Apoio.NovaEmpresa(dados, "0002");
 			File.WriteAllText(Path.Combine(pasta, "empresa.xml"), "<empresa codigo=\"0002\" nome=\"Empresa Coligada Ltda\" modulos=\"Folha\" />");
 			File.Copy(Path.Combine(dados, "0001", "usuarios.xml"), Path.Combine(pasta, "usuarios.xml"));
 			File.WriteAllText(Path.Combine(pasta, "funcionarios.xml"), "<funcionarios><funcionario id=\"1\" codigo=\"1\" nome=\"Rita Gomes\" filial=\"1\" admissao=\"2023-03-01T00:00:00\" salario=\"2000.00\" tipoSalario=\"Mensalista\" /></funcionarios>");

@@ -75,7 +75,7 @@ namespace Tests.FPPainel
 				Assert.True(Lista(janela).All(r => r.Eventos.Count == 1));
 
 				Assert.Equal(new[] { "Geração da carga inicial (Conversão) finalizada com sucesso." }, Carga(janela, "editarConversaoFase2MenuItem"));
-				Assert.Equal(new[] { "F3", "F4", "S-2300.1" }, Lista(janela).Where(r => r.Id > 30).Select(r => r.CodigoRegistro).OrderBy(c => c));
+				Assert.Equal(new[] { "F3", "F4", "F5", "S-2300.1" }, Lista(janela).Where(r => r.Id > 30).Select(r => r.CodigoRegistro).OrderBy(c => c));
 			});
 		}
 
@@ -169,14 +169,14 @@ namespace Tests.FPPainel
 			});
 		}
 
-		/// <summary>Empresas adds another company of the office to the panel: its records are listed beside the open one's.</summary>
+		/// <summary>
+		/// Empresas adds the sample's other company of the office, 0002, to the panel: its records (the
+		/// admissions of Rita and Otávio) are listed beside the open one's.
+		/// </summary>
 		[Fact]
 		public void EscolheEmpresasDoEscritorio()
 		{
 			string dados = Apoio.NovosDados();
-			Directory.CreateDirectory(Path.Combine(dados, "0002"));
-			foreach (string arquivo in Directory.GetFiles(Path.Combine(dados, "0001")))
-				File.Copy(arquivo, Path.Combine(dados, "0002", Path.GetFileName(arquivo)));
 			Programa(janela =>
 			{
 				Apoio.ComDialogos(() => Apoio.Campo<MenuItem>(janela, "exibirEmpresasMenuItem").PerformClick(), dialogo =>
@@ -189,6 +189,7 @@ namespace Tests.FPPainel
 				Apoio.Processa();
 				Assert.Equal(new[] { RadarComboBox.NENHUM, "0001", "0002" }, Apoio.Campo<EmpresaComboBox>(janela, "empresaComboBox").Items.Cast<string>());
 				Assert.Equal(new[] { "0001", "0002" }, Lista(janela).Select(r => r.Empresa).Distinct().OrderBy(e => e));
+				Assert.Equal(new uint[] { 1, 2 }, Lista(janela).Where(r => r.Empresa == "0002").Select(r => r.Id).OrderBy(i => i));
 			});
 			Assert.Equal("0001,0002", (string)XDocument.Load(Path.Combine(dados, "0001", "usuarioseSocial.xml")).Root.Element("usuario").Attribute("empresas"));
 		}

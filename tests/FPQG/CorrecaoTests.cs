@@ -21,7 +21,7 @@ namespace Tests.FPQG
 		public CorrecaoTests()
 		{
 			string empresa = Path.Combine(dados, "0002");
-			Directory.CreateDirectory(empresa);
+			Apoio.NovaEmpresa(dados, "0002");
 			File.Copy(Path.Combine(dados, "0001", "usuarios.xml"), Path.Combine(empresa, "usuarios.xml"));
 			File.WriteAllText(Path.Combine(empresa, "empresa.xml"), "<empresa codigo=\"0002\" nome=\"Cliente 2984 Ltda\" modulos=\"Folha\"><personalizacao codigoClienteWKBanco=\"2984\" /></empresa>");
 			File.WriteAllText(Path.Combine(empresa, "funcionarios.xml"), "<funcionarios>"

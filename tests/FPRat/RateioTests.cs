@@ -191,7 +191,7 @@ namespace Tests.FPRat
 		{
 			string dados = Apoio.NovosDados();
 			string outra = Path.Combine(dados, "0002");
-			Directory.CreateDirectory(outra);
+			Apoio.NovaEmpresa(dados, "0002");
 			foreach (string nome in new[] { "funcionarios.xml", "eventos.xml", "centrosCusto.xml", "periodoMovimentacao.xml", "usuarios.xml", "filiais.xml" })
 				File.Copy(Path.Combine(dados, "0001", nome), Path.Combine(outra, nome));
 			File.WriteAllText(Path.Combine(outra, "empresa.xml"), "<empresa codigo=\"0002\" nome=\"Empresa Dois Ltda\" modulos=\"Folha\" />");

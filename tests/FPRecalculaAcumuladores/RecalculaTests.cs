@@ -12,16 +12,16 @@ using Xunit;
 
 namespace Tests.FPRecalculaAcumuladores
 {
-	/// <summary>The recalculations of FPRecalculaAcumuladores on the sample company's calculated November (calculation 1).</summary>
+	/// <summary>The recalculations of FPRecalculaAcumuladores on the sample company's calculated November (calculation 1) and December (calculation 3).</summary>
 	public class RecalculaTests
 	{
-		private static void Programa(Action<Form> roteiro)
+		private static void Programa(Action<Form> roteiro, string competenciaFinal = "11/2026")
 		{
 			Apoio.Programa(global::FPRecalculaAcumuladores.EntryPoint.Main, janela =>
 			{
 				Apoio.AbreEmpresa(janela);
 				Apoio.Digita(Apoio.Campo<TextBox>(janela, "competenciaInicialTextBox"), "11/2026");
-				Apoio.Digita(Apoio.Campo<TextBox>(janela, "competenciaFinalTextBox"), "11/2026");
+				Apoio.Digita(Apoio.Campo<TextBox>(janela, "competenciaFinalTextBox"), competenciaFinal);
 				roteiro(janela);
 			});
 		}
@@ -38,9 +38,10 @@ namespace Tests.FPRecalculaAcumuladores
 		}
 
 		/// <summary>
-		/// Recalcular Informações da Folha runs Ana's items of the Mensal calculation through their
-		/// rules and writes her totals to fopa1126.xml: salary and bonus as proventos, INSS and IRRF
-		/// as descontos, the FGTS among the others; the health plan, of no rule, is left out.
+		/// Recalcular Informações da Folha, from 11/2026 to 12/2026, runs the items of each Mensal
+		/// calculation through their rules and writes each month's totals to its file (fopa1126.xml,
+		/// fopa1226.xml): Ana's salary and bonus as proventos, INSS and IRRF as descontos, the FGTS among
+		/// the others; the health plan, of no rule, is left out. Elisa's December: salary, 1% bonus.
 		/// </summary>
 		[Fact]
 		public void RecalculaInformacoesDaFolha()
@@ -50,19 +51,25 @@ namespace Tests.FPRecalculaAcumuladores
 			{
 				Apoio.Campo<TipoFolhaComboBox>(janela, "tipoFolhaComboBox").TipoFolhaSelecionado = TipoFolha.Mensal;
 				Assert.Equal(new[] { "Recalcular Informações da Folha concluído com sucesso." }, Apoio.Clica(janela, "recalculaFolhaInfoButton"));
-			});
-			XElement[] infos = XElement.Load(Path.Combine(dados, "0001", "fopa1126.xml")).Elements("info").Where(i => (string)i.Attribute("idFuncionario") == "1").ToArray();
-			Func<string, string, decimal> valor = (tipo, valorTipo) => infos.Where(i => (string)i.Attribute("tipo") == tipo).Elements("valor")
-				.Where(v => (string)v.Attribute("tipo") == valorTipo).Sum(v => Valor(v, "valor"));
-			Assert.Equal(new[] { 4210m, 548.05m, 0m, 336.80m }, new[] { "TotalProventos", "TotalDescontos", "TotalVantagens", "TotalOutros" }.Select(t => valor("TotalProventosDescontosVantagensOutros", t)));
-			Assert.Equal(new[] { 4000m, 210m, 548.05m }, new[] { valor("Remuneracao", "Proventos"), valor("RendimentoPorTempo", "Proventos"), valor("Tributos", "Descontos") });
-			Assert.All(infos, i => Assert.Equal("1", (string)i.Attribute("idCalculo")));
+			}, "12/2026");
+			foreach (string mes in new[] { "11", "12" })
+			{
+				XElement[] infos = XElement.Load(Path.Combine(dados, "0001", "fopa" + mes + "26.xml")).Elements("info").Where(i => (string)i.Attribute("idFuncionario") == "1").ToArray();
+				Func<string, string, decimal> valor = (tipo, valorTipo) => infos.Where(i => (string)i.Attribute("tipo") == tipo).Elements("valor")
+					.Where(v => (string)v.Attribute("tipo") == valorTipo).Sum(v => Valor(v, "valor"));
+				Assert.Equal(new[] { 4210m, 548.05m, 0m, 336.80m }, new[] { "TotalProventos", "TotalDescontos", "TotalVantagens", "TotalOutros" }.Select(t => valor("TotalProventosDescontosVantagensOutros", t)));
+				Assert.Equal(new[] { 4000m, 210m, 548.05m }, new[] { valor("Remuneracao", "Proventos"), valor("RendimentoPorTempo", "Proventos"), valor("Tributos", "Descontos") });
+				Assert.All(infos, i => Assert.Equal(mes == "11" ? "1" : "3", (string)i.Attribute("idCalculo")));
+			}
+			XElement[] elisa = XElement.Load(Path.Combine(dados, "0001", "fopa1226.xml")).Elements("info").Where(i => (string)i.Attribute("idFuncionario") == "5").ToArray();
+			Assert.Equal(new[] { 2900m, 29m }, new[] { "Remuneracao", "RendimentoPorTempo" }.Select(tipo => elisa.Where(i => (string)i.Attribute("tipo") == tipo).Elements("valor").Sum(v => Valor(v, "valor"))));
 		}
 
 		/// <summary>
 		/// Recalcular Centro de Custo splits Bruno's provision of November as his pay was: cost
-		/// centre 5's overtime its share, the rest where he has none; he is dismissed and his branch
-		/// inactive, and still split. The split goes to focc1126.xml.
+		/// centre 5's overtime its share, the rest in his own (Diretoria, 2); he is dismissed and his
+		/// branch inactive, and still split. The split goes to focc1126.xml in place of his earlier
+		/// one; the other employees' stay.
 		/// </summary>
 		[Fact]
 		public void RecalculaCentroDeCustoDasProvisoes()
@@ -83,9 +90,10 @@ namespace Tests.FPRecalculaAcumuladores
 				Marca(janela, "tiposInformacaoListBox", global::FPRecalculaAcumuladores.TipoInformacao.Provisao);
 				Assert.Equal(new[] { "Recalcular Centro de Custo concluído com sucesso." }, Apoio.Clica(janela, "recalculaCentroCustoButton"));
 			});
-			XElement[] rateio = XElement.Load(Path.Combine(dados, "0001", "focc1126.xml")).Elements("provisao").ToArray();
-			Assert.Equal(new[] { "0=280.57", "5=19.43" }, rateio.Select(p => (string)p.Attribute("idCentroCusto") + "=" + Valor(p, "valor").ToString(CultureInfo.InvariantCulture)));
-			Assert.All(rateio, p => Assert.Equal("2", (string)p.Attribute("idFuncionario")));
+			ILookup<string, XElement> porFuncionario = XElement.Load(Path.Combine(dados, "0001", "focc1126.xml")).Elements("provisao").ToLookup(p => (string)p.Attribute("idFuncionario"));
+			XElement[] rateio = porFuncionario["2"].ToArray();
+			Assert.Equal(new[] { "2=280.57", "5=19.43" }, rateio.OrderBy(p => (string)p.Attribute("idCentroCusto")).Select(p => (string)p.Attribute("idCentroCusto") + "=" + Valor(p, "valor").ToString(CultureInfo.InvariantCulture)));
+			Assert.Equal(new[] { "1", "2", "5" }, porFuncionario.Select(g => g.Key).OrderBy(f => f));
 		}
 
 		/// <summary>

@@ -74,7 +74,7 @@ namespace Tests.FPReinteg
 			// Carla's termination payroll, in April after her dismissal in March.
 			string calculos = Path.Combine(dados, "0001", "calculos.xml");
 			XDocument doc = XDocument.Load(calculos);
-			doc.Root.Add(new XElement("calculo", new XAttribute("id", 3), new XAttribute("competencia", "04/2026"), new XAttribute("competenciaCalculo", "04/2026"),
+			doc.Root.Add(new XElement("calculo", new XAttribute("id", 4), new XAttribute("competencia", "04/2026"), new XAttribute("competenciaCalculo", "04/2026"),
 				new XAttribute("tipoFolha", "Rescisao"), new XAttribute("inicioFolha", "2026-04-01T00:00:00"), new XAttribute("finalFolha", "2026-04-30T00:00:00"),
 				new XAttribute("pagamento", "2026-04-10T00:00:00"), new XAttribute("situacao", "Calculado"), new XAttribute("filiais", "1"), new XAttribute("funcionarios", "3")));
 			doc.Save(calculos);

@@ -177,8 +177,9 @@ namespace Tests.FPResc
 
 		/// <summary>
 		/// Saldo para Fins Rescisórios: the previous month's FGTS deposit and remuneration and what was
-		/// deposited; GRRF sums the selected employees' FGTS and fine from their payslips. Excluir
-		/// of a computed collective termination stops at the licence's limit.
+		/// deposited (November's and December's payslips); GRRF sums the selected employees' FGTS and
+		/// fine from their payslips, all of them when none is selected. Excluir of a computed
+		/// collective termination stops at the licence's limit.
 		/// </summary>
 		[Fact]
 		public void SaldoGRRFEExcluir()
@@ -188,18 +189,26 @@ namespace Tests.FPResc
 			{
 				Apoio.AbreEmpresa(janela);
 				Inicia(janela);
-				Adiciona(janela, 1, 2);
+				Adiciona(janela, 1, 2, 5);
 				Clica(janela, "okButton");
 				Apoio.Seleciona(Tela(janela), "wkGrid", r => true);
 				Clica(janela, "saldoColetivoButton");
+				Func<decimal[]> saldo = () => new[] { "depositoTextBox", "remuneracaoTextBox", "valorAcumuladoTextBox" }.Select(c => Campo<WKValorTextBox>(janela, c).Valor).ToArray();
+				Apoio.Seleciona(Tela(janela), "empregadosGrid", r => ((Rescisao)r).IdFuncionario == 5);
+				Assert.Equal(new[] { 234.32m, 2929.00m, 468.64m }, saldo());
 				Apoio.Seleciona(Tela(janela), "empregadosGrid", r => ((Rescisao)r).IdFuncionario == 1);
-				// November's payslip (calculation 1; the simulated calculation 2 deposits nothing).
-				Assert.Equal(new[] { 336.80m, 4210.00m, 336.80m }, new[] { "depositoTextBox", "remuneracaoTextBox", "valorAcumuladoTextBox" }.Select(c => Campo<WKValorTextBox>(janela, c).Valor));
+				// November's payslip (calculation 1; the simulated calculation 2 deposits nothing), and December's deposit too.
+				Assert.Equal(new[] { 336.80m, 4210.00m, 673.60m }, saldo());
 				// GRRF of the employee selected: the FGTS of her termination's payslip and the fine.
 				Assert.Empty(Clica(janela, "grrfColetivoButton"));
 				Rescisao ana = Apoio.Campo<WKGrid>(Tela(janela), "empregadosGrid").GetSelectedItems<Rescisao>().Single();
 				Assert.Equal(ana.ValorFGTSMes + ana.ValorMultaFGTS, Campo<WKValorTextBox>(janela, "valorGRRFTextBox").Valor);
-				Assert.Equal(Math.Round((336.80m + ana.ValorFGTSMes) * 0.4m, 2), ana.ValorMultaFGTS);
+				Assert.Equal(Math.Round((673.60m + ana.ValorFGTSMes) * 0.4m, 2), ana.ValorMultaFGTS);
+				Apoio.Grade(Tela(janela), "empregadosGrid").ClearSelection();
+				Assert.Empty(Clica(janela, "grrfColetivoButton"));
+				Rescisao[] todas = Apoio.Grade(Tela(janela), "empregadosGrid").Rows.Cast<DataGridViewRow>().Select(r => (Rescisao)r.Tag).ToArray();
+				Assert.Equal(new uint[] { 1, 2, 5 }, todas.Select(r => r.IdFuncionario));
+				Assert.Equal(todas.Sum(r => r.ValorFGTSMes + r.ValorMultaFGTS), Campo<WKValorTextBox>(janela, "valorGRRFTextBox").Valor);
 
 				string licenca = Apoio.Responde(() => Apoio.Campo<MenuItem>(janela, "editarExcluirMenuItem").PerformClick(), DialogResult.Yes).Single();
 				Assert.StartsWith("A quantidade de empregados cadastrados excede o limite permitido.", licenca);

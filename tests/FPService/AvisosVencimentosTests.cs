@@ -29,7 +29,7 @@ namespace Tests.FPService
 		{
 			Environment.SetEnvironmentVariable("RADAR_HOJE", "2027-05-20");
 			XDocument funcionarios = XDocument.Load(Arquivo("funcionarios.xml"));
-			funcionarios.Root.Add(XElement.Parse("<funcionario id=\"5\" codigo=\"5\" nome=\"Alberto Nunes\" filial=\"1\" escala=\"0\" admissao=\"2027-04-10T00:00:00\" estagiario=\"False\">"
+			funcionarios.Root.Add(XElement.Parse("<funcionario id=\"6\" codigo=\"6\" nome=\"Alberto Nunes\" filial=\"1\" escala=\"0\" admissao=\"2027-04-10T00:00:00\" estagiario=\"False\">"
 				+ "<cnh numero=\"99887766554\" categoria=\"D\" vencimento=\"2027-07-01T00:00:00\" />"
 				+ "<folha tipoContrato=\"Experiencia\" terminoContrato=\"2027-05-24T00:00:00\" terminoProrrogacao=\"2027-07-08T00:00:00\" /></funcionario>"));
 			// A dismissed employee's licence is not reported.
@@ -97,10 +97,10 @@ namespace Tests.FPService
 
 		private static readonly string[] TodosOsAvisos =
 		{
-			"AvisoAtestado 1 2027-06-20", "AvisoCNH 1 2027-08-15", "AvisoCNH 5 2027-07-01", "AvisoCarteiraEstrangeira 2 2027-09-30",
-			"AvisoContrato 5 2027-05-24", "AvisoDependente 1 2027-08-10", "AvisoDependente 2 2027-10-31",
+			"AvisoAtestado 1 2027-06-20", "AvisoCNH 1 2027-08-15", "AvisoCNH 6 2027-07-01", "AvisoCarteiraEstrangeira 2 2027-09-30",
+			"AvisoContrato 6 2027-05-24", "AvisoDependente 1 2027-08-10", "AvisoDependente 2 2027-10-31",
 			"AvisoDocumentosSalarioFamilia 1 2027-05-31", "AvisoDocumentosSalarioFamilia 1 2027-11-30", "AvisoEstabilidade 2 2027-09-30",
-			"AvisoExame 1 2027-06-20", "AvisoFerias 2 2027-06-14", "AvisoProrrogacaoContrato 5 2027-07-08"
+			"AvisoExame 1 2027-06-20", "AvisoFerias 2 2027-06-14", "AvisoProrrogacaoContrato 6 2027-07-08"
 		};
 
 		[Fact]
@@ -168,7 +168,7 @@ namespace Tests.FPService
 
 			Main("-rrs");
 
-			Assert.Equal(new[] { "AvisoContrato 5 2027-05-24", "AvisoDocumentosSalarioFamilia 1 2027-05-31", "AvisoFerias 2 2027-06-14" }, Avisos());
+			Assert.Equal(new[] { "AvisoContrato 6 2027-05-24", "AvisoDocumentosSalarioFamilia 1 2027-05-31", "AvisoFerias 2 2027-06-14" }, Avisos());
 		}
 
 		[Fact]
@@ -179,7 +179,7 @@ namespace Tests.FPService
 			Main("-rrs");
 
 			string[] avisos = Avisos();
-			Assert.Contains("AvisoProrrogacaoContrato 5 2027-07-08", avisos);
+			Assert.Contains("AvisoProrrogacaoContrato 6 2027-07-08", avisos);
 			Assert.DoesNotContain(avisos, a => a.StartsWith("AvisoContrato") || a.StartsWith("AvisoAtestado") || a.StartsWith("AvisoExame") || a.StartsWith("AvisoDocumentos"));
 		}
 
@@ -203,7 +203,7 @@ namespace Tests.FPService
 			Directory.CreateDirectory(Path.Combine(dados, "0000"));
 			File.WriteAllText(Path.Combine(dados, "0000", "empresa.xml"), "<empresa codigo=\"0000\" nome=\"Sem usuários\" modulos=\"Folha\" />");
 			File.WriteAllText(Path.Combine(dados, "0000", "usuarios.xml"), "<usuarios />");
-			Directory.CreateDirectory(Path.Combine(dados, "0002"));
+			Apoio.NovaEmpresa(dados, "0002");
 			File.WriteAllText(Path.Combine(dados, "0002", "empresa.xml"), "<empresa codigo=\"0002\" nome=\"Dados danificados\" modulos=\"Folha\" />");
 			File.Copy(Path.Combine(dados, "0001", "usuarios.xml"), Path.Combine(dados, "0002", "usuarios.xml"));
 			File.WriteAllText(Path.Combine(dados, "0002", "comunicacoesVencimento.xml"), "<comunicacoesVencimento>");

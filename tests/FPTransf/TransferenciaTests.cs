@@ -99,9 +99,9 @@ namespace Tests.FPTransf
 		public void TransferenciaParaOutraEmpresaCadastraOEmpregadoComOsCodigosDoDePara()
 		{
 			string dados = Dados();
-			// Company 0002 of this copy only: the sample's records, no employees (data/ ships one company).
+			// Company 0002 of this copy only: the sample's records, no employees (in place of the shipped 0002).
 			string destino = Path.Combine(dados, "0002");
-			Directory.CreateDirectory(destino);
+			Apoio.NovaEmpresa(dados, "0002");
 			foreach (string arquivo in Directory.GetFiles(Path.Combine(dados, "0001")))
 				File.Copy(arquivo, Path.Combine(destino, Path.GetFileName(arquivo)));
 			new XDocument(new XElement("empresa", new XAttribute("codigo", "0002"), new XAttribute("nome", "Empresa Destino Ltda"), new XAttribute("modulos", "Folha"))).Save(Path.Combine(destino, "empresa.xml"));

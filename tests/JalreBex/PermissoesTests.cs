@@ -16,6 +16,12 @@ namespace Tests.JalreBex
 		}
 
 		/// <summary>
+		/// What OK asks in a company of an office (the sample's, with 0002): answered No, the
+		/// permissions are saved in the open company only.
+		/// </summary>
+		private const string TodasAsBases = "Confirma a alteração das permissões do usuário em todas as bases de dados registradas?";
+
+		/// <summary>
 		/// Job 2: with a user chosen, Funcionários made partial, Avançar shows its tabs, the tabs
 		/// ticked are kept by Retornar and saved by OK, and the user shows them when chosen again.
 		/// </summary>
@@ -43,7 +49,7 @@ namespace Tests.JalreBex
 				Tela.Botao(janela, "regredirButton");
 				Assert.True(modulos.Visible);
 
-				Assert.Empty(Apoio.ClicaOk(janela));
+				Assert.Equal(new[] { TodasAsBases }, Apoio.ClicaOk(janela));
 				Assert.True(Possui(Modulo.Funcionarios, TipoPermissaoFuncionario.Agenda));
 				Assert.True(Possui(Modulo.Funcionarios, TipoPermissaoFuncionario.Exames));
 				Assert.False(Possui(Modulo.Funcionarios, TipoPermissaoFuncionario.Afastamento));
@@ -82,7 +88,7 @@ namespace Tests.JalreBex
 				for (int i = 0; i < cliques; i++)
 					Tela.Clica(modulos, "Cargos");
 				Assert.Equal(estado, modulos.GetItemCheckState(0));
-				Assert.Empty(Apoio.ClicaOk(janela));
+				Assert.Equal(new[] { TodasAsBases }, Apoio.ClicaOk(janela));
 			});
 			Apoio.EsqueceJanelas();
 		}
@@ -128,7 +134,7 @@ namespace Tests.JalreBex
 				Tela.Seleciona(janela, "ADMIN");
 				Tela.Clica(modulos, "Funcionários");
 				Tela.Clica(modulos, "Funcionários");
-				Assert.Empty(Apoio.ClicaOk(janela));
+				Assert.Equal(new[] { TodasAsBases }, Apoio.ClicaOk(janela));
 				Assert.False(Possui(Modulo.Funcionarios, TipoPermissaoFuncionario.Agenda));
 				Assert.True(Possui(Modulo.Empresarial_RH, TipoPermissaoEmpresarialRH.RH_CC_Cargos_Somente_Consulta));
 				Assert.False(Possui(Modulo.Empresarial_RH, TipoPermissaoEmpresarialRH.RH_CC_Cargos_Com_Permissao_Total));

@@ -16,9 +16,12 @@ using Xunit;
 namespace Tests.MelvaRa
 {
 	/// <summary>
-	/// Calcula Premio Assiduidade in the session of company 0001 (RADAR_EMPRESA). The month that the
-	/// bonus jobs work on is added to the data copy (Dezembro): the sample company's employees and
-	/// calculations are pinned by other programs' tests.
+	/// Calcula Premio Assiduidade in the session of company 0001 (RADAR_EMPRESA), on the sample
+	/// company's calculation 3 (Mensal 12/2026, time keeping 21/11 to 20/12/2026), apurated for Ana,
+	/// Bruno and Elisa from their punches: each punched his timetable every working day, except Ana
+	/// on 25/11, out from 10:00 to 10:30 (two punches in the mandatory window), and on 26/11, until
+	/// 18:48 (her bank ends at +00:30), and Elisa, who did not come on 02/12 (a Falta of 08:48: her
+	/// bank ends at -08:48). Bruno has no bank of hours.
 	/// </summary>
 	public class PremioTests
 	{
@@ -32,65 +35,6 @@ namespace Tests.MelvaRa
 			XElement raiz = XElement.Load(Arquivo(dados, nome));
 			altera(raiz);
 			raiz.Save(Arquivo(dados, nome));
-		}
-
-		/// <summary>
-		/// Calculation 3 (Mensal 12/2026, time keeping 21/11 to 20/12/2026), apurated by the time
-		/// keeping for Ana, Bruno and Elisa (a new employee, escala 1, Ana's union and its bank of
-		/// hours) from their punches: each punched his timetable every working day, except Ana on
-		/// 25/11, out from 10:00 to 10:30 (two punches in the mandatory window), and on 26/11, until
-		/// 18:48 (her bank ends at +00:30), and Elisa, who did not come on 02/12 (a Falta of 08:48:
-		/// her bank ends at -08:48). Bruno has no bank of hours.
-		/// </summary>
-		private static string Dezembro()
-		{
-			string dados = Apoio.NovosDados();
-			Altera(dados, "funcionarios.xml", r => r.Add(XElement.Parse("<funcionario id=\"5\" codigo=\"5\" nome=\"Elisa Prado\" filial=\"1\" escala=\"1\" sindicato=\"3\" departamento=\"3\" admissao=\"2025-03-03T00:00:00\" nascimento=\"1993-08-12T00:00:00\" estagiario=\"False\" salario=\"2900.00\" tipoSalario=\"Mensalista\" sexo=\"Feminino\" />")));
-			Altera(dados, "calculos.xml", r =>
-			{
-				XElement dezembro = new XElement(r.Elements("calculo").First());
-				dezembro.SetAttributeValue("id", 3);
-				dezembro.SetAttributeValue("competencia", "12/2026");
-				dezembro.SetAttributeValue("competenciaCalculo", "12/2026");
-				dezembro.SetAttributeValue("inicioFolha", "2026-12-01T00:00:00");
-				dezembro.SetAttributeValue("finalFolha", "2026-12-31T00:00:00");
-				dezembro.SetAttributeValue("inicioPonto", "2026-11-21T00:00:00");
-				dezembro.SetAttributeValue("finalPonto", "2026-12-20T00:00:00");
-				dezembro.SetAttributeValue("pagamento", "2027-01-05T00:00:00");
-				dezembro.SetAttributeValue("descricao", "Folha mensal de dezembro");
-				dezembro.SetAttributeValue("funcionarios", "1,2,5");
-				dezembro.SetAttributeValue("funcionariosApuracao", "1,2,5");
-				r.Add(dezembro);
-			});
-			Altera(dados, "propriedadesPonto.xml", r => r.Element("propriedadesPonto").SetAttributeValue("idSituacaoFaltasInjustificadas", 3));
-			Altera(dados, "marcacoes.xml", r =>
-			{
-				int id = 1000;
-				for (DateTime dia = new DateTime(2026, 11, 21); dia <= new DateTime(2026, 12, 20); dia = dia.AddDays(1))
-				{
-					List<Tuple<int, string>> marcacoes = new List<Tuple<int, string>>();
-					if (dia.DayOfWeek != DayOfWeek.Saturday && dia.DayOfWeek != DayOfWeek.Sunday)
-					{
-						marcacoes.AddRange(new[] { "08:00", "12:00", "13:00", dia.Day == 26 ? "18:48" : "17:48" }.Select(h => Tuple.Create(1, h)));
-						if (dia.Day == 25)
-							marcacoes.AddRange(new[] { "10:00", "10:30" }.Select(h => Tuple.Create(1, h)));
-						if (dia != new DateTime(2026, 12, 2))
-							marcacoes.AddRange(new[] { "08:00", "12:00", "13:00", "17:48" }.Select(h => Tuple.Create(5, h)));
-					}
-					// Bruno's 12x36: his timetable every other day since 01/01/2024.
-					if ((dia - new DateTime(2024, 1, 1)).Days % 2 == 0)
-						marcacoes.AddRange(new[] { "14:00", "18:00", "19:00", "22:48" }.Select(h => Tuple.Create(2, h)));
-					foreach (Tuple<int, string> m in marcacoes)
-						r.Add(new XElement("marcacao", new XAttribute("id", ++id), new XAttribute("idFuncionario", m.Item1), new XAttribute("data", dia.ToString("yyyy-MM-dd") + "T00:00:00"),
-							new XAttribute("hora", m.Item2), new XAttribute("idRep", 0), new XAttribute("nsr", 0)));
-				}
-			});
-			AbreEmpresaResult empresa = RadarInstance.AbreEmpresa("0001");
-			Calculo calculo = new CalculoBiz(empresa).Le(3);
-			ApuracaoBiz apuracaoBiz = new ApuracaoBiz(empresa);
-			apuracaoBiz.Grava(calculo, apuracaoBiz.FazApuracao(empresa, new ParametrosApuracao(calculo, null)).FuncionariosApurados, null);
-			Apoio.EsqueceJanelas();
-			return dados;
 		}
 
 		/// <summary>Runs the program in the session of company 0001.</summary>
@@ -172,7 +116,7 @@ namespace Tests.MelvaRa
 		[Fact]
 		public void ListaOsCalculos()
 		{
-			Dezembro();
+			Apoio.NovosDados();
 			Programa(janela =>
 			{
 				DataGridView grade = Apoio.Grade(janela, "periodosGrid");
@@ -200,7 +144,7 @@ namespace Tests.MelvaRa
 		public void CalculaOPremio()
 		{
 			Registry.CurrentUser.DeleteSubKeyTree(@"Software\WK Sistemas\PremioAssiduidade", false);
-			Dezembro();
+			Apoio.NovosDados();
 			List<string[]> linhas = null;
 			string[] cabecalho = null;
 			Programa(janela => Assert.Empty(Calcula(janela, 3, new[] { Falta() }, out linhas, out cabecalho)));

@@ -108,7 +108,7 @@ namespace Tests.PNCalc
 			Assert.Empty(apuracao[1].MovimentosBancoDeHoras);
 			Assert.Equal("5", (string)XDocument.Load(Arquivo(dados, "marcacoes.xml")).Root.Elements().Single(m => (string)m.Attribute("idHistorico") != null).Attribute("idHistorico"));
 
-			FuncionariosApuradosList lida = new ApuracaoBiz(RadarInstance.AbreEmpresa("0001")).Busca(new ApuracaoFiltro { InicioPeriodoPonto = new DateTime(2026, 11, 1) }).Single();
+			FuncionariosApuradosList lida = new ApuracaoBiz(RadarInstance.AbreEmpresa("0001")).Busca(new ApuracaoFiltro { InicioPeriodoPonto = new DateTime(2026, 11, 1), FimPeriodoPonto = new DateTime(2026, 11, 20) }).Single();
 			Assert.Equal(62, lida.Sum(f => f.DiasApurados.Count));
 		}
 
@@ -216,7 +216,7 @@ namespace Tests.PNCalc
 				Apoio.AbreEmpresa(janela);
 				Assert.Equal(new[] { "A situação 99 informada nas propriedades do ponto (HeDSR) não está cadastrada." }, Apoio.Clica(Ok(Apuracoes(janela, 1, 2))));
 			});
-			Assert.Single(XDocument.Load(Arquivo(dados, "apuracoes.xml")).Root.Descendants("dia"));
+			Assert.Single(XDocument.Load(Arquivo(dados, "apuracoes.xml")).Root.Elements("apuracao").Single(a => (string)a.Attribute("idCalculo") == "1").Descendants("dia"));
 		}
 
 		/// <summary>

@@ -70,16 +70,16 @@ namespace Tests.PNInteg
 		public void ComandosPadrao()
 		{
 			string dados = Apoio.NovosDados();
-			Directory.CreateDirectory(Path.Combine(dados, "0002"));
+			Apoio.NovaEmpresa(dados, "0002");
 			foreach (string nome in new[] { "usuarios.xml", "filiais.xml", "periodoMovimentacao.xml", "empresa.xml" })
 				File.WriteAllText(Arquivo(dados, nome, "0002"), File.ReadAllText(Arquivo(dados, nome)).Replace("\"0001\"", "\"0002\""));
 			File.WriteAllText(Arquivo(dados, "calculos.xml", "0002"), "<calculos><calculo id=\"5\" competencia=\"10/2026\" competenciaCalculo=\"10/2026\" tipoFolha=\"Mensal\" descricao=\"Outubro\" /></calculos>");
 			Apoio.Programa(global::PNInteg.EntryPoint.Main, janela =>
 			{
 				Apoio.AbreEmpresa(janela);
-				Assert.Equal(new[] { "11/2026-000001", "11/2026-000002" }, Calculos(janela));
+				Assert.Equal(new[] { "11/2026-000001", "11/2026-000002", "12/2026-000003" }, Calculos(janela));
 				PrintDocument documento = ((PrintPreviewDialog)Apoio.Dialogo(() => Apoio.Comandos(janela).ImprimirCommand.Execute())).Document;
-				Assert.Equal(2, Apoio.LinhasImpressas(documento).Count);
+				Assert.Equal(3, Apoio.LinhasImpressas(documento).Count);
 				MenuItem configurar = Apoio.Campo<MenuItem>(janela, "exibirConfigurarListaMenuItem");
 				configurar.PerformSelect();
 				configurar.MenuItems.Cast<MenuItem>().Single(m => m.Text == "Descrição").PerformClick();
@@ -103,17 +103,16 @@ namespace Tests.PNInteg
 		}
 
 		/// <summary>
-		/// Job 2, with the viewing period ending in 11/2026 and calculations of 12/2026 and 10/2025
-		/// added: the root lists the period's (the simulation too), 2026 its months up to 11/2026,
-		/// a month its own.
+		/// Job 2, with the viewing period ending in 11/2026 (the sample's December left out) and a
+		/// calculation of 10/2025 added: the root lists the period's (the simulation too), 2026 its
+		/// months up to 11/2026, a month its own.
 		/// </summary>
 		[Fact]
 		public void ArvoreRestringeALista()
 		{
 			string dados = Apoio.NovosDados();
 			Troca(dados, "periodoMovimentacao.xml", "terminoVisualizacao=\"12/2026\"", "terminoVisualizacao=\"11/2026\"");
-			Troca(dados, "calculos.xml", "</calculos>", "<calculo id=\"3\" competencia=\"12/2026\" competenciaCalculo=\"12/2026\" tipoFolha=\"Mensal\" />"
-				+ "<calculo id=\"4\" competencia=\"10/2025\" competenciaCalculo=\"10/2025\" tipoFolha=\"Mensal\" /></calculos>");
+			Troca(dados, "calculos.xml", "</calculos>", "<calculo id=\"4\" competencia=\"10/2025\" competenciaCalculo=\"10/2025\" tipoFolha=\"Mensal\" /></calculos>");
 			Apoio.Programa(global::PNInteg.EntryPoint.Main, janela =>
 			{
 				Apoio.AbreEmpresa(janela);
@@ -172,7 +171,7 @@ namespace Tests.PNInteg
 				Assert.Single(Lancamentos(dados));
 				Apoio.Responde(Apoio.Comandos(janela).ExcluirCommand.Execute, DialogResult.Yes);
 				Assert.Empty(Lancamentos(dados));
-				Assert.Equal(new[] { "11/2026-000001", "11/2026-000002" }, Calculos(janela));
+				Assert.Equal(new[] { "11/2026-000001", "11/2026-000002", "12/2026-000003" }, Calculos(janela));
 			});
 			Integra(dados);
 			Troca(dados, "periodoMovimentacao.xml", "bloquearAte=\"12/2023\"", "bloquearAte=\"11/2026\"");

@@ -91,7 +91,7 @@ namespace Tests.PNService
 		[Fact]
 		public void EmpresaQueFalhaVaiParaOLogEAProximaEhColetada()
 		{
-			Directory.CreateDirectory(Path.Combine(dados, "0002"));
+			Apoio.NovaEmpresa(dados, "0002");
 			foreach (string arquivo in Directory.GetFiles(Path.Combine(dados, "0001")))
 				File.Copy(arquivo, Path.Combine(dados, "0002", Path.GetFileName(arquivo)));
 			File.WriteAllText(Arquivo("propriedadesRH.xml"), "<propriedades><propriedadesRH");

@@ -133,7 +133,7 @@ namespace Tests.RadarRemotoService
 			Assert.Contains("ELDETEC.Radar.Data.FuncionarioDataService", Log("Classes publicadas"));
 			FuncionarioDataService funcionarios = Remoto(porta);
 			Assert.True(RemotingServices.IsObjectOutOfAppDomain(funcionarios));
-			Assert.Equal(new[] { "Ana Souza", "Bruno Lima", "Carla Mendes", "Diego Ramos" }, funcionarios.Busca(Empresa()).Select(f => f.Nome).ToArray());
+			Assert.Equal(new[] { "Ana Souza", "Bruno Lima", "Carla Mendes", "Diego Ramos", "Elisa Prado" }, funcionarios.Busca(Empresa()).Select(f => f.Nome).ToArray());
 		}
 
 		[Fact]
@@ -153,7 +153,7 @@ namespace Tests.RadarRemotoService
 			Inicia();
 
 			Assert.Contains("O caminho para configuração do módulo XX não foi encontrado. Módulo não configurado.", Log("Classes publicadas"));
-			Assert.Equal(4, Remoto(porta).Busca(Empresa()).Length);
+			Assert.Equal(5, Remoto(porta).Busca(Empresa()).Length);
 		}
 
 		[Fact]
@@ -182,7 +182,7 @@ namespace Tests.RadarRemotoService
 			Inicia(true, programa);
 
 			Log("Classes publicadas");
-			Assert.Equal(4, Remoto(porta).Busca(Empresa()).Length);
+			Assert.Equal(5, Remoto(porta).Busca(Empresa()).Length);
 			Assert.Throws<RemotingException>(() => Remoto(portaFP).Busca(Empresa()));
 		}
 
@@ -198,7 +198,7 @@ namespace Tests.RadarRemotoService
 			Assert.Contains("Arquivo de configuração remota alterado.", Log("alterado"));
 			for (int i = 0; i < 50 && Log("").Split(new[] { "Classes publicadas" }, StringSplitOptions.None).Length < 3; i++)
 				Thread.Sleep(100);
-			Assert.Equal(4, Remoto(outra).Busca(Empresa()).Length);
+			Assert.Equal(5, Remoto(outra).Busca(Empresa()).Length);
 			Assert.Throws<RemotingException>(() => Remoto(porta).Busca(Empresa()));
 		}
 

@@ -11,6 +11,8 @@ namespace Folha.Relatorio
     using ELDETEC.Radar.Relatorio.Leiaute;
     using ELDETEC.Radar.Windows;
     using ELDETEC.Windows;
+    using WK;
+    using WK.Windows.Forms;
 
     /// <summary>
     /// Launches the automatic-changes report for the pay-event table, letting the user pick one of

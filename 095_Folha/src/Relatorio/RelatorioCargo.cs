@@ -2,14 +2,14 @@ namespace Folha.Relatorio
 {
     using System;
     using System.Windows.Forms;
-    using ELDETEC;
+    using WK;
     using ELDETEC.Radar;
     using ELDETEC.Radar.Folha.Relatorio.Leiaute;
     using ELDETEC.Radar.Interop;
     using ELDETEC.Radar.Relatorio;
     using ELDETEC.Radar.Relatorio.Leiaute;
     using ELDETEC.Radar.Windows;
-    using ELDETEC.Windows;
+    using WK.Windows.Forms;
     using ExibeConfiguradorResult = ELDETEC.Radar.RadarInterop.ExibeConfiguradorResult;
 
     internal sealed class RelatorioCargo

@@ -3,6 +3,7 @@ using System.Windows.Forms;
 
 using WK;
 using WK.Windows;
+using WK.Windows.Forms;
 using ELDETEC.Radar;
 using ELDETEC.Radar.Windows;
 using Folha.Relatorio.WinForms;

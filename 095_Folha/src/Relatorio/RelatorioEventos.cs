@@ -8,7 +8,9 @@ using ELDETEC.Radar.Relatorio;
 using static ELDETEC.Radar.RadarInterop;
 using ELDETEC.Radar.Relatorio.Leiaute;
 using ELDETEC.Radar.Windows;
+using ELDETEC.Radar.Windows.Relatorio.Leiaute;
 using ELDETEC.Windows.Forms;
+using WK;
 
 namespace Folha.Relatorio
 {
@@ -42,7 +44,7 @@ namespace Folha.Relatorio
                         if (f.ShowDialog(fatherForm) == DialogResult.OK)
                         {
                             RelatorioEventosFiltro eveFiltro = new RelatorioEventosFiltro();
-                            eveFiltro.IdTabela = f.IdTabelaSelecionada;
+                            eveFiltro.TipoTabelaEventos = f.TipoTabelaEventos;
                             eveFiltro.FiltraAtivos = f.FiltraAtivos;
 
                             // The date is captured once on the UI thread, before the background

@@ -1,6 +1,6 @@
 using System;
 using System.Windows.Forms;
-using ELDETEC;
+using WK;
 using ELDETEC.Radar;
 using ELDETEC.Radar.Folha.Relatorio.Leiaute;
 using ELDETEC.Radar.Relatorio.Leiaute;

@@ -1,5 +1,6 @@
 using System;
 using System.Windows.Forms;
+using WK;
 using ELDETEC.Radar;
 using ELDETEC.Radar.Relatorio.Leiaute;
 using ELDETEC.Radar.Windows;
@@ -76,7 +77,7 @@ namespace Folha.Relatorio
 			}
 			
 			// Report date is always today; the period cannot be chosen here.
-			ELDETEC.Radar.Folha.Relatorio.Leiaute.DocumentoSindicatoEmpregados.Gera(geradorLeiaute, idSindicato, ELDETEC.DateTimeHelper.Today, selecionado.Modelo, true);
+			ELDETEC.Radar.Folha.Relatorio.Leiaute.DocumentoSindicatoEmpregados.Gera(geradorLeiaute, idSindicato, WK.DateTimeHelper.Today, selecionado.Modelo, true);
 		}
 	}
 }

@@ -8,8 +8,8 @@ namespace Folha.Relatorio
     /// </summary>
     public enum TipoRelatorioEventoCalculado
     {
-        [ELDETEC.EnumDescricao("Relatorio de Eventos Calculados")] RelEveCalculado = 0,
-        [ELDETEC.EnumDescricao("Ficha Financeira Emp x Evento Calculado")] FichaFinanceiraPorFuncionario = 1,
-        [ELDETEC.EnumDescricao("Ficha Financeira Evento Calculado x Emp")] FichaFinanceiraPorEventoCalculado = 2
+        [WK.EnumDescricao("Relatorio de Eventos Calculados")] RelEveCalculado = 0,
+        [WK.EnumDescricao("Ficha Financeira Emp x Evento Calculado")] FichaFinanceiraPorFuncionario = 1,
+        [WK.EnumDescricao("Ficha Financeira Evento Calculado x Emp")] FichaFinanceiraPorEventoCalculado = 2
     }
 }

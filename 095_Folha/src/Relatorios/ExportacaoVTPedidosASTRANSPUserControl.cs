@@ -3,8 +3,6 @@ using System.ComponentModel;
 using System.Drawing;
 using System.Windows.Forms;
 using ELDETEC.Radar.Folha.Biz;
-using ELDETEC.Radar.Folha.Biz.CalculoVT;
-using ELDETEC.Radar.Folha.Biz.Funcionario.Transportadora;
 using ELDETEC.Radar.Folha.Objetos;
 using ELDETEC.Radar.Folha.Windows;
 using WK.Windows.Forms;

@@ -2,7 +2,6 @@ using System;
 
 using ELDETEC.Radar;
 using ELDETEC.Radar.Relatorio;
-using ELDETEC.Radar.Windows.Controles;
 using WK.Windows.Forms;
 
 using ELDETEC.Radar.Biz;

@@ -1,6 +1,6 @@
 using System.Windows.Forms;
 using ELDETEC.Radar.Folha.Relatorio.Leiaute;
-using ELDETEC.Radar.Folha.Relatorio.Leiaute.DocumentoRelacaoGPSPeriodo;
+using static ELDETEC.Radar.Folha.Relatorio.Leiaute.DocumentoRelacaoGPSPeriodo;
 
 
 namespace Folha.Relatorios

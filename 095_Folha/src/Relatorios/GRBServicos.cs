@@ -25,7 +25,7 @@ namespace Folha.Relatorios
             {
                 // Passo 1: invocando tela de configurador
 
-                ExibeConfiguradorResult configurador = RadarWinApp.ConfiguraRelatorio(Modulo.NENHUM, "GRB", titulo);
+                ExibeConfiguradorResult configurador = RadarWinApp.ConfiguraRelatorio(Modulo.Nenhum, "GRB", titulo);
                 if (!configurador.GerarRelatorio)
                 {
                     return;
@@ -41,7 +41,7 @@ namespace Folha.Relatorios
                 {
                     // Empty module and function codes are passed, so no leiaute type ties this
                     // dialog to a document function.
-                    selecao.AdicionaTipoLeiaute(Modulo.NENHUM, "", ELDETEC.Radar.Relatorio.Leiaute.TipoModelador.MODELO, "");
+                    selecao.AdicionaTipoLeiaute(Modulo.Nenhum, "", ELDETEC.Radar.Relatorio.Leiaute.TipoModelador.MODELO, "");
                     do
                     {
                         try

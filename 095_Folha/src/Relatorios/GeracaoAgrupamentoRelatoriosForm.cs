@@ -393,10 +393,10 @@ namespace Folha.Relatorios
                             case TipoRelatorioAgrupamento.ContratosCO2:
                             case TipoRelatorioAgrupamento.ContratosCO3:
                                 {
-                                    relatorioAgrupamento = new RelatorioAgrupamentoGeracaoIndividual<ParametrosDocumentoFuncionarioBase>(
+                                    relatorioAgrupamento = new RelatorioAgrupamentoGeracaoIndividual<Relatorio_Leiaute.DocumentoFuncionarioBase.Parametros>(
                                         func.Empresa,
                                         func.Id,
-                                        (RelatorioAgrupamento<ParametrosDocumentoFuncionarioBase>)relatorioBase);
+                                        (RelatorioAgrupamento<Relatorio_Leiaute.DocumentoFuncionarioBase.Parametros>)relatorioBase);
                                     break;
                                 }
                             case TipoRelatorioAgrupamento.DocumentoEmpregadoSemFicha:
@@ -526,7 +526,7 @@ namespace Folha.Relatorios
                 case TipoRelatorioAgrupamento.ContratosCO2:
                 case TipoRelatorioAgrupamento.ContratosCO3:
                     {
-                        var relatorioEspecifico = (RelatorioAgrupamentoGeracaoIndividual<ParametrosDocumentoFuncionarioBase>)relatorioAgrupamento;
+                        var relatorioEspecifico = (RelatorioAgrupamentoGeracaoIndividual<Relatorio_Leiaute.DocumentoFuncionarioBase.Parametros>)relatorioAgrupamento;
                         // The contract and pay-receipt documents select employees through a map
                         // from company to employee ids, so each one receives a map with just this
                         // entry's company.
@@ -1224,7 +1224,7 @@ namespace Folha.Relatorios
             }
         }
 
-        private static Relatorio_Leiaute.DocumentoContratos_CO2.ParametrosContratos GetParametrosContratos(Modulo moduloOrigem, ParametrosDocumentoFuncionarioBase parametros, SelecaoLeiauteForm.LeiauteSelecionado selecionado)
+        private static Relatorio_Leiaute.DocumentoContratos_CO2.ParametrosContratos GetParametrosContratos(Modulo moduloOrigem, Relatorio_Leiaute.DocumentoFuncionarioBase.Parametros parametros, SelecaoLeiauteForm.LeiauteSelecionado selecionado)
         {
             var retorno = new Relatorio_Leiaute.DocumentoContratos_CO2.ParametrosContratos
                    {

@@ -486,7 +486,7 @@ namespace Folha.Relatorios
 
 		public ELDETEC.Radar.Objetos.EventoSistema[] EventosSelecionados
 		{
-			get { return rubricaTextBox.ItensSelecionados; }
+			get { return System.Linq.Enumerable.ToArray(rubricaTextBox.ItensSelecionados); }
 			set { rubricaTextBox.ItensSelecionados = value; }
 		}
 

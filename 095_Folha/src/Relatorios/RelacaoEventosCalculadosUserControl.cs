@@ -5,6 +5,7 @@ using ELDETEC.Radar;
 using ELDETEC.Radar.Objetos;
 using ELDETEC.Radar.Windows;
 using ELDETEC.Radar.Folha.Relatorio.Leiaute;
+using Folha.Relatorio;
 using System.Windows.Forms;
 
 namespace Folha.Relatorios
@@ -14,7 +15,7 @@ namespace Folha.Relatorios
 		public RelacaoEventosCalculadosUserControl(TipoRelatorioEventoCalculado tipoRelEveCalc) 
 		{
 			InitializeComponent();
-			if (tipoRelEveCalc == TipoRelatorioEventoCalculado.Detalhe)
+			if (tipoRelEveCalc == TipoRelatorioEventoCalculado.RelEveCalculado)
 			{
 				// The options share one slot. Detalhe shows the cost-centre split and moves the
 				// per-company checkbox up into the hidden reference-value row. Other layouts hide
@@ -38,7 +39,7 @@ namespace Folha.Relatorios
 
 				ELDETEC.Radar.Objetos.CalculoFiltro filtro = new CalculoFiltro();
 				// The reference calculation is picked only from official payrolls.
-				filtro.TipoFolha = TipoFolha.Oficial;
+				filtro.TipoFolha = TipoFolha.Nenhum;
 				this.competenciaTextBox.Filtro = filtro;
 			}
 		}
@@ -126,16 +127,16 @@ namespace Folha.Relatorios
 
 		private void tipoFolhaComboBox_SelectedIndexChanged(object sender, System.EventArgs e)
 		{
-			this.tipoMotivoComplementarComboBox.Enabled = this.tipoFolhaComboBox.TipoFolhaSelecionado == TipoFolha.ComplementarSalario;
+			this.tipoMotivoComplementarComboBox.Enabled = this.tipoFolhaComboBox.TipoFolhaSelecionado == TipoFolha.Complementar;
 			// The reference calculation and the supplementary reason are only used for
 			// supplementary salary payrolls. Any other payroll type disables both and resets them
 			// to Nenhum and Competencia.MinValue, so values left over from an earlier choice never
 			// reach the filter.
-			this.competenciaTextBox.Enabled = this.tipoFolhaComboBox.TipoFolhaSelecionado == TipoFolha.ComplementarSalario;
+			this.competenciaTextBox.Enabled = this.tipoFolhaComboBox.TipoFolhaSelecionado == TipoFolha.Complementar;
 			
-			if (this.tipoFolhaComboBox.TipoFolhaSelecionado != TipoFolha.ComplementarSalario)
+			if (this.tipoFolhaComboBox.TipoFolhaSelecionado != TipoFolha.Complementar)
 			{
-				this.tipoMotivoComplementarComboBox.TipoMotivoComplementarSelecionado = TipoMotivoComplementar.Nenhum;
+				this.tipoMotivoComplementarComboBox.TipoMotivoComplementarSelecionado = TipoMotivoComplementar.NaoInformado;
 				this.competenciaTextBox.CompetenciaSelecionada = Competencia.MinValue;
 			}
 		}

@@ -8,6 +8,7 @@ using ELDETEC.Radar.Relatorio;
 using ELDETEC.Radar.Relatorio.Leiaute;
 using ELDETEC.Radar.Windows;
 using WK.Windows;
+using WK.Windows.Forms;
 
 
 namespace Folha.Relatorios {
@@ -24,7 +25,7 @@ namespace Folha.Relatorios {
 			try {
 				// The report is identified as "RSC" in the FOL module and is filtered by pay
 				// period.
-				ExibeConfiguradorResult result = RadarWinApp.ConfiguraRelatorio(Modulo.FOL,
+				ExibeConfiguradorResult result = RadarWinApp.ConfiguraRelatorio(Modulo.Folha,
                                                 "RSC",
 				                                                                 titulo,
 				                                                                 TipoDataRelatorio.Competencia,
@@ -35,7 +36,7 @@ namespace Folha.Relatorios {
 						selecionaLayout.Text = titulo;
 						selecionaLayout.ModeloRelatorio = result.nomeRelatorio;
                         selecionaLayout.Relatorio = "Relação de Salários Contribuição";
-						selecionaLayout.AdicionaTipoLeiaute(Modulo.FOL, "", TipoModelador.WKRelatorio, "");
+						selecionaLayout.AdicionaTipoLeiaute(Modulo.Folha, "", TipoModelador.WKRelatorio, "");
 						
                         // The layout dialog reopens after each run while ManterFiltroAtivado is
                         // set. Cancelling it always ends the loop.

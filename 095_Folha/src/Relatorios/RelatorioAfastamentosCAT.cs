@@ -7,13 +7,13 @@ using ELDETEC.Radar.Windows;
 using ELDETEC.Radar.Windows.Relatorio;
 using static ELDETEC.Radar.RadarInterop;
 using ELDETEC.Radar.Relatorio.Leiaute;
-using ELDETEC.Radar.RadarInterop.Tabelas;
 using ELDETEC.Radar.Objetos;
 using ELDETEC.Radar.Interop;
 using ELDETEC.Radar.Folha.Objetos;
 using ELDETEC.Radar.Folha.Relatorio.Leiaute;
 using ELDETEC.Radar.Folha.Biz.Relatorio;
-using ELDETEC.Radar.Modulos;
+using WK.Windows.Forms;
+using WK;
 
 namespace Folha.Relatorios
 {
@@ -120,7 +120,7 @@ namespace Folha.Relatorios
                 case ("AFA"):
                     // The generic leave document is called with Modulo.Folha, even though its
                     // layouts are registered under Modulo.All.
-                    ELDETEC.Radar.Windows.Relatorio.Leiaute.DocumentoAfastamentos.Gera(geradorLeiaute, Modulo.Folha, filtro, selecionado.Modelo, true);
+                    ELDETEC.Radar.Relatorio.DocumentoAfastamentos.Gera(geradorLeiaute, Modulo.Folha, filtro, selecionado.Modelo, true);
                     break;
                 case ("RBI"):
                     DocumentoAfastamentosRBI.Gera(geradorLeiaute, Modulo.Folha, filtro, selecionado.Modelo, true);

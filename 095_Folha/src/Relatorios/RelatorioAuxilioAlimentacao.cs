@@ -2,6 +2,7 @@
 
 using System;
 using System.Windows.Forms;
+using ELDETEC.Radar;
 using ELDETEC.Radar.Folha.Windows;
 using ELDETEC.Radar.Windows;
 using ELDETEC.Radar.Relatorio.Leiaute;
@@ -11,8 +12,6 @@ using static ELDETEC.Radar.RadarInterop;
 using ELDETEC.Radar.Folha.Biz.Relatorio;
 using ELDETEC.Radar.Windows.Relatorio;
 
-using ELDETEC.Radar.EmissaoDocumentos;
-using ELDETEC.Radar.DaoFactories;
 
 #endregion
 
@@ -27,7 +26,7 @@ namespace Folha.Relatorios
         /// </summary>
         public static void FazRelatorio(string titulo)
         {
-            Form mainForm = ((WK.Windows.WinApp)ELDETEC.Radar.Windows.RadarWinApp.Current).MainForm;
+            Form mainForm = ((WK.Windows.Forms.WinApp)ELDETEC.Radar.Windows.RadarWinApp.Current).MainForm;
             mainForm.Cursor = Cursors.WaitCursor;
             try
             {
@@ -66,7 +65,7 @@ namespace Folha.Relatorios
                             }
                             catch (WK.WKConsistenciaException e)
                             {
-                                MessageBox.Show(((WK.Windows.WinApp)ELDETEC.Radar.Windows.RadarWinApp.Current).MainForm,
+                                MessageBox.Show(((WK.Windows.Forms.WinApp)ELDETEC.Radar.Windows.RadarWinApp.Current).MainForm,
                                     e.Message, titulo, MessageBoxButtons.OK, MessageBoxIcon.Information);
                             }
                             catch (WK.WKException)

@@ -1,10 +1,8 @@
-using ELDETEC.Radar.Folha.Biz.Filtros;
 using ELDETEC.Radar.Folha.Biz.Relatorio;
 using ELDETEC.Radar.Folha.Relatorio.Leiaute;
 using ELDETEC.Radar.Windows.Relatorio;
 using System.Windows.Forms;
 using WK.Windows.Forms;
-using WK.Windows.Forms.Controls;
 
 namespace Folha.Relatorios
 {

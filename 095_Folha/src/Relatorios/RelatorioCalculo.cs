@@ -1,6 +1,7 @@
 using System;
 using System.Windows.Forms;
 using ELDETEC;
+using WK;
 using ELDETEC.Radar.Relatorio.Leiaute;
 using ELDETEC.Radar.Windows;
 using ELDETEC.Radar.Folha.Biz.Relatorio;
@@ -10,6 +11,10 @@ using ELDETEC.Radar;
 using static ELDETEC.Radar.RadarInterop;
 using ELDETEC.Radar.Interop;
 using ELDETEC.Radar.Folha.Biz;
+using ELDETEC.Radar.Folha.Relatorio.Leiaute;
+using static ELDETEC.Radar.Folha.Biz.Relatorio.DocumentoReciboPagamento;
+using static ELDETEC.Radar.Folha.Relatorio.Leiaute.DocumentoRelacaoBancaria;
+using static ELDETEC.Radar.Folha.Biz.Relatorio.DocumentoRelacaoCalculo;
 using System.Linq;
 using System.Collections.Generic;
 
@@ -28,7 +33,7 @@ namespace Folha.Relatorios
 
             try
             {
-                using (SelecaoLeiauteReciboPagamentoForm f = new SelecaoLeiauteReciboPagamentoForm(true, true, true) { Text = titulo, TipoRecibo = tipoRecibo })
+                using (SelecaoLeiauteReciboPagamentoForm f = new SelecaoLeiauteReciboPagamentoForm() { Text = titulo, TipoRecibo = tipoRecibo })
                 {
                     f.AdicionaTipoLeiaute();
 

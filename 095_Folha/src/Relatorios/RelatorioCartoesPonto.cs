@@ -1,7 +1,6 @@
 using System;
 using System.Windows.Forms;
 using WK.Windows;
-using WK.Windows.Grid.Data;
 using ELDETEC.Radar.Windows;
 using ELDETEC.Radar.Relatorio.Leiaute;
 
@@ -18,7 +17,6 @@ namespace Folha.Relatorios
     using WK.Windows;
     using WK.Windows.Forms;
     using ELDETEC.Radar.Relatorio.Leiaute;
-    using WK.Windows.Grid.Data;
     using ELDETEC.Radar.Windows;
 
     /// <summary>

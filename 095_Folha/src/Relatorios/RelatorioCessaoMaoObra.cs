@@ -8,6 +8,7 @@ using ELDETEC.Radar.Relatorio;
 using ELDETEC.Radar.Folha.Relatorio;
 using WK.Windows;
 using System.Windows.Forms;
+using WK.Windows.Forms;
 
 namespace Folha.Relatorios
 {

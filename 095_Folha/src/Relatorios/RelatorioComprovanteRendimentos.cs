@@ -2,6 +2,7 @@ using System;
 using System.Windows.Forms;
 using System.Linq;
 using ELDETEC;
+using WK;
 using ELDETEC.Windows;
 using ELDETEC.Windows.Forms;
 using WK.Windows.Forms;

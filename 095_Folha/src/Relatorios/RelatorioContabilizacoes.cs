@@ -7,8 +7,9 @@ using ELDETEC.Radar;
 using static ELDETEC.Radar.RadarInterop;
 using ELDETEC.Radar.Interop;
 using ELDETEC.Radar.Objetos;
-using ELDETEC.Radar.Folha.Biz.Relatorio.DocumentoContabil;
+using ELDETEC.Radar.Folha.Biz.Relatorio; using static ELDETEC.Radar.Folha.Biz.Relatorio.DocumentoContabil;
 using ELDETEC.Radar.Folha.Biz;
+using WK;
 
 namespace Folha.Relatorios
 {

@@ -10,8 +10,7 @@ using ELDETEC.Radar.Folha.Objetos;
 using static ELDETEC.Radar.RadarInterop;
 using ELDETEC.Radar.Folha.Biz.Relatorio;
 
-using ELDETEC.Radar.EmissaoDocumentos;
-using ELDETEC.Radar.DaoFactories;
+using ELDETEC.Radar;
 using ELDETEC.Radar.Windows.Relatorio;
 using ELDETEC.Radar.Relatorio;
 using ELDETEC.Radar.Folha.Relatorio.Leiaute;
@@ -30,7 +29,7 @@ namespace Folha.Relatorios
         /// </summary>
         public static void FazRelatorioAtestadosExames(string titulo)
         {
-            Form mainForm = ((WK.Windows.WinApp)ELDETEC.Radar.Windows.RadarWinApp.Current).MainForm;
+            Form mainForm = ((WK.Windows.Forms.WinApp)ELDETEC.Radar.Windows.RadarWinApp.Current).MainForm;
             mainForm.Cursor = Cursors.WaitCursor;
             try
             {
@@ -58,7 +57,7 @@ namespace Folha.Relatorios
                             }
                             catch (WK.WKConsistenciaException e)
                             {
-                                MessageBox.Show(((WK.Windows.WinApp)ELDETEC.Radar.Windows.RadarWinApp.Current).MainForm,
+                                MessageBox.Show(((WK.Windows.Forms.WinApp)ELDETEC.Radar.Windows.RadarWinApp.Current).MainForm,
                                     e.Message, titulo, MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
                             }
                             catch (WK.WKException)
@@ -107,7 +106,7 @@ namespace Folha.Relatorios
         /// </summary>
         public static void FazRelatorioRelacao(string titulo)
         {
-            Form mainForm = ((WK.Windows.WinApp)ELDETEC.Radar.Windows.RadarWinApp.Current).MainForm;
+            Form mainForm = ((WK.Windows.Forms.WinApp)ELDETEC.Radar.Windows.RadarWinApp.Current).MainForm;
             mainForm.Cursor = Cursors.WaitCursor;
             try
             {
@@ -136,7 +135,7 @@ namespace Folha.Relatorios
                             }
                             catch (WK.WKConsistenciaException e)
                             {
-                                MessageBox.Show(((WK.Windows.WinApp)ELDETEC.Radar.Windows.RadarWinApp.Current).MainForm,
+                                MessageBox.Show(((WK.Windows.Forms.WinApp)ELDETEC.Radar.Windows.RadarWinApp.Current).MainForm,
                                     e.Message, titulo, MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
                             }
                             catch (WK.WKException)
@@ -177,7 +176,7 @@ namespace Folha.Relatorios
         /// </summary>
         public static void FazRelatorioRequisicao(string titulo)
         {
-            Form mainForm = ((WK.Windows.WinApp)ELDETEC.Radar.Windows.RadarWinApp.Current).MainForm;
+            Form mainForm = ((WK.Windows.Forms.WinApp)ELDETEC.Radar.Windows.RadarWinApp.Current).MainForm;
             mainForm.Cursor = Cursors.WaitCursor;
             try
             {
@@ -202,7 +201,7 @@ namespace Folha.Relatorios
                         }
                         catch (WK.WKConsistenciaException e)
                         {
-                            MessageBox.Show(((WK.Windows.WinApp)ELDETEC.Radar.Windows.RadarWinApp.Current).MainForm,
+                            MessageBox.Show(((WK.Windows.Forms.WinApp)ELDETEC.Radar.Windows.RadarWinApp.Current).MainForm,
                                 e.Message, titulo, MessageBoxButtons.OK, MessageBoxIcon.Information);
                         }
                         catch (WK.WKException)

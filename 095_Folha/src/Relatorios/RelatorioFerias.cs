@@ -4,6 +4,8 @@ using System.Windows.Forms;
 using ELDETEC;
 using ELDETEC.Radar;
 using ELDETEC.Radar.Folha.Biz;
+using ELDETEC.Radar.Folha.Biz.Relatorio;
+using WK;
 using ELDETEC.Radar.Folha.Objetos;
 using ELDETEC.Radar.Folha.Relatorio.Leiaute;
 using ELDETEC.Radar.Folha.Windows;
@@ -29,7 +31,7 @@ namespace Folha.Relatorios
 
         #endregion RelatorioFeriasEvents
 
-        private delegate void GeraRelatorioInformativoEventHandler(ExibeConfiguradorResult configurador, FiltroFeriasInformativo filtro);
+        private delegate void GeraRelatorioInformativoEventHandler(ExibeConfiguradorResult configurador, DocumentoFeriasInformativo.FiltroFerias filtro);
 
         /// <summary>
         /// Offers both HTML and text layouts under "RFE"; the chosen modeler decides the generator
@@ -220,8 +222,8 @@ namespace Folha.Relatorios
                                     GeraRelatorioInformativoEventHandler geraRelatorioInformativoEventHandler = OnGeraFeriasInformativo;
 
                                     // The cast assumes the dialog's filter type is
-                                    // FiltroFeriasInformativo.
-                                    IAsyncResult ar = geraRelatorioInformativoEventHandler.BeginInvoke(configuradorResult, ((SelecaoLeiauteFormMultiFuncionalidades<FiltroFeriasInformativo>)selecaoForm).Filtro, null, null);
+                                    // DocumentoFeriasInformativo.FiltroFerias.
+                                    IAsyncResult ar = geraRelatorioInformativoEventHandler.BeginInvoke(configuradorResult, ((SelecaoLeiauteFormMultiFuncionalidades<DocumentoFeriasInformativo.FiltroFerias>)selecaoForm).Filtro, null, null);
 
                                     while (!ar.IsCompleted)
                                     {
@@ -263,7 +265,7 @@ namespace Folha.Relatorios
             }
         }
 
-        private static void OnGeraFeriasInformativo(ExibeConfiguradorResult configurador, FiltroFeriasInformativo filtro)
+        private static void OnGeraFeriasInformativo(ExibeConfiguradorResult configurador, DocumentoFeriasInformativo.FiltroFerias filtro)
         {
             // The filter is static and shared: two generations running at once would overwrite
             // each other's filter.

@@ -87,7 +87,7 @@ namespace Folha.Relatorios
 				SetCursorForm.SetDefaultCursor();
 			}
 		}
-		private static void OnGeraRelatorioRelacoes(Modulo moduloOrigem, ParametrosDocumentoFuncionarioBase parametros, SelecaoLeiauteForm.LeiauteSelecionado selecionado, bool visualizar)
+		private static void OnGeraRelatorioRelacoes(Modulo moduloOrigem, DocumentoFuncionarioBase.Parametros parametros, SelecaoLeiauteForm.LeiauteSelecionado selecionado, bool visualizar)
 		{
 			// "FNR" covers both the text and print layouts added without a module; any other
 			// function, in practice "FRE", goes to the per-employee generator.
@@ -173,7 +173,7 @@ namespace Folha.Relatorios
 				mainForm.Cursor = Cursors.Default;
 			}
 		}
-		private static void OnGeraRelatorioFicharios(Modulo moduloOrigem, ParametrosDocumentoFuncionarioBase parametros, SelecaoLeiauteForm.LeiauteSelecionado selecionado, bool visualizar)
+		private static void OnGeraRelatorioFicharios(Modulo moduloOrigem, DocumentoFuncionarioBase.Parametros parametros, SelecaoLeiauteForm.LeiauteSelecionado selecionado, bool visualizar)
 		{
 			// Only "FNI" generates anything; any other function selected on this form silently
 			// produces nothing.
@@ -182,7 +182,7 @@ namespace Folha.Relatorios
 				DocumentoFicharios.Gera(moduloOrigem, parametros, selecionado.TipoLeiaute, selecionado.Modelo, visualizar);
 			}
 		}
-		private static void OnGeraRelatorioCGPATVerso(Modulo moduloOrigem, ParametrosDocumentoFuncionarioBase parametros, SelecaoLeiauteForm.LeiauteSelecionado selecionado, bool visualizar)
+		private static void OnGeraRelatorioCGPATVerso(Modulo moduloOrigem, DocumentoFuncionarioBase.Parametros parametros, SelecaoLeiauteForm.LeiauteSelecionado selecionado, bool visualizar)
 		{
 			// Same parameters and layout type as the front, but the model name is fixed.
 			DocumentoFicharios.Gera(moduloOrigem, parametros, selecionado.TipoLeiaute, "CGPAT Verso", visualizar);
@@ -190,7 +190,7 @@ namespace Folha.Relatorios
 		#endregion
 
 		#region Ficha Registro
-		private delegate void GeraRelatorioFichaRegistroEventHandler(FiltroDocumentoFichaRegistro filtro, SelecaoLeiauteForm.LeiauteSelecionado selecionado);
+		private delegate void GeraRelatorioFichaRegistroEventHandler(DocumentoFichaRegistro.Filtro filtro, SelecaoLeiauteForm.LeiauteSelecionado selecionado);
 		public static void FazRelatorioFichaRegistro(string titulo, string funcao)
 		{
 			Form mainForm = RadarWinApp.Current.MainForm;
@@ -199,7 +199,7 @@ namespace Folha.Relatorios
 			try
 			{
 				// The first argument is true only for the "FRD" function.
-				using (SelecaoLeiauteFichaRegistroForm frm = new SelecaoLeiauteFichaRegistroForm(funcao == "FRD", true))
+				using (SelecaoLeiauteFichaRegistroForm frm = new SelecaoLeiauteFichaRegistroForm())
 				{
 					frm.Text = titulo;
 					frm.FuncaoDocumento = funcao;					
@@ -246,7 +246,7 @@ namespace Folha.Relatorios
 				mainForm.Cursor = Cursors.Default;
 			}
 		}
-		private static void OnGeraRelatorioFichaRegistro(FiltroDocumentoFichaRegistro filtro, SelecaoLeiauteForm.LeiauteSelecionado selecionado)
+		private static void OnGeraRelatorioFichaRegistro(DocumentoFichaRegistro.Filtro filtro, SelecaoLeiauteForm.LeiauteSelecionado selecionado)
 		{
 			// Always uses the current company and previews the document; the trailing 0 is passed
 			// as is.
@@ -314,7 +314,7 @@ namespace Folha.Relatorios
 				mainForm.Cursor = Cursors.Default;
 			}
 		}
-		public static void OnGeraRelatorioContratosContratos(Modulo moduloOrigem, ParametrosDocumentoFuncionarioBase parametros, SelecaoLeiauteForm.LeiauteSelecionado selecionado, bool visualizar)
+		public static void OnGeraRelatorioContratosContratos(Modulo moduloOrigem, DocumentoFuncionarioBase.Parametros parametros, SelecaoLeiauteForm.LeiauteSelecionado selecionado, bool visualizar)
 		{
 			DocumentoContratos_CO2.Gera(DocumentoContratos_CO2.GetParametrosContratos(moduloOrigem, parametros, selecionado), visualizar);
 		}
@@ -331,7 +331,7 @@ namespace Folha.Relatorios
 
 			try
 			{
-				using (SelecaoLeiauteFuncionarioComplementarForm frm = new SelecaoLeiauteFuncionarioComplementarForm(true))
+				using (SelecaoLeiauteFuncionarioComplementarForm frm = new SelecaoLeiauteFuncionarioComplementarForm())
 				{
 					frm.Text = titulo;
 					// Must be attached before AdicionaTipoLeiaute so the first model added already
@@ -435,7 +435,7 @@ namespace Folha.Relatorios
 			// gets no preview header and no check for dismissed employees.
 			if (selecionado.TipoLeiaute.Funcao == "FRI")
 			{
-				ParametrosDocumentoFuncionarioBase parametrosHomologacao = new ParametrosDocumentoFuncionarioBase();
+				DocumentoFuncionarioBase.Parametros parametrosHomologacao = new DocumentoFuncionarioBase.Parametros();
 
 				parametrosHomologacao.IdsFuncionarios = filtroRescisao.IdsFuncionarios;
 				// |= keeps whatever insertion flags the new parameters start with and adds

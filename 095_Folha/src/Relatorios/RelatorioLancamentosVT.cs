@@ -2,11 +2,11 @@ using System;
 using System.Windows.Forms;
 using ELDETEC;
 using ELDETEC.Radar;
-using ELDETEC.Radar.Mensagens;
 using static ELDETEC.Radar.RadarInterop;
 using ELDETEC.Radar.Windows;
 using ELDETEC.Windows;
 using ELDETEC.Radar.Folha.Relatorio.Leiaute;
+using WK;
 
 namespace Folha.Relatorios {
 
@@ -23,7 +23,7 @@ namespace Folha.Relatorios {
 			mainForm.Cursor = Cursors.WaitCursor;
 			try {
 				// If the user declines the configurator, no dialog is shown at all.
-				ExibeConfiguradorResult configurador = RadarWinApp.ConfiguraRelatorio(ELDETEC.Radar.Rh10Modulo.folha, "VTL", titulo,
+				ExibeConfiguradorResult configurador = RadarWinApp.ConfiguraRelatorio(Modulo.Folha, "VTL", titulo,
 																TipoDataRelatorio.SemData, TipoUtilizacaoLinhaSub.Normal);
 						
 				if (configurador.GerarRelatorio) {
@@ -33,7 +33,7 @@ namespace Folha.Relatorios {
 						Relatorio = "Lançamentos de Vale-Transporte"
 					}) {
 						form.AdicionaTipoLeiaute(
-							Rh10Modulo.folha,
+							Modulo.Folha,
 							"",
 							ELDETEC.Radar.Relatorio.Leiaute.TipoModelador.Interop,
 							"");

@@ -1,7 +1,6 @@
 using System.Windows.Forms;
 using ELDETEC.Radar.Folha.Objetos;
 using ELDETEC.Radar.Folha.Relatorio.Leiaute;
-using ELDETEC.Radar.Rh10Objetos;
 using ELDETEC.Radar.Windows.Relatorio;
 
 namespace Folha.Relatorios {

@@ -21,7 +21,7 @@ namespace Folha.Relatorios {
 	/// </summary>
 	internal static class RelatorioMedias {
 
-		private delegate void GeraRelatorioEventHandler(ELDETEC.Radar.RadarInterop.ExibeConfiguradorResult configurador, ELDETEC.Radar.Folha.Objetos.MediaFiltroRel filtro);
+		private delegate void GeraRelatorioEventHandler(ELDETEC.Radar.RadarInterop.ExibeConfiguradorResult configurador, ELDETEC.Radar.Folha.Biz.Relatorio.MediaFiltroRel filtro);
 
 		public static void FazRelatorio(string titulo, TipoRelatorioMedia tipoRelatorioMedia) {
 			Form mainForm = RadarWinApp.Current.MainForm;
@@ -94,7 +94,7 @@ namespace Folha.Relatorios {
 
 		private static void OnGeraRelatorio(
 			ELDETEC.Radar.RadarInterop.ExibeConfiguradorResult configurador, 
-			ELDETEC.Radar.Folha.Objetos.MediaFiltroRel filtro) {
+			ELDETEC.Radar.Folha.Biz.Relatorio.MediaFiltroRel filtro) {
 
 			// The document is disposed after display, so the display calls must finish using it
 			// before returning.

@@ -7,6 +7,7 @@ using static ELDETEC.Radar.RadarInterop;
 using ELDETEC.Radar.Windows;
 using ELDETEC.Windows;
 using ELDETEC.Radar.Relatorio;
+using WK;
 
 namespace Folha.Relatorios {
 
@@ -23,7 +24,7 @@ namespace Folha.Relatorios {
 			try {
 
 				// Dynamic sub-lines are used here, unlike the other reports, which use Normal.
-				ExibeConfiguradorResult configurador = RadarWinApp.ConfiguraRelatorio(ELDETEC.Radar.Rh10Modulo.folha, "RPT", titulo,
+				ExibeConfiguradorResult configurador = RadarWinApp.ConfiguraRelatorio(Modulo.Folha, "RPT", titulo,
 																TipoDataRelatorio.SemData, TipoUtilizacaoLinhaSub.Dinamica);
 				if (configurador.GerarRelatorio) {
 					using (SelecaoLeiautePagamentoTerceirosForm form = new SelecaoLeiautePagamentoTerceirosForm {
@@ -34,7 +35,7 @@ namespace Folha.Relatorios {
 						// The module, "RPT" code and title passed here match FuncaoDocumento and
 						// the configurator call.
 						form.AdicionaTipoLeiaute(
-							Rh10Modulo.folha, 
+							Modulo.Folha, 
 							"RPT", 
 							ELDETEC.Radar.Relatorio.Leiaute.TipoModelador.Interop, titulo);
 						do {

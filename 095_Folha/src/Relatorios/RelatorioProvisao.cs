@@ -26,7 +26,7 @@ namespace Folha.Relatorios
 		/// </summary>
 		public static void FazRelatorioProvisao(string titulo)
 		{
-			System.Windows.Forms.Form form = ((WK.Windows.WinApp)RadarWinApp.Current).MainForm;
+			System.Windows.Forms.Form form = ((WK.Windows.Forms.WinApp)RadarWinApp.Current).MainForm;
 			form.Cursor = System.Windows.Forms.Cursors.WaitCursor;
 			try
 			{

@@ -2,6 +2,8 @@
 
 using System;
 using System.Windows.Forms;
+using ELDETEC.Radar;
+using ELDETEC.Radar.Relatorio.Leiaute;
 using ELDETEC.Radar.Folha.Windows;
 using ELDETEC.Radar.Windows;
 
@@ -23,7 +25,7 @@ namespace Folha.Relatorios
         /// </summary>
         public static void FazRelatorio(string titulo)
         {
-            Form mainForm = ((WK.Windows.WinApp)ELDETEC.Radar.Windows.RadarWinApp.Current).MainForm;
+            Form mainForm = ((WK.Windows.Forms.WinApp)ELDETEC.Radar.Windows.RadarWinApp.Current).MainForm;
             mainForm.Cursor = Cursors.WaitCursor;
             try
             {
@@ -59,7 +61,7 @@ namespace Folha.Relatorios
                             }
                             catch (WK.WKConsistenciaException e)
                             {
-                                MessageBox.Show(((WK.Windows.WinApp)ELDETEC.Radar.Windows.RadarWinApp.Current).MainForm,
+                                MessageBox.Show(((WK.Windows.Forms.WinApp)ELDETEC.Radar.Windows.RadarWinApp.Current).MainForm,
                                     e.Message, titulo, MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
                             }
                             catch (WK.WKException)

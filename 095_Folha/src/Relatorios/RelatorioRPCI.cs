@@ -5,13 +5,13 @@ using ELDETEC;
 using ELDETEC.Windows;
 using ELDETEC.Radar;
 using ELDETEC.Radar.Windows;
-using ELDETEC.Radar.Relatorios;
 using ELDETEC.Radar.Objetos;
 using ELDETEC.Radar.Interop;
-using ELDETEC.Radar.Excecoes;
 using ELDETEC.Radar.Folha.Relatorio.Leiaute;
 using ELDETEC.Radar.Relatorio.Leiaute;
 using ELDETEC.Radar.Folha.Objetos;
+using WK.Windows.Forms;
+using WK;
 
 namespace Folha.Relatorios
 {

@@ -1,6 +1,7 @@
 using System;
 using System.Windows.Forms;
 using ELDETEC;
+using WK;
 using ELDETEC.Radar;
 using ELDETEC.Radar.Folha.Objetos;
 using ELDETEC.Radar.Folha.Relatorio.Leiaute;
@@ -32,7 +33,7 @@ namespace Folha.Relatorios {
 					relatorio = "Relatório de Compensação - Por Origem";
 				}
 
-				ExibeConfiguradorResult configurador = RadarWinApp.ConfiguraRelatorio(ELDETEC.Radar.Rh10Modulo.folha, 
+				ExibeConfiguradorResult configurador = RadarWinApp.ConfiguraRelatorio(ELDETEC.Radar.Modulo.Folha, 
 					nomeModelo, relatorio,
 					TipoDataRelatorio.SemData, 
 					TipoUtilizacaoLinhaSub.Normal);
@@ -48,7 +49,7 @@ namespace Folha.Relatorios {
 					};
 					using (form) {
 						form.AdicionaTipoLeiaute(
-							ELDETEC.Radar.Rh10Modulo.folha, 
+							ELDETEC.Radar.Modulo.Folha, 
 							"",
 							ELDETEC.Radar.Relatorio.Leiaute.TipoModelador.Interop,
 							"");

@@ -1,7 +1,6 @@
 using System;
 using WK;
 using ELDETEC.Radar;
-using ELDETEC.Radar.DataAccess;
 using ELDETEC.Radar.Folha.Biz.Relatorio;
 using ELDETEC.Radar.Folha.Objetos;
 using ELDETEC.Radar.Folha.Relatorio.Leiaute;

@@ -11,6 +11,9 @@ using ELDETEC.Radar.Relatorio.Leiaute;
 using ELDETEC.Radar.Windows;
 using ELDETEC.Radar.Windows.Relatorio;
 using ELDETEC.Radar.Folha.Biz.Relatorio;
+using ELDETEC.Radar.Folha.Relatorio.Leiaute;
+using WK;
+using Folha.Relatorio;
 
 namespace Folha.Relatorios
 {
@@ -44,12 +47,12 @@ namespace Folha.Relatorios
 
                 // Any type other than the two checked here falls through to the item by employees
                 // financial sheet ("FCE").
-                if (tipoRelatorioEnventoCalculado == TipoRelatorioEventoCalculado.RelacaoRubricasCalculadasPeriodo)
+                if (tipoRelatorioEnventoCalculado == TipoRelatorioEventoCalculado.RelEveCalculado)
                 {
                     funcao = "REC";
                     relatorio = "Relacao Rubricas Calculadas - Periodo";
                 }
-                else if (tipoRelatorioEnventoCalculado == TipoRelatorioEventoCalculado.FichaFinanceiraEmpregadoXRubricas)
+                else if (tipoRelatorioEnventoCalculado == TipoRelatorioEventoCalculado.FichaFinanceiraPorFuncionario)
                 {
                     funcao = "FEC";
                     relatorio = "Cálculos - Ficha Financeira - Empregado X Rubricas";
@@ -67,7 +70,7 @@ namespace Folha.Relatorios
                 // Verifica o resultado do configurador
                 if (configuradorResult.GerarRelatorio)
                 {
-                    if (tipoRelatorioEnventoCalculado == TipoRelatorioEventoCalculado.RelacaoRubricasCalculadasPeriodo)
+                    if (tipoRelatorioEnventoCalculado == TipoRelatorioEventoCalculado.RelEveCalculado)
                     {
                         selecaoForm = new SelecaoLeiauteRelacaoEventosCalculadosForm(TipoModelador.TextoCSV, tipoRelatorioEnventoCalculado)
                         {
@@ -80,7 +83,7 @@ namespace Folha.Relatorios
                     {
                         // Both financial sheets share one dialog class; the report type passed in
                         // decides its behaviour.
-                        selecaoForm = new SelecaoLeiauteFichaFinanceiraForm(TipoModelador.TextoCSV, tipoRelatorioEnventoCalculado)
+                        selecaoForm = new SelecaoLeiauteRelacaoEventosCalculadosForm(TipoModelador.TextoCSV, tipoRelatorioEnventoCalculado)
                         {
                             Text = titulo,
                             ModeloRelatorio = configuradorResult.nomeRelatorio,
@@ -152,7 +155,7 @@ namespace Folha.Relatorios
         private static void OnGeraRelatorio(ExibeConfiguradorResult configurador, FiltroEventosCalculados filtro, TipoRelatorioEventoCalculado tipoRelatorioEnventoCalculado)
         {
             // Same branching as in FazRelatorio; the final else catches every remaining type.
-            if (tipoRelatorioEnventoCalculado == TipoRelatorioEventoCalculado.RelacaoRubricasCalculadasPeriodo)
+            if (tipoRelatorioEnventoCalculado == TipoRelatorioEventoCalculado.RelEveCalculado)
             {
                 using (var documento = new DocumentoEventosCalculados())
                 {
@@ -170,7 +173,7 @@ namespace Folha.Relatorios
                     }
                 }
             }
-            else if (tipoRelatorioEnventoCalculado == TipoRelatorioEventoCalculado.FichaFinanceiraEmpregadoXRubricas)
+            else if (tipoRelatorioEnventoCalculado == TipoRelatorioEventoCalculado.FichaFinanceiraPorFuncionario)
             {
                 using (var documento = new DocumentoFichaFinanceiraPorFuncionario())
                 {

@@ -4,15 +4,15 @@ using ELDETEC;
 using ELDETEC.Windows;
 using ELDETEC.Radar;
 using ELDETEC.Radar.Windows;
-using ELDETEC.WKReports;
 using ELDETEC.Radar.Relatorio.Leiaute;
-using ELDETEC.Radar.RadarInterop.Tabelas;
 using static ELDETEC.Radar.RadarInterop;
 using ELDETEC.Radar.Folha.Windows;
 using ELDETEC.Radar.Folha.Objetos;
 using ELDETEC.Radar.Interop;
 using ELDETEC.Radar.Windows.Relatorio;
 using ELDETEC.Radar.Folha.Biz.Relatorio;
+using WK;
+using WK.Windows.Forms;
 
 namespace Folha.Relatorios
 {

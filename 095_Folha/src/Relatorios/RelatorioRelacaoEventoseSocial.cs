@@ -1,6 +1,7 @@
 using System;
 using System.Windows.Forms;
 using ELDETEC;
+using WK;
 using ELDETEC.Radar;
 using ELDETEC.Radar.Folha.Biz.Relatorio;
 using ELDETEC.Radar.Folha.Windows;

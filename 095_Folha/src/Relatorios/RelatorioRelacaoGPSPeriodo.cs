@@ -3,7 +3,7 @@ using System.Windows.Forms;
 using Folha.Relatorios;
 using WK;
 using ELDETEC.Radar.Folha.Relatorio.Leiaute;
-using ELDETEC.Radar.Folha.Relatorio.Leiaute.DocumentoRelacaoGPSPeriodo;
+using static ELDETEC.Radar.Folha.Relatorio.Leiaute.DocumentoRelacaoGPSPeriodo;
 using static ELDETEC.Radar.RadarInterop;
 using ELDETEC.Radar.Relatorio.Leiaute;
 using ELDETEC.Radar.Windows;

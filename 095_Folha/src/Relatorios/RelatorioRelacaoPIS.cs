@@ -1,11 +1,13 @@
 using System;
 using System.Windows.Forms;
 using ELDETEC;
+using WK;
+using WK.Windows.Forms;
 using ELDETEC.Windows;
 using ELDETEC.Radar;
 using ELDETEC.Radar.Windows;
 using ELDETEC.Radar.Relatorio.Leiaute;
-using ELDETEC.Radar.RadarInterop.Tabelas;
+using ELDETEC.Radar.Folha.Relatorio.Leiaute;
 using static ELDETEC.Radar.RadarInterop;
 using ELDETEC.Radar.Folha.Windows;
 using ELDETEC.Radar.Folha.Objetos;

@@ -3,6 +3,7 @@ using System.Windows.Forms;
 
 using WK;
 using WK.Windows;
+using WK.Windows.Forms;
 using ELDETEC.Radar;
 using ELDETEC.Radar.Windows;
 using ELDETEC.Radar.Folha.Objetos;
@@ -10,7 +11,10 @@ using ELDETEC.Radar.Folha.Biz;
 using ELDETEC.Radar.Folha.Windows;
 using ELDETEC.Radar.Folha.Biz.Relatorio;
 using static ELDETEC.Radar.RadarInterop;
-using ELDETEC.Radar.Folha.Biz.InterfacesPlugIns;
+using ELDETEC.Radar.Folha.Relatorio.Leiaute;
+using static ELDETEC.Radar.Folha.Relatorio.Leiaute.DocumentoRelacaoINSS;
+using static ELDETEC.Radar.Folha.Relatorio.Leiaute.DocumentoRelacaoIRRF;
+using static ELDETEC.Radar.Folha.Relatorio.Leiaute.DocumentoRelacaoFGTS;
 
 namespace Folha.Relatorios
 {

@@ -8,6 +8,8 @@ using ELDETEC.Radar.Relatorio;
 using ELDETEC.Radar.Relatorio.Leiaute;
 using ELDETEC.Radar.Windows;
 using ELDETEC.Windows;
+using WK.Windows.Forms;
+using WK;
 
 namespace Folha.Relatorios
 {

@@ -11,7 +11,7 @@ using ELDETEC.Radar.Folha.Windows;
 using ELDETEC.Radar.Objetos;
 using static ELDETEC.Radar.RadarInterop;
 using ELDETEC.Radar.Folha.Relatorio.Leiaute;
-using ELDETEC.Radar.Folha.Biz.InterfacesPlugIns;
+using WK.Windows.Forms;
 
 namespace Folha.Relatorios
 {

@@ -11,7 +11,7 @@ using ELDETEC.Radar.Folha.Windows;
 using ELDETEC.Radar.Windows.Relatorio;
 using ELDETEC.Radar.Folha.Biz.Relatorio;
 using static ELDETEC.Radar.RadarInterop;
-using ELDETEC.Radar.Folha.Biz.InterfacesPlugIns;
+using ELDETEC.Radar.Folha.Relatorio.Leiaute;
 using WK.Windows.Forms;
 
 namespace Folha.Relatorios
@@ -189,7 +189,7 @@ namespace Folha.Relatorios
                                 // starts from the file ending in 0.
                                 opcoes += string.Format(" -r:{0}", relatorios);//Número de relatórios que devem ser juntados
 
-                                string wkrel = RadarInstalacao.GetDiretorioModulo(Modulo.Principal) + "WKREL.exe";
+                                string wkrel = RadarInstalacao.GetDiretorioModulo(Modulo.Radar) + "WKREL.exe";
                                 string parametros = string.Format("-E{0}.tmp {1}", file, opcoes);//Primeiro arquivo e Opções no console
 
                                 // The last argument is false, presumably so the launcher does not

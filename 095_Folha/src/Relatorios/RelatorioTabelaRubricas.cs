@@ -10,6 +10,9 @@ using ELDETEC.Radar.Windows.Relatorio.Leiaute;
 using ELDETEC.Windows;
 using ELDETEC.Windows.Forms;
 using WK.Windows.Forms;
+using WK;
+using ELDETEC.Radar.Relatorio;
+using ELDETEC.Radar.Relatorio.Leiaute;
 
 namespace Folha.Relatorios
 {

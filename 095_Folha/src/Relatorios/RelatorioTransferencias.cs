@@ -6,9 +6,10 @@ using ELDETEC.Radar;
 using static ELDETEC.Radar.RadarInterop;
 using ELDETEC.Radar.Windows;
 using ELDETEC.Radar.Relatorio.Leiaute;
-using ELDETEC.Radar.Modulos.Escalas;
 using ELDETEC.Radar.Folha.Relatorio.Leiaute;
 using ELDETEC.Radar.Folha.Objetos;
+using WK.Windows.Forms;
+using WK;
 
 namespace Folha.Relatorios
 {

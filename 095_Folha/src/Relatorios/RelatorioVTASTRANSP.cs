@@ -7,6 +7,7 @@ using ELDETEC.Radar.Windows;
 using ELDETEC.Windows;
 using ELDETEC.Windows.Forms;
 using WK.Windows.Forms;
+using WK;
 
 namespace Folha.Relatorios
 {

@@ -10,7 +10,9 @@ using ELDETEC.Radar.Folha.Relatorio.Leiaute;
 using ELDETEC.Radar.Relatorio.Leiaute;
 using static ELDETEC.Radar.Windows.SelecaoLeiauteForm;
 using WK.Windows;
+using WK.Windows.Forms;
 using ELDETEC.Radar.Interop;
+using Folha.Relatorio.WinForms;
 
 namespace Folha.Relatorios
 {

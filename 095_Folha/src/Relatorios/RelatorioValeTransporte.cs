@@ -4,14 +4,14 @@ using System.Linq;
 using System.Windows.Forms;
 using ELDETEC;
 using ELDETEC.Radar;
-using ELDETEC.Radar.Excecoes;
 using ELDETEC.Radar.Folha.Relatorio.Leiaute;
 using ELDETEC.Radar.Interop;
 using ELDETEC.Radar.Windows;
 using ELDETEC.Radar.Folha.Objetos;
 using ELDETEC.Radar.Relatorio.Leiaute;
-using ELDETEC.Radar.Relatorios.Leiaute;
 using ELDETEC.Windows;
+using WK.Windows.Forms;
+using WK;
 
 
 namespace Folha.Relatorios

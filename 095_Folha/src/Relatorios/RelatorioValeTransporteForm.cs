@@ -4,9 +4,8 @@ using System.Windows.Forms;
 using ELDETEC.Radar;
 using ELDETEC.Radar.Folha.Biz;
 using ELDETEC.Radar.Folha.Relatorio.Leiaute;
-using ELDETEC.Radar.Folha.Relatorio.Leiaute.DocumentoValeTransporte;
+using static ELDETEC.Radar.Folha.Relatorio.Leiaute.DocumentoValeTransporte;
 using ELDETEC.Radar.Objetos;
-using ELDETEC.Radar.Windows.Helpers;
 using ELDETEC.Radar.Windows.Relatorio;
 using WK.Windows;
 

@@ -1,7 +1,5 @@
 using System;
 using System.Windows.Forms;
-using WK.Core.Converter;
-using ELDETEC.Radar.Folha.Business;
 using ELDETEC.Radar.Folha.Objetos;
 using ELDETEC.Radar.Objetos;
 using WK.Windows.Forms.Validators;

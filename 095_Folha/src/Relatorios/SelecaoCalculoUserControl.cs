@@ -154,14 +154,14 @@ namespace Folha.Relatorios
                 return false;
             }
             // A Normal payroll needs a code with a non-zero sequence.
-            if (tipoFolhaComboBox.TipoFolhaSelecionado == TipoFolha.Normal && Sequencia == 0)
+            if (tipoFolhaComboBox.TipoFolhaSelecionado == TipoFolha.Mensal && Sequencia == 0)
             {
                 ((BaseForm)FindForm()).MessageBox("Nenhum tipo de folha foi informado.");
                 tipoFolhaComboBox.Focus();
                 return false;
             }
             // Reservada3 requires a reference calculation.
-            if (tipoFolhaComboBox.TipoFolhaSelecionado == TipoFolha.Reservada3 && competenciaTextBox.CalculoSelecionado == null)
+            if (tipoFolhaComboBox.TipoFolhaSelecionado == TipoFolha.Complementar && competenciaTextBox.CalculoSelecionado == null)
             {
                 ((BaseForm)FindForm()).MessageBox("Nenhum cálculo de referência foi informado.");
                 competenciaTextBox.Focus();
@@ -347,12 +347,12 @@ namespace Folha.Relatorios
 
         private void tipoFolhaComboBox_SelectedIndexChanged(object sender, EventArgs e)
         {
-            competenciaTextBox.Enabled = tipoFolhaComboBox.TipoFolhaSelecionado == TipoFolha.Reservada3;
-            if (tipoFolhaComboBox.TipoFolhaSelecionado != TipoFolha.Reservada3)
+            competenciaTextBox.Enabled = tipoFolhaComboBox.TipoFolhaSelecionado == TipoFolha.Complementar;
+            if (tipoFolhaComboBox.TipoFolhaSelecionado != TipoFolha.Complementar)
             {
                 competenciaTextBox.CalculoSelecionado = null;
                 tipoMotivoComplementarComboBox.Enabled = false;
-                tipoMotivoComplementarComboBox.TipoMotivoComplementarSelecionado = TipoMotivoComplementar.Todos;
+                tipoMotivoComplementarComboBox.TipoMotivoComplementarSelecionado = TipoMotivoComplementar.NaoInformado;
             }
             else
             {
@@ -366,7 +366,7 @@ namespace Folha.Relatorios
             // them.
             tipoFolhaComboBox.Enabled = codigoTextBox.Text == string.Empty || codigoTextBox.Text == "0000-000000" || codigoTextBox.Text.Length != 11;
             competenciaCalculoTextBox.Enabled = tipoFolhaComboBox.Enabled;
-            competenciaTextBox.Enabled = tipoFolhaComboBox.Enabled && tipoFolhaComboBox.TipoFolhaSelecionado == TipoFolha.Reservada3;
+            competenciaTextBox.Enabled = tipoFolhaComboBox.Enabled && tipoFolhaComboBox.TipoFolhaSelecionado == TipoFolha.Complementar;
 
             // Disabled fields are reset to MinValue, so CompetenciaCalculo falls back to the code
             // prefix.

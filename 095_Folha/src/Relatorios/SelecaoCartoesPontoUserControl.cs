@@ -1,7 +1,7 @@
 using System.Windows.Forms;
 using WK;
+using ELDETEC.Radar;
 using ELDETEC.Radar.Folha.Relatorio.Leiaute;
-using ELDETEC.Radar.Relatorio.Modelador;
 using ELDETEC.Radar.Windows.Relatorio;
 
 namespace Folha.Relatorios

@@ -7,6 +7,7 @@ namespace Folha.Relatorios
     using WK;
     using ELDETEC.Radar;
     using ELDETEC.Radar.Folha.Relatorio.Leiaute;
+    using ELDETEC.Radar.Folha.Objetos;
     using ELDETEC.Radar.Folha.Windows;
     using ELDETEC.Radar.Objetos;
     using ELDETEC.Radar.Windows;
@@ -102,7 +103,7 @@ namespace Folha.Relatorios
             this.label4 = new System.Windows.Forms.Label();
             this.label6 = new System.Windows.Forms.Label();
             this.agruparTerceirosCheckBox = new System.Windows.Forms.CheckBox();
-            this.terceiroTextBox = new ELDETEC.Radar.Folha.Windows.TerceiroTextBox();
+            this.terceiroTextBox = new ELDETEC.Radar.Windows.TerceiroTextBox();
             this.label7 = new System.Windows.Forms.Label();
             this.tipoOrdenacaoFuncionarioComboBox = new ELDETEC.Radar.Windows.TipoOrdenacaoFuncionarioComboBox();
             this.SuspendLayout();

@@ -10,6 +10,7 @@ using WK.Windows.Forms;
 using WK.Windows.Forms.Validators;
 using ELDETEC.Radar.Folha.Objetos;
 using ELDETEC.Radar.Folha.Windows;
+using WK;
 
 namespace Folha.Relatorios
 {

@@ -104,7 +104,7 @@ namespace Folha.Relatorios
             this.dataInicialMaiorDateValidator.CustomMessage = false;
             this.dataInicialMaiorDateValidator.Enabled = true;
             this.dataInicialMaiorDateValidator.ErrorMessage = "A data inicial não pode ser superior à data final";
-            this.dataInicialMaiorDateValidator.TipoComparacao = ELDETEC.TipoComparacao.ValorControleComparacaoMaiorQue;
+            this.dataInicialMaiorDateValidator.TipoComparacao = WK.TipoComparacao.ValorControleComparacaoMaiorQue;
             // 
             // funcionariosCustomValidator
             // 

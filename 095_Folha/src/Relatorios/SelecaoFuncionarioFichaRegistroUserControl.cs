@@ -4,7 +4,7 @@ using System.Windows.Forms;
 using ELDETEC.Radar;
 using ELDETEC.Radar.Windows.Relatorio;
 using ELDETEC.Radar.Windows;
-using ELDETEC.Radar.Folha.Relatorio.Leiaute.DocumentoFichaRegistro;
+using static ELDETEC.Radar.Folha.Relatorio.Leiaute.DocumentoFichaRegistro;
 
 namespace Folha.Relatorios
 {

@@ -1,5 +1,5 @@
 using System.Windows.Forms;
-using ELDETEC;
+using WK;
 using ELDETEC.Radar.Objetos;
 using ELDETEC.Radar.Windows;
 using ELDETEC.Windows.Forms;

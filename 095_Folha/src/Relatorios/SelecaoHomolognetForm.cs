@@ -91,7 +91,7 @@ namespace Folha.Relatorios
                 ConsiderarTodosOsDemitidos = true,
                 DataInicialDemitidos = control.DataInicial,
                 DataFinalDemitidos = (DateTimeHelper.EhDataZerada(control.DataFinal)) ? DateTime.MaxValue : control.DataFinal,
-                Tipo = TipoFiltro.Todos
+                Tipo = FuncionarioFiltro.TipoFiltro.Todos
             };
             SelecaoFuncionariosControl.Filtro = filtro;
             // Selects every dismissed employee in the period by default, then shows them.

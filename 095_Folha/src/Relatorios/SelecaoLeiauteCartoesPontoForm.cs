@@ -3,7 +3,6 @@ using WK;
 using ELDETEC.Radar;
 using ELDETEC.Radar.Folha.Relatorio;
 using ELDETEC.Radar.Folha.Relatorio.Leiaute;
-using ELDETEC.Radar.Folha.Objetos.Relatorio.Leiaute.Filtro;
 using ELDETEC.Radar.Objetos;
 using ELDETEC.Radar.Windows;
 using WK.Windows.Forms;

@@ -5,7 +5,7 @@ using WK.Windows.Forms;
 using ELDETEC.Radar.Relatorio.Leiaute;
 using ELDETEC.Radar.Objetos;
 using ELDETEC.Radar;
-using ELDETEC.Radar.Folha.Biz.Relatorio.DocumentoContabil;
+using ELDETEC.Radar.Folha.Biz.Relatorio; using static ELDETEC.Radar.Folha.Biz.Relatorio.DocumentoContabil;
 using ELDETEC.Radar.Windows.Relatorio;
 
 namespace Folha.Relatorios

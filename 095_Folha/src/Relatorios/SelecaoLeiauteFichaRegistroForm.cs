@@ -1,5 +1,5 @@
 using ELDETEC.Radar.Windows;
-using ELDETEC.Radar.Folha.Relatorio.Leiaute.DocumentoFichaRegistro;
+using static ELDETEC.Radar.Folha.Relatorio.Leiaute.DocumentoFichaRegistro;
 
 namespace Folha.Relatorios
 {

@@ -1,7 +1,7 @@
 using System;
 using ELDETEC.Radar.Folha.Objetos;
 using ELDETEC.Radar.Objetos;
-using ELDETEC.Radar.Folha.Relatorio.Leiaute.DocumentoRescisao;
+using ELDETEC.Radar.Folha.Relatorio.Leiaute;
 
 using ELDETEC.Radar.Windows;
 using ELDETEC.Windows.Forms;
@@ -21,14 +21,14 @@ namespace Folha.Relatorios
         /// </summary>
         private readonly PeriodoDemitidosComplementarUserControl control;
 
-        private FiltroRescisao filtroRescisao = null;
-        public FiltroRescisao FiltroRescisao
+        private FiltroDocumentoRescisao filtroRescisao = null;
+        public FiltroDocumentoRescisao FiltroRescisao
         {
             // A new FiltroRescisao is built from the controls on every read, so edits to a
             // returned instance are not kept and the stored field is overwritten.
             get
             {
-                filtroRescisao = new FiltroRescisao()
+                filtroRescisao = new FiltroDocumentoRescisao()
                 {
                     DataInicial = control.DataInicial,
                     DataFinal = control.DataFinal,
@@ -205,17 +205,17 @@ namespace Folha.Relatorios
         {
             // The key "TRE" must match the one used in MemorizaFiltro, or the stored filter will
             // not be found.
-            return FiltroMemorizavelBiz.LeFiltro<FiltroRescisao>("TRE");
+            return FiltroMemorizavelBiz.LeFiltro<FiltroDocumentoRescisao>("TRE");
         }
 
         public void MemorizaFiltro()
         {
-            FiltroMemorizavelBiz.GravaFiltro<FiltroRescisao>("TRE", FiltroRescisao);
+            FiltroMemorizavelBiz.GravaFiltro<FiltroDocumentoRescisao>("TRE", FiltroRescisao);
         }
 
         public void Limpa()
         {
-            FiltroRescisao = new FiltroRescisao();
+            FiltroRescisao = new FiltroDocumentoRescisao();
         }
 
         public void SetFocusNoPrimeiroControle()
@@ -225,7 +225,7 @@ namespace Folha.Relatorios
 
         public void SetFiltro(object filtro)
         {
-            FiltroRescisao = (FiltroRescisao)filtro;
+            FiltroRescisao = (FiltroDocumentoRescisao)filtro;
         }
 
         public uint[] FuncionariosSelecionados

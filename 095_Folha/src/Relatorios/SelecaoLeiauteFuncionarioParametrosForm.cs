@@ -2,7 +2,7 @@ using System.Linq;
 using ELDETEC.Radar.Windows;
 using ELDETEC.Radar.Relatorio.Leiaute;
 using System.Windows.Forms;
-using ELDETEC.Radar.Windows.Relatorio.Leiaute.DocumentoFuncionarioBase;
+using static ELDETEC.Radar.Windows.Relatorio.Leiaute.DocumentoFuncionarioBase;
 using ELDETEC.Radar.Windows.Relatorio.Leiaute;
 
 namespace Folha.Relatorios
@@ -41,7 +41,7 @@ namespace Folha.Relatorios
                 Parametros filtro = new Parametros();
                 // Only the employee ids of the selected entries are kept. The companies and their
                 // employees are stored separately below.
-                filtro.IdsFuncionarios = SelecaoTerceirosControl.Selecionados.Select(x => x.Funcionario.Id).ToArray();
+                filtro.IdsFuncionarios = SelecaoTerceirosControl.Selecionados;
                 filtro.TipoOrdenacaoFuncionario = control.TipoOrdenacaoFuncionario;
                 filtro.CompetenciaValeTransporte = control.CompetenciaValeTransporte;
                 filtro.Empresas = SelecaoTerceirosControl.EmpresasSelecionadas;

@@ -1,4 +1,3 @@
-using ELDETEC.Radar.Folha.Business;
 using ELDETEC.Radar.Folha.Objetos;
 using ELDETEC.Radar.Folha.Relatorio.Leiaute;
 using ELDETEC.Radar.Objetos;

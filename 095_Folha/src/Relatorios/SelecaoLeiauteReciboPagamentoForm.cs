@@ -4,11 +4,11 @@ namespace Folha.Relatorios
     using System.Windows.Forms.Design;
     using WK;
     using ELDETEC.Radar;
-    using ELDETEC.Radar.Folha.Biz.Relatorio.DocumentoReciboPagamento;
+    using static ELDETEC.Radar.Folha.Biz.Relatorio.DocumentoReciboPagamento;
     using ELDETEC.Radar.Windows;
     using WK.Windows.Forms;
 
-    internal sealed class SelecaoLeiauteReciboPagamentoForm : SelecaoLeiauteForm, ISelecaoLeiauteFiltroMemorizavel
+    internal sealed partial class SelecaoLeiauteReciboPagamentoForm : SelecaoLeiauteForm, ISelecaoLeiauteFiltroMemorizavel
     {
         private readonly SelecaoReciboPagamentosUserControl control;
 

@@ -2,7 +2,7 @@ using System.Windows.Forms;
 using System.Windows.Forms.Design;
 using WK;
 using ELDETEC.Radar;
-using ELDETEC.Radar.Folha.Relatorio.Leiaute.DocumentoRelacaoBancaria;
+using static ELDETEC.Radar.Folha.Relatorio.Leiaute.DocumentoRelacaoBancaria;
 using ELDETEC.Radar.Objetos;
 using ELDETEC.Radar.Windows;
 using ELDETEC.Radar.Windows.Relatorio;

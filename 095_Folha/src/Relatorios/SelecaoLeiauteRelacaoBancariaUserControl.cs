@@ -4,9 +4,10 @@ using ELDETEC;
 using ELDETEC.Radar;
 using ELDETEC.Radar.Folha.Relatorio;
 using ELDETEC.Radar.Objetos;
-using ELDETEC.Radar.Folha.Relatorio.Leiaute.DocumentoRelacaoBancaria;
+using static ELDETEC.Radar.Folha.Relatorio.Leiaute.DocumentoRelacaoBancaria;
 using ELDETEC.Radar.Windows;
 using ELDETEC.Windows.Forms;
+using WK;
 using WK.Windows.Forms;
 
 namespace Folha.Relatorios {
@@ -20,7 +21,7 @@ namespace Folha.Relatorios {
             if (ELDETEC.Radar.RadarInstance.TemEmpresaAberta) {
                 this.multiJanelaCheckBox.Enabled = ELDETEC.Radar.RadarInstance.LePersonalizacaoEmpresaAtual(ELDETEC.Radar.RadarInstance.EmpresaAtual).CopiaEscritorio;
 
-                var filtroCalculo = new CalculoFiltro { TipoFolha = TipoFolha.FolhaMensal };
+                var filtroCalculo = new CalculoFiltro { TipoFolha = TipoFolha.Mensal };
                 this.competenciaTextBox.Filtro = filtroCalculo;
             }
         }
@@ -136,10 +137,10 @@ namespace Folha.Relatorios {
 
             // The reference calculation applies only to the supplementary payroll; for any other
             // single type it is cleared and the supplementary reason reset to 0.
-            this.competenciaTextBox.Enabled = tipoFolhaCheckableTextBox.Selecionados[0] == TipoFolha.FolhaComplementar;
+            this.competenciaTextBox.Enabled = tipoFolhaCheckableTextBox.Selecionados[0] == TipoFolha.Complementar;
             tipoMotivoComplementarComboBox.TipoFolha = tipoFolhaCheckableTextBox.Selecionados[0];
 
-            if (tipoFolhaCheckableTextBox.Selecionados[0] != TipoFolha.FolhaComplementar) {
+            if (tipoFolhaCheckableTextBox.Selecionados[0] != TipoFolha.Complementar) {
                 competenciaTextBox.CalculoSelecionado = null;
                 tipoMotivoComplementarComboBox.TipoMotivoComplementarSelecionado = 0;
             }

@@ -6,6 +6,7 @@ namespace Folha.Relatorios
     using ELDETEC.Radar.Windows;
     using ELDETEC.Radar;
     using ELDETEC.Radar.Folha.Relatorio.Leiaute;
+    using static ELDETEC.Radar.Folha.Biz.Relatorio.DocumentoRelacaoCalculo;
     using ELDETEC.Radar.Windows.Relatorio;
 
     internal sealed class SelecaoLeiauteRelacaoCalculoForm : SelecaoLeiauteFormMultiFuncionalidades<FiltroRelacaoCalculo>

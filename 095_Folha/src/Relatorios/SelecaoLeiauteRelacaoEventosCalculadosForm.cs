@@ -6,6 +6,7 @@ using ELDETEC.Radar.Windows;
 using WK.Windows.Forms;
 using System.Linq;
 using ELDETEC.Radar.Folha.Relatorio.Leiaute;
+using Folha.Relatorio;
 using ELDETEC.Radar.Windows.Relatorio;
 
 namespace Folha.Relatorios

@@ -1,5 +1,5 @@
 using System.Linq;
-using ELDETEC.Radar.Folha.Relatorio.Leiaute.DocumentoRelacaoFGTS;
+using static ELDETEC.Radar.Folha.Relatorio.Leiaute.DocumentoRelacaoFGTS;
 using System.Windows.Forms;
 using ELDETEC.Radar.Folha.Objetos;
 using ELDETEC.Radar.Windows.Relatorio;

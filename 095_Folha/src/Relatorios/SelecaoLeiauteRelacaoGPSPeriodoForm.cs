@@ -1,11 +1,8 @@
 using System;
 using System.Windows.Forms;
-using ELDETEC.Radar.Folha.Biz.Folha;
-using ELDETEC.Radar.Folha.Generico;
 using ELDETEC.Radar.Folha.Objetos;
-using ELDETEC.Radar.Folha.Relatorio.Leiaute.DocumentoRelacaoGPSPeriodo;
+using static ELDETEC.Radar.Folha.Relatorio.Leiaute.DocumentoRelacaoGPSPeriodo;
 using ELDETEC.Radar.Relatorio.Leiaute;
-using ELDETEC.Radar.Relatorio.Leiaute.Proxy;
 using static ELDETEC.Radar.RadarInterop;
 using ELDETEC.Radar.Windows;
 using ELDETEC.Radar.Windows.Relatorio;

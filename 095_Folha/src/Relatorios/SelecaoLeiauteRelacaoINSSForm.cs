@@ -1,6 +1,6 @@
 using System.Windows.Forms;
 using ELDETEC.Radar.Folha.Relatorio.Leiaute;
-using ELDETEC.Radar.Folha.Relatorio.Leiaute.DocumentoRelacaoINSS;
+using static ELDETEC.Radar.Folha.Relatorio.Leiaute.DocumentoRelacaoINSS;
 using ELDETEC.Radar.Interop;
 using ELDETEC.Radar.Relatorio.Leiaute;
 using ELDETEC.Radar.Windows.Relatorio;

@@ -1,7 +1,7 @@
 using System.Windows.Forms;
 
 using ELDETEC.Radar.Folha.Relatorio.Leiaute;
-using ELDETEC.Radar.Folha.Relatorio.Leiaute.DocumentoRelacaoIRRF;
+using static ELDETEC.Radar.Folha.Relatorio.Leiaute.DocumentoRelacaoIRRF;
 using ELDETEC.Radar.Interop;
 using ELDETEC.Radar.Windows.Relatorio;
 using ELDETEC.Radar.Relatorio.Leiaute;

@@ -1,9 +1,8 @@
 using ELDETEC.Radar.Windows;
 using ELDETEC.Radar.Relatorio.Leiaute;
 using System.Windows.Forms;
-using ELDETEC.Radar.Windows.Relatorio.Leiaute.DocumentoFuncionarioBase;
+using static ELDETEC.Radar.Windows.Relatorio.Leiaute.DocumentoFuncionarioBase;
 using ELDETEC.Radar.Windows.Relatorio.Leiaute;
-using ELDETEC.Radar.Folha.Relatorio.Leiaute.DocumentoFigura;
 
 namespace Folha.Relatorios
 {

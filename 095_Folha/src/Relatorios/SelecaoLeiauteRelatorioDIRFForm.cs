@@ -83,7 +83,7 @@ namespace Folha.Relatorios
         {
             Filtro = new FiltroDIRF()
             {
-                Terceiros = new System.Collections.Generic.List<ushort>()
+                Terceiros = new System.Collections.Generic.List<uint>()
             };
         }
     }

@@ -1,5 +1,4 @@
 using ELDETEC.Radar.Windows;
-using ELDETEC.Radar.Folha.Relatorio.Leiaute.DocumentoFigura;
 using ELDETEC.Radar.Relatorio.Leiaute;
 using System.Windows.Forms;
 

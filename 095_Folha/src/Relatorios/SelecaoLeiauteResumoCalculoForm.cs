@@ -1,6 +1,5 @@
 using System.Drawing;
 using System.Windows.Forms;
-using WK.Core.Converter;
 using ELDETEC.Radar.Folha.Relatorio.Leiaute;
 using ELDETEC.Radar.Objetos;
 using ELDETEC.Radar.Windows.Relatorio;

@@ -6,7 +6,6 @@ using ELDETEC.Radar.Objetos;
 using ELDETEC.Radar.Windows;
 using ELDETEC.Radar.Windows.Relatorio;
 using ELDETEC.Radar.Windows.Relatorio.Leiaute;
-using WK.Windows.PaginacaoDocumento;
 
 namespace Folha.Relatorios
 {

@@ -481,7 +481,7 @@ namespace Folha.Relatorios
                 return "Nenhuma competência foi informada.";
             }
 
-            if (tipoFolhaComboBox.TipoFolhaSelecionado == TipoFolha.Nenhuma)
+            if (tipoFolhaComboBox.TipoFolhaSelecionado == TipoFolha.Nenhum)
             {
                 tipoFolhaComboBox.Focus();
                 return "Nenhum tipo de folha foi informado.";
@@ -489,7 +489,7 @@ namespace Folha.Relatorios
 
             // A reason is required only for supplementary payrolls. For other types the handler
             // forces it to Nenhum.
-            if (tipoFolhaComboBox.TipoFolhaSelecionado == TipoFolha.Complementar && tipoMotivoComplementarComboBox.TipoMotivoComplementarSelecionado == TipoMotivoComplementar.Nenhum)
+            if (tipoFolhaComboBox.TipoFolhaSelecionado == TipoFolha.Complementar && tipoMotivoComplementarComboBox.TipoMotivoComplementarSelecionado == TipoMotivoComplementar.NaoInformado)
             {
                 tipoMotivoComplementarComboBox.Focus();
                 return "Nenhum Motivo Complementar foi informado.";
@@ -531,7 +531,7 @@ namespace Folha.Relatorios
                 competenciaTextBox.CalculoSelecionado = null;
                 tipoMotivoComplementarComboBox.Enabled = false;
                 tipoMotivoComplementarComboBox.TipoMotivoComplementarSelecionado =
-                TipoMotivoComplementar.Nenhum;
+                TipoMotivoComplementar.NaoInformado;
             }
             else
             {

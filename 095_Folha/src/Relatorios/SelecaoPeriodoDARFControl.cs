@@ -342,7 +342,7 @@ namespace Folha.Relatorios
             this.terceiroGroupBox = new System.Windows.Forms.GroupBox();
             this.unificarValoresCheckBox = new System.Windows.Forms.CheckBox();
             this.label6 = new System.Windows.Forms.Label();
-            this.selecaoIRRFUserControl = new ELDETEC.Radar.Folha.Windows.SelecaoIRRFUserControl();
+            this.selecaoIRRFUserControl = new Folha.SelecaoIRRFUserControl();
             this.tiposFolhaTextBox = new ELDETEC.Radar.Windows.TipoFolhaCheckableTextBox();
             this.terceiroGroupBox.SuspendLayout();
             this.SuspendLayout();

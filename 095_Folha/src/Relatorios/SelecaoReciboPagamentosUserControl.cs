@@ -137,7 +137,7 @@ namespace Folha.Relatorios
 
             // The reference lookup lists only Normal payroll calculations.
             CalculoFiltro calculoFiltro = new CalculoFiltro();
-            calculoFiltro.TipoFolha = TipoFolha.Normal;
+            calculoFiltro.TipoFolha = TipoFolha.Mensal;
             this.competenciaTextBox.Filtro = calculoFiltro;
             this.tipoMotivoComplementarComboBox.Enabled = false;
 
@@ -209,7 +209,7 @@ namespace Folha.Relatorios
             // The reference calculation only applies to supplementary payrolls. Switching to any
             // other type clears it, so validation and the report never see a leftover reference.
             this.competenciaTextBox.Enabled = tipoFolhaComboBox.TipoFolhaSelecionado == TipoFolha.Complementar;
-            this.tipoMotivoComplementarComboBox.TipoMotivoComplementarSelecionado = TipoMotivoComplementar.Nenhum;
+            this.tipoMotivoComplementarComboBox.TipoMotivoComplementarSelecionado = TipoMotivoComplementar.NaoInformado;
             
             if (tipoFolhaComboBox.TipoFolhaSelecionado != TipoFolha.Complementar)
                 competenciaTextBox.CalculoSelecionado = null;

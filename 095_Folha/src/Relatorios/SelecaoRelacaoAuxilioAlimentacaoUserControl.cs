@@ -4,7 +4,8 @@ namespace Folha.Relatorios
     using System.Windows.Forms;
     using WK;
     using ELDETEC.Radar;
-    using ELDETEC.Radar.Folha.Biz.Relatorio.DocumentoRelacaoValeAlimentacao;
+    using static ELDETEC.Radar.Folha.Biz.Relatorio.DocumentoRelacaoValeAlimentacao;
+    using ELDETEC.Radar.Folha.Objetos.Beneficios;
     using ELDETEC.Radar.Objetos;
     using ELDETEC.Radar.Windows;
     using WK.Windows.Forms;

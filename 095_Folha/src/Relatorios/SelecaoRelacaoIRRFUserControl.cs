@@ -4,6 +4,7 @@ using System.Windows.Forms;
 using ELDETEC;
 using ELDETEC.Windows.Forms;
 using WK.Windows.Forms;
+using WK;
 using ELDETEC.Windows;
 using ELDETEC.Radar;
 using ELDETEC.Radar.Windows;
@@ -163,7 +164,7 @@ namespace Folha.Relatorios
             this.somenteSimuladosCheckBox = new System.Windows.Forms.CheckBox();
             this.tipoFolhaComboBox = new ELDETEC.Radar.Windows.TipoFolhaComboBox();
             this.label4 = new System.Windows.Forms.Label();
-            this.selecaoIRRFUserControl = new Folha.Relatorios.SelecaoIRRFUserControl();
+            this.selecaoIRRFUserControl = new Folha.SelecaoIRRFUserControl();
             this.semQuebraPagCheckBox = new System.Windows.Forms.CheckBox();
             this.SuspendLayout();
             // 

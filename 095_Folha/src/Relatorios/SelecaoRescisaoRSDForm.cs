@@ -4,11 +4,12 @@ using ELDETEC;
 using ELDETEC.Radar;
 using ELDETEC.Radar.Windows;
 using ELDETEC.Radar.Folha.Biz;
-using ELDETEC.Radar.Folha.Biz.Relatorio.DocumentoRescisaoRSD;
+using static ELDETEC.Radar.Folha.Biz.Relatorio.DocumentoRescisaoRSD;
 using ELDETEC.Radar.Folha.Objetos;
 using ELDETEC.Radar.Folha.Relatorio;
 using ELDETEC.Windows.Forms;
 using WK.Windows.Forms;
+using WK;
 
 namespace Folha.Relatorios {
 	/// <summary>

@@ -124,7 +124,7 @@ namespace Folha.Relatorios
                 this.tipoFolhaComboBox.Focus();
                 return "O tipo de folha deve ser informado.";
             }
-            if ((this.tipoFolhaComboBox.TipoFolhaSelecionado == TipoFolha.ComplementarNormal) && (this.competenciaTextBox.CalculoSelecionado == null))
+            if ((this.tipoFolhaComboBox.TipoFolhaSelecionado == TipoFolha.Complementar) && (this.competenciaTextBox.CalculoSelecionado == null))
             {
                 this.competenciaTextBox.Focus();
                 return "Nenhum cálculo de referência foi informado.";
@@ -154,13 +154,13 @@ namespace Folha.Relatorios
         /// </summary>
         private void tipoFolhaComboBox_SelectedIndexChanged(object sender, EventArgs e)
         {
-            this.competenciaTextBox.Enabled = this.tipoFolhaComboBox.TipoFolhaSelecionado == TipoFolha.ComplementarNormal;
+            this.competenciaTextBox.Enabled = this.tipoFolhaComboBox.TipoFolhaSelecionado == TipoFolha.Complementar;
             // The reason list follows the chosen payroll type.
             this.tipoMotivoComplementarComboBox.TipoFolha = this.tipoFolhaComboBox.TipoFolhaSelecionado;
-            if (this.tipoFolhaComboBox.TipoFolhaSelecionado != TipoFolha.ComplementarNormal)
+            if (this.tipoFolhaComboBox.TipoFolhaSelecionado != TipoFolha.Complementar)
             {
                 this.competenciaTextBox.CalculoSelecionado = null;
-                this.tipoMotivoComplementarComboBox.TipoMotivoComplementarSelecionado = TipoMotivoComplementar.Nenhum;
+                this.tipoMotivoComplementarComboBox.TipoMotivoComplementarSelecionado = TipoMotivoComplementar.NaoInformado;
             }
         }
 

@@ -109,5 +109,9 @@ namespace ELDETEC.Radar
 		FERIAS = REP + 260, // the module FPFerias starts under (the employees' vacations)
 		Html = REP + 270, // the module of the web payslips' layouts (Folha's branch properties, LeiauteComboBox)
 		RSF = REP + 271, // the module of the layouts of the receipts the web shows (Folha's branch permissions, LeiauteComboBox)
+		All = REP + 280, // the layouts and reports that every module shares (Folha's transfers, afastamentos, programmed pay items)
+		FolhaEstagio = REP + 281, // the module of Folha's CAGED report and its layouts (Legais > CAGED Relatório)
+		SegurancaMedicina = REP + 282, // the module whose configurator holds Folha's table of rubricas report (TAR)
+		Leiaute_Folha_MensagemDLT = REP + 283, // the module of the print layouts of Folha's meal-voucher receipt (VRF)
 	}
 }

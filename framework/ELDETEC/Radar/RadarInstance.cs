@@ -173,6 +173,27 @@ namespace ELDETEC.Radar
 		}
 
 		/// <summary>
+		/// Raised when the documents of a process were issued in companies (GeAutoBaixarEEmitir), with the
+		/// process's import code and the documents' kind of issue, so that the programs that send them on may.
+		/// </summary>
+		public static event Action<AbreEmpresaResult[], uint, int> AutoEmitir;
+
+		/// <summary>The process of the import code ended, and its documents were issued, in the open company.</summary>
+		public static void GeAutoBaixarEEmitir(uint processoImportacao, int emissao)
+		{
+			GeAutoBaixarEEmitir(new[] { EmpresaAtual }, processoImportacao, emissao);
+		}
+
+		/// <summary>The process of the import code ended, and its documents were issued, in the companies.</summary>
+		public static void GeAutoBaixarEEmitir(AbreEmpresaResult[] empresas, uint processoImportacao, int emissao)
+		{
+			GeAutoBaixar(empresas, processoImportacao);
+			Action<AbreEmpresaResult[], uint, int> handler = AutoEmitir;
+			if (handler != null)
+				handler(empresas, processoImportacao, emissao);
+		}
+
+		/// <summary>
 		/// The companies of the office: the company and the others of the data folder whose
 		/// customization has copiaEscritorio (the company alone when it has not).
 		/// </summary>

@@ -68,9 +68,31 @@ namespace ELDETEC.Radar
 			TransformaeCalcula
 		}
 
+		/// <summary>
+		/// What is done with a report that runs over several periods (ExibeConfiguradorResult.acao).
+		/// Each name has its own value: ConfiguraRelatorio sets Visualizar or Imprimir as the user
+		/// chose, Abortar when cancelled.
+		/// </summary>
+		public enum AcaoRelatorio
+		{
+			Visualizar,
+			Imprimir,
+			Desconfigurar,
+			Abortar,
+			Impressao,
+			TelaVisualizacao,
+			TelaVisualizacaoMultiplosArquivos
+		}
+
 		/// <summary>What the user chose in a report's configuration (RadarWinApp.ConfiguraRelatorio).</summary>
 		public class ExibeConfiguradorResult
 		{
+			/// <summary>Whether the report is shown or printed (Abortar when the user cancelled).</summary>
+			public AcaoRelatorio acao = AcaoRelatorio.Visualizar;
+
+			/// <summary>The configuration's result code (0: configured), named in the callers' error messages.</summary>
+			public int hr;
+
 			/// <summary>False when the user cancelled: no report is made.</summary>
 			public bool GerarRelatorio;
 

@@ -10,6 +10,25 @@ namespace WK.Windows
 	/// </summary>
 	public static class Win32
 	{
+		/// <summary>
+		/// Starts the program with the arguments (under Mono through mono, for an .exe) and, when aguarda,
+		/// waits for it to end; a program that is not installed stops with a message.
+		/// </summary>
+		public static void ExecutaPrograma(string programa, string argumentos, bool aguarda)
+		{
+			if (!System.IO.File.Exists(programa))
+				throw new WKConsistenciaException(string.Format("O programa {0} não está instalado.", System.IO.Path.GetFileName(programa)));
+			bool mono = Type.GetType("Mono.Runtime") != null && programa.EndsWith(".exe", StringComparison.OrdinalIgnoreCase);
+			System.Diagnostics.ProcessStartInfo inicio = new System.Diagnostics.ProcessStartInfo(mono ? "mono" : programa);
+			inicio.Arguments = ((mono ? "\"" + programa + "\" " : string.Empty) + argumentos).Trim();
+			inicio.UseShellExecute = false;
+			using (System.Diagnostics.Process processo = System.Diagnostics.Process.Start(inicio))
+			{
+				if (aguarda)
+					processo.WaitForExit();
+			}
+		}
+
 		/// <summary>The data of a WM_COPYDATA message.</summary>
 		[StructLayout(LayoutKind.Sequential)]
 		public struct COPYDATASTRUCT

@@ -1,6 +1,5 @@
 using System.Windows.Forms;
 using ELDETEC;
-using ELDETEC.Radar.Exceptions;
 using ELDETEC.Radar.Objetos;
 using ELDETEC.Windows.Forms;
 using WK.Windows.Forms;

@@ -19,7 +19,7 @@ namespace Folha.Relatorio.WinForms
             if ((base.Selecionados == null) || (base.Selecionados.Length == 0))
             {
                 base.MessageBox("Nenhum modelo foi selecionado", "Alterações Automáticas Tabela Eventos", MessageBoxIcon.Information, MessageBoxButtons.OK);
-                ((DataForm) base.FindForm()).SetFocusInPrimeiroControle();
+                base.SetFocusNoPrimeiroControle();
                 return false;
             }
             return this.control.ControleEhValido();

@@ -1,6 +1,6 @@
 using System.Windows.Forms;
 using System.Drawing;
-using ELDETEC;
+using WK;
 using ELDETEC.Radar;
 using ELDETEC.Radar.Windows;
 

@@ -36,10 +36,10 @@
                  filtro.TiposBeneficios = new ArrayList();
  
                  if (this.control.ValeAlimentacao)
-                     filtro.TiposBeneficios.Add(ELDETEC.Radar.Folha.Objetos.TipoBeneficio.ValeAlimentacao);
+                     filtro.TiposBeneficios.Add(ELDETEC.Radar.Folha.Objetos.Beneficios.TipoBeneficio.ValeAlimentacao);
                  
                  if (this.control.ValeRefeicao)
-                     filtro.TiposBeneficios.Add(ELDETEC.Radar.Folha.Objetos.TipoBeneficio.ValeRefeicao);
+                     filtro.TiposBeneficios.Add(ELDETEC.Radar.Folha.Objetos.Beneficios.TipoBeneficio.ValeRefeicao);
  
                  return filtro;
              }

@@ -19,7 +19,7 @@ namespace Folha.Relatorio.WinForms
                 /// </summary>
                 private void InitializeComponent()
                 {
-                    this.terceiroTextBox = new ELDETEC.Radar.Folha.Windows.TerceiroTextBox();
+                    this.terceiroTextBox = new ELDETEC.Radar.Windows.TerceiroTextBox();
                     this.terceiroLabel = new System.Windows.Forms.Label();
                     this.alimentacaoCheckBox = new System.Windows.Forms.CheckBox();
                     this.refeicaoCheckBox = new System.Windows.Forms.CheckBox();
@@ -100,7 +100,7 @@ namespace Folha.Relatorio.WinForms
                 #endregion 
  
  		private System.ComponentModel.IContainer components;
- 		private ELDETEC.Radar.Folha.Windows.TerceiroTextBox terceiroTextBox;
+ 		private ELDETEC.Radar.Windows.TerceiroTextBox terceiroTextBox;
  		private System.Windows.Forms.Label terceiroLabel;
  		private System.Windows.Forms.CheckBox alimentacaoCheckBox;
  		private System.Windows.Forms.CheckBox refeicaoCheckBox;

@@ -3,8 +3,7 @@
  using ELDETEC.Radar.Windows;
  using ELDETEC.Radar.Objetos;
  using ELDETEC.Radar.Data;
- using ELDETEC.Radar.Windows.WKFind;
- using ELDETEC.Radar.Folha.Resource;
+ using WK;
  using ELDETEC.Radar.Folha.Data;
  using ELDETEC.Radar.Folha.Biz;
  using ELDETEC.Radar.Folha.Objetos;
@@ -32,7 +31,7 @@
              get { return this.refeicaoCheckBox.Checked; }
          }
  
-         public ushort IdTerceiro
+         public uint IdTerceiro
          {
              get { return terceiroTextBox.IdTerceiro; }
          }

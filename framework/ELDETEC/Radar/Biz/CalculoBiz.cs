@@ -48,6 +48,19 @@ namespace ELDETEC.Radar.Biz
 				&& c.TipoFolha == tipoFolha && c.TipoMotivoComplementar == motivo && c.Simulado == simulado).ToArray();
 		}
 
+		/// <summary>
+		/// Saves the calculation's own record only (a flag such as the release to the Radar web),
+		/// its pay sheets left as they are; calculo becomes the one stored. With gravaLog the
+		/// change goes to the company's log.
+		/// </summary>
+		public void GravaSimplificado(ref Calculo calculo, bool gravaLog)
+		{
+			CalculoDataService.Instance.GravaSimplificado(Empresa, ref calculo);
+			if (gravaLog)
+				new ELDETEC.Radar.Integracao.Radar.RadarLog(Empresa).AlteracaoPara((int)calculo.Id,
+					ELDETEC.Radar.Integracao.Radar.RadarLog.TipoProcessoLog.Calculo, "liberarRadarWeb=" + calculo.LiberarRadarWeb);
+		}
+
 		public void Grava(ref Calculo calculo)
 		{
 			Valida(calculo);

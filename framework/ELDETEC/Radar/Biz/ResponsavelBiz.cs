@@ -24,6 +24,12 @@ namespace ELDETEC.Radar.Biz
 		public AbreEmpresaResult Empresa { get; set; }
 
 		/// <summary>Os responsáveis em ordem de código.</summary>
+		/// <summary>The responsible person with the id, or null.</summary>
+		public Responsavel Le(uint id)
+		{
+			return Busca().FirstOrDefault(r => r.Id == id);
+		}
+
 		public Responsavel[] Busca()
 		{
 			return ResponsavelDataService.Instance.Busca(Empresa).OrderBy(r => r.Codigo).ToArray();

@@ -89,5 +89,11 @@ namespace ELDETEC.Radar.Data
 		{
 			return (Filial)cache[LocalArquivo(empresa)].Get(id);
 		}
+
+		/// <summary>Saves the branch's record (a new one gets the next id).</summary>
+		public void Grava(AbreEmpresaResult empresa, Filial filial)
+		{
+			cache[LocalArquivo(empresa)].Save(filial.Id, filial);
+		}
 	}
 }

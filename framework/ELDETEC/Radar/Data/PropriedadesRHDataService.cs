@@ -20,7 +20,8 @@ namespace ELDETEC.Radar.Data
 					IdGrupoHistoricoFolhaPadrao = XmlDeserializer.GetSafeUshortAttribute(node, "idGrupoHistoricoFolhaPadrao"),
 					IdGrupoHistoricoPontoPadrao = XmlDeserializer.GetSafeUshortAttribute(node, "idGrupoHistoricoPontoPadrao"),
 					VersaoSistemaEmpresarialNet = XmlDeserializer.GetSafeIntAttribute(node, "versaoSistemaEmpresarialNet"),
-					GerouPendenciaTreinamentoeSocial = XmlDeserializer.GetSafeBoolAttribute(node, "gerouPendenciaTreinamentoeSocial")
+					GerouPendenciaTreinamentoeSocial = XmlDeserializer.GetSafeBoolAttribute(node, "gerouPendenciaTreinamentoeSocial"),
+					DisponibilizarWeb = XmlDeserializer.GetSafeBoolAttribute(node, "disponibilizarWeb")
 				};
 			}
 
@@ -33,6 +34,8 @@ namespace ELDETEC.Radar.Data
 					XmlSerializer.UpdateAttribute(node, "versaoSistemaEmpresarialNet", propriedades.VersaoSistemaEmpresarialNet);
 				if (propriedades.GerouPendenciaTreinamentoeSocial)
 					XmlSerializer.UpdateAttribute(node, "gerouPendenciaTreinamentoeSocial", true);
+				if (propriedades.DisponibilizarWeb || XmlDeserializer.HasAttribute(node, "disponibilizarWeb"))
+					XmlSerializer.UpdateAttribute(node, "disponibilizarWeb", propriedades.DisponibilizarWeb);
 			}
 		}
 

@@ -35,6 +35,20 @@ namespace ELDETEC.Radar.Interop
 			return Directory.Exists(pasta) ? Directory.GetFiles(pasta, "*.txt").Select(Path.GetFileNameWithoutExtension).OrderBy(m => m).ToArray() : new string[0];
 		}
 
+		private readonly List<string> cabecalho = new List<string>();
+
+		/// <summary>A line over each record's page: centred or right-aligned in a line of 80 characters.</summary>
+		public void SetLinhaCabecalho(string texto, int tamanho, PARAFORMATAlignment alinhamento)
+		{
+			texto = texto ?? string.Empty;
+			int largura = 80;
+			if (alinhamento == PARAFORMATAlignment.paCenter)
+				texto = texto.PadLeft(Math.Max(texto.Length, (largura + texto.Length) / 2));
+			else if (alinhamento == PARAFORMATAlignment.paRight)
+				texto = texto.PadLeft(Math.Max(texto.Length, largura));
+			cabecalho.Add(texto);
+		}
+
 		public string Gera(AbreEmpresaResult empresa, string modelo, IList<IDictionary<string, string>> registros)
 		{
 			string arquivoModelo = Path.Combine(RadarInstalacao.DiretorioDados, "Leiautes", Funcao, modelo + ".txt");
@@ -46,7 +60,8 @@ namespace ELDETEC.Radar.Interop
 			string pasta = Path.Combine(RadarInstalacao.GetDiretorioDados(Modulo, empresa), "Documentos");
 			Directory.CreateDirectory(pasta);
 			string arquivo = Path.Combine(pasta, modelo + ".txt");
-			File.WriteAllText(arquivo, string.Join("\f", registros.Select(r => Preenche(texto, r))), Encoding.UTF8);
+			string linhas = cabecalho.Count == 0 ? string.Empty : string.Join(Environment.NewLine, cabecalho) + Environment.NewLine;
+			File.WriteAllText(arquivo, string.Join("\f", registros.Select(r => linhas + Preenche(texto, r))), Encoding.UTF8);
 			return arquivo;
 		}
 

@@ -25,6 +25,14 @@ namespace ELDETEC.Radar.Interop
 
 		public string Descricao { get; private set; }
 
+		private readonly List<string> cabecalho = new List<string>();
+
+		/// <summary>A line after the title of the list print.</summary>
+		public void SetLinhaCabecalho(string texto, int tamanho, PARAFORMATAlignment alinhamento)
+		{
+			cabecalho.Add(texto ?? string.Empty);
+		}
+
 		/// <summary>Shows the print preview of the records (on the main window's thread); writes no file (null).</summary>
 		public string Gera(AbreEmpresaResult empresa, string modelo, IList<IDictionary<string, string>> registros)
 		{
@@ -33,7 +41,7 @@ namespace ELDETEC.Radar.Interop
 			string[] campos = registros[0].Keys.ToArray();
 			List<string[]> linhas = registros.Select(r => campos.Select(c => r.ContainsKey(c) ? r[c] : string.Empty).ToArray()).ToList();
 			Form dono = RadarWinApp.Current == null ? null : RadarWinApp.Current.MainForm;
-			MethodInvoker visualiza = () => ImpressaoLista.Visualiza(Descricao, campos, linhas, dono);
+			MethodInvoker visualiza = () => ImpressaoLista.Visualiza(cabecalho.Count == 0 ? Descricao : Descricao + " - " + string.Join(" - ", cabecalho), campos, linhas, dono);
 			if (dono != null && dono.InvokeRequired)
 				dono.Invoke(visualiza);
 			else

@@ -89,9 +89,38 @@ namespace ELDETEC.Radar.Objetos
 		/// <summary>With IncluirDemitidos, only the employees dismissed up to this date are kept among the dismissed ones (MinValue: any).</summary>
 		public System.DateTime DataFinalDemitidos { get; set; }
 
+		/// <summary>Whether the employees added (Selecionados, the default) or all the others' criteria keep (Todos) are kept.</summary>
+		public enum TipoFiltro
+		{
+			Selecionados,
+			Todos
+		}
+
+		/// <summary>Todos: the ids added are not asked; the other criteria choose.</summary>
+		public TipoFiltro Tipo { get; set; }
+
+		/// <summary>Only the dismissed employees (dismissed before today, or on any date with ConsiderarTodosOsDemitidos).</summary>
+		public bool SomenteDemitidos { get; set; }
+
+		/// <summary>A dismissal after today counts as a dismissal too, and the dates of the dismissed are asked of it.</summary>
+		public bool ConsiderarTodosOsDemitidos { get; set; }
+
+		/// <summary>The dismissal is one SomenteDemitidos and the dates of the dismissed keep.</summary>
+		private bool AtendeDemitidos(Funcionario funcionario)
+		{
+			bool demitido = funcionario.DataDemissao != System.DateTime.MinValue && (ConsiderarTodosOsDemitidos || funcionario.DataDemissao < WK.DateTimeHelper.Today);
+			if (SomenteDemitidos && !demitido)
+				return false;
+			if (!ConsiderarTodosOsDemitidos || !demitido)
+				return true;
+			return (DataInicialDemitidos == System.DateTime.MinValue || funcionario.DataDemissao >= DataInicialDemitidos.Date)
+				&& (DataFinalDemitidos == System.DateTime.MinValue || funcionario.DataDemissao <= DataFinalDemitidos);
+		}
+
 		public virtual bool Atende(Funcionario funcionario)
 		{
-			return ((ids == null && idsAdicionados.Count == 0) || (ids != null && ids.Contains(funcionario.Id)) || idsAdicionados.Contains(funcionario.Id))
+			return (Tipo == TipoFiltro.Todos || (ids == null && idsAdicionados.Count == 0) || (ids != null && ids.Contains(funcionario.Id)) || idsAdicionados.Contains(funcionario.Id))
+				&& AtendeDemitidos(funcionario)
 				&& (filiais.Count == 0 || filiais.Contains(funcionario.IdFilial)) && (centrosCusto.Count == 0 || centrosCusto.Contains(funcionario.IdCentroCusto))
 				&& (departamentos.Count == 0 || departamentos.Contains(funcionario.IdDepartamento))
 				&& (IncluirDemitidos || funcionario.DataDemissao == System.DateTime.MinValue || funcionario.DataDemissao >= WK.DateTimeHelper.Today)

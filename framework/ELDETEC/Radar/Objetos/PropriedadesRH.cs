@@ -30,5 +30,8 @@ namespace ELDETEC.Radar.Objetos
 
 		/// <summary>The eSocial panel already made the pending events of the trainings given before it.</summary>
 		public bool GerouPendenciaTreinamentoeSocial { get; set; }
+
+		/// <summary>Whether the company's employees see their payroll data on the Radar web.</summary>
+		public bool DisponibilizarWeb { get; set; }
 	}
 }

@@ -36,6 +36,10 @@ namespace ELDETEC.Radar.Objetos
 					return false;
 				return true;
 			}
+			if (TipoTerceiro == TipoTerceiro.FormaPagamento && (terceiro.Caracteristica & TipoTerceiro.Alimentacao) == 0)
+				return false;
+			if ((TipoTerceiro == TipoTerceiro.EmpresaTransporte && !terceiro.Transporte) || (TipoTerceiro == TipoTerceiro.Empresa && terceiro.TipoInscricao != TipoInscricao.CNPJ))
+				return false;
 			if (TipoContribuinteIndividual != TipoContribuinteIndividual.Nenhum && terceiro.TipoContribuinteIndividual != TipoContribuinteIndividual)
 				return false;
 			if (((TipoTerceiro == TipoTerceiro.Fisico || TipoTerceiro == TipoTerceiro.PessoaFisica) && terceiro.TipoInscricao != TipoInscricao.CPF)

@@ -44,6 +44,13 @@ namespace ELDETEC.Radar.Objetos
 		// The withdrawals of a period (a third party's payment, FPPag): the IR brackets.
 		[Description("Retirada do período")] RetiradaPeriodo,
 		// A payment to a third party as the payroll sees it (FPPag's IRRF): the IR brackets.
-		[Description("Pagamento a terceiros")] FPPagFolha
+		[Description("Pagamento a terceiros")] FPPagFolha,
+		// The IRRF of each kind of pay that the DARF collects (Folha's SelecaoIRRFUserControl).
+		[Description("Desconto IRRF não incidente")] DESCONTO_IRRF_NAO_INCIDENTE,
+		[Description("IRRF Férias")] IRRF_FERIAS,
+		[Description("Desconto provisório IRRF Férias")] DESCONTO_PROVISORIO_IRRF_FERIAS,
+		[Description("Desconto IRRF Férias não incidente")] DESCONTO_IRRF_FERIAS_NAO_INCIDENTE,
+		[Description("Desconto IRRF complementar")] DESCONTO_IRRF_COMPLEMENTAR,
+		[Description("IRRF PLR")] IRRF_PLR
 	}
 }

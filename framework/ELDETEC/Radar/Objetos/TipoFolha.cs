@@ -65,6 +65,24 @@ namespace ELDETEC.Radar.Objetos
 		[Description("Mensal 2")]
 		Mensal2 = 41,
 		[Description("Mensal 3")]
-		Mensal3 = 42
+		Mensal3 = 42,
+		// The kinds of payroll whose IRRF the DARF and the IRRF list tell apart (Folha's SelecaoIRRFUserControl);
+		// no calculation of the suite is made of them.
+		[Description("Devolução")]
+		DEVOLUCAO = 50,
+		[Description("Retroativo")]
+		RETROATIVO = 51,
+		[Description("Soma de Folhas")]
+		SOMAL_FOLHA = 52,
+		[Description("Adiantamento de PLR")]
+		PLR_ADIANTAMENTO = 53,
+		[Description("Pagamento de PLR")]
+		PLR_PAGAMENTO = 54,
+		[Description("PLR")]
+		PLR = 55,
+		[Description("Rescisão Complementar")]
+		RESCISAO_COMPLEMENTAR = 56,
+		[Description("13º Salário Complementar")]
+		DECIMO_TERCEIRO_COMPLEMENTAR = 57
 	}
 }

@@ -77,6 +77,8 @@ namespace ELDETEC.Radar.Objetos
 		[Description("Afastamento - aguardando benefício da Previdência Social")] AfastamentoAguardandoBeneficioDoPrevidenciaSocial,
 		[Description("Afastamento - aguardando benefício da Previdência Social por acidente de trabalho")] AfastamentoAguardandoBeneficioDoPrevidenciaSocialAcidenteTrabalho,
 		[Description("Afastamento - para cuidar de feridas com vida em risco")] AfastamentoParasFeridasVidaEmRisco,
-		[Description("Diretor demitido")] DIRETOR_DEMITIDO // a director's leave that ends his mandate (FPFunc takes him as dismissed)
+		[Description("Diretor demitido")] DIRETOR_DEMITIDO, // a director's leave that ends his mandate (FPFunc takes him as dismissed)
+		[Description("Licença remunerada")] LICENCA_REMUNERADA,
+		[Description("Período de descanso (intermitente)")] PERIODO_DE_DESCANSO // an intermittent worker's time between calls
 	}
 }

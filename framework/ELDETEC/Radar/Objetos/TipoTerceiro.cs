@@ -66,6 +66,18 @@ namespace ELDETEC.Radar.Objetos
 		/// <summary>A third party's characteristic: an insurer (FPAutoImp's TerceiroSeguroImp).</summary>
 		Seguro = 0x800000,
 		/// <summary>A third party's characteristic: the school or the agent of a trainee's internship (FPAutoImp's TerceiroInfoEstagioImp).</summary>
-		InformacoesEstagio = 0x1000000
+		InformacoesEstagio = 0x1000000,
+		/// <summary>In a TerceiroFiltro: the self-employed (autonomous) workers, whose income the comprovantes de rendimentos declare.</summary>
+		Autonomo = 0x2000000,
+		/// <summary>In a TerceiroFiltro: the third parties that the DIRF declares (with IRRF on their payments).</summary>
+		TerceiroDIRF = 0x4000000,
+		/// <summary>In a TerceiroFiltro: the suppliers a meal voucher is paid through (characteristic Alimentacao).</summary>
+		FormaPagamento = 0x8000000,
+		/// <summary>In a TerceiroFiltro: the transport companies (Transporte) whose lines give the transport passes.</summary>
+		EmpresaTransporte = 0x10000000,
+		/// <summary>In a TerceiroFiltro: the third parties that are companies (a CNPJ).</summary>
+		Empresa = 0x20000000,
+		/// <summary>In a TerceiroFiltro: the providers of services (with Tomador: those labour is ceded to).</summary>
+		PrestadorServico = 0x40000000
 	}
 }

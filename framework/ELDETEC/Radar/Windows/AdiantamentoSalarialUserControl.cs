@@ -1,3 +1,4 @@
+using System;
 using System.Drawing;
 using System.Windows.Forms;
 using ELDETEC.Radar.Objetos;
@@ -31,6 +32,13 @@ namespace ELDETEC.Radar.Windows
 			Controls.Add(Rotulo("Dias trabalhados:", 85));
 			Controls.AddRange(new Control[] { valorTextBox, baseComboBox, tetoTextBox, diasTextBox, mesAdmissaoCheckBox, adicionaisCheckBox });
 			Size = new Size(430, 108);
+			foreach (Control control in Controls)
+			{
+				control.TextChanged += (s, e) => OnValueChanged();
+				CheckBox marca = control as CheckBox;
+				if (marca != null)
+					marca.CheckedChanged += (s, e) => OnValueChanged();
+			}
 			validator.ControlToValidate = valorTextBox;
 			validator.CustomValidation += (s, e) =>
 			{
@@ -61,6 +69,22 @@ namespace ELDETEC.Radar.Windows
 		public BaseValidator Validator
 		{
 			get { return validator; }
+		}
+
+		/// <summary>Raised when a field of the advance changes.</summary>
+		public event EventHandler ValueChanged;
+
+		protected virtual void OnValueChanged()
+		{
+			EventHandler handler = ValueChanged;
+			if (handler != null)
+				handler(this, EventArgs.Empty);
+		}
+
+		/// <summary>The advance as the fields hold it.</summary>
+		public AdiantamentoSalarial GetAdiantamentoSalarial()
+		{
+			return AdiantamentoSalarial;
 		}
 
 		public AdiantamentoSalarial AdiantamentoSalarial

@@ -9,6 +9,14 @@ namespace ELDETEC.Radar.Windows
 	/// </summary>
 	public class CBOTextBoxSelecaoMultipla : TextBoxSelecaoMultipla<CBO>
 	{
+		/// <summary>A 0 typed stands for every CBO.</summary>
+		public bool ZeroComoTodos { get; set; }
+
+		protected override bool ZeroSignificaTodos
+		{
+			get { return ZeroComoTodos; }
+		}
+
 		protected override string DescricaoSelecao
 		{
 			get { return "CBO"; }

@@ -35,6 +35,43 @@ namespace ELDETEC.Radar.Windows
 		public WK.Competencia CompetenciaSelecionada
 		{
 			get { return CalculoSelecionado == null ? WK.Competencia.MinValue : CalculoSelecionado.Competencia; }
+			set { SetCompetencia(value); }
+		}
+
+		/// <summary>Shows the first calculation (of the box's filter) of the competência; MinValue or null clears the box.</summary>
+		public void SetCompetencia(WK.Competencia competencia)
+		{
+			if (competencia == null || competencia == WK.Competencia.MinValue || !RadarInstance.TemEmpresaAberta)
+			{
+				CalculoSelecionado = null;
+				return;
+			}
+			Calculo calculo = null;
+			foreach (Calculo c in Busca(RadarInstance.EmpresaAtual))
+			{
+				if (c.Competencia == competencia && (calculo == null || c.Id < calculo.Id))
+					calculo = c;
+			}
+			CalculoSelecionado = calculo;
+		}
+
+		/// <summary>The id of the calculation shown (0: none); setting it shows that calculation.</summary>
+		public uint IdCalculo
+		{
+			get { return CalculoSelecionado == null ? 0u : CalculoSelecionado.Id; }
+			set
+			{
+				Calculo calculo = null;
+				if (value != 0 && RadarInstance.TemEmpresaAberta)
+				{
+					foreach (Calculo c in Busca(RadarInstance.EmpresaAtual))
+					{
+						if (c.Id == value)
+							calculo = c;
+					}
+				}
+				CalculoSelecionado = calculo;
+			}
 		}
 
 		protected override IEnumerable<Calculo> Busca(AbreEmpresaResult empresa)

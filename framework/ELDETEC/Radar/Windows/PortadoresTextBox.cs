@@ -12,6 +12,13 @@ namespace ELDETEC.Radar.Windows
 			get { return RegistroSelecionado as Portador; }
 		}
 
+		/// <summary>The id of the bank shown (0: none); setting it shows that bank.</summary>
+		public uint IdPortador
+		{
+			get { return PortadorSelecionado != null ? PortadorSelecionado.Id : 0u; }
+			set { IdRegistroSelecionado = value; }
+		}
+
 		/// <summary>The records bound are the bank's id (CodigoBanco), the box shows its number.</summary>
 		protected internal override bool LigaPeloId
 		{

@@ -142,6 +142,10 @@ namespace ELDETEC.Radar.Windows
 
 		public void SetProcessoFuncao() { RadarProcesso.Atual.SetProcessoFuncao(); }
 
+		public void SetProcessoDataInicialProcesso(DateTime data) { RadarProcesso.Atual.SetProcessoDataInicialProcesso(data); }
+
+		public void SetProcessoDataFinalProcesso(DateTime data) { RadarProcesso.Atual.SetProcessoDataFinalProcesso(data); }
+
 		public void SetProcessoUsuario(ushort idUsuario) { RadarProcesso.Atual.SetProcessoUsuario(idUsuario); }
 
 		public void SetNuloContadores() { RadarProcesso.Atual.SetNuloContadores(); }

@@ -184,6 +184,18 @@ namespace ELDETEC.Radar.Windows
 		}
 
 		/// <summary>
+		/// A new name in the temporary folder for the files of reports (nome when given; a new one when
+		/// empty), without extension; when criaArquivo, the file is created empty.
+		/// </summary>
+		public static string GeraNomeTemporario(string nome, bool criaArquivo = true)
+		{
+			string arquivo = string.IsNullOrEmpty(nome) ? Path.Combine(Path.GetTempPath(), "Relatorio" + Guid.NewGuid().ToString("N")) : nome;
+			if (criaArquivo && !File.Exists(arquivo))
+				File.WriteAllText(arquivo, string.Empty);
+			return arquivo;
+		}
+
+		/// <summary>
 		/// Asks how the report is made (its name); GerarRelatorio is false when the user cancels.
 		/// </summary>
 		public static ExibeConfiguradorResult ConfiguraRelatorio(Modulo modulo, string funcao, string titulo,
@@ -199,10 +211,15 @@ namespace ELDETEC.Radar.Windows
 				form.ClientSize = new Size(384, 84);
 				form.FormBorderStyle = FormBorderStyle.FixedDialog;
 				form.StartPosition = FormStartPosition.CenterParent;
-				form.Controls.AddRange(new Control[] { new Label { Text = "Nome do relatório:", Location = new Point(9, 15), AutoSize = true }, nomeTextBox, gerarButton, cancelarButton });
+				ComboBox acaoComboBox = new ComboBox { Name = "acaoComboBox", DropDownStyle = ComboBoxStyle.DropDownList, Location = new Point(9, 49), Width = 120 };
+				acaoComboBox.Items.AddRange(new object[] { "Visualizar", "Imprimir" });
+				acaoComboBox.SelectedIndex = 0;
+				form.Controls.AddRange(new Control[] { new Label { Text = "Nome do relatório:", Location = new Point(9, 15), AutoSize = true }, nomeTextBox, acaoComboBox, gerarButton, cancelarButton });
 				form.AcceptButton = gerarButton;
 				form.CancelButton = cancelarButton;
 				resultado.GerarRelatorio = form.ShowDialog(Current == null ? null : Current.MainForm) == DialogResult.OK;
+				resultado.acao = !resultado.GerarRelatorio ? AcaoRelatorio.Abortar
+					: acaoComboBox.SelectedIndex == 1 ? AcaoRelatorio.Imprimir : AcaoRelatorio.Visualizar;
 				if (nomeTextBox.Text.Trim().Length > 0)
 					resultado.nomeRelatorio = nomeTextBox.Text.Trim();
 			}
@@ -235,6 +252,25 @@ namespace ELDETEC.Radar.Windows
 			if (!configurador.GerarRelatorio)
 				return;
 			ExibeRelatoriosWKRel(configurador, documento.GeraRelatorio(empresa, configurador.nomeRelatorio, null));
+		}
+
+		/// <summary>
+		/// Makes the document's report (MontagemGeradorWKRel) of each company of the filter (none:
+		/// the company open), the document set up with the filter, and shows each in a print preview.
+		/// </summary>
+		public static void ExibeRelatoriosWKRel<TFiltro>(ExibeConfiguradorResult configurador, MontagemGeradorWKRel<TFiltro> documento, TFiltro filtro)
+			where TFiltro : FiltroBaseWKRel
+		{
+			if (!configurador.GerarRelatorio)
+				return;
+			AbreEmpresaResult[] empresas = filtro.AbreEmpresaResult == null || filtro.AbreEmpresaResult.Length == 0 ? new[] { RadarInstance.EmpresaAtual } : filtro.AbreEmpresaResult;
+			if (string.IsNullOrEmpty(filtro.RelatorioSelecionado))
+				filtro.RelatorioSelecionado = configurador.nomeRelatorio;
+			foreach (AbreEmpresaResult empresa in empresas)
+			{
+				documento.Inicializa(empresa, filtro);
+				ExibeRelatoriosWKRel(configurador, documento.EmiteRelatorio());
+			}
 		}
 
 		/// <summary>

@@ -73,10 +73,15 @@ namespace ELDETEC.Radar.Windows
 			set { multiEmpresaCheckBox.Checked = value; }
 		}
 
-		/// <summary>The office's companies (RadarInstance.GetEmpresasEscritorio), with MultiEmpresa.</summary>
+		/// <summary>The companies of the work: the office's (RadarInstance.GetEmpresasEscritorio) with MultiEmpresa, else the open one.</summary>
 		public AbreEmpresaResult[] EmpresasSelecionadas
 		{
-			get { return MultiEmpresa && RadarInstance.TemEmpresaAberta ? RadarInstance.GetEmpresasEscritorio(RadarInstance.EmpresaAtual) : new AbreEmpresaResult[0]; }
+			get
+			{
+				if (!RadarInstance.TemEmpresaAberta)
+					return new AbreEmpresaResult[0];
+				return MultiEmpresa ? RadarInstance.GetEmpresasEscritorio(RadarInstance.EmpresaAtual) : new[] { RadarInstance.EmpresaAtual };
+			}
 		}
 
 		public bool GrupoEmpresas { get; set; }
@@ -85,8 +90,17 @@ namespace ELDETEC.Radar.Windows
 
 		public bool UtilizaFiltroHistorico { get; set; }
 
+		/// <summary>Whether the choice of employees goes by their history (UtilizaFiltroHistorico), as the reports' filters keep it.</summary>
+		public bool FiltroHistorico
+		{
+			get { return UtilizaFiltroHistorico; }
+		}
+
 		/// <summary>Whether the list's pop-up menu offers to show the dismissed employees (a look only).</summary>
 		public bool ExibirContextMenuDemitidos { get; set; }
+
+		/// <summary>Whether the pop-up menu offers the dismissed employees of the office's companies (a look only).</summary>
+		public bool ExibirMenuDemitidosMultiEmpresa { get; set; }
 
 		/// <summary>The branches whose employees are listed, as FiliaisFiltradas (empty: all).</summary>
 		public ushort[] IdsFiliaisSelecionadas
@@ -119,6 +133,28 @@ namespace ELDETEC.Radar.Windows
 
 		/// <summary>Whether a tree of the branches shows beside the list (a look only).</summary>
 		public bool TreeFiliais { get; set; }
+
+		/// <summary>Whether the trees of the positions, cost centres, departments and rosters show beside the list (a look only).</summary>
+		public bool TreeCargos { get; set; } = true;
+
+		public bool TreeCentroCusto { get; set; } = true;
+
+		public bool TreeDepartamentos { get; set; } = true;
+
+		public bool TreeEscalas { get; set; } = true;
+
+		/// <summary>Hides the list of employees (a report of the companies or branches, not of employees).</summary>
+		public bool OcultarEmpregados
+		{
+			get { return ocultarEmpregados; }
+			set
+			{
+				ocultarEmpregados = value;
+				lista.Visible = !value;
+			}
+		}
+
+		private bool ocultarEmpregados;
 
 		/// <summary>The checked employees (as Selecionados), in that order.</summary>
 		public FuncionarioSimplificado[] FuncionariosSelecionados

@@ -51,9 +51,6 @@ namespace ELDETEC.Radar.Windows
 			}
 		}
 
-		/// <summary>Whether the pop-up menu offers the dismissed employees of the office's companies (a look only).</summary>
-		public bool ExibirMenuDemitidosMultiEmpresa { get; set; }
-
 		/// <summary>The ids of the third parties checked.</summary>
 		public uint[] TerceirosSelecionados
 		{

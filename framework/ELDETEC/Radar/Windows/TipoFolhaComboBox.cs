@@ -16,7 +16,7 @@ namespace ELDETEC.Radar.Windows
 		/// <summary>The kinds that only the accounting's postings name (FPContab's filter): no calculation is defined with them.</summary>
 		protected override System.Collections.IEnumerable Valores(System.Type tipo)
 		{
-			return System.Linq.Enumerable.Where(System.Linq.Enumerable.Cast<TipoFolha>(System.Enum.GetValues(tipo)), t => t < TipoFolha.Adiantamento || t > TipoFolha.Revisao);
+			return System.Linq.Enumerable.Where(System.Linq.Enumerable.Cast<TipoFolha>(System.Enum.GetValues(tipo)), t => (t < TipoFolha.Adiantamento || t > TipoFolha.Revisao) && (t < TipoFolha.DEVOLUCAO || t > TipoFolha.DECIMO_TERCEIRO_COMPLEMENTAR));
 		}
 
 		/// <summary>Kept for the designer; the list shows the types that Filtro leaves.</summary>

@@ -35,6 +35,9 @@ namespace WK.Windows.Forms
 		/// <summary>Whether the box takes a file or a folder (Diretorio: the dialog chooses a folder).</summary>
 		public TipoArquivoTextBox Tipo { get; set; }
 
+		/// <summary>The dialog's filter ("Descrição|*.ext"); empty: the one ExtensaoPadrao gives.</summary>
+		public string ArquivoFilter { get; set; } = string.Empty;
+
 		protected override void OnKeyDown(KeyEventArgs e)
 		{
 			base.OnKeyDown(e);
@@ -63,7 +66,7 @@ namespace WK.Windows.Forms
 				dialogo.Title = Titulo;
 				dialogo.FileName = Text;
 				dialogo.CheckFileExists = CheckFileExists && Tipo != TipoArquivoTextBox.LocalCapicuaSalvar;
-				dialogo.Filter = (string.IsNullOrEmpty(ExtensaoPadrao) ? string.Empty
+				dialogo.Filter = !string.IsNullOrEmpty(ArquivoFilter) ? ArquivoFilter : (string.IsNullOrEmpty(ExtensaoPadrao) ? string.Empty
 					: string.Format("Arquivos ({0})|{0}|", ExtensaoPadrao)) + "Todos os arquivos (*.*)|*.*";
 				if (dialogo.ShowDialog(FindForm()) == DialogResult.OK)
 					Text = dialogo.FileName;

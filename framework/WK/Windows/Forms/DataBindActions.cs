@@ -10,6 +10,8 @@ namespace WK.Windows.Forms
 	{
 		/// <summary>The control shows (Mostra) and gives back (Recupera) its BindProperty.</summary>
 		DataSource = 1,
+		/// <summary>Shown by Mostra and given back by Recupera (same as DataSource; the name some designers use).</summary>
+		GetData = DataSource,
 		/// <summary>Text that does not convert to the property's type stops Recupera with a message.</summary>
 		FormValidate = 2,
 		/// <summary>Same as DataSource (the name the designer code of some forms uses).</summary>
@@ -128,6 +130,11 @@ namespace WK.Windows.Forms
 		FORMATAR_SOMENTE_LEITURA = DataSource | SomenteLeitura | NaoRecupera,
 		// FPPag's designer: shown and given back (same as DataSource).
 		Now = DataSource,
-		Insert = DataSource
+		Insert = DataSource,
+		// Folha's branch properties designer: Todas ^ Row binds the control to the record, not to a
+		// grid row (a bit of its own that the binder does not test); ToPropertyAndFromProperty is
+		// shown and given back (same as DataSource).
+		Row = 128,
+		ToPropertyAndFromProperty = DataSource
 	}
 }

@@ -51,6 +51,10 @@ namespace WK.Windows.Forms
 		// FPCompVal's designer (last, so that Default still prints as before).
 		Ninguno = Default,
 		// FPPag's designer: the value's own text (last, so that Default still prints as before).
-		Valor = Default
+		Valor = Default,
+		// Folha's branch properties and web permissions designers (last, so that Default still prints as before).
+		Simple = Default,
+		AsIs = Default,
+		Binario = Default
 	}
 }

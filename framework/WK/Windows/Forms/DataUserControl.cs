@@ -59,5 +59,13 @@ namespace WK.Windows.Forms
 		public virtual void SetFormValidator(FormValidator formValidator)
 		{
 		}
+
+		/// <summary>
+		/// Binds the part's own fields to the properties of the records of the form's binder
+		/// (sourceType names the binder); a part without fields of its own binds none.
+		/// </summary>
+		public virtual void SetDataBinder(FormDataBinder formDataBinder, string sourceType)
+		{
+		}
 	}
 }

@@ -65,6 +65,12 @@ namespace WK.Windows.Forms
 			GetLigacao(control).Propriedade = propriedade;
 		}
 
+		/// <summary>A control the binder knows with no record property (designer code gives every control of a tab).</summary>
+		public void SetBindProperty(Control control)
+		{
+			SetBindProperty(control, null);
+		}
+
 		/// <summary>The record property the control shows (null: a control the binder does not know or that has none).</summary>
 		public string GetBindProperty(Control control)
 		{

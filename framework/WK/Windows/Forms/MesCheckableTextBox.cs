@@ -18,6 +18,13 @@ namespace WK.Windows.Forms
 			set { base.RazaoTamanho = (int)Math.Ceiling(value); }
 		}
 
+		/// <summary>The months ticked (as Selecionados).</summary>
+		public Mes[] MesesSelecionados
+		{
+			get { return Selecionados; }
+			set { Selecionados = value; }
+		}
+
 		/// <summary>The button Enter presses while the box has the focus.</summary>
 		public IButtonControl AcceptButton { get; set; }
 

@@ -21,6 +21,8 @@ namespace WK.Windows.Forms
 		Data = DataSimples,
 		// FPAvulso's filter: a day (same as DataSimples).
 		Selecao = DataSimples,
-		START_DEFAULT = DataSimples
+		START_DEFAULT = DataSimples,
+		// Folha's report filters: a month (same as MesAno).
+		MES_ANO = MesAno
 	}
 }

@@ -81,6 +81,12 @@ namespace WK.Windows.Forms
 			OnSelecaoAlterada(gridControl, EventArgs.Empty);
 		}
 
+		/// <summary>Selects no row.</summary>
+		public void ClearSelection()
+		{
+			SetSelectedRows();
+		}
+
 		/// <summary>Scrolls so that the last row shows.</summary>
 		public void ScrollToLastRow()
 		{

@@ -39,6 +39,25 @@ namespace ELDETEC.Radar.Folha.Biz
 				&& situacao != TipoSituacaoFerias.Concluida && situacao != TipoSituacaoFerias.Perdida && situacao != TipoSituacaoFerias.Cancelada;
 		}
 
+		/// <summary>The collective vacation of the id (a copy to be changed), or null.</summary>
+		public FeriasColetivas Le(uint idFeriasColetivas)
+		{
+			FeriasColetivas ferias = FeriasColetivasDataService.Instance.Le(Empresa, idFeriasColetivas);
+			return ferias == null ? null : (FeriasColetivas)ferias.Clone();
+		}
+
+		/// <summary>Saves the collective vacation as it is (a flag such as the release to the Radar web), without calculating it.</summary>
+		public void GravaSimplificado(FeriasColetivas ferias)
+		{
+			FeriasColetivasDataService.Instance.Grava(Empresa, ferias);
+		}
+
+		/// <summary>Saves the vacation period as it is (a flag such as the release to the Radar web), without calculating it.</summary>
+		public void GravaSimplificado(Ferias ferias)
+		{
+			FeriasDataService.Instance.Grava(Empresa, ferias);
+		}
+
 		/// <summary>
 		/// The periods that the filter takes, copies to be changed. With AtualizarPeriodosFerias the
 		/// periods of the employees named that are missing, up to the one running today, are added

@@ -41,6 +41,12 @@ namespace ELDETEC.Radar.Folha.Biz
 			return Titulos(idCalculo).Any();
 		}
 
+		/// <summary>The finance title of the DARF (TipoMovimento.DARF of the id), or null.</summary>
+		public Financeiro ExistePorDARF(uint idDARF)
+		{
+			return Busca().FirstOrDefault(f => f.EhTipoDARF() && f.IdReferencia == idDARF);
+		}
+
 		public Financeiro[] Busca()
 		{
 			return FinanceiroDataService.Instance.Busca(Empresa);

@@ -1,3 +1,4 @@
+using ELDETEC.Radar.eSocial;
 using System;
 using System.Collections.Generic;
 using System.Linq;
@@ -218,12 +219,52 @@ namespace ELDETEC.Radar.Folha.Biz
 				FolhaFuncionarioDataService.Instance.Exclui(Empresa, folha.Id);
 		}
 
-		/// <summary>The payroll's properties: the &lt;propriedadesFolha&gt; element of empresa.xml.</summary>
+		/// <summary>The payroll's properties: the &lt;propriedadesFolha&gt; element of empresa.xml (with its envioAutomatico and permissoesWeb children).</summary>
 		public PropriedadesFolha LePropriedadesFolha()
 		{
 			XElement elemento = XDocument.Load(RadarInstalacao.GetDiretorioDados(Modulo.Nenhum, Empresa.Empresa) + "empresa.xml").Root.Element("propriedadesFolha");
-			return new PropriedadesFolha { EfetuarRateioCentroCusto = elemento != null && ((bool?)elemento.Attribute("efetuarRateioCentroCusto") ?? false),
-				ContabilizarProvisoes = elemento != null && ((bool?)elemento.Attribute("contabilizarProvisoes") ?? false) };
+			PropriedadesFolha propriedades = new PropriedadesFolha();
+			if (elemento == null)
+				return propriedades;
+			CamposXml.LeCampos(propriedades, elemento);
+			foreach (XElement envio in elemento.Elements("envioAutomatico"))
+			{
+				EnvioAutomaticoGrupo grupo = new EnvioAutomaticoGrupo();
+				CamposXml.LeCampos(grupo, envio);
+				grupo.TiposGrupo = ((string)envio.Attribute("grupos") ?? string.Empty).Split(new[] { ';' }, StringSplitOptions.RemoveEmptyEntries)
+					.Select(g => (TipoGrupoRegistroeSocial)Enum.Parse(typeof(TipoGrupoRegistroeSocial), g)).ToList();
+				propriedades.EnviosAutomaticos.Add(grupo);
+			}
+			XElement web = elemento.Element("permissoesWeb");
+			if (web != null)
+				CamposXml.LeCampos(propriedades.PermissoesWeb, web);
+			return propriedades;
+		}
+
+		/// <summary>Saves the payroll's properties in empresa.xml (the other elements of the file are kept).</summary>
+		public void GravaPropriedadesFolha(PropriedadesFolha propriedades)
+		{
+			string arquivo = RadarInstalacao.GetDiretorioDados(Modulo.Nenhum, Empresa.Empresa) + "empresa.xml";
+			XDocument documento = XDocument.Load(arquivo);
+			XElement elemento = documento.Root.Element("propriedadesFolha");
+			if (elemento == null)
+			{
+				elemento = new XElement("propriedadesFolha");
+				documento.Root.Add(elemento);
+			}
+			CamposXml.GravaCampos(propriedades, elemento);
+			elemento.Elements("envioAutomatico").Remove();
+			foreach (EnvioAutomaticoGrupo grupo in propriedades.EnviosAutomaticos)
+			{
+				XElement envio = new XElement("envioAutomatico", new XAttribute("grupos", string.Join(";", grupo.TiposGrupo)));
+				CamposXml.GravaCampos(grupo, envio);
+				elemento.Add(envio);
+			}
+			elemento.Elements("permissoesWeb").Remove();
+			XElement web = new XElement("permissoesWeb");
+			CamposXml.GravaCampos(propriedades.PermissoesWeb, web);
+			elemento.Add(web);
+			documento.Save(arquivo);
 		}
 
 		public void Dispose()

@@ -28,6 +28,11 @@ namespace ELDETEC.Radar.Folha.Biz
 	{
 		private const decimal PercentualFGTS = 8m;
 
+		/// <summary>Works on the company open at each call.</summary>
+		public RescisaoBiz()
+		{
+		}
+
 		public RescisaoBiz(AbreEmpresaResult empresa)
 			: base(empresa)
 		{
@@ -67,8 +72,9 @@ namespace ELDETEC.Radar.Folha.Biz
 			uint[] funcionarios = filtro.GetFuncionarios();
 			return Documento().Root.Elements("rescisao").Select(Converte)
 				.Where(r => funcionarios.Length == 0 || funcionarios.Contains(r.IdFuncionario))
-				.Where(r => r.DataDemissao.Date >= filtro.DataInicial.Date && r.DataDemissao.Date <= filtro.DataFinal.Date)
-				.Where(r => filtro.IncluirRescisaoSimulada || (r.TipoRescisao != TipoRescisao.Simulada && r.TipoRescisao != TipoRescisao.SimuladaForaPeriodo))
+				.Where(filtro.AtendePeriodo)
+				.Where(r => filtro.IncluirRescisaoSimulada || filtro.SomenteRescisaoSimulada || (r.TipoRescisao != TipoRescisao.Simulada && r.TipoRescisao != TipoRescisao.SimuladaForaPeriodo))
+				.Where(filtro.AtendeTipo)
 				.Where(r => filtro.ConsiderarExcluidos || !r.Excluido)
 				.Where(r => filtro.ConsiderarReintegracao || !r.Reintegracao)
 				.ToArray();

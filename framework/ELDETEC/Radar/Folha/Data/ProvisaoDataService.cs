@@ -36,6 +36,15 @@ namespace ELDETEC.Radar.Folha.Data
 			return XDocument.Load(arquivo).Root.Elements("provisao").Where(p => (string)p.Attribute("competencia") == competencia.ToString()).Select(Le).ToArray();
 		}
 
+		/// <summary>The provisions of the competência by cost centre (its focc file).</summary>
+		public ProvisaoFuncionario[] BuscaCentroCusto(AbreEmpresaResult empresa, Competencia competencia)
+		{
+			string arquivo = LocalArquivoCentroCusto(empresa, competencia);
+			if (!File.Exists(arquivo))
+				return new ProvisaoFuncionario[0];
+			return XDocument.Load(arquivo).Root.Elements("provisao").Where(p => (string)p.Attribute("competencia") == competencia.ToString()).Select(Le).ToArray();
+		}
+
 		/// <summary>Saves the provisions by cost centre, in place of those the month's file had for their employees.</summary>
 		public void GravaCentroCusto(AbreEmpresaResult empresa, ref ProvisaoCollection provisoes, object transacao)
 		{

@@ -22,6 +22,30 @@ namespace ELDETEC.Radar.Folha.Objetos
 
 		public TipoOrigemRegistro TipoOrigemRegistro { get; set; }
 
+		/// <summary>The sold days' start, as the vacation window shows it.</summary>
+		public DateTime TelaInicioAbono
+		{
+			get { return DataInicioAbonoPecuniario; }
+		}
+
+		/// <summary>The sold days' end, as the vacation window shows it.</summary>
+		public DateTime TelaFinalAbono
+		{
+			get { return DataTerminoAbonoPecuniario; }
+		}
+
+		/// <summary>The rest's start, as the vacation window shows it.</summary>
+		public DateTime TelaInicioFerias
+		{
+			get { return DataInicio; }
+		}
+
+		/// <summary>The rest's end, as the vacation window shows it.</summary>
+		public DateTime TelaFinalFerias
+		{
+			get { return DataTermino; }
+		}
+
 		public decimal ValorFerias { get; set; }
 
 		public decimal ValorMedias { get; set; }

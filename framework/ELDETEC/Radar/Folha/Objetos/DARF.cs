@@ -29,5 +29,42 @@ namespace ELDETEC.Radar.Folha.Objetos
 
 		/// <summary>The tax itself, without fine and interest.</summary>
 		public decimal ValorPrincipal { get; set; }
+
+		/// <summary>The number the DARF is known by (its id).</summary>
+		public uint Codigo
+		{
+			get { return Id; }
+		}
+
+		public DateTime DataInicioApuracao
+		{
+			get { return Competencia.DataInicial; }
+		}
+
+		public DateTime DataFimApuracao
+		{
+			get { return Competencia.DataFinal; }
+		}
+
+		public decimal ValorMulta { get; set; }
+
+		public decimal ValorJurosEncargos { get; set; }
+
+		public decimal ValorTotal
+		{
+			get { return ValorPrincipal + ValorMulta + ValorJurosEncargos; }
+		}
+
+		/// <summary>The day the DARF is paid (its due date when none was given).</summary>
+		public DateTime DataPagamento { get; set; }
+
+		/// <summary>The DARF's parts by kind (one: its own).</summary>
+		public System.Collections.Generic.Dictionary<TipoDARF, ValorDARF> GetValores()
+		{
+			return new System.Collections.Generic.Dictionary<TipoDARF, ValorDARF>
+			{
+				{ TipoDARF, new ValorDARF { Tipo = TipoDARF, ValorPrincipal = ValorPrincipal, ValorMulta = ValorMulta, ValorJurosEncargos = ValorJurosEncargos } }
+			};
+		}
 	}
 }

@@ -54,6 +54,25 @@ namespace ELDETEC.Radar.Folha.Objetos
 			return calculos.Any(c => incluirSimulados || !c.Simulado);
 		}
 
+		/// <summary>The vacations granted: the simulated ones when incluirSimulados, the others when incluirEfetivos.</summary>
+		public CalculoFerias[] GetCalculosFerias(bool incluirSimulados, bool incluirEfetivos)
+		{
+			return GetCalculosFerias().Where(c => c.Simulado ? incluirSimulados : incluirEfetivos).ToArray();
+		}
+
+		/// <summary>Whether a vacation is granted (simulated ones when incluirSimulados); with somenteCalculados, one with its payslip calculated.</summary>
+		public bool TemCalculosFerias(bool incluirSimulados, bool somenteCalculados)
+		{
+			return calculos.Any(c => (incluirSimulados || !c.Simulado) && (!somenteCalculados || c.IdCalculo != 0));
+		}
+
+		/// <summary>Replaces the vacations granted (a report keeps those of its period).</summary>
+		public void SetCalculosFerias(CalculoFerias[] novos)
+		{
+			calculos.Clear();
+			calculos.AddRange(novos ?? new CalculoFerias[0]);
+		}
+
 		public bool TemCalculoFerias(uint idCalculo)
 		{
 			return calculos.Any(c => c.IdCalculo == idCalculo);

@@ -14,8 +14,30 @@ namespace ELDETEC.Radar.Folha.Objetos
 		/// <summary>What the date range of the filter is compared with.</summary>
 		public enum TipoPeriodoFerias
 		{
+			[System.ComponentModel.Description("Aquisitivo")]
 			PeriodoAquisitivo,
+			[System.ComponentModel.Description("De férias")]
 			PeriodoFeriasColetivas
+		}
+
+		/// <summary>Which date of the period the report's range is compared with.</summary>
+		public enum TipoDataPeriodoFerias
+		{
+			[System.ComponentModel.Description("Início")]
+			Inicio,
+			[System.ComponentModel.Description("Término")]
+			Termino
+		}
+
+		/// <summary>The vacation periods the report lists by their days left.</summary>
+		public enum TipoSaldoFerias
+		{
+			[System.ComponentModel.Description("Todos")]
+			Todos,
+			[System.ComponentModel.Description("Com saldo")]
+			ComSaldo,
+			[System.ComponentModel.Description("Sem saldo")]
+			SemSaldo
 		}
 
 		private readonly List<uint> funcionarios = new List<uint>();
@@ -43,6 +65,12 @@ namespace ELDETEC.Radar.Folha.Objetos
 		public DateTime DataRetorno { get; set; }
 
 		public TipoPeriodoFerias TipoPeriodoFiltro { get; set; }
+
+		/// <summary>Only the simulated calculations count (the vacation documents).</summary>
+		public bool SomenteFeriasSimuladas { get; set; }
+
+		/// <summary>The order of the employees of the documents.</summary>
+		public ELDETEC.Radar.Objetos.TipoOrdenacaoFuncionario TipoOrdenacaoFuncionario { get; set; }
 
 		public bool Atende(Ferias ferias)
 		{

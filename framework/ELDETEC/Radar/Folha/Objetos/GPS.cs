@@ -6,7 +6,7 @@ namespace ELDETEC.Radar.Folha.Objetos
 {
 	/// <summary>A social security payment slip (GPS) of a month, as the payroll generated it (gps.xml).</summary>
 	[Serializable]
-	public class GPS : IRelacaoGPS
+	public class GPS : IGuiaGPS
 	{
 		public uint Id { get; set; }
 

@@ -13,6 +13,11 @@ namespace ELDETEC.Radar.Folha.Objetos
 		[Description("IRRF com ciência 13º Salário")] IRRF_Ciencia13Salario,
 		[Description("IRRF Férias")] IRRF_Ferias,
 		[Description("PIS")] PIS,
-		[Description("Outros")] Outros
+		[Description("Outros")] Outros,
+		// The kinds the issue of DARF chooses (Guias > DARF): every IRRF of the payroll, the
+		// regular DARF (without the fine of a late payment) and the social security contribution.
+		[Description("Todos")] Todos,
+		[Description("Regular")] daRegular,
+		[Description("Contribuição Previdenciária")] Contribuicao
 	}
 }

@@ -18,6 +18,10 @@ namespace ELDETEC.Radar.Folha.Objetos
 		[Description("Perdida")]
 		Perdida,
 		[Description("Cancelada")]
-		Cancelada
+		Cancelada,
+		[Description("Aberto")]
+		Aberto,
+		[Description("Aberto para programar")]
+		AbertoParaProgramar
 	}
 }

@@ -11,6 +11,14 @@ namespace ELDETEC.Radar.Folha.Windows
 	/// </summary>
 	public class LinhaTransporteTextBoxSelecaoMultipla : TextBoxSelecaoMultipla<LinhaTransporte>
 	{
+		/// <summary>"0" stands for every line.</summary>
+		public bool ZeroComoTodos { get; set; }
+
+		protected override bool ZeroSignificaTodos
+		{
+			get { return ZeroComoTodos; }
+		}
+
 		protected override string DescricaoSelecao
 		{
 			get { return "Linhas de Transporte"; }

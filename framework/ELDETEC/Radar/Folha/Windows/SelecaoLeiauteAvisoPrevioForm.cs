@@ -15,6 +15,21 @@ namespace ELDETEC.Radar.Folha.Windows
 			this.siglaFuncao = siglaFuncao;
 			SelecaoFuncionarios = selecaoFuncionarios;
 			TabModelos = tabModelos;
+			if (selecaoFuncionarios)
+			{
+				// Folha's reports pick the employees beside the models.
+				SelecaoFuncionariosControl.Dock = System.Windows.Forms.DockStyle.None;
+				SelecaoFuncionariosControl.Location = new System.Drawing.Point(ClientSize.Width, 12);
+				SelecaoFuncionariosControl.Size = new System.Drawing.Size(360, ClientSize.Height - 24);
+				ClientSize = new System.Drawing.Size(ClientSize.Width + 372, ClientSize.Height);
+				Controls.Add(SelecaoFuncionariosControl);
+			}
+		}
+
+		/// <summary>The employees checked (Folha's reports; none when the window lists none).</summary>
+		public ELDETEC.Radar.Folha.Biz.Relatorio.FiltroDocumentoAvisoPrevio Filtro
+		{
+			get { return new ELDETEC.Radar.Folha.Biz.Relatorio.FiltroDocumentoAvisoPrevio { IdsFuncionarios = SelecaoFuncionarios ? SelecaoFuncionariosControl.Selecionados : new uint[0] }; }
 		}
 
 		public bool SelecaoFuncionarios { get; private set; }

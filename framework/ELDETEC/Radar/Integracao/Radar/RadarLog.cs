@@ -35,7 +35,8 @@ namespace ELDETEC.Radar.Integracao.Radar
 			Importacao,
 			CalculoProvisao,
 			RegistroFerias, // an employee's vacation (FPFerias)
-			ProcessoFolha_Ferias // a collective vacation (FPFerias)
+			ProcessoFolha_Ferias, // a collective vacation (FPFerias)
+			Folha_Filial // a branch's payroll settings or Radar web permissions (Folha)
 		}
 
 		private static readonly object trava = new object();

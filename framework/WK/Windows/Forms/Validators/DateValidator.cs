@@ -23,7 +23,8 @@ namespace WK.Windows.Forms.Validators
 				return true;
 			DateTime outra = ControlToCompare != null ? ControlToCompare.Data : CompareDate;
 			if (TipoComparacao == TipoComparacao.Inferior ? outra == DateTime.MinValue || controle.Data < outra
-				: TipoComparacao == TipoComparacao.MenorOuIgual || TipoComparacao == TipoComparacao.MaiorOuIgual ? outra <= controle.Data : controle.Data > outra)
+				: TipoComparacao == TipoComparacao.MenorOuIgual || TipoComparacao == TipoComparacao.MaiorOuIgual
+				|| TipoComparacao == TipoComparacao.ValorControleComparacaoMaiorQue ? outra <= controle.Data : controle.Data > outra)
 				return true;
 			mensagem = ErrorMessage;
 			return false;

@@ -22,6 +22,9 @@ namespace WK.Windows.Forms.Validators
 		/// <summary>A number with decimals (same as Decimal; FPMultVinc's values).</summary>
 		DecimalPositive = Decimal,
 		/// <summary>A whole number (same as Integer; FPAtestados' months).</summary>
-		Inteiro = Integer
+		Inteiro = Integer,
+		/// <summary>A whole number from 0 (same as Unsigned; Folha's branch properties).</summary>
+		UnsignedInt = Unsigned,
+		UnsignedLong = Unsigned
 	}
 }

@@ -1,4 +1,5 @@
 using System.Collections.Generic;
+using System.Linq;
 using System.Globalization;
 using WK;
 using ELDETEC.Radar.Biz;
@@ -16,6 +17,36 @@ namespace ELDETEC.Radar.Folha.Relatorio.Leiaute
 	/// </summary>
 	public static class DocumentoRPCI
 	{
+		/// <summary>
+		/// Writes the receipts of the open company's payments to individual contributors of the filter;
+		/// with agrupar, one receipt per contributor, its payments summed. None: a consistency error.
+		/// </summary>
+		public static string Gera(IGeradorLeiaute gerador, PagtoTerceiroFiltro filtro, string modelo, bool agrupar)
+		{
+			PagtoTerceiro[] pagamentos;
+			using (PagtoTerceiroBiz biz = new PagtoTerceiroBiz(RadarInstance.EmpresaAtual))
+				pagamentos = biz.Busca(filtro).Where(p => p is PagtoTerceiroContribIndiv).OrderBy(p => p.IdTerceiro).ThenBy(p => p.DataPagamento).ToArray();
+			if (pagamentos.Length == 0)
+				throw new WKConsistenciaException("Nenhum pagamento a contribuinte individual foi encontrado para o filtro informado.");
+			if (agrupar)
+				pagamentos = pagamentos.GroupBy(p => p.IdTerceiro).Select(g => Soma(g.ToArray())).ToArray();
+			return Gera(gerador, pagamentos, modelo, true);
+		}
+
+		/// <summary>A contributor's payments as one: the first's data, the amounts summed.</summary>
+		private static PagtoTerceiro Soma(PagtoTerceiro[] pagamentos)
+		{
+			PagtoTerceiroContribIndiv soma = (PagtoTerceiroContribIndiv)pagamentos[0].Clone();
+			if (pagamentos.Length == 1)
+				return soma;
+			soma.ValorBruto = pagamentos.Sum(p => p.ValorBruto);
+			soma.INSSValor = new ValorAlteravel(pagamentos.Sum(p => p.INSSValor.Vlr), false, true);
+			soma.IRRFValor = new ValorAlteravel(pagamentos.Sum(p => ((PagtoTerceiroBase)p).IRRFValor.Vlr), false, true);
+			soma.OutrosDescontos = pagamentos.Sum(p => ((PagtoTerceiroBase)p).OutrosDescontos);
+			soma.DataPagamento = pagamentos.Max(p => p.DataPagamento);
+			return soma;
+		}
+
 		/// <summary>Writes the receipts of the payments in the company open; the file written.</summary>
 		public static string Gera(IGeradorLeiaute gerador, PagtoTerceiro[] pagamentos, string modelo, bool somenteContribuintes)
 		{

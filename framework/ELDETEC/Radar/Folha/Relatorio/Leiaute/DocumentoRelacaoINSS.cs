@@ -1,0 +1,75 @@
+using System;
+using System.Collections.Generic;
+using System.Linq;
+using System.Xml.Serialization;
+using WK;
+using ELDETEC.Radar.Data;
+using ELDETEC.Radar.Folha.Biz.Relatorio;
+using ELDETEC.Radar.Folha.Objetos;
+using ELDETEC.Radar.Objetos;
+
+namespace ELDETEC.Radar.Folha.Relatorio.Leiaute
+{
+	/// <summary>
+	/// Relação de INSS (RIN): of the competência, each employee's INSS base, rate and amount, by filial (and by rate when asked), with the totals of each filial and of the company.
+	/// </summary>
+	public class DocumentoRelacaoINSS : DocumentoFolhaBase<DocumentoRelacaoINSS.FiltroRelacaoINSS>
+	{
+		/// <summary>What the list takes: the competência, the employees and the options.</summary>
+		public class FiltroRelacaoINSS
+		{
+			public Competencia Competencia { get; set; } = Competencia.MinValue;
+
+			public TipoOrdenacaoFuncionario OrdenacaoFuncionarioTipo { get; set; }
+
+			public bool AgruparAliquotas { get; set; }
+
+			public bool GerarMultiJanelas { get; set; }
+
+			public bool ListarSemQuebraPag { get; set; }
+
+			public bool MultiEmpresa { get; set; }
+
+			public uint[] IdsFuncionarios { get; set; } = new uint[0];
+
+			[XmlIgnore]
+			public AbreEmpresaResult[] Empresas { get; set; } = new AbreEmpresaResult[0];
+
+			public bool ListarDemitidos { get; set; } = true;
+
+			/// <summary>Whether the complementary pay sheets (folhas complementares) of the competência are listed too.</summary>
+			public bool ListarFolhaComplementar { get; set; }
+
+			public TipoMotivoComplementar TipoMotivoComplementar { get; set; }
+
+			/// <summary>The complementary calculation listed (its id; 0: every one of the motive).</summary>
+			public uint ReferenciaFolhaComplementar { get; set; }
+
+			public bool SomenteSimulados { get; set; }
+
+			public bool ListarRateioCentroCusto { get; set; }
+		}
+
+		public override string GetFuncao()
+		{
+			return "RIN";
+		}
+
+		protected override string Titulo
+		{
+			get { return "Relação de INSS por Filial - " + Filtro.Competencia; }
+		}
+
+		protected override string[] Colunas
+		{
+			get { return new[] { "Empregado", "Nome", "Base INSS", "Alíquota", "Valor" }; }
+		}
+
+		protected override IEnumerable<string[]> Linhas(AbreEmpresaResult empresa)
+		{
+			return LinhasPorFilial(empresa, Filtro.Competencia, Filtro.ListarFolhaComplementar, Filtro.TipoMotivoComplementar, Filtro.ReferenciaFolhaComplementar,
+				Filtro.MultiEmpresa ? null : Filtro.IdsFuncionarios, Filtro.ListarDemitidos, Filtro.SomenteSimulados, Filtro.OrdenacaoFuncionarioTipo,
+				Filtro.AgruparAliquotas, Filtro.ListarRateioCentroCusto, TipoAcumulador.INSS);
+		}
+	}
+}

@@ -1,0 +1,49 @@
+using System;
+using System.Collections.Generic;
+using System.Globalization;
+using System.Linq;
+using WK;
+using ELDETEC.Radar.Biz;
+using ELDETEC.Radar.Objetos;
+using ELDETEC.Radar.Relatorio.Leiaute;
+
+namespace ELDETEC.Radar.Folha.Relatorio.Leiaute
+{
+	/// <summary>
+	/// The document of a union's employees (SIN): one record per employee of the union (idSindicato; 0: of
+	/// any union) working on the date, in a model of the layout: [Empresa] [Sindicato] [CNPJSindicato]
+	/// [Codigo] [Nome] [Admissao] [Salario] [Data].
+	/// </summary>
+	public static class DocumentoSindicatoEmpregados
+	{
+		/// <returns>The file written (null when the layout prints).</returns>
+		public static string Gera(IGeradorLeiaute gerador, ushort idSindicato, DateTime dataVigencia, string modelo, bool visualizar)
+		{
+			if (gerador == null)
+				throw new WKConsistenciaException("O tipo de leiaute escolhido não emite o documento de sindicatos.");
+			AbreEmpresaResult empresa = RadarInstance.EmpresaAtual;
+			SindicatoBiz sindicatoBiz = new SindicatoBiz(empresa);
+			List<IDictionary<string, string>> registros = new List<IDictionary<string, string>>();
+			foreach (Funcionario funcionario in new FuncionarioBiz(empresa).Busca()
+				.Where(f => f.IdSindicato != 0 && (idSindicato == 0 || f.IdSindicato == idSindicato) && f.DataAdmissao <= dataVigencia && !f.EstaDemitido(dataVigencia))
+				.OrderBy(f => f.IdSindicato).ThenBy(f => f.Codigo))
+			{
+				SindicatoBase sindicato = sindicatoBiz.Le(funcionario.IdSindicato);
+				registros.Add(new Dictionary<string, string>
+				{
+					{ "Empresa", empresa.Nome },
+					{ "Sindicato", sindicato == null ? funcionario.IdSindicato.ToString(CultureInfo.InvariantCulture) : sindicato.Nome },
+					{ "CNPJSindicato", sindicato == null ? string.Empty : sindicato.CNPJ },
+					{ "Codigo", funcionario.Codigo.ToString(CultureInfo.InvariantCulture) },
+					{ "Nome", funcionario.Nome },
+					{ "Admissao", StringHelper.FormatDateTimeToString(funcionario.DataAdmissao, true, true) },
+					{ "Salario", funcionario.Salario.ToString("N2", CultureInfo.GetCultureInfo("pt-BR")) },
+					{ "Data", StringHelper.FormatDateTimeToString(dataVigencia, true, true) }
+				});
+			}
+			if (registros.Count == 0)
+				throw new WKConsistenciaException("Nenhum empregado do sindicato trabalhando na data informada.");
+			return gerador.Gera(empresa, modelo, registros);
+		}
+	}
+}

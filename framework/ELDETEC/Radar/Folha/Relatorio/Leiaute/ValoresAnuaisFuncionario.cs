@@ -1,0 +1,91 @@
+using System;
+using System.Collections.Generic;
+using System.Linq;
+using ELDETEC.Radar.Data;
+using ELDETEC.Radar.Folha.Objetos;
+using ELDETEC.Radar.Objetos;
+
+namespace ELDETEC.Radar.Folha.Relatorio.Leiaute
+{
+	/// <summary>
+	/// What an employee was paid in a year, month by month (index 1 to 12; 13: the 13th salary),
+	/// from his pay sheets of the calculations of that year (simulations left out): the proventos,
+	/// the INSS and the IRRF withheld and the IRRF's base. The RAIS, the DIRF and the comprovantes
+	/// de rendimentos read them.
+	/// </summary>
+	public class ValoresAnuaisFuncionario
+	{
+		public ValoresAnuaisFuncionario(Funcionario funcionario)
+		{
+			Funcionario = funcionario;
+		}
+
+		public Funcionario Funcionario { get; private set; }
+
+		public decimal[] Proventos { get; } = new decimal[14];
+
+		public decimal[] INSS { get; } = new decimal[14];
+
+		public decimal[] IRRF { get; } = new decimal[14];
+
+		public decimal[] BaseIRRF { get; } = new decimal[14];
+
+		/// <summary>The year's total of the months (1 to 12, the 13th salary left out).</summary>
+		public static decimal TotalMeses(decimal[] valores)
+		{
+			return valores.Skip(1).Take(12).Sum();
+		}
+
+		/// <summary>The employees' values in the order chosen (SemOrdenacao, Codigo: by code).</summary>
+		public static List<ValoresAnuaisFuncionario> Ordena(IEnumerable<ValoresAnuaisFuncionario> valores, TipoOrdenacaoFuncionario ordenacao, bool porCPF = false)
+		{
+			if (porCPF)
+				return valores.OrderBy(v => v.Funcionario.CPF).ToList();
+			switch (ordenacao)
+			{
+				case TipoOrdenacaoFuncionario.Nome:
+					return valores.OrderBy(v => v.Funcionario.Nome, StringComparer.CurrentCulture).ToList();
+				case TipoOrdenacaoFuncionario.NumeroMatricula:
+					return valores.OrderBy(v => v.Funcionario.NumeroFicha).ToList();
+				default:
+					return valores.OrderBy(v => v.Funcionario.Codigo).ToList();
+			}
+		}
+
+		/// <summary>
+		/// The employees with pay in the year, of the ids given (null or empty: all), in the order of
+		/// their codes.
+		/// </summary>
+		public static List<ValoresAnuaisFuncionario> Busca(AbreEmpresaResult empresa, ushort ano, uint[] ids)
+		{
+			Dictionary<uint, Calculo> calculos = CalculoDataService.Instance.Busca(empresa)
+				.Where(c => c.Competencia.Ano == ano && !c.Simulado).ToDictionary(c => c.Id);
+			Dictionary<uint, ValoresAnuaisFuncionario> valores = new Dictionary<uint, ValoresAnuaisFuncionario>();
+			foreach (FolhaFuncionario folha in FolhaFuncionarioDataService.Instance.Busca(empresa)
+				.Where(f => f.IdCentroCusto == 0 && calculos.ContainsKey(f.IdCalculo) && (ids == null || ids.Length == 0 || ids.Contains(f.IdFuncionario))))
+			{
+				ValoresAnuaisFuncionario valor;
+				if (!valores.TryGetValue(folha.IdFuncionario, out valor))
+				{
+					Funcionario funcionario = FuncionarioDataService.Instance.Le(empresa, folha.IdFuncionario);
+					if (funcionario == null)
+						continue;
+					valores[folha.IdFuncionario] = valor = new ValoresAnuaisFuncionario(funcionario);
+				}
+				Calculo calculo = calculos[folha.IdCalculo];
+				int mes = calculo.TipoFolha == TipoFolha.Decimo3 || calculo.Competencia.Mes == 13 ? 13 : calculo.Competencia.Mes;
+				valor.Proventos[mes] += folha.TotalProventos;
+				Totalizador inss = folha.GetTotalizador(TipoAcumulador.INSS);
+				if (inss != null)
+					valor.INSS[mes] += inss.ValorCalculado;
+				Totalizador irrf = folha.GetTotalizador(TipoAcumulador.IRRF);
+				if (irrf != null)
+				{
+					valor.IRRF[mes] += irrf.ValorCalculado;
+					valor.BaseIRRF[mes] += irrf.ValorBase;
+				}
+			}
+			return valores.Values.OrderBy(v => v.Funcionario.Codigo).ToList();
+		}
+	}
+}
