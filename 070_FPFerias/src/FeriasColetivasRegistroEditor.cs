@@ -19,7 +19,7 @@ using WK.Remoting;
 namespace FPFerias
 {
     [RegistroType(typeof(FeriasColetivas))]
-    public class FeriasColetivasRegistroEditor : FeriasRegistroEditor
+    public partial class FeriasColetivasRegistroEditor : FeriasRegistroEditor
     {
 
         CalculoBiz bizCalculo;
@@ -183,7 +183,7 @@ namespace FPFerias
                         // registers.
                         if (!resultado.OcorreuErro && resultado.FolhasFuncionario != null && resultado.FolhasFuncionario.Count > 0)
                         {
-                            tag.Resultado = resultado;
+                            tag.Resultados.Add(resultado);
                             regs.Add(new Registro(iniciais[i], ferias));
 
                             RadarInstance.GeAutoBaixar(1004);
@@ -192,7 +192,7 @@ namespace FPFerias
                             throw resultado.CalculoException;
                         else if (resultado.Ocorrencias != null && resultado.Ocorrencias.Count > 0)
                         {
-                            tag.Resultado = resultado;
+                            tag.Resultados.Add(resultado);
                         }
                     }
 
@@ -263,10 +263,10 @@ namespace FPFerias
                     // yet cannot collide.
                     foreach (CalculoFerias calculo in periodo.GetCalculosFerias(true).Where(existente => existente.IdCalculo != 0))
                     {
-                        // A calculation with the same IdCalculo belongs to this collective
-                        // vacation and is taken out of the period so it can be recalculated. It is
+                        // A calculation of this collective vacation (each employee's has its own
+                        // IdCalculo) is taken out of the period so it can be recalculated. It is
                         // not treated as an overlap.
-                        if (calculo.IdCalculo == feriasColetivas.IdCalculo)
+                        if (calculo.IdCalculo == feriasColetivas.IdCalculo || (feriasColetivas.Id != 0 && calculo.IdFeriasColetivas == feriasColetivas.Id))
                         {
                             try
                             {

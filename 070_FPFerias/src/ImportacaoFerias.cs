@@ -4,7 +4,6 @@ using System.Collections.Generic;
 using WK;
 using ELDETEC.Radar;
 using ELDETEC.Radar.Objetos;
-using ELDETEC.Radar.Objetos.Enumeracoes.Comparer;
 using ELDETEC.Radar.Biz;
 using ELDETEC.Radar.Folha.Biz;
 using WK.Importacao;
@@ -55,6 +54,7 @@ namespace FPFerias
                 if (cf.DataInicio != DateTime.MinValue)
                 {
                     cf.DataTermino = MontaDataTermino(cf.DataInicio, Convert.ToDouble(valor));
+                    base.SetValorReflection(objeto, campo, valor);
                     return;
                 }              
             }
@@ -64,6 +64,7 @@ namespace FPFerias
                 if (cf.DataInicioAbonoPecuniario != DateTime.MinValue)
                 {
                     cf.DataTerminoAbonoPecuniario = MontaDataTermino(cf.DataInicioAbonoPecuniario, Convert.ToDouble(valor));
+                    base.SetValorReflection(objeto, campo, valor);
                     return;
                 }
             }

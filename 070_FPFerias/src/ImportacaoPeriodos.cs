@@ -2,7 +2,6 @@ using System;
 
 using ELDETEC.Radar;
 using ELDETEC.Radar.Objetos;
-using ELDETEC.Radar.Objetos.Enumeracoes.Comparer;
 using ELDETEC.Radar.Biz;
 using ELDETEC.Radar.Folha.Biz;
 using WK.Importacao;

@@ -6,14 +6,17 @@ using WK.Windows.Forms;
 using ELDETEC.Radar;
 using ELDETEC.Radar.Objetos;
 using ELDETEC.Radar.Windows;
+using ELDETEC.Radar.Folha.Objetos;
+using WK.Windows.Filtro;
+using WK.Windows.Filtro.Enums;
 using FPFerias.Controls;
 
 namespace FPFerias
 {
 	/// <summary>
-	/// The window of the vacations: Cadastros swaps in the screen of the individual vacations
-	/// (and, once it is built, of the collective ones); the standard commands of a register act on
-	/// the screen shown, its list, filter and editor.
+	/// The window of the vacations: Cadastros swaps in the screen of the individual vacations or
+	/// of the collective ones; the standard commands of a register act on the screen shown, its
+	/// list, filter and editor.
 	/// </summary>
 	public class MainForm : RadarMainForm
 	{
@@ -23,11 +26,13 @@ namespace FPFerias
 		private RadarStatusBar radarStatusBar;
 		private MainMenu mainMenu;
 		private MenuItem arquivoAbrirEmpresaMenuItem, arquivoFecharEmpresaMenuItem, arquivoSairMenuItem;
+		private MenuItem importacaoFeriasMenuItem, importacaoPeriodosMenuItem, exportacaoFeriasMenuItem, exportacaoPeriodosMenuItem;
 		private MenuItem editarIncluirMenuItem, editarExcluirMenuItem, editarLimparMenuItem;
-		private MenuItem cadastrosIndividualMenuItem;
+		private MenuItem cadastrosIndividualMenuItem, cadastrosColetivasMenuItem;
 		private MenuItem exibirAtualizarMenuItem, exibirFiltroMenuItem, exibirConfigurarListaMenuItem;
 		private MenuItem ajudaSobreMenuItem;
-		private ToolBarButton individualToolBarButton;
+		private ToolBarButton individualToolBarButton, coletivasToolBarButton;
+		private Form filtroColetivasForm;
 		private FeriasUserControl feriasUserControl;
 
 		public MainForm()
@@ -73,7 +78,39 @@ namespace FPFerias
 		public override Form GetFiltroForm()
 		{
 			FeriasIndividualUserControl individual = feriasUserControl as FeriasIndividualUserControl;
-			return RadarInstance.TemEmpresaAberta && individual != null ? individual.FiltroForm : null;
+			return !RadarInstance.TemEmpresaAberta ? null : individual != null ? individual.FiltroForm : filtroColetivasForm;
+		}
+
+		/// <summary>The screen of the collective vacations (of the open company), with the filter of its list.</summary>
+		private void MostraColetivas()
+		{
+			if (!RadarInstance.TemEmpresaAberta)
+			{
+				MessageBox("Abra uma empresa para as férias coletivas.");
+				return;
+			}
+			FeriasColetivasUserControl coletivas = new FeriasColetivasUserControl(this);
+			coletivas.FiltroHelper = new FiltroHelper<FeriasColetivas>("FeriasColetivas", RadarInstance.EmpresaAtual);
+			coletivas.FiltroHelper.OnFiltrar += coletivas.filtroHelper_OnFiltrar;
+			coletivas.FiltroHelper.AdicionaCampo(f => f.Codigo).ParaFiltragem(TipoFiltro.Intervalo).ComDescricao("Código:").ComControl("fc_cod").NumericTextBox<ushort>();
+			coletivas.FiltroHelper.AdicionaCampo(f => f.DataInicio).ParaFiltragem(TipoFiltro.Intervalo).ComDescricao("Início gozo:").ComControl("fc_ini").DataTextBox(TipoDataTextBox.Normal);
+			coletivas.FiltroHelper.SetDataSource(new FeriasColetivas[0]);
+			filtroColetivasForm = coletivas.FiltroHelper.MontarForm("Filtro de Férias Coletivas");
+			Troca(coletivas);
+		}
+
+		/// <summary>Imports the function's file (FeriasImp, PeriodosImp) with its class; the list is read again after.</summary>
+		private void Importa(string funcao, Type importacao, string titulo)
+		{
+			RadarImportacaoForm form = new RadarImportacaoForm { Modulo = Modulo.Folha, Funcao = funcao, ImportacaoType = importacao, Controle = this, Text = titulo };
+			form.ShowDialog(this);
+			if (form.ImportouRegistros)
+				RadarWinApp.Current.Atualiza();
+		}
+
+		private void Exporta(string funcao, Type exportacao, string titulo)
+		{
+			new RadarExportacaoForm { Modulo = Modulo.Folha, Funcao = funcao, ExportacaoType = exportacao, Controle = this, Text = titulo }.ShowDialog(this);
 		}
 
 		private void exibirConfigurarListaMenuItem_Select(object sender, EventArgs e)
@@ -106,6 +143,19 @@ namespace FPFerias
 			radarToolBar.Buttons.Add(new ToolBarButton { Style = ToolBarButtonStyle.Separator });
 			radarToolBar.Buttons.Add(individualToolBarButton);
 			radarCommandList.SetCommand(individualToolBarButton, individualCommand);
+			Command coletivasCommand = new Command { Description = "Férias coletivas de uma filial" };
+			coletivasCommand.CommandExecute += (s, e) => MostraColetivas();
+			coletivasToolBarButton = new ToolBarButton { Text = "Coletivas", ToolTipText = "Férias Coletivas" };
+			radarToolBar.Buttons.Add(coletivasToolBarButton);
+			radarCommandList.SetCommand(coletivasToolBarButton, coletivasCommand);
+			Command importacaoFeriasCommand = new Command { Description = "Importa as férias dos empregados de um arquivo" };
+			importacaoFeriasCommand.CommandExecute += (s, e) => Importa("FeriasImp", typeof(ImportacaoFerias), "Importação de Férias");
+			Command importacaoPeriodosCommand = new Command { Description = "Importa os períodos aquisitivos dos empregados de um arquivo" };
+			importacaoPeriodosCommand.CommandExecute += (s, e) => Importa("PeriodosImp", typeof(ImportacaoPeriodos), "Importação de Períodos Aquisitivos");
+			Command exportacaoFeriasCommand = new Command { Description = "Exporta as férias dos empregados para um arquivo" };
+			exportacaoFeriasCommand.CommandExecute += (s, e) => Exporta("FeriasExp", typeof(ExportacaoFerias), "Exportação de Férias");
+			Command exportacaoPeriodosCommand = new Command { Description = "Exporta os períodos aquisitivos dos empregados para um arquivo" };
+			exportacaoPeriodosCommand.CommandExecute += (s, e) => Exporta("PeriodosExp", typeof(ExportacaoPeriodos), "Exportação de Períodos Aquisitivos");
 
 			mainMenu = new MainMenu(components);
 			mainMenu.MenuItems.AddRange(new[] {
@@ -113,13 +163,21 @@ namespace FPFerias
 					arquivoAbrirEmpresaMenuItem = Item("&Abrir Empresa...", radarCommandList.AbreEmpresaCommand),
 					arquivoFecharEmpresaMenuItem = Item("&Fechar Empresa", radarCommandList.FechaEmpresaCommand),
 					new MenuItem("-"),
+					Submenu("&Importar",
+						importacaoFeriasMenuItem = Item("&Férias...", importacaoFeriasCommand),
+						importacaoPeriodosMenuItem = Item("&Períodos Aquisitivos...", importacaoPeriodosCommand)),
+					Submenu("&Exportar",
+						exportacaoFeriasMenuItem = Item("&Férias...", exportacaoFeriasCommand),
+						exportacaoPeriodosMenuItem = Item("&Períodos Aquisitivos...", exportacaoPeriodosCommand)),
+					new MenuItem("-"),
 					arquivoSairMenuItem = Item("Sai&r", radarCommandList.SairCommand)),
 				Submenu("&Editar",
 					editarIncluirMenuItem = Item("&Incluir", radarCommandList.IncluirCommand, Shortcut.CtrlI),
 					editarExcluirMenuItem = Item("&Excluir", radarCommandList.ExcluirCommand, Shortcut.CtrlE),
 					editarLimparMenuItem = Item("&Limpar", radarCommandList.LimparCommand, Shortcut.CtrlL)),
 				Submenu("&Cadastros",
-					cadastrosIndividualMenuItem = Item("Férias &Individuais", individualCommand)),
+					cadastrosIndividualMenuItem = Item("Férias &Individuais", individualCommand),
+					cadastrosColetivasMenuItem = Item("Férias &Coletivas", coletivasCommand)),
 				Submenu("E&xibir",
 					exibirAtualizarMenuItem = Item("&Atualizar", radarCommandList.AtualizarCommand, Shortcut.F5),
 					exibirFiltroMenuItem = Item("F&iltro...", radarCommandList.FiltroCommand, Shortcut.F9),

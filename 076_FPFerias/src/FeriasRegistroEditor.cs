@@ -399,9 +399,8 @@ namespace FPFerias
             ushort idEscala = funcionario.GetEscala(data, out tipoTurma);
             Escala escala = EscalaBiz.Le(idEscala);
 
-            // No null check is made; a schedule id that EscalaBiz cannot read, or a date without a
-            // schedule slot, fails here.
-            if(escala.GetHorarioEscala(data, tipoTurma).TipoHorarioSistema == TipoHorarioSistema.Descanso)
+            // An employee without a schedule (or with one that cannot be read) has no weekly rest.
+            if(escala != null && escala.GetHorarioEscala(data, tipoTurma).TipoHorarioSistema == TipoHorarioSistema.Descanso)
             {
                 return true;
             }

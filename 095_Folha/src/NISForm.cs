@@ -15,6 +15,7 @@ namespace Folha
     using ELDETEC.Radar.Objetos;
     using ELDETEC.Radar.Windows;
     using ELDETEC.Windows.Forms;
+    using WK;
     using WK.Windows.Forms;
     using TiposRegistroLogico = ELDETEC.Radar.Folha.Biz.DominioNIS.TiposRegistroLogico;
 

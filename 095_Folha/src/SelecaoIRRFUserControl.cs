@@ -23,6 +23,12 @@ namespace Folha {
                 if (participacaoCheckBox.Checked) tipos |= TipoFiltroAcumulador.PARTICIPACAO;
                 return tipos;
             }
+            set {
+                salariosCheckBox.Checked = (value & TipoFiltroAcumulador.SALARIOS) != 0;
+                feriasCheckBox.Checked = (value & TipoFiltroAcumulador.FERIAS) != 0;
+                decimoTerceiroCheckBox.Checked = (value & TipoFiltroAcumulador.DECIMO_TERCEIRO) != 0;
+                participacaoCheckBox.Checked = (value & TipoFiltroAcumulador.PARTICIPACAO) != 0;
+            }
         }
 
         /// <summary>
@@ -75,6 +81,7 @@ namespace Folha {
 
         public bool ListarRateio {
             get { return listarRateiocheckBox.Checked; }
+            set { listarRateiocheckBox.Checked = value; }
         }
 
         public SelecaoIRRFUserControl() {

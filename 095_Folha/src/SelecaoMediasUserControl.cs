@@ -34,7 +34,7 @@ namespace Folha
 
                 CalculoFiltro filtro = new CalculoFiltro();
                 filtro.TipoFolha = TipoFolha.Complementar;
-                filtro.TipoSituacaoCalculo = TipoSituacaoCalculo.Atualizado;
+                filtro.TipoSituacaoCalculo = TipoSituacaoCalculo.Calculado;
 
                 eventoTextBox.TipoGrupoRegra = TipoGrupoRegra.Remuneracao;
             }
@@ -161,14 +161,14 @@ namespace Folha
                         ((DataForm)FindForm()).SetFocusIn( eventoTextBox );
                     }
 					break;
-			    case TipoAcaoItensEditor.CarregaDados:
+			    case TipoAcaoItensEditor.RecuperaDados:
 			        if (eventoTextBox.EventoSelecionado != null)
 			        {
                         // If nothing is chosen, ObjetoEmEdicao is left as the editor supplied it.
                         e.ObjetoEmEdicao = eventoTextBox.EventoSelecionado;
     			    }
                     break;
-			    case TipoAcaoItensEditor.Seleciona:
+			    case TipoAcaoItensEditor.Selecionou:
                     // A code of 0 counts as no pay item, so the text box is cleared instead.
                     if( evento.Codigo != 0 )
                     {
@@ -207,7 +207,7 @@ namespace Folha
                 return false;
             }
 
-            if ( TipoFolhaSelecionada == TipoFolha.NaoInformado )
+            if ( TipoFolhaSelecionada == TipoFolha.Nenhum )
             {
                 ((BaseForm)FindForm()).MessageBox("Tipo de folha não informada.");
                 tipoFolhaComboBox.Focus();
@@ -229,7 +229,7 @@ namespace Folha
         {
             // Changing the period clears the payroll type, so OnControleValido rejects the panel
             // until a type is picked again for the new period.
-            tipoFolhaComboBox.TipoFolhaSelecionado = TipoFolha.NaoInformado;
+            tipoFolhaComboBox.TipoFolhaSelecionado = TipoFolha.Nenhum;
         }
         #endregion
 

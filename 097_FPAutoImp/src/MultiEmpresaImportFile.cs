@@ -91,10 +91,9 @@ namespace FPAutoImp
                 {
                     string l = line;
 
-                    // Cuts at the first separator; when a grouping character is set, one more
-                    // character is skipped along with the separator.
+                    // Cuts the first column and its separator.
                     if (removePrimeiraColuna) 
-                        l = l.Substring(indexSeparador + (formatoImportacao.CaractereAgrupador == '\0' ? 0 : 1));
+                        l = l.Substring(indexSeparador + 1);
 
                     temp.Add(l);
                 }

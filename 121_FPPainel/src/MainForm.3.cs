@@ -937,6 +937,16 @@ namespace FPPainel
             }
 		}
 
+		private void migracaoCommand_CommandExecute(object sender, EventArgs e)
+		{
+			using (MigracaoForm form = new MigracaoForm(Usuario))
+			{
+				// The migrated events joined the open company's records: it is read again.
+				if (form.ShowDialog(this) == DialogResult.OK)
+					RecarregaEmpresa(RadarInstance.EmpresaAtual);
+			}
+		}
+
 		private void exportarSSTCommand_CommandExecute(object sender, EventArgs e)
 		{
 			using (ExportacaoSSTForm form = new ExportacaoSSTForm())

@@ -24,6 +24,8 @@ namespace FPPainel
 		private WK.Windows.Forms.Command importaCommand;
 		private WK.Windows.Forms.Command importarSSTCommand;
 		private WK.Windows.Forms.Command exportarSSTCommand;
+		private WK.Windows.Forms.Command migracaoCommand;
+		private System.Windows.Forms.MenuItem editarConversaoFase3MenuItem;
 		private System.Windows.Forms.MenuItem arquivoMenuItem;
 		private System.Windows.Forms.MenuItem arquivoAbrirEmpresaMenuItem;
 		private System.Windows.Forms.MenuItem arquivoFecharEmpresaMenuItem;
@@ -147,6 +149,7 @@ namespace FPPainel
 			this.importaCommand = new WK.Windows.Forms.Command(this.components);
 			this.importarSSTCommand = new WK.Windows.Forms.Command(this.components);
 			this.exportarSSTCommand = new WK.Windows.Forms.Command(this.components);
+			this.migracaoCommand = new WK.Windows.Forms.Command(this.components);
 			this.arquivoMenuItem = new System.Windows.Forms.MenuItem();
 			this.arquivoAbrirEmpresaMenuItem = new System.Windows.Forms.MenuItem();
 			this.arquivoFecharEmpresaMenuItem = new System.Windows.Forms.MenuItem();
@@ -169,6 +172,7 @@ namespace FPPainel
 			this.editarConversaoMenuItem = new System.Windows.Forms.MenuItem();
 			this.editarConversaoFase1MenuItem = new System.Windows.Forms.MenuItem();
 			this.editarConversaoFase2MenuItem = new System.Windows.Forms.MenuItem();
+			this.editarConversaoFase3MenuItem = new System.Windows.Forms.MenuItem();
 			this.editarAuditarEmpregadosMenuItem = new System.Windows.Forms.MenuItem();
 			this.editarEncerramentoMenuItem = new System.Windows.Forms.MenuItem();
 			this.editarAutonomoMenuItem = new System.Windows.Forms.MenuItem();
@@ -398,6 +402,9 @@ namespace FPPainel
 			this.exportarSSTCommand.ToolTipText = "Exportar os dados de SST";
 			this.exportarSSTCommand.CommandExecute += new System.EventHandler(this.exportarSSTCommand_CommandExecute);
 			this.exportarSSTCommand.CommandUpdate += new WK.Windows.Forms.CommandUpdateEventHandler(ELDETEC.Radar.Windows.RadarCommandList.TemEmpresaAbertaCommandUpdate);
+			this.migracaoCommand.Description = "Migrar os eventos eSocial enviados e os seus retornos";
+			this.migracaoCommand.CommandExecute += new System.EventHandler(this.migracaoCommand_CommandExecute);
+			this.migracaoCommand.CommandUpdate += new WK.Windows.Forms.CommandUpdateEventHandler(ELDETEC.Radar.Windows.RadarCommandList.TemEmpresaAbertaCommandUpdate);
 			// 
 			// mainMenu
 			// 
@@ -525,7 +532,7 @@ namespace FPPainel
 			// 
 			this.radarCommandList.SetCommand(this.editarConversaoMenuItem, null);
 			this.editarConversaoMenuItem.Index = 7;
-			this.editarConversaoMenuItem.MenuItems.AddRange(new System.Windows.Forms.MenuItem[] {this.editarConversaoFase1MenuItem, this.editarConversaoFase2MenuItem});
+			this.editarConversaoMenuItem.MenuItems.AddRange(new System.Windows.Forms.MenuItem[] {this.editarConversaoFase1MenuItem, this.editarConversaoFase2MenuItem, this.editarConversaoFase3MenuItem});
 			this.editarConversaoMenuItem.Text = "&Conversão";
 			// 
 			// editarConversaoFase1MenuItem
@@ -539,6 +546,9 @@ namespace FPPainel
 			this.radarCommandList.SetCommand(this.editarConversaoFase2MenuItem, this.cargaInicialConversaoCommand);
 			this.editarConversaoFase2MenuItem.Index = 1;
 			this.editarConversaoFase2MenuItem.Text = "Fase &2...";
+			this.radarCommandList.SetCommand(this.editarConversaoFase3MenuItem, this.migracaoCommand);
+			this.editarConversaoFase3MenuItem.Index = 2;
+			this.editarConversaoFase3MenuItem.Text = "Fase &3 (Migração de eventos)...";
 			// 
 			// editarAuditarEmpregadosMenuItem
 			// 

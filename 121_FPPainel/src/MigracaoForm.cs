@@ -17,12 +17,14 @@ using ELDETEC.Radar.Windows;
 using ELDETEC.Radar.Objetos;
 using ELDETEC.Radar.eSocial;
 using ELDETEC.Radar.eSocial.Objetos;
+using ELDETEC.Radar.eSocial.Registros;
 using ELDETEC.Radar.Biz;
 using ELDETEC.Radar.Folha.Biz;
 using ELDETEC.Radar.Folha.Objetos;
 using ELDETEC.Radar.Folha.Windows;
 using ELDETEC.Radar.Folha.eSocial;
 using ELDETEC.Radar.Folha.eSocial.Helpers;
+using TipoProcessoLog = ELDETEC.Radar.Integracao.Radar.RadarLog.TipoProcessoLog;
 
 namespace FPPainel
 {
@@ -368,7 +370,7 @@ namespace FPPainel
                     Excluidos[evento.NroReciboRetificacao] = evento.IDEvento;
                 }
 
-                if (evento.OperacaoeSocial == TipoOperacaoEvento.Retificacao)
+                if (evento.OperacaoeSocial == TipoOperacaoeSocial.Retificacao)
                 {
                     Retificados[evento.NroReciboRetificacao] = evento.IDEvento;
                 }
@@ -567,7 +569,7 @@ namespace FPPainel
                             evento.Periodo = XmlDeserializer.GetSafeElement(ideEvento, "perApur", string.Empty).ToCompetencia();
                             // indRetif 2 marks a rectification. Any other value, including a
                             // missing element, is treated as a normal event.
-                            evento.OperacaoeSocial = XmlDeserializer.GetSafeUshortElement(ideEvento, "indRetif") == 2 ? TipoOperacaoEvento.Retificacao : TipoOperacaoEvento.Normal;
+                            evento.OperacaoeSocial = XmlDeserializer.GetSafeUshortElement(ideEvento, "indRetif") == 2 ? TipoOperacaoeSocial.Retificacao : TipoOperacaoeSocial.Inclusao;
 
                             // Informações dos eventos S-5001, S-5002, S-5003, S-5011, S-5012 e S-5013
 
@@ -599,12 +601,12 @@ namespace FPPainel
 
                             switch (evento.Tipo)
                             {
-                                case TipoRegistroeSocial.S3000:
+                                case TipoRegistroeSocial.ExclusaoEventos:
                                     // S-3000 and S-3500 derive the receipt they refer to from the
                                     // event's own data rather than reading nrRecibo.
                                     evento.NroReciboRetificacao = RegistroS3000Helper.GetReciboEvento(string.Empty, Usuario.Ambiente, evento, string.Empty); // Gera recibo a partir das informações do evento devido à lógica da apuração
                                     break;
-                                case TipoRegistroeSocial.S3500:
+                                case TipoRegistroeSocial.ExclusaoEventosExtemporaneo:
                                     evento.NroReciboRetificacao = RegistroS3500Helper.GetReciboEvento(string.Empty, Usuario.Ambiente, evento, string.Empty); // Gera recibo a partir das informações do evento devido à lógica da apuração
                                     break;
                                 default:
@@ -870,7 +872,7 @@ namespace FPPainel
             this.arquivosTextBox.Name = "arquivosTextBox";
             this.arquivosTextBox.Size = new System.Drawing.Size(523, 20);
             this.arquivosTextBox.TabIndex = 1;
-            this.arquivosTextBox.Tipo = WK.Windows.Forms.TipoArquivoTextBox.SomenteDiretorios;
+            this.arquivosTextBox.Tipo = WK.Windows.Forms.TipoArquivoTextBox.Diretorio;
             // 
             // cancelarButton
             // 

@@ -89,6 +89,12 @@ namespace WK
 			return new Competencia(inicio.AddMonths(meses));
 		}
 
+		/// <summary>A competência anos e meses adiante (atrás, se negativos); MinValue fica MinValue.</summary>
+		public Competencia Adiciona(int anos, int meses)
+		{
+			return Adiciona(anos * 12 + meses);
+		}
+
 		/// <summary>O mesmo mês como MesAno (a competência 13 é dezembro); MinValue dá MesAno.MinValue.</summary>
 		public MesAno ParaMesAno()
 		{
@@ -116,6 +122,16 @@ namespace WK
 		public override string ToString()
 		{
 			return string.Format(CultureInfo.InvariantCulture, "{0:00}/{1:0000}", mes, ano);
+		}
+
+		/// <summary>The competência written: the month by name (mesExtenso, "Novembro/2026") or by number, the year in two digits (anoAbreviado) or four.</summary>
+		public string ToString(bool mesExtenso, bool anoAbreviado)
+		{
+			string textoAno = anoAbreviado ? (ano % 100).ToString("00", CultureInfo.InvariantCulture) : ano.ToString("0000", CultureInfo.InvariantCulture);
+			if (!mesExtenso)
+				return string.Format(CultureInfo.InvariantCulture, "{0:00}/{1}", mes, textoAno);
+			string nome = mes >= 1 && mes <= 12 ? CultureInfo.GetCultureInfo("pt-BR").DateTimeFormat.GetMonthName(mes) : mes.ToString(CultureInfo.InvariantCulture);
+			return char.ToUpper(nome[0]) + nome.Substring(1) + "/" + textoAno;
 		}
 
 		public int CompareTo(Competencia outra)

@@ -46,6 +46,13 @@ namespace WK
 			return Convert.ToUInt32(valor, CultureInfo.InvariantCulture);
 		}
 
+		/// <summary>The number of the text, or padrao when it holds none.</summary>
+		public static int ParaInt(string valor, int padrao)
+		{
+			int numero;
+			return int.TryParse((valor ?? string.Empty).Trim(), out numero) ? numero : padrao;
+		}
+
 		public static int ParaInt(string valor)
 		{
 			int resultado;
@@ -141,6 +148,12 @@ namespace WK
 		public static string ParaString(decimal valor, int casasDecimais)
 		{
 			return valor.ToString("N" + casasDecimais, CultureInfo.CurrentCulture);
+		}
+
+		/// <summary>As ParaString(valor, casasDecimais); with vazioSeZero, zero is "".</summary>
+		public static string ParaString(decimal valor, int casasDecimais, bool vazioSeZero)
+		{
+			return vazioSeZero && valor == 0 ? string.Empty : ParaString(valor, casasDecimais);
 		}
 
 		public static string ParaString(bool valor)

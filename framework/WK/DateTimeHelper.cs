@@ -70,6 +70,11 @@ namespace WK
 
 		/// <summary>Se a data (sem a hora) está entre inicio e fim, inclusive.</summary>
 		/// <summary>The earlier of the two dates.</summary>
+		public static DateTime MaiorData(DateTime data1, DateTime data2)
+		{
+			return data1 >= data2 ? data1 : data2;
+		}
+
 		public static DateTime MenorData(DateTime data1, DateTime data2)
 		{
 			return data1 <= data2 ? data1 : data2;

@@ -65,6 +65,12 @@ namespace WK
 			return (T)Enum.Parse(typeof(T), nome, true);
 		}
 
+		/// <summary>The description of the value of T with the number of the value given (a DayOfWeek as DiaDaSemana).</summary>
+		public static string GetDescricao<T>(Enum valor) where T : struct
+		{
+			return GetDescricao((Enum)Enum.ToObject(typeof(T), Convert.ToInt64(valor)));
+		}
+
 		public static string GetDescricao<T>(T valor) where T : struct
 		{
 			return GetDescricao((Enum)(object)valor);

@@ -15,6 +15,12 @@ namespace WK
 			DetalheMessage = detalheMessage;
 		}
 
+		/// <summary>Ocorrência com o detalhe e a exceção que a causou.</summary>
+		public OcorrenciaException(string message, string detalheMessage, System.Exception innerException) : base(message, innerException)
+		{
+			DetalheMessage = detalheMessage;
+		}
+
 		public string DetalheMessage { get; private set; }
 	}
 }

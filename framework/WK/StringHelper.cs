@@ -27,6 +27,20 @@ namespace WK
 			return sb.ToString();
 		}
 
+		/// <summary>Só as letras sem acento (A-Z, a-z) e os dígitos do texto: "Acme Ind. Ltda" dá "AcmeIndLtda".</summary>
+		public static string OnlySimpleLettersAndNumbers(this string texto)
+		{
+			if (string.IsNullOrEmpty(texto))
+				return string.Empty;
+			StringBuilder sb = new StringBuilder();
+			foreach (char c in texto)
+			{
+				if ((c >= 'A' && c <= 'Z') || (c >= 'a' && c <= 'z') || (c >= '0' && c <= '9'))
+					sb.Append(c);
+			}
+			return sb.ToString();
+		}
+
 		/// <summary>
 		/// O valor como o usuário o lê (pt-BR, com separador de milhar): 1234.5m dá "1.234,50".
 		/// </summary>
@@ -97,6 +111,20 @@ namespace WK
 		public static string FormatDateTimeWithHourToString(System.DateTime data)
 		{
 			return data.Date == System.DateTime.MinValue ? string.Empty : data.ToString("dd/MM/yyyy HH:mm", CultureInfo.InvariantCulture);
+		}
+
+		/// <summary>The text of a value as the lists show it: a mark "Sim"/"Não", a date dd/MM/yyyy, an amount with two decimals; with vazioSeNulo, null is "".</summary>
+		public static string FormatObjectToString(object valor, bool vazioSeNulo)
+		{
+			if (valor == null)
+				return vazioSeNulo ? string.Empty : "null";
+			if (valor is bool)
+				return (bool)valor ? "Sim" : "Não";
+			if (valor is System.DateTime)
+				return FormatDateTimeToString((System.DateTime)valor);
+			if (valor is decimal)
+				return FormatDecimalToString((decimal)valor);
+			return valor.ToString();
 		}
 
 		/// <summary>O texto com a primeira letra maiúscula.</summary>

@@ -20,6 +20,14 @@ namespace Syncfusion.Windows.Forms.Grid
 			get { return grid.SelectedRows.Count; }
 		}
 
+		/// <summary>Selects the rows of the range too (the others stay as they are).</summary>
+		public void Add(GridRangeInfo range)
+		{
+			for (int linha = range.Top; linha <= range.Bottom; linha++)
+				if (linha >= 1 && linha <= grid.Rows.Count)
+					grid.Rows[linha - 1].Selected = true;
+		}
+
 		/// <summary>Leaves no cell or row selected.</summary>
 		public void Clear()
 		{

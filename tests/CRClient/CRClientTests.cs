@@ -128,9 +128,16 @@ namespace Tests.CRClient
 			}, dialogo =>
 			{
 				if (dialogo != janela)
-					dialogo.Close();
+					FechaDialogo(dialogo);
 			});
 			return janela;
+		}
+
+		// The progress bar is the program's own window, which it shows and hides again (closing it would dispose it).
+		private static void FechaDialogo(Form dialogo)
+		{
+			if (!(dialogo is ProgressBarForms))
+				dialogo.Close();
 		}
 
 		private static List<string> Conecta(CRClientMainForm janela, string usuario, string senha, bool manterConectado = false)
@@ -269,7 +276,7 @@ namespace Tests.CRClient
 			LinkLabel folha = (LinkLabel)modulos.Controls[0];
 
 			Environment.SetEnvironmentVariable("CR_PortalAddressFixo", "127.0.0.1:" + (porta + 1));
-			Assert.Empty(Apoio.ComDialogos(() => Apoio.Chama(folha, "OnLinkClicked", new LinkLabelLinkClickedEventArgs(folha.Links[0]))));
+			Assert.Empty(Apoio.ComDialogos(() => Apoio.Chama(folha, "OnLinkClicked", new LinkLabelLinkClickedEventArgs(folha.Links[0])), FechaDialogo));
 			Assert.Equal(new[] { "ana Folha " }, File.ReadAllLines(rdp));
 			Assert.Single(Apoio.Campo<GroupBox>(janela, "axContainerGroupBox").Controls);
 			Assert.True(folha.Enabled);
@@ -279,7 +286,7 @@ namespace Tests.CRClient
 			livre.Start();
 			Environment.SetEnvironmentVariable("CR_PortalAddressFixo", "127.0.0.1:" + ((IPEndPoint)livre.LocalEndpoint).Port);
 			livre.Stop();
-			Apoio.ComDialogos(() => Apoio.Chama(folha, "OnLinkClicked", new LinkLabelLinkClickedEventArgs(folha.Links[0])));
+			Apoio.ComDialogos(() => Apoio.Chama(folha, "OnLinkClicked", new LinkLabelLinkClickedEventArgs(folha.Links[0])), FechaDialogo);
 			Assert.Single(File.ReadAllLines(rdp));
 			Assert.Single(Apoio.Campo<GroupBox>(janela, "axContainerGroupBox").Controls);
 			Stopwatch espera = Stopwatch.StartNew();

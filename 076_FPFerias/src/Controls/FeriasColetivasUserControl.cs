@@ -357,7 +357,7 @@ namespace FPFerias.Controls
             this.periodoFeriasUserControl.Name = "periodoFeriasUserControl";
             this.periodoFeriasUserControl.Size = new System.Drawing.Size(852, 169);
             this.periodoFeriasUserControl.TabIndex = 4;
-            this.periodoFeriasUserControl.TipoAcaoItensEditor = WK.Windows.Forms.TipoAcaoItensEditor.Ninguno;
+            this.periodoFeriasUserControl.TipoAcaoItensEditor = default(WK.Windows.Forms.TipoAcaoItensEditor);
             // 
             // selecaoFuncionariosControl
             // 
@@ -441,7 +441,7 @@ namespace FPFerias.Controls
         private void CriaTree()
         {
             PeriodoMovimentacaoBloqueio periodoMovimentacaoBloqueio = Editor.BizFerias.LePeriodoMovimentacaoBloqueio();
-            dataTreeView.Ordenacao = TipoOrdenacao.Crescente;
+            dataTreeView.Ordenacao = TipoOrdenacao.Ascendente;
             // The tree shows only competences inside the viewing window read from the lock period.
             dataTreeView.SetPeriodo(periodoMovimentacaoBloqueio.InicioVisualizacao, periodoMovimentacaoBloqueio.TerminoVisualizacao);
             PeriodosEmpresarial periodosEmpresarial = Editor.BizFerias.GetPeriodosEmpresarial();
@@ -783,7 +783,7 @@ namespace FPFerias.Controls
             // The integration check runs before the form validators. A record whose linked titles
             // fall inside a blocked integration period is refused without validating anything
             // else.
-            IntegracoesHelper.DadosIntegracao dadosIntegracao = IntegracoesHelper.GetDadosIntegracaoEfetuada(Editor.CalculoBiz.Le(arg.IdCalculo), Editor.FinanceiroBiz, null);
+            var dadosIntegracao = ELDETEC.Radar.Biz.IntegracoesHelper.GetDadosIntegracaoEfetuada(Editor.CalculoBiz.Le(arg.IdCalculo), Editor.FinanceiroBiz, null);
             if (dadosIntegracao.IntegracaoBloqueada())
             {
                 MessageBox.Show($"O cálculo não pode ser efetuado pois o mesmo já possui títulos no {dadosIntegracao.GetModulo()} e o período de integração encontra-se bloqueado até {dadosIntegracao.MesAnoBloqueioIntegracao}.",

@@ -1,15 +1,14 @@
 using System;
 using System.Windows.Forms;
-using ELDETEC;
+using WK;
 using ELDETEC.Radar;
-using ELDETEC.Radar.Exceptions;
 using ELDETEC.Radar.Interop;
 using static ELDETEC.Radar.RadarInterop;
 using ELDETEC.Radar.Objetos;
 using ELDETEC.Radar.Relatorio.Leiaute;
 using ELDETEC.Radar.Folha.Relatorio.Leiaute;
 using ELDETEC.Radar.Windows;
-using ELDETEC.Windows;
+using WK.Windows.Forms;
 using Folha.Relatorio.WinForms;
 
 namespace Folha.Relatorio
@@ -82,7 +81,7 @@ namespace Folha.Relatorio
                 gerador = new GeradorLeiautes(selecionado.TipoLeiaute.Modulo, selecionado.TipoLeiaute.Funcao, selecionado.TipoLeiaute.Descricao);
 
             if (selecionado.TipoLeiaute.Funcao == "CAT")
-                DocumentoAfastamento.Gera(gerador, filtro, selecionado.Modelo, true);
+                DocumentoAfastamentosCAT.Gera(gerador, filtro, selecionado.Modelo, true);
         }
         #endregion
 

@@ -7,10 +7,8 @@ using ELDETEC.Radar;
 using ELDETEC.Radar.Folha.Biz.Relatorio;
 using ELDETEC.Radar.Folha.Objetos;
 using ELDETEC.Radar.Folha.Windows;
-using ELDETEC.Radar.Folha.Windows.Objetos;
 using static ELDETEC.Radar.RadarInterop;
 using ELDETEC.Radar.Windows;
-using ELDETEC.Radar.Windows.Objetos;
 using ELDETEC.Radar.Windows.Relatorio;
 using WK.Windows.Forms;
 

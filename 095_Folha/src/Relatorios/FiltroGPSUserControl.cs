@@ -11,7 +11,7 @@ using ELDETEC.Radar;
 using ELDETEC.Radar.Biz;
 using ELDETEC.Radar.Folha.Biz;
 using ELDETEC.Radar.Folha.Objetos;
-using ELDETEC.Radar.Folha.Relatorio.Leiaute.DocumentoRelacaoGPS;
+using static ELDETEC.Radar.Folha.Relatorio.Leiaute.DocumentoRelacaoGPS;
 using ELDETEC.Radar.Objetos;
 using WK.Windows.Forms;
 using EnumHelper=WK.EnumHelper;
@@ -415,7 +415,7 @@ namespace Folha.Relatorios
                     arrayGPSInfo[i].Referencia = gps[i].Referencia.ToString(false, false);
                 }
 
-                if (gps[i].MotivoFolhaComplementar != TipoMotivoComplementar.Nenhum)
+                if (gps[i].MotivoFolhaComplementar != TipoMotivoComplementar.NaoInformado)
                 {
                     arrayGPSInfo[i].MotivoFolhaComplementar = EnumHelper.GetDescricao(gps[i].MotivoFolhaComplementar);
                 }
@@ -440,7 +440,7 @@ namespace Folha.Relatorios
                     if (!terceiros.TryGetValue(gps[i].IdTerceiro, out terceiro))
                     {
                         terceiro = TerceiroBiz.Le(gps[i].IdTerceiro);
-                        terceiros.Add(terceiro.Id, terceiro);
+                        terceiros.Add(gps[i].IdTerceiro, terceiro);
                     }
                     arrayGPSInfo[i].FonteDeDados = string.Format("{0} {1}", terceiro.Codigo, terceiro.Nome);
                 }

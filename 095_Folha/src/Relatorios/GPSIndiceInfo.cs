@@ -32,7 +32,7 @@ namespace Folha.Relatorios
                 String retVal =
                     EnumHelper.GetDescricao(this.NovaGPSIndice.TipoGPS);
 
-                if (this.NovaGPSIndice.TipoGPS == TipoGPS.PJ)
+                if (this.NovaGPSIndice.TipoGPS == TipoGPS.Principal)
                 {
                     retVal +=
                         " " + EnumHelper.GetDescricao(this.NovaGPSIndice.TipoGPSEmpresa);

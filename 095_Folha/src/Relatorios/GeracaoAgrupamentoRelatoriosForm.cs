@@ -21,6 +21,16 @@ using ELDETEC.Radar.Relatorio.Leiaute;
 using ELDETEC.Radar.Windows;
 using WK.Windows.Forms;
 using Relatorio_Leiaute = ELDETEC.Radar.Windows.Relatorio.Leiaute;
+using static ELDETEC.Radar.Folha.Biz.Relatorio.DocumentoReciboPagamento;
+using static ELDETEC.Radar.Folha.Biz.Relatorio.DocumentoRelacaoCalculo;
+using static ELDETEC.Radar.Folha.Relatorio.Leiaute.DocumentoRelacaoBancaria;
+using static ELDETEC.Radar.Folha.Relatorio.Leiaute.DocumentoRelacaoGPSPeriodo;
+using static ELDETEC.Radar.Folha.Relatorio.Leiaute.DocumentoRelacaoFGTS;
+using static ELDETEC.Radar.Folha.Relatorio.Leiaute.DocumentoRelacaoINSS;
+using static ELDETEC.Radar.Folha.Relatorio.Leiaute.DocumentoRelacaoIRRF;
+using FiltroFeriasInformativo = ELDETEC.Radar.Folha.Relatorio.Leiaute.DocumentoFeriasInformativo.FiltroFerias;
+using FiltroDocumentoFichaRegistro = ELDETEC.Radar.Folha.Relatorio.Leiaute.DocumentoFichaRegistro.Filtro;
+using FiltroDocumentoPensaoAlimenticia = ELDETEC.Radar.Folha.Biz.Relatorio.DocumentoPensaoAlimenticia.Filtro;
 
 namespace Folha.Relatorios
 {
@@ -535,7 +545,7 @@ namespace Folha.Relatorios
                         {
                             TipoLeiaute tipoLeiaute = GetTipoLeiaute(relatorioEspecifico);
                             Relatorio_Leiaute.DocumentoContratos_CO2.Gera(
-                                GetParametrosContratos(tipoLeiaute.Modulo, relatorioEspecifico.Filtro, new SelecaoLeiauteForm.LeiauteSelecionado(relatorioEspecifico.GetModelo(), tipoLeiaute)),
+                                GetParametrosContratos(tipoLeiaute.Modulo, relatorioEspecifico.Filtro, new SelecaoLeiauteForm.LeiauteSelecionado(tipoLeiaute, relatorioEspecifico.GetModelo())),
                                 visualizar,
                                 relatorioAgrupamento.Copias);
                         }
@@ -965,7 +975,7 @@ namespace Folha.Relatorios
                         {
                             TipoLeiaute tipoLeiaute = GetTipoLeiaute(relatorioEspecifico);
                             gerador = new GeradorLeiautes(tipoLeiaute.Modulo, tipoLeiaute.Funcao, tipoLeiaute.Descricao);
-                            ELDETEC.Radar.Folha.Relatorio.DocumentoGPS.Gera(RadarInstance.EmpresaAtual, gerador, relatorioEspecifico.GetModelo(), guias);
+                            ELDETEC.Radar.Folha.Biz.Relatorio.DocumentoGPS.Gera(RadarInstance.EmpresaAtual, gerador, relatorioEspecifico.GetModelo(), guias);
 
                         }
                         else
@@ -994,7 +1004,7 @@ namespace Folha.Relatorios
                         DARFEmpresa[] darfs = RelacaoDARF.MontaDARFs(
                             new[] { relatorioEspecifico.Empresa }, relatorioEspecifico.Filtro, relatorioEspecifico.Filtro.DataPagamento, 
                             relatorioEspecifico.Filtro.DataEmissao,
-                            relatorioEspecifico.Relatorio == TipoRelatorioAgrupamento.DarfIRDF ? TipoDARF.IRRF : TipoDARF.IRRFDeFerias, 
+                            relatorioEspecifico.Relatorio == TipoRelatorioAgrupamento.DarfIRDF ? TipoDARF.IRRF_Normal : TipoDARF.IRRF_Ferias, 
                             relatorioEspecifico.IdsFuncionarios, false, ocorrencias);
                         // A null or empty array means there is nothing to collect, and this
                         // becomes an occurrence instead of an empty document.
@@ -1157,7 +1167,7 @@ namespace Folha.Relatorios
         /// is chosen. First throws InvalidOperationException if there is no match. Report types not
         /// listed here throw NotImplementedException.
         /// </summary>
-        private ELDETEC.Radar.Windows.TipoLeiaute GetTipoLeiaute(RelatorioAgrupamentoBase relatorioAgrupamento)
+        private TipoLeiaute GetTipoLeiaute(RelatorioAgrupamentoBase relatorioAgrupamento)
         {
             switch (relatorioAgrupamento.Relatorio)
             {
@@ -1166,7 +1176,7 @@ namespace Folha.Relatorios
                     // the file-card layouts. The mapping is kept exactly as it stands.
                     return Relatorio_Leiaute.DocumentoContratos_CO2.GetTiposLeiaute().First(x => x.TipoModelador == relatorioAgrupamento.TipoModelador);
                 case TipoRelatorioAgrupamento.ContratosCO2:
-                    return DocumentoFicharios.GetTiposLeiaute().First(x => x.TipoModelador == relatorioAgrupamento.TipoModelador);
+                    return Relatorio_Leiaute.DocumentoFicharios.GetTiposLeiaute().First(x => x.TipoModelador == relatorioAgrupamento.TipoModelador);
                 case TipoRelatorioAgrupamento.ContratosCO3:
                     return ELDETEC.Radar.Windows.Relatorio.Leiaute.DocumentoFuncionarioDocumentos.GetTipoLeiaute();
                 case TipoRelatorioAgrupamento.DocumentoEmpregadoComFicha:
@@ -1215,7 +1225,7 @@ namespace Folha.Relatorios
                 case TipoRelatorioAgrupamento.Ferias:
                     return DocumentoReciboFerias.GetTiposLeiaute().First(x => x.TipoModelador == relatorioAgrupamento.TipoModelador);
                 case TipoRelatorioAgrupamento.GPSNormal:
-                    return ELDETEC.Radar.Folha.Relatorio.DocumentoGPS.GetTiposLeiaute().First(x => x.TipoModelador == relatorioAgrupamento.TipoModelador);
+                    return ELDETEC.Radar.Folha.Biz.Relatorio.DocumentoGPS.GetTiposLeiaute().First(x => x.TipoModelador == relatorioAgrupamento.TipoModelador);
                 case TipoRelatorioAgrupamento.DarfIRDF:
                 case TipoRelatorioAgrupamento.DarfIRDFRedFerias:
                     return DocumentoDARF.GetTiposLeiaute().First(x => x.TipoModelador == relatorioAgrupamento.TipoModelador);

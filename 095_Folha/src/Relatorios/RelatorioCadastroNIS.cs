@@ -12,6 +12,7 @@ using ELDETEC.Radar.Objetos;
 using ELDETEC.Radar.Windows;
 using ELDETEC.Windows;
 using ELDETEC.Windows.Forms;
+using WK;
 using WK.Windows.Forms;
 
 namespace Folha.Relatorios {

@@ -12,6 +12,7 @@ using ELDETEC.Radar.Interop;
 using ELDETEC.Radar.Objetos;
 using ELDETEC.Radar.Relatorio.Leiaute;
 using ELDETEC.Radar.Windows;
+using WK;
 
 using Folha.Properties;
 

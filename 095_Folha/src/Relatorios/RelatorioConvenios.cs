@@ -2,6 +2,7 @@
 
 using System;
 using System.Windows.Forms;
+using WK;
 using ELDETEC;
 using ELDETEC.Radar;
 using ELDETEC.Radar.Folha.Objetos;

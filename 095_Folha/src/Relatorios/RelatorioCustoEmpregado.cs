@@ -2,6 +2,7 @@
 
 using System;
 using System.Windows.Forms;
+using ELDETEC.Radar;
 using ELDETEC.Radar.Folha.Windows;
 using ELDETEC.Radar.Windows;
 using ELDETEC.Radar.Relatorio.Leiaute;
@@ -10,6 +11,7 @@ using ELDETEC.Radar.Windows.Relatorio;
 
 using static ELDETEC.Radar.RadarInterop;
 using ELDETEC.Radar.Folha.Biz.Relatorio;
+using ELDETEC.Radar.Folha.Relatorio.Leiaute;
 
 #endregion
 
@@ -24,7 +26,7 @@ namespace Folha.Relatorios
         {
             // The wait cursor is set before the configurator opens and restored in the finally
             // block, so it is reset even when the configurator or the report throws.
-            Form mainForm = ((WK.Windows.WinApp)ELDETEC.Radar.Windows.RadarWinApp.Current).MainForm;
+            Form mainForm = ((WK.Windows.Forms.WinApp)ELDETEC.Radar.Windows.RadarWinApp.Current).MainForm;
             mainForm.Cursor = Cursors.WaitCursor;
             try
             {
@@ -66,7 +68,7 @@ namespace Folha.Relatorios
                             }
                             catch (WK.WKConsistenciaException e)
                             {
-                                MessageBox.Show(((WK.Windows.WinApp)ELDETEC.Radar.Windows.RadarWinApp.Current).MainForm,
+                                MessageBox.Show(((WK.Windows.Forms.WinApp)ELDETEC.Radar.Windows.RadarWinApp.Current).MainForm,
                                     e.Message, titulo, MessageBoxButtons.OK, MessageBoxIcon.Information);
                             }
                             catch (WK.WKException)

@@ -16,6 +16,7 @@ using ELDETEC.Radar.Relatorio.Leiaute;
 using ELDETEC.Radar.Windows;
 using ELDETEC.Radar.Windows.Relatorio;
 using ELDETEC.Radar.Objetos;
+using Folha.Relatorio.WinForms;
 
 namespace Folha.Relatorios
 {
@@ -45,7 +46,7 @@ namespace Folha.Relatorios
             try
             {
                 using (SelecaoLeiauteDocumentoFeriasForm selecaoForm =
-                    new SelecaoLeiauteDocumentoFeriasForm(true)
+                    new SelecaoLeiauteDocumentoFeriasForm()
                     {
                         Text = titulo,
                     })

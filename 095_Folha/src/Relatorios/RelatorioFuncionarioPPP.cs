@@ -33,9 +33,9 @@ namespace Folha.Relatorios {
 			try {
 				// The dialog is created once and reused across the loop, so filter values persist
 				// between runs.
-				using (SelecaoLeiauteFuncionarioPPPForm form = new SelecaoLeiauteFuncionarioPPPForm(true)) {
+				using (SelecaoLeiauteFuncionarioPPPForm form = new SelecaoLeiauteFuncionarioPPPForm()) {
 					form.Text = titulo;
-					form.AdicionaTipoLeiaute();
+					form.AdicionaTipoLeiaute(ELDETEC.Radar.Folha.Relatorio.Leiaute.DocumentoPPP.GetTiposLeiaute());
 
 					// Cancel ends the whole loop; a consistency error shows a message and the loop
 					// goes on to the next iteration.

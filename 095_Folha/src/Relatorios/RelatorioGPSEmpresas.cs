@@ -113,13 +113,12 @@ namespace Folha.Relatorios
             appForm.Cursor = Cursors.WaitCursor;
             try
             { 
-                SelecaoLeiauteRelacaoGPSForm form = new SelecaoLeiauteRelacaoGPSForm(true, true, true);
+                SelecaoLeiauteRelacaoGPSForm form = new SelecaoLeiauteRelacaoGPSForm(true, true);
                 form.Text = titulo;
                 using (SelecaoLeiauteRelacaoGPSForm selecao = form)
                 {
                     // The function must be set before the layout types are added, so the dialog
                     // lists GPS layouts.
-                    selecao.FuncaoRelatorio = "GPS";
                     selecao.AdicionaTipoLeiaute(DocumentoGPS.GetTiposLeiaute());
 
                     do
@@ -133,7 +132,7 @@ namespace Folha.Relatorios
                             GeraRelatorio2aViaEventHandler h = new GeraRelatorio2aViaEventHandler(OnGeraRelatorio2aVia);
                             // GuiasSelecionadas is read on the UI thread and passed as a finished
                             // dictionary.
-                            IAsyncResult hResult = h.BeginInvoke(selecao.GuiasSelecionadas, selecao.Selecionados[0],null, null);
+                            IAsyncResult hResult = h.BeginInvoke(new Dictionary<AbreEmpresaResult, IGuiaGPS[]> { { RadarInstance.EmpresaAtual, selecao.GuiasSelecionadas } }, selecao.Selecionados[0],null, null);
                             while (!hResult.IsCompleted) Application.DoEvents();
                             h.EndInvoke(hResult);
                         }

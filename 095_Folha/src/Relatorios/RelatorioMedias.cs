@@ -1,5 +1,6 @@
 using System;
 using System.Windows.Forms;
+using WK;
 using ELDETEC;
 using ELDETEC.Radar;
 using ELDETEC.Radar.Folha.Biz.Relatorio;
@@ -9,9 +10,7 @@ using ELDETEC.Radar.Windows;
 using ELDETEC.Windows.Forms;
 using WK.Windows.Forms;
 using ELDETEC.Radar.Folha.Objetos;
-using ELDETEC.Radar.Mensagens;
 using ELDETEC.Radar.Relatorio;
-using ELDETEC.Radar.Rh10Objetos;
 
 namespace Folha.Relatorios {
 
@@ -29,7 +28,7 @@ namespace Folha.Relatorios {
 
 			// The configurator runs before the try block; the form is only created when it asks to
 			// generate.
-			ELDETEC.Radar.RadarInterop.ExibeConfiguradorResult configurador = RadarWinApp.ConfiguraRelatorio(Rh10Modulo.folha, "MED", titulo,
+			ELDETEC.Radar.RadarInterop.ExibeConfiguradorResult configurador = RadarWinApp.ConfiguraRelatorio(Modulo.Folha, "MED", titulo,
 																ELDETEC.Radar.RadarInterop.TipoDataRelatorio.SemData, ELDETEC.Radar.RadarInterop.TipoUtilizacaoLinhaSub.Normal);
 			// The form is declared outside the try so the finally block can dispose whichever
 			// variant was created; it stays null when generation is declined.
@@ -53,7 +52,7 @@ namespace Folha.Relatorios {
 						};
 					}
 					form.AdicionaTipoLeiaute(
-						Rh10Modulo.folha,
+						Modulo.Folha,
 						"",
 						ELDETEC.Radar.Relatorio.Leiaute.TipoModelador.Interop,
 						"");

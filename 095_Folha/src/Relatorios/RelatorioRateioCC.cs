@@ -1,4 +1,5 @@
 using System;
+using WK;
 using System.Windows.Forms;
 using ELDETEC;
 using ELDETEC.Radar;

@@ -8,6 +8,7 @@ using ELDETEC.Radar.Folha.Windows;
 using static ELDETEC.Radar.RadarInterop;
 using ELDETEC.Radar.Relatorio.Leiaute;
 using ELDETEC.Radar.Windows;
+using static ELDETEC.Radar.Folha.Relatorio.Leiaute.DocumentoRelacaoIRRF;
 using WK.Windows.Forms;
 
 namespace Folha.Relatorios
@@ -140,7 +141,7 @@ namespace Folha.Relatorios
 		/// </summary>
 		private static void FazRelatorio(SelecionaLeiauteDARFForm selecionaLeiauteDarfForm)
 		{
-			System.Windows.Forms.Form form = ((WK.Windows.WinApp)RadarWinApp.Current).MainForm;
+			System.Windows.Forms.Form form = ((WK.Windows.Forms.WinApp)RadarWinApp.Current).MainForm;
 			form.Cursor = System.Windows.Forms.Cursors.WaitCursor;
 			try
 			{
@@ -270,7 +271,7 @@ namespace Folha.Relatorios
 
 		private static void GeraRelacaoIRRF(FiltroRelacaoIRRF filtro, string titulo)
 		{
-			System.Windows.Forms.Form form = ((WK.Windows.WinApp)RadarWinApp.Current).MainForm;
+			System.Windows.Forms.Form form = ((WK.Windows.Forms.WinApp)RadarWinApp.Current).MainForm;
 			form.Cursor = System.Windows.Forms.Cursors.WaitCursor;
 			try
 			{
@@ -358,13 +359,13 @@ namespace Folha.Relatorios
 
 		private static void FazRelatorioRelacao(SelecaoLeiauteRelacaoDARFForm leiauteForm)
 		{
-			System.Windows.Forms.Form form = ((WK.Windows.WinApp)RadarWinApp.Current).MainForm;
+			System.Windows.Forms.Form form = ((WK.Windows.Forms.WinApp)RadarWinApp.Current).MainForm;
 			form.Cursor = System.Windows.Forms.Cursors.WaitCursor;
 			try
 			{
 				// Layouts are read from the Basico module under "RDA", with the default modeller
 				// type and the label "Leiaute de Impressão Filial".
-				leiauteForm.AdicionaTipoLeiaute(Modulo.Basico, "RDA", default(ELDETEC.Radar.Relatorio.Leiaute.TipoModelador), "Leiaute de Impressão Filial");
+				leiauteForm.AdicionaTipoLeiaute(Modulo.Radar, "RDA", default(ELDETEC.Radar.Relatorio.Leiaute.TipoModelador), "Leiaute de Impressão Filial");
 
 				do
 				{

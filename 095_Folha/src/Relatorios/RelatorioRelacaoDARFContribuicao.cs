@@ -8,6 +8,8 @@ using ELDETEC.Radar.Folha.Relatorio.Leiaute;
 using ELDETEC.Radar.Relatorio.Leiaute;
 using ELDETEC.Radar.Windows;
 using ELDETEC.Windows;
+using WK;
+using WK.Windows.Forms;
 
 namespace Folha.Relatorios
 {
@@ -32,7 +34,7 @@ namespace Folha.Relatorios
                 // loop ends.
                 using (var form = new SelecionaLeiauteDARFContribuicaoForm {Text = titulo})
                 {
-                    form.AdicionaTipoLeiaute(Modulo.RADAR, 
+                    form.AdicionaTipoLeiaute(Modulo.Radar, 
                                              "RDA", 
                                              TipoModelador.LEIAUTE_IMPRESSAO, 
                                              "Leiaute de Impressão Filial");

@@ -19,7 +19,7 @@ namespace Folha.Relatorios
 		/// while documents are built.
 		/// </summary>
 		private delegate void GeraRelatorioRelacaoPensoesAlimenticiasEventHandler(ExibeConfiguradorResult configurador, RelatorioRelacaoPensoesAlimenticiasFiltro filtro);
-		private delegate void GeraRelatorioReciboPensaoAlimenticiaEventHandler(FiltroDocumentoPensaoAlimenticia filtro, SelecaoLeiauteForm.LeiauteSelecionado selecionado);
+		private delegate void GeraRelatorioReciboPensaoAlimenticiaEventHandler(DocumentoPensaoAlimenticia.Filtro filtro, SelecaoLeiauteForm.LeiauteSelecionado selecionado);
 
 		/// <summary>
 		/// Asks for the report configuration first; the layout dialog only opens when the
@@ -28,7 +28,7 @@ namespace Folha.Relatorios
 		/// </summary>
 		public static void FazRelatorioRelacaoPensaoAlimenticia(string titulo)
 		{
-			System.Windows.Forms.Form form = ((WK.Windows.WinApp)RadarWinApp.Current).MainForm;
+			System.Windows.Forms.Form form = ((WK.Windows.Forms.WinApp)RadarWinApp.Current).MainForm;
 			form.Cursor = System.Windows.Forms.Cursors.WaitCursor;
 			try
 			{
@@ -124,16 +124,16 @@ namespace Folha.Relatorios
 		}
 
 		/// <summary>
-		/// Unlike the listing, this opens no report configurator. The layout dialog is created with
-		/// three true flags and its first selected layout drives generation.
+		/// Unlike the listing, this opens no report configurator. The layout dialog's first selected
+		/// layout drives generation.
 		/// </summary>
 		public static void FazRelatorioReciboPensaoAlimenticia(string titulo)
 		{
-			System.Windows.Forms.Form form = ((WK.Windows.WinApp)RadarWinApp.Current).MainForm;
+			System.Windows.Forms.Form form = ((WK.Windows.Forms.WinApp)RadarWinApp.Current).MainForm;
 			form.Cursor = System.Windows.Forms.Cursors.WaitCursor;
 			try
 			{
-				using (SelecaoLeiauteReciboPensaoAlimenticiaForm leiauteForm = new SelecaoLeiauteReciboPensaoAlimenticiaForm(true, true, true))
+				using (SelecaoLeiauteReciboPensaoAlimenticiaForm leiauteForm = new SelecaoLeiauteReciboPensaoAlimenticiaForm())
 				{
 					leiauteForm.Text = titulo;
 					leiauteForm.AdicionaTipoLeiaute();
@@ -184,7 +184,7 @@ namespace Folha.Relatorios
 			}
 		}
 
-		private static void OnGeraRelatorioReciboPensaoAlimenticia(FiltroDocumentoPensaoAlimenticia filtro, SelecaoLeiauteForm.LeiauteSelecionado selecionado)
+		private static void OnGeraRelatorioReciboPensaoAlimenticia(DocumentoPensaoAlimenticia.Filtro filtro, SelecaoLeiauteForm.LeiauteSelecionado selecionado)
 		{
 			// A layout whose function is not the alimony-document function produces nothing, and
 			// no message is shown.

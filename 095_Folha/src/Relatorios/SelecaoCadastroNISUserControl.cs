@@ -23,7 +23,7 @@ namespace Folha.Relatorios
         /// </summary>
         private void InicializaDados()
         {
-            this.dataGeracaoTextBox.Data = ELDETEC.DateTimeHelper.Today;
+            this.dataGeracaoTextBox.Data = WK.DateTimeHelper.Today;
             this.responsavelTextBox.TipoDocumentoEnvio = TipoDocumento.NIS;
             this.responsavelTextBox.DescricaoLabel = this.labelResponsavelSelecionado;
         }

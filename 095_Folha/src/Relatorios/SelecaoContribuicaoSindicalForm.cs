@@ -5,6 +5,7 @@ using ELDETEC.Radar.Objetos;
 using ELDETEC.Radar.Relatorio;
 using ELDETEC.Radar.Windows;
 using ELDETEC.Radar.Windows.Relatorio;
+using Folha.Relatorio.WinForms;
 
 #endregion
 

@@ -1,4 +1,5 @@
 using System;
+using System.Linq;
 using System.Drawing;
 using System.Windows.Forms;
 using ELDETEC;
@@ -30,6 +31,28 @@ namespace Folha.Relatorios
         public SelecaoFuncionarioFeriasUserControl()
         {
             InitializeComponent();
+            dataInicialTextBox.Validated += delegate { if (AlteraData != null) AlteraData(); };
+            dataFinalTextBox.Validated += delegate { if (AlteraData != null) AlteraData(); };
+        }
+
+        public delegate void EveAlterouData();
+
+        /// <summary>A date of the vacation period was changed (the window lists that period's employees).</summary>
+        public event EveAlterouData AlteraData;
+
+        /// <summary>This panel asks no bonus (abono) period: never informed.</summary>
+        public DateTime DataInicioPeriodoAbono { get { return DateTime.MinValue; } }
+        public DateTime DataTerminoPeriodoAbono { get { return DateTime.MinValue; } }
+
+        /// <summary>The employees with a vacation in the period informed.</summary>
+        public FuncionarioFiltro FiltroFuncFerias
+        {
+            get
+            {
+                using (ELDETEC.Radar.Folha.Biz.FeriasBiz feriasBiz = new ELDETEC.Radar.Folha.Biz.FeriasBiz(ELDETEC.Radar.RadarInstance.EmpresaAtual))
+                    return new FuncionarioFiltro(feriasBiz.Busca(new FeriasFiltro { DataInicio = DataInicioPeriodoFerias, DataRetorno = DataTerminoPeriodoFerias })
+                        .Select(f => f.IdFuncionario).Distinct().ToArray());
+            }
         }
 
         public DateTime DataInicioPeriodoFerias { get { return this.dataInicialTextBox.Data; } }

@@ -5,7 +5,6 @@ using ELDETEC.Radar;
 using ELDETEC.Radar.Folha.Objetos;
 using ELDETEC.Radar.Objetos;
 using ELDETEC.Radar.Windows;
-using ELDETEC.Radar.Windows.Bizs;
 using ELDETEC.Windows.Forms;
 using WK.Windows.Forms;
 
@@ -28,7 +27,7 @@ namespace Folha.Relatorios
                 // NaoDefinido here.
                 this.filtroNIS = new FiltroNIS
                 {
-                    IdsFuncionarios = this.SelecaoTerceirosControl.Selecionados.Select(x => x.Id).ToArray(),
+                    IdsFuncionarios = this.SelecaoTerceirosControl.FuncionariosSelecionados.Select(x => x.Id).ToArray(),
                     Empresas = this.SelecaoTerceirosControl.EmpresasSelecionadas,
                     EmpresaBiro = this.SelecaoTerceirosControl.MultiEmpresa,
                     DataGeracao = this.control.DataGeracao,
@@ -87,7 +86,7 @@ namespace Folha.Relatorios
 
         private bool TemFuncionariosSelecionados()
         {
-            var uids = this.SelecaoTerceirosControl.Selecionados.Select(x => x.Id).ToArray();
+            var uids = this.SelecaoTerceirosControl.FuncionariosSelecionados.Select(x => x.Id).ToArray();
             if (uids == null || uids.Length == 0)
                 return false;
             return true;
@@ -203,7 +202,7 @@ namespace Folha.Relatorios
 
         public uint[] FuncionariosSelecionados
         {
-            get { return this.SelecaoTerceirosControl.Selecionados.Select(x => x.Id).ToArray(); }
+            get { return this.SelecaoTerceirosControl.FuncionariosSelecionados.Select(x => x.Id).ToArray(); }
         }
 
         /// <summary>

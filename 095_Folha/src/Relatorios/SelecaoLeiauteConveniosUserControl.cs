@@ -111,7 +111,7 @@ namespace Folha.Relatorios
             {
                 competenciaTextBox.CalculoSelecionado = null;
 				tipoMotivoComplementarComboBox.Enabled = false;
-                tipoMotivoComplementarComboBox.TipoMotivoComplementarSelecionado = TipoMotivoComplementar.Nenhum;
+                tipoMotivoComplementarComboBox.TipoMotivoComplementarSelecionado = TipoMotivoComplementar.NaoInformado;
             }
             else
             {

@@ -54,7 +54,7 @@ namespace Folha.Relatorios
 
 		bool TemFuncionariosSelecionados()
 		{
-			return SelecaoTerceirosControl.Selecionados.Select(x => x.Id).Any();
+			return SelecaoTerceirosControl.FuncionariosSelecionados.Select(x => x.Id).Any();
 		}
 
 		bool TemEmpresasSelecionadas()

@@ -6,7 +6,8 @@ using ELDETEC.Radar.Folha.Relatorio.Leiaute;
 using ELDETEC.Radar.Interop;
 using ELDETEC.Radar.Windows;
 using Folha.Relatorios;
-using ELDETEC.Radar.Folha.Biz.Relatorio.DocumentoPensaoAlimenticia;
+using ELDETEC.Radar.Folha.Biz.Relatorio;
+using static ELDETEC.Radar.Folha.Biz.Relatorio.DocumentoPensaoAlimenticia;
 
 namespace Folha.Relatorios
 {
@@ -14,7 +15,7 @@ namespace Folha.Relatorios
     /// Selection dialog for alimony receipts whose chosen filter can be saved and reloaded under
     /// DocumentoPensaoAlimenticia.FUNCAO.
     /// </summary>
-    internal sealed class SelecaoLeiauteReciboPensaoAlimenticiaForm : SelecaoLeiauteForm, ISelecaoLeiauteFiltroMemorizavel
+    internal sealed partial class SelecaoLeiauteReciboPensaoAlimenticiaForm : SelecaoLeiauteForm, ISelecaoLeiauteFiltroMemorizavel
     {
         private readonly SelecaoPensaoAlimenticiaUserControl control;
 

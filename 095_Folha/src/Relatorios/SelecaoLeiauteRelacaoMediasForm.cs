@@ -21,7 +21,7 @@ using ELDETEC.Radar.Folha.Relatorio.Leiaute;
 
 namespace Folha.Relatorios
 {
-    internal sealed class SelecaoLeiauteRelacaoMediasForm : SelecaoLeiauteMedias, ISelecaoLeiauteExportacaoAutomatica
+    internal sealed partial class SelecaoLeiauteRelacaoMediasForm : SelecaoLeiauteMedias, ISelecaoLeiauteExportacaoAutomatica
     {
         private CalculoBiz calculoBiz;
         public CalculoBiz CalculoBiz

@@ -88,14 +88,14 @@ namespace Folha.Relatorios
                 return base.OnControleValido();
 
             // Competencia.MinValue is what an empty or unset pay period reads as.
-            if (this.Competencia == ELDETEC.Competencia.MinValue)
+            if (this.Competencia == WK.Competencia.MinValue)
             {
                 form.MessageBox("Nenhuma competência foi informada.");
                 this.competenciaTextBox.Focus();
                 return false;
             }
 
-            if (this.TipoFolha == Objetos.TipoFolha.NaoInformada)
+            if (this.TipoFolha == Objetos.TipoFolha.Nenhum)
             {
                 form.MessageBox("Nenhum tipo de folha foi selecionado.");
                 this.tipoFolhaComboBox.Focus();
@@ -113,7 +113,7 @@ namespace Folha.Relatorios
                     return false;
                 }
 
-                if (this.Referencia == ELDETEC.Competencia.MinValue)
+                if (this.Referencia == WK.Competencia.MinValue)
                 {
                     form.MessageBox("A referência da folha complementar não foi selecionada.");
                     this.referenciaTextBox.Focus();

@@ -13,6 +13,7 @@ using ELDETEC.Radar.Folha.Objetos;
 using ELDETEC.Radar;
 using ELDETEC.Radar.Folha.Biz;
 using ELDETEC.Radar.Folha.Windows;
+using WK;
 
 namespace Folha.Relatorios
 {
@@ -74,7 +75,7 @@ namespace Folha.Relatorios
 
             // For PIS the IRRF filter, payroll type combo, third-party option and IRRF listing are
             // locked; they keep whatever defaults the designer gave them.
-            if (this.tipoDarf == TipoDARF.DARFPis)
+            if (this.tipoDarf == TipoDARF.PIS)
             {
                 selecaoIRRFUserControl.Enabled = false;
                 tipoFolhaComboBox.Enabled = false;
@@ -226,14 +227,14 @@ namespace Folha.Relatorios
                 switch (selecaoIRRFUserControl.TipoFolha)
                 {
                     case TipoFolha.NomenclaturaPadrao:
-                        tipos.Add(TipoFolha.Adiantamento13);
+                        tipos.Add(TipoFolha.Adiantamento13Salario);
                         tipos.Add(TipoFolha.Ferias);
-                        tipos.Add(TipoFolha.ComplementarF2);
+                        tipos.Add(TipoFolha.Complementar);
                         tipos.Add(TipoFolha.Rescisao);
                         tipos.Add(TipoFolha.Adiantamento);
                         tipos.Add(TipoFolha.Decimo3);
-                        tipos.Add(TipoFolha.ParticipacaoNosResultados);
-                        tipos.Add(TipoFolha.FolhaPagamento);
+                        tipos.Add(TipoFolha.PLR);
+                        tipos.Add(TipoFolha.Mensal);
                         tipos.AddRange(Calculo.FolhasNormais);
                         break;
                     case TipoFolha.Selecionar:
@@ -769,7 +770,7 @@ namespace Folha.Relatorios
             {
                 using (ContextoDARF contexto = new ContextoDARF(RadarInstance.EmpresaAtual))
                 {                                      
-                    if(tipoDarf == TipoDARF.DARFPis)
+                    if(tipoDarf == TipoDARF.PIS)
                      DataPagamento = contexto.BuscaDataVencimentoDARFPis(this.DataInicial);
                    else
                      DataPagamento = contexto.BuscaDataVencimentoDARF(this.DataInicial);

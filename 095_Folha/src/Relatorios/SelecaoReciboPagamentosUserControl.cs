@@ -223,6 +223,8 @@ namespace Folha.Relatorios
         {
             // Opens the usage record on load: date, entry time, function 61 and, when a company is
             // open, its user. Dispose completes and saves it.
+            if (this.RadarDataFormUserControl == null)
+                return;
             this.RadarDataFormUserControl.SetProcessoData(DateTimeHelper.Today);
             this.RadarDataFormUserControl.SetProcessoHoraEntrada(DateTimeHelper.Now);
             this.RadarDataFormUserControl.Funcao = 61;

@@ -106,8 +106,8 @@ namespace Folha.Relatorios
             // Called explicitly because assigning TipoFolhaSelecionado may not raise
             // SelectedIndexChanged, which is what normally keeps the nested control in step.
             this.selecaoIRRFUserControl.SetTipoFolha(filtro.FiltroIRRF.TipoFolha);
-            this.selecaoIRRFUserControl.TipoFiltroAcumulador = filtro.FiltroIRRF.TipoFiltro;
-            this.selecaoIRRFUserControl.ListarRateio = filtro.FiltroIRRF.ListarRateioCC;
+            this.selecaoIRRFUserControl.SetTipoFiltroAcumulador(filtro.FiltroIRRF.TipoFiltro);
+            this.selecaoIRRFUserControl.SetListarRateio(filtro.FiltroIRRF.ListarRateioCC);
             this.somenteSimuladosCheckBox.Checked = filtro.FiltroIRRF.SomenteSimulados;
             this.semQuebraPagCheckBox.Checked = filtro.ListarSemQuebraPag;
         }
@@ -253,7 +253,7 @@ namespace Folha.Relatorios
             this.selecaoIRRFUserControl.Name = "selecaoIRRFUserControl";
             this.selecaoIRRFUserControl.Size = new System.Drawing.Size(367, 124);
             this.selecaoIRRFUserControl.TabIndex = 6;
-            this.selecaoIRRFUserControl.TipoFolha = ELDETEC.Radar.Objetos.TipoFolha.Todos;
+            this.selecaoIRRFUserControl.TipoFolha = ELDETEC.Radar.Objetos.TipoFolha.Nenhum;
             // 
             // semQuebraPagCheckBox
             // 

@@ -67,6 +67,8 @@ namespace Folha.Relatorios
         {
             // Opening the screen stamps the process entry with today's date and the entry time.
             // Dispose later completes and saves that same entry.
+            if (this.RadarDataFormUserControl == null)
+                return;
             this.RadarDataFormUserControl.SetProcessoData(DateTimeHelper.Today);
             this.RadarDataFormUserControl.SetProcessoHoraEntrada(DateTimeHelper.Now);
             this.RadarDataFormUserControl.Funcao = 0x3e;

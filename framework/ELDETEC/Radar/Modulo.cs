@@ -113,5 +113,7 @@ namespace ELDETEC.Radar
 		FolhaEstagio = REP + 281, // the module of Folha's CAGED report and its layouts (Legais > CAGED Relatório)
 		SegurancaMedicina = REP + 282, // the module whose configurator holds Folha's table of rubricas report (TAR)
 		Leiaute_Folha_MensagemDLT = REP + 283, // the module of the print layouts of Folha's meal-voucher receipt (VRF)
+		Epp = REP + 284, // the module of the leaves' reports of Folha's older Relatorio/ (Afastamentos Informativos, AFA; CAT)
+		Ferias = REP + 284, // the employees' payroll data as FPFerias' imports name them (the start of the first acquisition period)
 	}
 }

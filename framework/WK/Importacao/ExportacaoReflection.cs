@@ -109,7 +109,15 @@ namespace WK.Importacao
 			object valor = GetValorReflection(registro, campo);
 			if (!campo.EhGrupo)
 				return FormatoArquivoImportacao.Escapa(FormatoArquivoImportacao.FormataValor(valor));
+			return FormataGrupo(valor, campo);
+		}
 
+		/// <summary>
+		/// Os itens do grupo; um subcampo que é grupo vai com os seus itens escapados no texto do
+		/// subcampo.
+		/// </summary>
+		private string FormataGrupo(object valor, CampoDisponivelReflection campo)
+		{
 			// O valor de um grupo é uma coleção, ou um objeto com a coleção em "Itens".
 			IEnumerable itens = valor as IEnumerable;
 			if (itens == null || valor is string)
@@ -121,7 +129,8 @@ namespace WK.Importacao
 				return string.Empty;
 			return string.Join(FormatoArquivoImportacao.SeparadorItem.ToString(), itens.Cast<object>().Select(item =>
 				string.Join(FormatoArquivoImportacao.SeparadorSubCampo.ToString(), campo.SubCampos.Select(sub =>
-					FormatoArquivoImportacao.Escapa(FormatoArquivoImportacao.FormataValor(GetValorReflection(item, sub)))).ToArray())).ToArray());
+					FormatoArquivoImportacao.Escapa(sub.EhGrupo ? FormataGrupo(GetValorReflection(item, sub), sub)
+						: FormatoArquivoImportacao.FormataValor(GetValorReflection(item, sub)))).ToArray())).ToArray());
 		}
 	}
 }

@@ -111,7 +111,8 @@ namespace WK.Importacao
 
 		/// <summary>
 		/// Cada item do grupo vira um objeto do tipo do item, preenchido pelos subcampos e então
-		/// acrescentado à coleção do registro (quando o grupo tem propriedade).
+		/// acrescentado à coleção do registro (quando o grupo tem propriedade). Um subcampo que é
+		/// grupo traz os seus itens escapados no texto do subcampo (as férias de cada período).
 		/// </summary>
 		private void ImportaGrupo(object registro, CampoDisponivelReflection grupo, string celula)
 		{
@@ -125,7 +126,10 @@ namespace WK.Importacao
 				{
 					CampoDisponivelReflection sub = grupo.SubCampos[i];
 					string texto = i < valores.Length ? FormatoArquivoImportacao.Desescapa(valores[i]) : string.Empty;
-					SetValorReflection(item, sub, FormatoArquivoImportacao.ConverteValor(texto, GetCampoType(item, sub)));
+					if (sub.EhGrupo)
+						ImportaGrupo(item, sub, texto);
+					else
+						SetValorReflection(item, sub, FormatoArquivoImportacao.ConverteValor(texto, GetCampoType(item, sub)));
 				}
 				if (item != registro && !string.IsNullOrEmpty(grupo.Propriedade))
 					SetValorReflection(registro, grupo, item);

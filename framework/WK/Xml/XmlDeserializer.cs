@@ -27,6 +27,26 @@ namespace WK.Xml
 			return HasAttribute(node, nome) ? node.Attributes[nome].Value : padrao;
 		}
 
+		/// <summary>The attribute's text; empty when the node lacks it.</summary>
+		public static string GetSafeAttribute(XmlNode node, string nome)
+		{
+			return GetSafeAttribute(node, nome, string.Empty);
+		}
+
+		/// <summary>The text of the node's child element of the name given (any namespace); the default when none.</summary>
+		public static string GetSafeElement(XmlNode node, string nome, string padrao)
+		{
+			XmlNode filho = node == null ? null : node.SelectSingleNode("*[local-name()='" + nome + "']");
+			return filho != null ? filho.InnerText : padrao;
+		}
+
+		/// <summary>The child element's number; 0 when none or not a number.</summary>
+		public static ushort GetSafeUshortElement(XmlNode node, string nome)
+		{
+			ushort valor;
+			return UInt16.TryParse(GetSafeElement(node, nome, ""), NumberStyles.Integer, CultureInfo.InvariantCulture, out valor) ? valor : (ushort)0;
+		}
+
 		public static ushort GetSafeUshortAttribute(XmlNode node, string nome)
 		{
 			ushort valor;

@@ -7,6 +7,9 @@ using ELDETEC.Radar.Biz;
 using ELDETEC.Radar.Objetos;
 using ELDETEC.Radar.Windows;
 using ELDETEC.Windows.Forms;
+using WK;
+using WK.Windows.Forms;
+using SelecaoContribuicaoSindicalForm = Folha.Relatorios.SelecaoContribuicaoSindicalForm;
 
 namespace Folha.Relatorio.WinForms
 {
@@ -149,7 +152,7 @@ namespace Folha.Relatorio.WinForms
             // Both a zeroed date and DateTime.MinValue count as empty. Changing the category
             // resets the date to MinValue, so a new due date is required afterwards.
             if( ( vencimentoTextBox.Enabled || vencimentoTextBox.ReadOnly ) &&
-                (ELDETEC.DateTimeHelper.EhDataZerada( vencimentoTextBox.Data ) || vencimentoTextBox.Data == DateTime.MinValue ) )
+                (WK.DateTimeHelper.EhDataZerada( vencimentoTextBox.Data ) || vencimentoTextBox.Data == DateTime.MinValue ) )
             {
                 ( (SelecaoContribuicaoSindicalForm)ParentForm ).MessageBox( "Vencimento inválido.",
                     "Radar Folha", MessageBoxIcon.Information );

@@ -2,7 +2,8 @@ using System;
 using System.Windows.Forms;
 using ELDETEC.Radar.Windows.Relatorio;
 using ELDETEC.Radar.Windows;
-using ELDETEC.Windows.Forms;
+using WK.Windows.Forms;
+using Folha.Relatorios;
 using ELDETEC.Radar.Objetos;
 using ELDETEC.Radar.Biz;
 using ELDETEC.Radar.Folha.Biz;
@@ -84,6 +85,20 @@ namespace Folha.Relatorio.WinForms
         {
             get { return SelecaoFuncionariosControl.Selecionados; }
         }
+
+        /// <summary>The vacations of the employees chosen, in the period, for the documents.</summary>
+        public FeriasFiltro Filtro
+        {
+            get
+            {
+                FeriasFiltro filtro = new FeriasFiltro { DataInicio = DataInicioPeriodoFerias, DataRetorno = DataTerminoPeriodoFerias,
+                    SomenteFeriasSimuladas = control.SomenteSimulados, TipoOrdenacaoFuncionario = control.TipoOrdenacaoFuncionario };
+                filtro.AdicionaFuncionario(FuncionariosSelecionados);
+                return filtro;
+            }
+        }
+
+        public TipoOrdenacaoFuncionario TipoOrdenacaoFuncionario { get { return control.TipoOrdenacaoFuncionario; } }
 
         /// <summary>
         /// Data inicial do período de férias

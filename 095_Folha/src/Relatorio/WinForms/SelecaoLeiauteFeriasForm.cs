@@ -2,7 +2,8 @@ using System;
 using System.Windows.Forms;
 using ELDETEC.Radar.Windows.Relatorio;
 using ELDETEC.Radar.Windows;
-using ELDETEC.Windows.Forms;
+using WK.Windows.Forms;
+using Folha.Relatorios;
 using ELDETEC.Radar.Objetos;
 using ELDETEC.Radar.Biz;
 using ELDETEC.Radar.Folha.Biz;
@@ -13,7 +14,7 @@ namespace Folha.Relatorio.WinForms
     /// <summary>
     /// Form de seleção de leiaute e funcionário para o Relatório de Férias
     /// </summary>
-    internal sealed class SelecaoLeiauteFeriasForm : SelecaoLeiauteForm
+    internal sealed class SelecaoLeiauteFeriasForm : SelecaoLeiauteFormMultiFuncionalidades<ELDETEC.Radar.Folha.Relatorio.Leiaute.DocumentoFeriasInformativo.FiltroFerias>
     {
         #region Attributes
         private SelecaoFeriasUserControl control;
@@ -34,7 +35,7 @@ namespace Folha.Relatorio.WinForms
         /// <summary>
         /// Filtro de férias informado
         /// </summary>
-        public ELDETEC.Radar.Folha.Relatorio.Leiaute.DocumentoFeriasInformativo.FiltroFerias Filtro
+        public override ELDETEC.Radar.Folha.Relatorio.Leiaute.DocumentoFeriasInformativo.FiltroFerias Filtro
         {
             // The filter is built anew on every read; validation reads it twice, once for each
             // date.
@@ -52,7 +53,10 @@ namespace Folha.Relatorio.WinForms
                 filtro.SituacoesSelecionadas = control.Situacoes;
                 return filtro;
             }
+            set { control.InicializaControles(value); SelecaoFuncionariosControl.Selecionados = value.IdsFuncionario; }
         }
+
+        public override string FuncaoDocumento { get { return "FER"; } }
 
         /// <summary>
         /// Only the date order is checked, and base.OnControleValido is not called.

@@ -45,6 +45,7 @@ namespace ELDETEC.Radar.Biz
 				(filtro.Codigos.Count == 0 || filtro.Codigos.Contains(a.Codigo))
 				&& (filtro.Funcionarios.Count == 0 || a.GetFuncionarios().Any(filtro.Funcionarios.Contains))
 				&& !a.GetFuncionarios().All(demitidos.Contains)
+				&& a.QtdDiasAfastamento >= filtro.DuracaoMinima && a.QtdDiasAfastamento <= filtro.DuracaoMaxima
 				&& NoPeriodo(a, filtro)
 				&& (filtro.TiposSituacao.Count == 0 || filtro.TiposSituacao.Contains(TipoSituacaoDe(a)))).ToArray();
 		}
@@ -66,6 +67,8 @@ namespace ELDETEC.Radar.Biz
 			}
 			if (filtro.TipoPeriodo == AfastamentoFiltro.TipoPeriodoAfastamento.Inicio)
 				return afastamento.Inicio >= inicial && afastamento.Inicio <= final;
+			if (filtro.TipoPeriodo == AfastamentoFiltro.TipoPeriodoAfastamento.Retorno)
+				return !DateTimeHelper.EhDataZerada(afastamento.Retorno) && afastamento.Retorno >= inicial && afastamento.Retorno <= final;
 			DateTime fim = afastamento.Termino;
 			if (filtro.IncluirRetorno && !DateTimeHelper.EhDataZerada(afastamento.Retorno))
 				fim = afastamento.Retorno;

@@ -31,10 +31,28 @@ namespace ELDETEC.Radar.Biz
 			}
 		}
 
+		/// <summary>The last business day of the month in the branch.</summary>
+		public DateTime GetUltimoDiaUtilMes(ushort idFilial, WK.MesAno mesAno, bool sabadoUtil)
+		{
+			return GetDiaUtil(idFilial, mesAno.DataFinal, sabadoUtil, true);
+		}
+
 		/// <summary>The first business day from the date (itself included), forward or back.</summary>
 		public DateTime GetDiaUtil(ushort idFilial, DateTime data, bool sabadoUtil, bool anterior)
 		{
 			return GetDiaUtil(idFilial, data, sabadoUtil, anterior, 1);
+		}
+
+		/// <summary>The date is a holiday of the branch (its table of holidays).</summary>
+		public bool EhFeriadoNaFilial(ushort idFilial, DateTime data)
+		{
+			return EhFeriadoCalendarioNaFilial(idFilial, data);
+		}
+
+		/// <summary>The date is a holiday in the employee's branch.</summary>
+		public bool EhFeriado(Funcionario funcionario, DateTime data)
+		{
+			return funcionario != null && EhFeriadoCalendarioNaFilial(funcionario.IdFilial, data);
 		}
 
 		/// <summary>The date is a holiday in the table of the branch.</summary>

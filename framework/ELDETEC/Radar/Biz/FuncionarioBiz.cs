@@ -37,6 +37,12 @@ namespace ELDETEC.Radar.Biz
 			return DataService.Busca(Empresa);
 		}
 
+		/// <summary>Os empregados; sem incluirDemitidos, só os que não estão demitidos hoje.</summary>
+		public Funcionario[] Busca(bool incluirDemitidos)
+		{
+			return Busca().Where(f => incluirDemitidos || !f.EstaDemitido()).ToArray();
+		}
+
 		/// <summary>Os empregados que o filtro aceita.</summary>
 		public Funcionario[] Busca(FuncionarioFiltro filtro)
 		{

@@ -9,12 +9,15 @@ namespace ELDETEC.Radar.Biz
 	/// <summary>The integrations of a calculation with the Financeiro and the accounting.</summary>
 	public static class IntegracoesHelper
 	{
+		/// <summary>The integrations of the calculation (none without a calculation; without contabilizacaoBiz the accounting's is not read).</summary>
 		public static DadosIntegracao GetDadosIntegracaoEfetuada(Calculo calculo, FinanceiroBiz financeiroBiz, ContabilizacaoBiz contabilizacaoBiz)
 		{
 			DadosIntegracao dados = new DadosIntegracao();
+			if (calculo == null)
+				return dados;
 			dados.Competencia = calculo.CompetenciaCalculo;
 			dados.IntegradoFinanceiro = financeiroBiz.ExisteTitulosCalculo(calculo.Id);
-			dados.IntegradoContabilidade = contabilizacaoBiz.ExisteLancamentosCalculo(calculo.Id);
+			dados.IntegradoContabilidade = contabilizacaoBiz != null && contabilizacaoBiz.ExisteLancamentosCalculo(calculo.Id);
 			WK.MesAno fin = dados.IntegradoFinanceiro ? financeiroBiz.LeBloqueioIntegracao() : WK.MesAno.MinValue;
 			WK.MesAno cont = dados.IntegradoContabilidade ? contabilizacaoBiz.LeBloqueioIntegracao() : WK.MesAno.MinValue;
 			dados.MesAnoBloqueioIntegracao = fin > cont ? fin : cont;

@@ -24,6 +24,7 @@ namespace ELDETEC.Radar.Data
 				filial.EfetuarLiberacaoCalculos = XmlDeserializer.GetSafeBoolAttribute(node, "efetuarLiberacaoCalculos");
 				filial.TipoPessoa = XmlDeserializer.GetSafeEnumAttribute(node, "tipoPessoa", TipoPessoa.Juridica);
 				filial.CPF_CNPJ = XmlDeserializer.GetSafeAttribute(node, "inscricao", "");
+				filial.CEI = XmlDeserializer.GetSafeAttribute(node, "cei", "");
 				filial.IdTabelaFeriados = XmlDeserializer.GetSafeUshortAttribute(node, "idTabelaFeriados");
 				filial.InicioeSocial = XmlDeserializer.GetSafeDateTimeAttribute(node, "inicioeSocial");
 				CentroCustoDataService.LeEndereco(node.SelectSingleNode("endereco"), filial.Endereco);
@@ -42,6 +43,8 @@ namespace ELDETEC.Radar.Data
 				XmlSerializer.UpdateAttribute(node, "efetuarLiberacaoCalculos", filial.EfetuarLiberacaoCalculos);
 				XmlSerializer.UpdateAttribute(node, "tipoPessoa", filial.TipoPessoa);
 				XmlSerializer.UpdateAttribute(node, "inscricao", filial.CPF_CNPJ ?? "");
+				if (!string.IsNullOrEmpty(filial.CEI))
+					XmlSerializer.UpdateAttribute(node, "cei", filial.CEI);
 				XmlSerializer.UpdateAttribute(node, "idTabelaFeriados", filial.IdTabelaFeriados);
 				if (filial.InicioeSocial != System.DateTime.MinValue) XmlSerializer.UpdateAttribute(node, "inicioeSocial", filial.InicioeSocial);
 				XmlSerializer.RemoveChildElements(node, "endereco");

@@ -208,7 +208,7 @@ namespace ELDETEC.Radar.Data
 
 			/// <summary>
 			/// The payroll's data of the employee (&lt;folha tipoContrato terminoContrato terminoProrrogacao
-			/// clausulaAssecuratoria&gt; with an &lt;estabilidade codigo inicio final chaveAcordo/&gt; each); none: an
+			/// clausulaAssecuratoria inicioPeriodoAquisitivoFerias&gt; with an &lt;estabilidade codigo inicio final chaveAcordo/&gt; each); none: an
 			/// indefinite contract without stabilities.
 			/// </summary>
 			private static FuncionarioFolhaInformacaoAdicional LeFolha(XmlNode folha, Funcionario funcionario)
@@ -220,6 +220,7 @@ namespace ELDETEC.Radar.Data
 				info.DataTerminoContrato = XmlDeserializer.GetSafeDateTimeAttribute(folha, "terminoContrato");
 				info.DataTerminoProrrogacaoContrato = XmlDeserializer.GetSafeDateTimeAttribute(folha, "terminoProrrogacao");
 				info.ClausulaAssecuratoria = XmlDeserializer.GetSafeBoolAttribute(folha, "clausulaAssecuratoria");
+				info.InicioPeriodoAquisitivoFerias = XmlDeserializer.GetSafeDateTimeAttribute(folha, "inicioPeriodoAquisitivoFerias");
 				foreach (XmlNode e in folha.SelectNodes("estabilidade"))
 					info.Estabilidades.Add(new EstabilidadeFuncionario
 					{
@@ -305,7 +306,7 @@ namespace ELDETEC.Radar.Data
 			{
 				XmlSerializer.RemoveChildElements(node, "folha");
 				if (info == null || (info.TipoContrato == TipoContrato.Indefinido && info.DataTerminoContrato == DateTime.MinValue
-					&& info.DataTerminoProrrogacaoContrato == DateTime.MinValue && !info.ClausulaAssecuratoria && info.Estabilidades.Count == 0 && info.Salarios.Count == 0
+					&& info.DataTerminoProrrogacaoContrato == DateTime.MinValue && !info.ClausulaAssecuratoria && info.InicioPeriodoAquisitivoFerias == DateTime.MinValue && info.Estabilidades.Count == 0 && info.Salarios.Count == 0
 					&& info.Dependentes.Count == 0 && info.Atestados.Count == 0))
 					return;
 				XmlNode folha = XmlSerializer.CreateChildElement(node, "folha");
@@ -313,6 +314,7 @@ namespace ELDETEC.Radar.Data
 				if (info.DataTerminoContrato != DateTime.MinValue) XmlSerializer.UpdateAttribute(folha, "terminoContrato", info.DataTerminoContrato);
 				if (info.DataTerminoProrrogacaoContrato != DateTime.MinValue) XmlSerializer.UpdateAttribute(folha, "terminoProrrogacao", info.DataTerminoProrrogacaoContrato);
 				if (info.ClausulaAssecuratoria) XmlSerializer.UpdateAttribute(folha, "clausulaAssecuratoria", true);
+				if (info.InicioPeriodoAquisitivoFerias != DateTime.MinValue) XmlSerializer.UpdateAttribute(folha, "inicioPeriodoAquisitivoFerias", info.InicioPeriodoAquisitivoFerias);
 				foreach (EstabilidadeFuncionario estabilidade in info.Estabilidades)
 				{
 					XmlNode e = XmlSerializer.CreateChildElement(folha, "estabilidade");

@@ -41,7 +41,7 @@ namespace ELDETEC.Radar.Data
 						VinculoeSocial.Parse(XmlDeserializer.GetSafeAttribute(node, "idReferencia", "")), XmlDeserializer.GetSafeUintAttribute(node, "registroReferencia"));
 				foreach (XmlNode e in node.SelectNodes("evento"))
 				{
-					registro.Eventos.Add(new EventoeSocial
+					EventoeSocial evento = new EventoeSocial
 					{
 						Tipo = registro.Tipo,
 						IdResponsavel = XmlDeserializer.GetSafeUintAttribute(e, "idResponsavel"),
@@ -53,7 +53,11 @@ namespace ELDETEC.Radar.Data
 						NroRecibo = XmlDeserializer.GetSafeAttribute(e, "nroRecibo", ""),
 						IdLote = XmlDeserializer.GetSafeUintAttribute(e, "idLote"),
 						OperacaoeSocial = XmlDeserializer.GetSafeEnumAttribute(e, "operacao", TipoOperacaoeSocial.Inclusao)
-					});
+					};
+					// The totals the eSocial returned for the event (<totalizador tipo="S5001">file</totalizador>).
+					foreach (XmlNode t in e.SelectNodes("totalizador"))
+						evento.Totalizadores.Add(new TotalizadorEventoeSocial { Tipo = XmlDeserializer.GetSafeEnumAttribute(t, "tipo", TipoRegistroeSocial.Nenhum), XmlTotalizacao = t.InnerText });
+					registro.Eventos.Add(evento);
 				}
 				return registro;
 			}
@@ -107,6 +111,12 @@ namespace ELDETEC.Radar.Data
 						XmlSerializer.UpdateAttribute(e, "idResponsavel", evento.IdResponsavel);
 					if (evento.VersaoLeiaute != registro.VersaoLeiaute)
 						XmlSerializer.UpdateAttribute(e, "versao", evento.VersaoLeiaute);
+					foreach (TotalizadorEventoeSocial totalizador in evento.Totalizadores)
+					{
+						XmlNode t = XmlSerializer.CreateChildElement(e, "totalizador");
+						XmlSerializer.UpdateAttribute(t, "tipo", totalizador.Tipo);
+						t.InnerText = totalizador.XmlTotalizacao;
+					}
 				}
 			}
 

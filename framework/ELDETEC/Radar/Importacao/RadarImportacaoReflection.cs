@@ -15,15 +15,15 @@ namespace ELDETEC.Radar.Importacao
 		{
 		}
 
-		/// <summary>As above, for the module named (Modulo), whose records the layout imports.</summary>
+		/// <summary>As above, for the module named (NomeModulo), whose records the layout imports.</summary>
 		public RadarImportacaoReflection(CampoDisponivelReflection[] camposDisponiveis, string tipoObjeto, string tipoBiz, string modulo)
 			: this(camposDisponiveis, tipoObjeto, tipoBiz)
 		{
-			Modulo = modulo;
+			NomeModulo = modulo;
 		}
 
 		/// <summary>The module whose records are imported, as the layout names it (empty: not named).</summary>
-		public string Modulo { get; private set; }
+		public string NomeModulo { get; private set; }
 
 		protected override ISupportImportacao CriaBiz(Type tipo)
 		{

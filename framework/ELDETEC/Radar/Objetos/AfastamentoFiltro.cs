@@ -6,8 +6,8 @@ namespace ELDETEC.Radar.Objetos
 {
 	/// <summary>
 	/// Selects leaves: of the codes and employees added (none added: all), those of dismissed
-	/// employees only with IncluirDemitidos, and those in DataInicial..DataFinal (a zero DataFinal:
-	/// no end) by their start (TipoPeriodo Inicio) or by the time away (Afastamento; an open leave
+	/// employees only with IncluirDemitidos, of DuracaoMinima..DuracaoMaxima days, and those in
+	/// DataInicial..DataFinal (a zero DataFinal: no end) by their start (TipoPeriodo Inicio), their return (Retorno) or by the time away (Afastamento; an open leave
 	/// reaches on only with IncluirTermino, up to its return with IncluirRetorno; a suspended
 	/// vacation's days apart unless DesconsiderarPeriodo); whole days unless ConsiderarHora.
 	/// </summary>
@@ -17,6 +17,8 @@ namespace ELDETEC.Radar.Objetos
 		{
 			Afastamento,
 			Inicio,
+			/// <summary>By the return to work (leaves without a return date are left out).</summary>
+			Retorno = Inicio + 1,
 			/// <summary>By the time away, as Afastamento (the period the leave is paid for).</summary>
 			DataPagamentoEfetivo = Afastamento
 		}
@@ -60,6 +62,12 @@ namespace ELDETEC.Radar.Objetos
 
 		public bool DesconsiderarPeriodo { get; set; }
 
+		/// <summary>The least days away a leave has (QtdDiasAfastamento).</summary>
+		public int DuracaoMinima { get; set; }
+
+		/// <summary>The most days away a leave has (none set: no limit).</summary>
+		public int DuracaoMaxima { get; set; } = int.MaxValue;
+
 		private readonly List<TipoSituacao> tiposSituacao = new List<TipoSituacao>();
 
 		/// <summary>The kinds of situation the leaves are of (none added: all).</summary>
@@ -73,6 +81,11 @@ namespace ELDETEC.Radar.Objetos
 			foreach (TipoSituacao tipo in tipos)
 				if (!tiposSituacao.Contains(tipo))
 					tiposSituacao.Add(tipo);
+		}
+
+		public void AdicionaTipoSituacao(TipoSituacao tipo)
+		{
+			AdicionaTipoSituacao(new[] { tipo });
 		}
 
 		public void AdicionaFuncionario(uint idFuncionario)

@@ -66,7 +66,7 @@ namespace ELDETEC.Radar.Objetos
 				return false;
 			if (!Dentro(c.Competencia, CompetenciaInicial, CompetenciaFinal) || !Dentro(c.CompetenciaCalculo, CompetenciaCalculoInicial, CompetenciaCalculoFinal))
 				return false;
-			if (TipoFolha != TipoFolha.Nenhum && c.TipoFolha != TipoFolha && !(TipoFolha == TipoFolha.ProlaboreSalario && c.TipoFolha == TipoFolha.Mensal))
+			if (TipoFolha != TipoFolha.Nenhum && TipoFolha != TipoFolha.Todas && TipoFolha != TipoFolha.MenosPensaoAlimenticia && c.TipoFolha != TipoFolha && !(TipoFolha == TipoFolha.ProlaboreSalario && c.TipoFolha == TipoFolha.Mensal))
 				return false;
 			return (IncluirFerias || c.TipoFolha != TipoFolha.Ferias) && (IncluirRescisao || c.TipoFolha != TipoFolha.Rescisao) && (IncluirSimulado || !c.Simulado);
 		}

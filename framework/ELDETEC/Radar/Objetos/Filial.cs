@@ -61,6 +61,9 @@ namespace ELDETEC.Radar.Objetos
 		/// <summary>O CNPJ (ou o CPF da pessoa física), só os dígitos.</summary>
 		public string CPF_CNPJ { get; set; } = string.Empty;
 
+		/// <summary>The CEI of the branch of a natural person (filiais.xml's cei), digits only.</summary>
+		public string CEI { get; set; } = string.Empty;
+
 		public Endereco Endereco
 		{
 			get { return endereco; }

@@ -87,6 +87,12 @@ namespace ELDETEC.Radar.Objetos
 			return Estagiario;
 		}
 
+		/// <summary>O empregado está em outra escala no fim do período que no início.</summary>
+		public bool TrocouEscalaNoPeriodo(DateTime inicio, DateTime termino)
+		{
+			return GetEscala(inicio) != GetEscala(termino);
+		}
+
 		/// <summary>A escala de trabalho do empregado na data.</summary>
 		public ushort GetEscala(DateTime data)
 		{
@@ -282,6 +288,14 @@ namespace ELDETEC.Radar.Objetos
 			informacoesAdicionais.Add(informacao);
 		}
 
+		/// <summary>As above, the data given as the module's (they must answer to it).</summary>
+		public void SetInformacaoAdicional(Modulo modulo, FuncionarioInformacaoAdicional informacao)
+		{
+			if (!informacao.EhDoModulo(modulo))
+				throw new ArgumentException(string.Format("Os dados não são do módulo {0}.", modulo), "informacao");
+			SetInformacaoAdicional(informacao);
+		}
+
 		/// <summary>The employee's position on the date.</summary>
 		public ushort GetCargo(DateTime data)
 		{
@@ -292,6 +306,33 @@ namespace ELDETEC.Radar.Objetos
 		public ushort GetDepartamento(DateTime data)
 		{
 			return IdDepartamento;
+		}
+
+		/// <summary>The employee's CPF and PIS (the record's CPF and PisPasep).</summary>
+		public DocumentosColaborador DocumentosColaborador
+		{
+			get { return new DocumentosColaborador(this); }
+		}
+
+		/// <summary>The history of the PIS: the record keeps the current one, registered at the admission.</summary>
+		public HistoricoFuncionario<ELDETEC.Objetos.PIS> PisPaseps
+		{
+			get { return new HistoricoFuncionario<ELDETEC.Objetos.PIS>(new[] { new ELDETEC.Objetos.PIS { Valor = PisPasep ?? string.Empty, DataRegistro = DataAdmissao } }); }
+		}
+
+		/// <summary>The employee's histories: the record keeps the current state only, so the employee itself.</summary>
+		public Funcionario[] GetHistoricos()
+		{
+			return new[] { this };
+		}
+
+		/// <summary>Takes the documents of the history given (a copy of the employee) into the record.</summary>
+		public void AplicaHistorico(Funcionario historico)
+		{
+			if (ReferenceEquals(historico, this))
+				return;
+			CPF = historico.CPF;
+			PisPasep = historico.PisPasep;
 		}
 	}
 }

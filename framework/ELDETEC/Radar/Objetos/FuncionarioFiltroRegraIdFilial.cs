@@ -8,10 +8,24 @@ namespace ELDETEC.Radar.Objetos
 		private readonly ushort[] filiais;
 		private readonly TipoRegraFiltroFuncionario tipo;
 
+		/// <summary>The employees of the branch.</summary>
+		public FuncionarioFiltroRegraIdFilial(ushort idFilial)
+			: this(new[] { idFilial }, TipoRegraFiltroFuncionario.Igual)
+		{
+		}
+
 		public FuncionarioFiltroRegraIdFilial(ushort[] filiais, TipoRegraFiltroFuncionario tipo)
 		{
 			this.filiais = filiais;
 			this.tipo = tipo;
+		}
+
+		/// <summary>A filter of the employees with this rule alone (a list's Filtro).</summary>
+		public static implicit operator FuncionarioFiltro(FuncionarioFiltroRegraIdFilial regra)
+		{
+			FuncionarioFiltro filtro = new FuncionarioFiltro();
+			filtro.AdicionaRegra(regra);
+			return filtro;
 		}
 
 		public bool Atende(Funcionario funcionario)

@@ -11,6 +11,13 @@ namespace ELDETEC.Radar.Objetos
 			IdFuncionario = funcionario == null ? 0 : funcionario.Id;
 		}
 
+		/// <summary>The occurrence with the fault that caused it.</summary>
+		public OcorrenciaFuncionarioSimplificadoException(FuncionarioSimplificado funcionario, string message, System.Exception innerException)
+			: base(message, funcionario == null ? string.Empty : funcionario.Codigo + " - " + funcionario.Nome, innerException)
+		{
+			IdFuncionario = funcionario == null ? 0 : funcionario.Id;
+		}
+
 		public uint IdFuncionario { get; private set; }
 	}
 }

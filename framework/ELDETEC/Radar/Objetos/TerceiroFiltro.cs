@@ -54,6 +54,8 @@ namespace ELDETEC.Radar.Objetos
 			if (TipoDadosTerceiro == ELDETEC.Radar.Folha.Objetos.TipoDadosTerceiro.PagamentoEmpregado
 				&& (terceiro.Caracteristica & TipoTerceiro & pagamento) == 0)
 				return false;
+			if (TipoDadosTerceiro == ELDETEC.Radar.Folha.Objetos.TipoDadosTerceiro.Beneficio && (terceiro.Caracteristica & TipoTerceiro.Beneficiario) == 0)
+				return false;
 			bool treinamentos = TipoTerceiro == TipoTerceiro.EntidadeTreinamento || TipoTerceiro == TipoTerceiro.Instituicao
 				|| TipoTerceiro == TipoTerceiro.TerceirosXTreinamentos;
 			if (treinamentos && terceiro.TipoTerceiroTreinamento == TipoTerceiroTreinamento.Nenhum)

@@ -83,6 +83,18 @@ namespace ELDETEC.Radar.Objetos
 		[Description("Rescisão Complementar")]
 		RESCISAO_COMPLEMENTAR = 56,
 		[Description("13º Salário Complementar")]
-		DECIMO_TERCEIRO_COMPLEMENTAR = 57
+		DECIMO_TERCEIRO_COMPLEMENTAR = 57,
+		// The choices of the DARF's payroll filter (Folha's SelecaoPeriodoDARFControl): every kind the
+		// DARF collects, or the kinds picked one by one; no calculation is made of them.
+		[Description("Nomenclatura Padrão")]
+		NomenclaturaPadrao = 60,
+		[Description("Selecionar")]
+		Selecionar = 61,
+		// The choices of a stored group's averages (Relatórios > Agrupamentos): every kind of pay sheet, or every kind
+		// but the alimony sheets (no calculation of the suite is of that kind); CalculoFiltro reads both as every kind.
+		[Description("Todas")]
+		Todas = 62,
+		[Description("Todas menos Pensão Alimentícia")]
+		MenosPensaoAlimenticia = 63
 	}
 }

@@ -17,6 +17,8 @@ namespace ELDETEC.Radar.Objetos
 		Individual = 3,
 		[Description("Integração")]
 		Integracao = 4,
+		[Description("Importação")]
+		Importacao = 5,
 		Nenhuma = NENHUM,
 		RealizardoPeloUsuario = Usuario
 	}

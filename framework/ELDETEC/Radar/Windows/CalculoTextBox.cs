@@ -10,8 +10,8 @@ namespace ELDETEC.Radar.Windows
 		/// <summary>Whether the user types the calculation's key (else it is only shown).</summary>
 		public bool SelecaoPorCodigo { get; set; } = true;
 
-		/// <summary>Which calculations the box offers (null: every one, the simulated ones too).</summary>
-		public CalculoFiltro Filtro { get; set; }
+		/// <summary>Which calculations the box offers (the default, or null: every one, the simulated ones too).</summary>
+		public CalculoFiltro Filtro { get; set; } = new CalculoFiltro { IncluirSimulado = true };
 
 		/// <summary>Several calculations may be chosen, their keys separated by commas.</summary>
 		public void AtivaSelecaoMultipla()

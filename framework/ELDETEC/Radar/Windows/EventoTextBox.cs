@@ -49,10 +49,15 @@ namespace ELDETEC.Radar.Windows
 			get { return new EventoBiz(RadarInstance.EmpresaAtual); }
 		}
 
+		/// <summary>The item in the box (set: shows its code; null empties the box).</summary>
 		public EventoSistema EventoSelecionado
 		{
 			get { return RegistroSelecionado as EventoSistema; }
+			set { IdEvento = value == null ? (ushort)0 : value.Id; }
 		}
+
+		/// <summary>Only the company's items of the rule group are listed (null: every group).</summary>
+		public TipoGrupoRegra? TipoGrupoRegra { get; set; }
 
 		protected override string DescricaoSelecao
 		{
@@ -63,6 +68,7 @@ namespace ELDETEC.Radar.Windows
 		{
 			return new EventoBiz(empresa).Busca(new EventoFiltro { IncluirEventosSistema = EventosSistema })
 				.Where(e => tiposEvento.Length == 0 || !(e is Evento) || tiposEvento.Contains(((Evento)e).Tipo))
+				.Where(e => TipoGrupoRegra == null || !(e is Evento) || ((Evento)e).GrupoRegra == TipoGrupoRegra)
 				.Where(e => Competencia == null || Competencia == WK.Competencia.MinValue || !(e is Evento) || Ativo((Evento)e, Competencia.DataFinal)).ToArray();
 		}
 

@@ -16,7 +16,11 @@ namespace ELDETEC.Radar.Windows
 		public enum TipoExibicao
 		{
 			Dados,
-			Relatorios
+			Relatorios,
+			/// <summary>The branch's employees, the dismissed too (a list given by the caller).</summary>
+			TodosFuncionariosFilial,
+			/// <summary>The branch's active employees: a dismissed one may not be checked.</summary>
+			FuncionariosAtivosFilial
 		}
 
 		/// <summary>The list's view (FPFunc puts it on Dados while it reloads a filtered list).</summary>

@@ -9,6 +9,14 @@ namespace ELDETEC.Radar.Windows
 	/// </summary>
 	public class MediaEventoTextBoxSelecaoMultipla : TextBoxSelecaoMultipla<MediaEvento>
 	{
+		/// <summary>"0" in the box stands for every Média, not for a code to look up.</summary>
+		public bool ZeroComoTodos { get; set; }
+
+		protected override bool ZeroSignificaTodos
+		{
+			get { return ZeroComoTodos; }
+		}
+
 		protected override string DescricaoSelecao
 		{
 			get { return "Médias"; }

@@ -307,6 +307,14 @@ namespace ELDETEC.Radar.Windows
 				return;
 			}
 			HabilitaDados();
+			RadarInstance_InicializouEmpresa(sender, e);
+		}
+
+		/// <summary>
+		/// Runs once a company the user may use is open: the place for a window to show its data.
+		/// </summary>
+		public virtual void RadarInstance_InicializouEmpresa(object sender, EmpresaEventArgs e)
+		{
 		}
 
 		private void OnFechouEmpresaForm(object sender, EmpresaEventArgs e)

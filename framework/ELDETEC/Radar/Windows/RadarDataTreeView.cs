@@ -49,6 +49,19 @@ namespace ELDETEC.Radar.Windows
 			get { return SelectedNode != null && SelectedNode.Tag is DateTime ? (DateTime)SelectedNode.Tag : DateTime.MinValue; }
 		}
 
+		/// <summary>The years and months oldest first (Ascendente, the default) or newest first.</summary>
+		public TipoOrdenacao Ordenacao
+		{
+			get { return ordenacao; }
+			set
+			{
+				ordenacao = value;
+				Monta();
+			}
+		}
+
+		private TipoOrdenacao ordenacao = TipoOrdenacao.Ascendente;
+
 		public string RootName
 		{
 			get { return rootName; }
@@ -104,8 +117,27 @@ namespace ELDETEC.Radar.Windows
 				if (MostrarData)
 					noMes.Nodes.Add(new TreeNode(dia.ToShortDateString()) { Tag = dia });
 			}
+			if (ordenacao == TipoOrdenacao.Descendente)
+				Inverte(raiz);
 			raiz.Expand();
 			EndUpdate();
+		}
+
+		/// <summary>Puts the years, and the months of each, newest first.</summary>
+		private static void Inverte(TreeNode raiz)
+		{
+			TreeNode[] anos = new TreeNode[raiz.Nodes.Count];
+			raiz.Nodes.CopyTo(anos, 0);
+			raiz.Nodes.Clear();
+			for (int i = anos.Length - 1; i >= 0; i--)
+			{
+				TreeNode[] meses = new TreeNode[anos[i].Nodes.Count];
+				anos[i].Nodes.CopyTo(meses, 0);
+				anos[i].Nodes.Clear();
+				for (int m = meses.Length - 1; m >= 0; m--)
+					anos[i].Nodes.Add(meses[m]);
+				raiz.Nodes.Add(anos[i]);
+			}
 		}
 
 		protected override bool SelecionouPeriodo(TreeNode node)

@@ -70,6 +70,9 @@ namespace ELDETEC.Radar.Windows
 
 		public void SetProcessoUsuario(ushort idUsuario) { IdUsuario = idUsuario; }
 
+		/// <summary>Adds the run to the open company's processos.xml (Grava).</summary>
+		public void GravaProcesso() { Grava(RadarInstance.EmpresaAtual); }
+
 		/// <summary>The period moved starts at the earliest date given.</summary>
 		public void SetProcessoDataInicialProcesso(DateTime data)
 		{

@@ -274,6 +274,16 @@ namespace ELDETEC.Radar.Windows
 		}
 
 		/// <summary>
+		/// Shows a report's file made apart from a configuration (a stored group's reports) in a print
+		/// preview, from which it is printed (visualizar: only a look; else to print).
+		/// </summary>
+		public static void ExecutaWKRel(bool visualizar, string arquivo)
+		{
+			ExibeRelatoriosWKRel(new ExibeConfiguradorResult { GerarRelatorio = true, nomeRelatorio = Path.GetFileNameWithoutExtension(arquivo),
+				acao = visualizar ? AcaoRelatorio.Visualizar : AcaoRelatorio.Imprimir }, arquivo);
+		}
+
+		/// <summary>
 		/// Shows a report's file (IGeradorWKRel) in a print preview: the lines that start with "#"
 		/// before the titles of the columns go under the report's name, as its header.
 		/// </summary>

@@ -17,6 +17,19 @@ namespace ELDETEC.Radar.Windows
 		/// <summary>The declaration whose responsible persons the box offers (the eSocial panel's: ESocial).</summary>
 		public TipoDocumento TipoDocumento { get; set; } = TipoDocumento.ESocial;
 
+		/// <summary>Offers only the coordinators of internships.</summary>
+		public bool CoordenadorEstagio { get; set; }
+
+		/// <summary>Offers only the prepostos (persons registered by CNO, as the Responsáveis window enables it).</summary>
+		public bool Preposto { get; set; }
+
+		/// <summary>The declaration the box offers persons for (the same setting as TipoDocumento).</summary>
+		public TipoDocumento TipoDocumentoEnvio
+		{
+			get { return TipoDocumento; }
+			set { TipoDocumento = value; }
+		}
+
 		public ResponsavelBiz ResponsavelBiz
 		{
 			get { return new ResponsavelBiz(Empresa ?? RadarInstance.EmpresaAtual); }
@@ -48,7 +61,8 @@ namespace ELDETEC.Radar.Windows
 
 		protected override IEnumerable<Responsavel> Busca(AbreEmpresaResult empresa)
 		{
-			return new ResponsavelBiz(Empresa ?? empresa).BuscaInformacao(TipoDocumento);
+			return new ResponsavelBiz(Empresa ?? empresa).BuscaInformacao(TipoDocumento)
+				.Where(r => (!CoordenadorEstagio || r.CoordenadorEstagio) && (!Preposto || r.TipoInscricao == TipoInscricao.CNO));
 		}
 
 		protected override string GetCodigo(object registro)

@@ -123,6 +123,7 @@ namespace ELDETEC.Radar.Windows
 			set
 			{
 				filtro = value;
+				idsDados = null;
 				if (atualizando == 0)
 					Reload();
 			}
@@ -142,6 +143,8 @@ namespace ELDETEC.Radar.Windows
 		public bool TreeDepartamentos { get; set; } = true;
 
 		public bool TreeEscalas { get; set; } = true;
+
+		public bool TreeSindicatos { get; set; } = true;
 
 		/// <summary>Hides the list of employees (a report of the companies or branches, not of employees).</summary>
 		public bool OcultarEmpregados
@@ -172,6 +175,7 @@ namespace ELDETEC.Radar.Windows
 		public void Mostra(FuncionarioFiltro filtro)
 		{
 			this.filtro = filtro;
+			idsDados = null;
 			if (atualizando == 0)
 				Reload();
 		}
@@ -213,9 +217,26 @@ namespace ELDETEC.Radar.Windows
 			MultiEmpresa = false;
 		}
 
+		/// <summary>Whether the dismissed employees are listed (ExibirDemitidos).</summary>
+		public bool GridEstaExibindoDemitidos
+		{
+			get { return ExibirDemitidos; }
+		}
+
+		/// <summary>Lists only the employees given, until a filter is set (Filtro, Mostra).</summary>
+		public void SetFuncionarios(FuncionarioSimplificado[] funcionarios)
+		{
+			idsDados = new HashSet<uint>(funcionarios.Select(f => f.Id));
+			if (atualizando == 0)
+				Reload();
+		}
+
+		private HashSet<uint> idsDados;
+
 		private IEnumerable<Funcionario> Listados()
 		{
 			return (Funcionarios ?? new FuncionarioBiz(RadarInstance.EmpresaAtual).Busca())
+				.Where(f => idsDados == null || idsDados.Contains(f.Id))
 				.Where(f => (filtro == null || filtro.Atende(f)) && (filiaisFiltradas == null || filiaisFiltradas.Count == 0 || filiaisFiltradas.Contains(f.IdFilial))
 					&& (ExibirDemitidos || f.DataDemissao == DateTime.MinValue || f.DataDemissao >= WK.DateTimeHelper.Today))
 				.OrderBy(f => f.Codigo);
@@ -312,6 +333,54 @@ namespace ELDETEC.Radar.Windows
 				BeginInvoke(acao);
 			else
 				acao();
+		}
+
+		/// <summary>
+		/// The employees of a list kept apart from the control (a grid of their own) and which of
+		/// them are checked.
+		/// </summary>
+		public class Armazenados
+		{
+			private readonly Dictionary<uint, FuncionarioSimplificado> funcionarios = new Dictionary<uint, FuncionarioSimplificado>();
+			private readonly List<uint> selecionados = new List<uint>();
+
+			public void CarregaFuncionarios(IEnumerable<FuncionarioSimplificado> lista)
+			{
+				foreach (FuncionarioSimplificado f in lista)
+					funcionarios[f.Id] = f;
+			}
+
+			public void Seleciona(IEnumerable<FuncionarioSimplificado> lista, bool seleciona)
+			{
+				Seleciona(lista.Select(f => f.Id).ToArray(), seleciona);
+			}
+
+			public void Seleciona(uint[] ids, bool seleciona)
+			{
+				foreach (uint id in ids)
+				{
+					selecionados.Remove(id);
+					if (seleciona)
+						selecionados.Add(id);
+				}
+			}
+
+			public bool IsSelected(FuncionarioSimplificado funcionario)
+			{
+				return funcionario != null && selecionados.Contains(funcionario.Id);
+			}
+
+			/// <summary>Dismissed before the date given (an employee not loaded is not).</summary>
+			public bool FuncionarioEstaDemitido(uint id, DateTime data)
+			{
+				FuncionarioSimplificado f;
+				return funcionarios.TryGetValue(id, out f) && f.DataDemissao != DateTime.MinValue && f.DataDemissao < data;
+			}
+
+			public uint[] IdsSelecionados
+			{
+				get { return selecionados.ToArray(); }
+			}
 		}
 
 		private class Item

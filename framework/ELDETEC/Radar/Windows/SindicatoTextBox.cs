@@ -12,6 +12,9 @@ namespace ELDETEC.Radar.Windows
 	{
 		public AbreEmpresaResult Empresa { get; set; }
 
+		/// <summary>The kind of union the box offers (the employees' unless set).</summary>
+		public TipoSindicato TipoSindicato { get; set; } = TipoSindicato.Empregados;
+
 		/// <summary>The id of the union in the box (0: none); setting it shows its code.</summary>
 		public ushort IdSindicato
 		{
@@ -31,7 +34,7 @@ namespace ELDETEC.Radar.Windows
 
 		protected override IEnumerable<SindicatoBase> Busca(AbreEmpresaResult empresa)
 		{
-			return new SindicatoBiz(Empresa ?? empresa).Busca(TipoSindicato.Empregados);
+			return new SindicatoBiz(Empresa ?? empresa).Busca(TipoSindicato);
 		}
 
 		protected override string GetCodigo(object registro)

@@ -37,11 +37,11 @@ namespace ELDETEC.Radar.Windows
 			set { SelectedIndex = Items.IndexOf(value); }
 		}
 
-		/// <summary>The group's layouts by number; every layout for Todos ("no layout" left out).</summary>
+		/// <summary>The group's layouts by number; every layout of a record for Todos ("no layout", "unknown" and the totals left out).</summary>
 		protected override System.Collections.IEnumerable Valores(System.Type tipo)
 		{
 			if (grupoRegistros == TipoGrupoRegistroeSocial.Todos)
-				return base.Valores(tipo).Cast<object>().Where(v => !Equals(v, TipoRegistroeSocial.Nenhum)).ToArray();
+				return base.Valores(tipo).Cast<object>().Where(v => RegistroeSocial.GetDescricaoTipoEvento((TipoRegistroeSocial)v).Length > 0).ToArray();
 			return RegistroeSocial.GetTipos(grupoRegistros);
 		}
 

@@ -1,3 +1,4 @@
+using WK;
 using ELDETEC.Radar.eSocial.Registros;
 
 namespace ELDETEC.Radar.eSocial
@@ -17,6 +18,20 @@ namespace ELDETEC.Radar.eSocial
 			copia.Tipo = tipo;
 			copia.VersaoLeiaute = LeiauteseSocial.GetVersaoLeiaute(tipo, versao);
 			return copia;
+		}
+
+		/// <summary>
+		/// The event given as one of the layout in the version its file names (1.0, 1.1, 1.2); a
+		/// version the panel does not write is refused.
+		/// </summary>
+		public static EventoeSocial GetEventoVersao(TipoRegistroeSocial tipo, EventoeSocial evento, decimal versao)
+		{
+			VersaoLeiauteeSocial leiaute = (VersaoLeiauteeSocial)(int)decimal.Round(versao * 10m);
+			if (versao * 10m != decimal.Round(versao * 10m) || !System.Enum.IsDefined(typeof(VersaoLeiauteeSocial), leiaute))
+				throw new WKConsistenciaException(string.Format(System.Globalization.CultureInfo.InvariantCulture, "Versão {0} do leiaute do eSocial não suportada.", versao));
+			evento.Tipo = tipo;
+			evento.VersaoLeiaute = leiaute;
+			return evento;
 		}
 	}
 }

@@ -10,6 +10,9 @@ namespace ELDETEC.Radar.eSocial
 		[Description("Alteração")]
 		Alteracao = 1,
 		[Description("Exclusão")]
-		Exclusao = 2
+		Exclusao = 2,
+		/// <summary>An event that rectifies one processed (indRetif 2), as MigracaoForm reads it.</summary>
+		[Description("Retificação")]
+		Retificacao = 3
 	}
 }

@@ -37,6 +37,15 @@ namespace ELDETEC.Radar.eSocial
 		DadosTrabalhadorPorTSVInicio,
 		AlteracaoContratualTSV,
 		ExclusaoEventos,
-		ExclusaoEventosExtemporaneo
+		ExclusaoEventosExtemporaneo,
+		// A file that names no layout known here (MigracaoForm), and the totals the eSocial returns
+		// for a sent event (S-5001 to S-5013), which are no records of their own.
+		Desconhecido,
+		S5001,
+		S5002,
+		S5003,
+		S5011,
+		S5012,
+		S5013
 	}
 }

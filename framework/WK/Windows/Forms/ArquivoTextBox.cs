@@ -35,6 +35,9 @@ namespace WK.Windows.Forms
 		/// <summary>Whether the box takes a file or a folder (Diretorio: the dialog chooses a folder).</summary>
 		public TipoArquivoTextBox Tipo { get; set; }
 
+		/// <summary>Kept, not applied: a path keeps the case it is typed in (the file system tells cases apart).</summary>
+		public new CharacterCasing CharacterCasing { get; set; }
+
 		/// <summary>The dialog's filter ("Descrição|*.ext"); empty: the one ExtensaoPadrao gives.</summary>
 		public string ArquivoFilter { get; set; } = string.Empty;
 

@@ -16,6 +16,8 @@ namespace WK.Windows.Forms
 		FormValidate = 2,
 		/// <summary>Same as DataSource (the name the designer code of some forms uses).</summary>
 		Append = DataSource,
+		/// <summary>Shown only (read); the binder treats it like DataSource.</summary>
+		Leitura = DataSource,
 		/// <summary>Marks a control that the form itself empties when it rebinds it; the binder treats it like any other.</summary>
 		Clear = 4,
 		/// <summary>DataSource and FormValidate.</summary>
@@ -135,6 +137,8 @@ namespace WK.Windows.Forms
 		// grid row (a bit of its own that the binder does not test); ToPropertyAndFromProperty is
 		// shown and given back (same as DataSource).
 		Row = 128,
-		ToPropertyAndFromProperty = DataSource
+		ToPropertyAndFromProperty = DataSource,
+		/// <summary>Shown and given back (same as DataSource; Folha's averages panel names it).</summary>
+		LoadData = DataSource
 	}
 }

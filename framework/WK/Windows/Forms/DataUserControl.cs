@@ -41,6 +41,12 @@ namespace WK.Windows.Forms
 			return true;
 		}
 
+		/// <summary>Whether the part's own fields hold valid values (OnControleValido), for the window that hosts it.</summary>
+		public bool ValidaControle()
+		{
+			return OnControleValido();
+		}
+
 		/// <summary>Limpar of the hosting form: the part empties its own fields (OnLimpaCampos).</summary>
 		public bool LimpaCampos()
 		{

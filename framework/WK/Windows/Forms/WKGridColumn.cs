@@ -61,6 +61,9 @@ namespace WK.Windows.Forms
 		/// <summary>The narrowest the user may make the column (0: the grid's own minimum).</summary>
 		public int MinimumWidth { get; set; }
 
+		/// <summary>The widest the user may make the column (0: no limit; a look only).</summary>
+		public int MaximumWidth { get; set; }
+
 		public bool DefaultVisible
 		{
 			get { return defaultVisible; }

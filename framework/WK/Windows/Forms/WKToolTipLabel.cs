@@ -12,6 +12,13 @@ namespace WK.Windows.Forms
 	{
 		private readonly ToolTip toolTip;
 
+		/// <summary>The text is kept on one line (cut with an ellipsis when longer than the label).</summary>
+		public bool LinhaSimples
+		{
+			get { return AutoEllipsis; }
+			set { AutoEllipsis = value; }
+		}
+
 		public WKToolTipLabel()
 			: this(null)
 		{

@@ -99,6 +99,23 @@ namespace ELDETEC.Radar.Folha.Biz
 			CmpINSSDataService.Instance.Exclui(Empresa, id);
 		}
 
+		/// <summary>
+		/// Takes out of the credits of the branch and cost centre what the GPS (removed) consumed of
+		/// them, so the amounts are free for another GPS.
+		/// </summary>
+		public void LimpaCompensacaoMesmaCompetencia(ushort idFilial, ushort idCentroCusto, ChaveComposta gps)
+		{
+			foreach (CmpINSS cmpINSS in Busca(new CmpINSSFiltro { IdFilial = idFilial, IdCentroCusto = idCentroCusto }))
+			{
+				if (!cmpINSS.ControleConsumos.Any(c => c.GPSConsumos.ContainsKey(gps)))
+					continue;
+				foreach (CmpINSS.Consumo consumo in cmpINSS.ControleConsumos)
+					consumo.GPSConsumos.Remove(gps);
+				CmpINSS alterada = cmpINSS;
+				Grava(ref alterada);
+			}
+		}
+
 		/// <summary>Os períodos de movimentação da empresa, que a árvore de competências mostra.</summary>
 		public PeriodosEmpresarial GetPeriodosEmpresarial()
 		{

@@ -2,6 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using WK;
+using WK.Importacao;
 using WK.Remoting;
 using ELDETEC.Radar.Biz;
 using ELDETEC.Radar.Data;
@@ -20,9 +21,14 @@ namespace ELDETEC.Radar.Folha.Biz
 	/// pay, averages and third (the abono is exempt) and the FGTS; the period's balance and
 	/// situation follow.
 	/// </summary>
-	public class FeriasBiz : BaseBiz
+	public class FeriasBiz : BaseBiz, ISupportImportacao
 	{
 		private const decimal PercentualFGTS = 8m;
+
+		/// <summary>Works on the company open at each call (the exports).</summary>
+		public FeriasBiz()
+		{
+		}
 
 		public FeriasBiz(AbreEmpresaResult empresa)
 			: base(empresa)
@@ -72,9 +78,71 @@ namespace ELDETEC.Radar.Folha.Biz
 				.OrderBy(f => f.IdFuncionario).ThenBy(f => f.InicioAquisicao).ToArray();
 		}
 
+		/// <summary>All the acquisition periods, by employee and start (copies).</summary>
+		public Ferias[] Busca()
+		{
+			return FeriasDataService.Instance.Busca(Empresa, null).Select(f => (Ferias)f.Clone())
+				.OrderBy(f => f.IdFuncionario).ThenBy(f => f.InicioAquisicao).ToArray();
+		}
+
+		/// <summary>The employee's acquisition periods as kept, by start (copies).</summary>
+		public Ferias[] Busca(uint idFuncionario)
+		{
+			FeriasFiltro filtro = new FeriasFiltro();
+			filtro.AdicionaFuncionario(idFuncionario);
+			return Busca(filtro);
+		}
+
+		/// <summary>Removes all the acquisition periods of the employee (with the vacations they hold).</summary>
+		public void ExcluiFuncionario(Funcionario funcionario)
+		{
+			FeriasFiltro filtro = new FeriasFiltro();
+			filtro.AdicionaFuncionario(funcionario.Id);
+			foreach (Ferias ferias in FeriasDataService.Instance.Busca(Empresa, filtro))
+				FeriasDataService.Instance.Exclui(Empresa, ferias.Id);
+		}
+
+		/// <summary>
+		/// The paid leaves in the vacation (Diversos) of the convention of the employee's union in
+		/// force on the date that take him (by employee, position or sex).
+		/// </summary>
+		public DiversosLicencaRemuneradaFerias[] GetClausulasLicencaRemuneradaFerias(uint idFuncionario, DateTime data)
+		{
+			Funcionario funcionario = FuncionarioDataService.Instance.Le(Empresa, idFuncionario);
+			SindicatoEmpregados sindicato = funcionario == null ? null : new SindicatoBiz(Empresa).Le(funcionario.IdSindicato) as SindicatoEmpregados;
+			ConvencaoColetiva convencao = sindicato == null ? null : sindicato.GetConvencaoColetiva(data);
+			if (convencao == null)
+				return new DiversosLicencaRemuneradaFerias[0];
+			return convencao.GetClausulas<DiversosLicencaRemuneradaFerias>().Where(c => c.TipoDiversos == TipoDiversosClausula.LicencaRemuneradaFerias
+				&& c.GetIncidencias().All(i =>
+					i is IncidenciaEmpregado ? ((IncidenciaEmpregado)i).IdsEmpregados.Contains(funcionario.Id)
+					: i is IncidenciaCargo ? ((IncidenciaCargo)i).IdCargo == funcionario.IdCargo
+					: !(i is IncidenciaSexo) || ((IncidenciaSexo)i).TipoSexo == funcionario.Sexo)).ToArray();
+		}
+
+		/// <summary>
+		/// Saves an imported period (FPFerias' and FPAutoImp's imports): its imported vacations were
+		/// paid where they came from, so they are checked as a vacation entered here but not
+		/// calculated; the balance and situation follow them. A period without vacations keeps the
+		/// situation and balance it came with.
+		/// </summary>
+		void ISupportImportacao.Grava(object registro)
+		{
+			Ferias ferias = (Ferias)registro;
+			Funcionario funcionario = FuncionarioDataService.Instance.Le(Empresa, ferias.IdFuncionario);
+			if (funcionario == null)
+				throw new WKConsistenciaException(String.Format("{0} {1} não encontrado.", Funcionario.DescricaoTelaUpper, ferias.IdFuncionario));
+			foreach (CalculoFerias calculo in ferias.GetCalculosFerias().Where(c => c.IdCalculo == 0 && c.TipoOrigemRegistro == TipoOrigemRegistro.Importacao))
+				Valida(ferias, calculo, funcionario);
+			if (ferias.TemCalculosFerias(true))
+				AtualizaSituacao(ferias);
+			FeriasDataService.Instance.Grava(Empresa, ferias);
+		}
+
 		/// <summary>
 		/// Adds the employee's acquisition periods that are missing: each year from his admission
-		/// (or from the end of the last one kept) up to the one that holds today.
+		/// (or from the start of his first period, when he was imported with one; or from the end
+		/// of the last one kept) up to the one that holds today.
 		/// </summary>
 		private void AtualizaPeriodos(uint idFuncionario)
 		{
@@ -84,7 +152,9 @@ namespace ELDETEC.Radar.Folha.Biz
 			FeriasFiltro filtro = new FeriasFiltro();
 			filtro.AdicionaFuncionario(idFuncionario);
 			Ferias[] existentes = FeriasDataService.Instance.Busca(Empresa, filtro);
-			DateTime inicio = existentes.Length == 0 ? funcionario.DataAdmissao.Date : existentes.Max(f => f.TerminoAquisicao).Date.AddDays(1);
+			FuncionarioFolhaInformacaoAdicional info = funcionario.GetInformacaoAdicional(Modulo.Ferias) as FuncionarioFolhaInformacaoAdicional;
+			DateTime primeiro = info != null && !DateTimeHelper.EhDataZerada(info.InicioPeriodoAquisitivoFerias) ? info.InicioPeriodoAquisitivoFerias.Date : funcionario.DataAdmissao.Date;
+			DateTime inicio = existentes.Length == 0 ? primeiro : existentes.Max(f => f.TerminoAquisicao).Date.AddDays(1);
 			DateTime limite = DateTimeHelper.EhDataZerada(funcionario.DataDemissao) ? DateTimeHelper.Today : funcionario.DataDemissao.Date;
 			while (inicio <= limite)
 			{
@@ -112,7 +182,7 @@ namespace ELDETEC.Radar.Folha.Biz
 			Funcionario funcionario = FuncionarioDataService.Instance.Le(Empresa, ferias.IdFuncionario);
 			if (funcionario == null)
 				throw new WKConsistenciaException("Empregado não encontrado.");
-			CalculoFerias[] novos = ferias.GetCalculosFerias().Where(c => c.IdCalculo == 0).ToArray();
+			CalculoFerias[] novos = ferias.GetCalculosFerias().Where(c => c.IdCalculo == 0 && c.TipoOrigemRegistro != TipoOrigemRegistro.Importacao).ToArray();
 			for (int i = 0; i < novos.Length; i++)
 			{
 				Informa(progresso, i * 100 / novos.Length, String.Format("Calculando as férias de {0} - {1}", funcionario.Codigo, funcionario.Nome));
@@ -169,6 +239,173 @@ namespace ELDETEC.Radar.Folha.Biz
 			AtualizaSituacao(ferias);
 			FeriasDataService.Instance.Grava(Empresa, ferias);
 		}
+
+		#region Férias coletivas
+
+		/// <summary>The collective vacations whose calculation month is in the filter's months (copies), by code.</summary>
+		public FeriasColetivas[] Busca(FeriasColetivasFiltro filtro)
+		{
+			return FeriasColetivasDataService.Instance.Busca(Empresa)
+				.Where(f => (filtro.InicioFerias == null || filtro.InicioFerias == MesAno.MinValue || f.DataInicioCalculo >= filtro.InicioFerias.DataInicial)
+					&& (filtro.TerminoFerias == null || filtro.TerminoFerias == MesAno.MinValue || f.DataInicioCalculo <= filtro.TerminoFerias.DataFinal))
+				.Select(f => (FeriasColetivas)f.Clone()).OrderBy(f => f.Codigo).ToArray();
+		}
+
+		/// <summary>
+		/// Saves the collective vacation and computes each employee's as an individual one (Grava) in
+		/// his oldest acquisition period with balance, his earlier vacation of this collective undone
+		/// first. An employee whose vacation cannot be calculated is taken out of it, his reason an
+		/// occurrence of the result; a planned one (Programacao) is saved without calculations.
+		/// </summary>
+		public void Grava(ref FeriasColetivas ferias, out ResultadoCalculo resultado, RemoteEventHandler progresso)
+		{
+			resultado = new ResultadoCalculo { Empresa = Empresa, FolhasFuncionario = new FolhaFuncionarioCollection() };
+			if (ferias.Id == 0)
+			{
+				FeriasColetivas[] existentes = FeriasColetivasDataService.Instance.Busca(Empresa);
+				ferias.Codigo = (ushort)(existentes.Length == 0 ? 1 : existentes.Max(f => f.Codigo) + 1);
+				FeriasColetivasDataService.Instance.Grava(Empresa, ferias);
+			}
+			uint[] ids = ferias.GetFuncionarios();
+			ferias.IdCalculo = 0;
+			for (int i = 0; i < ids.Length; i++)
+			{
+				Funcionario funcionario = FuncionarioDataService.Instance.Le(Empresa, ids[i]);
+				if (funcionario == null)
+				{
+					ferias.RemoveFuncionario(ids[i]);
+					continue;
+				}
+				Informa(progresso, i * 100 / ids.Length, String.Format("Calculando as férias de {0} - {1}", funcionario.Codigo, funcionario.Nome));
+				try
+				{
+					DesfazFeriasColetivas(ferias.Id, ids[i]);
+					if (ferias.Programacao)
+						continue;
+					FeriasFiltro filtro = new FeriasFiltro { AtualizarPeriodosFerias = true };
+					filtro.AdicionaFuncionario(ids[i]);
+					Ferias periodo = Busca(filtro).FirstOrDefault(p => p.SituacaoFerias.NumeroDiasSaldo > 0
+						&& p.SituacaoFerias.TipoSituacaoFerias != TipoSituacaoFerias.Concluida && p.SituacaoFerias.TipoSituacaoFerias != TipoSituacaoFerias.Perdida
+						&& p.SituacaoFerias.TipoSituacaoFerias != TipoSituacaoFerias.Cancelada);
+					if (periodo == null)
+						throw new WKConsistenciaException(String.Format("O {0} não possui período aquisitivo com saldo de férias.", Funcionario.DescricaoTela));
+					CalculoFerias calculo = new CalculoFerias
+					{
+						IdFeriasColetivas = ferias.Id,
+						DataInicio = ferias.DataInicio,
+						DataTermino = ferias.DataTermino,
+						DiasGozo = ferias.DiasGozo,
+						DataInicioAbonoPecuniario = ferias.DataInicioAbonoPecuniario,
+						DataTerminoAbonoPecuniario = ferias.DataTerminoAbonoPecuniario,
+						DiasAbonoPecuniario = ferias.DiasAbonoPecuniario,
+						DataRetorno = ferias.DataRetorno,
+						DataPagamento = ferias.DataPagamento,
+						Adiantar13Salario = ferias.Adiantar13Salario,
+						Simulado = ferias.Simulado,
+						CalculoMP927Ferias = ferias.CalculoMP927Ferias,
+						LiberarRadarWeb = ferias.LiberarRadarWeb,
+						TipoOrigemRegistro = TipoOrigemRegistro.Usuario
+					};
+					periodo.AdicionaCalculoFerias(calculo);
+					ResultadoCalculo resultadoFuncionario;
+					Grava(ref periodo, out resultadoFuncionario, null);
+					resultado.FolhasFuncionario.AddRange(resultadoFuncionario.FolhasFuncionario);
+					if (ferias.IdCalculo == 0)
+						ferias.IdCalculo = calculo.IdCalculo;
+				}
+				catch (WKConsistenciaException e)
+				{
+					ferias.RemoveFuncionario(ids[i]);
+					resultado.Ocorrencias.Add(new ELDETEC.Radar.Biz.Ocorrencias.OcorrenciaCalculoException(Empresa.Empresa, funcionario, e.Message));
+				}
+			}
+			FeriasColetivasDataService.Instance.Grava(Empresa, ferias);
+			Informa(progresso, 100, "Férias coletivas calculadas.");
+		}
+
+		/// <summary>Undoes the collective vacation of all its employees and removes it.</summary>
+		public void Exclui(FeriasColetivas ferias)
+		{
+			foreach (uint idFuncionario in ferias.GetFuncionarios())
+				DesfazFeriasColetivas(ferias.Id, idFuncionario);
+			FeriasColetivasDataService.Instance.Exclui(Empresa, ferias.Id);
+		}
+
+		/// <summary>Undoes the collective vacation of the employees given (those of idsFuncionarios), the others kept in it.</summary>
+		public void Exclui(FeriasColetivas ferias, uint[] idsFuncionarios)
+		{
+			FeriasColetivas gravada = FeriasColetivasDataService.Instance.Le(Empresa, ferias.Id);
+			foreach (uint idFuncionario in idsFuncionarios)
+			{
+				DesfazFeriasColetivas(ferias.Id, idFuncionario);
+				ferias.RemoveFuncionario(idFuncionario);
+			}
+			if (gravada != null)
+			{
+				gravada = (FeriasColetivas)gravada.Clone();
+				foreach (uint idFuncionario in idsFuncionarios)
+					gravada.RemoveFuncionario(idFuncionario);
+				FeriasColetivasDataService.Instance.Grava(Empresa, gravada);
+			}
+		}
+
+		/// <summary>Saves the release to the Radar web of the collective vacation and of its employees' calculations.</summary>
+		public void GravaLiberarRadarWeb(FeriasColetivas ferias)
+		{
+			FeriasColetivas gravada = FeriasColetivasDataService.Instance.Le(Empresa, ferias.Id);
+			if (gravada == null)
+				return;
+			gravada = (FeriasColetivas)gravada.Clone();
+			gravada.LiberarRadarWeb = ferias.LiberarRadarWeb;
+			FeriasColetivasDataService.Instance.Grava(Empresa, gravada);
+			using (CalculoBiz calculoBiz = new CalculoBiz(Empresa))
+				foreach (uint idFuncionario in gravada.GetFuncionarios())
+					foreach (Ferias periodo in Busca(idFuncionario))
+					{
+						CalculoFerias[] calculos = periodo.GetCalculosFerias(true).Where(c => c.IdFeriasColetivas == gravada.Id).ToArray();
+						if (calculos.Length == 0)
+							continue;
+						foreach (CalculoFerias calculoFerias in calculos)
+						{
+							calculoFerias.LiberarRadarWeb = gravada.LiberarRadarWeb;
+							Calculo calculo = calculoFerias.IdCalculo == 0 ? null : calculoBiz.Le(calculoFerias.IdCalculo);
+							if (calculo != null)
+							{
+								calculo.LiberarRadarWeb = gravada.LiberarRadarWeb;
+								calculoBiz.Grava(ref calculo);
+							}
+						}
+						FeriasDataService.Instance.Grava(Empresa, periodo);
+					}
+		}
+
+		/// <summary>The employee's paid leaves of his union's convention whose dates fall in the period.</summary>
+		public DiversosLicencaRemuneradaFerias[] GetClausulasLicencaRemuneradaFeriasNoPeriodo(uint idFuncionario, DateTime inicio, DateTime termino)
+		{
+			return GetClausulasLicencaRemuneradaFerias(idFuncionario, inicio)
+				.Where(c => c.DataLicencaRemuneradaFerias.Date >= inicio.Date && c.DataLicencaRemuneradaFerias.Date <= termino.Date).ToArray();
+		}
+
+		/// <summary>The company's months of movement, with the month up to which the integration is locked.</summary>
+		public PeriodosEmpresarial GetPeriodosEmpresarial()
+		{
+			return new FinanceiroBiz(Empresa).GetPeriodosEmpresarial();
+		}
+
+		/// <summary>Undoes the employee's vacations of the collective one (their calculations removed, the days back in the balance).</summary>
+		private void DesfazFeriasColetivas(uint idFeriasColetivas, uint idFuncionario)
+		{
+			if (idFeriasColetivas == 0)
+				return;
+			foreach (Ferias periodo in Busca(idFuncionario))
+			{
+				Ferias ferias = periodo;
+				foreach (CalculoFerias calculo in ferias.GetCalculosFerias(true).Where(c => c.IdFeriasColetivas == idFeriasColetivas).ToArray())
+					Exclui(ref ferias, calculo);
+			}
+		}
+
+		#endregion
 
 		/// <summary>True when the period or a later one of the employee holds a vacation that starts after the one given.</summary>
 		public bool ExisteCalculoPosterior(Ferias ferias, CalculoFerias calculo)

@@ -47,6 +47,12 @@ namespace ELDETEC.Radar.Folha.Biz
 			return Busca().FirstOrDefault(f => f.EhTipoDARF() && f.IdReferencia == idDARF);
 		}
 
+		/// <summary>The entry of the finance system made for the GPS (its key's id), or null.</summary>
+		public Financeiro ExistePorGPS(WK.ChaveComposta codigoGPS)
+		{
+			return codigoGPS == null ? null : Busca().FirstOrDefault(f => f.EhTipoGPS() && f.IdReferencia == codigoGPS.Id);
+		}
+
 		public Financeiro[] Busca()
 		{
 			return FinanceiroDataService.Instance.Busca(Empresa);

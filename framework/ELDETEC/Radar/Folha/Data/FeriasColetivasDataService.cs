@@ -107,5 +107,10 @@ namespace ELDETEC.Radar.Folha.Data
 		{
 			cache[ArquivoEmpresa(empresa, "feriasColetivas.xml")].Save(ferias.Id, ferias);
 		}
+
+		public bool Exclui(AbreEmpresaResult empresa, uint id)
+		{
+			return cache[ArquivoEmpresa(empresa, "feriasColetivas.xml")].Delete(id);
+		}
 	}
 }

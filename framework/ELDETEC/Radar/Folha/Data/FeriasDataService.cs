@@ -73,6 +73,7 @@ namespace ELDETEC.Radar.Folha.Data
 					CalculoMP927Ferias = XmlDeserializer.GetSafeBoolAttribute(node, "mp927", false),
 					LiberarRadarWeb = XmlDeserializer.GetSafeBoolAttribute(node, "liberarRadarWeb", false),
 					TipoOrigemRegistro = XmlDeserializer.GetSafeEnumAttribute(node, "origem", default(TipoOrigemRegistro)),
+					TotalDiasAbonoInicioFerias = XmlDeserializer.GetSafeBoolAttribute(node, "abonoAposFerias", false),
 					ValorFerias = XmlDeserializer.GetSafeDecimalAttribute(node, "ferias", 0),
 					ValorMedias = XmlDeserializer.GetSafeDecimalAttribute(node, "medias", 0),
 					ValorTerco = XmlDeserializer.GetSafeDecimalAttribute(node, "terco", 0),
@@ -105,6 +106,8 @@ namespace ELDETEC.Radar.Folha.Data
 				XmlSerializer.UpdateAttribute(node, "mp927", calculo.CalculoMP927Ferias);
 				XmlSerializer.UpdateAttribute(node, "liberarRadarWeb", calculo.LiberarRadarWeb);
 				XmlSerializer.UpdateAttribute(node, "origem", calculo.TipoOrigemRegistro);
+				if (calculo.TotalDiasAbonoInicioFerias)
+					XmlSerializer.UpdateAttribute(node, "abonoAposFerias", true);
 				XmlSerializer.UpdateAttribute(node, "ferias", calculo.ValorFerias);
 				XmlSerializer.UpdateAttribute(node, "medias", calculo.ValorMedias);
 				XmlSerializer.UpdateAttribute(node, "terco", calculo.ValorTerco);

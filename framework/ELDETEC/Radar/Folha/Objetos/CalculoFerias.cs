@@ -22,6 +22,9 @@ namespace ELDETEC.Radar.Folha.Objetos
 
 		public TipoOrigemRegistro TipoOrigemRegistro { get; set; }
 
+		/// <summary>The sold days (abono) follow the end of the days of rest.</summary>
+		public bool TotalDiasAbonoInicioFerias { get; set; }
+
 		/// <summary>The sold days' start, as the vacation window shows it.</summary>
 		public DateTime TelaInicioAbono
 		{

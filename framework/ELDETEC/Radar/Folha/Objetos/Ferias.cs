@@ -17,6 +17,23 @@ namespace ELDETEC.Radar.Folha.Objetos
 
 		private List<CalculoFerias> calculos = new List<CalculoFerias>();
 
+		public Ferias()
+		{
+		}
+
+		/// <summary>A copy of the period, its situation and vacations copied too.</summary>
+		public Ferias(Ferias src)
+		{
+			Id = src.Id;
+			IdFuncionario = src.IdFuncionario;
+			InicioAquisicao = src.InicioAquisicao;
+			TerminoAquisicao = src.TerminoAquisicao;
+			InicioConcessao = src.InicioConcessao;
+			TerminoConcessao = src.TerminoConcessao;
+			SituacaoFerias = new SituacaoFerias { TipoSituacaoFerias = src.SituacaoFerias.TipoSituacaoFerias, NumeroDiasSaldo = src.SituacaoFerias.NumeroDiasSaldo };
+			calculos = src.calculos.Select(c => (CalculoFerias)c.Clone()).ToList();
+		}
+
 		public uint Id { get; set; }
 
 		public uint IdFuncionario { get; set; }

@@ -54,6 +54,20 @@ namespace ELDETEC.Radar.Folha.Objetos
 			get { return funcionarios.Count > 0; }
 		}
 
+		public bool TemFuncionario(uint idFuncionario)
+		{
+			return funcionarios.Contains(idFuncionario);
+		}
+
+		/// <summary>MP 927/2020: the calculation that pays later the third of vacations already taken.</summary>
+		public bool CalculoMP927UmTerco { get; set; }
+
+		/// <summary>The MP 927/2020 kind of the vacation, from CalculoMP927UmTerco and CalculoMP927Ferias.</summary>
+		public InfosMP927 InfosMP927
+		{
+			get { return new InfosMP927 { Tipo = CalculoMP927UmTerco ? TipoInfoMP927.UmTerco : CalculoMP927Ferias ? TipoInfoMP927.Ferias : TipoInfoMP927.Nenhuma }; }
+		}
+
 		public int QuantidadeFuncionarios
 		{
 			get { return funcionarios.Count; }

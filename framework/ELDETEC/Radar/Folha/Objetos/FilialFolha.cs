@@ -17,6 +17,7 @@ namespace ELDETEC.Radar.Folha.Objetos
 			NomeFantasia = filial.NomeFantasia;
 			TipoPessoa = filial.TipoPessoa;
 			CPF_CNPJ = filial.CPF_CNPJ;
+			CEI = filial.CEI;
 			IdTabelaFeriados = filial.IdTabelaFeriados;
 			Inativa = filial.Inativa;
 			CalcularAdto13Aniversariantes = filial.CalcularAdto13Aniversariantes;

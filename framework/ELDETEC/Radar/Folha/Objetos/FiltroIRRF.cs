@@ -47,6 +47,15 @@ namespace ELDETEC.Radar.Folha.Objetos
 		public bool ListarRelacaoIRRF { get; set; }
 
 		/// <summary>Whether the payroll kind is one the filter takes.</summary>
+		/// <summary>The DARF's payment and issue dates, bar code and remarks, when the filter issues DARF (the grouped reports').</summary>
+		public DateTime DataPagamento { get; set; } = DateTime.MinValue;
+
+		public DateTime DataEmissao { get; set; } = DateTime.MinValue;
+
+		public bool EmitirDARFCodBarras { get; set; }
+
+		public string Observacao { get; set; } = string.Empty;
+
 		public bool AtendeTipoFolha(TipoFolha tipoFolha)
 		{
 			if (TiposFolha != null && TiposFolha.Count > 0)

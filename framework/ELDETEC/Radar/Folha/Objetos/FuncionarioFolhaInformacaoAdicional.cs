@@ -22,10 +22,10 @@ namespace ELDETEC.Radar.Folha.Objetos
 			get { return Modulo.FolhaPagamento; }
 		}
 
-		/// <summary>The payroll's callers name it Folha, FolhaPagamento, RadarFolha, Calculo or FolhaPonto.</summary>
+		/// <summary>The payroll's callers name it Folha, FolhaPagamento, RadarFolha, Calculo, FolhaPonto or Ferias.</summary>
 		public override bool EhDoModulo(Modulo modulo)
 		{
-			return modulo == Modulo.FolhaPagamento || modulo == Modulo.Folha || modulo == Modulo.RadarFolha || modulo == Modulo.Calculo || modulo == Modulo.FolhaPonto;
+			return modulo == Modulo.FolhaPagamento || modulo == Modulo.Folha || modulo == Modulo.RadarFolha || modulo == Modulo.Calculo || modulo == Modulo.FolhaPonto || modulo == Modulo.Ferias;
 		}
 
 		/// <summary>The employee it belongs to.</summary>
@@ -39,6 +39,9 @@ namespace ELDETEC.Radar.Folha.Objetos
 		}
 
 		public TipoContrato TipoContrato { get; set; }
+
+		/// <summary>The start of the employee's first acquisition period of vacation, when it is not his admission (an imported employee).</summary>
+		public DateTime InicioPeriodoAquisitivoFerias { get; set; }
 
 		public DateTime DataTerminoContrato { get; set; }
 

@@ -41,5 +41,36 @@ namespace ELDETEC.Radar.Folha.Objetos
 		public decimal ValorLicencaMaternidade { get; set; }
 		public decimal ValorRetencaoFPAS { get; set; }
 		public decimal ValorCompensacao { get; set; }
+
+		/// <summary>The employee of a GPS of his own contribution (0: several).</summary>
+		public uint IdFuncionario { get; set; }
+
+		/// <summary>The third party of a GPS of its contributions.</summary>
+		public ushort IdTerceiro { get; set; }
+
+		/// <summary>The competência the GPS refers to when it is not its own (MinValue: none).</summary>
+		public Competencia Referencia { get; set; } = Competencia.MinValue;
+
+		public DateTime DataPagamento { get; set; }
+
+		/// <summary>The fine of a late payment.</summary>
+		public decimal ValorMulta { get; set; }
+
+		/// <summary>The social security part: the amount less the other entities'.</summary>
+		public decimal ValorINSS
+		{
+			get { return Valor - ValorTerceiros; }
+		}
+
+		/// <summary>The other entities' (terceiros) part.</summary>
+		public decimal ValorOutrasEntidades
+		{
+			get { return ValorTerceiros; }
+		}
+
+		public decimal ValorTotal
+		{
+			get { return Valor + ValorMulta; }
+		}
 	}
 }

@@ -14,6 +14,7 @@ namespace ELDETEC.Radar.Folha.Objetos
 		OperadoraTransporteValeTransporte, // the transport providers whose lines give the transport vouchers (FPCalcVT)
 		Folha, // the third parties with the payroll's data (FPPag's payments)
 		PorEmpresa, // the third parties with data of their own in the company (the DIRF's)
-		SONome // only the name is wanted of each third party (the cession of labour's filter)
+		SONome, // only the name is wanted of each third party (the cession of labour's filter)
+		Beneficio // the beneficiaries of payments (the DARF's third parties)
 	}
 }

@@ -36,7 +36,8 @@ namespace ELDETEC.Radar.Integracao.Radar
 			CalculoProvisao,
 			RegistroFerias, // an employee's vacation (FPFerias)
 			ProcessoFolha_Ferias, // a collective vacation (FPFerias)
-			Folha_Filial // a branch's payroll settings or Radar web permissions (Folha)
+			Folha_Filial, // a branch's payroll settings or Radar web permissions (Folha)
+			admImportacaoFase3 // the migration of sent and returned eSocial events (FPPainel)
 		}
 
 		private static readonly object trava = new object();

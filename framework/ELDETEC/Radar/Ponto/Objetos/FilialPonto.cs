@@ -27,6 +27,7 @@ namespace ELDETEC.Radar.Ponto.Objetos
 			RazaoSocial = filial.RazaoSocial;
 			TipoPessoa = filial.TipoPessoa;
 			CPF_CNPJ = filial.CPF_CNPJ;
+			CEI = filial.CEI;
 			IdTabelaFeriados = filial.IdTabelaFeriados;
 			Inativa = filial.Inativa;
 		}

@@ -6,7 +6,8 @@ namespace ELDETEC.Radar.Relatorio.Leiaute
 {
 	/// <summary>
 	/// The session of a layout's generator that documents fill in steps: AbreLeiaute chooses the
-	/// model, Adiciona gives the records (of one company or many), Visualiza writes them all through
+	/// model, Adiciona gives the records (of one company or many), SetNumeroPrintCopies the copies of
+	/// each, Visualiza writes them all through
 	/// the generator (IGeradorLeiaute.Gera), Finaliza ends the session.
 	/// </summary>
 	public static class GeradorLeiauteExtensoes
@@ -15,6 +16,7 @@ namespace ELDETEC.Radar.Relatorio.Leiaute
 		{
 			public string Modelo = string.Empty;
 			public AbreEmpresaResult Empresa;
+			public int Copias = 1;
 			public readonly List<IDictionary<string, string>> Registros = new List<IDictionary<string, string>>();
 		}
 
@@ -23,6 +25,12 @@ namespace ELDETEC.Radar.Relatorio.Leiaute
 		public static void AbreLeiaute(this IGeradorLeiaute gerador, string modelo)
 		{
 			sessoes.GetOrCreateValue(gerador).Modelo = modelo ?? string.Empty;
+		}
+
+		/// <summary>The copies of each record the document writes (less than one: one).</summary>
+		public static void SetNumeroPrintCopies(this IGeradorLeiaute gerador, int copias)
+		{
+			sessoes.GetOrCreateValue(gerador).Copias = copias < 1 ? 1 : copias;
 		}
 
 		/// <summary>Adds the records of the company to the document.</summary>
@@ -44,7 +52,9 @@ namespace ELDETEC.Radar.Relatorio.Leiaute
 		public static string Visualiza(this IGeradorLeiaute gerador)
 		{
 			Sessao sessao = sessoes.GetOrCreateValue(gerador);
-			return gerador.Gera(sessao.Empresa ?? RadarInstance.EmpresaAtual, sessao.Modelo, sessao.Registros);
+			IList<IDictionary<string, string>> registros = sessao.Copias <= 1 ? (IList<IDictionary<string, string>>)sessao.Registros
+				: sessao.Registros.SelectMany(r => Enumerable.Repeat(r, sessao.Copias)).ToList();
+			return gerador.Gera(sessao.Empresa ?? RadarInstance.EmpresaAtual, sessao.Modelo, registros);
 		}
 
 		/// <summary>Ends the session: the model and the records are let go.</summary>

@@ -69,6 +69,12 @@ namespace ELDETEC.Radar.Relatorio.Leiaute
 		/// <summary>A text model of the suite's report editor (the leaves' text documents, GeradorDocumentos).</summary>
 		WKReportDocumento = 33,
 		/// <summary>A report of columns (IGeradorWKRel) of a module's own data, with no model to choose.</summary>
-		Relatorio = 34
+		Relatorio = 34,
+		/// <summary>The print layout of a guide (DARF's "Leiaute de Impressão Filial"): printed as a list.</summary>
+		LEIAUTE_IMPRESSAO = 35,
+		/// <summary>An informative report (a list shown on screen; no model is chosen).</summary>
+		Informativo = 36,
+		/// <summary>A print layout of the older leaves' documents (Relatorio/RelatorioAfastamento, CAT).</summary>
+		Weekgol = 37
 	}
 }

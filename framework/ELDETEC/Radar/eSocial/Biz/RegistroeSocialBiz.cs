@@ -132,6 +132,23 @@ namespace ELDETEC.Radar.eSocial.Biz
 		}
 
 		/// <summary>
+		/// Keeps a total the eSocial returned (S-5001 to S-5013) with the company's event of the
+		/// receipt it refers to, in place of one of the same layout.
+		/// </summary>
+		public void GravaEventoTotalizador(EventoeSocial evento, TotalizadorEventoeSocial totalizador)
+		{
+			RegistroeSocial registro = string.IsNullOrEmpty(evento.NroRecibo) ? null
+				: RegistroeSocialDataService.Instance.Busca(Empresa).FirstOrDefault(r => r.Eventos.Any(e => e.NroRecibo == evento.NroRecibo));
+			if (registro == null)
+				throw new WKConsistenciaException(string.Format("Evento do recibo '{0}' não encontrado.", evento.NroRecibo));
+			registro = new RegistroeSocial(registro);
+			EventoeSocial proprio = registro.Eventos.First(e => e.NroRecibo == evento.NroRecibo);
+			proprio.Totalizadores.RemoveAll(t => t.Tipo == totalizador.Tipo);
+			proprio.Totalizadores.Add(totalizador);
+			GravaRegistro(ref registro, null);
+		}
+
+		/// <summary>
 		/// A copy of the record without the events the filter takes out, saved; null when no event
 		/// is left (the record is deleted).
 		/// </summary>

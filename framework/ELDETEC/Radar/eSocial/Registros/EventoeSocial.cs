@@ -1,4 +1,8 @@
 using System;
+using System.Collections.Generic;
+using System.Linq;
+using WK;
+using ELDETEC.Radar.eSocial.Objetos;
 
 namespace ELDETEC.Radar.eSocial.Registros
 {
@@ -10,7 +14,9 @@ namespace ELDETEC.Radar.eSocial.Registros
 	{
 		public object Clone()
 		{
-			return MemberwiseClone();
+			EventoeSocial copia = (EventoeSocial)MemberwiseClone();
+			copia.Totalizadores = Totalizadores.ToList();
+			return copia;
 		}
 
 		public ushort IdHistorico { get; set; }
@@ -45,6 +51,36 @@ namespace ELDETEC.Radar.eSocial.Registros
 
 		/// <summary>The layout version the event is written in.</summary>
 		public VersaoLeiauteeSocial VersaoLeiaute { get; set; } = VersaoLeiauteeSocial.S_1_2;
+
+		/// <summary>The period the event refers to (perApur of a periodic event; MinValue for the others).</summary>
+		public Competencia Periodo { get; set; } = Competencia.MinValue;
+
+		/// <summary>
+		/// The receipt of the event that this one rectifies or excludes (nrRecibo of ideEvento; an
+		/// exclusion's receipt of the excluded event).
+		/// </summary>
+		public string NroReciboRetificacao { get; set; } = string.Empty;
+
+		/// <summary>The event's file as it was read from a sent file (Windows-1252; not kept).</summary>
+		public byte[] XmlImportacao { get; set; }
+
+		/// <summary>The event's file read into its object (GetTypeArquivo; not kept).</summary>
+		[field: NonSerialized]
+		public eSocialEventoBase Arquivo { get; private set; }
+
+		/// <summary>The totals (S-5001 to S-5013) the eSocial returned for the event.</summary>
+		public List<TotalizadorEventoeSocial> Totalizadores { get; private set; } = new List<TotalizadorEventoeSocial>();
+
+		/// <summary>The type an event's file is read into (XMLHelper).</summary>
+		public Type GetTypeArquivo()
+		{
+			return typeof(eSocialEventoBase);
+		}
+
+		public void SetArquivo(object arquivo)
+		{
+			Arquivo = (eSocialEventoBase)arquivo;
+		}
 
 		/// <summary>O eSocial respondeu ao evento: processado com recibo, ou rejeitado.</summary>
 		public bool Processado

@@ -68,12 +68,13 @@ namespace ELDETEC.Radar.eSocial.Registros
 			{ TipoRegistroeSocial.ExclusaoEventosExtemporaneo, new Leiaute(3500, "Exclusão de Eventos - Processo Trabalhista", TipoGrupoRegistroeSocial.Trabalhista) }
 		};
 
-		/// <summary>The table layouts, the periodic closing ones and the exclusions.</summary>
+		/// <summary>The table layouts, the totals the eSocial returns (outros) and the exclusions.</summary>
 		public static readonly TipoRegistroeSocial[] RegistrosTabela = Leiautes.Where(l => l.Value.Grupo == TipoGrupoRegistroeSocial.Tabelas).Select(l => l.Key).ToArray();
 
 		public static readonly TipoRegistroeSocial[] RegistrosOutros =
 		{
-			TipoRegistroeSocial.SolicitacaoTotalizacaoContingencia, TipoRegistroeSocial.ReaberturaEventosPeriodicos, TipoRegistroeSocial.FechamentoEventosPeriodicos
+			TipoRegistroeSocial.S5001, TipoRegistroeSocial.S5002, TipoRegistroeSocial.S5003,
+			TipoRegistroeSocial.S5011, TipoRegistroeSocial.S5012, TipoRegistroeSocial.S5013
 		};
 
 		public static readonly TipoRegistroeSocial[] RegistrosExclusao =
@@ -290,6 +291,12 @@ namespace ELDETEC.Radar.eSocial.Registros
 		public static TipoRegistroeSocial[] GetTipos(TipoGrupoRegistroeSocial grupo)
 		{
 			return Leiautes.Where(l => grupo == TipoGrupoRegistroeSocial.Todos || l.Value.Grupo == grupo).OrderBy(l => l.Value.Codigo).Select(l => l.Key).ToArray();
+		}
+
+		/// <summary>A total the eSocial returns for a sent event (S-5001 to S-5013).</summary>
+		public static bool RegistroOutros(TipoRegistroeSocial tipo)
+		{
+			return RegistrosOutros.Contains(tipo);
 		}
 
 		/// <summary>An exclusion of events (S-3000, S-3500).</summary>

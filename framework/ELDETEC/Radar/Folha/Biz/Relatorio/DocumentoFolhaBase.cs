@@ -16,7 +16,7 @@ namespace ELDETEC.Radar.Folha.Biz.Relatorio
 	/// A report of the stored calculations (IGeradorWKRel): the document's filter (SetFiltro) chooses the
 	/// pay sheets (BuscaFolhas), the document writes one line per record under its columns' titles.
 	/// </summary>
-	public abstract class DocumentoFolhaBase<TFiltro> : IGeradorWKRel, IDisposable
+	public abstract class DocumentoFolhaBase<TFiltro> : IGeradorWKRel, IGeradorWKRelExportacaoAutomatica, IDisposable
 		where TFiltro : class
 	{
 		protected static readonly CultureInfo PtBR = CultureInfo.GetCultureInfo("pt-BR");
@@ -26,6 +26,12 @@ namespace ELDETEC.Radar.Folha.Biz.Relatorio
 		public void SetFiltro(TFiltro filtro)
 		{
 			Filtro = filtro;
+		}
+
+		/// <summary>The filter given apart (a stored group's report): of the document's filter type.</summary>
+		void IGeradorWKRelExportacaoAutomatica.SetFiltro(object filtro)
+		{
+			SetFiltro((TFiltro)filtro);
 		}
 
 		public TFiltro GetFiltro()

@@ -18,6 +18,16 @@ namespace ELDETEC.Radar.Folha.Biz.Relatorio
 	/// </summary>
 	public static class DocumentoReciboFerias
 	{
+		/// <summary>The layouts of the vacation documents (RFE): print and text, as Férias > Documentos offers them.</summary>
+		public static TipoLeiaute[] GetTiposLeiaute()
+		{
+			return new[]
+			{
+				new TipoLeiaute(Modulo.Folha, "RFE", TipoModelador.HTML, "Leiaute de Impressão Férias"),
+				new TipoLeiaute(Modulo.Folha, "RFE", TipoModelador.Texto, "Leiaute de Texto Férias")
+			};
+		}
+
 		/// <param name="calculoFerias">The vacation; of each period, the one with the same calculation (this one for a single period).</param>
 		/// <returns>The file written.</returns>
 		public static string Gera(AbreEmpresaResult empresa, IGeradorLeiaute gerador, Ferias[] ferias, CalculoFerias calculoFerias, TipoOrdenacaoFuncionario ordenacao, string modelo, bool incluirSimulados, bool somenteLiberadosWeb)

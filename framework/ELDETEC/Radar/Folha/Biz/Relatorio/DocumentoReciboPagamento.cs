@@ -33,6 +33,8 @@ namespace ELDETEC.Radar.Folha.Biz.Relatorio
 			{
 				Competencia = outro.Competencia;
 				CompetenciaCalculo = outro.CompetenciaCalculo;
+				CompetenciaCalculoInicial = outro.CompetenciaCalculoInicial;
+				CompetenciaCalculoFinal = outro.CompetenciaCalculoFinal;
 				OrdenacaoFuncionario = outro.OrdenacaoFuncionario;
 				OrdenacaoEvento = outro.OrdenacaoEvento;
 				TipoFolha = outro.TipoFolha;
@@ -55,6 +57,11 @@ namespace ELDETEC.Radar.Folha.Biz.Relatorio
 			public Competencia Competencia { get; set; } = Competencia.MinValue;
 
 			public Competencia CompetenciaCalculo { get; set; } = Competencia.MinValue;
+
+			/// <summary>A range of competências of calculation (a bound not given: open), besides CompetenciaCalculo.</summary>
+			public Competencia CompetenciaCalculoInicial { get; set; } = Competencia.MinValue;
+
+			public Competencia CompetenciaCalculoFinal { get; set; } = Competencia.MinValue;
 
 			public TipoOrdenacaoFuncionario OrdenacaoFuncionario { get; set; }
 
@@ -108,6 +115,24 @@ namespace ELDETEC.Radar.Folha.Biz.Relatorio
 		/// </summary>
 		public static bool Gera(TipoLeiaute tipoLeiaute, FiltroReciboPagamento filtro, string modelo, bool exibe, TipoReciboPagamento tipoRecibo)
 		{
+			return Gera(tipoLeiaute, filtro, modelo, exibe, tipoRecibo, 1);
+		}
+
+		/// <summary>The layout of the payslips (RPG).</summary>
+		public static TipoLeiaute GetTipoLeiauteNormal()
+		{
+			return new TipoLeiaute(Modulo.Folha, "RPG", TipoModelador.DOT, "Recibo de Pagamento");
+		}
+
+		/// <summary>The layout of the payslips in letter form (RPW).</summary>
+		public static TipoLeiaute GetTipoLeiauteCarta()
+		{
+			return new TipoLeiaute(Modulo.Folha, "RPW", TipoModelador.DOT, "Recibo de Pagamento Carta");
+		}
+
+		/// <summary>As Gera above, each payslip written copias times (0: once).</summary>
+		public static bool Gera(TipoLeiaute tipoLeiaute, FiltroReciboPagamento filtro, string modelo, bool exibe, TipoReciboPagamento tipoRecibo, int copias)
+		{
 			Dictionary<AbreEmpresaResult, uint[]> empresas = filtro.EmpresasFuncionariosSelecionados;
 			if (empresas == null || empresas.Count == 0)
 				empresas = new Dictionary<AbreEmpresaResult, uint[]> { { RadarInstance.EmpresaAtual, new uint[0] } };
@@ -116,7 +141,8 @@ namespace ELDETEC.Radar.Folha.Biz.Relatorio
 			bool encontrou = false;
 			foreach (KeyValuePair<AbreEmpresaResult, uint[]> empresa in empresas)
 			{
-				List<IDictionary<string, string>> registros = BuscaRecibos(empresa.Key, empresa.Value, filtro);
+				List<IDictionary<string, string>> registros = BuscaRecibos(empresa.Key, empresa.Value, filtro)
+					.SelectMany(r => Enumerable.Repeat(r, Math.Max(copias, 1))).ToList();
 				if (registros.Count == 0)
 					continue;
 				encontrou = true;
@@ -135,6 +161,8 @@ namespace ELDETEC.Radar.Folha.Biz.Relatorio
 				.Where(c => !c.Simulado
 					&& (filtro.Competencia == null || filtro.Competencia == Competencia.MinValue || c.Competencia == filtro.Competencia)
 					&& (filtro.CompetenciaCalculo == null || filtro.CompetenciaCalculo == Competencia.MinValue || c.CompetenciaCalculo == filtro.CompetenciaCalculo)
+					&& (filtro.CompetenciaCalculoInicial == null || filtro.CompetenciaCalculoInicial == Competencia.MinValue || c.CompetenciaCalculo.CompareTo(filtro.CompetenciaCalculoInicial) >= 0)
+					&& (filtro.CompetenciaCalculoFinal == null || filtro.CompetenciaCalculoFinal == Competencia.MinValue || c.CompetenciaCalculo.CompareTo(filtro.CompetenciaCalculoFinal) <= 0)
 					&& (filtro.TipoFolha == TipoFolha.Nenhum || c.TipoFolha == filtro.TipoFolha)
 					&& (filtro.TipoMotivoComplementar == TipoMotivoComplementar.NaoInformado || c.TipoMotivoComplementar == filtro.TipoMotivoComplementar)
 					&& (filtro.Sequencia == 0 || c.Id == filtro.Sequencia))

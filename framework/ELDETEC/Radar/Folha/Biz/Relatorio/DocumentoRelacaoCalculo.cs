@@ -16,7 +16,7 @@ namespace ELDETEC.Radar.Folha.Biz.Relatorio
 	public class DocumentoRelacaoCalculo : DocumentoFolhaBase<DocumentoRelacaoCalculo.FiltroRelacaoCalculo>
 	{
 		/// <summary>What the list of calculations takes.</summary>
-		public class FiltroRelacaoCalculo
+		public class FiltroRelacaoCalculo : System.ICloneable
 		{
 			public bool AgruparEventosPorEmpregado { get; set; } = true;
 
@@ -45,6 +45,12 @@ namespace ELDETEC.Radar.Folha.Biz.Relatorio
 			public bool SomenteSimulados { get; set; }
 
 			public bool ListarDemitidos { get; set; } = true;
+
+			/// <summary>A copy of the filter (a stored group's reports each take their own).</summary>
+			public object Clone()
+			{
+				return MemberwiseClone();
+			}
 		}
 
 		public override string GetFuncao()

@@ -19,6 +19,16 @@ namespace ELDETEC.Radar.Folha.Relatorio.Leiaute
 	/// </summary>
 	public static class DocumentoAtualizacoesCTPS
 	{
+		/// <summary>The layouts of the document (RAC): text and print.</summary>
+		public static TipoLeiaute[] GetTiposLeiaute()
+		{
+			return new[]
+			{
+				new TipoLeiaute(Modulo.Folha, "RAC", TipoModelador.Default, "Leiaute de Texto Atualizações CTPS"),
+				new TipoLeiaute(Modulo.Folha, "RAC", TipoModelador.Crystal, "Leiaute de Impressão Atualizações CTPS")
+			};
+		}
+
 		/// <returns>The file written (null when the layout prints).</returns>
 		public static string Gera(AbreEmpresaResult empresa, TipoLeiaute tipoLeiaute, AnotacaoCTPSFiltro filtro, string modelo, bool visualizar, int copias)
 		{

@@ -18,7 +18,7 @@ namespace ELDETEC.Radar.Folha.Relatorio.Leiaute
 	public class DocumentoFeriasInformativo : IGeradorWKRel
 	{
 		/// <summary>The filter of the report.</summary>
-		public class FiltroFerias
+		public class FiltroFerias : System.ICloneable
 		{
 			public DateTime PeriodoInicial { get; set; }
 
@@ -48,6 +48,12 @@ namespace ELDETEC.Radar.Folha.Relatorio.Leiaute
 
 			[XmlIgnore]
 			public AbreEmpresaResult[] Empresas { get; set; }
+
+			/// <summary>A copy of the filter (a stored group's reports each take their own).</summary>
+			public object Clone()
+			{
+				return MemberwiseClone();
+			}
 		}
 
 		/// <summary>The filter of the reports made next (set before they are made).</summary>

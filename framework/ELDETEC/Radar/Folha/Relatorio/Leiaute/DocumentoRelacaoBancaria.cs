@@ -16,7 +16,7 @@ namespace ELDETEC.Radar.Folha.Relatorio.Leiaute
 	public class DocumentoRelacaoBancaria : DocumentoFolhaBase<DocumentoRelacaoBancaria.FiltroRelacaoBancaria>
 	{
 		/// <summary>What the list of net pay takes.</summary>
-		public class FiltroRelacaoBancaria
+		public class FiltroRelacaoBancaria : System.ICloneable
 		{
 			public Competencia Competencia { get; set; } = Competencia.MinValue;
 
@@ -54,6 +54,12 @@ namespace ELDETEC.Radar.Folha.Relatorio.Leiaute
 			public bool ListaRateioPorCentroDeCusto { get; set; }
 
 			public bool TotalizacaoGeral { get; set; }
+
+			/// <summary>A copy of the filter (a stored group's reports each take their own).</summary>
+			public object Clone()
+			{
+				return MemberwiseClone();
+			}
 		}
 
 		public override string GetFuncao()

@@ -13,6 +13,11 @@ namespace ELDETEC.Radar.Folha.Relatorio.Leiaute
 	/// </summary>
 	public class DocumentoRelacaoCmpINSSPorGPS : DocumentoFolhaBase<RelatorioRelacaoCmpINSSFiltro>
 	{
+		/// <summary>The document whose filter is given later (SetFiltro).</summary>
+		public DocumentoRelacaoCmpINSSPorGPS()
+		{
+		}
+
 		public DocumentoRelacaoCmpINSSPorGPS(RelatorioRelacaoCmpINSSFiltro filtro)
 		{
 			SetFiltro(filtro);

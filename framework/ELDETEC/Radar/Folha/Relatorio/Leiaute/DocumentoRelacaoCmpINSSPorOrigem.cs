@@ -15,6 +15,11 @@ namespace ELDETEC.Radar.Folha.Relatorio.Leiaute
 	/// </summary>
 	public class DocumentoRelacaoCmpINSSPorOrigem : DocumentoFolhaBase<RelatorioRelacaoCmpINSSFiltro>
 	{
+		/// <summary>The document whose filter is given later (SetFiltro).</summary>
+		public DocumentoRelacaoCmpINSSPorOrigem()
+		{
+		}
+
 		public DocumentoRelacaoCmpINSSPorOrigem(RelatorioRelacaoCmpINSSFiltro filtro)
 		{
 			SetFiltro(filtro);

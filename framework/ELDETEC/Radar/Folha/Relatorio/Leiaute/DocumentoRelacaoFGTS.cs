@@ -16,7 +16,7 @@ namespace ELDETEC.Radar.Folha.Relatorio.Leiaute
 	public class DocumentoRelacaoFGTS : DocumentoFolhaBase<DocumentoRelacaoFGTS.FiltroRelacaoFGTS>
 	{
 		/// <summary>What the list takes: the competência, the employees and the options.</summary>
-		public class FiltroRelacaoFGTS
+		public class FiltroRelacaoFGTS : System.ICloneable
 		{
 			public Competencia Competencia { get; set; } = Competencia.MinValue;
 
@@ -51,6 +51,12 @@ namespace ELDETEC.Radar.Folha.Relatorio.Leiaute
 			public bool SepararValoresGRRF { get; set; }
 
 			public bool RateioPorCentroDeCusto { get; set; }
+
+			/// <summary>A copy of the filter (a stored group's reports each take their own).</summary>
+			public object Clone()
+			{
+				return MemberwiseClone();
+			}
 		}
 
 		public override string GetFuncao()

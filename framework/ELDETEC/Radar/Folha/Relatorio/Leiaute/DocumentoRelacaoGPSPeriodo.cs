@@ -22,7 +22,7 @@ namespace ELDETEC.Radar.Folha.Relatorio.Leiaute
 		public const decimal ValorMinimo = 10m;
 
 		/// <summary>What the list takes: the filial, the period and the kind of GPS.</summary>
-		public class FiltroRelacaoGPSPeriodo
+		public class FiltroRelacaoGPSPeriodo : System.ICloneable
 		{
 			public Competencia CompetenciaInicial { get; set; } = Competencia.MinValue;
 
@@ -33,6 +33,12 @@ namespace ELDETEC.Radar.Folha.Relatorio.Leiaute
 			public TipoGPS TipoGPS { get; set; }
 
 			public bool ListarApenasGPSInferiores { get; set; }
+
+			/// <summary>A copy of the filter (a stored group's reports each take their own).</summary>
+			public object Clone()
+			{
+				return MemberwiseClone();
+			}
 		}
 
 		/// <summary>The filter of the next lists (the launcher sets it before making the document).</summary>

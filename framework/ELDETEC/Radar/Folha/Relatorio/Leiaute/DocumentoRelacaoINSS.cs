@@ -16,7 +16,7 @@ namespace ELDETEC.Radar.Folha.Relatorio.Leiaute
 	public class DocumentoRelacaoINSS : DocumentoFolhaBase<DocumentoRelacaoINSS.FiltroRelacaoINSS>
 	{
 		/// <summary>What the list takes: the competência, the employees and the options.</summary>
-		public class FiltroRelacaoINSS
+		public class FiltroRelacaoINSS : System.ICloneable
 		{
 			public Competencia Competencia { get; set; } = Competencia.MinValue;
 
@@ -48,6 +48,12 @@ namespace ELDETEC.Radar.Folha.Relatorio.Leiaute
 			public bool SomenteSimulados { get; set; }
 
 			public bool ListarRateioCentroCusto { get; set; }
+
+			/// <summary>A copy of the filter (a stored group's reports each take their own).</summary>
+			public object Clone()
+			{
+				return MemberwiseClone();
+			}
 		}
 
 		public override string GetFuncao()

@@ -17,7 +17,7 @@ namespace ELDETEC.Radar.Folha.Relatorio.Leiaute
 	public class DocumentoRelacaoIRRF : DocumentoFolhaBase<DocumentoRelacaoIRRF.FiltroRelacaoIRRF>
 	{
 		/// <summary>What the list takes: the period and kinds of pay sheet (FiltroIRRF) and the employees.</summary>
-		public class FiltroRelacaoIRRF
+		public class FiltroRelacaoIRRF : System.ICloneable
 		{
 			public FiltroIRRF FiltroIRRF { get; set; } = new FiltroIRRF();
 
@@ -33,6 +33,12 @@ namespace ELDETEC.Radar.Folha.Relatorio.Leiaute
 			public AbreEmpresaResult[] Empresas { get; set; } = new AbreEmpresaResult[0];
 
 			public bool ListarDemitidos { get; set; } = true;
+
+			/// <summary>A copy of the filter (a stored group's reports each take their own).</summary>
+			public object Clone()
+			{
+				return MemberwiseClone();
+			}
 		}
 
 		public override string GetFuncao()

@@ -5,7 +5,7 @@ using ELDETEC.Radar.Objetos;
 namespace ELDETEC.Radar.Folha.Relatorio.Leiaute
 {
 	/// <summary>What the lists of rubricas calculated in a period (and the financial records) take.</summary>
-	public class FiltroEventosCalculados
+	public class FiltroEventosCalculados : System.ICloneable
 	{
 		/// <summary>The employees (all when empty).</summary>
 		public uint[] FuncsSelecionados { get; set; } = new uint[0];
@@ -46,5 +46,11 @@ namespace ELDETEC.Radar.Folha.Relatorio.Leiaute
 		public bool ListarRateioCentroCusto { get; set; }
 
 		public bool ListarSemQuebraPag { get; set; }
+
+		/// <summary>A copy of the filter (a stored group's reports each take their own).</summary>
+		public object Clone()
+		{
+			return MemberwiseClone();
+		}
 	}
 }

@@ -5,7 +5,7 @@ using ELDETEC.Radar.Objetos;
 namespace ELDETEC.Radar.Folha.Relatorio.Leiaute
 {
 	/// <summary>What the list of PIS on the pay sheet (DocumentoPISFolha) takes.</summary>
-	public class FiltroPISFolha
+	public class FiltroPISFolha : System.ICloneable
 	{
 		public Competencia Competencia { get; set; } = Competencia.MinValue;
 
@@ -34,5 +34,11 @@ namespace ELDETEC.Radar.Folha.Relatorio.Leiaute
 		public uint[] IdEmpregados { get; set; } = new uint[0];
 
 		public bool SomenteSimulados { get; set; }
+
+		/// <summary>A copy of the filter (a stored group's reports each take their own).</summary>
+		public object Clone()
+		{
+			return MemberwiseClone();
+		}
 	}
 }

@@ -4,7 +4,7 @@ using ELDETEC.Radar.Relatorio;
 namespace ELDETEC.Radar.Folha.Relatorio.Leiaute
 {
 	/// <summary>The filter of the report of provisions (PRV).</summary>
-	public class FiltroProvisao : FiltroBaseWKRel
+	public class FiltroProvisao : FiltroBaseWKRel, System.ICloneable
 	{
 		public MesAno MesAnoInicial { get; set; } = MesAno.MinValue;
 
@@ -25,5 +25,11 @@ namespace ELDETEC.Radar.Folha.Relatorio.Leiaute
 
 		/// <summary>The employees (none: all).</summary>
 		public uint[] IdsFuncionarios { get; set; } = new uint[0];
+
+		/// <summary>A copy of the filter (a stored group's reports each take their own).</summary>
+		public object Clone()
+		{
+			return MemberwiseClone();
+		}
 	}
 }

@@ -5,7 +5,7 @@ using ELDETEC.Radar.Objetos;
 namespace ELDETEC.Radar.Folha.Relatorio.Leiaute
 {
 	/// <summary>What the change map (DocumentoMapaTroco) takes; the issues of its last run stay in it (BuscaOcorrencias).</summary>
-	public class MapaTrocoFiltro
+	public class MapaTrocoFiltro : System.ICloneable
 	{
 		private readonly OcorrenciaCollection ocorrencias = new OcorrenciaCollection();
 
@@ -32,6 +32,12 @@ namespace ELDETEC.Radar.Folha.Relatorio.Leiaute
 		public OcorrenciaCollection BuscaOcorrencias()
 		{
 			return ocorrencias;
+		}
+
+		/// <summary>A copy of the filter (a stored group's reports each take their own).</summary>
+		public object Clone()
+		{
+			return MemberwiseClone();
 		}
 	}
 }

@@ -5,7 +5,7 @@ using WK;
 namespace ELDETEC.Radar.Folha.Relatorio.Leiaute
 {
 	/// <summary>What the lists of INSS compensations (por origem, por GPS) take: the period of competências and the companies.</summary>
-	public class RelatorioRelacaoCmpINSSFiltro
+	public class RelatorioRelacaoCmpINSSFiltro : System.ICloneable
 	{
 		public Competencia CompetenciaInicial { get; set; } = Competencia.MinValue;
 
@@ -26,6 +26,12 @@ namespace ELDETEC.Radar.Folha.Relatorio.Leiaute
 		{
 			return (CompetenciaInicial == null || CompetenciaInicial == Competencia.MinValue || competencia >= CompetenciaInicial)
 				&& (CompetenciaFinal == null || CompetenciaFinal == Competencia.MinValue || competencia <= CompetenciaFinal);
+		}
+
+		/// <summary>A copy of the filter (a stored group's reports each take their own).</summary>
+		public object Clone()
+		{
+			return MemberwiseClone();
 		}
 	}
 }

@@ -8,7 +8,7 @@ namespace ELDETEC.Radar.Folha.Relatorio.Leiaute
 	/// What the summary of calculations (DocumentoResumoCalculo) takes: one competência of calculation or a
 	/// range (CompetenciaCalculoInicial to CompetenciaCalculoFinal, walked by ProximaCompetencia).
 	/// </summary>
-	public class RelatorioResumoCalculoFiltro
+	public class RelatorioResumoCalculoFiltro : System.ICloneable
 	{
 		private Competencia competenciaCalculo = Competencia.MinValue;
 
@@ -86,5 +86,11 @@ namespace ELDETEC.Radar.Folha.Relatorio.Leiaute
 		public bool ListarDemitidos { get; set; } = true;
 
 		public bool FiltroHistorico { get; set; }
+
+		/// <summary>A copy of the filter (a stored group's reports each take their own).</summary>
+		public object Clone()
+		{
+			return MemberwiseClone();
+		}
 	}
 }

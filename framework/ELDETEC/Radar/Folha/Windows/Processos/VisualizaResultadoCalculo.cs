@@ -10,6 +10,18 @@ namespace ELDETEC.Radar.Folha.Windows.Processos
 	/// <summary>Shows the employees' pay sheets of a calculation (or of a calculation's result), company by company.</summary>
 	public static class VisualizaResultadoCalculo
 	{
+		/// <summary>The pay sheets of a calculation's result in the open company.</summary>
+		public static void ExibeFolha(Form dono, ResultadoCalculo resultado)
+		{
+			ExibeFolhas(dono, resultado.Empresa ?? RadarInstance.EmpresaAtual, resultado);
+		}
+
+		/// <summary>The pay sheets of the calculation (and of the others of its month and kind) in the open company.</summary>
+		public static void ExibeFolha(Form dono, ref Calculo calculo)
+		{
+			ExibeFolhas(dono, RadarInstance.EmpresaAtual, calculo);
+		}
+
 		public static void ExibeFolhas(Form dono, AbreEmpresaResult empresa, Calculo calculo)
 		{
 			ExibeFolhas(dono, new[] { empresa }, calculo);

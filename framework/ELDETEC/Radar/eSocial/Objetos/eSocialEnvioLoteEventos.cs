@@ -1,0 +1,7 @@
+namespace ELDETEC.Radar.eSocial.Objetos
+{
+	public class eSocialEnvioLoteEventos
+	{
+		public eSocialEnvioLoteEventosEventos eventos;
+	}
+}

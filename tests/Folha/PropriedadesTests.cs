@@ -1,0 +1,207 @@
+using System;
+using System.Collections.Generic;
+using System.IO;
+using System.Linq;
+using System.Windows.Forms;
+using System.Xml.Linq;
+using ELDETEC.Radar;
+using ELDETEC.Radar.Biz;
+using ELDETEC.Radar.Data;
+using ELDETEC.Radar.eSocial;
+using ELDETEC.Radar.Folha.Biz;
+using ELDETEC.Radar.Folha.Objetos;
+using ELDETEC.Radar.Objetos;
+using WK;
+using WK.Windows.Forms;
+using Xunit;
+
+namespace Tests.Folha
+{
+	/// <summary>Arquivo > Propriedades (issue 22): Gerais, Filiais and Permissões Web.</summary>
+	public class PropriedadesTests
+	{
+		/// <summary>Opens the dialog as MainForm does (module Folha, the company open, modal); message boxes answered with resposta.</summary>
+		private static List<string> Abre<T>(Action<Form> roteiro, DialogResult resposta = DialogResult.None) where T : Form, new()
+		{
+			RadarInstance.Modulo = Modulo.Folha;
+			RadarInstance.AbreEmpresa("0001");
+			return Apoio.ComDialogos(() =>
+			{
+				using (T dialogo = new T())
+					dialogo.ShowDialog();
+			}, roteiro, resposta);
+		}
+
+		private static AbreEmpresaResult Empresa
+		{
+			get { return RadarInstance.AbreEmpresa("0001"); }
+		}
+
+		/// <summary>A SELIC index table (tabelas.xml, id 3) named in the payroll properties.</summary>
+		private static void TabelaSELIC(string dados)
+		{
+			string tabelas = Path.Combine(dados, "0001", "tabelas.xml");
+			XElement raiz = XElement.Load(tabelas);
+			raiz.Add(new XElement("tabela", new XAttribute("id", 3), new XAttribute("nome", "SELIC"), new XAttribute("tipo", "Periodo"),
+				new[] { "2026-09-01", "2026-10-01", "2026-11-01" }.Select((d, i) => new XElement("periodo", new XAttribute("inicio", d + "T00:00:00"),
+					new XAttribute("fim", DateTime.Parse(d).AddMonths(1).AddDays(-1).ToString("s")), new XAttribute("valor", (1.1m - i * 0.1m).ToString(System.Globalization.CultureInfo.InvariantCulture)),
+					new XAttribute("tipoValor", "Percentual")))));
+			raiz.Save(tabelas);
+			string empresa = Path.Combine(dados, "0001", "empresa.xml");
+			XElement dadosEmpresa = XElement.Load(empresa);
+			dadosEmpresa.Element("propriedadesFolha").SetAttributeValue("idTabelaSELIC", 3);
+			dadosEmpresa.Save(empresa);
+		}
+
+		/// <summary>
+		/// Propriedades > Gerais: the SELIC grid lists the index table with its interest; the changed
+		/// properties and an eSocial scheduled sending are saved by OK and read back after a restart.
+		/// </summary>
+		[Fact]
+		public void GeraisGravaERele()
+		{
+			string dados = Apoio.NovosDados();
+			TabelaSELIC(dados);
+			List<string> mensagens = Abre<global::Folha.PropriedadesFolhaForm>(f =>
+			{
+				SELIC[] selic = Apoio.Campo<WKGrid>(f, "selicGrid").GetDataSource<SELIC>().ToArray();
+				Assert.Equal(new[] { "09/2026 1,1 2,9", "10/2026 1,0 1,9", "11/2026 0,9 1" },
+					selic.Select(s => string.Format(new System.Globalization.CultureInfo("pt-BR"), "{0} {1:0.0} {2:0.#}", s.MesReferencia, s.Taxa, s.JurosIR)));
+				Apoio.Campo<WKValorTextBox>(f, "multa1ValorTextBox").Valor = 0.33m;
+				Apoio.Campo<CheckBox>(f, "liquidosCheckBox").Checked = true;
+				Apoio.Campo<ELDETEC.Radar.Windows.TipoIdentificacaoAmbienteComboBox>(f, "identificacaoAmbienteComboBox").IdentificacaoAmbienteSelecionado = TipoIdentificacaoAmbiente.Producao;
+				Apoio.Campo<TabControl>(f, "propriedadesTabControl").SelectedTab = Apoio.Campo<TabPage>(f, "eSocialTabPage");
+				Apoio.Processa();
+				Apoio.Campo<ELDETEC.Radar.Windows.TipoGrupoRegistroeSocialCheckableTextBox>(f, "tipoGrupoRegistroeSocialCheckableTextBox").Selecionados = new[] { TipoGrupoRegistroeSocial.Periodico };
+				Apoio.Campo<NumericUpDown>(f, "envioAntecipadoLoteNumericUpDown").Value = 2;
+				Apoio.Digita(f, "responsavelEnvioLoteTextBox", "2");
+				Apoio.Clica(f, "adicionarEnvioLoteButton");
+				Assert.Equal(1, Apoio.Campo<WKGrid>(f, "envioAutomaticoWkGrid").RowCount);
+				Apoio.Clica(f, "okButton");
+			});
+			Assert.Empty(mensagens);
+			PropriedadesFolha lidas = new FolhaFuncionarioBiz(Empresa).LePropriedadesFolha();
+			Assert.Equal(new object[] { 0.33m, true, true, TipoIdentificacaoAmbiente.Producao, (ushort)3 },
+				new object[] { lidas.MultaINSS1, lidas.ContabilizarLiquidos, lidas.EfetuarRateioCentroCusto, lidas.IdentificacaoAmbiente, lidas.IdTabelaSELIC });
+			EnvioAutomaticoGrupo envio = lidas.EnviosAutomaticos.Single();
+			Assert.Equal(new object[] { TipoGrupoRegistroeSocial.Periodico, (ushort)2, 2u }, new object[] { envio.TiposGrupo.Single(), envio.DiasEnvioAntecipado, envio.IdResponsavel });
+		}
+
+		/// <summary>Without a SELIC table the form says so as it opens, and OK refuses to save until one is chosen.</summary>
+		[Fact]
+		public void GeraisSemTabelaSELIC()
+		{
+			Apoio.NovosDados();
+			List<string> mensagens = Abre<global::Folha.PropriedadesFolhaForm>(f =>
+			{
+				Apoio.Campo<ELDETEC.Radar.Windows.TipoIdentificacaoAmbienteComboBox>(f, "identificacaoAmbienteComboBox").IdentificacaoAmbienteSelecionado = TipoIdentificacaoAmbiente.Producao;
+				Apoio.Clica(f, "okButton");
+				Assert.True(f.Visible);
+				f.Close();
+			});
+			Assert.Equal(new[] { "A tabela de índice que representa a tabela SELIC não foi informada.", "A tabela de índice que representa a tabela SELIC não foi informada." }, mensagens);
+		}
+
+		/// <summary>
+		/// Propriedades > Filiais: the branch's settings are shown as it is chosen; Aplicar saves the
+		/// changed ones (read back, and logged); a FAP out of 0,5-2,0 is refused.
+		/// </summary>
+		[Fact]
+		public void FilialAplicaEGrava()
+		{
+			string dados = Apoio.NovosDados();
+			List<string> mensagens = Abre<global::Folha.PropriedadesFilialForm>(f =>
+			{
+				Apoio.Digita(f, "codigoFilialTextBox", "1");
+				Assert.Equal("341", Apoio.Campo<TextBox>(f, "bancoTextBox").Text);
+				Apoio.Campo<ELDETEC.Radar.Folha.Windows.TipoSistemaPontoComboBox>(f, "tipoSistemaPontoComboBox").TipoSistemaPontoSelecionado = TipoSistemaPonto.Eletronico;
+				Apoio.Campo<ELDETEC.Radar.Folha.Windows.TipoRegistroEletronicoComboBox>(f, "tipoRegistroEletronicoComboBox").TipoRegistroSelecionado = TipoRegistroEletronico.Optou;
+				Apoio.Campo<CheckBox>(f, "sindicalizadaCheckBox").Checked = true;
+				Apoio.Campo<TextBox>(f, "codigoEmpresaFGTSTextBox").Text = "123";
+				Apoio.Campo<WKValorTextBox>(f, "fapValorTextBox").Valor = 3;
+				Apoio.Clica(f, "aplicarButton");
+				Apoio.Campo<WKValorTextBox>(f, "fapValorTextBox").Valor = 1.5m;
+				Apoio.Clica(f, "aplicarButton");
+				Assert.False(Apoio.Campo<Button>(f, "aplicarButton").Enabled);
+				f.Close();
+			});
+			Assert.Equal(new[] { "O fator acidentário de prevenção deve estar entre 0,5 e 2,0." }, mensagens);
+			FilialFolha filial = new FilialFolhaBiz(Empresa).Le(1);
+			Assert.Equal(new object[] { TipoSistemaPonto.Eletronico, TipoRegistroEletronico.Optou, true, 1.5m, 341u, TipoCaracteristica.Urbana },
+				new object[] { filial.TipoSistemaPonto, filial.TipoRegistroEletronico, filial.EmpresaSindicalizada, filial.GetGPSHistorico(MesAno.Atual).FAP, filial.BancoFGTS, filial.TipoCaracteristica });
+			Assert.Contains("empresaSindicalizada=true", File.ReadAllText(Path.Combine(dados, "0001", "log.xml")));
+		}
+
+		/// <summary>
+		/// Permissões Web: the branch's permissions are saved by OK and read back; while the HR
+		/// properties do not make the Radar web available they are refused.
+		/// </summary>
+		[Fact]
+		public void PermissoesWebGravaERele()
+		{
+			Apoio.NovosDados();
+			Action<Form> marca = f =>
+			{
+				Apoio.Digita(f, "codigoFilialTextBox", "2");
+				Apoio.Campo<CheckBox>(f, "comprovanteRendimentosCheckBox").Checked = true;
+				Apoio.Campo<CheckBox>(f, "dadosPessoaisCheckBox").Checked = true;
+				Apoio.Clica(f, "okButton");
+				if (f.Visible)
+					f.Close();
+			};
+			Assert.Equal(new[] { "O Radar Web não está disponibilizado nas propriedades de RH da empresa." }, Abre<global::Folha.PermissoesFilialForm>(marca));
+			PropriedadesRH rh = BaseBiz.LePropriedadesRH(Empresa);
+			rh.DisponibilizarWeb = true;
+			PropriedadesRHDataService.Instance.Grava(Empresa, rh);
+			Assert.Empty(Abre<global::Folha.PermissoesFilialForm>(marca));
+			PermissoesFilialFolha permissoes = new FilialFolhaBiz(Empresa).LePermissoes(2);
+			Assert.Equal(PermissoesWeb.Comprovante | PermissoesWeb.DadosPessoais, permissoes.PermissoesWeb);
+		}
+
+		/// <summary>
+		/// Liberação de cálculos: marking it (answered Yes) writes the release flag of the branch's
+		/// regular calculations from the month of "Visualizar recibos a partir de" on; the simulation stays.
+		/// </summary>
+		[Fact]
+		public void LiberaCalculosDaFilial()
+		{
+			Apoio.NovosDados();
+			Abre<global::Folha.PermissoesFilialForm>(f =>
+			{
+				Apoio.Digita(f, "codigoFilialTextBox", "1");
+				Apoio.Campo<CheckBox>(f, "reciboPagamentoCheckBox").Checked = true;
+				Apoio.Campo<CheckBox>(f, "visualizarRecibosCheckBox").Checked = true;
+				Apoio.Campo<DataTextBox>(f, "dataVisualizacaoRecibosTextBox").MesAno = new MesAno(11, 2026);
+				CheckBox liberacao = Apoio.Campo<CheckBox>(f, "efetuarLiberacaoCalculosCheckBox");
+				liberacao.Checked = false;
+				liberacao.Checked = true;
+				f.Close();
+			}, DialogResult.Yes);
+			CalculoBiz calculos = new CalculoBiz(Empresa);
+			Assert.Equal(new[] { true, false, true }, new uint[] { 1, 2, 3 }.Select(id => calculos.Le(id).LiberarRadarWeb));
+		}
+
+		/// <summary>Liberação de férias: the vacation calculations of the branch's employees get the release flag.</summary>
+		[Fact]
+		public void LiberaFeriasDaFilial()
+		{
+			string dados = Apoio.NovosDados();
+			// A vacation of Ana Souza (filial 1) calculated and not released.
+			string arquivo = Path.Combine(dados, "0001", "ferias.xml");
+			XElement ferias = XElement.Load(arquivo);
+			ferias.Elements("ferias").Single(x => (string)x.Attribute("id") == "3").Add(new XElement("calculo", new XAttribute("indice", 1),
+				new XAttribute("idCalculo", 0), new XAttribute("dataInicio", "2025-07-01T00:00:00"), new XAttribute("dataTermino", "2025-07-30T00:00:00"),
+				new XAttribute("diasGozo", 30), new XAttribute("liberarRadarWeb", false)));
+			ferias.Save(arquivo);
+			Abre<global::Folha.PermissoesFilialForm>(f =>
+			{
+				Apoio.Digita(f, "codigoFilialTextBox", "1");
+				Apoio.Campo<CheckBox>(f, "reciboFeriasCheckBox").Checked = true;
+				Apoio.Campo<ELDETEC.Radar.Windows.TipoQuantidadePeriodoComboBox>(f, "tipoQuantidadePeriodoFeriasComboBox").TipoQuantidadePeriodoSelecionado = TipoQuantidadePeriodo.Todos;
+				Apoio.Campo<CheckBox>(f, "efetuarLiberacaoFeriasCheckBox").Checked = true;
+				f.Close();
+			}, DialogResult.Yes);
+			Assert.True(new FeriasBiz(Empresa).Busca(new FeriasFiltro()).Single(x => x.Id == 3).GetCalculosFerias().Single().LiberarRadarWeb);
+		}
+	}
+}

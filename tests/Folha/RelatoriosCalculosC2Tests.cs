@@ -1,0 +1,179 @@
+using System.Collections.Generic;
+using System.IO;
+using System.Linq;
+using System.Windows.Forms;
+using ELDETEC.Radar;
+using ELDETEC.Radar.Folha.Biz.Relatorio;
+using ELDETEC.Radar.Folha.Relatorio.Leiaute;
+using ELDETEC.Radar.Objetos;
+using ELDETEC.Radar.Relatorio.Leiaute;
+using WK;
+using WK.Windows.Forms;
+using Xunit;
+
+namespace Tests.Folha
+{
+	/// <summary>
+	/// Relatórios > Cálculos, second part (issue 21): loans, agreements, alimonies, employee's cost, apportionment and
+	/// forecast of averages on the sample company (calculations 1 of 11/2026 and 3 of 12/2026; emprestimos.xml,
+	/// convenios.xml). These go through the documents its windows call.
+	/// </summary>
+	public class RelatoriosCalculosC2Tests
+	{
+		private static readonly Competencia Novembro = new Competencia(11, 2026);
+
+		/// <summary>Job: Empréstimos lists each loan with its discounts, discounted amount and balance, then the totals.</summary>
+		[Fact]
+		public void EmprestimosComDescontosESaldo()
+		{
+			Apoio.NovosDados();
+			AbreEmpresaResult empresa = RadarInstance.AbreEmpresa("0001");
+			using (DocumentoEmprestimos documento = new DocumentoEmprestimos())
+			{
+				documento.Inicializa(empresa, new FiltroEmprestimos { ListarDescontos = true, RelatorioSelecionado = "EMP" });
+				string[][] linhas = Tela.LinhasArquivo(documento.EmiteRelatorio());
+				Assert.Equal(new[] { "2", "Bruno Lima", "03/2026", "10/03/2026", "900,00", "3", "04/2026", "06/2026", "900,00", "0,00" }, linhas[1]);
+				Assert.Equal(3, linhas.Count(l => l[1].Contains("Desconto")));
+				Assert.Equal(new[] { "2.400,00", "900,00", "1.500,00" }, new[] { linhas.Last()[4], linhas.Last()[8], linhas.Last()[9] });
+				documento.Inicializa(empresa, new FiltroEmprestimos { InicioDesconto = new Competencia(1, 2027), RelatorioSelecionado = "EMP" });
+				Assert.Equal("Ana Souza", Tela.LinhasArquivo(documento.EmiteRelatorio()).First()[1]);
+			}
+		}
+
+		/// <summary>Job: Relação de Convênios sums what the agreement's rubrica discounted in the calculation.</summary>
+		[Fact]
+		public void ConveniosSomamARubricaDoConvenio()
+		{
+			Apoio.NovosDados();
+			AbreEmpresaResult empresa = RadarInstance.AbreEmpresa("0001");
+			using (DocumentoRelacaoConvenios documento = new DocumentoRelacaoConvenios(new RelatorioConveniosFiltro { CompetenciaCalculo = Novembro, TipoFolha = TipoFolha.Mensal }))
+			{
+				string[][] linhas = Tela.LinhasArquivo(documento.GeraRelatorio(empresa, "CNV", null));
+				Assert.Equal(new[] { "1 - Vida Plena Operadora de Saúde", "1", "Ana Souza", "40 - Plano de saúde", "500,00" }, linhas[0]);
+				Assert.Equal("500,00", linhas.Last()[4]);
+			}
+		}
+
+		/// <summary>Job: Relação de Pensões Alimentícias: 30% of Ana's salary for Pedro in each month's calculation.</summary>
+		[Fact]
+		public void PensoesDaComposicaoDoDependente()
+		{
+			Apoio.NovosDados();
+			AbreEmpresaResult empresa = RadarInstance.AbreEmpresa("0001");
+			using (DocumentoRelacaoPensoesAlimenticias documento = new DocumentoRelacaoPensoesAlimenticias())
+			{
+				documento.SetFiltro(new RelatorioRelacaoPensoesAlimenticiasFiltro { CompetenciaInicial = Novembro, CompetenciaFinal = new Competencia(12, 2026) });
+				string[][] linhas = Tela.LinhasArquivo(documento.GeraRelatorio(empresa, "RPA", null));
+				Assert.Equal(new[] { "11/2026", "Mensal", "1", "Ana Souza", "Pedro Souza", "4.000,00", "30,00", "1.200,00" }, linhas[0]);
+				Assert.Equal("2.400,00", linhas.Last()[7]);
+			}
+		}
+
+		/// <summary>Job: Recibos > Pensão Alimentícia writes the beneficiary's receipt with the RPE model; a month without pension is a consistency error.</summary>
+		[Fact]
+		public void ReciboDePensaoAlimenticia()
+		{
+			string dados = Apoio.NovosDados();
+			AbreEmpresaResult empresa = RadarInstance.AbreEmpresa("0001");
+			TipoLeiaute leiaute = new TipoLeiaute(Modulo.Folha, DocumentoPensaoAlimenticia.FUNCAO, TipoModelador.Default, "Recibo de Pensão Alimentícia");
+			Assert.True(DocumentoPensaoAlimenticia.Gera(empresa, leiaute, new DocumentoPensaoAlimenticia.Filtro { Competencia = Novembro, TipoFolha = TipoFolha.Mensal },
+				"Recibo de pensão alimentícia", false, 0));
+			string texto = File.ReadAllText(Directory.GetFiles(Path.Combine(dados, "0001", "Documentos"), "Recibo de pensão alimentícia*").Single());
+			Assert.Contains("Beneficiário(a): Pedro Souza", texto);
+			Assert.Contains("Valor da pensão ................... 1.200,00", texto);
+			Assert.Throws<WKConsistenciaException>(() => DocumentoPensaoAlimenticia.Gera(empresa, leiaute,
+				new DocumentoPensaoAlimenticia.Filtro { Competencia = Novembro, TipoFolha = TipoFolha.Ferias }, "Recibo de pensão alimentícia", false, 0));
+		}
+
+		/// <summary>Job: Relação de Custo do Empregado: proventos less the descontos kept, FGTS and provisions, by departamento.</summary>
+		[Fact]
+		public void CustoDoEmpregado()
+		{
+			Apoio.NovosDados();
+			AbreEmpresaResult empresa = RadarInstance.AbreEmpresa("0001");
+			using (DocumentoCustoEmpregado documento = new DocumentoCustoEmpregado())
+			{
+				documento.SetFiltro(new FiltroCustoEmpregado { CompetenciaCalculo = Novembro, TipoFolha = TipoFolha.Mensal, ConsiderarDescontos = true, ListarProvisao = true, AgruparDepartamentos = true });
+				string[][] linhas = Tela.LinhasArquivo(documento.GeraRelatorio(empresa, "RCE", null));
+				Assert.Equal("5.094,61", linhas.Single(l => l[1] == "Ana Souza" && l[2] == "Custo do empregado")[4]);
+				Assert.Equal("8.986,93", linhas.Single(l => l[1].StartsWith("Total Departamento: Recursos Humanos"))[4]);
+				Assert.Equal("13.148,18", linhas.Last()[4]);
+			}
+		}
+
+		/// <summary>With ConsiderarDeducoes the INSS and IRRF withheld come off the cost too; without ConsiderarDescontos the other discounts stay in it.</summary>
+		[Fact]
+		public void CustoDeduzRetencoesSoQuandoPedido()
+		{
+			Apoio.NovosDados();
+			AbreEmpresaResult empresa = RadarInstance.AbreEmpresa("0001");
+			using (DocumentoCustoEmpregado documento = new DocumentoCustoEmpregado())
+			{
+				documento.SetFiltro(new FiltroCustoEmpregado { CompetenciaCalculo = Novembro, TipoFolha = TipoFolha.Mensal, ConsiderarDeducoes = true, IncluirProventos = false });
+				string[][] linhas = Tela.LinhasArquivo(documento.GeraRelatorio(empresa, "RCE", null));
+				// Ana: 4.210,00 + FGTS 336,80 - INSS 399,00 - IRRF 149,05 (the plano de saúde is not deducted).
+				Assert.Equal("3.998,75", linhas.Single(l => l[1] == "Ana Souza" && l[2] == "Custo do empregado")[4]);
+			}
+		}
+
+		/// <summary>Job: Relação de Rateio: each cost centre's apportioned pay sheets; the total is the calculation's líquido.</summary>
+		[Fact]
+		public void RateioPorCentroDeCusto()
+		{
+			Apoio.NovosDados();
+			AbreEmpresaResult empresa = RadarInstance.AbreEmpresa("0001");
+			using (DocumentoRateioCC documento = new DocumentoRateioCC())
+			{
+				documento.SetFiltro(new FiltroRelacaoRateioCC { CompetenciaInicial = Novembro, CompetenciaFinal = Novembro });
+				string[][] linhas = Tela.LinhasArquivo(documento.GeraRelatorio(empresa, "RAT", null));
+				Assert.Equal(new[] { "Fábrica", "", "", "Total do centro de custo", "203,64", "0,00", "203,64" }, linhas.Single(l => l[0] == "Fábrica" && l[3].StartsWith("Total")));
+				Assert.Equal("8.681,86", linhas.Last()[6]);
+			}
+		}
+
+		/// <summary>Job: Previsão de Médias: the hours of the variable rubricas over 12 months, divided by 12.</summary>
+		[Fact]
+		public void PrevisaoDeMedias()
+		{
+			Apoio.NovosDados();
+			AbreEmpresaResult empresa = RadarInstance.AbreEmpresa("0001");
+			using (DocumentoMedias documento = new DocumentoMedias())
+			{
+				documento.SetFiltro(new MediaFiltroRelPrevisao { CompetenciaCalculo = new Competencia(12, 2026) });
+				string[][] linhas = Tela.LinhasArquivo(documento.GeraRelatorio(empresa, "MED", null));
+				Assert.Equal(new[] { "2", "Bruno Lima", "7", "Média de horas extras (horas)", "20,00", "1,67", "0,00" }, linhas.Single());
+			}
+		}
+
+		/// <summary>Runs the report in Folha, the competências of the layout window typed (November); the preview's lines.</summary>
+		private static List<string[]> PeloMenu(System.Action relatorio)
+		{
+			List<string[]> impressas = null;
+			Tela.Folha(janela => impressas = Tela.Linhas(relatorio, dialogo =>
+			{
+				foreach (CompetenciaTextBox competencia in new[] { "competenciaInicialTextBox", "competenciaFinalTextBox" }.SelectMany(n => dialogo.Controls.Find(n, true).OfType<CompetenciaTextBox>()))
+					competencia.Competencia = Novembro;
+			}));
+			return impressas;
+		}
+
+		/// <summary>Job (through Folha's start): Relatórios > Cálculos > Empréstimos previews the loans.</summary>
+		[Fact]
+		public void EmprestimosPeloMenu()
+		{
+			Apoio.NovosDados();
+			List<string[]> impressas = PeloMenu(() => global::Folha.Relatorios.RelatorioEmprestimos.FazRelatorio("Empréstimos"));
+			Assert.Contains(impressas, l => l.Contains("Bruno Lima") && l.Contains("900,00"));
+			Assert.Contains(impressas, l => l.Contains("Total (2 empréstimos)") && l.Contains("2.400,00"));
+		}
+
+		/// <summary>Job (through Folha's start): Relação de Pensões Alimentícias of November previews Pedro's 1.200,00.</summary>
+		[Fact]
+		public void PensoesPeloMenu()
+		{
+			Apoio.NovosDados();
+			List<string[]> impressas = PeloMenu(() => global::Folha.Relatorios.RelatorioRelacaoPensoesAlimenticias.FazRelatorioRelacaoPensaoAlimenticia("Relação de Pensões Alimentícias"));
+			Assert.Contains(impressas, l => l.Contains("Pedro Souza") && l.Contains("1.200,00"));
+		}
+	}
+}

@@ -1,0 +1,91 @@
+using System;
+using System.IO;
+using System.Collections.Generic;
+using System.Linq;
+using System.Windows.Forms;
+using ELDETEC.Radar;
+using ELDETEC.Radar.Folha.Biz.Relatorio;
+using ELDETEC.Radar.Folha.Objetos;
+using ELDETEC.Radar.Folha.Relatorio.Leiaute;
+using ELDETEC.Radar.Relatorio.Leiaute;
+using WK;
+using WK.Windows.Forms;
+using Xunit;
+
+namespace Tests.Folha
+{
+	/// <summary>
+	/// Relatórios > Cálculos (issue 21) on the sample company: November 2026's calculation 1 (Ana 4.210,00 / 1.048,05,
+	/// Bruno 3.143,64 / 288,69, Elisa 2.929,00 / 264,04).
+	/// </summary>
+	public class RelatoriosCalculosTests
+	{
+		private static readonly Competencia Novembro = new Competencia(11, 2026);
+
+		/// <summary>Job: Recibos > Pagamento writes one payslip per employee with rubricas, totals and líquido (RPG model).</summary>
+		[Fact]
+		public void ReciboDePagamentoUmPorEmpregado()
+		{
+			string dados = Apoio.NovosDados();
+			AbreEmpresaResult empresa = RadarInstance.AbreEmpresa("0001");
+			var filtro = new DocumentoReciboPagamento.FiltroReciboPagamento { CompetenciaCalculo = Novembro, OrdenacaoFuncionario = ELDETEC.Radar.Objetos.TipoOrdenacaoFuncionario.Nome };
+			Assert.True(DocumentoReciboPagamento.Gera(new TipoLeiaute(Modulo.Folha, "RPG", TipoModelador.DOT, "Recibo de Pagamento"), filtro, "Recibo de pagamento", false, TipoReciboPagamento.Normal));
+			string texto = File.ReadAllText(Path.Combine(dados, "0001", "Documentos", "Recibo de pagamento.txt"));
+			string[] recibos = texto.Split('\f');
+			Assert.Equal(3, recibos.Length);
+			Assert.Contains("Empregado(a): 1 - Ana Souza", recibos[0]);
+			Assert.Contains("Líquido a receber ................. 3.161,95", recibos[0]);
+			Assert.Contains("Líquido a receber ................. 2.854,95", recibos[1]);
+			Assert.Contains("IRRF                                 7,50                         18,04", recibos[1]);
+		}
+
+		/// <summary>Job: Resumo de Cálculo sums the month's pay sheets: proventos, descontos, líquido, bases.</summary>
+		[Fact]
+		public void ResumoDeCalculoTotaliza()
+		{
+			Apoio.NovosDados();
+			AbreEmpresaResult empresa = RadarInstance.AbreEmpresa("0001");
+			using (DocumentoResumoCalculo documento = new DocumentoResumoCalculo())
+			{
+				documento.SetFiltro(new RelatorioResumoCalculoFiltro { CompetenciaCalculo = Novembro });
+				string[][] linhas = Tela.LinhasArquivo(documento.GeraRelatorio(empresa, "Resumo", null));
+				Assert.Equal(new[] { "", "Total de proventos e descontos", "3", "", "10.282,64", "1.600,78" }, linhas.Single(l => l[1] == "Total de proventos e descontos"));
+				Assert.Equal("8.681,86", linhas.Single(l => l[1] == "Líquido")[4]);
+				Assert.Equal("914,54", linhas.Single(l => l[1] == "INSS")[4]);
+				Assert.Equal(new[] { "1", "Salário", "3", "90,00", "9.700,00", "" }, linhas.First());
+			}
+		}
+
+		/// <summary>The change map splits each líquido greedily into the notes and coins chosen; what they cannot make is an issue.</summary>
+		[Fact]
+		public void MapaDeTrocoDecompoeEAvisaOQueSobra()
+		{
+			decimal resto;
+			Assert.Equal(new[] { 31, 1, 0, 1, 0, 0, 1, 1, 1, 2, 0, 0 }, DocumentoMapaTroco.Decompoe(3161.95m, new[] { 10000, 5000, 2000, 1000, 500, 200, 100, 50, 25, 10, 5, 1 }, out resto));
+			Assert.Equal(0m, resto);
+			Apoio.NovosDados();
+			AbreEmpresaResult empresa = RadarInstance.AbreEmpresa("0001");
+			MapaTrocoFiltro filtro = new MapaTrocoFiltro { Competencia = Novembro, TipoCedulasMoedas = TipoCedulasMoedas.C100 | TipoCedulasMoedas.C50 };
+			new DocumentoMapaTroco(filtro).GeraRelatorio(empresa, "Mapa", null);
+			Assert.Equal(3, filtro.BuscaOcorrencias().Count);
+		}
+
+		/// <summary>
+		/// Job (through Folha's start): Relatórios > Cálculos > Resumo de Cálculo asks the report's name, then the
+		/// competência in the layout dialog, and previews the summary of November's calculation.
+		/// </summary>
+		[Fact]
+		public void ResumoDeCalculoPeloMenu()
+		{
+			Apoio.NovosDados();
+			List<string[]> impressas = null;
+			Tela.Folha(janela => impressas = Tela.Linhas(() => global::Folha.Relatorios.RelatorioResumoCalculo.FazRelatorio("Resumo de Cálculo"), dialogo =>
+			{
+				foreach (CompetenciaTextBox competencia in dialogo.Controls.Find("competenciaCalculoTextBox", true).OfType<CompetenciaTextBox>())
+					competencia.Competencia = Novembro;
+				dialogo.Controls.Find("tipoFolhaComboBox", true).OfType<ELDETEC.Radar.Windows.TipoFolhaComboBox>().Single().TipoFolhaSelecionado = ELDETEC.Radar.Objetos.TipoFolha.Mensal;
+			}));
+			Assert.Contains(impressas, l => l.Contains("Total de proventos e descontos") && l.Contains("10.282,64"));
+		}
+	}
+}
