@@ -61,6 +61,13 @@ namespace ELDETEC.Radar.Windows
 
 		private static void Visualiza(ImpressaoLista impressao, string titulo, IWin32Window dono)
 		{
+			// Made on another thread (a report's handler), the preview opens on its owner's.
+			Control controle = dono as Control;
+			if (controle != null && controle.InvokeRequired)
+			{
+				controle.Invoke(new Action(() => Visualiza(impressao, titulo, dono)));
+				return;
+			}
 			using (PrintDocument documento = new PrintDocument())
 			using (PrintPreviewDialog visualizacao = new PrintPreviewDialog())
 			{
