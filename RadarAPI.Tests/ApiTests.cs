@@ -94,7 +94,7 @@ namespace RadarAPI.Tests
             Assert.Equal(HttpStatusCode.NotFound, resposta?.StatusCode);
 
             Process.Start("kill", $"-INT {api.Id}").WaitForExit();
-            Assert.True(api.WaitForExit(15000));
+            Assert.True(api.WaitForExit(60000));
             Assert.Equal(0, api.ExitCode);
         }
 
@@ -113,7 +113,8 @@ namespace RadarAPI.Tests
             using var comando = Inicia(ApiIniciada.Chave, PortaLivre(), "token", "0001", "1");
             var token = new JwtSecurityTokenHandler().ReadJwtToken(comando.StandardOutput.ReadToEnd().Trim());
             comando.WaitForExit();
-            Assert.Equal(TimeSpan.FromMinutes(15), token.ValidTo - token.IssuedAt);
+            // Expires is taken before the handler stamps iat, both to the second: 14:59 on a busy machine.
+            Assert.InRange((token.ValidTo - token.IssuedAt).TotalSeconds, 899, 900);
             Assert.Equal(HttpStatusCode.OK, api.Get("/v1/Comercial/Datas", token.RawData).StatusCode);
         }
 

@@ -1,24 +1,22 @@
 using System;
 using ELDETEC.Radar.Windows;
-using ELDETEC.Radar.Windows.Relatorios;
-using ELDETEC.Radar.Relatorios;
 using ELDETEC.Radar.Windows.CNAB;
 using ELDETEC.Windows;
 using ELDETEC.Windows.Forms;
-using ELDETEC.Radar.Folha.Windows.Relatorios;
+using Folha.Relatorios;
 using ELDETEC.Radar.Folha.Objetos;
 using ELDETEC.Radar.Biz;
 using ELDETEC.Radar.Integracao.Financeiro;
 using ELDETEC;
 using ELDETEC.Radar;
-using ELDETEC.Radar.Identidade;
-using ELDETEC.Identidade;
-using ELDETEC.Radar.Identidade.Objetos;
-using ELDETEC.Radar.Folha.Windows;
+using Folha;
+using Folha.Relatorio;
 using ELDETEC.Radar.Objetos;
 using ELDETEC.Radar.Windows.Relatorio;
-using ELDETEC.Radar.Ponto.Windows;
-using ELDETEC.Radar.Ponto.Windows.Relatorios;
+using Ponto;
+using WK;
+using ELDETEC.Radar.Folha.Relatorio.Leiaute;
+using WK.Windows;
 
 namespace PRIDAREX
 {
@@ -167,42 +165,39 @@ namespace PRIDAREX
                 // module are what tell the two uses apart, so both must agree.
                 case EDialogs.E_FOLHA_Propriedades_por_Filal:
                     RadarInstance.Modulo = Modulo.Folha;
-                    AbreDialog<PropriedadesFilialForm>( Modulo.Folha );
+                    AbreDialog<Folha.PropriedadesFilialForm>( Modulo.Folha );
                     return;
                 case EDialogs.E_FOLHA_Permissoes_Web:
                     RadarInstance.Modulo = Modulo.Folha;
-                    AbreDialog<ELDETEC.Radar.Folha.Windows.PermissoesFilialForm>( Modulo.Folha );
+                    AbreDialog<Folha.PermissoesFilialForm>( Modulo.Folha );
                     return;
                 case EDialogs.E_FOLHA_Email:
                     RadarInstance.Modulo = Modulo.Folha;
-                    AbreDialog<EmailForm>( Modulo.Folha );
+                    NaoInstalado( "EmailForm" );
                     return;
                 case EDialogs.E_FOLHA_Resumo_Quantidades:
                     RadarInstance.Modulo = Modulo.Folha;
-                    AbreDialog<ResumoQuantidadesForm>( Modulo.Folha );
+                    NaoInstalado( "ResumoQuantidadesForm" );
                     return;
                 case EDialogs.E_FOLHA_Avisos_Vencimentos:
                     RadarInstance.Modulo = Modulo.Folha;
-                    AbreDialog<AvisoVencimentosForm>( Modulo.Folha );
+                    NaoInstalado( "AvisoVencimentosForm" );
                     return;
                 case EDialogs.E_FOLHA_Movimento_Arquivo_CNAB_Pagamentos:
                     RadarInstance.Modulo = Modulo.Folha;
-                    // The CNAB dialog is limited to the file types passed here. Payments offer
-                    // only credit-to-account and cheque. Payslips offer only the three payslip
-                    // layouts listed in the next case.
-                    AbreDialog<CNABForm>( Modulo.Folha, TipoArquivoCNAB.PagamentoCredConta, TipoArquivoCNAB.PagamentoCheque );
+                    NaoInstalado( "CNABForm" );
                     return;
                 case EDialogs.E_FOLHA_Movimento_Arquivo_CNAB_Holerites:
                     RadarInstance.Modulo = Modulo.Folha;
-                    AbreDialog<CNABForm>( Modulo.Folha, TipoArquivoCNAB.TakeOne, TipoArquivoCNAB.TakeHome, TipoArquivoCNAB.BatchPrint );
+                    NaoInstalado( "CNABForm" );
                     return;
                 case EDialogs.E_FOLHA_eSocial_Qualificacao_Cadastral_Retorno:
                     RadarInstance.Modulo = Modulo.Folha;
-                    AbreDialog<QualificacaoForm>( Modulo.Folha );
+                    NaoInstalado( "QualificacaoForm" );
                     return;
                 case EDialogs.E_FOLHA_Ferramentas_Exportar_Para_Contabilidade:
                     RadarInstance.Modulo = Modulo.Folha;
-                    AbreDialog<ExportacaoContabilidadeForm>( Modulo.Folha );
+                    NaoInstalado( "ExportacaoContabilidadeForm" );
                     return;
                 case EDialogs.E_FOLHA_Relatorio_Agrupamentos:
                     RadarInstance.Modulo = Modulo.Folha;
@@ -223,42 +218,42 @@ namespace PRIDAREX
                     return;
                 case EDialogs.E_PONTO_Propriedades_por_Filal:
                     RadarInstance.Modulo = Modulo.Ponto;
-                    AbreDialog<PropriedadesFilialForm>( Modulo.Ponto );
+                    AbreDialog<Ponto.PropriedadesFilialForm>( Modulo.Ponto );
                     return;
                 case EDialogs.E_PONTO_Permissoes_Web:
                     RadarInstance.Modulo = Modulo.Ponto;
-                    AbreDialog<ELDETEC.Radar.Ponto.Windows.PermissoesFilialForm>( Modulo.Ponto );
+                    NaoInstalado( "PermissoesFilialForm" );
                     return;
                 case EDialogs.E_PONTO_Email:
                     RadarInstance.Modulo = Modulo.Ponto;
-                    AbreDialog<EmailForm>( Modulo.Ponto );
+                    NaoInstalado( "EmailForm" );
                     return;
                 case EDialogs.E_PONTO_Coleta_Automatica:
                     RadarInstance.Modulo = Modulo.Ponto;
-                    AbreDialog<ColetaAutomaticaForm>( Modulo.Ponto );
+                    NaoInstalado( "ColetaAutomaticaForm" );
                     return;
                 case EDialogs.E_PONTO_Avisos_Vencimentos:
                     RadarInstance.Modulo = Modulo.Ponto;
-                    AbreDialog<AvisoVencimentosForm>( Modulo.Ponto );
+                    NaoInstalado( "AvisoVencimentosForm" );
                     return;
                 // The four legal timekeeping exports share one form. The file type passed in
                 // decides which file it produces, so adding a new type means adding a new case
                 // that passes it.
                 case EDialogs.E_PONTO_Relatorio_Legais_AFDT:
                     RadarInstance.Modulo = Modulo.Ponto;
-                    AbreDialog<ExportarAfdtForm>( Modulo.Ponto, TipoArquivoExportar.AFDT );
+                    NaoInstalado( "ExportarAfdtForm" );
                     return;
                 case EDialogs.E_PONTO_Relatorio_Legais_ACJEF:
                     RadarInstance.Modulo = Modulo.Ponto;
-                    AbreDialog<ExportarAfdtForm>( Modulo.Ponto, TipoArquivoExportar.ACJEF );
+                    NaoInstalado( "ExportarAfdtForm" );
                     return;
                 case EDialogs.E_PONTO_Relatorio_Legais_AEJ:
                     RadarInstance.Modulo = Modulo.Ponto;
-                    AbreDialog<ExportarAfdtForm>( Modulo.Ponto, TipoArquivoExportar.AEJ );
+                    NaoInstalado( "ExportarAfdtForm" );
                     return;
                 case EDialogs.E_PONTO_Relatorio_Legais_AFD:
                     RadarInstance.Modulo = Modulo.Ponto;
-                    AbreDialog<ExportarAfdtForm>( Modulo.Ponto, TipoArquivoExportar.AFD );
+                    NaoInstalado( "ExportarAfdtForm" );
                     return;
                 // An unknown or unhandled dialog code ends the run quietly, with no message.
                 default:
@@ -356,11 +351,11 @@ namespace PRIDAREX
                     // This method serves three cases: the period listing here and the two
                     // financial-record views further down. The report type is the only thing that
                     // tells them apart.
-                    RelatorioRelacaoEventosCalculados.FazRelatorio( "Cálculos - Relação de Rubricas Calculadas - Período", TipoRelatorioEventoCalculado.Relacao );
+                    RelatorioRelacaoEventosCalculados.FazRelatorio( "Cálculos - Relação de Rubricas Calculadas - Período", TipoRelatorioEventoCalculado.RelEveCalculado );
                     break;
                 case ERelatorios.E_FOLHA_Relatorio_Calculos_Relacao_Rubricas_Calculadas_Periodo_Totalizacao:
                     InicializaRelatorio( Modulo.Folha );
-                    RelatorioRelacaoRubricasCalculadasComTotalizacao.FazRelatorio( "Cálculos - Relação de Rubricas Calculadas - Período com Totalização" );
+                    NaoInstalado( "RelatorioRelacaoRubricasCalculadasComTotalizacao" );
                     break;
                 case ERelatorios.E_FOLHA_Relatorio_Calculos_Relacao_Pensoes_Alimenticias:
                     InicializaRelatorio( Modulo.Folha );
@@ -372,7 +367,7 @@ namespace PRIDAREX
                     break;
                 case ERelatorios.E_FOLHA_Relatorio_Calculos_Relacao_Acumuladores:
                     InicializaRelatorio( Modulo.Folha );
-                    RelatorioRelacaoAcumuladores.FazRelatorioRelacaoAcumuladores( "Cálculos - Relação de Acumuladores" );
+                    NaoInstalado( "RelatorioRelacaoAcumuladores" );
                     break;
                 case ERelatorios.E_FOLHA_Relatorio_Calculos_Mapa_Troco:
                     InicializaRelatorio( Modulo.Folha );
@@ -395,19 +390,19 @@ namespace PRIDAREX
                     // These legal exports run the host setup first, unlike the other dialog-only
                     // cases. That gives them a main form and a docked host window before the
                     // dialog opens.
-                    AbreDialog<NISForm>( Modulo.Folha );
+                    AbreDialog<NISForm>( Modulo.Folha, RadarInstance.EmpresaAtual );
                     break;
                 case ERelatorios.E_FOLHA_Relatorio_Legais_AUDESP:
                     InicializaRelatorio( Modulo.Folha );
-                    AbreDialog<ExportacaoAudespForm>( Modulo.Folha );
+                    NaoInstalado( "ExportacaoAudespForm" );
                     break;
                 case ERelatorios.E_FOLHA_Relatorio_Legais_Coderp:
                     InicializaRelatorio( Modulo.Folha );
-                    AbreDialog<ExportacaoCoderpForm>( Modulo.Folha );
+                    NaoInstalado( "ExportacaoCoderpForm" );
                     break;
                 case ERelatorios.E_FOLHA_Relatorio_Legais_Beneficio_Extraordinario_Mensal:
                     InicializaRelatorio( Modulo.Folha );
-                    AbreDialog<ExportacaoBEMForm>( Modulo.Folha );
+                    NaoInstalado( "ExportacaoBEMForm" );
                     break;
                 #endregion
                 #region eSocial
@@ -417,11 +412,11 @@ namespace PRIDAREX
                     break;
                 case ERelatorios.E_FOLHA_Relatorio_ESocial_Relacao_INSSFolha_X_eSocial:
                     InicializaRelatorio( Modulo.Folha );
-                    RelatorioRelacaoINSSFolhaXeSocial.FazRelatorioRelacaoINSSFolhaXeSocial( "eSocial - Relação de INSS Sistema x eSocial" );
+                    NaoInstalado( "RelatorioRelacaoINSSFolhaXeSocial" );
                     break;
                 case ERelatorios.E_FOLHA_Relatorio_ESocial_Base_INSSFolha_X_eSocialS5001:
                     InicializaRelatorio( Modulo.Folha );
-                    RelatorioBaseINSSFolhaXeSocialS5001.FazRelatorioBaseINSSFolhaXeSocialS5001( "eSocial - Base de INSS Sistema x eSocial S-5001" );
+                    NaoInstalado( "RelatorioBaseINSSFolhaXeSocialS5001" );
                     break;
                 #endregion
 
@@ -430,10 +425,7 @@ namespace PRIDAREX
                 #region Empregados
                 case ERelatorios.E_FOLHA_Relatorio_Operacionais_Empregados_Informativos:
                     InicializaRelatorio( Modulo.Folha );
-                    // One informative report covers employees, self-employed workers and third
-                    // parties. The registration type passed in picks the group, and the same
-                    // method is reused in the Ponto section.
-                    RelatorioFuncionarios.FazRelatorioInformativos( "Operacionais - Empregados - Informativos", TipoCadastroEmpregado.Normal );
+                    RelatorioEmpregados.FazRelatorio( "Operacionais - Empregados - Informativos" );
                     break;
                 case ERelatorios.E_FOLHA_Relatorio_Operacionais_Empregados_Contratos:
                     InicializaRelatorio( Modulo.Folha );
@@ -448,11 +440,11 @@ namespace PRIDAREX
                     // Some shared report methods take the module as a parameter, besides the
                     // global module set by InicializaRelatorio. The value passed here must match
                     // the section the case belongs to.
-                    RelatorioFuncionarios.FazRelatorioDocumentos( Modulo.Folha, "Operacionais - Empregados - Documentos" );
+                    NaoInstalado( "RelatorioFuncionarios" );
                     break;
                 case ERelatorios.E_FOLHA_Relatorio_Operacionais_Empregados_Etiquetas:
                     InicializaRelatorio( Modulo.Folha );
-                    RelatorioFuncionarios.FazRelatorioEtiquetas( Modulo.Folha, "Operacionais - Empregados - Etiquetas" );
+                    NaoInstalado( "RelatorioFuncionarios" );
                     break;
                 case ERelatorios.E_FOLHA_Relatorio_Operacionais_Empregados_Relacoes:
                     InicializaRelatorio( Modulo.Folha );
@@ -460,11 +452,11 @@ namespace PRIDAREX
                     break;
                 case ERelatorios.E_FOLHA_Relatorio_Operacionais_Empregados_Revezamento:
                     InicializaRelatorio( Modulo.Folha );
-                    RelatorioRevezamentos.FazRelatorioRevezamento( "Operacionais - Empregados - Revezamento" );
+                    NaoInstalado( "RelatorioRevezamentos" );
                     break;
                 case ERelatorios.E_FOLHA_Relatorio_Operacionais_Empregados_Relacao_Filhos:
                     InicializaRelatorio( Modulo.Folha );
-                    RelatorioRelacaoFilhos.FazRelatorio( "Operacionais - Empregados - Relação de Filhos" );
+                    NaoInstalado( "RelatorioRelacaoFilhos" );
                     break;
                 case ERelatorios.E_FOLHA_Relatorio_Operacionais_Empregados_Relacao_Salario_Contribuicao:
                     InicializaRelatorio( Modulo.Folha );
@@ -490,23 +482,23 @@ namespace PRIDAREX
                 #region Autonomos
                 case ERelatorios.E_FOLHA_Relatorio_Operacionais_Autonomos_Informativos:
                     InicializaRelatorio( Modulo.Folha );
-                    RelatorioFuncionarios.FazRelatorioInformativos( "Operacionais - Autônomos - Informativo", TipoCadastroEmpregado.Autonomo );
+                    NaoInstalado( "RelatorioFuncionarios" );
                     break;
                 #endregion
                 #region Terceiros
                 case ERelatorios.E_FOLHA_Relatorio_Operacionais_Terceiros_Processo_Trabalhista_Informativos:
                     InicializaRelatorio( Modulo.Folha );
-                    RelatorioFuncionarios.FazRelatorioInformativos( "Operacionais - Terceiros - Processo Trabalhista - Informativo", TipoCadastroEmpregado.Terceiro );
+                    NaoInstalado( "RelatorioFuncionarios" );
                     break;
                 #endregion
                 #region Cargos e Salários
                 case ERelatorios.E_FOLHA_Relatorio_Operacionais_Cargos:
                     InicializaRelatorio( Modulo.Folha );
-                    RelatorioCargos.FazRelatorioCargos( "Operacionais - Cargos" );
+                    RelatorioCargo.FazRelatorioCargos( "Operacionais - Cargos" );
                     break;
                 case ERelatorios.E_FOLHA_Relatorio_Operacionais_Faixas_Salariais:
                     InicializaRelatorio( Modulo.Folha );
-                    RelatorioFaixasSalariais.FazRelatorioFaixasSalariais( "Operacionais - Faixas Salariais" );
+                    NaoInstalado( "RelatorioFaixasSalariais" );
                     break;
                 case ERelatorios.E_FOLHA_Relatorio_Operacionais_Cartoes_Ponto:
                     InicializaRelatorio( Modulo.Folha );
@@ -514,7 +506,7 @@ namespace PRIDAREX
                     break;
                 case ERelatorios.E_FOLHA_Relatorio_Operacionais_Departamentos:
                     InicializaRelatorio( Modulo.Folha );
-                    RelatorioDepartamentos.FazRelatorioDepartamentos( "Operacionais - Departamentos" );
+                    RelatorioDepartamento.FazRelatorioDepartamentos( "Operacionais - Departamentos" );
                     break;
                 #endregion
                 #region Atestados e Exames
@@ -534,25 +526,25 @@ namespace PRIDAREX
                 #region Eventos
                 case ERelatorios.E_FOLHA_Relatorio_Operacionais_Rubricas_Apontamento_Rubricas:
                     InicializaRelatorio( Modulo.Folha );
-                    RelatorioApontamento.FazRelatorioApontamento( "Operacionais - Rubricas - Apontamento Rubricas" );
+                    NaoInstalado( "RelatorioApontamento" );
                     break;
                 case ERelatorios.E_FOLHA_Relatorio_Operacionais_Rubricas_Tabela_Rubricas:
                     InicializaRelatorio( Modulo.Folha );
-                    RelatorioEventos.FazRelatorioEventos( Modulo.Folha, "Operacionais - Rubricas - Tabela Rubricas" );
+                    RelatorioEventos.FazRelatorioEventos( "Operacionais - Rubricas - Tabela Rubricas" );
                     break;
                 case ERelatorios.E_FOLHA_Relatorio_Calculos_Ficha_Financeira_Empregado_Rubrica:
                     InicializaRelatorio( Modulo.Folha );
-                    RelatorioRelacaoEventosCalculados.FazRelatorio( "Cálculos - Ficha Financeira - Empregado X Rubricas", TipoRelatorioEventoCalculado.FichaFinanceiraEmpregado );
+                    RelatorioRelacaoEventosCalculados.FazRelatorio( "Cálculos - Ficha Financeira - Empregado X Rubricas", TipoRelatorioEventoCalculado.FichaFinanceiraPorFuncionario );
                     break;
                 case ERelatorios.E_FOLHA_Relatorio_Calculos_Ficha_Financeira_Rubrica_Empregado:
                     InicializaRelatorio( Modulo.Folha );
-                    RelatorioRelacaoEventosCalculados.FazRelatorio( "Cálculos - Ficha Financeira - Rubrica X Empregados", TipoRelatorioEventoCalculado.FichaFinanceiraRubrica );
+                    RelatorioRelacaoEventosCalculados.FazRelatorio( "Cálculos - Ficha Financeira - Rubrica X Empregados", TipoRelatorioEventoCalculado.FichaFinanceiraPorEventoCalculado );
                     break;
                 #endregion
                 #region Médias
                 case ERelatorios.E_FOLHA_Relatorio_Calculos_Relacao_Medias_Medias_Calculadas:
                     InicializaRelatorio( Modulo.Folha );
-                    RelatorioMedias.FazRelatorio( "Cálculos - Relação de Médias - Médias Calculadas", TipoRelatorioMedia.MediasCalculadas );
+                    RelatorioMedias.FazRelatorio( "Cálculos - Relação de Médias - Médias Calculadas", TipoRelatorioMedia.Media );
                     break;
                 case ERelatorios.E_FOLHA_Relatorio_Calculos_Relacao_Medias_Previsao_Medias:
                     InicializaRelatorio( Modulo.Folha );
@@ -576,7 +568,7 @@ namespace PRIDAREX
                     break;
                 case ERelatorios.E_FOLHA_Relatorio_Afastamentos_Informativos:
                     InicializaRelatorio( Modulo.Folha );
-                    RelatorioAfastamentos.FazRelatorioAfastamentoInformativo( "Afastamentos - Informativos" );
+                    RelatorioAfastamento.FazRelatorioAfastamentoInformativo( "Afastamentos - Informativos" );
                     break;
                 case ERelatorios.E_FOLHA_Relatorio_Ferias_Informativos:
                     InicializaRelatorio( Modulo.Folha );
@@ -600,7 +592,7 @@ namespace PRIDAREX
                     break;
                 case ERelatorios.E_FOLHA_Relatorio_Rescisoes_FGTS_Arquivo:
                     InicializaRelatorio( Modulo.Folha );
-                    RelatorioFuncionario.FazRelatorioRescisaoFGTS( "Rescisões - FGTS Digital - Remunerações" );
+                    NaoInstalado( "RelatorioFuncionario.FazRelatorioRescisaoFGTS" );
                     break;
                 // Homolognet, RIOCARD, VB, Alelo, GFIP, GRRF, CNAB, RAIS, DIRF, CAGED and MANAD
                 // open only a dialog. They set the module by hand because InicializaRelatorio is
@@ -611,11 +603,11 @@ namespace PRIDAREX
                     break;
                 case ERelatorios.E_FOLHA_Relatorio_Rescisoes_Homolognet_Rubricas_Externas:
                     RadarInstance.Modulo = Modulo.Folha;
-                    AbreDialog<RubricasExternasHomolognetForm>( Modulo.Folha );
+                    NaoInstalado( "RubricasExternasHomolognetForm" );
                     break;
                 case ERelatorios.E_FOLHA_Relatorio_Rescisoes_Extratos_FGTS:
                     InicializaRelatorio( Modulo.Folha );
-                    RelatorioExtratoFGTS.FazRelatorioExtratoFGTS( "Rescisões - Extrato de FGTS" );
+                    NaoInstalado( "RelatorioExtratoFGTS" );
                     break;
                 case ERelatorios.E_FOLHA_Relatorio_Rescisoes_Aviso_Previo_Informativos:
                     InicializaRelatorio( Modulo.Folha );
@@ -643,7 +635,7 @@ namespace PRIDAREX
                     InicializaRelatorio( Modulo.Folha );
                     // One report method produces the receipt list and both purchase maps. The
                     // report type passed in picks the layout.
-                    RelatorioValeTransporte.FazRelatorio( "Vales-Transporte - Recibos de Entrega - Lista", TipoRelatorioVT.Lista );
+                    RelatorioValeTransporte.FazRelatorio( "Vales-Transporte - Recibos de Entrega - Lista", DocumentoValeTransporte.TipoRelatorioVT.Recibo );
                     break;
                 case ERelatorios.E_FOLHA_Relatorio_Vales_Transporte_Recibo_Entrega_Documentos:
                     InicializaRelatorio( Modulo.Folha );
@@ -651,11 +643,11 @@ namespace PRIDAREX
                     break;
                 case ERelatorios.E_FOLHA_Relatorio_Vales_Transporte_Mapas_Compra_Analiticos:
                     InicializaRelatorio( Modulo.Folha );
-                    RelatorioValeTransporte.FazRelatorio( "Vales-Transporte - Mapas de Compra - Analíticos", TipoRelatorioVT.Analitico );
+                    RelatorioValeTransporte.FazRelatorio( "Vales-Transporte - Mapas de Compra - Analíticos", DocumentoValeTransporte.TipoRelatorioVT.Analitico );
                     break;
                 case ERelatorios.E_FOLHA_Relatorio_Vales_Transporte_Mapas_Compra_Sinteticos:
                     InicializaRelatorio( Modulo.Folha );
-                    RelatorioValeTransporte.FazRelatorio( "Vales-Transporte - Mapas de Compra - Sintéticos", TipoRelatorioVT.Sintetico );
+                    RelatorioValeTransporte.FazRelatorio( "Vales-Transporte - Mapas de Compra - Sintéticos", DocumentoValeTransporte.TipoRelatorioVT.Sintetico );
                     break;
                 case ERelatorios.E_FOLHA_Relatorio_Vales_Transporte_RIOCARD_Usuarios:
                     RadarInstance.Modulo = Modulo.Folha;
@@ -663,7 +655,7 @@ namespace PRIDAREX
                     break;
                 case ERelatorios.E_FOLHA_Relatorio_Vales_Transporte_RIOCARD_Pedidos:
                     RadarInstance.Modulo = Modulo.Folha;
-                    AbreDialog<ExportacaoVTPedidosForm>( Modulo.Folha );
+                    NaoInstalado( "ExportacaoVTPedidosForm" );
                     break;
                 case ERelatorios.E_FOLHA_Relatorio_Vales_Transporte_ASTRANSP_Pedidos:
                     InicializaRelatorio( Modulo.Folha );
@@ -671,7 +663,7 @@ namespace PRIDAREX
                     break;
                 case ERelatorios.E_FOLHA_Relatorio_Vales_Transporte_VBServicos:
                     RadarInstance.Modulo = Modulo.Folha;
-                    AbreDialog<ExportacaoVBServicosForm>( Modulo.Folha );
+                    NaoInstalado( "ExportacaoVBServicosForm" );
                     break;
                 #endregion
                 #region Terceiros
@@ -686,7 +678,7 @@ namespace PRIDAREX
                     break;
                 case ERelatorios.E_FOLHA_Relatorio_Terceiros_Recebimentos:
                     InicializaRelatorio( Modulo.Folha );
-                    RelatorioRecebimentoTerceiros.FazRelatorio( "Terceiros - Recebimentos" );
+                    NaoInstalado( "RelatorioRecebimentoTerceiros" );
                     break;
                 case ERelatorios.E_FOLHA_Relatorio_Terceiros_Relacoes:
                     InicializaRelatorio( Modulo.Folha );
@@ -706,7 +698,7 @@ namespace PRIDAREX
                     break;
                 case ERelatorios.E_FOLHA_Relatorio_Beneficios_Alimentacao_Refeicao_Alelo:
                     RadarInstance.Modulo = Modulo.Folha;
-                    AbreDialog<ExportacaoPedidoAleloForm>( Modulo.Folha );
+                    NaoInstalado( "ExportacaoPedidoAleloForm" );
                     break;
                 case ERelatorios.E_FOLHA_Relatorio_Beneficios_Plano_Saude_Relacao:
                     InicializaRelatorio( Modulo.Folha );
@@ -721,15 +713,15 @@ namespace PRIDAREX
                     RadarInstance.Modulo = Modulo.Folha;
                     // The GFIP/SEFIP dialog is reused for normal, corrective and agreement runs.
                     // The generation type passed in is its only difference.
-                    AbreDialog<EmissaoGFIPForm>( Modulo.Folha, TipoGeracaoGFIP.Normal );
+                    NaoInstalado( "EmissaoGFIPForm" );
                     break;
                 case ERelatorios.E_FOLHA_Relatorio_Guias_GFIP_SEFIP_Retificadora:
                     RadarInstance.Modulo = Modulo.Folha;
-                    AbreDialog<EmissaoGFIPForm>( Modulo.Folha, TipoGeracaoGFIP.Retificadora );
+                    NaoInstalado( "EmissaoGFIPForm" );
                     break;
                 case ERelatorios.E_FOLHA_Relatorio_Guias_GFIP_SEFIP_Acordo_Dissidio:
                     RadarInstance.Modulo = Modulo.Folha;
-                    AbreDialog<EmissaoGFIPForm>( Modulo.Folha, TipoGeracaoGFIP.AcordoDissidio );
+                    NaoInstalado( "EmissaoGFIPForm" );
                     break;
                 case ERelatorios.E_FOLHA_Relatorio_Guias_GPS_Normal:
                     InicializaRelatorio( Modulo.Folha );
@@ -737,7 +729,7 @@ namespace PRIDAREX
                     break;
                 case ERelatorios.E_FOLHA_Relatorio_Guias_GPS_Facultativo:
                     InicializaRelatorio( Modulo.Folha );
-                    RelatorioGPSFacultativo.FazRelatorio( "Guias - GPS - Facultativo" );
+                    NaoInstalado( "RelatorioGPSFacultativo" );
                     break;
                 case ERelatorios.E_FOLHA_Relatorio_Guias_GPS_Emissao_Segunda_Via:
                     InicializaRelatorio( Modulo.Folha );
@@ -747,15 +739,15 @@ namespace PRIDAREX
                     RadarInstance.Modulo = Modulo.Folha;
                     // The GRRF dialog works the same way as GFIP. The GRRF type decides whether
                     // the file is normal, corrective or for an agreement.
-                    AbreDialog<GRRFForm>( Modulo.Folha, TipoGRRF.Normal );
+                    NaoInstalado( "GRRFForm" );
                     break;
                 case ERelatorios.E_FOLHA_Relatorio_Guias_GRRF_Eletronica_Retificadora:
                     RadarInstance.Modulo = Modulo.Folha;
-                    AbreDialog<GRRFForm>( Modulo.Folha, TipoGRRF.Retificadora );
+                    NaoInstalado( "GRRFForm" );
                     break;
                 case ERelatorios.E_FOLHA_Relatorio_Guias_GRRF_Eletronica_Acordo_Dissidiol:
                     RadarInstance.Modulo = Modulo.Folha;
-                    AbreDialog<GRRFForm>( Modulo.Folha, TipoGRRF.AcordoDissidio );
+                    NaoInstalado( "GRRFForm" );
                     break;
                 #endregion
 
@@ -765,7 +757,7 @@ namespace PRIDAREX
 
                 case ERelatorios.E_FOLHA_Movimento_Arquivo_CNAB_Abertura_Contas:
                     RadarInstance.Modulo = Modulo.Folha;
-                    AbreDialog<EmissaoCNABForm>( Modulo.Folha );
+                    NaoInstalado( "EmissaoCNABForm" );
                     break;
                 #endregion
 
@@ -799,11 +791,11 @@ namespace PRIDAREX
                     break;
                 case ERelatorios.E_FOLHA_Relatorio_Operacionais_Provisao_Rescisoes:
                     InicializaRelatorio( Modulo.Folha );
-                    RelatorioProvisaoRescisoes.FazRelatorio( "Operacionais - Provisão de Rescisões" );
+                    NaoInstalado( "RelatorioProvisaoRescisoes" );
                     break;
                 case ERelatorios.E_FOLHA_Relatorio_Operacionais_Sindicatos:
                     InicializaRelatorio( Modulo.Folha );
-                    RelatorioSindicatos.FazRelatorioSindicatos( "Operacionais - Sindicatos" );
+                    RelatorioSindicatoEmpregados.FazRelatorioSindicatoEmpregados( );
                     break;
 
                 case ERelatorios.E_FOLHA_Relatorio_Operacionais_Vale_Alimentacao_Recibo:
@@ -825,11 +817,11 @@ namespace PRIDAREX
                     break;
                 case ERelatorios.E_FOLHA_Relatorio_Operacionais_Quantidade_Empregados_Empregados_Situacao:
                     InicializaRelatorio( Modulo.Folha );
-                    RelatorioQuantidadeEmpregadoSituacao.FazRelatorioQuantidadeEmpregadoSituacao( Modulo.Folha, "Operacionais - Quantidade de Empregados - Situação" );
+                    NaoInstalado( "RelatorioQuantidadeEmpregadoSituacao" );
                     break;
                 case ERelatorios.E_FOLHA_Relatorio_Operacionais_Horarios:
                     InicializaRelatorio( Modulo.Folha );
-                    RelatorioHorarios.FazRelatorioHorarios( "Operacionais - Horários" );
+                    RelatorioHorario.FazRelatorioHorarios( );
                     break;
                 case ERelatorios.E_FOLHA_Relatorio_Operacionais_Ficha_Registro_Portaria41:
                     InicializaRelatorio( Modulo.Folha );
@@ -872,7 +864,7 @@ namespace PRIDAREX
 
                 case ERelatorios.E_FOLHA_Relatorio_Legais_RAIS_Arquivo:
                     RadarInstance.Modulo = Modulo.Folha;
-                    AbreDialog<EmissaoRaisForm>( Modulo.Folha );
+                    NaoInstalado( "EmissaoRaisForm" );
                     break;
                 case ERelatorios.E_FOLHA_Relatorio_Legais_RAIS_Relatorio:
                     InicializaRelatorio( Modulo.Folha );
@@ -882,7 +874,7 @@ namespace PRIDAREX
 
                 case ERelatorios.E_FOLHA_Relatorio_Legais_DIRF_Arquivo:
                     RadarInstance.Modulo = Modulo.Folha;
-                    AbreDialog<DIRFForm>( Modulo.Folha );
+                    NaoInstalado( "DIRFForm" );
                     break;
                 case ERelatorios.E_FOLHA_Relatorio_Legais_DIRF_Relatorio:
                     InicializaRelatorio( Modulo.Folha );
@@ -890,7 +882,7 @@ namespace PRIDAREX
                     break;
                 case ERelatorios.E_FOLHA_Relatorio_Legais_CAGED_Arquivo:
                     RadarInstance.Modulo = Modulo.Folha;
-                    AbreDialog<CagedForm>( Modulo.Folha );
+                    NaoInstalado( "CagedForm" );
                     break;
                 case ERelatorios.E_FOLHA_Relatorio_Legais_CAGED_Relatorio:
                     InicializaRelatorio( Modulo.Folha );
@@ -902,7 +894,7 @@ namespace PRIDAREX
                     break;
                 case ERelatorios.E_FOLHA_Relatorio_Legais_MANAD:
                     RadarInstance.Modulo = Modulo.Folha;
-                    AbreDialog<ManadForm>( Modulo.Folha );
+                    NaoInstalado( "ManadForm" );
                     break;
 
                 case ERelatorios.E_FOLHA_Relatorio_Operacionais_Ficha_Registro_Diversas:
@@ -924,11 +916,11 @@ namespace PRIDAREX
                     break;
                 case ERelatorios.E_FOLHA_Relatorio_Operacionais_Resumo_Quantidades:
                     InicializaRelatorio( Modulo.Folha );
-                    RelatorioResumoQuantidades.FazRelatorio( "Operacionais - Resumo de Quantidades" );
+                    NaoInstalado( "RelatorioResumoQuantidades" );
                     break;
                 case ERelatorios.E_FOLHA_Relatorio_Operacionais_Centro_Custos:
                     InicializaRelatorio( Modulo.Folha );
-                    RelatorioCentrosCustos.FazRelatorioCentrosCustos( "Operacionais - Centros de Custos" );
+                    NaoInstalado( "RelatorioCentrosCustos" );
                     break;
                 #endregion
 
@@ -939,7 +931,7 @@ namespace PRIDAREX
                     break;
                 case ERelatorios.E_FOLHA_eSocial_Qualificacao_Cadastral_Relacao:
                     InicializaRelatorio( Modulo.Folha );
-                    RelatorioQualificacaoRetorno.FazRelatorio( "Qualificação Cadastral - Relação" );
+                    NaoInstalado( "RelatorioQualificacaoRetorno" );
                     break;
                 #endregion
 
@@ -954,43 +946,41 @@ namespace PRIDAREX
                 // RadarInstance.
                 case ERelatorios.E_PONTO_Relatorio_Apuracoes_Movimentos:
                     InicializaRelatorio( Modulo.Ponto );
-                    RelatorioApuracao.FazRelatorioApuracao( "Apurações - Movimentos" );
+                    NaoInstalado( "RelatorioApuracao" );
                     break;
                 case ERelatorios.E_PONTO_Relatorio_Apuracoes_Cartoes_Ponto:
                     InicializaRelatorio( Modulo.Ponto );
-                    RelatorioCartaoPonto.FazRelatorioCartaoPonto( "Apurações - Cartões Ponto" );
+                    NaoInstalado( "RelatorioCartaoPonto" );
                     break;
                 case ERelatorios.E_PONTO_Relatorio_Apuracoes_Bancos_Horas:
                     InicializaRelatorio( Modulo.Ponto );
-                    RelatorioBancosDeHoras.FazRelatorioBancosDeHoras( "Apurações - Bancos de Horas" );
+                    NaoInstalado( "RelatorioBancosDeHoras" );
                     break;
                 case ERelatorios.E_PONTO_Relatorio_Apuracoes_Horas_Extras:
                     InicializaRelatorio( Modulo.Ponto );
-                    RelatorioHorasExtras.FazRelatorioHorasExtras( "Apurações - Horas Extras" );
+                    NaoInstalado( "RelatorioHorasExtras" );
                     break;
                 case ERelatorios.E_PONTO_Relatorio_Apuracoes_Relacao_Horas:
                     InicializaRelatorio( Modulo.Ponto );
-                    RelatorioRelacaoHoras.FazRelatorioRelacaoHoras( "Apurações - Relação de Horas" );
+                    NaoInstalado( "RelatorioRelacaoHoras" );
                     break;
                 #endregion
 
                 #region Legais
                 case ERelatorios.E_PONTO_Relatorio_Legais_Espelho_Ponto:
                     InicializaRelatorio( Modulo.Ponto );
-                    RelatorioEspelhoPonto.FazRelatorioEspelhoPonto( "Legais - Espelho Ponto" );
+                    NaoInstalado( "RelatorioEspelhoPonto" );
                     break;
                 #endregion
 
                 #region Afastamentos/Férias/Rescisões
                 case ERelatorios.E_PONTO_Relatorio_Afastamentos_Informativos:
                     InicializaRelatorio( Modulo.Ponto );
-                    RelatorioAfastamentos.FazRelatorioAfastamentoInformativo( "Afastamentos - Informativos" );
+                    RelatorioAfastamento.FazRelatorioAfastamentoInformativo( "Afastamentos - Informativos" );
                     break;
                 case ERelatorios.E_PONTO_Relatorio_Afastamentos_Documentos:
                     InicializaRelatorio( Modulo.Ponto );
-                    // In the Ponto section, this documents report receives the module explicitly.
-                    // The matching Folha case uses a different class, which takes no module.
-                    RelatorioAfastamentos.FazRelatorioAfastamentoDocumentos( Modulo.Ponto, "Afastamentos - Documentos" );
+                    RelatorioAfastamentosCAT.FazRelatorioAfastamentoDocumentos( "Afastamentos - Documentos" );
                     break;
                 #endregion
 
@@ -999,43 +989,41 @@ namespace PRIDAREX
                 #region Empregados
                 case ERelatorios.E_PONTO_Relatorio_Operacionais_Empregados_Informativos:
                     InicializaRelatorio( Modulo.Ponto );
-                    RelatorioFuncionarios.FazRelatorioInformativos( "Operacionais - Empregados - Informativos", TipoCadastroEmpregado.Normal );
+                    RelatorioEmpregados.FazRelatorio( "Operacionais - Empregados - Informativos" );
                     break;
                 case ERelatorios.E_PONTO_Relatorio_Operacionais_Empregados_Documentos:
                     InicializaRelatorio( Modulo.Ponto );
-                    RelatorioFuncionarios.FazRelatorioDocumentos( Modulo.Ponto, "Operacionais - Empregados - Documentos" );
+                    NaoInstalado( "RelatorioFuncionarios" );
                     break;
                 case ERelatorios.E_PONTO_Relatorio_Operacionais_Empregados_Etiquetas:
                     InicializaRelatorio( Modulo.Ponto );
-                    RelatorioFuncionarios.FazRelatorioEtiquetas( Modulo.Ponto, "Operacionais - Empregados - Etiquetas" );
+                    NaoInstalado( "RelatorioFuncionarios" );
                     break;
                 case ERelatorios.E_PONTO_Relatorio_Operacionais_Empregados_Relacoes:
                     InicializaRelatorio( Modulo.Ponto );
-                    // In the Ponto section, the relations report comes from the class that takes a
-                    // module. The Folha case uses the single-employee class, which takes none.
-                    RelatorioFuncionarios.FazRelatorioRelacoes( Modulo.Ponto, "Operacionais - Empregados - Relações" );
+                    NaoInstalado( "RelatorioFuncionarios" );
                     break;
                 case ERelatorios.E_PONTO_Relatorio_Operacionais_Empregados_Revezamentos:
                     InicializaRelatorio( Modulo.Ponto );
-                    RelatorioRevezamentos.FazRelatorioRevezamento( "Operacionais - Empregados - Revezamentos" );
+                    NaoInstalado( "RelatorioRevezamentos" );
                     break;
                 #endregion
 
                 #region Cargos e Salários
                 case ERelatorios.E_PONTO_Relatorio_Operacionais_Cargos:
                     InicializaRelatorio( Modulo.Ponto );
-                    RelatorioCargos.FazRelatorioCargos( "Operacionais - Cargos" );
+                    RelatorioCargo.FazRelatorioCargos( "Operacionais - Cargos" );
                     break;
                 case ERelatorios.E_PONTO_Relatorio_Operacionais_Departamentos:
                     InicializaRelatorio( Modulo.Ponto );
-                    RelatorioDepartamentos.FazRelatorioDepartamentos( "Operacionais - Departamentos" );
+                    RelatorioDepartamento.FazRelatorioDepartamentos( "Operacionais - Departamentos" );
                     break;
                 #endregion
 
                 #region Eventos
                 case ERelatorios.E_PONTO_Relatorio_Operacionais_Tabela_Rubricas:
                     InicializaRelatorio( Modulo.Ponto );
-                    RelatorioEventos.FazRelatorioEventos( Modulo.Folha, "Operacionais - Rubricas - Tabela Rubricas" );
+                    RelatorioEventos.FazRelatorioEventos( "Operacionais - Rubricas - Tabela Rubricas" );
                     break;
                 case ERelatorios.E_PONTO_Relatorio_Operacionais_Rubricas_Alteracoes_Altomaticas:
                     InicializaRelatorio( Modulo.Ponto );
@@ -1045,27 +1033,27 @@ namespace PRIDAREX
 
                 case ERelatorios.E_PONTO_Relatorio_Operacionais_Sindicatos:
                     InicializaRelatorio( Modulo.Ponto );
-                    RelatorioSindicatos.FazRelatorioSindicatos( "Operacionais - Sindicatos" );
+                    RelatorioSindicatoEmpregados.FazRelatorioSindicatoEmpregados( );
                     break;
                 case ERelatorios.E_PONTO_Relatorio_Operacionais_Reps:
                     InicializaRelatorio( Modulo.Ponto );
-                    RelatorioRep.FazRelatorioRep( "Operacionais - Reps" );
+                    NaoInstalado( "RelatorioRep" );
                     break;
                 case ERelatorios.E_PONTO_Relatorio_Operacionais_Rubricas_Programadas:
                     InicializaRelatorio( Modulo.Ponto );
-                    RelatorioRelacaoEventosProgramadosPonto.FazRelatorio( "Operacionais - Rubricas Programadas" );
+                    NaoInstalado( "RelatorioRelacaoEventosProgramadosPonto" );
                     break;
                 case ERelatorios.E_PONTO_Relatorio_Operacionais_Horarios:
                     InicializaRelatorio( Modulo.Ponto );
-                    RelatorioHorarios.FazRelatorioHorarios( "Operacionais - Horários" );
+                    RelatorioHorario.FazRelatorioHorarios( );
                     break;
                 case ERelatorios.E_PONTO_Relatorio_Operacionais_Horas_Extras_Diferenciadas:
                     InicializaRelatorio( Modulo.Ponto );
-                    RelatorioCadastroExcedentes.FazRelatorioCadastroExcedentes( "Operacionais - Horas Extras Diferenciadas" );
+                    NaoInstalado( "RelatorioCadastroExcedentes" );
                     break;
                 case ERelatorios.E_PONTO_Relatorio_Operacionais_Centros_Custos:
                     InicializaRelatorio( Modulo.Ponto );
-                    RelatorioCentrosCustos.FazRelatorioCentrosCustos( "Operacionais - Centros de Custos" );
+                    NaoInstalado( "RelatorioCentrosCustos" );
                     break;
                 #endregion
                 #endregion

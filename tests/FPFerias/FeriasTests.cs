@@ -117,5 +117,38 @@ namespace Tests.FPFerias
 			Assert.Empty(Periodos(1).Single(f => f.Id == ferias.Id).GetCalculosFerias());
 			Assert.Null(CalculoDataService.Instance.Le(RadarInstance.AbreEmpresa("0001"), calculo.IdCalculo));
 		}
+
+		/// <summary>The calculations' menu: Visualizar Cálculo opens the payslip, Refazer Cálculo computes it again in the same calculation, Relatórios... offers the receipt's layouts.</summary>
+		[Fact]
+		public void MenuDosCalculos()
+		{
+			Apoio.NovosDados();
+			CalculoFerias antes = null;
+			Apoio.Programa(global::FPFerias.EntryPoint.Main, janela =>
+			{
+				Apoio.AbreEmpresa(janela);
+				Preenche(janela);
+				Assert.Empty(Apoio.Clica(Campo<Button>(janela, "okButton")));
+				Apoio.Seleciona(Tela(janela), "calculoGrid", r => true);
+				ContextMenu menu = new ContextMenu();
+				Apoio.Chama(Campo<WKGrid>(janela, "calculoGrid"), "OnContextMenu", menu);
+				Assert.Equal(new[] { "Visualizar Cálculo...", "Refazer Cálculo...", "Relatorios...", "Relatório Médias..." }, menu.MenuItems.Cast<MenuItem>().Take(4).Select(m => m.Text));
+				Assert.Equal("Cálculo de Férias - 07/12/2026 até 26/12/2026", Apoio.Dialogo(() => menu.MenuItems[0].PerformClick()).Text);
+				antes = (CalculoFerias)Apoio.Grade(Tela(janela), "calculoGrid").Rows[0].Tag;
+				List<string> titulos = new List<string>();
+				// The progress window is the program's own: it closes itself when the recalculation ends (closing it would dispose it while the recalculation still reports to it).
+				Apoio.ComDialogos(() => menu.MenuItems[1].PerformClick(), dialogo =>
+				{
+					if (dialogo is WK.Windows.ProgressBarForm)
+						return;
+					titulos.Add(dialogo.Text);
+					dialogo.Close();
+				});
+				Assert.Contains("Cálculo de Férias - 07/12/2026 até 26/12/2026", titulos);
+				Assert.Equal("Relatórios de Férias", Apoio.Dialogo(() => menu.MenuItems[2].PerformClick()).Text);
+			});
+			CalculoFerias depois = Periodos(1).Single(f => f.InicioAquisicao == new DateTime(2026, 2, 1)).GetCalculosFerias().Single();
+			Assert.Equal(new object[] { antes.IdCalculo, antes.Liquido }, new object[] { depois.IdCalculo, depois.Liquido });
+		}
 	}
 }

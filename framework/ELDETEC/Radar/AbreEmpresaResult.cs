@@ -51,6 +51,14 @@ namespace ELDETEC.Radar
 			Exclusivo = exclusivo;
 		}
 
+		/// <summary>As above, in the session, somenteFiliaisAtivas leaving the inactive branches out.</summary>
+		public AbreEmpresaResult(string empresa, ushort usuario, int sessao, bool exclusivo, bool somenteFiliaisAtivas)
+			: this(empresa, usuario, sessao, exclusivo)
+		{
+			if (somenteFiliaisAtivas)
+				SetBuscarFiliaisAtivas();
+		}
+
 		private static AbreEmpresaResult Le(string empresa, ushort usuario)
 		{
 			string nome = null;

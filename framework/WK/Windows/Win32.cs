@@ -64,6 +64,24 @@ namespace WK.Windows
 		[DllImport("user32.dll", SetLastError = true)]
 		public static extern bool ChangeWindowMessageFilterEx(IntPtr hWnd, uint msg, ChangeWindowMessageFilterExAction action, ref CHANGEFILTERSTRUCT changeInfo);
 
+		/// <summary>The top-level window with the caption (Windows only; elsewhere none is found: zero).</summary>
+		public static IntPtr FindWindow(string classe, string titulo)
+		{
+			return Environment.OSVersion.Platform == PlatformID.Win32NT ? FindWindowWindows(classe, titulo) : IntPtr.Zero;
+		}
+
+		/// <summary>Makes the window a child of the other (Windows only; elsewhere nothing changes: zero).</summary>
+		public static IntPtr SetParent(IntPtr filha, IntPtr pai)
+		{
+			return Environment.OSVersion.Platform == PlatformID.Win32NT ? SetParentWindows(filha, pai) : IntPtr.Zero;
+		}
+
+		[DllImport("user32.dll", EntryPoint = "FindWindow", CharSet = CharSet.Unicode)]
+		private static extern IntPtr FindWindowWindows(string lpClassName, string lpWindowName);
+
+		[DllImport("user32.dll", EntryPoint = "SetParent")]
+		private static extern IntPtr SetParentWindows(IntPtr hWndChild, IntPtr hWndNewParent);
+
 		private static Control bloqueado;
 
 		public static void LockWindowUpdate(Control control)

@@ -24,6 +24,12 @@ namespace ELDETEC.Radar.Biz
 			this.empresa = empresa;
 		}
 
+		/// <summary>Sets up the calls to the remote services (RadarRemotingConfiguration), once.</summary>
+		public static void InitRemoting()
+		{
+			ELDETEC.Radar.Remoting.RadarRemotingConfiguration.ClientConfigure();
+		}
+
 		public AbreEmpresaResult Empresa
 		{
 			get { return empresa ?? RadarInstance.EmpresaAtual; }

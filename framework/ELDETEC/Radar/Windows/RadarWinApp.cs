@@ -68,13 +68,52 @@ namespace ELDETEC.Radar.Windows
 		/// </summary>
 		public static string GetArgumento(string nome)
 		{
-			foreach (string argumento in Environment.GetCommandLineArgs().Skip(1))
+			foreach (string argumento in Current != null && Current.parametros != null ? Current.parametros : Environment.GetCommandLineArgs().Skip(1))
 			{
 				if (argumento.Length > nome.Length && (argumento[0] == '-' || argumento[0] == '/')
 					&& string.Compare(argumento, 1, nome, 0, nome.Length, StringComparison.OrdinalIgnoreCase) == 0)
 					return argumento.Substring(nome.Length + 1);
 			}
 			return string.Empty;
+		}
+
+		private string[] parametros;
+
+		/// <summary>
+		/// The program's arguments that GetArgumento reads from now on, instead of its command line's
+		/// (the program's own path, when first, left out).
+		/// </summary>
+		public void SetParametros(string[] args)
+		{
+			parametros = args.Length > 0 && args[0] == Environment.GetCommandLineArgs()[0] ? args.Skip(1).ToArray() : args;
+		}
+
+		/// <summary>Whether the argument "-&lt;nome&gt;&lt;valor&gt;" was given.</summary>
+		public static bool TemArgumento(string nome)
+		{
+			return GetArgumento(nome).Length > 0;
+		}
+
+		/// <summary>The company of the session the program was started in (-E"&lt;empresa&gt;"); empty when none.</summary>
+		public static string GetEmpresa()
+		{
+			return GetArgumento("E").Trim('"');
+		}
+
+		/// <summary>The id of the session's user (-U&lt;id&gt;).</summary>
+		public static ushort GetUsuario()
+		{
+			ushort usuario;
+			ushort.TryParse(GetArgumento("U"), out usuario);
+			return usuario;
+		}
+
+		/// <summary>The number of the session (-L&lt;sessão&gt;).</summary>
+		public static int GetSessao()
+		{
+			int sessao;
+			int.TryParse(GetArgumento("L"), out sessao);
+			return sessao;
 		}
 
 		private static string ArquivoJanela(int idProcesso)

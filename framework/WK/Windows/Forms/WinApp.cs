@@ -40,7 +40,7 @@ namespace WK.Windows.Forms
 			form.Text = Titulo;
 		}
 
-		public Form MainForm { get; protected set; }
+		public Form MainForm { get; set; }
 
 		/// <summary>
 		/// Creates the window of the given type and runs the program until it closes.

@@ -1,0 +1,160 @@
+using System;
+using System.Collections.Generic;
+using System.Diagnostics;
+using System.IO;
+using System.Linq;
+using System.Reflection;
+using System.Windows.Forms;
+using ELDETEC.Radar;
+using ELDETEC.Radar.Biz;
+using ELDETEC.Radar.Data;
+using ELDETEC.Radar.Folha.Biz;
+using ELDETEC.Radar.Folha.Objetos;
+using ELDETEC.Radar.Objetos;
+using ELDETEC.Radar.Windows;
+using Xunit;
+
+namespace Tests.PRIDAREX
+{
+	/// <summary>PRIDAREX (issue 101): one Folha or Ponto screen opened by the code of its command line.</summary>
+	public class PRIDAREXTests
+	{
+		/// <summary>bin/PRIDAREX.exe started with the arguments on a data copy; whether it ended within the seconds (killed if not).</summary>
+		private static bool Termina(string argumentos, int segundos, out int saida)
+		{
+			ProcessStartInfo inicio = new ProcessStartInfo("mono", "\"" + Path.Combine(Apoio.Raiz, "bin", "PRIDAREX.exe") + "\" " + argumentos) { UseShellExecute = false };
+			inicio.EnvironmentVariables["RADAR_DADOS"] = Apoio.NovosDados();
+			using (Process processo = Process.Start(inicio))
+			{
+				bool terminou = processo.WaitForExit(segundos * 1000);
+				if (!terminou)
+					processo.Kill();
+				processo.WaitForExit();
+				saida = terminou ? processo.ExitCode : -1;
+				return terminou;
+			}
+		}
+
+		/// <summary>
+		/// What EntryPoint.Main does once it read its command line (company 0001, user 1, session 0 and the code) on a
+		/// data copy: the company opened (then prepara run), the dialog or report of the code; each window shown goes
+		/// to responde. Returns the texts of the message boxes.
+		/// </summary>
+		private static List<string> Abre(string codigo, Action<Form> responde, Action prepara = null)
+		{
+			Apoio.NovosDados();
+			RadarWinApp app = new RadarWinApp { Nome = "PRIDAREX", Titulo = "PRIDAREX" };
+			app.SetParametros(new[] { "-E0001", "-U1", "-L0", codigo });
+			try
+			{
+				RadarInstance.Inicializa(new AbreEmpresaResult(RadarWinApp.GetEmpresa(), RadarWinApp.GetUsuario(), RadarWinApp.GetSessao(), false, true));
+				if (prepara != null)
+					prepara();
+				string metodo = RadarWinApp.TemArgumento("d6pD3a") ? "AbreDialogs" : "AbreRelatorios";
+				return Apoio.ComDialogos(() => typeof(global::PRIDAREX.EntryPoint).GetMethod(metodo, BindingFlags.Static | BindingFlags.NonPublic).Invoke(null, null), responde);
+			}
+			finally
+			{
+				if (app.MainForm != null)
+					app.MainForm.Dispose();
+				new RadarWinApp(); // the next tests read their own command line again
+			}
+		}
+
+		[Fact]
+		public void SemEmpresaOuComCodigoDesconhecidoTerminaSemAbrirNada()
+		{
+			int saida;
+			Assert.True(Termina("", 60, out saida));
+			Assert.Equal(0, saida);
+			Assert.True(Termina("-E0001 -U1 -L0 -d6pD3a999999", 60, out saida));
+			Assert.Equal(0, saida);
+			Assert.True(Termina("-E0001 -U1 -L0 -t8B4s6999999", 60, out saida));
+			Assert.Equal(0, saida);
+			// A known code opens its dialog, which waits for the user.
+			Assert.False(Termina("-E0001 -U1 -L0 -d6pD3a101008", 5, out saida));
+		}
+
+		[Theory]
+		[InlineData("101008", typeof(global::Folha.PropriedadesFolhaForm), Modulo.Folha)]
+		[InlineData("101009", typeof(global::Folha.PropriedadesFilialForm), Modulo.Folha)]
+		[InlineData("101010", typeof(global::Folha.PermissoesFilialForm), Modulo.Folha)]
+		[InlineData("101128", typeof(global::Folha.Relatorios.GeracaoAgrupamentoRelatoriosForm), Modulo.Folha)]
+		[InlineData("102007", typeof(global::Ponto.PropriedadesPontoForm), Modulo.Ponto)]
+		[InlineData("102008", typeof(global::Ponto.PropriedadesFilialForm), Modulo.Ponto)]
+		public void DialogoAbreATelaDoCodigoNoModulo(string codigo, Type tela, Modulo modulo)
+		{
+			Form aberta = null;
+			Abre("-d6pD3a" + codigo, f => { aberta = aberta ?? f; f.Close(); });
+			Assert.IsType(tela, aberta);
+			Assert.Equal(modulo, RadarInstance.Modulo);
+			Assert.Equal("0001", RadarInstance.EmpresaAtual.Empresa);
+		}
+
+		[Fact]
+		public void PermissoesWebGravaAsDaFilial()
+		{
+			Action disponibilizaWeb = () =>
+			{
+				PropriedadesRH rh = BaseBiz.LePropriedadesRH(RadarInstance.EmpresaAtual);
+				rh.DisponibilizarWeb = true;
+				PropriedadesRHDataService.Instance.Grava(RadarInstance.EmpresaAtual, rh);
+			};
+			Assert.Empty(Abre("-d6pD3a101010", f =>
+			{
+				Apoio.Digita(f, "codigoFilialTextBox", "2");
+				Apoio.Campo<CheckBox>(f, "dadosPessoaisCheckBox").Checked = true;
+				Apoio.Clica(f, "okButton");
+				if (f.Visible)
+					f.Close();
+			}, disponibilizaWeb));
+			Assert.Equal(PermissoesWeb.DadosPessoais, new FilialFolhaBiz(RadarInstance.EmpresaAtual).LePermissoes(2).PermissoesWeb);
+		}
+
+		[Theory]
+		[InlineData("101238", typeof(global::Folha.NISForm))]
+		[InlineData("101174", typeof(global::Folha.Relatorios.SelecaoHomolognetForm))]
+		[InlineData("101188", typeof(global::Folha.ExportacaoVTUsuariosForm))]
+		[InlineData("101217", typeof(global::Folha.Relatorios.SelecionaLeiauteDARFContribuicaoForm))]
+		public void CodigoDeRelatorioAbreSeuDialogo(string codigo, Type tela)
+		{
+			Form aberta = null;
+			Abre("-t8B4s6" + codigo, f => { aberta = aberta ?? f; f.Close(); });
+			Assert.IsType(tela, aberta);
+		}
+
+		[Fact]
+		public void PainelEAsTelasQueNenhumaParteTemDizemQueNaoEstaoInstalados()
+		{
+			Assert.Equal(new[] { "O Painel Power BI não está instalado." }, Abre("-d6pD3a101129", null));
+			Assert.Equal(new[] { "A tela EmailForm não está instalada." }, Abre("-d6pD3a101011", null));
+			Assert.Equal(new[] { "A tela RelatorioApuracao não está instalada." }, Abre("-t8B4s6102041", null));
+		}
+
+		[Fact]
+		public void RelatorioDeCargosSaiComoNoMenuDaFolha()
+		{
+			Form principal = null;
+			List<string[]> linhas = null;
+			Abre("-t8B4s6101243", f =>
+			{
+				principal = RadarWinApp.Current.MainForm;
+				if (f is PrintPreviewDialog)
+				{
+					linhas = Apoio.LinhasImpressas(((PrintPreviewDialog)f).Document);
+					f.Close();
+				}
+				else
+					((Button)f.AcceptButton).PerformClick();
+			});
+			Assert.IsType<RadarDataForm>(principal);
+			Assert.Equal(Modulo.Folha, RadarInstance.Modulo);
+
+			List<string[]> menu = null;
+			Apoio.NovosDados();
+			global::Tests.Folha.Tela.Folha(janela => menu = global::Tests.Folha.Tela.Linhas(() => global::Folha.Relatorio.RelatorioCargo.FazRelatorioCargos("Relatórios - Operacionais - Cargos")));
+			Assert.NotNull(linhas);
+			Assert.Equal(menu, linhas);
+		}
+	}
+}
