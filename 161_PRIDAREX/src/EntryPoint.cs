@@ -110,7 +110,7 @@ namespace PRIDAREX
             if( RadarInstance.EmpresaAtual.FiliaisAtivas.Length > 0 )
             {
                 string razaoSocial = GetRazaoSocial( RadarInstance.EmpresaAtual.FiliaisAtivas[ 0 ] );
-                if( !razaoSocial.IsEmpty( ) )
+                if( !razaoSocial.IsNullOrEmpty( ) )
                 {
                     // FindWindow with a null class name matches on the caption alone, and it needs
                     // an exact, full match. For a company named "ACME LTDA", the caption searched

@@ -9,12 +9,6 @@ namespace WK
 			return string.IsNullOrEmpty(texto);
 		}
 
-		/// <summary>Whether the text is empty (null counts as empty).</summary>
-		public static bool IsEmpty(this string texto)
-		{
-			return string.IsNullOrEmpty(texto);
-		}
-
 		/// <summary>
 		/// The month of a text: "yyyy-MM" (the eSocial's perApur), "yyyy" (its annual period: the
 		/// month after December) or what Competencia.Parse reads; empty gives MinValue.
