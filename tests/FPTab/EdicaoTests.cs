@@ -26,7 +26,7 @@ namespace Tests.FPTab
 				Apoio.Digita(janela, "valorPeriodosTextBox", "25,00");
 				Assert.Empty(Apoio.Clica(janela, "adicionarPeriodosButton"));
 				Assert.Empty(Apoio.ClicaOk(janela));
-				Assert.Equal("4", Apoio.Campo<TextBox>(janela, "codigoTextBox").Text);
+				Assert.Equal("5", Apoio.Campo<TextBox>(janela, "codigoTextBox").Text);
 
 				Apoio.Campo<ComboBox>(janela, "tipoTabelaComboBox").SelectedIndex = 1;
 				Apoio.Digita(janela, "nomeTextBox", "Prêmio por faixa");
@@ -34,13 +34,13 @@ namespace Tests.FPTab
 				Apoio.Digita(janela, "valorValoresTextBox", "30,00");
 				Assert.Empty(Apoio.Clica(janela, "adicionarValoresButton"));
 				Assert.Empty(Apoio.ClicaOk(janela));
-				Assert.Equal(4, Tela.Linhas(janela, "wkGrid").Length);
+				Assert.Equal(5, Tela.Linhas(janela, "wkGrid").Length);
 			});
 			Apoio.EsqueceJanelas();
 			Apoio.Programa(global::FPTab.EntryPoint.Main, janela =>
 			{
 				Apoio.AbreEmpresa(janela);
-				Tabela periodos = Apoio.Registros<Tabela>(janela).Single(t => t.Id == 3);
+				Tabela periodos = Apoio.Registros<Tabela>(janela).Single(t => t.Id == 4);
 				Assert.Equal("Vale refeição", periodos.Nome);
 				Assert.Equal(new DateTime(2026, 12, 31), periodos.Validade);
 				Assert.Equal(TipoTabela.Periodo, periodos.TipoTabela);
@@ -49,7 +49,7 @@ namespace Tests.FPTab
 				Assert.Equal(DateTime.MinValue, periodo.DataFinal);
 				Assert.Equal(25m, periodo.Valor);
 
-				Tabela valores = Apoio.Registros<Tabela>(janela).Single(t => t.Id == 4);
+				Tabela valores = Apoio.Registros<Tabela>(janela).Single(t => t.Id == 5);
 				Assert.Equal("Prêmio por faixa", valores.Nome);
 				Assert.Equal(TipoTabela.Valor, valores.TipoTabela);
 				TabelaItemValores faixa = (TabelaItemValores)valores.BuscaItensTabela().Single();
@@ -77,7 +77,7 @@ namespace Tests.FPTab
 				Apoio.Clica(janela, "removerPeriodosButton");
 				// The message names the table as it was before the fields were read back.
 				Assert.StartsWith("Nenhum item foi incluído na tabela", Apoio.ClicaOk(janela).Single());
-				Assert.Equal(2, Apoio.Registros<Tabela>(janela).Length);
+				Assert.Equal(3, Apoio.Registros<Tabela>(janela).Length);
 			});
 		}
 
@@ -120,13 +120,13 @@ namespace Tests.FPTab
 				Apoio.Seleciona(janela, "wkGrid", r => ((Tabela)r).Id == 1);
 				Assert.Equal(new[] { "Esta funcionalidade ainda não foi implementada" },
 					Apoio.ComDialogos(Apoio.Comandos(janela).ExcluirCommand.Execute));
-				Assert.Equal(2, Apoio.Registros<Tabela>(janela).Length);
+				Assert.Equal(3, Apoio.Registros<Tabela>(janela).Length);
 			});
 			Apoio.EsqueceJanelas();
 			Apoio.Programa(global::FPTab.EntryPoint.Main, janela =>
 			{
 				Apoio.AbreEmpresa(janela);
-				Assert.Equal(new[] { "Auxílio creche", "Gratificação" }, Apoio.Registros<Tabela>(janela).Select(t => t.Nome));
+				Assert.Equal(new[] { "Auxílio creche", "Gratificação", "SELIC" }, Apoio.Registros<Tabela>(janela).Select(t => t.Nome));
 			});
 		}
 	}

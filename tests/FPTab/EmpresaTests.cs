@@ -19,9 +19,9 @@ namespace Tests.FPTab
 			{
 				Apoio.AbreEmpresa(janela);
 				Assert.True(RadarInstance.TemEmpresaAberta);
-				Assert.Equal(new[] { "1 | Auxílio creche", "2 | Gratificação por faixa salarial" },
+				Assert.Equal(new[] { "1 | Auxílio creche", "2 | Gratificação por faixa salarial", "3 | SELIC" },
 					Tela.Linhas(janela, "wkGrid").Select(l => string.Join(" | ", l.Split('|').Take(2).Select(c => c.Trim()))));
-				Assert.Equal("3", Apoio.Campo<TextBox>(janela, "codigoTextBox").Text);
+				Assert.Equal("4", Apoio.Campo<TextBox>(janela, "codigoTextBox").Text);
 				Assert.True(Apoio.Campo<Panel>(janela, "dataPanel").Enabled);
 
 				Apoio.Campo<MenuItem>(janela, "arquivoFecharEmpresaMenuItem").PerformClick();

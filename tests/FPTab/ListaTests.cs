@@ -23,7 +23,7 @@ namespace Tests.FPTab
 			Apoio.Programa(global::FPTab.EntryPoint.Main, janela =>
 			{
 				Apoio.AbreEmpresa(janela);
-				Assert.Equal(new[] { "Periodo", "Valor" }, Tela.Linhas(janela, "wkGrid").Select(l => l.Split('|')[3].Trim()));
+				Assert.Equal(new[] { "Periodo", "Valor", "Periodo" }, Tela.Linhas(janela, "wkGrid").Select(l => l.Split('|')[3].Trim()));
 
 				TabControl abas = Apoio.Campo<TabControl>(janela, "wkTabControl");
 				Apoio.Seleciona(janela, "wkGrid", r => ((ELDETEC.Radar.Folha.Objetos.Tabela)r).Id == 2);
@@ -37,12 +37,12 @@ namespace Tests.FPTab
 
 				string arquivo = Path.Combine(dados, "0001", "tabelas.xml");
 				XDocument xml = XDocument.Load(arquivo);
-				xml.Root.Add(new XElement("tabela", new XAttribute("id", 3), new XAttribute("nome", "Ajuda de custo"), new XAttribute("tipo", "Valor"),
+				xml.Root.Add(new XElement("tabela", new XAttribute("id", 4), new XAttribute("nome", "Ajuda de custo"), new XAttribute("tipo", "Valor"),
 					new XElement("faixa", new XAttribute("inicial", "0"), new XAttribute("final", "0"), new XAttribute("valor", "80.00"), new XAttribute("tipoValor", "Decimal"))));
 				xml.Save(arquivo);
 				Apoio.Campo<MenuItem>(janela, "exibirAtualizarMenuItem").PerformClick();
 				Apoio.Processa();
-				Assert.Equal(3, Tela.Linhas(janela, "wkGrid").Length);
+				Assert.Equal(4, Tela.Linhas(janela, "wkGrid").Length);
 				Assert.Contains(Apoio.Registros<ELDETEC.Radar.Folha.Objetos.Tabela>(janela), t => t.Nome == "Ajuda de custo");
 
 				MenuItem configurar = Apoio.Campo<MenuItem>(janela, "exibirConfigurarListaMenuItem");
@@ -80,7 +80,7 @@ namespace Tests.FPTab
 				PrintDocument documento = ((PrintPreviewDialog)Apoio.Dialogo(() => Apoio.Campo<MenuItem>(janela, "arquivoImprimirMenuItem").PerformClick())).Document;
 				Assert.Equal(janela.Text, documento.DocumentName);
 				List<string[]> linhas = Apoio.LinhasImpressas(documento);
-				Assert.Equal(2, linhas.Count);
+				Assert.Equal(3, linhas.Count);
 				Assert.Equal(new[] { "1", "Auxílio creche" }, linhas[0].Take(2));
 				Assert.Equal("Valor", linhas[1].Last());
 

@@ -1,9 +1,12 @@
 using System;
+using System.Collections;
 using System.Collections.Generic;
+using System.IO;
 using System.Linq;
 using System.Reflection;
 using System.Windows.Forms;
 using ELDETEC.Radar;
+using ELDETEC.Radar.Folha.Biz.DominioNIS;
 using ELDETEC.Radar.Folha.Biz.Relatorio;
 using ELDETEC.Radar.Folha.Objetos;
 using ELDETEC.Radar.Folha.Relatorio.Leiaute;
@@ -68,6 +71,43 @@ namespace Tests.Folha
 			ELDETEC.Radar.Objetos.Funcionario novo = new ELDETEC.Radar.Objetos.Funcionario { Id = 2, CPF = "1", DataAdmissao = new DateTime(2026, 11, 3) };
 			Assert.Equal(TipoAdmissaoCAGED.Reemprego, DocumentoCAGED.TipoAdmissao(novo, new[] { antigo, novo }));
 			Assert.Equal(TipoAdmissaoCAGED.PrimeiroEmprego, DocumentoCAGED.TipoAdmissao(antigo, new[] { antigo, novo }));
+		}
+
+		/// <summary>
+		/// Job: Legais > Cadastro NIS > Retorno with the sample return file (data/0001/NIS) of the file sent for Carla and Diego:
+		/// Diego's refused record is shown with its code of data/mensagensNIS.xml, Carla's NIS is written (she is given the file's CPF).
+		/// </summary>
+		[Fact]
+		public void RetornoNISDeExemploMostraOErroEGravaONIS()
+		{
+			string dados = Apoio.NovosDados();
+			AbreEmpresaResult empresa = RadarInstance.AbreEmpresa("0001");
+			ELDETEC.Radar.Objetos.Funcionario carla = new ELDETEC.Radar.Biz.FuncionarioBiz(empresa).Le(3);
+			carla.CPF = "11144477735";
+			new ELDETEC.Radar.Biz.FuncionarioBiz(empresa).Grava(ref carla);
+			NIS nis = new NIS { Data = new DateTime(2026, 12, 14), TipoArquivo = TipoArquivoNIS.InterComunicacao, Empresa = "0001" };
+			nis.IdsFuncionarios.AddRange(new uint[] { 3, 4 });
+			new GeracaoCadastroNIS(empresa).Grava(ref nis);
+			ErroRetornoNIS[] erros = null;
+			List<string> mensagens = null;
+			// What Retorno does with the file chosen in its open-file dialog: keeps it in the company's NIS folder and processes it.
+			Tela.Folha(janela => mensagens = Apoio.ComDialogos(() => Apoio.Campo<MenuItem>(janela, "relLegalCadastroNISRetornoMenuItem").PerformClick(), dialogo =>
+			{
+				if (dialogo is global::Folha.NISForm)
+				{
+					object conteudo = Apoio.Chama(dialogo, "CopiarArquivoRetornoNIS", Apoio.Campo<GeracaoCadastroNIS>(dialogo, "geracaoCadastroNIS"),
+						Path.Combine(dados, "0001", "NIS", "Retorno_NISI_0001_1_20261214_V01.TXT"), nis.GetNomeArquivoRetornoNIS(), true);
+					Apoio.Chama(dialogo, "ProcessarNIS", conteudo, nis);
+				}
+				else
+					erros = ((IEnumerable)Apoio.Campo<WK.Windows.Forms.WKGrid>(dialogo, "ocorrenciasGrid").DataSource).Cast<ErroRetornoNIS>().ToArray();
+				dialogo.Close();
+			}, DialogResult.Yes));
+			ErroRetornoNIS erro = Assert.Single(erros);
+			Assert.Equal(new object[] { "987.654.321-00", "0370", 1001u, "Registro do empregado recusado; NIS não atribuído." }, new object[] { erro.CPFFormatado, erro.CodigoCampo, erro.CodigoErro, erro.Descricao });
+			Assert.Equal(new[] { "Existem empregados que foram processados corretamente. Deseja gravar o NIS destes empregados?" }, mensagens);
+			Assert.Equal("19012345672", new ELDETEC.Radar.Biz.FuncionarioBiz(empresa).Le(3).PisPasep);
+			Assert.Equal(StatusProcessamentoNIS.Parcial, new GeracaoCadastroNIS(empresa).Busca(true).Single().Status);
 		}
 	}
 }

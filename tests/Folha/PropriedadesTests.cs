@@ -37,22 +37,6 @@ namespace Tests.Folha
 			get { return RadarInstance.AbreEmpresa("0001"); }
 		}
 
-		/// <summary>A SELIC index table (tabelas.xml, id 3) named in the payroll properties.</summary>
-		private static void TabelaSELIC(string dados)
-		{
-			string tabelas = Path.Combine(dados, "0001", "tabelas.xml");
-			XElement raiz = XElement.Load(tabelas);
-			raiz.Add(new XElement("tabela", new XAttribute("id", 3), new XAttribute("nome", "SELIC"), new XAttribute("tipo", "Periodo"),
-				new[] { "2026-09-01", "2026-10-01", "2026-11-01" }.Select((d, i) => new XElement("periodo", new XAttribute("inicio", d + "T00:00:00"),
-					new XAttribute("fim", DateTime.Parse(d).AddMonths(1).AddDays(-1).ToString("s")), new XAttribute("valor", (1.1m - i * 0.1m).ToString(System.Globalization.CultureInfo.InvariantCulture)),
-					new XAttribute("tipoValor", "Percentual")))));
-			raiz.Save(tabelas);
-			string empresa = Path.Combine(dados, "0001", "empresa.xml");
-			XElement dadosEmpresa = XElement.Load(empresa);
-			dadosEmpresa.Element("propriedadesFolha").SetAttributeValue("idTabelaSELIC", 3);
-			dadosEmpresa.Save(empresa);
-		}
-
 		/// <summary>
 		/// Propriedades > Gerais: the SELIC grid lists the index table with its interest; the changed
 		/// properties and an eSocial scheduled sending are saved by OK and read back after a restart.
@@ -60,13 +44,12 @@ namespace Tests.Folha
 		[Fact]
 		public void GeraisGravaERele()
 		{
-			string dados = Apoio.NovosDados();
-			TabelaSELIC(dados);
+			Apoio.NovosDados();
 			List<string> mensagens = Abre<global::Folha.PropriedadesFolhaForm>(f =>
 			{
 				SELIC[] selic = Apoio.Campo<WKGrid>(f, "selicGrid").GetDataSource<SELIC>().ToArray();
-				Assert.Equal(new[] { "09/2026 1,1 2,9", "10/2026 1,0 1,9", "11/2026 0,9 1" },
-					selic.Select(s => string.Format(new System.Globalization.CultureInfo("pt-BR"), "{0} {1:0.0} {2:0.#}", s.MesReferencia, s.Taxa, s.JurosIR)));
+				Assert.Equal(new[] { "07/2025 1,28 8,09", "08/2025 1,16 6,93", "09/2025 1,22 5,71", "10/2025 1,28 4,43", "11/2025 1,05 3,38", "12/2025 1,22 2,16", "01/2026 1,16 1,00" },
+					selic.Select(s => string.Format(new System.Globalization.CultureInfo("pt-BR"), "{0} {1:0.00} {2:0.00}", s.MesReferencia, s.Taxa, s.JurosIR)));
 				Apoio.Campo<WKValorTextBox>(f, "multa1ValorTextBox").Valor = 0.33m;
 				Apoio.Campo<CheckBox>(f, "liquidosCheckBox").Checked = true;
 				Apoio.Campo<ELDETEC.Radar.Windows.TipoIdentificacaoAmbienteComboBox>(f, "identificacaoAmbienteComboBox").IdentificacaoAmbienteSelecionado = TipoIdentificacaoAmbiente.Producao;
@@ -91,7 +74,10 @@ namespace Tests.Folha
 		[Fact]
 		public void GeraisSemTabelaSELIC()
 		{
-			Apoio.NovosDados();
+			string empresa = Path.Combine(Apoio.NovosDados(), "0001", "empresa.xml");
+			XElement dadosEmpresa = XElement.Load(empresa);
+			dadosEmpresa.Element("propriedadesFolha").Attribute("idTabelaSELIC").Remove();
+			dadosEmpresa.Save(empresa);
 			List<string> mensagens = Abre<global::Folha.PropriedadesFolhaForm>(f =>
 			{
 				Apoio.Campo<ELDETEC.Radar.Windows.TipoIdentificacaoAmbienteComboBox>(f, "identificacaoAmbienteComboBox").IdentificacaoAmbienteSelecionado = TipoIdentificacaoAmbiente.Producao;

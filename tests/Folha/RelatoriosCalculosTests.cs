@@ -87,5 +87,19 @@ namespace Tests.Folha
 			}));
 			Assert.Contains(impressas, l => l.Contains("Total de proventos e descontos") && l.Contains("10.282,64"));
 		}
+
+		/// <summary>Job (through Folha's menu command): Relação de GPS > Mensal previews the chosen GPS (filial 1, 11/2026) with its amounts.</summary>
+		[Fact]
+		public void RelacaoGPSMensalPeloMenu()
+		{
+			Apoio.NovosDados();
+			List<string[]> impressas = null;
+			Tela.Folha(janela => impressas = Tela.Linhas(() => Apoio.Chama(janela, "relatoriosCalcRelacMensalCommand_CommandExecute", janela, EventArgs.Empty), dialogo =>
+			{
+				WKGrid guias = Apoio.Campo<WKGrid>(Apoio.Campo<object>(dialogo, "control"), "wkGrid");
+				guias.SetSelectedRows(guias.DataSource.Cast<global::Folha.Relatorios.GPSIndiceInfo>().ToList().FindIndex(g => g.NovaGPSIndice.IdGPS == 2) + 1);
+			}));
+			Assert.Contains(impressas, l => l.Contains("11/2026") && l.Contains("669,65") && l.Contains("147,08") && l.Contains("2.629,42"));
+		}
 	}
 }

@@ -21,7 +21,7 @@ namespace ELDETEC.Radar.Folha.Relatorio.Leiaute
 			public GPSIndice[] GPSSelecionadas { get; set; } = new GPSIndice[0];
 		}
 
-		/// <summary>Writes the records of the company's GPS of the kind in the model; visualiza shows them at once.</summary>
+		/// <summary>Writes the records of the company's GPS of the chosen one's kind and month; visualiza shows them at once.</summary>
 		public static string Gera(AbreEmpresaResult empresa, IGeradorLeiaute gerador, GPSIndice gpsIndice, string modelo, bool visualiza)
 		{
 			gerador.AbreLeiaute(modelo);
@@ -36,7 +36,7 @@ namespace ELDETEC.Radar.Folha.Relatorio.Leiaute
 			{
 				return biz.Busca(new GPSFiltro())
 					.Where(g => gpsIndice == null || (g.TipoGPS == gpsIndice.TipoGPS && g.TipoGPSEmpresa == gpsIndice.TipoGPSEmpresa
-						&& g.MotivoFolhaComplementar == gpsIndice.MotivoFolhaComplementar))
+						&& g.MotivoFolhaComplementar == gpsIndice.MotivoFolhaComplementar && g.Competencia == gpsIndice.Competencia))
 					.OrderBy(g => g.Competencia).ThenBy(g => g.IdFilial).ThenBy(g => g.IdCentroCusto)
 					.Select(g => (IDictionary<string, string>)new Dictionary<string, string>
 					{
