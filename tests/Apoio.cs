@@ -121,6 +121,21 @@ namespace Tests
 				.Invoke(objeto, argumentos);
 		}
 
+		/// <summary>The answers of the ComDialogos running now, the innermost last.</summary>
+		private static readonly List<Tuple<DialogResult>> atendimentos = new List<Tuple<DialogResult>>();
+
+		/// <summary>
+		/// The one of the ComDialogos running that answers a message box: the innermost one given a
+		/// resposta, else the outermost. (Their timers all tick: else the first to see it answered it.)
+		/// </summary>
+		private static Tuple<DialogResult> AtendeMensagem()
+		{
+			for (int i = atendimentos.Count - 1; i >= 0; i--)
+				if (atendimentos[i].Item1 != DialogResult.None)
+					return atendimentos[i];
+			return atendimentos[0];
+		}
+
 		/// <summary>
 		/// Runs acao; every modal window that opens meanwhile is handed to responde, which acts on it
 		/// (fills it, clicks, closes). Returns the texts of the message boxes that were shown, which
@@ -128,6 +143,7 @@ namespace Tests
 		/// </summary>
 		public static List<string> ComDialogos(Action acao, Action<Form> responde = null, DialogResult resposta = DialogResult.None)
 		{
+			Tuple<DialogResult> atendimento = Tuple.Create(resposta);
 			List<string> mensagens = new List<string>();
 			Exception falha = null;
 			HashSet<Form> vistos = new HashSet<Form>(Application.OpenForms.Cast<Form>());
@@ -138,8 +154,10 @@ namespace Tests
 				{
 					if (vistos.Contains(form) || !form.Visible)
 						continue;
-					vistos.Add(form);
 					FieldInfo texto = form.GetType().GetField("msgbox_text", BindingFlags.Instance | BindingFlags.NonPublic);
+					if (texto != null && AtendeMensagem() != atendimento)
+						continue;
+					vistos.Add(form);
 					if (texto != null)
 					{
 						mensagens.Add((string)texto.GetValue(form));
@@ -170,6 +188,7 @@ namespace Tests
 						form.Close();
 				}
 			};
+			atendimentos.Add(atendimento);
 			timer.Start();
 			try
 			{
@@ -180,6 +199,7 @@ namespace Tests
 			{
 				timer.Stop();
 				timer.Dispose();
+				atendimentos.RemoveAll(a => ReferenceEquals(a, atendimento));
 			}
 			if (falha != null)
 				throw new Exception("Resposta ao diálogo falhou", falha);
