@@ -251,7 +251,7 @@ namespace Tests.FPAviso
 			ProcessStartInfo info = new ProcessStartInfo("mono", "\"" + programa + "\" \"-SAvisoPrevio|2\"") { UseShellExecute = false };
 			info.EnvironmentVariables["RADAR_EMPRESA"] = "0001";
 			using (Process aviso = Process.Start(info))
-			using (Process teclas = Process.Start(new ProcessStartInfo("sh", "-c \"w=$(xdotool search --sync --name '^Aviso Pr'); sleep 3; xdotool key --window $w alt+e; sleep 1; xdotool key g; sleep 2; xdotool key Return; sleep 2\"") { UseShellExecute = false }))
+			using (Process teclas = Process.Start(new ProcessStartInfo("sh", "-c \"w=$(xdotool search --sync --name '^Aviso Pr'); sleep 3; xdotool windowfocus --sync $w; xdotool key --window $w alt+e; sleep 1; xdotool key g; sleep 2; xdotool key Return; sleep 2\"") { UseShellExecute = false }))
 			{
 				bool terminou = teclas.WaitForExit(60000);
 				aviso.Kill();
