@@ -121,6 +121,18 @@ namespace Tests
 				.Invoke(objeto, argumentos);
 		}
 
+		private static readonly FieldInfo mostrando = typeof(Form).GetField("is_changing_visible_state", BindingFlags.Instance | BindingFlags.NonPublic);
+
+		/// <summary>
+		/// Whether the window is shown and done showing. (Mono waits for the X server to map it while
+		/// it is already Visible: a dialog answered or closed then waits, once its loop starts, for a
+		/// message that never comes.)
+		/// </summary>
+		public static bool Mostrada(Form janela)
+		{
+			return janela.Visible && (int)mostrando.GetValue(janela) == 0;
+		}
+
 		/// <summary>The answers of the ComDialogos running now, the innermost last.</summary>
 		private static readonly List<Tuple<DialogResult>> atendimentos = new List<Tuple<DialogResult>>();
 
@@ -152,7 +164,7 @@ namespace Tests
 			{
 				foreach (Form form in Application.OpenForms.Cast<Form>().ToList())
 				{
-					if (vistos.Contains(form) || !form.Visible)
+					if (vistos.Contains(form) || !Mostrada(form))
 						continue;
 					FieldInfo texto = form.GetType().GetField("msgbox_text", BindingFlags.Instance | BindingFlags.NonPublic);
 					if (texto != null && AtendeMensagem() != atendimento)
@@ -259,7 +271,7 @@ namespace Tests
 			timer.Tick += (s, e) =>
 			{
 				Form janela = WK.Windows.Forms.WinApp.Current == null ? null : WK.Windows.Forms.WinApp.Current.MainForm;
-				if (janela == null || !janela.Visible)
+				if (janela == null || !Mostrada(janela))
 					return;
 				timer.Stop();
 				try

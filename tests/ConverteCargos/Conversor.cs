@@ -18,7 +18,7 @@ namespace Tests.ConverteCargos
 			Timer timer = new Timer { Interval = 100 };
 			timer.Tick += (s, e) =>
 			{
-				T janela = Application.OpenForms.OfType<T>().FirstOrDefault(f => f.Visible);
+				T janela = Application.OpenForms.OfType<T>().FirstOrDefault(f => Apoio.Mostrada(f));
 				if (janela == null)
 					return;
 				timer.Stop();

@@ -39,7 +39,7 @@ namespace Tests.DFSobrescreveFPPN
 			Timer timer = new Timer { Interval = 100 };
 			timer.Tick += (s, e) =>
 			{
-				Form janela = Application.OpenForms.OfType<global::DFSobrescreveFPPN.MainForm>().FirstOrDefault(f => f.Visible);
+				Form janela = Application.OpenForms.OfType<global::DFSobrescreveFPPN.MainForm>().FirstOrDefault(Apoio.Mostrada);
 				if (janela == null)
 					return;
 				timer.Stop();

@@ -35,7 +35,7 @@ namespace Tests.FPAutoImp
 			Timer timer = new Timer { Interval = 100 };
 			timer.Tick += (s, e) =>
 			{
-				Form janela = Application.OpenForms.Cast<Form>().FirstOrDefault(f => f is global::FPAutoImp.MainForm && f.Visible);
+				Form janela = Application.OpenForms.Cast<Form>().FirstOrDefault(f => f is global::FPAutoImp.MainForm && Apoio.Mostrada(f));
 				if (janela == null)
 					return;
 				timer.Stop();

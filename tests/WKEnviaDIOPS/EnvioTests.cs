@@ -43,7 +43,7 @@ namespace Tests.WKEnviaDIOPS
 			Timer timer = new Timer { Interval = 100 };
 			timer.Tick += (s, e) =>
 			{
-				Dlg janela = Application.OpenForms.OfType<Dlg>().FirstOrDefault(f => f.Visible);
+				Dlg janela = Application.OpenForms.OfType<Dlg>().FirstOrDefault(Apoio.Mostrada);
 				if (janela == null)
 					return;
 				timer.Stop();
