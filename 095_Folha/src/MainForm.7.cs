@@ -1,8 +1,12 @@
 using System;
+using System.Drawing;
+using System.Linq;
 using System.Windows.Forms;
 using ELDETEC.Radar;
+using ELDETEC.Radar.Biz;
 using ELDETEC.Radar.Folha.Biz;
 using ELDETEC.Radar.Folha.Objetos;
+using ELDETEC.Radar.Objetos;
 using ELDETEC.Radar.Windows;
 using WK;
 using WK.Windows.Forms;
@@ -351,8 +355,24 @@ namespace Folha
 		private void exibirAvisosVencimentosCommand_CommandExecute(object sender, EventArgs e) {
 			TelaNaoInstalada("AvisoVencimentosForm");
 		}
+		/// <summary>
+		/// Lists the open company's filiais, the active ones checked; OK makes the checked ones those
+		/// that this session works on (AbreEmpresaResult.FiliaisAtivas).
+		/// </summary>
 		private void exibirEmpresasFiliaisCommand_CommandExecute(object sender, EventArgs e) {
-			TelaNaoInstalada("Empresa/Filiais");
+			AbreEmpresaResult empresa = RadarInstance.EmpresaAtual;
+			using (Form dialogo = new Form { Text = "Empresa/Filiais - " + empresa, FormBorderStyle = FormBorderStyle.FixedDialog, MaximizeBox = false, MinimizeBox = false, ShowInTaskbar = false, StartPosition = FormStartPosition.CenterParent, ClientSize = new Size(420, 250) }) {
+				CheckedListBox filiais = new CheckedListBox { Name = "filiaisCheckedListBox", Location = new Point(8, 8), Size = new Size(404, 200), CheckOnClick = true };
+				foreach (Filial filial in new FilialBiz(empresa).Busca())
+					filiais.Items.Add(filial, empresa.FiliaisAtivas.Contains(filial.Id));
+				Button ok = new Button { Name = "okButton", Text = "OK", DialogResult = DialogResult.OK, Location = new Point(256, 217) };
+				Button cancelar = new Button { Text = "Cancelar", DialogResult = DialogResult.Cancel, Location = new Point(337, 217) };
+				dialogo.Controls.AddRange(new Control[] { filiais, ok, cancelar });
+				dialogo.AcceptButton = ok;
+				dialogo.CancelButton = cancelar;
+				if (dialogo.ShowDialog(this) == DialogResult.OK)
+					empresa.FiliaisAtivas = filiais.CheckedItems.Cast<Filial>().Select(f => f.Id).ToArray();
+			}
 		}
 		private void exibirResumoQuantidadesCommand_CommandExecute(object sender, EventArgs e) {
 			TelaNaoInstalada("ResumoQuantidadesForm");

@@ -189,5 +189,33 @@ namespace Tests.Folha
 			}, DialogResult.Yes);
 			Assert.True(new FeriasBiz(Empresa).Busca(new FeriasFiltro()).Single(x => x.Id == 3).GetCalculosFerias().Single().LiberarRadarWeb);
 		}
+
+		/// <summary>
+		/// Exibir > Empresa/Filiais lists the company's filiais, all active at first; the one unchecked is
+		/// left out of the session's filiais and stays unchecked when the dialog opens again.
+		/// </summary>
+		[Fact]
+		public void EmpresaFiliaisAtivaOuDesativa()
+		{
+			Apoio.NovosDados();
+			Tela.Folha(janela =>
+			{
+				MenuItem item = Apoio.Campo<MenuItem>(janela, "exibirEmpresasFiliaisMenuItem");
+				Apoio.ComDialogos(item.PerformClick, dialogo =>
+				{
+					CheckedListBox filiais = (CheckedListBox)dialogo.Controls["filiaisCheckedListBox"];
+					Assert.Equal(new[] { "Empresa Exemplo Ltda", "Empresa Exemplo Ltda - Filial Sul" }, filiais.Items.Cast<Filial>().Select(f => f.RazaoSocial));
+					Assert.Equal(2, filiais.CheckedItems.Count);
+					filiais.SetItemChecked(1, false);
+					((Button)dialogo.AcceptButton).PerformClick();
+				});
+				Assert.Equal(new ushort[] { 1 }, RadarInstance.EmpresaAtual.FiliaisAtivas);
+				Apoio.ComDialogos(item.PerformClick, dialogo =>
+				{
+					Assert.Equal(new[] { 0 }, ((CheckedListBox)dialogo.Controls["filiaisCheckedListBox"]).CheckedIndices.Cast<int>());
+					dialogo.Close();
+				});
+			});
+		}
 	}
 }
