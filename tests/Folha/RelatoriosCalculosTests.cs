@@ -97,7 +97,11 @@ namespace Tests.Folha
 			Tela.Folha(janela => impressas = Tela.Linhas(() => Apoio.Chama(janela, "relatoriosCalcRelacMensalCommand_CommandExecute", janela, EventArgs.Empty), dialogo =>
 			{
 				WKGrid guias = Apoio.Campo<WKGrid>(Apoio.Campo<object>(dialogo, "control"), "wkGrid");
-				guias.SetSelectedRows(guias.DataSource.Cast<global::Folha.Relatorios.GPSIndiceInfo>().ToList().FindIndex(g => g.NovaGPSIndice.IdGPS == 2) + 1);
+				int indice = guias.DataSource.Cast<global::Folha.Relatorios.GPSIndiceInfo>().ToList().FindIndex(g => g.NovaGPSIndice.IdGPS == 2);
+				// Each value under its heading (the hidden check box column's cell had pushed them one column on).
+				DataGridViewRow linha = guias.GridControl.Rows[indice];
+				Assert.Equal(new[] { "11/2026", "2.629,42" }, new[] { "Competência", "Valor Total" }.Select(titulo => linha.Cells.Cast<DataGridViewCell>().Single(c => c.OwningColumn.HeaderText == titulo).Value));
+				guias.SetSelectedRows(indice + 1);
 			}));
 			Assert.Contains(impressas, l => l.Contains("11/2026") && l.Contains("669,65") && l.Contains("147,08") && l.Contains("2.629,42"));
 		}

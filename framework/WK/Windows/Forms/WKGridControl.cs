@@ -139,12 +139,12 @@ namespace WK.Windows.Forms
 				if (estilo.CellType == "PushButton")
 				{
 					cell = new DataGridViewButtonCell { Value = estilo.Description ?? estilo.Text };
-					row.Cells[i] = cell;
+					TrocaCelula(row, i, cell);
 				}
 				else if (estilo.CellType == "CheckBox")
 				{
 					cell = new DataGridViewCheckBoxCell { Value = Convert.ToString(estilo.CellValue) == "1" || true.Equals(estilo.CellValue) };
-					row.Cells[i] = cell;
+					TrocaCelula(row, i, cell);
 				}
 				if (!estilo.BackColor.IsEmpty)
 					cell.Style.BackColor = estilo.BackColor;
@@ -153,6 +153,18 @@ namespace WK.Windows.Forms
 				if (estilo.Font.Bold && row.DataGridView != null)
 					cell.Style.Font = new System.Drawing.Font(row.DataGridView.Font, System.Drawing.FontStyle.Bold);
 			}
+		}
+
+		/// <summary>
+		/// Puts the cell in the row in place of the one at the index. (Mono's Cells[i] = cell inserts it
+		/// before that one instead, which moved the rest of the row's values one column on.)
+		/// </summary>
+		private static void TrocaCelula(DataGridViewRow row, int indice, DataGridViewCell cell)
+		{
+			int celulas = row.Cells.Count;
+			row.Cells[indice] = cell;
+			if (row.Cells.Count > celulas)
+				row.Cells.Remove(row.Cells[indice + 1]);
 		}
 
 		/// <summary>The record of a row (rows count from 1), or null.</summary>
