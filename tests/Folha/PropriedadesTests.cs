@@ -171,14 +171,9 @@ namespace Tests.Folha
 		[Fact]
 		public void LiberaFeriasDaFilial()
 		{
-			string dados = Apoio.NovosDados();
-			// A vacation of Ana Souza (filial 1) calculated and not released.
-			string arquivo = Path.Combine(dados, "0001", "ferias.xml");
-			XElement ferias = XElement.Load(arquivo);
-			ferias.Elements("ferias").Single(x => (string)x.Attribute("id") == "3").Add(new XElement("calculo", new XAttribute("indice", 1),
-				new XAttribute("idCalculo", 0), new XAttribute("dataInicio", "2025-07-01T00:00:00"), new XAttribute("dataTermino", "2025-07-30T00:00:00"),
-				new XAttribute("diasGozo", 30), new XAttribute("liberarRadarWeb", false)));
-			ferias.Save(arquivo);
+			// The sample's vacation of Ana Souza (filial 1), calculated and not released.
+			Apoio.NovosDados();
+			Assert.False(new FeriasBiz(Empresa).Busca(new FeriasFiltro()).Single(x => x.Id == 3).GetCalculosFerias().Single().LiberarRadarWeb);
 			Abre<global::Folha.PermissoesFilialForm>(f =>
 			{
 				Apoio.Digita(f, "codigoFilialTextBox", "1");
