@@ -151,7 +151,7 @@ namespace Tests.Folha
 			List<string[]> impressas = null;
 			Tela.Folha(janela => impressas = Tela.Linhas(relatorio, dialogo =>
 			{
-				foreach (CompetenciaTextBox competencia in new[] { "competenciaInicialTextBox", "competenciaFinalTextBox" }.SelectMany(n => dialogo.Controls.Find(n, true).OfType<CompetenciaTextBox>()))
+				foreach (CompetenciaTextBox competencia in new[] { "competenciaInicialTextBox", "competenciaFinalTextBox", "periodoTextBox" }.SelectMany(n => dialogo.Controls.Find(n, true).OfType<CompetenciaTextBox>()))
 					competencia.Competencia = Novembro;
 			}));
 			return impressas;
@@ -174,6 +174,50 @@ namespace Tests.Folha
 			Apoio.NovosDados();
 			List<string[]> impressas = PeloMenu(() => global::Folha.Relatorios.RelatorioRelacaoPensoesAlimenticias.FazRelatorioRelacaoPensaoAlimenticia("Relação de Pensões Alimentícias"));
 			Assert.Contains(impressas, l => l.Contains("Pedro Souza") && l.Contains("1.200,00"));
+		}
+
+		/// <summary>
+		/// Jobs (through Folha's start): Relação de FGTS and Relação de INSS of November give each employee's base, rate
+		/// and amount under the filial, with the filial's and the general totals.
+		/// </summary>
+		[Fact]
+		public void RelacoesDeFGTSEINSSPeloMenu()
+		{
+			Apoio.NovosDados();
+			List<string[]> fgts = PeloMenu(() => global::Folha.Relatorios.RelatorioRelacaoResumoCalculo.FazRelatorioRelacaoFGTS("Relação de FGTS"));
+			Assert.Contains(fgts, l => l.SequenceEqual(new[] { "1", "Ana Souza", "4.210,00", "8,00", "336,80" }));
+			Assert.Contains(fgts, l => l.SequenceEqual(new[] { "", "Total da filial (3 empregados)", "10.079,00", "", "806,32" }));
+			List<string[]> inss = PeloMenu(() => global::Folha.Relatorios.RelatorioRelacaoResumoCalculo.FazRelatorioRelacaoINSS("Relação de INSS"));
+			Assert.Contains(inss, l => l.SequenceEqual(new[] { "2", "Bruno Lima", "3.143,64", "8,61", "270,65" }));
+			Assert.Contains(inss, l => l.SequenceEqual(new[] { "", "Total geral (3 empregados)", "10.282,64", "", "914,54" }));
+		}
+
+		/// <summary>
+		/// Jobs (through Folha's start): Relação de Compensação por Origem totals each origin's amount, compensated and
+		/// balance; por GPS lists what each GPS compensated, with the period's total.
+		/// </summary>
+		[Fact]
+		public void CompensacaoPorOrigemEPorGPSPeloMenu()
+		{
+			Apoio.NovosDados();
+			List<string[]> origem = PeloMenu(() => global::Folha.Relatorios.RelatorioRelacaoCmpINSS.FazRelatorio("Por Origem", true));
+			Assert.Equal(new[] { "08/2024", "Salário-Maternidade", "2 - Empresa Exemplo Ltda - Filial Sul", "2.400,00", "2.400,00", "2.000,00", "400,00" }, origem[1]);
+			Assert.Equal(new[] { "", "Total", "", "4.220,50", "3.900,00", "2.650,00", "1.250,00" }, origem.Last());
+			List<string[]> porGPS = PeloMenu(() => global::Folha.Relatorios.RelatorioRelacaoCmpINSS.FazRelatorio("Por GPS", false));
+			Assert.Contains(porGPS, l => l.SequenceEqual(new[] { "09/2024-000002", "09/2024", "08/2024", "Salário-Maternidade", "800,00" }));
+			Assert.Equal(new[] { "", "", "Total do período", "", "2.550,00" }, porGPS.Last());
+		}
+
+		/// <summary>A consistency error (Relação de Cálculo with no competência) shows its message and prints nothing.</summary>
+		[Fact]
+		public void RelacaoDeCalculoSemCompetenciaAvisa()
+		{
+			Apoio.NovosDados();
+			List<string> mensagens = new List<string>();
+			List<string[]> impressas = new List<string[]>();
+			Tela.Folha(janela => impressas = Tela.Linhas(() => global::Folha.Relatorios.RelatorioCalculo.FazRelatorioRelacaoCalculo("Relação de Cálculo"), null, mensagens));
+			Assert.Equal(new[] { "Nenhuma competência foi informada." }, mensagens);
+			Assert.Null(impressas);
 		}
 	}
 }
