@@ -151,7 +151,7 @@ namespace Tests.Folha
 			List<string[]> impressas = null;
 			Tela.Folha(janela => impressas = Tela.Linhas(relatorio, dialogo =>
 			{
-				foreach (CompetenciaTextBox competencia in new[] { "competenciaInicialTextBox", "competenciaFinalTextBox", "periodoTextBox" }.SelectMany(n => dialogo.Controls.Find(n, true).OfType<CompetenciaTextBox>()))
+				foreach (CompetenciaTextBox competencia in new[] { "competenciaInicialTextBox", "competenciaFinalTextBox", "periodoTextBox", "competenciaCalculoTextBox" }.SelectMany(n => dialogo.Controls.Find(n, true).OfType<CompetenciaTextBox>()))
 					competencia.Competencia = Novembro;
 			}));
 			return impressas;
@@ -206,6 +206,22 @@ namespace Tests.Folha
 			List<string[]> porGPS = PeloMenu(() => global::Folha.Relatorios.RelatorioRelacaoCmpINSS.FazRelatorio("Por GPS", false));
 			Assert.Contains(porGPS, l => l.SequenceEqual(new[] { "09/2024-000002", "09/2024", "08/2024", "Salário-Maternidade", "800,00" }));
 			Assert.Equal(new[] { "", "", "Total do período", "", "2.550,00" }, porGPS.Last());
+		}
+
+		/// <summary>
+		/// Jobs (through Folha's start): Relação de Cálculo of November lists each employee's rubricas with reference,
+		/// provento or desconto; Relação de PIS s/ Folha gives each base and its 1%, with the total.
+		/// </summary>
+		[Fact]
+		public void RelacaoDeCalculoEDePISPeloMenu()
+		{
+			Apoio.NovosDados();
+			List<string[]> calculo = PeloMenu(() => global::Folha.Relatorios.RelatorioCalculo.FazRelatorioRelacaoCalculo("Relação de Cálculo"));
+			Assert.Contains(calculo, l => l.SequenceEqual(new[] { "2", "Bruno Lima", "2", "Horas extras", "10,00", "203,64", "" }));
+			Assert.Contains(calculo, l => l.SequenceEqual(new[] { "1", "Ana Souza", "8", "IRRF", "15,00", "", "149,05" }));
+			List<string[]> pis = PeloMenu(() => global::Folha.Relatorios.RelatorioRelacaoPIS.FazRelatorio("Relação de PIS s/ Folha"));
+			Assert.Equal(new[] { "1", "Ana Souza", "4.210,00", "42,10" }, pis.First());
+			Assert.Equal(new[] { "", "Total (3 empregados)", "10.282,64", "102,83" }, pis.Last());
 		}
 
 		/// <summary>A consistency error (Relação de Cálculo with no competência) shows its message and prints nothing.</summary>
