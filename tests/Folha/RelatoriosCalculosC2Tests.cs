@@ -4,6 +4,7 @@ using System.Linq;
 using System.Windows.Forms;
 using ELDETEC.Radar;
 using ELDETEC.Radar.Folha.Biz.Relatorio;
+using ELDETEC.Radar.Folha.Objetos;
 using ELDETEC.Radar.Folha.Relatorio.Leiaute;
 using ELDETEC.Radar.Objetos;
 using ELDETEC.Radar.Relatorio.Leiaute;
@@ -222,6 +223,32 @@ namespace Tests.Folha
 			List<string[]> pis = PeloMenu(() => global::Folha.Relatorios.RelatorioRelacaoPIS.FazRelatorio("Relação de PIS s/ Folha"));
 			Assert.Equal(new[] { "1", "Ana Souza", "4.210,00", "42,10" }, pis.First());
 			Assert.Equal(new[] { "", "Total (3 empregados)", "10.282,64", "102,83" }, pis.Last());
+		}
+
+		/// <summary>
+		/// Jobs (through Folha's start): Recibos > Pagamento and Pagamento Carta of November's monthly payroll, chosen
+		/// in their dialog, write one payslip, or one letter, per employee with its rubricas and líquido.
+		/// </summary>
+		[Fact]
+		public void RecibosDePagamentoECartaPeloDialogo()
+		{
+			string documentos = Path.Combine(Apoio.NovosDados(), "0001", "Documentos");
+			Tela.Folha(janela =>
+			{
+				foreach (TipoReciboPagamento tipo in new[] { TipoReciboPagamento.Normal, TipoReciboPagamento.Carta })
+					Assert.Null(Tela.Linhas(() => global::Folha.Relatorios.RelatorioCalculo.FazRelatorioReciboPagamentos("Recibos", tipo), dialogo =>
+					{
+						Apoio.Campo<CompetenciaTextBox>(Apoio.Campo<object>(dialogo, "control"), "competenciaCalculoTextBox").Competencia = Novembro;
+						Apoio.Campo<ELDETEC.Radar.Windows.TipoFolhaComboBox>(Apoio.Campo<object>(dialogo, "control"), "tipoFolhaComboBox").TipoFolhaSelecionado = TipoFolha.Mensal;
+					}));
+			});
+			string[] recibos = File.ReadAllText(Path.Combine(documentos, "Recibo de pagamento.txt")).Split('\f');
+			Assert.Equal(3, recibos.Length);
+			Assert.Contains("Líquido a receber ................. 3.161,95", recibos[0]);
+			string[] cartas = File.ReadAllText(Path.Combine(documentos, "Recibo de pagamento carta.txt")).Split('\f');
+			Assert.Equal(3, cartas.Length);
+			Assert.Contains("Prezado(a) Bruno Lima (código 2),", cartas[1]);
+			Assert.Contains("Líquido a receber: 2.854,95", cartas[1]);
 		}
 
 		/// <summary>A consistency error (Relação de Cálculo with no competência) shows its message and prints nothing.</summary>
