@@ -251,6 +251,50 @@ namespace Tests.Folha
 			Assert.Contains("Líquido a receber: 2.854,95", cartas[1]);
 		}
 
+		/// <summary>As PeloMenu, the dialog also given the monthly payroll and filial 1 where it asks for them.</summary>
+		private static List<string[]> MensalDaFilial(System.Action relatorio)
+		{
+			List<string[]> impressas = null;
+			Tela.Folha(janela => impressas = Tela.Linhas(relatorio, dialogo =>
+			{
+				foreach (Control campo in Campos(dialogo))
+				{
+					if (campo is CompetenciaTextBox)
+						((CompetenciaTextBox)campo).Competencia = Novembro;
+					else if (campo is ELDETEC.Radar.Windows.TipoFolhaComboBox)
+						((ELDETEC.Radar.Windows.TipoFolhaComboBox)campo).TipoFolhaSelecionado = TipoFolha.Mensal;
+					else if (campo is ELDETEC.Radar.Windows.TipoFolhaCheckableTextBox)
+						((ELDETEC.Radar.Windows.TipoFolhaCheckableTextBox)campo).Selecionados = new[] { TipoFolha.Mensal };
+					else if (campo is ELDETEC.Radar.Windows.FilialTextBox)
+						((ELDETEC.Radar.Windows.FilialTextBox)campo).IdFilial = 1;
+				}
+			}));
+			return impressas;
+		}
+
+		private static IEnumerable<Control> Campos(Control dono)
+		{
+			return dono.Controls.Cast<Control>().SelectMany(c => new[] { c }.Concat(Campos(c)));
+		}
+
+		/// <summary>
+		/// Jobs (through Folha's start, November's monthly payroll): Relação de Líquidos a Pagar lists each líquido by
+		/// bank with the bank's total; Relação de Rubricas Calculadas each rubrica's employees and total; Relação de GPS
+		/// por Período filial 1's GPS of the months with the period's total.
+		/// </summary>
+		[Fact]
+		public void LiquidosRubricasEGPSPorPeriodoPeloDialogo()
+		{
+			Apoio.NovosDados();
+			List<string[]> liquidos = MensalDaFilial(() => global::Folha.Relatorios.RelatorioCalculo.FazRelatorioRelacaoBancaria("Relação de Líquidos a Pagar"));
+			Assert.Contains(liquidos, l => l.SequenceEqual(new[] { "1", "Ana Souza", "2", "1500-3", "44556-7", "3.161,95" }));
+			Assert.Contains(liquidos, l => l.SequenceEqual(new[] { "", "Total do banco 2", "", "", "", "6.016,90" }));
+			List<string[]> rubricas = MensalDaFilial(() => global::Folha.Relatorios.RelatorioRelacaoEventosCalculados.FazRelatorio("Relação de Rubricas Calculadas", global::Folha.Relatorio.TipoRelatorioEventoCalculado.RelEveCalculado));
+			Assert.Contains(rubricas, l => l.SequenceEqual(new[] { "3", "Total da rubrica", "", "3 empregados", "914,54", "914,54" }));
+			List<string[]> gps = MensalDaFilial(() => global::Folha.Relatorios.RelatorioRelacaoGPSPeriodo.FazRelatorio("Relação de GPS por Período"));
+			Assert.Equal(new[] { "Total", "", "669,65", "1.470,80", "147,08", "426,71", "59,82", "25,00", "4.209,82" }, gps.Last());
+		}
+
 		/// <summary>A consistency error (Relação de Cálculo with no competência) shows its message and prints nothing.</summary>
 		[Fact]
 		public void RelacaoDeCalculoSemCompetenciaAvisa()
