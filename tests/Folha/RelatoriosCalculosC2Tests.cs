@@ -295,6 +295,21 @@ namespace Tests.Folha
 			Assert.Equal(new[] { "Total", "", "669,65", "1.470,80", "147,08", "426,71", "59,82", "25,00", "4.209,82" }, gps.Last());
 		}
 
+		/// <summary>
+		/// Jobs (through Folha's start, November's monthly payroll): Ficha Financeira Rubrica X Empregados gives each
+		/// rubrica's employees and total; Empregado X Rubricas each employee's rubricas.
+		/// </summary>
+		[Fact]
+		public void FichaFinanceiraPorRubricaEPorEmpregado()
+		{
+			Apoio.NovosDados();
+			List<string[]> porRubrica = MensalDaFilial(() => global::Folha.Relatorios.RelatorioRelacaoEventosCalculados.FazRelatorio("Rubrica X Empregados", global::Folha.Relatorio.TipoRelatorioEventoCalculado.FichaFinanceiraPorEventoCalculado));
+			Assert.Contains(porRubrica, l => l.SequenceEqual(new[] { "1", "Total da rubrica", "", "", "9.700,00", "9.700,00" }));
+			List<string[]> porEmpregado = MensalDaFilial(() => global::Folha.Relatorios.RelatorioRelacaoEventosCalculados.FazRelatorio("Empregado X Rubricas", global::Folha.Relatorio.TipoRelatorioEventoCalculado.FichaFinanceiraPorFuncionario));
+			Assert.Contains(porEmpregado, l => l.SequenceEqual(new[] { "1", "Ana Souza", "40", "Plano de saúde", "500,00", "500,00" }));
+			Assert.Contains(porEmpregado, l => l.SequenceEqual(new[] { "2", "Bruno Lima", "9", "FGTS", "235,20", "235,20" }));
+		}
+
 		/// <summary>A consistency error (Relação de Cálculo with no competência) shows its message and prints nothing.</summary>
 		[Fact]
 		public void RelacaoDeCalculoSemCompetenciaAvisa()
