@@ -310,6 +310,24 @@ namespace Tests.Folha
 			Assert.Contains(porEmpregado, l => l.SequenceEqual(new[] { "2", "Bruno Lima", "9", "FGTS", "235,20", "235,20" }));
 		}
 
+		/// <summary>
+		/// Job (through Folha's start): Relação de IRRF of December (November's payroll, paid on 05/12) gives each
+		/// employee's base, rate and IRRF, with the totals.
+		/// </summary>
+		[Fact]
+		public void RelacaoDeIRRFDoMesDoPagamento()
+		{
+			Apoio.NovosDados();
+			List<string[]> irrf = null;
+			Tela.Folha(janela => irrf = Tela.Linhas(() => global::Folha.Relatorios.RelatorioRelacaoResumoCalculo.FazRelatorioRelacaoIRRF("Relação de IRRF"), dialogo =>
+			{
+				foreach (DataTextBox mes in Campos(dialogo).OfType<DataTextBox>())
+					mes.MesAno = new MesAno(12, 2026);
+			}));
+			Assert.Contains(irrf, l => l.SequenceEqual(new[] { "1", "Ana Souza", "3.621,41", "15,00", "149,05" }));
+			Assert.Equal(new[] { "", "Total geral (3 empregados)", "8.974,87", "", "186,24" }, irrf.Last());
+		}
+
 		/// <summary>A consistency error (Relação de Cálculo with no competência) shows its message and prints nothing.</summary>
 		[Fact]
 		public void RelacaoDeCalculoSemCompetenciaAvisa()
