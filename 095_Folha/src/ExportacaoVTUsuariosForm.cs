@@ -75,9 +75,9 @@ namespace Folha
             if (VTUsuariosUserControl.ControlesValidos)
             {
                 var fetransporBiz = new FetransporBiz(RadarInstance.EmpresaAtual);
-                // Files go into a subfolder named after the company. Trailing backslashes are
-                // trimmed first, so "C:\Exp\" with company X gives "C:\Exp\X\".
-                DirectoryInfo diretorio = new DirectoryInfo(string.Format("{0}\\{1}\\", VTUsuariosUserControl.Caminho.TrimEnd("\\".ToCharArray()), RadarInstance.EmpresaAtual.Empresa));
+                // Files go into a subfolder named after the company (with the platform's separator), so
+                // "C:\Exp\" with company X gives "C:\Exp\X".
+                DirectoryInfo diretorio = new DirectoryInfo(Path.Combine(VTUsuariosUserControl.Caminho, RadarInstance.EmpresaAtual.Empresa));
                 if (!diretorio.Exists)
                 {
                     diretorio.Create();

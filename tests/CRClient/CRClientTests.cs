@@ -201,7 +201,10 @@ namespace Tests.CRClient
 		{
 			var credenciais = new CR.Common.Models.Credentials("ana", "ana123") { Token = "Bearer vencido" };
 
-			Assert.Equal(CR.Common.Models.Coletas.Maquina, CRServiceDataProvider.BuscarDadosColeta(credenciais));
+			CR.Common.Models.Coletas coleta = 0;
+			// Outside a window's loop a failure's message box would wait for an answer: it is answered and shown.
+			Assert.Empty(Apoio.ComDialogos(() => coleta = CRServiceDataProvider.BuscarDadosColeta(credenciais)));
+			Assert.Equal(CR.Common.Models.Coletas.Maquina, coleta);
 			Assert.NotEqual("Bearer vencido", credenciais.Token);
 		}
 

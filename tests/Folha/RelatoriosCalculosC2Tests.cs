@@ -132,6 +132,19 @@ namespace Tests.Folha
 			}
 		}
 
+		/// <summary>Job: Médias Calculadas lists the rubricas of average rules in the chosen calculation's pay sheets.</summary>
+		[Fact]
+		public void MediasCalculadas()
+		{
+			string folhas = Path.Combine(Apoio.NovosDados(), "0001", "folhasFuncionario.xml");
+			// Bruno's November pay sheet gets the average of his overtime.
+			File.WriteAllText(folhas, File.ReadAllText(folhas).Replace("<folha id=\"2\" idCalculo=\"1\" idFuncionario=\"2\" idCentroCusto=\"0\" totalProventos=\"3143.64\" totalDescontos=\"288.69\">",
+				"<folha id=\"2\" idCalculo=\"1\" idFuncionario=\"2\" idCentroCusto=\"0\" totalProventos=\"3143.64\" totalDescontos=\"288.69\"><evento idEvento=\"7\" referencia=\"1.67\" valor=\"34.01\" />"));
+			AbreEmpresaResult empresa = RadarInstance.AbreEmpresa("0001");
+			using (DocumentoMedias documento = new DocumentoMedias(new MediaFiltroRel { TipoFolhaSelecionada = TipoFolha.Mensal, CompetenciaCalculo = new Competencia(11, 2026), IdCalculos = new uint[] { 1 } }))
+				Assert.Equal(new[] { "2", "Bruno Lima", "7", "Média de horas extras", "1,67", "34,01" }, Tela.LinhasArquivo(documento.GeraRelatorio(empresa, "MED", null)).Single());
+		}
+
 		/// <summary>Job: Previsão de Médias: the hours of the variable rubricas over 12 months, divided by 12.</summary>
 		[Fact]
 		public void PrevisaoDeMedias()

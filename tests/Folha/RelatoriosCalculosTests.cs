@@ -88,6 +88,41 @@ namespace Tests.Folha
 			Assert.Contains(impressas, l => l.Contains("Total de proventos e descontos") && l.Contains("10.282,64"));
 		}
 
+		/// <summary>
+		/// Job (through Folha's start): Resumo de Cálculo with "Manter filtro ativado" previews, then shows the same dialog
+		/// again with the competência kept; Cancelar there ends it.
+		/// </summary>
+		[Fact]
+		public void ManterFiltroReabreODialogo()
+		{
+			Apoio.NovosDados();
+			List<string[]> impressas = null;
+			Competencia reaberta = null;
+			Timer reabertura = new Timer { Interval = 50 };
+			Tela.Folha(janela => impressas = Tela.Linhas(() => global::Folha.Relatorios.RelatorioResumoCalculo.FazRelatorio("Resumo de Cálculo"), dialogo =>
+			{
+				CompetenciaTextBox competencia = dialogo.Controls.Find("competenciaCalculoTextBox", true).OfType<CompetenciaTextBox>().First();
+				competencia.Competencia = Novembro;
+				dialogo.Controls.Find("tipoFolhaComboBox", true).OfType<ELDETEC.Radar.Windows.TipoFolhaComboBox>().Single().TipoFolhaSelecionado = ELDETEC.Radar.Objetos.TipoFolha.Mensal;
+				((ELDETEC.Radar.Windows.SelecaoLeiauteForm)dialogo).ManterFiltroAtivado = true;
+				// The dialog that comes back is the same window, shown again once the report is done.
+				bool escondida = false;
+				reabertura.Tick += (s, e) =>
+				{
+					escondida |= !dialogo.Visible;
+					if (!escondida || !Apoio.Mostrada(dialogo))
+						return;
+					reabertura.Stop();
+					reaberta = competencia.Competencia;
+					dialogo.DialogResult = DialogResult.Cancel;
+				};
+				reabertura.Start();
+			}));
+			reabertura.Dispose();
+			Assert.Contains(impressas, l => l.Contains("Total de proventos e descontos") && l.Contains("10.282,64"));
+			Assert.Equal(Novembro, reaberta);
+		}
+
 		/// <summary>Job (through Folha's menu command): Relação de GPS > Mensal previews the chosen GPS (filial 1, 11/2026) with its amounts.</summary>
 		[Fact]
 		public void RelacaoGPSMensalPeloMenu()

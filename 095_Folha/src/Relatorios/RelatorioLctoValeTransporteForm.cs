@@ -13,18 +13,15 @@ namespace Folha.Relatorios {
 
 		private SelecaoValeTransporteLctosUserControl control;
 
-		public RelatorioLctoValeTransporteForm() : base(false, true, true, false, true, false, false) {
+		public RelatorioLctoValeTransporteForm() : base(false, true, false, false, true, false, false) {
 			this.control = new SelecaoValeTransporteLctosUserControl();
 			AdicionaControleFiltro(this.control);
 		}
 
 		public override RelatorioLancamentoVTFiltro Filtro {
 			get {
-				// Employee ids are attached on each read, so the returned filter always matches
-				// the current selection.
-				RelatorioLancamentoVTFiltro returnValue = this.control.ValeTransporteFiltro;
-				returnValue.IdsFuncionarios = this.SelecaoFuncionariosControl.Selecionados;
-				return returnValue;
+				// The employees are those of the control's own Empregados tab, the ones it checks.
+				return this.control.ValeTransporteFiltro;
 			}
 			set {
 				this.control.InicializaControles(value);

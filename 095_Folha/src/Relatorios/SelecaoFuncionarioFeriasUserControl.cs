@@ -50,7 +50,7 @@ namespace Folha.Relatorios
             get
             {
                 using (ELDETEC.Radar.Folha.Biz.FeriasBiz feriasBiz = new ELDETEC.Radar.Folha.Biz.FeriasBiz(ELDETEC.Radar.RadarInstance.EmpresaAtual))
-                    return new FuncionarioFiltro(feriasBiz.Busca(new FeriasFiltro { DataInicio = DataInicioPeriodoFerias, DataRetorno = DataTerminoPeriodoFerias })
+                    return new FuncionarioFiltro(feriasBiz.Busca(new FeriasFiltro { DataInicio = DataInicioPeriodoFerias, DataRetorno = DataTerminoPeriodoFerias, TipoPeriodoFiltro = FeriasFiltro.TipoPeriodoFerias.PeriodoFeriasColetivas })
                         .Select(f => f.IdFuncionario).Distinct().ToArray());
             }
         }

@@ -76,6 +76,15 @@ namespace Folha.Relatorios
             this.MudouModeloSelecionado += new EventHandler(SelecaoLeiauteFuncionarioComplementarForm_MudouModeloSelecionado);
         }
 
+        /// <summary>The termination documents, each function the report emits.</summary>
+        public override void AdicionaTipoLeiaute()
+        {
+            AdicionaTipoLeiaute(new[] { DocumentoComunicadoDispensa.GetTipoLeiaute(), DocumentoGRFC.GetTipoLeiaute(), DocumentoTermoRescisao.GetTipoLeiaute(),
+                DocumentoTermoRescisaoPortaria1621.GetTipoLeiaute1621(), DocumentoTermoRescisaoPortaria1621.GetTipoLeiaute1057(), DocumentoGrupoEventosTermoRescisao.GetTipoLeiaute(),
+                DocumentoGrupoEventosTermoRescisaoPortaria1621.GetTipoLeiaute1621(), DocumentoGrupoEventosTermoRescisaoPortaria1621.GetTipoLeiaute1057() });
+            AdicionaTipoLeiaute(DocumentoRescisaoFuncionario.GetTiposLeiaute());
+        }
+
         private void SelecaoLeiauteFuncionarioComplementarForm_MudouModeloSelecionado(object sender, EventArgs e)
         {
             if (base.Selecionados != null)

@@ -92,7 +92,8 @@ namespace Folha.Relatorio.WinForms
             get
             {
                 FeriasFiltro filtro = new FeriasFiltro { DataInicio = DataInicioPeriodoFerias, DataRetorno = DataTerminoPeriodoFerias,
-                    SomenteFeriasSimuladas = control.SomenteSimulados, TipoOrdenacaoFuncionario = control.TipoOrdenacaoFuncionario };
+                    SomenteFeriasSimuladas = control.SomenteSimulados, TipoOrdenacaoFuncionario = control.TipoOrdenacaoFuncionario,
+                    TipoPeriodoFiltro = FeriasFiltro.TipoPeriodoFerias.PeriodoFeriasColetivas };
                 filtro.AdicionaFuncionario(FuncionariosSelecionados);
                 return filtro;
             }

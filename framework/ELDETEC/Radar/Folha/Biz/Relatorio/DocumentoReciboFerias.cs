@@ -28,16 +28,17 @@ namespace ELDETEC.Radar.Folha.Biz.Relatorio
 			};
 		}
 
-		/// <param name="calculoFerias">The vacation; of each period, the one with the same calculation (this one for a single period).</param>
+		/// <param name="calculoFerias">The vacation; of each period, the one with the same calculation (this one for a single period); null: every vacation of the periods.</param>
+		/// <param name="somenteSimulados">Only the simulated vacations (the documents' filter).</param>
 		/// <returns>The file written.</returns>
-		public static string Gera(AbreEmpresaResult empresa, IGeradorLeiaute gerador, Ferias[] ferias, CalculoFerias calculoFerias, TipoOrdenacaoFuncionario ordenacao, string modelo, bool incluirSimulados, bool somenteLiberadosWeb)
+		public static string Gera(AbreEmpresaResult empresa, IGeradorLeiaute gerador, Ferias[] ferias, CalculoFerias calculoFerias, TipoOrdenacaoFuncionario ordenacao, string modelo, bool incluirSimulados, bool somenteSimulados)
 		{
 			CultureInfo ptBR = CultureInfo.GetCultureInfo("pt-BR");
 			List<KeyValuePair<Funcionario, IDictionary<string, string>>> registros = new List<KeyValuePair<Funcionario, IDictionary<string, string>>>();
 			foreach (Ferias periodo in ferias)
+			foreach (CalculoFerias calculo in calculoFerias == null ? periodo.GetCalculosFerias() : ferias.Length == 1 ? new[] { calculoFerias } : periodo.GetCalculosFerias(calculoFerias.IdCalculo).Take(1))
 			{
-				CalculoFerias calculo = ferias.Length == 1 ? calculoFerias : periodo.GetCalculosFerias(calculoFerias.IdCalculo).FirstOrDefault();
-				if (calculo == null || (calculo.Simulado && !incluirSimulados) || (somenteLiberadosWeb && !calculo.LiberarRadarWeb))
+				if ((calculo.Simulado && !incluirSimulados) || (somenteSimulados && !calculo.Simulado))
 					continue;
 				Funcionario funcionario = FuncionarioDataService.Instance.Le(empresa, periodo.IdFuncionario);
 				if (funcionario == null)

@@ -1,0 +1,206 @@
+using System;
+using System.Collections.Generic;
+using System.IO;
+using System.Linq;
+using System.Windows.Forms;
+using ELDETEC.Radar.Windows;
+using Xunit;
+
+namespace Tests.Folha
+{
+	/// <summary>
+	/// Relatórios > Operacionais of issue 25 (first half) not in EmpregadosRelatoriosTests: each through the class the
+	/// Folha window's item calls, in the program started on a copy of the sample data with company 0001 open.
+	/// </summary>
+	public class OperacionaisEmpregadosTests
+	{
+		/// <summary>A text model of the layout's function in the data copy; returns the file the document writes.</summary>
+		private static string Modelo(string dados, string funcao, string texto)
+		{
+			string pasta = Directory.CreateDirectory(Path.Combine(dados, "Leiautes", funcao)).FullName;
+			File.WriteAllText(Path.Combine(pasta, "Teste.txt"), texto);
+			return Path.Combine(dados, "0001", "Documentos", "Teste.txt");
+		}
+
+		/// <summary>Runs the document answering its choice window once (filled by preenche, then OK; the others closed); returns its pages.</summary>
+		private static string[] Documento(string documento, Action relatorio, Action<Form> preenche)
+		{
+			bool escolhido = false;
+			Apoio.ComDialogos(relatorio, dialogo =>
+			{
+				if (dialogo is SelecaoLeiauteForm && !escolhido)
+				{
+					escolhido = true;
+					preenche(dialogo);
+					((Button)dialogo.AcceptButton).PerformClick();
+				}
+				else
+					dialogo.Close();
+			});
+			return File.ReadAllText(documento).Split('\f');
+		}
+
+		private static void Empregados(Form selecao, params uint[] ids)
+		{
+			((SelecaoLeiauteForm)selecao).SelecaoFuncionariosControl.Selecionados = ids;
+		}
+
+		private static void Periodo(Form selecao, DateTime inicio, DateTime fim)
+		{
+			object control = Apoio.Campo<object>(selecao, "control");
+			Apoio.Campo<WK.Windows.Forms.DataTextBox>(control, "dataInicialTextBox").Data = inicio;
+			Apoio.Campo<WK.Windows.Forms.DataTextBox>(control, "dataFinalTextBox").Data = fim;
+		}
+
+		private static void Escolhe(Form selecao, string funcao)
+		{
+			ListBox modelos = Apoio.Campo<ListBox>(selecao, "modelosListBox");
+			modelos.SelectedIndex = Enumerable.Range(0, modelos.Items.Count).First(i => ((SelecaoLeiauteForm.LeiauteSelecionado)modelos.Items[i]).TipoLeiaute.Funcao == funcao);
+		}
+
+		[Fact]
+		public void ContratosEscreveOsEmpregadosEscolhidos()
+		{
+			string documento = Modelo(Apoio.NovosDados(), "CO2", "[Codigo] [Nome] [Lotacao]");
+			Tela.Folha(janela => Assert.Equal(new[] { "1 Ana Souza Recursos Humanos", "2 Bruno Lima Produção" },
+				Documento(documento, () => global::Folha.Relatorios.RelatorioFuncionario.FazRelatorioContratos("Contratos"), f => Empregados(f, 1, 2))));
+		}
+
+		[Fact]
+		public void FichariosEscreveUmaFichaPorEmpregado()
+		{
+			string documento = Modelo(Apoio.NovosDados(), "FNI", "[Codigo] [Nome] [Lotacao]");
+			Tela.Folha(janela => Assert.Equal(new[] { "1 Ana Souza Recursos Humanos", "5 Elisa Prado Recursos Humanos" },
+				Documento(documento, () => global::Folha.Relatorios.RelatorioFuncionario.FazRelatorioFicharios("Fichários"), f => Empregados(f, 1, 5))));
+		}
+
+		/// <summary>Requisição: the admission requisition and the dismissal notice, each with the form's number.</summary>
+		[Fact]
+		public void RequisicaoDeAdmissaoEComunicadoDeDesligamento()
+		{
+			string dados = Apoio.NovosDados();
+			string documento = Modelo(dados, "ERQ", "[Numero] [Codigo] [Nome]");
+			Modelo(dados, "ECD", "[Numero] [Codigo] [Nome]");
+			Tela.Folha(janela =>
+			{
+				Assert.Equal(new[] { "1 2 Bruno Lima" }, Documento(documento, () => global::Folha.Relatorios.RelatorioFuncionario.FazRelatorioRequisicao("Requisição"),
+					f => { Empregados(f, 2); Escolhe(f, "ERQ"); }));
+				File.Delete(documento);
+				Assert.Equal(new[] { "2 3 Carla Mendes" }, Documento(documento, () => global::Folha.Relatorios.RelatorioFuncionario.FazRelatorioRequisicao("Requisição"),
+					f => { Empregados(f, 3); Escolhe(f, "ECD"); }));
+			});
+		}
+
+		[Fact]
+		public void RelacaoSalarioContribuicaoPorCompetencia()
+		{
+			List<string[]> linhas = Tela.Relatorio(() => global::Folha.Relatorios.RelacaoSalarioContribuicao.FazRelatorioSalarioContribuicao("Relação Salário Contribuição"),
+				f => Empregados(f, 1));
+			Assert.Equal(new[] { "1 Ana Souza 11/2026 8.420,00 798,00", "1 Ana Souza 12/2026 4.210,00 399,00", "1 Total  12.630,00 1.197,00" },
+				linhas.Select(l => string.Join(" ", l)));
+		}
+
+		/// <summary>Convocação: the call-ups that touch the period only (the sample has no intermittent work: the copy gets two call-ups).</summary>
+		[Fact]
+		public void ConvocacaoTomaAsDoPeriodo()
+		{
+			string dados = Apoio.NovosDados();
+			File.WriteAllText(Path.Combine(dados, "0001", "convocacoes.xml"), "<convocacoes>"
+				+ "<convocacao id=\"1\" idFuncionario=\"2\" inicio=\"2026-11-10T00:00:00\" fim=\"2026-11-14T00:00:00\" />"
+				+ "<convocacao id=\"2\" idFuncionario=\"2\" inicio=\"2026-12-10T00:00:00\" fim=\"2026-12-11T00:00:00\" /></convocacoes>");
+			string documento = Modelo(dados, "CVI", "[Convocacao] [Nome] [Inicio] [Fim] [Dias]");
+			Tela.Folha(janela => Assert.Equal(new[] { "1 Bruno Lima 10/11/2026 14/11/2026 5" },
+				Documento(documento, () => global::Folha.Relatorios.RelatorioConvocacaoIntermitente.FazRelatorioConvocacaoIntermitente("Convocação"),
+					f => { Empregados(f, 2); Periodo(f, new DateTime(2026, 11, 1), new DateTime(2026, 11, 30)); })));
+		}
+
+		[Fact]
+		public void TermoDeQuitacaoSomaAsFolhasDoAno()
+		{
+			string documento = Modelo(Apoio.NovosDados(), "TQA", "[Codigo] [Nome] [Ano] [Proventos] [Liquido]");
+			Tela.Folha(janela => Assert.Equal(new[] { "1 Ana Souza 2026 12.630,00 9.485,85" },
+				Documento(documento, () => global::Folha.Relatorios.RelatorioTermoQuitacao.FazRelatorioTermoQuitacao("Termo de Quitação Anual"), f =>
+				{
+					Empregados(f, 1);
+					Apoio.Campo<NumericUpDown>(f, "anoNumericUpDown").Value = 2026;
+				})));
+		}
+
+		/// <summary>Ficha Registro, Portaria 41 (FRG) and Diversas (FRD): the card with the work card's history.</summary>
+		[Fact]
+		public void FichaRegistroPortaria41EDiversas()
+		{
+			string dados = Apoio.NovosDados();
+			string documento = Modelo(dados, "FRG", "[Codigo] [Nome] [Historico]");
+			Modelo(dados, "FRD", "[Codigo] [Nome] [Historico]");
+			Tela.Folha(janela =>
+			{
+				foreach (string funcao in new[] { "FRG", "FRD" })
+				{
+					File.Delete(documento);
+					Assert.StartsWith("1 Ana Souza 01/07/2021 Férias; 01/06/2022 Reajuste Salarial;", Documento(documento,
+						() => global::Folha.Relatorios.RelatorioFuncionario.FazRelatorioFichaRegistro("Ficha Registro", funcao), f => Empregados(f, 1)).Single());
+				}
+			});
+		}
+
+		[Fact]
+		public void HorariosComTurnosEHoras()
+		{
+			string documento = Modelo(Apoio.NovosDados(), "HOR", "[Codigo] [Turnos] [TotalHoras]");
+			Tela.Folha(janela => Assert.Equal(new[] { "1 08:00-12:00 13:00-17:48 08:48", "2 14:00-18:00 19:00-22:48 07:48" },
+				Documento(documento, () => global::Folha.Relatorio.RelatorioHorario.FazRelatorioHorarios(), f => { }).Take(2)));
+		}
+
+		[Fact]
+		public void SindicatoEmpregadosListaOsDoSindicato()
+		{
+			string documento = Modelo(Apoio.NovosDados(), "SIN", "[Codigo] [Nome] [Sindicato]");
+			Tela.Folha(janela => Assert.Equal(new[] { "1 Ana Souza Sindicato dos Trabalhadores no Comércio", "5 Elisa Prado Sindicato dos Trabalhadores no Comércio" },
+				Documento(documento, () => global::Folha.Relatorio.RelatorioSindicatoEmpregados.FazRelatorioSindicatoEmpregados(), f =>
+				{
+					ComboBox sindicatos = Apoio.Campo<ComboBox>(Apoio.Campo<object>(f, "selecaoSindicatoUserControl"), "sindicatoComboBox");
+					sindicatos.SelectedItem = sindicatos.Items.Cast<object>().Single(s => s.ToString().Contains("Trabalhadores"));
+				})));
+		}
+
+		[Fact]
+		public void CartoesPontoComAsMarcacoesDeCadaDia()
+		{
+			List<string[]> linhas = Tela.Relatorio(() => global::Folha.Relatorios.RelatorioCartoesPonto.FazRelatorioCartoesPonto("Cartões Ponto"), f =>
+			{
+				Empregados(f, 1);
+				Periodo(f, new DateTime(2026, 10, 21), new DateTime(2026, 10, 22));
+			});
+			Assert.Equal(new[] { "21/10/2026 08:00 12:00 13:00 17:48", "22/10/2026 08:30 12:00 13:00 17:48" }, linhas.Select(l => l[5] + " " + l[7]));
+		}
+
+		[Fact]
+		public void RelacaoDeCadastroDeExamesEAtestados()
+		{
+			List<string[]> linhas = Tela.Relatorio(() => global::Folha.Relatorios.RelatorioExames.FazRelatorioRelacao("Relação de Cadastro"), f => { });
+			Assert.Equal(new[] { "Atestado", "1", "", "Periódico", "1 ano", "", "Produção, Alimentador de linha de produção" }, linhas[0]);
+			Assert.Equal(new[] { "Exame", "3", "Acuidade visual", "Admissional", "1 ano e 6 meses", "Sim", "Alimentador de linha de produção" }, linhas.Last());
+		}
+
+		[Fact]
+		public void RelacaoDeAtestadosEExamesDoEmpregado()
+		{
+			List<string[]> linhas = Tela.Relatorio(() => global::Folha.Relatorios.RelatorioExames.FazRelatorioAtestadosExames("Relação de Atestados e Exames"), f => Empregados(f, 1, 2));
+			Assert.Equal(new[] { "1", "Ana Souza", "20/06/2026", "Periódico", "20/06/2027", "Exame clínico periódico, Audiometria" }, linhas.Single());
+		}
+
+		[Fact]
+		public void RequisicaoDeAtestadosComOsExamesEscolhidos()
+		{
+			string documento = Modelo(Apoio.NovosDados(), "RAT", "[Codigo] [Nome] [Exames]");
+			Tela.Folha(janela => Assert.Equal(new[] { "1 Ana Souza Audiometria" },
+				Documento(documento, () => global::Folha.Relatorios.RelatorioExames.FazRelatorioRequisicao("Requisição"), f =>
+				{
+					Empregados(f, 1);
+					CheckedListBox exames = Apoio.Campo<CheckedListBox>(Apoio.Campo<object>(f, "control"), "examesListBox");
+					exames.SetItemChecked(exames.Items.Cast<object>().ToList().FindIndex(e => ((ELDETEC.Radar.Folha.Objetos.Exame)e).Descricao == "Audiometria"), true);
+				})));
+		}
+	}
+}
