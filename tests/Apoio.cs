@@ -123,6 +123,15 @@ namespace Tests
 
 		private static readonly FieldInfo mostrando = typeof(Form).GetField("is_changing_visible_state", BindingFlags.Instance | BindingFlags.NonPublic);
 
+		static Apoio()
+		{
+			// A form that a program makes on a pool thread (a report generated in the background) would leave that
+			// thread with a window context for good: the awaits of code that later runs there (a web request's inner
+			// ones, another program's logger) would then wait for a loop that thread never runs, or resume in the
+			// window loop of a later test. The tests' own threads keep xunit's context either way.
+			WindowsFormsSynchronizationContext.AutoInstall = false;
+		}
+
 		/// <summary>
 		/// Whether the window is shown and done showing. (Mono waits for the X server to map it while
 		/// it is already Visible: a dialog answered or closed then waits, once its loop starts, for a
