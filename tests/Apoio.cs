@@ -130,6 +130,10 @@ namespace Tests
 			// ones, another program's logger) would then wait for a loop that thread never runs, or resume in the
 			// window loop of a later test. The tests' own threads keep xunit's context either way.
 			WindowsFormsSynchronizationContext.AutoInstall = false;
+			// The programs' background loops (loggers, services, watchers) stay in this one process from test to test and
+			// hold pool threads; a short wait on a new task (CRClient's 6-second probe of its server) must not queue behind them.
+			System.Threading.ThreadPool.GetMinThreads(out int trabalhadores, out int portas);
+			System.Threading.ThreadPool.SetMinThreads(Math.Max(trabalhadores, 64), portas);
 		}
 
 		/// <summary>
