@@ -8,11 +8,10 @@ using ELDETEC.Radar.Relatorio;
 using ELDETEC.Radar.Relatorio.Leiaute;
 using ELDETEC.Radar.Windows.ExportacaoAutomatica;
 using ELDETEC.Radar.Windows.Relatorio;
-using ELDETEC.Radar.Folha.Windows.Relatorios;
 using ELDETEC.Radar.Folha.Biz.Relatorio;
+using Folha.Relatorios;
 using ELDETEC.Radar.Folha.Objetos;
 using ELDETEC.Radar.Folha.Relatorio.Leiaute;
-using ELDETEC.Radar.Folha.eSocial.Registros.Relatorios;
 using ELDETEC.Radar.Integracao.Radar;
 using ELDETEC.Radar.Windows.Relatorio.Leiaute;
 
@@ -45,6 +44,7 @@ namespace Folha
             // is shared between exports.
             switch (tipoRelatorio)
             {
+#if EXPORTACAO_AUTOMATICA_COMPLETA // their document, window or filter is in no part, or takes other arguments there (README)
                 case "Informativos":
                     // The form and filter are passed as Type objects, not instances. Their
                     // constructor arguments (modeler type, flags, codes) are the trailing
@@ -69,15 +69,16 @@ namespace Folha
 
                 case "Relatório Exames":
                     return CriaGeradorWKRel(new DocumentoRelacaoExames(), typeof(SelecaoLeiauteRelacaoExamesForm), typeof(AtestadosFiltro), null);
+#endif
 
                 case "Vale Alimentação - Relação":
                     return CriaGeradorWKRel(new DocumentoRelacaoValeAlimentacao(), typeof(SelecaoLeiauteAuxilioAlimentacaoForm), typeof(DocumentoRelacaoValeAlimentacao.FiltroRelacaoValeAlimentacao), null);
 
                 case "Relação de Líquidos a Pagar":
-                    return CriaGeradorWKRel(new DocumentoRelacaoBancaria(), typeof(SelecaoLeiauteRelacaoBancariaForm), typeof(FiltroRelacaoBancaria), null);
+                    return CriaGeradorWKRel(new DocumentoRelacaoBancaria(), typeof(SelecaoLeiauteRelacaoBancariaForm), typeof(DocumentoRelacaoBancaria.FiltroRelacaoBancaria), null);
 
                 case "Relacao Calculo Texto":
-                    return CriaGeradorWKRel(new DocumentoRelacaoCalculo(), typeof(SelecaoLeiauteRelacaoCalculoForm), typeof(FiltroRelacaoCalculo), null);
+                    return CriaGeradorWKRel(new DocumentoRelacaoCalculo(), typeof(SelecaoLeiauteRelacaoCalculoForm), typeof(DocumentoRelacaoCalculo.FiltroRelacaoCalculo), null);
 
                 case "Contabilizações":
                     return CriaGeradorWKRel(new DocumentoContabil(), typeof(SelecaoLeiauteContabilizacoesForm), typeof(DocumentoContabil.EventoContabilizadoFiltroRelatorio), null);
@@ -85,6 +86,7 @@ namespace Folha
                 case "Relação de Custo do Empregado":
                     return CriaGeradorWKRel(new DocumentoCustoEmpregado(), typeof(SelecaoLeiauteRelacaoCustoEmpregadoForm), typeof(FiltroCustoEmpregado), null);
 
+#if EXPORTACAO_AUTOMATICA_COMPLETA // their document, window or filter is in no part, or takes other arguments there (README)
                 case "Ferias Texto":
                     return CriaGeradorWKRel(new DocumentoFeriasInformativo(), typeof(SelecaoLeiauteFeriasForm), typeof(FiltroFeriasInformativo), null);
 
@@ -93,24 +95,29 @@ namespace Folha
 
                 case "Rescisão":
                     return CriaGeradorWKRel(new DocumentoRescisaoInformativo(), typeof(SelecaoLeiauteRescisoesForm), typeof(RescisaoFiltro), null);
+#endif
 
                 case "Relacao INSS por Filial":
-                    return CriaGeradorWKRel(new DocumentoRelacaoINSS(), typeof(SelecaoLeiauteRelacaoINSSForm), typeof(FiltroRelacaoINSS), null);
+                    return CriaGeradorWKRel(new DocumentoRelacaoINSS(), typeof(SelecaoLeiauteRelacaoINSSForm), typeof(DocumentoRelacaoINSS.FiltroRelacaoINSS), null);
 
                 case "Relacao IRRF por Filial":
-                    return CriaGeradorWKRel(new DocumentoRelacaoIRRF(), typeof(SelecaoLeiauteRelacaoIRRFForm), typeof(FiltroRelacaoIRRF), null);
+                    return CriaGeradorWKRel(new DocumentoRelacaoIRRF(), typeof(SelecaoLeiauteRelacaoIRRFForm), typeof(DocumentoRelacaoIRRF.FiltroRelacaoIRRF), null);
 
                 case "Relação de FGTS":
-                    return CriaGeradorWKRel(new DocumentoRelacaoFGTS(), typeof(SelecaoLeiauteRelacaoFGTSForm), typeof(FiltroRelacaoFGTS), null);
+                    return CriaGeradorWKRel(new DocumentoRelacaoFGTS(), typeof(SelecaoLeiauteRelacaoFGTSForm), typeof(DocumentoRelacaoFGTS.FiltroRelacaoFGTS), null);
 
+#if EXPORTACAO_AUTOMATICA_COMPLETA // their document, window or filter is in no part, or takes other arguments there (README)
                 case "Relatório de Valores RAIS":
                     return CriaGeradorWKRel(new DocumentoRelacaoRAIS(), typeof(SelecaoLeiauteRelatorioRAISForm), typeof(FiltroRAIS), null);
+#endif
 
                 case "Mapa de Troco":
                     return CriaGeradorWKRel(new DocumentoMapaTroco(), typeof(SelecaoLeiauteMapaTrocoForm), typeof(MapaTrocoFiltro), null);
 
+#if EXPORTACAO_AUTOMATICA_COMPLETA // their document, window or filter is in no part, or takes other arguments there (README)
                 case "Relatório de Convênios Texto":
                     return CriaGeradorWKRel(new DocumentoRelacaoConvenios(), typeof(SelecaoLeiauteConveniosForm), typeof(RelatorioConveniosFiltro), null);
+#endif
 
                 case "Resumo de Cálculo":
                     // ExportacaoAutomatica = true is set only on the document used for export. The
@@ -135,6 +142,7 @@ namespace Folha
                     // type tells the two apart.
                     return CriaGeradorWKRel(new DocumentoRelacaoCmpINSSPorGPS(), typeof(SelecaoLeiauteRelacaoCmpINSSForm), typeof(RelatorioRelacaoCmpINSSFiltro), null);
 
+#if EXPORTACAO_AUTOMATICA_COMPLETA // their document, window or filter is in no part, or takes other arguments there (README)
                 case "Quantidade de Empregados":
                     // NovoModelador here pairs with
                     // SelecaoLeiauteQuantidadeFuncionariosForm(TipoModelador.NovoModelador) in
@@ -195,12 +203,15 @@ namespace Folha
 
                 case "Departamentos":
                     return CriaGeradorWKRel(new ELDETEC.Radar.Windows.Relatorio.Leiaute.DocumentoDepartamentos(), typeof(SelecaoLeiauteRelacaoDepartamentosForm), typeof(FiltroRelacaoDepartamentos));
+#endif
 
                 case "Relatório Exames Empregado":
                     return CriaGeradorWKRel(new DocumentoAtestadosExames(), typeof(SelecaoLeiauteExamesForm), typeof(DocumentoAtestadosExames.AtestadosExamesFiltro));
 
+#if EXPORTACAO_AUTOMATICA_COMPLETA // their document, window or filter is in no part, or takes other arguments there (README)
                 case "Aviso Prévio":
                     return CriaGeradorWKRel(new DocumentoAvisoPrevioInformativo(), typeof(SelecaoLeiauteAvisoPrevioForm), typeof(FiltroDocumentoAvisoPrevio));
+#endif
 
                 case "Lista":
                     // "BNL", true and false are the RelatorioBeneficioForm constructor arguments,
@@ -208,15 +219,18 @@ namespace Folha
                     // in both places.
                     return CriaGeradorWKRel(new DocumentoBeneficioLista(), typeof(RelatorioBeneficioForm), typeof(RelatorioBeneficioFiltro), "BNL", true, false);
 
+#if EXPORTACAO_AUTOMATICA_COMPLETA // their document, window or filter is in no part, or takes other arguments there (README)
                 case "Relatorio Faixas Salariais":
                     return CriaGeradorWKRel(new ELDETEC.Radar.Windows.Relatorio.Leiaute.DocumentoFaixasSalariais(), typeof(ELDETEC.Radar.Windows.Relatorio.RelatorioFaixasSalariais.SelecaoLeiauteFaixasSalariaisForm), typeof(DocumentoFaixasSalariais.Parametros));
 
                 case "Centros de Custos":
                     return CriaGeradorWKRel(new ELDETEC.Radar.Windows.Relatorio.DocumentoCentrosCustos(), typeof(SelecaoLeiauteRelacaoCentrosCustosForm), typeof(FiltroRelacaoCentrosCustos));
+#endif
 
                 case "Relatório de Transferências":
                     return CriaGeradorWKRel(new DocumentoRelacaoTransferencias(), typeof(SelecaoLeiauteTransferenciasForm), typeof(RelatorioTransferenciasFiltro));
 
+#if EXPORTACAO_AUTOMATICA_COMPLETA // their document, window or filter is in no part, or takes other arguments there (README)
                 case "Relação de INSS Sistema x eSocial":
                     // The code string is passed to the form. ExportacaoAutomaticaExibeTela gives
                     // this report "RIE" as well.
@@ -238,6 +252,7 @@ namespace Folha
 
                 case "Relatório de Apontamento":
                     return CriaGeradorMontagem(new DocumentoApontamento(), typeof(SelecaoLeiauteApontamentoForm), typeof(FiltroApontamento));
+#endif
 
                 case "Relatório de Provisões Texto":
                     return CriaGeradorMontagem(new DocumentoProvisao(), typeof(SelecaoLeiauteProvisaoForm), typeof(FiltroProvisao));
@@ -257,8 +272,10 @@ namespace Folha
                 case "Relatorio Tabela Rubricas":
                     return CriaGeradorMontagem(new ELDETEC.Radar.Folha.Biz.Relatorio.DocumentoTabelaRubricas(), typeof(SelecaoLeiauteRubricasForm), typeof(ELDETEC.Radar.Windows.Relatorio.Leiaute.RelatorioEventosFiltro));
 
+#if EXPORTACAO_AUTOMATICA_COMPLETA // their document, window or filter is in no part, or takes other arguments there (README)
                 case "Relatório de Recebimentos":
                     return CriaGeradorMontagem(new DocumentoRecebimento(), typeof(SelecaoLeiauteRecebimentoTerceirosForm), typeof(FiltroRecebimento));
+#endif
 
                 case "Relação de Terceiros":
                     return CriaGeradorMontagem(new DocumentoRelacaoTerceiros(), typeof(SelecaoLeiauteRelacaoTerceirosForm), typeof(FiltroRelatorioRelacaoTerceiro));
@@ -266,8 +283,10 @@ namespace Folha
                 case "Relatório de Empréstimos":
                     return CriaGeradorMontagem(new DocumentoEmprestimos(), typeof(SelecaoLeiauteEmprestimosForm), typeof(FiltroEmprestimos));
 
+#if EXPORTACAO_AUTOMATICA_COMPLETA // their document, window or filter is in no part, or takes other arguments there (README)
                 case "Relatorio Cargos":
                     return CriaGeradorMontagem(new ELDETEC.Radar.Windows.Relatorio.Leiaute.DocumentoCargos(), typeof(SelecaoLeiauteRelacaoCargosForm), typeof(ELDETEC.Radar.Windows.Relatorio.Leiaute.FiltroRelacaoCargos));
+#endif
 
                 case "Relatório de CAGED gerados":
                     return CriaGeradorMontagem(new DocumentoCAGED(), typeof(SelecaoLeiauteCAGEDForm), typeof(CAGEDFiltro));
@@ -278,11 +297,13 @@ namespace Folha
                 case "Relatório Desoneração":
                     return CriaGeradorMontagem(new DocumentoDesoneracao(), typeof(SelecaoLeiauteDesoneracaoForm), typeof(FiltroDesoneracao));
 
+#if EXPORTACAO_AUTOMATICA_COMPLETA // their document, window or filter is in no part, or takes other arguments there (README)
                 case "Relatório de Provisão de Rescisões Texto":
                     return CriaGeradorMontagem(new DocumentoProvisaoRescisoes(), typeof(SelecaoLeiauteProvisaoRescisoesForm), typeof(FiltroProvisaoRescisoes));
 
                 case "Relatorio Horarios":
                     return CriaGeradorMontagem(new ELDETEC.Radar.Windows.Relatorio.Leiaute.DocumentoHorarios(), typeof(SelecaoLeiauteHorariosForm), typeof(FiltroRelacaoHorarios));
+#endif
 
 
                 default:
@@ -306,6 +327,7 @@ namespace Folha
             // two in step.
             switch (configExpAutomatica.Relatorio)
             {
+#if EXPORTACAO_AUTOMATICA_COMPLETA // their document, window or filter is in no part, or takes other arguments there (README)
                 case "Informativos":
                     // The order of the two Modulo arguments varies by report: some pass Fha then
                     // Rfh, others Rfh then Fha. Each report's order is part of its configuration
@@ -328,6 +350,7 @@ namespace Folha
                 case "Relatório Exames":
                     ExportacaoAutomaticaWKRel.ExibeTela(configExpAutomatica, new DocumentoRelacaoExames(), new SelecaoLeiauteRelacaoExamesForm(), Modulo.Rfh, Modulo.Fha, TipoDataRelatorio.DataDoSistema);
                     break;
+#endif
 
                 case "Vale Alimentação - Relação":
                     ExportacaoAutomaticaWKRel.ExibeTela(configExpAutomatica, new DocumentoRelacaoValeAlimentacao(), new SelecaoLeiauteAuxilioAlimentacaoForm(), Modulo.Rfh, Modulo.Fha, TipoDataRelatorio.DataDoSistema);
@@ -349,6 +372,7 @@ namespace Folha
                     ExportacaoAutomaticaWKRel.ExibeTela(configExpAutomatica, new DocumentoCustoEmpregado(), new SelecaoLeiauteRelacaoCustoEmpregadoForm(), Modulo.Rfh, Modulo.Fha, TipoDataRelatorio.DataDoSistema);
                     break;
 
+#if EXPORTACAO_AUTOMATICA_COMPLETA // their document, window or filter is in no part, or takes other arguments there (README)
                 case "Ferias Texto":
                     ExportacaoAutomaticaWKRel.ExibeTela(configExpAutomatica, new DocumentoFeriasInformativo(), new SelecaoLeiauteFeriasForm(), Modulo.Rfh, Modulo.Fha, TipoDataRelatorio.DataDoSistema);
                     break;
@@ -360,6 +384,7 @@ namespace Folha
                 case "Rescisão":
                     ExportacaoAutomaticaWKRel.ExibeTela(configExpAutomatica, new DocumentoRescisaoInformativo(), new SelecaoLeiauteRescisoesForm(), Modulo.Rfh, Modulo.Fha, TipoDataRelatorio.DataDoSistema);
                     break;
+#endif
 
                 case "Relacao INSS por Filial":
                     ExportacaoAutomaticaWKRel.ExibeTela(configExpAutomatica, new DocumentoRelacaoINSS(), new SelecaoLeiauteRelacaoINSSForm(), Modulo.Rfh, Modulo.Fha, TipoDataRelatorio.DataDoSistema);
@@ -373,17 +398,21 @@ namespace Folha
                     ExportacaoAutomaticaWKRel.ExibeTela(configExpAutomatica, new DocumentoRelacaoFGTS(), new SelecaoLeiauteRelacaoFGTSForm(), Modulo.Rfh, Modulo.Fha, TipoDataRelatorio.DataDoSistema);
                     break;
 
+#if EXPORTACAO_AUTOMATICA_COMPLETA // their document, window or filter is in no part, or takes other arguments there (README)
                 case "Relatório de Valores RAIS":
                     ExportacaoAutomaticaWKRel.ExibeTela(configExpAutomatica, new DocumentoRelacaoRAIS(), new SelecaoLeiauteRelatorioRAISForm(), Modulo.Rfh, Modulo.Fha, TipoDataRelatorio.DataDoSistema);
                     break;
+#endif
 
                 case "Mapa de Troco":
                     ExportacaoAutomaticaWKRel.ExibeTela(configExpAutomatica, new DocumentoMapaTroco(), new SelecaoLeiauteMapaTrocoForm(), Modulo.Rfh, Modulo.Fha, TipoDataRelatorio.DataDoSistema);
                     break;
 
+#if EXPORTACAO_AUTOMATICA_COMPLETA // their document, window or filter is in no part, or takes other arguments there (README)
                 case "Relatório de Convênios Texto":
                     ExportacaoAutomaticaWKRel.ExibeTela(configExpAutomatica, new DocumentoRelacaoConvenios(), new SelecaoLeiauteConveniosForm(), Modulo.Rfh, Modulo.Fha, TipoDataRelatorio.DataDoSistema);
                     break;
+#endif
 
                 case "Resumo de Cálculo":
                     // Unlike the generator for this report, this document is created without
@@ -411,6 +440,7 @@ namespace Folha
                     ExportacaoAutomaticaWKRel.ExibeTela(configExpAutomatica, new DocumentoRelacaoCmpINSSPorGPS(), new SelecaoLeiauteRelacaoCmpINSSForm(), Modulo.Rfh, Modulo.Fha, TipoDataRelatorio.DataDoSistema);
                     break;
 
+#if EXPORTACAO_AUTOMATICA_COMPLETA // their document, window or filter is in no part, or takes other arguments there (README)
                 case "Quantidade de Empregados":
                     ExportacaoAutomaticaWKRel.ExibeTela(configExpAutomatica, new DocumentoQuantidadeFuncionarios(), new SelecaoLeiauteQuantidadeFuncionariosForm(TipoModelador.NovoModelador), Modulo.Rfh, Modulo.Fha, TipoDataRelatorio.DataDoSistema);
                     break;
@@ -428,11 +458,13 @@ namespace Folha
                 case "Sindicato Texto":
                     ExportacaoAutomaticaWKRel.ExibeTela(configExpAutomatica, new ELDETEC.Radar.Windows.Relatorio.Leiaute.DocumentoSindicatos(), new SelecaoLeiauteSindicatosForm(), Modulo.Fha, Modulo.Rfh, TipoDataRelatorio.DataDoSistema);
                     break;
+#endif
 
                 case "Relação de GPS por Período":
                     ExportacaoAutomaticaWKRel.ExibeTela(configExpAutomatica, new DocumentoRelacaoGPSPeriodo(), new SelecaoLeiauteRelacaoGPSPeriodoForm(), Modulo.Rfh, Modulo.Fha, TipoDataRelatorio.DataDoSistema);
                     break;
 
+#if EXPORTACAO_AUTOMATICA_COMPLETA // their document, window or filter is in no part, or takes other arguments there (README)
                 case "Relatório de Valores DIRF":
                     ExportacaoAutomaticaWKRel.ExibeTela(configExpAutomatica, new DocumentoConferenciaDIRF(), new SelecaoLeiauteRelatorioDIRFForm(), Modulo.Rfh, Modulo.Fha, TipoDataRelatorio.DataDoSistema);
                     break;
@@ -475,6 +507,7 @@ namespace Folha
                 case "Departamentos":
                     ExportacaoAutomaticaWKRel.ExibeTela(configExpAutomatica, new ELDETEC.Radar.Windows.Relatorio.Leiaute.DocumentoDepartamentos(), new SelecaoLeiauteRelacaoDepartamentosForm(), Modulo.Fha, Modulo.Rfh, TipoDataRelatorio.DataDoSistema);
                     break;
+#endif
 
                 case "Relatório Exames Empregado":
                     ExportacaoAutomaticaWKRel.ExibeTela(configExpAutomatica, new DocumentoAtestadosExames(), new SelecaoLeiauteExamesForm(), Modulo.Rfh, Modulo.Fha, TipoDataRelatorio.DataDoSistema);
@@ -484,6 +517,7 @@ namespace Folha
                     ExportacaoAutomaticaWKRel.ExibeTela(configExpAutomatica, new DocumentoBeneficioLista(), new RelatorioBeneficioForm("BNL", true, false), Modulo.Rfh, Modulo.Fha, TipoDataRelatorio.DataDoSistema);
                     break;
 
+#if EXPORTACAO_AUTOMATICA_COMPLETA // their document, window or filter is in no part, or takes other arguments there (README)
                 case "Relatorio Faixas Salariais":
                     ExportacaoAutomaticaWKRel.ExibeTela(configExpAutomatica, new ELDETEC.Radar.Windows.Relatorio.Leiaute.DocumentoFaixasSalariais(), new ELDETEC.Radar.Windows.Relatorio.RelatorioFaixasSalariais.SelecaoLeiauteFaixasSalariaisForm(), Modulo.Fha, Modulo.Rfh, TipoDataRelatorio.DataDoSistema);
                     break;
@@ -491,11 +525,13 @@ namespace Folha
                 case "Centros de Custos":
                     ExportacaoAutomaticaWKRel.ExibeTela(configExpAutomatica, new ELDETEC.Radar.Windows.Relatorio.DocumentoCentrosCustos(), new SelecaoLeiauteRelacaoCentrosCustosForm(), Modulo.Fha, Modulo.Rfh, TipoDataRelatorio.DataDoSistema);
                     break;
+#endif
 
                 case "Relatório de Transferências":
                     ExportacaoAutomaticaWKRel.ExibeTela(configExpAutomatica, new DocumentoRelacaoTransferencias(), new SelecaoLeiauteTransferenciasForm(), Modulo.Rfh, Modulo.Fha, TipoDataRelatorio.DataDoSistema);
                     break;
 
+#if EXPORTACAO_AUTOMATICA_COMPLETA // their document, window or filter is in no part, or takes other arguments there (README)
                 case "Relação de INSS Sistema x eSocial":
                     // Both Modulo arguments are Rfh for the two eSocial INSS reports, unlike every
                     // other case.
@@ -513,6 +549,7 @@ namespace Folha
                     // values, with no TipoDataRelatorio.
                     ExportacaoAutomaticaMontagemGerador.ExibeTela(configExpAutomatica, new DocumentoApontamento(), new SelecaoLeiauteApontamentoForm(), Modulo.Rfh, Modulo.Fha);
                     break;
+#endif
 
                 case "Relatório de Provisões Texto":
                     ExportacaoAutomaticaMontagemGerador.ExibeTela(configExpAutomatica, new DocumentoProvisao(), new SelecaoLeiauteProvisaoForm(), Modulo.Rfh, Modulo.Fha);
@@ -522,17 +559,21 @@ namespace Folha
                     ExportacaoAutomaticaMontagemGerador.ExibeTela(configExpAutomatica, new DocumentoPagamentoTerceiros(), new SelecaoLeiautePagamentoTerceirosForm(), Modulo.Rfh, Modulo.Fha);
                     break;
 
+#if EXPORTACAO_AUTOMATICA_COMPLETA // their document, window or filter is in no part, or takes other arguments there (README)
                 case "Relação de Rubricas Calculadas Com Totalização":
                     ExportacaoAutomaticaMontagemGerador.ExibeTela(configExpAutomatica, new DocumentoRubricasCalculadasComTotalizacao(), new SelecaoLeiauteRelacaoRubricasCalculadasComTotalizacaoForm(), Modulo.Rfh, Modulo.Fha);
                     break;
+#endif
 
                 case "Relatorio Tabela Rubricas":
                     ExportacaoAutomaticaMontagemGerador.ExibeTela(configExpAutomatica, new ELDETEC.Radar.Folha.Biz.Relatorio.DocumentoTabelaRubricas(), new SelecaoLeiauteRubricasForm(), Modulo.Fha, Modulo.Rfh);
                     break;
 
+#if EXPORTACAO_AUTOMATICA_COMPLETA // their document, window or filter is in no part, or takes other arguments there (README)
                 case "Relatório de Recebimentos":
                     ExportacaoAutomaticaMontagemGerador.ExibeTela(configExpAutomatica, new DocumentoRecebimento(), new SelecaoLeiauteRecebimentoTerceirosForm(), Modulo.Rfh, Modulo.Fha);
                     break;
+#endif
 
                 case "Relação de Terceiros":
                     ExportacaoAutomaticaMontagemGerador.ExibeTela(configExpAutomatica, new DocumentoRelacaoTerceiros(), new SelecaoLeiauteRelacaoTerceirosForm(), Modulo.Rfh, Modulo.Fha);
@@ -542,9 +583,11 @@ namespace Folha
                     ExportacaoAutomaticaMontagemGerador.ExibeTela(configExpAutomatica, new DocumentoEmprestimos(), new SelecaoLeiauteEmprestimosForm(), Modulo.Rfh, Modulo.Fha);
                     break;
 
+#if EXPORTACAO_AUTOMATICA_COMPLETA // their document, window or filter is in no part, or takes other arguments there (README)
                 case "Relatorio Cargos":
                     ExportacaoAutomaticaMontagemGerador.ExibeTela(configExpAutomatica, new ELDETEC.Radar.Windows.Relatorio.Leiaute.DocumentoCargos(), new SelecaoLeiauteRelacaoCargosForm(), Modulo.Fha, Modulo.Rfh);
                     break;
+#endif
 
                 case "Relatório de Grade Contábil":
                     ExportacaoAutomaticaMontagemGerador.ExibeTela(configExpAutomatica, new DocumentoGradeContabil(), new SelecaoLeiauteGradeContabilForm(), Modulo.Rfh, Modulo.Fha);
@@ -570,6 +613,7 @@ namespace Folha
                     ExportacaoAutomaticaMontagemGerador.ExibeTela(configExpAutomatica, new DocumentoDesoneracao(), new SelecaoLeiauteDesoneracaoForm(), Modulo.Rfh, Modulo.Fha);
                     break;
 
+#if EXPORTACAO_AUTOMATICA_COMPLETA // their document, window or filter is in no part, or takes other arguments there (README)
                 case "Relatório de Provisão de Rescisões Texto":
                     ExportacaoAutomaticaMontagemGerador.ExibeTela(configExpAutomatica, new DocumentoProvisaoRescisoes(), new SelecaoLeiauteProvisaoRescisoesForm(), Modulo.Rfh, Modulo.Fha);
                     break;
@@ -577,6 +621,7 @@ namespace Folha
                 case "Relatorio Horarios":
                     ExportacaoAutomaticaMontagemGerador.ExibeTela(configExpAutomatica, new ELDETEC.Radar.Windows.Relatorio.Leiaute.DocumentoHorarios(), new ELDETEC.Radar.Windows.Relatorio.SelecaoLeiauteHorariosForm(), Modulo.Fha, Modulo.Rfh);
                     break;
+#endif
 
                 default:
                     // Same message format as the generator's default branch, also written without

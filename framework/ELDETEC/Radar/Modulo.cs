@@ -115,5 +115,7 @@ namespace ELDETEC.Radar
 		Leiaute_Folha_MensagemDLT = REP + 283, // the module of the print layouts of Folha's meal-voucher receipt (VRF)
 		Epp = REP + 284, // the module of the leaves' reports of Folha's older Relatorio/ (Afastamentos Informativos, AFA; CAT)
 		Ferias = REP + 284, // the employees' payroll data as FPFerias' imports name them (the start of the first acquisition period)
+		Rfh = Folha, // Folha's unattended export: the module of the payroll's own reports
+		Fha = All, // Folha's unattended export: the module of the reports every module shares
 	}
 }

@@ -17,7 +17,7 @@ namespace ELDETEC.Radar.Folha.Biz.Relatorio
 	/// The certificates and exams of the employees (EXS): one line per certificate of each employee of the
 	/// filter (its date in the period, its kind, with one of the exams chosen), with its validity and exams.
 	/// </summary>
-	public class DocumentoAtestadosExames : IGeradorWKRel
+	public class DocumentoAtestadosExames : IGeradorWKRel, IGeradorWKRelExportacaoAutomatica
 	{
 		/// <summary>The filter of the employees' certificates and exams.</summary>
 		public class AtestadosExamesFiltro
@@ -52,6 +52,12 @@ namespace ELDETEC.Radar.Folha.Biz.Relatorio
 		public void SetFiltro(AtestadosExamesFiltro filtro)
 		{
 			this.filtro = filtro ?? new AtestadosExamesFiltro();
+		}
+
+		/// <summary>The filter given apart (an unattended export): of the document's filter type.</summary>
+		void IGeradorWKRelExportacaoAutomatica.SetFiltro(object filtro)
+		{
+			SetFiltro((AtestadosExamesFiltro)filtro);
 		}
 
 		public string GeraRelatorio(AbreEmpresaResult empresa, string nomeRelatorio, string arquivoSaida)

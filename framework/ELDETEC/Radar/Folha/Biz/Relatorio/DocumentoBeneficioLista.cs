@@ -13,7 +13,7 @@ namespace ELDETEC.Radar.Folha.Biz.Relatorio
 	/// its range): per employee and voucher, the days, daily value and amount, with room to sign; the total.
 	/// A month with no voucher writes nothing (an empty name). FinalizaRelatorio deletes the files written.
 	/// </summary>
-	public class DocumentoBeneficioLista : IGeradorWKRel, IDisposable
+	public class DocumentoBeneficioLista : IGeradorWKRel, IGeradorWKRelExportacaoAutomatica, IDisposable
 	{
 		private readonly List<string> arquivos = new List<string>();
 
@@ -22,6 +22,12 @@ namespace ELDETEC.Radar.Folha.Biz.Relatorio
 		public void SetFiltro(RelatorioBeneficioFiltro filtro)
 		{
 			Filtro = filtro;
+		}
+
+		/// <summary>The filter given apart (an unattended export): of the document's filter type.</summary>
+		void IGeradorWKRelExportacaoAutomatica.SetFiltro(object filtro)
+		{
+			SetFiltro((RelatorioBeneficioFiltro)filtro);
 		}
 
 		public string GeraRelatorio(AbreEmpresaResult empresa, string nomeRelatorio, string arquivoSaida)

@@ -14,7 +14,7 @@ namespace ELDETEC.Radar.Folha.Biz.Relatorio
 	/// months and branches (date, number, debit and credit accounts, history, employee, value),
 	/// each posting's total and the overall total.
 	/// </summary>
-	public class DocumentoContabil : IGeradorWKRel, IDisposable
+	public class DocumentoContabil : IGeradorWKRel, IGeradorWKRelExportacaoAutomatica, IDisposable
 	{
 		/// <summary>The filter of the report: the months of the postings and their branches (none: all).</summary>
 		public class EventoContabilizadoFiltroRelatorio
@@ -33,6 +33,12 @@ namespace ELDETEC.Radar.Folha.Biz.Relatorio
 		public void SetFiltro(EventoContabilizadoFiltroRelatorio filtro)
 		{
 			this.filtro = filtro;
+		}
+
+		/// <summary>The filter given apart (an unattended export): of the document's filter type.</summary>
+		void IGeradorWKRelExportacaoAutomatica.SetFiltro(object filtro)
+		{
+			SetFiltro((EventoContabilizadoFiltroRelatorio)filtro);
 		}
 
 		public string GeraRelatorio(AbreEmpresaResult empresa, string nomeRelatorio, string arquivoSaida)

@@ -16,13 +16,19 @@ namespace ELDETEC.Radar.Folha.Biz.Relatorio
 	/// dismissal, position, cost centre, salary), grouped by position or cost centre with the group's
 	/// count, and the total of employees when the filter asks for it.
 	/// </summary>
-	public class DocumentoRelacaoEmpregado : IGeradorWKRel, IDisposable
+	public class DocumentoRelacaoEmpregado : IGeradorWKRel, IGeradorWKRelExportacaoAutomatica, IDisposable
 	{
 		private FiltroEmp filtro = new FiltroEmp();
 
 		public void SetFiltro(FiltroEmp filtro)
 		{
 			this.filtro = filtro ?? new FiltroEmp();
+		}
+
+		/// <summary>The filter given apart (an unattended export): of the document's filter type.</summary>
+		void IGeradorWKRelExportacaoAutomatica.SetFiltro(object filtro)
+		{
+			SetFiltro((FiltroEmp)filtro);
 		}
 
 		/// <summary>The employees of the filter in the company, in code order.</summary>

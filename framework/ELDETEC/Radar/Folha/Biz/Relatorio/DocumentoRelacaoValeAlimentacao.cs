@@ -15,7 +15,7 @@ namespace ELDETEC.Radar.Folha.Biz.Relatorio
 	/// The meal-voucher list (RVA): the employees holding a benefit of the filter's kind in its
 	/// month, with the values of the filter's pay items calculated for them in that month, and the total.
 	/// </summary>
-	public class DocumentoRelacaoValeAlimentacao : IGeradorWKRel
+	public class DocumentoRelacaoValeAlimentacao : IGeradorWKRel, IGeradorWKRelExportacaoAutomatica
 	{
 		/// <summary>The filter: the month, the kind of voucher, the pay items and the companies.</summary>
 		public class FiltroRelacaoValeAlimentacao
@@ -49,6 +49,12 @@ namespace ELDETEC.Radar.Folha.Biz.Relatorio
 		public void SetFiltro(FiltroRelacaoValeAlimentacao filtro)
 		{
 			this.filtro = filtro;
+		}
+
+		/// <summary>The filter given apart (an unattended export): of the document's filter type.</summary>
+		void IGeradorWKRelExportacaoAutomatica.SetFiltro(object filtro)
+		{
+			SetFiltro((FiltroRelacaoValeAlimentacao)filtro);
 		}
 
 		public string GeraRelatorio(AbreEmpresaResult empresa, string nomeRelatorio, string arquivoSaida)

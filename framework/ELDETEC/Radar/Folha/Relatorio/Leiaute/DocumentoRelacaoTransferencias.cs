@@ -15,13 +15,19 @@ namespace ELDETEC.Radar.Folha.Relatorio.Leiaute
 	/// The report of transfers (FPTransf's records): each transfer of the kind and dates of the filter,
 	/// one line per employee transferred, with the origin and destination named, and the count.
 	/// </summary>
-	public class DocumentoRelacaoTransferencias : IGeradorWKRel
+	public class DocumentoRelacaoTransferencias : IGeradorWKRel, IGeradorWKRelExportacaoAutomatica
 	{
 		private RelatorioTransferenciasFiltro filtro = new RelatorioTransferenciasFiltro();
 
 		public void SetFiltro(RelatorioTransferenciasFiltro filtro)
 		{
 			this.filtro = filtro ?? new RelatorioTransferenciasFiltro();
+		}
+
+		/// <summary>The filter given apart (an unattended export): of the document's filter type.</summary>
+		void IGeradorWKRelExportacaoAutomatica.SetFiltro(object filtro)
+		{
+			SetFiltro((RelatorioTransferenciasFiltro)filtro);
 		}
 
 		public string GeraRelatorio(AbreEmpresaResult empresa, string nomeRelatorio, string arquivoSaida)

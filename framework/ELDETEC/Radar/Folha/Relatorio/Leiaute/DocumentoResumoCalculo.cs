@@ -21,6 +21,9 @@ namespace ELDETEC.Radar.Folha.Relatorio.Leiaute
 			return "RCO";
 		}
 
+		/// <summary>Whether the document is the one an unattended export writes (ExportacaoAutomaticaFolhaFactory).</summary>
+		public bool ExportacaoAutomatica { get; set; }
+
 		/// <summary>Moves the filter to the next competência of its range.</summary>
 		public void ProximaCompetencia()
 		{

@@ -1,0 +1,80 @@
+using System.Diagnostics;
+using System.IO;
+using System.Linq;
+using System.Xml.Linq;
+using ELDETEC.Radar;
+using ELDETEC.Radar.Windows.ExportacaoAutomatica;
+using WK;
+using WK.Windows.Forms;
+using Xunit;
+
+namespace Tests.Folha
+{
+	/// <summary>
+	/// Folha's unattended export (issue 26) of the sample configuration ResumoCalculo (data/exportacaoAutomatica.xml:
+	/// company 0001, Resumo de Cálculo of November 2026's monthly calculation, to ResumoCalculo.txt, log ResumoCalculo.log).
+	/// </summary>
+	public class ExportacaoAutomaticaTests
+	{
+		/// <summary>Runs bin/Folha.exe with the command line given, on the data copy (RADAR_DADOS), to its end.</summary>
+		private static int Folha(string argumento)
+		{
+			using (Process folha = Process.Start(new ProcessStartInfo("mono", $"\"{Path.Combine(Apoio.Raiz, "bin", "Folha.exe")}\" {argumento}") { UseShellExecute = false }))
+			{
+				if (!folha.WaitForExit(120000))
+					folha.Kill();
+				return folha.ExitCode;
+			}
+		}
+
+		/// <summary>Job: -AUTOEXP&lt;configuração&gt; writes the report file with the menu item's totals, and its log.</summary>
+		[Fact]
+		public void ExportaResumoDeCalculo()
+		{
+			string dados = Apoio.NovosDados();
+			Assert.Equal(0, Folha("-AUTOEXPResumoCalculo"));
+			string[][] linhas = Tela.LinhasArquivo(Path.Combine(dados, "ResumoCalculo.txt"));
+			Assert.Contains(linhas, l => l.Contains("Total de proventos e descontos") && l.Contains("10.282,64") && l.Contains("1.600,78"));
+			Assert.Contains("Relatório Resumo de Cálculo exportado", File.ReadAllText(Path.Combine(dados, "ResumoCalculo.log")));
+		}
+
+		/// <summary>Job: a report name that no case holds writes its message to the log and no report file.</summary>
+		[Fact]
+		public void RelatorioSemExportacaoSoEscreveNoLog()
+		{
+			string dados = Apoio.NovosDados();
+			string arquivo = Path.Combine(dados, "exportacaoAutomatica.xml");
+			File.WriteAllText(arquivo, File.ReadAllText(arquivo).Replace("relatorio=\"Resumo de Cálculo\"", "relatorio=\"Relação de Dependentes\""));
+			Assert.Equal(1, Folha("-AUTOEXPResumoCalculo"));
+			Assert.Contains("Relatório Relação de Dependentes não possui exportação automática.", File.ReadAllText(Path.Combine(dados, "ResumoCalculo.log")));
+			Assert.False(File.Exists(Path.Combine(dados, "ResumoCalculo.txt")));
+		}
+
+		/// <summary>
+		/// Job: auto edition opens Resumo de Cálculo's window on the stored filter (November 2026) and OK stores the
+		/// filter changed there. Run in this process (its command line cannot be given here): the command set as
+		/// -AUTOEXPEDITA:ResumoCalculo gives it, with Folha's assembly loaded as its start has it.
+		/// </summary>
+		[Fact]
+		public void EdicaoAutomaticaGravaOFiltro()
+		{
+			string dados = Apoio.NovosDados();
+			RadarInstance.Modulo = Modulo.Folha;
+			EnvironmentInfoExportacaoAutomatica info = new EnvironmentInfoExportacaoAutomatica(Modulo.Folha);
+			typeof(EnvironmentInfoExportacaoAutomatica).GetProperty("ComandAutoExp").SetValue(info, "EDITA:ResumoCalculo", null);
+			Assert.NotNull(typeof(global::Folha.EntryPoint));
+			Competencia mostrada = null;
+			Apoio.ComDialogos(() => ExportacaoAutomaticaHelper.ChamaExportacaoAutomatica(info), dialogo =>
+			{
+				CompetenciaTextBox competencia = dialogo.Controls.Find("competenciaCalculoTextBox", true).OfType<CompetenciaTextBox>().First();
+				mostrada = competencia.Competencia;
+				competencia.Competencia = new Competencia(10, 2026);
+				Apoio.ClicaOk(dialogo);
+			});
+			Assert.Equal(new Competencia(11, 2026), mostrada);
+			XElement configuracao = XDocument.Load(Path.Combine(dados, "exportacaoAutomatica.xml")).Root.Elements("configuracao").Single(c => (string)c.Attribute("nome") == "ResumoCalculo");
+			Assert.Equal("10/2026", (string)configuracao.Element("RelatorioResumoCalculoFiltro").Element("CompetenciaCalculo"));
+			Assert.Equal("Mensal", (string)configuracao.Element("RelatorioResumoCalculoFiltro").Element("TipoFolha"));
+		}
+	}
+}
