@@ -125,11 +125,6 @@ namespace Tests
 
 		static Apoio()
 		{
-			// A form that a program makes on a pool thread (a report generated in the background) would leave that
-			// thread with a window context for good: the awaits of code that later runs there (a web request's inner
-			// ones, another program's logger) would then wait for a loop that thread never runs, or resume in the
-			// window loop of a later test. The tests' own threads keep xunit's context either way.
-			WindowsFormsSynchronizationContext.AutoInstall = false;
 			// The programs' background loops (loggers, services, watchers) stay in this one process from test to test and
 			// hold pool threads; a short wait on a new task (CRClient's 6-second probe of its server) must not queue behind them.
 			System.Threading.ThreadPool.GetMinThreads(out int trabalhadores, out int portas);
@@ -144,6 +139,22 @@ namespace Tests
 		public static bool Mostrada(Form janela)
 		{
 			return janela.Visible && (int)mostrando.GetValue(janela) == 0;
+		}
+
+		/// <summary>
+		/// Takes the window context off the pool's threads. A form that a program makes on a pool thread (a report
+		/// generated in the background) leaves that thread with one for good, and an await of code that later runs
+		/// there (another program's logger loop) resumes in the window loop of whatever test runs then, and stays.
+		/// </summary>
+		public static void LimpaContextosDoPool()
+		{
+			const int threads = 64;
+			using (System.Threading.Barrier barreira = new System.Threading.Barrier(threads))
+				System.Threading.Tasks.Task.WaitAll(Enumerable.Range(0, threads).Select(_ => System.Threading.Tasks.Task.Run(() =>
+				{
+					System.Threading.SynchronizationContext.SetSynchronizationContext(null);
+					barreira.SignalAndWait();
+				})).ToArray());
 		}
 
 		/// <summary>The answers of the ComDialogos running now, the innermost last.</summary>
