@@ -51,7 +51,9 @@ namespace ServidorCR
             listener.Start();
             var rdp = new TcpListener(IPAddress.Loopback, porta + 1);
             rdp.Start();
-            new Thread(() => { while (true) { var cliente = rdp.AcceptTcpClient(); ThreadPool.QueueUserWorkItem(_ => AtendeRDP(cliente)); } }) { IsBackground = true }.Start();
+            // Each connection on a thread of its own: it stays open as long as the client's control, and on the pool it
+            // would hold a thread that the web requests need.
+            new Thread(() => { while (true) { var cliente = rdp.AcceptTcpClient(); new Thread(() => AtendeRDP(cliente)) { IsBackground = true }.Start(); } }) { IsBackground = true }.Start();
             Console.WriteLine("ServidorCR em " + _prefixo);
             while (true)
             {
