@@ -144,7 +144,8 @@ namespace Tests
 		/// <summary>
 		/// Takes the window context off the pool's threads. A form that a program makes on a pool thread (a report
 		/// generated in the background) leaves that thread with one for good, and an await of code that later runs
-		/// there (another program's logger loop) resumes in the window loop of whatever test runs then, and stays.
+		/// there resumes in the window loop of whatever test runs then (another program's logger loop, which stays) or waits
+		/// for that thread while it is blocked (a web request made there while the window's thread waits for it).
 		/// </summary>
 		public static void LimpaContextosDoPool()
 		{
