@@ -13,6 +13,7 @@ using WK.Windows.Forms;
 using Xunit;
 
 [assembly: CollectionBehavior(DisableTestParallelization = true)]
+[assembly: Tests.ContextosDoPoolLimpos]
 
 namespace Tests
 {
@@ -149,13 +150,31 @@ namespace Tests
 		/// </summary>
 		public static void LimpaContextosDoPool()
 		{
-			const int threads = 64;
-			using (System.Threading.Barrier barreira = new System.Threading.Barrier(threads))
-				System.Threading.Tasks.Task.WaitAll(Enumerable.Range(0, threads).Select(_ => System.Threading.Tasks.Task.Run(() =>
+			// One work item per idle worker (more are queued than the pool has), each held until no more start. Queued
+			// without the caller's execution context, so the context set stays when the item ends (a task's would be undone).
+			const int itens = 256;
+			int iniciados = 0;
+			using (System.Threading.ManualResetEventSlim solta = new System.Threading.ManualResetEventSlim())
+			using (System.Threading.CountdownEvent terminados = new System.Threading.CountdownEvent(itens))
+			{
+				for (int i = 0; i < itens; i++)
+					System.Threading.ThreadPool.UnsafeQueueUserWorkItem(_ =>
+					{
+						System.Threading.SynchronizationContext.SetSynchronizationContext(null);
+						System.Threading.Interlocked.Increment(ref iniciados);
+						solta.Wait();
+						terminados.Signal();
+					}, null);
+				int antes;
+				do
 				{
-					System.Threading.SynchronizationContext.SetSynchronizationContext(null);
-					barreira.SignalAndWait();
-				})).ToArray());
+					antes = System.Threading.Volatile.Read(ref iniciados);
+					System.Threading.Thread.Sleep(30);
+				}
+				while (System.Threading.Volatile.Read(ref iniciados) != antes);
+				solta.Set();
+				terminados.Wait();
+			}
 		}
 
 		/// <summary>The answers of the ComDialogos running now, the innermost last.</summary>
@@ -416,6 +435,18 @@ namespace Tests
 			DataGridViewRow linha = grade.Rows.Cast<DataGridViewRow>().Single(r => registro(r.Tag));
 			grade.CurrentCell = linha.Cells.Cast<DataGridViewCell>().First(c => c.Visible);
 			Processa();
+		}
+	}
+
+	/// <summary>
+	/// Before each test, the pool's threads without a window context (Apoio.LimpaContextosDoPool): under Mono a form made on a
+	/// pool thread (a report run with BeginInvoke) leaves that thread with one, and a later web call waits out its timeout.
+	/// </summary>
+	public sealed class ContextosDoPoolLimposAttribute : Xunit.Sdk.BeforeAfterTestAttribute
+	{
+		public override void Before(MethodInfo metodo)
+		{
+			Apoio.LimpaContextosDoPool();
 		}
 	}
 }

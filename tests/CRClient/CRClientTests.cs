@@ -100,9 +100,6 @@ namespace Tests.CRClient
 		public CRClientTests(ServidorCR servidor)
 		{
 			this.servidor = servidor;
-			// The client's first check of its server waits 6 seconds for a request made on a pool thread, whose inner awaits
-			// a window context left there by an earlier program would send to this thread, blocked in that wait.
-			Apoio.LimpaContextosDoPool();
 			Registry.CurrentUser.DeleteSubKeyTree(@"SOFTWARE\ELDETEC Sistemas\CRWK", false);
 		}
 

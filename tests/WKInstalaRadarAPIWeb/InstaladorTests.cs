@@ -23,8 +23,6 @@ namespace Tests.WKInstalaRadarAPIWeb
 
 		public InstaladorTests()
 		{
-			// The installer's logger loops on the pool for the rest of the run: no thread of it may carry a window context.
-			Apoio.LimpaContextosDoPool();
 			Directory.CreateDirectory(pasta);
 			File.Copy(Path.Combine(Apoio.Raiz, "data", "IIS", "maquina.xml"), Path.Combine(pasta, "maquina.xml"));
 			Environment.SetEnvironmentVariable("IIS_CONFIGURACAO", Path.Combine(pasta, "applicationHost.config"));
