@@ -1,5 +1,8 @@
 using System;
 using System.Globalization;
+using System.Xml;
+using System.Xml.Schema;
+using System.Xml.Serialization;
 
 namespace WK
 {
@@ -7,13 +10,15 @@ namespace WK
 	/// Um mês de um ano ("MM/yyyy"), a unidade de lançamento da folha; o mês 13 é o do 13º salário,
 	/// depois de dezembro (suas datas são as de dezembro). MinValue é a competência
 	/// vazia ("00/0000"). Uma classe imutável: os chamadores a comparam com null e a leem de Tag.
+	/// O XmlSerializer (os filtros memorizados) a escreve como "MM/yyyy".
 	/// </summary>
-	public sealed class Competencia : IComparable, IComparable<Competencia>, IEquatable<Competencia>
+	public sealed class Competencia : IComparable, IComparable<Competencia>, IEquatable<Competencia>, IXmlSerializable
 	{
 		public static readonly Competencia MinValue = new Competencia(DateTime.MinValue);
 
-		private readonly int mes;
-		private readonly int ano;
+		// Set by the constructors, and by ReadXml on the instance that XmlSerializer has just made.
+		private int mes;
+		private int ano;
 
 		public Competencia(int mes, int ano)
 		{
@@ -117,6 +122,27 @@ namespace WK
 				|| !int.TryParse(partes[1], NumberStyles.None, CultureInfo.InvariantCulture, out a) || m < 1 || m > 12 || a < 1 || a > 9999)
 				throw new FormatException(string.Format("Competência inválida: '{0}'.", texto));
 			return new Competencia(m, a);
+		}
+
+		XmlSchema IXmlSerializable.GetSchema()
+		{
+			return null;
+		}
+
+		/// <summary>The text of ToString; empty or "00/0000" leaves MinValue, month 13 included.</summary>
+		void IXmlSerializable.ReadXml(XmlReader leitor)
+		{
+			string[] partes = leitor.ReadElementContentAsString().Split('/');
+			if (partes.Length != 2 || partes[0] == "00")
+				return;
+			Competencia lida = new Competencia(int.Parse(partes[0], CultureInfo.InvariantCulture), int.Parse(partes[1], CultureInfo.InvariantCulture));
+			mes = lida.mes;
+			ano = lida.ano;
+		}
+
+		void IXmlSerializable.WriteXml(XmlWriter escritor)
+		{
+			escritor.WriteString(ToString());
 		}
 
 		public override string ToString()

@@ -123,6 +123,16 @@ namespace Tests.Folha
 			Assert.Equal(new[] { "01/12/2026", "15/01/2027", "20/01/2027", "Filtro lembrado" }, lembrado);
 		}
 
+		/// <summary>The competência of a remembered filter (GPS Normal's) comes back, the 13th salary's too.</summary>
+		[Fact]
+		public void FiltroLembradoGuardaACompetencia()
+		{
+			Apoio.NovosDados();
+			FiltroMemorizavelBiz filtros = new FiltroMemorizavelBiz(RadarInstance.AbreEmpresa("0001"));
+			filtros.GravaFiltro("GPS", new global::Folha.Relatorios.FiltroGPSNormal { Competencia = new Competencia(13, 2026) });
+			Assert.Equal(new Competencia(13, 2026), filtros.LeFiltro<global::Folha.Relatorios.FiltroGPSNormal>("GPS").Competencia);
+		}
+
 		/// <summary>Job: Guias > Contribuições Sindicais > Diversas lists each member's contribution by the discount clause of the union's agreement in force.</summary>
 		[Fact]
 		public void ContribuicaoSindicalDiversasPelaClausulaDaConvencao()

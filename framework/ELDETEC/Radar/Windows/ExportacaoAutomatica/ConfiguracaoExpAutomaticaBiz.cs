@@ -1,11 +1,9 @@
 using System;
 using System.IO;
 using System.Linq;
-using System.Reflection;
 using System.Xml;
 using System.Xml.Linq;
 using System.Xml.Serialization;
-using WK;
 
 namespace ELDETEC.Radar.Windows.ExportacaoAutomatica
 {
@@ -66,17 +64,8 @@ namespace ELDETEC.Radar.Windows.ExportacaoAutomatica
 		{
 			if (string.IsNullOrEmpty(configuracao.Filtro))
 				return Activator.CreateInstance(tipoFiltro);
-			object filtro;
 			using (StringReader leitor = new StringReader(configuracao.Filtro))
-				filtro = new XmlSerializer(tipoFiltro).Deserialize(leitor);
-			XElement valores = XElement.Parse(configuracao.Filtro);
-			foreach (PropertyInfo competencia in Competencias(tipoFiltro))
-			{
-				XElement valor = valores.Element(competencia.Name);
-				if (valor != null)
-					competencia.SetValue(filtro, Competencia.Parse(valor.Value), null);
-			}
-			return filtro;
+				return new XmlSerializer(tipoFiltro).Deserialize(leitor);
 		}
 
 		/// <summary>Keeps the filter (as XML) in the configuration; Grava stores it.</summary>
@@ -85,23 +74,7 @@ namespace ELDETEC.Radar.Windows.ExportacaoAutomatica
 			XDocument valor = new XDocument();
 			using (XmlWriter escritor = valor.CreateWriter())
 				new XmlSerializer(filtro.GetType()).Serialize(escritor, filtro);
-			foreach (PropertyInfo competencia in Competencias(filtro.GetType()))
-			{
-				XElement elemento = valor.Root.Element(competencia.Name);
-				if (elemento != null)
-					elemento.Value = (competencia.GetValue(filtro, null) ?? Competencia.MinValue).ToString();
-			}
 			configuracao.Filtro = valor.Root.ToString();
-		}
-
-		/// <summary>
-		/// The filter's competências, which XmlSerializer writes empty (Competencia has no settable
-		/// member): they are written and read as "MM/yyyy".
-		/// </summary>
-		private static PropertyInfo[] Competencias(Type tipoFiltro)
-		{
-			return tipoFiltro.GetProperties(BindingFlags.Public | BindingFlags.Instance)
-				.Where(p => p.PropertyType == typeof(Competencia) && p.CanRead && p.CanWrite && p.GetIndexParameters().Length == 0).ToArray();
 		}
 
 		/// <summary>The path of a file of the configuration: a relative one is under the data folder.</summary>
