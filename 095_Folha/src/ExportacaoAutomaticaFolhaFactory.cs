@@ -12,6 +12,9 @@ using ELDETEC.Radar.Folha.Biz.Relatorio;
 using Folha.Relatorios;
 using ELDETEC.Radar.Folha.Objetos;
 using ELDETEC.Radar.Folha.Relatorio.Leiaute;
+using static ELDETEC.Radar.Folha.Relatorio.Leiaute.DocumentoValeTransporte;
+using Folha.Relatorio;
+using Folha.Relatorio.WinForms;
 using ELDETEC.Radar.Integracao.Radar;
 using ELDETEC.Radar.Windows.Relatorio.Leiaute;
 
@@ -66,10 +69,10 @@ namespace Folha
                     // SelecaoLeiauteAfastamentoInformativoForm in ExportacaoAutomaticaExibeTela.
                     // Change both together.
                     return CriaGeradorWKRel(new ELDETEC.Radar.Windows.Relatorio.DocumentoAfastamentosInformativo(), typeof(SelecaoLeiauteAfastamentoInformativoForm), typeof(AfastamentoFiltroRelatorio), TipoModelador.NovoModelador, false);
+#endif
 
                 case "Relatório Exames":
                     return CriaGeradorWKRel(new DocumentoRelacaoExames(), typeof(SelecaoLeiauteRelacaoExamesForm), typeof(AtestadosFiltro), null);
-#endif
 
                 case "Vale Alimentação - Relação":
                     return CriaGeradorWKRel(new DocumentoRelacaoValeAlimentacao(), typeof(SelecaoLeiauteAuxilioAlimentacaoForm), typeof(DocumentoRelacaoValeAlimentacao.FiltroRelacaoValeAlimentacao), null);
@@ -86,16 +89,14 @@ namespace Folha
                 case "Relação de Custo do Empregado":
                     return CriaGeradorWKRel(new DocumentoCustoEmpregado(), typeof(SelecaoLeiauteRelacaoCustoEmpregadoForm), typeof(FiltroCustoEmpregado), null);
 
-#if EXPORTACAO_AUTOMATICA_COMPLETA // their document, window or filter is in no part, or takes other arguments there (README)
                 case "Ferias Texto":
-                    return CriaGeradorWKRel(new DocumentoFeriasInformativo(), typeof(SelecaoLeiauteFeriasForm), typeof(FiltroFeriasInformativo), null);
+                    return CriaGeradorWKRel(new DocumentoFeriasInformativo(), typeof(SelecaoLeiauteFeriasForm), typeof(DocumentoFeriasInformativo.FiltroFerias), null);
 
                 case "Lançamentos de Vale-Transporte":
                     return CriaGeradorWKRel(new DocumentoLancamentoValeTransporte(), typeof(RelatorioLctoValeTransporteForm), typeof(RelatorioLancamentoVTFiltro), null);
 
                 case "Rescisão":
                     return CriaGeradorWKRel(new DocumentoRescisaoInformativo(), typeof(SelecaoLeiauteRescisoesForm), typeof(RescisaoFiltro), null);
-#endif
 
                 case "Relacao INSS por Filial":
                     return CriaGeradorWKRel(new DocumentoRelacaoINSS(), typeof(SelecaoLeiauteRelacaoINSSForm), typeof(DocumentoRelacaoINSS.FiltroRelacaoINSS), null);
@@ -106,18 +107,14 @@ namespace Folha
                 case "Relação de FGTS":
                     return CriaGeradorWKRel(new DocumentoRelacaoFGTS(), typeof(SelecaoLeiauteRelacaoFGTSForm), typeof(DocumentoRelacaoFGTS.FiltroRelacaoFGTS), null);
 
-#if EXPORTACAO_AUTOMATICA_COMPLETA // their document, window or filter is in no part, or takes other arguments there (README)
                 case "Relatório de Valores RAIS":
                     return CriaGeradorWKRel(new DocumentoRelacaoRAIS(), typeof(SelecaoLeiauteRelatorioRAISForm), typeof(FiltroRAIS), null);
-#endif
 
                 case "Mapa de Troco":
                     return CriaGeradorWKRel(new DocumentoMapaTroco(), typeof(SelecaoLeiauteMapaTrocoForm), typeof(MapaTrocoFiltro), null);
 
-#if EXPORTACAO_AUTOMATICA_COMPLETA // their document, window or filter is in no part, or takes other arguments there (README)
                 case "Relatório de Convênios Texto":
                     return CriaGeradorWKRel(new DocumentoRelacaoConvenios(), typeof(SelecaoLeiauteConveniosForm), typeof(RelatorioConveniosFiltro), null);
-#endif
 
                 case "Resumo de Cálculo":
                     // ExportacaoAutomatica = true is set only on the document used for export. The
@@ -142,7 +139,6 @@ namespace Folha
                     // type tells the two apart.
                     return CriaGeradorWKRel(new DocumentoRelacaoCmpINSSPorGPS(), typeof(SelecaoLeiauteRelacaoCmpINSSForm), typeof(RelatorioRelacaoCmpINSSFiltro), null);
 
-#if EXPORTACAO_AUTOMATICA_COMPLETA // their document, window or filter is in no part, or takes other arguments there (README)
                 case "Quantidade de Empregados":
                     // NovoModelador here pairs with
                     // SelecaoLeiauteQuantidadeFuncionariosForm(TipoModelador.NovoModelador) in
@@ -154,13 +150,15 @@ namespace Folha
                     // SelecaoLeiauteRelacaoMediasForm in ExportacaoAutomaticaExibeTela.
                     return CriaGeradorWKRel(new DocumentoMedias(), typeof(SelecaoLeiauteRelacaoMediasForm), typeof(MediaFiltroRel), TipoModelador.NovoModelador, false);
 
+#if EXPORTACAO_AUTOMATICA_COMPLETA // their document, window or filter is in no part, or takes other arguments there (README)
                 case "Sindicato Texto":
                     // Called without a modeler argument, unlike the four-argument calls above. The
                     // overload chosen therefore supplies its own defaults.
                     return CriaGeradorWKRel(new ELDETEC.Radar.Windows.Relatorio.Leiaute.DocumentoSindicatos(), typeof(SelecaoLeiauteSindicatosForm), typeof(FiltroSindicato));
+#endif
 
                 case "Relação de GPS por Período":
-                    return CriaGeradorWKRel(new DocumentoRelacaoGPSPeriodo(), typeof(SelecaoLeiauteRelacaoGPSPeriodoForm), typeof(FiltroRelacaoGPSPeriodo));
+                    return CriaGeradorWKRel(new DocumentoRelacaoGPSPeriodo(), typeof(SelecaoLeiauteRelacaoGPSPeriodoForm), typeof(DocumentoRelacaoGPSPeriodo.FiltroRelacaoGPSPeriodo));
 
                 case "Relatório de Valores DIRF":
                     return CriaGeradorWKRel(new DocumentoConferenciaDIRF(), typeof(SelecaoLeiauteRelatorioDIRFForm), typeof(FiltroDIRF));
@@ -171,16 +169,17 @@ namespace Folha
                 case "Relacao Rubricas Calculadas - Periodo":
                     // The three reports that follow use the same form and filter types. They
                     // differ only in the document and in the TipoRelatorioEventoCalculado value:
-                    // Resumo, Funcionario or Evento. The same value must be given to the form in
+                    // RelEveCalculado, FichaFinanceiraPorFuncionario or
+                    // FichaFinanceiraPorEventoCalculado. The same value must be given to the form in
                     // ExportacaoAutomaticaExibeTela, or the screen shows the options of another
                     // report.
-                    return CriaGeradorWKRel(new DocumentoEventosCalculados(), typeof(SelecaoLeiauteRelacaoEventosCalculadosForm), typeof(FiltroEventosCalculados), TipoModelador.NovoModelador, TipoRelatorioEventoCalculado.Resumo);
+                    return CriaGeradorWKRel(new DocumentoEventosCalculados(), typeof(SelecaoLeiauteRelacaoEventosCalculadosForm), typeof(FiltroEventosCalculados), TipoModelador.NovoModelador, TipoRelatorioEventoCalculado.RelEveCalculado);
 
                 case "Cálculos - Ficha Financeira - Empregado X Rubricas":
-                    return CriaGeradorWKRel(new DocumentoFichaFinanceiraPorFuncionario(), typeof(SelecaoLeiauteRelacaoEventosCalculadosForm), typeof(FiltroEventosCalculados), TipoModelador.NovoModelador, TipoRelatorioEventoCalculado.Funcionario);
+                    return CriaGeradorWKRel(new DocumentoFichaFinanceiraPorFuncionario(), typeof(SelecaoLeiauteRelacaoEventosCalculadosForm), typeof(FiltroEventosCalculados), TipoModelador.NovoModelador, TipoRelatorioEventoCalculado.FichaFinanceiraPorFuncionario);
 
                 case "Cálculos - Ficha Financeira - Rubrica X Empregados":
-                    return CriaGeradorWKRel(new DocumentoFichaFinanceiraPorEventoCalc(), typeof(SelecaoLeiauteRelacaoEventosCalculadosForm), typeof(FiltroEventosCalculados), TipoModelador.NovoModelador, TipoRelatorioEventoCalculado.Evento);
+                    return CriaGeradorWKRel(new DocumentoFichaFinanceiraPorEventoCalc(), typeof(SelecaoLeiauteRelacaoEventosCalculadosForm), typeof(FiltroEventosCalculados), TipoModelador.NovoModelador, TipoRelatorioEventoCalculado.FichaFinanceiraPorEventoCalculado);
 
                 case "Mapas de Compra - Analíticos":
                     // The three vale-transporte reports share one form and filter. TipoRelatorioVT
@@ -195,6 +194,7 @@ namespace Folha
                 case "Recibos de Entrega - Lista":
                     return CriaGeradorWKRel(new DocumentoValeTransporteReciboEntrega(), typeof(RelatorioValeTransporteForm), typeof(RelatorioValeTransporteFiltro), TipoRelatorioVT.Recibo, false);
 
+#if EXPORTACAO_AUTOMATICA_COMPLETA // their document, window or filter is in no part, or takes other arguments there (README)
                 // The case label must match the stored report name character for character.
                 // Correcting its spelling here alone would send existing configurations to the
                 // default branch.
@@ -346,11 +346,11 @@ namespace Folha
                 case "Afastamentos Texto":
                     ExportacaoAutomaticaWKRel.ExibeTela(configExpAutomatica, new ELDETEC.Radar.Windows.Relatorio.DocumentoAfastamentosInformativo(), new SelecaoLeiauteAfastamentoInformativoForm(TipoModelador.NovoModelador, false), Modulo.Fha, Modulo.Rfh, TipoDataRelatorio.DataDoSistema);
                     break;
+#endif
 
                 case "Relatório Exames":
                     ExportacaoAutomaticaWKRel.ExibeTela(configExpAutomatica, new DocumentoRelacaoExames(), new SelecaoLeiauteRelacaoExamesForm(), Modulo.Rfh, Modulo.Fha, TipoDataRelatorio.DataDoSistema);
                     break;
-#endif
 
                 case "Vale Alimentação - Relação":
                     ExportacaoAutomaticaWKRel.ExibeTela(configExpAutomatica, new DocumentoRelacaoValeAlimentacao(), new SelecaoLeiauteAuxilioAlimentacaoForm(), Modulo.Rfh, Modulo.Fha, TipoDataRelatorio.DataDoSistema);
@@ -372,7 +372,6 @@ namespace Folha
                     ExportacaoAutomaticaWKRel.ExibeTela(configExpAutomatica, new DocumentoCustoEmpregado(), new SelecaoLeiauteRelacaoCustoEmpregadoForm(), Modulo.Rfh, Modulo.Fha, TipoDataRelatorio.DataDoSistema);
                     break;
 
-#if EXPORTACAO_AUTOMATICA_COMPLETA // their document, window or filter is in no part, or takes other arguments there (README)
                 case "Ferias Texto":
                     ExportacaoAutomaticaWKRel.ExibeTela(configExpAutomatica, new DocumentoFeriasInformativo(), new SelecaoLeiauteFeriasForm(), Modulo.Rfh, Modulo.Fha, TipoDataRelatorio.DataDoSistema);
                     break;
@@ -384,7 +383,6 @@ namespace Folha
                 case "Rescisão":
                     ExportacaoAutomaticaWKRel.ExibeTela(configExpAutomatica, new DocumentoRescisaoInformativo(), new SelecaoLeiauteRescisoesForm(), Modulo.Rfh, Modulo.Fha, TipoDataRelatorio.DataDoSistema);
                     break;
-#endif
 
                 case "Relacao INSS por Filial":
                     ExportacaoAutomaticaWKRel.ExibeTela(configExpAutomatica, new DocumentoRelacaoINSS(), new SelecaoLeiauteRelacaoINSSForm(), Modulo.Rfh, Modulo.Fha, TipoDataRelatorio.DataDoSistema);
@@ -398,21 +396,17 @@ namespace Folha
                     ExportacaoAutomaticaWKRel.ExibeTela(configExpAutomatica, new DocumentoRelacaoFGTS(), new SelecaoLeiauteRelacaoFGTSForm(), Modulo.Rfh, Modulo.Fha, TipoDataRelatorio.DataDoSistema);
                     break;
 
-#if EXPORTACAO_AUTOMATICA_COMPLETA // their document, window or filter is in no part, or takes other arguments there (README)
                 case "Relatório de Valores RAIS":
                     ExportacaoAutomaticaWKRel.ExibeTela(configExpAutomatica, new DocumentoRelacaoRAIS(), new SelecaoLeiauteRelatorioRAISForm(), Modulo.Rfh, Modulo.Fha, TipoDataRelatorio.DataDoSistema);
                     break;
-#endif
 
                 case "Mapa de Troco":
                     ExportacaoAutomaticaWKRel.ExibeTela(configExpAutomatica, new DocumentoMapaTroco(), new SelecaoLeiauteMapaTrocoForm(), Modulo.Rfh, Modulo.Fha, TipoDataRelatorio.DataDoSistema);
                     break;
 
-#if EXPORTACAO_AUTOMATICA_COMPLETA // their document, window or filter is in no part, or takes other arguments there (README)
                 case "Relatório de Convênios Texto":
                     ExportacaoAutomaticaWKRel.ExibeTela(configExpAutomatica, new DocumentoRelacaoConvenios(), new SelecaoLeiauteConveniosForm(), Modulo.Rfh, Modulo.Fha, TipoDataRelatorio.DataDoSistema);
                     break;
-#endif
 
                 case "Resumo de Cálculo":
                     // Unlike the generator for this report, this document is created without
@@ -440,21 +434,23 @@ namespace Folha
                     ExportacaoAutomaticaWKRel.ExibeTela(configExpAutomatica, new DocumentoRelacaoCmpINSSPorGPS(), new SelecaoLeiauteRelacaoCmpINSSForm(), Modulo.Rfh, Modulo.Fha, TipoDataRelatorio.DataDoSistema);
                     break;
 
-#if EXPORTACAO_AUTOMATICA_COMPLETA // their document, window or filter is in no part, or takes other arguments there (README)
                 case "Quantidade de Empregados":
                     ExportacaoAutomaticaWKRel.ExibeTela(configExpAutomatica, new DocumentoQuantidadeFuncionarios(), new SelecaoLeiauteQuantidadeFuncionariosForm(TipoModelador.NovoModelador), Modulo.Rfh, Modulo.Fha, TipoDataRelatorio.DataDoSistema);
                     break;
 
+#if EXPORTACAO_AUTOMATICA_COMPLETA // their document, window or filter is in no part, or takes other arguments there (README)
                 case "Aviso Prévio":
                     // Here the form receives true, false and "AVP". The generator for "Aviso
                     // Prévio" passes only the form type, with no such arguments.
                     ExportacaoAutomaticaWKRel.ExibeTela(configExpAutomatica, new DocumentoAvisoPrevioInformativo(), new SelecaoLeiauteAvisoPrevioForm(true, false, "AVP"), Modulo.Rfh, Modulo.Fha, TipoDataRelatorio.DataDoSistema);
                     break;
+#endif
 
                 case "Relatorio Médias":
                     ExportacaoAutomaticaWKRel.ExibeTela(configExpAutomatica, new DocumentoMedias(), new SelecaoLeiauteRelacaoMediasForm(TipoModelador.NovoModelador, false), Modulo.Rfh, Modulo.Fha, TipoDataRelatorio.DataDoSistema);
                     break;
 
+#if EXPORTACAO_AUTOMATICA_COMPLETA // their document, window or filter is in no part, or takes other arguments there (README)
                 case "Sindicato Texto":
                     ExportacaoAutomaticaWKRel.ExibeTela(configExpAutomatica, new ELDETEC.Radar.Windows.Relatorio.Leiaute.DocumentoSindicatos(), new SelecaoLeiauteSindicatosForm(), Modulo.Fha, Modulo.Rfh, TipoDataRelatorio.DataDoSistema);
                     break;
@@ -464,7 +460,6 @@ namespace Folha
                     ExportacaoAutomaticaWKRel.ExibeTela(configExpAutomatica, new DocumentoRelacaoGPSPeriodo(), new SelecaoLeiauteRelacaoGPSPeriodoForm(), Modulo.Rfh, Modulo.Fha, TipoDataRelatorio.DataDoSistema);
                     break;
 
-#if EXPORTACAO_AUTOMATICA_COMPLETA // their document, window or filter is in no part, or takes other arguments there (README)
                 case "Relatório de Valores DIRF":
                     ExportacaoAutomaticaWKRel.ExibeTela(configExpAutomatica, new DocumentoConferenciaDIRF(), new SelecaoLeiauteRelatorioDIRFForm(), Modulo.Rfh, Modulo.Fha, TipoDataRelatorio.DataDoSistema);
                     break;
@@ -477,15 +472,15 @@ namespace Folha
                     break;
 
                 case "Relacao Rubricas Calculadas - Periodo":
-                    ExportacaoAutomaticaWKRel.ExibeTela(configExpAutomatica, new DocumentoEventosCalculados(), new SelecaoLeiauteRelacaoEventosCalculadosForm(TipoModelador.NovoModelador, ELDETEC.Radar.Folha.Windows.Relatorios.TipoRelatorioEventoCalculado.Resumo), Modulo.Rfh, Modulo.Fha, TipoDataRelatorio.DataDoSistema);
+                    ExportacaoAutomaticaWKRel.ExibeTela(configExpAutomatica, new DocumentoEventosCalculados(), new SelecaoLeiauteRelacaoEventosCalculadosForm(TipoModelador.NovoModelador, TipoRelatorioEventoCalculado.RelEveCalculado), Modulo.Rfh, Modulo.Fha, TipoDataRelatorio.DataDoSistema);
                     break;
 
                 case "Cálculos - Ficha Financeira - Empregado X Rubricas":
-                    ExportacaoAutomaticaWKRel.ExibeTela(configExpAutomatica, new DocumentoFichaFinanceiraPorFuncionario(), new SelecaoLeiauteRelacaoEventosCalculadosForm(TipoModelador.NovoModelador, TipoRelatorioEventoCalculado.Funcionario), Modulo.Rfh, Modulo.Fha, TipoDataRelatorio.DataDoSistema);
+                    ExportacaoAutomaticaWKRel.ExibeTela(configExpAutomatica, new DocumentoFichaFinanceiraPorFuncionario(), new SelecaoLeiauteRelacaoEventosCalculadosForm(TipoModelador.NovoModelador, TipoRelatorioEventoCalculado.FichaFinanceiraPorFuncionario), Modulo.Rfh, Modulo.Fha, TipoDataRelatorio.DataDoSistema);
                     break;
 
                 case "Cálculos - Ficha Financeira - Rubrica X Empregados":
-                    ExportacaoAutomaticaWKRel.ExibeTela(configExpAutomatica, new DocumentoFichaFinanceiraPorEventoCalc(), new SelecaoLeiauteRelacaoEventosCalculadosForm(TipoModelador.NovoModelador, TipoRelatorioEventoCalculado.Evento), Modulo.Rfh, Modulo.Fha, TipoDataRelatorio.DataDoSistema);
+                    ExportacaoAutomaticaWKRel.ExibeTela(configExpAutomatica, new DocumentoFichaFinanceiraPorEventoCalc(), new SelecaoLeiauteRelacaoEventosCalculadosForm(TipoModelador.NovoModelador, TipoRelatorioEventoCalculado.FichaFinanceiraPorEventoCalculado), Modulo.Rfh, Modulo.Fha, TipoDataRelatorio.DataDoSistema);
                     break;
 
                 case "Mapas de Compra - Analíticos":
@@ -500,6 +495,7 @@ namespace Folha
                     ExportacaoAutomaticaWKRel.ExibeTela(configExpAutomatica, new DocumentoValeTransporteReciboEntrega(), new RelatorioValeTransporteForm(TipoRelatorioVT.Recibo, false), Modulo.Rfh, Modulo.Fha, TipoDataRelatorio.DataDoSistema);
                     break;
 
+#if EXPORTACAO_AUTOMATICA_COMPLETA // their document, window or filter is in no part, or takes other arguments there (README)
                 case "Relação de Acumululadores":
                     ExportacaoAutomaticaWKRel.ExibeTela(configExpAutomatica, new DocumentoRelacaoAcumuladores(), new SelecaoLeiauteRelacaoAcumuladoresForm(), Modulo.Rfh, Modulo.Fha, TipoDataRelatorio.DataDoSistema);
                     break;

@@ -90,9 +90,9 @@ namespace Tests.FPBeneficio
 				Apoio.Digita(janela, "descricaoTextBox", "Vale refeição diário");
 				Assert.Empty(Apoio.ClicaOk(janela));
 				Assert.Empty(ComandosTests.Inclui(janela, "Vale cesta", TipoBeneficio.ValeAlimentacao, 4));
-				Apoio.Seleciona(janela, "wkGrid", r => ((Beneficio)r).Codigo == 2);
+				Apoio.Seleciona(janela, "wkGrid", r => ((Beneficio)r).Codigo == 3);
 				Apoio.Responde(() => Apoio.Campo<MenuItem>(janela, "editarExcluirMenuItem").PerformClick(), DialogResult.Yes);
-				Assert.Equal(new[] { 1, 3 }, Apoio.Registros<Beneficio>(janela).Select(b => (int)b.Codigo));
+				Assert.Equal(new[] { 1, 2 }, Apoio.Registros<Beneficio>(janela).Select(b => (int)b.Codigo));
 			});
 			XElement[] log = XDocument.Load(Path.Combine(dados, "0001", "log.xml")).Root.Elements().ToArray();
 			Assert.Equal(new[] { "AlteracaoDe", "AlteracaoPara", "Inclusao", "Exclusao" }, log.Select(e => (string)e.Attribute("operacao")));

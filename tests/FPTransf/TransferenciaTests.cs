@@ -67,7 +67,7 @@ namespace Tests.FPTransf
 			Apoio.Programa(global::FPTransf.EntryPoint.Main, janela =>
 			{
 				Apoio.AbreEmpresa(janela);
-				TransferenciaSemOnus transferencia = Apoio.Registros<TransferenciaSemOnus>(janela).Single();
+				TransferenciaSemOnus transferencia = Apoio.Registros<TransferenciaSemOnus>(janela).Single(t => t.Id != 1); // 1: the sample's
 				Assert.Equal(new DateTime(2025, 3, 15), transferencia.DataTransferencia);
 				Assert.Equal(1u, transferencia.FuncionariosTransferidos.Single().IdFuncionarioOrigem);
 			});
@@ -84,15 +84,15 @@ namespace Tests.FPTransf
 				Apoio.Digita(janela, "idFilialDestinoTextBox", "2");
 				Adiciona(janela, "1", "3");
 				Apoio.ClicaOk(janela);
-				Apoio.Seleciona(janela, "transferenciasGrid", r => r is TransferenciaSemOnus);
+				Apoio.Seleciona(janela, "transferenciasGrid", r => r is TransferenciaSemOnus && ((TransferenciaSemOnus)r).Id != 1);
 				Apoio.Responde(() => Apoio.Campo<MenuItem>(janela, "editarExcluirMenuItem").PerformClick(), DialogResult.Yes);
 				Apoio.Processa();
-				Assert.Empty(Apoio.Registros<TransferenciaSemOnus>(janela));
+				Assert.Equal(new[] { 1 }, Apoio.Registros<TransferenciaSemOnus>(janela).Select(t => t.Id));
 			});
 			XElement funcionario = Funcionario(dados, "0001", "1");
 			Assert.Equal("1", (string)funcionario.Attribute("filial"));
 			Assert.Null(funcionario.Attribute("cargo"));
-			Assert.Empty(XDocument.Load(Path.Combine(dados, "0001", "transferencias.xml")).Root.Elements());
+			Assert.Equal(new[] { "1" }, XDocument.Load(Path.Combine(dados, "0001", "transferencias.xml")).Root.Elements().Select(t => (string)t.Attribute("id")));
 		}
 
 		[Fact]
@@ -150,7 +150,7 @@ namespace Tests.FPTransf
 			{
 				Apoio.AbreEmpresa(janela);
 				Assert.Contains("1 registro(s) importado(s)", Apoio.ImportaExporta(janela, "importacaoMenuItem", arquivo, "importarButton"));
-				TransferenciaSemOnus transferencia = Apoio.Registros<TransferenciaSemOnus>(janela).Single();
+				TransferenciaSemOnus transferencia = Apoio.Registros<TransferenciaSemOnus>(janela).Single(t => t.Id != 1); // 1: the sample's
 				Assert.Equal(TipoGeracaoTransferencia.Importado, transferencia.TipoGeracaoTransferencia);
 			});
 			Assert.Equal("2", (string)Funcionario(dados, "0001", "1").Attribute("filial"));

@@ -66,18 +66,13 @@ namespace Tests.Folha
 			Assert.Equal(2, Directory.GetFiles(pasta).Length);
 		}
 
-		/// <summary>Relatórios > Transferências: the stored transfer of Ana from filial 1 to 2 (added in the copy: FPTransf's tests pin none).</summary>
+		/// <summary>Relatórios > Transferências: the sample's transfer of Ana from the Filial Sul (2) to filial 1 on 02/01/2025.</summary>
 		[Fact]
 		public void TransferenciasArmazenadas()
 		{
 			List<string[]> linhas = Tela.Relatorio(() => global::Folha.Relatorios.RelatorioTransferencias.FazRelatorio("Relatórios - Transferências"), dialogo =>
-				Apoio.Campo<ELDETEC.Radar.Folha.Windows.TipoTransferenciaComboBox>(Apoio.Campo<object>(dialogo, "control"), "tipoTransferenciaComboBox").TipoTransferenciaSelecionada = TipoTransferencia.Filial,
-				prepara: empresa => new XDocument(new XElement("transferencias",
-					new XElement("transferencia", new XAttribute("id", 1), new XAttribute("data", "2026-03-15T00:00:00"), new XAttribute("tipo", "Filial"),
-						new XAttribute("origem", 1), new XAttribute("destino", 2),
-						new XElement("funcionario", new XAttribute("origem", 1), new XAttribute("destino", 1)))))
-					.Save(Path.Combine(empresa, "transferencias.xml")));
-			Assert.Contains(linhas, l => l.Length > 6 && l[1] == "15/03/2026" && l[3] == "1" && l[4] == "Ana Souza" && l[6].Contains("Filial Sul"));
+				Apoio.Campo<ELDETEC.Radar.Folha.Windows.TipoTransferenciaComboBox>(Apoio.Campo<object>(dialogo, "control"), "tipoTransferenciaComboBox").TipoTransferenciaSelecionada = TipoTransferencia.Filial);
+			Assert.Contains(linhas, l => l.Length > 6 && l[1] == "02/01/2025" && l[3] == "1" && l[4] == "Ana Souza" && l[5].Contains("Filial Sul") && l[6].StartsWith("1 - "));
 		}
 
 		/// <summary>Terceiros > RPCI: the receipt of the payment of 05/2026 to Marcos Vieira, with its INSS and net amount.</summary>

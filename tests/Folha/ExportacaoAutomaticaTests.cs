@@ -50,6 +50,24 @@ namespace Tests.Folha
 			Assert.False(File.Exists(Path.Combine(dados, "ResumoCalculo.txt")));
 		}
 
+		/// <summary>Job: a document given its stored filter apart (Mapas de Compra - Sintéticos) exports the period's passes per line.</summary>
+		[Fact]
+		public void ExportaMapaDeCompraSintetico()
+		{
+			string dados = Apoio.NovosDados();
+			string arquivo = Path.Combine(dados, "exportacaoAutomatica.xml");
+			XDocument configuracoes = XDocument.Load(arquivo);
+			XElement configuracao = configuracoes.Root.Element("configuracao");
+			configuracao.SetAttributeValue("relatorio", "Mapas de Compra - Sintéticos");
+			configuracao.ReplaceNodes(new XElement("RelatorioValeTransporteFiltro", new XElement("InicioPeriodo", "2026-03-01T00:00:00"),
+				new XElement("TerminoPeriodo", "2026-03-31T00:00:00"), new XElement("IdsFuncionarios", new[] { 1, 2, 3, 4 }.Select(id => new XElement("unsignedInt", id)))));
+			configuracoes.Save(arquivo);
+			Assert.Equal(0, Folha("-AUTOEXPResumoCalculo"));
+			string[][] linhas = Tela.LinhasArquivo(Path.Combine(dados, "ResumoCalculo.txt"));
+			Assert.Equal(new[] { "1", "Centro - Distrito Industrial", "44", "4,80", "211,20" }, linhas[0]);
+			Assert.Equal(new[] { "Total", "", "108", "", "531,20" }, linhas.Last());
+		}
+
 		/// <summary>
 		/// Job: auto edition opens Resumo de Cálculo's window on the stored filter (November 2026) and OK stores the
 		/// filter changed there. Run in this process (its command line cannot be given here): the command set as

@@ -82,16 +82,7 @@ namespace Tests.Folha
 				Apoio.Campo<CompetenciaTextBox>(Apoio.Campo<object>(form, "control"), "competenciaTextBox").Text = "11/2026");
 			Assert.Equal(new[] { "Total", "3", "0", "0", "3" }, Tela.Linha(linhas, "Total"));
 		}
-		/// <summary>Bruno (2) holds the meal voucher (benefit 2, plan 1: R$ 32,50 from 01/2024) from 01/2026.</summary>
-		private static void ValeRefeicao(string empresa)
-		{
-			string arquivo = Path.Combine(empresa, "beneficiosFuncionario.xml");
-			XDocument doc = XDocument.Load(arquivo);
-			doc.Root.Add(new XElement("beneficioFuncionario", new XAttribute("id", 3), new XAttribute("idFuncionario", 2), new XAttribute("idBeneficio", 2),
-				new XAttribute("idPlano", 1), new XAttribute("numero", "777"), new XAttribute("inicio", "01/2026")));
-			doc.Save(arquivo);
-		}
-
+		/// <summary>Ana (1) holds the meal voucher (benefit 2, plan 1: R$ 32,50) from 01/2026.</summary>
 		[Fact]
 		public void ValeAlimentacaoReciboDoMes()
 		{
@@ -100,8 +91,8 @@ namespace Tests.Folha
 				object controle = Apoio.Campo<object>(form, "control");
 				Digita(controle, "periodoTextBox", "11/2026");
 				Apoio.Campo<CheckBox>(controle, "refeicaoCheckBox").Checked = true;
-			}, null, ValeRefeicao);
-			Assert.Contains(linhas, l => l.Length == 8 && l[2] == "2" && l[3] == "Bruno Lima" && l[4] == "Vale refeição" && l[6] == "777" && l[7] == "32,50");
+			});
+			Assert.Contains(linhas, l => l.Length == 8 && l[2] == "1" && l[3] == "Ana Souza" && l[4] == "Vale refeição" && l[6] == "0010003" && l[7] == "32,50");
 		}
 
 		[Fact]
@@ -113,8 +104,8 @@ namespace Tests.Folha
 				controle.competenciaTextBox.Text = "11/2026";
 				Apoio.Campo<RadioButton>(controle, "refeicaoRadioButton").Checked = true;
 				Apoio.Campo<EventoTextBoxSelecaoMultipla>(controle, "rubricaTextBox").SetIdsSelecionados(new List<ushort> { 1 });
-			}, null, ValeRefeicao);
-			Assert.Equal(new[] { "2", "Bruno Lima", "Vale refeição", "777", "5.600,00" }, Tela.Linha(linhas, "2"));
+			});
+			Assert.Equal(new[] { "1", "Ana Souza", "Vale refeição", "0010003", "8.000,00" }, Tela.Linha(linhas, "1"));
 		}
 
 		[Fact]

@@ -178,24 +178,11 @@ namespace Tests.Folha
 			Apoio.Campo<CompetenciaTextBox>(controle, "finalTextBox").Competencia = new Competencia(3, 2026);
 		}
 
-		/// <summary>
-		/// Ana (1) holds the meal voucher (benefit 2, plan 1: R$ 32,50 a day from 01/2024), added to the data copy only:
-		/// FPBeneficio's tests want benefit 2 without employees.
-		/// </summary>
-		private static void ValeRefeicao(string empresa)
-		{
-			string arquivo = Path.Combine(empresa, "beneficiosFuncionario.xml");
-			XDocument doc = XDocument.Load(arquivo);
-			doc.Root.Add(new XElement("beneficioFuncionario", new XAttribute("id", 3), new XAttribute("idFuncionario", 1), new XAttribute("idBeneficio", 2),
-				new XAttribute("idPlano", 1), new XAttribute("numero", "0010003"), new XAttribute("inicio", "01/2024")));
-			doc.Save(arquivo);
-		}
-
-		/// <summary>Benefícios > Alimentação/Refeição > Relação: Ana's meal voucher, 22 working days of 32,50.</summary>
+		/// <summary>Benefícios > Alimentação/Refeição > Relação: Ana's meal voucher (benefit 2, plan 1: R$ 32,50 a day, held from 01/2026), 22 working days.</summary>
 		[Fact]
 		public void AlimentacaoRefeicaoRelacao()
 		{
-			List<string[]> linhas = Tela.Relatorio(() => global::Folha.Relatorios.RelatorioBeneficios.FazRelatorioReciboLista("Relação"), BeneficioMarco, null, ValeRefeicao);
+			List<string[]> linhas = Tela.Relatorio(() => global::Folha.Relatorios.RelatorioBeneficios.FazRelatorioReciboLista("Relação"), BeneficioMarco);
 			Assert.Equal(new[] { "1", "Ana Souza", "Vale refeição", "Refeição diária", "22", "32,50", "715,00" }, Tela.Linha(linhas, "1").Take(7));
 			Assert.Equal("715,00", Tela.Linha(linhas, "Total")[6]);
 		}
@@ -204,7 +191,7 @@ namespace Tests.Folha
 		[Fact]
 		public void AlimentacaoRefeicaoRecibo()
 		{
-			List<string[]> linhas = Tela.Relatorio(() => global::Folha.Relatorios.RelatorioBeneficios.FazRelatorioReciboDocumentos("Recibo"), BeneficioMarco, null, ValeRefeicao);
+			List<string[]> linhas = Tela.Relatorio(() => global::Folha.Relatorios.RelatorioBeneficios.FazRelatorioReciboDocumentos("Recibo"), BeneficioMarco);
 			Assert.Equal(new[] { new[] { "Empresa Exemplo Ltda", "03/2026", "1", "Ana Souza", "Vale refeição", "Refeição diária", "22", "32,50", "715,00" } }, linhas);
 		}
 

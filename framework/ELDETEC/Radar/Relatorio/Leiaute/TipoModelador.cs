@@ -75,6 +75,8 @@ namespace ELDETEC.Radar.Relatorio.Leiaute
 		/// <summary>An informative report (a list shown on screen; no model is chosen).</summary>
 		Informativo = 36,
 		/// <summary>A print layout of the older leaves' documents (Relatorio/RelatorioAfastamento, CAT).</summary>
-		Weekgol = 37
+		Weekgol = 37,
+		/// <summary>A report of columns (IGeradorWKRel) of the newer report windows, as Folha's unattended export names it: no model is chosen.</summary>
+		NovoModelador = 38
 	}
 }

@@ -1,3 +1,4 @@
+using System.Xml.Serialization;
 using WK;
 
 namespace ELDETEC.Radar.Windows.Relatorio
@@ -14,6 +15,7 @@ namespace ELDETEC.Radar.Windows.Relatorio
 		public bool GerarMultiJanelas { get; set; }
 
 		/// <summary>The companies (none: the company open).</summary>
+		[XmlIgnore]
 		public AbreEmpresaResult[] Empresas { get; set; } = new AbreEmpresaResult[0];
 	}
 }

@@ -15,7 +15,7 @@ namespace ELDETEC.Radar.Folha.Biz.Relatorio
 	/// filter's month (all, without one), its kind of pay sheet and period, and per employee the
 	/// pay item, reference and value.
 	/// </summary>
-	public class DocumentoEventosProgramadosFolha : IGeradorWKRel, IDisposable
+	public class DocumentoEventosProgramadosFolha : IGeradorWKRel, IGeradorWKRelExportacaoAutomatica, IDisposable
 	{
 		private static readonly CultureInfo ptBR = CultureInfo.GetCultureInfo("pt-BR");
 		private FiltroEventosProgramados filtro = new FiltroEventosProgramados();
@@ -23,6 +23,11 @@ namespace ELDETEC.Radar.Folha.Biz.Relatorio
 		public void SetFiltro(FiltroEventosProgramados filtro)
 		{
 			this.filtro = filtro ?? new FiltroEventosProgramados();
+		}
+
+		void IGeradorWKRelExportacaoAutomatica.SetFiltro(object filtro)
+		{
+			SetFiltro((FiltroEventosProgramados)filtro);
 		}
 
 		public string GeraRelatorio(AbreEmpresaResult empresa, string nomeRelatorio, string arquivoSaida)

@@ -18,7 +18,7 @@ namespace ELDETEC.Radar.Folha.Biz.Relatorio
 	/// rules (DFMedia) of his pay sheet, with their reference and value (only the rubricas chosen, when any).
 	/// With a MediaFiltroRelPrevisao, the forecast (Previsão de Médias): see GeraPrevisao.
 	/// </summary>
-	public class DocumentoMedias : IGeradorWKRel, IDisposable
+	public class DocumentoMedias : IGeradorWKRel, IGeradorWKRelExportacaoAutomatica, IDisposable
 	{
 		private MediaFiltroRel filtro;
 
@@ -34,6 +34,11 @@ namespace ELDETEC.Radar.Folha.Biz.Relatorio
 		public void SetFiltro(MediaFiltroRel filtro)
 		{
 			this.filtro = filtro;
+		}
+
+		void IGeradorWKRelExportacaoAutomatica.SetFiltro(object filtro)
+		{
+			SetFiltro((MediaFiltroRel)filtro);
 		}
 
 		public void Dispose()

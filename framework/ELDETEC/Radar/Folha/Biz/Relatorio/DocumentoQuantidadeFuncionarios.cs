@@ -12,10 +12,15 @@ namespace ELDETEC.Radar.Folha.Biz.Relatorio
 	/// The head count report (QFU): per branch, the employees at the start of the month of the
 	/// filter, those admitted and dismissed in it and those at its end, with the totals.
 	/// </summary>
-	public class DocumentoQuantidadeFuncionarios : IGeradorWKRel
+	public class DocumentoQuantidadeFuncionarios : IGeradorWKRel, IGeradorWKRelExportacaoAutomatica
 	{
 		/// <summary>The filter of the next reports (set by the report's caller before it makes the document).</summary>
 		public static FiltroQuantidadeFuncionarios Filtro { get; set; }
+
+		void IGeradorWKRelExportacaoAutomatica.SetFiltro(object filtro)
+		{
+			Filtro = (FiltroQuantidadeFuncionarios)filtro;
+		}
 
 		public string GeraRelatorio(AbreEmpresaResult empresa, string nomeRelatorio, string arquivoSaida)
 		{

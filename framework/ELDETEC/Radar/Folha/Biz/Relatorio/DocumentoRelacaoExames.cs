@@ -12,13 +12,24 @@ using ELDETEC.Radar.Relatorio;
 namespace ELDETEC.Radar.Folha.Biz.Relatorio
 {
 	/// <summary>The list of the register's certificates and exams (EXM): code, kind, validity, the positions they are for and, for exams, their description and whether they are mandatory.</summary>
-	public class DocumentoRelacaoExames : IGeradorWKRel
+	public class DocumentoRelacaoExames : IGeradorWKRel, IGeradorWKRelExportacaoAutomatica
 	{
-		private readonly AtestadosFiltro filtro;
+		private AtestadosFiltro filtro;
 
 		public DocumentoRelacaoExames(AtestadosFiltro filtro)
 		{
 			this.filtro = filtro ?? new AtestadosFiltro();
+		}
+
+		/// <summary>The document of a stored export: its filter is given apart (SetFiltro).</summary>
+		public DocumentoRelacaoExames()
+			: this(null)
+		{
+		}
+
+		void IGeradorWKRelExportacaoAutomatica.SetFiltro(object filtro)
+		{
+			this.filtro = (AtestadosFiltro)filtro;
 		}
 
 		public string GeraRelatorio(AbreEmpresaResult empresa, string nomeRelatorio, string arquivoSaida)

@@ -1,3 +1,4 @@
+using System.Xml.Serialization;
 using WK;
 
 namespace ELDETEC.Radar.Folha.Biz.Relatorio
@@ -11,6 +12,7 @@ namespace ELDETEC.Radar.Folha.Biz.Relatorio
 		public bool GerarMultiJanelas { get; set; }
 
 		/// <summary>The companies (none: the company open).</summary>
+		[XmlIgnore]
 		public AbreEmpresaResult[] EmpresasSelecionadas { get; set; } = new AbreEmpresaResult[0];
 	}
 }

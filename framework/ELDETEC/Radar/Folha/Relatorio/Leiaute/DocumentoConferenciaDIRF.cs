@@ -15,13 +15,24 @@ namespace ELDETEC.Radar.Folha.Relatorio.Leiaute
 	/// social security (INSS) and the IRRF of each month and of the 13th salary, and his year's
 	/// totals; SomenteTotais leaves the months out. The company's totals at the end.
 	/// </summary>
-	public class DocumentoConferenciaDIRF : IGeradorWKRel, IDisposable
+	public class DocumentoConferenciaDIRF : IGeradorWKRel, IGeradorWKRelExportacaoAutomatica, IDisposable
 	{
-		private readonly FiltroDIRF filtro;
+		private FiltroDIRF filtro;
 
 		public DocumentoConferenciaDIRF(FiltroDIRF filtro)
 		{
 			this.filtro = filtro;
+		}
+
+		/// <summary>The document of a stored export: its filter is given apart (SetFiltro).</summary>
+		public DocumentoConferenciaDIRF()
+			: this(null)
+		{
+		}
+
+		void IGeradorWKRelExportacaoAutomatica.SetFiltro(object filtro)
+		{
+			this.filtro = (FiltroDIRF)filtro;
 		}
 
 		/// <summary>The report of the companies in one file (GeradorWKRelExtensoes).</summary>

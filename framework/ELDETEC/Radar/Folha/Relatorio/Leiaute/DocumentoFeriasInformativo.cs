@@ -15,7 +15,7 @@ namespace ELDETEC.Radar.Folha.Relatorio.Leiaute
 	/// of the situations, balance and range chosen, with its situation and days left, and each vacation
 	/// taken in it (rest, sold days, return) with its amounts; the totals at the end.
 	/// </summary>
-	public class DocumentoFeriasInformativo : IGeradorWKRel
+	public class DocumentoFeriasInformativo : IGeradorWKRel, IGeradorWKRelExportacaoAutomatica
 	{
 		/// <summary>The filter of the report.</summary>
 		public class FiltroFerias : System.ICloneable
@@ -58,6 +58,11 @@ namespace ELDETEC.Radar.Folha.Relatorio.Leiaute
 
 		/// <summary>The filter of the reports made next (set before they are made).</summary>
 		public static FiltroFerias Filtro { get; set; }
+
+		void IGeradorWKRelExportacaoAutomatica.SetFiltro(object filtro)
+		{
+			Filtro = (FiltroFerias)filtro;
+		}
 
 		public string GeraRelatorio(AbreEmpresaResult empresa, string nomeRelatorio, string arquivoSaida)
 		{

@@ -13,13 +13,24 @@ namespace ELDETEC.Radar.Folha.Relatorio.Leiaute
 	/// The report of transport pass entries: each employee's passes in force in the month of the filter
 	/// (of the line and transport company chosen), with their kind, travel and quantities.
 	/// </summary>
-	public class DocumentoLancamentoValeTransporte : IGeradorWKRel
+	public class DocumentoLancamentoValeTransporte : IGeradorWKRel, IGeradorWKRelExportacaoAutomatica
 	{
-		private readonly RelatorioLancamentoVTFiltro filtro;
+		private RelatorioLancamentoVTFiltro filtro;
 
 		public DocumentoLancamentoValeTransporte(RelatorioLancamentoVTFiltro filtro)
 		{
 			this.filtro = filtro;
+		}
+
+		/// <summary>The document of a stored export: its filter is given apart (SetFiltro).</summary>
+		public DocumentoLancamentoValeTransporte()
+			: this(null)
+		{
+		}
+
+		void IGeradorWKRelExportacaoAutomatica.SetFiltro(object filtro)
+		{
+			this.filtro = (RelatorioLancamentoVTFiltro)filtro;
 		}
 
 		public string GeraRelatorio(AbreEmpresaResult empresa, string nomeRelatorio, string arquivoSaida)

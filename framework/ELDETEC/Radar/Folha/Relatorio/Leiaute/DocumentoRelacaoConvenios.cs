@@ -19,6 +19,11 @@ namespace ELDETEC.Radar.Folha.Relatorio.Leiaute
 			SetFiltro(filtro);
 		}
 
+		/// <summary>The document of a stored export: its filter is given apart (SetFiltro).</summary>
+		public DocumentoRelacaoConvenios()
+		{
+		}
+
 		public override string GetFuncao()
 		{
 			return "CNV";

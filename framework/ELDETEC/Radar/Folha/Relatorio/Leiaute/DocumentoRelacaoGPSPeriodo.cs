@@ -16,7 +16,7 @@ namespace ELDETEC.Radar.Folha.Relatorio.Leiaute
 	/// with the amounts of the insured, the company, SAT, third parties, family allowance and compensation, and
 	/// the totals; only those under the minimum that is collected (R$ 10,00) when asked.
 	/// </summary>
-	public class DocumentoRelacaoGPSPeriodo : IGeradorWKRel
+	public class DocumentoRelacaoGPSPeriodo : IGeradorWKRel, IGeradorWKRelExportacaoAutomatica
 	{
 		/// <summary>The smallest GPS that is collected; a smaller one is carried to the next month.</summary>
 		public const decimal ValorMinimo = 10m;
@@ -43,6 +43,11 @@ namespace ELDETEC.Radar.Folha.Relatorio.Leiaute
 
 		/// <summary>The filter of the next lists (the launcher sets it before making the document).</summary>
 		public static FiltroRelacaoGPSPeriodo Filtro { get; set; }
+
+		void IGeradorWKRelExportacaoAutomatica.SetFiltro(object filtro)
+		{
+			Filtro = (FiltroRelacaoGPSPeriodo)filtro;
+		}
 
 		public string GeraRelatorio(AbreEmpresaResult empresa, string nomeRelatorio, string arquivoSaida)
 		{

@@ -12,13 +12,24 @@ namespace ELDETEC.Radar.Folha.Relatorio.Leiaute
 	/// Relatório de Valores RAIS: for each employee paid in the base year, the remuneration of each
 	/// month, the 13th salary and the year's total; the company's totals at the end.
 	/// </summary>
-	public class DocumentoRelacaoRAIS : IGeradorWKRel
+	public class DocumentoRelacaoRAIS : IGeradorWKRel, IGeradorWKRelExportacaoAutomatica
 	{
-		private readonly FiltroRAIS filtro;
+		private FiltroRAIS filtro;
 
 		public DocumentoRelacaoRAIS(FiltroRAIS filtro)
 		{
 			this.filtro = filtro;
+		}
+
+		/// <summary>The document of a stored export: its filter is given apart (SetFiltro).</summary>
+		public DocumentoRelacaoRAIS()
+			: this(null)
+		{
+		}
+
+		void IGeradorWKRelExportacaoAutomatica.SetFiltro(object filtro)
+		{
+			this.filtro = (FiltroRAIS)filtro;
 		}
 
 		/// <summary>The report of the companies in one file (GeradorWKRelExtensoes).</summary>

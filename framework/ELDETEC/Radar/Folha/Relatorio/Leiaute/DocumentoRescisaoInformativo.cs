@@ -15,13 +15,24 @@ namespace ELDETEC.Radar.Folha.Relatorio.Leiaute
 	/// employees, with its dates, motive, notice days and the termination payslip's earnings, deductions
 	/// and net amount; the totals.
 	/// </summary>
-	public class DocumentoRescisaoInformativo : IGeradorWKRel
+	public class DocumentoRescisaoInformativo : IGeradorWKRel, IGeradorWKRelExportacaoAutomatica
 	{
-		private readonly RescisaoFiltro filtro;
+		private RescisaoFiltro filtro;
 
 		public DocumentoRescisaoInformativo(RescisaoFiltro filtro)
 		{
 			this.filtro = filtro;
+		}
+
+		/// <summary>The document of a stored export: its filter is given apart (SetFiltro).</summary>
+		public DocumentoRescisaoInformativo()
+			: this(null)
+		{
+		}
+
+		void IGeradorWKRelExportacaoAutomatica.SetFiltro(object filtro)
+		{
+			this.filtro = (RescisaoFiltro)filtro;
 		}
 
 		public string GeraRelatorio(AbreEmpresaResult empresa, string nomeRelatorio, string arquivoSaida)

@@ -15,7 +15,7 @@ namespace ELDETEC.Radar.Folha.Relatorio.Leiaute
 	/// tariff), kept to the lines and transport companies of the filter. The kinds write them
 	/// per employee and line (Analítico), summed per line (Sintético) or per employee (Recibo).
 	/// </summary>
-	public abstract class DocumentoValeTransporte : IGeradorWKRel
+	public abstract class DocumentoValeTransporte : IGeradorWKRel, IGeradorWKRelExportacaoAutomatica
 	{
 		/// <summary>The kinds of transport pass report of the menus.</summary>
 		public enum TipoRelatorioVT
@@ -54,6 +54,11 @@ namespace ELDETEC.Radar.Folha.Relatorio.Leiaute
 		}
 
 		public RelatorioValeTransporteFiltro Filtro { get; private set; }
+
+		void IGeradorWKRelExportacaoAutomatica.SetFiltro(object filtro)
+		{
+			Filtro = (RelatorioValeTransporteFiltro)filtro;
+		}
 
 		/// <summary>The passes of the filter's employees of the company, in the employees' order.</summary>
 		protected IList<PasseFuncionario> BuscaPasses(AbreEmpresaResult empresa)

@@ -12,6 +12,12 @@ namespace ELDETEC.Radar.Folha.Relatorio.Leiaute
 		{
 		}
 
+		/// <summary>The document of a stored export: its filter is given apart (SetFiltro).</summary>
+		public DocumentoValeTransporteMapaCompraAnalitico()
+			: base(null)
+		{
+		}
+
 		public override string GeraRelatorio(AbreEmpresaResult empresa, string nomeRelatorio, string arquivoSaida)
 		{
 			IList<PasseFuncionario> passes = BuscaPasses(empresa);

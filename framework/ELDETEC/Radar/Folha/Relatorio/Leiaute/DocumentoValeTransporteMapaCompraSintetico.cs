@@ -11,6 +11,12 @@ namespace ELDETEC.Radar.Folha.Relatorio.Leiaute
 		{
 		}
 
+		/// <summary>The document of a stored export: its filter is given apart (SetFiltro).</summary>
+		public DocumentoValeTransporteMapaCompraSintetico()
+			: base(null)
+		{
+		}
+
 		public override string GeraRelatorio(AbreEmpresaResult empresa, string nomeRelatorio, string arquivoSaida)
 		{
 			IList<PasseFuncionario> passes = BuscaPasses(empresa);
