@@ -76,7 +76,7 @@ namespace ELDETEC.Radar.Relatorio.Leiaute
 		Informativo = 36,
 		/// <summary>A print layout of the older leaves' documents (Relatorio/RelatorioAfastamento, CAT).</summary>
 		Weekgol = 37,
-		/// <summary>A report of columns (IGeradorWKRel) of the newer report windows, as Folha's unattended export names it: no model is chosen.</summary>
-		NovoModelador = 38
+		/// <summary>A report of columns of the newer reports, as Folha's unattended export names Nova.</summary>
+		NovoModelador = Nova
 	}
 }
