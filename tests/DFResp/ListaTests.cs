@@ -22,7 +22,7 @@ namespace Tests.DFResp
 			{
 				Apoio.AbreEmpresa(janela);
 				DataGridView grade = Apoio.Grade(janela, "wkGrid");
-				Assert.Equal(new[] { "1", "Contabilidade Exemplo Ltda", "CNPJ", "11.222.333/0001-81", "CAGED, GFIP, RAIS", "GFIP, GRRF" },
+				Assert.Equal(new[] { "1", "Contabilidade Exemplo Ltda", "CNPJ", "11.222.333/0001-81", "CAGED, GFIP, RAIS", "GFIP, GRRF, Cadastro NIS" },
 					grade.Rows[0].Cells.Cast<DataGridViewCell>().Select(c => (string)c.Value));
 
 				string arquivo = Path.Combine(dados, "0001", "responsaveis.xml");

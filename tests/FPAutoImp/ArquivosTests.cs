@@ -38,10 +38,10 @@ namespace Tests.FPAutoImp
 		{
 			Programa(janela =>
 			{
-				// The calculations of composition of values that the file names, as FPCalc would add them (4 in 0001, 1 in 0002).
+				// The calculations of composition of values that the file names, as FPCalc would add them (14 in 0001, 1 in 0002).
 				XElement calculos = XElement.Load(Path.Combine(dados, "0001", "calculos.xml"));
 				XElement composicao = new XElement(calculos.Elements("calculo").Last());
-				composicao.SetAttributeValue("id", "4");
+				composicao.SetAttributeValue("id", "14");
 				composicao.SetAttributeValue("situacao", "NaoCalculado");
 				composicao.SetAttributeValue("folhaGerada", "ComposicaoPorValor");
 				composicao.SetAttributeValue("funcionarios", "");

@@ -90,7 +90,7 @@ namespace Tests.FPAutoImp
 					string arquivo = Path.Combine(dados, empresa, "calculos.xml");
 					XElement calculos = XElement.Load(arquivo);
 					XElement composicao = new XElement(calculos.Element("calculo"));
-					composicao.SetAttributeValue("id", "9");
+					composicao.SetAttributeValue("id", "14");
 					composicao.SetAttributeValue("competencia", "12/2026");
 					composicao.SetAttributeValue("competenciaCalculo", "12/2026");
 					composicao.SetAttributeValue("situacao", "NaoCalculado");
@@ -107,7 +107,7 @@ namespace Tests.FPAutoImp
 					new[] { "2;3;10/12/2026;11/12/2026" }, new[] { "1;3;14/12/2026;14/12/2026" }));
 				Marca(janela, "rescisoes", Origens("rescisoes.txt", "1 - Empregado;2 - Motivo;3 - Demissão;4 - Aviso prévio;6 - Pagamento",
 					new[] { "2;02;18/12/2026;18/12/2026;28/12/2026" }, new[] { "1;07;21/12/2026;;31/12/2026" }));
-				Marca(janela, "valores", Origens("valores.txt", "1 - Cálculo;2 - Empregado;3 - Rubricas", new[] { "9;1;1^30^3500" }, new[] { "9;2;1^30^2800" }));
+				Marca(janela, "valores", Origens("valores.txt", "1 - Cálculo;2 - Empregado;3 - Rubricas", new[] { "14;1;1^30^3500" }, new[] { "14;2;1^30^2800" }));
 
 				string[] mensagens;
 				Assert.Empty(Importa(janela, out mensagens));
@@ -122,7 +122,7 @@ namespace Tests.FPAutoImp
 				Assert.Contains(new AfastamentoBiz(aberta).Busca(), a => a.IdFuncionario == outro && a.Inicio.Date == (empresa == "0001" ? new DateTime(2026, 12, 10) : new DateTime(2026, 12, 14)));
 				Assert.Equal(empresa == "0001" ? new DateTime(2026, 12, 18) : new DateTime(2026, 12, 21), new RescisaoBiz(aberta).Existe(outro).DataDemissao.Date);
 				Assert.Equal(new RescisaoBiz(aberta).Existe(outro).DataDemissao, new FuncionarioBiz(aberta).Le(outro).DataDemissao);
-				Calculo calculo = new CalculoBiz(aberta).Le(9);
+				Calculo calculo = new CalculoBiz(aberta).Le(14);
 				Assert.Equal(empresa == "0001" ? 3500m : 2800m, new FolhaFuncionarioBiz(aberta).Busca(calculo).GetFolhaFuncionario(id).TotalProventos);
 			}
 		}

@@ -52,10 +52,10 @@ namespace Tests.FPCompVal
 			return nos.Cast<TreeNode>().SelectMany(n => (n.Tag is Calculo ? new[] { n } : new TreeNode[0]).Concat(NosCalculo(n.Nodes))).ToArray();
 		}
 
-		/// <summary>Defines the calculation of 10/2026 (a month without payroll) and chooses it in the Data tree.</summary>
+		/// <summary>Defines the calculation of 10/2025 (a month without payroll) and chooses it in the Data tree.</summary>
 		private static Calculo EscolheCalculo(Form janela)
 		{
-			DefinePeriodo(janela, "10/2026", TipoFolha.Mensal, "01/10/2026", "05/11/2026");
+			DefinePeriodo(janela, "10/2025", TipoFolha.Mensal, "01/10/2025", "05/11/2025");
 			CalculoTreeView arvore = Apoio.Campo<CalculoTreeView>(Tela(janela), "calculoTreeView");
 			arvore.SelectedNode = NosCalculo(arvore.Nodes).Single();
 			Apoio.Processa();
@@ -154,13 +154,13 @@ namespace Tests.FPCompVal
 		{
 			Programa(janela =>
 			{
-				Assert.Empty(DefinePeriodo(janela, "10/2026", TipoFolha.Mensal, "01/10/2026", "05/11/2026"));
-				Calculo calculo = new CalculoFolhaBiz(RadarInstance.EmpresaAtual).Existe(new WK.Competencia(10, 2026), TipoFolha.Mensal, true);
-				Assert.Equal(new object[] { new DateTime(2026, 10, 31), new DateTime(2026, 11, 5), TipoFolhaGerada.ComposicaoPorValor },
+				Assert.Empty(DefinePeriodo(janela, "10/2025", TipoFolha.Mensal, "01/10/2025", "05/11/2025"));
+				Calculo calculo = new CalculoFolhaBiz(RadarInstance.EmpresaAtual).Existe(new WK.Competencia(10, 2025), TipoFolha.Mensal, true);
+				Assert.Equal(new object[] { new DateTime(2025, 10, 31), new DateTime(2025, 11, 5), TipoFolhaGerada.ComposicaoPorValor },
 					new object[] { calculo.FinalFolha, calculo.Pagamento, calculo.TipoFolhaGerada });
 				Assert.Equal(new[] { calculo.Id }, NosCalculo(Apoio.Campo<CalculoTreeView>(Tela(janela), "calculoTreeView").Nodes).Select(n => ((Calculo)n.Tag).Id));
 
-				Assert.Equal(new[] { "Já existe um cálculo 'Mensal' definido para a competência 10/2026." }, DefinePeriodo(janela, "10/2026", TipoFolha.Mensal, "01/10/2026", "05/11/2026"));
+				Assert.Equal(new[] { "Já existe um cálculo 'Mensal' definido para a competência 10/2025." }, DefinePeriodo(janela, "10/2025", TipoFolha.Mensal, "01/10/2025", "05/11/2025"));
 				Assert.Equal(new[] { "A data de pagamento deve ser posterior à data inicial do período da folha" }, DefinePeriodo(janela, "11/2026", TipoFolha.Mensal, "01/11/2026", "20/10/2026"));
 				Assert.Single(NosCalculo(Apoio.Campo<CalculoTreeView>(Tela(janela), "calculoTreeView").Nodes));
 			});

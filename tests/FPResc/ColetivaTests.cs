@@ -177,7 +177,7 @@ namespace Tests.FPResc
 
 		/// <summary>
 		/// Saldo para Fins Rescisórios: the previous month's FGTS deposit and remuneration and what was
-		/// deposited (November's and December's payslips); GRRF sums the selected employees' FGTS and
+		/// deposited (the payslips of 2026); GRRF sums the selected employees' FGTS and
 		/// fine from their payslips, all of them when none is selected. Excluir of a computed
 		/// collective termination stops at the licence's limit.
 		/// </summary>
@@ -195,15 +195,15 @@ namespace Tests.FPResc
 				Clica(janela, "saldoColetivoButton");
 				Func<decimal[]> saldo = () => new[] { "depositoTextBox", "remuneracaoTextBox", "valorAcumuladoTextBox" }.Select(c => Campo<WKValorTextBox>(janela, c).Valor).ToArray();
 				Apoio.Seleciona(Tela(janela), "empregadosGrid", r => ((Rescisao)r).IdFuncionario == 5);
-				Assert.Equal(new[] { 234.32m, 2929.00m, 468.64m }, saldo());
+				Assert.Equal(new[] { 234.32m, 2929.00m, 2807.20m }, saldo());
 				Apoio.Seleciona(Tela(janela), "empregadosGrid", r => ((Rescisao)r).IdFuncionario == 1);
-				// November's payslip (calculation 1; the simulated calculation 2 deposits nothing), and December's deposit too.
-				Assert.Equal(new[] { 336.80m, 4210.00m, 673.60m }, saldo());
+				// November's payslip (calculation 1; the simulated calculation 2 deposits nothing), and the year's deposits.
+				Assert.Equal(new[] { 336.80m, 4210.00m, 4038.80m }, saldo());
 				// GRRF of the employee selected: the FGTS of her termination's payslip and the fine.
 				Assert.Empty(Clica(janela, "grrfColetivoButton"));
 				Rescisao ana = Apoio.Campo<WKGrid>(Tela(janela), "empregadosGrid").GetSelectedItems<Rescisao>().Single();
 				Assert.Equal(ana.ValorFGTSMes + ana.ValorMultaFGTS, Campo<WKValorTextBox>(janela, "valorGRRFTextBox").Valor);
-				Assert.Equal(Math.Round((673.60m + ana.ValorFGTSMes) * 0.4m, 2), ana.ValorMultaFGTS);
+				Assert.Equal(Math.Round((4038.80m + ana.ValorFGTSMes) * 0.4m, 2), ana.ValorMultaFGTS);
 				Apoio.Grade(Tela(janela), "empregadosGrid").ClearSelection();
 				Assert.Empty(Clica(janela, "grrfColetivoButton"));
 				Rescisao[] todas = Apoio.Grade(Tela(janela), "empregadosGrid").Rows.Cast<DataGridViewRow>().Select(r => (Rescisao)r.Tag).ToArray();

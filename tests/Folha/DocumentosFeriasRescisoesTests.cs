@@ -68,7 +68,7 @@ namespace Tests.Folha
 			Assert.Single(linhas);
 			Assert.Equal(new[] { "4", "Diego Ramos" }, linhas[0].Skip(2).Take(2));
 			Assert.Equal("30/09/2026", linhas[0][9]);
-			Assert.Equal(new[] { "2.600,00", "0,00", "1.950,00", "1.950,00", "650,00", "363,96", "0,00", "509,60", "6.786,04" }, linhas[0].Skip(13).Take(9));
+			Assert.Equal(new[] { "2.600,00", "0,00", "1.950,00", "1.950,00", "650,00", "363,96", "0,00", "1.288,35", "6.786,04" }, linhas[0].Skip(13).Take(9));
 			Assert.Equal("1 Salário 2.600,00; 3 Desconto de INSS 363,96; 9 FGTS 364,00", linhas[0][linhas[0].Length - 1]);
 		}
 

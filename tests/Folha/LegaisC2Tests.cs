@@ -65,7 +65,7 @@ namespace Tests.Folha
 					lembrado = controle.IdResponsavel;
 			});
 			string[] ana = linhas.Single(l => l.Contains("Ana Souza"));
-			Assert.Equal(new[] { "8.420,00", "798,00", "298,10" }, new[] { ana[5], ana[6], ana[7] });
+			Assert.Equal(new[] { "50.485,00", "4.783,41", "1.784,04" }, new[] { ana[5], ana[6], ana[7] });
 			Assert.Equal("Maria da Silva", ana.Last());
 			Assert.Equal(3, linhas.Count(l => l.Contains("Maria da Silva")));
 			Assert.Equal(2u, lembrado);
@@ -73,14 +73,12 @@ namespace Tests.Folha
 
 		/// <summary>
 		/// Job: Legais > Cadastro NIS > Arquivo writes the NIS file of the chosen employee without NIS (Carla, given a CPF) and stores
-		/// the file sent. The sample's responsáveis answer for no NIS (a DFResp test pins them): this copy makes the first one answer for it.
+		/// the file sent, in the name of the responsável for the NIS (the sample's first).
 		/// </summary>
 		[Fact]
 		public void CadastroNISGravaOArquivo()
 		{
 			string dados = Apoio.NovosDados();
-			string responsaveis = Path.Combine(dados, "0001", "responsaveis.xml");
-			File.WriteAllText(responsaveis, File.ReadAllText(responsaveis).Replace("informacao=\"12\"", "informacao=\"524\""));
 			AbreEmpresaResult empresa = RadarInstance.AbreEmpresa("0001");
 			Funcionario carla = new ELDETEC.Radar.Biz.FuncionarioBiz(empresa).Le(3);
 			carla.CPF = "11144477735";

@@ -33,8 +33,8 @@ namespace Tests.Folha
 			List<string[]> linhas = Tela.Imprime(typeof(global::Folha.Relatorios.RelatorioRAIS), "OnGeraRelatorio", Configurador("Relatório de Valores RAIS"), filtro);
 			string[] ana = linhas.Single(l => l.Contains("Ana Souza"));
 			Assert.Equal("4.210,00", ana[14]);
-			Assert.Equal("8.420,00", ana.Last());
-			Assert.Equal("20.565,28", linhas.Single(l => l[0] == "Total").Last());
+			Assert.Equal("50.485,00", ana.Last());
+			Assert.Equal("155.395,40", linhas.Single(l => l[0] == "Total").Last());
 		}
 
 		/// <summary>Job: Legais > DIRF Relatório gives the income, INSS and IRRF of each employee, and SomenteTotais only his year's totals.</summary>
@@ -45,8 +45,8 @@ namespace Tests.Folha
 			AbreEmpresaResult empresa = RadarInstance.AbreEmpresa("0001");
 			FiltroDIRF filtro = new FiltroDIRF { AnoCalendario = 2026, SomenteTotais = true, EmpresasSelecionadas = new[] { empresa } };
 			List<string[]> linhas = Tela.Imprime(typeof(global::Folha.Relatorios.RelatorioDIRF), "OnGeraRelatorio", Configurador("Relação DIRF"), filtro);
-			Assert.Equal(new[] { "Total", "8.420,00", "798,00", "298,10" }, linhas.Single(l => l.Contains("Ana Souza")).Skip(3));
-			Assert.Equal(new[] { "20.565,28", "1.829,08", "372,48" }, linhas.Single(l => l[0] == "Total geral").Skip(4));
+			Assert.Equal(new[] { "Total", "50.485,00", "4.783,41", "1.784,04" }, linhas.Single(l => l.Contains("Ana Souza")).Skip(3));
+			Assert.Equal(new[] { "155.395,40", "13.591,49", "2.332,07" }, linhas.Single(l => l[0] == "Total geral").Skip(4));
 		}
 
 		/// <summary>Job: Relatórios > eSocial > Relação de Eventos Enviados lists the events sent in a lote, with their receipt.</summary>

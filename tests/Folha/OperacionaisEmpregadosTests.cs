@@ -96,8 +96,10 @@ namespace Tests.Folha
 		{
 			List<string[]> linhas = Tela.Relatorio(() => global::Folha.Relatorios.RelacaoSalarioContribuicao.FazRelatorioSalarioContribuicao("Relação Salário Contribuição"),
 				f => Empregados(f, 1));
-			Assert.Equal(new[] { "1 Ana Souza 11/2026 8.420,00 798,00", "1 Ana Souza 12/2026 4.210,00 399,00", "1 Total  12.630,00 1.197,00" },
-				linhas.Select(l => string.Join(" ", l)));
+			string[] texto = linhas.Select(l => string.Join(" ", l)).ToArray();
+			Assert.Equal(13, texto.Length);
+			Assert.Equal(new[] { "1 Ana Souza 01/2026 4.175,00 394,41", "1 Ana Souza 11/2026 4.210,00 399,00", "1 Ana Souza 12/2026 4.210,00 399,00", "1 Total  50.485,00 4.783,41" },
+				new[] { texto[0], texto[10], texto[11], texto[12] });
 		}
 
 		/// <summary>Convocação: the call-ups that touch the period only (the sample has no intermittent work: the copy gets two call-ups).</summary>
@@ -118,7 +120,7 @@ namespace Tests.Folha
 		public void TermoDeQuitacaoSomaAsFolhasDoAno()
 		{
 			string documento = Modelo(Apoio.NovosDados(), "TQA", "[Codigo] [Nome] [Ano] [Proventos] [Liquido]");
-			Tela.Folha(janela => Assert.Equal(new[] { "1 Ana Souza 2026 12.630,00 9.485,85" },
+			Tela.Folha(janela => Assert.Equal(new[] { "1 Ana Souza 2026 50.485,00 37.917,55" },
 				Documento(documento, () => global::Folha.Relatorios.RelatorioTermoQuitacao.FazRelatorioTermoQuitacao("Termo de Quitação Anual"), f =>
 				{
 					Empregados(f, 1);

@@ -155,7 +155,7 @@ namespace Tests.Folha
 			{
 				documento.SetFiltro(new MediaFiltroRelPrevisao { CompetenciaCalculo = new Competencia(12, 2026) });
 				string[][] linhas = Tela.LinhasArquivo(documento.GeraRelatorio(empresa, "MED", null));
-				Assert.Equal(new[] { "2", "Bruno Lima", "7", "Média de horas extras (horas)", "20,00", "1,67", "0,00" }, linhas.Single());
+				Assert.Equal(new[] { "2", "Bruno Lima", "7", "Média de horas extras (horas)", "100,00", "8,33", "0,00" }, linhas.Single());
 			}
 		}
 

@@ -21,6 +21,10 @@ namespace Tests.PNInteg
 	/// </summary>
 	public class IntegracaoTests
 	{
+		/// <summary>The sample's calculations of 2026 up to November (January to October are 4 to 13), by code.</summary>
+		private static readonly string[] AteNovembro = Enumerable.Range(1, 10).Select(m => String.Format("{0:00}/2026-{1:000000}", m, m + 3))
+			.Concat(new[] { "11/2026-000001", "11/2026-000002" }).ToArray();
+
 		private static string[] Calculos(Form janela)
 		{
 			return Apoio.Registros<Calculo>(janela).Select(c => c.Codigo.ToString()).ToArray();
@@ -77,9 +81,9 @@ namespace Tests.PNInteg
 			Apoio.Programa(global::PNInteg.EntryPoint.Main, janela =>
 			{
 				Apoio.AbreEmpresa(janela);
-				Assert.Equal(new[] { "11/2026-000001", "11/2026-000002", "12/2026-000003" }, Calculos(janela));
+				Assert.Equal(AteNovembro.Concat(new[] { "12/2026-000003" }), Calculos(janela));
 				PrintDocument documento = ((PrintPreviewDialog)Apoio.Dialogo(() => Apoio.Comandos(janela).ImprimirCommand.Execute())).Document;
-				Assert.Equal(3, Apoio.LinhasImpressas(documento).Count);
+				Assert.Equal(13, Apoio.LinhasImpressas(documento).Count);
 				MenuItem configurar = Apoio.Campo<MenuItem>(janela, "exibirConfigurarListaMenuItem");
 				configurar.PerformSelect();
 				configurar.MenuItems.Cast<MenuItem>().Single(m => m.Text == "Descrição").PerformClick();
@@ -112,17 +116,17 @@ namespace Tests.PNInteg
 		{
 			string dados = Apoio.NovosDados();
 			Troca(dados, "periodoMovimentacao.xml", "terminoVisualizacao=\"12/2026\"", "terminoVisualizacao=\"11/2026\"");
-			Troca(dados, "calculos.xml", "</calculos>", "<calculo id=\"4\" competencia=\"10/2025\" competenciaCalculo=\"10/2025\" tipoFolha=\"Mensal\" /></calculos>");
+			Troca(dados, "calculos.xml", "</calculos>", "<calculo id=\"14\" competencia=\"10/2025\" competenciaCalculo=\"10/2025\" tipoFolha=\"Mensal\" /></calculos>");
 			Apoio.Programa(global::PNInteg.EntryPoint.Main, janela =>
 			{
 				Apoio.AbreEmpresa(janela);
-				Assert.Equal(new[] { "10/2025-000004", "11/2026-000001", "11/2026-000002" }, Calculos(janela));
+				Assert.Equal(new[] { "10/2025-000014" }.Concat(AteNovembro), Calculos(janela));
 				EscolheNo(janela, "2026");
-				Assert.Equal(new[] { "11/2026-000001", "11/2026-000002" }, Calculos(janela));
+				Assert.Equal(AteNovembro, Calculos(janela));
 				EscolheNo(janela, "10/2025");
-				Assert.Equal(new[] { "10/2025-000004" }, Calculos(janela));
+				Assert.Equal(new[] { "10/2025-000014" }, Calculos(janela));
 				EscolheNo(janela, "Competências");
-				Assert.Equal(3, Calculos(janela).Length);
+				Assert.Equal(13, Calculos(janela).Length);
 			});
 		}
 
@@ -171,7 +175,7 @@ namespace Tests.PNInteg
 				Assert.Single(Lancamentos(dados));
 				Apoio.Responde(Apoio.Comandos(janela).ExcluirCommand.Execute, DialogResult.Yes);
 				Assert.Empty(Lancamentos(dados));
-				Assert.Equal(new[] { "11/2026-000001", "11/2026-000002", "12/2026-000003" }, Calculos(janela));
+				Assert.Equal(AteNovembro.Concat(new[] { "12/2026-000003" }), Calculos(janela));
 			});
 			Integra(dados);
 			Troca(dados, "periodoMovimentacao.xml", "bloquearAte=\"12/2023\"", "bloquearAte=\"11/2026\"");

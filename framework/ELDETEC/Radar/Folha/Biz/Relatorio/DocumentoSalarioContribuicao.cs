@@ -44,8 +44,9 @@ namespace ELDETEC.Radar.Folha.Biz.Relatorio
 				Calculo calculo = calculoBiz.Le(f.IdCalculo);
 				return calculo == null ? f.Competencia : calculo.Competencia;
 			};
+			// A simulation contributes nothing.
 			var folhas = FolhaFuncionarioDataService.Instance.Busca(empresa)
-				.Where(f => f.IdCentroCusto == 0 && (ids.Length == 0 || ids.Contains(f.IdFuncionario)))
+				.Where(f => f.IdCentroCusto == 0 && (ids.Length == 0 || ids.Contains(f.IdFuncionario)) && !(calculoBiz.Le(f.IdCalculo)?.Simulado ?? false))
 				.Select(f => new { Folha = f, Competencia = competencia(f), Inss = f.GetTotalizador(TipoAcumulador.INSS) })
 				.Where(f => f.Inss != null)
 				.GroupBy(f => f.Folha.IdFuncionario);

@@ -26,9 +26,9 @@ namespace ELDETEC.Radar.Folha.Biz.Relatorio
 				: new GeradorDocumentos(tipoLeiaute.Modulo, tipoLeiaute.Funcao, tipoLeiaute.Descricao);
 			CultureInfo ptBR = CultureInfo.GetCultureInfo("pt-BR");
 			ELDETEC.Radar.Biz.CalculoBiz calculoBiz = new ELDETEC.Radar.Biz.CalculoBiz(empresa);
-			// A pay sheet's year is its calculation's (the stored sheet may not repeat the month).
+			// A pay sheet's year is its calculation's (the stored sheet may not repeat the month); a simulation pays nothing.
 			Dictionary<uint, FolhaFuncionario[]> folhas = FolhaFuncionarioDataService.Instance.Busca(empresa)
-				.Where(f => f.IdCentroCusto == 0 && (f.Competencia != Competencia.MinValue ? f.Competencia.Ano
+				.Where(f => f.IdCentroCusto == 0 && !(calculoBiz.Le(f.IdCalculo)?.Simulado ?? false) && (f.Competencia != Competencia.MinValue ? f.Competencia.Ano
 					: calculoBiz.Le(f.IdCalculo) == null ? 0 : calculoBiz.Le(f.IdCalculo).Competencia.Ano) == filtro.Ano)
 				.GroupBy(f => f.IdFuncionario).ToDictionary(g => g.Key, g => g.ToArray());
 			DocumentoFuncionarioBase.Parametros parametros = new DocumentoFuncionarioBase.Parametros
