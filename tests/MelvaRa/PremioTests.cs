@@ -120,8 +120,10 @@ namespace Tests.MelvaRa
 			Programa(janela =>
 			{
 				DataGridView grade = Apoio.Grade(janela, "periodosGrid");
-				Assert.Equal(new[] { "11/2026 | 21/10/2026 até 20/11/2026 | 11/2026-000001", "12/2026 | 21/11/2026 até 20/12/2026 | 12/2026-000003" },
-					grade.Rows.Cast<DataGridViewRow>().Select(l => string.Join(" | ", l.Cells.Cast<DataGridViewCell>().Select(c => c.Value))));
+				string[] linhas = grade.Rows.Cast<DataGridViewRow>().Select(l => string.Join(" | ", l.Cells.Cast<DataGridViewCell>().Select(c => c.Value))).ToArray();
+				Assert.Equal(12, linhas.Length);
+				Assert.Equal(new[] { "11/2026 | 21/10/2026 até 20/11/2026 | 11/2026-000001", "12/2026 | 21/11/2026 até 20/12/2026 | 12/2026-000003", "01/2026 | 21/12/2025 até 20/01/2026 | 01/2026-000004" },
+					linhas.Take(3));
 				Apoio.Seleciona(janela, "periodosGrid", r => ((Calculo)r).Id == 3);
 				Assert.Equal(3u, Apoio.Campo<Calculo>(janela, "calculo").Id);
 			});
