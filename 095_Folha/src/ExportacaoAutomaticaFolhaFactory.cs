@@ -47,7 +47,6 @@ namespace Folha
             // is shared between exports.
             switch (tipoRelatorio)
             {
-#if EXPORTACAO_AUTOMATICA_COMPLETA // their document, window or filter is in no part, or takes other arguments there (README)
                 case "Informativos":
                     // The form and filter are passed as Type objects, not instances. Their
                     // constructor arguments (modeler type, flags, codes) are the trailing
@@ -64,6 +63,7 @@ namespace Folha
                 case "Revezamento":
                     return CriaGeradorWKRel(new ELDETEC.Radar.Windows.Relatorio.DocumentoRevezamento(), typeof(SelecaoLeiauteRevezamentoForm), typeof(RelatorioRevezamentoFiltro), null);
 
+#if EXPORTACAO_AUTOMATICA_COMPLETA // their document, window or filter is in no part, or takes other arguments there (README)
                 case "Afastamentos Texto":
                     // The trailing false matches the second argument of
                     // SelecaoLeiauteAfastamentoInformativoForm in ExportacaoAutomaticaExibeTela.
@@ -327,7 +327,6 @@ namespace Folha
             // two in step.
             switch (configExpAutomatica.Relatorio)
             {
-#if EXPORTACAO_AUTOMATICA_COMPLETA // their document, window or filter is in no part, or takes other arguments there (README)
                 case "Informativos":
                     // The order of the two Modulo arguments varies by report: some pass Fha then
                     // Rfh, others Rfh then Fha. Each report's order is part of its configuration
@@ -343,6 +342,7 @@ namespace Folha
                     ExportacaoAutomaticaWKRel.ExibeTela(configExpAutomatica, new ELDETEC.Radar.Windows.Relatorio.DocumentoRevezamento(), new SelecaoLeiauteRevezamentoForm(), Modulo.Fha, Modulo.Rfh, TipoDataRelatorio.DataDoSistema);
                     break;
 
+#if EXPORTACAO_AUTOMATICA_COMPLETA // their document, window or filter is in no part, or takes other arguments there (README)
                 case "Afastamentos Texto":
                     ExportacaoAutomaticaWKRel.ExibeTela(configExpAutomatica, new ELDETEC.Radar.Windows.Relatorio.DocumentoAfastamentosInformativo(), new SelecaoLeiauteAfastamentoInformativoForm(TipoModelador.NovoModelador, false), Modulo.Fha, Modulo.Rfh, TipoDataRelatorio.DataDoSistema);
                     break;

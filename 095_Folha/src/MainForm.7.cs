@@ -375,7 +375,7 @@ namespace Folha
 			}
 		}
 		private void exibirResumoQuantidadesCommand_CommandExecute(object sender, EventArgs e) {
-			TelaNaoInstalada("ResumoQuantidadesForm");
+			Dialogo(() => new ResumoQuantidadesForm());
 		}
 		private void movimentosAdicionaisCommand_CommandExecute(object sender, EventArgs e) {
 			RadarWinApp.ExecutaProgramaRadar(Modulo.RadarFolha, "FPLancAdic.exe");
@@ -648,7 +648,7 @@ namespace Folha
 			Relatorio(() => Folha.Relatorios.RelatorioAtualizacoesCTPS.FazRelatorioAtualizacoesCTPS("Relatórios - Operacionais - Atualizações CTPS"));
 		}
 		private void relatoriosOperAutonInformativosCommand_CommandExecute(object sender, EventArgs e) {
-			TelaNaoInstalada("RelatorioFuncionarios");
+			Relatorio(() => ELDETEC.Radar.Windows.Relatorio.RelatorioFuncionarios.FazRelatorioInformativos("Relatórios - Operacionais - Autônomos - Informativos", TipoCadastroEmpregado.Autonomo));
 		}
 		private void relatoriosOperCargosCommand_CommandExecute(object sender, EventArgs e) {
 			Relatorio(() => Folha.Relatorio.RelatorioCargo.FazRelatorioCargos("Relatórios - Operacionais - Cargos"));
@@ -669,10 +669,10 @@ namespace Folha
 			Relatorio(() => Folha.Relatorios.RelatorioFuncionario.FazRelatorioContratos("Relatórios - Operacionais - Empregados - Contratos"));
 		}
 		private void relatoriosOperEmprDocumentosCommand_CommandExecute(object sender, EventArgs e) {
-			TelaNaoInstalada("RelatorioFuncionarios");
+			Relatorio(() => ELDETEC.Radar.Windows.Relatorio.RelatorioFuncionarios.FazRelatorioDocumentos(Modulo.Folha, "Relatórios - Operacionais - Empregados - Documentos"));
 		}
 		private void relatoriosOperEmprEtiquetasCommand_CommandExecute(object sender, EventArgs e) {
-			TelaNaoInstalada("RelatorioFuncionarios");
+			Relatorio(() => ELDETEC.Radar.Windows.Relatorio.RelatorioFuncionarios.FazRelatorioEtiquetas(Modulo.Folha, "Relatórios - Operacionais - Empregados - Etiquetas"));
 		}
 		private void relatoriosOperEmprFichariosCommand_CommandExecute(object sender, EventArgs e) {
 			Relatorio(() => Folha.Relatorios.RelatorioFuncionario.FazRelatorioFicharios("Relatórios - Operacionais - Empregados - Fichários"));
@@ -702,7 +702,7 @@ namespace Folha
 			TelaNaoInstalada("RelatorioSindicatos");
 		}
 		private void relatoriosOperTerProcTrabInformativosCommand_CommandExecute(object sender, EventArgs e) {
-			TelaNaoInstalada("RelatorioFuncionarios");
+			Relatorio(() => ELDETEC.Radar.Windows.Relatorio.RelatorioFuncionarios.FazRelatorioInformativos("Relatórios - Operacionais - Terceiros - Processo Trabalhista - Informativos", TipoCadastroEmpregado.Terceiro));
 		}
 		private void relatoriosRescDocumentosCommand_CommandExecute(object sender, EventArgs e) {
 			Relatorio(() => Folha.Relatorios.RelatorioFuncionario.FazRelatorioRescisao("Relatórios - Rescisões - Documentos"));
@@ -768,7 +768,7 @@ namespace Folha
 			TelaNaoInstalada("RelatorioApontamento");
 		}
 		private void relatoriosOperEmpRevezamentoCommand_CommandExecute(object sender, EventArgs e) {
-			TelaNaoInstalada("RelatorioRevezamentos");
+			Relatorio(() => ELDETEC.Radar.Windows.Relatorio.RelatorioRevezamentos.FazRelatorioRevezamento("Relatórios - Operacionais - Empregados - Revezamento"));
 		}
 		private void relatoriosOperEmprRequisicoesCommand_CommandExecute(object sender, EventArgs e) {
 			Relatorio(() => Folha.Relatorios.RelatorioFuncionario.FazRelatorioRequisicao("Relatórios - Operacionais - Empregados - Requisição"));
@@ -789,7 +789,7 @@ namespace Folha
 			Relatorio(() => Folha.Relatorios.RelatorioTabelaRubricas.FazRelatorioRubricas("Relatórios - Operacionais - Rubricas - Relações"));
 		}
 		private void relatoriosOperResumoQuantidadesCommand_CommandExecute(object sender, EventArgs e) {
-			TelaNaoInstalada("RelatorioResumoQuantidades");
+			Relatorio(() => Folha.Relatorios.RelatorioResumoQuantidades.FazRelatorio("Relatórios - Operacionais - Resumo de Quantidades"));
 		}
 		private void relatoriosOperValAlimtCommand_CommandExecute(object sender, EventArgs e) {
 			Relatorio(() => Folha.Relatorios.RelatorioValeAlimentacao.FazRelatorio("Relatórios - Operacionais - Vale-Alimentação - Recibo"));
@@ -801,10 +801,10 @@ namespace Folha
 			Relatorio(() => Folha.Relatorios.RelatorioQuantidadeFuncionarios.FazRelatorio("Relatórios - Operacionais - Quantidade de Empregados - Empregados"));
 		}
 		private void relatoriosQuantidadeFuncionariosSituacaoCommand_CommandExecute(object sender, EventArgs e) {
-			TelaNaoInstalada("RelatorioQuantidadeEmpregadoSituacao");
+			Relatorio(() => Folha.Relatorios.RelatorioQuantidadeEmpregadoSituacao.FazRelatorioQuantidadeEmpregadoSituacao(Modulo.Folha, "Relatórios - Operacionais - Quantidade de Empregados - Situação"));
 		}
 		private void relatoriosRelacaoFilhosCommand_CommandExecute(object sender, EventArgs e) {
-			TelaNaoInstalada("RelatorioRelacaoFilhos");
+			Relatorio(() => Folha.Relatorios.RelatorioRelacaoFilhos.FazRelatorio("Relatórios - Operacionais - Empregados - Relação de Filhos"));
 		}
 		private void relatoriosRescAvisoPrevioCommand_CommandExecute(object sender, EventArgs e) {
 			Relatorio(() => Folha.Relatorios.RelatorioAvisoPrevio.FazRelatorioAvisoPrevioDocumento("Relatórios - Rescisões - Aviso Prévio - Documentos"));

@@ -177,7 +177,7 @@ namespace PRIDAREX
                     return;
                 case EDialogs.E_FOLHA_Resumo_Quantidades:
                     RadarInstance.Modulo = Modulo.Folha;
-                    NaoInstalado( "ResumoQuantidadesForm" );
+                    AbreDialog<ResumoQuantidadesForm>( Modulo.Folha );
                     return;
                 case EDialogs.E_FOLHA_Avisos_Vencimentos:
                     RadarInstance.Modulo = Modulo.Folha;
@@ -440,11 +440,11 @@ namespace PRIDAREX
                     // Some shared report methods take the module as a parameter, besides the
                     // global module set by InicializaRelatorio. The value passed here must match
                     // the section the case belongs to.
-                    NaoInstalado( "RelatorioFuncionarios" );
+                    RelatorioFuncionarios.FazRelatorioDocumentos( Modulo.Folha, "Operacionais - Empregados - Documentos" );
                     break;
                 case ERelatorios.E_FOLHA_Relatorio_Operacionais_Empregados_Etiquetas:
                     InicializaRelatorio( Modulo.Folha );
-                    NaoInstalado( "RelatorioFuncionarios" );
+                    RelatorioFuncionarios.FazRelatorioEtiquetas( Modulo.Folha, "Operacionais - Empregados - Etiquetas" );
                     break;
                 case ERelatorios.E_FOLHA_Relatorio_Operacionais_Empregados_Relacoes:
                     InicializaRelatorio( Modulo.Folha );
@@ -452,11 +452,11 @@ namespace PRIDAREX
                     break;
                 case ERelatorios.E_FOLHA_Relatorio_Operacionais_Empregados_Revezamento:
                     InicializaRelatorio( Modulo.Folha );
-                    NaoInstalado( "RelatorioRevezamentos" );
+                    RelatorioRevezamentos.FazRelatorioRevezamento( "Operacionais - Empregados - Revezamento" );
                     break;
                 case ERelatorios.E_FOLHA_Relatorio_Operacionais_Empregados_Relacao_Filhos:
                     InicializaRelatorio( Modulo.Folha );
-                    NaoInstalado( "RelatorioRelacaoFilhos" );
+                    RelatorioRelacaoFilhos.FazRelatorio( "Operacionais - Empregados - Relação de Filhos" );
                     break;
                 case ERelatorios.E_FOLHA_Relatorio_Operacionais_Empregados_Relacao_Salario_Contribuicao:
                     InicializaRelatorio( Modulo.Folha );
@@ -482,13 +482,13 @@ namespace PRIDAREX
                 #region Autonomos
                 case ERelatorios.E_FOLHA_Relatorio_Operacionais_Autonomos_Informativos:
                     InicializaRelatorio( Modulo.Folha );
-                    NaoInstalado( "RelatorioFuncionarios" );
+                    RelatorioFuncionarios.FazRelatorioInformativos( "Operacionais - Autônomos - Informativo", TipoCadastroEmpregado.Autonomo );
                     break;
                 #endregion
                 #region Terceiros
                 case ERelatorios.E_FOLHA_Relatorio_Operacionais_Terceiros_Processo_Trabalhista_Informativos:
                     InicializaRelatorio( Modulo.Folha );
-                    NaoInstalado( "RelatorioFuncionarios" );
+                    RelatorioFuncionarios.FazRelatorioInformativos( "Operacionais - Terceiros - Processo Trabalhista - Informativo", TipoCadastroEmpregado.Terceiro );
                     break;
                 #endregion
                 #region Cargos e Salários
@@ -817,7 +817,7 @@ namespace PRIDAREX
                     break;
                 case ERelatorios.E_FOLHA_Relatorio_Operacionais_Quantidade_Empregados_Empregados_Situacao:
                     InicializaRelatorio( Modulo.Folha );
-                    NaoInstalado( "RelatorioQuantidadeEmpregadoSituacao" );
+                    RelatorioQuantidadeEmpregadoSituacao.FazRelatorioQuantidadeEmpregadoSituacao( Modulo.Folha, "Operacionais - Quantidade de Empregados - Situação" );
                     break;
                 case ERelatorios.E_FOLHA_Relatorio_Operacionais_Horarios:
                     InicializaRelatorio( Modulo.Folha );
@@ -916,7 +916,7 @@ namespace PRIDAREX
                     break;
                 case ERelatorios.E_FOLHA_Relatorio_Operacionais_Resumo_Quantidades:
                     InicializaRelatorio( Modulo.Folha );
-                    NaoInstalado( "RelatorioResumoQuantidades" );
+                    RelatorioResumoQuantidades.FazRelatorio( "Operacionais - Resumo de Quantidades" );
                     break;
                 case ERelatorios.E_FOLHA_Relatorio_Operacionais_Centro_Custos:
                     InicializaRelatorio( Modulo.Folha );
@@ -993,19 +993,21 @@ namespace PRIDAREX
                     break;
                 case ERelatorios.E_PONTO_Relatorio_Operacionais_Empregados_Documentos:
                     InicializaRelatorio( Modulo.Ponto );
-                    NaoInstalado( "RelatorioFuncionarios" );
+                    RelatorioFuncionarios.FazRelatorioDocumentos( Modulo.Ponto, "Operacionais - Empregados - Documentos" );
                     break;
                 case ERelatorios.E_PONTO_Relatorio_Operacionais_Empregados_Etiquetas:
                     InicializaRelatorio( Modulo.Ponto );
-                    NaoInstalado( "RelatorioFuncionarios" );
+                    RelatorioFuncionarios.FazRelatorioEtiquetas( Modulo.Ponto, "Operacionais - Empregados - Etiquetas" );
                     break;
                 case ERelatorios.E_PONTO_Relatorio_Operacionais_Empregados_Relacoes:
                     InicializaRelatorio( Modulo.Ponto );
-                    NaoInstalado( "RelatorioFuncionarios" );
+                    // In the Ponto section, the relations report comes from the class that takes a
+                    // module. The Folha case uses the single-employee class, which takes none.
+                    RelatorioFuncionarios.FazRelatorioRelacoes( Modulo.Ponto, "Operacionais - Empregados - Relações" );
                     break;
                 case ERelatorios.E_PONTO_Relatorio_Operacionais_Empregados_Revezamentos:
                     InicializaRelatorio( Modulo.Ponto );
-                    NaoInstalado( "RelatorioRevezamentos" );
+                    RelatorioRevezamentos.FazRelatorioRevezamento( "Operacionais - Empregados - Revezamentos" );
                     break;
                 #endregion
 

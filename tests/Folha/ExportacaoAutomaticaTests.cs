@@ -68,6 +68,23 @@ namespace Tests.Folha
 			Assert.Equal(new[] { "Total", "", "108", "", "531,20" }, linhas.Last());
 		}
 
+		/// <summary>Job: Relação de Filhos (out of its #if with its document, window and filter, issue 134) exports the stored filter's children.</summary>
+		[Fact]
+		public void ExportaRelacaoDeFilhos()
+		{
+			string dados = Apoio.NovosDados();
+			string arquivo = Path.Combine(dados, "exportacaoAutomatica.xml");
+			XDocument configuracoes = XDocument.Load(arquivo);
+			XElement configuracao = configuracoes.Root.Element("configuracao");
+			configuracao.SetAttributeValue("relatorio", "Relação de Filhos");
+			configuracao.ReplaceNodes(new XElement("FiltroRelacaoFilhos", new XElement("IdsFuncionarios", new XElement("unsignedInt", 1)),
+				new XElement("DataBase", "2026-12-31T00:00:00"), new XElement("IdadeMaxima", 6)));
+			configuracoes.Save(arquivo);
+			Assert.Equal(0, Folha("-AUTOEXPResumoCalculo"));
+			Assert.Equal(new[] { new[] { "1", "Ana Souza", "Lia Souza", "Filho(a)", "01/03/2022", "4", "Sim", "Não" }, new[] { "Total", "1", "", "", "", "", "", "" } },
+				Tela.LinhasArquivo(Path.Combine(dados, "ResumoCalculo.txt")));
+		}
+
 		/// <summary>
 		/// Job: auto edition opens Resumo de Cálculo's window on the stored filter (November 2026) and OK stores the
 		/// filter changed there. Run in this process (its command line cannot be given here): the command set as

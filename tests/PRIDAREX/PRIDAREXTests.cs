@@ -156,5 +156,49 @@ namespace Tests.PRIDAREX
 			Assert.NotNull(linhas);
 			Assert.Equal(menu, linhas);
 		}
+
+		/// <summary>
+		/// Ponto's Empregados > Documentos, Etiquetas, Relações and Revezamentos (issue 134): the module is Ponto, the window offers
+		/// Ponto's layouts only, and its print layout lists the employee chosen.
+		/// </summary>
+		[Theory]
+		[InlineData("102052", "Bruno Lima")]
+		[InlineData("102053", "Bruno Lima")]
+		[InlineData("102054", "Bruno Lima")]
+		[InlineData("102055", "2 - 12x36")]
+		public void CodigosDoPontoDaoOsLeiautesDoPonto(string codigo, string listado)
+		{
+			Modulo[] modulos = null;
+			List<string[]> linhas = null;
+			Abre("-t8B4s6" + codigo, f =>
+			{
+				SelecaoLeiauteForm selecao = f as SelecaoLeiauteForm;
+				if (f is PrintPreviewDialog)
+				{
+					linhas = Apoio.LinhasImpressas(((PrintPreviewDialog)f).Document);
+					f.Close();
+				}
+				else if (selecao != null && modulos == null)
+				{
+					ListBox lista = Apoio.Campo<ListBox>(selecao, "modelosListBox");
+					modulos = lista.Items.Cast<SelecaoLeiauteForm.LeiauteSelecionado>().Select(l => l.TipoLeiaute.Modulo).Distinct().ToArray();
+					lista.SelectedIndex = lista.Items.Count - 1;
+					selecao.SelecaoFuncionariosControl.Selecionados = new uint[] { 2 };
+					// Etiquetas' admissions and Revezamentos' rota: the days of Bruno's admission.
+					foreach (Control data in selecao.Controls.Find("dataInicialTextBox", true))
+						((WK.Windows.Forms.DataTextBox)data).Data = new DateTime(2021, 6, 15);
+					foreach (Control data in selecao.Controls.Find("dataFinalTextBox", true))
+						((WK.Windows.Forms.DataTextBox)data).Data = new DateTime(2021, 6, 16);
+					((Button)f.AcceptButton).PerformClick();
+				}
+				else if (f.AcceptButton != null && selecao == null)
+					((Button)f.AcceptButton).PerformClick();
+				else
+					f.Close();
+			});
+			Assert.Equal(Modulo.Ponto, RadarInstance.Modulo);
+			Assert.Equal(new[] { Modulo.Ponto }, modulos);
+			Assert.Contains(linhas, l => l.Contains(listado));
+		}
 	}
 }

@@ -68,9 +68,11 @@ namespace ELDETEC.Radar.Windows.Relatorio.Leiaute
 
 		/// <summary>
 		/// Writes the model of the layout for the employees of the parameters, in each company chosen (none: the
-		/// open one), their records with the information inserir adds; the last file written (null: printed).
+		/// open one), their records with the information inserir adds (and the fields complemento puts in each
+		/// employee's record); the last file written (null: printed).
 		/// </summary>
-		public static string GeraDocumento(Parametros parametros, TipoLeiaute tipoLeiaute, string modelo, TipoInfoFuncionarioInserir inserir)
+		public static string GeraDocumento(Parametros parametros, TipoLeiaute tipoLeiaute, string modelo, TipoInfoFuncionarioInserir inserir,
+			Action<AbreEmpresaResult, Funcionario, IDictionary<string, string>> complemento = null)
 		{
 			TipoInfoFuncionarioInserir anterior = parametros.TipoInfoInserir;
 			parametros.TipoInfoInserir |= inserir;
@@ -82,7 +84,7 @@ namespace ELDETEC.Radar.Windows.Relatorio.Leiaute
 				bool gerou = false;
 				foreach (AbreEmpresaResult empresa in empresas)
 				{
-					List<IDictionary<string, string>> registros = MontaRegistros(empresa, parametros, DateTimeHelper.Today);
+					List<IDictionary<string, string>> registros = MontaRegistros(empresa, parametros, DateTimeHelper.Today, complemento);
 					if (registros.Count == 0)
 						continue;
 					arquivo = gerador.Gera(empresa, modelo, registros);
@@ -123,7 +125,8 @@ namespace ELDETEC.Radar.Windows.Relatorio.Leiaute
 		/// [CTPS] [Salario], plus [Lotacao] and [Cargo] (at the date) and [Dependentes] / [DependentesIR]
 		/// (names, separated by "; ") where TipoInfoInserir asks for them.
 		/// </summary>
-		public static List<IDictionary<string, string>> MontaRegistros(AbreEmpresaResult empresa, Parametros parametros, DateTime data)
+		public static List<IDictionary<string, string>> MontaRegistros(AbreEmpresaResult empresa, Parametros parametros, DateTime data,
+			Action<AbreEmpresaResult, Funcionario, IDictionary<string, string>> complemento = null)
 		{
 			List<IDictionary<string, string>> registros = new List<IDictionary<string, string>>();
 			CargoBiz cargoBiz = new CargoBiz(empresa);
@@ -162,6 +165,8 @@ namespace ELDETEC.Radar.Windows.Relatorio.Leiaute
 					if ((parametros.TipoInfoInserir & TipoInfoFuncionarioInserir.DependentesIR) != 0)
 						registro.Add("DependentesIR", string.Join("; ", dependentes.Where(d => d.EhDependenteIR(data)).Select(d => d.Nome)));
 				}
+				if (complemento != null)
+					complemento(empresa, funcionario, registro);
 				registros.Add(registro);
 			}
 			return registros;
