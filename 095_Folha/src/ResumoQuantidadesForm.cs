@@ -16,8 +16,8 @@ namespace Folha
     /// </summary>
     public class ResumoQuantidadesForm : DataForm
     {
-        private readonly CompetenciaTextBox competenciaTextBox = new CompetenciaTextBox { Name = "competenciaTextBox", Location = new Point(90, 12), Size = new Size(60, 20) };
-        private readonly Button exibirButton = new Button { Name = "exibirButton", Text = "&Exibir", Location = new Point(160, 10) };
+        private readonly CompetenciaTextBox competenciaTextBox = new CompetenciaTextBox { Name = "competenciaTextBox", Location = new Point(90, 12), Size = new Size(70, 20) };
+        private readonly Button exibirButton = new Button { Name = "exibirButton", Text = "&Exibir", Location = new Point(170, 10) };
         private readonly ListView quantidadesListView = new ListView { Name = "quantidadesListView", Location = new Point(12, 44), Size = new Size(360, 260), View = View.Details, FullRowSelect = true };
 
         public ResumoQuantidadesForm()

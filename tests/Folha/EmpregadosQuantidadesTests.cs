@@ -63,10 +63,7 @@ namespace Tests.Folha
 			List<string> mensagens;
 			List<string[]> linhas = Item("relOperEmprDocumentosMenuItem", f => { }, f => Empregados(f, 2), out mensagens);
 			Assert.Equal(new[] { "Selecione pelo menos um empregado." }, mensagens);
-			string[] bruno = linhas.Single();
-			Assert.Equal("Bruno Lima", bruno[2]);
-			Assert.Equal(new[] { "7654321", "SSP", "PR", "1234567", "01/02/2008", "V123456-7", "30/09/2027" },
-				new[] { bruno[13], bruno[14], bruno[15], bruno[8], bruno[16], bruno[21], bruno[22] });
+			Assert.Equal(new[] { "2", "Bruno Lima", "52998224725", "13045678902", "1234567", "01/02/2008", "7654321 SSP/PR", "", "V123456-7 até 30/09/2027" }, linhas.Single());
 		}
 
 		[Fact]
@@ -85,8 +82,7 @@ namespace Tests.Folha
 				Data(f, "dataFinalTextBox", new DateTime(2025, 12, 31));
 			}, out mensagens);
 			Assert.Equal(new[] { "A data inicial não pode ser maior que a final." }, mensagens);
-			Assert.Equal(new[] { "Bruno Lima", "Elisa Prado" }, linhas.Select(l => l[2]));
-			Assert.Equal(new[] { "Rua XV de Novembro, 1200, Apto 31", "Centro", "80020-310", "Curitiba", "PR" }, linhas[0].Skip(12));
+			Assert.Equal(new[] { new[] { "2", "Bruno Lima", "Rua XV de Novembro, 1200, Apto 31", "Centro", "80020-310", "Curitiba/PR" }, new[] { "5", "Elisa Prado", "", "", "", "" } }, linhas);
 		}
 
 		[Fact]

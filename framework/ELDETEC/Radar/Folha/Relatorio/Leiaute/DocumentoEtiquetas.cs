@@ -10,7 +10,7 @@ namespace ELDETEC.Radar.Folha.Relatorio.Leiaute
 {
 	/// <summary>
 	/// The employees' labels (ETQ): a record per employee chosen who was admitted in the filter's period (none:
-	/// all chosen), with his department and position and his address ([Endereco] [Bairro] [CEP] [Cidade] [UF]),
+	/// all chosen), with his address ([Endereco] [Bairro] [CEP] [Cidade], with its state),
 	/// in a text model of the layout ETQ or the list print.
 	/// </summary>
 	public class DocumentoEtiquetas : DocumentoFuncionarioBase
@@ -48,7 +48,14 @@ namespace ELDETEC.Radar.Folha.Relatorio.Leiaute
 			};
 			if (doPeriodo.IdsFuncionarios.Length == 0 && parametros.IdsFuncionarios.Length > 0)
 				throw new WK.WKConsistenciaException("Nenhum " + Funcionario.DescricaoTela + " selecionado foi admitido no período informado.");
-			return GeraDocumento(doPeriodo, tipoLeiaute, modelo, TipoInfoFuncionarioInserir.Lotacao | TipoInfoFuncionarioInserir.CargoAtual, Endereco);
+			// The print layout lists the labels' lines; a text model has every field.
+			if (tipoLeiaute.TipoModelador == TipoModelador.Crystal)
+				return GeraDocumento(doPeriodo, tipoLeiaute, modelo, TipoInfoFuncionarioInserir.Nenhum, (e, f, r) =>
+				{
+					Endereco(e, f, r);
+					MantemCampos(r, "Codigo", "Nome", "Endereco", "Bairro", "CEP", "Cidade");
+				});
+			return GeraDocumento(doPeriodo, tipoLeiaute, modelo, TipoInfoFuncionarioInserir.Nenhum, Endereco);
 		}
 
 		private static void Endereco(AbreEmpresaResult empresa, Funcionario funcionario, IDictionary<string, string> registro)
@@ -59,8 +66,8 @@ namespace ELDETEC.Radar.Folha.Relatorio.Leiaute
 			registro.Add("Endereco", string.Join(", ", partes.Where(p => !string.IsNullOrEmpty(p))));
 			registro.Add("Bairro", endereco.Bairro);
 			registro.Add("CEP", endereco.CEP == 0 ? string.Empty : endereco.CEPFormatado);
-			registro.Add("Cidade", cidade == null ? string.Empty : cidade.Nome);
-			registro.Add("UF", string.IsNullOrEmpty(endereco.UF) && cidade != null ? cidade.UF : endereco.UF);
+			string uf = string.IsNullOrEmpty(endereco.UF) && cidade != null ? cidade.UF : endereco.UF;
+			registro.Add("Cidade", cidade == null ? uf : cidade.Nome + (string.IsNullOrEmpty(uf) ? string.Empty : "/" + uf));
 		}
 	}
 }

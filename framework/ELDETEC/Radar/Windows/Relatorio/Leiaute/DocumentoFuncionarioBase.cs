@@ -100,6 +100,15 @@ namespace ELDETEC.Radar.Windows.Relatorio.Leiaute
 			}
 		}
 
+		/// <summary>Leaves in the record only the fields given, in their order (a list print's columns).</summary>
+		protected static void MantemCampos(IDictionary<string, string> registro, params string[] campos)
+		{
+			Dictionary<string, string> mantidos = campos.Where(registro.ContainsKey).ToDictionary(c => c, c => registro[c]);
+			registro.Clear();
+			foreach (KeyValuePair<string, string> campo in mantidos)
+				registro.Add(campo);
+		}
+
 		/// <summary>The employees of the parameters in the company, in the order chosen (those not found are left out).</summary>
 		public static Funcionario[] BuscaFuncionarios(AbreEmpresaResult empresa, Parametros parametros)
 		{

@@ -1,3 +1,4 @@
+using System;
 using System.Collections.Generic;
 using WK;
 using ELDETEC.Radar.Objetos;
@@ -6,10 +7,10 @@ using ELDETEC.Radar.Relatorio.Leiaute;
 namespace ELDETEC.Radar.Windows.Relatorio.Leiaute
 {
 	/// <summary>
-	/// The employees' documents (DOC): a record per employee with his department and position and his personal
-	/// documents ([Nascimento] [RG] [OrgaoRG] [UFRG] [EmissaoCTPS] [UFCTPS] [CNH] [CategoriaCNH] [VencimentoCNH]
-	/// [CarteiraEstrangeira] [ValidadeCarteiraEstrangeira]), in a text model of the layout DOC (data folder's
-	/// Leiautes/DOC) or the list print; a stored group's Contratos - CO3 writes the text models.
+	/// The employees' documents (DOC): a record per employee with his personal documents besides the CPF, PIS and CTPS
+	/// ([RG] with its issuer and state, [EmissaoCTPS], [CNH] with its category and expiry, [CarteiraEstrangeira] with its
+	/// validity), in a text model of the layout DOC (data folder's Leiautes/DOC) or the list print; a stored group's
+	/// Contratos - CO3 writes the text models.
 	/// </summary>
 	public class DocumentoFuncionarioDocumentos : DocumentoFuncionarioBase
 	{
@@ -31,25 +32,30 @@ namespace ELDETEC.Radar.Windows.Relatorio.Leiaute
 		/// <returns>The file written (null when the layout prints).</returns>
 		public static string Gera(Modulo moduloOrigem, Parametros parametros, TipoLeiaute tipoLeiaute, string modelo, bool visualizar)
 		{
-			return GeraDocumento(parametros, tipoLeiaute, modelo, TipoInfoFuncionarioInserir.Lotacao | TipoInfoFuncionarioInserir.CargoAtual, Documentos);
+			// The print layout lists the documents; a text model has every field.
+			if (tipoLeiaute.TipoModelador == TipoModelador.Crystal)
+				return GeraDocumento(parametros, tipoLeiaute, modelo, TipoInfoFuncionarioInserir.Nenhum, (e, f, r) =>
+				{
+					Documentos(e, f, r);
+					MantemCampos(r, "Codigo", "Nome", "CPF", "PIS", "CTPS", "EmissaoCTPS", "RG", "CNH", "CarteiraEstrangeira");
+				});
+			return GeraDocumento(parametros, tipoLeiaute, modelo, TipoInfoFuncionarioInserir.Nenhum, Documentos);
 		}
 
 		private static void Documentos(AbreEmpresaResult empresa, Funcionario funcionario, IDictionary<string, string> registro)
 		{
 			RegistroGeral rg = funcionario.RG ?? new RegistroGeral();
-			CarteiraTrabalho ctps = funcionario.CTPS ?? new CarteiraTrabalho();
 			CarteiraNacionalHabilitacao cnh = funcionario.CNH ?? new CarteiraNacionalHabilitacao();
-			registro.Add("Nascimento", StringHelper.FormatDateTimeToString(funcionario.DataNascimento, true, true));
-			registro.Add("RG", rg.Numero);
-			registro.Add("OrgaoRG", rg.OrgaoEmissor);
-			registro.Add("UFRG", rg.UF);
-			registro.Add("EmissaoCTPS", StringHelper.FormatDateTimeToString(ctps.DataEmissao, true, true));
-			registro.Add("UFCTPS", ctps.UF);
-			registro.Add("CNH", cnh.Numero ?? string.Empty);
-			registro.Add("CategoriaCNH", cnh.Categoria ?? string.Empty);
-			registro.Add("VencimentoCNH", StringHelper.FormatDateTimeToString(cnh.Vencimento, true, true));
-			registro.Add("CarteiraEstrangeira", funcionario.CarteiraEstrangeira ?? string.Empty);
-			registro.Add("ValidadeCarteiraEstrangeira", StringHelper.FormatDateTimeToString(funcionario.DataValidadeCarteiraEstrangeira, true, true));
+			registro.Add("RG", Junta(rg.Numero, Junta(rg.OrgaoEmissor, rg.UF, "/"), " "));
+			registro.Add("EmissaoCTPS", StringHelper.FormatDateTimeToString(funcionario.CTPS == null ? DateTime.MinValue : funcionario.CTPS.DataEmissao, true, true));
+			registro.Add("CNH", Junta(Junta(cnh.Numero, cnh.Categoria, " "), StringHelper.FormatDateTimeToString(cnh.Vencimento, true, true), " até "));
+			registro.Add("CarteiraEstrangeira", Junta(funcionario.CarteiraEstrangeira, StringHelper.FormatDateTimeToString(funcionario.DataValidadeCarteiraEstrangeira, true, true), " até "));
+		}
+
+		/// <summary>The texts given joined by the separator (an empty one left out).</summary>
+		private static string Junta(string primeiro, string segundo, string separador)
+		{
+			return string.IsNullOrEmpty(primeiro) || string.IsNullOrEmpty(segundo) ? (primeiro ?? string.Empty) + (segundo ?? string.Empty) : primeiro + separador + segundo;
 		}
 	}
 }
