@@ -436,6 +436,23 @@ namespace Tests
 			grade.CurrentCell = linha.Cells.Cast<DataGridViewCell>().First(c => c.Visible);
 			Processa();
 		}
+
+		/// <summary>Double-clicks with the mouse (xdotool on the X display) the row of the grid of dono named grid whose record registro accepts.</summary>
+		public static void DuploClique(object dono, string grid, Func<object, bool> registro)
+		{
+			Seleciona(dono, grid, registro);
+			DataGridView grade = Grade(dono, grid);
+			System.Drawing.Rectangle celula = grade.GetCellDisplayRectangle(grade.CurrentCell.ColumnIndex, grade.CurrentCell.RowIndex, true);
+			System.Drawing.Point ponto = grade.PointToScreen(new System.Drawing.Point(celula.X + celula.Width / 2, celula.Y + celula.Height / 2));
+			using (System.Diagnostics.Process xdotool = System.Diagnostics.Process.Start(new System.Diagnostics.ProcessStartInfo("xdotool",
+				"mousemove " + ponto.X + " " + ponto.Y + " click --repeat 2 --delay 100 1") { UseShellExecute = false }))
+				xdotool.WaitForExit(10000);
+			for (int i = 0; i < 10; i++)
+			{
+				System.Threading.Thread.Sleep(50);
+				Processa();
+			}
+		}
 	}
 
 	/// <summary>

@@ -10,7 +10,7 @@ namespace Tests.DFEscala
 	{
 		/// <summary>
 		/// Jobs 1 to 4: Incluir proposes the next code; leaving Horas Mês fills week and DSR; the start
-		/// date makes Turma 1; timetables move to Selecionados with ">"; OK saves, proposes the next
+		/// date makes Turma 1; timetables move to Selecionados with ">" or a double-click; OK saves, proposes the next
 		/// code again, and the schedule reads back after a restart.
 		/// </summary>
 		[Fact]
@@ -28,11 +28,10 @@ namespace Tests.DFEscala
 				Assert.Equal("07:20", Apoio.Campo<TextBox>(janela, "horasDSRTextBox").Text);
 
 				Tela.Aba(janela, 1);
-				foreach (ushort codigo in new ushort[] { 1, 3 })
-				{
-					Apoio.Seleciona(janela, "horariosDisponiveisGrid", r => ((Horario)r).Codigo == codigo);
-					Assert.Empty(Apoio.Clica(janela, "adicionaHorarioButton"));
-				}
+				Apoio.Seleciona(janela, "horariosDisponiveisGrid", r => ((Horario)r).Codigo == 1);
+				Assert.Empty(Apoio.Clica(janela, "adicionaHorarioButton"));
+				// a double-click on a timetable adds it too
+				Apoio.DuploClique(janela, "horariosDisponiveisGrid", r => ((Horario)r).Codigo == 3);
 				Assert.Equal("05/03/2024 | Terça-feira | 3 | Folga | Dia da entrada | Ponto fixo | 00:00", Tela.Linhas(janela, "horariosSelecionadosGrid")[1]);
 
 				Assert.Empty(Apoio.ClicaOk(janela));

@@ -28,6 +28,8 @@ namespace WK.Windows.Forms
 			gridControl.Dock = DockStyle.Fill;
 			gridControl.SelecaoAlterada += OnSelecaoAlterada;
 			gridControl.CellClick += OnCellClick;
+			// a double-click on a row is the list's (the forms bind DoubleClick to open or add it)
+			gridControl.CellDoubleClick += (s, e) => { if (e.RowIndex >= 0) OnDoubleClick(e); };
 			Controls.Add(gridControl);
 		}
 
