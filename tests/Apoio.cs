@@ -437,6 +437,23 @@ namespace Tests
 			Processa();
 		}
 
+		/// <summary>
+		/// Enters the cell of a grid's row and column and types the text in it, or in a list's cell chooses
+		/// the item of that text from the drop-down, as the user does; returns the items that the list showed.
+		/// </summary>
+		public static string[] Celula(DataGridView grade, int linha, string coluna, string texto)
+		{
+			grade.CurrentCell = grade[coluna, linha];
+			grade.BeginEdit(true);
+			ComboBox lista = grade.EditingControl as ComboBox;
+			if (lista != null)
+				lista.SelectedIndex = lista.FindStringExact(texto);
+			else
+				grade.EditingControl.Text = texto;
+			Processa();
+			return lista == null ? new string[0] : lista.Items.Cast<object>().Select(lista.GetItemText).ToArray();
+		}
+
 		/// <summary>Double-clicks with the mouse (xdotool on the X display) the row of the grid of dono named grid whose record registro accepts.</summary>
 		public static void DuploClique(object dono, string grid, Func<object, bool> registro)
 		{

@@ -33,9 +33,15 @@ namespace Tests.FPFunc
 			Apoio.Processa();
 		}
 
-		private static T Aba<T>(Form janela, string nome)
+		/// <summary>The control of the window named nome, its tab chosen.</summary>
+		private static T Aba<T>(Form janela, string nome) where T : Control
 		{
-			return Apoio.Campo<T>(janela, nome);
+			T controle = Apoio.Campo<T>(janela, nome);
+			for (Control pai = controle; pai != null; pai = pai.Parent)
+				if (pai is TabPage)
+					((TabControl)pai.Parent).SelectedTab = (TabPage)pai;
+			Apoio.Processa();
+			return controle;
 		}
 
 		private static Funcionario Le(uint id)
@@ -157,8 +163,10 @@ namespace Tests.FPFunc
 		}
 
 		/// <summary>
-		/// Job 4: on the Adicionais tab an additional added with its vigência is saved and read
-		/// back; the collective line taken out leaves the employee out of the collective entry.
+		/// Job 4: on the Adicionais tab an additional chosen in the list's cell with its vigência
+		/// typed is saved and read back; the collective line taken out (Excluir) leaves the employee
+		/// out of the collective entry. The kind of a certificate chosen in its list (each kind once,
+		/// by its description) is saved too.
 		/// </summary>
 		[Fact]
 		public void AdicionaisGravadosEColetivoDeixado()
@@ -170,20 +178,27 @@ namespace Tests.FPFunc
 				Abre(janela, 1);
 				AdicionaisUserControl adicionais = Aba<AdicionaisUserControl>(janela, "adicionaisUserControl");
 				Assert.Equal(new ushort[] { 1, 3 }, adicionais.Registros.Select(a => a.IdAdicional));
-				AdicionalEmpregado novo = adicionais.Inclui();
-				novo.IdAdicional = 2;
-				novo.Inicio = new DateTime(2026, 12, 1);
-				novo.Termino = new DateTime(2027, 5, 31);
-				adicionais.Registros.Remove(adicionais.Registros.Single(a => a.IdAdicional == 3));
+				DataGridView grade = Apoio.Campo<DataGridView>(adicionais, "grid");
+				Apoio.Celula(grade, 1, "Inicio", grade["Inicio", 1].FormattedValue.ToString());
+				Apoio.Clica(Apoio.Campo<Button>(adicionais, "excluirButton"));
+				Apoio.Clica(Apoio.Campo<Button>(adicionais, "incluirButton"));
+				Apoio.Celula(grade, 1, "IdAdicional", "2 - Adicional de produção");
+				Apoio.Celula(grade, 1, "Inicio", "01/12/2026");
+				Apoio.Celula(grade, 1, "Termino", "31/05/2027");
+				AtestadosUserControl atestados = Aba<AtestadosUserControl>(janela, "atestadosUserControl");
+				Apoio.Clica(Apoio.Campo<Button>(atestados, "incluirButton"));
+				Assert.Equal(new[] { "Admissional", "Periódico", "Retorno ao trabalho", "Mudança de função", "Monitoração pontual", "Demissional", "Atestado de comparecimento" },
+					Apoio.Celula(Apoio.Campo<DataGridView>(atestados, "grid"), 1, "TipoAtestado", "Demissional"));
 				Assert.Empty(Apoio.ClicaOk(janela));
 
 				Assert.Equal(new ushort[] { 1, 2 }, Le(1).GetAdicionais().Select(a => a.IdAdicional));
 				Assert.Equal(new DateTime(2027, 5, 31), Le(1).GetAdicionais()[1].Termino);
+				Assert.Equal(TipoAtestadoExame.Demissional, ((FuncionarioFolhaInformacaoAdicional)Le(1).GetInformacaoAdicional(Modulo.Folha)).GetAtestados().Last().TipoAtestado);
 				string coletivos = File.ReadAllText(Path.Combine(dados, "0001", "adicionaisColetivos.xml"));
 				Assert.DoesNotContain("<funcionario id=\"1\" />", coletivos);
 				Assert.Contains("<funcionario id=\"2\" />", coletivos);
 				Abre(janela, 1);
-				Assert.Equal(new ushort[] { 1, 2 }, adicionais.Registros.Select(a => a.IdAdicional));
+				Assert.Equal(new[] { "1 - Adicional por tempo de serviço", "2 - Adicional de produção" }, grade.Rows.Cast<DataGridViewRow>().Select(r => r.Cells["IdAdicional"].FormattedValue));
 			});
 		}
 

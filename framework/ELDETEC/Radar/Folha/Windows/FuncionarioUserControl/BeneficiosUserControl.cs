@@ -58,11 +58,6 @@ namespace ELDETEC.Radar.Folha.Windows.FuncionarioUserControl
 					e.ParsingApplied = true;
 				}
 			};
-			grid.DataBindingComplete += (s, e) =>
-			{
-				foreach (DataGridViewRow linha in grid.Rows)
-					MostraPlanos(linha.Index);
-			};
 			grid.CellValueChanged += (s, e) =>
 			{
 				if (e.RowIndex >= 0 && e.RowIndex < Registros.Count && e.ColumnIndex == beneficioColumn.Index)
@@ -73,6 +68,13 @@ namespace ELDETEC.Radar.Folha.Windows.FuncionarioUserControl
 					grid.InvalidateRow(e.RowIndex);
 				}
 			};
+		}
+
+		/// <summary>The rows shown (Mono's grid tells of no row it binds): each plan's list holds its benefit's plans.</summary>
+		protected override void Selecionou(BeneficioFuncionario registro)
+		{
+			foreach (DataGridViewRow linha in grid.Rows)
+				MostraPlanos(linha.Index);
 		}
 
 		/// <summary>The plans of the benefit (none: a benefit without plans, or none chosen).</summary>

@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 using System.ComponentModel;
 using System.Windows.Forms;
 using ELDETEC.Radar.Folha.Objetos;
@@ -42,8 +43,8 @@ namespace ELDETEC.Radar.Folha.Windows.FuncionarioUserControl
 
 		/// <summary>
 		/// A grid of the tab (the records' or the selected record's details): bound columns only,
-		/// whole rows selected; a date not given (an additional with no end) shows empty, and an
-		/// emptied cell is no date.
+		/// whole rows selected, lists of CelulaLista; a date not given (an additional with no end)
+		/// shows empty, and an emptied cell is no date.
 		/// </summary>
 		protected static void ConfiguraGrade(DataGridView grade)
 		{
@@ -52,32 +53,18 @@ namespace ELDETEC.Radar.Folha.Windows.FuncionarioUserControl
 			grade.SelectionMode = DataGridViewSelectionMode.FullRowSelect;
 			grade.Dock = DockStyle.Fill;
 			grade.DataError += (s, e) => e.ThrowException = false;
+			grade.ColumnAdded += (s, e) =>
+			{
+				DataGridViewComboBoxColumn lista = e.Column as DataGridViewComboBoxColumn;
+				if (lista != null && !(lista.CellTemplate is CelulaLista))
+					lista.CellTemplate = new CelulaLista { DataSource = lista.DataSource, DisplayMember = lista.DisplayMember, ValueMember = lista.ValueMember };
+			};
 			grade.CellFormatting += (s, e) =>
 			{
 				if (e.Value is DateTime && (DateTime)e.Value == DateTime.MinValue)
 				{
 					e.Value = string.Empty;
 					e.FormattingApplied = true;
-				}
-				else if (e.RowIndex >= 0 && e.ColumnIndex >= 0 && grade[e.ColumnIndex, e.RowIndex] is DataGridViewComboBoxCell)
-				{
-					// a list's cell shows the text of its value's item (Mono's cell shows the value)
-					DataGridViewComboBoxCell celula = (DataGridViewComboBoxCell)grade[e.ColumnIndex, e.RowIndex];
-					DataGridViewComboBoxColumn coluna = grade.Columns[e.ColumnIndex] as DataGridViewComboBoxColumn;
-					if (coluna == null)
-						return;
-					System.Collections.IList itens = (celula.DataSource ?? coluna.DataSource) as System.Collections.IList;
-					string valor = string.IsNullOrEmpty(celula.ValueMember) ? coluna.ValueMember : celula.ValueMember;
-					string texto = string.IsNullOrEmpty(celula.DisplayMember) ? coluna.DisplayMember : celula.DisplayMember;
-					if (itens == null || string.IsNullOrEmpty(valor) || string.IsNullOrEmpty(texto))
-						return;
-					foreach (object item in itens)
-						if (Equals(TypeDescriptor.GetProperties(item)[valor].GetValue(item), e.Value))
-						{
-							e.Value = TypeDescriptor.GetProperties(item)[texto].GetValue(item);
-							e.FormattingApplied = true;
-							return;
-						}
 				}
 			};
 			grade.CellParsing += (s, e) =>
@@ -137,7 +124,7 @@ namespace ELDETEC.Radar.Folha.Windows.FuncionarioUserControl
 
 		protected DataGridViewComboBoxColumn ColunaEnum(string propriedade, string titulo, Type tipo)
 		{
-			DataGridViewComboBoxColumn coluna = new DataGridViewComboBoxColumn { Name = propriedade, DataPropertyName = propriedade, HeaderText = titulo, ValueType = tipo, DataSource = Enum.GetValues(tipo) };
+			DataGridViewComboBoxColumn coluna = new DataGridViewComboBoxColumn { Name = propriedade, DataPropertyName = propriedade, HeaderText = titulo, ValueType = tipo, DataSource = WK.EnumHelper.GetDetalhes(tipo), ValueMember = "Value", DisplayMember = "Descricao" };
 			grid.Columns.Add(coluna);
 			return coluna;
 		}
@@ -227,6 +214,56 @@ namespace ELDETEC.Radar.Folha.Windows.FuncionarioUserControl
 			funcionario.DesvinculaInformacoesAdicionais();
 			funcionario.SetInformacaoAdicional(info);
 			return info;
+		}
+
+		/// <summary>
+		/// A list's cell: its value is the ValueMember of the item chosen, shown by its DisplayMember
+		/// (Mono's cell takes the text shown for the value, which the record's property refuses, and
+		/// the cell then stays in edit); a text of no item leaves the value as it was.
+		/// </summary>
+		private class CelulaLista : DataGridViewComboBoxCell
+		{
+			public override Type ValueType
+			{
+				get { return OwningColumn != null && OwningColumn.ValueType != null ? OwningColumn.ValueType : base.ValueType; }
+			}
+
+			/// <summary>The item's value and text (ValueMember, DisplayMember) of each item of the list.</summary>
+			private IEnumerable<KeyValuePair<object, string>> Itens()
+			{
+				System.Collections.IList itens = DataSource as System.Collections.IList;
+				if (itens == null || string.IsNullOrEmpty(ValueMember) || string.IsNullOrEmpty(DisplayMember))
+					yield break;
+				foreach (object item in itens)
+				{
+					PropertyDescriptorCollection propriedades = TypeDescriptor.GetProperties(item);
+					yield return new KeyValuePair<object, string>(propriedades[ValueMember].GetValue(item), Convert.ToString(propriedades[DisplayMember].GetValue(item)));
+				}
+			}
+
+			protected override object GetFormattedValue(object value, int rowIndex, ref DataGridViewCellStyle cellStyle, TypeConverter valueTypeConverter, TypeConverter formattedValueTypeConverter, DataGridViewDataErrorContexts context)
+			{
+				foreach (KeyValuePair<object, string> item in Itens())
+					if (Equals(item.Key, value))
+						return item.Value;
+				return base.GetFormattedValue(value, rowIndex, ref cellStyle, valueTypeConverter, formattedValueTypeConverter, context);
+			}
+
+			public override object ParseFormattedValue(object formattedValue, DataGridViewCellStyle cellStyle, TypeConverter formattedValueTypeConverter, TypeConverter valueTypeConverter)
+			{
+				foreach (KeyValuePair<object, string> item in Itens())
+					if (item.Value == Convert.ToString(formattedValue))
+						return item.Key;
+				return Value;
+			}
+
+			/// <summary>The list opens on the item of the cell's value (Mono's opens on the first).</summary>
+			public override void InitializeEditingControl(int rowIndex, object initialFormattedValue, DataGridViewCellStyle dataGridViewCellStyle)
+			{
+				base.InitializeEditingControl(rowIndex, initialFormattedValue, dataGridViewCellStyle);
+				ComboBox lista = (ComboBox)DataGridView.EditingControl;
+				lista.SelectedIndex = lista.FindStringExact(Convert.ToString(initialFormattedValue));
+			}
 		}
 	}
 }
