@@ -1,6 +1,7 @@
 using System;
 using System.Collections;
 using System.Collections.Generic;
+using System.Drawing;
 using System.Drawing.Printing;
 using System.IO;
 using System.Linq;
@@ -402,6 +403,34 @@ namespace Tests
 		public static List<string> Clica(Form janela, string botao)
 		{
 			return Clica(Campo<Button>(janela, botao));
+		}
+
+		/// <summary>
+		/// The control as the user reaches it: scrolled into view in the panels that hold it, it lies whole inside
+		/// each of them (their scroll bars left out) and under none of their other controls.
+		/// </summary>
+		public static T NaTela<T>(T botao) where T : Control
+		{
+			Processa();
+			for (Control filho = botao, pai = botao.Parent; pai != null; filho = pai, pai = pai.Parent)
+			{
+				ScrollableControl rolavel = pai as ScrollableControl;
+				Size vista = pai.ClientSize - new Size(rolavel != null && rolavel.VerticalScroll.Visible ? SystemInformation.VerticalScrollBarWidth : 0,
+					rolavel != null && rolavel.HorizontalScroll.Visible ? SystemInformation.HorizontalScrollBarHeight : 0);
+				Rectangle area = pai.RectangleToClient(botao.RectangleToScreen(botao.ClientRectangle));
+				if (rolavel != null && rolavel.AutoScroll)
+				{
+					// The user scrolls as far as the panel lets him.
+					Point rolagem = new Point(area.Right > vista.Width ? area.Right - vista.Width : Math.Min(area.Left, 0), area.Bottom > vista.Height ? area.Bottom - vista.Height : Math.Min(area.Top, 0));
+					rolavel.AutoScrollPosition = new Point(rolagem.X - rolavel.AutoScrollPosition.X, rolagem.Y - rolavel.AutoScrollPosition.Y);
+					Processa();
+					area = pai.RectangleToClient(botao.RectangleToScreen(botao.ClientRectangle));
+				}
+				Assert.True(new Rectangle(Point.Empty, vista).Contains(area), botao.Text + " fora de " + pai.Name + ": " + area + " em " + vista);
+				foreach (Control acima in pai.Controls.Cast<Control>().TakeWhile(c => c != filho))
+					Assert.False(acima.Visible && acima.Bounds.IntersectsWith(area), botao.Text + " sob " + acima.Name);
+			}
+			return botao;
 		}
 
 		/// <summary>Clicks the window's OK; returns the messages shown.</summary>

@@ -38,6 +38,8 @@ namespace FPResc
 		{
 			editor = new RescisaoColetivaRegistroEditor();
 			InitializeComponent();
+			// Mono scrolls over the group anchored top and bottom but leaves out the buttons anchored below it: the area keeps its designed height.
+			dataPanel.AutoScrollMinSize = new System.Drawing.Size(dataPanel.AutoScrollMinSize.Width, dataPanel.Height);
 			// The motive is shown and read through its selection (its code with two digits).
 			formDataBinder.SetBindProperty(motivoRescisaoTextBox, null);
 			rescisaoItensEditor.TipoDadoEdicao = typeof(Rescisao);

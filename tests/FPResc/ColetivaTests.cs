@@ -51,7 +51,7 @@ namespace Tests.FPResc
 		{
 			Campo<FuncionarioSelecaoTextBox>(janela, "funcionarioTextBox").Selecionados = funcionarios;
 			List<string> ocorrencias = new List<string>();
-			Apoio.ComDialogos(() => Campo<Button>(janela, "adicionarButton").PerformClick(), dialogo =>
+			Apoio.ComDialogos(() => Apoio.NaTela(Campo<Button>(janela, "adicionarButton")).PerformClick(), dialogo =>
 			{
 				if (dialogo is OcorrenciaForm)
 					ocorrencias.AddRange(Apoio.Grade(dialogo, "ocorrenciasGrid").Rows.Cast<DataGridViewRow>().Select(r => ((WK.OcorrenciaException)r.Tag).Message + ": " + ((WK.OcorrenciaException)r.Tag).DetalheMessage));
@@ -63,7 +63,7 @@ namespace Tests.FPResc
 
 		private static List<string> Clica(Form janela, string botao)
 		{
-			List<string> mensagens = Apoio.ComDialogos(() => Campo<Button>(janela, botao).PerformClick(), null, DialogResult.Yes);
+			List<string> mensagens = Apoio.ComDialogos(() => Apoio.NaTela(Campo<Button>(janela, botao)).PerformClick(), null, DialogResult.Yes);
 			Apoio.Processa();
 			return mensagens;
 		}
