@@ -56,7 +56,8 @@ namespace FPLancVT
 			cancelarButton.CausesValidation = false;
 			cancelarButton.Click += cancelarButton_Click;
 
-			Panel panel = new Panel { Dock = DockStyle.Fill, AutoScroll = true, AutoScrollMinSize = new System.Drawing.Size(517, 350), BorderStyle = BorderStyle.Fixed3D };
+			// Sized as laid out before its controls come in: their distances to its edges are taken then.
+			Panel panel = new Panel { Size = new System.Drawing.Size(656, 354), Dock = DockStyle.Fill, AutoScroll = true, AutoScrollMinSize = new System.Drawing.Size(517, 350), BorderStyle = BorderStyle.Fixed3D };
 			panel.Controls.AddRange(new Control[] { acaoLabel, funcionarioLabel, valeTransporteUserControl, okButton, cancelarButton });
 			Controls.Add(panel);
 			Controls.Add(new WKSplitter { Dock = DockStyle.Top });

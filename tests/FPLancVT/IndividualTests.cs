@@ -36,7 +36,7 @@ namespace Tests.FPLancVT
 				Apoio.Seleciona(Tela.Vales(janela), "valesTransporteGrid", r => ((ValeTransporte)r).IdLinhaTransporte == 1);
 				Assert.Empty(Tela.Vale(janela, "1", "01/01/2025", "42", "alterarButton"));
 				Apoio.Seleciona(Tela.Vales(janela), "valesTransporteGrid", r => ((ValeTransporte)r).IdLinhaTransporte == 2);
-				Apoio.Clica(Apoio.Campo<Button>(Tela.Vales(janela), "removerButton"));
+				Apoio.Clica(Apoio.NaTela(Apoio.Campo<Button>(Tela.Vales(janela), "removerButton")));
 				Assert.Equal(new[] { "1 01/01/2025 42" }, Tela.ValesMostrados(janela));
 				Assert.Empty(Tela.Vale(janela, "2", "01/02/2025", "3", variavel: true));
 				Assert.Empty(Tela.Ok(janela));

@@ -73,13 +73,13 @@ namespace Tests.FPLancVT
 			Apoio.Digita(Apoio.Campo<TextBox>(vales, "inicioVigenciaTextBox"), inicio);
 			Apoio.Campo<ComboBox>(vales, "tipoDeslocamentoComboBox").SelectedItem = TipoDeslocamento.IdaVolta;
 			Apoio.Digita(Apoio.Campo<TextBox>(vales, variavel ? "segundaTextBox" : "fixoTextBox"), quantidade);
-			return Apoio.Clica(Apoio.Campo<Button>(vales, botao));
+			return Apoio.Clica(Apoio.NaTela(Apoio.Campo<Button>(vales, botao)));
 		}
 
 		/// <summary>Clicks the view's OK (okButton or okColetivoButton); returns the messages shown.</summary>
 		public static List<string> Ok(Form janela)
 		{
-			return Apoio.Clica((Button)janela.AcceptButton);
+			return Apoio.Clica(Apoio.NaTela((Button)janela.AcceptButton));
 		}
 
 		/// <summary>The entries saved in the data folder, read as the program reads them.</summary>
