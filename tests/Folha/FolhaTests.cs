@@ -20,7 +20,7 @@ namespace Tests.Folha
 		}
 
 		/// <summary>The item of the main menu reached by the titles (without their &amp; and dots).</summary>
-		private static MenuItem Item(Form janela, params string[] caminho)
+		internal static MenuItem Item(Form janela, params string[] caminho)
 		{
 			Menu menu = janela.Menu;
 			foreach (string titulo in caminho)

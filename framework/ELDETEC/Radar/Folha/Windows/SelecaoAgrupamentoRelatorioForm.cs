@@ -55,9 +55,11 @@ namespace ELDETEC.Radar.Folha.Windows
 			Button ok = new Button { Name = "okButton", Text = "OK", Location = new Point(330, 6), Size = new Size(80, 24), Anchor = AnchorStyles.Top | AnchorStyles.Right };
 			Button cancelar = new Button { Name = "cancelarButton", Text = "Cancelar", Location = new Point(416, 6), Size = new Size(80, 24), DialogResult = DialogResult.Cancel, Anchor = AnchorStyles.Top | AnchorStyles.Right };
 			ok.Click += okButton_Click;
-			botoes.Controls.AddRange(new Control[] { ok, cancelar });
 			Controls.Add(abas);
 			Controls.Add(botoes);
+			// Added once the panel is docked at the form's width: their distances to its right edge are taken then.
+			botoes.Controls.AddRange(new Control[] { ok, cancelar });
+			selecaoFuncionariosControl.Reload();
 			AcceptButton = ok;
 			CancelButton = cancelar;
 		}
