@@ -65,7 +65,7 @@ namespace Tests.Folha
 					lembrado = controle.IdResponsavel;
 			});
 			string[] ana = linhas.Single(l => l.Contains("Ana Souza"));
-			Assert.Equal(new[] { "50.485,00", "4.783,41", "1.784,04" }, new[] { ana[5], ana[6], ana[7] });
+			Assert.Equal(new[] { "46.275,00", "4.384,41", "1.634,99" }, new[] { ana[5], ana[6], ana[7] });
 			Assert.Equal("Maria da Silva", ana.Last());
 			Assert.Equal(3, linhas.Count(l => l.Contains("Maria da Silva")));
 			Assert.Equal(2u, lembrado);

@@ -45,8 +45,19 @@ namespace Tests.Folha
 			AbreEmpresaResult empresa = RadarInstance.AbreEmpresa("0001");
 			FiltroDIRF filtro = new FiltroDIRF { AnoCalendario = 2026, SomenteTotais = true, EmpresasSelecionadas = new[] { empresa } };
 			List<string[]> linhas = Tela.Imprime(typeof(global::Folha.Relatorios.RelatorioDIRF), "OnGeraRelatorio", Configurador("Relação DIRF"), filtro);
-			Assert.Equal(new[] { "Total", "50.485,00", "4.783,41", "1.784,04" }, linhas.Single(l => l.Contains("Ana Souza")).Skip(3));
-			Assert.Equal(new[] { "155.395,40", "13.591,49", "2.332,07" }, linhas.Single(l => l[0] == "Total geral").Skip(4));
+			Assert.Equal(new[] { "Total", "46.275,00", "4.384,41", "1.634,99" }, linhas.Single(l => l.Contains("Ana Souza")).Skip(3));
+			Assert.Equal(new[] { "145.112,76", "12.676,95", "2.145,83" }, linhas.Single(l => l[0] == "Total geral").Skip(4));
+		}
+
+		/// <summary>The DIRF declares by month of payment: Ana's 12/2026, paid 05/01/2027, is January of 2027.</summary>
+		[Fact]
+		public void DIRFPeloMesDoPagamento()
+		{
+			Apoio.NovosDados();
+			AbreEmpresaResult empresa = RadarInstance.AbreEmpresa("0001");
+			FiltroDIRF filtro = new FiltroDIRF { AnoCalendario = 2027, EmpresasSelecionadas = new[] { empresa } };
+			List<string[]> linhas = Tela.Imprime(typeof(global::Folha.Relatorios.RelatorioDIRF), "OnGeraRelatorio", Configurador("Relação DIRF"), filtro);
+			Assert.Equal(new[] { "01", "4.210,00", "399,00", "149,05" }, linhas.First(l => l.Contains("Ana Souza")).Skip(3));
 		}
 
 		/// <summary>Job: Relatórios > eSocial > Relação de Eventos Enviados lists the events sent in a lote, with their receipt.</summary>

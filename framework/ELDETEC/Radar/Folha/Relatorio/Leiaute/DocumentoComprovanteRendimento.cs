@@ -34,7 +34,7 @@ namespace ELDETEC.Radar.Folha.Relatorio.Leiaute
 					return new List<IDictionary<string, string>>();
 			}
 			Responsavel responsavel = filtro.IdResponsavel == 0 ? null : new ResponsavelBiz(empresa).Le(filtro.IdResponsavel);
-			IEnumerable<ValoresAnuaisFuncionario> valores = ValoresAnuaisFuncionario.Busca(empresa, filtro.AnoCalendario, ids);
+			IEnumerable<ValoresAnuaisFuncionario> valores = ValoresAnuaisFuncionario.Busca(empresa, filtro.AnoCalendario, ids, true);
 			if (filtro.ApenasFuncionariosDIRF)
 				valores = valores.Where(v => v.IRRF.Sum() > 0);
 			List<IDictionary<string, string>> registros = new List<IDictionary<string, string>>();

@@ -49,7 +49,7 @@ namespace ELDETEC.Radar.Folha.Relatorio.Leiaute
 			texto.AppendLine("#DIRF - ano-calendário " + filtro.AnoCalendario);
 			texto.AppendLine("Empregado\tNome\tCPF\tMês\tRendimentos\tPrevidência oficial\tIRRF");
 			decimal rendimentos = 0, inss = 0, irrf = 0;
-			IEnumerable<ValoresAnuaisFuncionario> todos = ValoresAnuaisFuncionario.Busca(empresa, filtro.AnoCalendario, filtro.IdsSelecionados);
+			IEnumerable<ValoresAnuaisFuncionario> todos = ValoresAnuaisFuncionario.Busca(empresa, filtro.AnoCalendario, filtro.IdsSelecionados, true);
 			if (filtro.ApenasFuncionariosDIRF)
 				todos = todos.Where(v => v.IRRF.Sum() > 0);
 			foreach (ValoresAnuaisFuncionario valores in ValoresAnuaisFuncionario.Ordena(todos, filtro.TipoOrdenacaoFuncionario, filtro.OrdenarPorCPF))

@@ -10,8 +10,8 @@ namespace ELDETEC.Radar.Folha.Relatorio.Leiaute
 	/// <summary>
 	/// What an employee was paid in a year, month by month (index 1 to 12; 13: the 13th salary),
 	/// from his pay sheets of the calculations of that year (simulations left out): the proventos,
-	/// the INSS and the IRRF withheld and the IRRF's base. The RAIS, the DIRF and the comprovantes
-	/// de rendimentos read them.
+	/// the INSS and the IRRF withheld and the IRRF's base. The RAIS reads them by competência; the
+	/// DIRF and the comprovantes de rendimentos by the month of payment (porPagamento).
 	/// </summary>
 	public class ValoresAnuaisFuncionario
 	{
@@ -54,12 +54,12 @@ namespace ELDETEC.Radar.Folha.Relatorio.Leiaute
 
 		/// <summary>
 		/// The employees with pay in the year, of the ids given (null or empty: all), in the order of
-		/// their codes.
+		/// their codes. porPagamento: the year and month are those of the calculation's payment.
 		/// </summary>
-		public static List<ValoresAnuaisFuncionario> Busca(AbreEmpresaResult empresa, ushort ano, uint[] ids)
+		public static List<ValoresAnuaisFuncionario> Busca(AbreEmpresaResult empresa, ushort ano, uint[] ids, bool porPagamento = false)
 		{
 			Dictionary<uint, Calculo> calculos = CalculoDataService.Instance.Busca(empresa)
-				.Where(c => c.Competencia.Ano == ano && !c.Simulado).ToDictionary(c => c.Id);
+				.Where(c => (porPagamento ? PagoEm(c).Year : c.Competencia.Ano) == ano && !c.Simulado).ToDictionary(c => c.Id);
 			Dictionary<uint, ValoresAnuaisFuncionario> valores = new Dictionary<uint, ValoresAnuaisFuncionario>();
 			foreach (FolhaFuncionario folha in FolhaFuncionarioDataService.Instance.Busca(empresa)
 				.Where(f => f.IdCentroCusto == 0 && calculos.ContainsKey(f.IdCalculo) && (ids == null || ids.Length == 0 || ids.Contains(f.IdFuncionario))))
@@ -73,7 +73,7 @@ namespace ELDETEC.Radar.Folha.Relatorio.Leiaute
 					valores[folha.IdFuncionario] = valor = new ValoresAnuaisFuncionario(funcionario);
 				}
 				Calculo calculo = calculos[folha.IdCalculo];
-				int mes = calculo.TipoFolha == TipoFolha.Decimo3 || calculo.Competencia.Mes == 13 ? 13 : calculo.Competencia.Mes;
+				int mes = calculo.TipoFolha == TipoFolha.Decimo3 || calculo.Competencia.Mes == 13 ? 13 : porPagamento ? PagoEm(calculo).Month : calculo.Competencia.Mes;
 				valor.Proventos[mes] += folha.TotalProventos;
 				Totalizador inss = folha.GetTotalizador(TipoAcumulador.INSS);
 				if (inss != null)
@@ -86,6 +86,12 @@ namespace ELDETEC.Radar.Folha.Relatorio.Leiaute
 				}
 			}
 			return valores.Values.OrderBy(v => v.Funcionario.Codigo).ToList();
+		}
+
+		/// <summary>The date the calculation was paid (the end of its competência when it has none).</summary>
+		private static DateTime PagoEm(Calculo calculo)
+		{
+			return calculo.Pagamento != DateTime.MinValue ? calculo.Pagamento : calculo.Competencia.DataFinal;
 		}
 	}
 }
