@@ -248,7 +248,7 @@ namespace Tests.FPCalc
 			});
 		}
 
-		/// <summary>Visualizar... of the grid's menu shows the payslips of the calculation: each employee with his net pay.</summary>
+		/// <summary>Visualizar... of the grid's menu shows the payslips of the calculation: each employee with his net pay (Bruno's IRRF, on 2669.35 less his dependant, under the least amount).</summary>
 		[Fact]
 		public void VisualizarMostraAsFolhas()
 		{
@@ -264,7 +264,7 @@ namespace Tests.FPCalc
 					linhas = dialogo.Controls.OfType<ListView>().Single().Items.Cast<ListViewItem>().Select(i => i.SubItems[1].Text + " " + i.SubItems[4].Text).ToArray();
 					dialogo.Close();
 				});
-				Assert.Equal(new[] { "1 - Ana Souza " + 3161.95m.ToString("N2"), "2 - Bruno Lima " + 2854.95m.ToString("N2") }, linhas);
+				Assert.Equal(new[] { "1 - Ana Souza " + 3161.95m.ToString("N2"), "2 - Bruno Lima " + 2872.99m.ToString("N2") }, linhas);
 			});
 		}
 

@@ -205,6 +205,25 @@ namespace Tests.FPCompVal
 			});
 		}
 
+		/// <summary>Bruno's dependant for the IR (Marta, ir="true") is deducted: his IRRF base in Férias 07/2026 is 2800 - 265.41 - 189.59.</summary>
+		[Fact]
+		public void DeduzODependenteMarcadoParaOIR()
+		{
+			Programa(janela =>
+			{
+				Assert.Empty(DefinePeriodo(janela, "07/2026", TipoFolha.Ferias, "01/07/2026", "05/08/2026"));
+				CalculoTreeView arvore = Apoio.Campo<CalculoTreeView>(Tela(janela), "calculoTreeView");
+				arvore.SelectedNode = NosCalculo(arvore.Nodes).Single(n => ((Calculo)n.Tag).TipoFolha == TipoFolha.Ferias);
+				Apoio.Processa();
+				Apoio.Digita(Apoio.Campo<TextBox>(Tela(janela), "funcionarioTextBox"), "2");
+				Rubrica(janela, "1", "30", "2800");
+				Rubrica(janela, "2", "10", "300");
+				Apoio.Clica(Apoio.Campo<Button>(Tela(janela), "okButton"));
+				Assert.Equal("1", Apoio.Campo<TextBox>(Tela(janela), "depIRTextBox").Text);
+				Assert.Equal(2345.00m, Total(janela, "baseIRRFTextBox"));
+			});
+		}
+
 		/// <summary>
 		/// Job: the trees: a calculation of the Data tree lists its sheets and the employee typed shows
 		/// his; an employee of the employee tree lists his calculations, and the one chosen shows his sheet.

@@ -526,7 +526,7 @@ namespace ELDETEC.Radar.Folha.Biz
 				throw new WKConsistenciaException(String.Format("Não há tabela do IRRF em vigor na competência {0}.", calculo.Competencia));
 			decimal baseINSS = calculoFerias.ValorFerias + calculoFerias.ValorMedias + calculoFerias.ValorTerco;
 			Tuple<decimal, decimal> inss = GeradorCalculo.CalculaINSS(tabelaINSS, baseINSS);
-			decimal baseIRRF = Math.Max(0m, baseINSS - inss.Item1 - funcionario.DependentesIRRF * tabelaIRRF.DeducaoDependente);
+			decimal baseIRRF = Math.Max(0m, baseINSS - inss.Item1 - GeradorCalculo.DependentesIR(funcionario, calculo.Competencia.DataFinal) * tabelaIRRF.DeducaoDependente);
 			Tuple<decimal, decimal> irrf = GeradorCalculo.CalculaIRRF(tabelaIRRF, baseIRRF);
 			calculoFerias.ValorINSS = inss.Item1;
 			calculoFerias.ValorIRRF = irrf.Item1;

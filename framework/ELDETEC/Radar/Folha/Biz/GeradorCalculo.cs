@@ -204,7 +204,7 @@ namespace ELDETEC.Radar.Folha.Biz
 		{
 			decimal baseINSS = Base(contexto, itens, TipoAcumulador.IncidePrevidencia);
 			decimal inss = Tributo(contexto, itens, funcionario, "INSS", () => CalculaINSS(contexto.TabelaINSS, baseINSS), out decimal aliquotaINSS);
-			decimal baseIRRF = Math.Max(0m, Base(contexto, itens, TipoAcumulador.IncideIRRF) - inss - funcionario.DependentesIRRF * contexto.TabelaIRRF.DeducaoDependente);
+			decimal baseIRRF = Math.Max(0m, Base(contexto, itens, TipoAcumulador.IncideIRRF) - inss - DependentesIR(funcionario, contexto.Calculo.Competencia.DataFinal) * contexto.TabelaIRRF.DeducaoDependente);
 			decimal irrf = Tributo(contexto, itens, funcionario, "IRRF", () => CalculaIRRF(contexto.TabelaIRRF, baseIRRF), out decimal aliquotaIRRF);
 			decimal baseFGTS = Base(contexto, itens, TipoAcumulador.FGTS1);
 			decimal fgts = Tributo(contexto, itens, funcionario, "FGTS", () => Tuple.Create(Math.Round(baseFGTS * PercentualFGTS / 100, 2), PercentualFGTS), out decimal aliquotaFGTS);
@@ -356,6 +356,13 @@ namespace ELDETEC.Radar.Folha.Biz
 			if (valor.Item1 != 0)
 				itens.Add(new EventoCalculado { IdEvento = evento.Id, Referencia = aliquota, ValorCalculado = valor.Item1, IdCentroCusto = funcionario.IdCentroCusto });
 			return valor.Item1;
+		}
+
+		/// <summary>The employee's dependants for the IRRF on the date: those marked so, or the number he declares.</summary>
+		internal static int DependentesIR(Funcionario funcionario, DateTime data)
+		{
+			FuncionarioFolhaInformacaoAdicional info = funcionario.GetInformacaoAdicional(Modulo.Folha) as FuncionarioFolhaInformacaoAdicional;
+			return info != null ? info.GetQuantidadeDependentesIR(data) : funcionario.DependentesIRRF;
 		}
 
 		/// <summary>

@@ -161,7 +161,7 @@ namespace ELDETEC.Radar.Folha.Biz
 				int ano = pagamento.Key.Year;
 				List<VerbaProcessoTrabalhista> doAno = pagamento.Where(v => v.InicioReferencia.Ano >= ano).ToList();
 				List<VerbaProcessoTrabalhista> rra = pagamento.Where(v => v.InicioReferencia.Ano < ano).ToList();
-				decimal deducao = tabela == null ? 0m : funcionario.DependentesIRRF * tabela.DeducaoDependente;
+				decimal deducao = tabela == null ? 0m : GeradorCalculo.DependentesIR(funcionario, pagamento.Key) * tabela.DeducaoDependente;
 
 				IRRFProcessoTrabalhista linha = new IRRFProcessoTrabalhista { DataPagamento = pagamento.Key };
 				linha.ValorBaseIRRF = Math.Max(0m, doAno.Where(v => !Verba(v.IdVerba).DecimoTerceiro).Sum(v => v.Valor) - deducao);

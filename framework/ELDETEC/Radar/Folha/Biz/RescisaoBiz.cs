@@ -310,7 +310,7 @@ namespace ELDETEC.Radar.Folha.Biz
 				throw new WKConsistenciaException(String.Format("Não há tabela do IRRF em vigor na competência {0}.", calculo.Competencia));
 			decimal inssSaldo = GeradorCalculo.CalculaINSS(tabelaINSS, rescisao.SaldoSalario).Item1;
 			decimal inss13 = GeradorCalculo.CalculaINSS(tabelaINSS, rescisao.DecimoTerceiroProporcional).Item1;
-			decimal deducao = funcionario.DependentesIRRF * tabelaIRRF.DeducaoDependente;
+			decimal deducao = GeradorCalculo.DependentesIR(funcionario, demissao) * tabelaIRRF.DeducaoDependente;
 			decimal irrfSaldo = GeradorCalculo.CalculaIRRF(tabelaIRRF, Math.Max(0, rescisao.SaldoSalario - inssSaldo - deducao)).Item1;
 			decimal irrf13 = GeradorCalculo.CalculaIRRF(tabelaIRRF, Math.Max(0, rescisao.DecimoTerceiroProporcional - inss13 - deducao)).Item1;
 			rescisao.INSS = inssSaldo + inss13;
