@@ -118,8 +118,8 @@ namespace DFEvento
                     .ComDescricao("Tipos Salário: ").FiltroCustom(OnFiltrarSalario).ComControl("ev_sal").CheckableTextBox<TipoSalario>(1, tiposSalario);
                 var tiposAcumulador = new[]
                 {
-                    WK.EnumHelper.GetDescricao(TipoAcumulador.IncidePrevidencia),
-                    WK.EnumHelper.GetDescricao(TipoAcumulador.IncideIRRF)
+                    WK.EnumHelper.GetDescricao(TipoAcumulador.INSS),
+                    WK.EnumHelper.GetDescricao(TipoAcumulador.IRRF)
                 };
                 filtroHelper.AdicionaCampo(x => x.Codigo).ComPrioridade(PrioridadeFiltro.Padrao).ComDescricao("Acumuladores: ")
                     .FiltroCustom(OnFiltrarAcumuladores).ComControl("ev_acum").CheckableTextBox<TipoAcumulador>(2, true ,tiposAcumulador);

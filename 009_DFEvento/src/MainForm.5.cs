@@ -240,7 +240,7 @@ namespace DFEvento
 			else if (e.Column == pisGridColumn)
 				e.Style.Text = evento.TemAcumulador(TipoAcumulador.PIS) ? "Sim" : "Não";
 			else if (e.Column == irrfGridColumn)
-				e.Style.Text = evento.TemAcumulador(TipoAcumulador.IncideIRRF) ? "Sim" : "Não";
+				e.Style.Text = evento.TemAcumulador(TipoAcumulador.IRRF) ? "Sim" : "Não";
 			else if (e.Column == inssGridColumn)
 				e.Style.Text = evento.INSSFolha ? "Sim" : "Não";
 			else if (e.Column == fgtsGridColumn)

@@ -33,7 +33,7 @@ namespace Tests.DFEvento
 				Assert.Contains("50,00|60,00", geral);
 				Evento evento = Apoio.Registros<Evento>(janela).Single(e => e.Codigo == 2);
 				Assert.Equal(50m, evento.ValorParaCalculo);
-				Assert.True(evento.TemAcumulador(TipoAcumulador.IncideIRRF));
+				Assert.True(evento.TemAcumulador(TipoAcumulador.IRRF));
 				Assert.Empty(evento.GetVinculos());
 				Assert.Equal("Horas extras", evento.Descricao);
 				Assert.Equal("Igual", Ajuda.Linhas(janela).Single(l => l[0] == "2").Last());

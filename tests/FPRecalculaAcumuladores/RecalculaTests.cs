@@ -41,7 +41,7 @@ namespace Tests.FPRecalculaAcumuladores
 		/// Recalcular Informações da Folha, from 11/2026 to 12/2026, runs the items of each Mensal
 		/// calculation through their rules and writes each month's totals to its file (fopa1126.xml,
 		/// fopa1226.xml): Ana's salary and bonus as proventos, INSS and IRRF as descontos, the FGTS among
-		/// the others; the health plan, of no rule, is left out. Elisa's December: salary, 1% bonus.
+		/// the others; the health plan, of no rule, only in the total of descontos. Elisa's December: salary, 1% bonus.
 		/// </summary>
 		[Fact]
 		public void RecalculaInformacoesDaFolha()
@@ -57,7 +57,7 @@ namespace Tests.FPRecalculaAcumuladores
 				XElement[] infos = XElement.Load(Path.Combine(dados, "0001", "fopa" + mes + "26.xml")).Elements("info").Where(i => (string)i.Attribute("idFuncionario") == "1").ToArray();
 				Func<string, string, decimal> valor = (tipo, valorTipo) => infos.Where(i => (string)i.Attribute("tipo") == tipo).Elements("valor")
 					.Where(v => (string)v.Attribute("tipo") == valorTipo).Sum(v => Valor(v, "valor"));
-				Assert.Equal(new[] { 4210m, 548.05m, 0m, 336.80m }, new[] { "TotalProventos", "TotalDescontos", "TotalVantagens", "TotalOutros" }.Select(t => valor("TotalProventosDescontosVantagensOutros", t)));
+				Assert.Equal(new[] { 4210m, 1048.05m, 0m, 336.80m }, new[] { "TotalProventos", "TotalDescontos", "TotalVantagens", "TotalOutros" }.Select(t => valor("TotalProventosDescontosVantagensOutros", t)));
 				Assert.Equal(new[] { 4000m, 210m, 548.05m }, new[] { valor("Remuneracao", "Proventos"), valor("RendimentoPorTempo", "Proventos"), valor("Tributos", "Descontos") });
 				Assert.All(infos, i => Assert.Equal(mes == "11" ? "1" : "3", (string)i.Attribute("idCalculo")));
 			}
@@ -99,7 +99,7 @@ namespace Tests.FPRecalculaAcumuladores
 		/// <summary>
 		/// Recalcular Acumuladores computes the accumulators chosen again from each sheet's items and
 		/// saves them with the sheet: Ana's FGTS base, spoilt in the file, is 4210 again with its base
-		/// and value kept, and her INSS incidence, which the sheet had not, is added.
+		/// and value kept; her INSS and IRRF keep their bases and values (the items add to the totals' names).
 		/// </summary>
 		[Fact]
 		public void RecalculaAcumuladoresDaFolha()
@@ -111,14 +111,15 @@ namespace Tests.FPRecalculaAcumuladores
 			raiz.Save(folhas);
 			Programa(janela =>
 			{
-				Marca(janela, "tiposAcumuladorListBox", TipoAcumulador.FGTS1);
-				Marca(janela, "tiposAcumuladorListBox", TipoAcumulador.IncidePrevidencia);
+				foreach (TipoAcumulador tipo in new[] { TipoAcumulador.INSS, TipoAcumulador.IRRF, TipoAcumulador.FGTS1 })
+					Marca(janela, "tiposAcumuladorListBox", tipo);
 				Assert.Equal(new[] { "Recalcular Acumuladores concluído com sucesso." }, Apoio.Clica(janela, "recalculaAcumuladoresButton"));
 			});
 			XElement ana = XElement.Load(folhas).Elements("folha").First();
-			Func<string, XElement> totalizador = tipo => ana.Elements("totalizador").Single(t => (string)t.Attribute("tipo") == tipo);
-			Assert.Equal(new[] { 4210m, 4210m, 336.80m }, new[] { "acumulado", "base", "valor" }.Select(a => Valor(totalizador("FGTS1"), a)));
-			Assert.Equal(4210m, Valor(totalizador("IncidePrevidencia"), "acumulado"));
+			Func<string, decimal[]> totalizador = tipo => new[] { "acumulado", "base", "valor" }.Select(a => Valor(ana.Elements("totalizador").Single(t => (string)t.Attribute("tipo") == tipo), a)).ToArray();
+			Assert.Equal(new[] { 4210m, 4210m, 336.80m }, totalizador("FGTS1"));
+			Assert.Equal(new[] { 4210m, 4210m, 399.00m }, totalizador("INSS"));
+			Assert.Equal(new[] { 4210m, 3621.41m, 149.05m }, totalizador("IRRF"));
 		}
 
 		/// <summary>

@@ -108,7 +108,7 @@ namespace ELDETEC.Radar.Objetos
 		/// <summary>The item adds to the social security (INSS) base of the payroll.</summary>
 		public bool INSSFolha
 		{
-			get { return TemAcumulador(TipoAcumulador.IncidePrevidencia); }
+			get { return TemAcumulador(TipoAcumulador.INSS); }
 		}
 
 		#region Acumuladores

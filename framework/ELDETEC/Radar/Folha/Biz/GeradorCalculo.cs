@@ -202,9 +202,10 @@ namespace ELDETEC.Radar.Folha.Biz
 		/// <summary>The taxes of the sheet's items, its items, totals and accumulators.</summary>
 		private static void Totaliza(Contexto contexto, Funcionario funcionario, FolhaFuncionario folha, List<EventoCalculado> itens)
 		{
-			decimal baseINSS = Base(contexto, itens, TipoAcumulador.IncidePrevidencia);
+			decimal baseINSS = Base(contexto, itens, TipoAcumulador.INSS);
 			decimal inss = Tributo(contexto, itens, funcionario, "INSS", () => CalculaINSS(contexto.TabelaINSS, baseINSS), out decimal aliquotaINSS);
-			decimal baseIRRF = Math.Max(0m, Base(contexto, itens, TipoAcumulador.IncideIRRF) - inss - DependentesIR(funcionario, contexto.Calculo.Competencia.DataFinal) * contexto.TabelaIRRF.DeducaoDependente);
+			decimal acumuladoIRRF = Base(contexto, itens, TipoAcumulador.IRRF);
+			decimal baseIRRF = Math.Max(0m, acumuladoIRRF - inss - DependentesIR(funcionario, contexto.Calculo.Competencia.DataFinal) * contexto.TabelaIRRF.DeducaoDependente);
 			decimal irrf = Tributo(contexto, itens, funcionario, "IRRF", () => CalculaIRRF(contexto.TabelaIRRF, baseIRRF), out decimal aliquotaIRRF);
 			decimal baseFGTS = Base(contexto, itens, TipoAcumulador.FGTS1);
 			decimal fgts = Tributo(contexto, itens, funcionario, "FGTS", () => Tuple.Create(Math.Round(baseFGTS * PercentualFGTS / 100, 2), PercentualFGTS), out decimal aliquotaFGTS);
@@ -216,7 +217,7 @@ namespace ELDETEC.Radar.Folha.Biz
 			folha.AdicionaTotalizador(new Totalizador(TipoAcumulador.Provento) { ValorCalculado = folha.TotalProventos });
 			folha.AdicionaTotalizador(new Totalizador(TipoAcumulador.Desconto) { ValorCalculado = folha.TotalDescontos });
 			folha.AdicionaTotalizador(new Totalizador(TipoAcumulador.INSS) { ValorBase = baseINSS, Referencia = aliquotaINSS, ValorCalculado = inss, ValorAcumulado = baseINSS });
-			folha.AdicionaTotalizador(new Totalizador(TipoAcumulador.IRRF) { ValorBase = baseIRRF, Referencia = aliquotaIRRF, ValorCalculado = irrf, ValorAcumulado = baseIRRF });
+			folha.AdicionaTotalizador(new Totalizador(TipoAcumulador.IRRF) { ValorBase = baseIRRF, Referencia = aliquotaIRRF, ValorCalculado = irrf, ValorAcumulado = acumuladoIRRF });
 			folha.AdicionaTotalizador(new Totalizador(TipoAcumulador.FGTS1) { ValorBase = baseFGTS, Referencia = aliquotaFGTS, ValorCalculado = fgts, ValorAcumulado = baseFGTS });
 		}
 

@@ -56,10 +56,10 @@ namespace ELDETEC.Radar.Folha.Biz
 			get { return Path.Combine(RadarInstalacao.DiretorioDados, "regras.xml"); }
 		}
 
-		/// <summary>The rule of the name (null when there is none).</summary>
+		/// <summary>The rule of the name (null when there is none); a pay item of no rule (of typed value) has one of no group.</summary>
 		public Regra Le(string nome)
 		{
-			return Busca().FirstOrDefault(r => r.Nome == nome);
+			return String.IsNullOrEmpty(nome) ? new Regra { Nome = String.Empty, Personalizada = false } : Busca().FirstOrDefault(r => r.Nome == nome);
 		}
 
 		/// <summary>Every rule, the shipped ones and the custom ones (personalizada="true"), by name.</summary>
