@@ -171,8 +171,8 @@ namespace Tests.FPResc
 		}
 
 		/// <summary>
-		/// Excluir refuses a calculation paid off in the Financeiro, the locked period and, the sample company holding no
-		/// licensed number of employees, the licence's limit. The termination's eSocial records are listed before.
+		/// Excluir refuses a calculation paid off in the Financeiro, the locked period and, the licence not being held here
+		/// (a number written in empresa.xml passes nothing), the licence's limit. The termination's eSocial records are listed before.
 		/// </summary>
 		[Fact]
 		public void ExcluirEEventoseSocial()
@@ -201,7 +201,11 @@ namespace Tests.FPResc
 				Assert.StartsWith("Não é permitido excluir rescisões com data de demissão menor ou igual ao mês/ano de bloqueio", bloqueio);
 				File.WriteAllText(periodo, File.ReadAllText(periodo).Replace("bloquearAte=\"06/2026\"", "bloquearAte=\"12/2023\""));
 
-				// The sample company holds no licensed number of employees (its personalization): the licence check refuses.
+				// The licence is not held here: a number of employees written in the company's personalization passes nothing.
+				string empresa = Path.Combine(dados, "0001", "empresa.xml");
+				XDocument xml = XDocument.Load(empresa);
+				xml.Root.Element("personalizacao").SetAttributeValue("quantidadeFuncionarios", "9999");
+				xml.Save(empresa);
 				string licenca = Apoio.Responde(() => Apoio.Campo<MenuItem>(janela, "editarExcluirMenuItem").PerformClick(), DialogResult.Yes).Single();
 				Assert.StartsWith("A quantidade de empregados cadastrados excede o limite permitido.", licenca);
 				Apoio.Processa();

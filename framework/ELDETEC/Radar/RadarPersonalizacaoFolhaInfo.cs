@@ -8,7 +8,7 @@ namespace ELDETEC.Radar
 		/// <summary>The name of the accounting office that keeps the company, which signs its notices.</summary>
 		public string RazaoSocialEscritorio { get; set; }
 
-		/// <summary>The number of active employees the customer's licence allows (attribute quantidadeFuncionarios; none: 0).</summary>
+		/// <summary>The number of active employees the customer's licence allows (the licence is not held here: 0).</summary>
 		public uint QuantidadeFuncionarios { get; set; }
 	}
 }

@@ -8,7 +8,8 @@ namespace ELDETEC.Radar.Folha.Data
 	{
 		/// <summary>
 		/// The company's customization as the payroll reads it: the &lt;personalizacao&gt; element of
-		/// its empresa.xml (razaoSocialEscritorio: the accounting office that keeps it; quantidadeFuncionarios: the active employees its licence allows).
+		/// its empresa.xml (razaoSocialEscritorio: the accounting office that keeps it). The licence is not held here: the
+		/// number of employees it allows reads as none, whatever the file holds.
 		/// </summary>
 		public static void LeInformacoesPersonalizacao(AbreEmpresaResult empresa, out RadarPersonalizacaoFolhaInfo personalizacao)
 		{
@@ -18,8 +19,7 @@ namespace ELDETEC.Radar.Folha.Data
 			{
 				CopiaEscritorio = baseInfo.CopiaEscritorio,
 				CodigoCliente = baseInfo.CodigoCliente,
-				RazaoSocialEscritorio = elemento != null ? (string)elemento.Attribute("razaoSocialEscritorio") ?? "" : "",
-				QuantidadeFuncionarios = elemento != null ? (uint?)elemento.Attribute("quantidadeFuncionarios") ?? 0 : 0
+				RazaoSocialEscritorio = elemento != null ? (string)elemento.Attribute("razaoSocialEscritorio") ?? "" : ""
 			};
 		}
 	}
