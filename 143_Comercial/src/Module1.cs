@@ -6,6 +6,16 @@ using Radar.API.Model.Dados.ProdutoServico;
 
 internal unsafe partial class Module1
 {
+#if false // the native "comercial" library is in no part (README, "left out")
+    /// <summary>
+    /// Native status lookup in the "comercial" library, called through the C++ mangled entry point
+    /// with the cdecl convention.
+    /// </summary>
+    [SuppressUnmanagedCodeSecurity, DllImport("comercial", CallingConvention = global::System.Runtime.InteropServices.CallingConvention.Cdecl,
+        EntryPoint="_Z10ObtemStatusP12VALTANODadosFT_NFP23_REG_CR_PERSONALIZACAOPSP16VALTANODadosFT_Mestre", SetLastError = true)]
+    internal static extern int bekg(VALTANODadosFT_NF* p0, _REG_CR_PERSONALIZACAOPS* p1, VALTANODadosFT_Mestre* p2);
+#endif
+
     /// <summary>
     /// U1 marshals the bool as a single byte.
     /// </summary>

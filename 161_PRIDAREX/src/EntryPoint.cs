@@ -1,5 +1,6 @@
 using System;
 using ELDETEC.Radar.Windows;
+using ELDETEC.Radar.Windows.Relatorios;
 using ELDETEC.Radar.Windows.CNAB;
 using ELDETEC.Windows;
 using ELDETEC.Windows.Forms;
@@ -185,6 +186,9 @@ namespace PRIDAREX
                     return;
                 case EDialogs.E_FOLHA_Movimento_Arquivo_CNAB_Pagamentos:
                     RadarInstance.Modulo = Modulo.Folha;
+                    // The CNAB dialog is limited to the file types passed here. Payments offer
+                    // only credit-to-account and cheque. Payslips offer only the three payslip
+                    // layouts listed in the next case.
                     NaoInstalado( "CNABForm" );
                     return;
                 case EDialogs.E_FOLHA_Movimento_Arquivo_CNAB_Holerites:
@@ -425,6 +429,9 @@ namespace PRIDAREX
                 #region Empregados
                 case ERelatorios.E_FOLHA_Relatorio_Operacionais_Empregados_Informativos:
                     InicializaRelatorio( Modulo.Folha );
+                    // One informative report covers employees, self-employed workers and third
+                    // parties. The registration type passed in picks the group, and the same
+                    // method is reused in the Ponto section.
                     RelatorioEmpregados.FazRelatorio( "Operacionais - Empregados - Informativos" );
                     break;
                 case ERelatorios.E_FOLHA_Relatorio_Operacionais_Empregados_Contratos:
@@ -980,7 +987,9 @@ namespace PRIDAREX
                     break;
                 case ERelatorios.E_PONTO_Relatorio_Afastamentos_Documentos:
                     InicializaRelatorio( Modulo.Ponto );
-                    RelatorioAfastamentosCAT.FazRelatorioAfastamentoDocumentos( "Afastamentos - Documentos" );
+                    // In the Ponto section, this documents report receives the module explicitly.
+                    // The matching Folha case uses a different class, which takes no module.
+                    RelatorioAfastamentos.FazRelatorioAfastamentoDocumentos( Modulo.Ponto, "Afastamentos - Documentos" );
                     break;
                 #endregion
 
@@ -1001,6 +1010,8 @@ namespace PRIDAREX
                     break;
                 case ERelatorios.E_PONTO_Relatorio_Operacionais_Empregados_Relacoes:
                     InicializaRelatorio( Modulo.Ponto );
+                    // In the Ponto section, the relations report comes from the class that takes a
+                    // module. The Folha case uses the single-employee class, which takes none.
                     NaoInstalado( "RelatorioFuncionarios" );
                     break;
                 case ERelatorios.E_PONTO_Relatorio_Operacionais_Empregados_Revezamentos:

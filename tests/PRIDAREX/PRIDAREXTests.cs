@@ -156,5 +156,26 @@ namespace Tests.PRIDAREX
 			Assert.NotNull(linhas);
 			Assert.Equal(menu, linhas);
 		}
+
+		/// <summary>
+		/// Ponto's Afastamentos > Documentos offers Ponto's own layouts of the leaves (not Folha's CAT, death notice and
+		/// sickness benefit); the text model is written with the company's leaves.
+		/// </summary>
+		[Fact]
+		public void DocumentosDeAfastamentoDoPontoOferecemSeusLeiautes()
+		{
+			string[] modelos = null;
+			Abre("-t8B4s6102050", f =>
+			{
+				ListBox lista = Apoio.Campo<ListBox>(f, "modelosListBox");
+				modelos = lista.Items.Cast<object>().Select(i => i.ToString()).ToArray();
+				lista.SelectedIndex = 1;
+				((Button)f.AcceptButton).PerformClick();
+			});
+			Assert.Equal(new[] { "Leiaute de Impressão Afastamentos - Lista", "Leiaute de Texto Afastamentos - Afastamento" }, modelos);
+			Assert.Equal(Modulo.Ponto, RadarInstance.Modulo);
+			string documento = File.ReadAllText(Path.Combine(RadarInstalacao.DiretorioDados, "0001", "Documentos", "Afastamento.txt"));
+			Assert.Contains("Afastamento 4: ", documento);
+		}
 	}
 }

@@ -18,5 +18,11 @@ namespace SolsaZo
     public interface IIntegracaoOcorrenciasNet : IBaseIntegracaoNet
     {
         EMovimentosDMCNet GetMovimento();
+#if false // the window that implements the interface has none (README, "left out")
+        /// <summary>
+        /// A second composite key, separate from the GetChave key in the base interface.
+        /// </summary>
+        ChaveComposta GetChavePin();
+#endif
     }
 }

@@ -50,6 +50,15 @@ namespace Radar.API.Connection
 
         WKDMC[] FindIds(WKBaseFiltro filtro);
 
+#if false // pointers to structs of the native engine, which no part holds (README, "left out")
+        /// <summary>
+        /// Takes raw pointers, so callers need an unsafe context and must keep both targets alive
+        /// for the call.
+        /// </summary>
+        unsafe WKDadosErro CanWrite(VALTANODadosCR_UniqueKey* pDataUniqueKey,
+                                    TWKBaseParaDados* pDataCpp);
+#endif
+
         WKDadosErro CanDelete(WKDMC id);
 
         void SetCurrentReadLevel(int currentReadLevel);
