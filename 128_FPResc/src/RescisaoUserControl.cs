@@ -232,6 +232,7 @@ namespace FPResc
           // These contract types fall through to the reason-specific check below. Any type not
           // listed keeps dismissal + 9.
           case TipoContrato.Indeterminado:
+          case TipoContrato.PrazoDeterminado:
           case TipoContrato.Temporario:
           case TipoContrato.Aprendiz:
             break;
@@ -339,6 +340,7 @@ namespace FPResc
       avisoPrevio.IdFuncionario = funcionario;
       avisoPrevio.InicioAvisoPrevio = dataAvisoPrevio;
       avisoPrevio.DiasAvisoPrevio = diasAvisoPrevio;
+      avisoPrevio.TipoAvisoPrevio = TipoAvisoPrevio.Estendido;
 
       infoProrrogacao = Editor.AvisoPrevioBiz.GetProrrogacaoAviso(avisoPrevio);
     }

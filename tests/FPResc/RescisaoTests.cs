@@ -94,21 +94,22 @@ namespace Tests.FPResc
 				Apoio.AbreEmpresa(janela);
 				Preenche(janela);
 				Control tela = Tela(janela);
-				Assert.Equal("54 dias de aviso prévio (54 a apurar)", Apoio.Campo<Label>(tela, "diasAvisoPrevioLabel").Text);
-				Assert.Equal("Projetado até 13/07/2026", Apoio.Campo<Label>(tela, "avisoProjetadoLabel").Text);
+				Assert.Equal("58 dias de aviso prévio (58 a apurar)", Apoio.Campo<Label>(tela, "diasAvisoPrevioLabel").Text);
+				Assert.Equal("Projetado até 17/07/2026", Apoio.Campo<Label>(tela, "avisoProjetadoLabel").Text);
 				Assert.Equal(new DateTime(2026, 5, 29), Apoio.Campo<DataTextBox>(tela, "dataPagamentoTextBox").Data);
 				Assert.Contains("Empregado(a) '1 - Ana Souza' não possui exame médico demissional.\n\nDeseja continuar?", Calcula(janela, "okButton"));
 			});
 			Rescisao rescisao = new ELDETEC.Radar.Folha.Biz.RescisaoBiz(RadarInstance.AbreEmpresa("0001")).Existe(1);
-			// 20 days of salary, 54 of notice (48 and the 6 of the leave from 01/07), 6/12 of 13th and 5/12 of vacation up to 13/07.
-			Assert.Equal(new decimal[] { 2333.33m, 6300.00m, 1750.00m, 1458.33m, 486.11m, 321.96m, 0, 830.67m },
+			// 20 days of salary, 58 of notice (48 and the leave of 01/07 to 10/07 whole: the termination asks for its projection
+			// extended, TipoAvisoPrevio.Estendido), 7/12 of 13th and 6/12 of vacation up to 17/07.
+			Assert.Equal(new decimal[] { 2333.33m, 6766.67m, 2041.67m, 1750.00m, 583.33m, 348.21m, 0, 891.33m },
 				new[] { rescisao.SaldoSalario, rescisao.AvisoPrevioIndenizado, rescisao.DecimoTerceiroProporcional, rescisao.FeriasProporcionais, rescisao.TercoFerias, rescisao.INSS, rescisao.IRRF, rescisao.ValorFGTSMes });
 			// The fine: 40% of the FGTS of her earlier payslips (the simulated calculation 2 deposits nothing) and of the termination's.
 			decimal depositado = FolhaFuncionarioDataService.Instance.Busca(RadarInstance.AbreEmpresa("0001"))
 				.Where(f => f.IdFuncionario == 1 && f.IdCalculo != rescisao.IdCalculo && f.IdCalculo != 2 && f.IdCentroCusto == 0).Sum(f => f.GetTotalizador(TipoAcumulador.FGTS1) == null ? 0 : f.GetTotalizador(TipoAcumulador.FGTS1).ValorCalculado);
-			Assert.Equal(Math.Round((depositado + 830.67m) * 0.4m, 2), rescisao.ValorMultaFGTS);
+			Assert.Equal(Math.Round((depositado + 891.33m) * 0.4m, 2), rescisao.ValorMultaFGTS);
 			ELDETEC.Radar.Folha.Objetos.FolhaFuncionario folha = FolhaFuncionarioDataService.Instance.Busca(RadarInstance.AbreEmpresa("0001")).Single(f => f.IdCalculo == rescisao.IdCalculo);
-			Assert.Equal(12327.77m - 321.96m, folha.Liquido);
+			Assert.Equal(13475.00m - 348.21m, folha.Liquido);
 			Assert.Equal(new DateTime(2026, 5, 20), Demissao(1));
 			Apoio.Programa(global::FPResc.EntryPoint.Main, janela =>
 			{
@@ -116,6 +117,32 @@ namespace Tests.FPResc
 				Apoio.Seleciona(Tela(janela), "wkGrid", r => ((Rescisao)r).IdFuncionario == 1);
 				Assert.Equal("Alteração", Apoio.Campo<Label>(Tela(janela), "acaoLabel").Text);
 				Assert.Equal(new DateTime(2026, 5, 29), Apoio.Campo<DataTextBox>(Tela(janela), "dataPagamentoTextBox").Data);
+			});
+		}
+
+		/// <summary>
+		/// A contract by fixed term of Lei 9.601/98 that the employee ends before its term: the payment falls the day after
+		/// the term, sooner than dismissal + 9 (which a CLT fixed term keeps).
+		/// </summary>
+		[Fact]
+		public void PrazoDeterminadoPagaNoDiaSeguinteAoTermino()
+		{
+			string dados = Apoio.NovosDados();
+			string funcionarios = Path.Combine(dados, "0001", "funcionarios.xml");
+			XDocument xml = XDocument.Load(funcionarios);
+			XElement folha = xml.Root.Elements("funcionario").Single(f => (string)f.Attribute("id") == "1").Element("folha");
+			folha.SetAttributeValue("tipoContrato", "PrazoDeterminado");
+			folha.SetAttributeValue("terminoContrato", "2026-05-25T00:00:00");
+			xml.Save(funcionarios);
+			Apoio.Programa(global::FPResc.EntryPoint.Main, janela =>
+			{
+				Apoio.AbreEmpresa(janela);
+				Control tela = Tela(janela);
+				Apoio.Campo<MenuItem>(janela, "editarIncluirMenuItem").PerformClick();
+				Apoio.Digita(Apoio.Campo<TextBox>(tela, "funcionarioTextBox"), "1");
+				Apoio.Digita(Apoio.Campo<TextBox>(tela, "motivoRescisaoTextBox"), "07");
+				Apoio.Digita(Apoio.Campo<TextBox>(tela, "dataDemissaoTextBox"), new DateTime(2026, 5, 20).ToShortDateString());
+				Assert.Equal(new DateTime(2026, 5, 26), Apoio.Campo<DataTextBox>(tela, "dataPagamentoTextBox").Data);
 			});
 		}
 
@@ -136,7 +163,7 @@ namespace Tests.FPResc
 					dialogo.DialogResult = DialogResult.Yes;
 				}, DialogResult.Yes);
 				Assert.Single(ocorrencias);
-				Assert.StartsWith("Simulação: proventos 12.327,77, descontos 321,96, líquido 12.005,81", ocorrencias[0]);
+				Assert.StartsWith("Simulação: proventos 13.475,00, descontos 348,21, líquido 13.126,79", ocorrencias[0]);
 			});
 			Assert.Equal(2, Rescisoes(dados).Length);
 			Assert.Equal(DateTime.MinValue, Demissao(1));
@@ -241,7 +268,7 @@ namespace Tests.FPResc
 				Assert.Contains("Existem algumas rubricas incluídas/alteradas ou removidas através da tela de Conferência Individual. Deseja manter as alterações?", Calcula(janela, "okButton"));
 			});
 			Rescisao recalculada = new ELDETEC.Radar.Folha.Biz.RescisaoBiz(RadarInstance.AbreEmpresa("0001")).Existe(1);
-			Assert.Equal(12327.77m + 2500.00m - 2333.33m, recalculada.TotalProventos);
+			Assert.Equal(13475.00m + 2500.00m - 2333.33m, recalculada.TotalProventos);
 		}
 	}
 }

@@ -12,6 +12,12 @@ namespace ELDETEC.Radar.Windows
 			EnumType = typeof(TipoAvisoPrevio);
 		}
 
+		/// <summary>Estendido is no way of serving a notice (a termination asks for its extension under it).</summary>
+		protected override System.Collections.IEnumerable Valores(System.Type tipo)
+		{
+			return System.Linq.Enumerable.Where(System.Linq.Enumerable.Cast<TipoAvisoPrevio>(base.Valores(tipo)), t => t != TipoAvisoPrevio.Estendido);
+		}
+
 		/// <summary>The kind chosen (Trabalhado when none is).</summary>
 		[Browsable(false)]
 		[DesignerSerializationVisibility(DesignerSerializationVisibility.Hidden)]

@@ -137,7 +137,8 @@ namespace ELDETEC.Radar.Folha.Biz
 		/// <summary>
 		/// The extension of the notice: each leave of the employee that starts inside the notice
 		/// (its start to the end of its days, the extension already found included) suspends it for
-		/// the leave's days inside it.
+		/// the leave's days inside it. The projection of a termination's notice (Estendido) is suspended by the leave
+		/// whole: the dismissal takes effect only after a leave begun inside it ends.
 		/// </summary>
 		public InformacoesProrrogacaoAviso GetProrrogacaoAviso(AvisoPrevio aviso)
 		{
@@ -153,7 +154,8 @@ namespace ELDETEC.Radar.Folha.Biz
 					DateTime termino = inicio.AddDays(aviso.DiasAvisoPrevio + info.DiasProrrogacao - 1);
 					if (afastamento.Inicio.Date < inicio || afastamento.Inicio.Date > termino)
 						continue;
-					DateTime fim = afastamento.Termino == DateTime.MinValue ? termino : DateTimeHelper.MenorData(afastamento.Termino.Date, termino);
+					DateTime fim = afastamento.Termino == DateTime.MinValue ? termino
+						: aviso.TipoAvisoPrevio == TipoAvisoPrevio.Estendido ? afastamento.Termino.Date : DateTimeHelper.MenorData(afastamento.Termino.Date, termino);
 					int dias = (fim - afastamento.Inicio.Date).Days + 1;
 					info.DiasProrrogacao += dias;
 					justificativas.Add(string.Format("Afastamento de {0:dd/MM/yyyy} a {1:dd/MM/yyyy}: {2} dia(s)", afastamento.Inicio, fim, dias));

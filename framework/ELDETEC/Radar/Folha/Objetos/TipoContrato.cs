@@ -19,8 +19,10 @@ namespace ELDETEC.Radar.Folha.Objetos
 		DesobrigaCI,
 		[Description("Aprendiz")]
 		Aprendiz,
+		/// <summary>The contract by fixed term of Lei 9.601/98, apart from the CLT's (Determinado).</summary>
+		[Description("Prazo determinado (Lei 9.601/98)")]
+		PrazoDeterminado,
 		Indeterminado = Indefinido,
-		PrazoDeterminado = Determinado,
 		TempoDeterminado = Determinado
 	}
 }
