@@ -784,7 +784,7 @@ namespace ElvoVan
                     {
                         AlteracaoEventoDesconsiderar alteracaoEventoDesconsiderar = new AlteracaoEventoDesconsiderar();
                         alteracaoEventoDesconsiderar.IdPadrao = eventoNovo.IdPadrao;
-                        alteracaoEventoDesconsiderar.TipoAlteracao = TipoAlteracao.DesconsiderarDecimoTerceiro;
+                        alteracaoEventoDesconsiderar.TipoAlteracao = TipoAlteracao.DesconsiderarVinculo;
                         alteracaoEventoDesconsiderar.Desconsiderar = eventoNovo.DesconsideraVinculo;
                         alteracaoEventoDesconsiderar.Comentario = string.Format("Desmarcar checkbox \"Desconsiderar Selecionados\" em Vínculos.");
                         alteracoesEvento.AdicionaAlteracaoEvento(alteracaoEventoDesconsiderar);
@@ -929,7 +929,7 @@ namespace ElvoVan
                     {
                         AlteracaoEventoDesconsiderar alteracaoEventoDesconsiderar = new AlteracaoEventoDesconsiderar();
                         alteracaoEventoDesconsiderar.IdPadrao = eventoNovo.IdPadrao;
-                        alteracaoEventoDesconsiderar.TipoAlteracao = TipoAlteracao.DesconsiderarFerias;
+                        alteracaoEventoDesconsiderar.TipoAlteracao = TipoAlteracao.DesconsiderarSituacao;
                         alteracaoEventoDesconsiderar.Desconsiderar = eventoNovo.DesconsideraSituacao;
                         alteracaoEventoDesconsiderar.Comentario = string.Format("Desmarcar checkbox \"Desconsiderar Selecionados\" em Situações.");
                         alteracoesEvento.AdicionaAlteracaoEvento(alteracaoEventoDesconsiderar);
@@ -1009,7 +1009,7 @@ namespace ElvoVan
                     {
                         AlteracaoEventoDesconsiderar alteracaoEventoDesconsiderar = new AlteracaoEventoDesconsiderar();
                         alteracaoEventoDesconsiderar.IdPadrao = eventoNovo.IdPadrao;
-                        alteracaoEventoDesconsiderar.TipoAlteracao = TipoAlteracao.DesconsiderarRescisao;
+                        alteracaoEventoDesconsiderar.TipoAlteracao = TipoAlteracao.DesconsiderarTipoFolha;
                         alteracaoEventoDesconsiderar.Desconsiderar = eventoNovo.DesconsideraTipoFolha;
                         alteracaoEventoDesconsiderar.Comentario = string.Format("Desmarcar checkbox \"Desconsiderar Selecionados\" em Tipos Folha.");
                         alteracoesEvento.AdicionaAlteracaoEvento(alteracaoEventoDesconsiderar);
@@ -1089,7 +1089,7 @@ namespace ElvoVan
                     {
                         AlteracaoEventoDesconsiderar alteracaoEventoDesconsiderar = new AlteracaoEventoDesconsiderar();
                         alteracaoEventoDesconsiderar.IdPadrao = eventoNovo.IdPadrao;
-                        alteracaoEventoDesconsiderar.TipoAlteracao = TipoAlteracao.DesconsiderarRescisaoProporcionalizacao;
+                        alteracaoEventoDesconsiderar.TipoAlteracao = TipoAlteracao.DesconsiderarTipoSalario;
                         alteracaoEventoDesconsiderar.Desconsiderar = eventoNovo.DesconsideraTipoSalario;
                         alteracaoEventoDesconsiderar.Comentario = string.Format("Desmarcar checkbox \"Desconsiderar Selecionados\" em Tipos Salário.");
                         alteracoesEvento.AdicionaAlteracaoEvento(alteracaoEventoDesconsiderar);

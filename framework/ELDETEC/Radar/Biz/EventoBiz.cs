@@ -202,16 +202,16 @@ namespace ELDETEC.Radar.Biz
 						evento.RemoveVinculo(idVinculo);
 					break;
 				// The four "Desconsiderar Selecionados" flags, in the order of the item's filters.
-				case TipoAlteracao.DesconsiderarDecimoTerceiro:
+				case TipoAlteracao.DesconsiderarVinculo:
 					evento.DesconsideraVinculo = ((AlteracaoEventoDesconsiderar)alteracao).Desconsiderar;
 					break;
-				case TipoAlteracao.DesconsiderarFerias:
+				case TipoAlteracao.DesconsiderarSituacao:
 					evento.DesconsideraSituacao = ((AlteracaoEventoDesconsiderar)alteracao).Desconsiderar;
 					break;
-				case TipoAlteracao.DesconsiderarRescisao:
+				case TipoAlteracao.DesconsiderarTipoFolha:
 					evento.DesconsideraTipoFolha = ((AlteracaoEventoDesconsiderar)alteracao).Desconsiderar;
 					break;
-				case TipoAlteracao.DesconsiderarRescisaoProporcionalizacao:
+				case TipoAlteracao.DesconsiderarTipoSalario:
 					evento.DesconsideraTipoSalario = ((AlteracaoEventoDesconsiderar)alteracao).Desconsiderar;
 					break;
 				case TipoAlteracao.SituacaoAdicionar:

@@ -96,10 +96,10 @@ namespace ELDETEC.Radar.Data
 					case TipoAlteracao.IdVinculoAdicionar:
 					case TipoAlteracao.IdVinculoRemover:
 						return new AlteracaoEventoIdVinculo { IdsVinculo = Lista(valor, ushort.Parse) };
-					case TipoAlteracao.DesconsiderarDecimoTerceiro:
-					case TipoAlteracao.DesconsiderarFerias:
-					case TipoAlteracao.DesconsiderarRescisao:
-					case TipoAlteracao.DesconsiderarRescisaoProporcionalizacao:
+					case TipoAlteracao.DesconsiderarVinculo:
+					case TipoAlteracao.DesconsiderarSituacao:
+					case TipoAlteracao.DesconsiderarTipoFolha:
+					case TipoAlteracao.DesconsiderarTipoSalario:
 						return new AlteracaoEventoDesconsiderar { Desconsiderar = XmlDeserializer.GetSafeBoolAttribute(no, "valor") };
 					case TipoAlteracao.SituacaoAdicionar:
 					case TipoAlteracao.SituacaoRemover:
