@@ -194,13 +194,13 @@ namespace Folha
                 case "Recibos de Entrega - Lista":
                     return CriaGeradorWKRel(new DocumentoValeTransporteReciboEntrega(), typeof(RelatorioValeTransporteForm), typeof(RelatorioValeTransporteFiltro), TipoRelatorioVT.Recibo, false);
 
-#if EXPORTACAO_AUTOMATICA_COMPLETA // their document, window or filter is in no part, or takes other arguments there (README)
                 // The case label must match the stored report name character for character.
                 // Correcting its spelling here alone would send existing configurations to the
                 // default branch.
                 case "Relação de Acumululadores":
                     return CriaGeradorWKRel(new DocumentoRelacaoAcumuladores(), typeof(SelecaoLeiauteRelacaoAcumuladoresForm), typeof(FiltroRelacaoAcumuladores));
 
+#if EXPORTACAO_AUTOMATICA_COMPLETA // their document, window or filter is in no part, or takes other arguments there (README)
                 case "Departamentos":
                     return CriaGeradorWKRel(new ELDETEC.Radar.Windows.Relatorio.Leiaute.DocumentoDepartamentos(), typeof(SelecaoLeiauteRelacaoDepartamentosForm), typeof(FiltroRelacaoDepartamentos));
 #endif
@@ -219,13 +219,11 @@ namespace Folha
                     // in both places.
                     return CriaGeradorWKRel(new DocumentoBeneficioLista(), typeof(RelatorioBeneficioForm), typeof(RelatorioBeneficioFiltro), "BNL", true, false);
 
-#if EXPORTACAO_AUTOMATICA_COMPLETA // their document, window or filter is in no part, or takes other arguments there (README)
                 case "Relatorio Faixas Salariais":
                     return CriaGeradorWKRel(new ELDETEC.Radar.Windows.Relatorio.Leiaute.DocumentoFaixasSalariais(), typeof(ELDETEC.Radar.Windows.Relatorio.RelatorioFaixasSalariais.SelecaoLeiauteFaixasSalariaisForm), typeof(DocumentoFaixasSalariais.Parametros));
 
                 case "Centros de Custos":
                     return CriaGeradorWKRel(new ELDETEC.Radar.Windows.Relatorio.DocumentoCentrosCustos(), typeof(SelecaoLeiauteRelacaoCentrosCustosForm), typeof(FiltroRelacaoCentrosCustos));
-#endif
 
                 case "Relatório de Transferências":
                     return CriaGeradorWKRel(new DocumentoRelacaoTransferencias(), typeof(SelecaoLeiauteTransferenciasForm), typeof(RelatorioTransferenciasFiltro));
@@ -242,6 +240,8 @@ namespace Folha
                     // therefore do not hand the form the same code.
                     return CriaGeradorWKRel(new DocumentoBaseINSSFolhaeSocialS5001(), typeof(SelecaoLeiauteINSSFolhaeSocialForm), typeof(FiltroRelacaoINSSFolhaeSocial), "RIE");
 
+#endif
+
                 case "Relação de Rubricas Calculadas Com Totalização":
                     // From here on the reports use the montagem generator instead of the WKRel
                     // one. The matching screen calls go through
@@ -252,7 +252,6 @@ namespace Folha
 
                 case "Relatório de Apontamento":
                     return CriaGeradorMontagem(new DocumentoApontamento(), typeof(SelecaoLeiauteApontamentoForm), typeof(FiltroApontamento));
-#endif
 
                 case "Relatório de Provisões Texto":
                     return CriaGeradorMontagem(new DocumentoProvisao(), typeof(SelecaoLeiauteProvisaoForm), typeof(FiltroProvisao));
@@ -272,10 +271,8 @@ namespace Folha
                 case "Relatorio Tabela Rubricas":
                     return CriaGeradorMontagem(new ELDETEC.Radar.Folha.Biz.Relatorio.DocumentoTabelaRubricas(), typeof(SelecaoLeiauteRubricasForm), typeof(ELDETEC.Radar.Windows.Relatorio.Leiaute.RelatorioEventosFiltro));
 
-#if EXPORTACAO_AUTOMATICA_COMPLETA // their document, window or filter is in no part, or takes other arguments there (README)
                 case "Relatório de Recebimentos":
                     return CriaGeradorMontagem(new DocumentoRecebimento(), typeof(SelecaoLeiauteRecebimentoTerceirosForm), typeof(FiltroRecebimento));
-#endif
 
                 case "Relação de Terceiros":
                     return CriaGeradorMontagem(new DocumentoRelacaoTerceiros(), typeof(SelecaoLeiauteRelacaoTerceirosForm), typeof(FiltroRelatorioRelacaoTerceiro));
@@ -297,10 +294,10 @@ namespace Folha
                 case "Relatório Desoneração":
                     return CriaGeradorMontagem(new DocumentoDesoneracao(), typeof(SelecaoLeiauteDesoneracaoForm), typeof(FiltroDesoneracao));
 
-#if EXPORTACAO_AUTOMATICA_COMPLETA // their document, window or filter is in no part, or takes other arguments there (README)
                 case "Relatório de Provisão de Rescisões Texto":
                     return CriaGeradorMontagem(new DocumentoProvisaoRescisoes(), typeof(SelecaoLeiauteProvisaoRescisoesForm), typeof(FiltroProvisaoRescisoes));
 
+#if EXPORTACAO_AUTOMATICA_COMPLETA // their document, window or filter is in no part, or takes other arguments there (README)
                 case "Relatorio Horarios":
                     return CriaGeradorMontagem(new ELDETEC.Radar.Windows.Relatorio.Leiaute.DocumentoHorarios(), typeof(SelecaoLeiauteHorariosForm), typeof(FiltroRelacaoHorarios));
 #endif
@@ -495,11 +492,11 @@ namespace Folha
                     ExportacaoAutomaticaWKRel.ExibeTela(configExpAutomatica, new DocumentoValeTransporteReciboEntrega(), new RelatorioValeTransporteForm(TipoRelatorioVT.Recibo, false), Modulo.Rfh, Modulo.Fha, TipoDataRelatorio.DataDoSistema);
                     break;
 
-#if EXPORTACAO_AUTOMATICA_COMPLETA // their document, window or filter is in no part, or takes other arguments there (README)
                 case "Relação de Acumululadores":
                     ExportacaoAutomaticaWKRel.ExibeTela(configExpAutomatica, new DocumentoRelacaoAcumuladores(), new SelecaoLeiauteRelacaoAcumuladoresForm(), Modulo.Rfh, Modulo.Fha, TipoDataRelatorio.DataDoSistema);
                     break;
 
+#if EXPORTACAO_AUTOMATICA_COMPLETA // their document, window or filter is in no part, or takes other arguments there (README)
                 case "Departamentos":
                     ExportacaoAutomaticaWKRel.ExibeTela(configExpAutomatica, new ELDETEC.Radar.Windows.Relatorio.Leiaute.DocumentoDepartamentos(), new SelecaoLeiauteRelacaoDepartamentosForm(), Modulo.Fha, Modulo.Rfh, TipoDataRelatorio.DataDoSistema);
                     break;
@@ -513,7 +510,6 @@ namespace Folha
                     ExportacaoAutomaticaWKRel.ExibeTela(configExpAutomatica, new DocumentoBeneficioLista(), new RelatorioBeneficioForm("BNL", true, false), Modulo.Rfh, Modulo.Fha, TipoDataRelatorio.DataDoSistema);
                     break;
 
-#if EXPORTACAO_AUTOMATICA_COMPLETA // their document, window or filter is in no part, or takes other arguments there (README)
                 case "Relatorio Faixas Salariais":
                     ExportacaoAutomaticaWKRel.ExibeTela(configExpAutomatica, new ELDETEC.Radar.Windows.Relatorio.Leiaute.DocumentoFaixasSalariais(), new ELDETEC.Radar.Windows.Relatorio.RelatorioFaixasSalariais.SelecaoLeiauteFaixasSalariaisForm(), Modulo.Fha, Modulo.Rfh, TipoDataRelatorio.DataDoSistema);
                     break;
@@ -521,7 +517,6 @@ namespace Folha
                 case "Centros de Custos":
                     ExportacaoAutomaticaWKRel.ExibeTela(configExpAutomatica, new ELDETEC.Radar.Windows.Relatorio.DocumentoCentrosCustos(), new SelecaoLeiauteRelacaoCentrosCustosForm(), Modulo.Fha, Modulo.Rfh, TipoDataRelatorio.DataDoSistema);
                     break;
-#endif
 
                 case "Relatório de Transferências":
                     ExportacaoAutomaticaWKRel.ExibeTela(configExpAutomatica, new DocumentoRelacaoTransferencias(), new SelecaoLeiauteTransferenciasForm(), Modulo.Rfh, Modulo.Fha, TipoDataRelatorio.DataDoSistema);
@@ -540,12 +535,13 @@ namespace Folha
                     ExportacaoAutomaticaWKRel.ExibeTela(configExpAutomatica, new DocumentoBaseINSSFolhaeSocialS5001(), new SelecaoLeiauteINSSFolhaeSocialForm("BIE"), Modulo.Rfh, Modulo.Rfh, TipoDataRelatorio.DataDoSistema);
                     break;
 
+#endif
+
                 case "Relatório de Apontamento":
                     // Montagem screens take only the configuration, document, form and two Modulo
                     // values, with no TipoDataRelatorio.
                     ExportacaoAutomaticaMontagemGerador.ExibeTela(configExpAutomatica, new DocumentoApontamento(), new SelecaoLeiauteApontamentoForm(), Modulo.Rfh, Modulo.Fha);
                     break;
-#endif
 
                 case "Relatório de Provisões Texto":
                     ExportacaoAutomaticaMontagemGerador.ExibeTela(configExpAutomatica, new DocumentoProvisao(), new SelecaoLeiauteProvisaoForm(), Modulo.Rfh, Modulo.Fha);
@@ -555,21 +551,17 @@ namespace Folha
                     ExportacaoAutomaticaMontagemGerador.ExibeTela(configExpAutomatica, new DocumentoPagamentoTerceiros(), new SelecaoLeiautePagamentoTerceirosForm(), Modulo.Rfh, Modulo.Fha);
                     break;
 
-#if EXPORTACAO_AUTOMATICA_COMPLETA // their document, window or filter is in no part, or takes other arguments there (README)
                 case "Relação de Rubricas Calculadas Com Totalização":
                     ExportacaoAutomaticaMontagemGerador.ExibeTela(configExpAutomatica, new DocumentoRubricasCalculadasComTotalizacao(), new SelecaoLeiauteRelacaoRubricasCalculadasComTotalizacaoForm(), Modulo.Rfh, Modulo.Fha);
                     break;
-#endif
 
                 case "Relatorio Tabela Rubricas":
                     ExportacaoAutomaticaMontagemGerador.ExibeTela(configExpAutomatica, new ELDETEC.Radar.Folha.Biz.Relatorio.DocumentoTabelaRubricas(), new SelecaoLeiauteRubricasForm(), Modulo.Fha, Modulo.Rfh);
                     break;
 
-#if EXPORTACAO_AUTOMATICA_COMPLETA // their document, window or filter is in no part, or takes other arguments there (README)
                 case "Relatório de Recebimentos":
                     ExportacaoAutomaticaMontagemGerador.ExibeTela(configExpAutomatica, new DocumentoRecebimento(), new SelecaoLeiauteRecebimentoTerceirosForm(), Modulo.Rfh, Modulo.Fha);
                     break;
-#endif
 
                 case "Relação de Terceiros":
                     ExportacaoAutomaticaMontagemGerador.ExibeTela(configExpAutomatica, new DocumentoRelacaoTerceiros(), new SelecaoLeiauteRelacaoTerceirosForm(), Modulo.Rfh, Modulo.Fha);
@@ -609,11 +601,11 @@ namespace Folha
                     ExportacaoAutomaticaMontagemGerador.ExibeTela(configExpAutomatica, new DocumentoDesoneracao(), new SelecaoLeiauteDesoneracaoForm(), Modulo.Rfh, Modulo.Fha);
                     break;
 
-#if EXPORTACAO_AUTOMATICA_COMPLETA // their document, window or filter is in no part, or takes other arguments there (README)
                 case "Relatório de Provisão de Rescisões Texto":
                     ExportacaoAutomaticaMontagemGerador.ExibeTela(configExpAutomatica, new DocumentoProvisaoRescisoes(), new SelecaoLeiauteProvisaoRescisoesForm(), Modulo.Rfh, Modulo.Fha);
                     break;
 
+#if EXPORTACAO_AUTOMATICA_COMPLETA // their document, window or filter is in no part, or takes other arguments there (README)
                 case "Relatorio Horarios":
                     ExportacaoAutomaticaMontagemGerador.ExibeTela(configExpAutomatica, new ELDETEC.Radar.Windows.Relatorio.Leiaute.DocumentoHorarios(), new ELDETEC.Radar.Windows.Relatorio.SelecaoLeiauteHorariosForm(), Modulo.Fha, Modulo.Rfh);
                     break;

@@ -81,7 +81,7 @@ namespace Folha {
 			try {
 				// The sender is cast to MenuItem, so this handler works only when raised by a menu
 				// item; the menu path is passed on to the report.
-				TelaNaoInstalada("RelatorioCentrosCustos"); // in no part
+				ELDETEC.Radar.Windows.Relatorio.RelatorioCentrosCustos.FazRelatorioCentrosCustos(ControlHelper.GetMenuItemPath((MenuItem)sender));
 			} catch (WKConsistenciaException err) {
 				MessageBox(err.Message);
 			}

@@ -540,10 +540,10 @@ namespace Folha
 			Relatorio(() => Folha.Relatorios.RelatorioEmprestimos.FazRelatorio("Relatórios - Cálculos - Empréstimos"));
 		}
 		private void relatoriosCalcRelacAcumuladoresCommand_CommandExecute(object sender, EventArgs e) {
-			TelaNaoInstalada("RelatorioRelacaoAcumuladores");
+			Relatorio(() => Folha.Relatorios.RelatorioRelacaoAcumuladores.FazRelatorioRelacaoAcumuladores("Relatórios - Cálculos - Relação de Acumuladores"));
 		}
 		private void relatoriosCalcRelacaoRubricasCalculadasAnualCommand_CommandExecute(object sender, EventArgs e) {
-			TelaNaoInstalada("RelatorioRelacaoRubricasCalculadasComTotalizacao");
+			Relatorio(() => Folha.Relatorios.RelatorioRelacaoRubricasCalculadasComTotalizacao.FazRelatorio("Relatórios - Cálculos - Relação de Rubricas Calculadas - Período com Totalização"));
 		}
 		private void relatoriosFavoritosCommand_CommandExecute(object sender, EventArgs e) {
 			TelaNaoInstalada("RelatorioFavoritos");
@@ -693,7 +693,7 @@ namespace Folha
 			Relatorio(() => Folha.Relatorio.RelatorioAltAutomTabEvtos.FazRelatorioAltAutomTabEvtos("Relatórios - Operacionais - Rubricas - Alterações Automáticas"));
 		}
 		private void relatoriosOperFaixasSalariaisCommand_CommandExecute(object sender, EventArgs e) {
-			TelaNaoInstalada("RelatorioFaixasSalariais");
+			Relatorio(() => ELDETEC.Radar.Windows.Relatorio.RelatorioFaixasSalariais.FazRelatorioFaixasSalariais("Relatórios - Operacionais - Faixas Salariais"));
 		}
 		private void relatoriosOperProvisoesCommand_CommandExecute(object sender, EventArgs e) {
 			Relatorio(() => Folha.Relatorios.RelatorioProvisao.FazRelatorioProvisao("Relatórios - Operacionais - Provisões"));
@@ -723,7 +723,7 @@ namespace Folha
 			Relatorio(() => Folha.Relatorios.RelatorioRPCI.FazRelatorio("Relatórios - Terceiros - RPCI"));
 		}
 		private void relatoriosTercRecebimentosCommand_CommandExecute(object sender, EventArgs e) {
-			TelaNaoInstalada("RelatorioRecebimentoTerceiros");
+			Relatorio(() => Folha.Relatorios.RelatorioRecebimentoTerceiros.FazRelatorio("Relatórios - Terceiros - Recebimentos"));
 		}
 		private void relatoriosTransferenciasCommand_CommandExecute(object sender, EventArgs e) {
 			Relatorio(() => Folha.Relatorios.RelatorioTransferencias.FazRelatorio("Relatórios - Transferências"));
@@ -765,7 +765,7 @@ namespace Folha
 			Relatorio(() => Folha.Relatorios.RelatorioGradeContabil.FazRelatorioGradeContabil("Relatórios - Operacionais - Grade Contábil"));
 		}
 		private void relatoriosOperApontamentoCommand_CommandExecute(object sender, EventArgs e) {
-			TelaNaoInstalada("RelatorioApontamento");
+			Relatorio(() => Folha.Relatorios.RelatorioApontamento.FazRelatorioApontamento("Relatórios - Operacionais - Rubricas - Apontamento Rubricas"));
 		}
 		private void relatoriosOperEmpRevezamentoCommand_CommandExecute(object sender, EventArgs e) {
 			TelaNaoInstalada("RelatorioRevezamentos");
@@ -783,7 +783,7 @@ namespace Folha
 			Relatorio(() => Folha.Relatorio.RelatorioHorario.FazRelatorioHorarios());
 		}
 		private void relatoriosOperProvisaoRescisoesCommand_CommandExecute(object sender, EventArgs e) {
-			TelaNaoInstalada("RelatorioProvisaoRescisoes");
+			Relatorio(() => Folha.Relatorios.RelatorioProvisaoRescisoes.FazRelatorio("Relatórios - Operacionais - Provisão de Rescisões"));
 		}
 		private void relatoriosOperRelacaoRubricasCommand_CommandExecute(object sender, EventArgs e) {
 			Relatorio(() => Folha.Relatorios.RelatorioTabelaRubricas.FazRelatorioRubricas("Relatórios - Operacionais - Rubricas - Relações"));

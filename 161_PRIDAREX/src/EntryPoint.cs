@@ -355,7 +355,7 @@ namespace PRIDAREX
                     break;
                 case ERelatorios.E_FOLHA_Relatorio_Calculos_Relacao_Rubricas_Calculadas_Periodo_Totalizacao:
                     InicializaRelatorio( Modulo.Folha );
-                    NaoInstalado( "RelatorioRelacaoRubricasCalculadasComTotalizacao" );
+                    RelatorioRelacaoRubricasCalculadasComTotalizacao.FazRelatorio( "Cálculos - Relação de Rubricas Calculadas - Período com Totalização" );
                     break;
                 case ERelatorios.E_FOLHA_Relatorio_Calculos_Relacao_Pensoes_Alimenticias:
                     InicializaRelatorio( Modulo.Folha );
@@ -367,7 +367,7 @@ namespace PRIDAREX
                     break;
                 case ERelatorios.E_FOLHA_Relatorio_Calculos_Relacao_Acumuladores:
                     InicializaRelatorio( Modulo.Folha );
-                    NaoInstalado( "RelatorioRelacaoAcumuladores" );
+                    RelatorioRelacaoAcumuladores.FazRelatorioRelacaoAcumuladores( "Cálculos - Relação de Acumuladores" );
                     break;
                 case ERelatorios.E_FOLHA_Relatorio_Calculos_Mapa_Troco:
                     InicializaRelatorio( Modulo.Folha );
@@ -498,7 +498,7 @@ namespace PRIDAREX
                     break;
                 case ERelatorios.E_FOLHA_Relatorio_Operacionais_Faixas_Salariais:
                     InicializaRelatorio( Modulo.Folha );
-                    NaoInstalado( "RelatorioFaixasSalariais" );
+                    RelatorioFaixasSalariais.FazRelatorioFaixasSalariais( "Operacionais - Faixas Salariais" );
                     break;
                 case ERelatorios.E_FOLHA_Relatorio_Operacionais_Cartoes_Ponto:
                     InicializaRelatorio( Modulo.Folha );
@@ -526,7 +526,7 @@ namespace PRIDAREX
                 #region Eventos
                 case ERelatorios.E_FOLHA_Relatorio_Operacionais_Rubricas_Apontamento_Rubricas:
                     InicializaRelatorio( Modulo.Folha );
-                    NaoInstalado( "RelatorioApontamento" );
+                    RelatorioApontamento.FazRelatorioApontamento( "Operacionais - Rubricas - Apontamento Rubricas" );
                     break;
                 case ERelatorios.E_FOLHA_Relatorio_Operacionais_Rubricas_Tabela_Rubricas:
                     InicializaRelatorio( Modulo.Folha );
@@ -678,7 +678,7 @@ namespace PRIDAREX
                     break;
                 case ERelatorios.E_FOLHA_Relatorio_Terceiros_Recebimentos:
                     InicializaRelatorio( Modulo.Folha );
-                    NaoInstalado( "RelatorioRecebimentoTerceiros" );
+                    RelatorioRecebimentoTerceiros.FazRelatorio( "Terceiros - Recebimentos" );
                     break;
                 case ERelatorios.E_FOLHA_Relatorio_Terceiros_Relacoes:
                     InicializaRelatorio( Modulo.Folha );
@@ -791,7 +791,7 @@ namespace PRIDAREX
                     break;
                 case ERelatorios.E_FOLHA_Relatorio_Operacionais_Provisao_Rescisoes:
                     InicializaRelatorio( Modulo.Folha );
-                    NaoInstalado( "RelatorioProvisaoRescisoes" );
+                    RelatorioProvisaoRescisoes.FazRelatorio( "Operacionais - Provisão de Rescisões" );
                     break;
                 case ERelatorios.E_FOLHA_Relatorio_Operacionais_Sindicatos:
                     InicializaRelatorio( Modulo.Folha );
@@ -920,7 +920,7 @@ namespace PRIDAREX
                     break;
                 case ERelatorios.E_FOLHA_Relatorio_Operacionais_Centro_Custos:
                     InicializaRelatorio( Modulo.Folha );
-                    NaoInstalado( "RelatorioCentrosCustos" );
+                    RelatorioCentrosCustos.FazRelatorioCentrosCustos( "Operacionais - Centros de Custos" );
                     break;
                 #endregion
 
@@ -1053,7 +1053,7 @@ namespace PRIDAREX
                     break;
                 case ERelatorios.E_PONTO_Relatorio_Operacionais_Centros_Custos:
                     InicializaRelatorio( Modulo.Ponto );
-                    NaoInstalado( "RelatorioCentrosCustos" );
+                    RelatorioCentrosCustos.FazRelatorioCentrosCustos( "Operacionais - Centros de Custos" );
                     break;
                 #endregion
                 #endregion

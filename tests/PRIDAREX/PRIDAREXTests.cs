@@ -131,6 +131,26 @@ namespace Tests.PRIDAREX
 			Assert.Equal(new[] { "A tela RelatorioApuracao não está instalada." }, Abre("-t8B4s6102041", null));
 		}
 
+		/// <summary>Ponto's Operacionais > Centros de Custos (code 102065, issue 135): the tree of the cost centres, in Ponto.</summary>
+		[Fact]
+		public void CentrosDeCustosDoPonto()
+		{
+			List<string[]> linhas = null;
+			Abre("-t8B4s6102065", f =>
+			{
+				if (f is PrintPreviewDialog)
+				{
+					linhas = Apoio.LinhasImpressas(((PrintPreviewDialog)f).Document);
+					f.Close();
+				}
+				else
+					((Button)f.AcceptButton).PerformClick();
+			});
+			Assert.Equal(Modulo.Ponto, RadarInstance.Modulo);
+			Assert.Equal(new[] { "02", "4", "Produção", "Sintético", "", "0" }, linhas.Single(l => l[0] == "02"));
+			Assert.Equal(new[] { "01.01", "2", "  Diretoria", "Analítico", "Contado", "1" }, linhas.Single(l => l[0] == "01.01"));
+		}
+
 		[Fact]
 		public void RelatorioDeCargosSaiComoNoMenuDaFolha()
 		{

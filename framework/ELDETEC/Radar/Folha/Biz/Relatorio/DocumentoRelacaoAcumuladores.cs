@@ -9,9 +9,9 @@ namespace ELDETEC.Radar.Folha.Biz.Relatorio
 {
 	/// <summary>
 	/// The relation of the company's accumulators (acumuladores.xml) in the calculations of the filter: for
-	/// each employee and accumulator, the sum of the calculated rubricas that the rubrica's accumulators add to
-	/// (or subtract from) it, of their amounts, or of their references when the accumulator sums references;
-	/// accumulators that sum to zero are left out; each accumulator's total at the end.
+	/// each employee, month and accumulator, the sum of the calculated rubricas that the rubrica's accumulators
+	/// add to (or subtract from) it, of their amounts, or of their references when the accumulator sums
+	/// references; accumulators that sum to zero are left out; each accumulator's total at the end.
 	/// </summary>
 	public class DocumentoRelacaoAcumuladores : DocumentoFolhaBase<FiltroRelacaoAcumuladores>
 	{
@@ -33,7 +33,7 @@ namespace ELDETEC.Radar.Folha.Biz.Relatorio
 
 		protected override string[] Colunas
 		{
-			get { return new[] { "Empregado", "Nome", "Acumulador", "Descrição", "Valor" }; }
+			get { return new[] { "Empregado", "Nome", "Competência", "Acumulador", "Descrição", "Valor" }; }
 		}
 
 		protected override IEnumerable<string[]> Linhas(AbreEmpresaResult empresa)
@@ -48,12 +48,13 @@ namespace ELDETEC.Radar.Folha.Biz.Relatorio
 					&& (!Informada(Filtro.CompetenciaFinal) || f.Calculo.Competencia.CompareTo(Filtro.CompetenciaFinal) <= 0)).ToList();
 			Dictionary<ushort, decimal> totais = new Dictionary<ushort, decimal>();
 			List<string[]> linhas = new List<string[]>();
-			foreach (IGrouping<uint, FolhaCalculadaRelatorio> funcionario in folhas.GroupBy(f => f.Folha.IdFuncionario))
+			foreach (IGrouping<Competencia, FolhaCalculadaRelatorio> mes in folhas.GroupBy(f => f.Folha.IdFuncionario)
+				.SelectMany(f => f.GroupBy(m => m.Calculo.Competencia).OrderBy(m => m.Key)))
 			{
 				foreach (AcumuladorNovo acumulador in acumuladores)
 				{
 					decimal soma = 0m;
-					foreach (EventoCalculado item in funcionario.SelectMany(f => f.Folha.GetEventosCalculados()))
+					foreach (EventoCalculado item in mes.SelectMany(f => f.Folha.GetEventosCalculados()))
 					{
 						Evento evento;
 						if (!eventos.TryGetValue(item.IdEvento, out evento))
@@ -64,13 +65,13 @@ namespace ELDETEC.Radar.Folha.Biz.Relatorio
 					}
 					if (soma == 0m)
 						continue;
-					FolhaCalculadaRelatorio primeira = funcionario.First();
-					linhas.Add(new[] { primeira.Codigo, primeira.Nome, acumulador.Codigo.ToString(), acumulador.Descricao, Valor(soma) });
+					FolhaCalculadaRelatorio primeira = mes.First();
+					linhas.Add(new[] { primeira.Codigo, primeira.Nome, mes.Key.ToString(), acumulador.Codigo.ToString(), acumulador.Descricao, Valor(soma) });
 					totais[acumulador.Id] = (totais.ContainsKey(acumulador.Id) ? totais[acumulador.Id] : 0m) + soma;
 				}
 			}
 			foreach (AcumuladorNovo acumulador in acumuladores.Where(a => totais.ContainsKey(a.Id)))
-				linhas.Add(new[] { "Total", string.Empty, acumulador.Codigo.ToString(), acumulador.Descricao, Valor(totais[acumulador.Id]) });
+				linhas.Add(new[] { "Total", string.Empty, string.Empty, acumulador.Codigo.ToString(), acumulador.Descricao, Valor(totais[acumulador.Id]) });
 			return linhas;
 		}
 	}
