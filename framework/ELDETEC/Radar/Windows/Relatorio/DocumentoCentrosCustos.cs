@@ -48,7 +48,7 @@ namespace ELDETEC.Radar.Windows.Relatorio
 						linhas.Add(new[] { string.Empty, string.Empty, new string(' ', 2 * nivel + 2) + funcionario.Codigo + " - " + funcionario.Nome, string.Empty, string.Empty, string.Empty });
 			}
 			return TextoWKRel.Grava(arquivoSaida, "CCU", new[] { empresa.Nome, "Centros de Custos" },
-				new[] { "Classificação", "Código", "Nome", "Tipo", "Característica", "Empregados" }, linhas);
+				new[] { "Classificação", "Código", "Centro de Custo", "Tipo", "Característica", "Empregados" }, linhas);
 		}
 
 		public void Dispose()

@@ -63,7 +63,7 @@ namespace ELDETEC.Radar.Windows.Relatorio.Leiaute
 						linhas.Add(new[] { string.Empty, string.Empty, "  Histórico", historico.Competencia.ToString(), historico.Descricao, FuncionariosRelatorio.Valor(historico.Valor) });
 			}
 			return TextoWKRel.Grava(arquivoSaida, "FXS", new[] { empresa.Nome, "Faixas Salariais - valores de " + competencia },
-				new[] { "Faixa", "Classe", "Tipo", "Competência", "Descrição", "Valor" }, linhas);
+				new[] { "Faixa", "Classe", "Tipo", "Competência", "Descrição da Faixa", "Valor" }, linhas);
 		}
 
 		public void Dispose()
