@@ -1,6 +1,7 @@
 using System;
 using System.Collections;
 using System.Collections.Generic;
+using System.Drawing;
 using System.Drawing.Printing;
 using System.IO;
 using System.Linq;
@@ -404,6 +405,34 @@ namespace Tests
 			return Clica(Campo<Button>(janela, botao));
 		}
 
+		/// <summary>
+		/// The control as the user reaches it: scrolled into view in the panels that hold it, it lies whole inside
+		/// each of them (their scroll bars left out) and under none of their other controls.
+		/// </summary>
+		public static T NaTela<T>(T botao) where T : Control
+		{
+			Processa();
+			for (Control filho = botao, pai = botao.Parent; pai != null; filho = pai, pai = pai.Parent)
+			{
+				ScrollableControl rolavel = pai as ScrollableControl;
+				Size vista = pai.ClientSize - new Size(rolavel != null && rolavel.VerticalScroll.Visible ? SystemInformation.VerticalScrollBarWidth : 0,
+					rolavel != null && rolavel.HorizontalScroll.Visible ? SystemInformation.HorizontalScrollBarHeight : 0);
+				Rectangle area = pai.RectangleToClient(botao.RectangleToScreen(botao.ClientRectangle));
+				if (rolavel != null && rolavel.AutoScroll)
+				{
+					// The user scrolls as far as the panel lets him.
+					Point rolagem = new Point(area.Right > vista.Width ? area.Right - vista.Width : Math.Min(area.Left, 0), area.Bottom > vista.Height ? area.Bottom - vista.Height : Math.Min(area.Top, 0));
+					rolavel.AutoScrollPosition = new Point(rolagem.X - rolavel.AutoScrollPosition.X, rolagem.Y - rolavel.AutoScrollPosition.Y);
+					Processa();
+					area = pai.RectangleToClient(botao.RectangleToScreen(botao.ClientRectangle));
+				}
+				Assert.True(new Rectangle(Point.Empty, vista).Contains(area), botao.Text + " fora de " + pai.Name + ": " + area + " em " + vista);
+				foreach (Control acima in pai.Controls.Cast<Control>().TakeWhile(c => c != filho))
+					Assert.False(acima.Visible && acima.Bounds.IntersectsWith(area), botao.Text + " sob " + acima.Name);
+			}
+			return botao;
+		}
+
 		/// <summary>Clicks the window's OK; returns the messages shown.</summary>
 		public static List<string> ClicaOk(Form janela)
 		{
@@ -435,6 +464,40 @@ namespace Tests
 			DataGridViewRow linha = grade.Rows.Cast<DataGridViewRow>().Single(r => registro(r.Tag));
 			grade.CurrentCell = linha.Cells.Cast<DataGridViewCell>().First(c => c.Visible);
 			Processa();
+		}
+
+		/// <summary>
+		/// Enters the cell of a grid's row and column and types the text in it, or in a list's cell chooses
+		/// the item of that text from the drop-down, as the user does; returns the items that the list showed.
+		/// </summary>
+		public static string[] Celula(DataGridView grade, int linha, string coluna, string texto)
+		{
+			grade.CurrentCell = grade[coluna, linha];
+			grade.BeginEdit(true);
+			ComboBox lista = grade.EditingControl as ComboBox;
+			if (lista != null)
+				lista.SelectedIndex = lista.FindStringExact(texto);
+			else
+				grade.EditingControl.Text = texto;
+			Processa();
+			return lista == null ? new string[0] : lista.Items.Cast<object>().Select(lista.GetItemText).ToArray();
+		}
+
+		/// <summary>Double-clicks with the mouse (xdotool on the X display) the row of the grid of dono named grid whose record registro accepts.</summary>
+		public static void DuploClique(object dono, string grid, Func<object, bool> registro)
+		{
+			Seleciona(dono, grid, registro);
+			DataGridView grade = Grade(dono, grid);
+			System.Drawing.Rectangle celula = grade.GetCellDisplayRectangle(grade.CurrentCell.ColumnIndex, grade.CurrentCell.RowIndex, true);
+			System.Drawing.Point ponto = grade.PointToScreen(new System.Drawing.Point(celula.X + celula.Width / 2, celula.Y + celula.Height / 2));
+			using (System.Diagnostics.Process xdotool = System.Diagnostics.Process.Start(new System.Diagnostics.ProcessStartInfo("xdotool",
+				"mousemove " + ponto.X + " " + ponto.Y + " click --repeat 2 --delay 100 1") { UseShellExecute = false }))
+				xdotool.WaitForExit(10000);
+			for (int i = 0; i < 10; i++)
+			{
+				System.Threading.Thread.Sleep(50);
+				Processa();
+			}
 		}
 	}
 
