@@ -230,7 +230,6 @@ namespace Folha
                 case "Relatório de Transferências":
                     return CriaGeradorWKRel(new DocumentoRelacaoTransferencias(), typeof(SelecaoLeiauteTransferenciasForm), typeof(RelatorioTransferenciasFiltro));
 
-#if EXPORTACAO_AUTOMATICA_COMPLETA // their document, window or filter is in no part, or takes other arguments there (README)
                 case "Relação de INSS Sistema x eSocial":
                     // The code string is passed to the form. ExportacaoAutomaticaExibeTela gives
                     // this report "RIE" as well.
@@ -242,6 +241,7 @@ namespace Folha
                     // therefore do not hand the form the same code.
                     return CriaGeradorWKRel(new DocumentoBaseINSSFolhaeSocialS5001(), typeof(SelecaoLeiauteINSSFolhaeSocialForm), typeof(FiltroRelacaoINSSFolhaeSocial), "RIE");
 
+#if EXPORTACAO_AUTOMATICA_COMPLETA // their document, window or filter is in no part, or takes other arguments there (README)
                 case "Relação de Rubricas Calculadas Com Totalização":
                     // From here on the reports use the montagem generator instead of the WKRel
                     // one. The matching screen calls go through
@@ -527,7 +527,6 @@ namespace Folha
                     ExportacaoAutomaticaWKRel.ExibeTela(configExpAutomatica, new DocumentoRelacaoTransferencias(), new SelecaoLeiauteTransferenciasForm(), Modulo.Rfh, Modulo.Fha, TipoDataRelatorio.DataDoSistema);
                     break;
 
-#if EXPORTACAO_AUTOMATICA_COMPLETA // their document, window or filter is in no part, or takes other arguments there (README)
                 case "Relação de INSS Sistema x eSocial":
                     // Both Modulo arguments are Rfh for the two eSocial INSS reports, unlike every
                     // other case.
@@ -540,6 +539,7 @@ namespace Folha
                     ExportacaoAutomaticaWKRel.ExibeTela(configExpAutomatica, new DocumentoBaseINSSFolhaeSocialS5001(), new SelecaoLeiauteINSSFolhaeSocialForm("BIE"), Modulo.Rfh, Modulo.Rfh, TipoDataRelatorio.DataDoSistema);
                     break;
 
+#if EXPORTACAO_AUTOMATICA_COMPLETA // their document, window or filter is in no part, or takes other arguments there (README)
                 case "Relatório de Apontamento":
                     // Montagem screens take only the configuration, document, form and two Modulo
                     // values, with no TipoDataRelatorio.

@@ -123,14 +123,14 @@ namespace Folha {
 		}
 		private void relatorioseSocialRelacaoINSSFolhaXeSocialCommand_CommandExecute(object sender, EventArgs e) {
 			try {
-				TelaNaoInstalada("RelatorioRelacaoINSSFolhaXeSocial"); // in no part
+				Folha.Relatorios.RelatorioRelacaoINSSFolhaXeSocial.FazRelatorioRelacaoINSSFolhaXeSocial(ControlHelper.GetMenuItemPath((MenuItem)sender));
 			} catch (WKConsistenciaException err) {
 				MessageBox(err.Message);
 			}
 		}
 		private void relatorioseSocialBaseINSSFolhaXeSocialS5001Command_CommandExecute(object sender, EventArgs e) {
 			try {
-				TelaNaoInstalada("RelatorioBaseINSSFolhaXeSocialS5001"); // in no part
+				Folha.Relatorios.RelatorioBaseINSSFolhaXeSocialS5001.FazRelatorioBaseINSSFolhaXeSocialS5001(ControlHelper.GetMenuItemPath((MenuItem)sender));
 			} catch (WKConsistenciaException err) {
 				MessageBox(err.Message);
 			}

@@ -588,7 +588,7 @@ namespace Folha
 			Relatorio(() => Folha.Relatorios.RelatorioGPSEmpresas.FazRelatorio("Relatórios - Guias - GPS - Normal"));
 		}
 		private void relatoriosGuiaGPSFacultativoCommand_CommandExecute(object sender, EventArgs e) {
-			TelaNaoInstalada("RelatorioGPSFacultativo");
+			Relatorio(() => Folha.Relatorios.RelatorioGPSFacultativo.FazRelatorio("Relatórios - Guias - GPS - Facultativo"));
 		}
 		private void relGuiaGRRFAcordoDissidioCommand_CommandExecute(object sender, EventArgs e) {
 			TelaNaoInstalada("GRRFForm");
@@ -738,7 +738,7 @@ namespace Folha
 			Relatorio(() => Folha.Relatorios.RelatorioValorContabil.FazRelatorioValorContabil("Relatórios - Operacionais - Valores Contábeis"));
 		}
 		private void relRescExtratoFGTSCommand_CommandExecute(object sender, EventArgs e) {
-			TelaNaoInstalada("RelatorioExtratoFGTS");
+			Relatorio(() => Folha.Relatorios.RelatorioExtratoFGTS.FazRelatorioExtratoFGTS("Relatórios - Rescisões - Extrato de FGTS"));
 		}
 		private void relatoriosAgrupamentoCommand_CommandExecute(object sender, EventArgs e) {
 			Dialogo(() => new Folha.Relatorios.GeracaoAgrupamentoRelatoriosForm());
@@ -810,7 +810,7 @@ namespace Folha
 			Relatorio(() => Folha.Relatorios.RelatorioAvisoPrevio.FazRelatorioAvisoPrevioDocumento("Relatórios - Rescisões - Aviso Prévio - Documentos"));
 		}
 		private void relatoriosRescisaoHomolognetRbsExternasCommand_CommandExecute(object sender, EventArgs e) {
-			TelaNaoInstalada("RubricasExternasHomolognetForm");
+			Dialogo(() => new Folha.Relatorios.RubricasExternasHomolognetForm());
 		}
 		private void relatoriosValeASTRANSPPedidosCommand_CommandExecute(object sender, EventArgs e) {
 			Relatorio(() => Folha.Relatorios.RelatorioVTASTRANSP.FazRelatorioPedido("Relatórios - Vales-Transporte - ASTRANSP - Pedidos"));

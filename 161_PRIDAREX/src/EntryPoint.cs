@@ -412,11 +412,11 @@ namespace PRIDAREX
                     break;
                 case ERelatorios.E_FOLHA_Relatorio_ESocial_Relacao_INSSFolha_X_eSocial:
                     InicializaRelatorio( Modulo.Folha );
-                    NaoInstalado( "RelatorioRelacaoINSSFolhaXeSocial" );
+                    RelatorioRelacaoINSSFolhaXeSocial.FazRelatorioRelacaoINSSFolhaXeSocial( "eSocial - Relação de INSS Sistema x eSocial" );
                     break;
                 case ERelatorios.E_FOLHA_Relatorio_ESocial_Base_INSSFolha_X_eSocialS5001:
                     InicializaRelatorio( Modulo.Folha );
-                    NaoInstalado( "RelatorioBaseINSSFolhaXeSocialS5001" );
+                    RelatorioBaseINSSFolhaXeSocialS5001.FazRelatorioBaseINSSFolhaXeSocialS5001( "eSocial - Base de INSS Sistema x eSocial S-5001" );
                     break;
                 #endregion
 
@@ -592,7 +592,7 @@ namespace PRIDAREX
                     break;
                 case ERelatorios.E_FOLHA_Relatorio_Rescisoes_FGTS_Arquivo:
                     InicializaRelatorio( Modulo.Folha );
-                    NaoInstalado( "RelatorioFuncionario.FazRelatorioRescisaoFGTS" );
+                    RelatorioFuncionario.FazRelatorioRescisaoFGTS( "Rescisões - FGTS Digital - Remunerações" );
                     break;
                 // Homolognet, RIOCARD, VB, Alelo, GFIP, GRRF, CNAB, RAIS, DIRF, CAGED and MANAD
                 // open only a dialog. They set the module by hand because InicializaRelatorio is
@@ -603,11 +603,11 @@ namespace PRIDAREX
                     break;
                 case ERelatorios.E_FOLHA_Relatorio_Rescisoes_Homolognet_Rubricas_Externas:
                     RadarInstance.Modulo = Modulo.Folha;
-                    NaoInstalado( "RubricasExternasHomolognetForm" );
+                    AbreDialog<RubricasExternasHomolognetForm>( Modulo.Folha );
                     break;
                 case ERelatorios.E_FOLHA_Relatorio_Rescisoes_Extratos_FGTS:
                     InicializaRelatorio( Modulo.Folha );
-                    NaoInstalado( "RelatorioExtratoFGTS" );
+                    RelatorioExtratoFGTS.FazRelatorioExtratoFGTS( "Rescisões - Extrato de FGTS" );
                     break;
                 case ERelatorios.E_FOLHA_Relatorio_Rescisoes_Aviso_Previo_Informativos:
                     InicializaRelatorio( Modulo.Folha );
@@ -729,7 +729,7 @@ namespace PRIDAREX
                     break;
                 case ERelatorios.E_FOLHA_Relatorio_Guias_GPS_Facultativo:
                     InicializaRelatorio( Modulo.Folha );
-                    NaoInstalado( "RelatorioGPSFacultativo" );
+                    RelatorioGPSFacultativo.FazRelatorio( "Guias - GPS - Facultativo" );
                     break;
                 case ERelatorios.E_FOLHA_Relatorio_Guias_GPS_Emissao_Segunda_Via:
                     InicializaRelatorio( Modulo.Folha );

@@ -156,5 +156,60 @@ namespace Tests.PRIDAREX
 			Assert.NotNull(linhas);
 			Assert.Equal(menu, linhas);
 		}
+
+		[Theory]
+		[InlineData("102068", typeof(global::Folha.Relatorios.SelecaoLeiauteINSSFolhaeSocialForm))]
+		[InlineData("102069", typeof(global::Folha.Relatorios.SelecaoLeiauteINSSFolhaeSocialForm))]
+		[InlineData("101172", typeof(global::Folha.Relatorios.SelecaoLeiauteExtratoFGTSForm))]
+		[InlineData("101210", typeof(global::Folha.Relatorios.SelecaoLeiauteGPSFacultativoForm))]
+		[InlineData("101175", typeof(global::Folha.Relatorios.RubricasExternasHomolognetForm))]
+		public void CodigoDeRelatorioAbreSuaSelecao(string codigo, Type tela)
+		{
+			Form selecao = null;
+			Abre("-t8B4s6" + codigo, f =>
+			{
+				if (f.GetType().Namespace == "Folha.Relatorios")
+				{
+					selecao = selecao ?? f;
+					f.Close();
+				}
+				else
+					((Button)f.AcceptButton).PerformClick();
+			});
+			Assert.IsType(tela, selecao);
+		}
+
+		/// <summary>
+		/// Job: Rescisões > FGTS Digital - Remunerações (101306, no item in Folha's menu): Diego's remunerations of 2026 in the
+		/// file chosen, one line per month; Carla, without CPF, is an occurrence; a file not given is refused.
+		/// </summary>
+		[Fact]
+		public void FGTSDigitalRemuneracoesDosDemitidos()
+		{
+			string arquivo = null;
+			List<string> mensagens = Abre("-t8B4s6101306", f =>
+			{
+				if (f is global::Folha.Relatorios.SelecaoRescisaoRSDForm)
+				{
+					((SelecaoLeiauteForm)f).SelecaoFuncionariosControl.Selecionados = new uint[] { 3, 4 };
+					Apoio.ClicaOk(f);
+					arquivo = Path.Combine(Environment.GetEnvironmentVariable("RADAR_DADOS"), "fgts.csv");
+					Apoio.Campo<TextBox>(Apoio.Campo<object>(f, "control"), "localArquivoGeradoTextBox").Text = arquivo;
+					Apoio.ClicaOk(f);
+				}
+				else
+					f.Close();
+			}, () =>
+			{
+				Funcionario diego = new FuncionarioBiz(RadarInstance.EmpresaAtual).Le(4);
+				diego.CPF = "22233344405";
+				new FuncionarioBiz(RadarInstance.EmpresaAtual).Grava(ref diego);
+			});
+			Assert.Equal(new[] { "O local de geração do arquivo deve ser informado.", "Arquivo gerado com sucesso." }, mensagens);
+			string[] linhas = File.ReadAllLines(arquivo);
+			Assert.Equal(9, linhas.Length);
+			Assert.Equal("22233344405;4;01/2026;2704,00;0,00", linhas[0]);
+			Assert.Equal("22233344405;4;09/2026;2704,00;0,00", linhas[8]);
+		}
 	}
 }

@@ -17,7 +17,7 @@ using ELDETEC.Radar.Folha.Biz.Relatorio;
 
 namespace Folha.Relatorios
 {
-	internal static class RelatorioFuncionario
+	internal static partial class RelatorioFuncionario
 	{
 		#region Relações
 

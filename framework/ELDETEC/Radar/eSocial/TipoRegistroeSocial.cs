@@ -46,6 +46,8 @@ namespace ELDETEC.Radar.eSocial
 		S5003,
 		S5011,
 		S5012,
-		S5013
+		S5013,
+		// The workers' monthly remuneration (S-1200), whose totals (S-5001) the eSocial returns.
+		S_1200
 	}
 }

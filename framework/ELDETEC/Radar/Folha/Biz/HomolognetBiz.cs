@@ -13,7 +13,7 @@ namespace ELDETEC.Radar.Folha.Biz
 	/// <summary>
 	/// The Homolognet files of the open company: for each employee chosen with a termination in the dates,
 	/// an XML file (HOMOLOGNET_cpf.xml) with the employer, the employee, the termination's dates and motive
-	/// and the pay items of its payslip. An employee without termination or CPF is an occurrence.
+	/// and the pay items of its payslip (with the Homolognet's code of those that have one). An employee without termination or CPF is an occurrence.
 	/// </summary>
 	public class HomolognetBiz
 	{
@@ -34,6 +34,7 @@ namespace ELDETEC.Radar.Folha.Biz
 				rescisoes = biz.Busca(busca);
 			Filial matriz = new FilialBiz(empresa).Busca().OrderBy(f => f.Codigo).FirstOrDefault();
 			FolhaFuncionario[] folhas = FolhaFuncionarioDataService.Instance.Busca(empresa);
+			RubricaExternaHomolognet[] externas = BuscaRubricasExternas();
 			foreach (uint id in filtro.EmpregadosSelecionados)
 			{
 				Funcionario funcionario = FuncionarioDataService.Instance.Le(empresa, id);
@@ -56,7 +57,7 @@ namespace ELDETEC.Radar.Folha.Biz
 				if (folha != null)
 					foreach (EventoCalculado item in folha.GetEventosCalculados())
 						rubricas.Add(new XElement("rubrica", new XAttribute("evento", item.IdEvento), new XAttribute("referencia", item.Referencia),
-							new XAttribute("valor", item.ValorCalculado)));
+							new XAttribute("valor", item.ValorCalculado), externas.Where(r => r.IdEvento == item.IdEvento).Select(r => new XAttribute("homolognet", r.Codigo))));
 				XDocument documento = new XDocument(new XElement("homolognet",
 					new XElement("empregador", new XAttribute("cnpj", matriz != null ? matriz.CPF_CNPJ : string.Empty), new XAttribute("nome", matriz != null ? matriz.RazaoSocial : empresa.Nome)),
 					new XElement("empregado", new XAttribute("cpf", funcionario.CPF), new XAttribute("pis", funcionario.PisPasep ?? string.Empty), new XAttribute("nome", funcionario.Nome),
@@ -65,6 +66,28 @@ namespace ELDETEC.Radar.Folha.Biz
 						new XAttribute("motivo", rescisao.CodigoMotivo.ToString("00")), new XAttribute("diasAvisoPrevio", rescisao.DiasAvisoPrevio),
 						new XAttribute("proventos", folha != null ? folha.TotalProventos : 0m), new XAttribute("descontos", folha != null ? folha.TotalDescontos : 0m), rubricas)));
 				documento.Save(Path.Combine(filtro.LocalArquivo, "HOMOLOGNET_" + funcionario.CPF + ".xml"));
+			}
+		}
+
+		/// <summary>The Homolognet's rubricas of the open company's rubricas (Rescisões > Homolognet > Rubricas Externas).</summary>
+		public RubricaExternaHomolognet[] BuscaRubricasExternas()
+		{
+			return RubricaExternaHomolognetDataService.Instance.Busca(RadarInstance.EmpresaAtual);
+		}
+
+		/// <summary>Keeps the Homolognet's code of each rubrica given (an empty code takes it out); a code must be numeric.</summary>
+		public void GravaRubricasExternas(RubricaExternaHomolognet[] rubricas)
+		{
+			RubricaExternaHomolognet invalida = rubricas.FirstOrDefault(r => !string.IsNullOrEmpty(r.Codigo) && !r.Codigo.All(char.IsDigit));
+			if (invalida != null)
+				throw new WKConsistenciaException(string.Format("O código da rubrica no Homolognet deve ser numérico ('{0}').", invalida.Codigo));
+			AbreEmpresaResult empresa = RadarInstance.EmpresaAtual;
+			foreach (RubricaExternaHomolognet rubrica in rubricas)
+			{
+				if (string.IsNullOrEmpty(rubrica.Codigo))
+					RubricaExternaHomolognetDataService.Instance.Exclui(empresa, rubrica.IdEvento);
+				else
+					RubricaExternaHomolognetDataService.Instance.Grava(empresa, rubrica);
 			}
 		}
 	}
