@@ -573,13 +573,13 @@ namespace Folha
 			Relatorio(() => Folha.Relatorios.RelatorioRelacaoDARF.FazRelatorioPis("Relatórios - Guias - DARF - PIS s/ Folha", TipoDARF.PIS));
 		}
 		private void relatoriosGuiaGFIPAcordoDissidioCommand_CommandExecute(object sender, EventArgs e) {
-			TelaNaoInstalada("EmissaoGFIPForm");
+			Dialogo(() => new EmissaoGFIPForm(TipoGeracaoGFIP.AcordoDissidio));
 		}
 		private void relatoriosGuiaGFIPNormalCommand_CommandExecute(object sender, EventArgs e) {
-			TelaNaoInstalada("EmissaoGFIPForm");
+			Dialogo(() => new EmissaoGFIPForm(TipoGeracaoGFIP.Normal));
 		}
 		private void relatoriosGuiaGFIPRetificadoraCommand_CommandExecute(object sender, EventArgs e) {
-			TelaNaoInstalada("EmissaoGFIPForm");
+			Dialogo(() => new EmissaoGFIPForm(TipoGeracaoGFIP.Retificadora));
 		}
 		private void relatoriosGuiaGPS2aViaCommand_CommandExecute(object sender, EventArgs e) {
 			Relatorio(() => Folha.Relatorios.RelatorioGPSEmpresas.FazRelatorio2aVia("Relatórios - Guias - GPS - Emissão 2ª via"));
@@ -591,13 +591,13 @@ namespace Folha
 			TelaNaoInstalada("RelatorioGPSFacultativo");
 		}
 		private void relGuiaGRRFAcordoDissidioCommand_CommandExecute(object sender, EventArgs e) {
-			TelaNaoInstalada("GRRFForm");
+			Dialogo(() => new GRRFForm(TipoGRRF.AcordoDissidio));
 		}
 		private void relGuiaGRRFComplementarCommand_CommandExecute(object sender, EventArgs e) {
-			TelaNaoInstalada("GRRFForm");
+			Dialogo(() => new GRRFForm(TipoGRRF.Retificadora));
 		}
 		private void relGuiaGRRFNormalCommand_CommandExecute(object sender, EventArgs e) {
-			TelaNaoInstalada("GRRFForm");
+			Dialogo(() => new GRRFForm(TipoGRRF.Normal));
 		}
 		private void relatoriosLegaCAGEDArqCommand_CommandExecute(object sender, EventArgs e) {
 			TelaNaoInstalada("CagedForm");

@@ -713,15 +713,15 @@ namespace PRIDAREX
                     RadarInstance.Modulo = Modulo.Folha;
                     // The GFIP/SEFIP dialog is reused for normal, corrective and agreement runs.
                     // The generation type passed in is its only difference.
-                    NaoInstalado( "EmissaoGFIPForm" );
+                    AbreDialog<EmissaoGFIPForm>( Modulo.Folha, TipoGeracaoGFIP.Normal );
                     break;
                 case ERelatorios.E_FOLHA_Relatorio_Guias_GFIP_SEFIP_Retificadora:
                     RadarInstance.Modulo = Modulo.Folha;
-                    NaoInstalado( "EmissaoGFIPForm" );
+                    AbreDialog<EmissaoGFIPForm>( Modulo.Folha, TipoGeracaoGFIP.Retificadora );
                     break;
                 case ERelatorios.E_FOLHA_Relatorio_Guias_GFIP_SEFIP_Acordo_Dissidio:
                     RadarInstance.Modulo = Modulo.Folha;
-                    NaoInstalado( "EmissaoGFIPForm" );
+                    AbreDialog<EmissaoGFIPForm>( Modulo.Folha, TipoGeracaoGFIP.AcordoDissidio );
                     break;
                 case ERelatorios.E_FOLHA_Relatorio_Guias_GPS_Normal:
                     InicializaRelatorio( Modulo.Folha );
@@ -739,15 +739,15 @@ namespace PRIDAREX
                     RadarInstance.Modulo = Modulo.Folha;
                     // The GRRF dialog works the same way as GFIP. The GRRF type decides whether
                     // the file is normal, corrective or for an agreement.
-                    NaoInstalado( "GRRFForm" );
+                    AbreDialog<GRRFForm>( Modulo.Folha, TipoGRRF.Normal );
                     break;
                 case ERelatorios.E_FOLHA_Relatorio_Guias_GRRF_Eletronica_Retificadora:
                     RadarInstance.Modulo = Modulo.Folha;
-                    NaoInstalado( "GRRFForm" );
+                    AbreDialog<GRRFForm>( Modulo.Folha, TipoGRRF.Retificadora );
                     break;
                 case ERelatorios.E_FOLHA_Relatorio_Guias_GRRF_Eletronica_Acordo_Dissidiol:
                     RadarInstance.Modulo = Modulo.Folha;
-                    NaoInstalado( "GRRFForm" );
+                    AbreDialog<GRRFForm>( Modulo.Folha, TipoGRRF.AcordoDissidio );
                     break;
                 #endregion
 

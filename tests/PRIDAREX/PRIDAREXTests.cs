@@ -40,7 +40,7 @@ namespace Tests.PRIDAREX
 		/// data copy: the company opened (then prepara run), the dialog or report of the code; each window shown goes
 		/// to responde. Returns the texts of the message boxes.
 		/// </summary>
-		private static List<string> Abre(string codigo, Action<Form> responde, Action prepara = null)
+		internal static List<string> Abre(string codigo, Action<Form> responde, Action prepara = null)
 		{
 			Apoio.NovosDados();
 			RadarWinApp app = new RadarWinApp { Nome = "PRIDAREX", Titulo = "PRIDAREX" };
