@@ -540,10 +540,10 @@ namespace Folha
 			Relatorio(() => Folha.Relatorios.RelatorioEmprestimos.FazRelatorio("Relatórios - Cálculos - Empréstimos"));
 		}
 		private void relatoriosCalcRelacAcumuladoresCommand_CommandExecute(object sender, EventArgs e) {
-			TelaNaoInstalada("RelatorioRelacaoAcumuladores");
+			Relatorio(() => Folha.Relatorios.RelatorioRelacaoAcumuladores.FazRelatorioRelacaoAcumuladores("Relatórios - Cálculos - Relação de Acumuladores"));
 		}
 		private void relatoriosCalcRelacaoRubricasCalculadasAnualCommand_CommandExecute(object sender, EventArgs e) {
-			TelaNaoInstalada("RelatorioRelacaoRubricasCalculadasComTotalizacao");
+			Relatorio(() => Folha.Relatorios.RelatorioRelacaoRubricasCalculadasComTotalizacao.FazRelatorio("Relatórios - Cálculos - Relação de Rubricas Calculadas - Período com Totalização"));
 		}
 		private void relatoriosFavoritosCommand_CommandExecute(object sender, EventArgs e) {
 			TelaNaoInstalada("RelatorioFavoritos");
@@ -573,13 +573,13 @@ namespace Folha
 			Relatorio(() => Folha.Relatorios.RelatorioRelacaoDARF.FazRelatorioPis("Relatórios - Guias - DARF - PIS s/ Folha", TipoDARF.PIS));
 		}
 		private void relatoriosGuiaGFIPAcordoDissidioCommand_CommandExecute(object sender, EventArgs e) {
-			TelaNaoInstalada("EmissaoGFIPForm");
+			Dialogo(() => new EmissaoGFIPForm(TipoGeracaoGFIP.AcordoDissidio));
 		}
 		private void relatoriosGuiaGFIPNormalCommand_CommandExecute(object sender, EventArgs e) {
-			TelaNaoInstalada("EmissaoGFIPForm");
+			Dialogo(() => new EmissaoGFIPForm(TipoGeracaoGFIP.Normal));
 		}
 		private void relatoriosGuiaGFIPRetificadoraCommand_CommandExecute(object sender, EventArgs e) {
-			TelaNaoInstalada("EmissaoGFIPForm");
+			Dialogo(() => new EmissaoGFIPForm(TipoGeracaoGFIP.Retificadora));
 		}
 		private void relatoriosGuiaGPS2aViaCommand_CommandExecute(object sender, EventArgs e) {
 			Relatorio(() => Folha.Relatorios.RelatorioGPSEmpresas.FazRelatorio2aVia("Relatórios - Guias - GPS - Emissão 2ª via"));
@@ -588,16 +588,16 @@ namespace Folha
 			Relatorio(() => Folha.Relatorios.RelatorioGPSEmpresas.FazRelatorio("Relatórios - Guias - GPS - Normal"));
 		}
 		private void relatoriosGuiaGPSFacultativoCommand_CommandExecute(object sender, EventArgs e) {
-			TelaNaoInstalada("RelatorioGPSFacultativo");
+			Relatorio(() => Folha.Relatorios.RelatorioGPSFacultativo.FazRelatorio("Relatórios - Guias - GPS - Facultativo"));
 		}
 		private void relGuiaGRRFAcordoDissidioCommand_CommandExecute(object sender, EventArgs e) {
-			TelaNaoInstalada("GRRFForm");
+			Dialogo(() => new GRRFForm(TipoGRRF.AcordoDissidio));
 		}
 		private void relGuiaGRRFComplementarCommand_CommandExecute(object sender, EventArgs e) {
-			TelaNaoInstalada("GRRFForm");
+			Dialogo(() => new GRRFForm(TipoGRRF.Retificadora));
 		}
 		private void relGuiaGRRFNormalCommand_CommandExecute(object sender, EventArgs e) {
-			TelaNaoInstalada("GRRFForm");
+			Dialogo(() => new GRRFForm(TipoGRRF.Normal));
 		}
 		private void relatoriosLegaCAGEDArqCommand_CommandExecute(object sender, EventArgs e) {
 			TelaNaoInstalada("CagedForm");
@@ -693,7 +693,7 @@ namespace Folha
 			Relatorio(() => Folha.Relatorio.RelatorioAltAutomTabEvtos.FazRelatorioAltAutomTabEvtos("Relatórios - Operacionais - Rubricas - Alterações Automáticas"));
 		}
 		private void relatoriosOperFaixasSalariaisCommand_CommandExecute(object sender, EventArgs e) {
-			TelaNaoInstalada("RelatorioFaixasSalariais");
+			Relatorio(() => ELDETEC.Radar.Windows.Relatorio.RelatorioFaixasSalariais.FazRelatorioFaixasSalariais("Relatórios - Operacionais - Faixas Salariais"));
 		}
 		private void relatoriosOperProvisoesCommand_CommandExecute(object sender, EventArgs e) {
 			Relatorio(() => Folha.Relatorios.RelatorioProvisao.FazRelatorioProvisao("Relatórios - Operacionais - Provisões"));
@@ -723,7 +723,7 @@ namespace Folha
 			Relatorio(() => Folha.Relatorios.RelatorioRPCI.FazRelatorio("Relatórios - Terceiros - RPCI"));
 		}
 		private void relatoriosTercRecebimentosCommand_CommandExecute(object sender, EventArgs e) {
-			TelaNaoInstalada("RelatorioRecebimentoTerceiros");
+			Relatorio(() => Folha.Relatorios.RelatorioRecebimentoTerceiros.FazRelatorio("Relatórios - Terceiros - Recebimentos"));
 		}
 		private void relatoriosTransferenciasCommand_CommandExecute(object sender, EventArgs e) {
 			Relatorio(() => Folha.Relatorios.RelatorioTransferencias.FazRelatorio("Relatórios - Transferências"));
@@ -738,7 +738,7 @@ namespace Folha
 			Relatorio(() => Folha.Relatorios.RelatorioValorContabil.FazRelatorioValorContabil("Relatórios - Operacionais - Valores Contábeis"));
 		}
 		private void relRescExtratoFGTSCommand_CommandExecute(object sender, EventArgs e) {
-			TelaNaoInstalada("RelatorioExtratoFGTS");
+			Relatorio(() => Folha.Relatorios.RelatorioExtratoFGTS.FazRelatorioExtratoFGTS("Relatórios - Rescisões - Extrato de FGTS"));
 		}
 		private void relatoriosAgrupamentoCommand_CommandExecute(object sender, EventArgs e) {
 			Dialogo(() => new Folha.Relatorios.GeracaoAgrupamentoRelatoriosForm());
@@ -765,7 +765,7 @@ namespace Folha
 			Relatorio(() => Folha.Relatorios.RelatorioGradeContabil.FazRelatorioGradeContabil("Relatórios - Operacionais - Grade Contábil"));
 		}
 		private void relatoriosOperApontamentoCommand_CommandExecute(object sender, EventArgs e) {
-			TelaNaoInstalada("RelatorioApontamento");
+			Relatorio(() => Folha.Relatorios.RelatorioApontamento.FazRelatorioApontamento("Relatórios - Operacionais - Rubricas - Apontamento Rubricas"));
 		}
 		private void relatoriosOperEmpRevezamentoCommand_CommandExecute(object sender, EventArgs e) {
 			Relatorio(() => ELDETEC.Radar.Windows.Relatorio.RelatorioRevezamentos.FazRelatorioRevezamento("Relatórios - Operacionais - Empregados - Revezamento"));
@@ -783,7 +783,7 @@ namespace Folha
 			Relatorio(() => Folha.Relatorio.RelatorioHorario.FazRelatorioHorarios());
 		}
 		private void relatoriosOperProvisaoRescisoesCommand_CommandExecute(object sender, EventArgs e) {
-			TelaNaoInstalada("RelatorioProvisaoRescisoes");
+			Relatorio(() => Folha.Relatorios.RelatorioProvisaoRescisoes.FazRelatorio("Relatórios - Operacionais - Provisão de Rescisões"));
 		}
 		private void relatoriosOperRelacaoRubricasCommand_CommandExecute(object sender, EventArgs e) {
 			Relatorio(() => Folha.Relatorios.RelatorioTabelaRubricas.FazRelatorioRubricas("Relatórios - Operacionais - Rubricas - Relações"));
@@ -810,7 +810,7 @@ namespace Folha
 			Relatorio(() => Folha.Relatorios.RelatorioAvisoPrevio.FazRelatorioAvisoPrevioDocumento("Relatórios - Rescisões - Aviso Prévio - Documentos"));
 		}
 		private void relatoriosRescisaoHomolognetRbsExternasCommand_CommandExecute(object sender, EventArgs e) {
-			TelaNaoInstalada("RubricasExternasHomolognetForm");
+			Dialogo(() => new Folha.Relatorios.RubricasExternasHomolognetForm());
 		}
 		private void relatoriosValeASTRANSPPedidosCommand_CommandExecute(object sender, EventArgs e) {
 			Relatorio(() => Folha.Relatorios.RelatorioVTASTRANSP.FazRelatorioPedido("Relatórios - Vales-Transporte - ASTRANSP - Pedidos"));

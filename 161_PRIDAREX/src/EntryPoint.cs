@@ -1,5 +1,6 @@
 using System;
 using ELDETEC.Radar.Windows;
+using ELDETEC.Radar.Windows.Relatorios;
 using ELDETEC.Radar.Windows.CNAB;
 using ELDETEC.Windows;
 using ELDETEC.Windows.Forms;
@@ -185,6 +186,9 @@ namespace PRIDAREX
                     return;
                 case EDialogs.E_FOLHA_Movimento_Arquivo_CNAB_Pagamentos:
                     RadarInstance.Modulo = Modulo.Folha;
+                    // The CNAB dialog is limited to the file types passed here. Payments offer
+                    // only credit-to-account and cheque. Payslips offer only the three payslip
+                    // layouts listed in the next case.
                     NaoInstalado( "CNABForm" );
                     return;
                 case EDialogs.E_FOLHA_Movimento_Arquivo_CNAB_Holerites:
@@ -355,7 +359,7 @@ namespace PRIDAREX
                     break;
                 case ERelatorios.E_FOLHA_Relatorio_Calculos_Relacao_Rubricas_Calculadas_Periodo_Totalizacao:
                     InicializaRelatorio( Modulo.Folha );
-                    NaoInstalado( "RelatorioRelacaoRubricasCalculadasComTotalizacao" );
+                    RelatorioRelacaoRubricasCalculadasComTotalizacao.FazRelatorio( "Cálculos - Relação de Rubricas Calculadas - Período com Totalização" );
                     break;
                 case ERelatorios.E_FOLHA_Relatorio_Calculos_Relacao_Pensoes_Alimenticias:
                     InicializaRelatorio( Modulo.Folha );
@@ -367,7 +371,7 @@ namespace PRIDAREX
                     break;
                 case ERelatorios.E_FOLHA_Relatorio_Calculos_Relacao_Acumuladores:
                     InicializaRelatorio( Modulo.Folha );
-                    NaoInstalado( "RelatorioRelacaoAcumuladores" );
+                    RelatorioRelacaoAcumuladores.FazRelatorioRelacaoAcumuladores( "Cálculos - Relação de Acumuladores" );
                     break;
                 case ERelatorios.E_FOLHA_Relatorio_Calculos_Mapa_Troco:
                     InicializaRelatorio( Modulo.Folha );
@@ -412,11 +416,11 @@ namespace PRIDAREX
                     break;
                 case ERelatorios.E_FOLHA_Relatorio_ESocial_Relacao_INSSFolha_X_eSocial:
                     InicializaRelatorio( Modulo.Folha );
-                    NaoInstalado( "RelatorioRelacaoINSSFolhaXeSocial" );
+                    RelatorioRelacaoINSSFolhaXeSocial.FazRelatorioRelacaoINSSFolhaXeSocial( "eSocial - Relação de INSS Sistema x eSocial" );
                     break;
                 case ERelatorios.E_FOLHA_Relatorio_ESocial_Base_INSSFolha_X_eSocialS5001:
                     InicializaRelatorio( Modulo.Folha );
-                    NaoInstalado( "RelatorioBaseINSSFolhaXeSocialS5001" );
+                    RelatorioBaseINSSFolhaXeSocialS5001.FazRelatorioBaseINSSFolhaXeSocialS5001( "eSocial - Base de INSS Sistema x eSocial S-5001" );
                     break;
                 #endregion
 
@@ -425,6 +429,9 @@ namespace PRIDAREX
                 #region Empregados
                 case ERelatorios.E_FOLHA_Relatorio_Operacionais_Empregados_Informativos:
                     InicializaRelatorio( Modulo.Folha );
+                    // One informative report covers employees, self-employed workers and third
+                    // parties. The registration type passed in picks the group, and the same
+                    // method is reused in the Ponto section.
                     RelatorioEmpregados.FazRelatorio( "Operacionais - Empregados - Informativos" );
                     break;
                 case ERelatorios.E_FOLHA_Relatorio_Operacionais_Empregados_Contratos:
@@ -498,7 +505,7 @@ namespace PRIDAREX
                     break;
                 case ERelatorios.E_FOLHA_Relatorio_Operacionais_Faixas_Salariais:
                     InicializaRelatorio( Modulo.Folha );
-                    NaoInstalado( "RelatorioFaixasSalariais" );
+                    RelatorioFaixasSalariais.FazRelatorioFaixasSalariais( "Operacionais - Faixas Salariais" );
                     break;
                 case ERelatorios.E_FOLHA_Relatorio_Operacionais_Cartoes_Ponto:
                     InicializaRelatorio( Modulo.Folha );
@@ -526,7 +533,7 @@ namespace PRIDAREX
                 #region Eventos
                 case ERelatorios.E_FOLHA_Relatorio_Operacionais_Rubricas_Apontamento_Rubricas:
                     InicializaRelatorio( Modulo.Folha );
-                    NaoInstalado( "RelatorioApontamento" );
+                    RelatorioApontamento.FazRelatorioApontamento( "Operacionais - Rubricas - Apontamento Rubricas" );
                     break;
                 case ERelatorios.E_FOLHA_Relatorio_Operacionais_Rubricas_Tabela_Rubricas:
                     InicializaRelatorio( Modulo.Folha );
@@ -592,7 +599,7 @@ namespace PRIDAREX
                     break;
                 case ERelatorios.E_FOLHA_Relatorio_Rescisoes_FGTS_Arquivo:
                     InicializaRelatorio( Modulo.Folha );
-                    NaoInstalado( "RelatorioFuncionario.FazRelatorioRescisaoFGTS" );
+                    RelatorioFuncionario.FazRelatorioRescisaoFGTS( "Rescisões - FGTS Digital - Remunerações" );
                     break;
                 // Homolognet, RIOCARD, VB, Alelo, GFIP, GRRF, CNAB, RAIS, DIRF, CAGED and MANAD
                 // open only a dialog. They set the module by hand because InicializaRelatorio is
@@ -603,11 +610,11 @@ namespace PRIDAREX
                     break;
                 case ERelatorios.E_FOLHA_Relatorio_Rescisoes_Homolognet_Rubricas_Externas:
                     RadarInstance.Modulo = Modulo.Folha;
-                    NaoInstalado( "RubricasExternasHomolognetForm" );
+                    AbreDialog<RubricasExternasHomolognetForm>( Modulo.Folha );
                     break;
                 case ERelatorios.E_FOLHA_Relatorio_Rescisoes_Extratos_FGTS:
                     InicializaRelatorio( Modulo.Folha );
-                    NaoInstalado( "RelatorioExtratoFGTS" );
+                    RelatorioExtratoFGTS.FazRelatorioExtratoFGTS( "Rescisões - Extrato de FGTS" );
                     break;
                 case ERelatorios.E_FOLHA_Relatorio_Rescisoes_Aviso_Previo_Informativos:
                     InicializaRelatorio( Modulo.Folha );
@@ -678,7 +685,7 @@ namespace PRIDAREX
                     break;
                 case ERelatorios.E_FOLHA_Relatorio_Terceiros_Recebimentos:
                     InicializaRelatorio( Modulo.Folha );
-                    NaoInstalado( "RelatorioRecebimentoTerceiros" );
+                    RelatorioRecebimentoTerceiros.FazRelatorio( "Terceiros - Recebimentos" );
                     break;
                 case ERelatorios.E_FOLHA_Relatorio_Terceiros_Relacoes:
                     InicializaRelatorio( Modulo.Folha );
@@ -713,15 +720,15 @@ namespace PRIDAREX
                     RadarInstance.Modulo = Modulo.Folha;
                     // The GFIP/SEFIP dialog is reused for normal, corrective and agreement runs.
                     // The generation type passed in is its only difference.
-                    NaoInstalado( "EmissaoGFIPForm" );
+                    AbreDialog<EmissaoGFIPForm>( Modulo.Folha, TipoGeracaoGFIP.Normal );
                     break;
                 case ERelatorios.E_FOLHA_Relatorio_Guias_GFIP_SEFIP_Retificadora:
                     RadarInstance.Modulo = Modulo.Folha;
-                    NaoInstalado( "EmissaoGFIPForm" );
+                    AbreDialog<EmissaoGFIPForm>( Modulo.Folha, TipoGeracaoGFIP.Retificadora );
                     break;
                 case ERelatorios.E_FOLHA_Relatorio_Guias_GFIP_SEFIP_Acordo_Dissidio:
                     RadarInstance.Modulo = Modulo.Folha;
-                    NaoInstalado( "EmissaoGFIPForm" );
+                    AbreDialog<EmissaoGFIPForm>( Modulo.Folha, TipoGeracaoGFIP.AcordoDissidio );
                     break;
                 case ERelatorios.E_FOLHA_Relatorio_Guias_GPS_Normal:
                     InicializaRelatorio( Modulo.Folha );
@@ -729,7 +736,7 @@ namespace PRIDAREX
                     break;
                 case ERelatorios.E_FOLHA_Relatorio_Guias_GPS_Facultativo:
                     InicializaRelatorio( Modulo.Folha );
-                    NaoInstalado( "RelatorioGPSFacultativo" );
+                    RelatorioGPSFacultativo.FazRelatorio( "Guias - GPS - Facultativo" );
                     break;
                 case ERelatorios.E_FOLHA_Relatorio_Guias_GPS_Emissao_Segunda_Via:
                     InicializaRelatorio( Modulo.Folha );
@@ -739,15 +746,15 @@ namespace PRIDAREX
                     RadarInstance.Modulo = Modulo.Folha;
                     // The GRRF dialog works the same way as GFIP. The GRRF type decides whether
                     // the file is normal, corrective or for an agreement.
-                    NaoInstalado( "GRRFForm" );
+                    AbreDialog<GRRFForm>( Modulo.Folha, TipoGRRF.Normal );
                     break;
                 case ERelatorios.E_FOLHA_Relatorio_Guias_GRRF_Eletronica_Retificadora:
                     RadarInstance.Modulo = Modulo.Folha;
-                    NaoInstalado( "GRRFForm" );
+                    AbreDialog<GRRFForm>( Modulo.Folha, TipoGRRF.Retificadora );
                     break;
                 case ERelatorios.E_FOLHA_Relatorio_Guias_GRRF_Eletronica_Acordo_Dissidiol:
                     RadarInstance.Modulo = Modulo.Folha;
-                    NaoInstalado( "GRRFForm" );
+                    AbreDialog<GRRFForm>( Modulo.Folha, TipoGRRF.AcordoDissidio );
                     break;
                 #endregion
 
@@ -791,7 +798,7 @@ namespace PRIDAREX
                     break;
                 case ERelatorios.E_FOLHA_Relatorio_Operacionais_Provisao_Rescisoes:
                     InicializaRelatorio( Modulo.Folha );
-                    NaoInstalado( "RelatorioProvisaoRescisoes" );
+                    RelatorioProvisaoRescisoes.FazRelatorio( "Operacionais - Provisão de Rescisões" );
                     break;
                 case ERelatorios.E_FOLHA_Relatorio_Operacionais_Sindicatos:
                     InicializaRelatorio( Modulo.Folha );
@@ -920,7 +927,7 @@ namespace PRIDAREX
                     break;
                 case ERelatorios.E_FOLHA_Relatorio_Operacionais_Centro_Custos:
                     InicializaRelatorio( Modulo.Folha );
-                    NaoInstalado( "RelatorioCentrosCustos" );
+                    RelatorioCentrosCustos.FazRelatorioCentrosCustos( "Operacionais - Centros de Custos" );
                     break;
                 #endregion
 
@@ -980,7 +987,9 @@ namespace PRIDAREX
                     break;
                 case ERelatorios.E_PONTO_Relatorio_Afastamentos_Documentos:
                     InicializaRelatorio( Modulo.Ponto );
-                    RelatorioAfastamentosCAT.FazRelatorioAfastamentoDocumentos( "Afastamentos - Documentos" );
+                    // In the Ponto section, this documents report receives the module explicitly.
+                    // The matching Folha case uses a different class, which takes no module.
+                    RelatorioAfastamentos.FazRelatorioAfastamentoDocumentos( Modulo.Ponto, "Afastamentos - Documentos" );
                     break;
                 #endregion
 
@@ -1055,7 +1064,7 @@ namespace PRIDAREX
                     break;
                 case ERelatorios.E_PONTO_Relatorio_Operacionais_Centros_Custos:
                     InicializaRelatorio( Modulo.Ponto );
-                    NaoInstalado( "RelatorioCentrosCustos" );
+                    RelatorioCentrosCustos.FazRelatorioCentrosCustos( "Operacionais - Centros de Custos" );
                     break;
                 #endregion
                 #endregion
