@@ -93,9 +93,10 @@ namespace Folha
 							SemPIS.Add(funcionario.Codigo + " - " + funcionario.Nome);
 							continue;
 						}
-						linhas.Add(Trabalhador30(dados, funcionario, empregado.Folhas, calculos, acordo));
 						Rescisao rescisao;
-						if (!acordo && rescisoes.TryGetValue(funcionario.Id, out rescisao))
+						rescisoes.TryGetValue(funcionario.Id, out rescisao);
+						linhas.Add(Trabalhador30(dados, funcionario, empregado.Folhas, calculos, acordo, rescisao));
+						if (!acordo && rescisao != null)
 						{
 							VerbaRescisoria verba = rescisaoBiz.BuscaVerbaRescisoria(funcionario, rescisao);
 							if (verba != null && !string.IsNullOrEmpty(verba.CodigoGFIP))
@@ -151,16 +152,18 @@ namespace Folha
 
 		/// <summary>
 		/// The employee's pay: the FGTS base without and with the 13th salary, no class nor occurrence, the INSS withheld, the
-		/// INSS base and the 13th salary's INSS base (of December's GPS for competência 12, else of the month).
+		/// INSS base and the 13th salary's INSS base (of December's GPS for competência 12, else, and a termination's, of the month).
 		/// </summary>
-		private string Trabalhador30(FilialFolha filial, Funcionario funcionario, FolhaFuncionario[] folhas, Dictionary<uint, Calculo> calculos, bool acordo)
+		private string Trabalhador30(FilialFolha filial, Funcionario funcionario, FolhaFuncionario[] folhas, Dictionary<uint, Calculo> calculos, bool acordo, Rescisao rescisao)
 		{
 			FolhaFuncionario[] declaradas = folhas.Where(f => EhDissidio(calculos[f.IdCalculo]) == acordo).ToArray();
 			Func<FolhaFuncionario, bool> eh13 = f => Folhas13.Contains(calculos[f.IdCalculo].TipoFolha);
-			decimal semDecimo = Soma(declaradas.Where(f => !eh13(f)), TipoAcumulador.FGTS1, true);
-			decimal decimo = Soma(declaradas.Where(eh13), TipoAcumulador.FGTS1, true);
+			// The termination payslip's bases hold its 13th salary, which the 13th's fields take.
+			decimal decimoRescisao = !acordo && rescisao != null && declaradas.Any(f => f.IdCalculo == rescisao.IdCalculo) ? rescisao.DecimoTerceiroProporcional : 0m;
+			decimal semDecimo = Soma(declaradas.Where(f => !eh13(f)), TipoAcumulador.FGTS1, true) - decimoRescisao;
+			decimal decimo = Soma(declaradas.Where(eh13), TipoAcumulador.FGTS1, true) + decimoRescisao;
 			// An agreement's INSS base is the month's whole pay: the sheets already declared and the difference.
-			decimal baseINSS = Soma((acordo ? folhas : declaradas).Where(f => !eh13(f)), TipoAcumulador.INSS, true);
+			decimal baseINSS = Soma((acordo ? folhas : declaradas).Where(f => !eh13(f)), TipoAcumulador.INSS, true) - decimoRescisao;
 			decimal base13 = Soma(declaradas.Where(eh13), TipoAcumulador.INSS, true);
 			Trabalhadores++;
 			Remuneracao += semDecimo + decimo;
@@ -171,7 +174,7 @@ namespace Folha
 			return Trabalhador("30", filial, funcionario).Texto(funcionario.Codigo.ToString(), 11).Numero(funcionario.CTPS.Numero, 7).Zeros(5)
 				.Data(funcionario.DataAdmissao).Data(funcionario.DataNascimento).Numero(cbo, 5)
 				.Valor(semDecimo, 15).Valor(decimo, 15).Brancos(2).Brancos(2).Valor(Soma(declaradas, TipoAcumulador.INSS, false), 15)
-				.Valor(baseINSS, 15).Valor(Competencia.Mes == 12 ? 0m : base13, 15).Valor(Competencia.Mes == 12 ? base13 : 0m, 15)
+				.Valor(baseINSS, 15).Valor((Competencia.Mes == 12 ? 0m : base13) + decimoRescisao, 15).Valor(Competencia.Mes == 12 ? base13 : 0m, 15)
 				.Brancos(98).ToString();
 		}
 
