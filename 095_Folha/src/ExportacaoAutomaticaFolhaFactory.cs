@@ -47,7 +47,6 @@ namespace Folha
             // is shared between exports.
             switch (tipoRelatorio)
             {
-#if EXPORTACAO_AUTOMATICA_COMPLETA // their document, window or filter is in no part, or takes other arguments there (README)
                 case "Informativos":
                     // The form and filter are passed as Type objects, not instances. Their
                     // constructor arguments (modeler type, flags, codes) are the trailing
@@ -64,6 +63,7 @@ namespace Folha
                 case "Revezamento":
                     return CriaGeradorWKRel(new ELDETEC.Radar.Windows.Relatorio.DocumentoRevezamento(), typeof(SelecaoLeiauteRevezamentoForm), typeof(RelatorioRevezamentoFiltro), null);
 
+#if EXPORTACAO_AUTOMATICA_COMPLETA // their document, window or filter is in no part, or takes other arguments there (README)
                 case "Afastamentos Texto":
                     // The trailing false matches the second argument of
                     // SelecaoLeiauteAfastamentoInformativoForm in ExportacaoAutomaticaExibeTela.
@@ -194,13 +194,13 @@ namespace Folha
                 case "Recibos de Entrega - Lista":
                     return CriaGeradorWKRel(new DocumentoValeTransporteReciboEntrega(), typeof(RelatorioValeTransporteForm), typeof(RelatorioValeTransporteFiltro), TipoRelatorioVT.Recibo, false);
 
-#if EXPORTACAO_AUTOMATICA_COMPLETA // their document, window or filter is in no part, or takes other arguments there (README)
                 // The case label must match the stored report name character for character.
                 // Correcting its spelling here alone would send existing configurations to the
                 // default branch.
                 case "Relação de Acumululadores":
                     return CriaGeradorWKRel(new DocumentoRelacaoAcumuladores(), typeof(SelecaoLeiauteRelacaoAcumuladoresForm), typeof(FiltroRelacaoAcumuladores));
 
+#if EXPORTACAO_AUTOMATICA_COMPLETA // their document, window or filter is in no part, or takes other arguments there (README)
                 case "Departamentos":
                     return CriaGeradorWKRel(new ELDETEC.Radar.Windows.Relatorio.Leiaute.DocumentoDepartamentos(), typeof(SelecaoLeiauteRelacaoDepartamentosForm), typeof(FiltroRelacaoDepartamentos));
 #endif
@@ -219,18 +219,15 @@ namespace Folha
                     // in both places.
                     return CriaGeradorWKRel(new DocumentoBeneficioLista(), typeof(RelatorioBeneficioForm), typeof(RelatorioBeneficioFiltro), "BNL", true, false);
 
-#if EXPORTACAO_AUTOMATICA_COMPLETA // their document, window or filter is in no part, or takes other arguments there (README)
                 case "Relatorio Faixas Salariais":
                     return CriaGeradorWKRel(new ELDETEC.Radar.Windows.Relatorio.Leiaute.DocumentoFaixasSalariais(), typeof(ELDETEC.Radar.Windows.Relatorio.RelatorioFaixasSalariais.SelecaoLeiauteFaixasSalariaisForm), typeof(DocumentoFaixasSalariais.Parametros));
 
                 case "Centros de Custos":
                     return CriaGeradorWKRel(new ELDETEC.Radar.Windows.Relatorio.DocumentoCentrosCustos(), typeof(SelecaoLeiauteRelacaoCentrosCustosForm), typeof(FiltroRelacaoCentrosCustos));
-#endif
 
                 case "Relatório de Transferências":
                     return CriaGeradorWKRel(new DocumentoRelacaoTransferencias(), typeof(SelecaoLeiauteTransferenciasForm), typeof(RelatorioTransferenciasFiltro));
 
-#if EXPORTACAO_AUTOMATICA_COMPLETA // their document, window or filter is in no part, or takes other arguments there (README)
                 case "Relação de INSS Sistema x eSocial":
                     // The code string is passed to the form. ExportacaoAutomaticaExibeTela gives
                     // this report "RIE" as well.
@@ -252,7 +249,6 @@ namespace Folha
 
                 case "Relatório de Apontamento":
                     return CriaGeradorMontagem(new DocumentoApontamento(), typeof(SelecaoLeiauteApontamentoForm), typeof(FiltroApontamento));
-#endif
 
                 case "Relatório de Provisões Texto":
                     return CriaGeradorMontagem(new DocumentoProvisao(), typeof(SelecaoLeiauteProvisaoForm), typeof(FiltroProvisao));
@@ -272,10 +268,8 @@ namespace Folha
                 case "Relatorio Tabela Rubricas":
                     return CriaGeradorMontagem(new ELDETEC.Radar.Folha.Biz.Relatorio.DocumentoTabelaRubricas(), typeof(SelecaoLeiauteRubricasForm), typeof(ELDETEC.Radar.Windows.Relatorio.Leiaute.RelatorioEventosFiltro));
 
-#if EXPORTACAO_AUTOMATICA_COMPLETA // their document, window or filter is in no part, or takes other arguments there (README)
                 case "Relatório de Recebimentos":
                     return CriaGeradorMontagem(new DocumentoRecebimento(), typeof(SelecaoLeiauteRecebimentoTerceirosForm), typeof(FiltroRecebimento));
-#endif
 
                 case "Relação de Terceiros":
                     return CriaGeradorMontagem(new DocumentoRelacaoTerceiros(), typeof(SelecaoLeiauteRelacaoTerceirosForm), typeof(FiltroRelatorioRelacaoTerceiro));
@@ -297,10 +291,10 @@ namespace Folha
                 case "Relatório Desoneração":
                     return CriaGeradorMontagem(new DocumentoDesoneracao(), typeof(SelecaoLeiauteDesoneracaoForm), typeof(FiltroDesoneracao));
 
-#if EXPORTACAO_AUTOMATICA_COMPLETA // their document, window or filter is in no part, or takes other arguments there (README)
                 case "Relatório de Provisão de Rescisões Texto":
                     return CriaGeradorMontagem(new DocumentoProvisaoRescisoes(), typeof(SelecaoLeiauteProvisaoRescisoesForm), typeof(FiltroProvisaoRescisoes));
 
+#if EXPORTACAO_AUTOMATICA_COMPLETA // their document, window or filter is in no part, or takes other arguments there (README)
                 case "Relatorio Horarios":
                     return CriaGeradorMontagem(new ELDETEC.Radar.Windows.Relatorio.Leiaute.DocumentoHorarios(), typeof(SelecaoLeiauteHorariosForm), typeof(FiltroRelacaoHorarios));
 #endif
@@ -327,7 +321,6 @@ namespace Folha
             // two in step.
             switch (configExpAutomatica.Relatorio)
             {
-#if EXPORTACAO_AUTOMATICA_COMPLETA // their document, window or filter is in no part, or takes other arguments there (README)
                 case "Informativos":
                     // The order of the two Modulo arguments varies by report: some pass Fha then
                     // Rfh, others Rfh then Fha. Each report's order is part of its configuration
@@ -343,6 +336,7 @@ namespace Folha
                     ExportacaoAutomaticaWKRel.ExibeTela(configExpAutomatica, new ELDETEC.Radar.Windows.Relatorio.DocumentoRevezamento(), new SelecaoLeiauteRevezamentoForm(), Modulo.Fha, Modulo.Rfh, TipoDataRelatorio.DataDoSistema);
                     break;
 
+#if EXPORTACAO_AUTOMATICA_COMPLETA // their document, window or filter is in no part, or takes other arguments there (README)
                 case "Afastamentos Texto":
                     ExportacaoAutomaticaWKRel.ExibeTela(configExpAutomatica, new ELDETEC.Radar.Windows.Relatorio.DocumentoAfastamentosInformativo(), new SelecaoLeiauteAfastamentoInformativoForm(TipoModelador.NovoModelador, false), Modulo.Fha, Modulo.Rfh, TipoDataRelatorio.DataDoSistema);
                     break;
@@ -495,11 +489,11 @@ namespace Folha
                     ExportacaoAutomaticaWKRel.ExibeTela(configExpAutomatica, new DocumentoValeTransporteReciboEntrega(), new RelatorioValeTransporteForm(TipoRelatorioVT.Recibo, false), Modulo.Rfh, Modulo.Fha, TipoDataRelatorio.DataDoSistema);
                     break;
 
-#if EXPORTACAO_AUTOMATICA_COMPLETA // their document, window or filter is in no part, or takes other arguments there (README)
                 case "Relação de Acumululadores":
                     ExportacaoAutomaticaWKRel.ExibeTela(configExpAutomatica, new DocumentoRelacaoAcumuladores(), new SelecaoLeiauteRelacaoAcumuladoresForm(), Modulo.Rfh, Modulo.Fha, TipoDataRelatorio.DataDoSistema);
                     break;
 
+#if EXPORTACAO_AUTOMATICA_COMPLETA // their document, window or filter is in no part, or takes other arguments there (README)
                 case "Departamentos":
                     ExportacaoAutomaticaWKRel.ExibeTela(configExpAutomatica, new ELDETEC.Radar.Windows.Relatorio.Leiaute.DocumentoDepartamentos(), new SelecaoLeiauteRelacaoDepartamentosForm(), Modulo.Fha, Modulo.Rfh, TipoDataRelatorio.DataDoSistema);
                     break;
@@ -513,7 +507,6 @@ namespace Folha
                     ExportacaoAutomaticaWKRel.ExibeTela(configExpAutomatica, new DocumentoBeneficioLista(), new RelatorioBeneficioForm("BNL", true, false), Modulo.Rfh, Modulo.Fha, TipoDataRelatorio.DataDoSistema);
                     break;
 
-#if EXPORTACAO_AUTOMATICA_COMPLETA // their document, window or filter is in no part, or takes other arguments there (README)
                 case "Relatorio Faixas Salariais":
                     ExportacaoAutomaticaWKRel.ExibeTela(configExpAutomatica, new ELDETEC.Radar.Windows.Relatorio.Leiaute.DocumentoFaixasSalariais(), new ELDETEC.Radar.Windows.Relatorio.RelatorioFaixasSalariais.SelecaoLeiauteFaixasSalariaisForm(), Modulo.Fha, Modulo.Rfh, TipoDataRelatorio.DataDoSistema);
                     break;
@@ -521,13 +514,11 @@ namespace Folha
                 case "Centros de Custos":
                     ExportacaoAutomaticaWKRel.ExibeTela(configExpAutomatica, new ELDETEC.Radar.Windows.Relatorio.DocumentoCentrosCustos(), new SelecaoLeiauteRelacaoCentrosCustosForm(), Modulo.Fha, Modulo.Rfh, TipoDataRelatorio.DataDoSistema);
                     break;
-#endif
 
                 case "Relatório de Transferências":
                     ExportacaoAutomaticaWKRel.ExibeTela(configExpAutomatica, new DocumentoRelacaoTransferencias(), new SelecaoLeiauteTransferenciasForm(), Modulo.Rfh, Modulo.Fha, TipoDataRelatorio.DataDoSistema);
                     break;
 
-#if EXPORTACAO_AUTOMATICA_COMPLETA // their document, window or filter is in no part, or takes other arguments there (README)
                 case "Relação de INSS Sistema x eSocial":
                     // Both Modulo arguments are Rfh for the two eSocial INSS reports, unlike every
                     // other case.
@@ -545,7 +536,6 @@ namespace Folha
                     // values, with no TipoDataRelatorio.
                     ExportacaoAutomaticaMontagemGerador.ExibeTela(configExpAutomatica, new DocumentoApontamento(), new SelecaoLeiauteApontamentoForm(), Modulo.Rfh, Modulo.Fha);
                     break;
-#endif
 
                 case "Relatório de Provisões Texto":
                     ExportacaoAutomaticaMontagemGerador.ExibeTela(configExpAutomatica, new DocumentoProvisao(), new SelecaoLeiauteProvisaoForm(), Modulo.Rfh, Modulo.Fha);
@@ -555,21 +545,17 @@ namespace Folha
                     ExportacaoAutomaticaMontagemGerador.ExibeTela(configExpAutomatica, new DocumentoPagamentoTerceiros(), new SelecaoLeiautePagamentoTerceirosForm(), Modulo.Rfh, Modulo.Fha);
                     break;
 
-#if EXPORTACAO_AUTOMATICA_COMPLETA // their document, window or filter is in no part, or takes other arguments there (README)
                 case "Relação de Rubricas Calculadas Com Totalização":
                     ExportacaoAutomaticaMontagemGerador.ExibeTela(configExpAutomatica, new DocumentoRubricasCalculadasComTotalizacao(), new SelecaoLeiauteRelacaoRubricasCalculadasComTotalizacaoForm(), Modulo.Rfh, Modulo.Fha);
                     break;
-#endif
 
                 case "Relatorio Tabela Rubricas":
                     ExportacaoAutomaticaMontagemGerador.ExibeTela(configExpAutomatica, new ELDETEC.Radar.Folha.Biz.Relatorio.DocumentoTabelaRubricas(), new SelecaoLeiauteRubricasForm(), Modulo.Fha, Modulo.Rfh);
                     break;
 
-#if EXPORTACAO_AUTOMATICA_COMPLETA // their document, window or filter is in no part, or takes other arguments there (README)
                 case "Relatório de Recebimentos":
                     ExportacaoAutomaticaMontagemGerador.ExibeTela(configExpAutomatica, new DocumentoRecebimento(), new SelecaoLeiauteRecebimentoTerceirosForm(), Modulo.Rfh, Modulo.Fha);
                     break;
-#endif
 
                 case "Relação de Terceiros":
                     ExportacaoAutomaticaMontagemGerador.ExibeTela(configExpAutomatica, new DocumentoRelacaoTerceiros(), new SelecaoLeiauteRelacaoTerceirosForm(), Modulo.Rfh, Modulo.Fha);
@@ -609,11 +595,11 @@ namespace Folha
                     ExportacaoAutomaticaMontagemGerador.ExibeTela(configExpAutomatica, new DocumentoDesoneracao(), new SelecaoLeiauteDesoneracaoForm(), Modulo.Rfh, Modulo.Fha);
                     break;
 
-#if EXPORTACAO_AUTOMATICA_COMPLETA // their document, window or filter is in no part, or takes other arguments there (README)
                 case "Relatório de Provisão de Rescisões Texto":
                     ExportacaoAutomaticaMontagemGerador.ExibeTela(configExpAutomatica, new DocumentoProvisaoRescisoes(), new SelecaoLeiauteProvisaoRescisoesForm(), Modulo.Rfh, Modulo.Fha);
                     break;
 
+#if EXPORTACAO_AUTOMATICA_COMPLETA // their document, window or filter is in no part, or takes other arguments there (README)
                 case "Relatorio Horarios":
                     ExportacaoAutomaticaMontagemGerador.ExibeTela(configExpAutomatica, new ELDETEC.Radar.Windows.Relatorio.Leiaute.DocumentoHorarios(), new ELDETEC.Radar.Windows.Relatorio.SelecaoLeiauteHorariosForm(), Modulo.Fha, Modulo.Rfh);
                     break;

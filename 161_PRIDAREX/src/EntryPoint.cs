@@ -1,5 +1,6 @@
 using System;
 using ELDETEC.Radar.Windows;
+using ELDETEC.Radar.Windows.Relatorios;
 using ELDETEC.Radar.Windows.CNAB;
 using ELDETEC.Windows;
 using ELDETEC.Windows.Forms;
@@ -177,7 +178,7 @@ namespace PRIDAREX
                     return;
                 case EDialogs.E_FOLHA_Resumo_Quantidades:
                     RadarInstance.Modulo = Modulo.Folha;
-                    NaoInstalado( "ResumoQuantidadesForm" );
+                    AbreDialog<ResumoQuantidadesForm>( Modulo.Folha );
                     return;
                 case EDialogs.E_FOLHA_Avisos_Vencimentos:
                     RadarInstance.Modulo = Modulo.Folha;
@@ -185,6 +186,9 @@ namespace PRIDAREX
                     return;
                 case EDialogs.E_FOLHA_Movimento_Arquivo_CNAB_Pagamentos:
                     RadarInstance.Modulo = Modulo.Folha;
+                    // The CNAB dialog is limited to the file types passed here. Payments offer
+                    // only credit-to-account and cheque. Payslips offer only the three payslip
+                    // layouts listed in the next case.
                     NaoInstalado( "CNABForm" );
                     return;
                 case EDialogs.E_FOLHA_Movimento_Arquivo_CNAB_Holerites:
@@ -355,7 +359,7 @@ namespace PRIDAREX
                     break;
                 case ERelatorios.E_FOLHA_Relatorio_Calculos_Relacao_Rubricas_Calculadas_Periodo_Totalizacao:
                     InicializaRelatorio( Modulo.Folha );
-                    NaoInstalado( "RelatorioRelacaoRubricasCalculadasComTotalizacao" );
+                    RelatorioRelacaoRubricasCalculadasComTotalizacao.FazRelatorio( "Cálculos - Relação de Rubricas Calculadas - Período com Totalização" );
                     break;
                 case ERelatorios.E_FOLHA_Relatorio_Calculos_Relacao_Pensoes_Alimenticias:
                     InicializaRelatorio( Modulo.Folha );
@@ -367,7 +371,7 @@ namespace PRIDAREX
                     break;
                 case ERelatorios.E_FOLHA_Relatorio_Calculos_Relacao_Acumuladores:
                     InicializaRelatorio( Modulo.Folha );
-                    NaoInstalado( "RelatorioRelacaoAcumuladores" );
+                    RelatorioRelacaoAcumuladores.FazRelatorioRelacaoAcumuladores( "Cálculos - Relação de Acumuladores" );
                     break;
                 case ERelatorios.E_FOLHA_Relatorio_Calculos_Mapa_Troco:
                     InicializaRelatorio( Modulo.Folha );
@@ -412,11 +416,11 @@ namespace PRIDAREX
                     break;
                 case ERelatorios.E_FOLHA_Relatorio_ESocial_Relacao_INSSFolha_X_eSocial:
                     InicializaRelatorio( Modulo.Folha );
-                    NaoInstalado( "RelatorioRelacaoINSSFolhaXeSocial" );
+                    RelatorioRelacaoINSSFolhaXeSocial.FazRelatorioRelacaoINSSFolhaXeSocial( "eSocial - Relação de INSS Sistema x eSocial" );
                     break;
                 case ERelatorios.E_FOLHA_Relatorio_ESocial_Base_INSSFolha_X_eSocialS5001:
                     InicializaRelatorio( Modulo.Folha );
-                    NaoInstalado( "RelatorioBaseINSSFolhaXeSocialS5001" );
+                    RelatorioBaseINSSFolhaXeSocialS5001.FazRelatorioBaseINSSFolhaXeSocialS5001( "eSocial - Base de INSS Sistema x eSocial S-5001" );
                     break;
                 #endregion
 
@@ -425,6 +429,9 @@ namespace PRIDAREX
                 #region Empregados
                 case ERelatorios.E_FOLHA_Relatorio_Operacionais_Empregados_Informativos:
                     InicializaRelatorio( Modulo.Folha );
+                    // One informative report covers employees, self-employed workers and third
+                    // parties. The registration type passed in picks the group, and the same
+                    // method is reused in the Ponto section.
                     RelatorioEmpregados.FazRelatorio( "Operacionais - Empregados - Informativos" );
                     break;
                 case ERelatorios.E_FOLHA_Relatorio_Operacionais_Empregados_Contratos:
@@ -440,11 +447,11 @@ namespace PRIDAREX
                     // Some shared report methods take the module as a parameter, besides the
                     // global module set by InicializaRelatorio. The value passed here must match
                     // the section the case belongs to.
-                    NaoInstalado( "RelatorioFuncionarios" );
+                    RelatorioFuncionarios.FazRelatorioDocumentos( Modulo.Folha, "Operacionais - Empregados - Documentos" );
                     break;
                 case ERelatorios.E_FOLHA_Relatorio_Operacionais_Empregados_Etiquetas:
                     InicializaRelatorio( Modulo.Folha );
-                    NaoInstalado( "RelatorioFuncionarios" );
+                    RelatorioFuncionarios.FazRelatorioEtiquetas( Modulo.Folha, "Operacionais - Empregados - Etiquetas" );
                     break;
                 case ERelatorios.E_FOLHA_Relatorio_Operacionais_Empregados_Relacoes:
                     InicializaRelatorio( Modulo.Folha );
@@ -452,11 +459,11 @@ namespace PRIDAREX
                     break;
                 case ERelatorios.E_FOLHA_Relatorio_Operacionais_Empregados_Revezamento:
                     InicializaRelatorio( Modulo.Folha );
-                    NaoInstalado( "RelatorioRevezamentos" );
+                    RelatorioRevezamentos.FazRelatorioRevezamento( "Operacionais - Empregados - Revezamento" );
                     break;
                 case ERelatorios.E_FOLHA_Relatorio_Operacionais_Empregados_Relacao_Filhos:
                     InicializaRelatorio( Modulo.Folha );
-                    NaoInstalado( "RelatorioRelacaoFilhos" );
+                    RelatorioRelacaoFilhos.FazRelatorio( "Operacionais - Empregados - Relação de Filhos" );
                     break;
                 case ERelatorios.E_FOLHA_Relatorio_Operacionais_Empregados_Relacao_Salario_Contribuicao:
                     InicializaRelatorio( Modulo.Folha );
@@ -482,13 +489,13 @@ namespace PRIDAREX
                 #region Autonomos
                 case ERelatorios.E_FOLHA_Relatorio_Operacionais_Autonomos_Informativos:
                     InicializaRelatorio( Modulo.Folha );
-                    NaoInstalado( "RelatorioFuncionarios" );
+                    RelatorioFuncionarios.FazRelatorioInformativos( "Operacionais - Autônomos - Informativo", TipoCadastroEmpregado.Autonomo );
                     break;
                 #endregion
                 #region Terceiros
                 case ERelatorios.E_FOLHA_Relatorio_Operacionais_Terceiros_Processo_Trabalhista_Informativos:
                     InicializaRelatorio( Modulo.Folha );
-                    NaoInstalado( "RelatorioFuncionarios" );
+                    RelatorioFuncionarios.FazRelatorioInformativos( "Operacionais - Terceiros - Processo Trabalhista - Informativo", TipoCadastroEmpregado.Terceiro );
                     break;
                 #endregion
                 #region Cargos e Salários
@@ -498,7 +505,7 @@ namespace PRIDAREX
                     break;
                 case ERelatorios.E_FOLHA_Relatorio_Operacionais_Faixas_Salariais:
                     InicializaRelatorio( Modulo.Folha );
-                    NaoInstalado( "RelatorioFaixasSalariais" );
+                    RelatorioFaixasSalariais.FazRelatorioFaixasSalariais( "Operacionais - Faixas Salariais" );
                     break;
                 case ERelatorios.E_FOLHA_Relatorio_Operacionais_Cartoes_Ponto:
                     InicializaRelatorio( Modulo.Folha );
@@ -526,7 +533,7 @@ namespace PRIDAREX
                 #region Eventos
                 case ERelatorios.E_FOLHA_Relatorio_Operacionais_Rubricas_Apontamento_Rubricas:
                     InicializaRelatorio( Modulo.Folha );
-                    NaoInstalado( "RelatorioApontamento" );
+                    RelatorioApontamento.FazRelatorioApontamento( "Operacionais - Rubricas - Apontamento Rubricas" );
                     break;
                 case ERelatorios.E_FOLHA_Relatorio_Operacionais_Rubricas_Tabela_Rubricas:
                     InicializaRelatorio( Modulo.Folha );
@@ -592,7 +599,7 @@ namespace PRIDAREX
                     break;
                 case ERelatorios.E_FOLHA_Relatorio_Rescisoes_FGTS_Arquivo:
                     InicializaRelatorio( Modulo.Folha );
-                    NaoInstalado( "RelatorioFuncionario.FazRelatorioRescisaoFGTS" );
+                    RelatorioFuncionario.FazRelatorioRescisaoFGTS( "Rescisões - FGTS Digital - Remunerações" );
                     break;
                 // Homolognet, RIOCARD, VB, Alelo, GFIP, GRRF, CNAB, RAIS, DIRF, CAGED and MANAD
                 // open only a dialog. They set the module by hand because InicializaRelatorio is
@@ -603,11 +610,11 @@ namespace PRIDAREX
                     break;
                 case ERelatorios.E_FOLHA_Relatorio_Rescisoes_Homolognet_Rubricas_Externas:
                     RadarInstance.Modulo = Modulo.Folha;
-                    NaoInstalado( "RubricasExternasHomolognetForm" );
+                    AbreDialog<RubricasExternasHomolognetForm>( Modulo.Folha );
                     break;
                 case ERelatorios.E_FOLHA_Relatorio_Rescisoes_Extratos_FGTS:
                     InicializaRelatorio( Modulo.Folha );
-                    NaoInstalado( "RelatorioExtratoFGTS" );
+                    RelatorioExtratoFGTS.FazRelatorioExtratoFGTS( "Rescisões - Extrato de FGTS" );
                     break;
                 case ERelatorios.E_FOLHA_Relatorio_Rescisoes_Aviso_Previo_Informativos:
                     InicializaRelatorio( Modulo.Folha );
@@ -678,7 +685,7 @@ namespace PRIDAREX
                     break;
                 case ERelatorios.E_FOLHA_Relatorio_Terceiros_Recebimentos:
                     InicializaRelatorio( Modulo.Folha );
-                    NaoInstalado( "RelatorioRecebimentoTerceiros" );
+                    RelatorioRecebimentoTerceiros.FazRelatorio( "Terceiros - Recebimentos" );
                     break;
                 case ERelatorios.E_FOLHA_Relatorio_Terceiros_Relacoes:
                     InicializaRelatorio( Modulo.Folha );
@@ -729,7 +736,7 @@ namespace PRIDAREX
                     break;
                 case ERelatorios.E_FOLHA_Relatorio_Guias_GPS_Facultativo:
                     InicializaRelatorio( Modulo.Folha );
-                    NaoInstalado( "RelatorioGPSFacultativo" );
+                    RelatorioGPSFacultativo.FazRelatorio( "Guias - GPS - Facultativo" );
                     break;
                 case ERelatorios.E_FOLHA_Relatorio_Guias_GPS_Emissao_Segunda_Via:
                     InicializaRelatorio( Modulo.Folha );
@@ -791,7 +798,7 @@ namespace PRIDAREX
                     break;
                 case ERelatorios.E_FOLHA_Relatorio_Operacionais_Provisao_Rescisoes:
                     InicializaRelatorio( Modulo.Folha );
-                    NaoInstalado( "RelatorioProvisaoRescisoes" );
+                    RelatorioProvisaoRescisoes.FazRelatorio( "Operacionais - Provisão de Rescisões" );
                     break;
                 case ERelatorios.E_FOLHA_Relatorio_Operacionais_Sindicatos:
                     InicializaRelatorio( Modulo.Folha );
@@ -817,7 +824,7 @@ namespace PRIDAREX
                     break;
                 case ERelatorios.E_FOLHA_Relatorio_Operacionais_Quantidade_Empregados_Empregados_Situacao:
                     InicializaRelatorio( Modulo.Folha );
-                    NaoInstalado( "RelatorioQuantidadeEmpregadoSituacao" );
+                    RelatorioQuantidadeEmpregadoSituacao.FazRelatorioQuantidadeEmpregadoSituacao( Modulo.Folha, "Operacionais - Quantidade de Empregados - Situação" );
                     break;
                 case ERelatorios.E_FOLHA_Relatorio_Operacionais_Horarios:
                     InicializaRelatorio( Modulo.Folha );
@@ -916,11 +923,11 @@ namespace PRIDAREX
                     break;
                 case ERelatorios.E_FOLHA_Relatorio_Operacionais_Resumo_Quantidades:
                     InicializaRelatorio( Modulo.Folha );
-                    NaoInstalado( "RelatorioResumoQuantidades" );
+                    RelatorioResumoQuantidades.FazRelatorio( "Operacionais - Resumo de Quantidades" );
                     break;
                 case ERelatorios.E_FOLHA_Relatorio_Operacionais_Centro_Custos:
                     InicializaRelatorio( Modulo.Folha );
-                    NaoInstalado( "RelatorioCentrosCustos" );
+                    RelatorioCentrosCustos.FazRelatorioCentrosCustos( "Operacionais - Centros de Custos" );
                     break;
                 #endregion
 
@@ -980,7 +987,9 @@ namespace PRIDAREX
                     break;
                 case ERelatorios.E_PONTO_Relatorio_Afastamentos_Documentos:
                     InicializaRelatorio( Modulo.Ponto );
-                    RelatorioAfastamentosCAT.FazRelatorioAfastamentoDocumentos( "Afastamentos - Documentos" );
+                    // In the Ponto section, this documents report receives the module explicitly.
+                    // The matching Folha case uses a different class, which takes no module.
+                    RelatorioAfastamentos.FazRelatorioAfastamentoDocumentos( Modulo.Ponto, "Afastamentos - Documentos" );
                     break;
                 #endregion
 
@@ -993,19 +1002,21 @@ namespace PRIDAREX
                     break;
                 case ERelatorios.E_PONTO_Relatorio_Operacionais_Empregados_Documentos:
                     InicializaRelatorio( Modulo.Ponto );
-                    NaoInstalado( "RelatorioFuncionarios" );
+                    RelatorioFuncionarios.FazRelatorioDocumentos( Modulo.Ponto, "Operacionais - Empregados - Documentos" );
                     break;
                 case ERelatorios.E_PONTO_Relatorio_Operacionais_Empregados_Etiquetas:
                     InicializaRelatorio( Modulo.Ponto );
-                    NaoInstalado( "RelatorioFuncionarios" );
+                    RelatorioFuncionarios.FazRelatorioEtiquetas( Modulo.Ponto, "Operacionais - Empregados - Etiquetas" );
                     break;
                 case ERelatorios.E_PONTO_Relatorio_Operacionais_Empregados_Relacoes:
                     InicializaRelatorio( Modulo.Ponto );
-                    NaoInstalado( "RelatorioFuncionarios" );
+                    // In the Ponto section, the relations report comes from the class that takes a
+                    // module. The Folha case uses the single-employee class, which takes none.
+                    RelatorioFuncionarios.FazRelatorioRelacoes( Modulo.Ponto, "Operacionais - Empregados - Relações" );
                     break;
                 case ERelatorios.E_PONTO_Relatorio_Operacionais_Empregados_Revezamentos:
                     InicializaRelatorio( Modulo.Ponto );
-                    NaoInstalado( "RelatorioRevezamentos" );
+                    RelatorioRevezamentos.FazRelatorioRevezamento( "Operacionais - Empregados - Revezamentos" );
                     break;
                 #endregion
 
@@ -1053,7 +1064,7 @@ namespace PRIDAREX
                     break;
                 case ERelatorios.E_PONTO_Relatorio_Operacionais_Centros_Custos:
                     InicializaRelatorio( Modulo.Ponto );
-                    NaoInstalado( "RelatorioCentrosCustos" );
+                    RelatorioCentrosCustos.FazRelatorioCentrosCustos( "Operacionais - Centros de Custos" );
                     break;
                 #endregion
                 #endregion
