@@ -353,7 +353,9 @@ namespace Folha
 			TelaNaoInstalada("QualificacaoForm");
 		}
 		private void exibirAvisosVencimentosCommand_CommandExecute(object sender, EventArgs e) {
-			TelaNaoInstalada("AvisoVencimentosForm");
+			using (AvisoVencimentosForm frm = new AvisoVencimentosForm()) {
+				frm.ShowDialog(this);
+			}
 		}
 		/// <summary>
 		/// Lists the open company's filiais, the active ones checked; OK makes the checked ones those

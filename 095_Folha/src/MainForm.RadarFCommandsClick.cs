@@ -202,7 +202,10 @@ namespace Folha
         private void propriedadesEmailCommand_CommandExecute(object sender, EventArgs e)
         {
             // Shown without an owner, unlike the other settings dialogs.
-            TelaNaoInstalada("EmailForm"); // in no part
+            using (EmailForm frm = new EmailForm())
+            {
+                frm.ShowDialog();
+            }
         }
 
         private void arquivoExportarContabilidadeCommand_CommandExecute(object sender, EventArgs e)

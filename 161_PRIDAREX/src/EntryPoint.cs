@@ -174,7 +174,7 @@ namespace PRIDAREX
                     return;
                 case EDialogs.E_FOLHA_Email:
                     RadarInstance.Modulo = Modulo.Folha;
-                    NaoInstalado( "EmailForm" );
+                    AbreDialog<EmailForm>( Modulo.Folha );
                     return;
                 case EDialogs.E_FOLHA_Resumo_Quantidades:
                     RadarInstance.Modulo = Modulo.Folha;
@@ -182,7 +182,7 @@ namespace PRIDAREX
                     return;
                 case EDialogs.E_FOLHA_Avisos_Vencimentos:
                     RadarInstance.Modulo = Modulo.Folha;
-                    NaoInstalado( "AvisoVencimentosForm" );
+                    AbreDialog<AvisoVencimentosForm>( Modulo.Folha );
                     return;
                 case EDialogs.E_FOLHA_Movimento_Arquivo_CNAB_Pagamentos:
                     RadarInstance.Modulo = Modulo.Folha;
@@ -226,38 +226,38 @@ namespace PRIDAREX
                     return;
                 case EDialogs.E_PONTO_Permissoes_Web:
                     RadarInstance.Modulo = Modulo.Ponto;
-                    NaoInstalado( "PermissoesFilialForm" );
+                    AbreDialog<ELDETEC.Radar.Ponto.Windows.PermissoesFilialForm>( Modulo.Ponto );
                     return;
                 case EDialogs.E_PONTO_Email:
                     RadarInstance.Modulo = Modulo.Ponto;
-                    NaoInstalado( "EmailForm" );
+                    AbreDialog<EmailForm>( Modulo.Ponto );
                     return;
                 case EDialogs.E_PONTO_Coleta_Automatica:
                     RadarInstance.Modulo = Modulo.Ponto;
-                    NaoInstalado( "ColetaAutomaticaForm" );
+                    AbreDialog<ColetaAutomaticaForm>( Modulo.Ponto );
                     return;
                 case EDialogs.E_PONTO_Avisos_Vencimentos:
                     RadarInstance.Modulo = Modulo.Ponto;
-                    NaoInstalado( "AvisoVencimentosForm" );
+                    AbreDialog<AvisoVencimentosForm>( Modulo.Ponto );
                     return;
                 // The four legal timekeeping exports share one form. The file type passed in
                 // decides which file it produces, so adding a new type means adding a new case
                 // that passes it.
                 case EDialogs.E_PONTO_Relatorio_Legais_AFDT:
                     RadarInstance.Modulo = Modulo.Ponto;
-                    NaoInstalado( "ExportarAfdtForm" );
+                    AbreDialog<ExportarAfdtForm>( Modulo.Ponto, TipoArquivoExportar.AFDT );
                     return;
                 case EDialogs.E_PONTO_Relatorio_Legais_ACJEF:
                     RadarInstance.Modulo = Modulo.Ponto;
-                    NaoInstalado( "ExportarAfdtForm" );
+                    AbreDialog<ExportarAfdtForm>( Modulo.Ponto, TipoArquivoExportar.ACJEF );
                     return;
                 case EDialogs.E_PONTO_Relatorio_Legais_AEJ:
                     RadarInstance.Modulo = Modulo.Ponto;
-                    NaoInstalado( "ExportarAfdtForm" );
+                    AbreDialog<ExportarAfdtForm>( Modulo.Ponto, TipoArquivoExportar.AEJ );
                     return;
                 case EDialogs.E_PONTO_Relatorio_Legais_AFD:
                     RadarInstance.Modulo = Modulo.Ponto;
-                    NaoInstalado( "ExportarAfdtForm" );
+                    AbreDialog<ExportarAfdtForm>( Modulo.Ponto, TipoArquivoExportar.AFD );
                     return;
                 // An unknown or unhandled dialog code ends the run quietly, with no message.
                 default:

@@ -127,7 +127,6 @@ namespace Tests.PRIDAREX
 		public void PainelEAsTelasQueNenhumaParteTemDizemQueNaoEstaoInstalados()
 		{
 			Assert.Equal(new[] { "O Painel Power BI não está instalado." }, Abre("-d6pD3a101129", null));
-			Assert.Equal(new[] { "A tela EmailForm não está instalada." }, Abre("-d6pD3a101011", null));
 			Assert.Equal(new[] { "A tela RelatorioApuracao não está instalada." }, Abre("-t8B4s6102041", null));
 		}
 

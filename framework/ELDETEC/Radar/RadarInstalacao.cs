@@ -28,6 +28,20 @@ namespace ELDETEC.Radar
 			}
 		}
 
+		/// <summary>
+		/// The folder of the installation's settings that RadarRemotoService reads (its registry value
+		/// Cadastros: configAvisos.xml), with the separator at the end: the setting "PastaCadastros",
+		/// else Remoto in the data folder.
+		/// </summary>
+		public static string DiretorioCadastros
+		{
+			get
+			{
+				string dir = ConfigurationManager.AppSettings["PastaCadastros"];
+				return Path.GetFullPath(String.IsNullOrEmpty(dir) ? Path.Combine(DiretorioDados, "Remoto") : dir).TrimEnd(Path.DirectorySeparatorChar) + Path.DirectorySeparatorChar;
+			}
+		}
+
 		/// <summary>The folder of the help files (Ajuda beside the program).</summary>
 		public static string DiretorioAjuda
 		{

@@ -57,5 +57,10 @@ namespace ELDETEC.Radar.Data
 		{
 			return cache[ArquivoEmpresa(empresa, "contaEmail.xml")].Get(ContaCacheAssistant.RegistroUnico) as InformacaoContaEMail;
 		}
+
+		public void Grava(AbreEmpresaResult empresa, InformacaoContaEMail conta)
+		{
+			cache[ArquivoEmpresa(empresa, "contaEmail.xml")].Save(ContaCacheAssistant.RegistroUnico, conta);
+		}
 	}
 }

@@ -31,6 +31,9 @@ namespace ELDETEC.Radar.Data
 				registro.GeraPerdaFerias = XmlDeserializer.GetSafeBoolAttribute(node, "gerarPerdaFerias", Situacao.SituacaoGeraPerdaFerias(registro.TipoSituacao));
 				registro.GerarCAT = Situacao.SituacaoGeraCAT(registro.TipoSituacao) && XmlDeserializer.GetSafeBoolAttribute(node, "gerarCAT");
 				registro.GerarReqBeneficio = Situacao.SituacaoGeraRequerimentoBeneficio(registro.TipoSituacao) && XmlDeserializer.GetSafeBoolAttribute(node, "geraRBI");
+				// How the ACJEF takes the situation's hours, as AjustaSituacoes writes it.
+				registro.TipoHorasACJEF = XmlDeserializer.GetSafeEnumAttribute(node, "tipoHorasACJEF", TipoHorasACJEF.Normais);
+				registro.PercentualHorasExtrasACJEF = XmlDeserializer.GetSafeDecimalAttribute(node, "percHorasExtrasACJEF", 0);
 				return registro;
 			}
 

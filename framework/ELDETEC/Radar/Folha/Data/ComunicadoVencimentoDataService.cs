@@ -66,5 +66,16 @@ namespace ELDETEC.Radar.Folha.Data
 		{
 			return (ComunicacaoVencimento[])cache[ArquivoEmpresa(empresa, "comunicacoesVencimento.xml")].GetAll(typeof(ComunicacaoVencimento));
 		}
+
+		/// <summary>A new setting (Id 0) gets the next free id.</summary>
+		public void Grava(AbreEmpresaResult empresa, ComunicacaoVencimento comunicacao)
+		{
+			cache[ArquivoEmpresa(empresa, "comunicacoesVencimento.xml")].Save(comunicacao.Id, comunicacao);
+		}
+
+		public bool Exclui(AbreEmpresaResult empresa, ushort id)
+		{
+			return cache[ArquivoEmpresa(empresa, "comunicacoesVencimento.xml")].Delete(id);
+		}
 	}
 }
