@@ -73,6 +73,26 @@ namespace Tests.Folha
 			Assert.Equal(new[] { "914,54", "671,10", "243,44" }, linhas.Last().Skip(3));
 		}
 
+		/// <summary>Job: the unattended export (-AUTOEXP) of a stored Relação de INSS Sistema x eSocial of 11/2026, only the employees that differ.</summary>
+		[Fact]
+		public void ExportaRelacaoINSSSistemaXeSocial()
+		{
+			string dados = Apoio.NovosDados();
+			ComS5001(dados);
+			string arquivo = Path.Combine(dados, "exportacaoAutomatica.xml");
+			XDocument configuracoes = XDocument.Load(arquivo);
+			XElement configuracao = configuracoes.Root.Element("configuracao");
+			configuracao.SetAttributeValue("relatorio", "Relação de INSS Sistema x eSocial");
+			configuracao.ReplaceNodes(new XElement("FiltroRelacaoINSSFolhaeSocial", new XElement("Competencia", "11/2026"), new XElement("SomenteDiferencas", "true")));
+			configuracoes.Save(arquivo);
+			using (System.Diagnostics.Process folha = System.Diagnostics.Process.Start(new System.Diagnostics.ProcessStartInfo("mono",
+				"\"" + Path.Combine(Apoio.Raiz, "bin", "Folha.exe") + "\" -AUTOEXPResumoCalculo") { UseShellExecute = false }))
+				Assert.True(folha.WaitForExit(120000));
+			string[][] linhas = Tela.LinhasArquivo(Path.Combine(dados, "ResumoCalculo.txt"));
+			Assert.Equal(new[] { "Bruno Lima", "Elisa Prado", "Total (2 empregados)" }, linhas.Select(l => l[1]));
+			Assert.Equal(new[] { "515,54", "272,10", "243,44" }, linhas.Last().Skip(3));
+		}
+
 		/// <summary>Job: eSocial > Base INSS Sistema x eSocial S-5001, only the employees that differ: Ana's base agrees, Bruno's does not.</summary>
 		[Fact]
 		public void BaseINSSSistemaXeSocialS5001()
@@ -88,17 +108,29 @@ namespace Tests.Folha
 			Assert.Equal(new[] { "2.929,00", "Sem S-5001", "2.929,00" }, linhas.Single(l => l[1] == "Elisa Prado").Skip(3));
 		}
 
-		/// <summary>Job: Rescisões > Extrato de FGTS: Diego's nine deposits of 2026 and the balance after each.</summary>
+		/// <summary>Job: Rescisões > Extrato de FGTS: Diego's nine deposits of 2026 and the balance after each; without a competência the window comes back.</summary>
 		[Fact]
 		public void ExtratoDeFGTS()
 		{
 			Apoio.NovosDados();
 			List<string> mensagens = new List<string>();
-			List<string[]> linhas = Relatorio("relRescExtratoFGTS", mensagens, f =>
+			List<string[]> linhas = null;
+			Tela.Folha(janela => linhas = Tela.Linhas(() => Menu(janela, "relRescExtratoFGTS"), f =>
 			{
 				((SelecaoLeiauteForm)f).SelecaoFuncionariosControl.Selecionados = new uint[] { 4 };
-				Filtro<CompetenciaTextBox>(f, "competenciaTextBox").Text = "12/2026";
-			});
+				bool devolvida = false;
+				f.VisibleChanged += (s, e) =>
+				{
+					if (!f.Visible || devolvida)
+						return;
+					devolvida = true;
+					f.BeginInvoke(new Action(() =>
+					{
+						Filtro<CompetenciaTextBox>(f, "competenciaTextBox").Text = "12/2026";
+						((Button)f.AcceptButton).PerformClick();
+					}));
+				};
+			}, mensagens));
 			Assert.Equal(new[] { "A competência deve ser informada." }, mensagens);
 			Assert.Equal(9, linhas.Count(l => l[1] == "Diego Ramos"));
 			Assert.Equal(new[] { "4", "Diego Ramos", "01/2026", "2.704,00", "216,32", "216,32" }, linhas.First(l => l[1] == "Diego Ramos"));

@@ -25,12 +25,15 @@ namespace Folha.Relatorios
 				using (SelecaoLeiauteExtratoFGTSForm form = new SelecaoLeiauteExtratoFGTSForm())
 				{
 					form.Text = titulo;
+					bool mostra;
 					do
 					{
+						mostra = false;
 						try
 						{
 							if (form.ShowDialog(mainForm) != DialogResult.OK)
 								return;
+							mostra = form.ManterFiltroAtivado;
 							GeraRelatorioEventHandler gerador = OnGeraRelatorio;
 							IAsyncResult resultado = gerador.BeginInvoke(configurador, form.Filtro, null, null);
 							while (!resultado.IsCompleted)
@@ -39,7 +42,9 @@ namespace Folha.Relatorios
 						}
 						catch (WKConsistenciaException exc)
 						{
+							// A filter refused (no competência) shows the window again.
 							MessageBox.Show(mainForm, exc.Message, titulo, MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
+							mostra = true;
 						}
 						catch (WKException)
 						{
@@ -50,7 +55,7 @@ namespace Folha.Relatorios
 							throw new WKBizException("Não foi possível emitir o extrato de FGTS.", exc);
 						}
 					}
-					while (form.ManterFiltroAtivado);
+					while (mostra);
 				}
 			}
 			finally
