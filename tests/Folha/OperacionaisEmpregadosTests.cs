@@ -146,6 +146,34 @@ namespace Tests.Folha
 			});
 		}
 
+		/// <summary>
+		/// Ficha Registro > Diversas (the window told it is FRD's) offers the print layout of those cards beside their text
+		/// models, and prints the employee's card; Portaria 41's offers its text models only.
+		/// </summary>
+		[Fact]
+		public void FichaRegistroDiversasImprimeNoLeiauteDeImpressao()
+		{
+			Modelo(Apoio.NovosDados(), "FRD", "[Codigo] [Nome]");
+			string[] frg = null;
+			List<string[]> linhas = null;
+			Tela.Folha(janela =>
+			{
+				Apoio.ComDialogos(() => Apoio.Chama(janela, "portaria41Command_CommandExecute", janela, EventArgs.Empty), f =>
+				{
+					frg = Apoio.Campo<ListBox>(f, "modelosListBox").Items.Cast<object>().Select(i => i.ToString()).ToArray();
+					f.Close();
+				});
+				linhas = Tela.Linhas(() => Apoio.Chama(janela, "diversasCommand_CommandExecute", janela, EventArgs.Empty), f =>
+				{
+					Empregados(f, 1);
+					ListBox modelos = Apoio.Campo<ListBox>(f, "modelosListBox");
+					modelos.SelectedItem = modelos.Items.Cast<object>().Single(i => i.ToString() == "Leiaute de Impressão Ficha Registro Diversas - Lista");
+				});
+			});
+			Assert.DoesNotContain(frg, m => m.StartsWith("Leiaute de Impressão"));
+			Assert.Contains(linhas, l => l.Contains("Ana Souza"));
+		}
+
 		[Fact]
 		public void HorariosComTurnosEHoras()
 		{

@@ -25,7 +25,7 @@ namespace Folha.Relatorios
             {
                 // The constructor flags and AdicionaTipoLeiaute take no configurator result here;
                 // the layout comes only from this dialog.
-                using (SelecaoLeiauteAtualizacoesCTPSForm frm = new SelecaoLeiauteAtualizacoesCTPSForm() { Text = titulo })
+                using (SelecaoLeiauteAtualizacoesCTPSForm frm = new SelecaoLeiauteAtualizacoesCTPSForm(true,true) { Text = titulo })
                 {
                     frm.AdicionaTipoLeiaute();
                     do

@@ -33,7 +33,7 @@ namespace Folha.Relatorios
 
             try
             {
-                using (SelecaoLeiauteReciboPagamentoForm f = new SelecaoLeiauteReciboPagamentoForm() { Text = titulo, TipoRecibo = tipoRecibo })
+                using (SelecaoLeiauteReciboPagamentoForm f = new SelecaoLeiauteReciboPagamentoForm(true, true, true) { Text = titulo, TipoRecibo = tipoRecibo })
                 {
                     f.AdicionaTipoLeiaute();
 

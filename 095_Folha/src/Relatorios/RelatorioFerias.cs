@@ -46,7 +46,7 @@ namespace Folha.Relatorios
             try
             {
                 using (SelecaoLeiauteDocumentoFeriasForm selecaoForm =
-                    new SelecaoLeiauteDocumentoFeriasForm()
+                    new SelecaoLeiauteDocumentoFeriasForm(true)
                     {
                         Text = titulo,
                     })

@@ -199,7 +199,7 @@ namespace Folha.Relatorios
 			try
 			{
 				// The first argument is true only for the "FRD" function.
-				using (SelecaoLeiauteFichaRegistroForm frm = new SelecaoLeiauteFichaRegistroForm())
+				using (SelecaoLeiauteFichaRegistroForm frm = new SelecaoLeiauteFichaRegistroForm(funcao == "FRD", true))
 				{
 					frm.Text = titulo;
 					frm.FuncaoDocumento = funcao;					
@@ -331,7 +331,7 @@ namespace Folha.Relatorios
 
 			try
 			{
-				using (SelecaoLeiauteFuncionarioComplementarForm frm = new SelecaoLeiauteFuncionarioComplementarForm())
+				using (SelecaoLeiauteFuncionarioComplementarForm frm = new SelecaoLeiauteFuncionarioComplementarForm(true))
 				{
 					frm.Text = titulo;
 					// Must be attached before AdicionaTipoLeiaute so the first model added already

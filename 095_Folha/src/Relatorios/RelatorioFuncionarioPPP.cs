@@ -33,7 +33,7 @@ namespace Folha.Relatorios {
 			try {
 				// The dialog is created once and reused across the loop, so filter values persist
 				// between runs.
-				using (SelecaoLeiauteFuncionarioPPPForm form = new SelecaoLeiauteFuncionarioPPPForm()) {
+				using (SelecaoLeiauteFuncionarioPPPForm form = new SelecaoLeiauteFuncionarioPPPForm(true)) {
 					form.Text = titulo;
 					form.AdicionaTipoLeiaute(ELDETEC.Radar.Folha.Relatorio.Leiaute.DocumentoPPP.GetTiposLeiaute());
 

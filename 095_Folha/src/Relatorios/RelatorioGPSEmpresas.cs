@@ -113,12 +113,13 @@ namespace Folha.Relatorios
             appForm.Cursor = Cursors.WaitCursor;
             try
             { 
-                SelecaoLeiauteRelacaoGPSForm form = new SelecaoLeiauteRelacaoGPSForm(true, true);
+                SelecaoLeiauteRelacaoGPSForm form = new SelecaoLeiauteRelacaoGPSForm(true, true, true);
                 form.Text = titulo;
                 using (SelecaoLeiauteRelacaoGPSForm selecao = form)
                 {
                     // The function must be set before the layout types are added, so the dialog
                     // lists GPS layouts.
+                    selecao.FuncaoRelatorio = "GPS";
                     selecao.AdicionaTipoLeiaute(DocumentoGPS.GetTiposLeiaute());
 
                     do

@@ -124,8 +124,8 @@ namespace Folha.Relatorios
 		}
 
 		/// <summary>
-		/// Unlike the listing, this opens no report configurator. The layout dialog's first selected
-		/// layout drives generation.
+		/// Unlike the listing, this opens no report configurator. The layout dialog is created with
+		/// three true flags and its first selected layout drives generation.
 		/// </summary>
 		public static void FazRelatorioReciboPensaoAlimenticia(string titulo)
 		{
@@ -133,7 +133,7 @@ namespace Folha.Relatorios
 			form.Cursor = System.Windows.Forms.Cursors.WaitCursor;
 			try
 			{
-				using (SelecaoLeiauteReciboPensaoAlimenticiaForm leiauteForm = new SelecaoLeiauteReciboPensaoAlimenticiaForm())
+				using (SelecaoLeiauteReciboPensaoAlimenticiaForm leiauteForm = new SelecaoLeiauteReciboPensaoAlimenticiaForm(true, true, true))
 				{
 					leiauteForm.Text = titulo;
 					leiauteForm.AdicionaTipoLeiaute();

@@ -17,8 +17,8 @@ namespace Folha.Relatorios
         /// shows. This screen uses the employee selection, which both validation and Filtro depend
         /// on.
         /// </summary>
-        public SelecaoLeiauteAtualizacoesCTPSForm()
-            : base(false, true, true, true, false, false, false)
+        public SelecaoLeiauteAtualizacoesCTPSForm(bool manterFiltro, bool selecaoFuncionarios)
+            : base(false, manterFiltro, selecaoFuncionarios, true, false, false, false)
         {
             this.control = new SelecaoAtualizacoesCTPSUserControl();
             this.AdicionaControleFiltro(this.control);

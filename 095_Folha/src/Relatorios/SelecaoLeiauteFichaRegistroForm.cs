@@ -10,11 +10,23 @@ namespace Folha.Relatorios
     {
         private SelecaoFuncionarioFichaRegistroUserControl control;
 
-        public SelecaoLeiauteFichaRegistroForm()
-            : base(true, true, true, true, false, false, false)
+        private readonly bool fichaDiversas;
+
+        /// <param name="fichaDiversas">The cards of other models (FRD): their print layout is offered beside the text models.</param>
+        public SelecaoLeiauteFichaRegistroForm(bool fichaDiversas, bool manterFiltro)
+            : base(true, manterFiltro, true, true, false, false, false)
         {
+            this.fichaDiversas = fichaDiversas;
             control = new SelecaoFuncionarioFichaRegistroUserControl();
             this.AdicionaControleFiltro(control);
+        }
+
+        public override void AdicionaTipoLeiaute()
+        {
+            if (fichaDiversas)
+                AdicionaTipoLeiaute(GetTipoLeiautePortariaDiversas());
+            else
+                base.AdicionaTipoLeiaute();
         }
 
         public Filtro Filtro

@@ -57,8 +57,8 @@ namespace Folha.Relatorios
             }
         }
 
-        public SelecaoLeiauteFuncionarioComplementarForm()
-            : base(true, true, true, true, false, false, false)
+        public SelecaoLeiauteFuncionarioComplementarForm(bool manterFiltro)
+            : base(true, manterFiltro, true, true, false, false, false)
         {
             this.control = new PeriodoDemitidosComplementarUserControl();
             // Changing a check box and entering the selection tab both rebuild the employee list

@@ -17,8 +17,8 @@ namespace Folha.Relatorios
     {
         private SelecaoLeiauteFuncionarioPPPUserControl control;
 
-        public SelecaoLeiauteFuncionarioPPPForm()
-            : base(false, true, true, true, false, false, false)
+        public SelecaoLeiauteFuncionarioPPPForm(bool manterFiltro)
+            : base(false, manterFiltro, true, true, false, false, false)
         {
             control = new SelecaoLeiauteFuncionarioPPPUserControl();
             this.AdicionaControleFiltro(control);

@@ -12,8 +12,8 @@ namespace Folha.Relatorios
     {
         private readonly SelecaoReciboPagamentosUserControl control;
 
-        public SelecaoLeiauteReciboPagamentoForm()
-            : base(false, true, true, true, false, true, true)
+        public SelecaoLeiauteReciboPagamentoForm(bool manterFiltro, bool selecaoFuncionarios, bool tabModelos)
+            : base(false, manterFiltro, selecaoFuncionarios, tabModelos, false, true, true)
         {
             this.control = new SelecaoReciboPagamentosUserControl();
             // The third-party tab is hidden, but the panel is still used for multi-company

@@ -23,7 +23,7 @@ namespace Folha.Relatorios
         /// The employee selector is switched to multi-company mode before the filter control is
         /// added.
         /// </summary>
-        public SelecaoLeiauteReciboPensaoAlimenticiaForm() : base(true, true, true, true, false, false, false)
+        public SelecaoLeiauteReciboPensaoAlimenticiaForm(bool limparFiltro, bool manterFiltro, bool selecaoFuncionarios) : base(limparFiltro, manterFiltro, selecaoFuncionarios, true, false, false, false)
         {
             this.control = new SelecaoPensaoAlimenticiaUserControl();
             this.SelecaoFuncionariosControl.HabilitarMultiEmpresa = true;

@@ -26,8 +26,8 @@ namespace Folha.Relatorios
         /// Construtor que apenas solicita a seleção de um leiaute e informações sobre as GPSs calculadas.
         /// </summary>
         /// <param name="selecaoMultipla">Indica se a seleção de GPSIndices será múltipla ou não.</param>
-        public SelecaoLeiauteRelacaoGPSForm(bool selecaoMultipla, bool permitirExclusao = false)
-            : base(false, true, false, true, false, false, false)
+        public SelecaoLeiauteRelacaoGPSForm(bool selecaoMultipla, bool permitirExclusao = false, bool manterFiltro = true)
+            : base(false, manterFiltro, false, true, false, false, false)
         {
             // Multiple selection and deletion are options of the GPS grid control, chosen by the
             // caller.

@@ -25,7 +25,7 @@ namespace Folha.Relatorio.WinForms
         /// <summary>
         /// Construtor
         /// </summary>
-        public SelecaoLeiauteDocumentoFeriasForm() : base (false, true, true, true)
+        public SelecaoLeiauteDocumentoFeriasForm(bool manterFiltro) : base (false, manterFiltro, true, true)
         {
             control = new SelecaoFuncionarioFeriasUserControl();
             // The employee list is filtered again every time the user changes a date in the
