@@ -1491,7 +1491,7 @@ namespace FPCompVal
                 baseIRRFTextBox.Valor = totFolha.BaseIRRF;
                 if (!habilitarBasesParaAlteracao && folhaFuncEditado != null)
                 {
-                    // Only Mensal, Decimo3 and Adiantamento13Salario set the INSS base here. Any other
+                    // Only Mensal, Decimo3 and Decimo2aParcela set the INSS base here. Any other
                     // payroll type keeps whatever value the box already held.
                     switch (folhaFuncEditado.TipoFolha)
                     {
@@ -1499,7 +1499,7 @@ namespace FPCompVal
                             salContINSSTextBox.Valor = totFolha.BaseINSS_Mensal;
                             break;
                         case TipoFolha.Decimo3:
-                        case TipoFolha.Adiantamento13Salario:
+                        case TipoFolha.Decimo2aParcela:
                             salContINSSTextBox.Valor = totFolha.BaseINSS_13;
                             break;
                         default:

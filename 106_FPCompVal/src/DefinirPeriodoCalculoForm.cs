@@ -527,7 +527,7 @@ namespace FPCompVal
             }
             else if (this.tipoFolhaComboBox.TipoFolhaSelecionado != Objetos.TipoFolha.Decimo3)
             {
-                if (this.tipoFolhaComboBox.TipoFolhaSelecionado == Objetos.TipoFolha.Adiantamento13Salario)
+                if (this.tipoFolhaComboBox.TipoFolhaSelecionado == Objetos.TipoFolha.DECIMO_TERCEIRO_COMPLEMENTAR)
                 {
                     e.ErrorMessage = string.Format("O mês de competência do cálculo '{0}' deve ser inferior a '12'", EnumHelper.GetDescricao(this.tipoFolhaComboBox.TipoFolhaSelecionado));
                     e.IsValid = (this.competenciaTextBox.Competencia.Mes < 12);
@@ -542,7 +542,7 @@ namespace FPCompVal
             {
                 e.ErrorMessage = string.Format("O mês de competência do cálculo '{0}' deve ser '12' ou '13'", EnumHelper.GetDescricao(this.tipoFolhaComboBox.TipoFolhaSelecionado));
                 // The 13th-month payroll accepts only months 12 and 13. Other types, checked
-                // above, accept up to 12, and Adiantamento13Salario up to 11.
+                // above, accept up to 12, and DECIMO_TERCEIRO_COMPLEMENTAR up to 11.
                 e.IsValid = (this.competenciaTextBox.Competencia.Mes > 11); 
             }
 
@@ -569,7 +569,7 @@ namespace FPCompVal
         /// </summary>
         private void dataPagamentoCustomValidator_CustomValidation(object sender, WK.Windows.Forms.Validators.CustomValidationEventArgs e)
         {
-            // Starts valid. Only the Decimo3 and Adiantamento13Salario branches compare against a
+            // Starts valid. Only the Decimo3 and DECIMO_TERCEIRO_COMPLEMENTAR branches compare against a
             // fixed date; other types are compared against the start date.
             e.IsValid = true;
 
@@ -597,9 +597,9 @@ namespace FPCompVal
                 e.ErrorMessage = string.Format("O data de pagamento do cálculo '{0}' não pode ser superior a '{1}'", EnumHelper.GetDescricao(this.tipoFolhaComboBox.TipoFolhaSelecionado), dataPagto.ToString("dd/MM/yyyy"));
                 e.IsValid = !(this.pagamentoTextBox.Data > dataPagto);
             }
-            else if (this.tipoFolhaComboBox.TipoFolhaSelecionado == Objetos.TipoFolha.Adiantamento13Salario)
+            else if (this.tipoFolhaComboBox.TipoFolhaSelecionado == Objetos.TipoFolha.DECIMO_TERCEIRO_COMPLEMENTAR)
             {
-                // For Adiantamento13Salario the limit is 30/11 of the competência year.
+                // For DECIMO_TERCEIRO_COMPLEMENTAR the limit is 30/11 of the competência year.
                 DateTime dataPagto = new DateTime(this.competenciaTextBox.Competencia.Ano, 11, 30);
 
                 e.ErrorMessage = string.Format("O data de pagamento do cálculo '{0}' não pode ser superior a '{1}'", EnumHelper.GetDescricao(this.tipoFolhaComboBox.TipoFolhaSelecionado), dataPagto.ToString("dd/MM/yyyy"));

@@ -166,6 +166,43 @@ namespace Tests.FPCompVal
 			});
 		}
 
+		/// <summary>The 13th salary's complement (13º Salário Complementar) takes a competência before December only.</summary>
+		[Fact]
+		public void DecimoTerceiroComplementarAntesDeDezembro()
+		{
+			Programa(janela =>
+			{
+				Assert.Equal(new[] { "O mês de competência do cálculo '13º Salário Complementar' deve ser inferior a '12'" },
+					DefinePeriodo(janela, "12/2025", TipoFolha.DECIMO_TERCEIRO_COMPLEMENTAR, "01/11/2025", "28/11/2025"));
+				Assert.Empty(DefinePeriodo(janela, "11/2025", TipoFolha.DECIMO_TERCEIRO_COMPLEMENTAR, "01/11/2025", "28/11/2025"));
+			});
+		}
+
+		/// <summary>A sheet of the 13th salary's second instalment shows its INSS base as the 13th's, when it is opened again.</summary>
+		[Fact]
+		public void DecimoSegundaParcelaMostraABaseDoDecimo()
+		{
+			Programa(janela =>
+			{
+				DefinePeriodo(janela, "12/2025", TipoFolha.Decimo2aParcela, "01/12/2025", "18/12/2025");
+				CalculoTreeView arvore = Apoio.Campo<CalculoTreeView>(Tela(janela), "calculoTreeView");
+				arvore.SelectedNode = NosCalculo(arvore.Nodes).Single();
+				Apoio.Processa();
+				FolhaDaAna(janela);
+				Apoio.Clica(Apoio.Campo<Button>(Tela(janela), "okButton"));
+				Apoio.Clica(Apoio.Campo<Button>(Tela(janela), "okButton"));
+			});
+			Apoio.Programa(global::FPCompVal.EntryPoint.Main, janela =>
+			{
+				Apoio.AbreEmpresa(janela);
+				CalculoTreeView arvore = Apoio.Campo<CalculoTreeView>(Tela(janela), "calculoTreeView");
+				arvore.SelectedNode = NosCalculo(arvore.Nodes).Single(n => ((Calculo)n.Tag).TipoFolha == TipoFolha.Decimo2aParcela);
+				Apoio.Processa();
+				Apoio.Digita(Apoio.Campo<TextBox>(Tela(janela), "funcionarioTextBox"), "1");
+				Assert.Equal(3738.64m, Total(janela, "salContINSSTextBox"));
+			});
+		}
+
 		/// <summary>
 		/// Job: the sheet's rubricas (Adicionar, Alterar, Remover); OK processes it (INSS, IRRF, FGTS,
 		/// totals) with the bases open for change, OK again saves it with the base changed; read back.

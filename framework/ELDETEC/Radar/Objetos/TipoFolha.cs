@@ -38,6 +38,9 @@ namespace ELDETEC.Radar.Objetos
 		FolhaColetivaTerceiros = 11,
 		[Description("13º Salário de Rescisão")]
 		RecisaoDecimoTerceiro = 12,
+		/// <summary>The second instalment of the 13th salary (the first is Adiantamento13Salario).</summary>
+		[Description("13º Salário 2ª Parcela")]
+		Decimo2aParcela = 13,
 		// The kinds that the accounting's postings list (FPContab) and that no other value stands for.
 		[Description("Adiantamento")]
 		Adiantamento = 30,
@@ -67,7 +70,7 @@ namespace ELDETEC.Radar.Objetos
 		[Description("Mensal 3")]
 		Mensal3 = 42,
 		// The kinds of payroll whose IRRF the DARF and the IRRF list tell apart (Folha's SelecaoIRRFUserControl);
-		// no calculation of the suite is made of them.
+		// no calculation of the suite is made of them but the 13th salary's complement (FPCompVal's composition of values).
 		[Description("Devolução")]
 		DEVOLUCAO = 50,
 		[Description("Retroativo")]

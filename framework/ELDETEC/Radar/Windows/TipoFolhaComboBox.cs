@@ -13,10 +13,10 @@ namespace ELDETEC.Radar.Windows
 			EnumType = typeof(TipoFolha);
 		}
 
-		/// <summary>The kinds that only the accounting's postings name (FPContab's filter) or the DARF's filter chooses: no calculation is defined with them.</summary>
+		/// <summary>The kinds that only the accounting's postings name (FPContab's filter) or the DARF's filter chooses (the 13th's complement aside): no calculation is defined with them.</summary>
 		protected override System.Collections.IEnumerable Valores(System.Type tipo)
 		{
-			return System.Linq.Enumerable.Where(System.Linq.Enumerable.Cast<TipoFolha>(System.Enum.GetValues(tipo)), t => (t < TipoFolha.Adiantamento || t > TipoFolha.Revisao) && (t < TipoFolha.DEVOLUCAO || t > TipoFolha.DECIMO_TERCEIRO_COMPLEMENTAR) && t < TipoFolha.NomenclaturaPadrao);
+			return System.Linq.Enumerable.Where(System.Linq.Enumerable.Cast<TipoFolha>(System.Enum.GetValues(tipo)), t => (t < TipoFolha.Adiantamento || t > TipoFolha.Revisao) && (t < TipoFolha.DEVOLUCAO || t > TipoFolha.RESCISAO_COMPLEMENTAR) && t < TipoFolha.NomenclaturaPadrao);
 		}
 
 		/// <summary>Kept for the designer; the list shows the types that Filtro leaves.</summary>

@@ -94,6 +94,7 @@ namespace ELDETEC.Radar.Folha.Biz
 						total.BaseINSS_Ferias = total.BaseINSS;
 						break;
 					case TipoFolha.Decimo3:
+					case TipoFolha.Decimo2aParcela:
 					case TipoFolha.Adiantamento13Salario:
 					case TipoFolha.Mensal2:
 					case TipoFolha.Mensal3:
@@ -151,7 +152,7 @@ namespace ELDETEC.Radar.Folha.Biz
 			}
 			if (porTipoFolha)
 			{
-				if (tipoFolha == TipoFolha.Decimo3 || tipoFolha == TipoFolha.Adiantamento13Salario)
+				if (tipoFolha == TipoFolha.Decimo3 || tipoFolha == TipoFolha.Decimo2aParcela || tipoFolha == TipoFolha.Adiantamento13Salario)
 					total.BaseINSS_13 = total.BaseINSS;
 				else if (tipoFolha == TipoFolha.Mensal)
 					total.BaseINSS_Mensal = total.BaseINSS;
