@@ -375,7 +375,7 @@ namespace Folha
 			}
 		}
 		private void exibirResumoQuantidadesCommand_CommandExecute(object sender, EventArgs e) {
-			TelaNaoInstalada("ResumoQuantidadesForm");
+			Dialogo(() => new ResumoQuantidadesForm());
 		}
 		private void movimentosAdicionaisCommand_CommandExecute(object sender, EventArgs e) {
 			RadarWinApp.ExecutaProgramaRadar(Modulo.RadarFolha, "FPLancAdic.exe");
@@ -540,10 +540,10 @@ namespace Folha
 			Relatorio(() => Folha.Relatorios.RelatorioEmprestimos.FazRelatorio("Relatórios - Cálculos - Empréstimos"));
 		}
 		private void relatoriosCalcRelacAcumuladoresCommand_CommandExecute(object sender, EventArgs e) {
-			TelaNaoInstalada("RelatorioRelacaoAcumuladores");
+			Relatorio(() => Folha.Relatorios.RelatorioRelacaoAcumuladores.FazRelatorioRelacaoAcumuladores("Relatórios - Cálculos - Relação de Acumuladores"));
 		}
 		private void relatoriosCalcRelacaoRubricasCalculadasAnualCommand_CommandExecute(object sender, EventArgs e) {
-			TelaNaoInstalada("RelatorioRelacaoRubricasCalculadasComTotalizacao");
+			Relatorio(() => Folha.Relatorios.RelatorioRelacaoRubricasCalculadasComTotalizacao.FazRelatorio("Relatórios - Cálculos - Relação de Rubricas Calculadas - Período com Totalização"));
 		}
 		private void relatoriosFavoritosCommand_CommandExecute(object sender, EventArgs e) {
 			TelaNaoInstalada("RelatorioFavoritos");
@@ -573,13 +573,13 @@ namespace Folha
 			Relatorio(() => Folha.Relatorios.RelatorioRelacaoDARF.FazRelatorioPis("Relatórios - Guias - DARF - PIS s/ Folha", TipoDARF.PIS));
 		}
 		private void relatoriosGuiaGFIPAcordoDissidioCommand_CommandExecute(object sender, EventArgs e) {
-			TelaNaoInstalada("EmissaoGFIPForm");
+			Dialogo(() => new EmissaoGFIPForm(TipoGeracaoGFIP.AcordoDissidio));
 		}
 		private void relatoriosGuiaGFIPNormalCommand_CommandExecute(object sender, EventArgs e) {
-			TelaNaoInstalada("EmissaoGFIPForm");
+			Dialogo(() => new EmissaoGFIPForm(TipoGeracaoGFIP.Normal));
 		}
 		private void relatoriosGuiaGFIPRetificadoraCommand_CommandExecute(object sender, EventArgs e) {
-			TelaNaoInstalada("EmissaoGFIPForm");
+			Dialogo(() => new EmissaoGFIPForm(TipoGeracaoGFIP.Retificadora));
 		}
 		private void relatoriosGuiaGPS2aViaCommand_CommandExecute(object sender, EventArgs e) {
 			Relatorio(() => Folha.Relatorios.RelatorioGPSEmpresas.FazRelatorio2aVia("Relatórios - Guias - GPS - Emissão 2ª via"));
@@ -591,13 +591,13 @@ namespace Folha
 			Relatorio(() => Folha.Relatorios.RelatorioGPSFacultativo.FazRelatorio("Relatórios - Guias - GPS - Facultativo"));
 		}
 		private void relGuiaGRRFAcordoDissidioCommand_CommandExecute(object sender, EventArgs e) {
-			TelaNaoInstalada("GRRFForm");
+			Dialogo(() => new GRRFForm(TipoGRRF.AcordoDissidio));
 		}
 		private void relGuiaGRRFComplementarCommand_CommandExecute(object sender, EventArgs e) {
-			TelaNaoInstalada("GRRFForm");
+			Dialogo(() => new GRRFForm(TipoGRRF.Retificadora));
 		}
 		private void relGuiaGRRFNormalCommand_CommandExecute(object sender, EventArgs e) {
-			TelaNaoInstalada("GRRFForm");
+			Dialogo(() => new GRRFForm(TipoGRRF.Normal));
 		}
 		private void relatoriosLegaCAGEDArqCommand_CommandExecute(object sender, EventArgs e) {
 			TelaNaoInstalada("CagedForm");
@@ -648,7 +648,7 @@ namespace Folha
 			Relatorio(() => Folha.Relatorios.RelatorioAtualizacoesCTPS.FazRelatorioAtualizacoesCTPS("Relatórios - Operacionais - Atualizações CTPS"));
 		}
 		private void relatoriosOperAutonInformativosCommand_CommandExecute(object sender, EventArgs e) {
-			TelaNaoInstalada("RelatorioFuncionarios");
+			Relatorio(() => ELDETEC.Radar.Windows.Relatorio.RelatorioFuncionarios.FazRelatorioInformativos("Relatórios - Operacionais - Autônomos - Informativos", TipoCadastroEmpregado.Autonomo));
 		}
 		private void relatoriosOperCargosCommand_CommandExecute(object sender, EventArgs e) {
 			Relatorio(() => Folha.Relatorio.RelatorioCargo.FazRelatorioCargos("Relatórios - Operacionais - Cargos"));
@@ -669,10 +669,10 @@ namespace Folha
 			Relatorio(() => Folha.Relatorios.RelatorioFuncionario.FazRelatorioContratos("Relatórios - Operacionais - Empregados - Contratos"));
 		}
 		private void relatoriosOperEmprDocumentosCommand_CommandExecute(object sender, EventArgs e) {
-			TelaNaoInstalada("RelatorioFuncionarios");
+			Relatorio(() => ELDETEC.Radar.Windows.Relatorio.RelatorioFuncionarios.FazRelatorioDocumentos(Modulo.Folha, "Relatórios - Operacionais - Empregados - Documentos"));
 		}
 		private void relatoriosOperEmprEtiquetasCommand_CommandExecute(object sender, EventArgs e) {
-			TelaNaoInstalada("RelatorioFuncionarios");
+			Relatorio(() => ELDETEC.Radar.Windows.Relatorio.RelatorioFuncionarios.FazRelatorioEtiquetas(Modulo.Folha, "Relatórios - Operacionais - Empregados - Etiquetas"));
 		}
 		private void relatoriosOperEmprFichariosCommand_CommandExecute(object sender, EventArgs e) {
 			Relatorio(() => Folha.Relatorios.RelatorioFuncionario.FazRelatorioFicharios("Relatórios - Operacionais - Empregados - Fichários"));
@@ -693,7 +693,7 @@ namespace Folha
 			Relatorio(() => Folha.Relatorio.RelatorioAltAutomTabEvtos.FazRelatorioAltAutomTabEvtos("Relatórios - Operacionais - Rubricas - Alterações Automáticas"));
 		}
 		private void relatoriosOperFaixasSalariaisCommand_CommandExecute(object sender, EventArgs e) {
-			TelaNaoInstalada("RelatorioFaixasSalariais");
+			Relatorio(() => ELDETEC.Radar.Windows.Relatorio.RelatorioFaixasSalariais.FazRelatorioFaixasSalariais("Relatórios - Operacionais - Faixas Salariais"));
 		}
 		private void relatoriosOperProvisoesCommand_CommandExecute(object sender, EventArgs e) {
 			Relatorio(() => Folha.Relatorios.RelatorioProvisao.FazRelatorioProvisao("Relatórios - Operacionais - Provisões"));
@@ -702,7 +702,7 @@ namespace Folha
 			TelaNaoInstalada("RelatorioSindicatos");
 		}
 		private void relatoriosOperTerProcTrabInformativosCommand_CommandExecute(object sender, EventArgs e) {
-			TelaNaoInstalada("RelatorioFuncionarios");
+			Relatorio(() => ELDETEC.Radar.Windows.Relatorio.RelatorioFuncionarios.FazRelatorioInformativos("Relatórios - Operacionais - Terceiros - Processo Trabalhista - Informativos", TipoCadastroEmpregado.Terceiro));
 		}
 		private void relatoriosRescDocumentosCommand_CommandExecute(object sender, EventArgs e) {
 			Relatorio(() => Folha.Relatorios.RelatorioFuncionario.FazRelatorioRescisao("Relatórios - Rescisões - Documentos"));
@@ -723,7 +723,7 @@ namespace Folha
 			Relatorio(() => Folha.Relatorios.RelatorioRPCI.FazRelatorio("Relatórios - Terceiros - RPCI"));
 		}
 		private void relatoriosTercRecebimentosCommand_CommandExecute(object sender, EventArgs e) {
-			TelaNaoInstalada("RelatorioRecebimentoTerceiros");
+			Relatorio(() => Folha.Relatorios.RelatorioRecebimentoTerceiros.FazRelatorio("Relatórios - Terceiros - Recebimentos"));
 		}
 		private void relatoriosTransferenciasCommand_CommandExecute(object sender, EventArgs e) {
 			Relatorio(() => Folha.Relatorios.RelatorioTransferencias.FazRelatorio("Relatórios - Transferências"));
@@ -765,10 +765,10 @@ namespace Folha
 			Relatorio(() => Folha.Relatorios.RelatorioGradeContabil.FazRelatorioGradeContabil("Relatórios - Operacionais - Grade Contábil"));
 		}
 		private void relatoriosOperApontamentoCommand_CommandExecute(object sender, EventArgs e) {
-			TelaNaoInstalada("RelatorioApontamento");
+			Relatorio(() => Folha.Relatorios.RelatorioApontamento.FazRelatorioApontamento("Relatórios - Operacionais - Rubricas - Apontamento Rubricas"));
 		}
 		private void relatoriosOperEmpRevezamentoCommand_CommandExecute(object sender, EventArgs e) {
-			TelaNaoInstalada("RelatorioRevezamentos");
+			Relatorio(() => ELDETEC.Radar.Windows.Relatorio.RelatorioRevezamentos.FazRelatorioRevezamento("Relatórios - Operacionais - Empregados - Revezamento"));
 		}
 		private void relatoriosOperEmprRequisicoesCommand_CommandExecute(object sender, EventArgs e) {
 			Relatorio(() => Folha.Relatorios.RelatorioFuncionario.FazRelatorioRequisicao("Relatórios - Operacionais - Empregados - Requisição"));
@@ -783,13 +783,13 @@ namespace Folha
 			Relatorio(() => Folha.Relatorio.RelatorioHorario.FazRelatorioHorarios());
 		}
 		private void relatoriosOperProvisaoRescisoesCommand_CommandExecute(object sender, EventArgs e) {
-			TelaNaoInstalada("RelatorioProvisaoRescisoes");
+			Relatorio(() => Folha.Relatorios.RelatorioProvisaoRescisoes.FazRelatorio("Relatórios - Operacionais - Provisão de Rescisões"));
 		}
 		private void relatoriosOperRelacaoRubricasCommand_CommandExecute(object sender, EventArgs e) {
 			Relatorio(() => Folha.Relatorios.RelatorioTabelaRubricas.FazRelatorioRubricas("Relatórios - Operacionais - Rubricas - Relações"));
 		}
 		private void relatoriosOperResumoQuantidadesCommand_CommandExecute(object sender, EventArgs e) {
-			TelaNaoInstalada("RelatorioResumoQuantidades");
+			Relatorio(() => Folha.Relatorios.RelatorioResumoQuantidades.FazRelatorio("Relatórios - Operacionais - Resumo de Quantidades"));
 		}
 		private void relatoriosOperValAlimtCommand_CommandExecute(object sender, EventArgs e) {
 			Relatorio(() => Folha.Relatorios.RelatorioValeAlimentacao.FazRelatorio("Relatórios - Operacionais - Vale-Alimentação - Recibo"));
@@ -801,10 +801,10 @@ namespace Folha
 			Relatorio(() => Folha.Relatorios.RelatorioQuantidadeFuncionarios.FazRelatorio("Relatórios - Operacionais - Quantidade de Empregados - Empregados"));
 		}
 		private void relatoriosQuantidadeFuncionariosSituacaoCommand_CommandExecute(object sender, EventArgs e) {
-			TelaNaoInstalada("RelatorioQuantidadeEmpregadoSituacao");
+			Relatorio(() => Folha.Relatorios.RelatorioQuantidadeEmpregadoSituacao.FazRelatorioQuantidadeEmpregadoSituacao(Modulo.Folha, "Relatórios - Operacionais - Quantidade de Empregados - Situação"));
 		}
 		private void relatoriosRelacaoFilhosCommand_CommandExecute(object sender, EventArgs e) {
-			TelaNaoInstalada("RelatorioRelacaoFilhos");
+			Relatorio(() => Folha.Relatorios.RelatorioRelacaoFilhos.FazRelatorio("Relatórios - Operacionais - Empregados - Relação de Filhos"));
 		}
 		private void relatoriosRescAvisoPrevioCommand_CommandExecute(object sender, EventArgs e) {
 			Relatorio(() => Folha.Relatorios.RelatorioAvisoPrevio.FazRelatorioAvisoPrevioDocumento("Relatórios - Rescisões - Aviso Prévio - Documentos"));

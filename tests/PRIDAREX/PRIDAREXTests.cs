@@ -40,7 +40,7 @@ namespace Tests.PRIDAREX
 		/// data copy: the company opened (then prepara run), the dialog or report of the code; each window shown goes
 		/// to responde. Returns the texts of the message boxes.
 		/// </summary>
-		private static List<string> Abre(string codigo, Action<Form> responde, Action prepara = null)
+		internal static List<string> Abre(string codigo, Action<Form> responde, Action prepara = null)
 		{
 			Apoio.NovosDados();
 			RadarWinApp app = new RadarWinApp { Nome = "PRIDAREX", Titulo = "PRIDAREX" };
@@ -131,6 +131,26 @@ namespace Tests.PRIDAREX
 			Assert.Equal(new[] { "A tela RelatorioApuracao não está instalada." }, Abre("-t8B4s6102041", null));
 		}
 
+		/// <summary>Ponto's Operacionais > Centros de Custos (code 102065, issue 135): the tree of the cost centres, in Ponto.</summary>
+		[Fact]
+		public void CentrosDeCustosDoPonto()
+		{
+			List<string[]> linhas = null;
+			Abre("-t8B4s6102065", f =>
+			{
+				if (f is PrintPreviewDialog)
+				{
+					linhas = Apoio.LinhasImpressas(((PrintPreviewDialog)f).Document);
+					f.Close();
+				}
+				else
+					((Button)f.AcceptButton).PerformClick();
+			});
+			Assert.Equal(Modulo.Ponto, RadarInstance.Modulo);
+			Assert.Equal(new[] { "02", "4", "Produção", "Sintético", "", "0" }, linhas.Single(l => l[0] == "02"));
+			Assert.Equal(new[] { "01.01", "2", "  Diretoria", "Analítico", "Contado", "1" }, linhas.Single(l => l[0] == "01.01"));
+		}
+
 		[Fact]
 		public void RelatorioDeCargosSaiComoNoMenuDaFolha()
 		{
@@ -155,6 +175,71 @@ namespace Tests.PRIDAREX
 			global::Tests.Folha.Tela.Folha(janela => menu = global::Tests.Folha.Tela.Linhas(() => global::Folha.Relatorio.RelatorioCargo.FazRelatorioCargos("Relatórios - Operacionais - Cargos")));
 			Assert.NotNull(linhas);
 			Assert.Equal(menu, linhas);
+		}
+
+		/// <summary>
+		/// Ponto's Afastamentos > Documentos offers Ponto's own layouts of the leaves (not Folha's CAT, death notice and
+		/// sickness benefit); the text model is written with the company's leaves.
+		/// </summary>
+		[Fact]
+		public void DocumentosDeAfastamentoDoPontoOferecemSeusLeiautes()
+		{
+			string[] modelos = null;
+			Abre("-t8B4s6102050", f =>
+			{
+				ListBox lista = Apoio.Campo<ListBox>(f, "modelosListBox");
+				modelos = lista.Items.Cast<object>().Select(i => i.ToString()).ToArray();
+				lista.SelectedIndex = 1;
+				((Button)f.AcceptButton).PerformClick();
+			});
+			Assert.Equal(new[] { "Leiaute de Impressão Afastamentos - Lista", "Leiaute de Texto Afastamentos - Afastamento" }, modelos);
+			Assert.Equal(Modulo.Ponto, RadarInstance.Modulo);
+			string documento = File.ReadAllText(Path.Combine(RadarInstalacao.DiretorioDados, "0001", "Documentos", "Afastamento.txt"));
+			Assert.Contains("Afastamento 4: ", documento);
+		}
+
+		/// <summary>
+		/// Ponto's Empregados > Documentos, Etiquetas, Relações and Revezamentos (issue 134): the module is Ponto, the window offers
+		/// Ponto's layouts only, and its print layout lists the employee chosen.
+		/// </summary>
+		[Theory]
+		[InlineData("102052", "Bruno Lima")]
+		[InlineData("102053", "Bruno Lima")]
+		[InlineData("102054", "Bruno Lima")]
+		[InlineData("102055", "2 - 12x36")]
+		public void CodigosDoPontoDaoOsLeiautesDoPonto(string codigo, string listado)
+		{
+			Modulo[] modulos = null;
+			List<string[]> linhas = null;
+			Abre("-t8B4s6" + codigo, f =>
+			{
+				SelecaoLeiauteForm selecao = f as SelecaoLeiauteForm;
+				if (f is PrintPreviewDialog)
+				{
+					linhas = Apoio.LinhasImpressas(((PrintPreviewDialog)f).Document);
+					f.Close();
+				}
+				else if (selecao != null && modulos == null)
+				{
+					ListBox lista = Apoio.Campo<ListBox>(selecao, "modelosListBox");
+					modulos = lista.Items.Cast<SelecaoLeiauteForm.LeiauteSelecionado>().Select(l => l.TipoLeiaute.Modulo).Distinct().ToArray();
+					lista.SelectedIndex = lista.Items.Count - 1;
+					selecao.SelecaoFuncionariosControl.Selecionados = new uint[] { 2 };
+					// Etiquetas' admissions and Revezamentos' rota: the days of Bruno's admission.
+					foreach (Control data in selecao.Controls.Find("dataInicialTextBox", true))
+						((WK.Windows.Forms.DataTextBox)data).Data = new DateTime(2021, 6, 15);
+					foreach (Control data in selecao.Controls.Find("dataFinalTextBox", true))
+						((WK.Windows.Forms.DataTextBox)data).Data = new DateTime(2021, 6, 16);
+					((Button)f.AcceptButton).PerformClick();
+				}
+				else if (f.AcceptButton != null && selecao == null)
+					((Button)f.AcceptButton).PerformClick();
+				else
+					f.Close();
+			});
+			Assert.Equal(Modulo.Ponto, RadarInstance.Modulo);
+			Assert.Equal(new[] { Modulo.Ponto }, modulos);
+			Assert.Contains(linhas, l => l.Contains(listado));
 		}
 
 		[Theory]
