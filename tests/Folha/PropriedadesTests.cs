@@ -118,6 +118,29 @@ namespace Tests.Folha
 			Assert.Contains("empresaSindicalizada=true", File.ReadAllText(Path.Combine(dados, "0001", "log.xml")));
 		}
 
+		/// <summary>Filiais from Folha's menu: filial 2, its bank empty, changed and applied is saved (an empty number passes its validator).</summary>
+		[Fact]
+		public void FilialSemBancoAplica()
+		{
+			Apoio.NovosDados();
+			List<string> mensagens = null;
+			bool aplicar = true;
+			Tela.Folha(janela => mensagens = Apoio.ComDialogos(() => Apoio.Campo<MenuItem>(janela, "arquivoPropriedadesFiliaisMenuItem").PerformClick(), f =>
+			{
+				Apoio.Digita(f, "codigoFilialTextBox", "2");
+				Assert.Equal("", Apoio.Campo<TextBox>(f, "bancoTextBox").Text);
+				Apoio.Campo<ELDETEC.Radar.Folha.Windows.TipoSistemaPontoComboBox>(f, "tipoSistemaPontoComboBox").TipoSistemaPontoSelecionado = TipoSistemaPonto.Manual;
+				Apoio.Campo<ELDETEC.Radar.Folha.Windows.TipoRegistroEletronicoComboBox>(f, "tipoRegistroEletronicoComboBox").TipoRegistroSelecionado = TipoRegistroEletronico.Optou;
+				Apoio.Campo<CheckBox>(f, "sindicalizadaCheckBox").Checked = true;
+				Apoio.Clica(f, "aplicarButton");
+				aplicar = Apoio.Campo<Button>(f, "aplicarButton").Enabled;
+				f.Close();
+			}));
+			Assert.Empty(mensagens);
+			Assert.False(aplicar);
+			Assert.True(new FilialFolhaBiz(Empresa).Le(2).EmpresaSindicalizada);
+		}
+
 		/// <summary>
 		/// Permissões Web: the branch's permissions are saved by OK and read back; while the HR
 		/// properties do not make the Radar web available they are refused.

@@ -5,6 +5,7 @@ namespace WK.Windows.Forms.Validators
 	/// <summary>
 	/// Fails when the control's text is not a number of NumericDataType or lies outside MinValue
 	/// and MaxValue (texts as the user writes them, "0,01"; null: no limit). Float is read as Decimal.
+	/// An empty text is left to a RequiredFieldValidator.
 	/// </summary>
 	public class NumericValidator : BaseValidator
 	{
@@ -17,7 +18,7 @@ namespace WK.Windows.Forms.Validators
 		protected internal override bool Valida(out string mensagem)
 		{
 			mensagem = null;
-			if (!Enabled || ControlToValidate == null)
+			if (!Enabled || ControlToValidate == null || TextoControle().Trim().Length == 0)
 				return true;
 			decimal valor;
 			if (Converte(TextoControle(), out valor)
