@@ -678,7 +678,7 @@ namespace Folha
 			Relatorio(() => Folha.Relatorios.RelatorioFuncionario.FazRelatorioFicharios("Relatórios - Operacionais - Empregados - Fichários"));
 		}
 		private void relatoriosOperEmprInformativosCommand_CommandExecute(object sender, EventArgs e) {
-			TelaNaoInstalada("RelatorioFuncionarios");
+			Relatorio(() => Folha.Relatorio.RelatorioEmpregados.FazRelatorio("Relatórios - Operacionais - Empregados - Informativos"));
 		}
 		private void relatoriosOperEmprRelacaoSalCommand_CommandExecute(object sender, EventArgs e) {
 			Relatorio(() => Folha.Relatorios.RelacaoSalarioContribuicao.FazRelatorioSalarioContribuicao("Relatórios - Operacionais - Empregados - Relação Salário Contribuição"));
@@ -699,7 +699,7 @@ namespace Folha
 			Relatorio(() => Folha.Relatorios.RelatorioProvisao.FazRelatorioProvisao("Relatórios - Operacionais - Provisões"));
 		}
 		private void relatoriosOperSindicatosCommand_CommandExecute(object sender, EventArgs e) {
-			TelaNaoInstalada("RelatorioSindicatos");
+			Relatorio(() => Folha.Relatorio.RelatorioSindicatoEmpregados.FazRelatorioSindicatoEmpregados());
 		}
 		private void relatoriosOperTerProcTrabInformativosCommand_CommandExecute(object sender, EventArgs e) {
 			TelaNaoInstalada("RelatorioFuncionarios");

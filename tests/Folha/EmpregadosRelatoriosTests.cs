@@ -50,14 +50,14 @@ namespace Tests.Folha
 			});
 		}
 
-		/// <summary>Informativos with the birthdays of November: only Ana (20/11/1990) is listed.</summary>
+		/// <summary>Relatórios > Operacionais > Empregados > Informativos with the birthdays of November: only Ana (20/11/1990) is listed.</summary>
 		[Fact]
 		public void EmpregadosFiltraOsAniversariantesDoMes()
 		{
 			Apoio.NovosDados();
 			Tela.Folha(janela =>
 			{
-				List<string[]> linhas = Tela.Linhas(() => global::Folha.Relatorio.RelatorioEmpregados.FazRelatorio("Empregados"), selecao =>
+				List<string[]> linhas = Tela.Linhas(() => FolhaTests.Item(janela, "Relatórios", "Operacionais", "Empregados", "Informativos").PerformClick(), selecao =>
 				{
 					Apoio.Campo<RadioButton>(Apoio.Campo<object>(selecao, "filtroControl"), "rdoAniversario").Checked = true;
 					Apoio.Campo<WK.Windows.Forms.MesCheckableTextBox>(Apoio.Campo<object>(selecao, "filtroControl"), "mesAniversarioTextBox").MesesSelecionados = new[] { Mes.Novembro };

@@ -32,7 +32,7 @@ namespace Tests.Folha
 				{
 					escolhido = true;
 					preenche(dialogo);
-					((Button)dialogo.AcceptButton).PerformClick();
+					Apoio.NaTela((Button)dialogo.AcceptButton).PerformClick();
 				}
 				else
 					dialogo.Close();
@@ -154,16 +154,17 @@ namespace Tests.Folha
 				Documento(documento, () => global::Folha.Relatorio.RelatorioHorario.FazRelatorioHorarios(), f => { }).Take(2)));
 		}
 
+		/// <summary>Relatórios > Operacionais > Sindicatos with the model the installation ships: a page for each employee of the union.</summary>
 		[Fact]
 		public void SindicatoEmpregadosListaOsDoSindicato()
 		{
-			string documento = Modelo(Apoio.NovosDados(), "SIN", "[Codigo] [Nome] [Sindicato]");
-			Tela.Folha(janela => Assert.Equal(new[] { "1 Ana Souza Sindicato dos Trabalhadores no Comércio", "5 Elisa Prado Sindicato dos Trabalhadores no Comércio" },
-				Documento(documento, () => global::Folha.Relatorio.RelatorioSindicatoEmpregados.FazRelatorioSindicatoEmpregados(), f =>
+			string documento = Path.Combine(Apoio.NovosDados(), "0001", "Documentos", "Empregados do sindicato.txt");
+			Tela.Folha(janela => Assert.Equal(new[] { "Empregado: 1 - Ana Souza   Admissão: 01/02/2020   Salário: 3.500,00", "Empregado: 5 - Elisa Prado   Admissão: 03/03/2025   Salário: 2.900,00" },
+				Documento(documento, () => FolhaTests.Item(janela, "Relatórios", "Operacionais", "Sindicatos").PerformClick(), f =>
 				{
 					ComboBox sindicatos = Apoio.Campo<ComboBox>(Apoio.Campo<object>(f, "selecaoSindicatoUserControl"), "sindicatoComboBox");
 					sindicatos.SelectedItem = sindicatos.Items.Cast<object>().Single(s => s.ToString().Contains("Trabalhadores"));
-				})));
+				}).Select(p => p.Split('\n').Single(l => l.StartsWith("Empregado:")).TrimEnd())));
 		}
 
 		[Fact]

@@ -46,7 +46,7 @@ namespace Tests.Folha
 					escolhido = true;
 					if (preenche != null)
 						preenche(dialogo);
-					Button ok = (Button)dialogo.AcceptButton;
+					Button ok = Apoio.NaTela((Button)dialogo.AcceptButton);
 					ok.Focus();
 					ok.PerformClick();
 					if (dialogo.Visible && dialogo.DialogResult == DialogResult.None)

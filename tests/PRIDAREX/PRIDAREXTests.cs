@@ -123,6 +123,21 @@ namespace Tests.PRIDAREX
 			Assert.IsType(tela, aberta);
 		}
 
+		/// <summary>Code 101254 (Sindicatos): OK on screen issues the document in the model the installation ships.</summary>
+		[Fact]
+		public void SindicatosEmiteOModeloDaInstalacao()
+		{
+			Assert.Empty(Abre("-t8B4s6101254", f =>
+			{
+				ComboBox sindicatos = Apoio.Campo<ComboBox>(Apoio.Campo<object>(f, "selecaoSindicatoUserControl"), "sindicatoComboBox");
+				sindicatos.SelectedItem = sindicatos.Items.Cast<object>().Single(s => s.ToString().Contains("Trabalhadores"));
+				Apoio.Clica(Apoio.NaTela((Button)f.AcceptButton));
+			}));
+			string documento = File.ReadAllText(Path.Combine(Environment.GetEnvironmentVariable("RADAR_DADOS"), "0001", "Documentos", "Empregados do sindicato.txt"));
+			Assert.Equal(2, documento.Split('\f').Length);
+			Assert.Contains("Empregado: 5 - Elisa Prado", documento);
+		}
+
 		[Fact]
 		public void PainelEAsTelasQueNenhumaParteTemDizemQueNaoEstaoInstalados()
 		{
