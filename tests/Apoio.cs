@@ -433,6 +433,21 @@ namespace Tests
 			return botao;
 		}
 
+		/// <summary>Clicks with the mouse (xdotool on the X display) the cell of the grid's row and column.</summary>
+		public static void CliqueCelula(DataGridView grade, int linha, int coluna)
+		{
+			Rectangle celula = grade.GetCellDisplayRectangle(coluna, linha, true);
+			Point ponto = grade.PointToScreen(new Point(celula.X + celula.Width / 2, celula.Y + celula.Height / 2));
+			using (System.Diagnostics.Process xdotool = System.Diagnostics.Process.Start(new System.Diagnostics.ProcessStartInfo("xdotool",
+				"mousemove " + ponto.X + " " + ponto.Y + " click 1") { UseShellExecute = false }))
+				xdotool.WaitForExit(10000);
+			for (int i = 0; i < 10; i++)
+			{
+				System.Threading.Thread.Sleep(50);
+				Processa();
+			}
+		}
+
 		/// <summary>Clicks the window's OK; returns the messages shown.</summary>
 		public static List<string> ClicaOk(Form janela)
 		{

@@ -1295,6 +1295,9 @@ namespace FPTransf
             {
                 this.acoesTabControl.TabPages.Remove(this.faixaSalarialTabPage);
             }
+            // Mono shows no page in place of a removed selected one until the selection changes.
+            this.acoesTabControl.SelectedIndex = -1;
+            this.acoesTabControl.SelectedIndex = 0;
         }
 
         /// <summary>

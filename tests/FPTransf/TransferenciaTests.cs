@@ -2,6 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.IO;
 using System.Linq;
+using System.Drawing;
 using System.Windows.Forms;
 using System.Xml.Linq;
 using ELDETEC.Radar.Folha.Objetos;
@@ -111,8 +112,7 @@ namespace Tests.FPTransf
 			{
 				Apoio.AbreEmpresa(janela);
 				Cabecalho(janela, TipoTransferencia.Empresa, "15/03/2025", "1");
-				Apoio.Campo<ComboBox>(janela, "empresasComboBox").SelectedItem = "0002";
-				Apoio.Chama(janela, "AlteraEmpresaF4s");
+				EmpresaDestino(janela, "0002");
 				Apoio.Digita(janela, "idFilialDestinoTextBox", "2");
 				Adiciona(janela, "1", "");
 				Apoio.ComDialogos(() => Apoio.Campo<Button>(janela, "okButton").PerformClick(), dialogo =>
@@ -138,6 +138,57 @@ namespace Tests.FPTransf
 			Assert.Equal("2", (string)novo.Attribute("filial"));
 			Assert.Equal("2", (string)novo.Attribute("departamento"));
 			Assert.StartsWith("2025-03-14", (string)Funcionario(dados, "0001", "1").Attribute("demissao"));
+		}
+
+		/// <summary>Chooses the destination company in its list and leaves it, as the user does.</summary>
+		private static void EmpresaDestino(Form janela, string empresa)
+		{
+			ComboBox empresas = Apoio.Campo<ComboBox>(janela, "empresasComboBox");
+			empresas.Focus();
+			empresas.SelectedItem = empresa;
+			janela.SelectNextControl(empresas, true, true, true, true);
+			Apoio.Processa();
+		}
+
+		/// <summary>
+		/// Bruno to the shipped company 0002: the mapping window shows its first tab; on Escalas the F4 cell lists
+		/// 0002's escalas and the one chosen is the row's destination.
+		/// </summary>
+		[Fact]
+		public void DeParaEscolheAEscalaDaEmpresaDestinoNoF4()
+		{
+			Apoio.NovosDados();
+			Apoio.Programa(global::FPTransf.EntryPoint.Main, janela =>
+			{
+				Apoio.AbreEmpresa(janela);
+				Cabecalho(janela, TipoTransferencia.Empresa, "15/03/2026", "1");
+				EmpresaDestino(janela, "0002");
+				Apoio.Digita(janela, "idFilialDestinoTextBox", "1");
+				Assert.Empty(Adiciona(janela, "2", ""));
+				ItemDePara escala = null;
+				Apoio.ComDialogos(() => Apoio.NaTela(Apoio.Campo<Button>(janela, "okButton")).PerformClick(), dialogo =>
+				{
+					if (!(dialogo is global::FPTransf.DeParaForm))
+						return;
+					dialogo.Location = Point.Empty;
+					TabControl abas = Apoio.Campo<TabControl>(dialogo, "acoesTabControl");
+					Assert.True(abas.SelectedTab.Visible && abas.SelectedTab.Controls[0].Visible);
+					abas.SelectedTab = Apoio.Campo<TabPage>(dialogo, "escalasTabPage");
+					Apoio.Processa();
+					DataGridView grade = Apoio.Grade(dialogo, "escalasGrid");
+					List<string> listadas = new List<string>();
+					Apoio.ComDialogos(() => Apoio.CliqueCelula(grade, 0, grade.Columns.Count - 1), f4 =>
+					{
+						listadas.AddRange(Apoio.Campo<ListView>(f4, "listView").Items.Cast<ListViewItem>().Select(i => i.SubItems[1].Text));
+						((Button)f4.AcceptButton).PerformClick();
+					});
+					Assert.Equal(new[] { "12x36" }, listadas);
+					escala = ((global::FPTransf.DeParaForm)dialogo).ItensEscalaDePara.Single();
+					Assert.Equal("12x36", grade.Rows[0].Cells[3].FormattedValue);
+					dialogo.Close();
+				});
+				Assert.Equal(new uint[] { 2, 1 }, new[] { escala.IdOrigem, escala.IdDestino });
+			});
 		}
 
 		[Fact]

@@ -59,6 +59,8 @@ namespace WK.Windows.Forms
 			try
 			{
 				List<object> selecionados = ItensSelecionados();
+				// Mono keeps the current cell of the columns and rows cleared below, and paints it afterwards.
+				CurrentCell = null;
 				CarregaColunas();
 				Rows.Clear();
 				IList itens = wkGrid.DataSource;
