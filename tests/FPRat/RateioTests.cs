@@ -183,6 +183,29 @@ namespace Tests.FPRat
 		}
 
 		/// <summary>
+		/// The sample's allocation exported and imported into the shipped company 0002, which has none of its cost
+		/// centres: the line is refused, and no allocation is listed for the screen to show.
+		/// </summary>
+		[Fact]
+		public void ImportarRecusaCentroDeCustoQueAEmpresaNaoTem()
+		{
+			string arquivo = Path.Combine(Apoio.NovosDados(), "rateios.txt");
+			Tela.Programa(janela =>
+			{
+				Apoio.ImportaExporta(janela, "arquivoExportacaoMenuItem", arquivo, "exportarButton");
+				Apoio.ComDialogos(() => Apoio.Campo<MenuItem>(janela, "arquivoAbrirEmpresaMenuItem").PerformClick(), dialogo =>
+				{
+					Apoio.Campo<ListBox>(dialogo, "empresasListBox").SelectedIndex = 1;
+					((Button)dialogo.AcceptButton).PerformClick();
+				});
+				Apoio.Processa();
+				Assert.Equal("0 registro(s) importado(s), 1 com erro." + Environment.NewLine + "Linha 2: Centro de custo deve ser informado.",
+					Apoio.ImportaExporta(janela, "arquivoImportacaoMenuItem", arquivo, "importarButton"));
+				Assert.Empty(Tela.Lista(janela));
+			});
+		}
+
+		/// <summary>
 		/// Job 4: Exportar writes the sample allocation; Importar reads it into a second company, and
 		/// refuses a line whose item passes 100%.
 		/// </summary>

@@ -54,7 +54,7 @@ namespace ELDETEC.Radar.Folha.Biz
 
 		/// <summary>
 		/// Grava; um rateio novo recebe seu Id. Pede o empregado e a competência inicial, a final
-		/// não antes dela, e em cada linha o centro de custo e o percentual, sem repetir rubrica e
+		/// não antes dela, e em cada linha o centro de custo (da empresa) e o percentual, sem repetir rubrica e
 		/// centro de custo nem passar de 100% numa rubrica.
 		/// </summary>
 		public void Grava(RateioCC rateio)
@@ -67,7 +67,7 @@ namespace ELDETEC.Radar.Folha.Biz
 				throw new WKConsistenciaException("Competência final deve ser posterior à inicial.");
 			foreach (ItemRateioCC item in rateio.Items)
 			{
-				if (item.IdCentroCusto == 0)
+				if (item.IdCentroCusto == 0 || CentroCustoDataService.Instance.Le(Empresa, item.IdCentroCusto) == null)
 					throw new WKConsistenciaException("Centro de custo deve ser informado.");
 				if (item.Percentual == 0)
 					throw new WKConsistenciaException("Percentual deve ser informado.");
