@@ -37,8 +37,8 @@ namespace Tests.FPBEM
 		}
 
 		/// <summary>
-		/// Editar > Dados Bancários: the agreement of employee 4 takes the complete account of his
-		/// record; employee 2, whose account lacks its digit, is listed.
+		/// Editar > Dados Bancários, employees 2 and 4 checked in its list: the agreement of employee 4 takes the
+		/// complete account of his record; employee 2, whose account lacks its digit, is listed.
 		/// </summary>
 		[Fact]
 		public void DadosBancariosDoCadastro()
@@ -48,7 +48,7 @@ namespace Tests.FPBEM
 			{
 				Tela.AbreEmpresa(janela);
 				string[] listados = null;
-				Apoio.ComDialogos(Tela.Comando(janela, "dadosBancariosCommand").Execute, dialogo =>
+				Apoio.ComDialogos(Apoio.Campo<MenuItem>(janela, "editarDadosBancariosMenuItem").PerformClick, dialogo =>
 				{
 					if (dialogo is OcorrenciaForm)
 					{
@@ -56,8 +56,11 @@ namespace Tests.FPBEM
 						dialogo.Close();
 						return;
 					}
-					Apoio.Campo<SelecaoFuncionariosControl>(dialogo, "selecaoFuncionariosControl").Selecionados = new uint[] { 4, 2 };
-					Apoio.Campo<Button>(dialogo, "okButton").PerformClick();
+					CheckedListBox lista = Apoio.Campo<CheckedListBox>(Apoio.Campo<SelecaoFuncionariosControl>(dialogo, "selecaoFuncionariosControl"), "lista");
+					foreach (string empregado in new[] { "2 - Bruno Lima", "4 - Diego Ramos" })
+						lista.SetItemChecked(lista.Items.Cast<object>().Select(i => i.ToString()).ToList().IndexOf(empregado), true);
+					Apoio.Processa();
+					Apoio.NaTela(Apoio.Campo<Button>(dialogo, "okButton")).PerformClick();
 				});
 				Assert.Equal(new[] { "O empregado não possui todas as informações bancárias necessárias.", "2 - Bruno Lima" }, listados);
 				DadosBancarios conta = Tela.Gravados().Single(b => b.Id == 1).DadosBancarios;

@@ -188,7 +188,7 @@ namespace ELDETEC.Radar.Windows
 			Reload();
 		}
 
-		/// <summary>The designer sets the properties: the list is not read meanwhile.</summary>
+		/// <summary>The designer sets the properties: the list is not read meanwhile, and lists the employees once they are set.</summary>
 		void System.ComponentModel.ISupportInitialize.BeginInit()
 		{
 			atualizando++;
@@ -196,8 +196,8 @@ namespace ELDETEC.Radar.Windows
 
 		void System.ComponentModel.ISupportInitialize.EndInit()
 		{
-			if (atualizando > 0)
-				atualizando--;
+			if (atualizando > 0 && --atualizando == 0)
+				Reload();
 		}
 
 		/// <summary>Checks (selecionar) or unchecks the employee.</summary>
