@@ -937,6 +937,7 @@ namespace FPPainel
 			this.filialTextBox.Size = new System.Drawing.Size(88, 20);
 			this.filialTextBox.TabIndex = 4;
 			this.filialTextBox.DescricaoLabel = this.filialDescricaoLabel;
+			this.formDataBinder.SetBindProperty(this.filialTextBox, "IdFilial");
 			// 
 			// filialDescricaoLabel
 			// 

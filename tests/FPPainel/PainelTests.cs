@@ -142,6 +142,29 @@ namespace Tests.FPPainel
 			});
 		}
 
+		/// <summary>
+		/// Atualizar Versão on the workers' records, each of the head office; Incluir of a S-1000 after another event
+		/// (S-1030) is of the head office shown, so the existing one refuses it as when S-1000 is chosen first.
+		/// </summary>
+		[Fact]
+		public void AtualizaVersaoEInformacoesEmpregadorDepoisDeOutroEvento()
+		{
+			Apoio.NovosDados();
+			Programa(janela =>
+			{
+				Assert.Equal(new[] { "Deseja efetuar a alteração dos eventos pendentes para a versão S-1.2?", "Atualização efetuada com sucesso." },
+					Apoio.Responde(() => Menu(janela, "editarAtualizarVersaoMenuItem"), DialogResult.Yes));
+				Menu(janela, "exibirTabelasMenuItem");
+				Menu(janela, "editarIncluirMenuItem");
+				TipoRegistroeSocialComboBox tipo = Apoio.Campo<TipoRegistroeSocialComboBox>(janela, "tipoRegistroComboBox");
+				tipo.TipoSelecionado = TipoRegistroeSocial.S1030;
+				Apoio.Processa();
+				tipo.TipoSelecionado = TipoRegistroeSocial.InformacoesEmpregador;
+				Apoio.Processa();
+				Assert.Equal(new[] { "Já existe um registro para o Tipo, Filial e Período informados." }, Apoio.Clica(Apoio.NaTela(Apoio.Campo<Button>(janela, "okButton"))));
+			});
+		}
+
 		/// <summary>Excluir on the group removes its pending records; on one record, its pending events.</summary>
 		[Fact]
 		public void ExcluiPendentes()

@@ -34,7 +34,7 @@ namespace ELDETEC.Radar.eSocial.Biz
 		public RegistroeSocial GravaPendencia(TipoRegistroeSocial tipo, string idRegistro)
 		{
 			RegistroeSocial registro = RegistroeSocialDataService.Instance.Busca(Empresa, tipo, idRegistro).FirstOrDefault()
-				?? new RegistroeSocial { Tipo = tipo, CodigoRegistro = idRegistro, IdRegistro = VinculoeSocial.Parse(idRegistro) };
+				?? new RegistroeSocial { Tipo = tipo, CodigoRegistro = idRegistro, IdRegistro = VinculoeSocial.Parse(idRegistro), IdFilial = Matriz(Empresa) };
 			registro.Eventos.Add(new EventoeSocial
 			{
 				IdHistorico = (ushort)(registro.Eventos.Count + 1),
@@ -112,15 +112,22 @@ namespace ELDETEC.Radar.eSocial.Biz
 			return filial.InicioeSocial;
 		}
 
+		/// <summary>The company's head office (0: none), of which every record is.</summary>
+		private static ushort Matriz(AbreEmpresaResult empresa)
+		{
+			Filial matriz = new FilialBiz(empresa).Busca().FirstOrDefault(f => f.Matriz);
+			return matriz == null ? (ushort)0 : matriz.Id;
+		}
+
 		/// <summary>
-		/// Saves the record in its company, of the head office given when it has none; a record
+		/// Saves the record in its company, of the head office given (else the company's) when it has none; a record
 		/// without a code gets its register's.
 		/// </summary>
 		public void GravaRegistro(ref RegistroeSocial registro, Filial filial)
 		{
 			AbreEmpresaResult empresa = GetEmpresa(registro.Empresa);
-			if (registro.IdFilial == 0 && filial != null)
-				registro.IdFilial = filial.Id;
+			if (registro.IdFilial == 0)
+				registro.IdFilial = filial != null ? filial.Id : Matriz(empresa);
 			if (string.IsNullOrEmpty(registro.CodigoRegistro))
 				registro.CodigoRegistro = registro.IdRegistro.CodigoeSocial;
 			// A register with no eSocial code is named by the layout and its id ("S-1010.2"), so
