@@ -14,7 +14,8 @@ namespace Folha
 	/// <summary>
 	/// What the SEFIP.RE and GRRF.re files (the CAIXA's public layouts) share: the responsible's header
 	/// (record 00), the branch's record (10), the worker's identification and the closing record (90),
-	/// and the file written, in ASCII, in the folder chosen.
+	/// and the file written, in ASCII, in the folder chosen. The CAGED, RAIS, DIRF and MANAD files take
+	/// from here the responsible, the address, the CBO and the writing.
 	/// </summary>
 	internal abstract class ArquivoFGTS
 	{
@@ -124,7 +125,7 @@ namespace Folha
 			return tipo == TipoInscricao.CNPJ ? 1 : tipo == TipoInscricao.CEI ? 2 : 3;
 		}
 
-		private static string Logradouro(Endereco endereco)
+		protected static string Logradouro(Endereco endereco)
 		{
 			string logradouro = (endereco.TipoLogradouro == TipoLogradouro.Nenhum ? string.Empty : endereco.TipoLogradouro + " ") + endereco.Logradouro;
 			if (endereco.Numero != 0)
@@ -132,19 +133,19 @@ namespace Folha
 			return (logradouro + " " + endereco.Complemento).Trim();
 		}
 
-		private string Cidade(Endereco endereco)
+		protected string Cidade(Endereco endereco)
 		{
 			Municipio municipio = municipioBiz.Le(endereco.IdCidade);
 			return municipio == null ? string.Empty : municipio.Nome;
 		}
 
-		private string UF(Endereco endereco)
+		protected string UF(Endereco endereco)
 		{
 			Municipio municipio = municipioBiz.Le(endereco.IdCidade);
 			return municipio == null ? endereco.UF : municipio.UF;
 		}
 
-		private static string Telefone(Telefone telefone)
+		protected static string Telefone(Telefone telefone)
 		{
 			return telefone.Numero == 0 ? string.Empty : telefone.DDD.ToString("0000") + telefone.Numero.ToString("00000000");
 		}

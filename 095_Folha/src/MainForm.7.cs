@@ -600,7 +600,7 @@ namespace Folha
 			Dialogo(() => new GRRFForm(TipoGRRF.Normal));
 		}
 		private void relatoriosLegaCAGEDArqCommand_CommandExecute(object sender, EventArgs e) {
-			TelaNaoInstalada("CagedForm");
+			Dialogo(() => new CagedForm());
 		}
 		private void relatoriosLegaCAGEDRelCommand_CommandExecute(object sender, EventArgs e) {
 			Relatorio(() => Folha.Relatorios.RelatorioCAGED.FazRelatorio("Relatórios - Legais - CAGED - Relatório"));

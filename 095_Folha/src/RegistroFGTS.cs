@@ -6,16 +6,26 @@ using System.Text;
 namespace Folha
 {
 	/// <summary>
-	/// A record of the CAIXA's FGTS files (SEFIP.RE, GRRF.re): 360 positions, the last one "*". Text
-	/// goes left-aligned in capitals without accents and blank-filled, numbers right-aligned and
-	/// zero-filled, amounts in cents, dates as ddMMyyyy (blanks when there is none).
+	/// A record of the CAIXA's FGTS files (SEFIP.RE, GRRF.re): 360 positions, the last one "*"; or of
+	/// another fixed-width layout of the given length (CAGED 240, RAIS 551). Text goes left-aligned in
+	/// capitals without accents and blank-filled, numbers right-aligned and zero-filled, amounts in
+	/// cents, dates as ddMMyyyy (blanks when there is none).
 	/// </summary>
 	internal class RegistroFGTS
 	{
 		private readonly StringBuilder linha = new StringBuilder(360);
+		private readonly int tamanho;
+		private readonly string fim;
 
 		public RegistroFGTS(string tipo)
+			: this(tipo, 360, "*")
 		{
+		}
+
+		public RegistroFGTS(string tipo, int tamanho, string fim = "")
+		{
+			this.tamanho = tamanho;
+			this.fim = fim;
 			linha.Append(tipo);
 		}
 
@@ -59,12 +69,12 @@ namespace Folha
 			return this;
 		}
 
-		/// <summary>The record and its "*" (position 360); fields of another length are a fault of the layout's code.</summary>
+		/// <summary>The record and its end ("*", position 360); fields of another length are a fault of the layout's code.</summary>
 		public override string ToString()
 		{
-			if (linha.Length != 359)
-				throw new InvalidOperationException(string.Format("Registro {0} com {1} posições.", linha.ToString(0, 2), linha.Length + 1));
-			return linha.ToString() + "*";
+			if (linha.Length + fim.Length != tamanho)
+				throw new InvalidOperationException(string.Format("Registro {0} com {1} posições.", linha.ToString(0, 2), linha.Length + fim.Length));
+			return linha.ToString() + fim;
 		}
 	}
 }

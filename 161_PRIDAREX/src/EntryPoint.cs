@@ -889,7 +889,7 @@ namespace PRIDAREX
                     break;
                 case ERelatorios.E_FOLHA_Relatorio_Legais_CAGED_Arquivo:
                     RadarInstance.Modulo = Modulo.Folha;
-                    NaoInstalado( "CagedForm" );
+                    AbreDialog<CagedForm>( Modulo.Folha );
                     break;
                 case ERelatorios.E_FOLHA_Relatorio_Legais_CAGED_Relatorio:
                     InicializaRelatorio( Modulo.Folha );
