@@ -72,12 +72,12 @@ namespace Folha
 			return new RegistroFGTS("90").Texto(new string('9', 51), 51).Brancos(306).ToString();
 		}
 
-		/// <summary>Writes the lines as the file nome of the folder; its full path.</summary>
-		protected static string Grava(string pasta, string nome, IEnumerable<string> linhas)
+		/// <summary>Writes the lines as the file nome of the folder (in ASCII unless told); its full path.</summary>
+		protected static string Grava(string pasta, string nome, IEnumerable<string> linhas, Encoding codificacao = null)
 		{
 			Directory.CreateDirectory(pasta);
 			string arquivo = Path.GetFullPath(Path.Combine(pasta, nome));
-			File.WriteAllText(arquivo, string.Join("\r\n", linhas) + "\r\n", Encoding.ASCII);
+			File.WriteAllText(arquivo, string.Join("\r\n", linhas) + "\r\n", codificacao ?? Encoding.ASCII);
 			return arquivo;
 		}
 

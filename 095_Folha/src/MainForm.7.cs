@@ -609,7 +609,7 @@ namespace Folha
 			Relatorio(() => Folha.Relatorios.RelatorioComprovanteRendimentos.FazRelatorio("Relatórios - Legais - Comprovantes de Rendimentos"));
 		}
 		private void relatoriosLegaDIRFArquivoCommand_CommandExecute(object sender, EventArgs e) {
-			TelaNaoInstalada("DIRFForm");
+			Dialogo(() => new DIRFForm());
 		}
 		private void relatoriosLegaDIRFRelatorioCommand_CommandExecute(object sender, EventArgs e) {
 			Relatorio(() => Folha.Relatorios.RelatorioDIRF.FazRelatorio("Relatórios - Legais - DIRF - Relatório"));

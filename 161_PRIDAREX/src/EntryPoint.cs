@@ -881,7 +881,7 @@ namespace PRIDAREX
 
                 case ERelatorios.E_FOLHA_Relatorio_Legais_DIRF_Arquivo:
                     RadarInstance.Modulo = Modulo.Folha;
-                    NaoInstalado( "DIRFForm" );
+                    AbreDialog<DIRFForm>( Modulo.Folha );
                     break;
                 case ERelatorios.E_FOLHA_Relatorio_Legais_DIRF_Relatorio:
                     InicializaRelatorio( Modulo.Folha );

@@ -1,8 +1,8 @@
 using System;
 using System.Windows.Forms;
-using ELDETEC;
+using WK;
 using ELDETEC.Radar.Objetos;
-using ELDETEC.Windows.Forms;
+using WK.Windows.Forms;
 
 namespace Folha.Relatorio {
 	internal sealed partial class FiltroRelacaoDIRFUserControl : DataUserControl {

@@ -10,8 +10,9 @@ namespace ELDETEC.Radar.Folha.Relatorio.Leiaute
 	/// <summary>
 	/// What an employee was paid in a year, month by month (index 1 to 12; 13: the 13th salary),
 	/// from his pay sheets of the calculations of that year (simulations left out): the proventos,
-	/// the INSS and the IRRF withheld and the IRRF's base. The RAIS reads them by competência; the
-	/// DIRF and the comprovantes de rendimentos by the month of payment (porPagamento).
+	/// the INSS and the IRRF withheld, the IRRF's base and its deduction for dependants. The RAIS
+	/// reads them by competência; the DIRF and the comprovantes de rendimentos by the month of
+	/// payment (porPagamento).
 	/// </summary>
 	public class ValoresAnuaisFuncionario
 	{
@@ -29,6 +30,12 @@ namespace ELDETEC.Radar.Folha.Relatorio.Leiaute
 		public decimal[] IRRF { get; } = new decimal[14];
 
 		public decimal[] BaseIRRF { get; } = new decimal[14];
+
+		/// <summary>
+		/// The deduction for dependants that the sheets' IRRF took: what its base leaves out of the income the IRRF
+		/// accumulates besides the INSS (GeradorCalculo's rule).
+		/// </summary>
+		public decimal[] Dependentes { get; } = new decimal[14];
 
 		/// <summary>The year's total of the months (1 to 12, the 13th salary left out).</summary>
 		public static decimal TotalMeses(decimal[] valores)
@@ -61,6 +68,7 @@ namespace ELDETEC.Radar.Folha.Relatorio.Leiaute
 			Dictionary<uint, Calculo> calculos = CalculoDataService.Instance.Busca(empresa)
 				.Where(c => (porPagamento ? PagoEm(c).Year : c.Competencia.Ano) == ano && !c.Simulado).ToDictionary(c => c.Id);
 			Dictionary<uint, ValoresAnuaisFuncionario> valores = new Dictionary<uint, ValoresAnuaisFuncionario>();
+			Dictionary<ushort, Evento> eventos = EventoDataService.Instance.Busca(empresa).GroupBy(e => e.Id).ToDictionary(g => g.Key, g => g.First());
 			foreach (FolhaFuncionario folha in FolhaFuncionarioDataService.Instance.Busca(empresa)
 				.Where(f => f.IdCentroCusto == 0 && calculos.ContainsKey(f.IdCalculo) && (ids == null || ids.Length == 0 || ids.Contains(f.IdFuncionario))))
 			{
@@ -83,6 +91,9 @@ namespace ELDETEC.Radar.Folha.Relatorio.Leiaute
 				{
 					valor.IRRF[mes] += irrf.ValorCalculado;
 					valor.BaseIRRF[mes] += irrf.ValorBase;
+					decimal acumulado = folha.GetEventosCalculados().Where(e => eventos.ContainsKey(e.IdEvento)).Sum(e => eventos[e.IdEvento].GetAcumuladores()
+						.Where(a => a.Tipo == TipoAcumulador.IRRF).Sum(a => a.Operacao == TipoOperacao.Subtracao ? -e.ValorCalculado : e.ValorCalculado));
+					valor.Dependentes[mes] += Math.Max(0m, acumulado - (inss == null ? 0m : inss.ValorCalculado) - irrf.ValorBase);
 				}
 			}
 			return valores.Values.OrderBy(v => v.Funcionario.Codigo).ToList();
