@@ -624,7 +624,7 @@ namespace Folha
 			Relatorio(() => Folha.Relatorios.RelatorioFuncionarioPPP.FazRelatorioPPP("Relatórios - Legais - PPP"));
 		}
 		private void relatoriosLegaRAISCommand_CommandExecute(object sender, EventArgs e) {
-			TelaNaoInstalada("EmissaoRaisForm");
+			Dialogo(() => new EmissaoRaisForm());
 		}
 		private void relatoriosLegaRAISRelatorioCommand_CommandExecute(object sender, EventArgs e) {
 			Relatorio(() => Folha.Relatorios.RelatorioRAIS.FazRelatorio("Relatórios - Legais - RAIS - Relatório"));

@@ -871,7 +871,7 @@ namespace PRIDAREX
 
                 case ERelatorios.E_FOLHA_Relatorio_Legais_RAIS_Arquivo:
                     RadarInstance.Modulo = Modulo.Folha;
-                    NaoInstalado( "EmissaoRaisForm" );
+                    AbreDialog<EmissaoRaisForm>( Modulo.Folha );
                     break;
                 case ERelatorios.E_FOLHA_Relatorio_Legais_RAIS_Relatorio:
                     InicializaRelatorio( Modulo.Folha );

@@ -57,7 +57,8 @@ namespace ELDETEC.Radar.Folha.Biz
 			Informa(progresso, evento, empresas.Length, empresas.Length, "Consistência da RAIS concluída.", true);
 		}
 
-		private static Dictionary<uint, decimal[]> Declarados(AbreEmpresaResult empresa, ushort anoBase)
+		/// <summary>Each employee's remuneration of each month (0: January) that the RAIS of the base year declares.</summary>
+		public static Dictionary<uint, decimal[]> Declarados(AbreEmpresaResult empresa, ushort anoBase)
 		{
 			Dictionary<uint, decimal[]> declarados = new Dictionary<uint, decimal[]>();
 			string arquivo = RadarInstalacao.GetDiretorioDados(Modulo.Radar, empresa) + "rais.xml";
