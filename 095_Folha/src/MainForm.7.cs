@@ -618,7 +618,7 @@ namespace Folha
 			Dialogo(() => new Folha.Relatorios.SelecaoHomolognetForm());
 		}
 		private void relatoriosLegaMANADCommand_CommandExecute(object sender, EventArgs e) {
-			TelaNaoInstalada("ManadForm");
+			Dialogo(() => new ManadForm());
 		}
 		private void relatoriosLegaPPPCommand_CommandExecute(object sender, EventArgs e) {
 			Relatorio(() => Folha.Relatorios.RelatorioFuncionarioPPP.FazRelatorioPPP("Relatórios - Legais - PPP"));

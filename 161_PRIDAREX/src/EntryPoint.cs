@@ -901,7 +901,7 @@ namespace PRIDAREX
                     break;
                 case ERelatorios.E_FOLHA_Relatorio_Legais_MANAD:
                     RadarInstance.Modulo = Modulo.Folha;
-                    NaoInstalado( "ManadForm" );
+                    AbreDialog<ManadForm>( Modulo.Folha );
                     break;
 
                 case ERelatorios.E_FOLHA_Relatorio_Operacionais_Ficha_Registro_Diversas:

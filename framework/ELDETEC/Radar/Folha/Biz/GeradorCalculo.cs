@@ -360,7 +360,7 @@ namespace ELDETEC.Radar.Folha.Biz
 		}
 
 		/// <summary>The employee's dependants for the IRRF on the date: those marked so, or the number he declares.</summary>
-		internal static int DependentesIR(Funcionario funcionario, DateTime data)
+		public static int DependentesIR(Funcionario funcionario, DateTime data)
 		{
 			FuncionarioFolhaInformacaoAdicional info = funcionario.GetInformacaoAdicional(Modulo.Folha) as FuncionarioFolhaInformacaoAdicional;
 			return info != null ? info.GetQuantidadeDependentesIR(data) : funcionario.DependentesIRRF;
