@@ -871,7 +871,7 @@ namespace PRIDAREX
 
                 case ERelatorios.E_FOLHA_Relatorio_Legais_RAIS_Arquivo:
                     RadarInstance.Modulo = Modulo.Folha;
-                    NaoInstalado( "EmissaoRaisForm" );
+                    AbreDialog<EmissaoRaisForm>( Modulo.Folha );
                     break;
                 case ERelatorios.E_FOLHA_Relatorio_Legais_RAIS_Relatorio:
                     InicializaRelatorio( Modulo.Folha );
@@ -881,7 +881,7 @@ namespace PRIDAREX
 
                 case ERelatorios.E_FOLHA_Relatorio_Legais_DIRF_Arquivo:
                     RadarInstance.Modulo = Modulo.Folha;
-                    NaoInstalado( "DIRFForm" );
+                    AbreDialog<DIRFForm>( Modulo.Folha );
                     break;
                 case ERelatorios.E_FOLHA_Relatorio_Legais_DIRF_Relatorio:
                     InicializaRelatorio( Modulo.Folha );
@@ -889,7 +889,7 @@ namespace PRIDAREX
                     break;
                 case ERelatorios.E_FOLHA_Relatorio_Legais_CAGED_Arquivo:
                     RadarInstance.Modulo = Modulo.Folha;
-                    NaoInstalado( "CagedForm" );
+                    AbreDialog<CagedForm>( Modulo.Folha );
                     break;
                 case ERelatorios.E_FOLHA_Relatorio_Legais_CAGED_Relatorio:
                     InicializaRelatorio( Modulo.Folha );
@@ -901,7 +901,7 @@ namespace PRIDAREX
                     break;
                 case ERelatorios.E_FOLHA_Relatorio_Legais_MANAD:
                     RadarInstance.Modulo = Modulo.Folha;
-                    NaoInstalado( "ManadForm" );
+                    AbreDialog<ManadForm>( Modulo.Folha );
                     break;
 
                 case ERelatorios.E_FOLHA_Relatorio_Operacionais_Ficha_Registro_Diversas:
