@@ -347,10 +347,10 @@ namespace Folha
 			Relatorio(() => Folha.Relatorios.RelatorioQualificacaoCadastral.FazQualificacaoCadastral("eSocial - Qualificação Cadastral - Arquivo"));
 		}
 		private void relatoriosLegaeSocialQualificacaoRelacaoCommand_CommandExecute(object sender, EventArgs e) {
-			TelaNaoInstalada("RelatorioQualificacaoRetorno");
+			Relatorio(() => Folha.Relatorios.RelatorioQualificacaoRetorno.FazRelatorio("eSocial - Qualificação Cadastral - Relação"));
 		}
 		private void relatoriosLegaleSocialQualificacaoRetornoCommand_CommandExecute(object sender, EventArgs e) {
-			TelaNaoInstalada("QualificacaoForm");
+			Dialogo(() => new QualificacaoForm());
 		}
 		private void exibirAvisosVencimentosCommand_CommandExecute(object sender, EventArgs e) {
 			TelaNaoInstalada("AvisoVencimentosForm");

@@ -197,7 +197,7 @@ namespace PRIDAREX
                     return;
                 case EDialogs.E_FOLHA_eSocial_Qualificacao_Cadastral_Retorno:
                     RadarInstance.Modulo = Modulo.Folha;
-                    NaoInstalado( "QualificacaoForm" );
+                    AbreDialog<QualificacaoForm>( Modulo.Folha );
                     return;
                 case EDialogs.E_FOLHA_Ferramentas_Exportar_Para_Contabilidade:
                     RadarInstance.Modulo = Modulo.Folha;
@@ -938,7 +938,7 @@ namespace PRIDAREX
                     break;
                 case ERelatorios.E_FOLHA_eSocial_Qualificacao_Cadastral_Relacao:
                     InicializaRelatorio( Modulo.Folha );
-                    NaoInstalado( "RelatorioQualificacaoRetorno" );
+                    RelatorioQualificacaoRetorno.FazRelatorio( "Qualificação Cadastral - Relação" );
                     break;
                 #endregion
 

@@ -216,9 +216,8 @@ namespace Folha.Relatorios
 
 		private static bool GravaArquivo( InfoQualificacaoGravacao infoGravacao, FiltroQualificacao filtro)
 		{
-			// Files go in a subfolder per company under the chosen folder; trailing backslashes
-			// are trimmed so the path has no doubled separator.
-			string diretorio = string.Format("{0}\\{1}\\", filtro.LocalArquivo.TrimEnd("\\".ToCharArray()), infoGravacao.Empresa);
+			// Files go in a subfolder per company under the chosen folder (the platform's separator).
+			string diretorio = Path.Combine(filtro.LocalArquivo, infoGravacao.Empresa) + Path.DirectorySeparatorChar;
 			// The name carries only the CNPJ digits, e.g. "12.345.678/0001-90" gives
 			// D.CNS.CPF.001.12345678000190.TXT.
 			string fileName = string.Format("D.CNS.CPF.001.{0}.TXT", StringHelper.OnlyNumbers(filtro.Filial.CPF_CNPJ));
@@ -235,8 +234,9 @@ namespace Folha.Relatorios
 
 				// FileMode.Create overwrites an earlier file for the same CNPJ.
 				iStm = new FileStream(new FileInfo(info.FullName + fileName).FullName, FileMode.Create);
-				// Encoding.Default writes in the machine's ANSI code page.
-				using (var oSW = new StreamWriter(iStm, Encoding.Default))
+				// The lines are ASCII (names without accents), written without a byte-order mark,
+				// which the validator would read as part of the first CPF.
+				using (var oSW = new StreamWriter(iStm, Encoding.ASCII))
 				{
 					oSW.Write(infoGravacao.Dados);
 					oSW.Close();
