@@ -43,6 +43,21 @@ namespace Tests.PRIDAREX
 			Apoio.Digita(janela, "filialTextBox", "1");
 		}
 
+		/// <summary>PRIDAREX opens its screens in pt-BR whatever the machine's language: a date is typed dd/MM/yyyy.</summary>
+		[Fact]
+		public void DataDigitadaEmPortugues()
+		{
+			System.Globalization.CultureInfo.DefaultThreadCurrentCulture = System.Threading.Thread.CurrentThread.CurrentCulture = System.Globalization.CultureInfo.GetCultureInfo("en-US");
+			DateTime data = DateTime.MinValue;
+			PRIDAREXTests.Abre("-d6pD3a102071", f =>
+			{
+				Apoio.Digita(f, "inicioTextBox", "13/12/2026");
+				data = Apoio.Campo<DataTextBox>(f, "inicioTextBox").Data;
+				f.Close();
+			});
+			Assert.Equal(new DateTime(2026, 12, 13), data);
+		}
+
 		/// <summary>AFD: REP 1's punches of November (its sample AFD imported) by NSR, read back by PNCalc's Importar > AFD.</summary>
 		[Fact]
 		public void AfdDoRepEhLidoPelaImportacaoDoPNCalc()
