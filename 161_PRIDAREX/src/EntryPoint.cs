@@ -15,6 +15,7 @@ using Folha.Relatorio;
 using ELDETEC.Radar.Objetos;
 using ELDETEC.Radar.Windows.Relatorio;
 using Ponto;
+using Ponto.Relatorios;
 using WK;
 using ELDETEC.Radar.Folha.Relatorio.Leiaute;
 using WK.Windows;
@@ -953,30 +954,30 @@ namespace PRIDAREX
                 // RadarInstance.
                 case ERelatorios.E_PONTO_Relatorio_Apuracoes_Movimentos:
                     InicializaRelatorio( Modulo.Ponto );
-                    NaoInstalado( "RelatorioApuracao" );
+                    RelatorioApuracao.FazRelatorioApuracao( "Apurações - Movimentos" );
                     break;
                 case ERelatorios.E_PONTO_Relatorio_Apuracoes_Cartoes_Ponto:
                     InicializaRelatorio( Modulo.Ponto );
-                    NaoInstalado( "RelatorioCartaoPonto" );
+                    RelatorioCartaoPonto.FazRelatorioCartaoPonto( "Apurações - Cartões Ponto" );
                     break;
                 case ERelatorios.E_PONTO_Relatorio_Apuracoes_Bancos_Horas:
                     InicializaRelatorio( Modulo.Ponto );
-                    NaoInstalado( "RelatorioBancosDeHoras" );
+                    RelatorioBancosDeHoras.FazRelatorioBancosDeHoras( "Apurações - Bancos de Horas" );
                     break;
                 case ERelatorios.E_PONTO_Relatorio_Apuracoes_Horas_Extras:
                     InicializaRelatorio( Modulo.Ponto );
-                    NaoInstalado( "RelatorioHorasExtras" );
+                    RelatorioHorasExtras.FazRelatorioHorasExtras( "Apurações - Horas Extras" );
                     break;
                 case ERelatorios.E_PONTO_Relatorio_Apuracoes_Relacao_Horas:
                     InicializaRelatorio( Modulo.Ponto );
-                    NaoInstalado( "RelatorioRelacaoHoras" );
+                    RelatorioRelacaoHoras.FazRelatorioRelacaoHoras( "Apurações - Relação de Horas" );
                     break;
                 #endregion
 
                 #region Legais
                 case ERelatorios.E_PONTO_Relatorio_Legais_Espelho_Ponto:
                     InicializaRelatorio( Modulo.Ponto );
-                    NaoInstalado( "RelatorioEspelhoPonto" );
+                    RelatorioEspelhoPonto.FazRelatorioEspelhoPonto( "Legais - Espelho Ponto" );
                     break;
                 #endregion
 
@@ -1048,11 +1049,11 @@ namespace PRIDAREX
                     break;
                 case ERelatorios.E_PONTO_Relatorio_Operacionais_Reps:
                     InicializaRelatorio( Modulo.Ponto );
-                    NaoInstalado( "RelatorioRep" );
+                    RelatorioRep.FazRelatorioRep( "Operacionais - Reps" );
                     break;
                 case ERelatorios.E_PONTO_Relatorio_Operacionais_Rubricas_Programadas:
                     InicializaRelatorio( Modulo.Ponto );
-                    NaoInstalado( "RelatorioRelacaoEventosProgramadosPonto" );
+                    RelatorioRelacaoEventosProgramadosPonto.FazRelatorio( "Operacionais - Rubricas Programadas" );
                     break;
                 case ERelatorios.E_PONTO_Relatorio_Operacionais_Horarios:
                     InicializaRelatorio( Modulo.Ponto );
@@ -1060,7 +1061,7 @@ namespace PRIDAREX
                     break;
                 case ERelatorios.E_PONTO_Relatorio_Operacionais_Horas_Extras_Diferenciadas:
                     InicializaRelatorio( Modulo.Ponto );
-                    NaoInstalado( "RelatorioCadastroExcedentes" );
+                    RelatorioCadastroExcedentes.FazRelatorioCadastroExcedentes( "Operacionais - Horas Extras Diferenciadas" );
                     break;
                 case ERelatorios.E_PONTO_Relatorio_Operacionais_Centros_Custos:
                     InicializaRelatorio( Modulo.Ponto );

@@ -28,13 +28,14 @@ namespace Tests.Folha
 		/// <summary>
 		/// Runs the report answering its windows: the choice window is filled by preenche, then OK (a refused OK
 		/// cancels it), the others accepted or closed; returns the lines of the print preview (null: none shown).
-		/// The texts of the message boxes go to mensagens.
+		/// The texts of the message boxes go to mensagens. executa, when given, runs the report with the answers (in place
+		/// of Apoio.ComDialogos) and returns the messages.
 		/// </summary>
-		public static List<string[]> Linhas(Action relatorio, Action<Form> preenche = null, List<string> mensagens = null)
+		public static List<string[]> Linhas(Action relatorio, Action<Form> preenche = null, List<string> mensagens = null, Func<Action<Form>, List<string>> executa = null)
 		{
 			List<string[]> linhas = null;
 			bool escolhido = false;
-			List<string> vistas = Apoio.ComDialogos(relatorio, dialogo =>
+			List<string> vistas = (executa ?? (r => Apoio.ComDialogos(relatorio, r)))(dialogo =>
 			{
 				if (dialogo is PrintPreviewDialog)
 				{

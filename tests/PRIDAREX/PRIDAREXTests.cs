@@ -142,7 +142,6 @@ namespace Tests.PRIDAREX
 		public void PainelEAsTelasQueNenhumaParteTemDizemQueNaoEstaoInstalados()
 		{
 			Assert.Equal(new[] { "O Painel Power BI não está instalado." }, Abre("-d6pD3a101129", null));
-			Assert.Equal(new[] { "A tela RelatorioApuracao não está instalada." }, Abre("-t8B4s6102041", null));
 		}
 
 		/// <summary>Ponto's Operacionais > Centros de Custos (code 102065, issue 135): the tree of the cost centres, in Ponto.</summary>

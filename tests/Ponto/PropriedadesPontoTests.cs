@@ -77,8 +77,8 @@ namespace Tests.Ponto
 				Apoio.Digita(f, "limiteMinMarcacoesTextBox", "00:15");
 				Apoio.ClicaOk(f);
 			});
-			Assert.Equal(new[] { "PropriedadesPonto AlteracaoDe: 00:05, 5, 1, 0, 0, 0, 0, 0, 0, 0, 0, 0, 0, 0, 0, 0, 23:00, 1",
-				"PropriedadesPonto AlteracaoPara: 00:15, 5, 1, 0, 0, 0, 0, 0, 0, 0, 0, 0, 0, 0, 0, 0, 23:00, 1" }, Tela.Log(dados));
+			Assert.Equal(new[] { "PropriedadesPonto AlteracaoDe: 00:05, 5, 1, 0, 9, 10, 10, 0, 11, 11, 11, 11, 11, 11, 11, 11, 23:00, 1",
+				"PropriedadesPonto AlteracaoPara: 00:15, 5, 1, 0, 9, 10, 10, 0, 11, 11, 11, 11, 11, 11, 11, 11, 23:00, 1" }, Tela.Log(dados));
 		}
 
 		/// <summary>
@@ -97,9 +97,9 @@ namespace Tests.Ponto
 			{
 				object horasExtras = Apoio.Campo<Control>(f, "horasExtrasUserControl");
 				Assert.Equal(new object[] { (ushort)1 }, Tela.Oferecidos(f, "sitTrabTextBox"));
-				Assert.Equal(new object[] { (ushort)21 }, Tela.Oferecidos(f, "sitFaltaInjusTextBox"));
-				Assert.Equal(new object[] { (ushort)21, (ushort)22 }, Tela.Oferecidos(f, "sitEntAtrasadaTextBox"));
-				Assert.Equal(new object[] { (ushort)23 }, Tela.Oferecidos(horasExtras, "sitHeDSRTextBox"));
+				Assert.Equal(new object[] { (ushort)9, (ushort)10, (ushort)21 }, Tela.Oferecidos(f, "sitFaltaInjusTextBox"));
+				Assert.Equal(new object[] { (ushort)9, (ushort)10, (ushort)21, (ushort)22 }, Tela.Oferecidos(f, "sitEntAtrasadaTextBox"));
+				Assert.Equal(new object[] { (ushort)11, (ushort)23 }, Tela.Oferecidos(horasExtras, "sitHeDSRTextBox"));
 				Assert.Equal(new object[] { (ushort)4 }, Tela.Oferecidos(f, "grupoHistoricoTextBox"));
 				Assert.Equal(new object[] { (ushort)5, (ushort)6 }, Tela.Oferecidos(f, "histDesconsideraTextBox"));
 				Apoio.Digita(f, "grupoHistoricoTextBox", "");

@@ -1,0 +1,21 @@
+using ELDETEC.Radar.Ponto.Biz.Relatorios;
+
+namespace Ponto.Relatorios
+{
+	/// <summary>
+	/// The choice of the overtime by rule and interval (HEX): the period and the employees.
+	/// Not in the first commit: written from its callers (RelatorioHorasExtras, Ponto's export factory).
+	/// </summary>
+	internal sealed class SelecaoLeiauteHorasExtras : SelecaoLeiautePeriodoPontoForm<DocumentoHorasExtras.FiltroDocumentoHorasExtras>
+	{
+		public SelecaoLeiauteHorasExtras()
+			: base(false)
+		{
+		}
+
+		public override string FuncaoDocumento
+		{
+			get { return "HEX"; }
+		}
+	}
+}
