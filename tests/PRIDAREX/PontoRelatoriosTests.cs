@@ -57,10 +57,10 @@ namespace Tests.PRIDAREX
 		public void MovimentosPorEmpregadoEDia()
 		{
 			string[] linhas = Juntas(Relatorio("102041", Dezembro(2)));
-			Assert.Equal(new[] { "2|Bruno Lima|10/12/2026|qui|1|Trabalho|07:48|", "2|Bruno Lima|10/12/2026|qui|11|Horas extras do ponto|02:00|Regra 1, intervalo 1",
-				"2|Bruno Lima|10/12/2026|qui|11|Horas extras do ponto|01:00|Regra 1, intervalo 2" }, linhas.Where(l => l.Contains("|10/12/2026|")));
+			Assert.Equal(new[] { "2|Bruno Lima|10/12/2026|qui|1|Trabalho|07:48|", "2|Bruno Lima|10/12/2026|qui|11|Horas extras|02:00|Regra 1, intervalo 1",
+				"2|Bruno Lima|10/12/2026|qui|11|Horas extras|01:00|Regra 1, intervalo 2" }, linhas.Where(l => l.Contains("|10/12/2026|")));
 			Assert.Equal("2|Bruno Lima|14/12/2026|seg|9|Entrada atrasada|00:30|", linhas.Single(l => l.Contains("|14/12/2026|seg|9|")));
-			Assert.Equal(new[] { "2|Bruno Lima|Total||1|Trabalho|116:30|", "2|Bruno Lima|Total||9|Entrada atrasada|00:30|", "2|Bruno Lima|Total||11|Horas extras do ponto|03:00|" },
+			Assert.Equal(new[] { "2|Bruno Lima|Total||1|Trabalho|116:30|", "2|Bruno Lima|Total||9|Entrada atrasada|00:30|", "2|Bruno Lima|Total||11|Horas extras|03:00|" },
 				linhas.Where(l => l.Contains("|Total|")));
 		}
 
@@ -77,11 +77,11 @@ namespace Tests.PRIDAREX
 				Campo<SituacaoTextBoxSelecaoMultipla>(f, "justificativasTextBox").SetIdsSelecionados(new ushort[] { 3 });
 			});
 			string[] texto = Juntas(linhas);
-			Assert.Equal(new[] { "1 - Ana Souza|||||||", "sáb 21/11|Folga||||||" }, texto.Take(2));
-			Assert.Equal("qua 25/11|1|08:00 10:00 10:30 12:00 13:00 17:48|08:18||00:30||", texto.First(l => l.StartsWith("qua 25/11|")));
-			Assert.Equal("qui 26/11|1|08:00 12:00 13:00 18:48|08:48|||01:00|", texto.First(l => l.StartsWith("qui 26/11|")));
-			Assert.Equal("qua 02/12|1|||08:48|||Falta", texto.Last(l => l.StartsWith("qua 02/12|")));
-			Assert.Equal(new[] { "Total|||175:30|00:00|00:30|01:00|", "Total|||167:12|08:48|00:00|00:00|" }, texto.Where(l => l.StartsWith("Total|")));
+			Assert.Equal(new[] { "1 - Ana Souza||||||", "sáb 21/11||||||" }, texto.Take(2));
+			Assert.Equal("qua 25/11|08:00 10:00 10:30 12:00 13:00 17:48|08:18||00:30||", texto.First(l => l.StartsWith("qua 25/11|")));
+			Assert.Equal("qui 26/11|08:00 12:00 13:00 18:48|08:48|||01:00|", texto.First(l => l.StartsWith("qui 26/11|")));
+			Assert.Equal("qua 02/12|||08:48|||Falta", texto.Last(l => l.StartsWith("qua 02/12|")));
+			Assert.Equal(new[] { "Total||175:30|00:00|00:30|01:00|", "Total||167:12|08:48|00:00|00:00|" }, texto.Where(l => l.StartsWith("Total|")));
 		}
 
 		/// <summary>Apurações > Bancos de Horas (102043): Ana's and Elisa's movements with the balance after each.</summary>
@@ -97,8 +97,8 @@ namespace Tests.PRIDAREX
 		[Fact]
 		public void HorasExtrasPorRegraEIntervalo()
 		{
-			Assert.Equal(new[] { "1|Ana Souza|26/11/2026|Horas extras do ponto|Sem regra||01:00", "1|Ana Souza|Total||Sem regra||01:00",
-				"2|Bruno Lima|10/12/2026|Horas extras do ponto|1 - Diário|00:00 a 02:00|02:00", "2|Bruno Lima|10/12/2026|Horas extras do ponto|1 - Diário|a partir de 02:00|01:00",
+			Assert.Equal(new[] { "1|Ana Souza|26/11/2026|Horas extras|Sem regra||01:00", "1|Ana Souza|Total||Sem regra||01:00",
+				"2|Bruno Lima|10/12/2026|Horas extras|1 - Diário|00:00 a 02:00|02:00", "2|Bruno Lima|10/12/2026|Horas extras|1 - Diário|a partir de 02:00|01:00",
 				"2|Bruno Lima|Total||1 - Diário|00:00 a 02:00|02:00", "2|Bruno Lima|Total||1 - Diário|a partir de 02:00|01:00" }, Juntas(Relatorio("102044", Dezembro())));
 		}
 
@@ -107,7 +107,7 @@ namespace Tests.PRIDAREX
 		public void RelacaoDeHorasPorSituacao()
 		{
 			Assert.Equal(new[] { "Total||1|Trabalho|54|459:12", "Total||3|Falta|1|08:48", "Total||9|Entrada atrasada|1|00:30",
-				"Total||10|Saída antecipada|1|00:30", "Total||11|Horas extras do ponto|2|04:00" },
+				"Total||10|Saída antecipada|1|00:30", "Total||11|Horas extras|2|04:00" },
 				Juntas(Relatorio("102045", Dezembro())).Where(l => l.StartsWith("Total|")));
 		}
 
@@ -120,19 +120,19 @@ namespace Tests.PRIDAREX
 				Campo<CompetenciaTextBox>(f, "competenciaTextBox").Competencia = new Competencia(12, 2026);
 				f.SelecaoFuncionariosControl.Selecionados = new uint[] { 1 };
 			}));
-			Assert.Equal(new[] { "Empregador: Empresa Exemplo Ltda - CNPJ 11222333000181|||||",
-				"Empregado: 1 - Ana Souza - CPF 39053344705 - PIS 12056789013 - Admissão 01/02/2020|||||", "21/11/2026|sáb|Folga|||" }, linhas.Take(3));
-			Assert.Equal("25/11/2026|qua|08:00-12:00 13:00-17:48|08:00 10:00 10:30 12:00 13:00 17:48||08:18", linhas[6]);
-			Assert.Equal("26/11/2026|qui|08:00-12:00 13:00-17:48|08:00 12:00 13:00 18:48||09:48", linhas[7]);
-			Assert.Equal(new[] { "20/12/2026|dom|Folga|||", "Total|||||176:30" }, linhas.Skip(linhas.Length - 2));
+			Assert.Equal(new[] { "Empregador: Empresa Exemplo Ltda - CNPJ 11222333000181||||",
+				"Empregado: 1 - Ana Souza - CPF 39053344705 - PIS 12056789013 - Admissão 01/02/2020||||", "21/11/2026|sáb|Folga||" }, linhas.Take(3));
+			Assert.Equal("25/11/2026|qua|08:00-12:00 13:00-17:48|08:00 10:00 10:30 12:00 13:00 17:48|08:18", linhas[6]);
+			Assert.Equal("26/11/2026|qui|08:00-12:00 13:00-17:48|08:00 12:00 13:00 18:48|09:48", linhas[7]);
+			Assert.Equal(new[] { "20/12/2026|dom|Folga||", "Total||||176:30" }, linhas.Skip(linhas.Length - 2));
 		}
 
 		/// <summary>Operacionais > Reps (102061): the REPs of reps.xml with their branch and integration.</summary>
 		[Fact]
 		public void RepsDaEmpresa()
 		{
-			Assert.Equal(new[] { "1|Portaria principal|1|00004000070001234|Arquivo AFD|127.0.0.1:8787||0",
-				"2|Filial Sul - recepção|2|00004000070005678|Dimep CRP05||192.168.0.20|0" }, Juntas(Relatorio("102061", f => { })));
+			Assert.Equal(new[] { "1|Portaria principal|1|00004000070001234|Arquivo AFD|127.0.0.1:8787|",
+				"2|Filial Sul - recepção|2|00004000070005678|Dimep CRP05||192.168.0.20" }, Juntas(Relatorio("102061", f => { })));
 		}
 
 		/// <summary>Operacionais > Rubricas Programadas (102062): only the items of Ponto's origin (PNInteg's integration of calculation 1).</summary>
@@ -144,7 +144,7 @@ namespace Tests.PRIDAREX
 				Calculo calculo = CalculoDataService.Instance.Le(RadarInstance.EmpresaAtual, 1);
 				Assert.Null(new IntegracaoFolhaBiz(RadarInstance.EmpresaAtual).FazIntegracao(new ParametrosIntegracaoFolha(calculo, null)).IntegracaoException);
 			});
-			Assert.Equal(new[] { "11/2026-000001|11/2026 a 11/2026|1|Ana Souza|1|Salário|9,50|0,00", "11/2026-000001|11/2026 a 11/2026|1|Ana Souza|2|Horas extras|9,50|0,00" },
+			Assert.Equal(new[] { "11/2026-000001|11/2026|1 - Ana Souza|1 - Salário|9,50|0,00", "11/2026-000001|11/2026|1 - Ana Souza|2 - Horas extras|9,50|0,00" },
 				Juntas(linhas.Select(l => l.Skip(1).ToArray())));
 		}
 

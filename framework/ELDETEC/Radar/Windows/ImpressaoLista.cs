@@ -20,6 +20,7 @@ namespace ELDETEC.Radar.Windows
 		private readonly string[] cabecalho = new string[0];
 		private int proximaLinha;
 		private int pagina;
+		private readonly bool larguraPelosTextos;
 
 		private ImpressaoLista(WKGrid grid, string titulo)
 		{
@@ -41,6 +42,7 @@ namespace ELDETEC.Radar.Windows
 			this.cabecalho = cabecalho;
 			colunas = titulosColunas.Select(t => new WKGridColumn { Text = t, DefaultWidth = Math.Max(60, t.Length * 8) }).ToList();
 			this.linhas.AddRange(linhas);
+			larguraPelosTextos = true;
 		}
 
 		public static void Visualiza(string titulo, string[] titulosColunas, IEnumerable<string[]> linhas, IWin32Window dono)
@@ -101,13 +103,18 @@ namespace ELDETEC.Radar.Windows
 				if (cabecalho.Length > 0)
 					y += 6;
 
-				int total = Math.Max(1, colunas.Sum(c => Math.Max(c.DefaultWidth, 20)));
+				// A report's column takes the width of its title or its longest text (a line's last text before the
+				// last column runs to the margin); a grid's, its own. The page shares its width in those proportions.
+				float[] larguras = colunas.Select((c, i) => !larguraPelosTextos ? Math.Max(c.DefaultWidth, 20)
+					: linhas.Where(l => i < l.Length && !string.IsNullOrEmpty(l[i]) && (i == colunas.Count - 1 || l.Skip(i + 1).Any(t => !string.IsNullOrEmpty(t))))
+						.Select(l => g.MeasureString(l[i], fonte).Width).Concat(new[] { g.MeasureString(c.Text, negrito).Width }).Max() + 8).ToArray();
+				float total = Math.Max(1, larguras.Sum());
 				float[] x = new float[colunas.Count];
 				float posicao = area.Left;
 				for (int i = 0; i < colunas.Count; i++)
 				{
 					x[i] = posicao;
-					posicao += area.Width * Math.Max(colunas[i].DefaultWidth, 20) / (float)total;
+					posicao += area.Width * larguras[i] / total;
 				}
 
 				for (int i = 0; i < colunas.Count; i++)

@@ -30,7 +30,7 @@ namespace ELDETEC.Radar.Ponto.Biz.Relatorios
 
 		protected override string[] Colunas
 		{
-			get { return new[] { "Empregado", "Nome", "Data", "Dia", "Situação", "Descrição da situação", "Horas", "Regra" }; }
+			get { return new[] { "Empregado", "Nome", "Data", "Dia", "Situação", "Descrição", "Horas", "Regra" }; }
 		}
 
 		protected override IEnumerable<string[]> Linhas(AbreEmpresaResult empresa)

@@ -13,8 +13,8 @@ namespace ELDETEC.Radar.Ponto.Biz.Relatorios
 	/// Legais - Espelho Ponto (ESP), the employee's mirror of his punches (Portaria MTP 671/2021): the employer (name,
 	/// CNPJ/CPF, CEI), the employee (name, CPF, PIS, admission, cargo), the period and the day of issue, and for each day
 	/// of the month's time-keeping period (that of its monthly calculation; the calendar month without one) the
-	/// contractual timetable, the punches recorded, those the treatment set aside and the journey worked between the
-	/// punches kept (blank with an odd number of them).
+	/// contractual timetable, the punches recorded (those the treatment set aside marked "(D)") and the journey worked
+	/// between the punches kept (blank with an odd number of them).
 	/// </summary>
 	public class DocumentoEspelhoPonto : MontagemGeradorWKRel<FiltroEspelhoPonto>
 	{
@@ -48,7 +48,7 @@ namespace ELDETEC.Radar.Ponto.Biz.Relatorios
 
 		protected override string[] Colunas
 		{
-			get { return new[] { "Data", "Dia", "Horário contratual", "Marcações registradas no dia", "Desconsideradas", "Jornada" }; }
+			get { return new[] { "Data", "Dia", "Horário contratual", "Marcações registradas", "Jornada" }; }
 		}
 
 		protected override IEnumerable<string[]> Linhas(AbreEmpresaResult empresa)
@@ -82,17 +82,17 @@ namespace ELDETEC.Radar.Ponto.Biz.Relatorios
 					if (par)
 						total += jornada;
 					yield return new[] { ApuracoesRelatorio.Data(data), ApuracoesRelatorio.Dia(data), horario == null ? string.Empty : horario.Descricao ?? horario.TipoHorarioSistema.ToString(),
-						string.Join(" ", mantidas.Select(ApuracoesRelatorio.Horas)), string.Join(" ", marcacoes.Where(m => !m.EhMarcacaoApuravel).Select(m => ApuracoesRelatorio.Horas(m.Hora))),
+						string.Join(" ", marcacoes.Select(m => ApuracoesRelatorio.Horas(m.Hora) + (m.EhMarcacaoApuravel ? string.Empty : "(D)"))),
 						par && mantidas.Length > 0 ? ApuracoesRelatorio.Horas(jornada) : string.Empty };
 				}
-				yield return new[] { "Total", string.Empty, string.Empty, string.Empty, string.Empty, ApuracoesRelatorio.Horas(total) };
+				yield return new[] { "Total", string.Empty, string.Empty, string.Empty, ApuracoesRelatorio.Horas(total) };
 			}
 		}
 
 		/// <summary>A line of text over the columns.</summary>
 		private static string[] Texto(string texto)
 		{
-			return new[] { texto, string.Empty, string.Empty, string.Empty, string.Empty, string.Empty };
+			return new[] { texto, string.Empty, string.Empty, string.Empty, string.Empty };
 		}
 	}
 }

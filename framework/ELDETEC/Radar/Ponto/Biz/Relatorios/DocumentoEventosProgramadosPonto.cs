@@ -13,7 +13,7 @@ namespace ELDETEC.Radar.Ponto.Biz.Relatorios
 	/// <summary>
 	/// Operacionais - Rubricas Programadas of Ponto (EVP): the programmed pay items whose origin is the time keeping
 	/// (TipoOrigemRegistro.Integracao, PNInteg's integration of a calculation's apuração) in force in the filter's month
-	/// (all, without one): the calculation integrated, its period, and per employee the pay item, reference and value.
+	/// (all, without one): the calculation integrated, its competência, and per employee the pay item, reference and value.
 	/// </summary>
 	public class DocumentoEventosProgramadosPonto : IGeradorWKRel, IGeradorWKRelExportacaoAutomatica, IDisposable
 	{
@@ -48,14 +48,14 @@ namespace ELDETEC.Radar.Ponto.Biz.Relatorios
 					Funcionario funcionario;
 					Evento evento;
 					bool temFuncionario = funcionarios.TryGetValue(item.IdFuncionario, out funcionario), temEvento = eventos.TryGetValue(item.IdEvento, out evento);
-					linhas.Add(new[] { programacao.Id.ToString(), integrado, programacao.CompetenciaInicial + " a " + programacao.CompetenciaFinal,
-						temFuncionario ? funcionario.Codigo.ToString() : item.IdFuncionario.ToString(), temFuncionario ? funcionario.Nome : string.Empty,
-						temEvento ? evento.Codigo.ToString() : item.IdEvento.ToString(), temEvento ? evento.Descricao : string.Empty,
+					linhas.Add(new[] { programacao.Id.ToString(), integrado, programacao.CompetenciaInicial.Equals(programacao.CompetenciaFinal) ? programacao.CompetenciaInicial.ToString()
+						: programacao.CompetenciaInicial + " a " + programacao.CompetenciaFinal,
+						temFuncionario ? funcionario.Codigo + " - " + funcionario.Nome : item.IdFuncionario.ToString(), temEvento ? evento.Codigo + " - " + evento.Descricao : item.IdEvento.ToString(),
 						FuncionariosRelatorio.Valor(item.ValorReferencia), FuncionariosRelatorio.Valor(item.ValorCalculo) });
 				}
 			}
 			return TextoWKRel.Grava(arquivoSaida, "EVP", new[] { empresa.Nome, "Rubricas programadas do Ponto - " + (competencia == Competencia.MinValue ? "Todas as competências" : "Competência " + competencia) },
-				new[] { "Programação", "Cálculo integrado", "Período da programação", "Empregado", "Nome do empregado", "Rubrica", "Descrição da rubrica", "Referência", "Valor" }, linhas);
+				new[] { "Programação", "Cálculo", "Competência", "Empregado", "Rubrica", "Referência", "Valor" }, linhas);
 		}
 
 		public void Dispose()

@@ -37,7 +37,7 @@ namespace ELDETEC.Radar.Ponto.Biz.Relatorios
 
 		protected override string[] Colunas
 		{
-			get { return new[] { "Empregado", "Nome", "Data", "Situação apurada", "Regra", "Intervalo", "Horas" }; }
+			get { return new[] { "Empregado", "Nome", "Data", "Situação", "Regra", "Intervalo", "Horas" }; }
 		}
 
 		protected override IEnumerable<string[]> Linhas(AbreEmpresaResult empresa)

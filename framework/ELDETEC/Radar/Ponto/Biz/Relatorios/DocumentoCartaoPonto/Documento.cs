@@ -11,7 +11,7 @@ namespace ELDETEC.Radar.Ponto.Biz.Relatorios.DocumentoCartaoPonto
 {
 	/// <summary>
 	/// Apurações - Cartões Ponto (CPT): each employee's card of the period, under his name (and his department's, when
-	/// they go by department): per day, the timetable (its code), the punches (marcacoes.xml) and the hours that the stored
+	/// they go by department): per day, the punches (marcacoes.xml) and the hours that the stored
 	/// apuração gave to each situation of the card (one column each: worked, late, absences, overtime... as the
 	/// time-keeping properties file them; those chosen, else those of the apurated days), the names of the day's
 	/// situations that are justified; his totals at the end.
@@ -52,7 +52,7 @@ namespace ELDETEC.Radar.Ponto.Biz.Relatorios.DocumentoCartaoPonto
 		{
 			get
 			{
-				return new[] { "Data", "Horário", "Marcações registradas no dia" }.Concat(colunas.Select(id =>
+				return new[] { "Data", "Marcações" }.Concat(colunas.Select(id =>
 				{
 					Situacao situacao;
 					return situacoes.TryGetValue(id, out situacao) ? (string.IsNullOrEmpty(situacao.Abreviatura) ? situacao.Descricao : situacao.Abreviatura) : id.ToString();
@@ -84,10 +84,8 @@ namespace ELDETEC.Radar.Ponto.Biz.Relatorios.DocumentoCartaoPonto
 				TimeSpan[] totais = new TimeSpan[colunas.Length];
 				foreach (DiaApurado dia in apurados[funcionario.Id].DiasApurados)
 				{
-					Horario horario = info.GetHorarioApuracao(funcionario, dia.Data).Horario;
-					// The day and the timetable short (a system one by its name), so that the punches have their width.
+					// The day short, so that the punches and the situations have the page's width.
 					List<string> linha = new List<string> { ApuracoesRelatorio.Dia(dia.Data) + " " + dia.Data.ToString("dd/MM"),
-						horario == null ? string.Empty : horario.Sistema ? horario.Descricao ?? horario.TipoHorarioSistema.ToString() : horario.Codigo.ToString(),
 						string.Join(" ", info.GetMarcacoesDoDia(funcionario, dia.Data).Select(m => ApuracoesRelatorio.Horas(m.Hora))) };
 					for (int i = 0; i < colunas.Length; i++)
 					{
@@ -99,14 +97,14 @@ namespace ELDETEC.Radar.Ponto.Biz.Relatorios.DocumentoCartaoPonto
 						.Where(id => Filtro.IdsSituacoesComJustificativa != null && Filtro.IdsSituacoesComJustificativa.Contains(id)).Select(id => ApuracoesRelatorio.Situacao(situacoes, id))));
 					yield return linha.ToArray();
 				}
-				yield return new[] { "Total", string.Empty, string.Empty }.Concat(totais.Select(ApuracoesRelatorio.Horas)).Concat(new[] { string.Empty }).ToArray();
+				yield return new[] { "Total", string.Empty }.Concat(totais.Select(ApuracoesRelatorio.Horas)).Concat(new[] { string.Empty }).ToArray();
 			}
 		}
 
 		/// <summary>A line of text over the columns.</summary>
 		private string[] Texto(string texto)
 		{
-			return new[] { texto }.Concat(Enumerable.Repeat(string.Empty, colunas.Length + 3)).ToArray();
+			return new[] { texto }.Concat(Enumerable.Repeat(string.Empty, colunas.Length + 2)).ToArray();
 		}
 	}
 }
