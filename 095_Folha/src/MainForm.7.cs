@@ -6,8 +6,10 @@ using ELDETEC.Radar;
 using ELDETEC.Radar.Biz;
 using ELDETEC.Radar.Folha.Biz;
 using ELDETEC.Radar.Folha.Objetos;
+using ELDETEC.Radar.Integracao.Financeiro;
 using ELDETEC.Radar.Objetos;
 using ELDETEC.Radar.Windows;
+using ELDETEC.Radar.Windows.CNAB;
 using WK;
 using WK.Windows.Forms;
 
@@ -155,9 +157,13 @@ namespace Folha
 			TelaNaoInstalada("Atualizações");
 		}
 
+		/// <summary>The payslip files, as ExecutaTelaPagamentos does the payments: the three payslip kinds.</summary>
 		public void ExecutaTelaHolerites(object sender, EventArgs e)
 		{
-			TelaNaoInstalada("CNABForm");
+			using (CNABForm frm = new CNABForm(sender, TipoArquivoCNAB.TakeOne, TipoArquivoCNAB.TakeHome, TipoArquivoCNAB.BatchPrint))
+			{
+				frm.ShowDialog(this);
+			}
 		}
 
 		private void relLegalCadastroNISGeracaoMenuItem_Click(object sender, EventArgs e)

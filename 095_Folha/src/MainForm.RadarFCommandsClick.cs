@@ -3,6 +3,7 @@ using System.Windows.Forms;
 using ELDETEC.Radar;
 using ELDETEC.Radar.Folha.Objetos;
 using ELDETEC.Radar.Folha.Windows;
+using ELDETEC.Radar.Integracao.Financeiro;
 using ELDETEC.Radar.Objetos;
 using ELDETEC.Radar.Windows;
 using ELDETEC.Radar.Windows.CNAB;
@@ -59,7 +60,10 @@ namespace Folha
             {
                 // The dialog is limited to the two payment file kinds, bank-account credit and
                 // TED.
-                TelaNaoInstalada("CNABForm"); // in no part
+                using (CNABForm frm = new CNABForm(sender, TipoArquivoCNAB.CreditoContaBanco, TipoArquivoCNAB.TED))
+                {
+                    frm.ShowDialog(this);
+                }
             }
             catch (WK.WKConsistenciaException ex)
             {

@@ -189,11 +189,11 @@ namespace PRIDAREX
                     // The CNAB dialog is limited to the file types passed here. Payments offer
                     // only credit-to-account and cheque. Payslips offer only the three payslip
                     // layouts listed in the next case.
-                    NaoInstalado( "CNABForm" );
+                    AbreDialog<CNABForm>( Modulo.Folha, TipoArquivoCNAB.PagamentoCredConta, TipoArquivoCNAB.PagamentoCheque );
                     return;
                 case EDialogs.E_FOLHA_Movimento_Arquivo_CNAB_Holerites:
                     RadarInstance.Modulo = Modulo.Folha;
-                    NaoInstalado( "CNABForm" );
+                    AbreDialog<CNABForm>( Modulo.Folha, TipoArquivoCNAB.TakeOne, TipoArquivoCNAB.TakeHome, TipoArquivoCNAB.BatchPrint );
                     return;
                 case EDialogs.E_FOLHA_eSocial_Qualificacao_Cadastral_Retorno:
                     RadarInstance.Modulo = Modulo.Folha;

@@ -300,6 +300,8 @@ namespace ELDETEC.Radar.Windows
 			{
 				recarregando = false;
 			}
+			// Mono paints the last item before its check is set: it is painted again.
+			lista.Invalidate();
 		}
 
 		public void ValidaFuncionariosEmFiliaisInativas(object sender, CustomValidationEventArgs e)
