@@ -353,13 +353,15 @@ namespace Folha
 			Relatorio(() => Folha.Relatorios.RelatorioQualificacaoCadastral.FazQualificacaoCadastral("eSocial - Qualificação Cadastral - Arquivo"));
 		}
 		private void relatoriosLegaeSocialQualificacaoRelacaoCommand_CommandExecute(object sender, EventArgs e) {
-			TelaNaoInstalada("RelatorioQualificacaoRetorno");
+			Relatorio(() => Folha.Relatorios.RelatorioQualificacaoRetorno.FazRelatorio("eSocial - Qualificação Cadastral - Relação"));
 		}
 		private void relatoriosLegaleSocialQualificacaoRetornoCommand_CommandExecute(object sender, EventArgs e) {
-			TelaNaoInstalada("QualificacaoForm");
+			Dialogo(() => new QualificacaoForm());
 		}
 		private void exibirAvisosVencimentosCommand_CommandExecute(object sender, EventArgs e) {
-			TelaNaoInstalada("AvisoVencimentosForm");
+			using (AvisoVencimentosForm frm = new AvisoVencimentosForm()) {
+				frm.ShowDialog(this);
+			}
 		}
 		/// <summary>
 		/// Lists the open company's filiais, the active ones checked; OK makes the checked ones those
@@ -606,7 +608,7 @@ namespace Folha
 			Dialogo(() => new GRRFForm(TipoGRRF.Normal));
 		}
 		private void relatoriosLegaCAGEDArqCommand_CommandExecute(object sender, EventArgs e) {
-			TelaNaoInstalada("CagedForm");
+			Dialogo(() => new CagedForm());
 		}
 		private void relatoriosLegaCAGEDRelCommand_CommandExecute(object sender, EventArgs e) {
 			Relatorio(() => Folha.Relatorios.RelatorioCAGED.FazRelatorio("Relatórios - Legais - CAGED - Relatório"));
@@ -615,7 +617,7 @@ namespace Folha
 			Relatorio(() => Folha.Relatorios.RelatorioComprovanteRendimentos.FazRelatorio("Relatórios - Legais - Comprovantes de Rendimentos"));
 		}
 		private void relatoriosLegaDIRFArquivoCommand_CommandExecute(object sender, EventArgs e) {
-			TelaNaoInstalada("DIRFForm");
+			Dialogo(() => new DIRFForm());
 		}
 		private void relatoriosLegaDIRFRelatorioCommand_CommandExecute(object sender, EventArgs e) {
 			Relatorio(() => Folha.Relatorios.RelatorioDIRF.FazRelatorio("Relatórios - Legais - DIRF - Relatório"));
@@ -624,13 +626,13 @@ namespace Folha
 			Dialogo(() => new Folha.Relatorios.SelecaoHomolognetForm());
 		}
 		private void relatoriosLegaMANADCommand_CommandExecute(object sender, EventArgs e) {
-			TelaNaoInstalada("ManadForm");
+			Dialogo(() => new ManadForm());
 		}
 		private void relatoriosLegaPPPCommand_CommandExecute(object sender, EventArgs e) {
 			Relatorio(() => Folha.Relatorios.RelatorioFuncionarioPPP.FazRelatorioPPP("Relatórios - Legais - PPP"));
 		}
 		private void relatoriosLegaRAISCommand_CommandExecute(object sender, EventArgs e) {
-			TelaNaoInstalada("EmissaoRaisForm");
+			Dialogo(() => new EmissaoRaisForm());
 		}
 		private void relatoriosLegaRAISRelatorioCommand_CommandExecute(object sender, EventArgs e) {
 			Relatorio(() => Folha.Relatorios.RelatorioRAIS.FazRelatorio("Relatórios - Legais - RAIS - Relatório"));
@@ -684,7 +686,7 @@ namespace Folha
 			Relatorio(() => Folha.Relatorios.RelatorioFuncionario.FazRelatorioFicharios("Relatórios - Operacionais - Empregados - Fichários"));
 		}
 		private void relatoriosOperEmprInformativosCommand_CommandExecute(object sender, EventArgs e) {
-			TelaNaoInstalada("RelatorioFuncionarios");
+			Relatorio(() => Folha.Relatorio.RelatorioEmpregados.FazRelatorio("Relatórios - Operacionais - Empregados - Informativos"));
 		}
 		private void relatoriosOperEmprRelacaoSalCommand_CommandExecute(object sender, EventArgs e) {
 			Relatorio(() => Folha.Relatorios.RelacaoSalarioContribuicao.FazRelatorioSalarioContribuicao("Relatórios - Operacionais - Empregados - Relação Salário Contribuição"));
@@ -705,7 +707,7 @@ namespace Folha
 			Relatorio(() => Folha.Relatorios.RelatorioProvisao.FazRelatorioProvisao("Relatórios - Operacionais - Provisões"));
 		}
 		private void relatoriosOperSindicatosCommand_CommandExecute(object sender, EventArgs e) {
-			TelaNaoInstalada("RelatorioSindicatos");
+			Relatorio(() => Folha.Relatorio.RelatorioSindicatoEmpregados.FazRelatorioSindicatoEmpregados());
 		}
 		private void relatoriosOperTerProcTrabInformativosCommand_CommandExecute(object sender, EventArgs e) {
 			Relatorio(() => ELDETEC.Radar.Windows.Relatorio.RelatorioFuncionarios.FazRelatorioInformativos("Relatórios - Operacionais - Terceiros - Processo Trabalhista - Informativos", TipoCadastroEmpregado.Terceiro));
