@@ -632,7 +632,7 @@ namespace Folha
 			Relatorio(() => Folha.Relatorios.RelatorioRAIS.FazRelatorio("Relatórios - Legais - RAIS - Relatório"));
 		}
 		private void relatoriosLegaAudespCommand_CommandExecute(object sender, EventArgs e) {
-			TelaNaoInstalada("ExportacaoAudespForm");
+			Dialogo(() => new ExportacaoAudespForm());
 		}
 		private void relatoriosLegaBEMCommand_CommandExecute(object sender, EventArgs e) {
 			TelaNaoInstalada("ExportacaoBEMForm");

@@ -210,7 +210,10 @@ namespace Folha
 
         private void arquivoExportarContabilidadeCommand_CommandExecute(object sender, EventArgs e)
         {
-            TelaNaoInstalada("ExportacaoContabilidadeForm"); // in no part
+            using (FPContab.ExportacaoContabilidadeSAPForm frm = new FPContab.ExportacaoContabilidadeSAPForm())
+            {
+                frm.ShowDialog(this);
+            }
         }
 
         private void exibirCalculadoraCommand_CommandExecute(object sender, EventArgs e)

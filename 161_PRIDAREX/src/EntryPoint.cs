@@ -201,7 +201,7 @@ namespace PRIDAREX
                     return;
                 case EDialogs.E_FOLHA_Ferramentas_Exportar_Para_Contabilidade:
                     RadarInstance.Modulo = Modulo.Folha;
-                    NaoInstalado( "ExportacaoContabilidadeForm" );
+                    AbreDialog<FPContab.ExportacaoContabilidadeSAPForm>( Modulo.Folha );
                     return;
                 case EDialogs.E_FOLHA_Relatorio_Agrupamentos:
                     RadarInstance.Modulo = Modulo.Folha;
@@ -398,7 +398,7 @@ namespace PRIDAREX
                     break;
                 case ERelatorios.E_FOLHA_Relatorio_Legais_AUDESP:
                     InicializaRelatorio( Modulo.Folha );
-                    NaoInstalado( "ExportacaoAudespForm" );
+                    AbreDialog<ExportacaoAudespForm>( Modulo.Folha );
                     break;
                 case ERelatorios.E_FOLHA_Relatorio_Legais_Coderp:
                     InicializaRelatorio( Modulo.Folha );
