@@ -118,5 +118,29 @@ namespace Tests.FPBEM
 				Assert.Equal(ELDETEC.Radar.eSocial.Registros.StatusRegistroeSocial.Pendente, registro.Eventos.Last().Status);
 			});
 		}
+
+		/// <summary>
+		/// Relatórios... of the list's context menu (only with an agreement chosen) writes the agreement's document from the
+		/// model of Leiautes/BEM: Diego's reduction by 25% of 04/03/2026 for 60 days.
+		/// </summary>
+		[Fact]
+		public void RelatorioEscreveOAcordo()
+		{
+			string dados = Apoio.NovosDados();
+			Apoio.Programa(Tela.Main, janela =>
+			{
+				Tela.AbreEmpresa(janela);
+				ContextMenu menu = Tela.Campo<WKGrid>(janela, "wkGrid").ContextMenu;
+				Apoio.Chama(menu, "OnPopup", System.EventArgs.Empty);
+				Assert.DoesNotContain(menu.MenuItems.Cast<MenuItem>(), m => m.Text == "Relatórios...");
+				Tela.Seleciona(janela, 1);
+				Apoio.Chama(menu, "OnPopup", System.EventArgs.Empty);
+				Apoio.ComDialogos(() => menu.MenuItems.Cast<MenuItem>().Single(m => m.Text == "Relatórios...").PerformClick(),
+					dialogo => ((Button)dialogo.AcceptButton).PerformClick());
+			});
+			string documento = File.ReadAllText(Path.Combine(dados, "0001", "Documentos", "Acordo individual.txt"));
+			Assert.Contains("Empregado(a): Diego Ramos (código 4), CPF , admitido(a) em 10/01/2022.", documento);
+			Assert.Contains("a partir de 04/03/2026, por 60 dias, até 02/05/2026:\nRedução de jornada e salário, redução de 25%.", documento.Replace("\r\n", "\n"));
+		}
 	}
 }
