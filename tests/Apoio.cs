@@ -372,6 +372,33 @@ namespace Tests
 			});
 		}
 
+		/// <summary>
+		/// Types into a field with the keyboard (xdotool on the X display), the caret after its text as a click
+		/// there leaves it, then leaves the field; returns the messages shown meanwhile.
+		/// </summary>
+		public static List<string> Tecla(TextBox caixa, string texto)
+		{
+			return ComDialogos(() =>
+			{
+				caixa.Focus();
+				caixa.Select(caixa.TextLength, 0);
+				Processa();
+				using (System.Diagnostics.Process xdotool = System.Diagnostics.Process.Start(new System.Diagnostics.ProcessStartInfo("xdotool",
+					"type --window " + caixa.FindForm().Handle.ToInt64() + " --delay 30 " + texto) { UseShellExecute = false, RedirectStandardError = true }))
+				{
+					xdotool.StandardError.ReadToEnd();
+					xdotool.WaitForExit(10000);
+				}
+				for (int i = 0; i < 5; i++)
+				{
+					System.Threading.Thread.Sleep(50);
+					Processa();
+				}
+				caixa.FindForm().SelectNextControl(caixa, true, true, true, true);
+				Processa();
+			});
+		}
+
 		/// <summary>Types into the field of the window named campo; returns the messages shown on leaving.</summary>
 		public static List<string> Digita(Form janela, string campo, string texto)
 		{

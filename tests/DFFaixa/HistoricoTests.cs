@@ -21,7 +21,7 @@ namespace Tests.DFFaixa
 
 		/// <summary>
 		/// Job 2: on a range of history, Alterar changes the history chosen, Remover takes one out
-		/// and Adicionar puts a new one in; OK saves them for good.
+		/// and Adicionar puts a new one in (its competência typed in the box); OK saves them for good.
 		/// </summary>
 		[Fact]
 		public void AdicionaAlteraERemoveHistoricos()
@@ -39,7 +39,7 @@ namespace Tests.DFFaixa
 				Apoio.Seleciona(janela, "historicosGrid", h => Historico(h, "06/2024"));
 				Assert.Empty(Apoio.Clica(janela, "removerButton"));
 
-				Apoio.Digita(janela, "compHistTextBox", "072025");
+				Apoio.Tecla(Apoio.Campo<TextBox>(janela, "compHistTextBox"), "072025");
 				Apoio.Digita(janela, "descricaoTextBox", "Auxiliar II");
 				Apoio.Digita(janela, "valorTextBox", "2200");
 				Assert.Empty(Apoio.Clica(janela, "adicionarButton"));

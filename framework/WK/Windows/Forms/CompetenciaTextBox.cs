@@ -35,6 +35,9 @@ namespace WK.Windows.Forms
 		{
 			if (!char.IsControl(e.KeyChar) && !char.IsDigit(e.KeyChar) && e.KeyChar != '/')
 				e.Handled = true;
+			// the empty box's "00/0000" fills MaxLength: what is typed takes its place
+			else if (!char.IsControl(e.KeyChar) && SelectionLength == 0 && Text == Competencia.MinValue.ToString())
+				Text = string.Empty;
 			base.OnKeyPress(e);
 		}
 
