@@ -90,10 +90,10 @@ namespace WK
 			return string.Format("{0:00}:{1:00}", (int)valor.TotalHours, System.Math.Abs(valor.Minutes));
 		}
 
-		/// <summary>A data como o usuário a lê: "dd/MM/yyyy".</summary>
+		/// <summary>A data como o usuário a lê: "dd/MM/yyyy"; vazia para a data zerada.</summary>
 		public static string FormatDateTimeToString(this System.DateTime data)
 		{
-			return data.ToString("dd/MM/yyyy", CultureInfo.InvariantCulture);
+			return FormatDateTimeToString(data, true, true);
 		}
 
 		/// <summary>

@@ -95,7 +95,7 @@ namespace Tests.FPCTPS
 		/// <summary>
 		/// The employee typed (then one picked in the list): each tab lists his annotations of its kind, sorted on the first column
 		/// (the union contributions by month, not as text); a piece-rate salary of zero shows blank and
-		/// the history its complement; a dismissed employee's open vacation shows settled.
+		/// the history its complement; a dismissed employee's open vacation shows settled, its periods not enjoyed empty.
 		/// </summary>
 		[Fact]
 		public void AnotacoesDoEmpregadoPorAba()
@@ -121,10 +121,12 @@ namespace Tests.FPCTPS
 				Tela.No(janela, "Departamentos");
 				Apoio.Seleciona(janela, "wkGrid", r => ((ELDETEC.Radar.Objetos.FuncionarioSimplificado)r).Id == 3);
 				Assert.Equal("Quitada/Rescisão", Tela.Linhas(janela, "feriasWKGrid").Single().Last());
+				// her vacation without enjoyment nor bonus shows those periods empty
+				Assert.DoesNotContain(Tela.Linhas(janela, "feriasWKGrid").Single(), c => c.Contains("0001"));
 			});
 		}
 
-		/// <summary>Arquivo > Exportar > Contribuições Sindicais writes every annotation, field 2 as month/year.</summary>
+		/// <summary>Arquivo > Exportar > Contribuições Sindicais writes every annotation, field 2 as month/year (empty for a vacation not enjoyed).</summary>
 		[Fact]
 		public void ExportaAnotacoes()
 		{
@@ -138,6 +140,7 @@ namespace Tests.FPCTPS
 			string[] linhas = File.ReadAllLines(arquivo);
 			Assert.Equal(9, linhas.Length);
 			Assert.Equal("1;07/2021;Ferias", linhas[1]);
+			Assert.Contains("3;;Ferias", linhas);
 		}
 	}
 }

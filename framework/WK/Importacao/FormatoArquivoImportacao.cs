@@ -104,6 +104,8 @@ namespace WK.Importacao
 				DateTime data = (DateTime)valor;
 				return data == DateTime.MinValue ? string.Empty : data.ToString(FormatoData, CultureInfo.InvariantCulture);
 			}
+			if (valor is MesAno)
+				return ((MesAno)valor).ToString(true);
 			if (valor is bool)
 				return (bool)valor ? "1" : "0";
 			if (valor is Enum)
@@ -153,6 +155,8 @@ namespace WK.Importacao
 				}
 				return lista;
 			}
+			if (tipo == typeof(MesAno) && texto.Trim().Length == 0)
+				return MesAno.MinValue;
 			// A type of the framework that reads its own text (Competencia).
 			MethodInfo parse = typeof(IConvertible).IsAssignableFrom(tipo) ? null
 				: tipo.GetMethod("Parse", BindingFlags.Public | BindingFlags.Static, null, new[] { typeof(string) }, null);
