@@ -123,6 +123,32 @@ namespace Tests.PRIDAREX
 			Assert.IsType(tela, aberta);
 		}
 
+		/// <summary>
+		/// Ponto's Propriedades Gerais on a machine of another language: the program's dates are dd/MM/yyyy, and the
+		/// stored Trabalhando (id 1) shows in its box, clear of the box's list button.
+		/// </summary>
+		[Fact]
+		public void PropriedadesPontoEmPortuguesComSituacaoVisivel()
+		{
+			System.Threading.Thread.CurrentThread.CurrentCulture = System.Globalization.CultureInfo.InvariantCulture;
+			System.Globalization.CultureInfo.DefaultThreadCurrentCulture = null;
+			string data = null;
+			TextBox trabalhando = null;
+			int posicao = 0;
+			Abre("-d6pD3a102007", f =>
+			{
+				Apoio.Campo<TabControl>(f, "propriedadesTabControl").SelectedTab = Apoio.Campo<TabPage>(f, "situacoesTabPage");
+				Apoio.Processa();
+				data = new DateTime(2026, 12, 31).ToShortDateString();
+				trabalhando = Apoio.Campo<TextBox>(f, "sitTrabTextBox");
+				posicao = trabalhando.GetPositionFromCharIndex(0).X;
+				f.Close();
+			});
+			Assert.Equal("31/12/2026", data);
+			Assert.Equal("1", trabalhando.Text);
+			Assert.True(posicao < ((WK.Windows.Forms.F4TextBox)trabalhando).BotaoEstendido.Left, "o código fica sob o botão");
+		}
+
 		[Fact]
 		public void PainelEAsTelasQueNenhumaParteTemDizemQueNaoEstaoInstalados()
 		{

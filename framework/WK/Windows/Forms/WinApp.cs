@@ -14,6 +14,9 @@ namespace WK.Windows.Forms
 		public WinApp()
 		{
 			Current = this;
+			// The programs are written for dd/MM/yyyy dates and R$ values, whatever the machine's language
+			// (a program that shows its windows without Run too).
+			System.Threading.Thread.CurrentThread.CurrentCulture = CultureInfo.DefaultThreadCurrentCulture = CultureInfo.GetCultureInfo("pt-BR");
 		}
 
 		public static WinApp Current { get; protected set; }
@@ -56,8 +59,6 @@ namespace WK.Windows.Forms
 		/// </summary>
 		public void Run(Type formType, string[] args)
 		{
-			// The programs are written for dd/MM/yyyy dates and R$ values, whatever the machine's language.
-			System.Threading.Thread.CurrentThread.CurrentCulture = CultureInfo.DefaultThreadCurrentCulture = CultureInfo.GetCultureInfo("pt-BR");
 			Application.EnableVisualStyles();
 			MainForm = (Form)(args != null && formType.GetConstructor(new[] { typeof(string[]) }) != null
 				? Activator.CreateInstance(formType, new object[] { args }) : Activator.CreateInstance(formType, true));
