@@ -287,6 +287,27 @@ namespace Tests
 		}
 
 		/// <summary>
+		/// The texts of a list's first page, printed on a Letter page with 1" margins, that are wider than their
+		/// columns (a line's last text, which runs to the right margin, left out).
+		/// </summary>
+		public static List<string> TextosCortados(PrintDocument documento)
+		{
+			object impressao = Campo<PrintPageEventHandler>(documento, "PrintPage").Target;
+			System.Drawing.Rectangle area = new System.Drawing.Rectangle(100, 100, 650, 900);
+			using (System.Drawing.Bitmap pagina = new System.Drawing.Bitmap(850, 1100))
+			using (System.Drawing.Graphics g = System.Drawing.Graphics.FromImage(pagina))
+			using (System.Drawing.Font fonte = new System.Drawing.Font(System.Drawing.FontFamily.GenericSansSerif, 9f))
+			{
+				Campo<PrintEventHandler>(documento, "BeginPrint")(documento, new PrintEventArgs());
+				Campo<PrintPageEventHandler>(documento, "PrintPage")(documento, new PrintPageEventArgs(g, area, new System.Drawing.Rectangle(0, 0, 850, 1100), null));
+				float[] larguras = Campo<float[]>(impressao, "larguras");
+				float escala = area.Width / larguras.Sum();
+				return Campo<List<string[]>>(impressao, "linhas").SelectMany(l => l.Select((texto, i) => new { texto, i, ultimo = l.Skip(i + 1).All(string.IsNullOrEmpty) && i < larguras.Length - 1 }))
+					.Where(c => !c.ultimo && c.i < larguras.Length && g.MeasureString(c.texto ?? "", fonte).Width > larguras[c.i] * escala - 4).Select(c => c.texto).ToList();
+			}
+		}
+
+		/// <summary>
 		/// Opens an Importar/Exportar dialog from its menu item, runs it on the file with the button
 		/// (importarButton or exportarButton) and returns its result.
 		/// </summary>

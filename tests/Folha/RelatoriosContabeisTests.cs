@@ -27,6 +27,17 @@ namespace Tests.Folha
 			Assert.Equal("2.559,22", Tela.Linha(linhas, "Total geral")[11]);
 		}
 
+		/// <summary>The preview of Provisões prints each value whole in its column (the titles wrap within theirs).</summary>
+		[Fact]
+		public void ProvisoesImprimemOsValoresInteiros()
+		{
+			Apoio.NovosDados();
+			List<string> cortados = null;
+			Tela.Folha(janela => Tela.Linhas(() => global::Folha.Relatorios.RelatorioProvisao.FazRelatorioProvisao("Provisões"),
+				form => Digita(Apoio.Campo<SelecaoProvisaoUserControl>(form, "control"), "mesAnoInicialTextBox", "11/2026"), null, d => cortados = Apoio.TextosCortados(d)));
+			Assert.Empty(cortados);
+		}
+
 		[Fact]
 		public void ProvisoesSemCompetenciaAvisam()
 		{

@@ -28,9 +28,9 @@ namespace Tests.Folha
 		/// <summary>
 		/// Runs the report answering its windows: the choice window is filled by preenche, then OK (a refused OK
 		/// cancels it), the others accepted or closed; returns the lines of the print preview (null: none shown).
-		/// The texts of the message boxes go to mensagens.
+		/// The texts of the message boxes go to mensagens; the preview's document is handed to impressao.
 		/// </summary>
-		public static List<string[]> Linhas(Action relatorio, Action<Form> preenche = null, List<string> mensagens = null)
+		public static List<string[]> Linhas(Action relatorio, Action<Form> preenche = null, List<string> mensagens = null, Action<System.Drawing.Printing.PrintDocument> impressao = null)
 		{
 			List<string[]> linhas = null;
 			bool escolhido = false;
@@ -39,6 +39,8 @@ namespace Tests.Folha
 				if (dialogo is PrintPreviewDialog)
 				{
 					linhas = Apoio.LinhasImpressas(((PrintPreviewDialog)dialogo).Document);
+					if (impressao != null)
+						impressao(((PrintPreviewDialog)dialogo).Document);
 					dialogo.Close();
 				}
 				else if (dialogo is SelecaoLeiauteForm && !escolhido)

@@ -39,7 +39,7 @@ namespace ELDETEC.Radar.Windows
 		{
 			this.titulo = titulo;
 			this.cabecalho = cabecalho;
-			colunas = titulosColunas.Select(t => new WKGridColumn { Text = t, DefaultWidth = Math.Max(60, t.Length * 8) }).ToList();
+			colunas = titulosColunas.Select(t => new WKGridColumn { Text = t }).ToList();
 			this.linhas.AddRange(linhas);
 		}
 
@@ -80,6 +80,25 @@ namespace ELDETEC.Radar.Windows
 			}
 		}
 
+		private float[] larguras;
+
+		/// <summary>
+		/// Each column's width: that of its widest figure (not a line's last text, which runs to the right margin),
+		/// no less than 20, and what the page leaves shared among the titles whose longest word (they wrap) needs
+		/// more. The page is shared out in their proportion.
+		/// </summary>
+		private float[] Larguras(Graphics g, Font fonte, Font negrito, float pagina)
+		{
+			float[] figuras = colunas.Select(c => 20f).ToArray();
+			foreach (string[] linha in linhas)
+				for (int i = 0; i < linha.Length && i < figuras.Length; i++)
+					if (i == figuras.Length - 1 || linha.Skip(i + 1).Any(t => !string.IsNullOrEmpty(t)))
+						figuras[i] = Math.Max(figuras[i], g.MeasureString(linha[i] ?? string.Empty, fonte).Width + 4);
+			float[] falta = figuras.Select((f, i) => Math.Max(0f, (colunas[i].Text ?? string.Empty).Split(' ').Max(p => g.MeasureString(p, negrito).Width + 4) - f)).ToArray();
+			float parte = falta.Sum() <= 0 ? 0 : Math.Max(0f, Math.Min(1f, (pagina - figuras.Sum()) / falta.Sum()));
+			return figuras.Select((f, i) => f + falta[i] * parte).ToArray();
+		}
+
 		private void ImprimePagina(object sender, PrintPageEventArgs e)
 		{
 			Graphics g = e.Graphics;
@@ -101,18 +120,25 @@ namespace ELDETEC.Radar.Windows
 				if (cabecalho.Length > 0)
 					y += 6;
 
-				int total = Math.Max(1, colunas.Sum(c => Math.Max(c.DefaultWidth, 20)));
+				if (larguras == null)
+					larguras = Larguras(g, fonte, negrito, area.Width);
+				float total = Math.Max(1f, larguras.Sum());
 				float[] x = new float[colunas.Count];
 				float posicao = area.Left;
 				for (int i = 0; i < colunas.Count; i++)
 				{
 					x[i] = posicao;
-					posicao += area.Width * Math.Max(colunas[i].DefaultWidth, 20) / (float)total;
+					posicao += area.Width * larguras[i] / total;
 				}
 
+				// The titles wrap within their columns.
+				float[] espaco = x.Select((inicio, i) => (i + 1 < x.Length ? x[i + 1] : area.Right) - inicio - 4).ToArray();
+				float alturaTitulos = negrito.GetHeight(g);
 				for (int i = 0; i < colunas.Count; i++)
-					g.DrawString(colunas[i].Text, negrito, Brushes.Black, x[i], y);
-				y += negrito.GetHeight(g) + 2;
+					alturaTitulos = Math.Max(alturaTitulos, g.MeasureString(colunas[i].Text ?? string.Empty, negrito, (int)Math.Max(1, espaco[i] + 4)).Height);
+				for (int i = 0; i < colunas.Count; i++)
+					g.DrawString(colunas[i].Text, negrito, Brushes.Black, new RectangleF(x[i], y, espaco[i] + 4, alturaTitulos));
+				y += alturaTitulos + 2;
 				g.DrawLine(Pens.Black, area.Left, y, area.Right, y);
 				y += 4;
 
