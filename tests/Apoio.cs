@@ -486,6 +486,32 @@ namespace Tests
 		}
 
 		/// <summary>
+		/// Right-clicks with the mouse (xdotool on the X display) the row of the grid of dono named grid whose record
+		/// registro accepts, and clicks the item of its pop-up menu at that place (from 0, no separator above it);
+		/// returns the texts of the menu's items.
+		/// </summary>
+		public static string[] MenuDaLinha(object dono, string grid, Func<object, bool> registro, int item)
+		{
+			Seleciona(dono, grid, registro);
+			DataGridView grade = Grade(dono, grid);
+			System.Drawing.Rectangle celula = grade.GetCellDisplayRectangle(grade.CurrentCell.ColumnIndex, grade.CurrentCell.RowIndex, true);
+			System.Drawing.Point ponto = grade.PointToScreen(new System.Drawing.Point(celula.X + celula.Width / 2, celula.Y + celula.Height / 2));
+			int y = ponto.Y + 3 + SystemInformation.MenuHeight * item + SystemInformation.MenuHeight / 2;
+			using (System.Diagnostics.Process xdotool = System.Diagnostics.Process.Start(new System.Diagnostics.ProcessStartInfo("xdotool",
+				"mousemove " + ponto.X + " " + ponto.Y + " click 3 sleep 1 mousemove " + (ponto.X + 30) + " " + y + " click 1") { UseShellExecute = false }))
+			{
+				// The menu's loop and what its item opens run here, as the program's loop would run them.
+				while (!xdotool.HasExited)
+				{
+					System.Threading.Thread.Sleep(50);
+					Application.DoEvents();
+				}
+			}
+			Processa();
+			return Campo<WKGrid>(dono, grid).ContextMenu.MenuItems.Cast<MenuItem>().Select(m => m.Text).ToArray();
+		}
+
+		/// <summary>
 		/// Enters the cell of a grid's row and column and types the text in it, or in a list's cell chooses
 		/// the item of that text from the drop-down, as the user does; returns the items that the list showed.
 		/// </summary>

@@ -103,6 +103,7 @@ namespace FPCalc
             if (RadarFolhaAppSettings.CriticarPeriodoLancamentos && calculo.TipoFolhaGerada == TipoFolhaGerada.NormalGerada && calculo.CompetenciaCalculo.ParaMesAno() <= periodoMovimentacaoBloqueio.BloquearAte)
             {
                 MessageBox.Show($"Não é permitido excluir competência menor ou igual ao mês/ano de bloqueio de lançamentos definido nas propriedades gerais ({periodoMovimentacaoBloqueio.BloquearAte}).", "Radar Folha", MessageBoxButtons.OK, MessageBoxIcon.Warning);
+                e.Cancel = true;
                 return;
             }
 
@@ -119,6 +120,7 @@ namespace FPCalc
             if (dadosIntegracao.GetMensagemIntegracaoEfetuada(out mensagem) &&
                 ((BaseForm)this.FindForm()).MessageBox(mensagem, MessageBoxIcon.Question, MessageBoxButtons.YesNo, MessageBoxDefaultButton.Button2) != DialogResult.Yes)
             {
+                e.Cancel = true;
                 return;
             }
 
@@ -136,12 +138,16 @@ namespace FPCalc
                         OcorrenciaCollection ctx = new OcorrenciaCollection();
                         Editor.CalculoBiz.ExcluiColetivo(calculo, selecaoFuncionariosControl.EmpresasSelecionadas, ref ctx);
                     }
+                    else
+                        e.Cancel = true;
                 }
                 else if (MessageBox.Show("Tem certeza que deseja excluir todos os valores\ncalculados para os empregados selecionados?", "Confirmação de exclusão", MessageBoxButtons.YesNo, MessageBoxIcon.Question, MessageBoxDefaultButton.Button1).Equals(DialogResult.Yes))
                 {
                     this.Editor.ExcluiEmpresaUnica(e);
                     IntegracoesHelper.FazLogIntegracao(dadosIntegracao, this.Editor.FinanceiroBiz, this.Editor.ContabilizacaoBiz, this.Editor);
                 }
+                else
+                    e.Cancel = true;
                 // The grid is cleared and reloaded even when the user answered "No".
                 this.Grid.DataSource = null;
                 this.Grid.Reload();

@@ -232,7 +232,10 @@ namespace Tests.FPCalc
 			});
 		}
 
-		/// <summary>Excluir, confirmed, undoes the calculation: its sheets go and it is no longer calculated.</summary>
+		/// <summary>
+		/// Excluir answered No keeps the sheets and says nothing was deleted; confirmed, it undoes the calculation:
+		/// its sheets go and it is no longer calculated.
+		/// </summary>
 		[Fact]
 		public void ExcluirDesfazOCalculo()
 		{
@@ -242,7 +245,12 @@ namespace Tests.FPCalc
 				Apoio.AbreEmpresa(janela);
 				Calcula(janela, new uint[] { 1, 2 });
 				Escolhe(janela, 1, 1, 2);
+				RadarStatusBar status = Apoio.Campo<RadarStatusBar>(janela, "radarStatusBar");
+				Apoio.Responde(() => Apoio.Comandos(janela).ExcluirCommand.Execute(), DialogResult.No);
+				Assert.Equal(2, Folhas().Count);
+				Assert.NotEqual("Registro excluído", status.Mensagem);
 				Apoio.Responde(() => Apoio.Comandos(janela).ExcluirCommand.Execute(), DialogResult.Yes);
+				Assert.Equal("Registro excluído", status.Mensagem);
 				Assert.Empty(Folhas());
 				Assert.Equal(TipoSituacaoCalculo.NaoCalculado, new CalculoFolhaBiz(RadarInstance.EmpresaAtual).Le(1).TipoSituacaoCalculo);
 			});
@@ -343,9 +351,9 @@ namespace Tests.FPCalc
 				// Ana, Bruno and Elisa in each (these companies do not split by cost centre).
 				Assert.Equal(new[] { 3, 3 }, new[] { "0001", "0002" }.Select(e => XElement.Load(Path.Combine(dados, e, "folhasFuncionario.xml")).Elements("folha").Count()));
 				Escolhe(janela, 1);
-				// Visualizar Todas... of the grid's menu lists the sheets of both companies.
+				// Visualizar Todas... of the list's pop-up menu (a right-click on the calculation) lists the sheets of both companies.
 				string[] empresas = null;
-				Apoio.ComDialogos(() => Apoio.Chama(Apoio.Campo<object>(efetuar, "efetuarCalculoGrid"), "OnMenuVisualizarCalculoEmpresas", null, EventArgs.Empty), dialogo =>
+				Apoio.ComDialogos(() => Apoio.MenuDaLinha(efetuar, "efetuarCalculoGrid", r => ((Calculo)r).Id == 1, 1), dialogo =>
 				{
 					empresas = dialogo.Controls.OfType<ListView>().Single().Items.Cast<ListViewItem>().Select(i => i.SubItems[0].Text).ToArray();
 					dialogo.Close();

@@ -190,21 +190,35 @@ namespace ELDETEC.Radar.Windows
 				Editor.SynchronizingObject = this;
 			HabilitaDados();
 			OnInitializeForm();
-			WKGrid grid = WKGrid;
-			if (grid != null && grid.ContextMenu == null)
-			{
-				grid.ContextMenu = new ContextMenu();
-				grid.ContextMenu.Popup += delegate
-				{
-					MenuItem raiz = new MenuItem();
-					OnPopupListHandlers(grid, raiz);
-					grid.ContextMenu.MenuItems.Clear();
-					grid.MontaMenuContexto(grid.ContextMenu);
-					foreach (MenuItem item in raiz.MenuItems.Cast<MenuItem>().ToList())
-						grid.ContextMenu.MenuItems.Add(item);
-				};
-			}
 			base.OnLoad(e);
+			// After the form's Load, which may build the list (FPCalc's views).
+			MenuLista(WKGrid);
+		}
+
+		/// <summary>A list put in the window once it shows (a view swapped in) gets its pop-up menu too.</summary>
+		protected override void OnControlAdded(ControlEventArgs e)
+		{
+			base.OnControlAdded(e);
+			WKGrid grid = e.Control as WKGrid ?? AchaGrid(e.Control);
+			if (Created && grid != null && grid == WKGrid)
+				MenuLista(grid);
+		}
+
+		/// <summary>The list's pop-up menu: the list's own items, then the form's (OnPopupListHandlers).</summary>
+		private void MenuLista(WKGrid grid)
+		{
+			if (grid == null || grid.ContextMenu != null)
+				return;
+			grid.ContextMenu = new ContextMenu();
+			grid.ContextMenu.Popup += delegate
+			{
+				MenuItem raiz = new MenuItem();
+				OnPopupListHandlers(grid, raiz);
+				grid.ContextMenu.MenuItems.Clear();
+				grid.MontaMenuContexto(grid.ContextMenu);
+				foreach (MenuItem item in raiz.MenuItems.Cast<MenuItem>().ToList())
+					grid.ContextMenu.MenuItems.Add(item);
+			};
 		}
 
 		/// <summary>Runs when the form loads, before it shows: the place for the subclass's setup.</summary>

@@ -232,7 +232,7 @@ namespace WK.Windows.Forms
 
 		/// <summary>
 		/// Deletes the selected records (ExcluiRegistros, then RegistrosExcluidos) and starts an
-		/// inclusion. Nothing is deleted while including. Returns whether the records were deleted.
+		/// inclusion. Nothing is deleted while including, nor when a handler cancels. Returns whether the records were deleted.
 		/// </summary>
 		public virtual bool Exclui()
 		{
@@ -250,6 +250,8 @@ namespace WK.Windows.Forms
 				MostraErro(ex);
 				return false;
 			}
+			if (e.Cancel)
+				return false;
 			if (RegistrosExcluidos != null)
 				RegistrosExcluidos(this, e);
 

@@ -18,5 +18,8 @@ namespace WK.Windows.Forms
 		public RegistroCollection Registros { get; private set; }
 
 		public object Tag { get; private set; }
+
+		/// <summary>Set by an ExcluiRegistros handler that deleted nothing (its question answered No).</summary>
+		public bool Cancel { get; set; }
 	}
 }
