@@ -288,6 +288,27 @@ namespace Tests
 		}
 
 		/// <summary>
+		/// The texts of a list's first page, printed on a Letter page with 1" margins, that are wider than their
+		/// columns (a line's last text, which runs to the right margin, left out).
+		/// </summary>
+		public static List<string> TextosCortados(PrintDocument documento)
+		{
+			object impressao = Campo<PrintPageEventHandler>(documento, "PrintPage").Target;
+			System.Drawing.Rectangle area = new System.Drawing.Rectangle(100, 100, 650, 900);
+			using (System.Drawing.Bitmap pagina = new System.Drawing.Bitmap(850, 1100))
+			using (System.Drawing.Graphics g = System.Drawing.Graphics.FromImage(pagina))
+			using (System.Drawing.Font fonte = new System.Drawing.Font(System.Drawing.FontFamily.GenericSansSerif, 9f))
+			{
+				Campo<PrintEventHandler>(documento, "BeginPrint")(documento, new PrintEventArgs());
+				Campo<PrintPageEventHandler>(documento, "PrintPage")(documento, new PrintPageEventArgs(g, area, new System.Drawing.Rectangle(0, 0, 850, 1100), null));
+				float[] larguras = Campo<float[]>(impressao, "larguras");
+				float escala = area.Width / larguras.Sum();
+				return Campo<List<string[]>>(impressao, "linhas").SelectMany(l => l.Select((texto, i) => new { texto, i, ultimo = l.Skip(i + 1).All(string.IsNullOrEmpty) && i < larguras.Length - 1 }))
+					.Where(c => !c.ultimo && c.i < larguras.Length && g.MeasureString(c.texto ?? "", fonte).Width > larguras[c.i] * escala - 4).Select(c => c.texto).ToList();
+			}
+		}
+
+		/// <summary>
 		/// Opens an Importar/Exportar dialog from its menu item, runs it on the file with the button
 		/// (importarButton or exportarButton) and returns its result.
 		/// </summary>
@@ -368,6 +389,33 @@ namespace Tests
 			{
 				caixa.Focus();
 				caixa.Text = texto;
+				caixa.FindForm().SelectNextControl(caixa, true, true, true, true);
+				Processa();
+			});
+		}
+
+		/// <summary>
+		/// Types into a field with the keyboard (xdotool on the X display), the caret after its text as a click
+		/// there leaves it, then leaves the field; returns the messages shown meanwhile.
+		/// </summary>
+		public static List<string> Tecla(TextBox caixa, string texto)
+		{
+			return ComDialogos(() =>
+			{
+				caixa.Focus();
+				caixa.Select(caixa.TextLength, 0);
+				Processa();
+				using (System.Diagnostics.Process xdotool = System.Diagnostics.Process.Start(new System.Diagnostics.ProcessStartInfo("xdotool",
+					"type --window " + caixa.FindForm().Handle.ToInt64() + " --delay 30 " + texto) { UseShellExecute = false, RedirectStandardError = true }))
+				{
+					xdotool.StandardError.ReadToEnd();
+					xdotool.WaitForExit(10000);
+				}
+				for (int i = 0; i < 5; i++)
+				{
+					System.Threading.Thread.Sleep(50);
+					Processa();
+				}
 				caixa.FindForm().SelectNextControl(caixa, true, true, true, true);
 				Processa();
 			});
@@ -479,6 +527,32 @@ namespace Tests
 			DataGridViewRow linha = grade.Rows.Cast<DataGridViewRow>().Single(r => registro(r.Tag));
 			grade.CurrentCell = linha.Cells.Cast<DataGridViewCell>().First(c => c.Visible);
 			Processa();
+		}
+
+		/// <summary>
+		/// Right-clicks with the mouse (xdotool on the X display) the row of the grid of dono named grid whose record
+		/// registro accepts, and clicks the item of its pop-up menu at that place (from 0, no separator above it);
+		/// returns the texts of the menu's items.
+		/// </summary>
+		public static string[] MenuDaLinha(object dono, string grid, Func<object, bool> registro, int item)
+		{
+			Seleciona(dono, grid, registro);
+			DataGridView grade = Grade(dono, grid);
+			System.Drawing.Rectangle celula = grade.GetCellDisplayRectangle(grade.CurrentCell.ColumnIndex, grade.CurrentCell.RowIndex, true);
+			System.Drawing.Point ponto = grade.PointToScreen(new System.Drawing.Point(celula.X + celula.Width / 2, celula.Y + celula.Height / 2));
+			int y = ponto.Y + 3 + SystemInformation.MenuHeight * item + SystemInformation.MenuHeight / 2;
+			using (System.Diagnostics.Process xdotool = System.Diagnostics.Process.Start(new System.Diagnostics.ProcessStartInfo("xdotool",
+				"mousemove " + ponto.X + " " + ponto.Y + " click 3 sleep 1 mousemove " + (ponto.X + 30) + " " + y + " click 1") { UseShellExecute = false }))
+			{
+				// The menu's loop and what its item opens run here, as the program's loop would run them.
+				while (!xdotool.HasExited)
+				{
+					System.Threading.Thread.Sleep(50);
+					Application.DoEvents();
+				}
+			}
+			Processa();
+			return Campo<WKGrid>(dono, grid).ContextMenu.MenuItems.Cast<MenuItem>().Select(m => m.Text).ToArray();
 		}
 
 		/// <summary>
