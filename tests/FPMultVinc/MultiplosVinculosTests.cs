@@ -214,7 +214,7 @@ namespace Tests.FPMultVinc
 		/// <summary>
 		/// Job 5: a third party's INSS is 11 % of the pay (3000,00: 330,00), capped at the last
 		/// bracket's limit x 11 % (9000,00: 8157,41 x 11 % = 897,32); an employee's takes the rate of
-		/// his bracket (2000,00 in 05/2025: 9 %, 180,00).
+		/// his bracket (2000,00 in 05/2025: 9 %, 180,00; 1500,00 in 12/2023, the table of 05/2023: 9 %, 135,00).
 		/// </summary>
 		[Fact]
 		public void RemuneracaoCalculaINSS()
@@ -227,6 +227,9 @@ namespace Tests.FPMultVinc
 				Apoio.Digita(Apoio.Campo<TextBox>(inss, "compInicialTextBox"), "05/2025");
 				Tela.Remuneracao(inss, 2000m);
 				Assert.Equal(new[] { 9m, 180m }, new[] { Tela.Valor(inss, "aliquotaTextbox"), Tela.Valor(inss, "valorTextBox") });
+				Apoio.Digita(Apoio.Campo<TextBox>(inss, "compInicialTextBox"), "12/2023");
+				Tela.Remuneracao(inss, 1500m);
+				Assert.Equal(new[] { 9m, 135m }, new[] { Tela.Valor(inss, "aliquotaTextbox"), Tela.Valor(inss, "valorTextBox") });
 
 				Apoio.Campo<Command>(janela, "cadastroVinculoTerceiro").Execute();
 				Apoio.Processa();
