@@ -433,11 +433,10 @@ namespace Tests
 			return botao;
 		}
 
-		/// <summary>Clicks with the mouse (xdotool on the X display) the cell of the grid's row and column.</summary>
-		public static void CliqueCelula(DataGridView grade, int linha, int coluna)
+		/// <summary>Clicks with the mouse (xdotool on the X display) the point of the control (in its client coordinates).</summary>
+		public static void Clique(Control controle, Point ponto)
 		{
-			Rectangle celula = grade.GetCellDisplayRectangle(coluna, linha, true);
-			Point ponto = grade.PointToScreen(new Point(celula.X + celula.Width / 2, celula.Y + celula.Height / 2));
+			ponto = controle.PointToScreen(ponto);
 			using (System.Diagnostics.Process xdotool = System.Diagnostics.Process.Start(new System.Diagnostics.ProcessStartInfo("xdotool",
 				"mousemove " + ponto.X + " " + ponto.Y + " click 1") { UseShellExecute = false }))
 				xdotool.WaitForExit(10000);
@@ -446,6 +445,13 @@ namespace Tests
 				System.Threading.Thread.Sleep(50);
 				Processa();
 			}
+		}
+
+		/// <summary>Clicks with the mouse the cell of the grid's row and column.</summary>
+		public static void CliqueCelula(DataGridView grade, int linha, int coluna)
+		{
+			Rectangle celula = grade.GetCellDisplayRectangle(coluna, linha, true);
+			Clique(grade, new Point(celula.X + celula.Width / 2, celula.Y + celula.Height / 2));
 		}
 
 		/// <summary>Clicks the window's OK; returns the messages shown.</summary>

@@ -199,7 +199,7 @@ namespace CRClient
 
         private void RemoveClienteTemporario()
         {
-            if (!File.Exists("ELDETEC.CR.exe.old"))
+            if (!File.Exists(Path.Combine(AppContext.BaseDirectory, "ELDETEC.CR.exe.old")))
             {
                 return;
             }
@@ -208,8 +208,8 @@ namespace CRClient
 
             try
             {
-                File.SetAttributes("ELDETEC.CR.exe.old", FileAttributes.Normal);
-                File.Delete("ELDETEC.CR.exe.old");
+                File.SetAttributes(Path.Combine(AppContext.BaseDirectory, "ELDETEC.CR.exe.old"), FileAttributes.Normal);
+                File.Delete(Path.Combine(AppContext.BaseDirectory, "ELDETEC.CR.exe.old"));
             }
             catch (Exception e)
             {
@@ -221,7 +221,7 @@ namespace CRClient
         {
             try
             {
-                File.Move(Path.GetFileName(GetType().Assembly.Location), "ELDETEC.CR.exe.old");
+                File.Move(GetType().Assembly.Location, Path.Combine(AppContext.BaseDirectory, "ELDETEC.CR.exe.old"));
             }
             catch (Exception e)
             {

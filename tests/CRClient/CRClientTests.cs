@@ -170,6 +170,43 @@ namespace Tests.CRClient
 			Assert.True(Apoio.Campo<ComboBox>(Apoio.Campo<LoginUserControl>(janela, "loginUserControl"), "usuarioComboBox").Enabled);
 		}
 
+		/// <summary>
+		/// A newer client on the server: a copy of the client started as the README starts it, from another folder,
+		/// renames itself ELDETEC.CR.exe.old and downloads the new one beside it.
+		/// </summary>
+		[Fact]
+		public void AtualizaOClienteIniciadoDeOutraPasta()
+		{
+			string cliente = Directory.CreateDirectory(Path.Combine(servidor.Pasta, "cliente")).FullName, bin = Path.Combine(Apoio.Raiz, "bin");
+			foreach (string arquivo in Directory.GetFiles(bin, "*.dll").Concat(new[] { "CRClient.exe", "CRClient.exe.config" }.Select(n => Path.Combine(bin, n))))
+				File.Copy(arquivo, Path.Combine(cliente, Path.GetFileName(arquivo)), true);
+			Directory.CreateDirectory(Path.Combine(servidor.Pasta, "arquivos"));
+			File.WriteAllText(Path.Combine(servidor.Pasta, "arquivos", "ELDETEC.CR.exe"), "nova versão");
+			string dados = Path.Combine(servidor.Pasta, "ServidorCR.xml");
+			XDocument xml = XDocument.Load(dados);
+			string versao = (string)xml.Root.Attribute("versaoCliente");
+			xml.Root.SetAttributeValue("versaoCliente", "99.0.0.0");
+			xml.Save(dados);
+			try
+			{
+				using (Process processo = Process.Start(new ProcessStartInfo("mono", "\"" + Path.Combine(cliente, "CRClient.exe") + "\"") { UseShellExecute = false, WorkingDirectory = Apoio.Raiz }))
+				{
+					Stopwatch espera = Stopwatch.StartNew();
+					while (!File.Exists(Path.Combine(cliente, "ELDETEC.CR.exe")) && espera.ElapsedMilliseconds < 40000)
+						System.Threading.Thread.Sleep(100);
+					if (!processo.WaitForExit(10000))
+						processo.Kill();
+				}
+				Assert.Equal(new[] { "ELDETEC.CR.exe", "ELDETEC.CR.exe.old" }, Directory.GetFiles(cliente, "*.exe*").Select(Path.GetFileName).Where(n => !n.EndsWith(".config")).OrderBy(n => n));
+				Assert.Equal("nova versão", File.ReadAllText(Path.Combine(cliente, "ELDETEC.CR.exe")));
+			}
+			finally
+			{
+				xml.Root.SetAttributeValue("versaoCliente", versao);
+				xml.Save(dados);
+			}
+		}
+
 		[Fact]
 		public void LoginMostraUsuarioEModulosOuRecusa()
 		{
@@ -279,7 +316,7 @@ namespace Tests.CRClient
 			LinkLabel folha = (LinkLabel)modulos.Controls[0];
 
 			Environment.SetEnvironmentVariable("CR_PortalAddressFixo", "127.0.0.1:" + (porta + 1));
-			Assert.Empty(Apoio.ComDialogos(() => Apoio.Chama(folha, "OnLinkClicked", new LinkLabelLinkClickedEventArgs(folha.Links[0])), FechaDialogo));
+			Assert.Empty(Apoio.ComDialogos(() => Apoio.Clique(folha, new System.Drawing.Point(8, folha.Height / 2)), FechaDialogo));
 			Assert.Equal(new[] { "ana Folha " }, File.ReadAllLines(rdp));
 			Assert.Single(Apoio.Campo<GroupBox>(janela, "axContainerGroupBox").Controls);
 			Assert.True(folha.Enabled);
@@ -289,7 +326,7 @@ namespace Tests.CRClient
 			livre.Start();
 			Environment.SetEnvironmentVariable("CR_PortalAddressFixo", "127.0.0.1:" + ((IPEndPoint)livre.LocalEndpoint).Port);
 			livre.Stop();
-			Apoio.ComDialogos(() => Apoio.Chama(folha, "OnLinkClicked", new LinkLabelLinkClickedEventArgs(folha.Links[0])), FechaDialogo);
+			Apoio.ComDialogos(() => Apoio.Clique(folha, new System.Drawing.Point(8, folha.Height / 2)), FechaDialogo);
 			Assert.Single(File.ReadAllLines(rdp));
 			Assert.Single(Apoio.Campo<GroupBox>(janela, "axContainerGroupBox").Controls);
 			Stopwatch espera = Stopwatch.StartNew();
@@ -416,10 +453,10 @@ namespace Tests.CRClient
 
 				// Permission refused keeps the link; installed, it opens.
 				File.Delete(chamadas);
-				Apoio.Chama(explorer, "OnLinkClicked", new LinkLabelLinkClickedEventArgs(explorer.Links[0]));
+				Apoio.Clique(explorer, new System.Drawing.Point(8, explorer.Height / 2));
 				Assert.Equal("Instalar ELDETEC Explorer", explorer.Text);
 				codigos("/verificar_instalado 2;/instalar 1");
-				Apoio.Chama(explorer, "OnLinkClicked", new LinkLabelLinkClickedEventArgs(explorer.Links[0]));
+				Apoio.Clique(explorer, new System.Drawing.Point(8, explorer.Height / 2));
 				Assert.Equal("Abrir ELDETEC Explorer", explorer.Text);
 				Assert.Equal(new[] { "/verificar_instalado", "/instalar " + credenciais, "/verificar_instalado", "/instalar " + credenciais }, File.ReadAllLines(chamadas));
 			}

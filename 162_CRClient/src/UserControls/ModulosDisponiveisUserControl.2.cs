@@ -85,7 +85,8 @@ namespace CRClient.UserControls
 
 					linkLabel.LinkClicked += new LinkLabelLinkClickedEventHandler(this.OnLinkLabelExecucaoLinkClickedEventHandler);
 
-					linkLabel.Links.Add(new LinkLabel.Link()
+					// Over the whole text (0, -1): under Mono a link of no length covers none.
+					linkLabel.Links.Add(new LinkLabel.Link(0, -1)
 					{
 						LinkData = item
 					});
@@ -117,7 +118,7 @@ namespace CRClient.UserControls
 					EstaInstalado = flag,
 					LinkLabel = linkLabel2
 				};
-			linkLabel2.Links.Add(new LinkLabel.Link()
+			linkLabel2.Links.Add(new LinkLabel.Link(0, -1)
 			{
 				LinkData = instance
 			});
