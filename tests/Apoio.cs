@@ -486,6 +486,40 @@ namespace Tests
 			grade.CurrentCell = linha.Cells.Cast<DataGridViewCell>().First(c => c.Visible);
 			Processa();
 		}
+
+		/// <summary>
+		/// Enters the cell of a grid's row and column and types the text in it, or in a list's cell chooses
+		/// the item of that text from the drop-down, as the user does; returns the items that the list showed.
+		/// </summary>
+		public static string[] Celula(DataGridView grade, int linha, string coluna, string texto)
+		{
+			grade.CurrentCell = grade[coluna, linha];
+			grade.BeginEdit(true);
+			ComboBox lista = grade.EditingControl as ComboBox;
+			if (lista != null)
+				lista.SelectedIndex = lista.FindStringExact(texto);
+			else
+				grade.EditingControl.Text = texto;
+			Processa();
+			return lista == null ? new string[0] : lista.Items.Cast<object>().Select(lista.GetItemText).ToArray();
+		}
+
+		/// <summary>Double-clicks with the mouse (xdotool on the X display) the row of the grid of dono named grid whose record registro accepts.</summary>
+		public static void DuploClique(object dono, string grid, Func<object, bool> registro)
+		{
+			Seleciona(dono, grid, registro);
+			DataGridView grade = Grade(dono, grid);
+			System.Drawing.Rectangle celula = grade.GetCellDisplayRectangle(grade.CurrentCell.ColumnIndex, grade.CurrentCell.RowIndex, true);
+			System.Drawing.Point ponto = grade.PointToScreen(new System.Drawing.Point(celula.X + celula.Width / 2, celula.Y + celula.Height / 2));
+			using (System.Diagnostics.Process xdotool = System.Diagnostics.Process.Start(new System.Diagnostics.ProcessStartInfo("xdotool",
+				"mousemove " + ponto.X + " " + ponto.Y + " click --repeat 2 --delay 100 1") { UseShellExecute = false }))
+				xdotool.WaitForExit(10000);
+			for (int i = 0; i < 10; i++)
+			{
+				System.Threading.Thread.Sleep(50);
+				Processa();
+			}
+		}
 	}
 
 	/// <summary>

@@ -166,6 +166,43 @@ namespace Tests.FPCompVal
 			});
 		}
 
+		/// <summary>The 13th salary's complement (13º Salário Complementar) takes a competência before December only.</summary>
+		[Fact]
+		public void DecimoTerceiroComplementarAntesDeDezembro()
+		{
+			Programa(janela =>
+			{
+				Assert.Equal(new[] { "O mês de competência do cálculo '13º Salário Complementar' deve ser inferior a '12'" },
+					DefinePeriodo(janela, "12/2025", TipoFolha.DECIMO_TERCEIRO_COMPLEMENTAR, "01/11/2025", "28/11/2025"));
+				Assert.Empty(DefinePeriodo(janela, "11/2025", TipoFolha.DECIMO_TERCEIRO_COMPLEMENTAR, "01/11/2025", "28/11/2025"));
+			});
+		}
+
+		/// <summary>A sheet of the 13th salary's second instalment shows its INSS base as the 13th's, when it is opened again.</summary>
+		[Fact]
+		public void DecimoSegundaParcelaMostraABaseDoDecimo()
+		{
+			Programa(janela =>
+			{
+				DefinePeriodo(janela, "12/2025", TipoFolha.Decimo2aParcela, "01/12/2025", "18/12/2025");
+				CalculoTreeView arvore = Apoio.Campo<CalculoTreeView>(Tela(janela), "calculoTreeView");
+				arvore.SelectedNode = NosCalculo(arvore.Nodes).Single();
+				Apoio.Processa();
+				FolhaDaAna(janela);
+				Apoio.Clica(Apoio.Campo<Button>(Tela(janela), "okButton"));
+				Apoio.Clica(Apoio.Campo<Button>(Tela(janela), "okButton"));
+			});
+			Apoio.Programa(global::FPCompVal.EntryPoint.Main, janela =>
+			{
+				Apoio.AbreEmpresa(janela);
+				CalculoTreeView arvore = Apoio.Campo<CalculoTreeView>(Tela(janela), "calculoTreeView");
+				arvore.SelectedNode = NosCalculo(arvore.Nodes).Single(n => ((Calculo)n.Tag).TipoFolha == TipoFolha.Decimo2aParcela);
+				Apoio.Processa();
+				Apoio.Digita(Apoio.Campo<TextBox>(Tela(janela), "funcionarioTextBox"), "1");
+				Assert.Equal(3738.64m, Total(janela, "salContINSSTextBox"));
+			});
+		}
+
 		/// <summary>
 		/// Job: the sheet's rubricas (Adicionar, Alterar, Remover); OK processes it (INSS, IRRF, FGTS,
 		/// totals) with the bases open for change, OK again saves it with the base changed; read back.
@@ -202,6 +239,25 @@ namespace Tests.FPCompVal
 					new object[] { folha.IdFuncionario, folha.TotalProventos, folha.TotalDescontos, folha.GetTotalizador(TipoAcumulador.FGTS1).ValorBase, folha.GetTotalizador(TipoAcumulador.FGTS1).ValorCalculado });
 				Assert.Equal(new ushort[] { 1, 2, 4, 3, 8, 9 }, folha.GetEventosCalculados().Select(e => e.IdEvento));
 				Assert.Equal(1, Apoio.Grade(tela, "funcGrid").Rows.Count);
+			});
+		}
+
+		/// <summary>Bruno's dependant for the IR (Marta, ir="true") is deducted: his IRRF base in Férias 07/2026 is 2800 - 265.41 - 189.59.</summary>
+		[Fact]
+		public void DeduzODependenteMarcadoParaOIR()
+		{
+			Programa(janela =>
+			{
+				Assert.Empty(DefinePeriodo(janela, "07/2026", TipoFolha.Ferias, "01/07/2026", "05/08/2026"));
+				CalculoTreeView arvore = Apoio.Campo<CalculoTreeView>(Tela(janela), "calculoTreeView");
+				arvore.SelectedNode = NosCalculo(arvore.Nodes).Single(n => ((Calculo)n.Tag).TipoFolha == TipoFolha.Ferias);
+				Apoio.Processa();
+				Apoio.Digita(Apoio.Campo<TextBox>(Tela(janela), "funcionarioTextBox"), "2");
+				Rubrica(janela, "1", "30", "2800");
+				Rubrica(janela, "2", "10", "300");
+				Apoio.Clica(Apoio.Campo<Button>(Tela(janela), "okButton"));
+				Assert.Equal("1", Apoio.Campo<TextBox>(Tela(janela), "depIRTextBox").Text);
+				Assert.Equal(2345.00m, Total(janela, "baseIRRFTextBox"));
 			});
 		}
 
