@@ -434,11 +434,11 @@ namespace Tests
 		}
 
 		/// <summary>Clicks with the mouse (xdotool on the X display) the point of the control (in its client coordinates).</summary>
-		public static void Clique(Control controle, Point ponto)
+		public static void Clique(Control controle, Point ponto, string clique = "click 1")
 		{
 			ponto = controle.PointToScreen(ponto);
 			using (System.Diagnostics.Process xdotool = System.Diagnostics.Process.Start(new System.Diagnostics.ProcessStartInfo("xdotool",
-				"mousemove " + ponto.X + " " + ponto.Y + " click 1") { UseShellExecute = false }))
+				"mousemove " + ponto.X + " " + ponto.Y + " " + clique) { UseShellExecute = false }))
 				xdotool.WaitForExit(10000);
 			for (int i = 0; i < 10; i++)
 			{
@@ -510,15 +510,7 @@ namespace Tests
 			Seleciona(dono, grid, registro);
 			DataGridView grade = Grade(dono, grid);
 			System.Drawing.Rectangle celula = grade.GetCellDisplayRectangle(grade.CurrentCell.ColumnIndex, grade.CurrentCell.RowIndex, true);
-			System.Drawing.Point ponto = grade.PointToScreen(new System.Drawing.Point(celula.X + celula.Width / 2, celula.Y + celula.Height / 2));
-			using (System.Diagnostics.Process xdotool = System.Diagnostics.Process.Start(new System.Diagnostics.ProcessStartInfo("xdotool",
-				"mousemove " + ponto.X + " " + ponto.Y + " click --repeat 2 --delay 100 1") { UseShellExecute = false }))
-				xdotool.WaitForExit(10000);
-			for (int i = 0; i < 10; i++)
-			{
-				System.Threading.Thread.Sleep(50);
-				Processa();
-			}
+			Clique(grade, new Point(celula.X + celula.Width / 2, celula.Y + celula.Height / 2), "click --repeat 2 --delay 100 1");
 		}
 	}
 
