@@ -107,6 +107,76 @@ namespace FPPainel
 			}
 		}
 
+		/// <summary>
+		/// The event's own groups in its layout (eSocial S-1.2), from the register the record names: the pay item of a
+		/// S-1010, the employer's validity of a S-1000, the worker of a S-2200 (person and contract), the ASO of a S-2220
+		/// and the worker's link of the other workers' events. What the registers do not keep is left out.
+		/// </summary>
+		private static IEnumerable<XElement> Dados(RegistroeSocial registro, EventoeSocial evento, XNamespace ns)
+		{
+			AbreEmpresaResult empresa = RadarInstance.EmpresaAtual;
+			string inicio = registro.Periodo != Competencia.MinValue ? registro.Periodo.DataInicial.ToString("yyyy-MM") : null;
+			if (registro.Tipo == TipoRegistroeSocial.InformacoesEmpregador)
+				yield return new XElement(ns + "infoEmpregador", new XElement(ns + "inclusao", new XElement(ns + "idePeriodo", new XElement(ns + "iniValid", inicio))));
+			else if (registro.Tipo == TipoRegistroeSocial.Rubricas)
+			{
+				Evento rubrica = new EventoBiz(empresa).Le((ushort)registro.IdRegistro.Id) as Evento;
+				if (rubrica == null)
+					yield break;
+				// Incidences: 11 (the month's base) where the pay item adds to the base, else 00 (none).
+				Func<TipoAcumulador[], string> incide = tipos => tipos.Any(rubrica.TemAcumulador) ? "11" : "00";
+				string tipoRubrica = rubrica.Tipo == TipoEvento.Desconto || rubrica.Tipo == TipoEvento.ParceladoDesconto || rubrica.Tipo == TipoEvento.DescMaxProventos ? "2"
+					: rubrica.Tipo == TipoEvento.Informativo ? "3" : "1";
+				yield return new XElement(ns + "infoRubrica", new XElement(ns + "inclusao",
+					new XElement(ns + "ideRubrica", new XElement(ns + "codRubr", rubrica.Codigo), new XElement(ns + "ideTabRubr", 1), new XElement(ns + "iniValid", inicio)),
+					new XElement(ns + "dadosRubrica", new XElement(ns + "dscRubr", rubrica.Descricao), new XElement(ns + "tpRubr", tipoRubrica),
+						new XElement(ns + "codIncCP", incide(new[] { TipoAcumulador.INSS, TipoAcumulador.IncidePrevidencia })),
+						new XElement(ns + "codIncIRRF", incide(new[] { TipoAcumulador.IRRF, TipoAcumulador.IncideIRRF })), new XElement(ns + "codIncFGTS", incide(new[] { TipoAcumulador.FGTS1 })))));
+			}
+			else if (registro.IdRegistro.Tipo == TipoIdRegistroeSocial.Funcionario)
+			{
+				Funcionario funcionario = new FuncionarioBiz(empresa).Le(registro.IdRegistro.Id);
+				if (funcionario == null)
+					yield break;
+				if (registro.Tipo != TipoRegistroeSocial.eSocial_S2200)
+					yield return new XElement(ns + "ideVinculo", new XElement(ns + "cpfTrab", funcionario.CPF), new XElement(ns + "matricula", funcionario.Codigo));
+				if (registro.Tipo == TipoRegistroeSocial.eSocial_S2200)
+				{
+					// Civil status: 1 single, 2 married, 3 divorced, 4 separated, 5 widowed (the others are not told).
+					int estadoCivil = new[] { 0, 1, 2, 4, 3, 0, 5 }[(int)funcionario.EstadoCivil];
+					Cargo cargo = new CargoBiz(empresa).Le(funcionario.GetCargo(funcionario.DataAdmissao));
+					yield return new XElement(ns + "trabalhador", new XElement(ns + "cpfTrab", funcionario.CPF), new XElement(ns + "nmTrab", funcionario.Nome),
+						new XElement(ns + "sexo", funcionario.Sexo == TipoSexo.Feminino ? "F" : "M"), estadoCivil == 0 ? null : new XElement(ns + "estCiv", estadoCivil),
+						new XElement(ns + "nascimento", new XElement(ns + "dtNascto", funcionario.DataNascimento.ToString("yyyy-MM-dd"))));
+					// A CLT worker of the general social security (1, 1), hired by an ordinary admission (1, 1) on a
+					// monthly salary (5) with no end (1), in the employee's category.
+					yield return new XElement(ns + "vinculo", new XElement(ns + "matricula", funcionario.Codigo), new XElement(ns + "tpRegTrab", 1), new XElement(ns + "tpRegPrev", 1),
+						new XElement(ns + "cadIni", "N"),
+						new XElement(ns + "infoRegimeTrab", new XElement(ns + "infoCeletista", new XElement(ns + "dtAdm", funcionario.DataAdmissao.ToString("yyyy-MM-dd")),
+							new XElement(ns + "tpAdmissao", 1), new XElement(ns + "indAdmissao", 1), new XElement(ns + "tpRegJor", 1), new XElement(ns + "natAtividade", 1))),
+						new XElement(ns + "infoContrato", cargo == null ? null : new XElement(ns + "nmCargo", cargo.Descricao),
+							cargo == null || string.IsNullOrEmpty(cargo.CodigoCBO) ? null : new XElement(ns + "CBOCargo", cargo.CodigoCBO),
+							funcionario.CodigoCategoria == 0 ? null : new XElement(ns + "codCateg", funcionario.CodigoCategoria),
+							new XElement(ns + "remuneracao", new XElement(ns + "vrSalFx", funcionario.Salario.ToString("0.00", System.Globalization.CultureInfo.InvariantCulture)),
+								new XElement(ns + "undSalFixo", 5)),
+							new XElement(ns + "duracao", new XElement(ns + "tpContr", 1))));
+				}
+				else if (registro.Tipo == TipoRegistroeSocial.eSocial_S2220)
+				{
+					// The last ASO up to the event's day; its kind (0 admission, 1 periodic, 2 return, 3 change of function,
+					// 4 spot check, 9 dismissal) and each exam's day (the procedure's code is not kept). The result is fit (1).
+					ELDETEC.Radar.Folha.Objetos.FuncionarioFolhaInformacaoAdicional folha = funcionario.GetInformacaoAdicional(Modulo.Folha) as ELDETEC.Radar.Folha.Objetos.FuncionarioFolhaInformacaoAdicional;
+					ELDETEC.Radar.Folha.Objetos.AtestadoFuncionario aso = folha == null ? null
+						: folha.GetAtestados().Where(a => a.Data.Date <= evento.DataGeracao.Date).OrderBy(a => a.Data).LastOrDefault();
+					if (aso != null)
+						yield return new XElement(ns + "exMedOcup",
+							new XElement(ns + "tpExameOcup", aso.TipoAtestado == ELDETEC.Radar.Folha.Objetos.TipoAtestadoExame.Demissional ? 9 : (int)aso.TipoAtestado - 1),
+							new XElement(ns + "aso", new XElement(ns + "dtAso", aso.Data.ToString("yyyy-MM-dd")), new XElement(ns + "resAso", 1),
+								aso.Exames.Select(e => new XElement(ns + "exame", new XElement(ns + "dtExm", aso.Data.ToString("yyyy-MM-dd"))))));
+				}
+			}
+		}
+
 		/// <summary>Writes the XML of the record's last event to the folder; returns the file.</summary>
 		private string Exporta(RegistroeSocial registro, string pasta)
 		{
@@ -142,7 +212,8 @@ namespace FPPainel
 					new XElement(ns + "ideRegistro",
 						new XElement(ns + "codigo", registro.CodigoRegistro),
 						new XElement(ns + "operacao", evento.OperacaoeSocial),
-						registro.Periodo != Competencia.MinValue ? new XElement(ns + "perApur", registro.Periodo.DataInicial.ToString("yyyy-MM")) : null)));
+						registro.Periodo != Competencia.MinValue ? new XElement(ns + "perApur", registro.Periodo.DataInicial.ToString("yyyy-MM")) : null),
+					Dados(registro, evento, ns)));
 			string arquivo = Path.Combine(pasta, evento.IDEvento + ".xml");
 			xml.Save(arquivo);
 			return arquivo;

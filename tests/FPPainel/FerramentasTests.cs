@@ -194,7 +194,7 @@ namespace Tests.FPPainel
 			Assert.Equal("0001,0002", (string)XDocument.Load(Path.Combine(dados, "0001", "usuarioseSocial.xml")).Root.Element("usuario").Attribute("empresas"));
 		}
 
-		/// <summary>Exportar XML writes the checked records' last events, each under its Id (one without an Id gets it), and shows the last as a tree with its fields' help.</summary>
+		/// <summary>Exportar XML writes the checked records' last events with their data, each under its Id (one without an Id gets it), and shows the last as a tree with its fields' help.</summary>
 		[Fact]
 		public void ExportaXML()
 		{
@@ -228,6 +228,9 @@ namespace Tests.FPPainel
 			XElement tabela = XElement.Load(Path.Combine(pasta, (string)rubrica.Attribute("idEvento") + ".xml")).Elements().Single();
 			Assert.Equal("evtMonit F2|evtTabRubrica S-1010.2", monit.Name.LocalName + " " + monit.Descendants(monit.Name.Namespace + "codigo").Single().Value
 				+ "|" + tabela.Name.LocalName + " " + tabela.Descendants(tabela.Name.Namespace + "codigo").Single().Value);
+			// Each event's own data: Bruno's link; the pay item, an earning that adds to the INSS base only.
+			Assert.Equal("52998224725 2", string.Join(" ", monit.Element(monit.Name.Namespace + "ideVinculo").Elements().Select(e => e.Value)));
+			Assert.Equal("Horas extras 1 11 00 00", string.Join(" ", tabela.Descendants(tabela.Name.Namespace + "dadosRubrica").Single().Elements().Select(e => e.Value)));
 		}
 
 		/// <summary>Importar reads a processing file back: the event of the Id becomes processed with its receipt; an unknown Id is an error.</summary>
