@@ -197,25 +197,27 @@ namespace Tests.FPAviso
 
 		/// <summary>
 		/// Job 7, the termination: in FPResc (started as Exibir > Rescisões does, in the company),
-		/// employee 2's notice (motive 02, given on 04/06/2026) fills the termination, which OK computes.
+		/// employee 2's notice (motive 02, given on 04/12/2026, after his last payroll's month) fills the termination, which OK computes.
 		/// </summary>
 		[Fact]
 		public void RescisaoUsaOAvisoPrevio()
 		{
 			string dados = Tela.Dados();
+			string arquivo = Path.Combine(dados, "0001", "avisosPrevios.xml");
+			File.WriteAllText(arquivo, File.ReadAllText(arquivo).Replace("2026-06-", "2026-12-"));
 			Apoio.Programa(global::FPResc.EntryPoint.Main, janela =>
 			{
 				Apoio.AbreEmpresa(janela);
 				Control rescisao = Apoio.Campo<Control>(janela, "rescisaoUserControl");
 				Apoio.Campo<MenuItem>(janela, "editarIncluirMenuItem").PerformClick();
 				Apoio.Digita(Apoio.Campo<TextBox>(rescisao, "funcionarioTextBox"), "2");
-				Assert.Equal(new[] { "02", new DateTime(2026, 6, 4).ToShortDateString(), new DateTime(2026, 6, 4).ToShortDateString() },
+				Assert.Equal(new[] { "02", new DateTime(2026, 12, 4).ToShortDateString(), new DateTime(2026, 12, 4).ToShortDateString() },
 					new[] { "motivoRescisaoTextBox", "dataDemissaoTextBox", "dataAvisoPrevioTextBox" }.Select(c => Apoio.Campo<TextBox>(rescisao, c).Text));
 				Apoio.Responde(() => Apoio.Campo<Button>(rescisao, "okButton").PerformClick(), DialogResult.Yes);
 				Apoio.Processa();
 			});
 			XElement termino = XDocument.Load(Path.Combine(dados, "0001", "rescisoes.xml")).Root.Elements().Single(r => (string)r.Attribute("idFuncionario") == "2");
-			Assert.Equal(new object[] { "2", new DateTime(2026, 6, 4), new DateTime(2026, 6, 4) },
+			Assert.Equal(new object[] { "2", new DateTime(2026, 12, 4), new DateTime(2026, 12, 4) },
 				new object[] { (string)termino.Attribute("motivo"), (DateTime)termino.Attribute("data"), (DateTime)termino.Attribute("dataAvisoPrevio") });
 		}
 

@@ -29,22 +29,26 @@ namespace Tests.FPResc
 			return XDocument.Load(Path.Combine(dados, "0001", "rescisoes.xml")).Root.Elements("rescisao").ToArray();
 		}
 
-		/// <summary>Incluir, then Ana's dismissal by the employer on 20/05/2026 with the notice given the same day.</summary>
-		private static void Preenche(Form janela)
+		/// <summary>Incluir, then the employee's (Ana's) dismissal by the employer on the date (20/12/2026) with the notice given the same day.</summary>
+		private static void Preenche(Form janela, string funcionario = "1", int mes = 12, int dia = 20)
 		{
 			Control tela = Tela(janela);
 			Apoio.Campo<MenuItem>(janela, "editarIncluirMenuItem").PerformClick();
-			Apoio.Digita(Apoio.Campo<TextBox>(tela, "funcionarioTextBox"), "1");
+			Apoio.Digita(Apoio.Campo<TextBox>(tela, "funcionarioTextBox"), funcionario);
 			Apoio.Digita(Apoio.Campo<TextBox>(tela, "motivoRescisaoTextBox"), "02");
-			Apoio.Digita(Apoio.Campo<TextBox>(tela, "dataDemissaoTextBox"), new DateTime(2026, 5, 20).ToShortDateString());
-			Apoio.Digita(Apoio.Campo<TextBox>(tela, "dataAvisoPrevioTextBox"), new DateTime(2026, 5, 20).ToShortDateString());
+			Apoio.Digita(Apoio.Campo<TextBox>(tela, "dataDemissaoTextBox"), new DateTime(2026, mes, dia).ToShortDateString());
+			Apoio.Digita(Apoio.Campo<TextBox>(tela, "dataAvisoPrevioTextBox"), new DateTime(2026, mes, dia).ToShortDateString());
 		}
 
-		/// <summary>OK (or Simular) answering Yes to the questions; returns the messages shown.</summary>
+		/// <summary>OK (or Simular) answering Yes to the questions, a refusal to the program's handler; returns the messages shown.</summary>
 		private static System.Collections.Generic.List<string> Calcula(Form janela, string botao)
 		{
 			Button b = Apoio.Campo<Button>(Tela(janela), botao);
-			System.Collections.Generic.List<string> mensagens = Apoio.Responde(() => b.PerformClick(), DialogResult.Yes);
+			System.Collections.Generic.List<string> mensagens = Apoio.Responde(() =>
+			{
+				try { b.PerformClick(); }
+				catch (WK.WKException ex) { Application.OnThreadException(ex); }
+			}, DialogResult.Yes);
 			Apoio.Processa();
 			return mensagens;
 		}
@@ -94,29 +98,73 @@ namespace Tests.FPResc
 				Apoio.AbreEmpresa(janela);
 				Preenche(janela);
 				Control tela = Tela(janela);
-				Assert.Equal("54 dias de aviso prévio (54 a apurar)", Apoio.Campo<Label>(tela, "diasAvisoPrevioLabel").Text);
-				Assert.Equal("Projetado até 13/07/2026", Apoio.Campo<Label>(tela, "avisoProjetadoLabel").Text);
-				Assert.Equal(new DateTime(2026, 5, 29), Apoio.Campo<DataTextBox>(tela, "dataPagamentoTextBox").Data);
+				Assert.Equal("51 dias de aviso prévio (51 a apurar)", Apoio.Campo<Label>(tela, "diasAvisoPrevioLabel").Text);
+				Assert.Equal("Projetado até 09/02/2027", Apoio.Campo<Label>(tela, "avisoProjetadoLabel").Text);
+				Assert.Equal(new DateTime(2026, 12, 29), Apoio.Campo<DataTextBox>(tela, "dataPagamentoTextBox").Data);
 				Assert.Contains("Empregado(a) '1 - Ana Souza' não possui exame médico demissional.\n\nDeseja continuar?", Calcula(janela, "okButton"));
 			});
 			Rescisao rescisao = new ELDETEC.Radar.Folha.Biz.RescisaoBiz(RadarInstance.AbreEmpresa("0001")).Existe(1);
-			// 20 days of salary, 54 of notice (48 and the 6 of the leave from 01/07), 6/12 of 13th and 5/12 of vacation up to 13/07.
-			Assert.Equal(new decimal[] { 2333.33m, 6300.00m, 1750.00m, 1458.33m, 486.11m, 321.96m, 0, 830.67m },
+			// 20 days of salary, 51 of notice, 13/12 of 13th (2026's and January 2027) and her 2026/27 period, complete by 09/02/2027;
+			// INSS 187.23 on the salary and 348.41 on the 13th, IRRF on the 13th (3791.67 - 348.41 - one dependant, at 15%).
+			Assert.Equal(new decimal[] { 2333.33m, 5950.00m, 3791.67m, 3500.00m, 1166.67m, 535.64m, 93.89m, 966.00m },
 				new[] { rescisao.SaldoSalario, rescisao.AvisoPrevioIndenizado, rescisao.DecimoTerceiroProporcional, rescisao.FeriasProporcionais, rescisao.TercoFerias, rescisao.INSS, rescisao.IRRF, rescisao.ValorFGTSMes });
 			// The fine: 40% of the FGTS of her earlier payslips (the simulated calculation 2 deposits nothing) and of the termination's.
 			decimal depositado = FolhaFuncionarioDataService.Instance.Busca(RadarInstance.AbreEmpresa("0001"))
 				.Where(f => f.IdFuncionario == 1 && f.IdCalculo != rescisao.IdCalculo && f.IdCalculo != 2 && f.IdCentroCusto == 0).Sum(f => f.GetTotalizador(TipoAcumulador.FGTS1) == null ? 0 : f.GetTotalizador(TipoAcumulador.FGTS1).ValorCalculado);
-			Assert.Equal(Math.Round((depositado + 830.67m) * 0.4m, 2), rescisao.ValorMultaFGTS);
+			Assert.Equal(Math.Round((depositado + 966.00m) * 0.4m, 2), rescisao.ValorMultaFGTS);
 			ELDETEC.Radar.Folha.Objetos.FolhaFuncionario folha = FolhaFuncionarioDataService.Instance.Busca(RadarInstance.AbreEmpresa("0001")).Single(f => f.IdCalculo == rescisao.IdCalculo);
-			Assert.Equal(12327.77m - 321.96m, folha.Liquido);
-			Assert.Equal(new DateTime(2026, 5, 20), Demissao(1));
+			Assert.Equal(16741.67m - 629.53m, folha.Liquido);
+			Assert.Equal(new DateTime(2026, 12, 20), Demissao(1));
 			Apoio.Programa(global::FPResc.EntryPoint.Main, janela =>
 			{
 				Apoio.AbreEmpresa(janela);
 				Apoio.Seleciona(Tela(janela), "wkGrid", r => ((Rescisao)r).IdFuncionario == 1);
 				Assert.Equal("Alteração", Apoio.Campo<Label>(Tela(janela), "acaoLabel").Text);
-				Assert.Equal(new DateTime(2026, 5, 29), Apoio.Campo<DataTextBox>(Tela(janela), "dataPagamentoTextBox").Data);
+				Assert.Equal(new DateTime(2026, 12, 29), Apoio.Campo<DataTextBox>(Tela(janela), "dataPagamentoTextBox").Data);
 			});
+		}
+
+		/// <summary>Elisa dismissed on 20/12/2026, 33 days of notice up to 22/01/2027: the 12/12 of 2026 and 1/12 of 2027 of 13th salary.</summary>
+		[Fact]
+		public void DecimoTerceiroDoAnoDaDemissao()
+		{
+			Apoio.NovosDados();
+			Apoio.Programa(global::FPResc.EntryPoint.Main, janela =>
+			{
+				Apoio.AbreEmpresa(janela);
+				Preenche(janela, "5");
+				Calcula(janela, "okButton");
+			});
+			Assert.Equal(2900m * 13 / 12, new ELDETEC.Radar.Folha.Biz.RescisaoBiz(RadarInstance.AbreEmpresa("0001")).Existe(5).DecimoTerceiroProporcional, 2);
+		}
+
+		/// <summary>Bruno dismissed on 20/12/2026 (notice up to 03/02/2027): his open 2025/26 period (30 days) and 8/12 of the running one.</summary>
+		[Fact]
+		public void FeriasDoPeriodoEmAberto()
+		{
+			Apoio.NovosDados();
+			Apoio.Programa(global::FPResc.EntryPoint.Main, janela =>
+			{
+				Apoio.AbreEmpresa(janela);
+				Preenche(janela, "2");
+				Calcula(janela, "okButton");
+			});
+			Rescisao rescisao = new ELDETEC.Radar.Folha.Biz.RescisaoBiz(RadarInstance.AbreEmpresa("0001")).Existe(2);
+			Assert.Equal(new[] { 4666.67m, 1555.56m }, new[] { rescisao.FeriasProporcionais, rescisao.TercoFerias });
+		}
+
+		/// <summary>A dismissal on 04/06/2026 is refused for Bruno, whose payrolls of July to December exist.</summary>
+		[Fact]
+		public void RecusaDemissaoAntesDeCalculosPosteriores()
+		{
+			string dados = Apoio.NovosDados();
+			Apoio.Programa(global::FPResc.EntryPoint.Main, janela =>
+			{
+				Apoio.AbreEmpresa(janela);
+				Preenche(janela, "2", 6, 4);
+				Assert.Contains("O empregado 2 - Bruno Lima possui cálculo na competência 07/2026, posterior à demissão.", Calcula(janela, "okButton"));
+			});
+			Assert.Equal(2, Rescisoes(dados).Length);
 		}
 
 		/// <summary>Simular shows the figures as an occurrence and keeps nothing.</summary>
@@ -136,7 +184,7 @@ namespace Tests.FPResc
 					dialogo.DialogResult = DialogResult.Yes;
 				}, DialogResult.Yes);
 				Assert.Single(ocorrencias);
-				Assert.StartsWith("Simulação: proventos 12.327,77, descontos 321,96, líquido 12.005,81", ocorrencias[0]);
+				Assert.StartsWith("Simulação: proventos 16.741,67, descontos 629,53, líquido 16.112,14", ocorrencias[0]);
 			});
 			Assert.Equal(2, Rescisoes(dados).Length);
 			Assert.Equal(DateTime.MinValue, Demissao(1));
@@ -157,17 +205,17 @@ namespace Tests.FPResc
 						return;
 					Apoio.Campo<TextBox>(dialogo, "numeroTRCTTextBox").Text = "TRCT-77";
 					DataTextBox quarentena = Apoio.Campo<DataTextBox>(dialogo, "dataQuarentenaDataTextBox");
-					quarentena.Data = new DateTime(2026, 5, 10);
+					quarentena.Data = new DateTime(2026, 12, 10);
 					Apoio.Campo<Button>(dialogo, "okButton").PerformClick();
-					quarentena.Data = new DateTime(2026, 8, 20);
+					quarentena.Data = new DateTime(2027, 2, 20);
 					Apoio.Campo<Button>(dialogo, "okButton").PerformClick();
 				});
-				Assert.Equal(new[] { "Data final da quarentena deve ser posterior a data de término do contrato (20/05/2026)." }, mensagens);
+				Assert.Equal(new[] { "Data final da quarentena deve ser posterior a data de término do contrato (20/12/2026)." }, mensagens);
 				Calcula(janela, "okButton");
 			});
 			XElement info = Rescisoes(dados).Single(r => (string)r.Attribute("idFuncionario") == "1").Element("informacaoAdicional");
 			Assert.Equal("TRCT-77", (string)info.Attribute("numeroTRCT"));
-			Assert.Equal(new DateTime(2026, 8, 20), (DateTime)info.Attribute("dataQuarentena"));
+			Assert.Equal(new DateTime(2027, 2, 20), (DateTime)info.Attribute("dataQuarentena"));
 		}
 
 		/// <summary>
@@ -196,10 +244,10 @@ namespace Tests.FPResc
 				File.WriteAllText(titulos, original);
 
 				string periodo = Path.Combine(dados, "0001", "periodoMovimentacao.xml");
-				File.WriteAllText(periodo, File.ReadAllText(periodo).Replace("bloquearAte=\"12/2023\"", "bloquearAte=\"06/2026\""));
+				File.WriteAllText(periodo, File.ReadAllText(periodo).Replace("bloquearAte=\"12/2023\"", "bloquearAte=\"12/2026\""));
 				string bloqueio = Apoio.Responde(() => Apoio.Campo<MenuItem>(janela, "editarExcluirMenuItem").PerformClick(), DialogResult.Yes).Single();
 				Assert.StartsWith("Não é permitido excluir rescisões com data de demissão menor ou igual ao mês/ano de bloqueio", bloqueio);
-				File.WriteAllText(periodo, File.ReadAllText(periodo).Replace("bloquearAte=\"06/2026\"", "bloquearAte=\"12/2023\""));
+				File.WriteAllText(periodo, File.ReadAllText(periodo).Replace("bloquearAte=\"12/2026\"", "bloquearAte=\"12/2023\""));
 
 				// The sample company holds no licensed number of employees (its personalization): the licence check refuses.
 				string licenca = Apoio.Responde(() => Apoio.Campo<MenuItem>(janela, "editarExcluirMenuItem").PerformClick(), DialogResult.Yes).Single();
@@ -237,7 +285,7 @@ namespace Tests.FPResc
 				Assert.Contains("Existem algumas rubricas incluídas/alteradas ou removidas através da tela de Conferência Individual. Deseja manter as alterações?", Calcula(janela, "okButton"));
 			});
 			Rescisao recalculada = new ELDETEC.Radar.Folha.Biz.RescisaoBiz(RadarInstance.AbreEmpresa("0001")).Existe(1);
-			Assert.Equal(12327.77m + 2500.00m - 2333.33m, recalculada.TotalProventos);
+			Assert.Equal(16741.67m + 2500.00m - 2333.33m, recalculada.TotalProventos);
 		}
 	}
 }

@@ -45,7 +45,10 @@ namespace Tests.Folha
 			Assert.Equal(new[] { "4", "1", "Ana Souza", "Acidente de trabalho", "01/07/2026", "10/07/2026", "11/07/2026", "10" }, linhas[0].Skip(1).Take(8));
 		}
 
-		/// <summary>Rescisões > Documentos: Diego Ramos' termination of 30/09/2026 (rescisoes.xml id 2, calculated in the copy) with its rubricas and totals.</summary>
+		/// <summary>
+		/// Rescisões > Documentos: Diego Ramos' termination of 30/09/2026 (rescisoes.xml id 2, calculated in the copy) with its rubricas and
+		/// totals; no vacation period of his kept, the four complete since 10/01/2022 are owed whole, with 9/12 of the running one.
+		/// </summary>
 		[Fact]
 		public void RescisaoDocumentoComRubricasETotais()
 		{
@@ -68,7 +71,7 @@ namespace Tests.Folha
 			Assert.Single(linhas);
 			Assert.Equal(new[] { "4", "Diego Ramos" }, linhas[0].Skip(2).Take(2));
 			Assert.Equal("30/09/2026", linhas[0][9]);
-			Assert.Equal(new[] { "2.600,00", "0,00", "1.950,00", "1.950,00", "650,00", "363,96", "0,00", "1.288,35", "6.786,04" }, linhas[0].Skip(13).Take(9));
+			Assert.Equal(new[] { "2.600,00", "0,00", "1.950,00", "12.350,00", "4.116,67", "363,96", "0,00", "1.288,35", "20.652,71" }, linhas[0].Skip(13).Take(9));
 			Assert.Equal("1 Salário 2.600,00; 3 Desconto de INSS 363,96; 9 FGTS 364,00", linhas[0][linhas[0].Length - 1]);
 		}
 

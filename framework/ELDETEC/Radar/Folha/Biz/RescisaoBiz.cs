@@ -245,6 +245,12 @@ namespace ELDETEC.Radar.Folha.Biz
 			uint id = rescisao.Id;
 			if (Busca(new RescisaoFiltro()).Any(r => r.IdFuncionario == funcionario.Id && r.Id != id))
 				throw new WKConsistenciaException(String.Format("O empregado {0} - {1} já possui rescisão.", funcionario.Codigo, funcionario.Nome));
+			Dictionary<uint, Calculo> posteriores = CalculoDataService.Instance.Busca(Empresa)
+				.Where(c => !c.Simulado && c.Id != rescisao.IdCalculo && c.Competencia.DataInicial > rescisao.DataDemissao.Date).ToDictionary(c => c.Id);
+			Calculo posterior = FolhaFuncionarioDataService.Instance.Busca(Empresa).Where(f => f.IdFuncionario == funcionario.Id && posteriores.ContainsKey(f.IdCalculo))
+				.Select(f => posteriores[f.IdCalculo]).OrderBy(c => c.Competencia).FirstOrDefault();
+			if (posterior != null)
+				throw new WKConsistenciaException(String.Format("O empregado {0} - {1} possui cálculo na competência {2}, posterior à demissão.", funcionario.Codigo, funcionario.Nome, posterior.Competencia));
 		}
 
 		private static Calculo NovoCalculo(Rescisao rescisao, Funcionario funcionario)
@@ -290,15 +296,26 @@ namespace ELDETEC.Radar.Folha.Biz
 			rescisao.AvisoPrevioIndenizado = Math.Round(salario * diasAviso / 30m * (rescisao.MediasAcordo50PorCento ? 0.5m : 1m), 2);
 			DateTime projetada = demissao.AddDays(diasAviso);
 
-			DateTime inicioAno = new DateTime(projetada.Year, 1, 1);
+			DateTime inicioAno = new DateTime(demissao.Year, 1, 1);
 			int avos13 = justaCausa ? 0 : Avos(funcionario.DataAdmissao.Date > inicioAno ? funcionario.DataAdmissao.Date : inicioAno, projetada);
 			rescisao.DecimoTerceiroProporcional = Math.Round(salario * avos13 / 12m, 2);
 
-			DateTime aquisitivo = funcionario.DataAdmissao.Date;
-			while (aquisitivo.AddYears(1) <= projetada)
-				aquisitivo = aquisitivo.AddYears(1);
+			// Vacation: each period complete by the projected end (the balance of one kept open; whole one not kept, after
+			// the last kept) and the running one in twelfths.
+			FuncionarioFolhaInformacaoAdicional info = funcionario.GetInformacaoAdicional(Modulo.Ferias) as FuncionarioFolhaInformacaoAdicional;
+			DateTime aquisitivo = info != null && !DateTimeHelper.EhDataZerada(info.InicioPeriodoAquisitivoFerias) ? info.InicioPeriodoAquisitivoFerias.Date : funcionario.DataAdmissao.Date;
+			decimal diasVencidos = 0;
+			foreach (Ferias periodo in new FeriasBiz(Empresa).Busca(funcionario.Id).Where(p => p.TerminoAquisicao.Date < projetada))
+			{
+				TipoSituacaoFerias situacao = periodo.SituacaoFerias.TipoSituacaoFerias;
+				if (situacao != TipoSituacaoFerias.Concluida && situacao != TipoSituacaoFerias.Perdida && situacao != TipoSituacaoFerias.Cancelada)
+					diasVencidos += periodo.SituacaoFerias.NumeroDiasSaldo;
+				aquisitivo = periodo.TerminoAquisicao.Date.AddDays(1);
+			}
+			for (; aquisitivo.AddYears(1) <= projetada; aquisitivo = aquisitivo.AddYears(1))
+				diasVencidos += Ferias.DiasDireito;
 			int avosFerias = justaCausa ? 0 : Math.Min(12, Avos(aquisitivo, projetada));
-			rescisao.FeriasProporcionais = Math.Round(salario * avosFerias / 12m, 2);
+			rescisao.FeriasProporcionais = Math.Round(salario * diasVencidos / 30m + salario * avosFerias / 12m, 2);
 			rescisao.TercoFerias = Math.Round(rescisao.FeriasProporcionais / 3m, 2);
 
 			DateTime fim = calculo.FinalFolha;
@@ -321,7 +338,7 @@ namespace ELDETEC.Radar.Folha.Biz
 			decimal percentualMulta = rescisao.TipoRescisao == TipoRescisao.AcordoTrabalho ? 20m
 				: motivo != null && motivo.Codigo == MotivoRescisao.Motivo.DispensaJustaCausa ? 40m : 0m;
 			rescisao.ValorFGTSMesAnterior = rescisao.ConsiderarFGTSMesAnterior ? rescisao.FGTSMesAnterior : 0m;
-			decimal saldoFGTS = SaldoFGTS(funcionario.Id, rescisao.IdCalculo) + rescisao.ValorFGTSMes;
+			decimal saldoFGTS = SaldoFGTS(funcionario.Id, rescisao.IdCalculo, demissao) + rescisao.ValorFGTSMes;
 			rescisao.ValorMultaFGTS = Math.Round(saldoFGTS * percentualMulta / 100, 2);
 			rescisao.FGTSValorGRRF = rescisao.ValorFGTSMes + rescisao.ValorFGTSMesAnterior + rescisao.ValorMultaFGTS;
 			// Art. 14 of Lei 5.889/73: 1/12 of the salary per month of service; Art. 477, § 8, of the CLT: one salary.
@@ -414,10 +431,10 @@ namespace ELDETEC.Radar.Folha.Biz
 			return avos;
 		}
 
-		/// <summary>The FGTS deposited for the employee in his payslips, but those of the calculation given.</summary>
-		private decimal SaldoFGTS(uint idFuncionario, uint idCalculoExcluido)
+		/// <summary>The FGTS deposited for the employee in his payslips up to the dismissal's month, but those of the calculation given.</summary>
+		private decimal SaldoFGTS(uint idFuncionario, uint idCalculoExcluido, DateTime demissao)
 		{
-			return DepositosFGTS(idFuncionario, idCalculoExcluido, c => true).Sum(t => t.ValorCalculado);
+			return DepositosFGTS(idFuncionario, idCalculoExcluido, c => c.Competencia.DataInicial <= demissao.Date).Sum(t => t.ValorCalculado);
 		}
 
 		/// <summary>
@@ -446,7 +463,7 @@ namespace ELDETEC.Radar.Folha.Biz
 			Totalizador[] anterior = DepositosFGTS(rescisao.IdFuncionario, rescisao.IdCalculo, c => c.InicioFolha.Year == mesAnterior.Year && c.InicioFolha.Month == mesAnterior.Month);
 			rescisao.FGTSMesAnterior = anterior.Sum(t => t.ValorCalculado);
 			rescisao.FGTSRemuneracao = anterior.Sum(t => t.ValorBase);
-			rescisao.FGTSSaldoRescisao = SaldoFGTS(rescisao.IdFuncionario, rescisao.IdCalculo);
+			rescisao.FGTSSaldoRescisao = SaldoFGTS(rescisao.IdFuncionario, rescisao.IdCalculo, rescisao.DataDemissao);
 		}
 
 		/// <summary>
