@@ -62,6 +62,8 @@ namespace FPFerias
 			}
 			// The screens sit on the window itself (the collective one takes its window as Parent).
 			feriasUserControl = controle;
+			if (WinApp.Current != null)
+				WinApp.Current.Titulo = controle is FeriasColetivasUserControl ? "Férias Coletivas" : "Férias Individuais";
 			controle.Dock = DockStyle.Fill;
 			Controls.Add(controle);
 			controle.BringToFront();

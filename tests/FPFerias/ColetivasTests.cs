@@ -114,12 +114,13 @@ namespace Tests.FPFerias
 			Assert.Empty(Calculos(5, coletivas.Id));
 		}
 
-		/// <summary>A dismissed employee stops the calculation: the occurrences name him and nothing is saved.</summary>
+		/// <summary>A dismissed employee stops the calculation: the occurrences name him, nothing is saved nor said saved; the title is the view's.</summary>
 		[Fact]
 		public void EmpregadoDemitidoImpedeCalculo()
 		{
 			Apoio.NovosDados();
 			string[] ocorrencias = null;
+			string barra = null, titulo = null;
 			Apoio.Programa(global::FPFerias.EntryPoint.Main, janela =>
 			{
 				Apoio.AbreEmpresa(janela);
@@ -131,8 +132,12 @@ namespace Tests.FPFerias
 						ocorrencias = Apoio.Grade(dialogo, "ocorrenciasGrid").Rows.Cast<DataGridViewRow>().Select(r => r.Cells[0].FormattedValue + " (" + r.Cells[1].FormattedValue + ")").ToArray();
 					dialogo.Close();
 				});
+				barra = Apoio.Campo<RadarStatusBar>(janela, "radarStatusBar").Mensagem;
+				titulo = janela.Text;
 			});
 			Assert.Equal(new[] { "O empregado está demitido e não pode sofrer alterações. (3 - Carla Mendes)" }, ocorrencias);
+			Assert.NotEqual("Registro gravado", barra);
+			Assert.StartsWith("Férias Coletivas - 0001", titulo);
 			Assert.Empty(FeriasColetivasDataService.Instance.Busca(RadarInstance.AbreEmpresa("0001")));
 			Assert.Empty(Calculos(1, 1));
 		}

@@ -26,11 +26,11 @@ namespace Tests.FPFerias
 			return Apoio.Campo<T>(Tela(janela), nome);
 		}
 
-		/// <summary>Incluir, then Ana's vacation from 07/12/2026: 20 days of rest and 10 sold.</summary>
-		private static void Preenche(Form janela)
+		/// <summary>Incluir, then the employee's (Ana's) vacation from 07/12/2026: 20 days of rest and 10 sold.</summary>
+		private static void Preenche(Form janela, string funcionario = "1")
 		{
 			Apoio.Campo<MenuItem>(janela, "editarIncluirMenuItem").PerformClick();
-			Apoio.Digita(Campo<TextBox>(janela, "funcionarioTextBox"), "1");
+			Apoio.Digita(Campo<TextBox>(janela, "funcionarioTextBox"), funcionario);
 			Apoio.Digita(Campo<TextBox>(janela, "inicioGozoTextBox"), new DateTime(2026, 12, 7).ToShortDateString());
 			Apoio.Digita(Campo<TextBox>(janela, "diasGozoTextBox"), "20");
 			Apoio.Digita(Campo<TextBox>(janela, "diasAbonoTextBox"), "10");
@@ -116,6 +116,24 @@ namespace Tests.FPFerias
 			});
 			Assert.Empty(Periodos(1).Single(f => f.Id == ferias.Id).GetCalculosFerias());
 			Assert.Null(CalculoDataService.Instance.Le(RadarInstance.AbreEmpresa("0001"), calculo.IdCalculo));
+		}
+
+		/// <summary>Elisa's 20 days and 10 sold (3.866,66): the payslip holds the days, the third, the sold days and their third.</summary>
+		[Fact]
+		public void FolhaComTercoEAbono()
+		{
+			Apoio.NovosDados();
+			Apoio.Programa(global::FPFerias.EntryPoint.Main, janela =>
+			{
+				Apoio.AbreEmpresa(janela);
+				Preenche(janela, "5");
+				Assert.Empty(Apoio.Clica(Campo<Button>(janela, "okButton")));
+			});
+			CalculoFerias calculo = Periodos(5).SelectMany(f => f.GetCalculosFerias()).Single();
+			FolhaFuncionario folha = FolhaFuncionarioDataService.Instance.Busca(RadarInstance.AbreEmpresa("0001")).Single(f => f.IdCalculo == calculo.IdCalculo);
+			Assert.Equal(new[] { "1=1933.33", "10=644.44", "11=966.67", "12=322.22" }, folha.GetEventosCalculados().Where(e => e.IdEvento == 1 || e.IdEvento >= 10)
+				.Select(e => e.IdEvento + "=" + e.ValorCalculado.ToString(System.Globalization.CultureInfo.InvariantCulture)));
+			Assert.Equal(3866.66m, folha.TotalProventos);
 		}
 
 		/// <summary>The calculations' menu: Visualizar Cálculo opens the payslip, Refazer Cálculo computes it again in the same calculation, Relatórios... offers the receipt's layouts.</summary>

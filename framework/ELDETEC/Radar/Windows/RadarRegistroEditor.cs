@@ -150,7 +150,7 @@ namespace ELDETEC.Radar.Windows
 
 		private void OnRegistrosGravadosStatus(object sender, RegistroEventArgs e)
 		{
-			if (statusBar != null)
+			if (statusBar != null && e.Registros.Count > 0)
 				statusBar.Mensagem = "Registro gravado";
 		}
 
