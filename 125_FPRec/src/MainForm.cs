@@ -1645,6 +1645,8 @@ namespace FPRec
 				// exact text, so leaving the field does not try to load a record.
 				codigoTextBox.Text = "0000-000000";
 				documentoTextBox.Enabled = false;
+				// The new record's INSS value (0) is the suggestion, not that of the record before.
+				this.sugestaoINSSValor = 0;
 
 				// Setting this raises tipoRadioButton_CheckedChanged, which clears both the centre
 				// and the third-party ids.

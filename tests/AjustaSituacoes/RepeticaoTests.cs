@@ -10,9 +10,49 @@ namespace Tests.AjustaSituacoes
 {
 	public class RepeticaoTests
 	{
+		private static void ApagaRelatorios(DateTime inicio)
+		{
+			foreach (string relatorio in Directory.GetFiles(Directory.GetParent(Application.ExecutablePath).FullName, "LogSituacao*.log").Where(f => File.GetLastWriteTime(f) >= inicio))
+				File.Delete(relatorio);
+		}
+
+		/// <summary>
+		/// Company 0001's Trabalho (1) and Falta (3) each held twice, identical copies: Verificar leaves each once, under a
+		/// new id (Falta 9, Trabalho 10), and writes its report beside the program.
+		/// </summary>
+		[Fact]
+		public void VerificarCopiasIdenticasFicamUmaVez()
+		{
+			string dados = Apoio.NovosDados();
+			string arquivo = Path.Combine(dados, "0001", "situacao.xml");
+			XDocument situacoes = XDocument.Load(arquivo);
+			situacoes.Root.Add(situacoes.Root.Elements("situacao").Where(s => (string)s.Attribute("id") == "3" || (string)s.Attribute("id") == "1").Reverse().Select(s => new XElement(s)).ToArray());
+			situacoes.Save(arquivo);
+			Environment.SetEnvironmentVariable("RADAR_EMPRESA", "0001");
+			try
+			{
+				MethodInfo main = typeof(global::AjustaSituacoes.Program).GetMethod("Main", BindingFlags.Static | BindingFlags.NonPublic);
+				Apoio.Programa(() => main.Invoke(null, null), janela =>
+				{
+					Apoio.Campo<TreeView>(janela, "empresasFiliaisTreeView").Nodes[0].Nodes[0].Checked = true;
+					DateTime inicio = DateTime.Now.AddSeconds(-1);
+					Apoio.Campo<Button>(janela, "verificarButton").PerformClick();
+					XElement[] depois = XDocument.Load(arquivo).Root.Elements("situacao").ToArray();
+					Assert.Equal(new[] { "9 Falta", "10 Trabalho" }, depois.Where(s => (string)s.Attribute("descricao") == "Falta" || (string)s.Attribute("descricao") == "Trabalho")
+						.Select(s => (string)s.Attribute("id") + " " + (string)s.Attribute("descricao")));
+					Assert.Single(Directory.GetFiles(Directory.GetParent(Application.ExecutablePath).FullName, "LogSituacao*.log").Where(f => File.GetLastWriteTime(f) >= inicio));
+					ApagaRelatorios(inicio);
+				});
+			}
+			finally
+			{
+				Environment.SetEnvironmentVariable("RADAR_EMPRESA", null);
+			}
+		}
+
 		/// <summary>
 		/// Two repeated situation ids, written with no idPadrao (it reads as 0): Verificar deletes the
-		/// two entries and saves them again under new ids; a second run changes nothing.
+		/// two later entries and saves them again under new ids, the first ones kept; a second run changes nothing.
 		/// </summary>
 		[Fact]
 		public void VerificarSemIdPadraoDeixaIdsUnicos()
@@ -34,14 +74,13 @@ namespace Tests.AjustaSituacoes
 					DateTime inicio = DateTime.Now.AddSeconds(-1);
 					verificar.PerformClick();
 					var ids = XDocument.Load(arquivo).Root.Elements("situacao").Select(s => (int)s.Attribute("id")).ToList();
+					Func<int, string> Descricao = id => (string)XDocument.Load(arquivo).Root.Elements("situacao").Single(s => (int)s.Attribute("id") == id).Attribute("descricao");
 					Assert.Equal(Enumerable.Range(1, 10), ids.OrderBy(i => i));
+					Assert.Equal(new[] { "Férias", "Falta", "Férias coletivas", "Falta justificada" }, new[] { 2, 3, 9, 10 }.Select(Descricao));
 					string depois = File.ReadAllText(arquivo);
 					verificar.PerformClick();
 					Assert.Equal(depois, File.ReadAllText(arquivo));
-					string pasta = Directory.GetParent(Application.ExecutablePath).FullName;
-					foreach (string relatorio in Directory.GetFiles(Path.GetDirectoryName(pasta)).Concat(Directory.GetFiles(pasta))
-						.Where(f => f.Contains("LogSituacao") && File.GetLastWriteTime(f) >= inicio))
-						File.Delete(relatorio);
+					ApagaRelatorios(inicio);
 				});
 			}
 			finally

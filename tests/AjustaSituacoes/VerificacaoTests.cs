@@ -76,9 +76,8 @@ namespace Tests.AjustaSituacoes
 				var ids = XDocument.Load(arquivo).Root.Elements("situacao").Select(s => (int)s.Attribute("id")).ToList();
 				Assert.Equal(ids.Count, ids.Distinct().Count());
 				Assert.Equal(10, ids.Count);
-				string relatorio = Directory.GetFiles(Path.GetDirectoryName(Directory.GetParent(Application.ExecutablePath).FullName))
-					.Concat(Directory.GetFiles(Directory.GetParent(Application.ExecutablePath).FullName))
-					.Where(f => f.Contains("LogSituacao") && File.GetLastWriteTime(f) >= inicio).Single();
+				string relatorio = Directory.GetFiles(Directory.GetParent(Application.ExecutablePath).FullName, "LogSituacao*.log")
+					.Where(f => File.GetLastWriteTime(f) >= inicio).Single();
 				Assert.Contains("Afastamento 03/2026-000002 deve ser verificado", File.ReadAllText(relatorio));
 				File.Delete(relatorio);
 

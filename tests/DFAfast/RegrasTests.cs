@@ -53,6 +53,20 @@ namespace Tests.DFAfast
 			});
 		}
 
+		/// <summary>Job 4: the overlap counts for a dismissed employee too: Diego's (dismissed 30/09/2026) second illness leave over his first is refused.</summary>
+		[Fact]
+		public void RecusaSobreposicaoDeDemitido()
+		{
+			Apoio.NovosDados();
+			Tela.Programa(janela =>
+			{
+				Tela.Novo(janela, 4, 6, new DateTime(2026, 9, 1));
+				Assert.Empty(Apoio.ClicaOk(janela));
+				Tela.Novo(janela, 4, 6, new DateTime(2026, 9, 5));
+				Assert.Equal(new[] { "Já existe outro afastamento definido para o empregado '4 - Diego Ramos' no mesmo período com código '09/2026-000005'" }, Apoio.ClicaOk(janela));
+			});
+		}
+
 		/// <summary>Job 4: maternity is refused for an employee in a construction-site cost centre.</summary>
 		[Fact]
 		public void RecusaMaternidadeEmObra()

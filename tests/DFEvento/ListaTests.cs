@@ -26,7 +26,7 @@ namespace Tests.DFEvento
 			Apoio.Programa(() => global::DFEvento.EntryPoint.Main(), janela =>
 			{
 				Apoio.AbreEmpresa(janela);
-				Assert.Equal(new[] { "1", "2", "3", "6", "7", "8", "9", "40", "50" }, Codigos(janela));
+				Assert.Equal(new[] { "1", "2", "3", "6", "7", "8", "9", "10", "11", "12", "40", "50" }, Codigos(janela));
 				Apoio.ComDialogos(() => Apoio.Campo<MenuItem>(janela, "exibirFiltroMenuItem").PerformClick(), dialogo =>
 				{
 					dialogo.Controls.Find("ev_reg", true)[0].Text = "extras";

@@ -164,6 +164,28 @@ namespace Tests.FPConInd
 			});
 		}
 
+		/// <summary>
+		/// On the sample's November: Ana's Anuênio 210,00 changed to 250,00 and OK: her sheet's proventos (and its
+		/// totalizer) are 4.250,00, and her cost centre's sheet takes the 250,00 with its totals.
+		/// </summary>
+		[Fact]
+		public void AlteracaoSegueNosTotaisENoCentroDeCusto()
+		{
+			string dados = Apoio.NovosDados();
+			Tela.Programa(janela =>
+			{
+				Tela.No(janela, "dataCalculoTreeView", "Cálculos", "2026", "11/2026", "Mensal");
+				Apoio.Seleciona(Tela.Controle(janela), "grid", r => ((FuncionarioSimplificado)r).Id == 1);
+				EdicaoFolhaControl edicao = Tela.Controle(janela).EdicaoFolhaControl;
+				Apoio.Campo<DataGridView>(edicao, "eventosGrid").Rows.Cast<DataGridViewRow>().Single(r => (string)r.Cells[0].Value == "6").Cells[4].Value = "250,00";
+				Assert.Empty(Apoio.Clica(edicao.OKButton));
+			});
+			XElement[] folhas = XDocument.Load(Path.Combine(dados, "0001", "folhasFuncionario.xml")).Root.Elements("folha").Where(f => (string)f.Attribute("idFuncionario") == "1" && (string)f.Attribute("idCalculo") == "1").ToArray();
+			XElement principal = folhas.Single(f => (string)f.Attribute("idCentroCusto") == "0"), centro = folhas.Single(f => (string)f.Attribute("idCentroCusto") == "3");
+			Assert.Equal(new[] { 4250m, 4250m }, new[] { (decimal)principal.Attribute("totalProventos"), (decimal)principal.Elements("totalizador").Single(t => (string)t.Attribute("tipo") == "Provento").Attribute("valor") });
+			Assert.Equal(new[] { 250m, 4250m }, new[] { (decimal)centro.Elements("evento").Single(e => (string)e.Attribute("idEvento") == "6").Attribute("valor"), (decimal)centro.Attribute("totalProventos") });
+		}
+
 		/// <summary>Job 5: Afastamentos and Rubricas Programadas start DFAfast and DFEvProg on the employee, kind and competência shown.</summary>
 		[Fact]
 		public void AfastamentosERubricasProgramadas()

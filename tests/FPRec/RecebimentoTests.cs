@@ -167,6 +167,30 @@ namespace Tests.FPRec
 		}
 
 		/// <summary>
+		/// Job 4 after a first receipt: a new one for centre 5 (code 2127, nothing suggested) with base 3.000,00 and 2 % is
+		/// given the INSS of 60,00, saved as suggested (not changed by the user).
+		/// </summary>
+		[Fact]
+		public void SugereOINSSDoSegundoRecebimento()
+		{
+			string dados = Tela.Dados();
+			Tela.Programa(janela =>
+			{
+				Tela.Novo(janela, "filialTextBox", "1");
+				Apoio.Campo<RadioButton>(janela, "terceiroRadioButton").Checked = true;
+				Tela.Digita(janela, "terceiroTextBox", "6", "documentoTextBox", "1", "numeroNotaFiscalTextBox", "2002", "dataNotaFiscalTextBox", new DateTime(2026, 4, 15).ToShortDateString(),
+					"valorBrutoNotaFiscalTextBox", "2000");
+				Assert.Empty(Apoio.ClicaOk(janela));
+				Tela.Digita(janela, "filialTextBox", "1", "centroCustoTextBox", "5", "numeroNotaFiscalTextBox", "2003", "dataNotaFiscalTextBox", new DateTime(2026, 4, 16).ToShortDateString(),
+					"valorBrutoNotaFiscalTextBox", "3000", "inssBaseTextBox", "3000", "inssAliqTextBox", "2");
+				Assert.Equal("60,00", Tela.Textos(janela, "inssValorTextBox").Single());
+				Assert.Empty(Apoio.ClicaOk(janela));
+			});
+			XElement novo = XDocument.Load(Path.Combine(dados, "0001", "recebimentos.xml")).Root.Elements().Single(e => (string)e.Attribute("numero") == "2003");
+			Assert.Equal(new object[] { 60m, null }, new object[] { (decimal)novo.Attribute("inssValor"), novo.Attribute("inssValorAlterado") });
+		}
+
+		/// <summary>
 		/// Job 5, with the lock at 03/2026: a new receipt's emission must come after the lock month
 		/// and within the movement period (to 12/2026); Excluir refuses the sample receipt (10/03/2026),
 		/// which stays.

@@ -72,7 +72,7 @@ namespace Tests.Folha
 			Assert.Equal(new[] { "4", "Diego Ramos" }, linhas[0].Skip(2).Take(2));
 			Assert.Equal("30/09/2026", linhas[0][9]);
 			Assert.Equal(new[] { "2.600,00", "0,00", "1.950,00", "12.350,00", "4.116,67", "363,96", "0,00", "1.288,35", "20.652,71" }, linhas[0].Skip(13).Take(9));
-			Assert.Equal("1 Salário 2.600,00; 3 Desconto de INSS 363,96; 9 FGTS 364,00", linhas[0][linhas[0].Length - 1]);
+			Assert.Equal("1 Salário 2.600,00; 10 Terço de férias 4.116,67; 3 Desconto de INSS 363,96; 9 FGTS 364,00", linhas[0][linhas[0].Length - 1]);
 		}
 
 		/// <summary>Rescisões > Aviso Prévio > Documentos: Bruno Lima's indemnified notice of 45 days in the text model.</summary>

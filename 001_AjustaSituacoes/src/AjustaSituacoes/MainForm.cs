@@ -62,7 +62,7 @@ namespace AjustaSituacoes
         {
             // The log is written next to the executable and named LogSituacao plus a 14-digit
             // timestamp, so each run gets its own file.
-            string path = string.Format("{0}\\LogSituacao{1}.log", Directory.GetParent(Application.ExecutablePath), DateTimeHelper.Now.ToString("yyyyMMddHHmmss"));
+            string path = Path.Combine(Directory.GetParent(Application.ExecutablePath).FullName, string.Format("LogSituacao{0}.log", DateTimeHelper.Now.ToString("yyyyMMddHHmmss")));
             StreamWriter writer = new StreamWriter(path);
             try
             {

@@ -2,6 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.Globalization;
 using System.IO;
+using System.Linq;
 using System.Xml;
 
 namespace WK.Xml
@@ -66,7 +67,7 @@ namespace WK.Xml
 		{
 			lock (this)
 			{
-				XmlNode node = Encontra(Documento(), id);
+				XmlNode node = Encontra(Documento(), id).FirstOrDefault();
 				return node == null ? null : Monta(node, null);
 			}
 		}
@@ -115,7 +116,7 @@ namespace WK.Xml
 				}
 				else
 				{
-					existente = Encontra(doc, id);
+					existente = Encontra(doc, id).FirstOrDefault();
 				}
 
 				string xmlAtual = existente != null ? existente.OuterXml : string.Format("<{0} />", controle.ElementName);
@@ -134,40 +135,46 @@ namespace WK.Xml
 		}
 
 		/// <summary>
-		/// Remove o registro; falso quando ele não existe.
+		/// Remove o registro; falso quando ele não existe. Uma chave repetida no arquivo: sai o último
+		/// elemento dela com as suas cópias idênticas; um registro anterior diferente fica com a chave.
 		/// </summary>
 		public bool Delete(object id)
 		{
 			lock (this)
 			{
 				XmlDocument doc = Documento();
-				XmlNode node = Encontra(doc, id);
-				if (node == null)
+				List<XmlNode> nodes = Encontra(doc, id);
+				if (nodes.Count == 0)
 					return false;
-				doc.DocumentElement.RemoveChild(node);
-				Esquece(node, null);
+				string ultimo = nodes[nodes.Count - 1].OuterXml;
+				foreach (XmlNode node in nodes.FindAll(n => n.OuterXml == ultimo))
+				{
+					doc.DocumentElement.RemoveChild(node);
+					Esquece(node, null);
+				}
 				Grava(doc);
 				return true;
 			}
 		}
 
 		/// <summary>
-		/// O elemento do registro: id é um XmlKeyAttributeValues com o valor de cada atributo chave,
-		/// ou o valor só do primeiro.
+		/// Os elementos do registro, em ordem: id é um XmlKeyAttributeValues com o valor de cada atributo
+		/// chave, ou o valor só do primeiro.
 		/// </summary>
-		private XmlNode Encontra(XmlDocument doc, object id)
+		private List<XmlNode> Encontra(XmlDocument doc, object id)
 		{
 			XmlKeyAttributeValues chaves = id as XmlKeyAttributeValues;
 			object[] valores = chaves != null ? chaves.Valores : new object[] { id };
+			List<XmlNode> encontrados = new List<XmlNode>();
 			foreach (XmlNode node in doc.DocumentElement.SelectNodes(controle.ElementName))
 			{
 				bool igual = true;
 				for (int i = 0; i < valores.Length && igual; i++)
 					igual = XmlDeserializer.GetSafeAttribute(node, controle.KeyAttributeNames.Nomes[i], Padrao(valores[i])) == XmlSerializer.Formata(valores[i]);
 				if (igual)
-					return node;
+					encontrados.Add(node);
 			}
-			return null;
+			return encontrados;
 		}
 
 		/// <summary>Um atributo chave que falta no elemento vale o padrão do tipo da chave ("0" de um número).</summary>

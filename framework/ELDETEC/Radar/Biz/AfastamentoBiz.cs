@@ -94,6 +94,7 @@ namespace ELDETEC.Radar.Biz
 			filtro.IncluirTermino = true;
 			filtro.DesconsiderarPeriodo = true;
 			filtro.ConsiderarHora = considerarHora;
+			filtro.IncluirDemitidos = true;
 			return Busca(filtro);
 		}
 

@@ -251,14 +251,32 @@ namespace ELDETEC.Radar.Folha.Windows
 			if (eventosGrid.Columns[e.ColumnIndex].Name == "Referencia")
 				item.Referencia = valor;
 			else
+			{
+				// The item's split by cost centre follows it in proportion (the rounding on the last part).
+				EventoCalculado[] partes = folhasCentroCusto.SelectMany(f => f.GetEventosCalculados()).Where(i => i.IdEvento == item.IdEvento).ToArray();
+				for (int i = 0; i < partes.Length && item.ValorCalculado != 0; i++)
+					partes[i].ValorCalculado = i < partes.Length - 1 ? Math.Round(partes[i].ValorCalculado * valor / item.ValorCalculado, 2) : valor - partes.Take(i).Sum(p => p.ValorCalculado);
 				item.ValorCalculado = valor;
+			}
 			item.Alterado = true;
-			// The totals of the sheet follow its items: proventos and descontos by the item's kind.
-			folha.TotalProventos = folha.GetEventosCalculados().Where(i => GetEvento(i.IdEvento) != null && GetEvento(i.IdEvento).Tipo == TipoEvento.Provento).Sum(i => i.ValorCalculado);
-			folha.TotalDescontos = folha.GetEventosCalculados().Where(i => GetEvento(i.IdEvento) != null && GetEvento(i.IdEvento).Tipo == TipoEvento.Desconto).Sum(i => i.ValorCalculado);
+			foreach (FolhaFuncionario f in folhasCentroCusto.Concat(new[] { folha }))
+				Totaliza(f);
 			GuardaAlteracao();
 			eventosGrid.Rows[e.RowIndex].DefaultCellStyle.ForeColor = Color.Blue;
+			mostrando = true;
+			foreach (DataGridViewRow linha in centrosCustoGrid.Rows)
+				linha.Cells["Valor"].Value = Formata(((EventoCalculado)linha.Tag).ValorCalculado);
+			mostrando = false;
 			MostraTotais();
+		}
+
+		/// <summary>The totals of a sheet (and its totalizers of proventos and descontos) follow its items, by the item's kind.</summary>
+		private void Totaliza(FolhaFuncionario f)
+		{
+			f.TotalProventos = f.GetEventosCalculados().Where(i => GetEvento(i.IdEvento) != null && GetEvento(i.IdEvento).Tipo == TipoEvento.Provento).Sum(i => i.ValorCalculado);
+			f.TotalDescontos = f.GetEventosCalculados().Where(i => GetEvento(i.IdEvento) != null && GetEvento(i.IdEvento).Tipo == TipoEvento.Desconto).Sum(i => i.ValorCalculado);
+			foreach (Totalizador total in f.GetTotalizadores().Where(t => t.TipoAcumulador == TipoAcumulador.Provento || t.TipoAcumulador == TipoAcumulador.Desconto))
+				total.ValorCalculado = total.TipoAcumulador == TipoAcumulador.Provento ? f.TotalProventos : f.TotalDescontos;
 		}
 
 		private void OnCentroCustoAlterado(object sender, DataGridViewCellEventArgs e)
@@ -268,6 +286,7 @@ namespace ELDETEC.Radar.Folha.Windows
 			EventoCalculado item = (EventoCalculado)centrosCustoGrid.Rows[e.RowIndex].Tag;
 			item.ValorCalculado = Le(centrosCustoGrid.Rows[e.RowIndex].Cells[e.ColumnIndex]);
 			item.Alterado = true;
+			Totaliza(folhasCentroCusto.First(f => f.GetEventosCalculados().Contains(item)));
 			GuardaAlteracao();
 			centrosCustoGrid.Rows[e.RowIndex].DefaultCellStyle.ForeColor = Color.Blue;
 		}
