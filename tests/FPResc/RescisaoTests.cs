@@ -167,6 +167,32 @@ namespace Tests.FPResc
 			Assert.Equal(2, Rescisoes(dados).Length);
 		}
 
+		/// <summary>
+		/// A contract by fixed term of Lei 9.601/98 that the employee ends before its term: the payment falls the day after
+		/// the term, sooner than dismissal + 9 (which a CLT fixed term keeps).
+		/// </summary>
+		[Fact]
+		public void PrazoDeterminadoPagaNoDiaSeguinteAoTermino()
+		{
+			string dados = Apoio.NovosDados();
+			string funcionarios = Path.Combine(dados, "0001", "funcionarios.xml");
+			XDocument xml = XDocument.Load(funcionarios);
+			XElement folha = xml.Root.Elements("funcionario").Single(f => (string)f.Attribute("id") == "1").Element("folha");
+			folha.SetAttributeValue("tipoContrato", "PrazoDeterminado");
+			folha.SetAttributeValue("terminoContrato", "2026-05-25T00:00:00");
+			xml.Save(funcionarios);
+			Apoio.Programa(global::FPResc.EntryPoint.Main, janela =>
+			{
+				Apoio.AbreEmpresa(janela);
+				Control tela = Tela(janela);
+				Apoio.Campo<MenuItem>(janela, "editarIncluirMenuItem").PerformClick();
+				Apoio.Digita(Apoio.Campo<TextBox>(tela, "funcionarioTextBox"), "1");
+				Apoio.Digita(Apoio.Campo<TextBox>(tela, "motivoRescisaoTextBox"), "07");
+				Apoio.Digita(Apoio.Campo<TextBox>(tela, "dataDemissaoTextBox"), new DateTime(2026, 5, 20).ToShortDateString());
+				Assert.Equal(new DateTime(2026, 5, 26), Apoio.Campo<DataTextBox>(tela, "dataPagamentoTextBox").Data);
+			});
+		}
+
 		/// <summary>Simular shows the figures as an occurrence and keeps nothing.</summary>
 		[Fact]
 		public void Simular()
@@ -219,8 +245,8 @@ namespace Tests.FPResc
 		}
 
 		/// <summary>
-		/// Excluir refuses a calculation paid off in the Financeiro, the locked period and, the sample company holding no
-		/// licensed number of employees, the licence's limit. The termination's eSocial records are listed before.
+		/// Excluir refuses a calculation paid off in the Financeiro, the locked period and, the licence not being held here
+		/// (a number written in empresa.xml passes nothing), the licence's limit. The termination's eSocial records are listed before.
 		/// </summary>
 		[Fact]
 		public void ExcluirEEventoseSocial()
@@ -249,7 +275,11 @@ namespace Tests.FPResc
 				Assert.StartsWith("Não é permitido excluir rescisões com data de demissão menor ou igual ao mês/ano de bloqueio", bloqueio);
 				File.WriteAllText(periodo, File.ReadAllText(periodo).Replace("bloquearAte=\"12/2026\"", "bloquearAte=\"12/2023\""));
 
-				// The sample company holds no licensed number of employees (its personalization): the licence check refuses.
+				// The licence is not held here: a number of employees written in the company's personalization passes nothing.
+				string empresa = Path.Combine(dados, "0001", "empresa.xml");
+				XDocument xml = XDocument.Load(empresa);
+				xml.Root.Element("personalizacao").SetAttributeValue("quantidadeFuncionarios", "9999");
+				xml.Save(empresa);
 				string licenca = Apoio.Responde(() => Apoio.Campo<MenuItem>(janela, "editarExcluirMenuItem").PerformClick(), DialogResult.Yes).Single();
 				Assert.StartsWith("A quantidade de empregados cadastrados excede o limite permitido.", licenca);
 				Apoio.Processa();

@@ -32,7 +32,7 @@ namespace Tests.Folha
 				{
 					escolhido = true;
 					preenche(dialogo);
-					((Button)dialogo.AcceptButton).PerformClick();
+					Apoio.NaTela((Button)dialogo.AcceptButton).PerformClick();
 				}
 				else
 					dialogo.Close();
@@ -146,6 +146,34 @@ namespace Tests.Folha
 			});
 		}
 
+		/// <summary>
+		/// Ficha Registro > Diversas (the window told it is FRD's) offers the print layout of those cards beside their text
+		/// models, and prints the employee's card; Portaria 41's offers its text models only.
+		/// </summary>
+		[Fact]
+		public void FichaRegistroDiversasImprimeNoLeiauteDeImpressao()
+		{
+			Modelo(Apoio.NovosDados(), "FRD", "[Codigo] [Nome]");
+			string[] frg = null;
+			List<string[]> linhas = null;
+			Tela.Folha(janela =>
+			{
+				Apoio.ComDialogos(() => Apoio.Chama(janela, "portaria41Command_CommandExecute", janela, EventArgs.Empty), f =>
+				{
+					frg = Apoio.Campo<ListBox>(f, "modelosListBox").Items.Cast<object>().Select(i => i.ToString()).ToArray();
+					f.Close();
+				});
+				linhas = Tela.Linhas(() => Apoio.Chama(janela, "diversasCommand_CommandExecute", janela, EventArgs.Empty), f =>
+				{
+					Empregados(f, 1);
+					ListBox modelos = Apoio.Campo<ListBox>(f, "modelosListBox");
+					modelos.SelectedItem = modelos.Items.Cast<object>().Single(i => i.ToString() == "Leiaute de Impressão Ficha Registro Diversas - Lista");
+				});
+			});
+			Assert.DoesNotContain(frg, m => m.StartsWith("Leiaute de Impressão"));
+			Assert.Contains(linhas, l => l.Contains("Ana Souza"));
+		}
+
 		[Fact]
 		public void HorariosComTurnosEHoras()
 		{
@@ -154,16 +182,17 @@ namespace Tests.Folha
 				Documento(documento, () => global::Folha.Relatorio.RelatorioHorario.FazRelatorioHorarios(), f => { }).Take(2)));
 		}
 
+		/// <summary>Relatórios > Operacionais > Sindicatos with the model the installation ships: a page for each employee of the union.</summary>
 		[Fact]
 		public void SindicatoEmpregadosListaOsDoSindicato()
 		{
-			string documento = Modelo(Apoio.NovosDados(), "SIN", "[Codigo] [Nome] [Sindicato]");
-			Tela.Folha(janela => Assert.Equal(new[] { "1 Ana Souza Sindicato dos Trabalhadores no Comércio", "5 Elisa Prado Sindicato dos Trabalhadores no Comércio" },
-				Documento(documento, () => global::Folha.Relatorio.RelatorioSindicatoEmpregados.FazRelatorioSindicatoEmpregados(), f =>
+			string documento = Path.Combine(Apoio.NovosDados(), "0001", "Documentos", "Empregados do sindicato.txt");
+			Tela.Folha(janela => Assert.Equal(new[] { "Empregado: 1 - Ana Souza   Admissão: 01/02/2020   Salário: 3.500,00", "Empregado: 5 - Elisa Prado   Admissão: 03/03/2025   Salário: 2.900,00" },
+				Documento(documento, () => FolhaTests.Item(janela, "Relatórios", "Operacionais", "Sindicatos").PerformClick(), f =>
 				{
 					ComboBox sindicatos = Apoio.Campo<ComboBox>(Apoio.Campo<object>(f, "selecaoSindicatoUserControl"), "sindicatoComboBox");
 					sindicatos.SelectedItem = sindicatos.Items.Cast<object>().Single(s => s.ToString().Contains("Trabalhadores"));
-				})));
+				}).Select(p => p.Split('\n').Single(l => l.StartsWith("Empregado:")).TrimEnd())));
 		}
 
 		[Fact]
