@@ -190,11 +190,11 @@ namespace PRIDAREX
                     // The CNAB dialog is limited to the file types passed here. Payments offer
                     // only credit-to-account and cheque. Payslips offer only the three payslip
                     // layouts listed in the next case.
-                    NaoInstalado( "CNABForm" );
+                    AbreDialog<CNABForm>( Modulo.Folha, TipoArquivoCNAB.PagamentoCredConta, TipoArquivoCNAB.PagamentoCheque );
                     return;
                 case EDialogs.E_FOLHA_Movimento_Arquivo_CNAB_Holerites:
                     RadarInstance.Modulo = Modulo.Folha;
-                    NaoInstalado( "CNABForm" );
+                    AbreDialog<CNABForm>( Modulo.Folha, TipoArquivoCNAB.TakeOne, TipoArquivoCNAB.TakeHome, TipoArquivoCNAB.BatchPrint );
                     return;
                 case EDialogs.E_FOLHA_eSocial_Qualificacao_Cadastral_Retorno:
                     RadarInstance.Modulo = Modulo.Folha;
@@ -202,7 +202,7 @@ namespace PRIDAREX
                     return;
                 case EDialogs.E_FOLHA_Ferramentas_Exportar_Para_Contabilidade:
                     RadarInstance.Modulo = Modulo.Folha;
-                    NaoInstalado( "ExportacaoContabilidadeForm" );
+                    AbreDialog<FPContab.ExportacaoContabilidadeSAPForm>( Modulo.Folha );
                     return;
                 case EDialogs.E_FOLHA_Relatorio_Agrupamentos:
                     RadarInstance.Modulo = Modulo.Folha;
@@ -399,7 +399,7 @@ namespace PRIDAREX
                     break;
                 case ERelatorios.E_FOLHA_Relatorio_Legais_AUDESP:
                     InicializaRelatorio( Modulo.Folha );
-                    NaoInstalado( "ExportacaoAudespForm" );
+                    AbreDialog<ExportacaoAudespForm>( Modulo.Folha );
                     break;
                 case ERelatorios.E_FOLHA_Relatorio_Legais_Coderp:
                     InicializaRelatorio( Modulo.Folha );

@@ -14,7 +14,8 @@ namespace WK.Windows.Forms
 		public WinApp()
 		{
 			Current = this;
-			// The programs are written for dd/MM/yyyy dates and R$ values, whatever the machine's language.
+			// The programs are written for dd/MM/yyyy dates and R$ values, whatever the machine's language
+			// (a program that shows its windows without Run too).
 			System.Threading.Thread.CurrentThread.CurrentCulture = CultureInfo.DefaultThreadCurrentCulture = CultureInfo.GetCultureInfo("pt-BR");
 		}
 
