@@ -18,7 +18,7 @@ namespace Tests.AjustaSituacoes
 
 		/// <summary>
 		/// Company 0001's Trabalho (1) and Falta (3) each held twice, identical copies: Verificar leaves each once, under a
-		/// new id (Falta 9, Trabalho 10), and writes its report beside the program.
+		/// new id (Falta 12, Trabalho 13), and writes its report beside the program.
 		/// </summary>
 		[Fact]
 		public void VerificarCopiasIdenticasFicamUmaVez()
@@ -38,7 +38,7 @@ namespace Tests.AjustaSituacoes
 					DateTime inicio = DateTime.Now.AddSeconds(-1);
 					Apoio.Campo<Button>(janela, "verificarButton").PerformClick();
 					XElement[] depois = XDocument.Load(arquivo).Root.Elements("situacao").ToArray();
-					Assert.Equal(new[] { "9 Falta", "10 Trabalho" }, depois.Where(s => (string)s.Attribute("descricao") == "Falta" || (string)s.Attribute("descricao") == "Trabalho")
+					Assert.Equal(new[] { "12 Falta", "13 Trabalho" }, depois.Where(s => (string)s.Attribute("descricao") == "Falta" || (string)s.Attribute("descricao") == "Trabalho")
 						.Select(s => (string)s.Attribute("id") + " " + (string)s.Attribute("descricao")));
 					Assert.Single(Directory.GetFiles(Directory.GetParent(Application.ExecutablePath).FullName, "LogSituacao*.log").Where(f => File.GetLastWriteTime(f) >= inicio));
 					ApagaRelatorios(inicio);
@@ -75,8 +75,8 @@ namespace Tests.AjustaSituacoes
 					verificar.PerformClick();
 					var ids = XDocument.Load(arquivo).Root.Elements("situacao").Select(s => (int)s.Attribute("id")).ToList();
 					Func<int, string> Descricao = id => (string)XDocument.Load(arquivo).Root.Elements("situacao").Single(s => (int)s.Attribute("id") == id).Attribute("descricao");
-					Assert.Equal(Enumerable.Range(1, 10), ids.OrderBy(i => i));
-					Assert.Equal(new[] { "Férias", "Falta", "Férias coletivas", "Falta justificada" }, new[] { 2, 3, 9, 10 }.Select(Descricao));
+					Assert.Equal(Enumerable.Range(1, 13), ids.OrderBy(i => i));
+					Assert.Equal(new[] { "Férias", "Falta", "Férias coletivas", "Falta justificada" }, new[] { 2, 3, 12, 13 }.Select(Descricao));
 					string depois = File.ReadAllText(arquivo);
 					verificar.PerformClick();
 					Assert.Equal(depois, File.ReadAllText(arquivo));

@@ -75,7 +75,7 @@ namespace Tests.AjustaSituacoes
 				Assert.Contains("Afastamento 03/2026-000002 deve ser verificado", linhas);
 				var ids = XDocument.Load(arquivo).Root.Elements("situacao").Select(s => (int)s.Attribute("id")).ToList();
 				Assert.Equal(ids.Count, ids.Distinct().Count());
-				Assert.Equal(10, ids.Count);
+				Assert.Equal(13, ids.Count);
 				string relatorio = Directory.GetFiles(Directory.GetParent(Application.ExecutablePath).FullName, "LogSituacao*.log")
 					.Where(f => File.GetLastWriteTime(f) >= inicio).Single();
 				Assert.Contains("Afastamento 03/2026-000002 deve ser verificado", File.ReadAllText(relatorio));

@@ -96,7 +96,7 @@ namespace Tests.DFAfast
 			string dados = Apoio.NovosDados();
 			string arquivo = Path.Combine(dados, "0001", "situacao.xml");
 			XDocument situacoes = XDocument.Load(arquivo);
-			situacoes.Root.Add(new XElement("situacao", new XAttribute("id", 9), new XAttribute("codigo", 9), new XAttribute("descricao", "Doença mais de 15 dias"),
+			situacoes.Root.Add(new XElement("situacao", new XAttribute("id", 20), new XAttribute("codigo", 20), new XAttribute("descricao", "Doença mais de 15 dias"),
 				new XAttribute("tipoSituacao", "DoencaMais15Dias"), new XAttribute("geraRBI", "true")));
 			situacoes.Save(arquivo);
 			Tela.Programa(janela =>
@@ -107,7 +107,7 @@ namespace Tests.DFAfast
 					Apoio.Campo<TextBox>(dialogo, "descricaoTextBox").Text = "Queda da escada";
 					Apoio.Campo<Button>(dialogo, "okButton").PerformClick();
 				});
-				Tela.Novo(janela, 1, 9, new DateTime(2026, 9, 1));
+				Tela.Novo(janela, 1, 20, new DateTime(2026, 9, 1));
 				Apoio.ComDialogos(() => Apoio.Campo<Button>(janela, "okButton").PerformClick(), dialogo =>
 				{
 					Apoio.Campo<TextBox>(dialogo, "cidTextBox").Text = "m54";
