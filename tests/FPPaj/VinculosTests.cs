@@ -31,10 +31,10 @@ namespace Tests.FPPaj
 			// A leave of the auxílio-doença kind, in this copy only (DFAfast's tests count the leaves).
 			string situacoes = Path.Combine(dados, "0001", "situacao.xml");
 			File.WriteAllText(situacoes, File.ReadAllText(situacoes).Replace("</situacoes>",
-				"\t<situacao id=\"9\" codigo=\"9\" descricao=\"Auxílio-doença\" abrv=\"Aux. doença\" tipoSituacao=\"AfastamentoAuxilioDoenca\" />\n</situacoes>"));
+				"\t<situacao id=\"20\" codigo=\"20\" descricao=\"Auxílio-doença\" abrv=\"Aux. doença\" tipoSituacao=\"AfastamentoAuxilioDoenca\" />\n</situacoes>"));
 			string afastamentos = Path.Combine(dados, "0001", "afastamentos.xml");
 			File.WriteAllText(afastamentos, File.ReadAllText(afastamentos).Replace("</afastamentos>",
-				"\t<afastamento codigo=\"9\" mesAno=\"07/2026\" idSituacao=\"9\" funcionarios=\"3\" inicio=\"2026-07-01T00:00:00\" termino=\"2026-09-30T00:00:00\" retorno=\"2026-10-01T00:00:00\" />\n</afastamentos>"));
+				"\t<afastamento codigo=\"9\" mesAno=\"07/2026\" idSituacao=\"20\" funcionarios=\"3\" inicio=\"2026-07-01T00:00:00\" termino=\"2026-09-30T00:00:00\" retorno=\"2026-10-01T00:00:00\" />\n</afastamentos>"));
 			Apoio.Programa(global::FPPaj.EntryPoint.Main, janela =>
 			{
 				Apoio.AbreEmpresa(janela);
