@@ -1,4 +1,5 @@
 using System.Collections;
+using System.Linq;
 using ELDETEC.Radar;
 using ELDETEC.Radar.Biz;
 using ELDETEC.Radar.Objetos;
@@ -49,12 +50,15 @@ namespace SelvaTix
 				AcumuladorBiz.Grava((AcumuladorNovo)registro.Editado);
 		}
 
-		/// <summary>A saved accumulator replaces its copy in the list (a new one is added).</summary>
+		/// <summary>
+		/// A saved accumulator replaces its copy in the list, the one of its id (one opened by its code is
+		/// the register's copy, not the list's); a new one is added.
+		/// </summary>
 		private void OnRegistrosGravados(object sender, RegistroEventArgs e)
 		{
 			foreach (Registro registro in e.Registros)
 			{
-				int indice = lista.IndexOf(registro.Inicial);
+				int indice = lista.Cast<AcumuladorNovo>().ToList().FindIndex(a => a.Id == ((AcumuladorNovo)registro.Editado).Id);
 				if (indice >= 0)
 					lista[indice] = registro.Editado;
 				else

@@ -55,8 +55,8 @@ namespace Tests.SelvaTix
 
 		/// <summary>
 		/// Job b: Incluir proposes the first free code (3); Valor "(Nenhum)" and an empty description are
-		/// refused; OK saves and proposes the next free code (5); the accumulator is read back after a
-		/// restart, and (job f) AcumuladorTextBox offers it.
+		/// refused; OK saves and proposes the next free code (5); opened by its code and renumbered to 12 it
+		/// stays once in the list; it is read back after a restart, and (job f) AcumuladorTextBox offers it.
 		/// </summary>
 		[Fact]
 		public void IncluiComProximoCodigo()
@@ -75,16 +75,22 @@ namespace Tests.SelvaTix
 				Assert.Empty(Apoio.ClicaOk(janela));
 				Assert.Equal(new[] { "1", "2", "4", "3" }, Codigos(janela));
 				Assert.Equal("5", Texto(janela, "codigoTextBox"));
+				// the new one opened by its code and renumbered leaves the list once, under its new code
+				Apoio.Digita(janela, "codigoTextBox", "3");
+				Apoio.Digita(janela, "novoCodigoTextBox", "12");
+				Assert.Empty(Apoio.ClicaOk(janela));
+				Assert.Equal(new[] { "1", "2", "4", "12" }, Codigos(janela));
+				Assert.Equal("3", Texto(janela, "codigoTextBox"));
 			});
 			Apoio.Programa(global::SelvaTix.EntryPoint.Main, janela =>
 			{
 				Apoio.AbreEmpresa(janela);
-				AcumuladorNovo novo = Apoio.Registros<AcumuladorNovo>(janela).Single(a => a.Codigo == 3);
+				AcumuladorNovo novo = Apoio.Registros<AcumuladorNovo>(janela).Single(a => a.Codigo == 12);
 				Assert.Equal("Faltas", novo.Descricao);
 				Assert.Equal(TipoValorEvento.Referencia, novo.TipoValor);
 				AcumuladorTextBox caixa = new AcumuladorTextBox();
 				var oferecidos = (System.Collections.Generic.IEnumerable<AcumuladorNovo>)Apoio.Chama(caixa, "Busca", RadarInstance.EmpresaAtual);
-				Assert.Contains(oferecidos, a => a.Codigo == 3 && a.Descricao == "Faltas");
+				Assert.Contains(oferecidos, a => a.Codigo == 12 && a.Descricao == "Faltas");
 			});
 		}
 
