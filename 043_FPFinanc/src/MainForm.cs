@@ -1773,6 +1773,8 @@ namespace FPFinanc
         {
             CriaFiltro(e);
             PreencheTree();
+            // the filter starts from the entries the list shows (not only from a node chosen in the tree)
+            SetDataSourceFiltro();
         }
 
         /// <summary>

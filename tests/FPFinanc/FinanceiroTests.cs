@@ -172,6 +172,34 @@ namespace Tests.FPFinanc
 		}
 
 		/// <summary>
+		/// Filtro right after the start (no node of the tree chosen) narrows the entries the list shows; the
+		/// entry chosen shows its situation.
+		/// </summary>
+		[Fact]
+		public void FiltroNoInicioESituacaoVisivel()
+		{
+			Apoio.NovosDados();
+			Programa(janela =>
+			{
+				Apoio.ComDialogos(() => Apoio.Campo<MenuItem>(janela, "exibirFiltroMenuItem").PerformClick(), dialogo =>
+				{
+					dialogo.Controls.Find("ndocto_financ", true)[0].Text = "GPS 11/2026";
+					((Button)dialogo.AcceptButton).PerformClick();
+					dialogo.Close();
+				});
+				Apoio.Processa();
+				Assert.Equal(new[] { "11/2026-000002" }, Codigos(janela));
+				Seleciona(janela, "11/2026-000002");
+				Label situacao = Apoio.Campo<Label>(janela, "descricaoSituacaoLabel");
+				using (System.Drawing.Bitmap imagem = new System.Drawing.Bitmap(situacao.Width, situacao.Height))
+				{
+					situacao.DrawToBitmap(imagem, new System.Drawing.Rectangle(0, 0, imagem.Width, imagem.Height));
+					Assert.Contains(Enumerable.Range(0, imagem.Width * imagem.Height), p => imagem.GetPixel(p % imagem.Width, p / imagem.Width).GetBrightness() < 0.3f);
+				}
+			});
+		}
+
+		/// <summary>
 		/// Job 3: OK integrates the DARF: its payable title is written into the finance data (code
 		/// by the month of emission, the document typed) and the entry is integrated, read back.
 		/// </summary>

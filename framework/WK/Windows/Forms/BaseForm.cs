@@ -31,6 +31,27 @@ namespace WK.Windows.Forms
 			};
 		}
 
+		/// <summary>
+		/// Mono draws no text in a label lower than its font's line (the designers' 13 pixels, for DejaVu Sans
+		/// 8.25): such labels, those the window's Load builds too, grow to the line's height.
+		/// </summary>
+		protected override void OnLoad(System.EventArgs e)
+		{
+			base.OnLoad(e);
+			AjustaRotulos(this);
+		}
+
+		private static void AjustaRotulos(Control pai)
+		{
+			foreach (Control controle in pai.Controls)
+			{
+				Label rotulo = controle as Label;
+				if (rotulo != null && !rotulo.AutoSize && rotulo.Dock == DockStyle.None && rotulo.Height <= rotulo.Font.Height)
+					rotulo.Height = rotulo.Font.Height + 1;
+				AjustaRotulos(controle);
+			}
+		}
+
 		/// <summary>Whether the user may include and change records in the window (RadarDataForm: by his permission).</summary>
 		public virtual bool PodeIncluirRegistros()
 		{
