@@ -10,8 +10,9 @@ namespace Tests.DFEvProg
 	public class LancamentoTests
 	{
 		/// <summary>
-		/// Job: por Empregado. An employee's pay item typed in the entry, added to its list and
-		/// saved with OK is in the list, and is read back when the program starts again.
+		/// Job: por Empregado. An employee's pay items typed in the entry (an hours one's reference as
+		/// hh:mm), added to its list and saved with OK are in the list, and are read back when the
+		/// program starts again.
 		/// </summary>
 		[Fact]
 		public void LancaPorEmpregadoEReleAposReiniciar()
@@ -31,6 +32,11 @@ namespace Tests.DFEvProg
 				Apoio.Digita(Apoio.Campo<ValorRegraControl>(uc, "valorCalculoTextBox"), "150");
 				Apoio.Digita(Apoio.Campo<CentroCustoTextBox>(uc, "centroCustoTextBox"), "2");
 				Assert.Empty(Apoio.Clica(Apoio.Campo<Button>(uc, "adicionarButton")));
+				// an hours pay item (HEXTRA50): its reference typed as hh:mm
+				Apoio.Digita(Apoio.Campo<EventoTextBox>(uc, "eventoTextBox"), "2");
+				Apoio.Digita(Apoio.Campo<ValorRegraControl>(uc, "valorReferenciaTextBox"), "01:30");
+				Apoio.Digita(Apoio.Campo<ValorRegraControl>(uc, "valorCalculoTextBox"), "10");
+				Assert.Empty(Apoio.Clica(Apoio.Campo<Button>(uc, "adicionarButton")));
 				Assert.Empty(Apoio.Clica(Tela.Controle<Button>(janela, "lancamentoTodosUserControl", "okLanctoButton")));
 				Assert.Equal(5, Apoio.Registros<EvtosProgramados>(janela).Length);
 			});
@@ -43,7 +49,8 @@ namespace Tests.DFEvProg
 				Assert.Equal("05/2026", ep.CompetenciaFinal.ToString());
 				Assert.Equal(TipoFolha.Mensal, ep.TipoFolha);
 				Assert.Equal("Bônus", ep.Observacao);
-				EvtoProgramado item = ep.GetEventosProgramados().Single();
+				Assert.Equal(1.5m, ep.GetEventosProgramados().Single(x => x.IdEvento == 2).ValorReferencia);
+				EvtoProgramado item = ep.GetEventosProgramados().Single(x => x.IdEvento == 1);
 				Assert.Equal(2u, item.IdFuncionario);
 				Assert.Equal((ushort)1, item.IdEvento);
 				Assert.Equal((ushort)2, item.IdCentroCusto);
