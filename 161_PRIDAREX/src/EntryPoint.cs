@@ -1,5 +1,6 @@
 using System;
 using ELDETEC.Radar.Windows;
+using ELDETEC.Radar.Windows.Relatorios;
 using ELDETEC.Radar.Windows.CNAB;
 using ELDETEC.Windows;
 using ELDETEC.Windows.Forms;
@@ -14,6 +15,7 @@ using Folha.Relatorio;
 using ELDETEC.Radar.Objetos;
 using ELDETEC.Radar.Windows.Relatorio;
 using Ponto;
+using Ponto.Relatorios;
 using WK;
 using ELDETEC.Radar.Folha.Relatorio.Leiaute;
 using WK.Windows;
@@ -173,31 +175,34 @@ namespace PRIDAREX
                     return;
                 case EDialogs.E_FOLHA_Email:
                     RadarInstance.Modulo = Modulo.Folha;
-                    NaoInstalado( "EmailForm" );
+                    AbreDialog<EmailForm>( Modulo.Folha );
                     return;
                 case EDialogs.E_FOLHA_Resumo_Quantidades:
                     RadarInstance.Modulo = Modulo.Folha;
-                    NaoInstalado( "ResumoQuantidadesForm" );
+                    AbreDialog<ResumoQuantidadesForm>( Modulo.Folha );
                     return;
                 case EDialogs.E_FOLHA_Avisos_Vencimentos:
                     RadarInstance.Modulo = Modulo.Folha;
-                    NaoInstalado( "AvisoVencimentosForm" );
+                    AbreDialog<AvisoVencimentosForm>( Modulo.Folha );
                     return;
                 case EDialogs.E_FOLHA_Movimento_Arquivo_CNAB_Pagamentos:
                     RadarInstance.Modulo = Modulo.Folha;
-                    NaoInstalado( "CNABForm" );
+                    // The CNAB dialog is limited to the file types passed here. Payments offer
+                    // only credit-to-account and cheque. Payslips offer only the three payslip
+                    // layouts listed in the next case.
+                    AbreDialog<CNABForm>( Modulo.Folha, TipoArquivoCNAB.PagamentoCredConta, TipoArquivoCNAB.PagamentoCheque );
                     return;
                 case EDialogs.E_FOLHA_Movimento_Arquivo_CNAB_Holerites:
                     RadarInstance.Modulo = Modulo.Folha;
-                    NaoInstalado( "CNABForm" );
+                    AbreDialog<CNABForm>( Modulo.Folha, TipoArquivoCNAB.TakeOne, TipoArquivoCNAB.TakeHome, TipoArquivoCNAB.BatchPrint );
                     return;
                 case EDialogs.E_FOLHA_eSocial_Qualificacao_Cadastral_Retorno:
                     RadarInstance.Modulo = Modulo.Folha;
-                    NaoInstalado( "QualificacaoForm" );
+                    AbreDialog<QualificacaoForm>( Modulo.Folha );
                     return;
                 case EDialogs.E_FOLHA_Ferramentas_Exportar_Para_Contabilidade:
                     RadarInstance.Modulo = Modulo.Folha;
-                    NaoInstalado( "ExportacaoContabilidadeForm" );
+                    AbreDialog<FPContab.ExportacaoContabilidadeSAPForm>( Modulo.Folha );
                     return;
                 case EDialogs.E_FOLHA_Relatorio_Agrupamentos:
                     RadarInstance.Modulo = Modulo.Folha;
@@ -222,38 +227,38 @@ namespace PRIDAREX
                     return;
                 case EDialogs.E_PONTO_Permissoes_Web:
                     RadarInstance.Modulo = Modulo.Ponto;
-                    NaoInstalado( "PermissoesFilialForm" );
+                    AbreDialog<ELDETEC.Radar.Ponto.Windows.PermissoesFilialForm>( Modulo.Ponto );
                     return;
                 case EDialogs.E_PONTO_Email:
                     RadarInstance.Modulo = Modulo.Ponto;
-                    NaoInstalado( "EmailForm" );
+                    AbreDialog<EmailForm>( Modulo.Ponto );
                     return;
                 case EDialogs.E_PONTO_Coleta_Automatica:
                     RadarInstance.Modulo = Modulo.Ponto;
-                    NaoInstalado( "ColetaAutomaticaForm" );
+                    AbreDialog<ColetaAutomaticaForm>( Modulo.Ponto );
                     return;
                 case EDialogs.E_PONTO_Avisos_Vencimentos:
                     RadarInstance.Modulo = Modulo.Ponto;
-                    NaoInstalado( "AvisoVencimentosForm" );
+                    AbreDialog<AvisoVencimentosForm>( Modulo.Ponto );
                     return;
                 // The four legal timekeeping exports share one form. The file type passed in
                 // decides which file it produces, so adding a new type means adding a new case
                 // that passes it.
                 case EDialogs.E_PONTO_Relatorio_Legais_AFDT:
                     RadarInstance.Modulo = Modulo.Ponto;
-                    NaoInstalado( "ExportarAfdtForm" );
+                    AbreDialog<ExportarAfdtForm>( Modulo.Ponto, TipoArquivoExportar.AFDT );
                     return;
                 case EDialogs.E_PONTO_Relatorio_Legais_ACJEF:
                     RadarInstance.Modulo = Modulo.Ponto;
-                    NaoInstalado( "ExportarAfdtForm" );
+                    AbreDialog<ExportarAfdtForm>( Modulo.Ponto, TipoArquivoExportar.ACJEF );
                     return;
                 case EDialogs.E_PONTO_Relatorio_Legais_AEJ:
                     RadarInstance.Modulo = Modulo.Ponto;
-                    NaoInstalado( "ExportarAfdtForm" );
+                    AbreDialog<ExportarAfdtForm>( Modulo.Ponto, TipoArquivoExportar.AEJ );
                     return;
                 case EDialogs.E_PONTO_Relatorio_Legais_AFD:
                     RadarInstance.Modulo = Modulo.Ponto;
-                    NaoInstalado( "ExportarAfdtForm" );
+                    AbreDialog<ExportarAfdtForm>( Modulo.Ponto, TipoArquivoExportar.AFD );
                     return;
                 // An unknown or unhandled dialog code ends the run quietly, with no message.
                 default:
@@ -355,7 +360,7 @@ namespace PRIDAREX
                     break;
                 case ERelatorios.E_FOLHA_Relatorio_Calculos_Relacao_Rubricas_Calculadas_Periodo_Totalizacao:
                     InicializaRelatorio( Modulo.Folha );
-                    NaoInstalado( "RelatorioRelacaoRubricasCalculadasComTotalizacao" );
+                    RelatorioRelacaoRubricasCalculadasComTotalizacao.FazRelatorio( "Cálculos - Relação de Rubricas Calculadas - Período com Totalização" );
                     break;
                 case ERelatorios.E_FOLHA_Relatorio_Calculos_Relacao_Pensoes_Alimenticias:
                     InicializaRelatorio( Modulo.Folha );
@@ -367,7 +372,7 @@ namespace PRIDAREX
                     break;
                 case ERelatorios.E_FOLHA_Relatorio_Calculos_Relacao_Acumuladores:
                     InicializaRelatorio( Modulo.Folha );
-                    NaoInstalado( "RelatorioRelacaoAcumuladores" );
+                    RelatorioRelacaoAcumuladores.FazRelatorioRelacaoAcumuladores( "Cálculos - Relação de Acumuladores" );
                     break;
                 case ERelatorios.E_FOLHA_Relatorio_Calculos_Mapa_Troco:
                     InicializaRelatorio( Modulo.Folha );
@@ -394,7 +399,7 @@ namespace PRIDAREX
                     break;
                 case ERelatorios.E_FOLHA_Relatorio_Legais_AUDESP:
                     InicializaRelatorio( Modulo.Folha );
-                    NaoInstalado( "ExportacaoAudespForm" );
+                    AbreDialog<ExportacaoAudespForm>( Modulo.Folha );
                     break;
                 case ERelatorios.E_FOLHA_Relatorio_Legais_Coderp:
                     InicializaRelatorio( Modulo.Folha );
@@ -412,11 +417,11 @@ namespace PRIDAREX
                     break;
                 case ERelatorios.E_FOLHA_Relatorio_ESocial_Relacao_INSSFolha_X_eSocial:
                     InicializaRelatorio( Modulo.Folha );
-                    NaoInstalado( "RelatorioRelacaoINSSFolhaXeSocial" );
+                    RelatorioRelacaoINSSFolhaXeSocial.FazRelatorioRelacaoINSSFolhaXeSocial( "eSocial - Relação de INSS Sistema x eSocial" );
                     break;
                 case ERelatorios.E_FOLHA_Relatorio_ESocial_Base_INSSFolha_X_eSocialS5001:
                     InicializaRelatorio( Modulo.Folha );
-                    NaoInstalado( "RelatorioBaseINSSFolhaXeSocialS5001" );
+                    RelatorioBaseINSSFolhaXeSocialS5001.FazRelatorioBaseINSSFolhaXeSocialS5001( "eSocial - Base de INSS Sistema x eSocial S-5001" );
                     break;
                 #endregion
 
@@ -425,6 +430,9 @@ namespace PRIDAREX
                 #region Empregados
                 case ERelatorios.E_FOLHA_Relatorio_Operacionais_Empregados_Informativos:
                     InicializaRelatorio( Modulo.Folha );
+                    // One informative report covers employees, self-employed workers and third
+                    // parties. The registration type passed in picks the group, and the same
+                    // method is reused in the Ponto section.
                     RelatorioEmpregados.FazRelatorio( "Operacionais - Empregados - Informativos" );
                     break;
                 case ERelatorios.E_FOLHA_Relatorio_Operacionais_Empregados_Contratos:
@@ -440,11 +448,11 @@ namespace PRIDAREX
                     // Some shared report methods take the module as a parameter, besides the
                     // global module set by InicializaRelatorio. The value passed here must match
                     // the section the case belongs to.
-                    NaoInstalado( "RelatorioFuncionarios" );
+                    RelatorioFuncionarios.FazRelatorioDocumentos( Modulo.Folha, "Operacionais - Empregados - Documentos" );
                     break;
                 case ERelatorios.E_FOLHA_Relatorio_Operacionais_Empregados_Etiquetas:
                     InicializaRelatorio( Modulo.Folha );
-                    NaoInstalado( "RelatorioFuncionarios" );
+                    RelatorioFuncionarios.FazRelatorioEtiquetas( Modulo.Folha, "Operacionais - Empregados - Etiquetas" );
                     break;
                 case ERelatorios.E_FOLHA_Relatorio_Operacionais_Empregados_Relacoes:
                     InicializaRelatorio( Modulo.Folha );
@@ -452,11 +460,11 @@ namespace PRIDAREX
                     break;
                 case ERelatorios.E_FOLHA_Relatorio_Operacionais_Empregados_Revezamento:
                     InicializaRelatorio( Modulo.Folha );
-                    NaoInstalado( "RelatorioRevezamentos" );
+                    RelatorioRevezamentos.FazRelatorioRevezamento( "Operacionais - Empregados - Revezamento" );
                     break;
                 case ERelatorios.E_FOLHA_Relatorio_Operacionais_Empregados_Relacao_Filhos:
                     InicializaRelatorio( Modulo.Folha );
-                    NaoInstalado( "RelatorioRelacaoFilhos" );
+                    RelatorioRelacaoFilhos.FazRelatorio( "Operacionais - Empregados - Relação de Filhos" );
                     break;
                 case ERelatorios.E_FOLHA_Relatorio_Operacionais_Empregados_Relacao_Salario_Contribuicao:
                     InicializaRelatorio( Modulo.Folha );
@@ -482,13 +490,13 @@ namespace PRIDAREX
                 #region Autonomos
                 case ERelatorios.E_FOLHA_Relatorio_Operacionais_Autonomos_Informativos:
                     InicializaRelatorio( Modulo.Folha );
-                    NaoInstalado( "RelatorioFuncionarios" );
+                    RelatorioFuncionarios.FazRelatorioInformativos( "Operacionais - Autônomos - Informativo", TipoCadastroEmpregado.Autonomo );
                     break;
                 #endregion
                 #region Terceiros
                 case ERelatorios.E_FOLHA_Relatorio_Operacionais_Terceiros_Processo_Trabalhista_Informativos:
                     InicializaRelatorio( Modulo.Folha );
-                    NaoInstalado( "RelatorioFuncionarios" );
+                    RelatorioFuncionarios.FazRelatorioInformativos( "Operacionais - Terceiros - Processo Trabalhista - Informativo", TipoCadastroEmpregado.Terceiro );
                     break;
                 #endregion
                 #region Cargos e Salários
@@ -498,7 +506,7 @@ namespace PRIDAREX
                     break;
                 case ERelatorios.E_FOLHA_Relatorio_Operacionais_Faixas_Salariais:
                     InicializaRelatorio( Modulo.Folha );
-                    NaoInstalado( "RelatorioFaixasSalariais" );
+                    RelatorioFaixasSalariais.FazRelatorioFaixasSalariais( "Operacionais - Faixas Salariais" );
                     break;
                 case ERelatorios.E_FOLHA_Relatorio_Operacionais_Cartoes_Ponto:
                     InicializaRelatorio( Modulo.Folha );
@@ -526,7 +534,7 @@ namespace PRIDAREX
                 #region Eventos
                 case ERelatorios.E_FOLHA_Relatorio_Operacionais_Rubricas_Apontamento_Rubricas:
                     InicializaRelatorio( Modulo.Folha );
-                    NaoInstalado( "RelatorioApontamento" );
+                    RelatorioApontamento.FazRelatorioApontamento( "Operacionais - Rubricas - Apontamento Rubricas" );
                     break;
                 case ERelatorios.E_FOLHA_Relatorio_Operacionais_Rubricas_Tabela_Rubricas:
                     InicializaRelatorio( Modulo.Folha );
@@ -592,7 +600,7 @@ namespace PRIDAREX
                     break;
                 case ERelatorios.E_FOLHA_Relatorio_Rescisoes_FGTS_Arquivo:
                     InicializaRelatorio( Modulo.Folha );
-                    NaoInstalado( "RelatorioFuncionario.FazRelatorioRescisaoFGTS" );
+                    RelatorioFuncionario.FazRelatorioRescisaoFGTS( "Rescisões - FGTS Digital - Remunerações" );
                     break;
                 // Homolognet, RIOCARD, VB, Alelo, GFIP, GRRF, CNAB, RAIS, DIRF, CAGED and MANAD
                 // open only a dialog. They set the module by hand because InicializaRelatorio is
@@ -603,11 +611,11 @@ namespace PRIDAREX
                     break;
                 case ERelatorios.E_FOLHA_Relatorio_Rescisoes_Homolognet_Rubricas_Externas:
                     RadarInstance.Modulo = Modulo.Folha;
-                    NaoInstalado( "RubricasExternasHomolognetForm" );
+                    AbreDialog<RubricasExternasHomolognetForm>( Modulo.Folha );
                     break;
                 case ERelatorios.E_FOLHA_Relatorio_Rescisoes_Extratos_FGTS:
                     InicializaRelatorio( Modulo.Folha );
-                    NaoInstalado( "RelatorioExtratoFGTS" );
+                    RelatorioExtratoFGTS.FazRelatorioExtratoFGTS( "Rescisões - Extrato de FGTS" );
                     break;
                 case ERelatorios.E_FOLHA_Relatorio_Rescisoes_Aviso_Previo_Informativos:
                     InicializaRelatorio( Modulo.Folha );
@@ -678,7 +686,7 @@ namespace PRIDAREX
                     break;
                 case ERelatorios.E_FOLHA_Relatorio_Terceiros_Recebimentos:
                     InicializaRelatorio( Modulo.Folha );
-                    NaoInstalado( "RelatorioRecebimentoTerceiros" );
+                    RelatorioRecebimentoTerceiros.FazRelatorio( "Terceiros - Recebimentos" );
                     break;
                 case ERelatorios.E_FOLHA_Relatorio_Terceiros_Relacoes:
                     InicializaRelatorio( Modulo.Folha );
@@ -713,15 +721,15 @@ namespace PRIDAREX
                     RadarInstance.Modulo = Modulo.Folha;
                     // The GFIP/SEFIP dialog is reused for normal, corrective and agreement runs.
                     // The generation type passed in is its only difference.
-                    NaoInstalado( "EmissaoGFIPForm" );
+                    AbreDialog<EmissaoGFIPForm>( Modulo.Folha, TipoGeracaoGFIP.Normal );
                     break;
                 case ERelatorios.E_FOLHA_Relatorio_Guias_GFIP_SEFIP_Retificadora:
                     RadarInstance.Modulo = Modulo.Folha;
-                    NaoInstalado( "EmissaoGFIPForm" );
+                    AbreDialog<EmissaoGFIPForm>( Modulo.Folha, TipoGeracaoGFIP.Retificadora );
                     break;
                 case ERelatorios.E_FOLHA_Relatorio_Guias_GFIP_SEFIP_Acordo_Dissidio:
                     RadarInstance.Modulo = Modulo.Folha;
-                    NaoInstalado( "EmissaoGFIPForm" );
+                    AbreDialog<EmissaoGFIPForm>( Modulo.Folha, TipoGeracaoGFIP.AcordoDissidio );
                     break;
                 case ERelatorios.E_FOLHA_Relatorio_Guias_GPS_Normal:
                     InicializaRelatorio( Modulo.Folha );
@@ -729,7 +737,7 @@ namespace PRIDAREX
                     break;
                 case ERelatorios.E_FOLHA_Relatorio_Guias_GPS_Facultativo:
                     InicializaRelatorio( Modulo.Folha );
-                    NaoInstalado( "RelatorioGPSFacultativo" );
+                    RelatorioGPSFacultativo.FazRelatorio( "Guias - GPS - Facultativo" );
                     break;
                 case ERelatorios.E_FOLHA_Relatorio_Guias_GPS_Emissao_Segunda_Via:
                     InicializaRelatorio( Modulo.Folha );
@@ -739,15 +747,15 @@ namespace PRIDAREX
                     RadarInstance.Modulo = Modulo.Folha;
                     // The GRRF dialog works the same way as GFIP. The GRRF type decides whether
                     // the file is normal, corrective or for an agreement.
-                    NaoInstalado( "GRRFForm" );
+                    AbreDialog<GRRFForm>( Modulo.Folha, TipoGRRF.Normal );
                     break;
                 case ERelatorios.E_FOLHA_Relatorio_Guias_GRRF_Eletronica_Retificadora:
                     RadarInstance.Modulo = Modulo.Folha;
-                    NaoInstalado( "GRRFForm" );
+                    AbreDialog<GRRFForm>( Modulo.Folha, TipoGRRF.Retificadora );
                     break;
                 case ERelatorios.E_FOLHA_Relatorio_Guias_GRRF_Eletronica_Acordo_Dissidiol:
                     RadarInstance.Modulo = Modulo.Folha;
-                    NaoInstalado( "GRRFForm" );
+                    AbreDialog<GRRFForm>( Modulo.Folha, TipoGRRF.AcordoDissidio );
                     break;
                 #endregion
 
@@ -791,7 +799,7 @@ namespace PRIDAREX
                     break;
                 case ERelatorios.E_FOLHA_Relatorio_Operacionais_Provisao_Rescisoes:
                     InicializaRelatorio( Modulo.Folha );
-                    NaoInstalado( "RelatorioProvisaoRescisoes" );
+                    RelatorioProvisaoRescisoes.FazRelatorio( "Operacionais - Provisão de Rescisões" );
                     break;
                 case ERelatorios.E_FOLHA_Relatorio_Operacionais_Sindicatos:
                     InicializaRelatorio( Modulo.Folha );
@@ -817,7 +825,7 @@ namespace PRIDAREX
                     break;
                 case ERelatorios.E_FOLHA_Relatorio_Operacionais_Quantidade_Empregados_Empregados_Situacao:
                     InicializaRelatorio( Modulo.Folha );
-                    NaoInstalado( "RelatorioQuantidadeEmpregadoSituacao" );
+                    RelatorioQuantidadeEmpregadoSituacao.FazRelatorioQuantidadeEmpregadoSituacao( Modulo.Folha, "Operacionais - Quantidade de Empregados - Situação" );
                     break;
                 case ERelatorios.E_FOLHA_Relatorio_Operacionais_Horarios:
                     InicializaRelatorio( Modulo.Folha );
@@ -864,7 +872,7 @@ namespace PRIDAREX
 
                 case ERelatorios.E_FOLHA_Relatorio_Legais_RAIS_Arquivo:
                     RadarInstance.Modulo = Modulo.Folha;
-                    NaoInstalado( "EmissaoRaisForm" );
+                    AbreDialog<EmissaoRaisForm>( Modulo.Folha );
                     break;
                 case ERelatorios.E_FOLHA_Relatorio_Legais_RAIS_Relatorio:
                     InicializaRelatorio( Modulo.Folha );
@@ -874,7 +882,7 @@ namespace PRIDAREX
 
                 case ERelatorios.E_FOLHA_Relatorio_Legais_DIRF_Arquivo:
                     RadarInstance.Modulo = Modulo.Folha;
-                    NaoInstalado( "DIRFForm" );
+                    AbreDialog<DIRFForm>( Modulo.Folha );
                     break;
                 case ERelatorios.E_FOLHA_Relatorio_Legais_DIRF_Relatorio:
                     InicializaRelatorio( Modulo.Folha );
@@ -882,7 +890,7 @@ namespace PRIDAREX
                     break;
                 case ERelatorios.E_FOLHA_Relatorio_Legais_CAGED_Arquivo:
                     RadarInstance.Modulo = Modulo.Folha;
-                    NaoInstalado( "CagedForm" );
+                    AbreDialog<CagedForm>( Modulo.Folha );
                     break;
                 case ERelatorios.E_FOLHA_Relatorio_Legais_CAGED_Relatorio:
                     InicializaRelatorio( Modulo.Folha );
@@ -894,7 +902,7 @@ namespace PRIDAREX
                     break;
                 case ERelatorios.E_FOLHA_Relatorio_Legais_MANAD:
                     RadarInstance.Modulo = Modulo.Folha;
-                    NaoInstalado( "ManadForm" );
+                    AbreDialog<ManadForm>( Modulo.Folha );
                     break;
 
                 case ERelatorios.E_FOLHA_Relatorio_Operacionais_Ficha_Registro_Diversas:
@@ -916,11 +924,11 @@ namespace PRIDAREX
                     break;
                 case ERelatorios.E_FOLHA_Relatorio_Operacionais_Resumo_Quantidades:
                     InicializaRelatorio( Modulo.Folha );
-                    NaoInstalado( "RelatorioResumoQuantidades" );
+                    RelatorioResumoQuantidades.FazRelatorio( "Operacionais - Resumo de Quantidades" );
                     break;
                 case ERelatorios.E_FOLHA_Relatorio_Operacionais_Centro_Custos:
                     InicializaRelatorio( Modulo.Folha );
-                    NaoInstalado( "RelatorioCentrosCustos" );
+                    RelatorioCentrosCustos.FazRelatorioCentrosCustos( "Operacionais - Centros de Custos" );
                     break;
                 #endregion
 
@@ -931,7 +939,7 @@ namespace PRIDAREX
                     break;
                 case ERelatorios.E_FOLHA_eSocial_Qualificacao_Cadastral_Relacao:
                     InicializaRelatorio( Modulo.Folha );
-                    NaoInstalado( "RelatorioQualificacaoRetorno" );
+                    RelatorioQualificacaoRetorno.FazRelatorio( "Qualificação Cadastral - Relação" );
                     break;
                 #endregion
 
@@ -946,30 +954,30 @@ namespace PRIDAREX
                 // RadarInstance.
                 case ERelatorios.E_PONTO_Relatorio_Apuracoes_Movimentos:
                     InicializaRelatorio( Modulo.Ponto );
-                    NaoInstalado( "RelatorioApuracao" );
+                    RelatorioApuracao.FazRelatorioApuracao( "Apurações - Movimentos" );
                     break;
                 case ERelatorios.E_PONTO_Relatorio_Apuracoes_Cartoes_Ponto:
                     InicializaRelatorio( Modulo.Ponto );
-                    NaoInstalado( "RelatorioCartaoPonto" );
+                    RelatorioCartaoPonto.FazRelatorioCartaoPonto( "Apurações - Cartões Ponto" );
                     break;
                 case ERelatorios.E_PONTO_Relatorio_Apuracoes_Bancos_Horas:
                     InicializaRelatorio( Modulo.Ponto );
-                    NaoInstalado( "RelatorioBancosDeHoras" );
+                    RelatorioBancosDeHoras.FazRelatorioBancosDeHoras( "Apurações - Bancos de Horas" );
                     break;
                 case ERelatorios.E_PONTO_Relatorio_Apuracoes_Horas_Extras:
                     InicializaRelatorio( Modulo.Ponto );
-                    NaoInstalado( "RelatorioHorasExtras" );
+                    RelatorioHorasExtras.FazRelatorioHorasExtras( "Apurações - Horas Extras" );
                     break;
                 case ERelatorios.E_PONTO_Relatorio_Apuracoes_Relacao_Horas:
                     InicializaRelatorio( Modulo.Ponto );
-                    NaoInstalado( "RelatorioRelacaoHoras" );
+                    RelatorioRelacaoHoras.FazRelatorioRelacaoHoras( "Apurações - Relação de Horas" );
                     break;
                 #endregion
 
                 #region Legais
                 case ERelatorios.E_PONTO_Relatorio_Legais_Espelho_Ponto:
                     InicializaRelatorio( Modulo.Ponto );
-                    NaoInstalado( "RelatorioEspelhoPonto" );
+                    RelatorioEspelhoPonto.FazRelatorioEspelhoPonto( "Legais - Espelho Ponto" );
                     break;
                 #endregion
 
@@ -980,7 +988,9 @@ namespace PRIDAREX
                     break;
                 case ERelatorios.E_PONTO_Relatorio_Afastamentos_Documentos:
                     InicializaRelatorio( Modulo.Ponto );
-                    RelatorioAfastamentosCAT.FazRelatorioAfastamentoDocumentos( "Afastamentos - Documentos" );
+                    // In the Ponto section, this documents report receives the module explicitly.
+                    // The matching Folha case uses a different class, which takes no module.
+                    RelatorioAfastamentos.FazRelatorioAfastamentoDocumentos( Modulo.Ponto, "Afastamentos - Documentos" );
                     break;
                 #endregion
 
@@ -993,19 +1003,21 @@ namespace PRIDAREX
                     break;
                 case ERelatorios.E_PONTO_Relatorio_Operacionais_Empregados_Documentos:
                     InicializaRelatorio( Modulo.Ponto );
-                    NaoInstalado( "RelatorioFuncionarios" );
+                    RelatorioFuncionarios.FazRelatorioDocumentos( Modulo.Ponto, "Operacionais - Empregados - Documentos" );
                     break;
                 case ERelatorios.E_PONTO_Relatorio_Operacionais_Empregados_Etiquetas:
                     InicializaRelatorio( Modulo.Ponto );
-                    NaoInstalado( "RelatorioFuncionarios" );
+                    RelatorioFuncionarios.FazRelatorioEtiquetas( Modulo.Ponto, "Operacionais - Empregados - Etiquetas" );
                     break;
                 case ERelatorios.E_PONTO_Relatorio_Operacionais_Empregados_Relacoes:
                     InicializaRelatorio( Modulo.Ponto );
-                    NaoInstalado( "RelatorioFuncionarios" );
+                    // In the Ponto section, the relations report comes from the class that takes a
+                    // module. The Folha case uses the single-employee class, which takes none.
+                    RelatorioFuncionarios.FazRelatorioRelacoes( Modulo.Ponto, "Operacionais - Empregados - Relações" );
                     break;
                 case ERelatorios.E_PONTO_Relatorio_Operacionais_Empregados_Revezamentos:
                     InicializaRelatorio( Modulo.Ponto );
-                    NaoInstalado( "RelatorioRevezamentos" );
+                    RelatorioRevezamentos.FazRelatorioRevezamento( "Operacionais - Empregados - Revezamentos" );
                     break;
                 #endregion
 
@@ -1037,11 +1049,11 @@ namespace PRIDAREX
                     break;
                 case ERelatorios.E_PONTO_Relatorio_Operacionais_Reps:
                     InicializaRelatorio( Modulo.Ponto );
-                    NaoInstalado( "RelatorioRep" );
+                    RelatorioRep.FazRelatorioRep( "Operacionais - Reps" );
                     break;
                 case ERelatorios.E_PONTO_Relatorio_Operacionais_Rubricas_Programadas:
                     InicializaRelatorio( Modulo.Ponto );
-                    NaoInstalado( "RelatorioRelacaoEventosProgramadosPonto" );
+                    RelatorioRelacaoEventosProgramadosPonto.FazRelatorio( "Operacionais - Rubricas Programadas" );
                     break;
                 case ERelatorios.E_PONTO_Relatorio_Operacionais_Horarios:
                     InicializaRelatorio( Modulo.Ponto );
@@ -1049,11 +1061,11 @@ namespace PRIDAREX
                     break;
                 case ERelatorios.E_PONTO_Relatorio_Operacionais_Horas_Extras_Diferenciadas:
                     InicializaRelatorio( Modulo.Ponto );
-                    NaoInstalado( "RelatorioCadastroExcedentes" );
+                    RelatorioCadastroExcedentes.FazRelatorioCadastroExcedentes( "Operacionais - Horas Extras Diferenciadas" );
                     break;
                 case ERelatorios.E_PONTO_Relatorio_Operacionais_Centros_Custos:
                     InicializaRelatorio( Modulo.Ponto );
-                    NaoInstalado( "RelatorioCentrosCustos" );
+                    RelatorioCentrosCustos.FazRelatorioCentrosCustos( "Operacionais - Centros de Custos" );
                     break;
                 #endregion
                 #endregion

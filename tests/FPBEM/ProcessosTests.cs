@@ -37,8 +37,8 @@ namespace Tests.FPBEM
 		}
 
 		/// <summary>
-		/// Editar > Dados Bancários: the agreement of employee 4 takes the complete account of his
-		/// record; employee 2, whose account lacks its digit, is listed.
+		/// Editar > Dados Bancários, employees 2 and 4 checked in its list: the agreement of employee 4 takes the
+		/// complete account of his record; employee 2, whose account lacks its digit, is listed.
 		/// </summary>
 		[Fact]
 		public void DadosBancariosDoCadastro()
@@ -48,7 +48,7 @@ namespace Tests.FPBEM
 			{
 				Tela.AbreEmpresa(janela);
 				string[] listados = null;
-				Apoio.ComDialogos(Tela.Comando(janela, "dadosBancariosCommand").Execute, dialogo =>
+				Apoio.ComDialogos(Apoio.Campo<MenuItem>(janela, "editarDadosBancariosMenuItem").PerformClick, dialogo =>
 				{
 					if (dialogo is OcorrenciaForm)
 					{
@@ -56,8 +56,11 @@ namespace Tests.FPBEM
 						dialogo.Close();
 						return;
 					}
-					Apoio.Campo<SelecaoFuncionariosControl>(dialogo, "selecaoFuncionariosControl").Selecionados = new uint[] { 4, 2 };
-					Apoio.Campo<Button>(dialogo, "okButton").PerformClick();
+					CheckedListBox lista = Apoio.Campo<CheckedListBox>(Apoio.Campo<SelecaoFuncionariosControl>(dialogo, "selecaoFuncionariosControl"), "lista");
+					foreach (string empregado in new[] { "2 - Bruno Lima", "4 - Diego Ramos" })
+						lista.SetItemChecked(lista.Items.Cast<object>().Select(i => i.ToString()).ToList().IndexOf(empregado), true);
+					Apoio.Processa();
+					Apoio.NaTela(Apoio.Campo<Button>(dialogo, "okButton")).PerformClick();
 				});
 				Assert.Equal(new[] { "O empregado não possui todas as informações bancárias necessárias.", "2 - Bruno Lima" }, listados);
 				DadosBancarios conta = Tela.Gravados().Single(b => b.Id == 1).DadosBancarios;
@@ -114,6 +117,30 @@ namespace Tests.FPBEM
 				Assert.Single(registro.Eventos);
 				Assert.Equal(ELDETEC.Radar.eSocial.Registros.StatusRegistroeSocial.Pendente, registro.Eventos.Last().Status);
 			});
+		}
+
+		/// <summary>
+		/// Relatórios... of the list's context menu (only with an agreement chosen) writes the agreement's document from the
+		/// model of Leiautes/BEM: Diego's reduction by 25% of 04/03/2026 for 60 days.
+		/// </summary>
+		[Fact]
+		public void RelatorioEscreveOAcordo()
+		{
+			string dados = Apoio.NovosDados();
+			Apoio.Programa(Tela.Main, janela =>
+			{
+				Tela.AbreEmpresa(janela);
+				ContextMenu menu = Tela.Campo<WKGrid>(janela, "wkGrid").ContextMenu;
+				Apoio.Chama(menu, "OnPopup", System.EventArgs.Empty);
+				Assert.DoesNotContain(menu.MenuItems.Cast<MenuItem>(), m => m.Text == "Relatórios...");
+				Tela.Seleciona(janela, 1);
+				Apoio.Chama(menu, "OnPopup", System.EventArgs.Empty);
+				Apoio.ComDialogos(() => menu.MenuItems.Cast<MenuItem>().Single(m => m.Text == "Relatórios...").PerformClick(),
+					dialogo => ((Button)dialogo.AcceptButton).PerformClick());
+			});
+			string documento = File.ReadAllText(Path.Combine(dados, "0001", "Documentos", "Acordo individual.txt"));
+			Assert.Contains("Empregado(a): Diego Ramos (código 4), CPF , admitido(a) em 10/01/2022.", documento);
+			Assert.Contains("a partir de 04/03/2026, por 60 dias, até 02/05/2026:\nRedução de jornada e salário, redução de 25%.", documento.Replace("\r\n", "\n"));
 		}
 	}
 }

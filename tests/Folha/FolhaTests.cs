@@ -20,7 +20,7 @@ namespace Tests.Folha
 		}
 
 		/// <summary>The item of the main menu reached by the titles (without their &amp; and dots).</summary>
-		private static MenuItem Item(Form janela, params string[] caminho)
+		internal static MenuItem Item(Form janela, params string[] caminho)
 		{
 			Menu menu = janela.Menu;
 			foreach (string titulo in caminho)
@@ -187,8 +187,8 @@ namespace Tests.Folha
 				programa.Kill();
 
 				Assert.Equal(new[] { "O programa FPTerc.exe não está instalado." }, Apoio.ComDialogos(() => Item(janela, "Cadastros", "Terceiros").PerformClick()));
-				Assert.Equal(new[] { "A tela CNABForm não está instalada." },
-					Apoio.ComDialogos(() => Apoio.Campo<MenuItem>(janela, "movimentosArquivoCNABPagamentoMenuItem").PerformClick()));
+				Assert.Equal(new[] { "A tela EmissaoCNABForm não está instalada." },
+					Apoio.ComDialogos(() => Apoio.Campo<MenuItem>(janela, "movimentosArquivoCNABAberturaContaMenuItem").PerformClick()));
 			});
 		}
 	}

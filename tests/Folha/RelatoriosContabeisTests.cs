@@ -34,7 +34,7 @@ namespace Tests.Folha
 			Apoio.NovosDados();
 			List<string> cortados = null;
 			Tela.Folha(janela => Tela.Linhas(() => global::Folha.Relatorios.RelatorioProvisao.FazRelatorioProvisao("Provisões"),
-				form => Digita(Apoio.Campo<SelecaoProvisaoUserControl>(form, "control"), "mesAnoInicialTextBox", "11/2026"), null, d => cortados = Apoio.TextosCortados(d)));
+				form => Digita(Apoio.Campo<SelecaoProvisaoUserControl>(form, "control"), "mesAnoInicialTextBox", "11/2026"), null, impressao: d => cortados = Apoio.TextosCortados(d)));
 			Assert.Empty(cortados);
 		}
 
