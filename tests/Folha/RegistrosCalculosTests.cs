@@ -70,16 +70,17 @@ namespace Tests.Folha
 		}
 
 		/// <summary>
-		/// Operacionais > Provisão de Rescisões on 31/12/2026: Ana's 51 days of notice, 2/12 of 13th, 1/12 of vacation and the
-		/// fine on her deposits (4.038,80) and the termination's FGTS; Diego and Carla, whose terminations are recorded, left out.
+		/// Operacionais > Provisão de Rescisões on 31/12/2026: Ana's 51 days of notice, 14/12 of 13th (2026's and two of 2027), her
+		/// 2026/27 period complete by 20/02/2027 and 1/12 of vacation, and the fine on her deposits (4.038,80) and the termination's
+		/// FGTS; Diego and Carla, whose terminations are recorded, left out.
 		/// </summary>
 		[Fact]
 		public void ProvisaoDeRescisoes()
 		{
 			List<string[]> linhas = PeloMenu("relOperProvisaoRescisoesMenuItem", Competencias("competenciaTextBox", new Competencia(12, 2026)));
-			Assert.Equal(new[] { "1", "Ana Souza", "01/02/2020", "3.500,00", "51", "5.950,00", "583,33", "291,67", "97,22", "1.936,59", "8.858,81" }, Tela.Linha(linhas, "1"));
+			Assert.Equal(new[] { "1", "Ana Souza", "01/02/2020", "3.500,00", "51", "5.950,00", "4.083,33", "3.791,67", "1.263,89", "2.048,59", "17.137,48" }, Tela.Linha(linhas, "1"));
 			Assert.Equal(new[] { "1", "2", "5", "Total" }, linhas.Where(l => l.Length == 11).Select(l => l[0]));
-			Assert.Equal("25.438,58", Tela.Linha(linhas, "Total")[10]);
+			Assert.Equal("47.199,66", Tela.Linha(linhas, "Total")[10]);
 		}
 
 		/// <summary>Terceiros > Recebimentos: FPRec's invoice of 10/03/2026 with its INSS withheld, and the totals.</summary>
