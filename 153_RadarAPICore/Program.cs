@@ -18,6 +18,10 @@ using Radar.API.Model.Core;
 using Radar.API.Model.Dados;
 using Radar.API.Model.Types;
 using System.ComponentModel;
+using System.Globalization;
+
+// The API reads and writes dates as its users' servers do (dd/MM/yyyy), whatever the machine's language, as the desktop programs.
+CultureInfo.CurrentCulture = CultureInfo.DefaultThreadCurrentCulture = CultureInfo.GetCultureInfo("pt-BR");
 
 // appsettings.json is read beside the assembly, wherever the API is started from.
 var builder = WebApplication.CreateBuilder(new WebApplicationOptions { Args = args, ContentRootPath = AppContext.BaseDirectory });

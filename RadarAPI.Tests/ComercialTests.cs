@@ -1,7 +1,6 @@
 using System.Net;
 using System.Net.Http.Headers;
 using System.Text.Json;
-using System.Xml.Linq;
 using Microsoft.AspNetCore.Mvc.Testing;
 using Microsoft.Extensions.DependencyInjection;
 using Radar.API.Core.Services;
@@ -15,8 +14,8 @@ using Xunit;
 
 namespace RadarAPI.Tests
 {
-    // The API as Program starts it, on a copy of data/0001 with a user (2) without the Comercial
-    // permissions and a company (0002) without the Comercial module.
+    // The API as Program starts it, on a copy of data/0001 (its user 2, VENDAS, lacks the Comercial
+    // permission NotaFiscal) and a company (0002) without the Comercial module.
     public sealed class ApiComercial : IDisposable
     {
         public readonly WebApplicationFactory<Program> Fabrica;
@@ -32,10 +31,6 @@ namespace RadarAPI.Tests
                 foreach (var arquivo in new[] { "empresa.xml", "usuarios.xml", "notasFiscais.xml", "pedidos.xml" })
                     File.Copy(Path.Combine(origem, arquivo), Path.Combine(dados, empresa, arquivo));
             }
-            var usuarios = XDocument.Load(Path.Combine(dados, "0001", "usuarios.xml"));
-            usuarios.Root.Add(new XElement("usuario", new XAttribute("id", 2), new XAttribute("nome", "VENDAS"),
-                new XElement("permissao", new XAttribute("modulo", "Comercial"), new XAttribute("tipo", "Pedido"))));
-            usuarios.Save(Path.Combine(dados, "0001", "usuarios.xml"));
             File.WriteAllText(Path.Combine(dados, "0002", "empresa.xml"), "<empresa codigo=\"0002\" nome=\"Sem Comercial\" modulos=\"Folha,Ponto\" />");
 
             var porta = ApiTests.PortaLivre();
@@ -136,6 +131,14 @@ namespace RadarAPI.Tests
             Assert.Equal((int)TipoIndicadorConsumidorFinalNf.ConsumidorFinal, devolucao.GetProperty("indicadorConsumidorFinal").GetInt32());
             Assert.Equal((int)TipoNf.Entrada, api.Json("/v1/Comercial/NotaFiscal/NF2").GetProperty("tipoNf").GetInt32());
             Assert.Equal(1, api.Json("/v1/Comercial/NotaFiscal/NF1").GetProperty("itens")[1].GetProperty("produtoServico").GetProperty("tipo").GetInt32());
+        }
+
+        [Fact]
+        public void DataEscritaVoltaComoFiltro()
+        {
+            var data = api.Json("/v1/Comercial/NotaFiscal/NF1").GetProperty("dataEmissao").GetString();
+            Assert.Equal("10/03/2026", data);
+            Assert.Equal(new[] { "NF1" }, api.Ids($"/v1/Comercial/NotaFiscal?DataEmissaoInicial={data}&DataEmissaoFinal={data}"));
         }
 
         [Fact]

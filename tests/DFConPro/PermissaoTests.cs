@@ -22,7 +22,7 @@ namespace Tests.DFConPro
 			string dados = Apoio.NovosDados();
 			string arquivo = Path.Combine(dados, "0001", "usuarios.xml");
 			XDocument xml = XDocument.Load(arquivo);
-			xml.Root.Add(new XElement("usuario", new XAttribute("id", 2), new XAttribute("nome", "MARIA"),
+			xml.Root.Add(new XElement("usuario", new XAttribute("id", 3), new XAttribute("nome", "MARIA"),
 				new XElement("permissao", new XAttribute("modulo", "RH"), new XAttribute("tipo", permissao))));
 			xml.Save(arquivo);
 			Environment.SetEnvironmentVariable("RADAR_USUARIO", "MARIA");

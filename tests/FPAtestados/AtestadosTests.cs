@@ -176,7 +176,7 @@ namespace Tests.FPAtestados
 		{
 			string dados = Apoio.NovosDados();
 			XDocument xml = XDocument.Load(Arquivo(dados, "usuarios.xml"));
-			xml.Root.Add(new XElement("usuario", new XAttribute("id", 2), new XAttribute("nome", "MARIA"),
+			xml.Root.Add(new XElement("usuario", new XAttribute("id", 3), new XAttribute("nome", "MARIA"),
 				new XElement("permissao", new XAttribute("modulo", "FolhaPagamento"), new XAttribute("tipo", permissao))));
 			xml.Save(Arquivo(dados, "usuarios.xml"));
 			Environment.SetEnvironmentVariable("RADAR_USUARIO", "MARIA");

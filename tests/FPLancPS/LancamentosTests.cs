@@ -56,7 +56,7 @@ namespace Tests.FPLancPS
 		[Fact]
 		public void SemPermissaoNaoAbre()
 		{
-			Tela.Altera(Tela.Dados(), "usuarios.xml", r => r.Add(new XElement("usuario", new XAttribute("id", 2), new XAttribute("nome", "MARIA"),
+			Tela.Altera(Tela.Dados(), "usuarios.xml", r => r.Add(new XElement("usuario", new XAttribute("id", 3), new XAttribute("nome", "MARIA"),
 				new XElement("permissao", new XAttribute("modulo", "Calculos"), new XAttribute("tipo", "PlanoSaude")))));
 			Environment.SetEnvironmentVariable("RADAR_USUARIO", "MARIA");
 			try
