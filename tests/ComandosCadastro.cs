@@ -64,14 +64,14 @@ namespace Tests
 				Assert.Equal(new[] { "Campo \"Código\" deve ser informado." }, Apoio.ClicaOk(janela));
 				Apoio.Digita(codigo, "1");
 				Assert.Equal(new[] { "Este código já está cadastrado." }, Apoio.ClicaOk(janela));
-				Apoio.Digita(codigo, "9");
+				Apoio.Digita(codigo, "99");
 				Assert.Empty(Apoio.ClicaOk(janela));
 
 				Apoio.Seleciona(janela, "wkGrid", r => Convert.ToString(r.GetType().GetProperty("Codigo").GetValue(r, null)) == "1");
 				Assert.Equal("1", codigo.Text);
 				Apoio.Campo<MenuItem>(janela, "editarExcluirMenuItem").PerformClick();
 				Apoio.Processa();
-				esperados = Enumerable.Range(2, registros - 2).Select(i => i.ToString()).Concat(new[] { "9" }).ToArray();
+				esperados = Enumerable.Range(2, registros - 2).Select(i => i.ToString()).Concat(new[] { "99" }).ToArray();
 				Assert.Equal(esperados, Codigos(grade));
 
 				Apoio.Campo<MenuItem>(janela, "editarLimparMenuItem").PerformClick();

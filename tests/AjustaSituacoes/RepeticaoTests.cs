@@ -34,7 +34,7 @@ namespace Tests.AjustaSituacoes
 					DateTime inicio = DateTime.Now.AddSeconds(-1);
 					verificar.PerformClick();
 					var ids = XDocument.Load(arquivo).Root.Elements("situacao").Select(s => (int)s.Attribute("id")).ToList();
-					Assert.Equal(Enumerable.Range(1, 10), ids.OrderBy(i => i));
+					Assert.Equal(Enumerable.Range(1, 24), ids.OrderBy(i => i));
 					string depois = File.ReadAllText(arquivo);
 					verificar.PerformClick();
 					Assert.Equal(depois, File.ReadAllText(arquivo));

@@ -75,7 +75,7 @@ namespace Tests.AjustaSituacoes
 				Assert.Contains("Afastamento 03/2026-000002 deve ser verificado", linhas);
 				var ids = XDocument.Load(arquivo).Root.Elements("situacao").Select(s => (int)s.Attribute("id")).ToList();
 				Assert.Equal(ids.Count, ids.Distinct().Count());
-				Assert.Equal(10, ids.Count);
+				Assert.Equal(24, ids.Count);
 				string relatorio = Directory.GetFiles(Path.GetDirectoryName(Directory.GetParent(Application.ExecutablePath).FullName))
 					.Concat(Directory.GetFiles(Directory.GetParent(Application.ExecutablePath).FullName))
 					.Where(f => f.Contains("LogSituacao") && File.GetLastWriteTime(f) >= inicio).Single();

@@ -22,24 +22,24 @@ namespace Tests.DFAfast
 			string dados = Apoio.NovosDados();
 			Tela.Programa(janela =>
 			{
-				Assert.Equal(new uint[] { 1, 2, 3, 4 }, Tela.Lista(janela));
+				Assert.Equal(new uint[] { 1, 2, 3, 4, 5 }, Tela.Lista(janela));
 				Tela.Novo(janela, 2, 6, new DateTime(2026, 6, 1));
 				Assert.Empty(Apoio.ClicaOk(janela));
 				Apoio.Seleciona(janela, "wkGrid", r => ((Afastamento)r).Id == 3);
 				Assert.Equal(new[] { "Tem certeza que deseja excluir este afastamento?" },
 					Apoio.Responde(() => Apoio.Campo<MenuItem>(janela, "editarExcluirMenuItem").PerformClick(), DialogResult.Yes));
-				Assert.Equal(new uint[] { 1, 2, 4, 5 }, Tela.Lista(janela));
+				Assert.Equal(new uint[] { 1, 2, 4, 5, 6 }, Tela.Lista(janela));
 
 				var filtro = Apoio.Campo<WK.Windows.Filtro.FiltroHelper<Afastamento>>(janela, "filtroHelper");
 				filtro.SelectCampo("afto_sit").SetValores((ushort)6);
 				filtro.FiltrarCampos();
-				Assert.Equal(new uint[] { 5 }, Tela.Lista(janela));
+				Assert.Equal(new uint[] { 6 }, Tela.Lista(janela));
 				Form impressao = Apoio.Dialogo(() => Apoio.Campo<MenuItem>(janela, "arquivoImprimirMenuItem").PerformClick());
 				Assert.Single(Apoio.LinhasImpressas(((PrintPreviewDialog)impressao).Document));
 			});
-			XElement novo = XDocument.Load(Path.Combine(dados, "0001", "afastamentos.xml")).Root.Elements().Single(e => (string)e.Attribute("codigo") == "5");
+			XElement novo = XDocument.Load(Path.Combine(dados, "0001", "afastamentos.xml")).Root.Elements().Single(e => (string)e.Attribute("codigo") == "6");
 			Assert.Equal("06/2026", (string)novo.Attribute("mesAno"));
-			Tela.Programa(janela => Assert.Equal(new uint[] { 1, 2, 4, 5 }, Tela.Lista(janela)));
+			Tela.Programa(janela => Assert.Equal(new uint[] { 1, 2, 4, 5, 6 }, Tela.Lista(janela)));
 		}
 
 		/// <summary>Job 2: the employee's node lists only their leaves, a month's node the leaves away in it; without the dismissed, a dismissed employee's leaves leave the list.</summary>

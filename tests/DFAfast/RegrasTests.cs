@@ -71,7 +71,7 @@ namespace Tests.DFAfast
 			{
 				Tela.Novo(janela, 1, 5, new DateTime(2026, 8, 3));
 				Assert.Equal(new[] { "Para afastamento de Licença Maternidade a empregada não pode estar alocada em centro de custo do tipo Obra de Construção Civil" }, Apoio.ClicaOk(janela));
-				Assert.Equal(new uint[] { 1, 2, 3, 4 }, Tela.Lista(janela));
+				Assert.Equal(new uint[] { 1, 2, 3, 4, 5 }, Tela.Lista(janela));
 			});
 		}
 
@@ -82,7 +82,7 @@ namespace Tests.DFAfast
 			string dados = Apoio.NovosDados();
 			string arquivo = Path.Combine(dados, "0001", "situacao.xml");
 			XDocument situacoes = XDocument.Load(arquivo);
-			situacoes.Root.Add(new XElement("situacao", new XAttribute("id", 9), new XAttribute("codigo", 9), new XAttribute("descricao", "Doença mais de 15 dias"),
+			situacoes.Root.Add(new XElement("situacao", new XAttribute("id", 23), new XAttribute("codigo", 23), new XAttribute("descricao", "Doença mais de 15 dias"),
 				new XAttribute("tipoSituacao", "DoencaMais15Dias"), new XAttribute("geraRBI", "true")));
 			situacoes.Save(arquivo);
 			Tela.Programa(janela =>
@@ -93,7 +93,7 @@ namespace Tests.DFAfast
 					Apoio.Campo<TextBox>(dialogo, "descricaoTextBox").Text = "Queda da escada";
 					Apoio.Campo<Button>(dialogo, "okButton").PerformClick();
 				});
-				Tela.Novo(janela, 1, 9, new DateTime(2026, 9, 1));
+				Tela.Novo(janela, 1, 23, new DateTime(2026, 9, 1));
 				Apoio.ComDialogos(() => Apoio.Campo<Button>(janela, "okButton").PerformClick(), dialogo =>
 				{
 					Apoio.Campo<TextBox>(dialogo, "cidTextBox").Text = "m54";
@@ -101,9 +101,9 @@ namespace Tests.DFAfast
 				});
 			});
 			XElement[] afastamentos = XDocument.Load(Path.Combine(dados, "0001", "afastamentos.xml")).Root.Elements().ToArray();
-			Assert.Equal("2", (string)afastamentos[4].Attribute("idCAT"));
+			Assert.Equal("2", (string)afastamentos[5].Attribute("idCAT"));
 			Assert.Equal("Queda da escada", (string)XDocument.Load(Path.Combine(dados, "0001", "cats.xml")).Root.Elements().Single(e => (string)e.Attribute("id") == "2").Attribute("descricao"));
-			Assert.Equal("1", (string)afastamentos[5].Attribute("idReqBeneficio"));
+			Assert.Equal("1", (string)afastamentos[6].Attribute("idReqBeneficio"));
 			Assert.Equal("M54", (string)XDocument.Load(Path.Combine(dados, "0001", "requerimentosBeneficio.xml")).Root.Element("requerimento").Attribute("cid"));
 		}
 
@@ -118,7 +118,7 @@ namespace Tests.DFAfast
 				Tela.Novo(janela, 2, 8, new DateTime(2026, 10, 1));
 				Assert.Empty(Apoio.ClicaOk(janela));
 				Assert.Equal("2026-10-01T00:00:00", demissao());
-				Apoio.Seleciona(janela, "wkGrid", r => ((Afastamento)r).Id == 5);
+				Apoio.Seleciona(janela, "wkGrid", r => ((Afastamento)r).Id == 6);
 				Apoio.Responde(() => Apoio.Campo<MenuItem>(janela, "editarExcluirMenuItem").PerformClick(), DialogResult.Yes);
 				Assert.Null(demissao());
 			});
@@ -133,13 +133,13 @@ namespace Tests.DFAfast
 			{
 				Apoio.ImportaExporta(janela, "arquivoExportacaoMenuItem", arquivo, "exportarButton");
 				string[] linhas = File.ReadAllLines(arquivo);
-				Assert.Equal(5, linhas.Length);
+				Assert.Equal(6, linhas.Length);
 				Assert.StartsWith("2;6;", linhas[3]);
 				File.WriteAllLines(arquivo, new[] { linhas[0], linhas[3].Replace("2026-05-0", "2026-11-0").Replace("/05/2026", "/11/2026") });
 				string resultado = Apoio.ImportaExporta(janela, "arquivoImportacaoMenuItem", arquivo, "importarButton");
 				Tela.No(janela, "dataTreeView", "Datas");
 				Assert.StartsWith("1 registro(s) importado(s)", resultado);
-				Afastamento importado = Apoio.Registros<Afastamento>(janela).Single(a => a.Id == 5);
+				Afastamento importado = Apoio.Registros<Afastamento>(janela).Single(a => a.Id == 6);
 				Assert.Equal(new DateTime(2026, 11, 4), importado.Inicio.Date);
 				Assert.Equal(2u, importado.IdFuncionario);
 			});

@@ -12,7 +12,7 @@ namespace Tests.DFSituac
 		[Fact]
 		public void ComandosDaJanela()
 		{
-			ComandosCadastro.Verifica(global::DFSituac.EntryPoint.Main, "situacao.xml", 8, janela => { });
+			ComandosCadastro.Verifica(global::DFSituac.EntryPoint.Main, "situacao.xml", 22, janela => { });
 		}
 
 		/// <summary>
@@ -56,7 +56,7 @@ namespace Tests.DFSituac
 			Apoio.Programa(global::DFSituac.EntryPoint.Main, janela =>
 			{
 				Apoio.AbreEmpresa(janela);
-				Situacao s = Apoio.Registros<Situacao>(janela).Single(r => r.Codigo == 9);
+				Situacao s = Apoio.Registros<Situacao>(janela).Single(r => r.Codigo == 23);
 				Assert.Equal("Falta justificada", s.Abreviatura);
 				Assert.Equal(TipoSituacao.FaltaLegal, s.TipoSituacao);
 				Assert.Equal("01:30", s.ToleranciaPerdaDSR.ToString());
@@ -85,7 +85,7 @@ namespace Tests.DFSituac
 				tipo.SelectedItem = TipoSituacao.LicencaMaternade;
 				beneficio.Checked = true;
 				Assert.Empty(Apoio.ClicaOk(janela));
-				Situacao s = Apoio.Registros<Situacao>(janela).Single(r => r.Codigo == 9);
+				Situacao s = Apoio.Registros<Situacao>(janela).Single(r => r.Codigo == 23);
 				Assert.Equal(TipoSituacao.LicencaMaternade, s.TipoSituacao);
 				Assert.True(s.GerarReqBeneficio);
 			});

@@ -229,7 +229,7 @@ namespace Tests.FPFunc
 			string arquivo = Path.Combine(dados, "0001", "usuarios.xml");
 			System.Xml.Linq.XDocument usuarios = System.Xml.Linq.XDocument.Load(arquivo);
 			System.Xml.Linq.XElement consulta = new System.Xml.Linq.XElement(usuarios.Root.Elements("usuario").First());
-			consulta.SetAttributeValue("id", 2);
+			consulta.SetAttributeValue("id", 3);
 			consulta.SetAttributeValue("nome", "CONSULTA");
 			consulta.SetAttributeValue("supervisor", null);
 			consulta.Elements("permissao").Where(p => (string)p.Attribute("modulo") == "Funcionarios"
@@ -461,7 +461,7 @@ namespace Tests.FPFunc
 			string arquivo = Path.Combine(dados, "0001", "usuarios.xml");
 			XDocument usuarios = XDocument.Load(arquivo);
 			XElement consulta = new XElement(usuarios.Root.Elements("usuario").First());
-			consulta.SetAttributeValue("id", 2);
+			consulta.SetAttributeValue("id", 3);
 			consulta.SetAttributeValue("nome", "CONSULTA");
 			consulta.SetAttributeValue("supervisor", null);
 			consulta.Elements("permissao").Where(p => (string)p.Attribute("modulo") == "Funcionarios"

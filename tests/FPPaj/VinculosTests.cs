@@ -17,24 +17,10 @@ namespace Tests.FPPaj
 
 		private static void Programa(Action<Form, UserControl> roteiro, bool novosDados = true)
 		{
-			if (!novosDados)
-			{
+			if (novosDados)
+				dados = Apoio.NovosDados();
+			else
 				Apoio.EsqueceJanelas();
-				Apoio.Programa(global::FPPaj.EntryPoint.Main, janela =>
-				{
-					Apoio.AbreEmpresa(janela);
-					roteiro(janela, Apoio.Campo<UserControl>(janela, "vinculosSuspensoesUserControl"));
-				});
-				return;
-			}
-			dados = Apoio.NovosDados();
-			// A leave of the auxílio-doença kind, in this copy only (DFAfast's tests count the leaves).
-			string situacoes = Path.Combine(dados, "0001", "situacao.xml");
-			File.WriteAllText(situacoes, File.ReadAllText(situacoes).Replace("</situacoes>",
-				"\t<situacao id=\"9\" codigo=\"9\" descricao=\"Auxílio-doença\" abrv=\"Aux. doença\" tipoSituacao=\"AfastamentoAuxilioDoenca\" />\n</situacoes>"));
-			string afastamentos = Path.Combine(dados, "0001", "afastamentos.xml");
-			File.WriteAllText(afastamentos, File.ReadAllText(afastamentos).Replace("</afastamentos>",
-				"\t<afastamento codigo=\"9\" mesAno=\"07/2026\" idSituacao=\"9\" funcionarios=\"3\" inicio=\"2026-07-01T00:00:00\" termino=\"2026-09-30T00:00:00\" retorno=\"2026-10-01T00:00:00\" />\n</afastamentos>"));
 			Apoio.Programa(global::FPPaj.EntryPoint.Main, janela =>
 			{
 				Apoio.AbreEmpresa(janela);
@@ -122,10 +108,10 @@ namespace Tests.FPPaj
 			{
 				Processo(janela, 4);
 				Suspensao(vinculos, 1);
-				Apoio.Digita(Apoio.Campo<TextBox>(vinculos, "afastamentoTextBox"), "07/2026-000009");
+				Apoio.Digita(Apoio.Campo<TextBox>(vinculos, "afastamentoTextBox"), "08/2025-000005");
 				Apoio.Clica(Apoio.Campo<Button>(vinculos, "alterarButton"));
-				Assert.Equal("07/2026-000009", Celula(vinculos, 0, "afastamentoGridColumn"));
-				Assert.StartsWith("3 - ", Celula(vinculos, 0, "funcionariosGridColumn"));
+				Assert.Equal("08/2025-000005", Celula(vinculos, 0, "afastamentoGridColumn"));
+				Assert.StartsWith("4 - ", Celula(vinculos, 0, "funcionariosGridColumn"));
 				Suspensao(vinculos, 1);
 				// A leave of another kind (licença médica) is not offered.
 				Apoio.Digita(Apoio.Campo<TextBox>(vinculos, "afastamentoTextBox"), "03/2026-000002");

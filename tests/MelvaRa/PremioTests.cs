@@ -20,7 +20,7 @@ namespace Tests.MelvaRa
 	/// company's calculation 3 (Mensal 12/2026, time keeping 21/11 to 20/12/2026), apurated for Ana,
 	/// Bruno and Elisa from their punches: each punched his timetable every working day, except Ana
 	/// on 25/11, out from 10:00 to 10:30 (two punches in the mandatory window), and on 26/11, until
-	/// 18:48 (her bank ends at +00:30), and Elisa, who did not come on 02/12 (a Falta of 08:48: her
+	/// 18:48 (her bank ends at +00:30), and Elisa, who did not come on 02/12 (a Falta injustificada of 08:48: her
 	/// bank ends at -08:48). Bruno has no bank of hours.
 	/// </summary>
 	public class PremioTests
@@ -53,7 +53,7 @@ namespace Tests.MelvaRa
 
 		private static Situacao Falta()
 		{
-			return new SituacaoBiz(RadarInstance.EmpresaAtual).Le(3);
+			return new SituacaoBiz(RadarInstance.EmpresaAtual).Le(10);
 		}
 
 		/// <summary>
@@ -155,9 +155,9 @@ namespace Tests.MelvaRa
 			{
 				"1|Ana Souza|01/02/20|2|15,00", "|25/11/2026Hor. Obrg: 10:00", "|25/11/2026Hor. Obrg: 10:30",
 				"2|Bruno Lima|15/06/21|0|60,00",
-				"5|Elisa Prado|03/03/25|2|0,00", "|Saldo negativo Horário Flexível (-08:48)", "|02/12/2026Situação: Falta"
+				"5|Elisa Prado|03/03/25|2|0,00", "|Saldo negativo Horário Flexível (-08:48)", "|02/12/2026Situação: Falta injustificada"
 			}, linhas.Select(l => string.Join("|", l)));
-			Programa(janela => Assert.Equal(new ushort[] { 3 }, Apoio.Campo<SituacaoTextBoxSelecaoMultipla>(janela, "situacaoTextBox").ItensSelecionados.Select(s => s.Id)));
+			Programa(janela => Assert.Equal(new ushort[] { 10 }, Apoio.Campo<SituacaoTextBoxSelecaoMultipla>(janela, "situacaoTextBox").ItensSelecionados.Select(s => s.Id)));
 		}
 
 		/// <summary>A month whose time keeping was not apurated gives its message and no report.</summary>

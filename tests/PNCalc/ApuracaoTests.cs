@@ -22,25 +22,13 @@ namespace Tests.PNCalc
 	public class ApuracaoTests
 	{
 		/// <summary>
-		/// The situations of the time-keeping properties (the sample company maps only Trabalho) and
-		/// Ana's incident of 05/11 from 08:00 to 10:00.
+		/// Ana's incident of 05/11 from 08:00 to 10:00. The sample's properties file absences under 10 (late
+		/// entry 11, early and intermediate departures 12 and 13), unidentified hours under 14 and overtime
+		/// under 15 to 22 (before entry, meal, after exit, compensated day, DSR, day off, holiday, null day).
 		/// </summary>
 		private static string Dados()
 		{
 			string dados = Apoio.NovosDados();
-			string[] tipos = { "EntradaAtrasada", "SaidaAntecipada", "SaidaIntermediaria", "MarcacoesNaoIdentificadas", "HeDiaNormalEntrada",
-				"HeDiaNormalAlimentacao", "HeDiaNormalSaida", "HeDiaCompensado", "HeDSR", "HeFolga", "HeFeriado", "HeDiaNulo" };
-			XDocument situacoes = XDocument.Load(Arquivo(dados, "situacao.xml"));
-			XDocument propriedades = XDocument.Load(Arquivo(dados, "propriedadesPonto.xml"));
-			XElement ponto = propriedades.Root.Element("propriedadesPonto");
-			ponto.SetAttributeValue("idSituacaoFaltasInjustificadas", 3);
-			for (int i = 0; i < tipos.Length; i++)
-			{
-				situacoes.Root.Add(new XElement("situacao", new XAttribute("id", 20 + i), new XAttribute("codigo", 20 + i), new XAttribute("descricao", tipos[i])));
-				ponto.SetAttributeValue("idSituacao" + tipos[i], 20 + i);
-			}
-			situacoes.Save(Arquivo(dados, "situacao.xml"));
-			propriedades.Save(Arquivo(dados, "propriedadesPonto.xml"));
 			XDocument ocorrencias = XDocument.Load(Arquivo(dados, "ocorrenciasPonto.xml"));
 			ocorrencias.Root.Add(XElement.Parse("<ocorrenciaPonto id=\"3\" idFuncionario=\"1\" data=\"2026-11-05T00:00:00\" horaInicial=\"08:00\" horaFinal=\"10:00\" idHistorico=\"2\" />"));
 			ocorrencias.Save(Arquivo(dados, "ocorrenciasPonto.xml"));
@@ -97,10 +85,10 @@ namespace Tests.PNCalc
 			Assert.Equal(new uint[] { 1, 2 }, apuracao.Select(f => f.IdFuncionario));
 			Assert.All(apuracao, f => Assert.Equal(31, f.DiasApurados.Count));
 			Assert.Equal(new[] {
-				"22/10 1=08:18 20=00:30", "23/10 1=08:00 21=00:48", "26/10 1=08:18 22=00:30", "27/10 1=08:48 24=01:00", "28/10 1=08:48 25=00:30",
-				"29/10 1=08:48 26=03:00", "30/10 3=08:48", "31/10 29=04:00", "02/11 30=04:00", "03/11 23=08:48", "04/11 1=08:48 24=00:10" },
+				"22/10 1=08:18 11=00:30", "23/10 1=08:00 12=00:48", "26/10 1=08:18 13=00:30", "27/10 1=08:48 15=01:00", "28/10 1=08:48 16=00:30",
+				"29/10 1=08:48 17=03:00", "30/10 10=08:48", "31/10 20=04:00", "02/11 21=04:00", "03/11 14=08:48", "04/11 1=08:48 15=00:10" },
 				Dias(apuracao[0], "1=08:48"));
-			Assert.Equal(new[] { "21/10 1=07:48 24=02:00[1|1] 24=01:00[2|1]", "29/10 1=07:28 20=00:20", "12/11 3=07:48", "20/11 30=02:00[1|1] 30=05:48[2|1]" },
+			Assert.Equal(new[] { "21/10 1=07:48 15=02:00[1|1] 15=01:00[2|1]", "29/10 1=07:28 11=00:20", "12/11 10=07:48", "20/11 21=02:00[1|1] 21=05:48[2|1]" },
 				Dias(apuracao[1], "1=07:48"));
 			Assert.Equal(new[] { "21/10 SaldoInicial 00:00", "22/10 Debito -00:30", "23/10 Debito -01:18", "26/10 Debito -01:48", "27/10 Credito -00:48",
 				"28/10 Credito -00:18", "29/10 Credito 02:42", "30/10 Debito -06:06", "31/10 Credito -02:06", "02/11 Credito 01:54", "04/11 Credito 02:04", "20/11 SaldoFinal 02:04" },
@@ -132,7 +120,7 @@ namespace Tests.PNCalc
 				Assert.Equal(new uint[] { 1 }, Gravada().Select(f => f.IdFuncionario));
 			});
 			string arquivo = Arquivo(Environment.GetEnvironmentVariable("RADAR_DADOS"), "apuracoes.xml");
-			File.WriteAllText(arquivo, File.ReadAllText(arquivo).Replace("<funcionario id=\"1\">", "<funcionario id=\"1\" alterado=\"true\">").Replace("<situacao idSituacao=\"20\" horas=\"00:30\"", "<situacao idSituacao=\"20\" horas=\"00:10\""));
+			File.WriteAllText(arquivo, File.ReadAllText(arquivo).Replace("<funcionario id=\"1\">", "<funcionario id=\"1\" alterado=\"true\">").Replace("<situacao idSituacao=\"11\" horas=\"00:30\"", "<situacao idSituacao=\"11\" horas=\"00:10\""));
 			Apoio.EsqueceJanelas();
 			Apoio.Programa(global::PNCalc.EntryPoint.Main, janela =>
 			{
@@ -162,7 +150,7 @@ namespace Tests.PNCalc
 				Apoio.Clica(Ok(Apuracoes(janela, 1)));
 			});
 			FuncionarioApurado ana = Gravada().GetFuncionarioApurado(1);
-			Assert.Equal(new[] { "30/10 1=08:48", "31/10 28=04:00" }, Dias(ana, "").Where(d => d.StartsWith("30/10") || d.StartsWith("31/10")));
+			Assert.Equal(new[] { "30/10 1=08:48", "31/10 19=04:00" }, Dias(ana, "").Where(d => d.StartsWith("30/10") || d.StartsWith("31/10")));
 		}
 
 		/// <summary>Abortar (the progress window's) stops the apuração: nothing is stored.</summary>
@@ -209,7 +197,7 @@ namespace Tests.PNCalc
 				Assert.Contains("fora do período de vigência do LUT", string.Join("|", Apoio.Clica(Ok(Apuracoes(janela, 1, 2)))));
 			});
 			File.WriteAllText(Arquivo(dados, "empresa.xml"), File.ReadAllText(Arquivo(dados, "empresa.xml")).Replace("limiteLUT=\"10/2026\" ", ""));
-			File.WriteAllText(Arquivo(dados, "propriedadesPonto.xml"), File.ReadAllText(Arquivo(dados, "propriedadesPonto.xml")).Replace("idSituacaoHeDSR=\"28\"", "idSituacaoHeDSR=\"99\""));
+			File.WriteAllText(Arquivo(dados, "propriedadesPonto.xml"), File.ReadAllText(Arquivo(dados, "propriedadesPonto.xml")).Replace("idSituacaoHeDSR=\"19\"", "idSituacaoHeDSR=\"99\""));
 			Apoio.EsqueceJanelas();
 			Apoio.Programa(global::PNCalc.EntryPoint.Main, janela =>
 			{

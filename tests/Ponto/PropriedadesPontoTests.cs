@@ -77,8 +77,8 @@ namespace Tests.Ponto
 				Apoio.Digita(f, "limiteMinMarcacoesTextBox", "00:15");
 				Apoio.ClicaOk(f);
 			});
-			Assert.Equal(new[] { "PropriedadesPonto AlteracaoDe: 00:05, 5, 1, 0, 0, 0, 0, 0, 0, 0, 0, 0, 0, 0, 0, 0, 23:00, 1",
-				"PropriedadesPonto AlteracaoPara: 00:15, 5, 1, 0, 0, 0, 0, 0, 0, 0, 0, 0, 0, 0, 0, 0, 23:00, 1" }, Tela.Log(dados));
+			Assert.Equal(new[] { "PropriedadesPonto AlteracaoDe: 00:05, 5, 1, 10, 11, 12, 13, 14, 15, 16, 17, 18, 19, 20, 21, 22, 23:00, 1",
+				"PropriedadesPonto AlteracaoPara: 00:15, 5, 1, 10, 11, 12, 13, 14, 15, 16, 17, 18, 19, 20, 21, 22, 23:00, 1" }, Tela.Log(dados));
 		}
 
 		/// <summary>
@@ -90,16 +90,14 @@ namespace Tests.Ponto
 		{
 			string situacoes = Path.Combine(Apoio.NovosDados(), "0001", "situacao.xml");
 			File.WriteAllText(situacoes, File.ReadAllText(situacoes).Replace("</situacoes>",
-				"<situacao id=\"21\" codigo=\"21\" descricao=\"Falta injustificada\" tipoSituacao=\"FaltaInjustificada\" />"
-				+ "<situacao id=\"22\" codigo=\"22\" descricao=\"Falta no DSR\" tipoSituacao=\"FaltaPeloDSR\" />"
-				+ "<situacao id=\"23\" codigo=\"23\" descricao=\"Extra banco\" tipoSituacao=\"HoraExtraNaoCalculadaGerandoBanco\" /></situacoes>"));
+				"<situacao id=\"23\" codigo=\"23\" descricao=\"Falta no DSR\" tipoSituacao=\"FaltaPeloDSR\" /></situacoes>"));
 			Tela.Abre<global::Ponto.PropriedadesPontoForm>(f =>
 			{
 				object horasExtras = Apoio.Campo<Control>(f, "horasExtrasUserControl");
 				Assert.Equal(new object[] { (ushort)1 }, Tela.Oferecidos(f, "sitTrabTextBox"));
-				Assert.Equal(new object[] { (ushort)21 }, Tela.Oferecidos(f, "sitFaltaInjusTextBox"));
-				Assert.Equal(new object[] { (ushort)21, (ushort)22 }, Tela.Oferecidos(f, "sitEntAtrasadaTextBox"));
-				Assert.Equal(new object[] { (ushort)23 }, Tela.Oferecidos(horasExtras, "sitHeDSRTextBox"));
+				Assert.Equal(new object[] { (ushort)10, (ushort)11, (ushort)12, (ushort)13 }, Tela.Oferecidos(f, "sitFaltaInjusTextBox"));
+				Assert.Equal(new object[] { (ushort)10, (ushort)11, (ushort)12, (ushort)13, (ushort)23 }, Tela.Oferecidos(f, "sitEntAtrasadaTextBox"));
+				Assert.Equal(Enumerable.Range(15, 8).Select(i => (object)(ushort)i), Tela.Oferecidos(horasExtras, "sitHeDSRTextBox"));
 				Assert.Equal(new object[] { (ushort)4 }, Tela.Oferecidos(f, "grupoHistoricoTextBox"));
 				Assert.Equal(new object[] { (ushort)5, (ushort)6 }, Tela.Oferecidos(f, "histDesconsideraTextBox"));
 				Apoio.Digita(f, "grupoHistoricoTextBox", "");
