@@ -42,7 +42,7 @@ namespace Tests.AjustaSituacoes
 			{
 				var arvore = Apoio.Campo<global::QGSituacoes.EmpresasFiliaisTreeViewEx>(janela, "empresasFiliaisTreeView");
 				TreeNode raiz = arvore.Nodes[0];
-				Assert.Equal(new[] { "0001", "0002" }, raiz.Nodes.Cast<TreeNode>().Select(n => n.Text));
+				Assert.Equal(new[] { "0001", "0002", "0003" }, raiz.Nodes.Cast<TreeNode>().Select(n => n.Text));
 				raiz.Nodes[1].Checked = true;
 				Assert.Equal("0002", arvore.GetEmpresasMarcadas().Single().Empresa);
 			});

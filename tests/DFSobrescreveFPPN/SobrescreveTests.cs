@@ -89,7 +89,7 @@ namespace Tests.DFSobrescreveFPPN
 				Apoio.ComDialogos(() => Apoio.Campo<Button>(origem, "botaoF4").PerformClick(), lista =>
 				{
 					ListView itens = Apoio.Campo<ListView>(lista, "listView");
-					Assert.Equal(new[] { "0001 Empresa Exemplo Ltda", "0002 Empresa Destino S.A." },
+					Assert.Equal(new[] { "0001 Empresa Exemplo Ltda", "0002 Empresa Destino S.A.", "0003 Distribuidora Horizonte Ltda" },
 						itens.Items.Cast<ListViewItem>().Select(i => i.SubItems[0].Text + " " + i.SubItems[1].Text));
 					itens.Items[1].Selected = true;
 					((Button)lista.AcceptButton).PerformClick();

@@ -90,7 +90,7 @@ namespace Tests.FPAutoImp
 		{
 			Programa(janela =>
 			{
-				Assert.Equal(new object[] { "0001", "0002" }, Apoio.Campo<ComboBox>(janela, "empRadarComboBox").Items.Cast<object>());
+				Assert.Equal(new object[] { "0001", "0002", "0003" }, Apoio.Campo<ComboBox>(janela, "empRadarComboBox").Items.Cast<object>());
 				Mapeia(janela, "01", "0001");
 				Mapeia(janela, "02", "0002");
 				Assert.Equal(new[] { "Esta empresa origem já foi adicionada." }, Mapeia(janela, "01", "0002"));

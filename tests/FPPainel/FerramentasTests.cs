@@ -182,7 +182,7 @@ namespace Tests.FPPainel
 				Apoio.ComDialogos(() => Apoio.Campo<MenuItem>(janela, "exibirEmpresasMenuItem").PerformClick(), dialogo =>
 				{
 					CheckedListBox empresas = Apoio.Campo<CheckedListBox>(dialogo, "empresasCheckedListBox");
-					Assert.Equal(new[] { true, false }, Enumerable.Range(0, empresas.Items.Count).Select(empresas.GetItemChecked));
+					Assert.Equal(new[] { true, false, false }, Enumerable.Range(0, empresas.Items.Count).Select(empresas.GetItemChecked));
 					empresas.SetItemChecked(1, true);
 					((Button)dialogo.AcceptButton).PerformClick();
 				});

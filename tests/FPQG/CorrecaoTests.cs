@@ -9,8 +9,9 @@ namespace Tests.FPQG
 {
 	/// <summary>
 	/// Runs FPQG through its own Main in the session (RADAR_EMPRESA) of the sample company 0001 or of
-	/// company 0002 (client code 2984, written into the test's copy of the data), in a working
-	/// folder of its own; returns what the console showed.
+	/// the shipped company 0003 (client code 2984: July to September calculated with its four employees,
+	/// August closed, three of them dismissed afterwards), in a working folder of its own; returns what
+	/// the console showed.
 	/// </summary>
 	public class CorrecaoTests : IDisposable
 	{
@@ -20,28 +21,12 @@ namespace Tests.FPQG
 
 		public CorrecaoTests()
 		{
-			string empresa = Path.Combine(dados, "0002");
-			Apoio.NovaEmpresa(dados, "0002");
-			File.Copy(Path.Combine(dados, "0001", "usuarios.xml"), Path.Combine(empresa, "usuarios.xml"));
-			File.WriteAllText(Path.Combine(empresa, "empresa.xml"), "<empresa codigo=\"0002\" nome=\"Cliente 2984 Ltda\" modulos=\"Folha\"><personalizacao codigoClienteWKBanco=\"2984\" /></empresa>");
-			File.WriteAllText(Path.Combine(empresa, "funcionarios.xml"), "<funcionarios>"
-				+ "<funcionario id=\"10\" codigo=\"10\" nome=\"Ativo\" filial=\"0\" escala=\"0\" admissao=\"2020-01-01T00:00:00\" estagiario=\"False\" />"
-				+ "<funcionario id=\"1731\" codigo=\"1731\" nome=\"Demitido em agosto\" filial=\"0\" escala=\"0\" admissao=\"2020-01-01T00:00:00\" demissao=\"2026-08-20T00:00:00\" estagiario=\"False\" />"
-				+ "<funcionario id=\"2209\" codigo=\"2209\" nome=\"Demitido em setembro\" filial=\"0\" escala=\"0\" admissao=\"2020-01-01T00:00:00\" demissao=\"2026-09-05T00:00:00\" estagiario=\"False\" />"
-				+ "<funcionario id=\"2355\" codigo=\"2355\" nome=\"Sócio retirado em setembro\" filial=\"0\" escala=\"0\" admissao=\"2020-01-01T00:00:00\" demissao=\"2026-09-30T00:00:00\" estagiario=\"False\" />"
-				+ "</funcionarios>");
-			// 1: July; 2: August, closed; 3: September; 4: a 13th salary sheet of September.
-			string calculos = "", folhas = "";
-			string[] tipos = { "Mensal", "Mensal", "Mensal", "Decimo3" }, meses = { "07", "08", "09", "09" };
-			uint folha = 0;
-			for (int i = 0; i < 4; i++)
-			{
-				calculos += String.Format("<calculo id=\"{0}\" competencia=\"{1}/2026\" competenciaCalculo=\"{1}/2026\" tipoFolha=\"{2}\" situacao=\"{3}\" funcionarios=\"10,1731,2209,2355\" />", i + 1, meses[i], tipos[i], i == 1 ? "Fechado" : "Calculado");
-				foreach (int func in new[] { 10, 1731, 2209, 2355 })
-					folhas += String.Format("<folha id=\"{0}\" idCalculo=\"{1}\" idFuncionario=\"{2}\" />", ++folha, i + 1, func);
-			}
-			File.WriteAllText(Path.Combine(empresa, "calculos.xml"), "<calculos>" + calculos + "</calculos>");
-			File.WriteAllText(Path.Combine(empresa, "folhasFuncionario.xml"), "<folhasFuncionario>" + folhas + "</folhasFuncionario>");
+			// A 13th salary sheet of September beside them, which the correction leaves alone.
+			string calculos = Path.Combine(dados, "0003", "calculos.xml"), folhas = Path.Combine(dados, "0003", "folhasFuncionario.xml");
+			File.WriteAllText(calculos, File.ReadAllText(calculos).Replace("</calculos>",
+				"<calculo id=\"4\" competencia=\"09/2026\" competenciaCalculo=\"09/2026\" tipoFolha=\"Decimo3\" situacao=\"Calculado\" funcionarios=\"10,1731,2209,2355\" /></calculos>"));
+			File.WriteAllText(folhas, File.ReadAllText(folhas).Replace("</folhasFuncionario>", String.Concat(new[] { 10, 1731, 2209, 2355 }.Select((f, i) =>
+				String.Format("<folha id=\"{0}\" idCalculo=\"4\" idFuncionario=\"{1}\" />", 13 + i, f))) + "</folhasFuncionario>"));
 			Directory.CreateDirectory(pasta);
 			Environment.CurrentDirectory = pasta;
 		}
@@ -76,7 +61,7 @@ namespace Tests.FPQG
 
 		private XElement[] Le(string arquivo, string elemento)
 		{
-			return XDocument.Load(Path.Combine(dados, "0002", arquivo)).Root.Elements(elemento).ToArray();
+			return XDocument.Load(Path.Combine(dados, "0003", arquivo)).Root.Elements(elemento).ToArray();
 		}
 
 		private string Funcionarios(int calculo)
@@ -92,7 +77,7 @@ namespace Tests.FPQG
 		[Fact]
 		public void RemoveOsDemitidosDosCalculosDesdeADemissao()
 		{
-			Main("0002");
+			Main("0003");
 
 			Assert.Equal("10,1731,2209,2355", Funcionarios(1));
 			Assert.Equal("10,2209,2355", Funcionarios(2));
@@ -118,22 +103,22 @@ namespace Tests.FPQG
 		[Fact]
 		public void RegistraNoConsoleNoArquivoENaAuditoria()
 		{
-			string saida = Main("0002");
+			string saida = Main("0003");
 
-			string[] mensagens = { "Iniciando correções do aplicativo na empresa: 0002!", "Cálculos do empregado removidos com sucesso.", "Correção efetuada com sucesso!", "Finalizando aplicativo!" };
+			string[] mensagens = { "Iniciando correções do aplicativo na empresa: 0003!", "Cálculos do empregado removidos com sucesso.", "Correção efetuada com sucesso!", "Finalizando aplicativo!" };
 			// The program keeps its log open until it ends: here until its file is finalized.
 			GC.Collect();
 			GC.WaitForPendingFinalizers();
 			string log = File.ReadAllText(Directory.GetFiles(pasta, "FPAplicativo-*.Log").Single());
 			Assert.All(mensagens, m => { Assert.Contains(m, saida); Assert.Contains(m, log); });
-			string[] auditoria = XDocument.Load(Path.Combine(dados, "0002", "log.xml")).Root.Elements("Entrada").Select(e => (string)e.Attribute("mensagem")).ToArray();
+			string[] auditoria = XDocument.Load(Path.Combine(dados, "0003", "log.xml")).Root.Elements("Entrada").Select(e => (string)e.Attribute("mensagem")).ToArray();
 			Assert.Equal(new[] { "FP2022_12_01_LimpaMovimentacao - Inicio aplicativo!", "FP2022_12_01_LimpaMovimentacao - Fim Aplicativo! Resultado: Sucesso" }, auditoria);
 		}
 
 		[Fact]
 		public void AoFimLiberaOTerminalEFechaASessao()
 		{
-			string saida = Main("0002");
+			string saida = Main("0003");
 
 			Assert.False(ELDETEC.Radar.RadarInstance.TemEmpresaAberta);
 			Assert.Contains("Pressione qualquer tecla", saida);
