@@ -169,8 +169,8 @@ namespace Tests.Folha
 			int ana = Array.IndexOf(r, "|K250|11222333000181|1|1|1|112026|05122026||||1|2|3621,41|4210,00|");
 			Assert.Equal(new[] { "|K300|11222333000181|1|1|1|112026|1|4000,00|P|1|1|", "|K300|11222333000181|1|1|1|112026|6|210,00|P|1|1|",
 				"|K300|11222333000181|1|1|1|112026|40|500,00|D|3|3|" }, r.Skip(ana + 1).Take(3));
-			Assert.Contains("|9900|K300|17|", r);
-			Assert.Equal(new[] { "|K990|33|", "|9990|17|", "|9999|53|" }, r.Where(l => l.StartsWith("|K990") || l.StartsWith("|999")));
+			Assert.Contains("|9900|K300|16|", r);
+			Assert.Equal(new[] { "|K990|32|", "|9990|17|", "|9999|52|" }, r.Where(l => l.StartsWith("|K990") || l.StartsWith("|999")));
 		}
 	}
 }

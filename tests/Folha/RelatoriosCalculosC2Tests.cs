@@ -128,7 +128,7 @@ namespace Tests.Folha
 				documento.SetFiltro(new FiltroRelacaoRateioCC { CompetenciaInicial = Novembro, CompetenciaFinal = Novembro });
 				string[][] linhas = Tela.LinhasArquivo(documento.GeraRelatorio(empresa, "RAT", null));
 				Assert.Equal(new[] { "Fábrica", "", "", "Total do centro de custo", "203,64", "0,00", "203,64" }, linhas.Single(l => l[0] == "Fábrica" && l[3].StartsWith("Total")));
-				Assert.Equal("8.681,86", linhas.Last()[6]);
+				Assert.Equal("8.699,90", linhas.Last()[6]);
 			}
 		}
 
@@ -138,8 +138,8 @@ namespace Tests.Folha
 		{
 			string folhas = Path.Combine(Apoio.NovosDados(), "0001", "folhasFuncionario.xml");
 			// Bruno's November pay sheet gets the average of his overtime.
-			File.WriteAllText(folhas, File.ReadAllText(folhas).Replace("<folha id=\"2\" idCalculo=\"1\" idFuncionario=\"2\" idCentroCusto=\"0\" totalProventos=\"3143.64\" totalDescontos=\"288.69\">",
-				"<folha id=\"2\" idCalculo=\"1\" idFuncionario=\"2\" idCentroCusto=\"0\" totalProventos=\"3143.64\" totalDescontos=\"288.69\"><evento idEvento=\"7\" referencia=\"1.67\" valor=\"34.01\" />"));
+			File.WriteAllText(folhas, File.ReadAllText(folhas).Replace("<folha id=\"2\" idCalculo=\"1\" idFuncionario=\"2\" idCentroCusto=\"0\" totalProventos=\"3143.64\" totalDescontos=\"270.65\">",
+				"<folha id=\"2\" idCalculo=\"1\" idFuncionario=\"2\" idCentroCusto=\"0\" totalProventos=\"3143.64\" totalDescontos=\"270.65\"><evento idEvento=\"7\" referencia=\"1.67\" valor=\"34.01\" />"));
 			AbreEmpresaResult empresa = RadarInstance.AbreEmpresa("0001");
 			using (DocumentoMedias documento = new DocumentoMedias(new MediaFiltroRel { TipoFolhaSelecionada = TipoFolha.Mensal, CompetenciaCalculo = new Competencia(11, 2026), IdCalculos = new uint[] { 1 } }))
 				Assert.Equal(new[] { "2", "Bruno Lima", "7", "Média de horas extras", "1,67", "34,01" }, Tela.LinhasArquivo(documento.GeraRelatorio(empresa, "MED", null)).Single());
@@ -261,7 +261,7 @@ namespace Tests.Folha
 			string[] cartas = File.ReadAllText(Path.Combine(documentos, "Recibo de pagamento carta.txt")).Split('\f');
 			Assert.Equal(3, cartas.Length);
 			Assert.Contains("Prezado(a) Bruno Lima (código 2),", cartas[1]);
-			Assert.Contains("Líquido a receber: 2.854,95", cartas[1]);
+			Assert.Contains("Líquido a receber: 2.872,99", cartas[1]);
 		}
 
 		/// <summary>As PeloMenu, the dialog also given the monthly payroll and filial 1 where it asks for them.</summary>
@@ -301,7 +301,7 @@ namespace Tests.Folha
 			Apoio.NovosDados();
 			List<string[]> liquidos = MensalDaFilial(() => global::Folha.Relatorios.RelatorioCalculo.FazRelatorioRelacaoBancaria("Relação de Líquidos a Pagar"));
 			Assert.Contains(liquidos, l => l.SequenceEqual(new[] { "1", "Ana Souza", "2", "1500-3", "44556-7", "3.161,95" }));
-			Assert.Contains(liquidos, l => l.SequenceEqual(new[] { "", "Total do banco 2", "", "", "", "6.016,90" }));
+			Assert.Contains(liquidos, l => l.SequenceEqual(new[] { "", "Total do banco 2", "", "", "", "6.034,94" }));
 			List<string[]> rubricas = MensalDaFilial(() => global::Folha.Relatorios.RelatorioRelacaoEventosCalculados.FazRelatorio("Relação de Rubricas Calculadas", global::Folha.Relatorio.TipoRelatorioEventoCalculado.RelEveCalculado));
 			Assert.Contains(rubricas, l => l.SequenceEqual(new[] { "3", "Total da rubrica", "", "3 empregados", "914,54", "914,54" }));
 			List<string[]> gps = MensalDaFilial(() => global::Folha.Relatorios.RelatorioRelacaoGPSPeriodo.FazRelatorio("Relação de GPS por Período"));
@@ -338,7 +338,7 @@ namespace Tests.Folha
 					mes.MesAno = new MesAno(12, 2026);
 			}));
 			Assert.Contains(irrf, l => l.SequenceEqual(new[] { "1", "Ana Souza", "3.621,41", "15,00", "149,05" }));
-			Assert.Equal(new[] { "", "Total geral (3 empregados)", "8.974,87", "", "186,24" }, irrf.Last());
+			Assert.Equal(new[] { "", "Total geral (3 empregados)", "8.785,28", "", "168,20" }, irrf.Last());
 		}
 
 		/// <summary>A consistency error (Relação de Cálculo with no competência) shows its message and prints nothing.</summary>

@@ -16,7 +16,7 @@ namespace Tests.Folha
 {
 	/// <summary>
 	/// Relatórios > Cálculos (issue 21) on the sample company: November 2026's calculation 1 (Ana 4.210,00 / 1.048,05,
-	/// Bruno 3.143,64 / 288,69, Elisa 2.929,00 / 264,04).
+	/// Bruno 3.143,64 / 270,65, Elisa 2.929,00 / 264,04).
 	/// </summary>
 	public class RelatoriosCalculosTests
 	{
@@ -35,8 +35,8 @@ namespace Tests.Folha
 			Assert.Equal(3, recibos.Length);
 			Assert.Contains("Empregado(a): 1 - Ana Souza", recibos[0]);
 			Assert.Contains("Líquido a receber ................. 3.161,95", recibos[0]);
-			Assert.Contains("Líquido a receber ................. 2.854,95", recibos[1]);
-			Assert.Contains("IRRF                                 7,50                         18,04", recibos[1]);
+			Assert.Contains("Líquido a receber ................. 2.872,99", recibos[1]);
+			Assert.Contains("Base IRRF: 2.479,76", recibos[1]);
 		}
 
 		/// <summary>Job: Resumo de Cálculo sums the month's pay sheets: proventos, descontos, líquido, bases.</summary>
@@ -49,8 +49,8 @@ namespace Tests.Folha
 			{
 				documento.SetFiltro(new RelatorioResumoCalculoFiltro { CompetenciaCalculo = Novembro });
 				string[][] linhas = Tela.LinhasArquivo(documento.GeraRelatorio(empresa, "Resumo", null));
-				Assert.Equal(new[] { "", "Total de proventos e descontos", "3", "", "10.282,64", "1.600,78" }, linhas.Single(l => l[1] == "Total de proventos e descontos"));
-				Assert.Equal("8.681,86", linhas.Single(l => l[1] == "Líquido")[4]);
+				Assert.Equal(new[] { "", "Total de proventos e descontos", "3", "", "10.282,64", "1.582,74" }, linhas.Single(l => l[1] == "Total de proventos e descontos"));
+				Assert.Equal("8.699,90", linhas.Single(l => l[1] == "Líquido")[4]);
 				Assert.Equal("914,54", linhas.Single(l => l[1] == "INSS")[4]);
 				Assert.Equal(new[] { "1", "Salário", "3", "90,00", "9.700,00", "" }, linhas.First());
 			}
