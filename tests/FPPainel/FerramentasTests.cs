@@ -15,7 +15,7 @@ using Xunit;
 namespace Tests.FPPainel
 {
 	/// <summary>
-	/// The panel's loads and tools (issue 63) from the start on the sample company (records 1-12, see
+	/// The panel's loads and tools (issue 63) from the start on the sample company (records 1-14, see
 	/// PainelTests): the loads of CargaInicialForm, Atualizar Versão, Ordenação, Empresas, Exportar XML,
 	/// Importar, SST and the programs no part holds.
 	/// </summary>
@@ -95,7 +95,7 @@ namespace Tests.FPPainel
 					"0001 - S-2200 - 3 - Carla Mendes: Cargo não informado."
 				}, linhas);
 			});
-			Assert.Equal(12, XDocument.Load(Path.Combine(dados, "0001", "registroseSocial.xml")).Root.Elements().Count());
+			Assert.Equal(14, XDocument.Load(Path.Combine(dados, "0001", "registroseSocial.xml")).Root.Elements().Count());
 		}
 
 		/// <summary>Encerramento gives the processed S-1000 its exclusion event; a second one is refused.</summary>
@@ -159,13 +159,13 @@ namespace Tests.FPPainel
 					((Button)dialogo.AcceptButton).PerformClick();
 				});
 				Apoio.Processa();
-				Assert.Equal(new uint[] { 1, 3, 2, 12, 5, 7, 6, 11 }, Lista(janela).Select(r => r.Id));
+				Assert.Equal(new uint[] { 1, 3, 2, 14, 5, 7, 6, 11 }, Lista(janela).Select(r => r.Id));
 			});
 			Programa(janela =>
 			{
 				UsuarioPainel usuario = ((global::FPPainel.MainForm)janela).Usuario;
 				Assert.Equal("Homologacao|Tipo|True", usuario.Ambiente + "|" + string.Join(",", usuario.Ordenacao) + "|" + usuario.GerarRateioCC);
-				Assert.Equal(new uint[] { 1, 3, 2, 12, 5, 7, 6, 11 }, Lista(janela).Select(r => r.Id));
+				Assert.Equal(new uint[] { 1, 3, 2, 14, 5, 7, 6, 11 }, Lista(janela).Select(r => r.Id));
 			});
 		}
 
@@ -274,7 +274,7 @@ namespace Tests.FPPainel
 			Assert.Equal(new[] { "eSocial_S2220 F1", "eSocial_S2240 F2", "eSocial_S2220 F2" },
 				XElement.Load(exportado).Elements("registro").Select(r => (string)r.Attribute("tipo") + " " + (string)r.Attribute("idRegistro")));
 			Assert.Equal(2, Registro(dados, 5).Elements("evento").Count());
-			Assert.Equal("eSocial_S2240 F1", (string)Registro(dados, 13).Attribute("tipo") + " " + (string)Registro(dados, 13).Attribute("idRegistro"));
+			Assert.Equal("eSocial_S2240 F1", (string)Registro(dados, 15).Attribute("tipo") + " " + (string)Registro(dados, 15).Attribute("idRegistro"));
 		}
 
 		/// <summary>Mensageria and Períodos start programs no part holds: each says so.</summary>

@@ -73,7 +73,7 @@ namespace Tests.FPPainel
 				+ "<evtBasesTrab Id=\"ID1112223330000002026050412000000001\"><ideEvento><nrRecArqBase>1.2.0000000000000000203</nrRecArqBase><perApur>2026-05</perApur></ideEvento>"
 				+ "<ideTrabalhador><cpfTrab>71460238001</cpfTrab></ideTrabalhador></evtBasesTrab></eSocial>");
 			Assert.Equal(new[] { "3 eventos importados com sucesso." }, Migra(pasta));
-			XElement totalizador = XDocument.Load(Path.Combine(dados, "0001", "registroseSocial.xml")).Descendants("totalizador").Single();
+			XElement totalizador = XDocument.Load(Path.Combine(dados, "0001", "registroseSocial.xml")).Descendants("totalizador").Single(t => t.Value.Contains("71460238001"));
 			Assert.Equal("S5001 1.2.0000000000000000203", (string)totalizador.Attribute("tipo") + " " + (string)totalizador.Parent.Attribute("nroRecibo"));
 			Assert.Contains("evtBasesTrab", totalizador.Value);
 		}

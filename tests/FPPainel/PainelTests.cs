@@ -17,8 +17,9 @@ namespace Tests.FPPainel
 	/// <summary>
 	/// FPPainel from its start on the sample company, whose eSocial records are: 1-3, 5-7 (employees'
 	/// S-2200, S-2206, S-2220, S-2240), 4 (lawsuit's S-2501), 8 (S-1000 of the head office, processed),
-	/// 9 (S-1010 of pay item 2, pending), 10 (S-1299 of 03/2026, pending), 11 (S-2190, pending); opening the
-	/// company adds 12, the S-2245 of the obligatory training of 03/2025.
+	/// 9 (S-1010 of pay item 2, pending), 10 (S-1299 of 03/2026, pending), 11 (S-2190, pending), 12 and 13 (the
+	/// S-1200 of 11/2026 of Ana and Bruno, with their S-5001); opening the company adds 14, the S-2245 of the
+	/// obligatory training of 03/2025.
 	/// </summary>
 	public class PainelTests
 	{
@@ -50,7 +51,7 @@ namespace Tests.FPPainel
 			Programa(janela =>
 			{
 				Assert.Equal(new[] { RadarComboBox.NENHUM, "0001" }, Apoio.Campo<EmpresaComboBox>(janela, "empresaComboBox").Items.Cast<string>());
-				Assert.Equal(new uint[] { 1, 2, 3, 5, 6, 7, 11, 12 }, Lista(janela));
+				Assert.Equal(new uint[] { 1, 2, 3, 5, 6, 7, 11, 14 }, Lista(janela));
 				Assert.True(Apoio.Campo<Command>(janela, "exibirNaoPeriodicosCommand").Update().Checked);
 				Menu(janela, "arquivoFecharEmpresaMenuItem");
 				Assert.Empty(Lista(janela));
@@ -75,7 +76,7 @@ namespace Tests.FPPainel
 				RadarDataTreeView datas = Apoio.Campo<RadarDataTreeView>(janela, "dataTreeView");
 				datas.SelectedNode = datas.Nodes[0].Nodes.Cast<TreeNode>().Single(n => (int)n.Tag == 2026);
 				Apoio.Processa();
-				Assert.Equal(new uint[] { 7, 11, 12 }, Lista(janela));
+				Assert.Equal(new uint[] { 7, 11, 14 }, Lista(janela));
 			});
 
 			string usuarios = Path.Combine(dados, "0001", "usuarioseSocial.xml");
@@ -126,7 +127,7 @@ namespace Tests.FPPainel
 				Assert.Equal(new[] { "Geração dos registros permitida apenas para filiais do tipo 'Matriz'." }, Apoio.ClicaOk(janela));
 				filial.IdFilial = 1;
 				Assert.Empty(Apoio.ClicaOk(janela));
-				RegistroeSocial novo = Apoio.Registros<RegistroeSocial>(janela).Single(r => r.Id == 13);
+				RegistroeSocial novo = Apoio.Registros<RegistroeSocial>(janela).Single(r => r.Id == 15);
 				Assert.Equal("03/2019|Pendente|2", novo.Periodo + "|" + novo.Eventos.Single().Status + "|" + novo.Eventos.Single().IdResponsavel);
 
 				Menu(janela, "editarIncluirMenuItem");
@@ -138,7 +139,7 @@ namespace Tests.FPPainel
 			Programa(janela =>
 			{
 				Menu(janela, "exibirTabelasMenuItem");
-				Assert.Equal(new uint[] { 8, 9, 13 }, Lista(janela));
+				Assert.Equal(new uint[] { 8, 9, 15 }, Lista(janela));
 			});
 		}
 
@@ -180,7 +181,7 @@ namespace Tests.FPPainel
 				Menu(janela, "editarExcluirMenuItem");
 				Assert.Empty(Lista(janela));
 			});
-			Assert.Equal(new[] { "1", "2", "3", "4", "5", "6", "7", "8", "11", "12" },
+			Assert.Equal(new[] { "1", "2", "3", "4", "5", "6", "7", "8", "11", "12", "13", "14" },
 				XDocument.Load(Path.Combine(dados, "0001", "registroseSocial.xml")).Root.Elements().Select(r => (string)r.Attribute("id")));
 		}
 

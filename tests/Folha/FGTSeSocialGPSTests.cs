@@ -26,26 +26,6 @@ namespace Tests.Folha
 			return Apoio.Campo<T>(Apoio.Campo<object>(dialogo, "control"), campo);
 		}
 
-		/// <summary>
-		/// The S-5001 of 11/2026 that the eSocial returned for the S-1200 of Ana (as her payslip) and of Bruno (INSS
-		/// 272,10 on 3.160,50), kept with their events; Elisa's S-1200 has none.
-		/// </summary>
-		private static void ComS5001(string dados)
-		{
-			string arquivo = Path.Combine(dados, "0001", "registroseSocial.xml");
-			XDocument xml = XDocument.Load(arquivo);
-			foreach (string[] s5001 in new[] { new[] { "12", "F1", "39053344705", "4210.00", "399.00" }, new[] { "13", "F2", "52998224725", "3160.50", "272.10" } })
-				xml.Root.Add(new XElement("registro", new XAttribute("id", s5001[0]), new XAttribute("tipo", "S_1200"), new XAttribute("idRegistro", s5001[1]), new XAttribute("periodo", "11/2026"),
-					new XElement("evento", new XAttribute("idHistorico", 1), new XAttribute("status", "Processado"), new XAttribute("dataGeracao", "2026-12-04T10:00:00"),
-						new XAttribute("nroRecibo", "1.1.00000000000000003" + s5001[0]),
-						new XElement("totalizador", new XAttribute("tipo", "S5001"), "<eSocial xmlns=\"http://www.esocial.gov.br/schema/evt/evtBasesTrab/v_S_01_02_00\"><evtBasesTrab>"
-							+ "<ideEvento><nrRecArqBase>1.1.00000000000000003" + s5001[0] + "</nrRecArqBase><indApuracao>1</indApuracao><perApur>2026-11</perApur></ideEvento>"
-							+ "<ideTrabalhador><cpfTrab>" + s5001[2] + "</cpfTrab></ideTrabalhador><infoCpCalc><tpCR>108201</tpCR><vrCpSeg>" + s5001[4] + "</vrCpSeg><vrDescSeg>" + s5001[4] + "</vrDescSeg></infoCpCalc>"
-							+ "<infoCp><ideEstabLot><tpInsc>1</tpInsc><nrInsc>11222333000181</nrInsc><codLotacao>1</codLotacao><infoCategIncid><codCateg>101</codCateg>"
-							+ "<infoBaseCS><ind13>0</ind13><tpValor>11</tpValor><valor>" + s5001[3] + "</valor></infoBaseCS></infoCategIncid></ideEstabLot></infoCp></evtBasesTrab></eSocial>"))));
-			xml.Save(arquivo);
-		}
-
 		/// <summary>The report of the menu item with its window's competência left empty (refused), then given; the preview's lines.</summary>
 		private static List<string[]> Relatorio(string item, List<string> mensagens, Action<Form> preenche)
 		{
@@ -58,11 +38,14 @@ namespace Tests.Folha
 			return linhas;
 		}
 
-		/// <summary>Job: eSocial > Relação de INSS Sistema x eSocial: each payslip's INSS of 11/2026 against its S-5001 and the difference.</summary>
+		/// <summary>
+		/// Job: eSocial > Relação de INSS Sistema x eSocial: each payslip's INSS of 11/2026 against its S-5001 and the difference (the
+		/// sample's S-5001 of Ana's S-1200 agrees, of Bruno's gives INSS 272,10 on 3.160,50; Elisa's has none).
+		/// </summary>
 		[Fact]
 		public void RelacaoINSSSistemaXeSocial()
 		{
-			ComS5001(Apoio.NovosDados());
+			Apoio.NovosDados();
 			List<string> mensagens = new List<string>();
 			List<string[]> linhas = Relatorio("releSocialRelacaoINSSFolhaXeSocialMenuItem", mensagens,
 				f => Apoio.Campo<CompetenciaTextBox>(f, "competenciaTextBox").Text = "11/2026");
@@ -78,7 +61,6 @@ namespace Tests.Folha
 		public void ExportaRelacaoINSSSistemaXeSocial()
 		{
 			string dados = Apoio.NovosDados();
-			ComS5001(dados);
 			string arquivo = Path.Combine(dados, "exportacaoAutomatica.xml");
 			XDocument configuracoes = XDocument.Load(arquivo);
 			XElement configuracao = configuracoes.Root.Element("configuracao");
@@ -97,7 +79,7 @@ namespace Tests.Folha
 		[Fact]
 		public void BaseINSSSistemaXeSocialS5001()
 		{
-			ComS5001(Apoio.NovosDados());
+			Apoio.NovosDados();
 			List<string[]> linhas = Relatorio("releSocialBaseINSSFolhaeXeSocialS5001MenuItem", new List<string>(), f =>
 			{
 				Apoio.Campo<CompetenciaTextBox>(f, "competenciaTextBox").Text = "11/2026";
