@@ -288,6 +288,27 @@ namespace Tests
 		}
 
 		/// <summary>
+		/// The texts of a list's first page, printed on a Letter page with 1" margins, that are wider than their
+		/// columns (a line's last text, which runs to the right margin, left out).
+		/// </summary>
+		public static List<string> TextosCortados(PrintDocument documento)
+		{
+			object impressao = Campo<PrintPageEventHandler>(documento, "PrintPage").Target;
+			System.Drawing.Rectangle area = new System.Drawing.Rectangle(100, 100, 650, 900);
+			using (System.Drawing.Bitmap pagina = new System.Drawing.Bitmap(850, 1100))
+			using (System.Drawing.Graphics g = System.Drawing.Graphics.FromImage(pagina))
+			using (System.Drawing.Font fonte = new System.Drawing.Font(System.Drawing.FontFamily.GenericSansSerif, 9f))
+			{
+				Campo<PrintEventHandler>(documento, "BeginPrint")(documento, new PrintEventArgs());
+				Campo<PrintPageEventHandler>(documento, "PrintPage")(documento, new PrintPageEventArgs(g, area, new System.Drawing.Rectangle(0, 0, 850, 1100), null));
+				float[] larguras = Campo<float[]>(impressao, "larguras");
+				float escala = area.Width / larguras.Sum();
+				return Campo<List<string[]>>(impressao, "linhas").SelectMany(l => l.Select((texto, i) => new { texto, i, ultimo = l.Skip(i + 1).All(string.IsNullOrEmpty) && i < larguras.Length - 1 }))
+					.Where(c => !c.ultimo && c.i < larguras.Length && g.MeasureString(c.texto ?? "", fonte).Width > larguras[c.i] * escala - 4).Select(c => c.texto).ToList();
+			}
+		}
+
+		/// <summary>
 		/// Opens an Importar/Exportar dialog from its menu item, runs it on the file with the button
 		/// (importarButton or exportarButton) and returns its result.
 		/// </summary>
@@ -373,6 +394,33 @@ namespace Tests
 			});
 		}
 
+		/// <summary>
+		/// Types into a field with the keyboard (xdotool on the X display), the caret after its text as a click
+		/// there leaves it, then leaves the field; returns the messages shown meanwhile.
+		/// </summary>
+		public static List<string> Tecla(TextBox caixa, string texto)
+		{
+			return ComDialogos(() =>
+			{
+				caixa.Focus();
+				caixa.Select(caixa.TextLength, 0);
+				Processa();
+				using (System.Diagnostics.Process xdotool = System.Diagnostics.Process.Start(new System.Diagnostics.ProcessStartInfo("xdotool",
+					"type --window " + caixa.FindForm().Handle.ToInt64() + " --delay 30 " + texto) { UseShellExecute = false, RedirectStandardError = true }))
+				{
+					xdotool.StandardError.ReadToEnd();
+					xdotool.WaitForExit(10000);
+				}
+				for (int i = 0; i < 5; i++)
+				{
+					System.Threading.Thread.Sleep(50);
+					Processa();
+				}
+				caixa.FindForm().SelectNextControl(caixa, true, true, true, true);
+				Processa();
+			});
+		}
+
 		/// <summary>Types into the field of the window named campo; returns the messages shown on leaving.</summary>
 		public static List<string> Digita(Form janela, string campo, string texto)
 		{
@@ -433,19 +481,25 @@ namespace Tests
 			return botao;
 		}
 
-		/// <summary>Clicks with the mouse (xdotool on the X display) the cell of the grid's row and column.</summary>
-		public static void CliqueCelula(DataGridView grade, int linha, int coluna)
+		/// <summary>Clicks with the mouse (xdotool on the X display) the point of the control (in its client coordinates).</summary>
+		public static void Clique(Control controle, Point ponto, string clique = "click 1")
 		{
-			Rectangle celula = grade.GetCellDisplayRectangle(coluna, linha, true);
-			Point ponto = grade.PointToScreen(new Point(celula.X + celula.Width / 2, celula.Y + celula.Height / 2));
+			ponto = controle.PointToScreen(ponto);
 			using (System.Diagnostics.Process xdotool = System.Diagnostics.Process.Start(new System.Diagnostics.ProcessStartInfo("xdotool",
-				"mousemove " + ponto.X + " " + ponto.Y + " click 1") { UseShellExecute = false }))
+				"mousemove " + ponto.X + " " + ponto.Y + " " + clique) { UseShellExecute = false }))
 				xdotool.WaitForExit(10000);
 			for (int i = 0; i < 10; i++)
 			{
 				System.Threading.Thread.Sleep(50);
 				Processa();
 			}
+		}
+
+		/// <summary>Clicks with the mouse the cell of the grid's row and column.</summary>
+		public static void CliqueCelula(DataGridView grade, int linha, int coluna)
+		{
+			Rectangle celula = grade.GetCellDisplayRectangle(coluna, linha, true);
+			Clique(grade, new Point(celula.X + celula.Width / 2, celula.Y + celula.Height / 2));
 		}
 
 		/// <summary>Clicks the window's OK; returns the messages shown.</summary>
@@ -482,6 +536,32 @@ namespace Tests
 		}
 
 		/// <summary>
+		/// Right-clicks with the mouse (xdotool on the X display) the row of the grid of dono named grid whose record
+		/// registro accepts, and clicks the item of its pop-up menu at that place (from 0, no separator above it);
+		/// returns the texts of the menu's items.
+		/// </summary>
+		public static string[] MenuDaLinha(object dono, string grid, Func<object, bool> registro, int item)
+		{
+			Seleciona(dono, grid, registro);
+			DataGridView grade = Grade(dono, grid);
+			System.Drawing.Rectangle celula = grade.GetCellDisplayRectangle(grade.CurrentCell.ColumnIndex, grade.CurrentCell.RowIndex, true);
+			System.Drawing.Point ponto = grade.PointToScreen(new System.Drawing.Point(celula.X + celula.Width / 2, celula.Y + celula.Height / 2));
+			int y = ponto.Y + 3 + SystemInformation.MenuHeight * item + SystemInformation.MenuHeight / 2;
+			using (System.Diagnostics.Process xdotool = System.Diagnostics.Process.Start(new System.Diagnostics.ProcessStartInfo("xdotool",
+				"mousemove " + ponto.X + " " + ponto.Y + " click 3 sleep 1 mousemove " + (ponto.X + 30) + " " + y + " click 1") { UseShellExecute = false }))
+			{
+				// The menu's loop and what its item opens run here, as the program's loop would run them.
+				while (!xdotool.HasExited)
+				{
+					System.Threading.Thread.Sleep(50);
+					Application.DoEvents();
+				}
+			}
+			Processa();
+			return Campo<WKGrid>(dono, grid).ContextMenu.MenuItems.Cast<MenuItem>().Select(m => m.Text).ToArray();
+		}
+
+		/// <summary>
 		/// Enters the cell of a grid's row and column and types the text in it, or in a list's cell chooses
 		/// the item of that text from the drop-down, as the user does; returns the items that the list showed.
 		/// </summary>
@@ -504,15 +584,7 @@ namespace Tests
 			Seleciona(dono, grid, registro);
 			DataGridView grade = Grade(dono, grid);
 			System.Drawing.Rectangle celula = grade.GetCellDisplayRectangle(grade.CurrentCell.ColumnIndex, grade.CurrentCell.RowIndex, true);
-			System.Drawing.Point ponto = grade.PointToScreen(new System.Drawing.Point(celula.X + celula.Width / 2, celula.Y + celula.Height / 2));
-			using (System.Diagnostics.Process xdotool = System.Diagnostics.Process.Start(new System.Diagnostics.ProcessStartInfo("xdotool",
-				"mousemove " + ponto.X + " " + ponto.Y + " click --repeat 2 --delay 100 1") { UseShellExecute = false }))
-				xdotool.WaitForExit(10000);
-			for (int i = 0; i < 10; i++)
-			{
-				System.Threading.Thread.Sleep(50);
-				Processa();
-			}
+			Clique(grade, new Point(celula.X + celula.Width / 2, celula.Y + celula.Height / 2), "click --repeat 2 --delay 100 1");
 		}
 	}
 

@@ -15,6 +15,7 @@ using Folha.Relatorio;
 using ELDETEC.Radar.Objetos;
 using ELDETEC.Radar.Windows.Relatorio;
 using Ponto;
+using Ponto.Relatorios;
 using WK;
 using ELDETEC.Radar.Folha.Relatorio.Leiaute;
 using WK.Windows;
@@ -189,11 +190,11 @@ namespace PRIDAREX
                     // The CNAB dialog is limited to the file types passed here. Payments offer
                     // only credit-to-account and cheque. Payslips offer only the three payslip
                     // layouts listed in the next case.
-                    NaoInstalado( "CNABForm" );
+                    AbreDialog<CNABForm>( Modulo.Folha, TipoArquivoCNAB.PagamentoCredConta, TipoArquivoCNAB.PagamentoCheque );
                     return;
                 case EDialogs.E_FOLHA_Movimento_Arquivo_CNAB_Holerites:
                     RadarInstance.Modulo = Modulo.Folha;
-                    NaoInstalado( "CNABForm" );
+                    AbreDialog<CNABForm>( Modulo.Folha, TipoArquivoCNAB.TakeOne, TipoArquivoCNAB.TakeHome, TipoArquivoCNAB.BatchPrint );
                     return;
                 case EDialogs.E_FOLHA_eSocial_Qualificacao_Cadastral_Retorno:
                     RadarInstance.Modulo = Modulo.Folha;
@@ -201,7 +202,7 @@ namespace PRIDAREX
                     return;
                 case EDialogs.E_FOLHA_Ferramentas_Exportar_Para_Contabilidade:
                     RadarInstance.Modulo = Modulo.Folha;
-                    NaoInstalado( "ExportacaoContabilidadeForm" );
+                    AbreDialog<FPContab.ExportacaoContabilidadeSAPForm>( Modulo.Folha );
                     return;
                 case EDialogs.E_FOLHA_Relatorio_Agrupamentos:
                     RadarInstance.Modulo = Modulo.Folha;
@@ -398,7 +399,7 @@ namespace PRIDAREX
                     break;
                 case ERelatorios.E_FOLHA_Relatorio_Legais_AUDESP:
                     InicializaRelatorio( Modulo.Folha );
-                    NaoInstalado( "ExportacaoAudespForm" );
+                    AbreDialog<ExportacaoAudespForm>( Modulo.Folha );
                     break;
                 case ERelatorios.E_FOLHA_Relatorio_Legais_Coderp:
                     InicializaRelatorio( Modulo.Folha );
@@ -953,30 +954,30 @@ namespace PRIDAREX
                 // RadarInstance.
                 case ERelatorios.E_PONTO_Relatorio_Apuracoes_Movimentos:
                     InicializaRelatorio( Modulo.Ponto );
-                    NaoInstalado( "RelatorioApuracao" );
+                    RelatorioApuracao.FazRelatorioApuracao( "Apurações - Movimentos" );
                     break;
                 case ERelatorios.E_PONTO_Relatorio_Apuracoes_Cartoes_Ponto:
                     InicializaRelatorio( Modulo.Ponto );
-                    NaoInstalado( "RelatorioCartaoPonto" );
+                    RelatorioCartaoPonto.FazRelatorioCartaoPonto( "Apurações - Cartões Ponto" );
                     break;
                 case ERelatorios.E_PONTO_Relatorio_Apuracoes_Bancos_Horas:
                     InicializaRelatorio( Modulo.Ponto );
-                    NaoInstalado( "RelatorioBancosDeHoras" );
+                    RelatorioBancosDeHoras.FazRelatorioBancosDeHoras( "Apurações - Bancos de Horas" );
                     break;
                 case ERelatorios.E_PONTO_Relatorio_Apuracoes_Horas_Extras:
                     InicializaRelatorio( Modulo.Ponto );
-                    NaoInstalado( "RelatorioHorasExtras" );
+                    RelatorioHorasExtras.FazRelatorioHorasExtras( "Apurações - Horas Extras" );
                     break;
                 case ERelatorios.E_PONTO_Relatorio_Apuracoes_Relacao_Horas:
                     InicializaRelatorio( Modulo.Ponto );
-                    NaoInstalado( "RelatorioRelacaoHoras" );
+                    RelatorioRelacaoHoras.FazRelatorioRelacaoHoras( "Apurações - Relação de Horas" );
                     break;
                 #endregion
 
                 #region Legais
                 case ERelatorios.E_PONTO_Relatorio_Legais_Espelho_Ponto:
                     InicializaRelatorio( Modulo.Ponto );
-                    NaoInstalado( "RelatorioEspelhoPonto" );
+                    RelatorioEspelhoPonto.FazRelatorioEspelhoPonto( "Legais - Espelho Ponto" );
                     break;
                 #endregion
 
@@ -1048,11 +1049,11 @@ namespace PRIDAREX
                     break;
                 case ERelatorios.E_PONTO_Relatorio_Operacionais_Reps:
                     InicializaRelatorio( Modulo.Ponto );
-                    NaoInstalado( "RelatorioRep" );
+                    RelatorioRep.FazRelatorioRep( "Operacionais - Reps" );
                     break;
                 case ERelatorios.E_PONTO_Relatorio_Operacionais_Rubricas_Programadas:
                     InicializaRelatorio( Modulo.Ponto );
-                    NaoInstalado( "RelatorioRelacaoEventosProgramadosPonto" );
+                    RelatorioRelacaoEventosProgramadosPonto.FazRelatorio( "Operacionais - Rubricas Programadas" );
                     break;
                 case ERelatorios.E_PONTO_Relatorio_Operacionais_Horarios:
                     InicializaRelatorio( Modulo.Ponto );
@@ -1060,7 +1061,7 @@ namespace PRIDAREX
                     break;
                 case ERelatorios.E_PONTO_Relatorio_Operacionais_Horas_Extras_Diferenciadas:
                     InicializaRelatorio( Modulo.Ponto );
-                    NaoInstalado( "RelatorioCadastroExcedentes" );
+                    RelatorioCadastroExcedentes.FazRelatorioCadastroExcedentes( "Operacionais - Horas Extras Diferenciadas" );
                     break;
                 case ERelatorios.E_PONTO_Relatorio_Operacionais_Centros_Custos:
                     InicializaRelatorio( Modulo.Ponto );

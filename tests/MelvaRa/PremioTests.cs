@@ -53,7 +53,7 @@ namespace Tests.MelvaRa
 
 		private static Situacao Falta()
 		{
-			return new SituacaoBiz(RadarInstance.EmpresaAtual).Le(10);
+			return new SituacaoBiz(RadarInstance.EmpresaAtual).Le(13);
 		}
 
 		/// <summary>
@@ -157,7 +157,7 @@ namespace Tests.MelvaRa
 				"2|Bruno Lima|15/06/21|0|60,00",
 				"5|Elisa Prado|03/03/25|2|0,00", "|Saldo negativo Horário Flexível (-08:48)", "|02/12/2026Situação: Falta injustificada"
 			}, linhas.Select(l => string.Join("|", l)));
-			Programa(janela => Assert.Equal(new ushort[] { 10 }, Apoio.Campo<SituacaoTextBoxSelecaoMultipla>(janela, "situacaoTextBox").ItensSelecionados.Select(s => s.Id)));
+			Programa(janela => Assert.Equal(new ushort[] { 13 }, Apoio.Campo<SituacaoTextBoxSelecaoMultipla>(janela, "situacaoTextBox").ItensSelecionados.Select(s => s.Id)));
 		}
 
 		/// <summary>A month whose time keeping was not apurated gives its message and no report.</summary>
