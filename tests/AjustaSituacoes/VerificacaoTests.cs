@@ -42,7 +42,7 @@ namespace Tests.AjustaSituacoes
 			{
 				var arvore = Apoio.Campo<global::QGSituacoes.EmpresasFiliaisTreeViewEx>(janela, "empresasFiliaisTreeView");
 				TreeNode raiz = arvore.Nodes[0];
-				Assert.Equal(new[] { "0001", "0002" }, raiz.Nodes.Cast<TreeNode>().Select(n => n.Text));
+				Assert.Equal(new[] { "0001", "0002", "0003" }, raiz.Nodes.Cast<TreeNode>().Select(n => n.Text));
 				raiz.Nodes[1].Checked = true;
 				Assert.Equal("0002", arvore.GetEmpresasMarcadas().Single().Empresa);
 			});
@@ -75,7 +75,7 @@ namespace Tests.AjustaSituacoes
 				Assert.Contains("Afastamento 03/2026-000002 deve ser verificado", linhas);
 				var ids = XDocument.Load(arquivo).Root.Elements("situacao").Select(s => (int)s.Attribute("id")).ToList();
 				Assert.Equal(ids.Count, ids.Distinct().Count());
-				Assert.Equal(13, ids.Count);
+				Assert.Equal(15, ids.Count);
 				string relatorio = Directory.GetFiles(Directory.GetParent(Application.ExecutablePath).FullName, "LogSituacao*.log")
 					.Where(f => File.GetLastWriteTime(f) >= inicio).Single();
 				Assert.Contains("Afastamento 03/2026-000002 deve ser verificado", File.ReadAllText(relatorio));
