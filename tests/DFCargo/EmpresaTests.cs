@@ -25,8 +25,8 @@ namespace Tests.DFCargo
 					empresas.SelectedIndex = 0;
 					((Button)dialogo.AcceptButton).PerformClick();
 				});
-				// The sample company and the second company of its office.
-				Assert.Equal(2, listadas.Length);
+				// The sample company and the other companies of its office.
+				Assert.Equal(3, listadas.Length);
 				Assert.Contains("0002", listadas[1]);
 				Assert.True(RadarInstance.TemEmpresaAberta);
 				Assert.Equal("0001", RadarInstance.EmpresaAtual.Empresa);

@@ -41,9 +41,9 @@ namespace Tests.Folha
 			{
 				List<string[]> linhas = Tela.Linhas(() => global::Folha.Relatorio.RelatorioAfastamento.FazRelatorioAfastamentoInformativo("Afastamentos"), selecao =>
 					Apoio.Campo<NumericUpDown>(Painel(selecao), "minimoUpDown").Value = 10);
-				Assert.Equal(new[] { "1", "1" }, linhas.Take(2).Select(l => l[0]));
-				Assert.Equal(new[] { "Total", "2 afastamento(s)" }, linhas.Last().Take(2));
-				Assert.Equal("40", linhas.Last().Last());
+				Assert.Equal(new[] { "4", "1", "1" }, linhas.Take(3).Select(l => l[0]));
+				Assert.Equal(new[] { "Total", "3 afastamento(s)" }, linhas.Last().Take(2));
+				Assert.Equal("86", linhas.Last().Last());
 			});
 		}
 

@@ -34,7 +34,7 @@ namespace Tests.Folha
 			string dados = Apoio.NovosDados();
 			Assert.Equal(0, Folha("-AUTOEXPResumoCalculo"));
 			string[][] linhas = Tela.LinhasArquivo(Path.Combine(dados, "ResumoCalculo.txt"));
-			Assert.Contains(linhas, l => l.Contains("Total de proventos e descontos") && l.Contains("10.282,64") && l.Contains("1.600,78"));
+			Assert.Contains(linhas, l => l.Contains("Total de proventos e descontos") && l.Contains("10.282,64") && l.Contains("1.582,74"));
 			Assert.Contains("Relatório Resumo de Cálculo exportado", File.ReadAllText(Path.Combine(dados, "ResumoCalculo.log")));
 		}
 

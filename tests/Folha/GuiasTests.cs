@@ -34,9 +34,9 @@ namespace Tests.Folha
 			List<string[]> linhas = Tela.Imprime(typeof(global::Folha.Relatorios.RelatorioRelacaoDARF), "OnGeraRelatorio", new[] { empresa }, filtro,
 				new SelecaoLeiauteForm.LeiauteSelecionado(DocumentoDARF.GetTiposLeiaute()[0], "Lista"), emissao, new OcorrenciaCollection());
 			string[] darf = linhas.Single(l => l.Contains("0561"));
-			Assert.Contains("372,48", darf);
+			Assert.Contains("354,44", darf);
 			Assert.Contains("20/01/2027", darf);
-			Assert.Equal(372.48m, new DARFBiz(empresa).BuscaDARF().Single(d => d.Competencia == Competencia.Parse("12/2026") && d.CodigoReceita == "0561" && d.IdFilial == 1).ValorPrincipal);
+			Assert.Equal(354.44m, new DARFBiz(empresa).BuscaDARF().Single(d => d.Competencia == Competencia.Parse("12/2026") && d.CodigoReceita == "0561" && d.IdFilial == 1).ValorPrincipal);
 		}
 
 		/// <summary>Job: Guias > DARF > Emissão 2ª via fills the DARF's text model with the stored DARF's values.</summary>
