@@ -7,8 +7,24 @@ namespace WK
 	/// Um mês de um ano ("MM/yyyy"). Compara pelo ano e depois pelo mês.
 	/// </summary>
 	[Serializable]
+	[System.ComponentModel.TypeConverter(typeof(MesAno.Conversor))]
 	public sealed class MesAno : IComparable
 	{
+		/// <summary>A typed "MM/yyyy" (a grid's cell) is the month; another text is none (MinValue).</summary>
+		private sealed class Conversor : System.ComponentModel.TypeConverter
+		{
+			public override bool CanConvertFrom(System.ComponentModel.ITypeDescriptorContext context, Type sourceType)
+			{
+				return sourceType == typeof(string) || base.CanConvertFrom(context, sourceType);
+			}
+
+			public override object ConvertFrom(System.ComponentModel.ITypeDescriptorContext context, CultureInfo culture, object value)
+			{
+				MesAno mes;
+				return value is string ? (TryParse((string)value, out mes) ? mes : MinValue) : base.ConvertFrom(context, culture, value);
+			}
+		}
+
 		public static readonly MesAno MinValue = new MesAno(1, 1);
 		public static readonly MesAno MaxValue = new MesAno(12, 9999);
 

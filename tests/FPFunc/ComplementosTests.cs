@@ -432,13 +432,15 @@ namespace Tests.FPFunc
 				Abre(janela, 2);
 				BeneficiosUserControl beneficios = Aba<BeneficiosUserControl>(janela, "beneficiosUserControl");
 				Assert.Equal(new DateTime(2025, 6, 30), beneficios.Registros.Single().Termino);
-				ELDETEC.Radar.Folha.Objetos.Beneficios.BeneficioFuncionario novo = beneficios.Inclui();
-				novo.IdBeneficio = 1;
-				novo.IdPlano = 1;
-				novo.Numero = "0020002";
-				novo.Inicio = new WK.MesAno(6, 2025);
+				// the new line's cells chosen and typed as the user does
+				Apoio.Clica(Apoio.Campo<Button>(beneficios, "incluirButton"));
+				DataGridView grade = Apoio.Campo<DataGridView>(beneficios, "grid");
+				Apoio.Celula(grade, 1, "IdBeneficio", "1 - Plano de saúde Saúde Vida");
+				Apoio.Celula(grade, 1, "Inicio", "06/2025");
+				Apoio.Celula(grade, 1, "Numero", "0020002");
 				Assert.Equal(new[] { "O benefício 'Plano de saúde Saúde Vida' está mais de uma vez em vigência no mesmo período." }, Apoio.ClicaOk(janela));
-				novo.Inicio = new WK.MesAno(7, 2025);
+				Apoio.Celula(grade, 1, "Inicio", "07/2025");
+				Apoio.Celula(grade, 1, "Numero", "0020002");
 				Assert.Empty(Apoio.ClicaOk(janela));
 
 				Abre(janela, 2);

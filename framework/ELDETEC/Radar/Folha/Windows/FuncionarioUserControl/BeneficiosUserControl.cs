@@ -28,7 +28,8 @@ namespace ELDETEC.Radar.Folha.Windows.FuncionarioUserControl
 			planoColumn = new DataGridViewComboBoxColumn { Name = "IdPlano", DataPropertyName = "IdPlano", HeaderText = "Plano", ValueType = typeof(ushort), DisplayMember = "Descricao", ValueMember = "Id", Width = 150 };
 			grid.Columns.Add(planoColumn);
 			Coluna("Numero", "Carteirinha");
-			Coluna("Inicio", "Início");
+			// Mono raises no CellParsing: the typed month goes through the cell's value type (MesAno's converter)
+			Coluna("Inicio", "Início").CellTemplate.ValueType = typeof(MesAno);
 			Coluna("Termino", "Término", "dd/MM/yyyy");
 			// the month of the start as "MM/yyyy"; an open end shows empty, and an emptied cell is open
 			grid.CellFormatting += (s, e) =>
