@@ -420,7 +420,8 @@ namespace Tests.FPFunc
 
 		/// <summary>
 		/// Benefícios tab: a plan of FPBeneficio's health benefit in force in a month Bruno's first
-		/// one still holds is refused; from the month after, it is saved (open end) and read back.
+		/// one still holds is refused; from the month after, it is saved (open end) and read back;
+		/// the first one's end emptied makes it open, and the two are refused again.
 		/// </summary>
 		[Fact]
 		public void BeneficioGravado()
@@ -448,6 +449,10 @@ namespace Tests.FPFunc
 				Assert.Equal(new WK.MesAno(7, 2025), lido.Inicio);
 				Assert.Equal(DateTime.MaxValue, lido.Termino);
 				Assert.Equal(2, beneficios.Registros.Count);
+				// the first one's end emptied leaves it open, so the two are in force together
+				Apoio.Celula(grade, 0, "Termino", "");
+				Apoio.Celula(grade, 0, "Numero", "0020001");
+				Assert.Equal(new[] { "O benefício 'Plano de saúde Saúde Vida' está mais de uma vez em vigência no mesmo período." }, Apoio.ClicaOk(janela));
 			});
 		}
 

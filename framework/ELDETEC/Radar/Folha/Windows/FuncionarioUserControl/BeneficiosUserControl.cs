@@ -68,6 +68,9 @@ namespace ELDETEC.Radar.Folha.Windows.FuncionarioUserControl
 					MostraPlanos(e.RowIndex);
 					grid.InvalidateRow(e.RowIndex);
 				}
+				// an emptied end (Mono's cell reads it as no date, without CellParsing) is open
+				else if (e.RowIndex >= 0 && e.RowIndex < Registros.Count && grid.Columns[e.ColumnIndex].Name == "Termino" && Registros[e.RowIndex].Termino == DateTime.MinValue)
+					Registros[e.RowIndex].Termino = DateTime.MaxValue;
 			};
 		}
 
