@@ -74,13 +74,13 @@ namespace Tests.PRIDAREX
 			List<string[]> linhas = Relatorio("102042", f =>
 			{
 				Dezembro(1, 5)(f);
-				Campo<SituacaoTextBoxSelecaoMultipla>(f, "justificativasTextBox").SetIdsSelecionados(new ushort[] { 3 });
+				Campo<SituacaoTextBoxSelecaoMultipla>(f, "justificativasTextBox").SetIdsSelecionados(new ushort[] { 13 });
 			});
 			string[] texto = Juntas(linhas);
 			Assert.Equal(new[] { "1 - Ana Souza||||||", "sáb 21/11||||||" }, texto.Take(2));
 			Assert.Equal("qua 25/11|08:00 10:00 10:30 12:00 13:00 17:48|08:18||00:30||", texto.First(l => l.StartsWith("qua 25/11|")));
 			Assert.Equal("qui 26/11|08:00 12:00 13:00 18:48|08:48|||01:00|", texto.First(l => l.StartsWith("qui 26/11|")));
-			Assert.Equal("qua 02/12|||08:48|||Falta", texto.Last(l => l.StartsWith("qua 02/12|")));
+			Assert.Equal("qua 02/12|||08:48|||Falta injustificada", texto.Last(l => l.StartsWith("qua 02/12|")));
 			Assert.Equal(new[] { "Total||175:30|00:00|00:30|01:00|", "Total||167:12|08:48|00:00|00:00|" }, texto.Where(l => l.StartsWith("Total|")));
 		}
 
@@ -106,8 +106,8 @@ namespace Tests.PRIDAREX
 		[Fact]
 		public void RelacaoDeHorasPorSituacao()
 		{
-			Assert.Equal(new[] { "Total||1|Trabalho|54|459:12", "Total||3|Falta|1|08:48", "Total||9|Entrada atrasada|1|00:30",
-				"Total||10|Saída antecipada|1|00:30", "Total||11|Horas extras|2|04:00" },
+			Assert.Equal(new[] { "Total||1|Trabalho|54|459:12", "Total||9|Entrada atrasada|1|00:30",
+				"Total||10|Saída antecipada|1|00:30", "Total||11|Horas extras|2|04:00", "Total||13|Falta injustificada|1|08:48" },
 				Juntas(Relatorio("102045", Dezembro())).Where(l => l.StartsWith("Total|")));
 		}
 
