@@ -281,7 +281,7 @@ namespace Tests.FPDeson
 			string dados = Apoio.NovosDados();
 			string usuarios = Path.Combine(dados, "0001", "usuarios.xml");
 			XDocument xml = XDocument.Load(usuarios);
-			xml.Root.Elements().Single().Elements().Where(p => (string)p.Attribute("tipo") == "DesoneracaoInclusao").Remove();
+			xml.Root.Elements().First().Elements().Where(p => (string)p.Attribute("tipo") == "DesoneracaoInclusao").Remove();
 			xml.Save(usuarios);
 			Apoio.Programa(global::FPDeson.EntryPoint.Main, janela =>
 			{

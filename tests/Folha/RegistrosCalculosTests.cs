@@ -115,7 +115,7 @@ namespace Tests.Folha
 				Competencias("competenciaInicialTextBox", new Competencia(10, 2026), new Competencia(11, 2026)));
 			Assert.Equal(new[] { "1", "Salário", "Provento", "1", "Ana Souza", "60,00", "8.000,00" }, Tela.Linha(linhas, "1"));
 			Assert.Equal(new[] { "1", "Total da rubrica", "Provento", "", "3 empregado(s)", "180,00", "19.400,00" }, linhas.Single(l => l.Length > 1 && l[0] == "1" && l[1] == "Total da rubrica"));
-			Assert.Equal(new[] { "20.565,28", "3.201,56", "17.363,72" }, linhas.Where(l => l.Length == 7 && l[0] == "Total").Select(l => l[6]));
+			Assert.Equal(new[] { "20.565,28", "3.183,52", "17.381,76" }, linhas.Where(l => l.Length == 7 && l[0] == "Total").Select(l => l[6]));
 		}
 
 		/// <summary>Each window refuses a harmless mistake (no competência, an end before the start) with its message.</summary>

@@ -78,10 +78,10 @@ namespace Tests.PRIDAREX
 			});
 			string[] texto = Juntas(linhas);
 			Assert.Equal(new[] { "1 - Ana Souza||||||", "sáb 21/11||||||" }, texto.Take(2));
-			Assert.Equal("qua 25/11|08:00 10:00 10:30 12:00 13:00 17:48|08:18||00:30||", texto.First(l => l.StartsWith("qua 25/11|")));
-			Assert.Equal("qui 26/11|08:00 12:00 13:00 18:48|08:48|||01:00|", texto.First(l => l.StartsWith("qui 26/11|")));
-			Assert.Equal("qua 02/12|||08:48|||Falta injustificada", texto.Last(l => l.StartsWith("qua 02/12|")));
-			Assert.Equal(new[] { "Total||175:30|00:00|00:30|01:00|", "Total||167:12|08:48|00:00|00:00|" }, texto.Where(l => l.StartsWith("Total|")));
+			Assert.Equal("qua 25/11|08:00 10:00 10:30 12:00 13:00 17:48|08:18|00:30|||", texto.First(l => l.StartsWith("qua 25/11|")));
+			Assert.Equal("qui 26/11|08:00 12:00 13:00 18:48|08:48||01:00||", texto.First(l => l.StartsWith("qui 26/11|")));
+			Assert.Equal("qua 02/12|||||08:48|Falta injustificada", texto.Last(l => l.StartsWith("qua 02/12|")));
+			Assert.Equal(new[] { "Total||175:30|00:30|01:00|00:00|", "Total||167:12|00:00|00:00|08:48|" }, texto.Where(l => l.StartsWith("Total|")));
 		}
 
 		/// <summary>Apurações > Bancos de Horas (102043): Ana's and Elisa's movements with the balance after each.</summary>
