@@ -113,6 +113,23 @@ namespace Tests.PNCalc
 		}
 
 		/// <summary>
+		/// With the sample's own properties (no situations added), Ana's late entry of 22/10, overtime of 27/10
+		/// and absence of 30/10 go to Entrada atrasada (9), Horas extras (11) and Falta injustificada (13).
+		/// </summary>
+		[Fact]
+		public void ApuraComAsSituacoesDaAmostra()
+		{
+			Apoio.NovosDados();
+			Apoio.Programa(global::PNCalc.EntryPoint.Main, janela =>
+			{
+				Apoio.AbreEmpresa(janela);
+				Apoio.Clica(Ok(Apuracoes(janela, 1)));
+			});
+			Assert.Equal(new[] { "22/10 1=08:18 9=00:30", "27/10 1=08:48 11=01:00", "30/10 13=08:48" },
+				Dias(Gravada().GetFuncionarioApurado(1), "").Where(d => new[] { "22/10", "27/10", "30/10" }.Contains(d.Substring(0, 5))));
+		}
+
+		/// <summary>
 		/// Bruno taken out of the selection is asked about once: Cancelar saves nothing, No deletes his
 		/// results; Ana's results changed by hand stay when the user keeps them.
 		/// </summary>
