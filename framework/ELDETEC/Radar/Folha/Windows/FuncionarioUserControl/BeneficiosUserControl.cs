@@ -28,7 +28,7 @@ namespace ELDETEC.Radar.Folha.Windows.FuncionarioUserControl
 			planoColumn = new DataGridViewComboBoxColumn { Name = "IdPlano", DataPropertyName = "IdPlano", HeaderText = "Plano", ValueType = typeof(ushort), DisplayMember = "Descricao", ValueMember = "Id", Width = 150 };
 			grid.Columns.Add(planoColumn);
 			Coluna("Numero", "Carteirinha");
-			// Mono raises no CellParsing: the typed month goes through the cell's value type (MesAno's converter)
+			// the typed month goes through the cell's value type (MesAno's converter)
 			Coluna("Inicio", "Início").CellTemplate.ValueType = typeof(MesAno);
 			Coluna("Termino", "Término", "dd/MM/yyyy");
 			// the month of the start as "MM/yyyy"; an open end shows empty, and an emptied cell is open
@@ -45,20 +45,6 @@ namespace ELDETEC.Radar.Folha.Windows.FuncionarioUserControl
 					e.FormattingApplied = true;
 				}
 			};
-			grid.CellParsing += (s, e) =>
-			{
-				MesAno mes;
-				if (e.DesiredType == typeof(MesAno))
-				{
-					e.Value = MesAno.TryParse(e.Value as string ?? string.Empty, out mes) ? mes : MesAno.MinValue;
-					e.ParsingApplied = true;
-				}
-				else if (e.DesiredType == typeof(DateTime) && string.IsNullOrWhiteSpace(e.Value as string))
-				{
-					e.Value = DateTime.MaxValue;
-					e.ParsingApplied = true;
-				}
-			};
 			grid.CellValueChanged += (s, e) =>
 			{
 				if (e.RowIndex >= 0 && e.RowIndex < Registros.Count && e.ColumnIndex == beneficioColumn.Index)
@@ -68,7 +54,7 @@ namespace ELDETEC.Radar.Folha.Windows.FuncionarioUserControl
 					MostraPlanos(e.RowIndex);
 					grid.InvalidateRow(e.RowIndex);
 				}
-				// an emptied end (Mono's cell reads it as no date, without CellParsing) is open
+				// an emptied end (the cell reads it as no date) is open
 				else if (e.RowIndex >= 0 && e.RowIndex < Registros.Count && grid.Columns[e.ColumnIndex].Name == "Termino" && Registros[e.RowIndex].Termino == DateTime.MinValue)
 					Registros[e.RowIndex].Termino = DateTime.MaxValue;
 			};
