@@ -47,7 +47,10 @@ namespace Folha
         /// </summary>
         public void ExecutaTelaAberturaDeContas(object sender, EventArgs e)
         {
-            TelaNaoInstalada("EmissaoCNABForm"); // in no part
+            using (EmissaoCNABForm frm = new EmissaoCNABForm(RadarInstance.EmpresaAtual))
+            {
+                frm.ShowDialog();
+            }
         }
 
         /// <summary>

@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 using WK;
 using ELDETEC.Radar.Objetos;
 
@@ -97,5 +98,15 @@ namespace ELDETEC.Radar.Integracao.Financeiro
 
 		/// <summary>"M", "F" ou "0" (não informado).</summary>
 		public string Sexo { get; set; } = string.Empty;
+
+		/// <summary>As rubricas do holerite do favorecido no cálculo (escritas pelos registros ItemHolerite).</summary>
+		public List<ItemHoleriteCNAB> ItensHolerite { get; } = new List<ItemHoleriteCNAB>();
+
+		public decimal TotalProventos { get; set; }
+
+		public decimal TotalDescontos { get; set; }
+
+		/// <summary>O salário do favorecido (a renda de uma abertura de conta).</summary>
+		public decimal Salario { get; set; }
 	}
 }

@@ -8,6 +8,7 @@ using WK;
 using WK.Windows.Forms;
 using ELDETEC.Radar.Biz;
 using ELDETEC.Radar.Folha.Biz;
+using ELDETEC.Radar.Folha.Biz.Relatorio;
 using ELDETEC.Radar.Folha.Objetos;
 using ELDETEC.Radar.Integracao.Financeiro;
 using ELDETEC.Radar.Objetos;
@@ -222,7 +223,8 @@ namespace ELDETEC.Radar.Windows.CNAB
 
 		/// <summary>
 		/// One payment per employee ticked with net pay in the calculation: the branch's FGTS account
-		/// debited (branch 1 when none is chosen), his account credited, his data (FPCNAB's fields).
+		/// debited (branch 1 when none is chosen), his account credited, his data (FPCNAB's fields) and
+		/// his payslip's items with its totals (written by a payslip's layout).
 		/// </summary>
 		private PagamentoCNAB[] MontaPagamentos()
 		{
@@ -231,6 +233,7 @@ namespace ELDETEC.Radar.Windows.CNAB
 			FilialFolha filial = new FilialFolhaBiz(empresa).Le(filialTextBox.FilialSelecionada != null ? filialTextBox.FilialSelecionada.Id : (ushort)1);
 			FolhaFuncionarioBiz folhas = new FolhaFuncionarioBiz(empresa);
 			FuncionarioFolhaBiz funcionarios = new FuncionarioFolhaBiz();
+			Dictionary<ushort, Evento> eventos = new EventoBiz(empresa).Busca().GroupBy(e => e.Id).ToDictionary(g => g.Key, g => g.First());
 			List<PagamentoCNAB> pagamentos = new List<PagamentoCNAB>();
 			foreach (uint id in selecaoFuncionariosControl.Selecionados)
 			{
@@ -238,44 +241,34 @@ namespace ELDETEC.Radar.Windows.CNAB
 				decimal valor = decimal.Round(folhas.GetValorLiquidoFolhaEmpregado(id, calculo.Id), 2);
 				if (funcionario == null || valor <= 0)
 					continue;
-				Portador portador = new PortadoresBiz().Le(funcionario.CodigoBanco);
-				Municipio municipio = new MunicipioBiz(empresa).Le(funcionario.Endereco.IdCidade);
-				FormaPagamento forma = new FormaPagamentoBiz(empresa).Le(funcionario.IdFormaPagamento);
-				string cep = funcionario.Endereco.CEP.ToString();
-				pagamentos.Add(new PagamentoCNAB
+				PagamentoCNAB pagamento = integracao.MontaFavorecido(funcionario);
+				pagamento.BancoDebito = filial.BancoFGTS.ToString();
+				pagamento.AgenciaDebito = filial.AgenciaFGTS.ToString();
+				pagamento.ContaDebito = filial.ContaFGTS.ToString();
+				pagamento.IdFilial = filial.Id;
+				pagamento.DataEnvio = dataEnvioTextBox.Data;
+				pagamento.HoraEnvio = horaEnvioTextBox.HoraValue;
+				pagamento.NumeroSequencial = Conversao.ParaInt(numSequencialTextBox.Text);
+				pagamento.CompetenciaArquivo = calculo.Competencia.DataInicial;
+				pagamento.Valor = valor;
+				pagamento.DataVencimento = calculo.Pagamento;
+				FolhaFuncionario folha = folhas.Le(id, calculo.Id);
+				if (folha != null)
 				{
-					BancoDebito = filial.BancoFGTS.ToString(),
-					AgenciaDebito = filial.AgenciaFGTS.ToString(),
-					ContaDebito = filial.ContaFGTS.ToString(),
-					IdFilial = filial.Id,
-					DataEnvio = dataEnvioTextBox.Data,
-					HoraEnvio = horaEnvioTextBox.HoraValue,
-					NumeroSequencial = Conversao.ParaInt(numSequencialTextBox.Text),
-					CompetenciaArquivo = calculo.Competencia.DataInicial,
-					BancoCredito = portador != null ? portador.Numero : string.Empty,
-					AgenciaCredito = funcionario.CodigoAgencia.ToString(),
-					AgenciaCreditoDV = funcionario.CodigoAgenciaDV,
-					ContaCredito = funcionario.NumeroConta,
-					ContaCreditoDV = funcionario.NumeroContaDV,
-					TipoContaCredito = funcionario.TipoContaFuncionario,
-					CPF = funcionario.CPF,
-					NomeFavorecido = funcionario.Nome,
-					CodigoFavorecido = funcionario.Codigo.ToString(),
-					Valor = valor,
-					DataVencimento = calculo.Pagamento,
-					FormaLancamento = forma != null ? forma.Codigo : string.Empty,
-					DataNascimento = funcionario.DataNascimento,
-					Endereco = funcionario.Endereco.Logradouro,
-					Numero = (int)funcionario.Endereco.Numero,
-					Complemento = funcionario.Endereco.Complemento,
-					Bairro = funcionario.Endereco.Bairro,
-					NomeCidade = municipio != null ? municipio.Nome : string.Empty,
-					SiglaEstado = funcionario.Endereco.UF,
-					CEP = cep.Length > 5 ? cep.Substring(0, 5) : cep,
-					ComplementoCEP = cep.Length > 5 ? cep.Substring(5) : string.Empty,
-					NumeroFicha = funcionario.NumeroFicha.ToString(),
-					Sexo = funcionario.Sexo == TipoSexo.NaoInformado ? "0" : funcionario.Sexo == TipoSexo.Masculino ? "M" : "F"
-				});
+					// The payslip's items as its receipt lists them (ReciboPagamento): earnings and deductions by code.
+					foreach (EventoCalculado item in folha.GetEventosCalculados().Where(e => eventos.ContainsKey(e.IdEvento) && !eventos[e.IdEvento].DesconsiderarRubricaReciboPagamento)
+						.OrderBy(e => eventos[e.IdEvento].Codigo))
+					{
+						Evento evento = eventos[item.IdEvento];
+						bool desconto = FolhaCalculadaRelatorio.EhDesconto(evento);
+						if (desconto || FolhaCalculadaRelatorio.EhProvento(evento))
+							pagamento.ItensHolerite.Add(new ItemHoleriteCNAB { CodigoRubrica = evento.Codigo, DescricaoRubrica = evento.Descricao, Referencia = item.Referencia,
+								ValorRubrica = item.ValorCalculado, TipoRubrica = desconto ? TipoEvento.Desconto : TipoEvento.Provento });
+					}
+					pagamento.TotalProventos = folha.TotalProventos;
+					pagamento.TotalDescontos = folha.TotalDescontos;
+				}
+				pagamentos.Add(pagamento);
 			}
 			return pagamentos.ToArray();
 		}
