@@ -59,15 +59,9 @@ namespace Folha
 		/// <summary>Writes AUDESP_FOLHA_ORDINARIA_&lt;aaaa&gt;_&lt;mm&gt;.xml in the folder; its path (WKConsistenciaException: no payslip).</summary>
 		public string Gera(string pasta)
 		{
-			Dictionary<uint, Calculo> calculos = CalculoDataService.Instance.Busca(empresa)
-				.Where(c => !c.Simulado && c.Competencia == Competencia && c.TipoFolha != TipoFolha.Complementar && c.TipoFolha != TipoFolha.Dissidio)
-				.ToDictionary(c => c.Id);
-			Dictionary<uint, Funcionario> funcionarios = FuncionarioDataService.Instance.Busca(empresa).GroupBy(f => f.Id).ToDictionary(g => g.Key, g => g.First());
-			List<IGrouping<uint, FolhaFuncionario>> pagos = FolhaFuncionarioDataService.Instance.Busca(empresa)
-				.Where(f => f.IdCentroCusto == 0 && calculos.ContainsKey(f.IdCalculo) && funcionarios.ContainsKey(f.IdFuncionario))
-				.GroupBy(f => f.IdFuncionario).OrderBy(g => funcionarios[g.Key].Codigo).ToList();
-			if (pagos.Count == 0)
-				throw new WKConsistenciaException(string.Format("Não há folhas calculadas na competência {0}.", Competencia));
+			Dictionary<uint, Calculo> calculos;
+			Dictionary<uint, Funcionario> funcionarios;
+			List<IGrouping<uint, FolhaFuncionario>> pagos = FolhasPagas(empresa, Competencia, out calculos, out funcionarios);
 
 			Dictionary<ushort, Evento> eventos = EventoDataService.Instance.Busca(empresa).GroupBy(e => e.Id).ToDictionary(g => g.Key, g => g.First());
 			Dictionary<ushort, Cargo> cargos = new CargoBiz(empresa).Busca().GroupBy(c => c.Id).ToDictionary(g => g.Key, g => g.First());
@@ -146,6 +140,28 @@ namespace Folha
 			using (XmlWriter escritor = XmlWriter.Create(arquivo, new XmlWriterSettings { Encoding = Encoding.GetEncoding("ISO-8859-1"), Indent = true }))
 				new XDocument(raiz).Save(escritor);
 			return arquivo;
+		}
+
+		/// <summary>
+		/// The competência's sheets paid, by employee in code order: those of the calculations not simulated (the
+		/// complementary and dissídio ones left out), not by cost centre, with the calculations and employees they
+		/// name (WKConsistenciaException: none). Coderp's file reads them too.
+		/// </summary>
+		internal static List<IGrouping<uint, FolhaFuncionario>> FolhasPagas(AbreEmpresaResult empresa, Competencia competencia,
+			out Dictionary<uint, Calculo> calculos, out Dictionary<uint, Funcionario> funcionarios)
+		{
+			Dictionary<uint, Calculo> daCompetencia = CalculoDataService.Instance.Busca(empresa)
+				.Where(c => !c.Simulado && c.Competencia == competencia && c.TipoFolha != TipoFolha.Complementar && c.TipoFolha != TipoFolha.Dissidio)
+				.ToDictionary(c => c.Id);
+			Dictionary<uint, Funcionario> todos = FuncionarioDataService.Instance.Busca(empresa).GroupBy(f => f.Id).ToDictionary(g => g.Key, g => g.First());
+			List<IGrouping<uint, FolhaFuncionario>> pagos = FolhaFuncionarioDataService.Instance.Busca(empresa)
+				.Where(f => f.IdCentroCusto == 0 && daCompetencia.ContainsKey(f.IdCalculo) && todos.ContainsKey(f.IdFuncionario))
+				.GroupBy(f => f.IdFuncionario).OrderBy(g => todos[g.Key].Codigo).ToList();
+			if (pagos.Count == 0)
+				throw new WKConsistenciaException(string.Format("Não há folhas calculadas na competência {0}.", competencia));
+			calculos = daCompetencia;
+			funcionarios = todos;
+			return pagos;
 		}
 
 		/// <summary>

@@ -152,7 +152,9 @@ namespace Folha {
 			try {
 				// The dialog is disposed when it closes because of the using block; validation
 				// errors raised while it runs are shown as a message.
-				TelaNaoInstalada("ExportacaoCoderpForm"); // in no part
+				using (var form = new ELDETEC.Radar.Folha.Windows.Relatorios.ExportacaoCoderpForm()) {
+					form.ShowDialog();
+				}
 
 			} catch (WKConsistenciaException err) {
 				MessageBox(err.Message);

@@ -641,7 +641,7 @@ namespace Folha
 			Dialogo(() => new ExportacaoAudespForm());
 		}
 		private void relatoriosLegaBEMCommand_CommandExecute(object sender, EventArgs e) {
-			TelaNaoInstalada("ExportacaoBEMForm");
+			Dialogo(() => new ELDETEC.Radar.Folha.Windows.Relatorios.ExportacaoBEMForm());
 		}
 		private void relatoriosOperAtestadosExamesCommand_CommandExecute(object sender, EventArgs e) {
 			Relatorio(() => Folha.Relatorios.RelatorioExames.FazRelatorioAtestadosExames("Relatórios - Operacionais - Atestados e Exames - Relação de Atestados e Exames"));

@@ -4,6 +4,7 @@ using ELDETEC.Radar.Windows.Relatorios;
 using ELDETEC.Radar.Windows.CNAB;
 using ELDETEC.Windows;
 using ELDETEC.Windows.Forms;
+using ELDETEC.Radar.Folha.Windows.Relatorios;
 using Folha.Relatorios;
 using ELDETEC.Radar.Folha.Objetos;
 using ELDETEC.Radar.Biz;
@@ -403,11 +404,11 @@ namespace PRIDAREX
                     break;
                 case ERelatorios.E_FOLHA_Relatorio_Legais_Coderp:
                     InicializaRelatorio( Modulo.Folha );
-                    NaoInstalado( "ExportacaoCoderpForm" );
+                    AbreDialog<ExportacaoCoderpForm>( Modulo.Folha );
                     break;
                 case ERelatorios.E_FOLHA_Relatorio_Legais_Beneficio_Extraordinario_Mensal:
                     InicializaRelatorio( Modulo.Folha );
-                    NaoInstalado( "ExportacaoBEMForm" );
+                    AbreDialog<ExportacaoBEMForm>( Modulo.Folha );
                     break;
                 #endregion
                 #region eSocial
@@ -765,7 +766,7 @@ namespace PRIDAREX
 
                 case ERelatorios.E_FOLHA_Movimento_Arquivo_CNAB_Abertura_Contas:
                     RadarInstance.Modulo = Modulo.Folha;
-                    NaoInstalado( "EmissaoCNABForm" );
+                    AbreDialog<EmissaoCNABForm>( Modulo.Folha );
                     break;
                 #endregion
 
