@@ -10,7 +10,8 @@ namespace Tests.Folha
 	/// <summary>
 	/// Issue 142: Movimentos > Arquivos CNABs (Folha's Pagamentos: credit and TED; PRIDAREX's 101114: credit and cheque,
 	/// 101115: the payslips) on April's payroll (04/2026-000007: Ana 3.161,95 and Bruno 2.832,16 at Itaú, Diego
-	/// 2.483,41 at Banco do Brasil, Elisa 2.664,96 without an account), sent by Itaú in the FEBRABAN 240 layouts.
+	/// 2.483,41 at Banco do Brasil, Elisa 2.664,96 without an account), sent by Itaú in the FEBRABAN 240 layouts; issue 151:
+	/// the payslips' items in the sample's payslip layouts, Abertura de Contas (101113).
 	/// </summary>
 	public class ArquivosCNABTests
 	{
@@ -99,9 +100,66 @@ namespace Tests.Folha
 		}
 
 		/// <summary>
+		/// PRIDAREX's 101115: the payslips' kinds; a TakeHome of April's payroll by Itaú (the sample's own layout): each
+		/// employee's payment, then his payslip's items (code, description, reference, value, P or D) and totals.
+		/// </summary>
+		[Fact]
+		public void HoleritesComAsRubricasPeloCodigo()
+		{
+			string arquivo = Path.Combine(Path.GetTempPath(), "holerite" + Guid.NewGuid().ToString("N") + ".txt");
+			List<string> mensagens = new List<string>();
+			mensagens.AddRange(Tests.PRIDAREX.PRIDAREXTests.Abre("-d6pD3a101115", f =>
+			{
+				Assert.Equal(new object[] { "TakeOne", "TakeHome", "BatchPrint" }, Apoio.Campo<ComboBox>(f, "tipoArquivoComboBox").Items.Cast<object>());
+				mensagens.AddRange(Gera(f, 1, "341", arquivo));
+			}));
+			Assert.Equal(new[] { "Arquivo de CNAB gerado com sucesso." }, mensagens);
+			string[] linhas = File.ReadAllLines(arquivo);
+			File.Delete(arquivo);
+			Assert.Equal(16, linhas.Length);
+			Assert.Equal("0TAKEHOME  341", Campo(linhas, 0, 1, 14));
+			Assert.Equal(new[] { "1000001", "39053344705", "ANA SOUZA", "000000000316195" }, new[] { Campo(linhas, 1, 1, 7), Campo(linhas, 1, 21, 11), Campo(linhas, 1, 32, 40).TrimEnd(), Campo(linhas, 1, 102, 15) });
+			Assert.Equal(new[] { "20000021         00001SALARIO                       000003000000000000400000P", "20000061         00040PLANO DE SAUDE                000000000000000000050000D" },
+				new[] { linhas[2].Substring(0, 77), linhas[6].Substring(0, 77) });
+			Assert.Equal("30000071         000000000421000000000000104805000000000316195", linhas[7].TrimEnd());
+			Assert.Equal(new[] { "BRUNO LIMA", "HORAS EXTRAS", "000000000283216" }, new[] { Campo(linhas, 8, 32, 40).TrimEnd(), Campo(linhas, 10, 23, 30).TrimEnd(), Campo(linhas, 14, 48, 15) });
+			Assert.Equal("9000002000000000000599411000016", linhas[15].TrimEnd());
+		}
+
+		/// <summary>
+		/// Folha's Abertura de Contas at Banco do Brasil: the employees in service banking elsewhere listed (Diego, who banks
+		/// there, and the dismissed left out), Ana unticked; Bruno with his documents, mother and address, Elisa without.
+		/// OK without a bank is refused.
+		/// </summary>
+		[Fact]
+		public void AberturaDeContasPeloMenu()
+		{
+			string dados = Apoio.NovosDados();
+			string arquivo = Path.Combine(dados, "abertura.txt");
+			List<string> mensagens = new List<string>();
+			Tela.Folha(janela => mensagens.AddRange(Apoio.ComDialogos(Apoio.Campo<MenuItem>(janela, "movimentosArquivoCNABAberturaContaMenuItem").PerformClick, f =>
+			{
+				mensagens.AddRange(Apoio.ClicaOk(f));
+				mensagens.AddRange(Apoio.Digita(f, "portadoresTextBox", "001"));
+				CheckedListBox lista = Apoio.Campo<CheckedListBox>(Apoio.Campo<ELDETEC.Radar.Windows.SelecaoFuncionariosControl>(f, "selecaoFuncionariosControl"), "lista");
+				Assert.Equal(new[] { "1 - Ana Souza", "2 - Bruno Lima", "5 - Elisa Prado" }, lista.Items.Cast<object>().Select(i => i.ToString()));
+				lista.SetItemChecked(0, false);
+				mensagens.AddRange(Apoio.Digita(f, "arquivoTextBox", arquivo));
+				mensagens.AddRange(Apoio.ClicaOk(f));
+			})));
+			Assert.Equal(new[] { "Nenhum banco foi selecionado.", "Arquivo de abertura de contas gerado com sucesso." }, mensagens);
+			Assert.Equal(new[]
+			{
+				"0;11222333000181;Empresa Exemplo Ltda;1;001;" + DateTime.Today.ToString("ddMMyyyy"),
+				"1;2;52998224725;Bruno Lima;10031988;M;7654321;10052006;SSP;PR;1234567;01022008;PR;Helena Lima;Casado;Comunhão parcial de bens;Rua XV de Novembro;1200;Apto 31;Centro;Curitiba;PR;80020310;2800.00",
+				"1;5;71460238001;Elisa Prado;12081993;F;;;;;;;;;Não informado;Não informado;;;;;;;;2900.00",
+				"9;2;5700.00"
+			}, File.ReadAllLines(arquivo, System.Text.Encoding.GetEncoding("ISO-8859-1")));
+		}
+
+		/// <summary>
 		/// What the window refuses: OK without a calculation, a bank where no employee of the calculation has his
-		/// account (then no employee to pay), no layout, a file without extension; the payslips' kinds (101115) have no
-		/// layout in the sample company.
+		/// account (then no employee to pay), no layout, a file without extension.
 		/// </summary>
 		[Fact]
 		public void Recusas()
@@ -124,11 +182,6 @@ namespace Tests.Folha
 			Assert.Equal(new[] { "Nenhum cálculo foi selecionado.", "No cálculo especificado não existem empregados que possuam conta no banco de envio.",
 				"Nenhum leiaute foi informado.", "Extensão do arquivo não informada.", "Nenhum empregado foi selecionado." }, mensagens);
 			Assert.False(File.Exists(arquivo + ".txt"));
-
-			Form holerites = null;
-			List<string> avisos = Tests.PRIDAREX.PRIDAREXTests.Abre("-d6pD3a101115", f => { holerites = f; f.Close(); });
-			Assert.Equal(new object[] { "TakeOne", "TakeHome", "BatchPrint" }, Apoio.Campo<ComboBox>(holerites, "tipoArquivoComboBox").Items.Cast<object>());
-			Assert.Equal(new[] { "Não existem leiautes de CNAB cadastrados." }, avisos);
 		}
 	}
 }

@@ -8,7 +8,10 @@ using Xunit;
 
 namespace Tests.Folha
 {
-	/// <summary>Issue 143: Legais > AUDESP (PRIDAREX 101228) and Exportar > Contabilidade, their files' records.</summary>
+	/// <summary>
+	/// Issue 143: Legais > AUDESP (PRIDAREX 101228) and Exportar > Contabilidade, their files' records; issue 151: Legais > Coderp
+	/// (101229) and Benefício Extraordinário Mensal.
+	/// </summary>
 	public class ExportacoesTests
 	{
 		private static readonly XNamespace rem = "http://www.tce.sp.gov.br/audesp/xml/remuneracao";
@@ -74,6 +77,59 @@ namespace Tests.Folha
 				dialogo.Close();
 			});
 			Assert.Equal(new[] { "Informe a competência.", "Não há folhas calculadas na competência 03/2027." }, mensagens);
+		}
+
+		/// <summary>
+		/// Coderp by PRIDAREX's code: OK without a competência, and with one without payslips, refused; 11/2026's payroll: the
+		/// three employees paid, Ana's items and totals, the net total.
+		/// </summary>
+		[Fact]
+		public void CoderpFolhaDaCompetenciaPeloPRIDAREX()
+		{
+			string pasta = Path.Combine(Path.GetTempPath(), "coderp-" + Guid.NewGuid().ToString("N"));
+			List<string> mensagens = Tests.PRIDAREX.PRIDAREXTests.Abre("-t8B4s6101229", dialogo =>
+			{
+				Apoio.Campo<TextBox>(dialogo, "localArquivoTextBox").Text = pasta;
+				foreach (string competencia in new[] { null, "03/2027", "11/2026" })
+				{
+					if (competencia != null)
+						Apoio.Digita(dialogo, "competenciaTextBox", competencia);
+					Apoio.Campo<Button>(dialogo, "okButton").PerformClick();
+				}
+			});
+			string arquivo = Path.Combine(pasta, "CODERP_2026_11.txt");
+			Assert.Equal(new[] { "Informe a competência.", "Não há folhas calculadas na competência 03/2027.", "Arquivo gerado: " + arquivo + "\n\nEmpregados: 3" }, mensagens);
+			string[] linhas = File.ReadAllLines(arquivo, System.Text.Encoding.GetEncoding("ISO-8859-1"));
+			Assert.Equal(new[] { "0;11222333000181;Empresa Exemplo Ltda;11/2026", "1;1;39053344705;Ana Souza;1;;4210.00;1048.05;3161.95", "2;1;1;Salário;30.00;4000.00;P",
+				"2;1;6;Anuênio;6.00;210.00;P", "2;1;40;Plano de saúde;0.00;500.00;D", "2;1;3;Desconto de INSS;9.48;399.00;D", "2;1;8;IRRF;15.00;149.05;D" }, linhas.Take(7));
+			Assert.Equal(new[] { "1;2;52998224725;Bruno Lima;1;;3143.64;270.65;2872.99", "1;5;71460238001;Elisa Prado;1;;2929.00;264.04;2664.96", "9;3;8699.90" },
+				linhas.Where(l => l[0] != '2').Skip(2));
+		}
+
+		/// <summary>
+		/// Folha's Benefício Extraordinário Mensal: 06/2026 has no agreement in force; in 04/2026 Diego's reduction of the sample (paid
+		/// into his own account) and a suspension of Elisa's with an account of its own, each with the salary of its date.
+		/// </summary>
+		[Fact]
+		public void BEMAcordosEmVigorPeloMenu()
+		{
+			string dados = Apoio.NovosDados(), pasta = Path.Combine(dados, "bem");
+			Tests.FPBEM.Tela.AcrescentaAcordos(dados, "<bem id=\"51\" funcionario=\"5\" tipoAdesao=\"Suspensao\" comunicacao=\"2026-03-30T00:00:00\" acordo=\"2026-04-01T00:00:00\" dias=\"60\" "
+				+ "termino=\"2026-05-30T00:00:00\"><dadosBancarios tipoConta=\"ContaPoupanca\" banco=\"3\" agencia=\"0789\" agenciaDV=\"1\" conta=\"55443\" contaDV=\"2\" /></bem>");
+			List<string> mensagens = null;
+			Tela.Folha(janela => mensagens = Apoio.ComDialogos(Apoio.Campo<MenuItem>(janela, "relLegaBEMMenuItem").PerformClick, dialogo =>
+			{
+				Apoio.Campo<TextBox>(dialogo, "localArquivoTextBox").Text = pasta;
+				foreach (string competencia in new[] { "06/2026", "04/2026" })
+				{
+					Apoio.Digita(dialogo, "competenciaTextBox", competencia);
+					Apoio.Clica(dialogo, "okButton");
+				}
+			}));
+			string arquivo = Path.Combine(pasta, "BEM_2026_04.txt");
+			Assert.Equal(new[] { "Não há acordos de redução ou suspensão em vigor na competência 06/2026.", "Arquivo gerado: " + arquivo + "\n\nAcordos: 2" }, mensagens);
+			Assert.Equal(new[] { "0;11222333000181;Empresa Exemplo Ltda;04/2026", "1;4;;Diego Ramos;2;25.00;02032026;04032026;02052026;001;1234;5;98765;0;1;2600.00",
+				"1;5;71460238001;Elisa Prado;1;0.00;30032026;01042026;30052026;237;0789;1;55443;2;2;2900.00", "9;2;5500.00" }, File.ReadAllLines(arquivo));
 		}
 
 		/// <summary>
