@@ -187,8 +187,8 @@ namespace Tests.Folha
 				programa.Kill();
 
 				Assert.Equal(new[] { "O programa FPTerc.exe não está instalado." }, Apoio.ComDialogos(() => Item(janela, "Cadastros", "Terceiros").PerformClick()));
-				Assert.Equal(new[] { "A tela EmissaoCNABForm não está instalada." },
-					Apoio.ComDialogos(() => Apoio.Campo<MenuItem>(janela, "movimentosArquivoCNABAberturaContaMenuItem").PerformClick()));
+				Assert.Equal(new[] { "A tela Empresa/Filiais não está instalada." },
+					Apoio.ComDialogos(() => Apoio.Campo<MenuItem>(janela, "cadastroEmpresasFiliaisMenuItem").PerformClick()));
 			});
 		}
 	}
