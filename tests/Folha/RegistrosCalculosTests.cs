@@ -83,6 +83,21 @@ namespace Tests.Folha
 			Assert.Equal("47.199,66", Tela.Linha(linhas, "Total")[10]);
 		}
 
+		/// <summary>
+		/// Provisão de Rescisões of a past month, 06/2026, though later months are calculated: Diego, in service then, too; Bruno's
+		/// 45 days of notice to 14/08, 7/12 of 13th, his 2025/26 period and 2/12; the simulations keep nothing (terminations and calculations as they were).
+		/// </summary>
+		[Fact]
+		public void ProvisaoDeRescisoesDeMesPassado()
+		{
+			List<string[]> linhas = PeloMenu("relOperProvisaoRescisoesMenuItem", Competencias("competenciaTextBox", new Competencia(6, 2026)));
+			Assert.Equal(new[] { "1", "2", "4", "5", "Total" }, linhas.Where(l => l.Length == 11).Select(l => l[0]));
+			Assert.Equal(new[] { "2", "Bruno Lima", "15/06/2021", "2.800,00", "45", "4.200,00", "1.633,33", "3.266,67", "1.088,89", "836,27", "11.025,16" }, Tela.Linha(linhas, "2"));
+			string dados = Environment.GetEnvironmentVariable("RADAR_DADOS");
+			foreach (string arquivo in new[] { "rescisoes.xml", "calculos.xml", "folhasFuncionario.xml" })
+				Assert.Equal(System.IO.File.ReadAllText(System.IO.Path.Combine(Apoio.Raiz, "data", "0001", arquivo)), System.IO.File.ReadAllText(System.IO.Path.Combine(dados, "0001", arquivo)));
+		}
+
 		/// <summary>Terceiros > Recebimentos: FPRec's invoice of 10/03/2026 with its INSS withheld, and the totals.</summary>
 		[Fact]
 		public void RecebimentosDoPeriodo()

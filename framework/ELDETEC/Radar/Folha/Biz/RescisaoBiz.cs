@@ -242,6 +242,9 @@ namespace ELDETEC.Radar.Folha.Biz
 			MesAno bloqueio = LePeriodoMovimentacaoBloqueio().BloquearAte;
 			if (bloqueio != MesAno.MinValue && rescisao.DataDemissao <= bloqueio.DataFinal)
 				throw new WKConsistenciaException(String.Format("Não é permitido calcular rescisões com data de demissão menor ou igual ao mês/ano de bloqueio de lançamentos ({0}).", bloqueio));
+			// A simulation dismisses no one: another termination or later calculations refuse only a real one.
+			if (rescisao.TipoRescisao == TipoRescisao.Simulada || rescisao.TipoRescisao == TipoRescisao.SimuladaForaPeriodo)
+				return;
 			uint id = rescisao.Id;
 			if (Busca(new RescisaoFiltro()).Any(r => r.IdFuncionario == funcionario.Id && r.Id != id))
 				throw new WKConsistenciaException(String.Format("O empregado {0} - {1} já possui rescisão.", funcionario.Codigo, funcionario.Nome));

@@ -12,7 +12,7 @@ namespace ELDETEC.Radar.Folha.Relatorio.Leiaute
 {
 	/// <summary>
 	/// The report of the termination provisions (PRR): for each employee in service on the competência's last day
-	/// whose termination is not yet recorded, what a dismissal without just cause then would cost, figured by
+	/// (not dismissed by then), what a dismissal without just cause then would cost, figured by
 	/// FPResc's termination (RescisaoBiz, a simulation that keeps nothing) with the notice indemnified from that
 	/// day (30 days and 3 per year of service, up to 90: Lei 12.506/2011): notice, 13th and vacation in twelfths
 	/// with its third, and the FGTS fine; their totals at the end.
@@ -48,7 +48,7 @@ namespace ELDETEC.Radar.Folha.Relatorio.Leiaute
 			using (RescisaoBiz biz = new RescisaoBiz(empresa))
 			{
 				foreach (Funcionario empregado in FuncionariosRelatorio.Busca(empresa, Filtro.IdsFuncionarios == null || Filtro.IdsFuncionarios.Length == 0 ? null : Filtro.IdsFuncionarios, TipoOrdenacaoFuncionario.Codigo)
-					.Where(f => f.DataAdmissao.Date <= demissao && !f.EstaDemitido(demissao) && biz.Existe(f.Id) == null).ToList())
+					.Where(f => f.DataAdmissao.Date <= demissao && !f.EstaDemitido(demissao)).ToList())
 				{
 					Funcionario funcionario = (Funcionario)empregado.Clone();
 					int anos = Math.Max(0, DateTimeHelper.GetIdade(funcionario.DataAdmissao, demissao));
