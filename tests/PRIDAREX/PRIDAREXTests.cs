@@ -305,15 +305,23 @@ namespace Tests.PRIDAREX
 
 		/// <summary>
 		/// Job: Rescisões > FGTS Digital - Remunerações (101306, no item in Folha's menu): Diego's remunerations of 2026 in the
-		/// file chosen, one line per month; Carla, without CPF, is an occurrence; a file not given is refused.
+		/// file chosen, one line per month; Carla, without CPF, is an occurrence (under her code and name); a file not given is refused.
 		/// </summary>
 		[Fact]
 		public void FGTSDigitalRemuneracoesDosDemitidos()
 		{
 			string arquivo = null;
+			string[] ocorrencias = null;
 			List<string> mensagens = Abre("-t8B4s6101306", f =>
 			{
-				if (f is global::Folha.Relatorios.SelecaoRescisaoRSDForm)
+				if (f is WK.Windows.Forms.OcorrenciaForm)
+				{
+					DataGridView grade = Apoio.Grade(f, "ocorrenciasGrid");
+					ocorrencias = grade.Rows.Cast<DataGridViewRow>().Select(r => r.Cells.Cast<DataGridViewCell>()
+						.Single(c => grade.Columns[c.ColumnIndex].HeaderText == Funcionario.DescricaoTelaUpper).FormattedValue.ToString()).ToArray();
+					f.Close();
+				}
+				else if (f is global::Folha.Relatorios.SelecaoRescisaoRSDForm)
 				{
 					((SelecaoLeiauteForm)f).SelecaoFuncionariosControl.Selecionados = new uint[] { 3, 4 };
 					Apoio.ClicaOk(f);
@@ -330,6 +338,7 @@ namespace Tests.PRIDAREX
 				new FuncionarioBiz(RadarInstance.EmpresaAtual).Grava(ref diego);
 			});
 			Assert.Equal(new[] { "O local de geração do arquivo deve ser informado.", "Arquivo gerado com sucesso." }, mensagens);
+			Assert.Equal(new[] { "3 - Carla Mendes" }, ocorrencias);
 			string[] linhas = File.ReadAllLines(arquivo);
 			Assert.Equal(9, linhas.Length);
 			Assert.Equal("22233344405;4;01/2026;2704,00;0,00", linhas[0]);

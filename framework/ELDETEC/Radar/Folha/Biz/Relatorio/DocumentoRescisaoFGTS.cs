@@ -34,7 +34,7 @@ namespace ELDETEC.Radar.Folha.Biz.Relatorio
 			{
 				if (string.IsNullOrEmpty(funcionario.CPF))
 				{
-					ocorrencias.Add(new OcorrenciaException(string.Format("O empregado {0} - {1} não tem CPF informado.", funcionario.Codigo, funcionario.Nome), empresa.Nome));
+					ocorrencias.Add(new OcorrenciaException(string.Format("O empregado {0} - {1} não tem CPF informado.", funcionario.Codigo, funcionario.Nome), funcionario.Codigo + " - " + funcionario.Nome));
 					continue;
 				}
 				var meses = folhas.Where(f => f.IdFuncionario == funcionario.Id && f.IdCentroCusto == 0 && calculos.ContainsKey(f.IdCalculo))
