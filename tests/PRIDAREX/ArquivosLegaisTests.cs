@@ -94,7 +94,10 @@ namespace Tests.PRIDAREX
 			Assert.Equal("0000000109", linhas[9]);
 		}
 
-		/// <summary>ACJEF: the timetable of the day and Ana's day of the apuração: first entry, normal hours and the overtime of the differentiated rule.</summary>
+		/// <summary>
+		/// ACJEF: the timetable of the day and Ana's day of the apuração: first entry, normal hours and the overtime of the differentiated rule
+		/// at the rate of its situation (Horas extras, 50%).
+		/// </summary>
 		[Fact]
 		public void AcjefDaApuracao()
 		{
@@ -102,7 +105,7 @@ namespace Tests.PRIDAREX
 			string[] linhas = Gera("102048", new DateTime(2026, 11, 3), new DateTime(2026, 11, 3), Filial1, mensagens);
 			Assert.Equal("Informe a filial.", mensagens[0]);
 			Assert.Equal(new[] { "000000002200010800120013001748",
-				"000000003301205678901303112026075500010800000001300000D00000000 00000000 00000000 000010000",
+				"000000003301205678901303112026075500010800000001305000D00000000 00000000 00000000 000010000",
 				"0000000049" }, linhas.Skip(1).ToArray());
 		}
 
