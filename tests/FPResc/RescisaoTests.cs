@@ -193,6 +193,24 @@ namespace Tests.FPResc
 			});
 		}
 
+		/// <summary>A leave of Ana's begun inside her notice (10/01 to 31/03/2027) extends it by the leave whole: 51 + 81 days.</summary>
+		[Fact]
+		public void AfastamentoNoAvisoEstendeOAvisoPeloAfastamentoInteiro()
+		{
+			string dados = Apoio.NovosDados();
+			string afastamentos = Path.Combine(dados, "0001", "afastamentos.xml");
+			XDocument xml = XDocument.Load(afastamentos);
+			xml.Root.Add(new XElement("afastamento", new XAttribute("codigo", "1480"), new XAttribute("mesAno", "01/2027"), new XAttribute("idSituacao", "4"), new XAttribute("funcionarios", "1"),
+				new XAttribute("inicio", "2027-01-10T00:00:00"), new XAttribute("termino", "2027-03-31T00:00:00"), new XAttribute("retorno", "2027-04-01T00:00:00")));
+			xml.Save(afastamentos);
+			Apoio.Programa(global::FPResc.EntryPoint.Main, janela =>
+			{
+				Apoio.AbreEmpresa(janela);
+				Preenche(janela);
+				Assert.StartsWith("132 dias de aviso prévio", Apoio.Campo<Label>(Tela(janela), "diasAvisoPrevioLabel").Text);
+			});
+		}
+
 		/// <summary>Simular shows the figures as an occurrence and keeps nothing.</summary>
 		[Fact]
 		public void Simular()
