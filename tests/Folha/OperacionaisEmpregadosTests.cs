@@ -174,6 +174,28 @@ namespace Tests.Folha
 			Assert.Contains(linhas, l => l.Contains("Ana Souza"));
 		}
 
+		/// <summary>
+		/// Empregados > Documentos in the print layout with both dependants' options ticked: under Ana her children of the
+		/// salário-família, with Lia's vaccination card; under Bruno his wife, his IR dependant (his mother, of neither kind, left out).
+		/// </summary>
+		[Fact]
+		public void DocumentosListamOsDependentesSobCadaEmpregado()
+		{
+			Apoio.NovosDados();
+			List<string[]> linhas = null;
+			Tela.Folha(janela => linhas = Tela.Linhas(() => FolhaTests.Item(janela, "Relatórios", "Operacionais", "Empregados", "Documentos").PerformClick(), f =>
+			{
+				Empregados(f, 1, 2);
+				ListBox modelos = Apoio.Campo<ListBox>(f, "modelosListBox");
+				modelos.SelectedItem = modelos.Items.Cast<object>().Single(i => i.ToString().StartsWith("Leiaute de Impressão"));
+				Apoio.Campo<CheckBox>(f, "dependentesCheckBox").Checked = true;
+				Apoio.Campo<CheckBox>(f, "dependentesIRCheckBox").Checked = true;
+			}));
+			Assert.Equal(new[] { "1|Ana Souza|20/11/1990|", "|    Pedro Souza (Filho(a))|10/08/2013|Salário-família", "|    Lia Souza (Filho(a))|01/03/2022|Salário-família: vacinação 10/11/2026",
+				"2|Bruno Lima|10/03/1988|", "|    Marta Lima (Cônjuge)|01/01/1990|IR até 31/10/2027" },
+				linhas.SkipWhile(l => l[0] != "1").Take(5).Select(l => string.Join("|", l[0], l[1], l[l.Length - 2], l[l.Length - 1])));
+		}
+
 		[Fact]
 		public void HorariosComTurnosEHoras()
 		{

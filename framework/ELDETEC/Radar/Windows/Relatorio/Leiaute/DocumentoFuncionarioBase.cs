@@ -69,10 +69,11 @@ namespace ELDETEC.Radar.Windows.Relatorio.Leiaute
 		/// <summary>
 		/// Writes the model of the layout for the employees of the parameters, in each company chosen (none: the
 		/// open one), their records with the information inserir adds (and the fields complemento puts in each
-		/// employee's record); the last file written (null: printed).
+		/// employee's record, the records seguintes lists after it); the last file written (null: printed).
 		/// </summary>
 		public static string GeraDocumento(Parametros parametros, TipoLeiaute tipoLeiaute, string modelo, TipoInfoFuncionarioInserir inserir,
-			Action<AbreEmpresaResult, Funcionario, IDictionary<string, string>> complemento = null)
+			Action<AbreEmpresaResult, Funcionario, IDictionary<string, string>> complemento = null,
+			Func<AbreEmpresaResult, Funcionario, IEnumerable<IDictionary<string, string>>> seguintes = null)
 		{
 			TipoInfoFuncionarioInserir anterior = parametros.TipoInfoInserir;
 			parametros.TipoInfoInserir |= inserir;
@@ -84,7 +85,7 @@ namespace ELDETEC.Radar.Windows.Relatorio.Leiaute
 				bool gerou = false;
 				foreach (AbreEmpresaResult empresa in empresas)
 				{
-					List<IDictionary<string, string>> registros = MontaRegistros(empresa, parametros, DateTimeHelper.Today, complemento);
+					List<IDictionary<string, string>> registros = MontaRegistros(empresa, parametros, DateTimeHelper.Today, complemento, seguintes);
 					if (registros.Count == 0)
 						continue;
 					arquivo = gerador.Gera(empresa, modelo, registros);
@@ -132,10 +133,11 @@ namespace ELDETEC.Radar.Windows.Relatorio.Leiaute
 		/// <summary>
 		/// One record per employee: [Empresa] [Codigo] [Nome] [Matricula] [Admissao] [Demissao] [CPF] [PIS]
 		/// [CTPS] [Salario], plus [Lotacao] and [Cargo] (at the date) and [Dependentes] / [DependentesIR]
-		/// (names, separated by "; ") where TipoInfoInserir asks for them.
+		/// (names, separated by "; ") where TipoInfoInserir asks for them; after each, the records seguintes gives for him.
 		/// </summary>
 		public static List<IDictionary<string, string>> MontaRegistros(AbreEmpresaResult empresa, Parametros parametros, DateTime data,
-			Action<AbreEmpresaResult, Funcionario, IDictionary<string, string>> complemento = null)
+			Action<AbreEmpresaResult, Funcionario, IDictionary<string, string>> complemento = null,
+			Func<AbreEmpresaResult, Funcionario, IEnumerable<IDictionary<string, string>>> seguintes = null)
 		{
 			List<IDictionary<string, string>> registros = new List<IDictionary<string, string>>();
 			CargoBiz cargoBiz = new CargoBiz(empresa);
@@ -177,6 +179,8 @@ namespace ELDETEC.Radar.Windows.Relatorio.Leiaute
 				if (complemento != null)
 					complemento(empresa, funcionario, registro);
 				registros.Add(registro);
+				if (seguintes != null)
+					registros.AddRange(seguintes(empresa, funcionario));
 			}
 			return registros;
 		}
