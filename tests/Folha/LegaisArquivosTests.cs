@@ -120,6 +120,28 @@ namespace Tests.Folha
 		}
 
 		/// <summary>
+		/// DIRF of 2026 once FPResc calculated Diego's termination (motive 02, paid 05/10): its 13th salary with its INSS in the 13th's
+		/// column (1.950,00, INSS 152,73), the rest in October; no deduction for dependants (he has none), no IRRF.
+		/// </summary>
+		[Fact]
+		public void DIRFDaRescisaoCalculada()
+		{
+			string pasta = Path.Combine(DiegoDemitidoElisaAdmitida(), "dirf");
+			Apoio.Programa(global::FPResc.EntryPoint.Main, janela =>
+			{
+				Apoio.AbreEmpresa(janela);
+				Control tela = Apoio.Campo<Control>(janela, "rescisaoUserControl");
+				Apoio.Seleciona(tela, "wkGrid", r => ((ELDETEC.Radar.Folha.Objetos.Rescisao)r).IdFuncionario == 4);
+				Apoio.Digita(Apoio.Campo<TextBox>(tela, "dataPagamentoTextBox"), new DateTime(2026, 10, 5).ToShortDateString());
+				Apoio.Responde(() => Apoio.Campo<Button>(tela, "okButton").PerformClick(), DialogResult.Yes);
+			});
+			PeloMenu("relLegaDIRFArquivoMenuItem", Ano("anoCalendarioTextBox", "2026", pasta));
+			string[] r = File.ReadAllLines(Path.Combine(pasta, "DIRF2026.txt"), Encoding.GetEncoding("ISO-8859-1"));
+			Assert.Equal(new[] { "RTRT||270400|270400|270400|270400|270400|270400|270400|270400|2177067|||195000|", "RTPO||22059|22059|22059|22059|22059|22059|22059|22059|43182|||15273|" },
+				r.SkipWhile(l => !l.StartsWith("BPFDEC|22233344405|")).Skip(1).TakeWhile(l => l.StartsWith("RT")));
+		}
+
+		/// <summary>
 		/// RAIS of 2026: rais.xml's remunerations (Bruno's November is its 3.100,00, not the payroll's), each employee with PIS with his
 		/// admission and Diego with his dismissal (code 11, 30/09); Carla, without PIS, left out; the totals.
 		/// </summary>

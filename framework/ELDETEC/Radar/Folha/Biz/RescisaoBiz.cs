@@ -331,8 +331,9 @@ namespace ELDETEC.Radar.Folha.Biz
 			decimal inssSaldo = GeradorCalculo.CalculaINSS(tabelaINSS, rescisao.SaldoSalario).Item1;
 			decimal inss13 = GeradorCalculo.CalculaINSS(tabelaINSS, rescisao.DecimoTerceiroProporcional).Item1;
 			decimal deducao = GeradorCalculo.DependentesIR(funcionario, demissao) * tabelaIRRF.DeducaoDependente;
-			decimal irrfSaldo = GeradorCalculo.CalculaIRRF(tabelaIRRF, Math.Max(0, rescisao.SaldoSalario - inssSaldo - deducao)).Item1;
-			decimal irrf13 = GeradorCalculo.CalculaIRRF(tabelaIRRF, Math.Max(0, rescisao.DecimoTerceiroProporcional - inss13 - deducao)).Item1;
+			decimal baseSaldo = Math.Max(0, rescisao.SaldoSalario - inssSaldo - deducao), base13 = Math.Max(0, rescisao.DecimoTerceiroProporcional - inss13 - deducao);
+			decimal irrfSaldo = GeradorCalculo.CalculaIRRF(tabelaIRRF, baseSaldo).Item1;
+			decimal irrf13 = GeradorCalculo.CalculaIRRF(tabelaIRRF, base13).Item1;
 			rescisao.INSS = inssSaldo + inss13;
 			rescisao.IRRF = irrfSaldo + irrf13;
 			decimal baseFGTS = rescisao.SaldoSalario + rescisao.AvisoPrevioIndenizado + rescisao.DecimoTerceiroProporcional;
@@ -388,7 +389,10 @@ namespace ELDETEC.Radar.Folha.Biz
 			folha.AdicionaTotalizador(new Totalizador(TipoAcumulador.Provento) { ValorCalculado = folha.TotalProventos });
 			folha.AdicionaTotalizador(new Totalizador(TipoAcumulador.Desconto) { ValorCalculado = folha.TotalDescontos });
 			folha.AdicionaTotalizador(new Totalizador(TipoAcumulador.INSS) { ValorBase = rescisao.SaldoSalario + rescisao.DecimoTerceiroProporcional, ValorCalculado = rescisao.INSS });
-			folha.AdicionaTotalizador(new Totalizador(TipoAcumulador.IRRF) { ValorCalculado = rescisao.IRRF });
+			// The IRRF's base and the income it took, as a monthly sheet keeps them; the 13th's part of them also apart.
+			folha.AdicionaTotalizador(new Totalizador(TipoAcumulador.IRRF) { ValorBase = baseSaldo + base13, ValorCalculado = rescisao.IRRF, ValorAcumulado = rescisao.SaldoSalario + rescisao.DecimoTerceiroProporcional });
+			folha.AdicionaTotalizador(new Totalizador(TipoAcumulador.DevidoInss13Salario) { ValorBase = rescisao.DecimoTerceiroProporcional, ValorCalculado = inss13 });
+			folha.AdicionaTotalizador(new Totalizador(TipoAcumulador.DevidoIrrf13Salario) { ValorBase = base13, ValorCalculado = irrf13, ValorAcumulado = rescisao.DecimoTerceiroProporcional });
 			folha.AdicionaTotalizador(new Totalizador(TipoAcumulador.FGTS1) { ValorBase = baseFGTS, Referencia = PercentualFGTS, ValorCalculado = rescisao.ValorFGTSMes, ValorAcumulado = baseFGTS });
 			return folha;
 		}

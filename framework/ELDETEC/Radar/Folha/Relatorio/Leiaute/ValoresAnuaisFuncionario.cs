@@ -82,18 +82,31 @@ namespace ELDETEC.Radar.Folha.Relatorio.Leiaute
 				}
 				Calculo calculo = calculos[folha.IdCalculo];
 				int mes = calculo.TipoFolha == TipoFolha.Decimo3 || calculo.Competencia.Mes == 13 ? 13 : porPagamento ? PagoEm(calculo).Month : calculo.Competencia.Mes;
-				valor.Proventos[mes] += folha.TotalProventos;
+				// A termination taxes its 13th salary apart (RescisaoBiz): that part, its INSS and IRRF go to the 13th's column.
+				Totalizador inss13 = folha.GetTotalizador(TipoAcumulador.DevidoInss13Salario), irrf13 = folha.GetTotalizador(TipoAcumulador.DevidoIrrf13Salario);
+				decimal decimo = inss13 == null ? 0m : inss13.ValorBase, inssDecimo = inss13 == null ? 0m : inss13.ValorCalculado;
+				valor.Proventos[mes] += folha.TotalProventos - decimo;
+				valor.Proventos[13] += decimo;
 				Totalizador inss = folha.GetTotalizador(TipoAcumulador.INSS);
 				if (inss != null)
-					valor.INSS[mes] += inss.ValorCalculado;
+					valor.INSS[mes] += inss.ValorCalculado - inssDecimo;
+				valor.INSS[13] += inssDecimo;
 				Totalizador irrf = folha.GetTotalizador(TipoAcumulador.IRRF);
 				if (irrf != null)
 				{
-					valor.IRRF[mes] += irrf.ValorCalculado;
-					valor.BaseIRRF[mes] += irrf.ValorBase;
-					decimal acumulado = folha.GetEventosCalculados().Where(e => eventos.ContainsKey(e.IdEvento)).Sum(e => eventos[e.IdEvento].GetAcumuladores()
+					decimal baseDecimo = irrf13 == null ? 0m : irrf13.ValorBase;
+					valor.IRRF[mes] += irrf.ValorCalculado - (irrf13 == null ? 0m : irrf13.ValorCalculado);
+					valor.BaseIRRF[mes] += irrf.ValorBase - baseDecimo;
+					// The income the IRRF took: the items that add to it, or what a termination's own figuring kept.
+					decimal acumulado = irrf13 != null ? irrf.ValorAcumulado - decimo : folha.GetEventosCalculados().Where(e => eventos.ContainsKey(e.IdEvento)).Sum(e => eventos[e.IdEvento].GetAcumuladores()
 						.Where(a => a.Tipo == TipoAcumulador.IRRF).Sum(a => a.Operacao == TipoOperacao.Subtracao ? -e.ValorCalculado : e.ValorCalculado));
-					valor.Dependentes[mes] += Math.Max(0m, acumulado - (inss == null ? 0m : inss.ValorCalculado) - irrf.ValorBase);
+					valor.Dependentes[mes] += Math.Max(0m, acumulado - (inss == null ? 0m : inss.ValorCalculado - inssDecimo) - (irrf.ValorBase - baseDecimo));
+					if (irrf13 != null)
+					{
+						valor.IRRF[13] += irrf13.ValorCalculado;
+						valor.BaseIRRF[13] += baseDecimo;
+						valor.Dependentes[13] += Math.Max(0m, decimo - inssDecimo - baseDecimo);
+					}
 				}
 			}
 			return valores.Values.OrderBy(v => v.Funcionario.Codigo).ToList();
