@@ -9,6 +9,7 @@ using ELDETEC.Radar.Relatorio.Leiaute;
 using ELDETEC.Radar.Windows.ExportacaoAutomatica;
 using ELDETEC.Radar.Windows.Relatorio;
 using ELDETEC.Radar.Folha.Biz.Relatorio;
+using ELDETEC.Radar.Folha.Windows;
 using Folha.Relatorios;
 using ELDETEC.Radar.Folha.Objetos;
 using ELDETEC.Radar.Folha.Relatorio.Leiaute;
@@ -63,13 +64,11 @@ namespace Folha
                 case "Revezamento":
                     return CriaGeradorWKRel(new ELDETEC.Radar.Windows.Relatorio.DocumentoRevezamento(), typeof(SelecaoLeiauteRevezamentoForm), typeof(RelatorioRevezamentoFiltro), null);
 
-#if EXPORTACAO_AUTOMATICA_COMPLETA // their document, window or filter is in no part, or takes other arguments there (README)
                 case "Afastamentos Texto":
                     // The trailing false matches the second argument of
-                    // SelecaoLeiauteAfastamentoInformativoForm in ExportacaoAutomaticaExibeTela.
+                    // SelecaoLeiauteAfastamentoForm in ExportacaoAutomaticaExibeTela.
                     // Change both together.
-                    return CriaGeradorWKRel(new ELDETEC.Radar.Windows.Relatorio.DocumentoAfastamentosInformativo(), typeof(SelecaoLeiauteAfastamentoInformativoForm), typeof(AfastamentoFiltroRelatorio), TipoModelador.NovoModelador, false);
-#endif
+                    return CriaGeradorWKRel(new ELDETEC.Radar.Folha.Relatorio.Leiaute.DocumentoAfastamentoInformativo(), typeof(SelecaoLeiauteAfastamentoForm), typeof(AfastamentoFiltro), TipoModelador.NovoModelador, false);
 
                 case "Relatório Exames":
                     return CriaGeradorWKRel(new DocumentoRelacaoExames(), typeof(SelecaoLeiauteRelacaoExamesForm), typeof(AtestadosFiltro), null);
@@ -150,12 +149,10 @@ namespace Folha
                     // SelecaoLeiauteRelacaoMediasForm in ExportacaoAutomaticaExibeTela.
                     return CriaGeradorWKRel(new DocumentoMedias(), typeof(SelecaoLeiauteRelacaoMediasForm), typeof(MediaFiltroRel), TipoModelador.NovoModelador, false);
 
-#if EXPORTACAO_AUTOMATICA_COMPLETA // their document, window or filter is in no part, or takes other arguments there (README)
                 case "Sindicato Texto":
                     // Called without a modeler argument, unlike the four-argument calls above. The
                     // overload chosen therefore supplies its own defaults.
-                    return CriaGeradorWKRel(new ELDETEC.Radar.Windows.Relatorio.Leiaute.DocumentoSindicatos(), typeof(SelecaoLeiauteSindicatosForm), typeof(FiltroSindicato));
-#endif
+                    return CriaGeradorWKRel(new ELDETEC.Radar.Folha.Relatorio.Leiaute.DocumentoSindicatoEmpregados(), typeof(SelecaoLeiauteSindicatoEmpregadosForm), typeof(FiltroSindicato));
 
                 case "Relação de GPS por Período":
                     return CriaGeradorWKRel(new DocumentoRelacaoGPSPeriodo(), typeof(SelecaoLeiauteRelacaoGPSPeriodoForm), typeof(DocumentoRelacaoGPSPeriodo.FiltroRelacaoGPSPeriodo));
@@ -200,18 +197,14 @@ namespace Folha
                 case "Relação de Acumululadores":
                     return CriaGeradorWKRel(new DocumentoRelacaoAcumuladores(), typeof(SelecaoLeiauteRelacaoAcumuladoresForm), typeof(FiltroRelacaoAcumuladores));
 
-#if EXPORTACAO_AUTOMATICA_COMPLETA // their document, window or filter is in no part, or takes other arguments there (README)
                 case "Departamentos":
-                    return CriaGeradorWKRel(new ELDETEC.Radar.Windows.Relatorio.Leiaute.DocumentoDepartamentos(), typeof(SelecaoLeiauteRelacaoDepartamentosForm), typeof(FiltroRelacaoDepartamentos));
-#endif
+                    return CriaGeradorWKRel(new ELDETEC.Radar.Folha.Relatorio.Leiaute.DocumentoDepartamentos(), typeof(SelecaoLeiauteRelacaoDepartamentosForm), typeof(FiltroRelacaoDepartamentos));
 
                 case "Relatório Exames Empregado":
                     return CriaGeradorWKRel(new DocumentoAtestadosExames(), typeof(SelecaoLeiauteExamesForm), typeof(DocumentoAtestadosExames.AtestadosExamesFiltro));
 
-#if EXPORTACAO_AUTOMATICA_COMPLETA // their document, window or filter is in no part, or takes other arguments there (README)
                 case "Aviso Prévio":
                     return CriaGeradorWKRel(new DocumentoAvisoPrevioInformativo(), typeof(SelecaoLeiauteAvisoPrevioForm), typeof(FiltroDocumentoAvisoPrevio));
-#endif
 
                 case "Lista":
                     // "BNL", true and false are the RelatorioBeneficioForm constructor arguments,
@@ -277,10 +270,8 @@ namespace Folha
                 case "Relatório de Empréstimos":
                     return CriaGeradorMontagem(new DocumentoEmprestimos(), typeof(SelecaoLeiauteEmprestimosForm), typeof(FiltroEmprestimos));
 
-#if EXPORTACAO_AUTOMATICA_COMPLETA // their document, window or filter is in no part, or takes other arguments there (README)
                 case "Relatorio Cargos":
-                    return CriaGeradorMontagem(new ELDETEC.Radar.Windows.Relatorio.Leiaute.DocumentoCargos(), typeof(SelecaoLeiauteRelacaoCargosForm), typeof(ELDETEC.Radar.Windows.Relatorio.Leiaute.FiltroRelacaoCargos));
-#endif
+                    return CriaGeradorMontagem(new ELDETEC.Radar.Folha.Relatorio.Leiaute.DocumentoCargos(), typeof(SelecaoLeiauteRelacaoCargosForm), typeof(ELDETEC.Radar.Windows.Relatorio.Leiaute.FiltroRelacaoCargos));
 
                 case "Relatório de CAGED gerados":
                     return CriaGeradorMontagem(new DocumentoCAGED(), typeof(SelecaoLeiauteCAGEDForm), typeof(CAGEDFiltro));
@@ -294,10 +285,8 @@ namespace Folha
                 case "Relatório de Provisão de Rescisões Texto":
                     return CriaGeradorMontagem(new DocumentoProvisaoRescisoes(), typeof(SelecaoLeiauteProvisaoRescisoesForm), typeof(FiltroProvisaoRescisoes));
 
-#if EXPORTACAO_AUTOMATICA_COMPLETA // their document, window or filter is in no part, or takes other arguments there (README)
                 case "Relatorio Horarios":
-                    return CriaGeradorMontagem(new ELDETEC.Radar.Windows.Relatorio.Leiaute.DocumentoHorarios(), typeof(SelecaoLeiauteHorariosForm), typeof(FiltroRelacaoHorarios));
-#endif
+                    return CriaGeradorMontagem(new ELDETEC.Radar.Folha.Relatorio.Leiaute.DocumentoHorarios(), typeof(SelecaoLeiauteHorariosForm), typeof(FiltroRelacaoHorarios));
 
 
                 default:
@@ -336,11 +325,9 @@ namespace Folha
                     ExportacaoAutomaticaWKRel.ExibeTela(configExpAutomatica, new ELDETEC.Radar.Windows.Relatorio.DocumentoRevezamento(), new SelecaoLeiauteRevezamentoForm(), Modulo.Fha, Modulo.Rfh, TipoDataRelatorio.DataDoSistema);
                     break;
 
-#if EXPORTACAO_AUTOMATICA_COMPLETA // their document, window or filter is in no part, or takes other arguments there (README)
                 case "Afastamentos Texto":
-                    ExportacaoAutomaticaWKRel.ExibeTela(configExpAutomatica, new ELDETEC.Radar.Windows.Relatorio.DocumentoAfastamentosInformativo(), new SelecaoLeiauteAfastamentoInformativoForm(TipoModelador.NovoModelador, false), Modulo.Fha, Modulo.Rfh, TipoDataRelatorio.DataDoSistema);
+                    ExportacaoAutomaticaWKRel.ExibeTela(configExpAutomatica, new ELDETEC.Radar.Folha.Relatorio.Leiaute.DocumentoAfastamentoInformativo(), new SelecaoLeiauteAfastamentoForm(TipoModelador.NovoModelador, false), Modulo.Fha, Modulo.Rfh, TipoDataRelatorio.DataDoSistema);
                     break;
-#endif
 
                 case "Relatório Exames":
                     ExportacaoAutomaticaWKRel.ExibeTela(configExpAutomatica, new DocumentoRelacaoExames(), new SelecaoLeiauteRelacaoExamesForm(), Modulo.Rfh, Modulo.Fha, TipoDataRelatorio.DataDoSistema);
@@ -432,23 +419,19 @@ namespace Folha
                     ExportacaoAutomaticaWKRel.ExibeTela(configExpAutomatica, new DocumentoQuantidadeFuncionarios(), new SelecaoLeiauteQuantidadeFuncionariosForm(TipoModelador.NovoModelador), Modulo.Rfh, Modulo.Fha, TipoDataRelatorio.DataDoSistema);
                     break;
 
-#if EXPORTACAO_AUTOMATICA_COMPLETA // their document, window or filter is in no part, or takes other arguments there (README)
                 case "Aviso Prévio":
                     // Here the form receives true, false and "AVP". The generator for "Aviso
                     // Prévio" passes only the form type, with no such arguments.
                     ExportacaoAutomaticaWKRel.ExibeTela(configExpAutomatica, new DocumentoAvisoPrevioInformativo(), new SelecaoLeiauteAvisoPrevioForm(true, false, "AVP"), Modulo.Rfh, Modulo.Fha, TipoDataRelatorio.DataDoSistema);
                     break;
-#endif
 
                 case "Relatorio Médias":
                     ExportacaoAutomaticaWKRel.ExibeTela(configExpAutomatica, new DocumentoMedias(), new SelecaoLeiauteRelacaoMediasForm(TipoModelador.NovoModelador, false), Modulo.Rfh, Modulo.Fha, TipoDataRelatorio.DataDoSistema);
                     break;
 
-#if EXPORTACAO_AUTOMATICA_COMPLETA // their document, window or filter is in no part, or takes other arguments there (README)
                 case "Sindicato Texto":
-                    ExportacaoAutomaticaWKRel.ExibeTela(configExpAutomatica, new ELDETEC.Radar.Windows.Relatorio.Leiaute.DocumentoSindicatos(), new SelecaoLeiauteSindicatosForm(), Modulo.Fha, Modulo.Rfh, TipoDataRelatorio.DataDoSistema);
+                    ExportacaoAutomaticaWKRel.ExibeTela(configExpAutomatica, new ELDETEC.Radar.Folha.Relatorio.Leiaute.DocumentoSindicatoEmpregados(), new SelecaoLeiauteSindicatoEmpregadosForm(), Modulo.Fha, Modulo.Rfh, TipoDataRelatorio.DataDoSistema);
                     break;
-#endif
 
                 case "Relação de GPS por Período":
                     ExportacaoAutomaticaWKRel.ExibeTela(configExpAutomatica, new DocumentoRelacaoGPSPeriodo(), new SelecaoLeiauteRelacaoGPSPeriodoForm(), Modulo.Rfh, Modulo.Fha, TipoDataRelatorio.DataDoSistema);
@@ -493,11 +476,9 @@ namespace Folha
                     ExportacaoAutomaticaWKRel.ExibeTela(configExpAutomatica, new DocumentoRelacaoAcumuladores(), new SelecaoLeiauteRelacaoAcumuladoresForm(), Modulo.Rfh, Modulo.Fha, TipoDataRelatorio.DataDoSistema);
                     break;
 
-#if EXPORTACAO_AUTOMATICA_COMPLETA // their document, window or filter is in no part, or takes other arguments there (README)
                 case "Departamentos":
-                    ExportacaoAutomaticaWKRel.ExibeTela(configExpAutomatica, new ELDETEC.Radar.Windows.Relatorio.Leiaute.DocumentoDepartamentos(), new SelecaoLeiauteRelacaoDepartamentosForm(), Modulo.Fha, Modulo.Rfh, TipoDataRelatorio.DataDoSistema);
+                    ExportacaoAutomaticaWKRel.ExibeTela(configExpAutomatica, new ELDETEC.Radar.Folha.Relatorio.Leiaute.DocumentoDepartamentos(), new SelecaoLeiauteRelacaoDepartamentosForm(), Modulo.Fha, Modulo.Rfh, TipoDataRelatorio.DataDoSistema);
                     break;
-#endif
 
                 case "Relatório Exames Empregado":
                     ExportacaoAutomaticaWKRel.ExibeTela(configExpAutomatica, new DocumentoAtestadosExames(), new SelecaoLeiauteExamesForm(), Modulo.Rfh, Modulo.Fha, TipoDataRelatorio.DataDoSistema);
@@ -565,11 +546,9 @@ namespace Folha
                     ExportacaoAutomaticaMontagemGerador.ExibeTela(configExpAutomatica, new DocumentoEmprestimos(), new SelecaoLeiauteEmprestimosForm(), Modulo.Rfh, Modulo.Fha);
                     break;
 
-#if EXPORTACAO_AUTOMATICA_COMPLETA // their document, window or filter is in no part, or takes other arguments there (README)
                 case "Relatorio Cargos":
-                    ExportacaoAutomaticaMontagemGerador.ExibeTela(configExpAutomatica, new ELDETEC.Radar.Windows.Relatorio.Leiaute.DocumentoCargos(), new SelecaoLeiauteRelacaoCargosForm(), Modulo.Fha, Modulo.Rfh);
+                    ExportacaoAutomaticaMontagemGerador.ExibeTela(configExpAutomatica, new ELDETEC.Radar.Folha.Relatorio.Leiaute.DocumentoCargos(), new SelecaoLeiauteRelacaoCargosForm(), Modulo.Fha, Modulo.Rfh);
                     break;
-#endif
 
                 case "Relatório de Grade Contábil":
                     ExportacaoAutomaticaMontagemGerador.ExibeTela(configExpAutomatica, new DocumentoGradeContabil(), new SelecaoLeiauteGradeContabilForm(), Modulo.Rfh, Modulo.Fha);
@@ -599,11 +578,9 @@ namespace Folha
                     ExportacaoAutomaticaMontagemGerador.ExibeTela(configExpAutomatica, new DocumentoProvisaoRescisoes(), new SelecaoLeiauteProvisaoRescisoesForm(), Modulo.Rfh, Modulo.Fha);
                     break;
 
-#if EXPORTACAO_AUTOMATICA_COMPLETA // their document, window or filter is in no part, or takes other arguments there (README)
                 case "Relatorio Horarios":
-                    ExportacaoAutomaticaMontagemGerador.ExibeTela(configExpAutomatica, new ELDETEC.Radar.Windows.Relatorio.Leiaute.DocumentoHorarios(), new ELDETEC.Radar.Windows.Relatorio.SelecaoLeiauteHorariosForm(), Modulo.Fha, Modulo.Rfh);
+                    ExportacaoAutomaticaMontagemGerador.ExibeTela(configExpAutomatica, new ELDETEC.Radar.Folha.Relatorio.Leiaute.DocumentoHorarios(), new ELDETEC.Radar.Windows.Relatorio.SelecaoLeiauteHorariosForm(), Modulo.Fha, Modulo.Rfh);
                     break;
-#endif
 
                 default:
                     // Same message format as the generator's default branch, also written without

@@ -61,6 +61,19 @@ namespace Folha.Relatorio.WinForms
 
                 return filtro;
             }
+            set
+            {
+                // A stored filter (an unattended export's) shown again.
+                this.control.Retorno = value.TipoPeriodo == AfastamentoFiltro.TipoPeriodoAfastamento.Retorno;
+                this.control.Incio = !this.control.Retorno;
+                this.control.DataInicial = value.DataInicial;
+                this.control.DataFinal = value.DataFinal;
+                this.control.Minimo = value.DuracaoMinima;
+                this.control.Maximo = value.DuracaoMaxima;
+                this.control.TipoSituacoes = value.TiposSituacao.ToArray();
+                this.SelecaoFuncionariosControl.Selecionados = value.Funcionarios.ToArray();
+                this.SelecaoFuncionariosControl.ExibirDemitidos = value.IncluirDemitidos;
+            }
         }
         
         protected override bool OnControleValido()

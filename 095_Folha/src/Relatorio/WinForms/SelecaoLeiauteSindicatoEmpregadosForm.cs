@@ -71,6 +71,17 @@ namespace Folha.Relatorio.WinForms
             }
         }
 
+        /// <summary>The union and date chosen (an unattended export's Sindicato Texto keeps them).</summary>
+        public ELDETEC.Radar.Folha.Relatorio.Leiaute.FiltroSindicato Filtro
+        {
+            get { return new ELDETEC.Radar.Folha.Relatorio.Leiaute.FiltroSindicato { IdSindicato = IdSindicato, DataVigencia = DataVigencia }; }
+            set
+            {
+                this.selecaoSindicatoUserControl.IdSindicato = value.IdSindicato;
+                this.selecaoSindicatoUserControl.DataVigencia = value.DataVigencia;
+            }
+        }
+
         /// <summary>
         /// The union selection must be valid before the base layout validation is consulted; an
         /// invalid union stops confirmation.

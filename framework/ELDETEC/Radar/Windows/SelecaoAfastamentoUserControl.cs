@@ -38,38 +38,45 @@ namespace ELDETEC.Radar.Windows
 		public bool Incio
 		{
 			get { return inicioRadioButton.Checked; }
+			set { inicioRadioButton.Checked = value; }
 		}
 
 		/// <summary>The period is of the leaves' return.</summary>
 		public bool Retorno
 		{
 			get { return retornoRadioButton.Checked; }
+			set { retornoRadioButton.Checked = value; }
 		}
 
 		public DateTime DataInicial
 		{
 			get { return inicialTextBox.Data; }
+			set { inicialTextBox.Data = value; }
 		}
 
 		/// <summary>The period's end (none given: no end).</summary>
 		public DateTime DataFinal
 		{
 			get { return finalTextBox.Data == DateTime.MinValue ? DateTime.MaxValue : finalTextBox.Data; }
+			set { finalTextBox.Data = value == DateTime.MaxValue ? DateTime.MinValue : value; }
 		}
 
 		public int Minimo
 		{
 			get { return (int)minimoUpDown.Value; }
+			set { minimoUpDown.Value = Math.Min(value, minimoUpDown.Maximum); }
 		}
 
 		public int Maximo
 		{
 			get { return (int)maximoUpDown.Value; }
+			set { maximoUpDown.Value = Math.Min(value, maximoUpDown.Maximum); }
 		}
 
 		public TipoSituacao[] TipoSituacoes
 		{
 			get { return situacoesTextBox.Selecionados; }
+			set { situacoesTextBox.Selecionados = value; }
 		}
 	}
 }

@@ -28,16 +28,29 @@ namespace ELDETEC.Radar.Windows
 				sindicatoComboBox.Items.AddRange(new SindicatoBiz(RadarInstance.EmpresaAtual).Busca(TipoSindicato.Empregados).OrderBy(s => s.Codigo).Cast<object>().ToArray());
 			if (sindicatoComboBox.Items.Count > 0)
 				sindicatoComboBox.SelectedIndex = 0;
+			if (idSindicato != 0)
+				IdSindicato = idSindicato;
 		}
+
+		private ushort idSindicato;
 
 		public ushort IdSindicato
 		{
 			get { return sindicatoComboBox.SelectedItem is SindicatoBase ? ((SindicatoBase)sindicatoComboBox.SelectedItem).Id : (ushort)0; }
+			set
+			{
+				// Before the unions are listed (OnLoad), the one given is chosen when they are.
+				idSindicato = value;
+				SindicatoBase sindicato = sindicatoComboBox.Items.OfType<SindicatoBase>().FirstOrDefault(s => s.Id == value);
+				if (sindicato != null)
+					sindicatoComboBox.SelectedItem = sindicato;
+			}
 		}
 
 		public DateTime DataVigencia
 		{
 			get { return dataVigenciaPicker.Value.Date; }
+			set { dataVigenciaPicker.Value = value == DateTime.MinValue ? WK.DateTimeHelper.Today : value; }
 		}
 
 		/// <summary>A union must be chosen.</summary>

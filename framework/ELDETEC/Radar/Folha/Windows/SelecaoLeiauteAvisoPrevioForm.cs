@@ -26,10 +26,11 @@ namespace ELDETEC.Radar.Folha.Windows
 			}
 		}
 
-		/// <summary>The employees checked (Folha's reports; none when the window lists none).</summary>
+		/// <summary>The employees checked (Folha's reports; none when the window lists none); set: checked again (a stored filter).</summary>
 		public ELDETEC.Radar.Folha.Biz.Relatorio.FiltroDocumentoAvisoPrevio Filtro
 		{
 			get { return new ELDETEC.Radar.Folha.Biz.Relatorio.FiltroDocumentoAvisoPrevio { IdsFuncionarios = SelecaoFuncionarios ? SelecaoFuncionariosControl.Selecionados : new uint[0] }; }
+			set { SelecaoFuncionariosControl.Selecionados = value.IdsFuncionarios; }
 		}
 
 		public bool SelecaoFuncionarios { get; private set; }

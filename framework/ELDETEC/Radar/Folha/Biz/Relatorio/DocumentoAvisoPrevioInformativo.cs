@@ -13,13 +13,18 @@ namespace ELDETEC.Radar.Folha.Biz.Relatorio
 	/// The notices of dismissal's information report (AVP): each notice of the filter's employees (FPAviso's
 	/// avisosPrevios.xml) with its motive, kind, start, days, end and whether it is cancelled; the count.
 	/// </summary>
-	public class DocumentoAvisoPrevioInformativo : IGeradorWKRel
+	public class DocumentoAvisoPrevioInformativo : IGeradorWKRel, IGeradorWKRelExportacaoAutomatica
 	{
 		private FiltroDocumentoAvisoPrevio filtro = new FiltroDocumentoAvisoPrevio();
 
 		public void SetFiltro(FiltroDocumentoAvisoPrevio filtro)
 		{
 			this.filtro = filtro ?? new FiltroDocumentoAvisoPrevio();
+		}
+
+		void IGeradorWKRelExportacaoAutomatica.SetFiltro(object filtro)
+		{
+			SetFiltro((FiltroDocumentoAvisoPrevio)filtro);
 		}
 
 		public string GeraRelatorio(AbreEmpresaResult empresa, string nomeRelatorio, string arquivoSaida)

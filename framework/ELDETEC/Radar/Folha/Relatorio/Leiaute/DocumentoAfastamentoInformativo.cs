@@ -16,13 +16,24 @@ namespace ELDETEC.Radar.Folha.Relatorio.Leiaute
 	/// filter keeps (of the filter's employees, if any), by start, with the situation, the dates and
 	/// the days away; the days summed at the end.
 	/// </summary>
-	public class DocumentoAfastamentoInformativo : IGeradorWKRel
+	public class DocumentoAfastamentoInformativo : IGeradorWKRel, IGeradorWKRelExportacaoAutomatica
 	{
-		private readonly AfastamentoFiltro filtro;
+		private AfastamentoFiltro filtro;
+
+		/// <summary>The document of an unattended export, whose filter is given apart (SetFiltro).</summary>
+		public DocumentoAfastamentoInformativo()
+			: this(new AfastamentoFiltro())
+		{
+		}
 
 		public DocumentoAfastamentoInformativo(AfastamentoFiltro filtro)
 		{
 			this.filtro = filtro;
+		}
+
+		void IGeradorWKRelExportacaoAutomatica.SetFiltro(object filtro)
+		{
+			this.filtro = (AfastamentoFiltro)filtro ?? new AfastamentoFiltro();
 		}
 
 		public string GeraRelatorio(AbreEmpresaResult empresa, string nomeRelatorio, string arquivoSaida)
