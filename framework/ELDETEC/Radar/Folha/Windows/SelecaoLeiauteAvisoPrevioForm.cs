@@ -17,10 +17,12 @@ namespace ELDETEC.Radar.Folha.Windows
 			TabModelos = tabModelos;
 			if (selecaoFuncionarios)
 			{
-				// Folha's reports pick the employees beside the models.
+				// Folha's reports pick the employees beside the models (the list of models keeps its width as the window grows).
+				System.Windows.Forms.Control modelos = Controls["modelosListBox"];
+				modelos.Anchor = System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Left;
 				SelecaoFuncionariosControl.Dock = System.Windows.Forms.DockStyle.None;
 				SelecaoFuncionariosControl.Location = new System.Drawing.Point(ClientSize.Width, 12);
-				SelecaoFuncionariosControl.Size = new System.Drawing.Size(360, ClientSize.Height - 24);
+				SelecaoFuncionariosControl.Size = new System.Drawing.Size(360, modelos.Height);
 				ClientSize = new System.Drawing.Size(ClientSize.Width + 372, ClientSize.Height);
 				Controls.Add(SelecaoFuncionariosControl);
 			}
