@@ -111,5 +111,53 @@ namespace Tests.Folha
 			Assert.Equal("10/2026", (string)configuracao.Element("RelatorioResumoCalculoFiltro").Element("CompetenciaCalculo"));
 			Assert.Equal("Mensal", (string)configuracao.Element("RelatorioResumoCalculoFiltro").Element("TipoFolha"));
 		}
+
+		/// <summary>
+		/// Job (issue 152): the sample's configurations of the six reports once under #if write the records of data/0001 and
+		/// the log: a line of the report and its last line.
+		/// </summary>
+		[Theory]
+		[InlineData("AfastamentosTexto", "1\tAna Souza\tFérias\t05/01/2026\t03/02/2026\t04/02/2026\t30", "Total\t4 afastamento(s)\t\t\t\t\t48")]
+		[InlineData("SindicatoTexto", "Sindicato dos Trabalhadores no Comércio\t55666777000181\t5\tElisa Prado\t03/03/2025\t2.900,00", "Total\t\t\t2 empregado(s)\t\t")]
+		[InlineData("Departamentos", "3\tRecursos Humanos\t01.01\t2", "Total\t3 departamentos\t\t3")]
+		[InlineData("AvisoPrevio", "2\tBruno Lima\tRescisão sem justa causa, por iniciativa do empregador\tIndenizado\t05/06/2026\t45\t19/07/2026\tVigente", "Total\t1 aviso(s)\t\t\t\t\t\t")]
+		[InlineData("RelatorioCargos", "2\tAuxiliar de escritório\t01.01\t411005\t0", "Total\t5 cargos\t\t\t0")]
+		[InlineData("RelatorioHorarios", "1\t08:00-12:00 13:00-17:48\t08:48\t08:00-12:00 13:00-17:48", "Total\t3 horários\t\t")]
+		public void ExportaConfiguracaoDoExemplo(string configuracao, string linha, string ultima)
+		{
+			string dados = Apoio.NovosDados();
+			Assert.Equal(0, Folha("-AUTOEXP" + configuracao));
+			string[] linhas = Tela.LinhasArquivo(Path.Combine(dados, configuracao + ".txt")).Select(l => string.Join("\t", l)).ToArray();
+			Assert.Contains(linha, linhas);
+			Assert.Equal(ultima, linhas.Last());
+			Assert.Contains("exportado para", File.ReadAllText(Path.Combine(dados, configuracao + ".log")));
+		}
+
+		/// <summary>
+		/// Job (issue 152): -AUTOEXPEDITA:AvisoPrevio opens Aviso Prévio's window with the stored filter's employee (Bruno)
+		/// checked in its list; Ana checked there and OK store both.
+		/// </summary>
+		[Fact]
+		public void EdicaoDoAvisoPrevioGravaOsEmpregados()
+		{
+			string dados = Apoio.NovosDados();
+			string arquivo = Path.Combine(dados, "exportacaoAutomatica.xml");
+			File.WriteAllText(arquivo, File.ReadAllText(arquivo).Replace("<IdsFuncionarios />", "<IdsFuncionarios><unsignedInt>2</unsignedInt></IdsFuncionarios>"));
+			RadarInstance.Modulo = Modulo.Folha;
+			EnvironmentInfoExportacaoAutomatica info = new EnvironmentInfoExportacaoAutomatica(Modulo.Folha);
+			typeof(EnvironmentInfoExportacaoAutomatica).GetProperty("ComandAutoExp").SetValue(info, "EDITA:AvisoPrevio", null);
+			Assert.NotNull(typeof(global::Folha.EntryPoint));
+			string[] marcados = null;
+			Apoio.ComDialogos(() => ExportacaoAutomaticaHelper.ChamaExportacaoAutomatica(info), dialogo =>
+			{
+				System.Windows.Forms.CheckedListBox lista = Apoio.Campo<System.Windows.Forms.CheckedListBox>(Apoio.Campo<ELDETEC.Radar.Windows.SelecaoFuncionariosControl>(dialogo, "selecaoFuncionariosControl"), "lista");
+				marcados = lista.CheckedItems.Cast<object>().Select(i => i.ToString()).ToArray();
+				lista.SetItemChecked(0, true);
+				Apoio.ClicaOk(dialogo);
+			});
+			Assert.Equal(new[] { "2 - Bruno Lima" }, marcados);
+			XElement filtro = XDocument.Load(arquivo).Root.Elements("configuracao").Single(c => (string)c.Attribute("nome") == "AvisoPrevio").Element("FiltroDocumentoAvisoPrevio");
+			Assert.Equal(new[] { "1", "2" }, filtro.Element("IdsFuncionarios").Elements().Select(e => e.Value).OrderBy(v => v));
+		}
 	}
 }
