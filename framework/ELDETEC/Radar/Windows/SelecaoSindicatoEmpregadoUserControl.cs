@@ -12,6 +12,7 @@ namespace ELDETEC.Radar.Windows
 	{
 		private readonly ComboBox sindicatoComboBox = new ComboBox { Name = "sindicatoComboBox", DropDownStyle = ComboBoxStyle.DropDownList, Location = new Point(110, 6), Width = 300 };
 		private readonly DateTimePicker dataVigenciaPicker = new DateTimePicker { Name = "dataVigenciaPicker", Format = DateTimePickerFormat.Short, Location = new Point(110, 34), Width = 110 };
+		private ushort idSindicato;
 
 		public SelecaoSindicatoEmpregadoUserControl()
 		{
@@ -31,8 +32,6 @@ namespace ELDETEC.Radar.Windows
 			if (idSindicato != 0)
 				IdSindicato = idSindicato;
 		}
-
-		private ushort idSindicato;
 
 		public ushort IdSindicato
 		{
