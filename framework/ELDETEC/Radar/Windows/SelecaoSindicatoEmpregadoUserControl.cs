@@ -12,6 +12,7 @@ namespace ELDETEC.Radar.Windows
 	{
 		private readonly ComboBox sindicatoComboBox = new ComboBox { Name = "sindicatoComboBox", DropDownStyle = ComboBoxStyle.DropDownList, Location = new Point(110, 6), Width = 300 };
 		private readonly DateTimePicker dataVigenciaPicker = new DateTimePicker { Name = "dataVigenciaPicker", Format = DateTimePickerFormat.Short, Location = new Point(110, 34), Width = 110 };
+		private ushort idSindicato;
 
 		public SelecaoSindicatoEmpregadoUserControl()
 		{
@@ -28,16 +29,27 @@ namespace ELDETEC.Radar.Windows
 				sindicatoComboBox.Items.AddRange(new SindicatoBiz(RadarInstance.EmpresaAtual).Busca(TipoSindicato.Empregados).OrderBy(s => s.Codigo).Cast<object>().ToArray());
 			if (sindicatoComboBox.Items.Count > 0)
 				sindicatoComboBox.SelectedIndex = 0;
+			if (idSindicato != 0)
+				IdSindicato = idSindicato;
 		}
 
 		public ushort IdSindicato
 		{
 			get { return sindicatoComboBox.SelectedItem is SindicatoBase ? ((SindicatoBase)sindicatoComboBox.SelectedItem).Id : (ushort)0; }
+			set
+			{
+				// Before the unions are listed (OnLoad), the one given is chosen when they are.
+				idSindicato = value;
+				SindicatoBase sindicato = sindicatoComboBox.Items.OfType<SindicatoBase>().FirstOrDefault(s => s.Id == value);
+				if (sindicato != null)
+					sindicatoComboBox.SelectedItem = sindicato;
+			}
 		}
 
 		public DateTime DataVigencia
 		{
 			get { return dataVigenciaPicker.Value.Date; }
+			set { dataVigenciaPicker.Value = value == DateTime.MinValue ? WK.DateTimeHelper.Today : value; }
 		}
 
 		/// <summary>A union must be chosen.</summary>
