@@ -722,7 +722,7 @@ namespace Folha
 			Relatorio(() => Folha.Relatorios.RelatorioFuncionario.FazRelatorioRescisaoRSD("Relatórios - Rescisões - RSD - Arquivo"));
 		}
 		private void relatoriosSodexoCommand_CommandExecute(object sender, EventArgs e) {
-			TelaNaoInstalada("ExportacaoSodexoForm");
+			Dialogo(() => new ExportacaoSodexoForm());
 		}
 		private void relatoriosTercPagamentosCommand_CommandExecute(object sender, EventArgs e) {
 			Relatorio(() => Folha.Relatorios.RelatorioPagamentoTerceiros.FazRelatorio("Relatórios - Terceiros - Pagamentos"));
@@ -752,7 +752,7 @@ namespace Folha
 			Dialogo(() => new Folha.Relatorios.GeracaoAgrupamentoRelatoriosForm());
 		}
 		private void relatoriosBenefAlimRefAleloCommand_CommandExecute(object sender, EventArgs e) {
-			TelaNaoInstalada("ExportacaoPedidoAleloForm");
+			Dialogo(() => new ExportacaoPedidoAleloForm());
 		}
 		private void relatoriosBenefAlimRefReciboDocumentosCommand_CommandExecute(object sender, EventArgs e) {
 			Relatorio(() => Folha.Relatorios.RelatorioBeneficios.FazRelatorioReciboDocumentos("Relatórios - Benefícios - Alimentação/Refeição - Recibo"));
@@ -833,7 +833,7 @@ namespace Folha
 			Relatorio(() => Folha.Relatorios.RelatorioValeTransporte.FazRelatorio("Relatórios - Vales-Transporte - Mapas de Compra - Sintéticos", ELDETEC.Radar.Folha.Relatorio.Leiaute.DocumentoValeTransporte.TipoRelatorioVT.Sintetico));
 		}
 		private void relatoriosValeRIOCPedidosCommand_CommandExecute(object sender, EventArgs e) {
-			TelaNaoInstalada("ExportacaoVTPedidosForm");
+			Dialogo(() => new ExportacaoVTPedidosForm());
 		}
 		private void relatoriosValeRIOCUsuariosCommand_CommandExecute(object sender, EventArgs e) {
 			Dialogo(() => new Folha.ExportacaoVTUsuariosForm());
@@ -845,7 +845,7 @@ namespace Folha
 			Relatorio(() => Folha.Relatorios.RelatorioValeTransporte.FazRelatorio("Relatórios - Vales-Transporte - Recibos de Entrega - Lista", ELDETEC.Radar.Folha.Relatorio.Leiaute.DocumentoValeTransporte.TipoRelatorioVT.Recibo));
 		}
 		private void relatoriosValeVBServicosCommand_CommandExecute(object sender, EventArgs e) {
-			TelaNaoInstalada("ExportacaoVBServicosForm");
+			Dialogo(() => new ExportacaoVBServicosForm());
 		}
 		private void arquivoExportarContabilidadeCommand_CommandUpdate(object sender, CommandUpdateEventArgs e) {
 			e.Enabled = RadarInstance.TemEmpresaAberta;

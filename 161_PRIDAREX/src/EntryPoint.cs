@@ -663,7 +663,7 @@ namespace PRIDAREX
                     break;
                 case ERelatorios.E_FOLHA_Relatorio_Vales_Transporte_RIOCARD_Pedidos:
                     RadarInstance.Modulo = Modulo.Folha;
-                    NaoInstalado( "ExportacaoVTPedidosForm" );
+                    AbreDialog<ExportacaoVTPedidosForm>( Modulo.Folha );
                     break;
                 case ERelatorios.E_FOLHA_Relatorio_Vales_Transporte_ASTRANSP_Pedidos:
                     InicializaRelatorio( Modulo.Folha );
@@ -671,7 +671,7 @@ namespace PRIDAREX
                     break;
                 case ERelatorios.E_FOLHA_Relatorio_Vales_Transporte_VBServicos:
                     RadarInstance.Modulo = Modulo.Folha;
-                    NaoInstalado( "ExportacaoVBServicosForm" );
+                    AbreDialog<ExportacaoVBServicosForm>( Modulo.Folha );
                     break;
                 #endregion
                 #region Terceiros
@@ -706,7 +706,7 @@ namespace PRIDAREX
                     break;
                 case ERelatorios.E_FOLHA_Relatorio_Beneficios_Alimentacao_Refeicao_Alelo:
                     RadarInstance.Modulo = Modulo.Folha;
-                    NaoInstalado( "ExportacaoPedidoAleloForm" );
+                    AbreDialog<ExportacaoPedidoAleloForm>( Modulo.Folha );
                     break;
                 case ERelatorios.E_FOLHA_Relatorio_Beneficios_Plano_Saude_Relacao:
                     InicializaRelatorio( Modulo.Folha );
