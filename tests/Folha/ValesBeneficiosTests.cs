@@ -135,11 +135,11 @@ namespace Tests.Folha
 			Assert.Equal("T;2", arquivo[3]);
 		}
 
-		/// <summary>ASTRANSP > Pedidos: the order file of the 03/2026 calculation, per employee the passes and amount, and the trailer.</summary>
+		/// <summary>ASTRANSP > Pedidos: the order file of the 03/2026 calculation in the folder chosen, per employee the passes and amount, and the trailer.</summary>
 		[Fact]
 		public void AstranspPedidosArquivo()
 		{
-			string arquivo = Path.Combine(Path.GetTempPath(), Guid.NewGuid().ToString("N") + ".txt");
+			string pasta = Path.Combine(Path.GetTempPath(), Guid.NewGuid().ToString("N"));
 			List<string> mensagens = new List<string>();
 			uint calculo = 0;
 			Tela.Relatorio(() => global::Folha.Relatorios.RelatorioVTASTRANSP.FazRelatorioPedido("ASTRANSP - Pedidos"), dialogo =>
@@ -148,10 +148,10 @@ namespace Tests.Folha
 				object controle = Apoio.Campo<object>(dialogo, "control");
 				Apoio.Campo<CalculoValeTransporteTextBox>(controle, "calculoValeTransporteTextBox").IdRegistroSelecionado = calculo;
 				Apoio.Campo<DataTextBox>(controle, "liberacaoDataTextBox").Data = new DateTime(2026, 2, 25);
-				Apoio.Campo<ArquivoTextBox>(controle, "caminhoTextBox").Text = arquivo;
+				Apoio.Campo<ArquivoTextBox>(controle, "caminhoTextBox").Text = pasta;
 			}, mensagens, empresa => calculo = CalculoMarco());
 			Assert.Contains("Exportação de Vale-Transporte gerada com sucesso.", mensagens);
-			Assert.Equal(new[] { "0;11222333000181;25022026;032026", "1;39053344705;Ana Souza;88;431.20", "1;;Carla Mendes;20;100.00", "9;2;531.20" }, File.ReadAllLines(arquivo));
+			Assert.Equal(new[] { "0;11222333000181;25022026;032026", "1;39053344705;Ana Souza;88;431.20", "1;;Carla Mendes;20;100.00", "9;2;531.20" }, File.ReadAllLines(Path.Combine(pasta, "PEDIDO_ASTRANSP_11222333000181_032026.txt")));
 		}
 
 		/// <summary>VR Serviços (Vales-Transporte and Benefícios): per employee of the calculation its lines with their passes, the quantity and the amount.</summary>

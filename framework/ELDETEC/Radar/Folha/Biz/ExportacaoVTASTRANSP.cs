@@ -15,7 +15,7 @@ namespace ELDETEC.Radar.Folha.Biz
 	/// <summary>
 	/// The order file of transport passes for ASTRANSP: a header with the company's CNPJ, the release
 	/// date and the month, then one line per employee of the calculation (CPF, name, the passes and
-	/// their amount), separated by ";", and a trailer with the count and the total.
+	/// their amount), separated by ";", and a trailer with the count and the total, in the folder chosen.
 	/// </summary>
 	public class ExportacaoVTASTRANSP
 	{
@@ -59,7 +59,10 @@ namespace ELDETEC.Radar.Folha.Biz
 					progresso(this, new RemoteEventArgs { Posicao = linhas, Total = calculados.Length, Mensagem = funcionario.Nome });
 			}
 			texto.AppendLine(string.Join(";", "9", linhas.ToString(), total.ToString("0.00", System.Globalization.CultureInfo.InvariantCulture)));
-			File.WriteAllText(filtro.Caminho, texto.ToString(), Encoding.GetEncoding("ISO-8859-1"));
+			// The panel asks a folder (Local exportação): the file goes in it.
+			Directory.CreateDirectory(filtro.Caminho);
+			File.WriteAllText(Path.Combine(filtro.Caminho, string.Format("PEDIDO_ASTRANSP_{0}_{1:00}{2:0000}.txt", matriz != null ? matriz.CPF_CNPJ : empresa.Empresa,
+				calculo.MesAno.Mes, calculo.MesAno.Ano)), texto.ToString(), Encoding.GetEncoding("ISO-8859-1"));
 		}
 	}
 }

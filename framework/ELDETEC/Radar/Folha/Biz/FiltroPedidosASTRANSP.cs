@@ -2,7 +2,7 @@ using System;
 
 namespace ELDETEC.Radar.Folha.Biz
 {
-	/// <summary>The order of transport passes for ASTRANSP: the calculation, the employees (none: all calculated), the release date and the file.</summary>
+	/// <summary>The order of transport passes for ASTRANSP: the calculation, the employees (none: all calculated), the release date and the folder.</summary>
 	public class FiltroPedidosASTRANSP
 	{
 		public uint IdCalculo { get; set; }
@@ -11,7 +11,7 @@ namespace ELDETEC.Radar.Folha.Biz
 
 		public DateTime DataLiberacao { get; set; }
 
-		/// <summary>The file written.</summary>
+		/// <summary>The folder the order goes to.</summary>
 		public string Caminho { get; set; } = string.Empty;
 	}
 }
