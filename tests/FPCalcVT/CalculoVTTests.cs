@@ -42,7 +42,7 @@ namespace Tests.FPCalcVT
 		[Fact]
 		public void ComandosPadrao()
 		{
-			string dados = Apoio.NovosDados();
+			string dados = Tela.NovosDados();
 			Tela.Programa(janela =>
 			{
 				Assert.Empty(Tela.Calculos(janela));
@@ -92,7 +92,7 @@ namespace Tests.FPCalcVT
 		[Fact]
 		public void Validadores()
 		{
-			Apoio.NovosDados();
+			Tela.NovosDados();
 			Tela.Programa(janela =>
 			{
 				Assert.Equal(new[] { "O mês/ano do cálculo do vale-transporte deve ser informado." }, Tela.Ok(janela));
@@ -125,7 +125,7 @@ namespace Tests.FPCalcVT
 		[Fact]
 		public void CalculaOsPassesDoPeriodo()
 		{
-			Apoio.NovosDados();
+			Tela.NovosDados();
 			Tela.Programa(janela =>
 			{
 				Tela.Periodo(janela, "03/2025", "01/03/2025", "31/03/2025");
@@ -160,7 +160,7 @@ namespace Tests.FPCalcVT
 		[Fact]
 		public void AbortarParaOCalculo()
 		{
-			Apoio.NovosDados();
+			Tela.NovosDados();
 			Tela.Programa(janela =>
 			{
 				Tela.Periodo(janela, "03/2025", "01/03/2025", "31/03/2025");
@@ -199,7 +199,7 @@ namespace Tests.FPCalcVT
 		[Fact]
 		public void RetiradosDaSelecao()
 		{
-			Apoio.NovosDados();
+			Tela.NovosDados();
 			Tela.Programa(janela =>
 			{
 				CalculaMarco(janela);
@@ -229,7 +229,7 @@ namespace Tests.FPCalcVT
 		[Fact]
 		public void JanelaDeResultado()
 		{
-			Apoio.NovosDados();
+			Tela.NovosDados();
 			Tela.Programa(janela =>
 			{
 				CalculaMarco(janela);
@@ -262,7 +262,7 @@ namespace Tests.FPCalcVT
 		[Fact]
 		public void Excluir()
 		{
-			Apoio.NovosDados();
+			Tela.NovosDados();
 			Tela.Programa(janela =>
 			{
 				CalculaMarco(janela);
@@ -286,7 +286,7 @@ namespace Tests.FPCalcVT
 		[Fact]
 		public void MultiEmpresa()
 		{
-			Apoio.NovosDados();
+			Tela.NovosDados();
 			Tela.Programa(janela =>
 			{
 				Selecao(janela).MultiEmpresa = true;

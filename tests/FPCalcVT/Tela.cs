@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.IO;
 using System.Linq;
 using System.Windows.Forms;
 using ELDETEC.Radar.Folha.Objetos;
@@ -10,6 +11,15 @@ namespace Tests.FPCalcVT
 	/// <summary>What the FPCalcVT tests share: the program with the sample company open, the calculation's fields, OK and the result window.</summary>
 	internal static class Tela
 	{
+		/// <summary>A data copy without the sample's calculation (02/2026): these tests make their own.</summary>
+		public static string NovosDados()
+		{
+			string dados = Apoio.NovosDados();
+			File.Delete(Path.Combine(dados, "0001", "calculosValeTransporte.xml"));
+			File.Delete(Path.Combine(dados, "0001", "calculosValeTransporteFuncionario.xml"));
+			return dados;
+		}
+
 		public static void Programa(Action<Form> roteiro)
 		{
 			Apoio.Programa(global::FPCalcVT.EntryPoint.Main, janela =>

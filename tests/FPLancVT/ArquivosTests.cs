@@ -36,7 +36,7 @@ namespace Tests.FPLancVT
 			});
 		}
 
-		/// <summary>VB Serviços...: rules added and removed, saved by OK and read back.</summary>
+		/// <summary>VB Serviços...: rules added and removed (beside the sample's rule of branch 1), saved by OK and read back.</summary>
 		[Fact]
 		public void RegrasVBServicos()
 		{
@@ -55,7 +55,7 @@ namespace Tests.FPLancVT
 					Apoio.Clica(Apoio.Campo<Button>(regras, "adicionarButton"));
 					Apoio.Clica(Apoio.Campo<Button>(dialogo, "okButton"));
 				});
-				Assert.Equal(new[] { "SPTrans C-100", "Metro M-7" }, Regras());
+				Assert.Equal(new[] { "SPTrans C-100", "Metro M-7", "SPTrans VB0451" }, Regras());
 				Apoio.ComDialogos(() => Tela.Menu(janela, "menuItem3"), dialogo =>
 				{
 					Control regras = dialogo.Controls.Find("exportacaoVBServicosUserControl", true)[0];
@@ -63,7 +63,7 @@ namespace Tests.FPLancVT
 					Apoio.Clica(Apoio.Campo<Button>(regras, "removerButton"));
 					Apoio.Clica(Apoio.Campo<Button>(dialogo, "okButton"));
 				});
-				Assert.Equal(new[] { "Metro M-7" }, Regras());
+				Assert.Equal(new[] { "Metro M-7", "SPTrans VB0451" }, Regras());
 			});
 		}
 
