@@ -16,11 +16,5 @@ namespace PRIDAREX
 				dialogo.ShowDialog( );
 			}
 		}
-
-		/// <summary>The screen of the code is in no part of the suite: a message says so.</summary>
-		static void NaoInstalado( string tela )
-		{
-			MessageBox.Show( String.Format( "A tela {0} não está instalada.", tela ), RadarWinApp.Current.Nome, MessageBoxButtons.OK, MessageBoxIcon.Exclamation );
-		}
 	}
 }
