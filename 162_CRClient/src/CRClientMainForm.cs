@@ -129,6 +129,15 @@ namespace CRClient
             }
         }
 
+        // Mono's LinkLabel keeps Tab to itself (each Tab selects its first link again): from a link the focus goes on
+        // to the next control, as from WinForms' LinkLabel's last link.
+        protected override bool ProcessCmdKey(ref Message msg, Keys keyData)
+        {
+            if ((keyData & ~Keys.Shift) == Keys.Tab && FromHandle(msg.HWnd) is LinkLabel link)
+                return SelectNextControl(link, keyData == Keys.Tab, true, true, true);
+            return base.ProcessCmdKey(ref msg, keyData);
+        }
+
         private bool AvaliarAtualizacoesWindowsUpdate()
         {
             if (!Configuration.IgnoraExisteAtualizacoesWindowsUpdate && !CRServiceDataProvider.BuscarEntradaVerificouWindowsUpdate())
@@ -173,7 +182,11 @@ namespace CRClient
         {
             WebClientDownloadFileCompleted(sender, e);
 
-            Process.Start(Path.Combine(AppContext.BaseDirectory, NOME_EXECUTAVEL_CLIENTE));
+            // The new client (ELDETEC.CR.exe) takes the place and name of the one it replaces (now ELDETEC.CR.exe.old).
+            string cliente = GetType().Assembly.Location;
+            if (!string.Equals(cliente, Path.Combine(AppContext.BaseDirectory, NOME_EXECUTAVEL_CLIENTE), StringComparison.OrdinalIgnoreCase))
+                File.Move(Path.Combine(AppContext.BaseDirectory, NOME_EXECUTAVEL_CLIENTE), cliente);
+            Process.Start(cliente);
             Environment.Exit(0);
         }
 

@@ -34,6 +34,9 @@ namespace CRClient
         [STAThread]
         public static void Main(string[] args)
         {
+            // As the suite's other programs: dates dd/MM/yyyy, whatever the machine's language.
+            Thread.CurrentThread.CurrentCulture = System.Globalization.CultureInfo.DefaultThreadCurrentCulture = System.Globalization.CultureInfo.GetCultureInfo("pt-BR");
+
             try
             {
                 ExecutaClientNormal(args);
