@@ -172,7 +172,8 @@ namespace Tests.CRClient
 
 		/// <summary>
 		/// A newer client on the server: a copy of the client started as the README starts it, from another folder,
-		/// renames itself ELDETEC.CR.exe.old and downloads the new one beside it.
+		/// renames itself ELDETEC.CR.exe.old, downloads the new one and starts it in its place, under its name; the new
+		/// one removes the old.
 		/// </summary>
 		[Fact]
 		public void AtualizaOClienteIniciadoDeOutraPasta()
@@ -181,29 +182,36 @@ namespace Tests.CRClient
 			foreach (string arquivo in Directory.GetFiles(bin, "*.dll").Concat(new[] { "CRClient.exe", "CRClient.exe.config" }.Select(n => Path.Combine(bin, n))))
 				File.Copy(arquivo, Path.Combine(cliente, Path.GetFileName(arquivo)), true);
 			Directory.CreateDirectory(Path.Combine(servidor.Pasta, "arquivos"));
-			File.WriteAllText(Path.Combine(servidor.Pasta, "arquivos", "ELDETEC.CR.exe"), "nova versão");
-			string dados = Path.Combine(servidor.Pasta, "ServidorCR.xml");
+			File.Copy(Path.Combine(bin, "CRClient.exe"), Path.Combine(servidor.Pasta, "arquivos", "ELDETEC.CR.exe"), true);
+			string dados = Path.Combine(servidor.Pasta, "ServidorCR.xml"), antigo = Path.Combine(cliente, "ELDETEC.CR.exe.old");
 			XDocument xml = XDocument.Load(dados);
 			string versao = (string)xml.Root.Attribute("versaoCliente");
 			xml.Root.SetAttributeValue("versaoCliente", "99.0.0.0");
 			xml.Save(dados);
+			Func<Process[]> novos = () => Process.GetProcesses().Where(p => { try { return File.ReadAllText($"/proc/{p.Id}/cmdline").Contains(cliente); } catch (Exception) { return false; } }).ToArray();
 			try
 			{
 				using (Process processo = Process.Start(new ProcessStartInfo("mono", "\"" + Path.Combine(cliente, "CRClient.exe") + "\"") { UseShellExecute = false, WorkingDirectory = Apoio.Raiz }))
 				{
 					Stopwatch espera = Stopwatch.StartNew();
-					while (!File.Exists(Path.Combine(cliente, "ELDETEC.CR.exe")) && espera.ElapsedMilliseconds < 40000)
+					while (!File.Exists(antigo) && espera.ElapsedMilliseconds < 40000)
+						System.Threading.Thread.Sleep(50);
+					// Renamed: the new one finds no newer version.
+					xml.Root.SetAttributeValue("versaoCliente", versao);
+					xml.Save(dados);
+					while (File.Exists(antigo) && espera.ElapsedMilliseconds < 40000)
 						System.Threading.Thread.Sleep(100);
-					if (!processo.WaitForExit(10000))
-						processo.Kill();
+					processo.WaitForExit(10000);
 				}
-				Assert.Equal(new[] { "ELDETEC.CR.exe", "ELDETEC.CR.exe.old" }, Directory.GetFiles(cliente, "*.exe*").Select(Path.GetFileName).Where(n => !n.EndsWith(".config")).OrderBy(n => n));
-				Assert.Equal("nova versão", File.ReadAllText(Path.Combine(cliente, "ELDETEC.CR.exe")));
+				Assert.Equal(new[] { "CRClient.exe" }, Directory.GetFiles(cliente, "*.exe*").Select(Path.GetFileName).Where(n => !n.EndsWith(".config")));
+				Assert.Single(novos());
 			}
 			finally
 			{
 				xml.Root.SetAttributeValue("versaoCliente", versao);
 				xml.Save(dados);
+				foreach (Process novo in novos())
+					novo.Kill();
 			}
 		}
 
@@ -231,6 +239,86 @@ namespace Tests.CRClient
 			Assert.Empty(Conecta(janela, "carla", "carla123"));
 			Assert.True(Apoio.Campo<Label>(principal.modulosDisponiveisUserControl, "lblAcessoInativo").Visible);
 			Assert.All(modulos.Controls.Cast<Control>().Take(2), c => Assert.False(c.Enabled));
+		}
+
+		// The program as its start runs it (Program.Main, its message loop), the roteiro run on its window once the start checks end.
+		private static void PeloInicio(Func<CRClientMainForm, System.Threading.Tasks.Task> roteiro)
+		{
+			HashSet<Form> antes = new HashSet<Form>(Application.OpenForms.Cast<Form>());
+			Exception falha = null;
+			Timer timer = new Timer { Interval = 100 };
+			timer.Tick += async (s, e) =>
+			{
+				CRClientMainForm janela = Application.OpenForms.OfType<CRClientMainForm>().FirstOrDefault(j => !antes.Contains(j) && Apoio.Campo<ComboBox>(Apoio.Campo<LoginUserControl>(j, "loginUserControl"), "usuarioComboBox").Enabled);
+				if (janela == null)
+					return;
+				timer.Stop();
+				try
+				{
+					await roteiro(janela);
+				}
+				catch (Exception ex)
+				{
+					falha = ex;
+				}
+				janela.Close();
+			};
+			timer.Start();
+			Apoio.ComDialogos(() => global::CRClient.Program.Main(new string[0]), d => { if (!(d is CRClientMainForm)) FechaDialogo(d); });
+			timer.Dispose();
+			if (falha != null)
+				throw new Exception("Roteiro falhou", falha);
+		}
+
+		// A key pressed on the window (xdotool on the X display), as the user presses it; the program's loop takes it.
+		private static System.Threading.Tasks.Task Tecla(Form janela, string tecla)
+		{
+			using (Process xdotool = Process.Start(new ProcessStartInfo("xdotool", "key --window " + janela.Handle.ToInt64() + " " + tecla) { UseShellExecute = false }))
+				xdotool.WaitForExit(10000);
+			return System.Threading.Tasks.Task.Delay(1000);
+		}
+
+		[Fact]
+		public void TabLevaDeLinkEmLinkEReturnAbreOModulo()
+		{
+			PortalDoServidor();
+			PeloInicio(async janela =>
+			{
+				Assert.Empty(Conecta(janela, "ana", "ana123"));
+				Control[] links = Apoio.Campo<Panel>(Principal(janela).modulosDisponiveisUserControl, "modDispPanel").Controls.Cast<Control>().ToArray();
+				links[0].Focus();
+
+				await Tecla(janela, "Tab");
+				Assert.True(links[1].Focused);
+				await Tecla(janela, "Return");
+				Assert.Equal(new[] { "ana Ponto " }, File.ReadAllLines(Path.Combine(servidor.Pasta, "rdp.log")));
+			});
+			Environment.SetEnvironmentVariable("CR_PortalAddressFixo", null);
+		}
+
+		/// <summary>The program's start on a machine that writes dates month first: the last access day first, as the suite writes dates.</summary>
+		[Fact]
+		public void UltimoAcessoDiaPrimeiroEmQualquerIdioma()
+		{
+			System.Globalization.CultureInfo antes = System.Threading.Thread.CurrentThread.CurrentCulture, padrao = System.Globalization.CultureInfo.DefaultThreadCurrentCulture;
+			System.Threading.Thread.CurrentThread.CurrentCulture = System.Globalization.CultureInfo.GetCultureInfo("en-US");
+			System.Globalization.CultureInfo.DefaultThreadCurrentCulture = null;
+			string acesso = null;
+			try
+			{
+				PeloInicio(janela =>
+				{
+					Assert.Empty(Conecta(janela, "ana", "ana123"));
+					acesso = Apoio.Campo<Label>(Principal(janela), "infoUltimoAcessoLabel").Text;
+					return System.Threading.Tasks.Task.CompletedTask;
+				});
+			}
+			finally
+			{
+				System.Threading.Thread.CurrentThread.CurrentCulture = antes;
+				System.Globalization.CultureInfo.DefaultThreadCurrentCulture = padrao;
+			}
+			Assert.Equal("Seu último acesso foi em " + DateTime.Today.ToString("dd/MM/yyyy", System.Globalization.CultureInfo.InvariantCulture), acesso);
 		}
 
 		[Fact]
