@@ -75,6 +75,9 @@ namespace CRClient
             // ParentMainForm must be assigned before the button is clicked, or this throws
             // NullReferenceException.
             ParentMainForm.EfetuarLogin(username, senha, this.manterConectadoCheckBox.Checked);
+            // Under Mono with no window manager the window is never active, so closing the messages gives the keyboard
+            // back to no control: the one that had it takes it again, as on Windows.
+            ActiveControl?.Focus();
         }
 
         #endregion

@@ -296,6 +296,21 @@ namespace Tests.CRClient
 			Environment.SetEnvironmentVariable("CR_PortalAddressFixo", null);
 		}
 
+		/// <summary>
+		/// A wrong password typed and sent with Return, its messages answered, then the right one typed over it: the keyboard
+		/// is back in the password's field and the right one logs in.
+		/// </summary>
+		[Fact]
+		public void SenhaCertaDepoisDaErradaPeloTeclado()
+		{
+			PeloInicio(async janela =>
+			{
+				await Tecla(janela, "a n a Tab e r r a d a Return");
+				await Tecla(janela, "ctrl+a a n a 1 2 3 Return");
+				Assert.True(Principal(janela).Visible);
+			});
+		}
+
 		/// <summary>The program's start on a machine that writes dates month first: the last access day first, as the suite writes dates.</summary>
 		[Fact]
 		public void UltimoAcessoDiaPrimeiroEmQualquerIdioma()
