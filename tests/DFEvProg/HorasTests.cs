@@ -68,6 +68,33 @@ namespace Tests.DFEvProg
 			});
 		}
 
+		/// <summary>
+		/// Job: por Competência, in a company whose modules hold the payroll (modulos="Folha"), an hours
+		/// pay item's reference typed as 01:30 is added and saved as 1,5 hours.
+		/// </summary>
+		[Fact]
+		public void PorCompetenciaGravaHorasDigitadas()
+		{
+			Apoio.NovosDados();
+			Apoio.Programa(global::DFEvProg.EntryPoint.Main, janela =>
+			{
+				Apoio.AbreEmpresa(janela);
+				object uc = Tela.Controle<object>(janela, "lancamentoPorCompetenciaUserControl", "lancamentoEmpregadoPorCompetenciaUserControl");
+				Apoio.Digita(Apoio.Campo<FuncionarioTextBox>(uc, "funcionarioTextBox"), "5");
+				Apoio.Digita(Apoio.Campo<CompetenciaTextBox>(uc, "compInicialTextBox"), "12/2026");
+				Apoio.Campo<TipoFolhaComboBox>(uc, "tipoFolhaComboBox").TipoFolhaSelecionado = ELDETEC.Radar.Objetos.TipoFolha.Mensal;
+				Apoio.Processa();
+				Apoio.Digita(Apoio.Campo<EventoTextBox>(uc, "eventoTextBox"), "2");
+				Apoio.Digita(Apoio.Campo<ValorRegraControl>(uc, "valorReferenciaTextBox"), "01:30");
+				Apoio.Digita(Apoio.Campo<ValorRegraControl>(uc, "valorCalculoTextBox"), "10");
+				Apoio.Campo<TipoTratamentoRedundanciaComboBox>(uc, "tipoTratamentoRedundanciaComboBox").TipoTratamentoRedundanciaSelecionado = ELDETEC.Radar.Objetos.TipoTratamentoRedundancia.Somar;
+				Assert.Empty(Apoio.Clica(Apoio.Campo<Button>(uc, "adicionarButton")));
+				Assert.Empty(Apoio.Clica(Tela.Controle<Button>(janela, "lancamentoPorCompetenciaUserControl", "okLanctoButton")));
+				Assert.Equal(1.5m, Tela.Gravados().Where(x => x.CompetenciaInicial.ToString() == "12/2026")
+					.SelectMany(x => x.GetEventosProgramados()).Single(x => x.IdFuncionario == 5).ValorReferencia);
+			});
+		}
+
 		/// <summary>Enters pay item 2 for employee 1 from the month with the reference typed; the reference as shown.</summary>
 		private static string Lanca(Form janela, string competencia, string referencia)
 		{

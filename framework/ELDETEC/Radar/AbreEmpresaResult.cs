@@ -171,7 +171,13 @@ namespace ELDETEC.Radar
 			string arquivo = RadarInstalacao.GetDiretorioDados(Modulo.Nenhum, Empresa) + "empresa.xml";
 			string modulos = (string)XDocument.Load(arquivo).Root.Attribute("modulos") ?? "";
 			// By value: an alias (Modulo.FOLHA) names the same module as Folha.
-			return modulos.Split(',').Any(m => Enum.IsDefined(typeof(Modulo), m.Trim()) && (Modulo)Enum.Parse(typeof(Modulo), m.Trim()) == modulo);
+			return modulos.Split(',').Any(m => Enum.IsDefined(typeof(Modulo), m.Trim()) && Produto((Modulo)Enum.Parse(typeof(Modulo), m.Trim())) == Produto(modulo));
+		}
+
+		/// <summary>The payroll stands in the enum under values of its own (FolhaPagamento, FolhaPagto, FolhaPgto); empresa.xml names it Folha.</summary>
+		private static Modulo Produto(Modulo modulo)
+		{
+			return modulo == Modulo.FolhaPagamento || modulo == Modulo.FolhaPagto || modulo == Modulo.FolhaPgto ? Modulo.Folha : modulo;
 		}
 
 		public override string ToString()
