@@ -365,5 +365,24 @@ namespace Tests.FPCalc
 			Assert.Equal(new[] { 0, 0 }, new[] { "0001", "0002" }.Select(e => XElement.Load(Path.Combine(dados, e, "folhasFuncionario.xml")).Elements("folha").Count()));
 			Assert.Equal(new[] { "NaoCalculado", "NaoCalculado" }, new[] { "0001", "0002" }.Select(e => (string)XElement.Load(Path.Combine(dados, e, "calculos.xml")).Element("calculo").Attribute("situacao")));
 		}
+
+		/// <summary>Job: OK and Cancelar of Efetuar Cálculos are reached at the size the window opens with and at a larger one.</summary>
+		[Fact]
+		public void OkECancelarAoAlcance()
+		{
+			Apoio.NovosDados();
+			File.Delete(Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.ApplicationData), "Radar", "FPCalc.MainForm.xml"));
+			Apoio.Programa(global::FPCalc.EntryPoint.Main, janela =>
+			{
+				Apoio.AbreEmpresa(janela);
+				foreach (System.Drawing.Size tamanho in new[] { janela.Size, new System.Drawing.Size(1250, 980) })
+				{
+					janela.Size = tamanho;
+					Apoio.Processa();
+					Apoio.NaTela(Apoio.Campo<Button>(Efetuar(janela), "okEfetuarCalculoButton"));
+					Apoio.NaTela(Apoio.Campo<Button>(Efetuar(janela), "cancelarEfetuarCalculoButton"));
+				}
+			});
+		}
 	}
 }

@@ -45,6 +45,18 @@ namespace ELDETEC.Radar.Windows
 			get { return null; }
 		}
 
+		/// <summary>
+		/// Docked into the window, the view scrolls whole below the size it was designed at: under Mono the
+		/// bottom-anchored buttons of its scrolled panel are laid out against a canvas that leaves them out, so
+		/// once the panel is shrunk they lie beyond its scroll.
+		/// </summary>
+		protected override void OnParentChanged(System.EventArgs e)
+		{
+			if (Parent != null && AutoScrollMinSize.IsEmpty)
+				AutoScrollMinSize = Size;
+			base.OnParentChanged(e);
+		}
+
 		/// <summary>Shows again the calculations after one was changed outside the view.</summary>
 		public virtual void AtualizaCalculo()
 		{
