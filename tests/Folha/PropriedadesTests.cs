@@ -235,5 +235,26 @@ namespace Tests.Folha
 				});
 			});
 		}
+
+		/// <summary>Job: Arquivo > Propriedades > Filiais, from a main window lower than it, opens wholly on the screen.</summary>
+		[Fact]
+		public void FiliaisAbreInteiraNaTela()
+		{
+			Apoio.NovosDados();
+			File.Delete(Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.ApplicationData), "Radar", "Folha.PropriedadesFilialForm.xml"));
+			System.Drawing.Rectangle limites = System.Drawing.Rectangle.Empty, tela = System.Drawing.Rectangle.Empty;
+			Tela.Folha(janela =>
+			{
+				janela.Bounds = new System.Drawing.Rectangle(22, 22, 795, 366);
+				Apoio.Processa();
+				Apoio.ComDialogos(Apoio.Campo<MenuItem>(janela, "arquivoPropriedadesFiliaisMenuItem").PerformClick, dialogo =>
+				{
+					limites = dialogo.Bounds;
+					tela = Screen.FromControl(dialogo).WorkingArea;
+					dialogo.Close();
+				});
+			});
+			Assert.True(tela.Contains(limites), limites + " fora de " + tela);
+		}
 	}
 }

@@ -41,6 +41,20 @@ namespace WK.Windows.Forms
 			AjustaRotulos(this);
 		}
 
+		/// <summary>
+		/// .NET keeps a window it centres inside the screen's working area; Mono does not, and a window centred
+		/// on a lower one opened with its top above the screen, out of reach without a window manager.
+		/// </summary>
+		protected override void OnShown(System.EventArgs e)
+		{
+			base.OnShown(e);
+			if (!TopLevel || WindowState != FormWindowState.Normal)
+				return;
+			System.Drawing.Rectangle area = Screen.FromControl(this).WorkingArea;
+			Location = new System.Drawing.Point(System.Math.Max(area.Left, System.Math.Min(Left, area.Right - Width)),
+				System.Math.Max(area.Top, System.Math.Min(Top, area.Bottom - Height)));
+		}
+
 		private static void AjustaRotulos(Control pai)
 		{
 			foreach (Control controle in pai.Controls)
