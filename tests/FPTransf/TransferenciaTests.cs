@@ -140,6 +140,34 @@ namespace Tests.FPTransf
 			Assert.StartsWith("2025-03-14", (string)Funcionario(dados, "0001", "1").Attribute("demissao"));
 		}
 
+		/// <summary>Job: Bruno (code 2) to the shipped company 0002, whose Otávio Reis holds code 2, takes a code 0002 did not hold.</summary>
+		[Fact]
+		public void TransferenciaParaOutraEmpresaNaoRepeteOCodigo()
+		{
+			string dados = Apoio.NovosDados();
+			string[] codigos = XDocument.Load(Path.Combine(dados, "0002", "funcionarios.xml")).Root.Elements("funcionario").Select(f => (string)f.Attribute("codigo")).ToArray();
+			Apoio.Programa(global::FPTransf.EntryPoint.Main, janela =>
+			{
+				Apoio.AbreEmpresa(janela);
+				Cabecalho(janela, TipoTransferencia.Empresa, "15/03/2026", "1");
+				EmpresaDestino(janela, "0002");
+				Apoio.Digita(janela, "idFilialDestinoTextBox", "1");
+				Assert.Empty(Adiciona(janela, "2", ""));
+				Apoio.ComDialogos(() => Apoio.Campo<Button>(janela, "okButton").PerformClick(), dialogo =>
+				{
+					if (!(dialogo is global::FPTransf.DeParaForm))
+						return;
+					foreach (System.Reflection.PropertyInfo lista in typeof(global::FPTransf.DeParaForm).GetProperties().Where(p => p.Name.StartsWith("Itens")))
+						foreach (ItemDePara item in (ItemDePara[])lista.GetValue(dialogo) ?? new ItemDePara[0])
+							item.IdDestino = item.IdOrigem;
+					Apoio.Clica(dialogo, "okButton");
+				});
+				Apoio.Processa();
+			});
+			XElement bruno = XDocument.Load(Path.Combine(dados, "0002", "funcionarios.xml")).Root.Elements("funcionario").Single(f => ((string)f.Attribute("nome")).StartsWith("Bruno"));
+			Assert.DoesNotContain((string)bruno.Attribute("codigo"), codigos);
+		}
+
 		/// <summary>Chooses the destination company in its list and leaves it, as the user does.</summary>
 		private static void EmpresaDestino(Form janela, string empresa)
 		{

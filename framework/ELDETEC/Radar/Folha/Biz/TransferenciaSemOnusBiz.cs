@@ -181,12 +181,16 @@ namespace ELDETEC.Radar.Folha.Biz
 		/// <summary>
 		/// Registers the employee in the destination company, at the destination branch from the
 		/// transfer's date, with the codes mapped to that company's (a code not mapped is left
-		/// out), and ends the bond in the origin the day before. Returns the new employee's id.
+		/// out) and a code of his own there, and ends the bond in the origin the day before. Returns the new employee's id.
 		/// </summary>
 		private uint TransfereParaEmpresa(TransferenciaSemOnus transferencia, FuncionarioTransferido ft, Funcionario origem, AbreEmpresaResult destino)
 		{
 			Funcionario novo = (Funcionario)origem.Clone();
 			novo.Id = 0;
+			// He keeps his code unless the destination holds it; then he takes the one after its highest.
+			uint[] codigos = FuncionarioDataService.Instance.Busca(destino).Select(f => f.Codigo).ToArray();
+			if (codigos.Contains(novo.Codigo))
+				novo.Codigo = codigos.Max() + 1;
 			novo.IdFilial = transferencia.IdDestino;
 			novo.DataAdmissao = transferencia.DataTransferencia.Date;
 			novo.IdCargo = (ushort)Destino(transferencia, TipoItemDePara.Cargo, origem.IdCargo);
