@@ -109,7 +109,7 @@ namespace FPPainel
 
 		/// <summary>
 		/// The event's own groups in its layout (eSocial S-1.2), from the register the record names: the pay item of a
-		/// S-1010, the employer's validity of a S-1000, the worker of a S-2200 (person and contract), the ASO of a S-2220
+		/// S-1010, the employer's validity and head office's register of a S-1000, the worker of a S-2200 (person and contract), the ASO of a S-2220
 		/// and the worker's link of the other workers' events. What the registers do not keep is left out.
 		/// </summary>
 		private static IEnumerable<XElement> Dados(RegistroeSocial registro, EventoeSocial evento, XNamespace ns)
@@ -117,7 +117,18 @@ namespace FPPainel
 			AbreEmpresaResult empresa = RadarInstance.EmpresaAtual;
 			string inicio = registro.Periodo != Competencia.MinValue ? registro.Periodo.DataInicial.ToString("yyyy-MM") : null;
 			if (registro.Tipo == TipoRegistroeSocial.InformacoesEmpregador)
-				yield return new XElement(ns + "infoEmpregador", new XElement(ns + "inclusao", new XElement(ns + "idePeriodo", new XElement(ns + "iniValid", inicio))));
+			{
+				// The head office's register (Folha, Propriedades > Filiais): payroll tax relief, electronic register, the
+				// entity's certificate and the international agreement (the tax classification is not kept).
+				ELDETEC.Radar.Folha.Objetos.FilialFolha matriz = new ELDETEC.Radar.Folha.Biz.FilialFolhaBiz(empresa).Le(registro.IdFilial);
+				ELDETEC.Radar.Folha.Objetos.InformacoesONG ong = matriz == null ? null : matriz.ONG;
+				yield return new XElement(ns + "infoEmpregador", new XElement(ns + "inclusao", new XElement(ns + "idePeriodo", new XElement(ns + "iniValid", inicio)),
+					matriz == null ? null : new XElement(ns + "infoCadastro", new XElement(ns + "indDesFolha", (int)matriz.TipoIndicativoDesoneracao),
+						matriz.TipoRegistroEletronico == TipoRegistroEletronico.NaoSelecionado ? null : new XElement(ns + "indOptRegEletron", matriz.TipoRegistroEletronico == TipoRegistroEletronico.Optou ? 1 : 0),
+						ong == null || string.IsNullOrEmpty(ong.NumeroCertificado) ? null : new XElement(ns + "dadosIsencao", new XElement(ns + "ideMinLei", ong.ResponsavelCertificado),
+							new XElement(ns + "nrCertif", ong.NumeroCertificado), new XElement(ns + "dtEmisCertif", ong.DataEmissao.ToString("yyyy-MM-dd")), new XElement(ns + "dtVencCertif", ong.DataVencimento.ToString("yyyy-MM-dd"))),
+						matriz.AcordoInternacional ? new XElement(ns + "infoOrgInternacional", new XElement(ns + "indAcordoIsenMulta", 1)) : null)));
+			}
 			else if (registro.Tipo == TipoRegistroeSocial.Rubricas)
 			{
 				Evento rubrica = new EventoBiz(empresa).Le((ushort)registro.IdRegistro.Id) as Evento;

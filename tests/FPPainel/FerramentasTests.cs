@@ -233,6 +233,25 @@ namespace Tests.FPPainel
 			Assert.Equal("Horas extras 1 11 00 00", string.Join(" ", tabela.Descendants(tabela.Name.Namespace + "dadosRubrica").Single().Elements().Select(e => e.Value)));
 		}
 
+		/// <summary>Exportar XML of the head office's S-1000 carries its register (filiaisFolha.xml): the payroll tax relief and the electronic register.</summary>
+		[Fact]
+		public void ExportaXMLInformacoesEmpregador()
+		{
+			string dados = Apoio.NovosDados();
+			string pasta = Path.Combine(dados, "xml");
+			Directory.CreateDirectory(pasta);
+			Programa(janela => Apoio.ComDialogos(() => Apoio.Campo<MenuItem>(janela, "editarExportacaoMenuItem").PerformClick(), dialogo =>
+			{
+				CheckedListBox registros = Apoio.Campo<CheckedListBox>(dialogo, "registrosCheckedListBox");
+				registros.SetItemChecked(registros.Items.IndexOf("S-1000 S-1000.1 (Processado)"), true);
+				Apoio.Campo<TextBox>(dialogo, "pastaTextBox").Text = pasta;
+				Apoio.Campo<Button>(dialogo, "exportarButton").PerformClick();
+				dialogo.Close();
+			}));
+			XElement info = XElement.Load(Path.Combine(pasta, "ID1112223330000002018010809000000001.xml")).Descendants().Single(e => e.Name.LocalName == "infoCadastro");
+			Assert.Equal("indDesFolha=1 indOptRegEletron=1", string.Join(" ", info.Elements().Select(e => e.Name.LocalName + "=" + e.Value)));
+		}
+
 		/// <summary>Importar reads a processing file back: the event of the Id becomes processed with its receipt; an unknown Id is an error.</summary>
 		[Fact]
 		public void ImportaProcessamento()
