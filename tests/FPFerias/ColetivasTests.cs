@@ -114,7 +114,10 @@ namespace Tests.FPFerias
 			Assert.Empty(Calculos(5, coletivas.Id));
 		}
 
-		/// <summary>A dismissed employee stops the calculation: the occurrences name him, nothing is saved nor said saved; the title is the view's.</summary>
+		/// <summary>
+		/// After Elisa's individual vacation is saved, a dismissed employee stops the calculation: the occurrences name him,
+		/// nothing is saved nor said saved (the message of the save before goes); the title is the view's.
+		/// </summary>
 		[Fact]
 		public void EmpregadoDemitidoImpedeCalculo()
 		{
@@ -124,6 +127,12 @@ namespace Tests.FPFerias
 			Apoio.Programa(global::FPFerias.EntryPoint.Main, janela =>
 			{
 				Apoio.AbreEmpresa(janela);
+				Apoio.Campo<MenuItem>(janela, "editarIncluirMenuItem").PerformClick();
+				Apoio.Digita(Apoio.Campo<TextBox>(Tela(janela), "funcionarioTextBox"), "5");
+				Apoio.Digita(Apoio.Campo<TextBox>(Tela(janela), "inicioGozoTextBox"), new DateTime(2026, 11, 2).ToShortDateString());
+				Apoio.Digita(Apoio.Campo<TextBox>(Tela(janela), "diasGozoTextBox"), "10");
+				Assert.Empty(Apoio.Clica(Apoio.Campo<Button>(Tela(janela), "okButton")));
+				Assert.Equal("Registro gravado", Apoio.Campo<RadarStatusBar>(janela, "radarStatusBar").Mensagem);
 				Control tela = Preenche(janela, new uint[] { 1, 3 }, new DateTime(2026, 12, 7));
 				Apoio.Campo<Button>(tela, "okFeriasColetivasButton").Focus();
 				Apoio.ComDialogos(() => Apoio.Campo<Button>(tela, "okFeriasColetivasButton").PerformClick(), dialogo =>

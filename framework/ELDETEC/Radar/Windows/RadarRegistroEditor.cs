@@ -150,8 +150,9 @@ namespace ELDETEC.Radar.Windows
 
 		private void OnRegistrosGravadosStatus(object sender, RegistroEventArgs e)
 		{
-			if (statusBar != null && e.Registros.Count > 0)
-				statusBar.Mensagem = "Registro gravado";
+			// A save that saved nothing (refused) takes away the message of the one before.
+			if (statusBar != null)
+				statusBar.Mensagem = e.Registros.Count > 0 ? "Registro gravado" : "";
 		}
 
 		private void OnRegistrosExcluidosStatus(object sender, RegistroEventArgs e)
