@@ -128,20 +128,24 @@ namespace Tests.Folha
 				})));
 		}
 
-		/// <summary>Ficha Registro, Portaria 41 (FRG) and Diversas (FRD): the card with the work card's history.</summary>
+		/// <summary>
+		/// Operacionais > Ficha Registro > Portaria 41 (FRG) and Diversas (FRD) with the models data/Leiautes ships: a card
+		/// per employee chosen, with the work card's history.
+		/// </summary>
 		[Fact]
 		public void FichaRegistroPortaria41EDiversas()
 		{
 			string dados = Apoio.NovosDados();
-			string documento = Modelo(dados, "FRG", "[Codigo] [Nome] [Historico]");
-			Modelo(dados, "FRD", "[Codigo] [Nome] [Historico]");
 			Tela.Folha(janela =>
 			{
-				foreach (string funcao in new[] { "FRG", "FRD" })
+				foreach (string[] ficha in new[] { new[] { "Portaria 41", "Ficha de registro Portaria 41" }, new[] { "Diversas", "Ficha de registro" } })
 				{
-					File.Delete(documento);
-					Assert.StartsWith("1 Ana Souza 01/07/2021 Férias; 01/06/2022 Reajuste Salarial;", Documento(documento,
-						() => global::Folha.Relatorios.RelatorioFuncionario.FazRelatorioFichaRegistro("Ficha Registro", funcao), f => Empregados(f, 1)).Single());
+					string[] paginas = Documento(Path.Combine(dados, "0001", "Documentos", ficha[1] + ".txt"),
+						() => FolhaTests.Item(janela, "Relatórios", "Operacionais", "Ficha Registro", ficha[0]).PerformClick(), f => Empregados(f, 1, 2));
+					Assert.Equal(2, paginas.Length);
+					Assert.Contains("Empregado(a): Ana Souza (código 1)", paginas[0]);
+					Assert.Contains("01/07/2021 Férias; 01/06/2022 Reajuste Salarial;", paginas[0]);
+					Assert.Contains("Empregado(a): Bruno Lima (código 2)", paginas[1]);
 				}
 			});
 		}
