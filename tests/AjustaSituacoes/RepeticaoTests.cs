@@ -51,6 +51,38 @@ namespace Tests.AjustaSituacoes
 		}
 
 		/// <summary>
+		/// Company 0002's Licença médica (4) and Doença (6) each held twice, identical copies: Verificar saves them again
+		/// under ids the file never held, so a leave of situation 4 never reads Doença.
+		/// </summary>
+		[Fact]
+		public void VerificarNaoReusaIdsDoArquivo()
+		{
+			string dados = Apoio.NovosDados();
+			string arquivo = Path.Combine(dados, "0002", "situacao.xml");
+			XDocument situacoes = XDocument.Load(arquivo);
+			situacoes.Root.Add(situacoes.Root.Elements("situacao").Where(s => (int)s.Attribute("id") >= 4).Select(s => new XElement(s)).ToArray());
+			situacoes.Save(arquivo);
+			Environment.SetEnvironmentVariable("RADAR_EMPRESA", "0001");
+			try
+			{
+				MethodInfo main = typeof(global::AjustaSituacoes.Program).GetMethod("Main", BindingFlags.Static | BindingFlags.NonPublic);
+				Apoio.Programa(() => main.Invoke(null, null), janela =>
+				{
+					Apoio.Campo<TreeView>(janela, "empresasFiliaisTreeView").Nodes[0].Nodes.Cast<TreeNode>().Single(n => n.Text == "0002").Checked = true;
+					DateTime inicio = DateTime.Now.AddSeconds(-1);
+					Apoio.Campo<Button>(janela, "verificarButton").PerformClick();
+					Assert.Equal(new[] { "1 Trabalho", "3 Falta", "7 Licença médica", "8 Doença" }, XDocument.Load(arquivo).Root.Elements("situacao")
+						.Select(s => (string)s.Attribute("id") + " " + (string)s.Attribute("abrv")));
+					ApagaRelatorios(inicio);
+				});
+			}
+			finally
+			{
+				Environment.SetEnvironmentVariable("RADAR_EMPRESA", null);
+			}
+		}
+
+		/// <summary>
 		/// Two repeated situation ids, written with no idPadrao (it reads as 0): Verificar deletes the
 		/// two later entries and saves them again under new ids, the first ones kept; a second run changes nothing.
 		/// </summary>

@@ -18,6 +18,7 @@ namespace WK.Xml
 		private readonly string caminho;
 		private XmlDocument documento;
 		private DateTime lidoEm;
+		private long maiorId;
 		private readonly Dictionary<XmlNode, object> montados = new Dictionary<XmlNode, object>();
 
 		internal XmlObjectCacheFile(XmlObjectCacheControl controle, string caminho)
@@ -183,16 +184,21 @@ namespace WK.Xml
 			return valor is ValueType ? XmlSerializer.Formata(Activator.CreateInstance(valor.GetType())) : "";
 		}
 
+		/// <summary>O id novo: um acima do maior que o arquivo teve desde que foi lido, para que um id excluído não volte em outro registro.</summary>
 		private long ProximoId(XmlDocument doc)
 		{
-			long maior = 0;
+			LembraMaiorId(doc);
+			return ++maiorId;
+		}
+
+		private void LembraMaiorId(XmlDocument doc)
+		{
 			foreach (XmlNode node in doc.DocumentElement.SelectNodes(controle.ElementName))
 			{
 				long valor;
-				if (long.TryParse(XmlDeserializer.GetSafeAttribute(node, controle.KeyAttributeName, ""), NumberStyles.Integer, CultureInfo.InvariantCulture, out valor) && valor > maior)
-					maior = valor;
+				if (long.TryParse(XmlDeserializer.GetSafeAttribute(node, controle.KeyAttributeName, ""), NumberStyles.Integer, CultureInfo.InvariantCulture, out valor) && valor > maiorId)
+					maiorId = valor;
 			}
-			return maior + 1;
 		}
 
 		/// <summary>
@@ -212,6 +218,7 @@ namespace WK.Xml
 				documento = doc;
 				lidoEm = alterado;
 				montados.Clear();
+				LembraMaiorId(doc);
 			}
 			return documento;
 		}
