@@ -123,14 +123,15 @@ namespace Tests.FPCmpINSS
 				Assert.Equal(new[] { "A origem da compensação deve ser informada." }, Apoio.ClicaOk(janela));
 				Apoio.Campo<ComboBox>(janela, "tipoOrigemCmpINSSComboBox").SelectedItem = TipoOrigemCmpINSS.ValoresIndevidos;
 				Assert.Empty(Apoio.ClicaOk(janela));
-				Assert.Equal(new uint[] { 1, 2, 3 }, Codigos(janela));
+				// The new record never takes the id 3 the file held when the program read it.
+				Assert.Equal(new uint[] { 1, 2, 4 }, Codigos(janela));
 
 				Escolhe(janela, 2);
 				Assert.Equal(new[] { "Tem certeza que deseja excluir esta compensação de INSS?" },
 					Apoio.Responde(() => Apoio.Campo<MenuItem>(janela, "editarExcluirMenuItem").PerformClick(), DialogResult.Yes));
-				Assert.Equal(new uint[] { 1, 3 }, Codigos(janela));
+				Assert.Equal(new uint[] { 1, 4 }, Codigos(janela));
 
-				Escolhe(janela, 3);
+				Escolhe(janela, 4);
 				Assert.Equal("04/2026", Texto(janela, "competenciaTextBox"));
 				Apoio.Campo<MenuItem>(janela, "editarLimparMenuItem").PerformClick();
 				Assert.Equal("", Texto(janela, "competenciaTextBox"));
@@ -155,7 +156,7 @@ namespace Tests.FPCmpINSS
 			Programa(janela =>
 			{
 				CmpINSS nova = Apoio.Registros<CmpINSS>(janela).Last();
-				Assert.Equal(new object[] { 3u, (ushort)2, (ushort)0, "04/2026", TipoOrigemCmpINSS.ValoresIndevidos, 75.25m, new DateTime(2026, 5, 20) },
+				Assert.Equal(new object[] { 4u, (ushort)2, (ushort)0, "04/2026", TipoOrigemCmpINSS.ValoresIndevidos, 75.25m, new DateTime(2026, 5, 20) },
 					new object[] { nova.Id, nova.IdFilial, nova.IdCentroDeCusto, nova.CompetenciaOrigem.ToString(), nova.TipoOrigem, nova.ValorOriginal, nova.DataPagamento });
 			});
 		}
