@@ -288,23 +288,27 @@ namespace Tests
 		}
 
 		/// <summary>
-		/// The texts of a list's first page, printed on a Letter page with 1" margins, that are wider than their
-		/// columns (a line's last text, which runs to the right margin, left out).
+		/// The texts of a list's first page, printed on the document's paper (1" margins, turned where the list says)
+		/// in the font the list chose, that are wider than their columns (a line's last text: than the columns to the
+		/// right margin, where it runs).
 		/// </summary>
 		public static List<string> TextosCortados(PrintDocument documento)
 		{
 			object impressao = Campo<PrintPageEventHandler>(documento, "PrintPage").Target;
-			System.Drawing.Rectangle area = new System.Drawing.Rectangle(100, 100, 650, 900);
-			using (System.Drawing.Bitmap pagina = new System.Drawing.Bitmap(850, 1100))
-			using (System.Drawing.Graphics g = System.Drawing.Graphics.FromImage(pagina))
-			using (System.Drawing.Font fonte = new System.Drawing.Font(System.Drawing.FontFamily.GenericSansSerif, 9f))
+			PageSettings pagina = documento.DefaultPageSettings;
+			System.Drawing.Rectangle folha = pagina.Landscape ? new System.Drawing.Rectangle(0, 0, pagina.PaperSize.Height, pagina.PaperSize.Width)
+				: new System.Drawing.Rectangle(0, 0, pagina.PaperSize.Width, pagina.PaperSize.Height);
+			System.Drawing.Rectangle area = new System.Drawing.Rectangle(100, 100, folha.Width - 200, folha.Height - 200);
+			using (System.Drawing.Bitmap imagem = new System.Drawing.Bitmap(folha.Width, folha.Height))
+			using (System.Drawing.Graphics g = System.Drawing.Graphics.FromImage(imagem))
 			{
 				Campo<PrintEventHandler>(documento, "BeginPrint")(documento, new PrintEventArgs());
-				Campo<PrintPageEventHandler>(documento, "PrintPage")(documento, new PrintPageEventArgs(g, area, new System.Drawing.Rectangle(0, 0, 850, 1100), null));
+				Campo<PrintPageEventHandler>(documento, "PrintPage")(documento, new PrintPageEventArgs(g, area, folha, null));
+				using System.Drawing.Font fonte = new System.Drawing.Font(System.Drawing.FontFamily.GenericSansSerif, Campo<float>(impressao, "tamanho"));
 				float[] larguras = Campo<float[]>(impressao, "larguras");
 				float escala = area.Width / larguras.Sum();
 				return Campo<List<string[]>>(impressao, "linhas").SelectMany(l => l.Select((texto, i) => new { texto, i, ultimo = l.Skip(i + 1).All(string.IsNullOrEmpty) && i < larguras.Length - 1 }))
-					.Where(c => !c.ultimo && c.i < larguras.Length && g.MeasureString(c.texto ?? "", fonte).Width > larguras[c.i] * escala - 4).Select(c => c.texto).ToList();
+					.Where(c => c.i < larguras.Length && g.MeasureString(c.texto ?? "", fonte).Width > (c.ultimo ? larguras.Skip(c.i).Sum() : larguras[c.i]) * escala - 4).Select(c => c.texto).ToList();
 			}
 		}
 

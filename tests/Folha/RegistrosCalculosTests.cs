@@ -48,6 +48,20 @@ namespace Tests.Folha
 			Assert.Equal(new[] { "1.800,00", "1.950,00", "2.050,00", "4.200,00" }, linhas.Where(l => l.Length > 2 && l[2] == "  Histórico").Select(l => l[5]));
 		}
 
+		/// <summary>Operacionais > Faixas Salariais with 3 "até" 1 typed in the boxes, as the user types them: OK refuses the ranges.</summary>
+		[Fact]
+		public void FaixasDigitadasSaoAsLidas()
+		{
+			List<string> mensagens = new List<string>();
+			PeloMenu("relOperFaixasSalariaisMenuItem", janela =>
+			{
+				Campo<CompetenciaTextBox>(janela, "competenciaTextBox").Competencia = new Competencia(11, 2026);
+				Apoio.Tecla(Apoio.Campo<TextBox>(Campo<NumericUpDown>(janela, "codigoInicialUpDown"), "txtView"), "3");
+				Apoio.Tecla(Apoio.Campo<TextBox>(Campo<NumericUpDown>(janela, "codigoFinalUpDown"), "txtView"), "1");
+			}, mensagens);
+			Assert.Equal(new[] { "A faixa final não pode ser menor que a inicial." }, mensagens);
+		}
+
 		/// <summary>Operacionais > Centros de Custos: the tree with the employees in service (a title counts its centres').</summary>
 		[Fact]
 		public void CentrosDeCustosNaArvore()
@@ -95,6 +109,20 @@ namespace Tests.Folha
 			Assert.Equal(new[] { "03/2026-000001", "10/03/2026", "1 - Empresa Exemplo Ltda", "6 - Construtora Horizonte Ltda", "Nota Fiscal de Serviços", "1001/A",
 				"10.000,00", "10.000,00", "1.100,00", "0,00", "0,00" }, Tela.Linha(linhas, "03/2026-000001"));
 			Assert.Equal("1 recebimento(s)", Tela.Linha(linhas, "Total")[3]);
+		}
+
+		/// <summary>Terceiros > Recebimentos' eleven columns: the preview prints each figure whole (10.000,00, not 10.00).</summary>
+		[Fact]
+		public void RecebimentosImprimemOsValoresInteiros()
+		{
+			Apoio.NovosDados();
+			List<string> cortados = null;
+			Tela.Folha(janela => Tela.Linhas(() => Apoio.Campo<MenuItem>(janela, "relTercRecebimentosMenuItem").PerformClick(), selecao =>
+			{
+				Campo<DataTextBox>(selecao, "dataInicialTextBox").Data = new DateTime(2026, 3, 1);
+				Campo<DataTextBox>(selecao, "dataFinalTextBox").Data = new DateTime(2026, 3, 31);
+			}, null, impressao: d => cortados = Apoio.TextosCortados(d)));
+			Assert.Empty(cortados);
 		}
 
 		/// <summary>Cálculos > Relação de Acumuladores of 10/2026 to 11/2026: each employee's months, and each accumulator's total.</summary>

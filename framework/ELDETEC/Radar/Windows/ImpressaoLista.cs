@@ -72,7 +72,15 @@ namespace ELDETEC.Radar.Windows
 			using (PrintPreviewDialog visualizacao = new PrintPreviewDialog())
 			{
 				documento.DocumentName = titulo;
-				documento.BeginPrint += (s, e) => { impressao.proximaLinha = 0; impressao.pagina = 0; };
+				// A list whose figures a portrait page can't hold whole in 9 points prints on a landscape page.
+				using (Bitmap medida = new Bitmap(1, 1))
+				using (Graphics g = Graphics.FromImage(medida))
+				{
+					PageSettings folha = documento.DefaultPageSettings;
+					impressao.Dimensiona(g, folha.PaperSize.Width - folha.Margins.Left - folha.Margins.Right);
+					folha.Landscape = impressao.tamanho < 9f;
+				}
+				documento.BeginPrint += (s, e) => { impressao.proximaLinha = 0; impressao.pagina = 0; impressao.larguras = null; };
 				documento.PrintPage += impressao.ImprimePagina;
 				visualizacao.Document = documento;
 				visualizacao.Text = "Imprimir - " + titulo;
@@ -81,11 +89,29 @@ namespace ELDETEC.Radar.Windows
 		}
 
 		private float[] larguras;
+		private float tamanho = 9f;
 
 		/// <summary>
-		/// Each column's width: that of its widest figure (not a line's last text, which runs to the right margin),
-		/// no less than 20, and what the page leaves shared among the titles whose longest word (they wrap) needs
-		/// more. The page is shared out in their proportion.
+		/// The columns' widths (Larguras) and the size of the lines' font: 9 points, smaller where the page can't hold
+		/// each figure of a line whole in 9, whatever the number of columns.
+		/// </summary>
+		private void Dimensiona(Graphics g, float pagina)
+		{
+			for (tamanho = 9f; ; tamanho = Math.Max(4f, tamanho * Math.Min(0.97f, pagina / larguras.Sum())))
+				using (Font fonte = new Font(FontFamily.GenericSansSerif, tamanho))
+				using (Font negrito = new Font(FontFamily.GenericSansSerif, tamanho, FontStyle.Bold))
+				{
+					larguras = Larguras(g, fonte, negrito, pagina);
+					if (larguras.Sum() <= pagina + 0.01f || tamanho <= 4f)
+						return;
+				}
+		}
+
+		/// <summary>
+		/// Each column's width: that of its widest figure (not a line's last text, which runs to the right margin: the
+		/// last column takes what the columns from its own lack for it, as far as the page goes), no less than 20, and
+		/// what the page leaves shared among the titles whose longest word (they wrap) needs more. The page is shared
+		/// out in their proportion.
 		/// </summary>
 		private float[] Larguras(Graphics g, Font fonte, Font negrito, float pagina)
 		{
@@ -94,6 +120,12 @@ namespace ELDETEC.Radar.Windows
 				for (int i = 0; i < linha.Length && i < figuras.Length; i++)
 					if (i == figuras.Length - 1 || linha.Skip(i + 1).Any(t => !string.IsNullOrEmpty(t)))
 						figuras[i] = Math.Max(figuras[i], g.MeasureString(linha[i] ?? string.Empty, fonte).Width + 4);
+			foreach (string[] linha in linhas)
+			{
+				int i = Array.FindLastIndex(linha, t => !string.IsNullOrEmpty(t));
+				if (i >= 0 && i < figuras.Length - 1)
+					figuras[figuras.Length - 1] += Math.Max(0f, Math.Min(pagina - figuras.Sum(), g.MeasureString(linha[i], fonte).Width + 4 - figuras.Skip(i).Sum()));
+			}
 			float[] falta = figuras.Select((f, i) => Math.Max(0f, (colunas[i].Text ?? string.Empty).Split(' ').Max(p => g.MeasureString(p, negrito).Width + 4) - f)).ToArray();
 			float parte = falta.Sum() <= 0 ? 0 : Math.Max(0f, Math.Min(1f, (pagina - figuras.Sum()) / falta.Sum()));
 			return figuras.Select((f, i) => f + falta[i] * parte).ToArray();
@@ -103,15 +135,22 @@ namespace ELDETEC.Radar.Windows
 		{
 			Graphics g = e.Graphics;
 			Rectangle area = e.MarginBounds;
-			using (Font fonte = new Font(FontFamily.GenericSansSerif, 9f))
-			using (Font negrito = new Font(FontFamily.GenericSansSerif, 9f, FontStyle.Bold))
+			if (larguras == null)
+				Dimensiona(g, area.Width);
+			using (Font fonte = new Font(FontFamily.GenericSansSerif, tamanho))
+			using (Font negrito = new Font(FontFamily.GenericSansSerif, tamanho, FontStyle.Bold))
 			using (Font fonteTitulo = new Font(FontFamily.GenericSansSerif, 12f, FontStyle.Bold))
+			using (StringFormat semQuebra = new StringFormat(StringFormatFlags.NoWrap))
 			{
 				pagina++;
 				float y = area.Top;
-				g.DrawString(titulo, fonteTitulo, Brushes.Black, area.Left, y);
-				g.DrawString("Página " + pagina, fonte, Brushes.Black, area.Right - 80, y);
-				y += fonteTitulo.GetHeight(g) + 8;
+				// The title wraps short of the page's number.
+				string numero = "Página " + pagina;
+				float larguraTitulo = Math.Max(1f, area.Width - g.MeasureString(numero, fonte).Width - 8);
+				float alturaTitulo = g.MeasureString(titulo, fonteTitulo, (int)larguraTitulo).Height;
+				g.DrawString(titulo, fonteTitulo, Brushes.Black, new RectangleF(area.Left, y, larguraTitulo, alturaTitulo));
+				g.DrawString(numero, fonte, Brushes.Black, area.Right - g.MeasureString(numero, fonte).Width, y);
+				y += alturaTitulo + 8;
 				foreach (string linhaCabecalho in cabecalho)
 				{
 					g.DrawString(linhaCabecalho, fonte, Brushes.Black, area.Left, y);
@@ -120,8 +159,6 @@ namespace ELDETEC.Radar.Windows
 				if (cabecalho.Length > 0)
 					y += 6;
 
-				if (larguras == null)
-					larguras = Larguras(g, fonte, negrito, area.Width);
 				float total = Math.Max(1f, larguras.Sum());
 				float[] x = new float[colunas.Count];
 				float posicao = area.Left;
@@ -151,7 +188,7 @@ namespace ELDETEC.Radar.Windows
 						// The last text of a line (a report's subordinate line) runs to the right margin.
 						bool ultimo = linha.Skip(i + 1).All(string.IsNullOrEmpty);
 						float largura = (!ultimo && i + 1 < x.Length ? x[i + 1] : area.Right) - x[i] - 4;
-						g.DrawString(linha[i], fonte, Brushes.Black, new RectangleF(x[i], y, largura, altura));
+						g.DrawString(linha[i], fonte, Brushes.Black, new RectangleF(x[i], y, largura, altura), semQuebra);
 					}
 					y += altura;
 				}
