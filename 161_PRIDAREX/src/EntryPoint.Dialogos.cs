@@ -2,6 +2,7 @@ using System;
 using System.Windows.Forms;
 using ELDETEC.Radar;
 using ELDETEC.Radar.Windows;
+using WK;
 
 namespace PRIDAREX
 {
@@ -14,6 +15,41 @@ namespace PRIDAREX
 			using( Form dialogo = (Form)Activator.CreateInstance( typeof( T ), argumentos ) )
 			{
 				dialogo.ShowDialog( );
+			}
+		}
+
+		/// <summary>
+		/// Opens the report of the code as Folha's menu runs one (MainForm.Relatorio): a report's refusal
+		/// (WKConsistenciaException) shows its message, and the report's window, if it had opened, opens again
+		/// for another choice until the user leaves it.
+		/// </summary>
+		static void ExecutaRelatorio( )
+		{
+			bool janelaAberta = false;
+			EventHandler aberta = ( s, e ) => janelaAberta = true;
+			Application.Idle += aberta;
+			try
+			{
+				while( true )
+				{
+					janelaAberta = false;
+					try
+					{
+						AbreRelatorios( );
+						return;
+					}
+					catch( WKConsistenciaException err )
+					{
+						bool outraEscolha = janelaAberta;
+						MessageBox.Show( err.Message, RadarWinApp.Current.Titulo, MessageBoxButtons.OK, MessageBoxIcon.Information );
+						if( !outraEscolha )
+							return;
+					}
+				}
+			}
+			finally
+			{
+				Application.Idle -= aberta;
 			}
 		}
 

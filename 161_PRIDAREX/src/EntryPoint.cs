@@ -66,7 +66,7 @@ namespace PRIDAREX
             }
             else if( RadarWinApp.TemArgumento( "t8B4s6" ) == true )
             {
-                AbreRelatorios( );
+                ExecutaRelatorio( );
             }
         }
 

@@ -50,7 +50,7 @@ namespace Tests.PRIDAREX
 				RadarInstance.Inicializa(new AbreEmpresaResult(RadarWinApp.GetEmpresa(), RadarWinApp.GetUsuario(), RadarWinApp.GetSessao(), false, true));
 				if (prepara != null)
 					prepara();
-				string metodo = RadarWinApp.TemArgumento("d6pD3a") ? "AbreDialogs" : "AbreRelatorios";
+				string metodo = RadarWinApp.TemArgumento("d6pD3a") ? "AbreDialogs" : "ExecutaRelatorio";
 				return Apoio.ComDialogos(() => typeof(global::PRIDAREX.EntryPoint).GetMethod(metodo, BindingFlags.Static | BindingFlags.NonPublic).Invoke(null, null), responde);
 			}
 			finally
@@ -136,6 +136,21 @@ namespace Tests.PRIDAREX
 			string documento = File.ReadAllText(Path.Combine(Environment.GetEnvironmentVariable("RADAR_DADOS"), "0001", "Documentos", "Empregados do sindicato.txt"));
 			Assert.Equal(2, documento.Split('\f').Length);
 			Assert.Contains("Empregado: 5 - Elisa Prado", documento);
+		}
+
+		/// <summary>Code 101254 (Sindicatos) with the union offered first, which has no employee: its refusal is a message and the window opens again.</summary>
+		[Fact]
+		public void RecusaDoRelatorioEhMensagemEAJanelaVolta()
+		{
+			int janelas = 0;
+			Assert.Equal(new[] { "Nenhum empregado do sindicato trabalhando na data informada." }, Abre("-t8B4s6101254", f =>
+			{
+				if (janelas++ == 0)
+					Apoio.Clica(Apoio.NaTela((Button)f.AcceptButton));
+				else
+					f.Close();
+			}));
+			Assert.Equal(2, janelas);
 		}
 
 		/// <summary>

@@ -39,6 +39,30 @@ namespace WK.Windows.Forms
 		{
 			base.OnLoad(e);
 			AjustaRotulos(this);
+			LeDigitacao(this);
+		}
+
+		private static readonly System.Reflection.PropertyInfo editado = typeof(UpDownBase).GetProperty("UserEdit", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic);
+
+		/// <summary>
+		/// Mono takes the first text typed in a NumericUpDown after its value was shown for its own (its flag of a text
+		/// it sets stays up when the text was already that), so Value kept the old number: a text that is not the value
+		/// is the user's edit, which Value and leaving the box read, as in .NET.
+		/// </summary>
+		private static void LeDigitacao(Control pai)
+		{
+			foreach (Control controle in pai.Controls)
+			{
+				NumericUpDown numero = controle as NumericUpDown;
+				if (numero != null)
+					numero.TextChanged += (s, e) =>
+					{
+						decimal digitado;
+						if (!(bool)editado.GetValue(numero) && (!decimal.TryParse(numero.Text, out digitado) || digitado != numero.Value))
+							editado.SetValue(numero, true);
+					};
+				LeDigitacao(controle);
+			}
 		}
 
 		private static void AjustaRotulos(Control pai)
