@@ -288,16 +288,13 @@ namespace Tests
 		}
 
 		/// <summary>
-		/// The texts of a list's first page, printed on the document's paper (1" margins, turned where the list says)
-		/// in the font the list chose, that are wider than their columns (a line's last text: than the columns to the
-		/// right margin, where it runs).
+		/// The texts of a list's first page, printed on the document's paper with 1" margins in the font the list chose,
+		/// that are wider than their columns (a line's last text: than the columns to the right margin, where it runs).
 		/// </summary>
 		public static List<string> TextosCortados(PrintDocument documento)
 		{
 			object impressao = Campo<PrintPageEventHandler>(documento, "PrintPage").Target;
-			PageSettings pagina = documento.DefaultPageSettings;
-			System.Drawing.Rectangle folha = pagina.Landscape ? new System.Drawing.Rectangle(0, 0, pagina.PaperSize.Height, pagina.PaperSize.Width)
-				: new System.Drawing.Rectangle(0, 0, pagina.PaperSize.Width, pagina.PaperSize.Height);
+			System.Drawing.Rectangle folha = new System.Drawing.Rectangle(0, 0, documento.DefaultPageSettings.PaperSize.Width, documento.DefaultPageSettings.PaperSize.Height);
 			System.Drawing.Rectangle area = new System.Drawing.Rectangle(100, 100, folha.Width - 200, folha.Height - 200);
 			using (System.Drawing.Bitmap imagem = new System.Drawing.Bitmap(folha.Width, folha.Height))
 			using (System.Drawing.Graphics g = System.Drawing.Graphics.FromImage(imagem))

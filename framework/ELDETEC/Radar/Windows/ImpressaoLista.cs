@@ -72,14 +72,6 @@ namespace ELDETEC.Radar.Windows
 			using (PrintPreviewDialog visualizacao = new PrintPreviewDialog())
 			{
 				documento.DocumentName = titulo;
-				// A list whose figures a portrait page can't hold whole in 9 points prints on a landscape page.
-				using (Bitmap medida = new Bitmap(1, 1))
-				using (Graphics g = Graphics.FromImage(medida))
-				{
-					PageSettings folha = documento.DefaultPageSettings;
-					impressao.Dimensiona(g, folha.PaperSize.Width - folha.Margins.Left - folha.Margins.Right);
-					folha.Landscape = impressao.tamanho < 9f;
-				}
 				documento.BeginPrint += (s, e) => { impressao.proximaLinha = 0; impressao.pagina = 0; impressao.larguras = null; };
 				documento.PrintPage += impressao.ImprimePagina;
 				visualizacao.Document = documento;
@@ -140,7 +132,7 @@ namespace ELDETEC.Radar.Windows
 			using (Font fonte = new Font(FontFamily.GenericSansSerif, tamanho))
 			using (Font negrito = new Font(FontFamily.GenericSansSerif, tamanho, FontStyle.Bold))
 			using (Font fonteTitulo = new Font(FontFamily.GenericSansSerif, 12f, FontStyle.Bold))
-			using (StringFormat semQuebra = new StringFormat(StringFormatFlags.NoWrap))
+			using (StringFormat semQuebra = new StringFormat(StringFormatFlags.NoWrap | StringFormatFlags.NoClip))
 			{
 				pagina++;
 				float y = area.Top;
