@@ -45,9 +45,9 @@ namespace WK.Windows.Forms
 		private static readonly System.Reflection.PropertyInfo editado = typeof(UpDownBase).GetProperty("UserEdit", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic);
 
 		/// <summary>
-		/// Mono takes the first text typed in a NumericUpDown after its value was shown for its own (its flag of a text
-		/// it sets stays up when the text was already that), so Value kept the old number: a text that is not the value
-		/// is the user's edit, which Value and leaving the box read, as in .NET.
+		/// Mono misses the first edit of a NumericUpDown whose value it had shown (its flag of a text it sets itself
+		/// stays up when the text was already that one), so Value kept the old number: a typed text that is not the
+		/// value is marked the user's edit, which Value and leaving the box parse, as .NET does.
 		/// </summary>
 		private static void LeDigitacao(Control pai)
 		{
