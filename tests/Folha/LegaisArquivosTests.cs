@@ -121,7 +121,8 @@ namespace Tests.Folha
 
 		/// <summary>
 		/// DIRF of 2026 once FPResc calculated Diego's termination (motive 02, paid 05/10): its 13th salary with its INSS in the 13th's
-		/// column (1.950,00, INSS 152,73), the rest in October; no deduction for dependants (he has none), no IRRF.
+		/// column (1.950,00, INSS 152,73), in October only its income the IRRF took (the exempt notice, vacation and third left out),
+		/// as in the DIRF Relatório; no deduction for dependants (he has none), no IRRF.
 		/// </summary>
 		[Fact]
 		public void DIRFDaRescisaoCalculada()
@@ -137,8 +138,12 @@ namespace Tests.Folha
 			});
 			PeloMenu("relLegaDIRFArquivoMenuItem", Ano("anoCalendarioTextBox", "2026", pasta));
 			string[] r = File.ReadAllLines(Path.Combine(pasta, "DIRF2026.txt"), Encoding.GetEncoding("ISO-8859-1"));
-			Assert.Equal(new[] { "RTRT||270400|270400|270400|270400|270400|270400|270400|270400|2177067|||195000|", "RTPO||22059|22059|22059|22059|22059|22059|22059|22059|43182|||15273|" },
+			Assert.Equal(new[] { "RTRT||270400|270400|270400|270400|270400|270400|270400|270400|530400|||195000|", "RTPO||22059|22059|22059|22059|22059|22059|22059|22059|43182|||15273|" },
 				r.SkipWhile(l => !l.StartsWith("BPFDEC|22233344405|")).Skip(1).TakeWhile(l => l.StartsWith("RT")));
+			List<string[]> linhas = null;
+			Tela.Folha(janela => linhas = Tela.Linhas(() => Apoio.Campo<MenuItem>(janela, "relLegaDIRFRelatorioMenuItem").PerformClick(),
+				f => Apoio.Digita(Apoio.Campo<TextBox>(Apoio.Campo<Control>(f, "control"), "anoCalendarioTextBox"), "2026")));
+			Assert.Equal(new[] { "10", "5.304,00", "431,82", "0,00" }, linhas.Single(l => l.Contains("Diego Ramos") && l[3] == "10").Skip(3));
 		}
 
 		/// <summary>

@@ -46,7 +46,7 @@ namespace Tests.Folha
 			FiltroDIRF filtro = new FiltroDIRF { AnoCalendario = 2026, SomenteTotais = true, EmpresasSelecionadas = new[] { empresa } };
 			List<string[]> linhas = Tela.Imprime(typeof(global::Folha.Relatorios.RelatorioDIRF), "OnGeraRelatorio", Configurador("Relação DIRF"), filtro);
 			Assert.Equal(new[] { "Total", "46.275,00", "4.384,41", "1.634,99" }, linhas.Single(l => l.Contains("Ana Souza")).Skip(3));
-			Assert.Equal(new[] { "145.112,76", "12.676,95", "2.127,79" }, linhas.Single(l => l[0] == "Total geral").Skip(4));
+			Assert.Equal(new[] { "143.280,00", "12.676,95", "2.127,79" }, linhas.Single(l => l[0] == "Total geral").Skip(4));
 		}
 
 		/// <summary>The DIRF declares by month of payment: Ana's 12/2026, paid 05/01/2027, is January of 2027.</summary>

@@ -12,7 +12,7 @@ namespace ELDETEC.Radar.Folha.Relatorio.Leiaute
 	/// from his pay sheets of the calculations of that year (simulations left out): the proventos,
 	/// the INSS and the IRRF withheld, the IRRF's base and its deduction for dependants. The RAIS
 	/// reads them by competência; the DIRF and the comprovantes de rendimentos by the month of
-	/// payment (porPagamento).
+	/// payment (porPagamento), the months' proventos only those the IRRF took.
 	/// </summary>
 	public class ValoresAnuaisFuncionario
 	{
@@ -85,21 +85,21 @@ namespace ELDETEC.Radar.Folha.Relatorio.Leiaute
 				// A termination taxes its 13th salary apart (RescisaoBiz): that part, its INSS and IRRF go to the 13th's column.
 				Totalizador inss13 = folha.GetTotalizador(TipoAcumulador.DevidoInss13Salario), irrf13 = folha.GetTotalizador(TipoAcumulador.DevidoIrrf13Salario);
 				decimal decimo = inss13 == null ? 0m : inss13.ValorBase, inssDecimo = inss13 == null ? 0m : inss13.ValorCalculado;
-				valor.Proventos[mes] += folha.TotalProventos - decimo;
+				Totalizador irrf = folha.GetTotalizador(TipoAcumulador.IRRF);
+				// The income the IRRF took: the items that add to it, or what a termination's own figuring kept.
+				decimal acumulado = irrf13 != null ? irrf.ValorAcumulado - decimo : folha.GetEventosCalculados().Where(e => eventos.ContainsKey(e.IdEvento)).Sum(e => eventos[e.IdEvento].GetAcumuladores()
+					.Where(a => a.Tipo == TipoAcumulador.IRRF).Sum(a => a.Operacao == TipoOperacao.Subtracao ? -e.ValorCalculado : e.ValorCalculado));
+				valor.Proventos[mes] += porPagamento && mes != 13 ? acumulado : folha.TotalProventos - decimo;
 				valor.Proventos[13] += decimo;
 				Totalizador inss = folha.GetTotalizador(TipoAcumulador.INSS);
 				if (inss != null)
 					valor.INSS[mes] += inss.ValorCalculado - inssDecimo;
 				valor.INSS[13] += inssDecimo;
-				Totalizador irrf = folha.GetTotalizador(TipoAcumulador.IRRF);
 				if (irrf != null)
 				{
 					decimal baseDecimo = irrf13 == null ? 0m : irrf13.ValorBase;
 					valor.IRRF[mes] += irrf.ValorCalculado - (irrf13 == null ? 0m : irrf13.ValorCalculado);
 					valor.BaseIRRF[mes] += irrf.ValorBase - baseDecimo;
-					// The income the IRRF took: the items that add to it, or what a termination's own figuring kept.
-					decimal acumulado = irrf13 != null ? irrf.ValorAcumulado - decimo : folha.GetEventosCalculados().Where(e => eventos.ContainsKey(e.IdEvento)).Sum(e => eventos[e.IdEvento].GetAcumuladores()
-						.Where(a => a.Tipo == TipoAcumulador.IRRF).Sum(a => a.Operacao == TipoOperacao.Subtracao ? -e.ValorCalculado : e.ValorCalculado));
 					valor.Dependentes[mes] += Math.Max(0m, acumulado - (inss == null ? 0m : inss.ValorCalculado - inssDecimo) - (irrf.ValorBase - baseDecimo));
 					if (irrf13 != null)
 					{
