@@ -38,11 +38,13 @@ namespace Tests.PRIDAREX
 		/// <summary>
 		/// What EntryPoint.Main does once it read its command line (company 0001, user 1, session 0 and the code) on a
 		/// data copy: the company opened (then prepara run), the dialog or report of the code; each window shown goes
-		/// to responde. Returns the texts of the message boxes.
+		/// to responde. Returns the texts of the message boxes. antes runs on the data copy before PRIDAREX starts (another program).
 		/// </summary>
-		internal static List<string> Abre(string codigo, Action<Form> responde, Action prepara = null)
+		internal static List<string> Abre(string codigo, Action<Form> responde, Action prepara = null, Action antes = null)
 		{
 			Apoio.NovosDados();
+			if (antes != null)
+				antes();
 			RadarWinApp app = new RadarWinApp { Nome = "PRIDAREX", Titulo = "PRIDAREX" };
 			app.SetParametros(new[] { "-E0001", "-U1", "-L0", codigo });
 			try
@@ -358,6 +360,38 @@ namespace Tests.PRIDAREX
 			Assert.Equal(9, linhas.Length);
 			Assert.Equal("22233344405;4;01/2026;2704,00;0,00", linhas[0]);
 			Assert.Equal("22233344405;4;09/2026;2704,00;0,00", linhas[8]);
+		}
+
+		/// <summary>
+		/// FGTS Digital once FPResc calculated Elisa's termination (motive 02, 10/12/2026, notice the same day): its 13th salary (2.900,00)
+		/// is December's 13th base; the month's base is her payslip's 2.929,00 and the rest of the termination (4.156,67).
+		/// </summary>
+		[Fact]
+		public void FGTSDigitalDecimoTerceiroDaRescisao()
+		{
+			string arquivo = Path.Combine(Path.GetTempPath(), "fgts-" + Guid.NewGuid().ToString("N") + ".csv");
+			Abre("-t8B4s6101306", f =>
+			{
+				if (f is global::Folha.Relatorios.SelecaoRescisaoRSDForm)
+				{
+					((SelecaoLeiauteForm)f).SelecaoFuncionariosControl.Selecionados = new uint[] { 5 };
+					Apoio.Campo<TextBox>(Apoio.Campo<object>(f, "control"), "localArquivoGeradoTextBox").Text = arquivo;
+					Apoio.ClicaOk(f);
+				}
+				else
+					f.Close();
+			}, null, () => Apoio.Programa(global::FPResc.EntryPoint.Main, janela =>
+			{
+				Apoio.AbreEmpresa(janela);
+				Control tela = Apoio.Campo<Control>(janela, "rescisaoUserControl");
+				Apoio.Campo<MenuItem>(janela, "editarIncluirMenuItem").PerformClick();
+				Apoio.Digita(Apoio.Campo<TextBox>(tela, "funcionarioTextBox"), "5");
+				Apoio.Digita(Apoio.Campo<TextBox>(tela, "motivoRescisaoTextBox"), "02");
+				Apoio.Digita(Apoio.Campo<TextBox>(tela, "dataDemissaoTextBox"), new DateTime(2026, 12, 10).ToShortDateString());
+				Apoio.Digita(Apoio.Campo<TextBox>(tela, "dataAvisoPrevioTextBox"), new DateTime(2026, 12, 10).ToShortDateString());
+				Apoio.Responde(() => Apoio.Campo<Button>(tela, "okButton").PerformClick(), DialogResult.Yes);
+			}));
+			Assert.Equal("71460238001;5;12/2026;7085,67;2900,00", File.ReadAllLines(arquivo).Single(l => l.Contains(";12/2026;")));
 		}
 	}
 }

@@ -38,12 +38,13 @@ namespace ELDETEC.Radar.Folha.Biz.Relatorio
 					continue;
 				}
 				var meses = folhas.Where(f => f.IdFuncionario == funcionario.Id && f.IdCentroCusto == 0 && calculos.ContainsKey(f.IdCalculo))
-					.Select(f => new { Calculo = calculos[f.IdCalculo], Totalizador = f.GetTotalizador(TipoAcumulador.FGTS1) })
+					.Select(f => new { Calculo = calculos[f.IdCalculo], Totalizador = f.GetTotalizador(TipoAcumulador.FGTS1), Decimo = f.GetTotalizador(TipoAcumulador.DevidoInss13Salario) })
 					.Where(f => f.Totalizador != null)
 					.GroupBy(f => f.Calculo.Competencia).OrderBy(g => g.Key);
 				foreach (var mes in meses)
 				{
-					decimal base13 = mes.Where(f => Folhas13.Contains(f.Calculo.TipoFolha)).Sum(f => f.Totalizador.ValorBase);
+					// A termination's 13th salary (its part kept apart, RescisaoBiz) is the 13th's base too.
+					decimal base13 = mes.Sum(f => Folhas13.Contains(f.Calculo.TipoFolha) ? f.Totalizador.ValorBase : f.Decimo == null ? 0m : f.Decimo.ValorBase);
 					decimal baseMes = mes.Sum(f => f.Totalizador.ValorBase) - base13;
 					texto.AppendLine(string.Join(";", funcionario.CPF, funcionario.Codigo.ToString(), mes.Key.ToString(), baseMes.ToString("0.00", ptBR), base13.ToString("0.00", ptBR)));
 				}
