@@ -133,6 +133,17 @@ namespace Tests.Folha
 			Assert.Contains("exportado para", File.ReadAllText(Path.Combine(dados, configuracao + ".log")));
 		}
 
+		/// <summary>Job (issue 155): SindicatoTexto of 01/06/2024 prints Ana's salary of that date (3.000,00; 3.500,00 from 01/2025).</summary>
+		[Fact]
+		public void SindicatoTextoSalarioDaData()
+		{
+			string dados = Apoio.NovosDados();
+			string arquivo = Path.Combine(dados, "exportacaoAutomatica.xml");
+			File.WriteAllText(arquivo, File.ReadAllText(arquivo).Replace("<DataVigencia>2026-12-01T00:00:00</DataVigencia>", "<DataVigencia>2024-06-01T00:00:00</DataVigencia>"));
+			Assert.Equal(0, Folha("-AUTOEXPSindicatoTexto"));
+			Assert.Contains(new[] { "Sindicato dos Trabalhadores no Comércio", "55666777000181", "1", "Ana Souza", "01/02/2020", "3.000,00" }, Tela.LinhasArquivo(Path.Combine(dados, "SindicatoTexto.txt")));
+		}
+
 		/// <summary>
 		/// Job (issue 152): -AUTOEXPEDITA:AvisoPrevio opens Aviso Prévio's window with the stored filter's employee (Bruno)
 		/// checked in its list; Ana checked there and OK store both.

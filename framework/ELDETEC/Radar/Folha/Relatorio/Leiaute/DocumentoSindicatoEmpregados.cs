@@ -59,6 +59,8 @@ namespace ELDETEC.Radar.Folha.Relatorio.Leiaute
 				.OrderBy(f => f.IdSindicato).ThenBy(f => f.Codigo))
 			{
 				SindicatoBase sindicato = sindicatoBiz.Le(funcionario.IdSindicato);
+				Objetos.FuncionarioFolhaInformacaoAdicional adicional = funcionario.GetInformacaoAdicional(Modulo.Folha) as Objetos.FuncionarioFolhaInformacaoAdicional;
+				Objetos.Salario salario = adicional != null ? adicional.GetSalarioData(dataVigencia) : null;
 				registros.Add(new Dictionary<string, string>
 				{
 					{ "Empresa", empresa.Nome },
@@ -67,7 +69,7 @@ namespace ELDETEC.Radar.Folha.Relatorio.Leiaute
 					{ "Codigo", funcionario.Codigo.ToString(CultureInfo.InvariantCulture) },
 					{ "Nome", funcionario.Nome },
 					{ "Admissao", StringHelper.FormatDateTimeToString(funcionario.DataAdmissao, true, true) },
-					{ "Salario", funcionario.Salario.ToString("N2", CultureInfo.GetCultureInfo("pt-BR")) },
+					{ "Salario", (salario != null ? salario.Valor : funcionario.Salario).ToString("N2", CultureInfo.GetCultureInfo("pt-BR")) },
 					{ "Data", StringHelper.FormatDateTimeToString(dataVigencia, true, true) }
 				});
 			}
