@@ -92,7 +92,10 @@ namespace Tests.Folha
 				Arquivo("PEDIDO_ALELO_11222333000181_032026.txt"));
 		}
 
-		/// <summary>Folha's Sodexo: a month before Ana's voucher is refused; the order of 03/2026; the branch and folder come back.</summary>
+		/// <summary>
+		/// Folha's Sodexo: a month before Ana's voucher is refused; the order of 03/2026; the branch and folder come back; in
+		/// 04/2026 Carla (dismissed 15/03/2026, her voucher from 04/2026 with no end) is left out of the file and its trailer.
+		/// </summary>
 		[Fact]
 		public void SodexoPedidoDoMes()
 		{
@@ -110,11 +113,14 @@ namespace Tests.Folha
 				Apoio.ComDialogos(sodexo, f =>
 				{
 					Assert.Equal(new[] { "1", pasta }, new[] { Apoio.Campo<TextBox>(f, "filialTextBox").Text, Apoio.Campo<TextBox>(f, "caminhoTextBox").Text });
-					f.Close();
+					Apoio.Digita(f, "competenciaTextBox", "04/2026");
+					Apoio.Digita(f, "entregaDataTextBox", "05/04/2026");
+					mensagens.AddRange(Apoio.ClicaOk(f));
 				});
 			});
 			Assert.Contains("Nenhum empregado selecionado da filial 1 tem vale-refeição ou vale-alimentação em 12/2025.", mensagens);
 			Assert.Equal(new[] { "1;39053344705;Ana Souza;1;20111990;VR;Refeição diária;22;32.50;715.00", "9;1;715.00" }, Arquivo("PEDIDO_SODEXO_11222333000181_032026.txt").Skip(1));
+			Assert.Equal(new[] { "1;39053344705;Ana Souza;1;20111990;VR;Refeição diária;22;32.50;715.00", "9;1;715.00" }, Arquivo("PEDIDO_SODEXO_11222333000181_042026.txt").Skip(1));
 		}
 	}
 }
