@@ -1,4 +1,5 @@
 using System.Diagnostics;
+using System.Globalization;
 using System.IO;
 using System.Linq;
 using System.Xml.Linq;
@@ -110,6 +111,41 @@ namespace Tests.Folha
 			XElement configuracao = XDocument.Load(Path.Combine(dados, "exportacaoAutomatica.xml")).Root.Elements("configuracao").Single(c => (string)c.Attribute("nome") == "ResumoCalculo");
 			Assert.Equal("10/2026", (string)configuracao.Element("RelatorioResumoCalculoFiltro").Element("CompetenciaCalculo"));
 			Assert.Equal("Mensal", (string)configuracao.Element("RelatorioResumoCalculoFiltro").Element("TipoFolha"));
+		}
+
+		/// <summary>
+		/// Job (issue 157): on a machine in another language (en-US), -AUTOEXPEDITA:AfastamentosTexto shows the stored period
+		/// day first, as Folha's menu does, and 10/01/2026 typed there is stored as 10 January.
+		/// </summary>
+		[Fact]
+		public void EdicaoDosAfastamentosLeADataComODiaPrimeiro()
+		{
+			string dados = Apoio.NovosDados();
+			RadarInstance.Modulo = Modulo.Folha;
+			EnvironmentInfoExportacaoAutomatica info = new EnvironmentInfoExportacaoAutomatica(Modulo.Folha);
+			typeof(EnvironmentInfoExportacaoAutomatica).GetProperty("ComandAutoExp").SetValue(info, "EDITA:AfastamentosTexto", null);
+			Assert.NotNull(typeof(global::Folha.EntryPoint));
+			string[] mostrado = null;
+			CultureInfo cultura = System.Threading.Thread.CurrentThread.CurrentCulture, padrao = CultureInfo.DefaultThreadCurrentCulture;
+			System.Threading.Thread.CurrentThread.CurrentCulture = CultureInfo.DefaultThreadCurrentCulture = CultureInfo.GetCultureInfo("en-US");
+			try
+			{
+				Apoio.ComDialogos(() => ExportacaoAutomaticaHelper.ChamaExportacaoAutomatica(info), dialogo =>
+				{
+					System.Windows.Forms.Control periodo = Apoio.Campo<System.Windows.Forms.Control>(dialogo, "control");
+					mostrado = new[] { Apoio.Campo<DataTextBox>(periodo, "inicialTextBox").Text, Apoio.Campo<DataTextBox>(periodo, "finalTextBox").Text };
+					Apoio.Digita(Apoio.Campo<DataTextBox>(periodo, "inicialTextBox"), "10/01/2026");
+					Apoio.ClicaOk(dialogo);
+				});
+			}
+			finally
+			{
+				System.Threading.Thread.CurrentThread.CurrentCulture = cultura;
+				CultureInfo.DefaultThreadCurrentCulture = padrao;
+			}
+			Assert.Equal(new[] { "01/01/2026", "31/12/2026" }, mostrado);
+			XElement configuracao = XDocument.Load(Path.Combine(dados, "exportacaoAutomatica.xml")).Root.Elements("configuracao").Single(c => (string)c.Attribute("nome") == "AfastamentosTexto");
+			Assert.Equal("2026-01-10T00:00:00", (string)configuracao.Element("AfastamentoFiltro").Element("DataInicial"));
 		}
 
 		/// <summary>

@@ -1,4 +1,5 @@
 using System;
+using System.Globalization;
 using System.IO;
 using System.Linq;
 using System.Reflection;
@@ -17,6 +18,8 @@ namespace ELDETEC.Radar.Windows.ExportacaoAutomatica
 
 		public static void ChamaExportacaoAutomatica(EnvironmentInfoExportacaoAutomatica info)
 		{
+			// No WinApp runs here: its dd/MM/yyyy dates and R$ values, whatever the machine's language.
+			System.Threading.Thread.CurrentThread.CurrentCulture = CultureInfo.DefaultThreadCurrentCulture = CultureInfo.GetCultureInfo("pt-BR");
 			bool edicao = info.ComandAutoExp.StartsWith(PrefixoEdicao, StringComparison.OrdinalIgnoreCase);
 			string nome = edicao ? info.ComandAutoExp.Substring(PrefixoEdicao.Length) : info.ComandAutoExp;
 			ConfiguracaoExpAutomatica configuracao = ConfiguracaoExpAutomaticaBiz.Le(nome);
