@@ -140,7 +140,7 @@ namespace Tests.FPTransf
 			Assert.StartsWith("2025-03-14", (string)Funcionario(dados, "0001", "1").Attribute("demissao"));
 		}
 
-		/// <summary>Job: Bruno (code 2) to the shipped company 0002, whose Otávio Reis holds code 2, takes a code 0002 did not hold.</summary>
+		/// <summary>Job: Bruno (code 2) to the shipped company 0002, whose Otávio Reis holds code 2, takes a code 0002 did not hold, with his birth date.</summary>
 		[Fact]
 		public void TransferenciaParaOutraEmpresaNaoRepeteOCodigo()
 		{
@@ -166,6 +166,8 @@ namespace Tests.FPTransf
 			});
 			XElement bruno = XDocument.Load(Path.Combine(dados, "0002", "funcionarios.xml")).Root.Elements("funcionario").Single(f => ((string)f.Attribute("nome")).StartsWith("Bruno"));
 			Assert.DoesNotContain((string)bruno.Attribute("codigo"), codigos);
+			// The new record keeps his birth date (issue 157).
+			Assert.StartsWith("1988-03-10", (string)bruno.Attribute("nascimento"));
 		}
 
 		/// <summary>Chooses the destination company in its list and leaves it, as the user does.</summary>
