@@ -98,6 +98,9 @@ public class LancamentoPorCompetenciaUserControl : DFEvProg.LancamentoBaseUserCo
 	public LancamentoPorCompetenciaUserControl()
 	{
 		this.InitializeComponent();
+		// Below the height at which its entry is as high as it was designed (440, placed here at 350) the view
+		// scrolls whole: lower, the entry's Rubricas grid had no room for a row.
+		this.AutoScrollMinSize = new Size(0, this.Height + 440 - 350);
 		// Subscribing to the static company event only at run time keeps the designer from hooking
 		// a live handler; the subscription is never removed.
 		if (WK.DesignModeHelper.Nao)

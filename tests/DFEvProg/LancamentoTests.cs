@@ -144,12 +144,14 @@ namespace Tests.DFEvProg
 			/// <summary>
 		/// Job: por Competência (the mode the program starts in). The competence chosen in the tree,
 		/// an employee and a payroll type list that employee's items of the month; one added and
-		/// saved with OK is listed again when the program starts again.
+		/// saved with OK is listed again when the program starts again; the rows are in view at the
+		/// size the window opens with.
 		/// </summary>
 		[Fact]
 		public void LancaPorCompetenciaEReleAposReiniciar()
 		{
 			Apoio.NovosDados();
+			System.IO.File.Delete(System.IO.Path.Combine(System.Environment.GetFolderPath(System.Environment.SpecialFolder.ApplicationData), "Radar", "DFEvProg.MainForm.xml"));
 			System.Action<Form, bool> roteiro = (janela, inclui) =>
 			{
 				Apoio.AbreEmpresa(janela);
@@ -164,6 +166,8 @@ namespace Tests.DFEvProg
 				Apoio.Processa();
 				WKGrid itens = Apoio.Campo<WKGrid>(uc, "evtosProgsGrid");
 				Assert.Equal("Salário", itens.GridControl.Rows[0].Cells[1].FormattedValue);
+				Apoio.NaTela(itens);
+				Assert.Equal(itens.RowCount, itens.GridControl.DisplayedRowCount(false));
 				Assert.False(Apoio.Campo<RadarToolBar>(janela, "radarToolBar").ExcluirToolBarButton.Enabled);
 				if (inclui)
 				{
