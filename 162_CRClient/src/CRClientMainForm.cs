@@ -130,11 +130,25 @@ namespace CRClient
         }
 
         // Mono's LinkLabel keeps Tab to itself (each Tab selects its first link again): from a link the focus goes on
-        // to the next control, as from WinForms' LinkLabel's last link.
+        // to the next control, as from WinForms' LinkLabel's last link. Backwards Mono enters a user control at its
+        // first control (it selects it forwards): the walk back goes into it to its last one, as WinForms does.
         protected override bool ProcessCmdKey(ref Message msg, Keys keyData)
         {
-            if ((keyData & ~Keys.Shift) == Keys.Tab && FromHandle(msg.HWnd) is LinkLabel link)
-                return SelectNextControl(link, keyData == Keys.Tab, true, true, true);
+            if (keyData == Keys.Tab && FromHandle(msg.HWnd) is LinkLabel link)
+                return SelectNextControl(link, true, true, true, true);
+            if (keyData == (Keys.Shift | Keys.Tab) && FromHandle(msg.HWnd) is LinkLabel atual)
+            {
+                Control anterior = atual, vindo;
+                do
+                {
+                    vindo = anterior;
+                    anterior = GetNextControl(anterior, false) ?? GetNextControl(null, false);
+                    while (anterior is ContainerControl && !anterior.Contains(vindo) && anterior.GetNextControl(null, false) != null)
+                        anterior = anterior.GetNextControl(null, false);
+                }
+                while (anterior is ContainerControl || !anterior.CanSelect || !anterior.TabStop);
+                return anterior.Focus();
+            }
             return base.ProcessCmdKey(ref msg, keyData);
         }
 

@@ -278,6 +278,10 @@ namespace Tests.CRClient
 			return System.Threading.Tasks.Task.Delay(1000);
 		}
 
+		/// <summary>
+		/// Tab from link to link and Return opens the module; after it opens the keyboard is back on its link, Shift+Tab
+		/// walks the links back and Return opens the one it reaches.
+		/// </summary>
 		[Fact]
 		public void TabLevaDeLinkEmLinkEReturnAbreOModulo()
 		{
@@ -292,6 +296,16 @@ namespace Tests.CRClient
 				Assert.True(links[1].Focused);
 				await Tecla(janela, "Return");
 				Assert.Equal(new[] { "ana Ponto " }, File.ReadAllLines(Path.Combine(servidor.Pasta, "rdp.log")));
+
+				// The keyboard is back on Ponto; Shift+Tab walks back as Tab walks on, and Return opens the link it reaches.
+				PrincipalUserControl principal = Principal(janela);
+				foreach (Control anterior in new[] { links[0], Apoio.Campo<LinkLabel>(principal, "sairLinkLabel"), Apoio.Campo<LinkLabel>(principal, "boletoLinkLabel"), links[3], links[2] })
+				{
+					await Tecla(janela, "shift+Tab");
+					Assert.True(anterior.Focused, anterior.Text);
+				}
+				await Tecla(janela, "Return");
+				Assert.Equal(new[] { "ana Ponto ", "ana WKRADAR " }, File.ReadAllLines(Path.Combine(servidor.Pasta, "rdp.log")));
 			});
 			Environment.SetEnvironmentVariable("CR_PortalAddressFixo", null);
 		}

@@ -352,6 +352,9 @@ namespace CRClient.UserControls
         private void HabilitaLabels()
         {
             HabilitaDesabilitaLabels(true);
+            // Disabled while the module opened, the link that had the keyboard lost it to no control (under Mono with no
+            // window manager the window is never active): it takes it again, as on Windows.
+            ActiveControl?.Focus();
         }
 
         private void OnLinkLabelExecucaoLinkClickedEventHandler(object sender, LinkLabelLinkClickedEventArgs e)
