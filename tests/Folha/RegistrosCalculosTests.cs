@@ -112,6 +112,18 @@ namespace Tests.Folha
 				Assert.Equal(System.IO.File.ReadAllText(System.IO.Path.Combine(Apoio.Raiz, "data", "0001", arquivo)), System.IO.File.ReadAllText(System.IO.Path.Combine(dados, "0001", arquivo)));
 		}
 
+		/// <summary>
+		/// Provisão de Rescisões of 12/2024 (issue 155): Ana's salary then, 3.000,00 (3.500,00 from 01/2025), and her 2024/25 period,
+		/// taken only in 07/2025, owed whole; Diego on his 2.400,00 of then.
+		/// </summary>
+		[Fact]
+		public void ProvisaoDeRescisoesComSalarioEFeriasDaEpoca()
+		{
+			List<string[]> linhas = PeloMenu("relOperProvisaoRescisoesMenuItem", Competencias("competenciaTextBox", new Competencia(12, 2024)));
+			Assert.Equal(new[] { "1", "Ana Souza", "01/02/2020", "3.000,00", "45", "4.500,00", "3.250,00", "3.000,00", "1.000,00", "344,00", "12.094,00" }, Tela.Linha(linhas, "1"));
+			Assert.Equal(new[] { "2.400,00", "39", "3.120,00" }, Tela.Linha(linhas, "4").Skip(3).Take(3));
+		}
+
 		/// <summary>Terceiros > Recebimentos: FPRec's invoice of 10/03/2026 with its INSS withheld, and the totals.</summary>
 		[Fact]
 		public void RecebimentosDoPeriodo()

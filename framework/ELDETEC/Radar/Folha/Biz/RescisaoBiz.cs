@@ -303,8 +303,8 @@ namespace ELDETEC.Radar.Folha.Biz
 			int avos13 = justaCausa ? 0 : Avos(funcionario.DataAdmissao.Date > inicioAno ? funcionario.DataAdmissao.Date : inicioAno, projetada);
 			rescisao.DecimoTerceiroProporcional = Math.Round(salario * avos13 / 12m, 2);
 
-			// Vacation: each period complete by the projected end (the balance of one kept open; whole one not kept, after
-			// the last kept) and the running one in twelfths.
+			// Vacation: each period complete by the projected end (the balance of one kept open and the days granted only after
+			// the dismissal; whole one not kept, after the last kept) and the running one in twelfths.
 			FuncionarioFolhaInformacaoAdicional info = funcionario.GetInformacaoAdicional(Modulo.Ferias) as FuncionarioFolhaInformacaoAdicional;
 			DateTime aquisitivo = info != null && !DateTimeHelper.EhDataZerada(info.InicioPeriodoAquisitivoFerias) ? info.InicioPeriodoAquisitivoFerias.Date : funcionario.DataAdmissao.Date;
 			decimal diasVencidos = 0;
@@ -313,6 +313,7 @@ namespace ELDETEC.Radar.Folha.Biz
 				TipoSituacaoFerias situacao = periodo.SituacaoFerias.TipoSituacaoFerias;
 				if (situacao != TipoSituacaoFerias.Concluida && situacao != TipoSituacaoFerias.Perdida && situacao != TipoSituacaoFerias.Cancelada)
 					diasVencidos += periodo.SituacaoFerias.NumeroDiasSaldo;
+				diasVencidos += periodo.GetCalculosFerias(false).Where(c => c.DataInicioPeriodoFerias.Date > demissao).Sum(c => c.DiasGozo + c.DiasAbonoPecuniario);
 				aquisitivo = periodo.TerminoAquisicao.Date.AddDays(1);
 			}
 			for (; aquisitivo.AddYears(1) <= projetada; aquisitivo = aquisitivo.AddYears(1))
