@@ -187,6 +187,19 @@ namespace Tests.Folha
 			Assert.Equal("715,00", Tela.Linha(linhas, "Total")[6]);
 		}
 
+		/// <summary>Relação of 03/2026 to 04/2026: a file a month handed to WKREL.exe, which no part holds (a message names it).</summary>
+		[Fact]
+		public void AlimentacaoRefeicaoRelacaoDeVariosMeses()
+		{
+			List<string> mensagens = new List<string>();
+			Tela.Relatorio(() => global::Folha.Relatorios.RelatorioBeneficios.FazRelatorioReciboLista("Relação"), dialogo =>
+			{
+				BeneficioMarco(dialogo);
+				Apoio.Campo<CompetenciaTextBox>(Apoio.Campo<object>(dialogo, "control"), "finalTextBox").Competencia = new Competencia(4, 2026);
+			}, mensagens);
+			Assert.Contains("O programa WKREL.exe não está instalado.", mensagens);
+		}
+
 		/// <summary>Benefícios > Alimentação/Refeição > Recibo: Ana's receipt of the month.</summary>
 		[Fact]
 		public void AlimentacaoRefeicaoRecibo()

@@ -70,8 +70,8 @@ namespace ELDETEC.Radar
 
 		/// <summary>
 		/// What is done with a report that runs over several periods (ExibeConfiguradorResult.acao).
-		/// Each name has its own value: ConfiguraRelatorio sets Visualizar or Imprimir as the user
-		/// chose, Abortar when cancelled.
+		/// ConfiguraRelatorio sets Visualizar or Imprimir as the user chose, Abortar when cancelled;
+		/// TelaVisualizacao and Impressao are their other names.
 		/// </summary>
 		public enum AcaoRelatorio
 		{
@@ -79,9 +79,9 @@ namespace ELDETEC.Radar
 			Imprimir,
 			Desconfigurar,
 			Abortar,
-			Impressao,
-			TelaVisualizacao,
-			TelaVisualizacaoMultiplosArquivos
+			Impressao = Imprimir,
+			TelaVisualizacao = Visualizar,
+			TelaVisualizacaoMultiplosArquivos = 4
 		}
 
 		/// <summary>What the user chose in a report's configuration (RadarWinApp.ConfiguraRelatorio).</summary>
