@@ -118,7 +118,8 @@ namespace ELDETEC.Radar.Data
 				XmlSerializer.UpdateAttribute(node, "filial", funcionario.IdFilial);
 				XmlSerializer.UpdateAttribute(node, "escala", funcionario.IdEscala);
 				XmlSerializer.UpdateAttribute(node, "admissao", funcionario.DataAdmissao);
-				if (funcionario.DataNascimento != DateTime.MinValue) XmlSerializer.UpdateAttribute(node, "nascimento", funcionario.DataNascimento);
+				if (funcionario.DataNascimento != DateTime.MinValue)
+					XmlSerializer.UpdateAttribute(node, "nascimento", funcionario.DataNascimento);
 				if (funcionario.DataDemissao == DateTime.MinValue)
 					XmlSerializer.RemoveAttribute(node, "demissao");
 				else

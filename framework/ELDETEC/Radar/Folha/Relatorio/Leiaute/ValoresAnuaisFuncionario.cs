@@ -87,7 +87,7 @@ namespace ELDETEC.Radar.Folha.Relatorio.Leiaute
 				decimal decimo = inss13 == null ? 0m : inss13.ValorBase, inssDecimo = inss13 == null ? 0m : inss13.ValorCalculado;
 				Totalizador irrf = folha.GetTotalizador(TipoAcumulador.IRRF);
 				// The income the IRRF took: the items that add to it, or what a termination's own figuring kept.
-				decimal acumulado = irrf13 != null ? irrf.ValorAcumulado - decimo : folha.GetEventosCalculados().Where(e => eventos.ContainsKey(e.IdEvento)).Sum(e => eventos[e.IdEvento].GetAcumuladores()
+				decimal acumulado = irrf13 != null && irrf != null ? irrf.ValorAcumulado - decimo : folha.GetEventosCalculados().Where(e => eventos.ContainsKey(e.IdEvento)).Sum(e => eventos[e.IdEvento].GetAcumuladores()
 					.Where(a => a.Tipo == TipoAcumulador.IRRF).Sum(a => a.Operacao == TipoOperacao.Subtracao ? -e.ValorCalculado : e.ValorCalculado));
 				valor.Proventos[mes] += porPagamento && mes != 13 ? acumulado : folha.TotalProventos - decimo;
 				valor.Proventos[13] += decimo;
