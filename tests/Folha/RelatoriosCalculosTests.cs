@@ -107,9 +107,9 @@ namespace Tests.Folha
 				((ELDETEC.Radar.Windows.SelecaoLeiauteForm)dialogo).ManterFiltroAtivado = true;
 				// The dialog that comes back is the same window, shown again once the report is done.
 				bool escondida = false;
+				dialogo.VisibleChanged += (s, e) => escondida |= !dialogo.Visible;
 				reabertura.Tick += (s, e) =>
 				{
-					escondida |= !dialogo.Visible;
 					if (!escondida || !Apoio.Mostrada(dialogo))
 						return;
 					reabertura.Stop();
