@@ -87,6 +87,24 @@ namespace Tests.Folha
 		}
 
 		/// <summary>
+		/// The environment of -AUTOEXPEDITA:nome, run in this process with Folha's assembly loaded as its start has it.
+		/// </summary>
+		private static EnvironmentInfoExportacaoAutomatica Edicao(string nome)
+		{
+			RadarInstance.Modulo = Modulo.Folha;
+			EnvironmentInfoExportacaoAutomatica info = new EnvironmentInfoExportacaoAutomatica(Modulo.Folha);
+			typeof(EnvironmentInfoExportacaoAutomatica).GetProperty("ComandAutoExp").SetValue(info, "EDITA:" + nome, null);
+			Assert.NotNull(typeof(global::Folha.EntryPoint));
+			return info;
+		}
+
+		/// <summary>The stored configuration of that name in the file.</summary>
+		private static XElement Configuracao(string arquivo, string nome)
+		{
+			return XDocument.Load(arquivo).Root.Elements("configuracao").Single(c => (string)c.Attribute("nome") == nome);
+		}
+
+		/// <summary>
 		/// Job: auto edition opens Resumo de Cálculo's window on the stored filter (November 2026) and OK stores the
 		/// filter changed there. Run in this process (its command line cannot be given here): the command set as
 		/// -AUTOEXPEDITA:ResumoCalculo gives it, with Folha's assembly loaded as its start has it.
@@ -95,10 +113,7 @@ namespace Tests.Folha
 		public void EdicaoAutomaticaGravaOFiltro()
 		{
 			string dados = Apoio.NovosDados();
-			RadarInstance.Modulo = Modulo.Folha;
-			EnvironmentInfoExportacaoAutomatica info = new EnvironmentInfoExportacaoAutomatica(Modulo.Folha);
-			typeof(EnvironmentInfoExportacaoAutomatica).GetProperty("ComandAutoExp").SetValue(info, "EDITA:ResumoCalculo", null);
-			Assert.NotNull(typeof(global::Folha.EntryPoint));
+			EnvironmentInfoExportacaoAutomatica info = Edicao("ResumoCalculo");
 			Competencia mostrada = null;
 			Apoio.ComDialogos(() => ExportacaoAutomaticaHelper.ChamaExportacaoAutomatica(info), dialogo =>
 			{
@@ -108,7 +123,7 @@ namespace Tests.Folha
 				Apoio.ClicaOk(dialogo);
 			});
 			Assert.Equal(new Competencia(11, 2026), mostrada);
-			XElement configuracao = XDocument.Load(Path.Combine(dados, "exportacaoAutomatica.xml")).Root.Elements("configuracao").Single(c => (string)c.Attribute("nome") == "ResumoCalculo");
+			XElement configuracao = Configuracao(Path.Combine(dados, "exportacaoAutomatica.xml"), "ResumoCalculo");
 			Assert.Equal("10/2026", (string)configuracao.Element("RelatorioResumoCalculoFiltro").Element("CompetenciaCalculo"));
 			Assert.Equal("Mensal", (string)configuracao.Element("RelatorioResumoCalculoFiltro").Element("TipoFolha"));
 		}
@@ -121,10 +136,7 @@ namespace Tests.Folha
 		public void EdicaoDosAfastamentosLeADataComODiaPrimeiro()
 		{
 			string dados = Apoio.NovosDados();
-			RadarInstance.Modulo = Modulo.Folha;
-			EnvironmentInfoExportacaoAutomatica info = new EnvironmentInfoExportacaoAutomatica(Modulo.Folha);
-			typeof(EnvironmentInfoExportacaoAutomatica).GetProperty("ComandAutoExp").SetValue(info, "EDITA:AfastamentosTexto", null);
-			Assert.NotNull(typeof(global::Folha.EntryPoint));
+			EnvironmentInfoExportacaoAutomatica info = Edicao("AfastamentosTexto");
 			string[] mostrado = null;
 			CultureInfo cultura = System.Threading.Thread.CurrentThread.CurrentCulture, padrao = CultureInfo.DefaultThreadCurrentCulture;
 			System.Threading.Thread.CurrentThread.CurrentCulture = CultureInfo.DefaultThreadCurrentCulture = CultureInfo.GetCultureInfo("en-US");
@@ -144,7 +156,7 @@ namespace Tests.Folha
 				CultureInfo.DefaultThreadCurrentCulture = padrao;
 			}
 			Assert.Equal(new[] { "01/01/2026", "31/12/2026" }, mostrado);
-			XElement configuracao = XDocument.Load(Path.Combine(dados, "exportacaoAutomatica.xml")).Root.Elements("configuracao").Single(c => (string)c.Attribute("nome") == "AfastamentosTexto");
+			XElement configuracao = Configuracao(Path.Combine(dados, "exportacaoAutomatica.xml"), "AfastamentosTexto");
 			Assert.Equal("2026-01-10T00:00:00", (string)configuracao.Element("AfastamentoFiltro").Element("DataInicial"));
 		}
 
@@ -190,10 +202,7 @@ namespace Tests.Folha
 			string dados = Apoio.NovosDados();
 			string arquivo = Path.Combine(dados, "exportacaoAutomatica.xml");
 			File.WriteAllText(arquivo, File.ReadAllText(arquivo).Replace("<IdsFuncionarios />", "<IdsFuncionarios><unsignedInt>2</unsignedInt></IdsFuncionarios>"));
-			RadarInstance.Modulo = Modulo.Folha;
-			EnvironmentInfoExportacaoAutomatica info = new EnvironmentInfoExportacaoAutomatica(Modulo.Folha);
-			typeof(EnvironmentInfoExportacaoAutomatica).GetProperty("ComandAutoExp").SetValue(info, "EDITA:AvisoPrevio", null);
-			Assert.NotNull(typeof(global::Folha.EntryPoint));
+			EnvironmentInfoExportacaoAutomatica info = Edicao("AvisoPrevio");
 			string[] marcados = null;
 			Apoio.ComDialogos(() => ExportacaoAutomaticaHelper.ChamaExportacaoAutomatica(info), dialogo =>
 			{
@@ -203,7 +212,7 @@ namespace Tests.Folha
 				Apoio.ClicaOk(dialogo);
 			});
 			Assert.Equal(new[] { "2 - Bruno Lima" }, marcados);
-			XElement filtro = XDocument.Load(arquivo).Root.Elements("configuracao").Single(c => (string)c.Attribute("nome") == "AvisoPrevio").Element("FiltroDocumentoAvisoPrevio");
+			XElement filtro = Configuracao(arquivo, "AvisoPrevio").Element("FiltroDocumentoAvisoPrevio");
 			Assert.Equal(new[] { "1", "2" }, filtro.Element("IdsFuncionarios").Elements().Select(e => e.Value).OrderBy(v => v));
 		}
 	}
