@@ -231,7 +231,6 @@ namespace FPResc
 
           // These contract types fall through to the reason-specific check below. Any type not
           // listed keeps dismissal + 9.
-          case TipoContrato.Indeterminado:
           case TipoContrato.PrazoDeterminado:
           case TipoContrato.Temporario:
           case TipoContrato.Aprendiz:

@@ -29,13 +29,13 @@ namespace Tests.FPResc
 			return XDocument.Load(Path.Combine(dados, "0001", "rescisoes.xml")).Root.Elements("rescisao").ToArray();
 		}
 
-		/// <summary>Incluir, then the employee's (Ana's) dismissal by the employer on the date (20/12/2026) with the notice given the same day.</summary>
-		private static void Preenche(Form janela, string funcionario = "1", int mes = 12, int dia = 20)
+		/// <summary>Incluir, then the employee's (Ana's) dismissal by the motive (02, by the employer) on the date (20/12/2026) with the notice given the same day.</summary>
+		private static void Preenche(Form janela, string funcionario = "1", int mes = 12, int dia = 20, string motivo = "02")
 		{
 			Control tela = Tela(janela);
 			Apoio.Campo<MenuItem>(janela, "editarIncluirMenuItem").PerformClick();
 			Apoio.Digita(Apoio.Campo<TextBox>(tela, "funcionarioTextBox"), funcionario);
-			Apoio.Digita(Apoio.Campo<TextBox>(tela, "motivoRescisaoTextBox"), "02");
+			Apoio.Digita(Apoio.Campo<TextBox>(tela, "motivoRescisaoTextBox"), motivo);
 			Apoio.Digita(Apoio.Campo<TextBox>(tela, "dataDemissaoTextBox"), new DateTime(2026, mes, dia).ToShortDateString());
 			Apoio.Digita(Apoio.Campo<TextBox>(tela, "dataAvisoPrevioTextBox"), new DateTime(2026, mes, dia).ToShortDateString());
 		}
@@ -191,6 +191,21 @@ namespace Tests.FPResc
 				Apoio.Digita(Apoio.Campo<TextBox>(tela, "dataDemissaoTextBox"), new DateTime(2026, 5, 20).ToShortDateString());
 				Assert.Equal(new DateTime(2026, 5, 26), Apoio.Campo<DataTextBox>(tela, "dataPagamentoTextBox").Data);
 			});
+		}
+
+		/// <summary>Bruno's resignation (motive 07) on 18/12/2026, his contract having no end: paid at dismissal + 9 on a business day, as motive 02.</summary>
+		[Fact]
+		public void PedidoDeDemissaoSemTerminoDeContratoPagaNaDemissaoMaisNove()
+		{
+			string dados = Apoio.NovosDados();
+			Apoio.Programa(global::FPResc.EntryPoint.Main, janela =>
+			{
+				Apoio.AbreEmpresa(janela);
+				Preenche(janela, "2", 12, 18, "07");
+				Assert.Equal(new DateTime(2026, 12, 26), Apoio.Campo<DataTextBox>(Tela(janela), "dataPagamentoTextBox").Data);
+				Calcula(janela, "okButton");
+			});
+			Assert.Equal(new DateTime(2026, 12, 26), (DateTime)Rescisoes(dados).Single(r => (string)r.Attribute("idFuncionario") == "2").Attribute("dataPagamento"));
 		}
 
 		/// <summary>A leave of Ana's begun inside her notice (10/01 to 31/03/2027) extends it by the leave whole: 51 + 81 days.</summary>
