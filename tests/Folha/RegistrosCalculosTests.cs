@@ -124,6 +124,18 @@ namespace Tests.Folha
 			Assert.Equal(new[] { "2.400,00", "39", "3.120,00" }, Tela.Linha(linhas, "4").Skip(3).Take(3));
 		}
 
+		/// <summary>Provisão de Rescisões of 06/2024 (issue 161): Bruno on 12,00 an hour then (2.800,00 a month from 07/2024), 2.640,00 a month, and his notice on it.</summary>
+		[Fact]
+		public void ProvisaoDeRescisoesComSalarioPorHoraDaEpoca()
+		{
+			string funcionarios = System.IO.Path.Combine(Apoio.NovosDados(), "0001", "funcionarios.xml");
+			System.IO.File.WriteAllText(funcionarios, System.IO.File.ReadAllText(funcionarios).Replace("<salario data=\"2021-06-15T00:00:00\" valor=\"2800.00\" />",
+				"<salario data=\"2021-06-15\" valor=\"12.00\" tipo=\"PorHora220\"/><salario data=\"2024-07-01\" valor=\"2800.00\"/>"));
+			List<string[]> linhas = null;
+			Tela.Folha(janela => linhas = Tela.Linhas(() => Apoio.Campo<MenuItem>(janela, "relOperProvisaoRescisoesMenuItem").PerformClick(), Competencias("competenciaTextBox", new Competencia(6, 2024))));
+			Assert.Equal(new[] { "2.640,00", "39", "3.432,00" }, Tela.Linha(linhas, "2").Skip(3).Take(3));
+		}
+
 		/// <summary>Terceiros > Recebimentos: FPRec's invoice of 10/03/2026 with its INSS withheld, and the totals.</summary>
 		[Fact]
 		public void RecebimentosDoPeriodo()
