@@ -52,8 +52,9 @@ namespace ELDETEC.Radar.Folha.Relatorio.Leiaute
 				{
 					Funcionario funcionario = (Funcionario)empregado.Clone();
 					// The salary in force on that day (the history's value and kind), not today's.
-					funcionario.Salario = (funcionario.GetInformacaoAdicional(Modulo.Folha) as FuncionarioFolhaInformacaoAdicional)?.GetSalarioData(demissao)?.Valor ?? funcionario.Salario;
-					funcionario.TipoSalario = (funcionario.GetInformacaoAdicional(Modulo.Folha) as FuncionarioFolhaInformacaoAdicional)?.GetSalarioData(demissao)?.TipoSalario ?? funcionario.TipoSalario;
+					Salario salarioData = (funcionario.GetInformacaoAdicional(Modulo.Folha) as FuncionarioFolhaInformacaoAdicional)?.GetSalarioData(demissao);
+					funcionario.Salario = salarioData?.Valor ?? funcionario.Salario;
+					funcionario.TipoSalario = salarioData?.TipoSalario ?? funcionario.TipoSalario;
 					int anos = Math.Max(0, DateTimeHelper.GetIdade(funcionario.DataAdmissao, demissao));
 					// As FPResc counts it: the service up to the end of a first notice may add one more year.
 					anos = Math.Max(0, DateTimeHelper.GetIdade(funcionario.DataAdmissao, demissao.AddDays(Math.Min(30 + 3 * anos, 90))));
