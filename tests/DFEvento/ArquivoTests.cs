@@ -24,7 +24,7 @@ namespace Tests.DFEvento
 				Apoio.AbreEmpresa(janela);
 				PrintDocument documento = ((PrintPreviewDialog)Apoio.Dialogo(() => Apoio.Comandos(janela).ImprimirCommand.Execute())).Document;
 				List<string[]> linhas = Apoio.LinhasImpressas(documento);
-				Assert.Equal(12, linhas.Count);
+				Assert.Equal(13, linhas.Count);
 				Assert.Equal(new[] { "2", "Horas extras", "Horas extras 50%", "Por estimativa", "Provento" }, linhas[1].Take(5));
 
 				Form sobre = Apoio.Dialogo(() => Apoio.Campo<MenuItem>(janela, "ajudaSobreMenuItem").PerformClick());

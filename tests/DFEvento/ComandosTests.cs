@@ -30,7 +30,7 @@ namespace Tests.DFEvento
 			Apoio.Programa(() => global::DFEvento.EntryPoint.Main(), janela =>
 			{
 				Apoio.AbreEmpresa(janela);
-				Assert.Equal(new ushort[] { 1, 2, 3, 6, 7, 8, 9, 10, 11, 12, 40, 50 }, Apoio.Registros<Evento>(janela).Select(e => e.Codigo).ToArray());
+				Assert.Equal(new ushort[] { 1, 2, 3, 6, 7, 8, 9, 10, 11, 12, 13, 40, 50 }, Apoio.Registros<Evento>(janela).Select(e => e.Codigo).ToArray());
 				Assert.Equal("51", Apoio.Campo<TextBox>(janela, "codigoTextBox").Text);
 				Apoio.Digita(janela, "descricaoTextBox", "Gratificação");
 				Apoio.Campo<ComboBox>(janela, "tipoEventoComboBox").SelectedItem = TipoEvento.Provento;

@@ -26,7 +26,7 @@ namespace Tests.DFEvento
 			Apoio.Programa(() => global::DFEvento.EntryPoint.Main(), janela =>
 			{
 				Apoio.AbreEmpresa(janela);
-				Assert.Equal(new[] { "1", "2", "3", "6", "7", "8", "9", "10", "11", "12", "40", "50" }, Codigos(janela));
+				Assert.Equal(new[] { "1", "2", "3", "6", "7", "8", "9", "10", "11", "12", "13", "40", "50" }, Codigos(janela));
 				Apoio.ComDialogos(() => Apoio.Campo<MenuItem>(janela, "exibirFiltroMenuItem").PerformClick(), dialogo =>
 				{
 					dialogo.Controls.Find("ev_reg", true)[0].Text = "extras";
@@ -39,7 +39,7 @@ namespace Tests.DFEvento
 					((ComboBox)dialogo.Controls.Find("ev_tipo", true)[0]).SelectedItem = TipoEvento.Desconto;
 					((Button)dialogo.AcceptButton).PerformClick();
 				});
-				Assert.Equal(new[] { "3", "8", "40", "50" }, Codigos(janela));
+				Assert.Equal(new[] { "3", "8", "13", "40", "50" }, Codigos(janela));
 
 				string arquivo = Path.Combine(dados, "0001", "eventos.xml");
 				XDocument xml = XDocument.Load(arquivo);
@@ -47,7 +47,7 @@ namespace Tests.DFEvento
 				xml.Save(arquivo);
 				Apoio.Campo<MenuItem>(janela, "exibirAtualizarMenuItem").PerformClick();
 				Apoio.Processa();
-				Assert.Equal(new[] { "3", "8", "40", "50", "60" }, Codigos(janela));
+				Assert.Equal(new[] { "3", "8", "13", "40", "50", "60" }, Codigos(janela));
 
 				MenuItem configurar = Apoio.Campo<MenuItem>(janela, "exibirConfigurarListaMenuItem");
 				configurar.PerformSelect();

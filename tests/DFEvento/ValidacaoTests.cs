@@ -29,7 +29,7 @@ namespace Tests.DFEvento
 				Ajuda.Seleciona(janela, 50);
 				Apoio.Digita(janela, "novoCodigoTextBox", "1");
 				Assert.Contains("Já existe uma rubrica com o código 1.", Apoio.ClicaOk(janela));
-				Assert.Equal(12, Apoio.Registros<Evento>(janela).Length);
+				Assert.Equal(13, Apoio.Registros<Evento>(janela).Length);
 				Assert.Equal(50, Apoio.Registros<Evento>(janela).Single(e => e.Descricao == "Vale transporte").Codigo);
 			});
 		}

@@ -348,7 +348,7 @@ namespace Tests.ElvoVan
 				Assert.Equal("Alteração replicada nos eventos com sucesso.", mensagens.Last());
 				replicador.Close();
 				Evento[] eventos = new EventoBiz(RadarInstance.EmpresaAtual).Busca(false);
-				Assert.Equal(new ushort[] { 1, 2, 4, 10 }, eventos.Where(e => e.GetTiposFolhas().Contains(TipoFolha.Rescisao)).Select(e => e.Id).OrderBy(i => i));
+				Assert.Equal(new ushort[] { 1, 2, 4, 10, 13 }, eventos.Where(e => e.GetTiposFolhas().Contains(TipoFolha.Rescisao)).Select(e => e.Id).OrderBy(i => i));
 				Assert.Equal(3, eventos.Single(e => e.Id == 1).GetTiposFolhas().Length);
 			});
 		}

@@ -41,13 +41,13 @@ namespace Tests.FPCompilador
 			string dados = Apoio.NovosDados();
 			Programa(janela =>
 			{
-				Assert.Equal(new[] { "ABONOPEC", "ANUENIO", "FGTS", "HEXTRA50", "INSS", "IRRF", "MEDIAHE", "PRODUTIV", "SALARIO", "TERCOABONO", "TERCOFER" }, Nomes(janela));
+				Assert.Equal(new[] { "ABONOPEC", "ANUENIO", "AVISODESC", "FGTS", "HEXTRA50", "INSS", "IRRF", "MEDIAHE", "PRODUTIV", "SALARIO", "TERCOABONO", "TERCOFER" }, Nomes(janela));
 				MenuItem configurar = Apoio.Campo<MenuItem>(janela, "exibirConfigurarListaMenuItem");
 				configurar.PerformSelect();
 				configurar.MenuItems[1].PerformClick();
 				Assert.False(Apoio.Grade(janela, "wkGrid").Columns[1].Visible);
 				Form impressao = Apoio.Dialogo(() => Apoio.Campo<MenuItem>(janela, "arquivoImprimirMenuItem").PerformClick());
-				Assert.Equal(11, Apoio.LinhasImpressas(((PrintPreviewDialog)impressao).Document).Count);
+				Assert.Equal(12, Apoio.LinhasImpressas(((PrintPreviewDialog)impressao).Document).Count);
 				Assert.Equal("Sobre Regras Personalizadas", Apoio.Dialogo(() => Apoio.Campo<MenuItem>(janela, "ajudaSobreMenuItem").PerformClick()).Text);
 
 				XDocument xml = XDocument.Load(Path.Combine(dados, "regras.xml"));
@@ -55,7 +55,7 @@ namespace Tests.FPCompilador
 				xml.Save(Path.Combine(dados, "regras.xml"));
 				Apoio.Campo<MenuItem>(janela, "exibirAtualizarMenuItem").PerformClick();
 				Apoio.Processa();
-				Assert.Equal(10, Nomes(janela).Length);
+				Assert.Equal(11, Nomes(janela).Length);
 
 				Apoio.Campo<MenuItem>(janela, "editarIncluirMenuItem").PerformClick();
 				TextBox nome = Apoio.Campo<TextBox>(janela, "nomeTextBox"), descricao = Apoio.Campo<TextBox>(janela, "descricaoTextBox");
@@ -130,7 +130,7 @@ namespace Tests.FPCompilador
 				Assert.Empty(Apoio.ComDialogos(Apoio.Comandos(janela).ExcluirCommand.Execute));
 				Assert.DoesNotContain("PRODUTIV", Nomes(janela));
 			});
-			Assert.Equal(10, XDocument.Load(Path.Combine(dados, "regras.xml")).Root.Elements().Count());
+			Assert.Equal(11, XDocument.Load(Path.Combine(dados, "regras.xml")).Root.Elements().Count());
 		}
 	}
 }

@@ -70,7 +70,7 @@ namespace Tests.FPPainel
 			Programa(janela =>
 			{
 				Assert.Equal(new[] { "Geração da carga inicial (Conversão) finalizada com sucesso." }, Carga(janela, "editarConversaoFase1MenuItem"));
-				Assert.Equal("InformacoesEmpregador 1|LotacoesTributarias 2|Rubricas 12|S1030 3|TabelaHorarios 3|TabelaTerceiros 2",
+				Assert.Equal("InformacoesEmpregador 1|LotacoesTributarias 2|Rubricas 13|S1030 3|TabelaHorarios 3|TabelaTerceiros 2",
 					string.Join("|", Lista(janela).GroupBy(r => r.Tipo.ToString()).OrderBy(g => g.Key).Select(g => g.Key + " " + g.Count())));
 				Assert.True(Lista(janela).All(r => r.Eventos.Count == 1));
 
@@ -120,7 +120,7 @@ namespace Tests.FPPainel
 			Programa(janela =>
 			{
 				Assert.Equal(new[] { "Geração dos eventos S-1010 (Autônomos) finalizado." }, Carga(janela, "editarAutonomoMenuItem"));
-				Assert.Equal(12, Lista(janela).Count(r => r.Tipo == TipoRegistroeSocial.Rubricas));
+				Assert.Equal(13, Lista(janela).Count(r => r.Tipo == TipoRegistroeSocial.Rubricas));
 			});
 		}
 

@@ -29,15 +29,15 @@ namespace Tests.FPResc
 			return XDocument.Load(Path.Combine(dados, "0001", "rescisoes.xml")).Root.Elements("rescisao").ToArray();
 		}
 
-		/// <summary>Incluir, then the employee's (Ana's) dismissal by the employer on the date (20/12/2026) with the notice given the same day.</summary>
-		private static void Preenche(Form janela, string funcionario = "1", int mes = 12, int dia = 20)
+		/// <summary>Incluir, then the employee's (Ana's) dismissal by the employer (motive 02) on the date (20/12/2026) with the notice given the same day (or days before).</summary>
+		private static void Preenche(Form janela, string funcionario = "1", int mes = 12, int dia = 20, string motivo = "02", int diasAntes = 0)
 		{
 			Control tela = Tela(janela);
 			Apoio.Campo<MenuItem>(janela, "editarIncluirMenuItem").PerformClick();
 			Apoio.Digita(Apoio.Campo<TextBox>(tela, "funcionarioTextBox"), funcionario);
-			Apoio.Digita(Apoio.Campo<TextBox>(tela, "motivoRescisaoTextBox"), "02");
+			Apoio.Digita(Apoio.Campo<TextBox>(tela, "motivoRescisaoTextBox"), motivo);
 			Apoio.Digita(Apoio.Campo<TextBox>(tela, "dataDemissaoTextBox"), new DateTime(2026, mes, dia).ToShortDateString());
-			Apoio.Digita(Apoio.Campo<TextBox>(tela, "dataAvisoPrevioTextBox"), new DateTime(2026, mes, dia).ToShortDateString());
+			Apoio.Digita(Apoio.Campo<TextBox>(tela, "dataAvisoPrevioTextBox"), new DateTime(2026, mes, dia).AddDays(-diasAntes).ToShortDateString());
 		}
 
 		/// <summary>OK (or Simular) answering Yes to the questions, a refusal to the program's handler; returns the messages shown.</summary>
@@ -151,6 +151,31 @@ namespace Tests.FPResc
 			});
 			Rescisao rescisao = new ELDETEC.Radar.Folha.Biz.RescisaoBiz(RadarInstance.AbreEmpresa("0001")).Existe(2);
 			Assert.Equal(new[] { 4666.67m, 1555.56m }, new[] { rescisao.FeriasProporcionais, rescisao.TercoFerias });
+		}
+
+		/// <summary>
+		/// Bruno resigns (motive 07) on 18/12/2026, his notice given on 08/12: the 20 of its 30 days still to compute are deducted at
+		/// his day rate on the pay item of the notice's deduction (13), in the discounts and the net, and off his salary's INSS base.
+		/// </summary>
+		[Fact]
+		public void AvisoReavidoDescontado()
+		{
+			Apoio.NovosDados();
+			Apoio.Programa(global::FPResc.EntryPoint.Main, janela =>
+			{
+				Apoio.AbreEmpresa(janela);
+				Preenche(janela, "2", 12, 18, "07", 10);
+				Apoio.Digita(Apoio.Campo<TextBox>(Tela(janela), "dataPagamentoTextBox"), new DateTime(2026, 12, 28).ToShortDateString());
+				Assert.Equal("30 dias de aviso prévio (20 a apurar)", Apoio.Campo<Label>(Tela(janela), "diasAvisoPrevioLabel").Text);
+				Calcula(janela, "okButton");
+			});
+			Rescisao rescisao = new ELDETEC.Radar.Folha.Biz.RescisaoBiz(RadarInstance.AbreEmpresa("0001")).Existe(2);
+			ELDETEC.Radar.Folha.Objetos.FolhaFuncionario folha = FolhaFuncionarioDataService.Instance.Busca(RadarInstance.AbreEmpresa("0001")).Single(f => f.IdCalculo == rescisao.IdCalculo);
+			EventoCalculado desconto = folha.GetEventosCalculados().Single(e => e.IdEvento == 13);
+			Assert.Equal(new[] { 20m, 1866.67m, rescisao.INSS + rescisao.IRRF + 1866.67m, rescisao.TotalProventos - rescisao.TotalDescontos },
+				new[] { desconto.Referencia, desconto.ValorCalculado, rescisao.TotalDescontos, folha.Liquido });
+			// His balance of salary (1.680,00) less the deduction leaves nothing to the INSS base but the 13th.
+			Assert.Equal(rescisao.DecimoTerceiroProporcional, folha.GetTotalizador(TipoAcumulador.INSS).ValorBase);
 		}
 
 		/// <summary>A dismissal on 04/06/2026 is refused for Bruno, whose payrolls of July to December exist.</summary>

@@ -202,12 +202,12 @@ namespace ELDETEC.Radar.Folha.Biz
 		/// <summary>The taxes of the sheet's items, its items, totals and accumulators.</summary>
 		private static void Totaliza(Contexto contexto, Funcionario funcionario, FolhaFuncionario folha, List<EventoCalculado> itens)
 		{
-			decimal baseINSS = Base(contexto, itens, TipoAcumulador.INSS);
+			decimal baseINSS = Base(contexto.Todos, itens, TipoAcumulador.INSS);
 			decimal inss = Tributo(contexto, itens, funcionario, "INSS", () => CalculaINSS(contexto.TabelaINSS, baseINSS), out decimal aliquotaINSS);
-			decimal acumuladoIRRF = Base(contexto, itens, TipoAcumulador.IRRF);
+			decimal acumuladoIRRF = Base(contexto.Todos, itens, TipoAcumulador.IRRF);
 			decimal baseIRRF = Math.Max(0m, acumuladoIRRF - inss - DependentesIR(funcionario, contexto.Calculo.Competencia.DataFinal) * contexto.TabelaIRRF.DeducaoDependente);
 			decimal irrf = Tributo(contexto, itens, funcionario, "IRRF", () => CalculaIRRF(contexto.TabelaIRRF, baseIRRF), out decimal aliquotaIRRF);
-			decimal baseFGTS = Base(contexto, itens, TipoAcumulador.FGTS1);
+			decimal baseFGTS = Base(contexto.Todos, itens, TipoAcumulador.FGTS1);
 			decimal fgts = Tributo(contexto, itens, funcionario, "FGTS", () => Tuple.Create(Math.Round(baseFGTS * PercentualFGTS / 100, 2), PercentualFGTS), out decimal aliquotaFGTS);
 
 			foreach (EventoCalculado item in itens)
@@ -329,12 +329,12 @@ namespace ELDETEC.Radar.Folha.Biz
 			return total;
 		}
 
-		/// <summary>The sum of the items that add to (or subtract from) the accumulator.</summary>
-		private static decimal Base(Contexto contexto, List<EventoCalculado> itens, TipoAcumulador tipo)
+		/// <summary>The sum of the items that add to (or subtract from) the accumulator, as their pay items say (a termination's too, RescisaoBiz).</summary>
+		internal static decimal Base(Evento[] eventos, List<EventoCalculado> itens, TipoAcumulador tipo)
 		{
 			decimal total = 0m;
 			foreach (EventoCalculado item in itens)
-				foreach (Acumulador acumulador in contexto.Evento(item.IdEvento).GetAcumuladores().Where(a => a.Tipo == tipo))
+				foreach (Acumulador acumulador in eventos.First(e => e.Id == item.IdEvento).GetAcumuladores().Where(a => a.Tipo == tipo))
 					total += acumulador.Operacao == TipoOperacao.Subtracao ? -item.ValorCalculado : item.ValorCalculado;
 			return total;
 		}

@@ -272,12 +272,14 @@ namespace ELDETEC.Radar.Folha.Biz
 
 		/// <summary>
 		/// The severance amounts (CLT): the balance of salary of the days of the month up to the
-		/// dismissal; the indemnified notice (salary / 30 per day still due); the 13th salary and
+		/// dismissal; the indemnified notice (salary / 30 per day still due), or the notice given
+		/// back (reavido) and not worked deducted at that rate; the 13th salary and
 		/// the vacation in twelfths (a month with 15 days or more counts) up to the notice's
 		/// projected end, vacation with its third; the INSS and IRRF on the salary balance and on
-		/// the 13th apart (vacation and notice paid off are exempt); the FGTS on salary, notice and
-		/// 13th; the fine on the FGTS balance (40% for a dismissal by the employer, 20% by
-		/// agreement). Dismissal for just cause loses notice, 13th and proportional vacation.
+		/// the 13th apart (vacation and notice paid off are exempt; the deduction changes the bases
+		/// that its pay item's accumulators name); the FGTS on salary, notice and 13th; the fine on
+		/// the FGTS balance (40% for a dismissal by the employer, 20% by agreement). Dismissal for
+		/// just cause loses notice, 13th and proportional vacation.
 		/// Amounts become the payslip's items on the company's pay items of those rules.
 		/// </summary>
 		private FolhaFuncionario Calcula(Funcionario funcionario, Rescisao rescisao, Calculo calculo, FolhaFuncionario anterior)
@@ -293,9 +295,13 @@ namespace ELDETEC.Radar.Folha.Biz
 			decimal diasSaldo = Math.Min(30, (demissao - de).Days + 1);
 			rescisao.SaldoSalario = Math.Round(salario * diasSaldo / 30m, 2);
 
-			ushort diasAviso = verba != null && verba.AvisoPrevioIndenizado && !justaCausa && !rescisao.DesconsiderarSaldoAviso
+			ushort diasAviso = verba != null && (verba.AvisoPrevioIndenizado || verba.AvisoPrevioReavido) && !justaCausa && !rescisao.DesconsiderarSaldoAviso
 				? (rescisao.DataAvisoPrevio == DateTime.MinValue ? rescisao.DiasAvisoPrevio : Rescisao.GetQuantidadeDiasApuradosAvisoPrevio(demissao, rescisao.DataAvisoPrevio, rescisao.DiasAvisoPrevio))
 				: (ushort)0;
+			// A notice given back to the employer (reavido) is deducted for its days to compute; it projects nothing.
+			ushort diasDescontados = verba != null && verba.AvisoPrevioReavido ? diasAviso : (ushort)0;
+			diasAviso -= diasDescontados;
+			rescisao.AvisoPrevioDescontado = Math.Round(salario * diasDescontados / 30m, 2);
 			rescisao.AvisoPrevioIndenizado = Math.Round(salario * diasAviso / 30m * (rescisao.MediasAcordo50PorCento ? 0.5m : 1m), 2);
 			DateTime projetada = demissao.AddDays(diasAviso);
 
@@ -329,15 +335,21 @@ namespace ELDETEC.Radar.Folha.Biz
 				throw new WKConsistenciaException(String.Format("Não há tabela do INSS em vigor na competência {0}.", calculo.Competencia));
 			if (tabelaIRRF == null)
 				throw new WKConsistenciaException(String.Format("Não há tabela do IRRF em vigor na competência {0}.", calculo.Competencia));
-			decimal inssSaldo = GeradorCalculo.CalculaINSS(tabelaINSS, rescisao.SaldoSalario).Item1;
+			// The deduction's item first: the salary's bases change by it as its pay item's accumulators say.
+			Evento[] eventos = EventoDataService.Instance.Busca(Empresa);
+			List<EventoCalculado> itens = new List<EventoCalculado>();
+			Item(eventos, itens, "AVISODESC", diasDescontados, rescisao.AvisoPrevioDescontado);
+			decimal baseINSSSaldo = Math.Max(0, rescisao.SaldoSalario + GeradorCalculo.Base(eventos, itens, TipoAcumulador.INSS));
+			decimal acumuladoSaldo = Math.Max(0, rescisao.SaldoSalario + GeradorCalculo.Base(eventos, itens, TipoAcumulador.IRRF));
+			decimal inssSaldo = GeradorCalculo.CalculaINSS(tabelaINSS, baseINSSSaldo).Item1;
 			decimal inss13 = GeradorCalculo.CalculaINSS(tabelaINSS, rescisao.DecimoTerceiroProporcional).Item1;
 			decimal deducao = GeradorCalculo.DependentesIR(funcionario, demissao) * tabelaIRRF.DeducaoDependente;
-			decimal baseSaldo = Math.Max(0, rescisao.SaldoSalario - inssSaldo - deducao), base13 = Math.Max(0, rescisao.DecimoTerceiroProporcional - inss13 - deducao);
+			decimal baseSaldo = Math.Max(0, acumuladoSaldo - inssSaldo - deducao), base13 = Math.Max(0, rescisao.DecimoTerceiroProporcional - inss13 - deducao);
 			decimal irrfSaldo = GeradorCalculo.CalculaIRRF(tabelaIRRF, baseSaldo).Item1;
 			decimal irrf13 = GeradorCalculo.CalculaIRRF(tabelaIRRF, base13).Item1;
 			rescisao.INSS = inssSaldo + inss13;
 			rescisao.IRRF = irrfSaldo + irrf13;
-			decimal baseFGTS = rescisao.SaldoSalario + rescisao.AvisoPrevioIndenizado + rescisao.DecimoTerceiroProporcional;
+			decimal baseFGTS = rescisao.SaldoSalario + rescisao.AvisoPrevioIndenizado + rescisao.DecimoTerceiroProporcional + GeradorCalculo.Base(eventos, itens, TipoAcumulador.FGTS1);
 			rescisao.ValorFGTSMes = Math.Round(baseFGTS * PercentualFGTS / 100, 2);
 
 			decimal percentualMulta = rescisao.TipoRescisao == TipoRescisao.AcordoTrabalho ? 20m
@@ -351,8 +363,6 @@ namespace ELDETEC.Radar.Folha.Biz
 			rescisao.MultaArt477 = rescisao.ConsiderarPagtoArt477 ? salario : 0m;
 
 			// The payslip: each amount on the company's pay item of its rule.
-			Evento[] eventos = EventoDataService.Instance.Busca(Empresa);
-			List<EventoCalculado> itens = new List<EventoCalculado>();
 			Item(eventos, itens, "SALARIO", diasSaldo, rescisao.SaldoSalario);
 			Item(eventos, itens, "AVISOIND", diasAviso, rescisao.AvisoPrevioIndenizado);
 			Item(eventos, itens, "13PROP", avos13, rescisao.DecimoTerceiroProporcional);
@@ -375,7 +385,7 @@ namespace ELDETEC.Radar.Folha.Biz
 				folha.AdicionaEventoCalculado(item);
 			rescisao.TotalProventos = rescisao.SaldoSalario + rescisao.AvisoPrevioIndenizado + rescisao.DecimoTerceiroProporcional + rescisao.FeriasProporcionais + rescisao.TercoFerias
 				+ rescisao.IndenizacaoArt14 + rescisao.MultaArt477;
-			rescisao.TotalDescontos = rescisao.INSS + rescisao.IRRF;
+			rescisao.TotalDescontos = rescisao.INSS + rescisao.IRRF + rescisao.AvisoPrevioDescontado;
 			foreach (EventoCalculado alterado in itens.Where(i => i.Alterado))
 			{
 				Evento evento = eventos.First(e => e.Id == alterado.IdEvento);
@@ -389,9 +399,9 @@ namespace ELDETEC.Radar.Folha.Biz
 			folha.TotalDescontos = rescisao.TotalDescontos;
 			folha.AdicionaTotalizador(new Totalizador(TipoAcumulador.Provento) { ValorCalculado = folha.TotalProventos });
 			folha.AdicionaTotalizador(new Totalizador(TipoAcumulador.Desconto) { ValorCalculado = folha.TotalDescontos });
-			folha.AdicionaTotalizador(new Totalizador(TipoAcumulador.INSS) { ValorBase = rescisao.SaldoSalario + rescisao.DecimoTerceiroProporcional, ValorCalculado = rescisao.INSS });
+			folha.AdicionaTotalizador(new Totalizador(TipoAcumulador.INSS) { ValorBase = baseINSSSaldo + rescisao.DecimoTerceiroProporcional, ValorCalculado = rescisao.INSS });
 			// The IRRF's base and the income it took, as a monthly sheet keeps them; the 13th's part of them also apart.
-			folha.AdicionaTotalizador(new Totalizador(TipoAcumulador.IRRF) { ValorBase = baseSaldo + base13, ValorCalculado = rescisao.IRRF, ValorAcumulado = rescisao.SaldoSalario + rescisao.DecimoTerceiroProporcional });
+			folha.AdicionaTotalizador(new Totalizador(TipoAcumulador.IRRF) { ValorBase = baseSaldo + base13, ValorCalculado = rescisao.IRRF, ValorAcumulado = acumuladoSaldo + rescisao.DecimoTerceiroProporcional });
 			folha.AdicionaTotalizador(new Totalizador(TipoAcumulador.DevidoInss13Salario) { ValorBase = rescisao.DecimoTerceiroProporcional, ValorCalculado = inss13 });
 			folha.AdicionaTotalizador(new Totalizador(TipoAcumulador.DevidoIrrf13Salario) { ValorBase = base13, ValorCalculado = irrf13, ValorAcumulado = rescisao.DecimoTerceiroProporcional });
 			folha.AdicionaTotalizador(new Totalizador(TipoAcumulador.FGTS1) { ValorBase = baseFGTS, Referencia = PercentualFGTS, ValorCalculado = rescisao.ValorFGTSMes, ValorAcumulado = baseFGTS });
@@ -405,6 +415,7 @@ namespace ELDETEC.Radar.Folha.Biz
 			{
 				case "SALARIO": return rescisao.SaldoSalario;
 				case "AVISOIND": return rescisao.AvisoPrevioIndenizado;
+				case "AVISODESC": return rescisao.AvisoPrevioDescontado;
 				case "13PROP": return rescisao.DecimoTerceiroProporcional;
 				case "FERPROP": return rescisao.FeriasProporcionais;
 				case "TERCOFER": return rescisao.TercoFerias;
@@ -557,7 +568,8 @@ namespace ELDETEC.Radar.Folha.Biz
 				r.FGTSSaldoRescisao != 0 ? new XAttribute("saldoFinsRescisorios", r.FGTSSaldoRescisao) : null,
 				r.FGTSValorGRRF != 0 ? new XAttribute("valorGRRF", r.FGTSValorGRRF) : null,
 				r.IndenizacaoArt14 != 0 ? new XAttribute("indenizacaoArt14", r.IndenizacaoArt14) : null,
-				r.MultaArt477 != 0 ? new XAttribute("multaArt477", r.MultaArt477) : null };
+				r.MultaArt477 != 0 ? new XAttribute("multaArt477", r.MultaArt477) : null,
+				r.AvisoPrevioDescontado != 0 ? new XAttribute("avisoPrevioDescontado", r.AvisoPrevioDescontado) : null };
 		}
 
 		private static XAttribute Atributo(string nome, DateTime data)
@@ -613,6 +625,7 @@ namespace ELDETEC.Radar.Folha.Biz
 				FGTSValorGRRF = (decimal?)e.Attribute("valorGRRF") ?? 0,
 				IndenizacaoArt14 = (decimal?)e.Attribute("indenizacaoArt14") ?? 0,
 				MultaArt477 = (decimal?)e.Attribute("multaArt477") ?? 0,
+				AvisoPrevioDescontado = (decimal?)e.Attribute("avisoPrevioDescontado") ?? 0,
 				InformacaoAdicional = info == null ? new RescisaoInformacaoAdicional() : new RescisaoInformacaoAdicional
 				{
 					ChaveIdentificacao = (string)info.Attribute("chaveIdentificacao") ?? "",

@@ -113,6 +113,9 @@ namespace ELDETEC.Radar.Folha.Objetos
 
 		public decimal AvisoPrevioIndenizado { get; set; }
 
+		/// <summary>The notice given back to the employer (reavido) and not worked, deducted.</summary>
+		public decimal AvisoPrevioDescontado { get; set; }
+
 		public decimal DecimoTerceiroProporcional { get; set; }
 
 		public decimal FeriasProporcionais { get; set; }
