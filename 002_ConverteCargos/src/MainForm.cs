@@ -133,6 +133,7 @@ namespace ConverteCargos
 				}
 				catch (System.Exception exception)
 				{
+					ELDETEC.Radar.RadarInstance.FechaEmpresa();
 					// Wrapping keeps the original exception as inner and puts its full text in the
 					// message shown to the user.
 					throw new WK.WKBizException("Não foi possível efetuar a conversão de Cargos." + System.Environment.NewLine
@@ -145,7 +146,7 @@ namespace ConverteCargos
 				this.MessageBox(string.Format("A base {0} já está convertida!", abreEmpresaResult.Empresa));
 			}
 
-			// Reached only when no exception escapes; a failed conversion leaves the company open.
+			// Reached only when no exception escapes; a failed conversion closes the company in its catch.
 			ELDETEC.Radar.RadarInstance.FechaEmpresa();
 		}
 
