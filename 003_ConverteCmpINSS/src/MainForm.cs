@@ -122,6 +122,8 @@ namespace ConverteCmpINSS
 			
 			// The company is initialised before any path or data access and closed at the end.
 			RadarInstance.Inicializa(empresa);
+			try
+			{
 
 			// Without the compensation file, nothing is converted and no message is shown.
 			if(File.Exists(ConversaoCmpINSSV1DataService.LocalArquivo(empresa)))
@@ -142,7 +144,11 @@ namespace ConverteCmpINSS
 				// Shown only after every record has been processed and any changed ones saved.
 				MessageBox(string.Format("A base {0} foi convertida com sucesso!", empresa.Empresa));
 			}
-			RadarInstance.FechaEmpresa();
+			}
+			finally
+			{
+				RadarInstance.FechaEmpresa();
+			}
 		}
 	}
 }
