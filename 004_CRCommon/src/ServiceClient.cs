@@ -37,8 +37,13 @@ namespace CR.Common
             public bool Add(string value)
             {
                 var timer = CreateTimer(EXPIRATION, Timer_Elapsed);
+                if (!_cache.TryAdd(value, timer))
+                {
+                    timer.Dispose();
+                    return false;
+                }
                 timer.Start();
-                return _cache.TryAdd(value, timer);
+                return true;
             }
 
             public IEnumerable<string> GetValues()
