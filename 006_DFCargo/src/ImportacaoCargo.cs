@@ -107,6 +107,7 @@ namespace DFCargo
                 // The property call above guarantees it is not null.
                 CargoBiz.GravaHistoricoAtividadesCargo(ref historicoCargo);
             }
+            historicoCargo = null;
         }
     }
 }
