@@ -67,6 +67,8 @@ namespace DFCargo
 
         protected override void GravaRegistro(WK.Importacao.ISupportImportacao importacao, object obj)
         {
+            var historicosLinha = new List<WK.Objetos.HistoricoValor>(HistoricosAtividadesCargo);
+            HistoricosAtividadesCargo.Clear();
             var cargo = CargoBiz.Le(idCargo);
             var registroHistorico = obj as Cargo;
             // A position with no stored activity history gets a new empty one, tied to the
@@ -82,7 +84,7 @@ namespace DFCargo
                 cargo.RiscosOcupacionais.AdicionaHistorico(item);
             }
 
-            foreach (var item in HistoricosAtividadesCargo)
+            foreach (var item in historicosLinha)
             {
                 historicoAtividadesCargo.AdicionaHistorico(item);
             }
