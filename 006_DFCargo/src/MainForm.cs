@@ -265,6 +265,7 @@ namespace DFCargo
                 frm.PermiteDataZerada = true;
                 frm.Historicos = HistoricoAtividadesCargo.Itens;
                 frm.ShowDialog(this);
+                frm.Dispose();
 
                 if (HistoricoAtividadesCargo.Itens.Count == 0)
                 {
@@ -1393,7 +1394,7 @@ namespace DFCargo
 				cargo.CodigoCBO = string.Empty;
 			}
 
-		    if (this.frmAcesso.UtilizaCodigoProprio)
+		    if (this.frmAcesso != null && this.frmAcesso.UtilizaCodigoProprio)
 		    {
                 cargo.CodigoProprio = cargo.CodigoUtilizado;
 		    }
@@ -2303,6 +2304,7 @@ namespace DFCargo
                 frm.PermiteDataZerada = true;
                 frm.Historicos = HistoricoRiscoOcupacional.Itens;
                 frm.ShowDialog(this);
+                frm.Dispose();
 
                 if (HistoricoRiscoOcupacional.Itens.Count == 0)
                 {
