@@ -147,6 +147,8 @@ namespace DFCargo
 					biz.TrocaMascara(formasAcesso.MascaraClassificacao);
 					biz.GravaFormasAcesso(ref formasAcesso);
 				}
+				else
+					return;
 			}
 			catch (WKConsistenciaException ex)
 			{

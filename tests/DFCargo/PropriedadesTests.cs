@@ -12,7 +12,7 @@ namespace Tests.DFCargo
 		/// <summary>
 		/// Job f: Arquivo > Propriedades saves a classification mask that every stored classification
 		/// fits (widening them), shows it when reopened and the classification box takes it; a mask
-		/// that one does not fit is refused with a warning and not saved.
+		/// that one does not fit is refused with a warning, not saved, and the dialog stays open.
 		/// </summary>
 		[Fact]
 		public void GravaMascaraQueComportaAsClassificacoes()
@@ -20,6 +20,7 @@ namespace Tests.DFCargo
 			Apoio.NovosDados();
 			List<string> mensagens = null;
 			string mostrada = null;
+			List<bool> abertos = new List<bool>();
 			Apoio.Programa(global::DFCargo.EntryPoint.Main, janela =>
 			{
 				Apoio.AbreEmpresa(janela);
@@ -31,9 +32,13 @@ namespace Tests.DFCargo
 						mostrada = mascara.Text;
 						mascara.Text = nova;
 						Apoio.Campo<Button>(dialogo, "okButton").PerformClick();
+						abertos.Add(Apoio.Mostrada(dialogo));
+						if (Apoio.Mostrada(dialogo))
+							Apoio.Campo<Button>(dialogo, "cancelarButton").PerformClick();
 					});
 				}
 				Assert.Equal("999.999", mostrada);
+				Assert.Equal(new[] { false, true }, abertos);
 				Assert.Equal(new[] { "Existem cargos com classificação maior que a máscara selecionada." }, mensagens);
 				Assert.Equal("999.999", Apoio.Campo<WK.Windows.Forms.ClassificacaoTextBox>(janela, "classificacaoTextBox").Mascara);
 			});
