@@ -412,7 +412,10 @@ namespace DFCentCusto
 						// Stored classifications are rewritten only when the mask changed;
 						// afterwards the grid is refilled from the selected node's children so it
 						// shows the rewritten values.
-						TrocaClassificacaoTree(this.treeView.TopNode, pf.Mascara);								
+						foreach (TreeNode raiz in this.treeView.Nodes)
+						{
+							TrocaClassificacaoTree(raiz, pf.Mascara);
+						}
 
 						IList db = new ArrayList();
 						if (this.treeView.SelectedNode != null)
