@@ -179,6 +179,7 @@ namespace DFEvento
 			{
 				if (tabEventosComboBox.SelectedIndex != -1)
 				{
+					tabEventosComboBox_Leave(tabEventosComboBox, EventArgs.Empty);
 					Dispose();
 				}
 				else
