@@ -360,8 +360,8 @@ namespace DFEvento
                 AdicionaItem(geralGrid, "Adicionais");
                 if ((eventoPadrao.IdsAdicionais != null && eventoPadrao.IdsAdicionais.Length > 0) || (evento.IdsAdicionais != null && evento.IdsAdicionais.Length > 0))
                 {
-                    List<ushort> listaPadrao = new List<ushort>(eventoPadrao.IdsAdicionais);
-                    List<ushort> listaUnif = new List<ushort>(evento.IdsAdicionais);
+                    List<ushort> listaPadrao = new List<ushort>(eventoPadrao.IdsAdicionais ?? new ushort[0]);
+                    List<ushort> listaUnif = new List<ushort>(evento.IdsAdicionais ?? new ushort[0]);
                     // Both lists are sorted so rows appear in ascending id order. Each standard id
                     // is removed from the user list whether or not Le finds it, so the second loop
                     // lists only ids the standard item lacks. Example: standard {3, 7} and user
@@ -444,20 +444,20 @@ namespace DFEvento
 
             if ((acumuladoresPadrao != null && acumuladoresPadrao.Length > 0) || (acumuladoresUnif != null && acumuladoresUnif.Length > 0))
             {
-                Dictionary<int, Acumulador> dicPadrao = new Dictionary<int, Acumulador>();
-                Dictionary<int, Acumulador> dicUnif = new Dictionary<int, Acumulador>();
+                Dictionary<string, Acumulador> dicPadrao = new Dictionary<string, Acumulador>();
+                Dictionary<string, Acumulador> dicUnif = new Dictionary<string, Acumulador>();
 
                 foreach (Acumulador acum in acumuladoresPadrao)
                 {
-                    // The key combines Tipo and Operacao with XOR, so an acumulador matches only
-                    // one under the same key. Dictionary.Add throws ArgumentException if two
-                    // acumuladores on the same side produce the same key.
-                    dicPadrao.Add(acum.Tipo.GetHashCode() ^ acum.Operacao.GetHashCode(), acum);
+                    // The key combines the names of Tipo and Operacao, so an acumulador matches
+                    // only one with the same Tipo and Operacao. Dictionary.Add throws
+                    // ArgumentException if two acumuladores on the same side produce the same key.
+                    dicPadrao.Add(acum.Tipo.ToString() + "|" + acum.Operacao.ToString(), acum);
                 }
 
                 foreach (Acumulador acum in acumuladoresUnif)
                 {
-                    dicUnif.Add(acum.Tipo.GetHashCode() ^ acum.Operacao.GetHashCode(), acum);
+                    dicUnif.Add(acum.Tipo.ToString() + "|" + acum.Operacao.ToString(), acum);
                 }
 
                 foreach (var acumPadrao in dicPadrao)
@@ -649,7 +649,7 @@ namespace DFEvento
                     // User situation bases are keyed by the IdPadrao of their situation and
                     // standard ones by IdSituacao. This way a user situation lines up with the
                     // standard situation it derives from.
-                    if (!dicUnif.ContainsKey(sitObj.IdPadrao))
+                    if (sitObj != null && !dicUnif.ContainsKey(sitObj.IdPadrao))
                     {
                         dicUnif.Add(sitObj.IdPadrao, sit);
                     }
@@ -1450,6 +1450,7 @@ namespace DFEvento
             if (item != null)
             {
                 CorrigeEventoUsuario(item);
+                grid.Reload();
             }
 
             ((TabPage)grid.Parent).ImageIndex = this.GetIndicadorTabPages(grid) ? 0 : 1;
@@ -1497,7 +1498,7 @@ namespace DFEvento
                 #region case: ItemGrid.TipoCorrecao.GeralIdAdicionalIncluir:
                 case ItemGrid.TipoCorrecao.GeralIdAdicionalIncluir:
                     {
-                        List<ushort> list = new List<ushort>(EventoUsuario.IdsAdicionais);
+                        List<ushort> list = new List<ushort>(EventoUsuario.IdsAdicionais ?? new ushort[0]);
                         list.Add((ushort)item.Tag);
                         EventoUsuario.IdsAdicionais = list.ToArray();
 

@@ -39,5 +39,33 @@ namespace Tests.DFEvento
 				Assert.Equal("Igual", Ajuda.Linhas(janela).Single(l => l[0] == "2").Last());
 			});
 		}
+
+		/// <summary>
+		/// Divergências: the Divergente button of one row corrects it once; the row then shows its
+		/// new state without the button, so a second click on it adds nothing.
+		/// </summary>
+		[Fact]
+		public void CorrigeUmaDivergenciaUmaVez()
+		{
+			Apoio.NovosDados();
+			Apoio.Programa(() => global::DFEvento.EntryPoint.Main(), janela =>
+			{
+				Apoio.AbreEmpresa(janela);
+				Ajuda.Seleciona(janela, 2);
+				Apoio.ComDialogos(() => Apoio.Campo<Button>(janela, "divergenciasButton").PerformClick(), dialogo =>
+				{
+					Apoio.Campo<TabControl>(dialogo, "eventosTabControl").SelectedTab = Apoio.Campo<TabPage>(dialogo, "acumuladoresTabPage");
+					Apoio.Processa();
+					DataGridView grade = Apoio.Grade(dialogo, "acumuladoresGrid");
+					DataGridViewCell botao = grade.Rows.Cast<DataGridViewRow>().SelectMany(r => r.Cells.Cast<DataGridViewCell>()).First(c => c is DataGridViewButtonCell);
+					int linha = botao.RowIndex, coluna = botao.ColumnIndex;
+					Apoio.CliqueCelula(grade, linha, coluna);
+					Apoio.CliqueCelula(grade, linha, coluna);
+					Apoio.Campo<Button>(dialogo, "okButton").PerformClick();
+				});
+				Evento evento = Apoio.Registros<Evento>(janela).Single(e => e.Codigo == 2);
+				Assert.Single(evento.GetAcumuladores(), a => a.Tipo == TipoAcumulador.IRRF);
+			});
+		}
 	}
 }
