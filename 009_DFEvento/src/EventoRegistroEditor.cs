@@ -225,6 +225,8 @@ namespace DFEvento
                 situacaoBiz.Empresa = e.Empresa;
             if (vinculoBiz != null)
                 vinculoBiz.Empresa = e.Empresa;
+            if (regrasDescricaoDictionary != null)
+                regrasDescricaoDictionary.Clear();
             
             Atualiza();
         }
@@ -491,7 +493,7 @@ namespace DFEvento
                     if (idAdic != (ushort) 0)
                     {
                        Adicional adic = this.AdicionalBiz.Le(idAdic) as Adicional;
-                       txtAdicionais += string.Format("{0}, ", adic.Codigo);
+                       txtAdicionais += string.Format("{0}, ", adic != null ? adic.Codigo.ToString() : "-");
                     }
                 }
 
@@ -588,7 +590,7 @@ namespace DFEvento
                     foreach (ushort idvinculo in evento.GetVinculos())
                     {
                         vinculo = VinculoBiz.Le(idvinculo) as Vinculo;
-                        txtVinculos += string.Format("{0}, ", vinculo.Codigo);
+                        txtVinculos += string.Format("{0}, ", vinculo != null ? vinculo.Codigo.ToString() : "-");
                     }
 
                     if (txtVinculos.Length > 2)
