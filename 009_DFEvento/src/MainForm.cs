@@ -504,6 +504,10 @@ namespace DFEvento
             {
                this.camposExtra.Dispose();
             }
+            if (this.adicionaisBotaoEstendidoForm != null)
+            {
+               this.adicionaisBotaoEstendidoForm.Dispose();
+            }
             if (this.components != null)
             {
                this.components.Dispose();
