@@ -264,7 +264,7 @@ namespace DFEvProg
                 }
                 else
                 {
-                    base.RadarDataFormRegistroEditor.IncrementaQtdExclusoes();
+                    base.RadarDataFormRegistroEditor.IncrementaQtdAlteracoes();
                     // Looked up by the initial object because the list still holds it until this
                     // replacement.
                     int posLista = listaProgs.IndexOf(registro.Inicial);
