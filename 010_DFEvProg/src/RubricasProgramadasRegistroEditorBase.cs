@@ -168,6 +168,16 @@ namespace DFEvProg
 
         #endregion Construtor
 
+        protected override void Dispose(bool disposing)
+        {
+            if (disposing)
+            {
+                RadarInstance.InicializouEmpresa -= this.OnInicializouEmpresa;
+                RadarInstance.FechouEmpresa -= this.OnFechouEmpresa;
+            }
+            base.Dispose(disposing);
+        }
+
         #region OnInicializouEmpresa - OnFechouEmpresa
 
         /// <summary>
@@ -445,8 +455,8 @@ namespace DFEvProg
 
         /// <summary>
         /// Fills all four branch-setting dictionaries in one pass. Without the payroll module's
-        /// Busca method, every branch gets false for all four settings. Add throws if an id is
-        /// already present, so this path assumes the dictionaries are empty. Callers only get here
+        /// Busca method, every branch gets false for all four settings. Existing entries are
+        /// overwritten, so this path may run again on a later miss. Callers only get here
         /// after a lookup misses.
         /// </summary>
         private void CarregaPropriedadesFiliaisFolha()
@@ -455,10 +465,10 @@ namespace DFEvProg
             {
                 var filiais = this.FilialBiz.Busca();
 
-                Array.ForEach(filiais, filial => this.filialConsiderarMesmaSemanaPerdaDSRDictionary.Add(filial.Id, false));
-                Array.ForEach(filiais, filial => this.filialConsideraRefEmDiasDictionary.Add(filial.Id, false));
-                Array.ForEach(filiais, filial => this.filialConsideraRefEmAvosDictionary.Add(filial.Id, false));
-                Array.ForEach(filiais, filial => this.filialConsiderarRegimeParcialFeriasDictionary.Add(filial.Id, false));
+                Array.ForEach(filiais, filial => this.filialConsiderarMesmaSemanaPerdaDSRDictionary[filial.Id] = false);
+                Array.ForEach(filiais, filial => this.filialConsideraRefEmDiasDictionary[filial.Id] = false);
+                Array.ForEach(filiais, filial => this.filialConsideraRefEmAvosDictionary[filial.Id] = false);
+                Array.ForEach(filiais, filial => this.filialConsiderarRegimeParcialFeriasDictionary[filial.Id] = false);
 
                 return;
             }
@@ -506,10 +516,10 @@ namespace DFEvProg
             if (regraDescricao == null)
                 return;
 
-            if (regraDescricao.ConverterReferenciaEmDias && GetFilialConsideraRefEmDias(funcionario.IdFilial))
+            if (regraDescricao.ConverterReferenciaEmDias && GetFilialConsideraRefEmDias(funcionario.IdFilial) && this.GetHorasDia(funcionario, dataInicial) != 0)
                 evtoProgramado.ValorReferencia = evtoProgramado.ValorReferencia * this.GetHorasDia(funcionario, dataInicial);
 
-            if (regraDescricao.ConverterReferenciaEmAvos && GetFilialConsideraRefEmAvos(funcionario.IdFilial))
+            if (regraDescricao.ConverterReferenciaEmAvos && GetFilialConsideraRefEmAvos(funcionario.IdFilial) && this.GetDiasAvoFerias(funcionario, dataInicial) != 0)
                 evtoProgramado.ValorReferencia = evtoProgramado.ValorReferencia * this.GetDiasAvoFerias(funcionario, dataInicial);
         }
 
