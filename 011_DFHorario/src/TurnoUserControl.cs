@@ -464,7 +464,7 @@ namespace DFHorario
 						return;
 					}
 
-					if (!horarioEmEdicao.IsAntesInicioPeriodoValido(antesInicioHorasControl.HoraValue, wkGrid.RowCount))
+					if (!horarioEmEdicao.IsAntesInicioPeriodoValido(antesInicioHorasControl.HoraValue, e.ItemIndex))
 					{
 						DataForm.MessageBox("A tolerância anterior à data inicial está dentro de outro período.");
 						antesInicioHorasControl.Focus();

@@ -47,6 +47,28 @@ namespace Tests.DFHorario
 		}
 
 		/// <summary>
+		/// Job 2: a shift that is not the last, moved later with its tolerance before the entry
+		/// inside its own old times, is checked against the other shifts only, and saved.
+		/// </summary>
+		[Fact]
+		public void AlteraTurnoQueNaoEOUltimo()
+		{
+			Apoio.NovosDados();
+			Apoio.Programa(global::DFHorario.EntryPoint.Main, janela =>
+			{
+				Apoio.AbreEmpresa(janela);
+				Apoio.Seleciona(janela, "wkGrid", r => ((Horario)r).Codigo == 1);
+				Apoio.Seleciona(Tela.Turnos(janela), "wkGrid", r => ((TurnoHorario)r).HoraInicio.ToString() == "08:00");
+				Tela.Digita(janela, "09:00", "12:00", "08:30");
+				Assert.Empty(Tela.Clica(janela, "alterarDataButton"));
+
+				Assert.Empty(Apoio.ClicaOk(janela));
+				Horario horario = Apoio.Registros<Horario>(janela).Single(h => h.Codigo == 1);
+				Assert.Equal(new[] { "09:00-12:00", "13:00-17:48" }, horario.GetTurnosHorario().Select(t => t.HoraInicio + "-" + t.HoraFim));
+			});
+		}
+
+		/// <summary>
 		/// Job 2, the checks: a tolerance before the entry that is later than it or lies inside
 		/// another shift, a tolerance after the exit inside another shift, and a shift of no hours
 		/// are each refused with their message, and no shift is added.
