@@ -552,6 +552,7 @@ namespace OBTANOR.FENSAVIA {
     
     
     [System.ServiceModel.ServiceContractAttribute(Namespace="http://boundaries.ejbaswebservice.business.brisalix.fensavia.gov.br/", ConfigurationName="FENSAVIA.EjbAsWebserviceScdServiceBean")]
+    [System.ServiceModel.XmlSerializerFormatAttribute(SupportFaults=true)]
     [System.CodeDom.Compiler.GeneratedCodeAttribute("System.ServiceModel", "4.0.0.0")]
     public interface EjbAsWebserviceScdServiceBean {
         
