@@ -379,6 +379,7 @@ namespace JalreBex
 			this.configurarListaMenuItem.MenuItems.AddRange(new System.Windows.Forms.MenuItem[] {
 			this.exibirConfigurarListaPlaceHolderMenuItem});
 			this.configurarListaMenuItem.Text = "&Configurar Lista";
+			this.configurarListaMenuItem.Select += new System.EventHandler(this.exibirConfigurarListaMenuItem_Select);
 			// 
 			// exibirConfigurarListaPlaceHolderMenuItem
 			// 
