@@ -231,9 +231,15 @@ namespace JalreBex
             // PossuiPonto filter. The stored tabs are then ticked again.
             this.abasCheckedListBox.AdicionaItens();
             PermissaoBase permissoesFuncionario = this.PermissaoUsuario.GetPermissao(TipoPermissaoRH.Funcionarios);
-            // A full-access entry is not a PermissaoFuncionario, so in that case no tab starts
-            // ticked.
-            if (permissoesFuncionario is PermissaoFuncionario)
+            // A full-access entry read from the data is not a PermissaoFuncionario, so in that case
+            // no tab starts ticked; the one Retornar keeps when every tab was ticked starts with
+            // every listed tab ticked.
+            if (permissoesFuncionario is PermissaoFuncionario && permissoesFuncionario.Supervisor)
+            {
+                for (int i = 0; i < this.abasCheckedListBox.Items.Count; i++)
+                    this.abasCheckedListBox.SetItemCheckState(i, CheckState.Checked);
+            }
+            else if (permissoesFuncionario is PermissaoFuncionario)
                 this.abasCheckedListBox.CheckItens(((PermissaoFuncionario)permissoesFuncionario).Permissoes);
             this.abasCheckedListBox.EndUpdate();
             this.TrocaListView();
@@ -248,8 +254,9 @@ namespace JalreBex
                     // type.
                     this.abasCheckedListBox.TipoEnum = typeof(TipoPermissaoFuncionario);
                 }
-                // Advancing is offered only for a partial module.
-                this.avancarButton.Enabled = this.permissoesCheckedListBox.GetItemCheckState(this.permissoesCheckedListBox.SelectedItem.ToString()) == CheckState.Indeterminate;
+                // Advancing is offered only for a partial staff module.
+                this.avancarButton.Enabled = this.permissoesCheckedListBox.SelectedItem.ToString() == EnumHelper.GetDescricao(TipoPermissaoRH.Funcionarios)
+                    && this.permissoesCheckedListBox.GetItemCheckState(this.permissoesCheckedListBox.SelectedItem.ToString()) == CheckState.Indeterminate;
             }
             else
                 this.avancarButton.Enabled = false;
@@ -266,7 +273,9 @@ namespace JalreBex
             }
             // ItemCheck fires before the new state is stored, so the pending e.NewValue is read
             // instead of the list.
-            this.avancarButton.Enabled = (this.permissoesCheckedListBox.SelectedItem != null && e.NewValue == CheckState.Indeterminate);
+            this.avancarButton.Enabled = (this.permissoesCheckedListBox.SelectedItem != null
+                && this.permissoesCheckedListBox.SelectedItem.ToString() == EnumHelper.GetDescricao(TipoPermissaoRH.Funcionarios)
+                && e.NewValue == CheckState.Indeterminate);
         }
         #endregion
 
