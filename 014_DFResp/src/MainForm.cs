@@ -233,7 +233,7 @@ namespace DFResp
             this.Editor.OnInclusao();
 
             // Subscribes to a RadarInstance event, which keeps a reference to this form; Dispose
-            // only releases components and does not remove this handler.
+            // removes this handler.
             RadarInstance.InicializouEmpresa += new EmpresaEventHandler(OnEmpresaInicializada);
             // Runs alongside the shared Clear command, so this form's own controls, such as the
             // checkboxes, can be reset when the user clears the panel.
@@ -286,6 +286,8 @@ namespace DFResp
         /// </summary>
         protected override void Dispose(bool disposing)
         {
+            if (disposing)
+                RadarInstance.InicializouEmpresa -= new EmpresaEventHandler(OnEmpresaInicializada);
             if (disposing && (components != null))
                 components.Dispose();
             base.Dispose(disposing);
