@@ -92,15 +92,15 @@ namespace DFResp
             {
                 Responsavel responsavelProcessado = responsavel;
                 responsavelBiz.Grava(ref responsavelProcessado);
-                // For replaced people the initial and edited values are the same object, so
-                // OnRegistrosGravados finds the row and writes it back.
-                col.Add(new Registro(responsavel, responsavel));
+                // For replaced people the initial value is the queued object and the edited value
+                // is the saved one, so OnRegistrosGravados finds the row and writes it back.
+                col.Add(new Registro(responsavel, responsavelProcessado));
             }
             foreach (Responsavel responsavel in principaisInformacao.Values)
             {
                 Responsavel responsavelProcessado = responsavel;
                 responsavelBiz.Grava(ref responsavelProcessado);
-                col.Add(new Registro(responsavel, responsavel));
+                col.Add(new Registro(responsavel, responsavelProcessado));
             }
             e.Registros.Clear();
             e.Registros.AddRange(col);
