@@ -122,8 +122,8 @@ namespace DalleLia
           // 
           // pisoEstadualTextBox
           // 
-          this.pisoEstadualTextBox.AutoCompleteMode = System.Windows.Forms.AutoCompleteMode.Suggest;
-          this.pisoEstadualTextBox.AutoCompleteSource = System.Windows.Forms.AutoCompleteSource.FileSystem;
+          this.pisoEstadualTextBox.AutoCompleteMode = System.Windows.Forms.AutoCompleteMode.None;
+          this.pisoEstadualTextBox.AutoCompleteSource = System.Windows.Forms.AutoCompleteSource.None;
           this.indenizacoesFormDataBinder.SetBindActions( this.pisoEstadualTextBox, WK.Windows.Forms.DataBindActions.SaveFormat );
           this.estabilidadeFormDataBinder.SetBindActions( this.pisoEstadualTextBox, WK.Windows.Forms.DataBindActions.SaveFormat );
           this.descontoFormDataBinder.SetBindActions( this.pisoEstadualTextBox, WK.Windows.Forms.DataBindActions.SaveFormat );
