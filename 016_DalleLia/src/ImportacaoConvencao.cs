@@ -207,18 +207,25 @@ namespace DalleLia
         /// </summary>
         protected override void GravaRegistro(ISupportImportacao importacao, object obj)
         {
-            SindicatoEmpregados sindicato = obj as SindicatoEmpregados;
-            if (sindicato == null)
-                return;
+            try
+            {
+                SindicatoEmpregados sindicato = obj as SindicatoEmpregados;
+                if (sindicato == null)
+                    return;
 
-            SindicatoEmpregados sindicatoOriginal = ((ISupportChaveImportacao)importacao).Le(sindicato.Id) as SindicatoEmpregados;
-            if (sindicatoOriginal == null)
-                return;
+                SindicatoEmpregados sindicatoOriginal = ((ISupportChaveImportacao)importacao).Le(sindicato.Id) as SindicatoEmpregados;
+                if (sindicatoOriginal == null)
+                    return;
 
-            SetDadosConvencao(sindicatoOriginal, sindicato);
-            // Cleared before saving so the next row starts with an empty field list.
-            CamposImportados.Clear();
-            importacao.Grava(sindicatoOriginal);
+                SetDadosConvencao(sindicatoOriginal, sindicato);
+                // Cleared before saving so the next row starts with an empty field list.
+                CamposImportados.Clear();
+                importacao.Grava(sindicatoOriginal);
+            }
+            finally
+            {
+                CamposImportados.Clear();
+            }
         }
     }
     class ImportacaoConvencaoFP : ImportacaoConvencao
