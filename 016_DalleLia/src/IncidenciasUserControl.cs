@@ -182,10 +182,16 @@ namespace DalleLia
         private void RemoveControleTipoIncidencia()
         {
             if (subControl != null)
+            {
                 incidenciasGroupBox.Controls.Remove(subControl);
+                subControl.Dispose();
+            }
 
             if (condicaoControl != null)
+            {
                 incidenciasGroupBox.Controls.Remove(condicaoControl);
+                condicaoControl.Dispose();
+            }
         }
 
         private void InsereControleTipoIncidencia()
