@@ -50,7 +50,8 @@ namespace DalleLia
         {
             // Works on a clone, so changes to agreements stay off the edited record until
             // OnRecuperaRegistros copies them back.
-            var tis = (SindicatoEmpregados)((ICloneable)(SindicatoEmpregados)e.Registros[0].Editado).Clone();
+            var tis = e.Registros[0].Editado == null ? null
+                : (SindicatoEmpregados)((ICloneable)(SindicatoEmpregados)e.Registros[0].Editado).Clone();
             sindicatoEmpregados = tis;
 
             ConvencaoColetiva[] convencoes = null;
