@@ -37,12 +37,29 @@ namespace FPRec
 
 		public RecebimentoRegistroEditor()
 		{
-			ELDETEC.Radar.RadarInstance.InicializouEmpresa += new ELDETEC.Radar.EmpresaEventHandler(OnInicializouEmpresa);
+			AssinaInicializouEmpresa(this);
 
 			GravaRegistros			+= new RegistroEventHandler(OnGravaRegistros);
             RegistrosGravados       += new RegistroEventHandler(OnRegistrosGravados);
 			ExcluiRegistros			+= new RegistroEventHandler(OnExcluiRegistros);
             RegistrosExcluidos      += new RegistroEventHandler(OnRegistrosExcluidos);
+		}
+
+		private static void AssinaInicializouEmpresa(RecebimentoRegistroEditor editor)
+		{
+			WeakReference referencia = new WeakReference(editor);
+			ELDETEC.Radar.EmpresaEventHandler handler = null;
+			handler = (sender, e) =>
+			{
+				RecebimentoRegistroEditor alvo = referencia.Target as RecebimentoRegistroEditor;
+				if (alvo == null)
+				{
+					ELDETEC.Radar.RadarInstance.InicializouEmpresa -= handler;
+					return;
+				}
+				alvo.OnInicializouEmpresa(sender, e);
+			};
+			ELDETEC.Radar.RadarInstance.InicializouEmpresa += handler;
 		}
 
 
