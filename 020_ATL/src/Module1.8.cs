@@ -509,7 +509,10 @@ internal partial class Module1
 		}
 		try
 		{
-			return GetHttpClient(sUrl).PostAsync(sUrl, sHttpContent).Result;
+			using (HttpClient httpClient = GetHttpClient(sUrl))
+			{
+				return httpClient.PostAsync(sUrl, sHttpContent).Result;
+			}
 		}
 		catch (Exception ex)
 		{
