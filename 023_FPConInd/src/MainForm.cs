@@ -108,6 +108,7 @@ namespace FPConInd
 				{
 					separador3MenuItem.Visible = true;
 					arquivoExportacaoMenuItem.Visible = true;
+					arquivoExportacaoMenuItem.Enabled = false;
 				}
 			}
 			
@@ -180,6 +181,8 @@ namespace FPConInd
                 AcceptButton = controleFolhas.AcceptButton;
                 CancelButton = controleFolhas.CancelButton;
                 controleFolhas.Editor = Editor;
+                controleFolhas.CancelButton.Click -=
+                    new System.EventHandler(OnSair);
                 controleFolhas.CancelButton.Click +=
                     new System.EventHandler(OnSair);
 
@@ -771,6 +774,7 @@ namespace FPConInd
 
             separador3MenuItem.Enabled = true;
             arquivoExportacaoMenuItem.Enabled = true;
+            calculoBiz = null;
 
             // Atualiza variável...
             podeIncluirRegistros = PodeIncluirRegistros();
@@ -894,8 +898,10 @@ namespace FPConInd
         {
 			// The dialog is owned by this form's top-level form, so it stays modal over the
 			// screen.
-			BaseForm form = new ExportacaoValoresForm(this);
-			form.ShowDialog(this.FindForm());
+			using (BaseForm form = new ExportacaoValoresForm(this))
+			{
+				form.ShowDialog(this.FindForm());
+			}
         }
 
         private void LimpaGrid()
