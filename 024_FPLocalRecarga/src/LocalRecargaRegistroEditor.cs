@@ -130,7 +130,7 @@ namespace FPLocalRecarga
                 localRecargaBiz.Exclui(local.Id);
 
 			ArrayList listLocais = DataSource as ArrayList;
-			listLocais.RemoveAt(listLocais.IndexOf(local));
+			listLocais.Remove(local);
 		}
 	}
 }
