@@ -176,8 +176,9 @@ namespace FPCmpINSS
 			filtro.CompetenciaFinal = cmpFinal;
 			itens = this.CmpINSSBiz.Busca(filtro);
 
-			// Sorting runs before the null check below.
-			Array.Sort(itens);
+			// Sorting is skipped when the search returns no array.
+			if (itens != null)
+				Array.Sort(itens);
 
 			ArrayList lst = ArrayList.Synchronized(this.list);
 			lst.Clear();
