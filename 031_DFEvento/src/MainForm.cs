@@ -487,7 +487,7 @@ namespace DFEvento
             // The copy starts from the history in force for the month shown, not from the whole
             // item. It is then cleared for reuse in the current module.
             Evento copia = new Evento((Evento)((Evento)Editor.Selecionados[0].Inicial).GetHistorico(this.historicoTextBox.MesAno));
-            copia.LimpaEventoParaCopia(PossuiPonto ? Modulo.Ponto : Modulo.Folha);
+            copia.LimpaEventoParaCopia(PossuiFolha ? Modulo.Folha : Modulo.Ponto);
             Editor.EditaRegistros(new object[] {
                         copia}, false, true);
             // Read-only rules for the value field after copying follow the rule in descricaoAtual,
