@@ -225,9 +225,10 @@ namespace FPRecalculaAcumuladores
 
             try
             {
-                // The cache key combines the event table id and the event id with XOR, so two
-                // different pairs can map to the same key and return each other's event.
-                evento = HashEventos[(uint) (eventoCalculado.IdTabelaEventos^eventoCalculado.IdEvento)] as Evento;
+                // The cache key combines the event table id and the event id, so each pair maps to
+                // its own key.
+                string chaveEvento = eventoCalculado.IdTabelaEventos + ":" + eventoCalculado.IdEvento;
+                evento = HashEventos[chaveEvento] as Evento;
                 if (evento == null)
                 {
                     evento = contexto.EventoBiz.Le(eventoCalculado.IdEvento) as Evento;
@@ -235,7 +236,7 @@ namespace FPRecalculaAcumuladores
                     // again every time they appear.
                     if (evento == null)
                         return null;
-                    HashEventos.Add((uint) (eventoCalculado.IdTabelaEventos^eventoCalculado.IdEvento),
+                    HashEventos.Add(chaveEvento,
                                     evento);
                 }
 
@@ -541,12 +542,11 @@ namespace FPRecalculaAcumuladores
                         break;
                 }
 
-                // Clamped after every event, not once at the end, so the running total never goes
-                // below zero. A debit that arrives before its matching credit is partly lost: with
-                // credit 100 then debit 150 the total is 0, but with debit 150 then credit 100 it
-                // is 100. Event order in the pay sheet therefore affects the result.
-                novoTotalizador.ValorAcumulado = Math.Max(0, novoTotalizador.ValorAcumulado);
             }
+
+            // Clamped once after all events, so the total never goes below zero and does not
+            // depend on the order of events in the pay sheet.
+            novoTotalizador.ValorAcumulado = Math.Max(0, novoTotalizador.ValorAcumulado);
 
             // Base, reference and the original calculated value are carried over only when the new
             // accumulated value is non-zero. A zero total keeps only whatever the 13th-salary
