@@ -87,6 +87,7 @@ namespace DFEscala
         private System.Windows.Forms.Button removeHorarioButton;
         private System.ComponentModel.IContainer components;
         private SimulacaoForm simulacaoForm;
+        private bool estadoAtivacaoInvalido;
         private CustomValidator horarioDSRValidator;
         private CustomValidator selecaoEscalaValidator;
         private MenuItem exportacaoMenuItem;
@@ -1810,6 +1811,7 @@ namespace DFEscala
 		{
 		    // The bound fields are read first, then the selected timetables are rebuilt, then the
 		    // activation state is applied to the same edited record.
+		    estadoAtivacaoInvalido = false;
 		    formDataBinder.Recupera(e.Registros);
             RecuperaHorariosSelecionadosGrid();
             Escala escala = (Escala) e.Registros[0].Editado;
@@ -1821,6 +1823,7 @@ namespace DFEscala
 		    }
             catch (WKConsistenciaException ex)
             {
+                estadoAtivacaoInvalido = true;
                 MessageBox(ex.Message);
             }
 		}
@@ -1873,8 +1876,11 @@ namespace DFEscala
 			        // Form values are copied into the record before saving. The form then returns
 			        // to add mode for the next entry.
 			        Editor.Recupera();
-			        Editor.Grava();
-			        Editor.OnInclusao();
+			        if (!estadoAtivacaoInvalido)
+			        {
+			            Editor.Grava();
+			            Editor.OnInclusao();
+			        }
 			    }
 			    finally
 			    {
@@ -2092,6 +2098,7 @@ namespace DFEscala
                 simulacaoForm = new SimulacaoForm();
                 simulacaoForm.Escala = escala;
                 simulacaoForm.ShowDialog(FindForm());
+                simulacaoForm.Dispose();
             }
             else
             {
@@ -2124,6 +2131,7 @@ namespace DFEscala
             {
                 RadarWinApp.Current.Atualiza();
             }
+            form.Dispose();
         }
 
         private void exportacaoCommand_CommandExecute(object sender, EventArgs e)
@@ -2135,6 +2143,7 @@ namespace DFEscala
             form.Controle = this;
             form.Text = "Exportação de Escalas";
             form.ShowDialog(FindForm());
+            form.Dispose();
         }
 
         private void MainForm_Load(object sender, EventArgs e)

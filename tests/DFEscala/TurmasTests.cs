@@ -75,5 +75,24 @@ namespace Tests.DFEscala
 				Assert.Empty(Tela.Escala(janela, 1).GetHistoricosAtivacao());
 			});
 		}
+
+		/// <summary>Job 6: OK on refused activation dates saves nothing of the schedule.</summary>
+		[Fact]
+		public void DatasDeAtivacaoRecusadasNaoGravamEscala()
+		{
+			Apoio.NovosDados();
+			string descricao = null;
+			Tela.Programa(janela =>
+			{
+				Tela.Seleciona(janela, 1);
+				descricao = Apoio.Campo<TextBox>(janela, "descricaoTextBox").Text;
+				Apoio.Digita(janela, "descricaoTextBox", "Não gravada");
+				HistoricoAtivacaoUserControl historico = Apoio.Campo<HistoricoAtivacaoUserControl>(janela, "historicoAtivacaoUserControl");
+				Apoio.Digita(Apoio.Campo<TextBox>(historico, "ativacaoTextBox"), Tela.Data(2024, 1, 1));
+				Apoio.Digita(Apoio.Campo<TextBox>(historico, "inativacaoTextBox"), Tela.Data(2024, 1, 1));
+				Assert.Equal(new[] { "As datas de ativação e de inativação não podem ser iguais." }, Apoio.ClicaOk(janela));
+			});
+			Tela.Programa(janela => Assert.Equal(descricao, Tela.Escala(janela, 1).Descricao));
+		}
 	}
 }
