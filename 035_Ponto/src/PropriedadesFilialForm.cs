@@ -119,14 +119,13 @@ namespace Ponto
             filial.HistoricosHorasExtras.AdicionaHistorico(horasExtrasUserControl.Recupera());
 
             // The stored record is read before Grava so the audit log can compare the old values
-            // with the edited ones; the log is written before the save is attempted, so a failed
-            // save still leaves log entries.
+            // with the edited ones; the log is written only after the save succeeds.
             var antigo = biz.Le(filial.Id);
-            GravaLogAlteracao(antigo, filial);
 
             try
             {
                 biz.Grava(ref filial);
+                GravaLogAlteracao(antigo, filial);
                 return true;
             }
             catch (WKConsistenciaException ex)
@@ -158,6 +157,8 @@ namespace Ponto
                 }
                 else
                 {
+                    sindicatosWebGrid.GridControl.DataSource = sindicatos;
+                    sindicatosWebGrid.Reload();
                     desconsiderarPortariaCheckBox.Enabled = false;
                 }
 
@@ -254,15 +255,13 @@ namespace Ponto
                                       $"Permissões Web alteradas de: {antigo.PermissoesWeb}",
                                       $"Permissões Web alteradas para: {novo.PermissoesWeb}");
             }
-            // Agreements present only in the edited record are not visited here, so their first
-            // setting is never logged.
-            foreach (var sindocatoWeb in antigo.SindicatosWeb)
+            // Agreements present in either record are visited; a missing entry counts as unchecked.
+            foreach (var id in antigo.SindicatosWeb.Keys.Union(novo.SindicatosWeb.Keys).ToList())
             {
-                var id = sindocatoWeb.Key;
-                // Indexing novo.SindicatosWeb by a key taken from antigo assumes the edited record
-                // still holds every agreement the stored one had; a missing key throws
-                // KeyNotFoundException.
-                if (sindocatoWeb.Value != novo.SindicatosWeb[id])
+                bool valorAntigo, valorNovo;
+                antigo.SindicatosWeb.TryGetValue(id, out valorAntigo);
+                novo.SindicatosWeb.TryGetValue(id, out valorNovo);
+                if (valorAntigo != valorNovo)
                 {
                     RegistroSindicato registroSindicato = sindicatoWebBiz.Le(id);
                     var sindicato = sindicatoBiz.Busca(TipoSindicato.Sindical).FirstOrDefault(x => x.CNPJ.OnlyNumbers() == registroSindicato.CNPJSindicato.OnlyNumbers());
@@ -270,8 +269,8 @@ namespace Ponto
                     {
                         var item = new RegistroSindicatoGrid(sindicato, registroSindicato);
                         biz.GravaLogAlteracao(1, RadarLog.TipoProcessoLog.Ponto_Filial,
-                            $"Sindicato '{item.Sindicato}', CNPJ '{item.CNPJSindicato}'. Desconsiderar Portaria Nº 373 - Marcação Web. Alterado de: '{(sindocatoWeb.Value ? "marcado" : "desmarcado")}'",
-                            $"Sindicato '{item.Sindicato}', CNPJ '{item.CNPJSindicato}'. Desconsiderar Portaria Nº 373 - Marcação Web. Alterado para: '{(novo.SindicatosWeb[id] ? "marcado" : "desmarcado")}'");
+                            $"Sindicato '{item.Sindicato}', CNPJ '{item.CNPJSindicato}'. Desconsiderar Portaria Nº 373 - Marcação Web. Alterado de: '{(valorAntigo ? "marcado" : "desmarcado")}'",
+                            $"Sindicato '{item.Sindicato}', CNPJ '{item.CNPJSindicato}'. Desconsiderar Portaria Nº 373 - Marcação Web. Alterado para: '{(valorNovo ? "marcado" : "desmarcado")}'");
                     }
                 }
             }
@@ -279,8 +278,10 @@ namespace Ponto
 
         void SindicatosWebGridRowSelectionChanged(object sender, RowSelectionChangedEventArgs e)
         {
+            if (filial == null)
+                return;
             var item = sindicatosWebGrid.GetSelectedItem<RegistroSindicatoGrid>();
-            if (filial.SindicatosWeb.ContainsKey(item.Id))
+            if (item != null && filial.SindicatosWeb.ContainsKey(item.Id))
             {
                 // Agreements with no stored entry are shown as unchecked, the same as an explicit
                 // false.
