@@ -95,6 +95,8 @@ namespace FPDeson
 
          Enabled = enabled;
          Desoneracoes.Clear();
+         desoneracoesGrid.DataSource = Desoneracoes.ToArray();
+         desoneracoesGrid.Reload();
          desoneracaoItensEditor.OnInclusao();
       }
 
@@ -198,6 +200,7 @@ namespace FPDeson
          Desonera desoneracao = e.ObjetoEmEdicao as Desonera;
          if (desoneracao == null)
          {
+            Cursor = Cursors.Default;
             return;
          }
 

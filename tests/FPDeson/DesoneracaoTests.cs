@@ -175,6 +175,22 @@ namespace Tests.FPDeson
 			Assert.Equal(new[] { "1 12/2023 90000", "1 01/2024 100000", "2 03/2024 1500" }, Meses(dados));
 		}
 
+		/// <summary>Job 3: emptying the branch after its months were shown empties the list of months too.</summary>
+		[Fact]
+		public void FilialApagadaLimpaMeses()
+		{
+			Apoio.NovosDados();
+			Apoio.Programa(global::FPDeson.EntryPoint.Main, janela =>
+			{
+				Apoio.AbreEmpresa(janela);
+				Apoio.Digita(janela, "filialTextBox", "1");
+				UserControl controle = Controle(janela);
+				Assert.Equal(2, Apoio.Grade(controle, "desoneracoesGrid").Rows.Count);
+				Apoio.Digita(janela, "filialTextBox", "");
+				Assert.Equal(0, Apoio.Grade(controle, "desoneracoesGrid").Rows.Count);
+			});
+		}
+
 		/// <summary>
 		/// Job 4: Receita Bruta Total = max(receita - exclusões, 0); the two shares complement each
 		/// other (to the total, or to 100 %), each label shows its share in the other unit, and
