@@ -167,6 +167,7 @@ namespace FPCNAB
 		{
 			if(disposing)
 			{
+				RadarInstance.InicializouEmpresa -= new EmpresaEventHandler(this.OnInicializouEmpresa);
 				if (components != null) 
 				{
 					components.Dispose();
@@ -262,8 +263,8 @@ namespace FPCNAB
 					}
 				}
 
-				// The table is built only once, but this message appears on every access while it
-				// stays empty.
+				// The table is built once per opened company, but this message appears on every
+				// access while it stays empty.
 				if (hashLeiautes.Count <= 0)
 				{
 					MessageBox("Não existem leiautes de CNAB cadastrados.", "Radar Folha", MessageBoxIcon.Information, MessageBoxButtons.OK);
@@ -281,7 +282,7 @@ namespace FPCNAB
 
 				// A multi-selection takes precedence over the single calculation. Items that are
 				// not a Calculo become null entries in the array.
-				if (calculoTextBox.ObjetosSelecionados != null)
+				if (calculoTextBox.ObjetosSelecionados != null && calculoTextBox.ObjetosSelecionados.Count > 0)
 				{
 					foreach (object objeto in calculoTextBox.ObjetosSelecionados)
 					{
@@ -572,6 +573,11 @@ namespace FPCNAB
 		#region Eventos do Radar
 		private void OnInicializouEmpresa(object sender, ELDETEC.Radar.EmpresaEventArgs e)
 		{
+			hashLeiautes = null;
+			bizFilialFolha = null;
+			bizFolhaFuncionario = null;
+			bizMunicipio = null;
+			bizFormaPgto = null;
 			LimpaCampos();
 		}
 		#endregion
