@@ -78,9 +78,14 @@ namespace OBTANOR
                 }
                 catch(Exception e)
                 {
-                    // Exceptions are only traced, so a fault and a false reply both lead to
-                    // another attempt.
+                    // Exceptions are traced and a faulted client is rebuilt, so a fault and a
+                    // false reply both lead to another attempt.
                     System.Diagnostics.Trace.WriteLine(e.Message);
+                    iErro = CarregaFensavia(sURL, out sErro);
+                    if (iErro != 0)
+                    {
+                        return iErro;
+                    }
                 }
 
                 if (bRetorno)
@@ -147,6 +152,11 @@ namespace OBTANOR
                 catch(Exception e)
                 {
                     System.Diagnostics.Trace.WriteLine(e.Message);
+                    iErro = CarregaFensavia(sURL, out sErro);
+                    if (iErro != 0)
+                    {
+                        return iErro;
+                    }
                 }
 
                 if (bRetorno)
@@ -192,6 +202,11 @@ namespace OBTANOR
                 catch (Exception e)
                 {
                     System.Diagnostics.Trace.WriteLine(e.Message);
+                    iErro = CarregaFensavia(sURL, out sErro);
+                    if (iErro != 0)
+                    {
+                        return iErro;
+                    }
                 }
 
                 if (bRetorno)
@@ -221,10 +236,14 @@ namespace OBTANOR
         {
             // Returns 0 on success, or 1, 2 or 4, with the message in sErro.
             sErro = string.Empty;
-            // A different URL discards the cached client, so a new client is built and the key is
-            // sent again.
-            if (m_sURLFENSAVIA != sURL)
+            // A different URL or a faulted channel discards the cached client, so a new client is
+            // built and the key is sent again.
+            if (m_sURLFENSAVIA != sURL || (m_clienteFENSAVIA != null && m_clienteFENSAVIA.State == CommunicationState.Faulted))
             {
+                if (m_clienteFENSAVIA != null)
+                {
+                    m_clienteFENSAVIA.Abort();
+                }
                 m_clienteFENSAVIA = null;
                 m_sURLFENSAVIA = string.Empty;
             }
@@ -267,7 +286,7 @@ namespace OBTANOR
                     return 2;
                 }
                 // The URL is recorded before the key is sent. After a key failure (code 4), the
-                // next call with the same URL finds a client and skips both creation and the key.
+                // client is discarded, so the next call builds a new one and sends the key again.
                 m_sURLFENSAVIA = sURL;
                 try
                 {
@@ -279,6 +298,9 @@ namespace OBTANOR
                 {
                     sErro = "Erro ao enviar chave de segurança";
                     Trace.WriteLine(sErro + "\n" + e.Message);
+                    m_clienteFENSAVIA.Abort();
+                    m_clienteFENSAVIA = null;
+                    m_sURLFENSAVIA = string.Empty;
                     return 4;
 
                 }

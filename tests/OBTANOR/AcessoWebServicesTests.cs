@@ -103,7 +103,7 @@ namespace Tests.OBTANOR
 			Assert.Empty(servidor.Chamadas);
 		}
 
-		/// <summary>Job 3: a refused key returns 4; the next call on that URL skips the key; a new URL sends it again.</summary>
+		/// <summary>Job 3: a refused key returns 4; the next call on that URL sends the key again; a new URL sends it too.</summary>
 		[Fact]
 		public void ChaveRecusadaENovaUrl()
 		{
@@ -111,11 +111,11 @@ namespace Tests.OBTANOR
 			string erro;
 			Assert.Equal(4u, acesso.Inserir(url, out erro, Produto("P-001", "Parafuso")));
 			Assert.Equal("Erro ao enviar chave de segurança", erro);
-			Assert.Equal(0u, acesso.Inserir(url, out erro, Produto("P-001", "Parafuso")));
-			Assert.Equal(new[] { "chaveSeguranca", "inserir" }, servidor.Chamadas);
+			Assert.Equal(4u, acesso.Inserir(url, out erro, Produto("P-001", "Parafuso")));
+			Assert.Equal(new[] { "chaveSeguranca", "chaveSeguranca" }, servidor.Chamadas);
 			servidor.Chave = "<CHAVE_SEGURANCA>";
 			Assert.Equal(0u, acesso.Inserir(url + "?novo", out erro, Produto("P-002", "Porca")));
-			Assert.Equal(new[] { "chaveSeguranca", "inserir", "chaveSeguranca", "inserir" }, servidor.Chamadas);
+			Assert.Equal(new[] { "chaveSeguranca", "chaveSeguranca", "chaveSeguranca", "inserir" }, servidor.Chamadas);
 		}
 
 		/// <summary>Job 3: a false answer or a fault counts as a failed try; the third try may still pass, three failures return 3.</summary>
