@@ -1659,7 +1659,7 @@ namespace FPFinanc
                         GravaFinanceiroEventHandler gravaFinanceiro = OnGrava;
                         // Saving runs in the background so the modal progress dialog can pump
                         // messages and receive progress through the remote handler. The async
-                        // result is never passed to EndInvoke.
+                        // result is passed to EndInvoke once saving finishes.
                         IAsyncResult aresultGravaFinanceiro = gravaFinanceiro.BeginInvoke(progressBarTag, null, null);
 
                         // ShowDialog blocks until the progress form closes. The loop below then
@@ -1670,6 +1670,8 @@ namespace FPFinanc
                         {
                             Application.DoEvents();
                         }
+                        progress.Dispose();
+                        gravaFinanceiro.EndInvoke(aresultGravaFinanceiro);
                         // Leaves the edited record and returns the form to insert mode once saving
                         // is done.
                         Editor.OnInclusao();
@@ -2114,6 +2116,7 @@ namespace FPFinanc
                 // AutoCheck is off.
                 financeiro.SetInfos(form.GetInfos());
             }
+            form.Dispose();
             previsaoCheckBox.CheckState = GetPrevisao(financeiro);
         }
 
@@ -2130,6 +2133,7 @@ namespace FPFinanc
             form.SetInfos(financeiro);
 
             form.ShowDialog(FindForm());
+            form.Dispose();
         }
 
         /// <summary>
