@@ -76,6 +76,8 @@ namespace DFAfast
                 if (this.FindForm() != null)
                 {
                     SelecaoLeiauteForm form = new SelecaoLeiauteForm();
+                    try
+                    {
                     form.Text = "Relatórios de Afastamento";
                     form.AdicionaTipoLeiaute(default(Modulo), "AFA", TipoModelador.Crystal,
                         "Leiaute de Impressão Afastamentos");
@@ -110,7 +112,11 @@ namespace DFAfast
                         }
                     }
                     while (form.ManterFiltroAtivado);
-                    form.Dispose();
+                    }
+                    finally
+                    {
+                        form.Dispose();
+                    }
                 }
             }
             finally
