@@ -223,6 +223,8 @@ namespace DFAfast
       if (requerimentoBeneficioBiz != null)
         requerimentoBeneficioBiz.Empresa = e.Empresa;
 
+      feriasBiz = null;
+
       ArrayList.Synchronized(list).Clear();
       dictFuncionarios.Clear();
       // Reloaded per company because save and delete checks read the blocking month from it.
@@ -388,7 +390,7 @@ namespace DFAfast
         var situacao = GetSituacao(afastamento);
         // The report is taken by batch index only for situations that generate or allow one; a
         // non-CAT entry becomes null.
-        if (catList.Count > 0)
+        if (ExisteCAT(index))
         {
           if (situacao.GerarCAT || situacao.PossibilitaCAT)
           {
