@@ -70,6 +70,9 @@ namespace DFAfast
 			}
 			if (horasNoturnas.Hours > 0 || horasNoturnas.Minutes > 0)
 			{
+				if (retorno != string.Empty && !retorno.EndsWith(", "))
+					retorno += ", ";
+
 				retorno += string.Format("{0:00}:{1:00} hora(s) noturna(s)", horasNoturnas.Hours, horasNoturnas.Minutes);
 			}
 
@@ -266,6 +269,7 @@ namespace DFAfast
 				var reqBeneficioForm = new RequerimentoBeneficioForm(afastamento, dataInicioTextBox.Data);
 				if (reqBeneficioForm.ShowDialog(this.FindForm()) == DialogResult.OK)
 					Editor.AdicionarReqBeneficio(reqBeneficioForm.RequerimentoBeneficio);
+				reqBeneficioForm.Dispose();
 			}
 		}
 
