@@ -429,8 +429,14 @@ namespace DFAfast
 		{
 			// The termino is cleared so that SugestaoDeDatas suggests an end again from the new
 			// start, because a suggestion is made only while the termino is empty.
+			DateTime terminoAnterior = dataTerminoTextBox.Data;
 			dataTerminoTextBox.Data = DateTime.MinValue;
 			SugestaoDeDatas(sender);
+			if (DateTimeHelper.EhDataZerada(dataTerminoTextBox.Data))
+			{
+				dataTerminoTextBox.Data = terminoAnterior;
+				AtualizaDiasAfastados();
+			}
 		}
 
 		void horasInicioControl_Validating(object sender, CancelEventArgs e)
@@ -461,7 +467,9 @@ namespace DFAfast
             formulario.ExecutarImportacaoRemota = WK.Configurations.WKAppSettings.ConfiguracaoTesteAutomatizado; // Para que importação ocorra na máquina com BD
 
             formulario.ShowDialog(FindForm());
-            if (formulario.ImportouRegistros)
+            bool importouRegistros = formulario.ImportouRegistros;
+            formulario.Dispose();
+            if (importouRegistros)
             {
                 RadarWinApp.Current.Atualiza();
             }
@@ -482,6 +490,7 @@ namespace DFAfast
             filtro.IncluirDemitidos = Editor.ExibirDemitidos;
             formulario.Filtro = filtro;
             formulario.ShowDialog(FindForm());
+            formulario.Dispose();
         }
 
         private void comparaPeriodoCustomValidator_CustomValidation(object sender, CustomValidationEventArgs e)
@@ -568,9 +577,9 @@ namespace DFAfast
 
                 case TipoSituacao.LicencaMaternidade:
                 case TipoSituacao.Aborto:
-                    // This assumes an employee is selected. The validator only runs it when a
-                    // situation is selected.
-                    if (funcionarioTextBox.FuncionarioSelecionado.Sexo != TipoSexo.Feminino)
+                    // This applies only when an employee is selected. The validator only runs it
+                    // when a situation is selected.
+                    if (funcionarioTextBox.FuncionarioSelecionado != null && funcionarioTextBox.FuncionarioSelecionado.Sexo != TipoSexo.Feminino)
                     {
                         e.ErrorMessage = "Afastamentos de '" + tipoSituacao.GetDescricao() + "' são permitidos apenas para " +
                             Funcionario.DescricaoTelaPlural.FirstCharToUpper() + " do sexo feminino.";
@@ -578,7 +587,7 @@ namespace DFAfast
                     break;
 
                 case TipoSituacao.Paternidade:
-                    if (funcionarioTextBox.FuncionarioSelecionado.Sexo != TipoSexo.Masculino)
+                    if (funcionarioTextBox.FuncionarioSelecionado != null && funcionarioTextBox.FuncionarioSelecionado.Sexo != TipoSexo.Masculino)
                     {
                         e.ErrorMessage = "Afastamentos de '" + tipoSituacao.GetDescricao() + "' são permitidos apenas para " +
                             Funcionario.DescricaoTelaPlural.FirstCharToUpper() + " do sexo masculino.";
@@ -588,7 +597,7 @@ namespace DFAfast
                 case TipoSituacao.AbandonoEmprego:
                 case TipoSituacao.ReabilitacaoProfissional:
                     // These types require link code 80 at the leave start date.
-                    if (funcionarioTextBox.FuncionarioSelecionado.GetVinculo(dataInicioTextBox.Data) != 80)
+                    if (funcionarioTextBox.FuncionarioSelecionado != null && funcionarioTextBox.FuncionarioSelecionado.GetVinculo(dataInicioTextBox.Data) != 80)
                     {
                         e.ErrorMessage = "Não é permitido gerar esse tipo de afastamento para empregado com vínculo diferente de 80.";
                     }
@@ -734,10 +743,12 @@ namespace DFAfast
 				{
 					// The CAT receives the start from the initial record, as it was before the
 					// current edits.
-					CATForm formCAT = new CATForm(afastamentoEditado, afastamentoInicial.Inicio);
-					if (formCAT.ShowDialog(FindForm()) == DialogResult.OK)
+					using (CATForm formCAT = new CATForm(afastamentoEditado, afastamentoInicial.Inicio))
 					{
-						Editor.AdicionaCAT(formCAT.CAT, 0);
+						if (formCAT.ShowDialog(FindForm()) == DialogResult.OK)
+						{
+							Editor.AdicionaCAT(formCAT.CAT, 0);
+						}
 					}
 				}
 			}

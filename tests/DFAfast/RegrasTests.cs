@@ -24,6 +24,22 @@ namespace Tests.DFAfast
 			});
 		}
 
+		/// <summary>Job 3: passing through the start of a stored leave whose type suggests no end keeps its end, on screen and saved.</summary>
+		[Fact]
+		public void InicioSemSugestaoMantemTermino()
+		{
+			string dados = Apoio.NovosDados();
+			Tela.Programa(janela =>
+			{
+				Apoio.Seleciona(janela, "wkGrid", r => ((Afastamento)r).Id == 2);
+				Apoio.Digita(janela, "dataInicioTextBox", Tela.Data(2026, 3, 10));
+				Assert.Equal(Tela.Data(2026, 3, 12), Tela.Texto(janela, "dataTerminoTextBox"));
+				Assert.Empty(Apoio.ClicaOk(janela));
+			});
+			XElement afastamento = XDocument.Load(Path.Combine(dados, "0001", "afastamentos.xml")).Root.Elements().Single(e => (string)e.Attribute("codigo") == "2");
+			Assert.Equal("2026-03-12T00:00:00", (string)afastamento.Attribute("termino"));
+		}
+
 		/// <summary>
 		/// Job 4: a leave over another of the employee is refused, but maternity over vacation is
 		/// saved and suspends it (job 6); a start after the dismissal is refused.
