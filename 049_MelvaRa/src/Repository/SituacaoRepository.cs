@@ -46,8 +46,8 @@ namespace MelvaRa.Repository
                     return new Situacao[] { };
                 }
 
-                // Null when the key exists without the value, which Parse does not accept.
-                var situacoes = (string)key.GetValue("Situacoes Premio");
+                // Empty when the key exists without the value, which Parse reads as no situations.
+                var situacoes = (string)key.GetValue("Situacoes Premio", string.Empty);
 
                 return Parse(situacoes);
             }
