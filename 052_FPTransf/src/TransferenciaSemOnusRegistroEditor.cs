@@ -349,7 +349,7 @@ namespace FPTransf {
 				//Busca o codigo dos funcionarios afetados por esta exclusão.
 				var funcionariosAfetados = exclusoes.Select(x => GetFuncionario(x.IdFuncionarioOrigem)).ToList();
 				//Seta os codigos para descrição
-				string funcionariosAfetadosCodigos = string.Join("; ", funcionariosAfetados.Select(x => x.Codigo));
+				string funcionariosAfetadosCodigos = string.Join("; ", funcionariosAfetados.Where(x => x != null).Select(x => x.Codigo));
 
 				// The entry is marked "(Parcial)" when some employees stay in the transfer. For
 				// example, 4 initial and 1 removed gives "(Parcial)", while 4 removed out of 4
