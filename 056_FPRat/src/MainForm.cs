@@ -1579,7 +1579,10 @@ namespace FPRat
 
             form.ShowDialog(this.FindForm());
 
-            if (form.ImportouRegistros)
+            bool importouRegistros = form.ImportouRegistros;
+            form.Dispose();
+
+            if (importouRegistros)
             {
                 RadarWinApp.Current.Atualiza();
             }
@@ -1595,6 +1598,7 @@ namespace FPRat
             form.Text = "Exportação de Rateios";
 
             form.ShowDialog(this.FindForm());
+            form.Dispose();
         }
     }
 }
