@@ -69,12 +69,12 @@ namespace FPAutoImp
                     {
                         linhaPertenceEmpresa = LinhaPertenceEmpresa(line, formatoImportacao, empresaOrigem);
                     }
-
-                    // Every line reached here is kept whatever the company; only the company
-                    // column is removed, and only from lines that match.
-                    if (linhaPertenceEmpresa)
-                        removeEmpresa = true;
                     else
+                        removeEmpresa = true;
+
+                    // Lines of another company are dropped; the company column is removed from
+                    // lines that match, and a line of another field count is kept whole.
+                    if (linhaPertenceEmpresa)
                         removeEmpresa = true;
                 }
                 else
