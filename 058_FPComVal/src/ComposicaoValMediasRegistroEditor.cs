@@ -25,7 +25,7 @@ namespace FPComVal
         private EventoBiz eventoBiz;
         /// <summary>
         /// Cache of rows per department id, filled on first view of a department and emptied when a
-        /// company opens.
+        /// company opens or rows are saved.
         /// </summary>
         private Dictionary<ushort, ComposicaoValMediasRegistro[]> composicoesPorDepartamento;
         private DepartamentoBiz departamentoBiz;
@@ -118,6 +118,7 @@ namespace FPComVal
         private void OnRegistrosGravados(object sender, RegistroEventArgs e)
         {
             ArrayList syncList = ArrayList.Synchronized(list);
+            ComposicoesPorDepartamento.Clear();
 
             foreach (Registro reg in e.Registros)
             {

@@ -164,6 +164,33 @@ namespace Tests.FPComVal
 			});
 		}
 
+		/// <summary>
+		/// Job: an employee saved under the department chosen in the tree stays in its list after
+		/// another department is chosen and then this one again.
+		/// </summary>
+		[Fact]
+		public void GravadoFicaNaListaDoDepartamento()
+		{
+			Programa(janela =>
+			{
+				DepartamentoTreeView arvore = Apoio.Campo<DepartamentoTreeView>(janela, "mainTreeView");
+				arvore.SelectedNode = arvore.EncontraDepartamento(new Departamento { Id = 2 });
+				Apoio.Processa();
+				Assert.Empty(Empregados(janela));
+				Apoio.Digita(janela, "empregadoTextBox", "2");
+				Tipo(janela, TipoFolha.Mensal);
+				Assert.Empty(Linha(janela, "2", "07/2021", "12/2021", "10", "0"));
+				Assert.Empty(Apoio.ClicaOk(janela));
+				Assert.Equal(new[] { "Bruno Lima" }, Empregados(janela));
+
+				arvore.SelectedNode = arvore.EncontraDepartamento(new Departamento { Id = 1 });
+				Apoio.Processa();
+				arvore.SelectedNode = arvore.EncontraDepartamento(new Departamento { Id = 2 });
+				Apoio.Processa();
+				Assert.Equal(new[] { "Bruno Lima" }, Empregados(janela));
+			});
+		}
+
 		/// <summary>Job: Excluir (bound though hidden) removes the chosen employee's composition.</summary>
 		[Fact]
 		public void ExcluirRemoveAComposicao()
