@@ -202,6 +202,9 @@ namespace FPComVal
                     this.Editor.Recupera();
                     this.Editor.Grava();
                     this.Editor.OnInclusao();
+                    // Runs only when Grava succeeds, so the fields and loaded lists are reset after
+                    // a save.
+                    LimpaForm(true);
 
                 }
                 catch (WKConsistenciaException k)
@@ -210,9 +213,6 @@ namespace FPComVal
                 }
                 finally
                 {
-                    // Runs whether Grava succeeds or raises a consistency error, so the fields and
-                    // loaded lists are reset in both cases.
-                    LimpaForm(true);
                     Cursor = Cursors.Arrow;
                 }
             }
@@ -375,6 +375,7 @@ namespace FPComVal
         {
             if (this.rubricaTextBox.EventoSelecionado == null) return;
             var regraDescricao = this.GetRegraDescricao((Evento)(object)this.rubricaTextBox.EventoSelecionado);
+            if (regraDescricao == null) return;
             // Reference may be zero only when the rule's reference type is Valor.
             if (regraDescricao.TipoValorReferencia != TipoValorRegra.Valor)
             {
@@ -386,6 +387,7 @@ namespace FPComVal
         {
             if (this.rubricaTextBox.EventoSelecionado == null) return;
             var regraDescricao = this.GetRegraDescricao((Evento)(object)this.rubricaTextBox.EventoSelecionado);
+            if (regraDescricao == null) return;
             // Value may be zero only when the rule's reference type is Horas.
             if (regraDescricao.TipoValorReferencia != TipoValorRegra.Horas)
             {
@@ -652,7 +654,7 @@ namespace FPComVal
             RegraDescricao rd;
             if (!this.DictionaryRegraDescricao.TryGetValue(evento.Id, out rd))
             {
-                rd = this.regraBiz.LeDescricao(evento);
+                rd = this.RegraBiz.LeDescricao(evento);
                 this.dictionaryRegraDescricao.Add(evento.Id, rd);
             }
             return rd;
