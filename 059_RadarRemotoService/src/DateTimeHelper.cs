@@ -230,14 +230,14 @@ namespace RadarRemotoService
 			DateTime result;
 			try
 			{
-				// The first separator found is swapped for the current culture's date separator
+				// The first separator found is swapped for the pt-BR date separator
 				// before matching the pt-BR formats.
 				int num = dataHora.IndexOfAny(DateTimeHelper.separadores);
 				string text = dataHora;
 				if (num != -1)
 				{
 					char c = dataHora[num];
-					char c2 = CultureInfo.CurrentCulture.DateTimeFormat.DateSeparator[0];
+					char c2 = CultureInfo.CreateSpecificCulture("pt-BR").DateTimeFormat.DateSeparator[0];
 					if (c != c2)
 					{
 						text = dataHora.Replace(c, c2);
