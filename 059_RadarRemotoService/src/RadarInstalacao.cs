@@ -21,10 +21,11 @@ namespace RadarRemotoService
             {
                 if (File.Exists(fileName))
                 {
-                    FileStream fs = new FileStream(fileName, FileMode.Open, FileAccess.Read);
-
-                    doc.Load(fs);
-                    fs.Close();
+                    using (FileStream fs = new FileStream(fileName, FileMode.Open, FileAccess.Read))
+                    {
+                        doc.Load(fs);
+                        fs.Close();
+                    }
 
                     XmlElement wkElement = doc["wk"];
 
