@@ -16,6 +16,7 @@ namespace RadarRemotoService
         private System.ComponentModel.Container components = null;
         private System.IO.FileSystemWatcher configFileWatcher;
         private System.Timers.Timer fpServiceTimer;
+        private DateTime ultimaVerificacaoFPService = DateTime.MinValue;
 
         public RadarRemotoService()
         {
@@ -90,6 +91,7 @@ namespace RadarRemotoService
 
         private void IniciarTimerFPService()
         {
+            this.ultimaVerificacaoFPService = DateTime.MinValue;
             this.fpServiceTimer = new System.Timers.Timer(60000);
             this.fpServiceTimer.Enabled = true;
             this.fpServiceTimer.AutoReset = true;
@@ -106,7 +108,10 @@ namespace RadarRemotoService
         {
             DateTime horario = ConfiguracoesAvisoVencimentosDataService.BuscaConfiguracoesVencimentos();
             DateTime horarioAtual = DateTimeHelper.Now;
-            if (horario != DateTime.MinValue && horario.Hour == horarioAtual.Hour && horario.Minute == horarioAtual.Minute)
+            DateTime anterior = this.ultimaVerificacaoFPService == DateTime.MinValue ? horarioAtual.AddMinutes(-1) : this.ultimaVerificacaoFPService;
+            this.ultimaVerificacaoFPService = horarioAtual;
+            DateTime alvo = horarioAtual.Date.AddHours(horario.Hour).AddMinutes(horario.Minute);
+            if (horario != DateTime.MinValue && anterior < alvo && horarioAtual >= alvo)
             {
                 ExecutarFPService();
             }
@@ -118,10 +123,13 @@ namespace RadarRemotoService
             string pathFPService = Path.Combine(serviceDirectory, "FPService.exe");
             try
             {
-                Process.Start(pathFPService, "-rrs");
+                using (Process.Start(pathFPService, "-rrs"))
+                {
+                }
             }
-            catch (Exception)
+            catch (Exception ex)
             {
+                RadarRemotingConfiguration.WriteLog("Falha ao iniciar " + pathFPService + ": " + ex.Message, System.Diagnostics.EventLogEntryType.Error);
             }
         }
 
