@@ -28,11 +28,11 @@ namespace DRABEVO
                             using (RegistryKey Regkey = Registry.LocalMachine.OpenSubKey(@"SOFTWARE\Wow6432Node\ELDETEC Sistemas\Radar Empresarial"))
                                 if (IntPtr.Size == 8)
                                 {
-                                    _pathInstalacaoRadar = Regkey.GetValue("Path_x64").ToString();
+                                    _pathInstalacaoRadar = Regkey?.GetValue("Path_x64")?.ToString();
                                 }
                                 else
                                 {
-                                    _pathInstalacaoRadar = Regkey.GetValue("Path").ToString();
+                                    _pathInstalacaoRadar = Regkey?.GetValue("Path")?.ToString();
                                 }
 
                             return _pathInstalacaoRadar;
@@ -74,6 +74,8 @@ namespace DRABEVO
 
         public int Inicializa(string empresa, string usuario, string senha)
         {
+            if (m_wkestdo != null)
+                m_wkestdo.Finaliza();
             m_wkestdo = new WKESTDO_Dynamic();
 
             if (empresa == null)
