@@ -271,6 +271,7 @@ namespace DFCentCusto
         private FilialTextBox codigoFilialTextBox;
 
         private ELDETEC.Radar.Objetos.FormasAcesso formasAcesso;
+        private bool recuperacaoInvalida;
         private WK.Windows.Forms.Validators.CustomValidator filialCustomValidator;
 
         private System.Windows.Forms.Label label2;
@@ -2031,6 +2032,7 @@ namespace DFCentCusto
             }
             catch (WKConsistenciaException ex)
             {
+                this.recuperacaoInvalida = true;
                 this.MessageBox(ex.Message);
             }
         }
@@ -2237,9 +2239,13 @@ namespace DFCentCusto
 
                     // Recupera must run after the binding change above, because it reads the form
                     // through formDataBinder. Grava then saves what was read.
+                    this.recuperacaoInvalida = false;
                     this.Editor.Recupera();
 
-                    this.Editor.Grava();
+                    if (!this.recuperacaoInvalida)
+                    {
+                        this.Editor.Grava();
+                    }
                 }
                 finally
                 {
@@ -2610,7 +2616,7 @@ namespace DFCentCusto
                 {
                     // Each node whose classification changes under the new mask is saved
                     // immediately, recursively over the whole tree.
-                    TrocaClassificacaoTree(this.treeView.TopNode, pro.Mascara);
+                    TrocaClassificacaoTree(this.treeView.Nodes[0], pro.Mascara);
 
                     System.Collections.IList centroCdusto = new ArrayList();
                     if (this.treeView.SelectedNode != null)
@@ -2630,6 +2636,8 @@ namespace DFCentCusto
                 // settings.
                 this.SetFormasAcesso(this.Editor.CentroCustoBiz.LeFormasAcesso());
             }
+
+            pro.Dispose();
         }
         
         public override bool PossuiPermissao()

@@ -91,6 +91,27 @@ namespace Tests.DFCentCusto
 		}
 
 		/// <summary>
+		/// OK with equal activation and inactivation dates shows the refusal and saves nothing of the
+		/// form: the name typed with them stays as stored.
+		/// </summary>
+		[Fact]
+		public void DatasDeAtivacaoIguaisNaoGravam()
+		{
+			Apoio.NovosDados();
+			Apoio.Programa(global::DFCentCusto.EntryPoint.Main, janela =>
+			{
+				Apoio.AbreEmpresa(janela);
+				Auxiliar.SelecionaNo(janela, "01.02");
+				Apoio.Digita(janela, "nomeTextBox", "Finanças");
+				Control historico = Apoio.Campo<Control>(janela, "historicoAtivacaoUserControl");
+				Apoio.Digita(Apoio.Campo<TextBox>(historico, "ativacaoTextBox"), "01/01/2021");
+				Apoio.Digita(Apoio.Campo<TextBox>(historico, "inativacaoTextBox"), "01/01/2021");
+				Assert.Equal(new[] { "As datas de ativação e de inativação não podem ser iguais." }, Apoio.ClicaOk(janela));
+			});
+			Assert.Equal("Financeiro", new CentroCustoBiz(RadarInstance.AbreEmpresa("0001")).Le(3).Nome);
+		}
+
+		/// <summary>
 		/// Excluir (the command the form binds; the form hides its menu item): deletes an Analítico
 		/// chosen in the tree, and refuses a Título that still has centres below it.
 		/// </summary>
