@@ -142,7 +142,10 @@ namespace FPContab
 
         public override bool Exclui() 
 		{
-            base.Exclui();
+            if (!base.Exclui())
+            {
+                return false;
+            }
             // A true return removes the row from the grid, so individualized postings stay listed,
             // and their status is then refreshed when the deletion completes.
             return !((Contabilizacao)this.Selecionados[0].Editado).Individualizada; // caso o retorno seja true, exclui a linha da tabela     
