@@ -83,8 +83,8 @@ namespace FPService
         }
 
         /// <summary>
-        /// A failed read yields an empty list, so the run goes on with no occurrences instead of
-        /// stopping.
+        /// A failed read is passed on to the caller, so it reaches the per-company log in
+        /// DispararAvisos.
         /// </summary>
         private System.Collections.Generic.List<Funcionario> BuscaFuncionariosNaoDemitidos(AbreEmpresaResult empresa)
         {
@@ -94,13 +94,13 @@ namespace FPService
             }
             catch (Exception e)
             {
-                return new System.Collections.Generic.List<Funcionario>();
+                throw;
             }
         }
 
         /// <summary>
-        /// Returns null when the read fails; whatever consumes this result must accept a null
-        /// sequence.
+        /// A failed read is passed on to the caller, so it reaches the per-company log in
+        /// DispararAvisos.
         /// </summary>
         private System.Collections.Generic.IEnumerable<ComunicacaoVencimento> BuscaComunicadoVencimentos(AbreEmpresaResult empresa)
         {
@@ -110,7 +110,7 @@ namespace FPService
             }
             catch (Exception e)
             {
-                return null;
+                throw;
             }
         }
 
@@ -125,7 +125,7 @@ namespace FPService
         }
 
         /// <summary>
-        /// Exceptions from the run are swallowed here, so they never reach the per-company log in
+        /// Exceptions from the run are passed on, so they reach the per-company log in
         /// DispararAvisos.
         /// </summary>
         private static void ExecutaAvisosVencimentos(System.Collections.Generic.List<Funcionario> funcionarios, System.Collections.Generic.IEnumerable<IAvisadorVencimentos> avisadoresVencimentos, System.Collections.Generic.IEnumerable<IProcessadorVencimentos> processadoresVencimentos)
@@ -137,6 +137,7 @@ namespace FPService
             }
             catch (Exception e)
             {
+                throw;
             }
         }
     }
