@@ -32,8 +32,8 @@ namespace FPService.Servicos
             // also removes duplicates in the new list.
             var novosAvisos = MontaAvisos(ocorrencias.GroupBy(x => x.TipoOcorrenciaVencimento)).Except(avisos).ToList();
 
-            // A failed write stops the remaining writes silently; notices already written stay
-            // saved.
+            // A failed write stops the remaining writes and is passed on to the caller; notices
+            // already written stay saved.
             try
             {
                 foreach (var aviso in novosAvisos)
@@ -43,6 +43,7 @@ namespace FPService.Servicos
             }
             catch (Exception)
             {
+                throw;
             }
         }
 
