@@ -33,8 +33,9 @@ namespace FPService.Servicos
                 {
                     AvisarOcorrencias(processador.Processar(funcionarios));
                 }
-                catch (Exception)
+                catch (Exception ex)
                 {
+                    WK.Helpers.LOGHelper.WriteEventLog(string.Format("Falha ao executar {0}: {1}", processador.GetType().FullName, ex), "Aviso Vencimentos", System.Diagnostics.EventLogEntryType.Error);
                 }
             }
         }
