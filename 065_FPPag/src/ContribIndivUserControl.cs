@@ -1296,6 +1296,7 @@ namespace FPPag
                     pensaoForm.PagtoTerceiro = (PagtoTerceiroContribIndiv)this.Editor.Selecionados[0].Editado;
 
                     pensaoForm.ShowDialog(this.FindForm());
+                    pensaoForm.Dispose();
                     return;
                 }
                 
@@ -1307,6 +1308,7 @@ namespace FPPag
                 {
                     ((PagtoTerceiroContribIndiv)this.Editor.Selecionados[0].Editado).PensoesAlimenticias = pensaoForm.PagtoTerceiro.PensoesAlimenticias;
                 }
+                pensaoForm.Dispose();
 
                 // This and the IRRF recalculation below run whether the dialog returned OK or not.
                 this.pensaoAlimenticiaValorTextBox.Text = StringHelper.FormatDecimalToString(pagtoCI.PensaoAlimenticia);
@@ -1382,8 +1384,11 @@ namespace FPPag
                 this.outrasEntidadesValorTextBox.Valor = pagto.OutrasEntidadesValor.Vlr;
             }
 
-            this.issValorTextBox.Valor = this.pagtoContribIndivEditado.ISSValor;
-            this.valorLiquidoTextBox.Valor = this.pagtoContribIndivEditado.ValorLiquido;
+            if (this.pagtoContribIndivEditado != null)
+            {
+                this.issValorTextBox.Valor = this.pagtoContribIndivEditado.ISSValor;
+                this.valorLiquidoTextBox.Valor = this.pagtoContribIndivEditado.ValorLiquido;
+            }
         }
 
         public override void OnRecuperaRegistros(WK.Windows.Forms.RegistroEventArgs e)
@@ -1587,11 +1592,13 @@ namespace FPPag
                 if (this.pagtoContribIndivEditado.IRRFBase.Vlr > 0 && aliquotaSelecionada != null)
                 {
                     this.pagtoContribIndivEditado.IRRFAliquota.Vlr = aliquotaSelecionada.Percentual;
+                    this.sugestaoIRRFAliquota = aliquotaSelecionada.Percentual;
                     this.pagtoContribIndivEditado.IRRFDeducao = aliquotaSelecionada.ValorDeducao;
                 }
                 else
                 {
                     this.pagtoContribIndivEditado.IRRFAliquota.Vlr = 0;
+                    this.sugestaoIRRFAliquota = 0;
                     this.pagtoContribIndivEditado.IRRFDeducao = 0;
                 }
             }
