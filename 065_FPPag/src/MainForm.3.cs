@@ -42,7 +42,8 @@ namespace FPPag
             {
                 cooperativaUserControl.OnRecuperaRegistros(e);
             }
-            else if (e.Registros[0].Editado is PagtoTerceiroContribIndiv)
+            else if (e.Registros[0].Editado is PagtoTerceiroContribIndiv || e.Registros[0].Editado is PagtoTerceiroOutrasEmpresas ||
+                     e.Registros[0].Editado is PagtoTerceiroEventoDesportivo)
             {
                 contribIndivUserControl.OnRecuperaRegistros(e);
             }
@@ -197,6 +198,7 @@ namespace FPPag
             };
             form.Filtro = filtro;
             form.ShowDialog(FindForm());
+            form.Dispose();
         }
 
         private void importacaoContribuinteIndividualCommand_CommandExecute(object sender, EventArgs e)
@@ -216,6 +218,7 @@ namespace FPPag
                 // payments appear.
                 RadarWinApp.Current.Atualiza();
             }
+            form.Dispose();
         }
 
         private void exportacaoProdutorRuralCommand_CommandExecute(object sender, EventArgs e)
@@ -233,6 +236,7 @@ namespace FPPag
             };
             form.Filtro = filtro;
             form.ShowDialog(FindForm());
+            form.Dispose();
         }
 
         private void importacaoProdutorRuralCommand_CommandExecute(object sender, EventArgs e)
@@ -250,6 +254,7 @@ namespace FPPag
             {
                 RadarWinApp.Current.Atualiza();
             }
+            form.Dispose();
         }
 
         private void exportacaoCooperativaTrabalhoCommand_CommandExecute(object sender, EventArgs e)
@@ -267,6 +272,7 @@ namespace FPPag
             };
             form.Filtro = filtro;
             form.ShowDialog(FindForm());
+            form.Dispose();
         }
 
         private void importacaoCooperativaTrabalhoCommand_CommandExecute(object sender, EventArgs e)
@@ -284,6 +290,7 @@ namespace FPPag
             {
                 RadarWinApp.Current.Atualiza();
             }
+            form.Dispose();
         }
 
         private void ExibeUserControl(TipoTerceiro tipoTerceiro)
