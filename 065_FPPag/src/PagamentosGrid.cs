@@ -91,6 +91,8 @@ namespace FPPag
 
                 // The dialog is shown again after each report while ManterFiltroAtivado is set.
                 // Cancelling ends the loop.
+                try
+                {
                 do
                 {
                     try
@@ -132,9 +134,12 @@ namespace FPPag
                     }
                 }
                 while (leiauteSelecionado.ManterFiltroAtivado);
-
+                }
+                finally
+                {
                 // The form is disposed manually once the loop ends.
                 leiauteSelecionado.Dispose();
+                }
             }
         }
     }
