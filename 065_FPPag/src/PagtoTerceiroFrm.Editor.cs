@@ -624,9 +624,12 @@ namespace FPPag
             // Only payments of the company's active branches are listed.
             filtro.IdsFiliais.AddRange(RadarInstance.EmpresaAtual.FiliaisAtivas);
             PagtoTerceiro[] arrayPagtoTerceiro = PagtoTerceiroBiz.Busca(filtro);
-            // Sorts by the items' own comparison. An empty array sorts without error, but a null
-            // result from Busca would throw here before the null check below.
-            Array.Sort(arrayPagtoTerceiro);
+            // Sorts by the items' own comparison. An empty array sorts without error, and a null
+            // result from Busca is not sorted.
+            if (arrayPagtoTerceiro != null)
+            {
+                Array.Sort(arrayPagtoTerceiro);
+            }
 
             ArrayList listaPagtoTerceiro = ArrayList.Synchronized(list);
             listaPagtoTerceiro.Clear();
