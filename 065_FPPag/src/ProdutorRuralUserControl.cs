@@ -616,7 +616,7 @@ namespace FPPag
             this.formDataBinder.SetBindFormat(this.irrfValorTextBox, WK.Windows.Forms.DataBindFormat.Valor);
             this.editadoFormDataBinder.SetBindFormat(this.irrfValorTextBox, WK.Windows.Forms.DataBindFormat.Valor);
             this.formDataBinder.SetBindProperty(this.irrfValorTextBox, "");
-            this.editadoFormDataBinder.SetBindProperty(this.irrfValorTextBox, "IRRFValor");
+            this.editadoFormDataBinder.SetBindProperty(this.irrfValorTextBox, "IRRFValor.Vlr");
             this.irrfValorTextBox.CasasDecimais = ((byte)(2));
             this.irrfValorTextBox.Location = new System.Drawing.Point(599, 16);
             this.irrfValorTextBox.MaximoInteiros = ((byte)(14));
