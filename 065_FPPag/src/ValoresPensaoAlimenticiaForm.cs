@@ -16,6 +16,7 @@ namespace FPPag
     public class ValoresPensaoAlimenticiaForm : BaseForm
     {
         bool somenteVisualizacao;
+        string nomeDependenteEmEdicao;
         ELDETEC.Radar.Folha.Objetos.PagtoTerceiroContribIndiv pagtoTerceiro;
 
         private IContainer components;
@@ -125,6 +126,7 @@ namespace FPPag
                             dependenteComboBox.SelectedItem = valorPensaoEditado.NomeDependente;
 
                         valorTextBox.Valor = valorPensaoEditado.ValorDependente;
+                        nomeDependenteEmEdicao = valorPensaoEditado.NomeDependente;
 
                         if (e.ControleOrigem is Button)
                             dependenteComboBox.Focus();
@@ -156,6 +158,12 @@ namespace FPPag
                         {
                             // Entries are matched by dependant name, so including a name already
                             // listed overwrites its value instead of adding a second entry.
+                            if (e.Acao == TipoAcaoItensEditor.Alterar && nomeDependenteEmEdicao != valorPensaoEditado.NomeDependente)
+                            {
+                                ELDETEC.Radar.Folha.Objetos.PensaoAlimenticia pensaoAnterior = PagtoTerceiro.PensoesAlimenticias.Find(x => x.NomeDependente == nomeDependenteEmEdicao);
+                                if (pensaoAnterior != null)
+                                    PagtoTerceiro.PensoesAlimenticias.Remove(pensaoAnterior);
+                            }
                             ELDETEC.Radar.Folha.Objetos.PensaoAlimenticia pensaoAlimenticia = PagtoTerceiro.PensoesAlimenticias.Find(x => x.NomeDependente == valorPensaoEditado.NomeDependente);
                             if (pensaoAlimenticia != null)
                                 pensaoAlimenticia.Valor = valorPensaoEditado.ValorDependente;
