@@ -291,7 +291,7 @@ namespace FPBeneficio
 					// A plan with surcharge/deduction needs at least one value with a nonzero
 					// ValorVale, otherwise the save is refused with a message.
 					if (plano.GetValores().Any(x => x.ValorVale != 0))
-						return true;
+						continue;
 
 					throw new WKConsistenciaException("Para cálculo de acréscimo/dedução de vales do plano '" +
 						plano.Descricao + "', deve-se informar o valor do vale.");

@@ -87,6 +87,41 @@ namespace Tests.FPBeneficio
 		}
 
 		/// <summary>
+		/// A voucher whose second plan has an addition by the voucher's value but no value is
+		/// refused on OK, even when the first plan has its values.
+		/// </summary>
+		[Fact]
+		public void SegundoPlanoComAcrescimoSemValorERecusado()
+		{
+			Apoio.NovosDados();
+			Apoio.Programa(global::FPBeneficio.EntryPoint.Main, janela =>
+			{
+				Apoio.AbreEmpresa(janela);
+				Control vales = Novo(janela, "Vale alimentação", TipoBeneficio.ValeAlimentacao, 4, "alimentacaoUserControl");
+				foreach (string codigo in new[] { "VA", "VB" })
+				{
+					Apoio.Campo<TextBox>(vales, "codigoTextBox").Text = codigo;
+					Apoio.Campo<TextBox>(vales, "descricaoTextBox").Text = "Cesta " + codigo;
+					Apoio.ComDialogos(() => Apoio.Campo<Button>(vales, "acrescimosButton").PerformClick(), dialogo =>
+					{
+						Acrescimo(Apoio.Campo<Control>(dialogo, "acrescimosUserControl"), false, "02:00", 2);
+						((Button)dialogo.Controls.Find("okButton", false)[0]).PerformClick();
+					});
+				}
+				Apoio.Seleciona(vales, "planosGrid", r => ((AlimentacaoPlano)r).Codigo == "VA");
+				Apoio.ComDialogos(() => Apoio.Campo<Button>(vales, "valoresButton").PerformClick(), dialogo =>
+				{
+					Apoio.Campo<DataTextBox>(dialogo, "inicioTextBox").Text = "01/2025";
+					Apoio.Campo<WKValorTextBox>(dialogo, "valorTextBox").Valor = 30;
+					Apoio.Campo<Button>(dialogo, "adicionarButton").PerformClick();
+					((Button)dialogo.Controls.Find("okButton", false)[0]).PerformClick();
+				});
+				Assert.Equal(2, Apoio.Grade(vales, "planosGrid").Rows.Count);
+				Assert.Equal(new[] { "Para cálculo de acréscimo/dedução de vales do plano 'Cesta VB', deve-se informar o valor do vale." }, Apoio.ClicaOk(janela));
+			});
+		}
+
+		/// <summary>
 		/// Job 4: a private pension's plans: a fixed value, and a percentage over the base salary
 		/// that takes the schedule of hourly employees; a percentage without base is refused.
 		/// </summary>
