@@ -294,8 +294,8 @@ namespace FPBeneficio
 
         private void RemoveControleTipoIncidencia()
         {
-            if (this.subControl != null) this.incidenciasGroupBox.Controls.Remove(this.subControl);
-            if (this.condicaoControl != null) this.incidenciasGroupBox.Controls.Remove(this.condicaoControl);
+            if (this.subControl != null) { this.incidenciasGroupBox.Controls.Remove(this.subControl); this.subControl.Dispose(); }
+            if (this.condicaoControl != null) { this.incidenciasGroupBox.Controls.Remove(this.condicaoControl); this.condicaoControl.Dispose(); }
         }
 
         private void InsereControleTipoIncidencia()
