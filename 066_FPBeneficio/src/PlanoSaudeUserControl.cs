@@ -253,6 +253,7 @@ namespace FPBeneficio
 
                     // The single-state pick is written first and the multi-state list second, so
                     // when both hold states, the checkable box's list wins.
+                    plano.UFs = new List<WK.Objetos.TipoUF>();
                     if (tipoUFComboBox.TipoSelecionado != WK.Objetos.TipoUF.SemEstado)
                         plano.UFs = new List<WK.Objetos.TipoUF> { tipoUFComboBox.TipoSelecionado };
 
