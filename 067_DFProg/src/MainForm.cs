@@ -546,12 +546,12 @@ namespace DFProg {
             filtroHelper.AdicionaCampo<Programacao>( x => (IComparable)x.IdHistorico ).ComDescricao( "Histórico: " ).
                 ComControl( "prog_hist" ).F4TextBox<HistoricoTextBox>();
 
-            // Both date filters keep values greater than or equal to the one typed, including the
-            // end date.
+            // The start date keeps values greater than or equal to the one typed; the end date
+            // keeps values less than or equal to it.
             filtroHelper.AdicionaCampo<Programacao>( x => x.DataInicial ).ParaFiltragem( TipoFiltro.MaiorIgual ).ComDescricao( "Data Inicial: " ).
                 ComControl( "prog_dtIn" ).DataTextBox( TipoDataTextBox.DataSimples );
 
-            filtroHelper.AdicionaCampo<Programacao>( x => x.DataFinal ).ParaFiltragem( TipoFiltro.MaiorIgual ).ComDescricao( "Data Final: " ).
+            filtroHelper.AdicionaCampo<Programacao>( x => x.DataFinal ).ParaFiltragem( TipoFiltro.MenorIgual ).ComDescricao( "Data Final: " ).
                 ComControl( "prog_dtFn" ).DataTextBox( TipoDataTextBox.DataSimples );
         }
 

@@ -67,6 +67,25 @@ namespace Tests.DFProg
 			});
 		}
 
+		/// <summary>Filtro with a Data Final keeps the schedules that end on or before it.</summary>
+		[Fact]
+		public void FiltroPelaDataFinalMantemAsQueTerminamAteEla()
+		{
+			Apoio.NovosDados();
+			Apoio.Programa(global::DFProg.EntryPoint.Main, janela =>
+			{
+				Apoio.AbreEmpresa(janela);
+				Tela.Empregado(janela, "Bruno Lima");
+				Apoio.ComDialogos(Apoio.Comandos(janela).FiltroCommand.Execute, dialogo =>
+				{
+					dialogo.Controls.Find("prog_dtFn", true).Single().Text = "31/05/2024";
+					((Button)dialogo.Controls.Find("filtrarButton", true).Single()).PerformClick();
+				});
+				Apoio.Processa();
+				Assert.Equal(new[] { "Vários|Vários|Horário|06/05/2024|17/05/2024" }, Tela.Linhas(janela).Select(l => string.Join("|", l)));
+			});
+		}
+
 		/// <summary>
 		/// Imprimir opens the print preview of the employee's schedules as the list shows them,
 		/// and Ajuda > Sobre shows the about box.

@@ -598,6 +598,9 @@ namespace WK.Windows.Filtro.Campos
 				case TipoFiltro.MaiorIgual:
 					IComparable minimo = chaveValor(valores.First());
 					return lista.Where(x => ComparableExtensions.Compara(campo(x), minimo) >= 0);
+				case TipoFiltro.MenorIgual:
+					IComparable maximo = chaveValor(valores.First());
+					return lista.Where(x => ComparableExtensions.Compara(campo(x), maximo) <= 0);
 				default:
 					IComparable[] chaves = valores.Select(chaveValor).ToArray();
 					return lista.Where(x => chaves.Any(chave => ComparableExtensions.Compara(campo(x), chave) == 0));

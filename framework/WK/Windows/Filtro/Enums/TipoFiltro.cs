@@ -28,6 +28,9 @@ namespace WK.Windows.Filtro.Enums
 		/// <summary>The record's value is greater than or equal to the value given.</summary>
 		MaiorIgual,
 
+		/// <summary>The record's value is less than or equal to the value given.</summary>
+		MenorIgual,
+
 		/// <summary>Same as Range: between the two values given.</summary>
 		Intervalo = Range,
 
