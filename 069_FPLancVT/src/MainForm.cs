@@ -769,21 +769,21 @@ namespace FPLancVT
 
 		private void menuItem3_Click(object sender, System.EventArgs e)
 		{
-			VBServicosForm vbservicosForm = new VBServicosForm();
-			vbservicosForm.ShowDialog();
+			using (VBServicosForm vbservicosForm = new VBServicosForm())
+				vbservicosForm.ShowDialog();
 		}
 
 		private void exportacaoMenuItem_Click(object sender, EventArgs e)
 		{
-			var exportacaoForm = new RadarExportacaoForm
+			using (var exportacaoForm = new RadarExportacaoForm
 			{
 				Funcao = "LancVTExp",
 				Modulo = Modulo.Folha,
 				Controle = this,
 				Text = "Exportação – Lançamento Vales Transporte"
-			};
+			})
 
-			exportacaoForm.ShowDialog(FindForm());
+				exportacaoForm.ShowDialog(FindForm());
 		}
 
 		private void importValeTransMenuItem_Click(object sender, EventArgs e)
