@@ -309,6 +309,7 @@ namespace FPLancVT {
         }
 
         private void OnAbriuEmpresa(Object sender, EmpresaEventArgs e) {
+            this.linhaTransporteBiz = null;
             this.valesTransporteGrid.DataSource = null;
             this.valesTransporteGrid.Reload();
         }
@@ -346,7 +347,7 @@ namespace FPLancVT {
                 }
             } else {
                 // The null guard covers the case where no entry has been shown yet.
-                if (this.inicioVigenciaTextBox.Data <= periodoMovimentacao.BloquearAte.DataFinal && this.valeTransporteInicial != null) {
+                if (this.valeTransporteInicial != null && (this.inicioVigenciaTextBox.Data <= periodoMovimentacao.BloquearAte.DataFinal || this.valeTransporteInicial.InicioVigencia <= periodoMovimentacao.BloquearAte.DataFinal)) {
                     if ((this.valeTransporteInicial.GetTipoLancamentoValeTransporte() == TipoLancamentoValeTransporte.Fixo && this.variavelRadioButton.Checked) ||
                         (this.valeTransporteInicial.GetTipoLancamentoValeTransporte() == TipoLancamentoValeTransporte.Variavel && this.fixoRadioButton.Checked)) {
                         e.IsValid = false;
@@ -424,6 +425,9 @@ namespace FPLancVT {
         }
 
         protected override void Dispose(bool disposing) {
+            if (disposing) {
+                RadarInstance.AbriuEmpresa -= new EmpresaEventHandler(this.OnAbriuEmpresa);
+            }
             if (disposing && (this.components != null)) {
                 this.components.Dispose();
             }
