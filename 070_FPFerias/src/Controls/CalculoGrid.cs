@@ -217,10 +217,11 @@ namespace FPFerias.Controls
             if (calculoFerias != null && calculoFerias.IdCalculo != 0 && this.FindForm() != null)
             {
                 Ferias ferias = this.FeriasUserControl.FeriasSelecionada;
+                ProgressBarForm progressBarForm = null;
 
                 try
                 {
-                    ProgressBarForm progressBarForm = new ProgressBarForm();
+                    progressBarForm = new ProgressBarForm();
                     WK.Remoting.RemoteEventHandler handler =  progressBarForm.GetRemoteEventHandler();
 
                     RefazCalculoFeriasEventHandler RefazCalculoFeriasHander = new RefazCalculoFeriasEventHandler(OnRefazCalculoFerias);
@@ -293,6 +294,8 @@ namespace FPFerias.Controls
                 }
                 finally
                 {
+                    if (progressBarForm != null)
+                        progressBarForm.Dispose();
                     this.Cursor = Cursors.Default;
                     this.FindForm().Cursor = Cursors.Default;
                 }
@@ -340,7 +343,8 @@ namespace FPFerias.Controls
 
                 if (calculoFerias != null && calculoFerias.IdCalculo != 0 && this.FindForm() != null)
                 {
-                    SelecaoLeiauteForm selecaoLeiauteForm = new SelecaoLeiauteForm();
+                    using (SelecaoLeiauteForm selecaoLeiauteForm = new SelecaoLeiauteForm())
+                    {
                     selecaoLeiauteForm.Text = "Relatórios de Férias";
                     // Both layout types share the "RFE" function code and differ only in the
                     // modeler type.
@@ -390,6 +394,7 @@ namespace FPFerias.Controls
                         // option checked.
                         if (!(selecaoLeiauteForm.ManterFiltroAtivado))
                             break;
+                    }
                     }
                 }
             }
