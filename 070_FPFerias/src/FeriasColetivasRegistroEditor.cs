@@ -438,10 +438,10 @@ namespace FPFerias
             {
                 FeriasColetivas item = (FeriasColetivas)reg.Inicial;
 
-                // A record that still has employees ends the loop with return, not continue, so
-                // rows after it are not removed either.
+                // A record that still has employees stays in the list; the loop moves on to the
+                // next row.
                 if (item.TemFuncionarios)
-                    return;
+                    continue;
 
                 int index = lst.IndexOf(item);
                 if (index != -1)
@@ -497,9 +497,8 @@ namespace FPFerias
                 }
             }
 
-            // The year test uses TerminoMovimentacao, while the end it limits to comes from
-            // TerminoVisualizacao.
-            if (periodoBloqueio.TerminoMovimentacao.Ano == ano)
+            // The year test and the end it limits to both come from TerminoVisualizacao.
+            if (periodoBloqueio.TerminoVisualizacao.Ano == ano)
             {
                 if (periodoBloqueio.TerminoVisualizacao.DataFinal < filtro.TerminoFerias.DataFinal)
                 {
