@@ -137,8 +137,11 @@ namespace FPFerias
             List<string> erros = new List<string>();
             int indiceListaDatasTerminoArquivo = 0;
             ISupportImportacao imp = this.FeriasBiz;
+            try
+            {
 			foreach (FeriasRegistros ferRegs in feriasImportacao.ArrayFerias)
 			{
+                bool periodoEncontrado = false;
                 Ferias[] feriasArray = FeriasBiz.Busca(feriasImportacao.IdFuncionario);
                 for (int i = 0; i < feriasArray.Length; i++)
                 {
@@ -147,6 +150,7 @@ namespace FPFerias
                     // end both match. Groups without a match are skipped.
                     if (ferias.InicioAquisicao == ferRegs.InicioAquisicao && ferias.TerminoAquisicao == ferRegs.TerminoAquisicao)
                     {
+                        periodoEncontrado = true;
                         foreach (CalculoFerias calcFerias in ferRegs.Periodos)
                         {
                             double licencasRemuneradasNoPeriodo = GetQtdDiasLicencaRemunerada(feriasImportacao.IdFuncionario, calcFerias.DataInicio, calcFerias.DataTermino);
@@ -202,10 +206,18 @@ namespace FPFerias
                         }
                     }
                 }
+                if (!periodoEncontrado)
+                {
+                    foreach (CalculoFerias calcFerias in ferRegs.Periodos)
+                        indiceListaDatasTerminoArquivo++;
+                }
             }
-
+            }
+            finally
+            {
             // Cleared per record so the index of the next record starts from its own dates.
             this.ListaDatasTerminoArquivo.Clear();
+            }
             if (erros.Count > 0)
                 throw new WKConsistenciaException(string.Join("\n", erros));
 		}
