@@ -269,6 +269,8 @@ namespace WKEnviaDIOPS
 
                 string sFileTxt = recebimento.identificacaoTransacao.sequencialTransacao + ".txt";
                 FileStream fs = System.IO.File.Create(strPath + sFileTxt);
+                try
+                {
 
                 AddText(fs, "Sequencia Transação: " + recebimento.identificacaoTransacao.sequencialTransacao);
                 AddText(fs, "Data Registro: " + recebimento.identificacaoTransacao.dataRegistroTransacao);
@@ -287,8 +289,11 @@ namespace WKEnviaDIOPS
                 }
 
                 AddText(fs, "Erro: " + sErro);
-
+                }
+                finally
+                {
                 fs.Close();
+                }
             }
 
             //Financeiro
@@ -374,7 +379,14 @@ namespace WKEnviaDIOPS
 			XmlTextReader xmlReader = new XmlTextReader(sCaminhoArq);
 			// As in GetUserName, no external resources are resolved while reading.
 			xmlReader.XmlResolver = null;
-			obj = serializer.Deserialize(xmlReader);
+			try
+			{
+				obj = serializer.Deserialize(xmlReader);
+			}
+			finally
+			{
+				xmlReader.Close();
+			}
 			return obj;
 		}
 
@@ -390,6 +402,8 @@ namespace WKEnviaDIOPS
             XmlTextReader reader = new XmlTextReader(txtArqXml.Text);
             // Stops the reader from fetching external DTDs or entities named in the file.
             reader.XmlResolver = null;
+            try
+            {
             while (reader.Read())
             {
                 // This matches the prefixed name literally, so the file must write the element as
@@ -400,7 +414,11 @@ namespace WKEnviaDIOPS
                     break;
                 }
             }
+            }
+            finally
+            {
             reader.Close();
+            }
 
             // o username devem conter 8 digitos
             return username.Substring(0, 8);
