@@ -161,9 +161,9 @@ namespace PNInteg
                 filtro.CompetenciaCalculoInicial = new Competencia(periodo.InicioVisualizacao);
             }
 
-            // The year is checked against the posting end, but the end is narrowed to the end of
+            // When the viewing window ends inside this year, the end is narrowed to the end of
             // the viewing window.
-            if (periodo.TerminoMovimentacao.Ano == ano &&
+            if (periodo.TerminoVisualizacao.Ano == ano &&
                 periodo.TerminoVisualizacao < filtro.CompetenciaCalculoFinal.ParaMesAno())
             {
                 filtro.CompetenciaCalculoFinal = new Competencia(periodo.TerminoVisualizacao);
@@ -281,18 +281,21 @@ namespace PNInteg
         {
             PeriodoMovimentacaoBloqueio bloqueios = IntegracaoBiz.LePeriodoMovimentacaoBloqueio();
 
-            // Only the first selected record is checked against the lock date.
-            Calculo calculo = Selecionados[0].Editado as Calculo;
-
-            // Competences on or before the month of the lock date are refused, and no confirmation
-            // is shown for them.
-            if (calculo.Competencia <= new Competencia(bloqueios.BloquearAte.DataFinal))
+            // Every selected record is checked against the lock date.
+            foreach (Registro selecionado in Selecionados)
             {
-                MessageBox.Show(
-                    string.Format("Não é permitido desfazer a integração da apuração com competência menor ou igual ao mês/ano de bloqueio de lançamentos definido nas propriedades gerais ({0}).", bloqueios.BloquearAte.ToString()),
-                    "Radar Ponto", MessageBoxButtons.OK, MessageBoxIcon.Warning, MessageBoxDefaultButton.Button1);
+                Calculo calculo = selecionado.Editado as Calculo;
 
-                return false;
+                // Competences on or before the month of the lock date are refused, and no confirmation
+                // is shown for them.
+                if (calculo.Competencia <= new Competencia(bloqueios.BloquearAte.DataFinal))
+                {
+                    MessageBox.Show(
+                        string.Format("Não é permitido desfazer a integração da apuração com competência menor ou igual ao mês/ano de bloqueio de lançamentos definido nas propriedades gerais ({0}).", bloqueios.BloquearAte.ToString()),
+                        "Radar Ponto", MessageBoxButtons.OK, MessageBoxIcon.Warning, MessageBoxDefaultButton.Button1);
+
+                    return false;
+                }
             }
 
             // The base delete runs only after the user answers Yes; && skips it on No.
