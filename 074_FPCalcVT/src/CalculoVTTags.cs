@@ -65,9 +65,8 @@ namespace FPCalcVT
         private uint[] idsFuncionariosRemover = null;
 
         /// <summary>
-        /// A null list leaves the field null. The save handler passes this list to Array.IndexOf,
-        /// which throws on null, so a save needs a non-null list. The delete path instead just
-        /// returns when it is null.
+        /// A null list leaves the field null. The save handler then removes no employee, and the
+        /// delete path just returns when it is null.
         /// </summary>
         public CalculoVTEmpresaUnicaTag(uint[] idsFuncionariosRemover, RemoteEventHandler remoteEventHandler = null) : base (remoteEventHandler)
         {

@@ -183,7 +183,7 @@ namespace FPCalcVT
                     // for removal. For example, initial {1,2,3} with removal {2} adds 1 and 3.
                     foreach (uint idFuncionario in ((CalculoValeTransporte)registrosIniciais[i]).GetFuncionarios())
                     {
-                        if (Array.IndexOf(calculoEmpresaUnicaTag.IdsFuncionariosRemover, idFuncionario) == -1)
+                        if (calculoEmpresaUnicaTag.IdsFuncionariosRemover == null || Array.IndexOf(calculoEmpresaUnicaTag.IdsFuncionariosRemover, idFuncionario) == -1)
                             calculoVT.AdicionaFuncionario(idFuncionario);
                     }
 
@@ -225,6 +225,11 @@ namespace FPCalcVT
                             registrosSalvos.Add(new Registro(registrosIniciais[i], resultado.CalculoVT));
                         }
                     }
+                }
+                // Encerra a simulação deste registro antes de iniciar a do próximo
+                if ((broadCaster != null) && (parametros.ProgressEventArgs != null) && ExecucaoRemota && (i < registros.Length - 1))
+                {
+                    broadCaster.SimulateProgressKill(parametros.ProgressEventArgs);
                 }
             }
 
@@ -341,8 +346,8 @@ namespace FPCalcVT
             DialogResult dr = MessageBox.Show("Tem certeza que deseja excluir este cálculo de vale-transporte?", "Radar Folha", MessageBoxButtons.YesNo, MessageBoxIcon.Question, MessageBoxDefaultButton.Button1);
             if(dr.Equals( DialogResult.Yes))
                 return base.Exclui();
-            // Answering No still returns true.
-            return true;
+            // Answering No returns false.
+            return false;
         }
 
         /// <summary>
