@@ -143,7 +143,8 @@ namespace FPFerias.Controls
         protected virtual void OnRegistrosGravados(object sender, RegistroEventArgs e)
         {
             // Dropping both caches after a save forces the next lookup to reload the union data.
-            // The old SindicatoBiz is released without being disposed.
+            // The old SindicatoBiz is disposed before being released.
+            if (sindicatoBiz != null) sindicatoBiz.Dispose();
             sindicatoBiz = null;
             sindicatos = null;
         }
