@@ -119,8 +119,8 @@ namespace FPFerias
 
         #region FinanceiroBiz
         /// <summary>
-        /// Created for the company current at first access. OnInicializouEmpresa does not repoint
-        /// it, so after a company switch it keeps the company it was created with.
+        /// Created for the company current at first access; later company changes reach it
+        /// through OnInicializouEmpresa.
         /// </summary>
         public FinanceiroBiz FinanceiroBiz
         {
@@ -135,8 +135,8 @@ namespace FPFerias
 
         #region CalculoBiz
         /// <summary>
-        /// Like FinanceiroBiz, this one is not repointed on a company switch and stays tied to the
-        /// company it was created with.
+        /// Like FinanceiroBiz, this one is repointed on a company switch through
+        /// OnInicializouEmpresa.
         /// </summary>
         public CalculoBiz CalculoBiz
         {
@@ -211,8 +211,8 @@ namespace FPFerias
 
         #region FeriadoBiz
         /// <summary>
-        /// Not repointed on a company switch; it keeps the company that was current when it was
-        /// first used.
+        /// Repointed on a company switch through OnInicializouEmpresa once it has been
+        /// created.
         /// </summary>
         public FeriadoBiz FeriadoBiz
         {
@@ -226,8 +226,8 @@ namespace FPFerias
 
         #region EscalaBiz
         /// <summary>
-        /// Not repointed on a company switch; EhDSR reads schedules through it with the company it
-        /// was created with.
+        /// Repointed on a company switch through OnInicializouEmpresa; EhDSR reads schedules
+        /// through it.
         /// </summary>
         public EscalaBiz EscalaBiz
         {
@@ -370,6 +370,18 @@ namespace FPFerias
 
             if (bizFilial != null)
                 bizFilial.Empresa = e.Empresa;
+
+            if (financeiroBiz != null)
+                financeiroBiz.Empresa = e.Empresa;
+
+            if (calculoBiz != null)
+                calculoBiz.Empresa = e.Empresa;
+
+            if (bizFeriado != null)
+                bizFeriado.Empresa = e.Empresa;
+
+            if (bizEscala != null)
+                bizEscala.Empresa = e.Empresa;
 
             CollectionHelper.GetSynchronizedList(list).Clear();
         }     
