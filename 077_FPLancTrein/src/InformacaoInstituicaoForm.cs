@@ -152,7 +152,7 @@ namespace FPLancTrein
             // 
             // tipoInscricaoRequiredFieldValidator
             // 
-            this.tipoInscricaoRequiredFieldValidator.ControlToValidate = null;
+            this.tipoInscricaoRequiredFieldValidator.ControlToValidate = this.tipoInscricaoComboBox;
             this.tipoInscricaoRequiredFieldValidator.CustomMessage = false;
             this.tipoInscricaoRequiredFieldValidator.Enabled = true;
             this.tipoInscricaoRequiredFieldValidator.ErrorMessage = "Tipo de inscrição deve ser informado.";

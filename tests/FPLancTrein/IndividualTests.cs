@@ -153,5 +153,31 @@ namespace Tests.FPLancTrein
 				Assert.Equal(2u, Apoio.Registros<TreinamentoMovimentoEmpregado>(janela).Single(t => t.Id == 3).IdFuncionario);
 			});
 		}
+
+		/// <summary>OK on the institution's data asks for its registration kind while none is chosen.</summary>
+		[Fact]
+		public void InstituicaoSemTipoDeInscricaoPedeOTipo()
+		{
+			Apoio.NovosDados();
+			Apoio.Programa(Tela.Main, janela =>
+			{
+				Apoio.AbreEmpresa(janela);
+				Tela.MostraAbas(janela);
+				Tela.Menu(janela, "editarIncluirMenuItem");
+				Tela.Aba(janela, "facilitadorTabPage");
+				UserControl facilitador = Tela.Campo<UserControl>(janela, "responsavelTreinamentoUserControl");
+				Apoio.Campo<RadioButton>(facilitador, "profSemVinRadioButton").Checked = true;
+				bool aberta = false;
+				var mensagens = Apoio.ComDialogos(Apoio.Campo<TerceiroTextBox>(facilitador, "terceiroInstituicaoTextBox").BotaoEstendido.PerformClick, dialogo =>
+				{
+					Apoio.Campo<TextBox>(dialogo, "razaoSocialTextBox").Text = "Instituto Alfa";
+					Apoio.Clica(Apoio.Campo<Button>(dialogo, "okButton"));
+					aberta = dialogo.Visible;
+					dialogo.Close();
+				});
+				Assert.Equal(new[] { "Tipo de inscrição deve ser informado." }, mensagens);
+				Assert.True(aberta);
+			});
+		}
 	}
 }

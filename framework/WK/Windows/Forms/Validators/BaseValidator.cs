@@ -59,6 +59,12 @@ namespace WK.Windows.Forms.Validators
 			{
 				return competencia.Competencia == Competencia.MinValue ? string.Empty : competencia.Text;
 			}
+			// A registration kind box counts as empty while no kind (Nenhum) is chosen.
+			ELDETEC.Radar.Windows.TipoInscricaoComboBox inscricao = ControlToValidate as ELDETEC.Radar.Windows.TipoInscricaoComboBox;
+			if (inscricao != null)
+			{
+				return inscricao.TipoInscricaoSelecionada == ELDETEC.Radar.Objetos.TipoInscricao.Nenhum ? string.Empty : inscricao.Text;
+			}
 			return ControlToValidate == null ? string.Empty : ControlToValidate.Text;
 		}
 	}
