@@ -87,6 +87,7 @@ namespace FPLancTrein
 
             // Each time records are saved, the next queued employee code is loaded into the
             // editor, so the codes passed in at startup are edited one after another.
+            Editor.RegistrosGravados -= OnRegistrosGravados;
             Editor.RegistrosGravados += OnRegistrosGravados;
 
             // The two mode icons are appended to the toolbar's own image list. The count taken
@@ -360,7 +361,12 @@ namespace FPLancTrein
             Controls.SetChildIndex(control, 0);
             AcceptButton = control.AcceptButton;
             CancelButton = control.CancelButton;
+            if (Editor != null)
+            {
+                Editor.RegistrosGravados -= OnRegistrosGravados;
+            }
             Editor = control.Editor;
+            Editor.RegistrosGravados += OnRegistrosGravados;
 
             radarCommandList.SetCommand(control.AcaoLabel, radarCommandList.AlteracaoConsultaCommand);
             ((RadarRegistroEditor) Editor).StatusBar = radarStatusBar;
