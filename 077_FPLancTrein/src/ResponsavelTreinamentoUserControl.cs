@@ -192,6 +192,11 @@ namespace FPLancTrein
                     // and instructor data is written onto the edited object directly by the
                     // dialogs.
                     responsavel.TipoProfissionalTreinamento = profEmpregRadioButton.Checked ? TipoProfissionalTreinamento.Empregado : TipoProfissionalTreinamento.SemVinculo;
+                    if( profEmpregRadioButton.Checked )
+                    {
+                        LimpaInformacaoInstituicao( responsavel );
+                        LimpaInformacaoInstrutor( responsavel );
+                    }
                     responsavel.IdFuncionario = funcionarioTextBox.IdFuncionario;
                     responsavel.IdInstituicao = terceiroInstituicaoTextBox.IdTerceiro;
                     responsavel.IdInstrutor = terceiroInstrutorTextBox.IdTerceiro;
@@ -382,23 +387,21 @@ namespace FPLancTrein
             HabilitaCampos();
         }
 
-        private void LimpaInformacaoInstituicao()
+        private void LimpaInformacaoInstituicao( ResponsavelTreinamento responsavel )
         {
             // Does nothing while the editor is only showing a record, so viewing never changes
             // stored data.
             if( responsaveisItensEditor.EstaMostrandoRegistro )
                 return;
-            var responsavel = responsaveisItensEditor.ObjetoEmEdicao as ResponsavelTreinamento;
             responsavel.RazaoSocial = string.Empty;
             responsavel.TipoInscricao = TipoInscricao.Nenhuma;
             responsavel.NumeroInscricao = string.Empty;
         }
 
-        private void LimpaInformacaoInstrutor()
+        private void LimpaInformacaoInstrutor( ResponsavelTreinamento responsavel )
         {
             if( responsaveisItensEditor.EstaMostrandoRegistro )
                 return;
-            var responsavel = responsaveisItensEditor.ObjetoEmEdicao as ResponsavelTreinamento;
             responsavel.NomeInstrutor = string.Empty;
             responsavel.CPF = string.Empty;
             responsavel.Formacao = string.Empty ;

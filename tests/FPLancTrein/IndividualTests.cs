@@ -88,6 +88,53 @@ namespace Tests.FPLancTrein
 		}
 
 		/// <summary>
+		/// A facilitator added without bond, with an instructor typed in InformacaoInstrutorForm,
+		/// then altered to an employee: the typed instructor is not saved with him.
+		/// </summary>
+		[Fact]
+		public void FacilitadorAlteradoParaEmpregadoNaoGuardaOInstrutorDigitado()
+		{
+			Apoio.NovosDados();
+			Apoio.Programa(Tela.Main, janela =>
+			{
+				Apoio.AbreEmpresa(janela);
+				Tela.MostraAbas(janela);
+				Tela.Menu(janela, "editarIncluirMenuItem");
+				Tela.Digita(janela, "funcionarioTextBox", "2");
+				Tela.Digita(janela, "treinamentoTextBox", "2");
+				Tela.Digita(janela, "dataInicioTextBox", "04/08/2025");
+				Tela.Digita(janela, "dataFimTextBox", "05/08/2025");
+
+				Tela.Aba(janela, "facilitadorTabPage");
+				UserControl facilitador = Tela.Campo<UserControl>(janela, "responsavelTreinamentoUserControl");
+				Apoio.Campo<RadioButton>(facilitador, "profSemVinRadioButton").Checked = true;
+				Apoio.Digita(Apoio.Campo<TextBox>(facilitador, "terceiroInstituicaoTextBox"), "1");
+				Apoio.ComDialogos(Apoio.Campo<TerceiroTextBox>(facilitador, "terceiroInstrutorTextBox").BotaoEstendido.PerformClick, dialogo =>
+				{
+					Apoio.Campo<TextBox>(dialogo, "nomeTextBox").Text = "Marta Dias";
+					Apoio.Campo<TextBox>(dialogo, "cpfMascaraTextBox").Text = "52998224725";
+					Apoio.Digita(Apoio.Campo<TextBox>(dialogo, "emissorConselhoTextBox"), "2");
+					Apoio.Campo<TextBox>(dialogo, "numeroConselhoTextBox").Text = "12345";
+					Apoio.Campo<EstadosComboBox>(dialogo, "ufConselhoTextBox").EstadoSelecionado = "SP";
+					Apoio.Campo<Button>(dialogo, "okButton").PerformClick();
+				});
+				Assert.Empty(Apoio.Clica(Apoio.Campo<Button>(facilitador, "adicionarButton")));
+				Apoio.Seleciona(facilitador, "responsaveisGrid", r => true);
+				Apoio.Campo<RadioButton>(facilitador, "profEmpregRadioButton").Checked = true;
+				Apoio.Digita(Apoio.Campo<TextBox>(facilitador, "funcionarioTextBox"), "1");
+				Assert.Empty(Apoio.Clica(Apoio.Campo<Button>(facilitador, "alterarButton")));
+				Assert.Empty(Tela.Ok(janela));
+			});
+			Apoio.Programa(Tela.Main, janela =>
+			{
+				Apoio.AbreEmpresa(janela);
+				ResponsavelTreinamento r = Apoio.Registros<TreinamentoMovimentoEmpregado>(janela).Single(t => t.Id == 3).Responsaveis.Single();
+				Assert.Equal(new object[] { TipoProfissionalTreinamento.Empregado, 1u, "", "", (ushort)0 },
+					new object[] { r.TipoProfissionalTreinamento, r.IdFuncionario, r.NomeInstrutor ?? "", r.CPF ?? "", r.IdConselho });
+			});
+		}
+
+		/// <summary>
 		/// The form's validators (employee, end after start, validity after end, request not after
 		/// the start), the facilitator's (an employee when that kind is chosen) and the rule of the
 		/// lock month (12/2023).
