@@ -109,7 +109,7 @@ namespace FPLancTrein {
                 // With no responsible left on the edited movement, every initial employee entry is
                 // deleted; otherwise only entries absent from the edited list are deleted. Entries
                 // in both lists are kept.
-                foreach (var responsavel in movimentoInicial.Responsaveis) {
+                {
                     if (movimentoEditado.TemResponsavel()) {
                         var movimentosIniciais = movimentoInicial.GetTreinamentos();
                         var movimentosAtuais   = movimentoEditado.GetTreinamentos();
@@ -182,8 +182,8 @@ namespace FPLancTrein {
                 // Each pass reads the collective movement and its employee entries from the
                 // incoming records, and the record list is rebuilt below from what was actually
                 // processed.
-                var movimentoInicial = (TreinamentoMovimento) e.Registros[0].Inicial;
-                var movimentoEditado = (TreinamentoMovimento) e.Registros[0].Editado;
+                var movimentoInicial = (TreinamentoMovimento) iniciais[i];
+                var movimentoEditado = (TreinamentoMovimento) editados[i];
 
                 var excluidos = new List<TreinamentoMovimentoEmpregado>();
 
