@@ -334,6 +334,8 @@ namespace FPLancTrein
                 return;
 
             Treinamento treinamento = editor.TreinamentoBiz.Le(idTreinamento);
+            if (treinamento == null)
+                return;
             tipoTreinamentoComboBox.SelectedEnumValue = treinamento.TipoTreinamento;
 
             var tabela = CadastroBiz.Le(treinamento.IdTreinamento, TipoTabelaESocial.eSocial_17);
