@@ -211,6 +211,8 @@ namespace DFCargo
                 {
                     list.RemoveAt(index);
                 }
+                Cargo excluido = (Cargo)registro.Inicial;
+                this.LogExclusao(excluido.GetHashCode(), RadarLog.TipoProcessoLog.RegistroCargos, LogDFBiz.CriaMensagem(excluido, String.Format("({0}) ", excluido.Id)));
             }
         }
 
@@ -245,6 +247,7 @@ namespace DFCargo
                     {
                         list.RemoveAt(index);
                     }
+                    list.Add(editado);
                     GeraLogInclusao(inicial, editado);
                 }
                 else
@@ -365,7 +368,7 @@ namespace DFCargo
             // Any difference counts as a change, including empty to filled; filled to empty was
             // already reported above as excluded.
             if ((String.IsNullOrEmpty(inicial) && !String.IsNullOrEmpty(editado))
-                || editado != inicial)
+                || (!String.IsNullOrEmpty(inicial) && editado != inicial))
             {
                 return ", A descrição das atividades do Cargo foi alterada.";
             }
