@@ -1247,9 +1247,8 @@ namespace DFFaixa
                     throw new WKConsistenciaException(string.Format("Não é permitido {0} competência menor ou igual ao mês/ano de bloqueio de lançamentos definido nas propriedades gerais ({1}).", acao.ToString().ToLower(), lePeriodosMovimentacao.BloquearAte));
                 }
 
-                // The duplicate check runs only on inclusion. Alterar replaces the entry at the
-                // same index without checking, so a changed competência can end up equal to
-                // another entry's.
+                // This duplicate check runs only on inclusion. Alterar checks duplicates itself,
+                // ignoring the entry at the index being replaced.
                 if (acao == TipoAcaoItensEditor.Incluir)
                 {
                     List<Competencia> competenciasExistentes = faixaSalarial.Historicos.Select(existente => existente.Competencia).ToList();
@@ -1335,6 +1334,11 @@ namespace DFFaixa
                                 // position. This assumes the grid row index matches the list
                                 // index, which holds because the grid is bound to
                                 // Historicos.ToArray().
+                                if (historico.Competencia != Competencia.MinValue && faixaEditada.Historicos.Where((existente, indice) => indice != e.ItemIndex).Any(existente => existente.Competencia == historico.Competencia))
+                                {
+                                    throw new WKConsistenciaException(string.Format("Histórico para a competência {0} já foi informado.", historico.Competencia));
+                                }
+
                                 faixaEditada.Historicos.RemoveAt(e.ItemIndex);
                                 faixaEditada.Historicos.Insert(e.ItemIndex, historico);
 
@@ -1494,6 +1498,7 @@ namespace DFFaixa
             };
             
             exportacao.ShowDialog(this.FindForm());
+            exportacao.Dispose();
         }
 
         private void importacaoCommand_CommandExecute(object sender, EventArgs e)
@@ -1513,6 +1518,8 @@ namespace DFFaixa
             {
                 RadarWinApp.Current.Atualiza();
             }
+
+            importacao.Dispose();
         }
 
         private void codigoCustomValidator_CustomValidation(object sender, CustomValidationEventArgs e)
