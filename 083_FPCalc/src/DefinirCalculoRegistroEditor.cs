@@ -176,9 +176,8 @@ namespace FPCalc
 				}
 			}
 
-			// The year test reads TerminoMovimentacao, while the bound applied below reads
-			// TerminoVisualizacao.
-			if (periodoMovimentacao.TerminoMovimentacao.Ano == ano)
+			// The year test and the bound applied below both read TerminoVisualizacao.
+			if (periodoMovimentacao.TerminoVisualizacao.Ano == ano)
 			{
 				if (periodoMovimentacao.TerminoVisualizacao < filtro.CompetenciaCalculoFinal.ParaMesAno())
 				{
