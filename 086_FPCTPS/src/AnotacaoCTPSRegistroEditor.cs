@@ -77,11 +77,22 @@ namespace FPCTPS {
 		ArrayList list = new ArrayList();
 
 		public AnotacaoCTPSRegistroEditor() {
-			RadarInstance.InicializouEmpresa += new EmpresaEventHandler(OnInicializouEmpresa);
+			AssinaInicializouEmpresa(this);
 			// Records default to salary-adjustment annotations even though the attribute registers
 			// the base AnotacaoCTPS type.
 			RegistroType = typeof(AnotacaoCTPSReajusteSalarial);
 			RegistrosExcluidos += new RegistroEventHandler(OnRegistrosExcluidos);
+		}
+
+		private static void AssinaInicializouEmpresa(AnotacaoCTPSRegistroEditor editor) {
+			WeakReference alvo = new WeakReference(editor);
+			EmpresaEventHandler handler = null;
+			handler = delegate(object sender, EmpresaEventArgs e) {
+				AnotacaoCTPSRegistroEditor ed = (AnotacaoCTPSRegistroEditor)alvo.Target;
+				if (ed != null) ed.OnInicializouEmpresa(sender, e);
+				else RadarInstance.InicializouEmpresa -= handler;
+			};
+			RadarInstance.InicializouEmpresa += handler;
 		}
 
 		/// <summary>
