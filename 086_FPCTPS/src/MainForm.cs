@@ -1609,7 +1609,14 @@ namespace FPCTPS
             form.Controle = this;
             form.ExportacaoType = typeof(ExportacaoCTPS);
             form.Text = "Exportação de Contribuições Sindicais";
-            form.ShowDialog(this.FindForm());
+            try
+            {
+                form.ShowDialog(this.FindForm());
+            }
+            finally
+            {
+                form.Dispose();
+            }
         }
 	}
 }
