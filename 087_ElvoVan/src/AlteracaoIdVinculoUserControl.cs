@@ -149,6 +149,11 @@ namespace ElvoVan
 				{
 					components.Dispose();
 				}
+				if(this.vinculosBotaoEstendidoForm != null)
+				{
+					this.vinculosBotaoEstendidoForm.Dispose();
+					this.vinculosBotaoEstendidoForm = null;
+				}
 			}
 			base.Dispose(disposing);
 		}
