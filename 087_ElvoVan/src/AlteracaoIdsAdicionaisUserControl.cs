@@ -141,6 +141,10 @@ namespace ElvoVan
 				{
 					components.Dispose();
 				}
+				if(adicionaisBotaoEstendidoForm != null)
+				{
+					adicionaisBotaoEstendidoForm.Dispose();
+				}
 			}
 			base.Dispose(disposing);
 		}
