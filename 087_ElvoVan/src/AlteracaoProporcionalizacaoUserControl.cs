@@ -105,6 +105,11 @@ namespace ElvoVan
 				{
 					components.Dispose();
 				}
+				if (this.situacoesBotaoEstendidoForm != null)
+				{
+					this.situacoesBotaoEstendidoForm.Dispose();
+					this.situacoesBotaoEstendidoForm = null;
+				}
 			}
 			base.Dispose(disposing);
 		}
