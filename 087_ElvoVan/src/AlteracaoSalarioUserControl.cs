@@ -93,6 +93,11 @@ namespace ElvoVan
 			{
 				components.Dispose();
 			}
+			if( disposing && ( this.salariosBotaoEstendidoForm != null ) )
+			{
+				this.salariosBotaoEstendidoForm.Dispose();
+				this.salariosBotaoEstendidoForm = null;
+			}
 			base.Dispose(disposing);
 		}
 		private void InitializeComponent()
