@@ -83,7 +83,7 @@ namespace ElvoVan
 			// previous text.
 			if( this.SituacoesBotaoEstendidoForm.ShowDialog( this ) == DialogResult.OK )
 			{
-				this.descLabel.Text = ( this.SituacoesBotaoEstendidoForm.SituacoesSelecionadas.Length == 1 ) ? EnumHelper.GetDescricao( this.SituacoesBotaoEstendidoForm.SituacoesSelecionadas[0] ) : "Várias...";
+				this.descLabel.Text = ( this.SituacoesBotaoEstendidoForm.SituacoesSelecionadas.Length == 0 ) ? "(Nenhum)" : ( this.SituacoesBotaoEstendidoForm.SituacoesSelecionadas.Length == 1 ) ? EnumHelper.GetDescricao( this.SituacoesBotaoEstendidoForm.SituacoesSelecionadas[0] ) : "Várias...";
 			}
 		}
 		#endregion
@@ -93,6 +93,11 @@ namespace ElvoVan
 			if( disposing && ( components != null ) )
 			{
 				components.Dispose();
+			}
+			if( disposing && ( this.situacoesBotaoEstendidoForm != null ) )
+			{
+				this.situacoesBotaoEstendidoForm.Dispose();
+				this.situacoesBotaoEstendidoForm = null;
 			}
 			base.Dispose(disposing);
 		}
