@@ -1869,9 +1869,10 @@ namespace ElvoVan
 
 			if (alteracao != null)
 			{
-				// ushort.Parse throws on an empty or non-numeric id, and on values above 65535.
-				// The id field must hold a valid number before an item is added or altered.
-				alteracao.IdPadrao = ushort.Parse(this.idPadraoTextBox.Text);
+				// An empty or non-numeric id, or one above 65535, is taken as 0.
+				ushort idPadrao;
+				ushort.TryParse(this.idPadraoTextBox.Text, out idPadrao);
+				alteracao.IdPadrao = idPadrao;
 				// Type and comment come from the shared fields, not from the panel, so every
 				// subclass gets them the same way.
 				alteracao.TipoAlteracao = tipoAlteracao;
@@ -2243,6 +2244,7 @@ namespace ElvoVan
 				this.Editor.MostraAtualizacoes();
 				this.wkGrid.Reload();
 			}
+			alteracaoAutomaticaForm.Dispose();
 		}
 
 		/// <summary>
@@ -2253,12 +2255,15 @@ namespace ElvoVan
 		{
 			if (this.idPadraoTextBox.Text != string.Empty)
 			{
-				ushort idEvento = ushort.Parse(this.idPadraoTextBox.Text);
-				if (idEvento != 0)
+				ushort idEvento;
+				ushort.TryParse(this.idPadraoTextBox.Text, out idEvento);
+				if (idEvento != 0 && this.dictEvetosSistemaPorId != null)
 				{
-					// The id must exist among the system events loaded for the open company, since
-					// the dictionary indexer throws for a missing key.
-					this.codPadraoTextBox.Text = this.dictEvetosSistemaPorId[idEvento].ToString();
+					// An id not among the system events loaded for the open company leaves the
+					// code as it is.
+					ushort codigoEvento;
+					if (this.dictEvetosSistemaPorId.TryGetValue(idEvento, out codigoEvento))
+						this.codPadraoTextBox.Text = codigoEvento.ToString();
 				}
 			}
 		}
@@ -2274,9 +2279,11 @@ namespace ElvoVan
 				ushort codigoEvento = ushort.Parse(this.codPadraoTextBox.Text);
 				if (codigoEvento != 0)
 				{
-					// The code must exist among the system events loaded for the open company, or
-					// the indexer throws.
-					this.idPadraoTextBox.Text = this.dictEvetosSistemaPorCodigo[codigoEvento].ToString();
+					// A code not among the system events loaded for the open company leaves the
+					// id as it is.
+					ushort idEvento;
+					if (this.dictEvetosSistemaPorCodigo.TryGetValue(codigoEvento, out idEvento))
+						this.idPadraoTextBox.Text = idEvento.ToString();
 				}
 			}
 		}

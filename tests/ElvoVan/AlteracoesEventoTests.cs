@@ -210,6 +210,19 @@ namespace Tests.ElvoVan
 			});
 		}
 
+		/// <summary>Adicionar with Id Padrão left empty shows the list's message, as with 0.</summary>
+		[Fact]
+		public void AlteracaoSemIdPadrao()
+		{
+			Apoio.NovosDados();
+			Programa(janela =>
+			{
+				Apoio.AbreEmpresa(janela);
+				Alteracao(janela, "", TipoAlteracao.Descricao, "");
+				Assert.Equal(new[] { "O Id Padrão do evento deve ser informado." }, Apoio.Clica(janela, "adicionarButton"));
+			});
+		}
+
 		/// <summary>The value a change holds, as text: its own properties (a list joined, an object by its properties, a pay item by its id).</summary>
 		private static string Valor(AlteracaoEvento alteracao)
 		{
