@@ -466,7 +466,8 @@ namespace ElvoVan
         private void Alteracao_LimpaCampos()
         {
             ControlHelper.LimpaCampos(this, this.alteracaoCodigoUserControl);
-            ControlHelper.LimpaCampos(this, this.alteracaoCodigoUserControl);
+            ControlHelper.LimpaCampos(this, this.alteracaoRegraUserControl);
+            ControlHelper.LimpaCampos(this, this.alteracaoTipoHorasUserControl);
             ControlHelper.LimpaCampos(this, this.alteracaoDescricaoUserControl);
             ControlHelper.LimpaCampos(this, this.alteracaoIdsAdicionaisUserControl);
             ControlHelper.LimpaCampos(this, this.alteracaoIdMediaUserControl);
@@ -614,11 +615,15 @@ namespace ElvoVan
             {
                 case TipoAcaoItensEditor.Adicionar:
                 case TipoAcaoItensEditor.Alterar:
-                    // An ItemIndex of -1 means the item is appended. Any other index inserts the
-                    // item at that position.
+                    // An ItemIndex of -1 means the item is appended. Any other index replaces the
+                    // item at that position on Alterar, or inserts it there on Adicionar.
                     if (e.ItemIndex == -1)
                     {
                         Eventos.Add((Evento)e.ObjetoEmEdicao);
+                    }
+                    else if (e.Acao == TipoAcaoItensEditor.Alterar)
+                    {
+                        Eventos[e.ItemIndex] = (Evento)e.ObjetoEmEdicao;
                     }
                     else
                     {
