@@ -1869,7 +1869,7 @@ namespace FPTab
 
 		private void fimCustomValidator_CustomValidation( object sender, WK.Windows.Forms.Validators.CustomValidationEventArgs e )
 		{
-			if( !DateTimeHelper.EhDataZerada( inicioPeriodosTextBox.Data ) &&
+			if( !DateTimeHelper.EhDataZerada( inicioPeriodosTextBox.Data ) && !DateTimeHelper.EhDataZerada( fimPeriodosTextBox.Data ) &&
 				fimPeriodosTextBox.Data < inicioPeriodosTextBox.Data )
 			{
 				e.ErrorMessage = "O término do período não deve ser inferior ao início.";
@@ -1882,7 +1882,7 @@ namespace FPTab
 			}
 
 			// Rejects a period that overlaps one already in the table.
-			if( (this.Editor.Selecionados[ 0 ].Editado as Tabela).Contains( inicioPeriodosTextBox.Data, fimPeriodosTextBox.Data ) )
+			else if( (this.Editor.Selecionados[ 0 ].Editado as Tabela).Contains( inicioPeriodosTextBox.Data, fimPeriodosTextBox.Data ) )
 			{
 				e.ErrorMessage = "Existe um conflito entre o período lançado" + Environment.NewLine +
 					"e os já cadastrados.";
