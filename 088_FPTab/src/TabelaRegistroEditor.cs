@@ -38,8 +38,8 @@ namespace FPTab
         {
             get
             {
-                // Created on first use and bound to the company open at that moment; it is never
-                // recreated, so a later company change keeps the first one.
+                // Created on first use and bound to the company open at that moment; it is
+                // recreated after another company opens.
                 if (tabelaBiz == null)
                 {
                     tabelaBiz = new TabelaBiz(RadarInstance.EmpresaAtual);
@@ -63,6 +63,7 @@ namespace FPTab
             ArrayList tabelasList = ArrayList.Synchronized(list);
             // Clearing first keeps tables from a previous company from mixing with the new ones.
             tabelasList.Clear();
+            tabelaBiz = null;
             tabelasList.AddRange(TabelaBiz.Busca());
         }
 

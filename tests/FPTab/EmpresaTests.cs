@@ -31,5 +31,28 @@ namespace Tests.FPTab
 				Assert.False(Apoio.Campo<Panel>(janela, "dataPanel").Enabled);
 			});
 		}
+
+		/// <summary>
+		/// Abrir Empresa on a second company after the first: the list shows the second company's
+		/// tables (0002 has none), not the first one's.
+		/// </summary>
+		[Fact]
+		public void OutraEmpresaListaSuasTabelas()
+		{
+			Apoio.NovosDados();
+			Apoio.Programa(global::FPTab.EntryPoint.Main, janela =>
+			{
+				Apoio.AbreEmpresa(janela);
+				Assert.Equal(3, Tela.Linhas(janela, "wkGrid").Length);
+				Apoio.ComDialogos(() => Apoio.Campo<MenuItem>(janela, "arquivoAbrirEmpresaMenuItem").PerformClick(), dialogo =>
+				{
+					Apoio.Campo<ListBox>(dialogo, "empresasListBox").SelectedIndex = 1;
+					((Button)dialogo.AcceptButton).PerformClick();
+				});
+				Apoio.Processa();
+				Assert.Equal("0002", RadarInstance.EmpresaAtual.Empresa);
+				Assert.Empty(Tela.Linhas(janela, "wkGrid"));
+			});
+		}
 	}
 }
