@@ -541,7 +541,7 @@ namespace DFEvProg
 		{
 			e.IsValid = true;
 
-			if (eventoTextBox.EventoSelecionado != null)
+			if (eventoTextBox.EventoSelecionado is Evento)
 			{
 				RegraDescricao regraDescricao = this.Editor.GetRegraDescricao(((Evento)eventoTextBox.EventoSelecionado).Regra);
 				// Without a rule description any reference is accepted.
@@ -570,7 +570,7 @@ namespace DFEvProg
 		{
 			e.IsValid = true;
 
-			if (eventoTextBox.EventoSelecionado != null)
+			if (eventoTextBox.EventoSelecionado is Evento)
 			{
 				RegraDescricao regraDescricao = this.Editor.GetRegraDescricao(((Evento)eventoTextBox.EventoSelecionado).Regra);
 				if (regraDescricao == null)
