@@ -859,7 +859,7 @@ namespace DFEvProg
 		{
 			e.IsValid = true;
 
-			if (eventoTextBox.EventoSelecionado != null)
+			if (eventoTextBox.EventoSelecionado is Evento)
 			{
 				RegraDescricao regra =
 					Editor.GetRegraDescricao(((Evento)eventoTextBox.EventoSelecionado).Regra);
@@ -906,7 +906,7 @@ namespace DFEvProg
 		{
 			e.IsValid = true;
 
-			if (eventoTextBox.EventoSelecionado != null)
+			if (eventoTextBox.EventoSelecionado is Evento)
 			{
 				RegraDescricao regra =
 					Editor.GetRegraDescricao(((Evento)eventoTextBox.EventoSelecionado).Regra);
@@ -969,6 +969,9 @@ namespace DFEvProg
 				// Removes this control's validators from the parent's form validator so it no
 				// longer checks fields of a disposed control.
 				RemoveFormValidator();
+
+				RadarInstance.InicializouEmpresa -= new EmpresaEventHandler(OnInicializouEmpresa);
+				RadarInstance.FechouEmpresa -= new EmpresaEventHandler(OnFechouEmpresa);
             }
 
             base.Dispose( disposing );
