@@ -125,10 +125,12 @@ namespace DFEvProg
 							//CARREGA HORAS EM SEXAGESIMAL
 							valorReferenciaTextBox.ToHoras(evtoProgramado.ValorUnicoReferencia);
 						}
+						valorCalculoTextBox.ToValor(evtoProgramado.ValorUnicoCalculo);
 					}
 					else
 					{
 						// Distorce a configuração realizada através do método ConfiguracaoCampoValor.
+						valorReferenciaTextBox.ToValor(evtoProgramado.ValorUnicoReferencia);
 						valorCalculoTextBox.ToValor(evtoProgramado.ValorUnicoCalculo);
 					}
 				}
@@ -573,6 +575,10 @@ namespace DFEvProg
 				if (evento.Regra != string.Empty)
 				{
 					RegraDescricao regraDescricao = Editor.GetRegraDescricao(evento.Regra);
+					if (regraDescricao == null)
+					{
+						return;
+					}
 
 					// Each field is re-enabled first and disabled again only when the rule has no
 					// type for it. Current values are kept and only their format changes.

@@ -141,6 +141,29 @@ namespace Tests.DFEvProg
 				Assert.All(ep.GetEventosProgramados(), x => Assert.Equal(30m, x.ValorCalculo));
 			});
 		}
+
+		/// <summary>
+		/// Coletivas: an item chosen in the list after another shows its own values, and OK saves
+		/// them, not the values of the item chosen before.
+		/// </summary>
+		[Fact]
+		public void ColetivaMostraEGravaOsValoresDoItemEscolhido()
+		{
+			Apoio.NovosDados();
+			Apoio.Programa(global::DFEvProg.EntryPoint.Main, janela =>
+			{
+				Apoio.AbreEmpresa(janela);
+				Tela.Modo(janela, "cadastrosEvtProgColetivoMenuItem");
+				object uc = Tela.Controle<object>(janela, "lancamentoTodosUserControl", "coletivosUserControl");
+				Tela.Seleciona(janela, Apoio.Registros<EvtosProgramados>(janela).Single(x => x.Id == 3));
+				Assert.Equal(30m, Apoio.Campo<ValorRegraControl>(uc, "valorCalculoTextBox").Valor);
+				Tela.Seleciona(janela, Apoio.Registros<EvtosProgramados>(janela).Single(x => x.Id == 2));
+				Assert.Equal("10:00", Apoio.Campo<ValorRegraControl>(uc, "valorReferenciaTextBox").Text);
+				Assert.Equal(0m, Apoio.Campo<ValorRegraControl>(uc, "valorCalculoTextBox").Valor);
+				Assert.Empty(Apoio.Clica(Tela.Controle<Button>(janela, "lancamentoTodosUserControl", "okLanctoButton")));
+				Assert.Equal(0m, Tela.Gravados().Single(x => x.Id == 2).GetEventosProgramados().Single().ValorCalculo);
+			});
+		}
 			/// <summary>
 		/// Job: por Competência (the mode the program starts in). The competence chosen in the tree,
 		/// an employee and a payroll type list that employee's items of the month; one added and
