@@ -102,7 +102,7 @@ public class LancamentoPorCompetenciaUserControl : DFEvProg.LancamentoBaseUserCo
 		// scrolls whole: lower, the entry's Rubricas grid had no room for a row.
 		this.AutoScrollMinSize = new Size(0, this.Height + 440 - 350);
 		// Subscribing to the static company event only at run time keeps the designer from hooking
-		// a live handler; the subscription is never removed.
+		// a live handler; the subscription is removed when the control is disposed.
 		if (WK.DesignModeHelper.Nao)
 		{
 			RadarInstance.InicializouEmpresa += new EmpresaEventHandler(this.OnInicializouEmpresa);
@@ -221,6 +221,10 @@ public class LancamentoPorCompetenciaUserControl : DFEvProg.LancamentoBaseUserCo
 		if (disposing && components != null)
 		{
 			components.Dispose();
+		}
+		if (disposing && WK.DesignModeHelper.Nao)
+		{
+			RadarInstance.InicializouEmpresa -= new EmpresaEventHandler(this.OnInicializouEmpresa);
 		}
 		base.Dispose(disposing);
 	}
