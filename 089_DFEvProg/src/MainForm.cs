@@ -1283,6 +1283,7 @@ namespace DFEvProg
 			if (controlRegKey != null)
 			{
 				controlRegKey.SetValue("lancarHorasCentesimais", exibirLancarHorasCentesimaisMenuItem.Checked.ToString());
+				controlRegKey.Close();
 			}
 		}
 
@@ -1325,6 +1326,7 @@ namespace DFEvProg
 			exportacaoForm.Controle=this;
 			exportacaoForm.Text="Exportação de Rubricas Programadas";
 			exportacaoForm.ShowDialog(FindForm());
+			exportacaoForm.Dispose();
 
 		}
 
@@ -1344,6 +1346,7 @@ namespace DFEvProg
 			{
 				RadarWinApp.Current.Atualiza();
 			}
+			importacaoForm.Dispose();
 
 		}
 
@@ -1399,6 +1402,7 @@ namespace DFEvProg
             exportacaoForm.PermitirCaracteres = true;
             exportacaoForm.Text = "Exportação de Rubricas Programadas";
             exportacaoForm.ShowDialog(FindForm());
+            exportacaoForm.Dispose();
 
 		}
 
