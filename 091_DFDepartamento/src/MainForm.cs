@@ -1218,6 +1218,7 @@ namespace DFDepartamento
             {
                 RadarWinApp.Current.Atualiza();
             }
+            form.Dispose();
         }
 
         private void exportacaoCommand_CommandExecute(object sender, System.EventArgs e)
@@ -1228,6 +1229,7 @@ namespace DFDepartamento
             form.Controle = this;
             form.Text = "Exportação de Departamentos";
             form.ShowDialog(this.FindForm());
+            form.Dispose();
         }
 
         private void propriedadesCommand_CommandExecute(object sender, System.EventArgs e)
@@ -1238,6 +1240,7 @@ namespace DFDepartamento
                 // Settings may have changed the mask or access type, so they are read again and
                 // insert mode restarts before a new suggestion.
                 frmAcesso = this.Editor.DepartamentoBiz.LeFormasAcesso();
+                this.classificacaoTextBox.Mascara = this.frmAcesso.MascaraClassificacao;
                 this.Editor.OnInclusao();
                 this.SugereClassificacao(this.treeView.SelectedNode);
                 RadarWinApp.Current.Atualiza();
