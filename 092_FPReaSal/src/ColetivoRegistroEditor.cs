@@ -225,8 +225,8 @@ namespace FPReaSal
             {
                 PeriodoMovimentacaoBloqueio periodoMovimentacaoBloqueio = ReajusteSalarialBiz.LePeriodoMovimentacaoBloqueio();
                 // Compares the date with the last day of the locked month. A date equal to that
-                // day passes the check.
-                if (((ReajusteSalarial)Selecionados[0].Editado).Alteracao.Date < periodoMovimentacaoBloqueio.BloquearAte.DataFinal)
+                // day fails the check.
+                if (((ReajusteSalarial)Selecionados[0].Editado).Alteracao.Date <= periodoMovimentacaoBloqueio.BloquearAte.DataFinal)
                 {
                     System.Windows.Forms.MessageBox.Show(
                       string.Format("Não é permitido excluir reajustes salariais com competência menor ou igual ao mês/ano de bloqueio de lançamentos definido nas propriedades gerais ({0}).",

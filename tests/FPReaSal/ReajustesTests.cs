@@ -112,6 +112,26 @@ namespace Tests.FPReaSal
 		}
 
 		/// <summary>
+		/// A collective raise on the last day of the locked month (31/12/2023) is in the locked period:
+		/// Excluir refuses it and it stays.
+		/// </summary>
+		[Fact]
+		public void ExcluiColetivoRecusaUltimoDiaDoMesBloqueado()
+		{
+			string dados = Apoio.NovosDados();
+			File.WriteAllText(Path.Combine(dados, "0001", "reajustesSalariais.xml"), "<reajustesSalariais><reajusteSalarial id=\"1\" mesAno=\"12/2023\" alteracao=\"2023-12-31T00:00:00\" tipoReajuste=\"Percentual\" valor=\"2\" coletivo=\"true\" motivo=\"ConvencaoColetiva\"><funcionario id=\"1\" /></reajusteSalarial></reajustesSalariais>");
+			Apoio.Programa(Tela.Main, janela =>
+			{
+				Apoio.AbreEmpresa(janela);
+				Tela.Menu(janela, "cadastroColetivoMenuItem");
+				((ELDETEC.Radar.Windows.RadarDataForm)janela).Editor.EditaRegistros(new ReajusteSalarialBiz(RadarInstance.EmpresaAtual).Le(new MesAno(12, 2023), 1));
+				Assert.Equal("Não é permitido excluir reajustes salariais com competência menor ou igual ao mês/ano de bloqueio de lançamentos definido nas propriedades gerais (12/2023).",
+					Apoio.Responde(() => Tela.Menu(janela, "editarExcluirMenuItem"), DialogResult.Yes).Single());
+				Assert.NotNull(new ReajusteSalarialBiz(RadarInstance.EmpresaAtual).Le(new MesAno(12, 2023), 1));
+			});
+		}
+
+		/// <summary>
 		/// Exportar writes a line per employee of each raise with the salary it gave; the raise
 		/// deleted, Importar reads the file back as individual raises with the same salaries.
 		/// </summary>
