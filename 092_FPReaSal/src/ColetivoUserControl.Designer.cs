@@ -296,7 +296,7 @@ namespace FPReaSal
             this.cancelarButton.Location = new System.Drawing.Point(745, 437);
             this.cancelarButton.Name = "cancelarButton";
             this.cancelarButton.Size = new System.Drawing.Size(75, 23);
-            this.cancelarButton.TabIndex = 18;
+            this.cancelarButton.TabIndex = 19;
             this.cancelarButton.Text = "Cancelar";
             this.cancelarButton.Click += new System.EventHandler(this.cancelarButton_Click);
             // 
