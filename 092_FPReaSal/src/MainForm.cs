@@ -792,6 +792,7 @@ namespace FPReaSal
             // empty import leaves the current list as it is.
             if (importacaoForm.ImportouRegistros)
                 RadarWinApp.Current.Atualiza();
+            importacaoForm.Dispose();
         }
 
         private void arquivoExportacaoMenuItem_Click(object sender, EventArgs e)
@@ -805,6 +806,7 @@ namespace FPReaSal
                                                          Text = "Exportação de Reajustes Salariais"
                                                      };
             exportacaoForm.ShowDialog(this.FindForm());
+            exportacaoForm.Dispose();
         }
 
         public override Form GetFiltroForm()
@@ -820,6 +822,11 @@ namespace FPReaSal
             // evita que um filtro já seja criado
             if (FiltroHelper != null && ((AbreEmpresaResult)FiltroHelper.EmpresaAtual).Empresa == e.Empresa.Empresa)
                 return;
+
+            if (FiltroHelper != null)
+                FiltroHelper.OnFiltrar -= filtroHelper_OnFiltrar;
+            if (filtroForm != null)
+                filtroForm.Dispose();
 
             FiltroHelper = new FiltroHelper<ReajusteSalarial>("FiltroReajusteSalarial", e.Empresa);
 
