@@ -60,9 +60,10 @@ namespace PNExcedente
         private void OnInicializouEmpresa(object sender, EmpresaEventArgs e)
         {
             // A cached biz is repointed at the new company rather than recreated; the apuracao biz
-            // is left as is.
+            // is dropped so it is created again for the new company.
             if (biz != null)
                 biz.Empresa = e.Empresa;
+            apuracaoBiz = null;
 
             BuscaExcedentes();
         }
