@@ -227,10 +227,10 @@ namespace Folha
                     return CriaGeradorWKRel(new DocumentoRelacaoINSSFolhaeSocial(), typeof(SelecaoLeiauteINSSFolhaeSocialForm), typeof(FiltroRelacaoINSSFolhaeSocial), "RIE");
 
                 case "Base de INSS Sistema x eSocial S-5001":
-                    // This generator passes "RIE", while the screen for the same report in
-                    // ExportacaoAutomaticaExibeTela builds its form with "BIE". The two paths
-                    // therefore do not hand the form the same code.
-                    return CriaGeradorWKRel(new DocumentoBaseINSSFolhaeSocialS5001(), typeof(SelecaoLeiauteINSSFolhaeSocialForm), typeof(FiltroRelacaoINSSFolhaeSocial), "RIE");
+                    // This generator passes "BIE", as the screen for the same report in
+                    // ExportacaoAutomaticaExibeTela does when it builds its form. The two paths
+                    // therefore hand the form the same code.
+                    return CriaGeradorWKRel(new DocumentoBaseINSSFolhaeSocialS5001(), typeof(SelecaoLeiauteINSSFolhaeSocialForm), typeof(FiltroRelacaoINSSFolhaeSocial), "BIE");
 
                 case "Relação de Rubricas Calculadas Com Totalização":
                     // From here on the reports use the montagem generator instead of the WKRel
@@ -507,7 +507,7 @@ namespace Folha
                     break;
 
                 case "Base de INSS Sistema x eSocial S-5001":
-                    // The form gets "BIE" here, while ExportacaoAutomaticaCriaGerador passes "RIE"
+                    // The form gets "BIE" here, as ExportacaoAutomaticaCriaGerador passes "BIE"
                     // for this report.
                     ExportacaoAutomaticaWKRel.ExibeTela(configExpAutomatica, new DocumentoBaseINSSFolhaeSocialS5001(), new SelecaoLeiauteINSSFolhaeSocialForm("BIE"), Modulo.Rfh, Modulo.Rfh, TipoDataRelatorio.DataDoSistema);
                     break;
