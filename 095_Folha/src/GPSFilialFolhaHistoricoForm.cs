@@ -60,11 +60,12 @@ namespace Folha
         }
 
         /// <summary>
-        /// A double-click confirms whatever is selected, even if no row has been chosen yet.
+        /// A double-click confirms the selected row; it does nothing while no row has been chosen.
         /// </summary>
         private void historicoGrid_DoubleClick(object sender, EventArgs e)
         {
-            this.DialogResult = DialogResult.OK;
+            if (this.GPSFilialFolhaHistoricoSelecionado != null)
+                this.DialogResult = DialogResult.OK;
         }
 
         public GPSFilialFolhaHistorico GPSFilialFolhaHistoricoSelecionado { get; set; }
