@@ -545,7 +545,8 @@ namespace Folha
                                 else
                                 {
                                     listLancamentos[e.ItemIndex] = lancamentoFN;
-                                    AdicionaLancamentoAlterado(lancamentoFN);
+                                    if (lancamentoFN.Id != 0)
+                                        AdicionaLancamentoAlterado(lancamentoFN);
                                 }
                                 OnListaLancamentosAlterada();
                                 OnHabilitarBotaoAplicar(sender, e);
@@ -564,7 +565,8 @@ namespace Folha
                     {
                         // The Id is queued for deletion and the entry is dropped from the pending
                         // changes, so GetLancamentos no longer returns it.
-                        listExcluidos.Add(lancamentoFN.Id);
+                        if (lancamentoFN.Id != 0)
+                            listExcluidos.Add(lancamentoFN.Id);
                         listLancamentos.RemoveAt(e.ItemIndex);
                         listAlterados.Remove(lancamentoFN);
                         OnListaLancamentosAlterada();
@@ -1173,6 +1175,7 @@ namespace Folha
                     dalteRelrencialTextBox.ObjetosSelecionados.AddRange(rateiosGerenciais);
                     OnRateiosChanged();
                 }
+                form.Dispose();
             }
             else
             {
