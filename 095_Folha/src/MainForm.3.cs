@@ -560,7 +560,7 @@ namespace Folha
             this.radarCommandList.SetCommand(this.relCalcRelacaoLiquidosPagarMenuItem, this.relatoriosCalcRelacaoLiquidosPagarCommand);
             this.relCalcRelacaoLiquidosPagarMenuItem.Index = 5;
             this.relCalcRelacaoLiquidosPagarMenuItem.Text = "Relação de Líquidos a &Pagar...";
-            this.radarCommandList.SetCommand(this.relCalcRelaMenuItem, this.relatoriosAfasDocumentosCommand);
+            this.radarCommandList.SetCommand(this.relCalcRelaMenuItem, ((WK.Windows.Forms.Command)(null)));
             this.relCalcRelaMenuItem.Index = 6;
             this.relCalcRelaMenuItem.MenuItems.AddRange(new System.Windows.Forms.MenuItem[] {
         this.relCalcRelaMensalMenuItem,
