@@ -147,7 +147,7 @@ namespace Folha
         {
             nis.Status = ProcessarArquivoRetornoMultiEmpresa(empresa, conteudoArquivo, out listaErros, out listaNIS);
             if (listaErros.Count > 0)
-                nis.IdsFuncionariosComErro = GetEmpregadosComErros(listaErros).ToList();
+                nis.IdsFuncionariosComErro = GetEmpregadosComErros(empresa, listaErros).ToList();
 
             nis.Processado = true;
             geracaoNIS.Grava(ref nis);
@@ -244,9 +244,14 @@ namespace Folha
 
         private IEnumerable<uint> GetEmpregadosComErros(IEnumerable<ErroRetornoNIS> listaErros)
         {
+            return GetEmpregadosComErros(this.Empresa, listaErros);
+        }
+
+        private IEnumerable<uint> GetEmpregadosComErros(AbreEmpresaResult empresa, IEnumerable<ErroRetornoNIS> listaErros)
+        {
             List<uint> funcionarios = new List<uint>();
 
-            using (FuncionarioBiz funcionarioBiz = new FuncionarioBiz(this.Empresa))
+            using (FuncionarioBiz funcionarioBiz = new FuncionarioBiz(empresa))
             {
                 var listaFuncionarios = funcionarioBiz.Busca(false);
                 foreach (var erroRetornoNis in listaErros)
@@ -773,6 +778,8 @@ namespace Folha
             }
 
             string conteudoArquivo = this.LeConteudoArquivo(arquivoOrigem);
+            if (string.IsNullOrEmpty(conteudoArquivo))
+                return string.Empty;
             try
             {
                 geracaoNis.GravaRetorno(arquivoDestino, conteudoArquivo);
@@ -939,6 +946,8 @@ namespace Folha
             if (nis.Biro || nis.EmpresaBiro)
             {
                 var nisMe = nis.Biro ? this.geracaoCadastroNIS.LeGerador(nis.Empresa, nis.IdGerador) : nis;
+                if (nisMe == null)
+                    return false;
                 // In multi-company mode the check searches the other bases, Busca(true), for a
                 // correction that points to the generator.
                 return this.geracaoCadastroNIS.Busca(true).ToList().Any(x => x.IdOriginal == nisMe.Id);
@@ -977,9 +986,8 @@ namespace Folha
             foreach (var empresaId in nisMe.Empresas)
             {
                 var empresa = RadarInstance.GetEmpresa(empresaId);
-                // Leaving here when a company cannot be opened also skips setting EmpresaBiro and
-                // the per-company employee lists on the filter.
-                if (empresa == null) return;
+                // A company that cannot be opened is skipped.
+                if (empresa == null) continue;
 
                 using (GeracaoCadastroNIS gerador = new GeracaoCadastroNIS(empresa))
                 {
