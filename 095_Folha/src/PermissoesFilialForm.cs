@@ -993,11 +993,10 @@ namespace Folha
 			{
 				if (this.codigoFilialTextBox.Text.Length > 0)
 				{
-					// Saves only when there are unsaved edits. If saving fails, the form still
-					// closes, and Gravar has already shown the error.
-					if (this.aplicarButton.Enabled)
-						this.Gravar();
-					Close();
+					// Saves only when there are unsaved edits. If saving fails, the form stays
+					// open, and Gravar has already shown the error.
+					if (!this.aplicarButton.Enabled || this.Gravar())
+						Close();
 				}
 				else
 				{
@@ -1107,16 +1106,16 @@ namespace Folha
 				else
 					this.permissoes.LeiauteRPCIImpressaoWeb = string.Empty;
 
-				// Checks the permissions against the HR properties before saving; any exception it
-				// throws is outside the try below and reaches the caller.
-				this.permissoes.VerificaInfoRadarWeb(this.FilialFolhaBiz.LePropriedadesRH());
-
-				// Reads the stored state before saving so the change log can compare old and new
-				// values.
-				PermissoesFilialFolha antes = this.FilialFolhaBiz.LePermissoes(this.permissoes.Id);
-
 				try
 				{
+					// Checks the permissions against the HR properties before saving; any exception it
+					// throws is shown as a message below.
+					this.permissoes.VerificaInfoRadarWeb(this.FilialFolhaBiz.LePropriedadesRH());
+
+					// Reads the stored state before saving so the change log can compare old and new
+					// values.
+					PermissoesFilialFolha antes = this.FilialFolhaBiz.LePermissoes(this.permissoes.Id);
+
 					// Passed by ref, so the object saved may replace "permissoes"; the log call
 					// then receives the saved instance.
 					this.FilialFolhaBiz.GravaPermissoes(ref this.permissoes);
@@ -1515,13 +1514,14 @@ namespace Folha
 					FeriasFiltro filtro = new FeriasFiltro();
 					Ferias[] todasFerias = this.FeriasBiz.Busca(filtro);
 					// Sorted in descending order so that taking the first "limite" entries picks
-					// the most recent vacation records; the cap is applied before filtering by
-					// branch, so records from other branches still use up the count.
+					// the most recent vacation records; only records of the selected branch
+					// count towards the cap.
 					Array.Sort(todasFerias, new FeriasIndividualComparer(WK.TipoOrdenacao.Decrescente));
 					// Number of periods comes from the period-quantity combo; with the Nenhum
 					// option the result depends on PeriodoHelper.
 					int limite = PeriodoHelper.DefineQuantidadePeriodos(this.tipoQuantidadePeriodoFeriasComboBox.TipoQuantidadePeriodoSelecionado);
-					for (int i = 0; i < todasFerias.Length && i < limite; i++) 
+					int liberadas = 0;
+					for (int i = 0; i < todasFerias.Length && liberadas < limite; i++) 
 					{
 						Ferias ferias = todasFerias[i];
 						CalculoFerias[] calculosFerias = ferias.GetCalculosFerias();
@@ -1532,6 +1532,7 @@ namespace Folha
 						if (funcionario == null || funcionario.IdFilial != this.codigoFilialTextBox.FilialSelecionada.Id)
 							continue;
 
+						liberadas++;
 						bool algumCalculoAlterado = false;
 
 						foreach (CalculoFerias calculoFerias in calculosFerias) 

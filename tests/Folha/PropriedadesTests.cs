@@ -209,6 +209,30 @@ namespace Tests.Folha
 		}
 
 		/// <summary>
+		/// Liberação de férias of the last 2 periods: the vacation records of another branch's employee do not use up the
+		/// count, so the branch's second latest record (Ana Souza's calculated vacation) is released.
+		/// </summary>
+		[Fact]
+		public void LiberaFeriasDaFilialSemContarOutraFilial()
+		{
+			// Bruno Lima, who holds the two latest vacation records, moves to filial 2.
+			Apoio.NovosDados();
+			ELDETEC.Radar.Objetos.Funcionario bruno = new FuncionarioBiz(Empresa).Le(2);
+			bruno.IdFilial = 2;
+			new FuncionarioBiz(Empresa).Grava(ref bruno);
+			Abre<global::Folha.PermissoesFilialForm>(f =>
+			{
+				Apoio.Digita(f, "codigoFilialTextBox", "1");
+				Apoio.Campo<CheckBox>(f, "reciboFeriasCheckBox").Checked = true;
+				Apoio.Campo<ELDETEC.Radar.Windows.TipoQuantidadePeriodoComboBox>(f, "tipoQuantidadePeriodoFeriasComboBox").TipoQuantidadePeriodoSelecionado = TipoQuantidadePeriodo.Dois;
+				Apoio.Campo<CheckBox>(f, "efetuarLiberacaoFeriasCheckBox").Checked = true;
+				f.Close();
+			}, DialogResult.Yes);
+			Assert.True(new FeriasBiz(Empresa).Busca(new FeriasFiltro()).Single(x => x.Id == 3).GetCalculosFerias().Single().LiberarRadarWeb);
+		}
+
+
+		/// <summary>
 		/// Exibir > Empresa/Filiais lists the company's filiais, all active at first; the one unchecked is
 		/// left out of the session's filiais and stays unchecked when the dialog opens again.
 		/// </summary>
