@@ -108,10 +108,10 @@ namespace Folha
                 if (this.codigoFilialTextBox.Text.Length > 0)
                 {
                     // Gravar is only called when Apply is enabled, which means there are unsaved
-                    // changes. If the save fails, the dialog still closes.
-                    if (aplicarButton.Enabled)
+                    // changes. If the save fails, the dialog stays open.
+                    if (aplicarButton.Enabled && !this.Gravar())
                     {
-                        this.Gravar();
+                        return;
                     }
 
                     this.Close();
