@@ -190,9 +190,10 @@ namespace Folha
             try
             {
                 Ferias[] ferias = FeriasBiz.Busca(new FeriasFiltro());
-                // Sort ascending first. The count limit below keeps the first entries in this
-                // order.
+                // Sort ascending, then reverse so the most recent come first. The count limit
+                // below keeps the first entries in this order.
                 Array.Sort(ferias, new ELDETEC.Radar.Folha.Objetos.Comparers.FeriasIndividualComparer(TipoOrdenacao.Ascendente));
+                Array.Reverse(ferias);
 
                 // This limits how many vacation records are processed. The limit comes from the
                 // period quantity chosen in the combo box.

@@ -231,6 +231,33 @@ namespace Tests.Folha
 			Assert.True(new FeriasBiz(Empresa).Busca(new FeriasFiltro()).Single(x => x.Id == 3).GetCalculosFerias().Single().LiberarRadarWeb);
 		}
 
+		/// <summary>
+		/// Propriedades > Gerais, liberação de férias of the last period: the latest vacation record's calculation is
+		/// released, the older one is not.
+		/// </summary>
+		[Fact]
+		public void GeraisLiberaAsFeriasMaisRecentes()
+		{
+			// Bruno Lima's open vacation, the latest record, is given a calculation of July 2026, not released.
+			string arquivo = Path.Combine(Apoio.NovosDados(), "0001", "ferias.xml");
+			XElement ferias = XElement.Load(arquivo);
+			XElement calculo = new XElement(ferias.Elements("ferias").Single(x => (string)x.Attribute("id") == "3").Element("calculo"));
+			calculo.SetAttributeValue("dataInicio", "2026-07-01T00:00:00");
+			calculo.SetAttributeValue("dataTermino", "2026-07-30T00:00:00");
+			calculo.SetAttributeValue("dataRetorno", "2026-07-31T00:00:00");
+			calculo.SetAttributeValue("dataPagamento", "2026-06-28T00:00:00");
+			ferias.Elements("ferias").Single(x => (string)x.Attribute("id") == "2").Add(calculo);
+			ferias.Save(arquivo);
+			Abre<global::Folha.PropriedadesFolhaForm>(f =>
+			{
+				Apoio.Campo<CheckBox>(f, "reciboFeriasCheckBox").Checked = true;
+				Apoio.Campo<ELDETEC.Radar.Windows.TipoQuantidadePeriodoComboBox>(f, "tipoQuantidadePeriodoFeriasComboBox").TipoQuantidadePeriodoSelecionado = TipoQuantidadePeriodo.Um;
+				Apoio.Campo<CheckBox>(f, "efetuarLiberacaoFeriasCheckBox").Checked = true;
+				f.Close();
+			}, DialogResult.Yes);
+			Ferias[] todas = new FeriasBiz(Empresa).Busca(new FeriasFiltro());
+			Assert.Equal(new[] { true, false }, new uint[] { 2, 3 }.Select(id => todas.Single(x => x.Id == id).GetCalculosFerias().Single().LiberarRadarWeb));
+		}
 
 		/// <summary>
 		/// Exibir > Empresa/Filiais lists the company's filiais, all active at first; the one unchecked is
