@@ -26,10 +26,23 @@ namespace Folha.Relatorio
         {
             WinApp current = RadarWinApp.Current;
             Form mainForm = current.MainForm;
-            // If the user cancels the configurator, the try/finally is never entered and the wait
-            // cursor is not reset here.
+            // If the user cancels the configurator, the try/finally is never entered, so the wait
+            // cursor is reset separately.
             mainForm.Cursor = Cursors.WaitCursor;
-            ExibeConfiguradorResult result = RadarWinApp.ConfiguraRelatorio(Modulo.Folha, "CAR", titulo);
+            ExibeConfiguradorResult result;
+            try
+            {
+                result = RadarWinApp.ConfiguraRelatorio(Modulo.Folha, "CAR", titulo);
+            }
+            catch
+            {
+                mainForm.Cursor = Cursors.Default;
+                throw;
+            }
+            if (!result.GerarRelatorio)
+            {
+                mainForm.Cursor = Cursors.Default;
+            }
             if (result.GerarRelatorio)
             {
                 try
