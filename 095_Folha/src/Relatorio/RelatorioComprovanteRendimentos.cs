@@ -100,8 +100,9 @@ namespace Folha.Relatorio
 				{
 					System.GC.Collect();
 					// If the GeradorLeiautes constructor throws, gerador is still null here and
-					// Finaliza raises a NullReferenceException that hides the original error.
-					gerador.Finaliza();
+					// Finaliza is skipped so the original error propagates.
+					if (gerador != null)
+						gerador.Finaliza();
 				}
 			}
 		}
