@@ -37,7 +37,8 @@ namespace Folha.Relatorio
                 {
                     try
                     {
-                        SelecaoLeiauteEventosForm f = new SelecaoLeiauteEventosForm();
+                        using (SelecaoLeiauteEventosForm f = new SelecaoLeiauteEventosForm())
+                        {
                         f.Text = titulo;
                         f.AdicionaTipoLeiaute(Modulo.Folha, FUNCAO, TipoModelador.EveTexto, "Eventos Texto");
 
@@ -68,6 +69,7 @@ namespace Folha.Relatorio
                             // OnGeraRelatorioEventos, so generation failures reach the catch
                             // blocks below instead of being lost on the worker thread.
                             geRel.EndInvoke(iResult);
+                        }
                         }
                     }
                     catch (WKException) { throw; }
