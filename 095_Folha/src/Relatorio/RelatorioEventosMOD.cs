@@ -26,6 +26,7 @@ namespace Folha.Relatorio {
 				f.AdicionaTipoLeiaute(Modulo.FOLHA, "EVE", TipoModelador.Texto, "Eventos Texto");
 
 				if(f.ShowDialog(frmPai) != DialogResult.OK){
+					f.Dispose();
 					return;
 				}
 				
