@@ -34,6 +34,8 @@ namespace Folha.Relatorio
 				selecaoForm.AdicionaTipoLeiaute( Modulo.Folha, "HOR", ELDETEC.Radar.Relatorio.Leiaute.TipoModelador.MapaFlex, "Horários Texto" );
 				
 				DialogResult result = selecaoForm.ShowDialog(mainForm);
+				if(result != DialogResult.OK)
+					selecaoForm.Dispose();
 				
 				if(result == DialogResult.OK)
 				{
