@@ -32,9 +32,10 @@ namespace Folha.Relatorio
 		{
 			Form pForm = ((WinApp)WinApp.Current).MainForm;
 			pForm.Cursor = Cursors.WaitCursor;
+			SelecaoLeiauteSindicatoEmpregadosForm form = null;
 			try
 			{
-				SelecaoLeiauteSindicatoEmpregadosForm form = new SelecaoLeiauteSindicatoEmpregadosForm();
+				form = new SelecaoLeiauteSindicatoEmpregadosForm();
 				form.Text = "Relatórios de Sindicatos de Empregados";
 				form.AdicionaTipoLeiaute(Modulo.Folha, "SIN", TipoModelador.Documentos, "Sindicatos Empregados Texto");
 				if (form.ShowDialog(pForm) == DialogResult.OK)
@@ -63,6 +64,10 @@ namespace Folha.Relatorio
 			}
 			finally
 			{
+				if (form != null)
+				{
+					form.Dispose();
+				}
 				pForm.Cursor = Cursors.Default;
 			}
 
