@@ -24,10 +24,11 @@ namespace Folha.Relatorio
 		{
 			Form mainForm = RadarWinApp.Current.MainForm;
 			mainForm.Cursor = Cursors.WaitCursor;
+			SelecaoLeiauteSindicatoPatronaisForm selecaoForm = null;
 			
 			try
 			{
-				SelecaoLeiauteSindicatoPatronaisForm selecaoForm = new SelecaoLeiauteSindicatoPatronaisForm();
+				selecaoForm = new SelecaoLeiauteSindicatoPatronaisForm();
 				selecaoForm.Text = "Relatórios de Sindicatos Patronais";
 				selecaoForm.AdicionaTipoLeiaute( Modulo.Folha, "SIN", ELDETEC.Radar.Relatorio.Leiaute.TipoModelador.MapaFlex, "Sindicatos Patronais Texto" );
 				
@@ -62,6 +63,8 @@ namespace Folha.Relatorio
 			}
 			finally
 			{
+				if(selecaoForm != null)
+					selecaoForm.Dispose();
 				mainForm.Cursor = Cursors.Default;
 			}
 		}
