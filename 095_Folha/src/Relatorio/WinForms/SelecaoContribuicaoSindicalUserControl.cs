@@ -160,9 +160,7 @@ namespace Folha.Relatorio.WinForms
                 return false;
             }
             if( ( capitSocFaturTextBox.Enabled || capitSocFaturTextBox.ReadOnly ) &&
-                ( exercicioTextBox.Text == "" ||
-                Conversao.ParaInt( exercicioTextBox.Text, 0 ) < 1900 ||
-                Conversao.ParaInt( exercicioTextBox.Text, 0 ) > 3000 ) )
+                capitSocFaturTextBox.Valor <= 0 )
             {
                 ( (SelecaoContribuicaoSindicalForm)ParentForm ).MessageBox( "Capital Social/Faturamento inválido.",
                     "Radar Folha", MessageBoxIcon.Information );
@@ -252,7 +250,8 @@ namespace Folha.Relatorio.WinForms
         {
             this.Cursor = Cursors.WaitCursor;
             SindicatoPatronal sindicato = sindicatoTextBox.SindicatoSelecionado as SindicatoPatronal;
-            if( sindicato == null )
+            int anoExercicio = Conversao.ParaInt( exercicioTextBox.Text, DateTimeHelper.Now.Year );
+            if( sindicato == null || anoExercicio < 1900 || anoExercicio > 3000 )
             {
                 this.Cursor = Cursors.Default;
                 return;
