@@ -159,7 +159,7 @@ namespace Folha.Relatorio.WinForms
 
                     try
                     {
-                        Cursor = Cursors.Default;
+                        Cursor = Cursors.WaitCursor;
 
                         IGuiaGPS[] guiasGPSEmpresa = gpsBiz.GeraGPS(parametros, true);
 
