@@ -114,7 +114,7 @@ namespace Folha.Relatorio.WinForms
             {
                 ushort seq = 0;
                 if (codigoTextBox.Text.Length == 11)
-                    seq = ushort.Parse(codigoTextBox.Text.Substring(5,6));
+                    ushort.TryParse(codigoTextBox.Text.Substring(5,6), out seq);
 
                 return seq;
             }
@@ -248,7 +248,7 @@ namespace Folha.Relatorio.WinForms
             // empty, all zero or partial codes unlock them.
             tipoFolhaComboBox.Enabled = (codigoTextBox.Text == string.Empty || codigoTextBox.Text == "0000-000000" || codigoTextBox.Text.Length != 11);
             competenciaCalculoTextBox.Enabled = tipoFolhaComboBox.Enabled;
-            competenciaTextBox.Enabled = tipoFolhaComboBox.Enabled;
+            competenciaTextBox.Enabled = tipoFolhaComboBox.Enabled && tipoFolhaComboBox.TipoFolhaSelecionado == TipoFolha.Rescisoria;
         }
     }
 }
