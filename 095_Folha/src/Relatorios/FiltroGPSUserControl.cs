@@ -51,7 +51,7 @@ namespace Folha.Relatorios
             CarregarGrid();
 
             // These handlers are attached unconditionally here. MostrarColunaSelecao(false)
-            // detaches them, and nothing shown attaches them again once they are removed.
+            // detaches them, and MostrarColunaSelecao(true) attaches them again.
             wkGrid.GridControl.CheckBoxClick += GridControl_CheckBoxClick;
             wkGrid.GridControl.KeyDown += GridControl_KeyDown;
         }
@@ -106,8 +106,8 @@ namespace Folha.Relatorios
             set
             {
                 selecaoMultipla = value;
-                // Only hiding the column changes the event wiring. Showing it just restores its
-                // width.
+                // Hiding the column detaches the selection handlers. Showing it restores the
+                // column and reattaches them.
                 MostrarColunaSelecao(selecaoMultipla);
             }
         }
@@ -178,6 +178,12 @@ namespace Folha.Relatorios
             }
             else
             {
+                wkGrid.GridControl.SetColHidden(0, 1, false);
+                selecionadoColumn.AlwaysInvisible = false;
+                wkGrid.GridControl.CheckBoxClick -= GridControl_CheckBoxClick;
+                wkGrid.GridControl.KeyDown -= GridControl_KeyDown;
+                wkGrid.GridControl.CheckBoxClick += GridControl_CheckBoxClick;
+                wkGrid.GridControl.KeyDown += GridControl_KeyDown;
                 wkGrid.GridControl.SetColWidth(0, 1, selecionadoColumn.DefaultWidth);
             }
 
@@ -492,8 +498,7 @@ namespace Folha.Relatorios
 
             foreach (var gpsInfo in GPSSelecionadas)
             {
-                // Single-selection mode can add a null entry when no row is highlighted, and such
-                // entries are skipped here.
+                // Null entries are skipped here.
                 if (gpsInfo == null)
                 {
                     continue;
@@ -514,9 +519,12 @@ namespace Folha.Relatorios
                 var gpsInfo = wkGrid.GetSelectedItem<GPSIndiceInfo>();
 
                 // Setting the list to null and then reading it yields a new list, so single
-                // selection always holds exactly one item.
+                // selection holds at most one item.
                 GPSSelecionadas = null;
-                GPSSelecionadas.Add(gpsInfo);
+                if (gpsInfo != null)
+                {
+                    GPSSelecionadas.Add(gpsInfo);
+                }
 
                 HabilitarBotaoRemover();
             }
