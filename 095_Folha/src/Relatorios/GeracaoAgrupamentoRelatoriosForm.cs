@@ -524,7 +524,7 @@ namespace Folha.Relatorios
 
         /// <summary>
         /// Generates one entry and returns its occurrences. Consistency errors become occurrences.
-        /// Other exceptions propagate, except in the GPS case. Report types with no case here
+        /// Other exceptions propagate. Report types with no case here
         /// produce nothing and no occurrence.
         /// </summary>
         private OcorrenciaCollection GeraRelatorioAgrupamento(RelatorioAgrupamentoBase relatorioAgrupamento, bool visualizar)
@@ -891,9 +891,9 @@ namespace Folha.Relatorios
                     try
                     {
                         List<Ferias> listaFerias = new List<Ferias>();
-                        // The search runs against the currently open company, not the entry's
-                        // Empresa. The document is also issued under EmpresaAtual.
-                        using (FeriasBiz feriasBiz = new FeriasBiz(RadarInstance.EmpresaAtual))
+                        // The search runs against the entry's Empresa, not the currently open
+                        // company. The document is also issued under the entry's Empresa.
+                        using (FeriasBiz feriasBiz = new FeriasBiz(relatorioEspecifico.Empresa))
                         {
                             var ferias = feriasBiz.Busca(relatorioEspecifico.Filtro);
                             foreach (var feria in ferias)
@@ -952,7 +952,7 @@ namespace Folha.Relatorios
                             gerador = new GeradorLeiautes(tipoLeiaute.Modulo, tipoLeiaute.Funcao, tipoLeiaute.Descricao);
                         }
 
-                        DocumentoReciboFerias.Gera(RadarInstance.EmpresaAtual, gerador, listaFerias.ToArray(), null,
+                        DocumentoReciboFerias.Gera(relatorioEspecifico.Empresa, gerador, listaFerias.ToArray(), null,
                              relatorioEspecifico.Filtro.TipoOrdenacaoFuncionario, relatorioEspecifico.GetModelo(), visualizar, relatorioEspecifico.Filtro.SomenteFeriasSimuladas);
                     }
                     catch (WKConsistenciaException ex)
@@ -987,6 +987,7 @@ namespace Folha.Relatorios
                     {
                         if (gerador != null)
                             gerador.Finaliza();
+                        throw;
                     }
                     break;
                 }
