@@ -27,7 +27,20 @@ namespace Folha.Relatorios
         {
             Form frmTrabalho = ((WinApp)RadarWinApp.Current).MainForm;
             frmTrabalho.Cursor = Cursors.WaitCursor;
-            RadarInterop.ExibeConfiguradorResult configurador = RadarWinApp.ConfiguraRelatorio(Modulo.Folha, "BNL", titulo);
+            RadarInterop.ExibeConfiguradorResult configurador;
+            try
+            {
+                configurador = RadarWinApp.ConfiguraRelatorio(Modulo.Folha, "BNL", titulo);
+            }
+            catch
+            {
+                frmTrabalho.Cursor = Cursors.Default;
+                throw;
+            }
+            if (!configurador.GerarRelatorio)
+            {
+                frmTrabalho.Cursor = Cursors.Default;
+            }
             if (configurador.GerarRelatorio)
             {
                 try
