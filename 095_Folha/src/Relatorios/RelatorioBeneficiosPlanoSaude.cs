@@ -26,9 +26,22 @@ namespace Folha.Relatorios
         {
             Form frmTrabalho = ((WinApp)RadarWinApp.Current).MainForm;
             frmTrabalho.Cursor = Cursors.WaitCursor;
-            // The configurator is called after the wait cursor is set but before the try, so if it
-            // throws or declines, the cursor is never restored here.
-            RadarInterop.ExibeConfiguradorResult configurador = RadarWinApp.ConfiguraRelatorio(Modulo.Folha, "BPS", titulo);
+            // The configurator is called after the wait cursor is set but before the try; if it
+            // throws or declines, the cursor is restored right here.
+            RadarInterop.ExibeConfiguradorResult configurador;
+            try
+            {
+                configurador = RadarWinApp.ConfiguraRelatorio(Modulo.Folha, "BPS", titulo);
+            }
+            catch
+            {
+                frmTrabalho.Cursor = Cursors.Default;
+                throw;
+            }
+            if (!configurador.GerarRelatorio)
+            {
+                frmTrabalho.Cursor = Cursors.Default;
+            }
             if (configurador.GerarRelatorio)
             {
                 try
