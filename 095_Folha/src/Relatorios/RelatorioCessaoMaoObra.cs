@@ -33,6 +33,8 @@ namespace Folha.Relatorios
                 if (configurador.GerarRelatorio)
                 {
                     SelecaoLeiauteCessaoMaoObraForm selecaoLeiauteForm = new SelecaoLeiauteCessaoMaoObraForm() { Text = titulo };
+                    try
+                    {
                     selecaoLeiauteForm.AdicionaTipoLeiaute(Modulo.Folha, "", ELDETEC.Radar.Relatorio.Leiaute.TipoModelador.WKRel, "");
 
                     do
@@ -79,10 +81,13 @@ namespace Folha.Relatorios
                             throw new WK.WKBizException("Não foi possível exibir relatório de cessão de mão-de-obra.", e);
                         }
                     } while (selecaoLeiauteForm.ManterFiltroAtivado);
-
-                    // Not reached when an exception leaves the loop, so in that case the form is
-                    // not disposed here.
+                    }
+                    finally
+                    {
+                    // Also runs when an exception leaves the loop, so the form is always
+                    // disposed here.
                     selecaoLeiauteForm.Dispose();
+                    }
                 }
             }
             finally
