@@ -347,10 +347,6 @@ namespace Folha.Relatorios
 							{
 								GeraRelatorioFuncionarioRescisaoEventHandler gerador = OnGeraRelatorioRescisao;
 								IAsyncResult result = gerador.BeginInvoke(frm.FiltroRescisao, frm.Selecionados[0], null, null);
-								// The handler is detached after the first generation starts, so on
-								// later passes of the loop a model change no longer updates
-								// SohDemitidos.
-								frm.MudouModeloSelecionado -= OnMudouModeloSelecionado;
 
 								while (!result.IsCompleted)
 								{
@@ -377,6 +373,8 @@ namespace Folha.Relatorios
 							throw new WKBizException("Não foi possível emitir o relatório de rescisão.", ex);
 						}
 					} while (frm.ManterFiltroAtivado);
+
+					frm.MudouModeloSelecionado -= OnMudouModeloSelecionado;
 				}
 			}
 			finally
@@ -454,7 +452,12 @@ namespace Folha.Relatorios
 					gerador.SetLinhaCabecalho(CabecalhoFixo.RescisaoPreview.GetDescricao(), 10, PARAFORMATAlignment.paCenter);
 				}
 
-				Rescisao[] rescisaoes = new RescisaoBiz().Busca(filtroRescisao.RescisaoFiltro);
+				Rescisao[] rescisaoes;
+
+				using (RescisaoBiz biz = new RescisaoBiz())
+				{
+					rescisaoes = biz.Busca(filtroRescisao.RescisaoFiltro);
+				}
 
 				if (rescisaoes.Length != 0)
 				{
@@ -537,6 +540,7 @@ namespace Folha.Relatorios
 						{
 							if (frm.ShowDialog(mainForm) == DialogResult.OK)
 							{
+								relatorioGerado = false;
 								GeraRelatorioFuncionarioRescisaoRSDEventHandler gerador = OnGeraRelatorioRescisaoRSD;
 								IAsyncResult result = gerador.BeginInvoke(RadarWinApp.Current.MainForm, frm.FiltroRescisao, null, null);
 
@@ -546,8 +550,8 @@ namespace Folha.Relatorios
 								}
 
 								// The RSD result comes back only through EndInvoke; if an
-								// exception is caught, relatorioGerado keeps its previous value,
-								// false on the first pass.
+								// exception is caught, relatorioGerado stays false for this
+								// pass.
 								relatorioGerado = gerador.EndInvoke(result);
 							}
 							else
@@ -606,9 +610,18 @@ namespace Folha.Relatorios
 				throw new WKConsistenciaException("Nenhuma rescisão corresponde ao filtro informado.");
 			}
 
-			// Findings are shown from the worker thread, parented to the form passed in, before
-			// the result goes back.
-			MostraOcorrencias(ocorrencias, form);
+			// Findings are shown on the thread that owns the form passed in, before the result
+			// goes back.
+			Control controle = form as Control;
+
+			if (controle != null && controle.InvokeRequired)
+			{
+				controle.Invoke(new MethodInvoker(delegate { MostraOcorrencias(ocorrencias, form); }));
+			}
+			else
+			{
+				MostraOcorrencias(ocorrencias, form);
+			}
 
 			return gerado;
 		}
