@@ -99,6 +99,7 @@ namespace Folha.Relatorios
                 {
                     geradorLeiaute.Finaliza();
                 }
+                throw;
             }
         }
 
@@ -178,6 +179,7 @@ namespace Folha.Relatorios
                 {
                     geradorLeiaute.Finaliza();
                 }
+                throw;
             }
         }
 
