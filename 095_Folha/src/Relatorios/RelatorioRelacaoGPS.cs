@@ -33,10 +33,12 @@ namespace Folha.Relatorios
             // method.
             baseForm.Cursor = Cursors.WaitCursor;
 
+            SelecaoLeiauteRelacaoGPSForm dialog = null;
+
             try
             {
                 // Single selection, so only GPSSelecionadas[0] and Selecionados[0] are used.
-                SelecaoLeiauteRelacaoGPSForm dialog = new SelecaoLeiauteRelacaoGPSForm(false) { Text = titulo };
+                dialog = new SelecaoLeiauteRelacaoGPSForm(false) { Text = titulo };
                 dialog.AdicionaTipoLeiaute(ELDETEC.Radar.Modulo.Folha, "RGP", TipoModelador.Leiaute, "Leiaute de Impressão GPS");
 
                 do
@@ -85,12 +87,14 @@ namespace Folha.Relatorios
                     }
                 }
                 while (dialog.ManterFiltroAtivado);
-
-                // Skipped if an exception escapes the loop.
-                dialog.Dispose();
             }
             finally
             {
+                if (dialog != null)
+                {
+                    dialog.Dispose();
+                }
+
                 baseForm.Cursor = Cursors.Default;
             }
         }
