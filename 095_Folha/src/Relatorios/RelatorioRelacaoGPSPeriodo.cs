@@ -24,6 +24,8 @@ namespace Folha.Relatorios
             FiltroRelacaoGPSPeriodo filtro);
         #endregion
 
+        private static readonly object geracaoLock = new object();
+
         public static void FazRelatorio(string titulo)
         {
             Form baseForm = ((WinApp)RadarWinApp.Current).MainForm;
@@ -51,6 +53,9 @@ namespace Folha.Relatorios
 
                 // The layout type is registered with an empty function and description.
                 dialog.AdicionaTipoLeiaute(ELDETEC.Radar.Modulo.Folha, "", TipoModelador.Relatorio, "");
+
+                try
+                {
 
                 do
                 {
@@ -98,8 +103,11 @@ namespace Folha.Relatorios
                     }
                 }
                 while (dialog.ManterFiltroAtivado);
-
-                dialog.Dispose();
+                }
+                finally
+                {
+                    dialog.Dispose();
+                }
             }
             finally
             {
@@ -111,8 +119,10 @@ namespace Folha.Relatorios
             ExibeConfiguradorResult configurador,
             FiltroRelacaoGPSPeriodo filtro)
         {
-            // The filter goes into a static member read by the document, so two generations
-            // running at the same time would share it.
+            // The filter goes into a static member read by the document, so generations
+            // are run one at a time.
+            lock (geracaoLock)
+            {
             DocumentoRelacaoGPSPeriodo.Filtro = filtro;
 
             DocumentoRelacaoGPSPeriodo documento = new DocumentoRelacaoGPSPeriodo();
@@ -122,6 +132,7 @@ namespace Folha.Relatorios
             RadarWinApp.ExibeRelatoriosWKRel(
                                     ELDETEC.Radar.RadarInstance.EmpresaAtual,
                                     documento, configurador, null);
+            }
         }
     }
 }
