@@ -58,7 +58,7 @@ namespace Folha.Relatorios
                                     OcorrenciaCollection ocorrencias = new OcorrenciaCollection();
                                     GeraRelatorioResumoCalculoEventHandler handler = new GeraRelatorioResumoCalculoEventHandler(OnGeraRelatorio);
                                     // The owner form goes to the worker, which opens the issues
-                                    // dialog from that thread.
+                                    // dialog on the owner form's thread.
                                     IAsyncResult asyncResult = handler.BeginInvoke(configurador, form2.Filtro, form, null, null);
                                     while (!asyncResult.IsCompleted)
                                     {
@@ -143,7 +143,7 @@ namespace Folha.Relatorios
                         // In this single-report path the document fills the issue list, which is
                         // shown before the report is displayed.
                         string wkrel = doc.GeraRelatorio(filtro.Empresas, configurador.nomeRelatorio, ocorrencias);
-                        RelatorioResumoCalculo.MostraOcorrencias(ocorrencias, form);
+                        form.Invoke((MethodInvoker)delegate { RelatorioResumoCalculo.MostraOcorrencias(ocorrencias, form); });
                         #endregion
 
                         RadarWinApp.ExibeRelatoriosWKRel(configurador, wkrel);
