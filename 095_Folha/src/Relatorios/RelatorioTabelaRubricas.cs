@@ -46,10 +46,10 @@ namespace Folha.Relatorios
 
 			try
 			{
-				// Configured under the SegurancaMedicina module with the pay item table line
-				// usage, while the layout list below uses the Folha module.
+				// Configured under the Folha module with the pay item table line
+				// usage, as is the layout list below.
 				ExibeConfiguradorResult exibeConfiguradorResult =
-					RadarWinApp.ConfiguraRelatorio(Modulo.SegurancaMedicina, "TAR", titulo, TipoUtilizacaoLinhaSub.TabelaEventos);
+					RadarWinApp.ConfiguraRelatorio(Modulo.Folha, "TAR", titulo, TipoUtilizacaoLinhaSub.TabelaEventos);
 
 				if (exibeConfiguradorResult.GerarRelatorio)
 				{
