@@ -19,8 +19,8 @@ namespace Folha.Relatorios
     internal static class RelatorioValeTransporte
     {
         /// <summary>
-        /// Stores the report type in a static field that the background generation reads later, so
-        /// concurrent calls with different types would interfere.
+        /// Stores the report type in a per-thread static field; the background generation receives
+        /// its own copy of the type before reading it.
         /// </summary>
         public static void FazRelatorio(string titulo, DocumentoValeTransporte.TipoRelatorioVT tipoRelatorio)
         {
@@ -78,7 +78,7 @@ namespace Folha.Relatorios
                                 // restores the cursor.
                                 if (selecaoForm.ShowDialog(main) == DialogResult.OK)
                                 {
-                                    GeraRelatorioValeTransporteEventHandler delegado = new GeraRelatorioValeTransporteEventHandler(OnGeraRelatorio);
+                                    GeraRelatorioValeTransporteEventHandler delegado = (c, f) => { TipoRelatorio = tipoRelatorio; OnGeraRelatorio(c, f); };
                                     // Generation runs on a thread-pool thread; the loop pumps
                                     // messages until it finishes, and EndInvoke rethrows any
                                     // exception on the UI thread.
@@ -309,6 +309,7 @@ namespace Folha.Relatorios
         private delegate void GeraRelatorioReciboEventHandler(SelecaoLeiauteForm.LeiauteSelecionado selecionado,
                                                               RelatorioValeTransporteFiltro filtro);
 
+        [ThreadStatic]
         private static DocumentoValeTransporte.TipoRelatorioVT TipoRelatorio;
     }
 }
