@@ -23,7 +23,7 @@ using ELDETEC.Radar.Folha.Biz.Relatorio;
                                 MesAnoInicial = control.MesAnoInicial,
                                 MesAnoFinal = control.MesAnoFinal,
                                 ListarRateioCentroCusto = control.ListarRateioCentroCusto,
-                                IdsFiliais = SelecaoFuncionariosControl.EmpresasSelecionadas[0].FiliaisAtivas
+                                IdsFiliais = SelecaoFuncionariosControl.IdsFiliaisSelecionadas.Length > 0 ? SelecaoFuncionariosControl.IdsFiliaisSelecionadas : ELDETEC.Radar.RadarInstance.FiliaisAtivas
                             };
              }
 
