@@ -57,6 +57,7 @@ namespace Folha.Relatorios
                 this.control.TipoFolha = value.TipoFolha;
                 this.control.TipoMotivoComplementar = value.TipoMotivoComplementar;
                 this.control.SomenteSimulados = value.SomenteSimulados;
+                this.control.GerarMultiJanelas = value.GerarMultiJanelas;
                 // Sequencia goes through SetCodigo rather than a property, unlike the other
                 // fields.
                 this.control.SetCodigo(value.Sequencia);
