@@ -47,8 +47,8 @@ namespace Folha.Relatorios
             set
             {
                 control.InicializaControles(value);
-                // This throws if IdsEmpregados is null on a restored filter.
-                SelecaoFuncionariosControl.Selecionados = value.IdsEmpregados.ToArray();
+                // A restored filter may have no IdsEmpregados; no employees are selected then.
+                SelecaoFuncionariosControl.Selecionados = value.IdsEmpregados != null ? value.IdsEmpregados.ToArray() : new uint[0];
             }
         }
 
