@@ -31,7 +31,7 @@ namespace Folha.Relatorios
         {
             // A filter without a competence falls back to Competencia.MinValue.
             Competencia = filtro.Competencia ?? Competencia.MinValue;
-            separarRelatorioPorEmpresaCheckBox.Checked = filtro.GerarMultiJanelas;
+            separarRelatorioPorEmpresaCheckBox.Checked = filtro.GerarMultiJanelas && separarRelatorioPorEmpresaCheckBox.Enabled;
         }
 
         public Competencia Competencia
@@ -42,10 +42,10 @@ namespace Folha.Relatorios
 
         public Boolean GerarMultiJanelas
         {
-            // Returns the checked state even while the checkbox is disabled.
+            // Returns false while the checkbox is disabled.
             get
             {
-                return separarRelatorioPorEmpresaCheckBox.Checked;
+                return separarRelatorioPorEmpresaCheckBox.Checked && separarRelatorioPorEmpresaCheckBox.Enabled;
             }
         }
         
