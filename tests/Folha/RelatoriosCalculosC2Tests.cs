@@ -264,6 +264,24 @@ namespace Tests.Folha
 			Assert.Contains("Líquido a receber: 2.872,99", cartas[1]);
 		}
 
+		/// <summary>
+		/// Job: Recibos > Pagamento in a company that is no office copy, the code typed with a sequence above 65535 (none such
+		/// exists), asks for the type of payroll instead of failing.
+		/// </summary>
+		[Fact]
+		public void RecibosDePagamentoComSequenciaAcimaDe65535PedemOTipoDeFolha()
+		{
+			List<string> mensagens = new List<string>();
+			Assert.Null(Tela.Relatorio(() => global::Folha.Relatorios.RelatorioCalculo.FazRelatorioReciboPagamentos("Recibos", TipoReciboPagamento.Normal),
+				dialogo =>
+				{
+					Apoio.Campo<CompetenciaTextBox>(Apoio.Campo<object>(dialogo, "control"), "competenciaCalculoTextBox").Competencia = Novembro;
+					Apoio.Campo<Control>(Apoio.Campo<object>(dialogo, "control"), "codigoTextBox").Text = "1126-070000";
+				}, mensagens,
+				empresa => File.WriteAllText(Path.Combine(empresa, "empresa.xml"), File.ReadAllText(Path.Combine(empresa, "empresa.xml")).Replace("copiaEscritorio=\"true\"", "copiaEscritorio=\"false\""))));
+			Assert.Contains("Nenhum tipo de folha foi informado.", mensagens);
+		}
+
 		/// <summary>As PeloMenu, the dialog also given the monthly payroll and filial 1 where it asks for them.</summary>
 		private static List<string[]> MensalDaFilial(System.Action relatorio)
 		{

@@ -125,7 +125,7 @@ namespace Folha.Relatorios
                 // Only a full 11-character code yields a sequence; characters 5 to 10 are the six
                 // digits after the dash, and any shorter text gives 0.
                 if (this.codigoTextBox.Text.Length == 11)
-                    sequencia = ushort.Parse(this.codigoTextBox.Text.Substring(5,6));
+                    ushort.TryParse(this.codigoTextBox.Text.Substring(5,6), out sequencia);
 
                 return sequencia;
             }
