@@ -206,15 +206,18 @@ namespace Folha.Relatorios
         }
 
         /// <summary>
-        /// The process entry is written only when disposing with a live components container. Exit
+        /// The process entry is written only when disposing. Exit
         /// time and the period are recorded first, then GravaProcesso saves them, so the order
         /// matters.
         /// </summary>
         protected override void Dispose(bool disposing)
         {
-            if (disposing && (this.components != null))
+            if (disposing)
             {
-                this.components.Dispose();
+                if (this.components != null)
+                {
+                    this.components.Dispose();
+                }
                 if (this.RadarDataFormUserControl != null)
                 {
                     this.RadarDataFormUserControl.SetProcessoHoraSaida(DateTimeHelper.Now);
