@@ -83,7 +83,9 @@ namespace Folha.Relatorios
             }
             else
             {
-                somenteLancamentoManualCheckBox.Location = tipoRelatorio == TipoRelatorioVT.Atalho ? ordenarEmpregadosLabel.Location : quebrarPaginaCheckBox.Location;
+                somenteLancamentoManualCheckBox.Location = tipoRelatorio == TipoRelatorioVT.Atalho ? ordenarEmpregadosLabel.Location
+                    : tipoRelatorio == TipoRelatorioVT.Listagem ? new System.Drawing.Point(quebrarPaginaCheckBox.Location.X, quebrarPaginaCheckBox.Location.Y + 23)
+                    : quebrarPaginaCheckBox.Location;
             }
         }
 
