@@ -265,9 +265,7 @@ namespace DFEvProg
                 }
                 else //Alteracao
                 {
-                    // The update branch increments the exclusions counter, not an alterations
-                    // counter.
-                    RadarDataFormRegistroEditor.IncrementaQtdExclusoes();
+                    RadarDataFormRegistroEditor.IncrementaQtdAlteracoes();
                     int idx = itens.IndexOf(r.Inicial);
                     if (idx != -1)
                     {
