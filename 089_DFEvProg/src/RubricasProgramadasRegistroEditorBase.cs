@@ -121,6 +121,16 @@ namespace DFEvProg
             }
         }
 
+        protected override void Dispose(bool disposing)
+        {
+            if (disposing)
+            {
+                RadarInstance.InicializouEmpresa -= OnInicializouEmpresa;
+                RadarInstance.FechouEmpresa -= OnFechouEmpresa;
+            }
+            base.Dispose(disposing);
+        }
+
         void OnInicializouEmpresa(object sender, EmpresaEventArgs e)
         {
             // Branch ids belong to one company, so the flags are dropped whenever a company opens.
@@ -371,12 +381,11 @@ namespace DFEvProg
             if (methodInfoFilialFolha == null)
             {
                 Filial[] filiais = FilialBiz.Busca();
-                // Add throws on a key that is already present, so this branch must only run while
-                // all four tables are empty for these ids.
-                Array.ForEach(filiais, filial => filialConsiderarMesmaSemanaPerdaDSRDictionary.Add(filial.Id, false));
-                Array.ForEach(filiais, (Action<Filial>)(filial => this.filialConsideraRefEmDiasDictionary.Add(filial.Id, false)));
-                Array.ForEach(filiais, (Action<Filial>)(filial => this.filialConsideraRefEmAvosDictionary.Add(filial.Id, false)));
-                Array.ForEach(filiais, (Action<Filial>)(filial => this.filialConsiderarRegimeParcialFeriasDictionary.Add(filial.Id, false)));
+                // The indexer overwrites, so a later miss may run this again.
+                Array.ForEach(filiais, filial => filialConsiderarMesmaSemanaPerdaDSRDictionary[filial.Id] = false);
+                Array.ForEach(filiais, (Action<Filial>)(filial => this.filialConsideraRefEmDiasDictionary[filial.Id] = false));
+                Array.ForEach(filiais, (Action<Filial>)(filial => this.filialConsideraRefEmAvosDictionary[filial.Id] = false));
+                Array.ForEach(filiais, (Action<Filial>)(filial => this.filialConsiderarRegimeParcialFeriasDictionary[filial.Id] = false));
             }
             else
             {
@@ -426,11 +435,11 @@ namespace DFEvProg
                 return;
             // This converts the stored reference into the unit used for the calculation: 2 days ×
             // 8 hours per day = 16 hours are kept in ValorReferencia.
-            if (regraDescricao.ConverterReferenciaEmDias && GetFilialConsideraRefEmDias(funcionario.IdFilial))
+            if (regraDescricao.ConverterReferenciaEmDias && GetFilialConsideraRefEmDias(funcionario.IdFilial) && GetHorasDia(funcionario, dataInicial) != decimal.Zero)
                 evtoProgramado.ValorReferencia *= GetHorasDia(funcionario, dataInicial);
             // Both conversions can apply in turn when the rule asks for both and the branch allows
             // both. The second multiplies the already converted value.
-            if (regraDescricao.ConverterReferenciaEmAvos && GetFilialConsideraRefEmAvos(funcionario.IdFilial))
+            if (regraDescricao.ConverterReferenciaEmAvos && GetFilialConsideraRefEmAvos(funcionario.IdFilial) && GetDiasAvoFerias(funcionario, dataInicial) != decimal.Zero)
                 evtoProgramado.ValorReferencia *= GetDiasAvoFerias(funcionario, dataInicial);
         }
 
