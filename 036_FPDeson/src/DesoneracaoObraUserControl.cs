@@ -58,12 +58,14 @@ namespace FPDeson
         }
 
         /// <summary>
-        /// Clears the list and resets the editor, but leaves the grid's DataSource as it was.
+        /// Clears the list and the grid, and resets the editor.
         /// </summary>
         public override void SetDesoneracoes(Boolean enabled)
         {
             Enabled = enabled;
             Desoneracoes.Clear();
+            desoneracoesGrid.DataSource = Desoneracoes.ToArray();
+            desoneracoesGrid.Reload();
             desoneracaoItensEditor.OnInclusao();
         }
 
