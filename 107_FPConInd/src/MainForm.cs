@@ -125,8 +125,8 @@ namespace FPConInd
 
         private CalculoBiz calculoBiz;
         /// <summary>
-        /// Created on first use for the company open at that moment and then kept. Dispose releases
-        /// it.
+        /// Created on first use for the company open at that moment and kept until another company
+        /// is opened. Dispose releases it.
         /// </summary>
         private CalculoBiz CalculoBiz
         {
@@ -284,9 +284,8 @@ namespace FPConInd
                 this.CancelButton = tmp.CancelButton;
                 tmp.Editor = this.Editor;
 
-                // This handler is added on every activation, so a control shown several times ends
-                // up with the exit handler attached once per activation. All of them call
-                // Application.Exit.
+                // Removed first, so a control shown several times keeps the exit handler once.
+                tmp.CancelButton.Click -= OnSair;
                 tmp.CancelButton.Click += OnSair;
                 // The "Configurar Lista" submenu is rebuilt for the grid now shown, because each
                 // control has its own grid columns.
@@ -925,6 +924,11 @@ namespace FPConInd
             dataCalculoTreeView.PeriodosEmpresarial = pe;
             separador3MenuItem.Enabled = true;
             arquivoExportacaoMenuItem.Enabled = true;
+            if (calculoBiz != null)
+            {
+                calculoBiz.Dispose();
+                calculoBiz = null;
+            }
 
             // Cached per company so that selection handlers do not query permissions again; it
             // changes only when a company is opened.
