@@ -221,9 +221,8 @@ namespace FPCmpINSS
 			filtro.CompetenciaFinal = cmpFinal;
 
             cmpINSS = this.CmpINSSBiz.Busca(filtro);
-            // Sorting happens before the null check, so a null result from Busca would throw here,
-            // not fall through.
-            Array.Sort(cmpINSS);
+            // Sorting is skipped when the search returns no array.
+            if (cmpINSS != null) Array.Sort(cmpINSS);
 
             ArrayList list = ArrayList.Synchronized(this.list);
             // The list is cleared even when the search returns nothing, leaving the grid empty.
