@@ -245,10 +245,11 @@ namespace FPRecalculaAcumuladores
             //para cada funcionário.
 			try
 			{
-                // The event cache key combines the table id and the event id with XOR, so each
-                // event is read only once and then reused for every later employee handled by this
-                // service instance.
-                evento = HashEventos[eventoCalculado.IdTabelaEventos ^ eventoCalculado.IdEvento] as Evento;
+                // The event cache key combines the table id and the event id, so each pair has its
+                // own key; each event is read only once and then reused for every later employee
+                // handled by this service instance.
+                string chaveEvento = eventoCalculado.IdTabelaEventos + ":" + eventoCalculado.IdEvento;
+                evento = HashEventos[chaveEvento] as Evento;
 
                 if (evento == null)
                 {
@@ -261,7 +262,7 @@ namespace FPRecalculaAcumuladores
                         return null;
                     }
 
-                    HashEventos.Add(eventoCalculado.IdTabelaEventos ^ eventoCalculado.IdEvento, evento);
+                    HashEventos.Add(chaveEvento, evento);
                 }
 
                 regra = HashRegras[evento.Regra] as Regra;
@@ -586,13 +587,12 @@ namespace FPRecalculaAcumuladores
 							total.ValorAcumulado -= info.ValorCalculado;
 							break;
 					}
-
-					// The running total is clamped at zero after every event, so a subtraction
-					// never leaves it negative partway through. For example, +100, then -150, then
-					// +30 gives 30, not -20.
-					total.ValorAcumulado = Math.Max(0, total.ValorAcumulado);
 				}
 			}
+
+			// Clamped once after all events, so the total never goes below zero and does not
+			// depend on the order of events in the pay sheet.
+			total.ValorAcumulado = Math.Max(0, total.ValorAcumulado);
 
 			// The stored totalizer's base, calculated value and reference are carried over only
 			// when something was accumulated. Otherwise the new totalizer keeps only what the
