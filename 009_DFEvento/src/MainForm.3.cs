@@ -715,10 +715,9 @@ namespace DFEvento
             Evento eventoClipBoard = selecionado.Inicial as Evento;
             Evento eventoCopiado = new Evento(eventoClipBoard);
 
-            // Clears the fields that must not be carried into the copy for the active module; the
-            // module choice here gives time tracking priority, the reverse of the one used for
-            // synchronisation.
-            eventoCopiado.LimpaEventoParaCopia(PossuiPonto ? Modulo.Ponto : Modulo.Folha);
+            // Clears the fields that must not be carried into the copy for the active module;
+            // payroll has priority, as in the rest of the form.
+            eventoCopiado.LimpaEventoParaCopia(PossuiFolha ? Modulo.Folha : Modulo.Ponto);
 
             // The copy is opened for editing as a new record.
             Editor.EditaRegistros(new object[] { eventoCopiado }, false, true);

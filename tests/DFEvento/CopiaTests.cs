@@ -1,4 +1,6 @@
+using System.IO;
 using System.Linq;
+using System.Xml.Linq;
 using System.Windows.Forms;
 using ELDETEC.Radar.Objetos;
 using Xunit;
@@ -35,6 +37,32 @@ namespace Tests.DFEvento
 				Assert.Equal("SALARIO", copia.Regra);
 				Assert.Equal(original.GetAcumuladores().Select(a => a.Tipo), copia.GetAcumuladores().Select(a => a.Tipo));
 				Assert.Equal("Salário", original.Descricao);
+			});
+		}
+
+		/// <summary>
+		/// Copiar Cadastro de Rubrica with the time-keeping module installed too: the copy is made
+		/// for the payroll, so it keeps the item's rule and accumulators.
+		/// </summary>
+		[Fact]
+		public void CopiaComPontoInstaladoMantemRegraDaFolha()
+		{
+			string instalacao = Path.Combine(Apoio.NovosDados(), "instalacao.xml");
+			XDocument xml = XDocument.Load(instalacao);
+			xml.Root.Add(new XElement("modulo", "Ponto"));
+			xml.Save(instalacao);
+			Apoio.Programa(() => global::DFEvento.EntryPoint.Main(), janela =>
+			{
+				Apoio.AbreEmpresa(janela);
+				Ajuda.Seleciona(janela, 1);
+				ToolBar barra = Apoio.Campo<ToolBar>(janela, "radarToolBar");
+				Apoio.Chama(barra, "OnButtonClick", new ToolBarButtonClickEventArgs(Apoio.Campo<ToolBarButton>(janela, "copiarEventoToolBarButton")));
+				Apoio.Digita(janela, "descricaoTextBox", "Salário (cópia)");
+				Assert.Empty(Apoio.ClicaOk(janela));
+				Evento copia = Apoio.Registros<Evento>(janela).Single(e => e.Codigo == 51);
+				Evento original = Apoio.Registros<Evento>(janela).Single(e => e.Codigo == 1);
+				Assert.Equal("SALARIO", copia.Regra);
+				Assert.Equal(original.GetAcumuladores().Select(a => a.Tipo), copia.GetAcumuladores().Select(a => a.Tipo));
 			});
 		}
 	}
