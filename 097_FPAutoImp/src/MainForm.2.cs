@@ -673,7 +673,7 @@ namespace FPAutoImp
 
         private void ImportaPeriodosFerias(string file, FormatoImportacao formato)
         {
-            ImportaArquivoMultiEmpresa(file, "PeriodosImp", "Férias", formato);
+            ImportaArquivoMultiEmpresa(file, "PeriodosImp", "Períodos de Férias", formato);
         }
 
         private void ImportaRescisoes(string file, FormatoImportacao formato)
