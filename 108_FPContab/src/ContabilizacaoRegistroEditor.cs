@@ -217,9 +217,9 @@ namespace FPContab
 
 		public override Boolean Exclui()
 		{
-			base.Exclui();
-			// The result of base.Exclui is ignored. Returns false when the first selected posting
-			// is Individualizada.
+			if (!base.Exclui())
+				return false;
+			// Returns false when the first selected posting is Individualizada.
 			return !((Contabilizacao)base.Selecionados[0].Editado).Individualizada;
 		}
 
