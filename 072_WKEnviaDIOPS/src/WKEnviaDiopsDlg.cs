@@ -302,6 +302,8 @@ namespace WKEnviaDIOPS
                 WKEnviaDIOPS.diopsFinanc.ct_reciboRecebimento recebimento = (WKEnviaDIOPS.diopsFinanc.ct_reciboRecebimento)recibo;
                 string sFileTxt = recebimento.identificacaoTransacao.sequencialTransacao + ".txt";
                 FileStream fs = System.IO.File.Create(strPath + sFileTxt);
+                try
+                {
 
                 AddText(fs, "Sequencia Transação: " + recebimento.identificacaoTransacao.sequencialTransacao);
                 AddText(fs, "Data Registro: " + recebimento.identificacaoTransacao.dataRegistroTransacao);
@@ -319,8 +321,11 @@ namespace WKEnviaDIOPS
                 }
 
                 AddText(fs, "Erro: " + sErro);
-
+                }
+                finally
+                {
                 fs.Close();
+                }
             }
         }
 
