@@ -96,6 +96,7 @@ namespace FPFerias.Controls {
 		/// dropped and rebuilt on next use.
 		/// </summary>
 		protected virtual void OnRegistrosGravados(object sender, RegistroEventArgs e) {
+			if (this.sindicatoBiz != null) this.sindicatoBiz.Dispose();
 			this.sindicatoBiz = null;
 			this.sindicatos = null;
 		}
