@@ -149,15 +149,14 @@ namespace FPCalc
                 IncluirRescisao = false,
                 IncluirSimulado = true
             };
-            // Narrows the year to the viewing window, but only at its edges. The end check tests
-            // TerminoMovimentacao's year but compares against TerminoVisualizacao.
+            // Narrows the year to the viewing window, but only at its edges.
             if (periodoMovimentacao.InicioVisualizacao.Year == ano)
             {
                 if (periodoMovimentacao.InicioVisualizacao > filtro.CompetenciaCalculoInicial.ParaMesAno())
                     filtro.CompetenciaCalculoInicial = new Competencia(periodoMovimentacao.InicioVisualizacao);
             }
 
-            if (periodoMovimentacao.TerminoMovimentacao.Ano == ano)
+            if (periodoMovimentacao.TerminoVisualizacao.Year == ano)
             {
                 if (periodoMovimentacao.TerminoVisualizacao < filtro.CompetenciaCalculoFinal.ParaMesAno())
                     filtro.CompetenciaCalculoFinal = new Competencia(periodoMovimentacao.TerminoVisualizacao);
