@@ -220,7 +220,7 @@ namespace DFCargo
 
             if (string.IsNullOrEmpty(descEditado) && !string.IsNullOrEmpty(descInicial))
                 return "A descrição das atividades do Cargo foi excluída.";
-            if ((string.IsNullOrEmpty(descInicial) && !string.IsNullOrEmpty(descEditado)) || descEditado != descInicial)
+            if ((string.IsNullOrEmpty(descInicial) && !string.IsNullOrEmpty(descEditado)) || (!string.IsNullOrEmpty(descInicial) && descEditado != descInicial))
                 return "A descrição das atividades do Cargo foi alterada.";
             return string.Empty;
         }
