@@ -82,6 +82,11 @@ namespace ElvoVan
 			{
 				components.Dispose();
 			}
+			if (disposing && (this.folhasBotaoEstendidoForm != null))
+			{
+				this.folhasBotaoEstendidoForm.Dispose();
+				this.folhasBotaoEstendidoForm = null;
+			}
 			base.Dispose(disposing);
 		}
 
