@@ -87,7 +87,7 @@ namespace ElvoVan
 			// On cancel the label is left as it was.
 			if (this.SituacoesBotaoEstendidoForm.ShowDialog(this) == DialogResult.OK)
 			{
-				this.descLabel.Text = (this.SituacoesBotaoEstendidoForm.SituacoesSelecionadas.Length == 1
+				this.descLabel.Text = (this.SituacoesBotaoEstendidoForm.SituacoesSelecionadas.Length == 0) ? "(Nenhum)" : (this.SituacoesBotaoEstendidoForm.SituacoesSelecionadas.Length == 1
 										   ? EnumHelper.GetDescricao(this.SituacoesBotaoEstendidoForm.SituacoesSelecionadas[0])
 										   : "Várias...");
 			}
