@@ -81,7 +81,7 @@ namespace ElvoVan
 			// previous text.
 			if( this.SalariosBotaoEstendidoForm.ShowDialog( this ) == DialogResult.OK )
 			{
-				this.descLabel.Text = ( this.SalariosBotaoEstendidoForm.SalariosSelecionados.Length == 1 ) ? EnumHelper.GetDescricao( this.SalariosBotaoEstendidoForm.SalariosSelecionados[0] ) : "Vários...";
+				this.descLabel.Text = ( this.SalariosBotaoEstendidoForm.SalariosSelecionados.Length == 0 ) ? "(Nenhum)" : ( this.SalariosBotaoEstendidoForm.SalariosSelecionados.Length == 1 ) ? EnumHelper.GetDescricao( this.SalariosBotaoEstendidoForm.SalariosSelecionados[0] ) : "Vários...";
 			}
 		}
 		#endregion
