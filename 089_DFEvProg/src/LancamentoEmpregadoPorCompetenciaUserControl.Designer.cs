@@ -21,6 +21,9 @@ namespace DFEvProg
 				}
 
 				RemoveFormValidator();
+
+				ELDETEC.Radar.RadarInstance.InicializouEmpresa -= new ELDETEC.Radar.EmpresaEventHandler(OnInicializouEmpresa);
+				ELDETEC.Radar.RadarInstance.FechouEmpresa -= new ELDETEC.Radar.EmpresaEventHandler(OnFechouEmpresa);
 			}
 
 
