@@ -458,9 +458,9 @@ namespace DFEvProg
 		private void valorReferenciaCustomValidation(object sender, CustomValidationEventArgs e)
 		{
 			e.IsValid = true;
-			// A selected event is assumed here, and it is cast to Evento. A missing rule
-			// description skips the check.
-			RegraDescricao regra = this.Editor.GetRegraDescricao(((Evento)eventoTextBox.EventoSelecionado).Regra);
+			// A selection that is not an Evento, or a missing rule description, skips the
+			// check.
+			RegraDescricao regra = eventoTextBox.EventoSelecionado is Evento ? this.Editor.GetRegraDescricao(((Evento)eventoTextBox.EventoSelecionado).Regra) : null;
 			if (regra == null)
 			{
 				return;
@@ -478,7 +478,7 @@ namespace DFEvProg
 		private void valorCalculoCustomValidation(object sender, CustomValidationEventArgs e)
 		{
 			e.IsValid = true;
-			RegraDescricao regra = this.Editor.GetRegraDescricao(((Evento)eventoTextBox.EventoSelecionado).Regra);
+			RegraDescricao regra = eventoTextBox.EventoSelecionado is Evento ? this.Editor.GetRegraDescricao(((Evento)eventoTextBox.EventoSelecionado).Regra) : null;
 			if (regra == null)
 			{
 				return;
