@@ -632,12 +632,14 @@ namespace Folha
 				Ferias[] todas = FeriasBiz.Busca(new FeriasFiltro());
 				Array.Sort(todas, new FeriasIndividualComparer(TipoOrdenacao.Decrescente));
 				int limite = PeriodoHelper.DefineQuantidadePeriodos(tipoQuantidadePeriodoFeriasComboBox.TipoQuantidadePeriodoSelecionado);
-				for (int i = 0; i < todas.Length && i < limite; i++)
+				int liberadas = 0;
+				for (int i = 0; i < todas.Length && liberadas < limite; i++)
 				{
 					Ferias ferias = todas[i];
 					var funcionario = FuncionarioBiz.LeSimplificado(ferias.IdFuncionario);
 					if (funcionario == null || funcionario.IdFilial != idFilial)
 						continue;
+					liberadas++;
 					bool alterada = false;
 					foreach (CalculoFerias calculo in ferias.GetCalculosFerias())
 					{

@@ -215,12 +215,24 @@ namespace Tests.Folha
 		[Fact]
 		public void LiberaFeriasDaFilialSemContarOutraFilial()
 		{
+			LiberaFeriasSemContarOutraFilial<global::Folha.PermissoesFilialForm>();
+		}
+
+		/// <summary>Filiais, liberação de férias of the last 2 periods: another branch's vacation records do not use up the count.</summary>
+		[Fact]
+		public void FilialLiberaFeriasSemContarOutraFilial()
+		{
+			LiberaFeriasSemContarOutraFilial<global::Folha.PropriedadesFilialForm>();
+		}
+
+		private static void LiberaFeriasSemContarOutraFilial<T>() where T : Form, new()
+		{
 			// Bruno Lima, who holds the two latest vacation records, moves to filial 2.
 			Apoio.NovosDados();
 			ELDETEC.Radar.Objetos.Funcionario bruno = new FuncionarioBiz(Empresa).Le(2);
 			bruno.IdFilial = 2;
 			new FuncionarioBiz(Empresa).Grava(ref bruno);
-			Abre<global::Folha.PermissoesFilialForm>(f =>
+			Abre<T>(f =>
 			{
 				Apoio.Digita(f, "codigoFilialTextBox", "1");
 				Apoio.Campo<CheckBox>(f, "reciboFeriasCheckBox").Checked = true;
