@@ -91,9 +91,9 @@ namespace Folha.Relatorios
             {
                 ushort sequencia = 0;
                 // Characters 5 to 10 follow the dash, so "1234-000007" gives 7. Any other length
-                // gives 0, and values above 65535 make UInt16.Parse throw.
+                // gives 0, and so do values above 65535.
                 if (codigoTextBox.Text.Length == 11)
-                    sequencia = UInt16.Parse(codigoTextBox.Text.Substring(5, 6));
+                    UInt16.TryParse(codigoTextBox.Text.Substring(5, 6), out sequencia);
                 return sequencia;
             }
 
