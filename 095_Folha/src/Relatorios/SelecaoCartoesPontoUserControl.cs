@@ -63,7 +63,7 @@ namespace Folha.Relatorios
                 this.dataFinalTextBox.Data = value.DataFinal;
                 this.selecaoOrdenacaoFuncionarioUserControl.TipoOrdenacaoFuncionario = value.TipoOrdenacaoFuncionario;
                 this.diaDaSemanaCheckableTextBox.Selecionados = value.DiasDaSemana.ToArray();
-                this.separarRelatoriosPorEmpresaCheckBox.Checked = value.SepararRelatoriosPorEmpresa;
+                this.separarRelatoriosPorEmpresaCheckBox.Checked = value.SepararRelatoriosPorEmpresa && this.separarRelatoriosPorEmpresaCheckBox.Enabled;
                 this.ordenarPorDeptoCheckBox.Checked = value.OrdenarPorDepartamento;
                 this.ordenarPorCCCheckBox.Checked = value.OrdenarPorCC;
             }
@@ -87,8 +87,8 @@ namespace Folha.Relatorios
             }
         }
         /// <summary>
-        /// Reports the box's state even when it is disabled. The setter can still check a disabled
-        /// box.
+        /// Reports the box's state even when it is disabled. The filter's setter never checks a
+        /// disabled box.
         /// </summary>
         public bool SepararRelatoriosPorEmpresa
         {
