@@ -89,7 +89,7 @@ namespace Folha.Relatorios
 			saldoComboBox.TipoSaldoFeriasSelecionado = filtro.TipoSaldo;
 			// Replaces the whole status selection rather than adding to it.
 			situacaoFeriasTextBox.Selecionados = filtro.SituacoesSelecionadas;
-			multiJanelaCheckBox.Checked = filtro.GerarMultiJanelas;
+			multiJanelaCheckBox.Checked = filtro.GerarMultiJanelas && multiJanelaCheckBox.Enabled;
 			this.somenteCalculosSimuladosCheckBox.Checked = filtro.SomenteCalculosSimulados;
 		}
 
@@ -111,8 +111,8 @@ namespace Folha.Relatorios
 		
 		#region Component Designer generated code
 		/// <summary>
-		/// Reports the checkbox state even when the box is disabled, so a loaded filter's value
-		/// still reaches the report.
+		/// Reports the checkbox state even when the box is disabled; a loaded filter never checks
+		/// a disabled box.
 		/// </summary>
 		public bool GerarMultiJanelas { get { return multiJanelaCheckBox.Checked; } }
 
