@@ -72,7 +72,7 @@ namespace Folha.Relatorios
             competenciaTextBox.SetCompetencia(filtro.Competencia ?? new Competencia());
             tipoFolhaComboBox.TipoFolhaSelecionado = filtro.TipoFolha;
             tipoMotivoComplementarComboBox.TipoMotivoComplementarSelecionado = filtro.TipoMotivoComplementar;
-            multiJanelaCheckBox.Checked = filtro.SepararRelatoriosPorEmpresa;
+            multiJanelaCheckBox.Checked = filtro.SepararRelatoriosPorEmpresa && multiJanelaCheckBox.Enabled;
         }
 
         public void SetFocusNoPrimeiroControle()
