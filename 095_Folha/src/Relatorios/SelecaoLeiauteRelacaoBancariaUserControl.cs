@@ -46,7 +46,7 @@ namespace Folha.Relatorios {
             this.somenteSimuladosCheckBox.Checked = filtro.SomenteSimulados;
             this.listarRateioPorCentroDeCustoCheckBox.Checked = filtro.ListaRateioPorCentroDeCusto;
             this.totalGeralCheckBox.Checked = filtro.TotalizacaoGeral;
-            this.multiJanelaCheckBox.Checked = filtro.GerarMultiJanela;
+            this.multiJanelaCheckBox.Checked = filtro.GerarMultiJanela && this.multiJanelaCheckBox.Enabled;
         }
 
         /// <summary>
