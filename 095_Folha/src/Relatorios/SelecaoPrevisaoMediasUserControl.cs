@@ -126,7 +126,7 @@ namespace Folha.Relatorios
             competenciaTextBox.Competencia = filtro.CompetenciaCalculo ?? Competencia.MinValue;
             tipoOrdenacaoEventoComboBox.TipoOrdenacaoEventoSelecionado = filtro.TipoOrdenacaoEventosSelecionada;
             tipoOrdenacaoFuncionarioComboBox.TipoOrdenacaoFuncionarioSelecionado = filtro.TipoOrdenacaoFuncionarioSelecionada;
-            multiJanelaCheckBox.Checked = filtro.GerarMultiJanelas;
+            multiJanelaCheckBox.Checked = filtro.GerarMultiJanelas && multiJanelaCheckBox.Enabled;
             mediaEventoTextBox.SetIdsSelecionados(filtro.IdMedias ?? new ushort[] { });
         }
 
