@@ -219,7 +219,7 @@ namespace Folha.Relatorios
             // Padrao is shown as the food allowance option.
             this.alimentacaoRadioButton.Checked = filtro.TipoBeneficio == TipoBeneficio.ValeAlimentacao || filtro.TipoBeneficio == TipoBeneficio.Padrao;
             this.refeicaoRadioButton.Checked = filtro.TipoBeneficio == TipoBeneficio.ValeRefeicao;
-            this.multiJanelaCheckBox.Checked = filtro.GerarMultiJanelas;
+            this.multiJanelaCheckBox.Checked = filtro.GerarMultiJanelas && this.multiJanelaCheckBox.Enabled;
         }
 
         private void alimentacaoRadioButton_CheckedChanged(object sender, EventArgs e)
