@@ -10,13 +10,13 @@ namespace Folha.Relatorios
         private CheckBox multiJanelaCheckBox;
 
         /// <summary>
-        /// Reads and writes the check box directly, so setting true works even while the box is
+        /// Reads the check box directly; setting true leaves it unchecked while the box is
         /// disabled.
         /// </summary>
         public bool GerarMultiJanelas
         {
             get { return this.multiJanelaCheckBox.Checked; }
-            set { this.multiJanelaCheckBox.Checked = value; }
+            set { this.multiJanelaCheckBox.Checked = value && this.multiJanelaCheckBox.Enabled; }
         }
 
         public bool SomenteSimulados
