@@ -129,7 +129,7 @@ namespace Folha.Relatorios
             this.TipoMotivoComplementar = filtro.TipoMotivoComplementar;
             this.SetCodigo(filtro.Sequencia);
             this.OrdenacaoFuncionarioTipo = filtro.OrdenacaoFuncionarioTipo;
-            this.multiJanelaCheckBox.Checked = filtro.GerarMultiJanela;
+            this.multiJanelaCheckBox.Checked = filtro.GerarMultiJanela && this.multiJanelaCheckBox.Enabled;
             this.imprimirTotaisCheckBox.Checked = filtro.ListarSomenteTotais;
             this.listarRateioCheckBox.Checked = filtro.ListarRateioCentroCusto;
             this.somenteSimuladosCheckBox.Checked = filtro.SomenteSimulados;
