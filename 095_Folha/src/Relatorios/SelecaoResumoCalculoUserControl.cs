@@ -94,7 +94,7 @@ namespace Folha.Relatorios
             this.porCentroCustoCheckBox.Checked = filtro.AgruparPorCentroCusto;
             this.totalizarClassificacaoCheckBox.Checked = filtro.TotalizarPorClassificacao;
             this.listarRateioCheckBox.Checked = filtro.ListarRateioCentroCusto;
-            this.multiJanelaCheckBox.Checked = filtro.GerarMultiJanelas;
+            this.multiJanelaCheckBox.Checked = filtro.GerarMultiJanelas && this.multiJanelaCheckBox.Enabled;
             this.imprimirSomenteTotaisCheckBox.Checked = filtro.ImprimirSomenteTotais;
             this.imprimirLinhaAssinaturaCheckBox.Checked = filtro.ImprimirLinhaAssinatura;
             this.tipoOrdenacaoEventoComboBox.TipoOrdenacaoEventoSelecionado = filtro.TipoOrdenacaoEvento;
