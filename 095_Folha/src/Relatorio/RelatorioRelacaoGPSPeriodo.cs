@@ -16,6 +16,8 @@ namespace Folha.Relatorio
 
 		public RelatorioRelacaoGPSPeriodo() {}
 
+		private static readonly object geracaoLock = new object();
+
 		/// <summary>
 		/// Asks for report settings, then a layout, and generates the report; cancelling either
 		/// dialog returns without generating anything.
@@ -78,10 +80,13 @@ namespace Folha.Relatorio
 		private static void OnGeraRelatorio(ExibeConfiguradorResult configurador, ELDETEC.Radar.Folha.Relatorio.Leiaute.DocumentoRelacaoGPSPeriodo.FiltroRelacaoGPSPeriodo filtro)
 		{
             // The filter is set through a static member, so it must be assigned before the
-            // document is built.
+            // document is built, and generations are run one at a time.
+			lock (geracaoLock)
+			{
             ELDETEC.Radar.Folha.Relatorio.Leiaute.DocumentoRelacaoGPSPeriodo.Filtro = filtro;
             ELDETEC.Radar.Folha.Relatorio.Leiaute.DocumentoRelacaoGPSPeriodo documento = new ELDETEC.Radar.Folha.Relatorio.Leiaute.DocumentoRelacaoGPSPeriodo();
 			RadarWinApp.ExibeRelatoriosWKRel(RadarInstance.EmpresaAtual, documento, configurador, null);
+			}
 		}
 	}
 }
