@@ -24,12 +24,13 @@ namespace FPAtestados
 
         public override bool PodeIncluirRegistros()
         {
-            // Inserting needs an open company and the exam-marking permission. The
-            // certificate-marking permission alone does not allow it, even in the certificate
-            // register.
+            // Inserting needs an open company and the marking permission of the register being
+            // shown.
             return (RadarInstance.EmpresaAtual != null) &&
                 (RadarPermissao.PossuiPermissao(RadarInstance.EmpresaAtual,
-                new PermissaoAcesso(Modulo.FolhaPagamento, TipoPermissaoFolha.MarcacaoExames)));
+                new PermissaoAcesso(Modulo.FolhaPagamento,
+                    (controleAtual != null && controleAtual.Editor.RegistroType == typeof(ELDETEC.Radar.Folha.Objetos.Atestado))
+                    ? TipoPermissaoFolha.MarcacaoAtestados : TipoPermissaoFolha.MarcacaoExames)));
         }
 
         /// <summary>
@@ -741,7 +742,9 @@ namespace FPAtestados
             };
             form.ShowDialog(this.FindForm());
             // The application refreshes only when the import reports that records were added.
-            if (form.ImportouRegistros)
+            bool importou = form.ImportouRegistros;
+            form.Dispose();
+            if (importou)
                 ELDETEC.Radar.Windows.RadarWinApp.Current.Atualiza();
         }
 
@@ -755,6 +758,7 @@ namespace FPAtestados
                 Text = "Exportação de " + WinApp.Current.Nome
             };
             form.ShowDialog(this.FindForm());
+            form.Dispose();
         }
 
         #endregion
