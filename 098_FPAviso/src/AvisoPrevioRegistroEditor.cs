@@ -151,6 +151,7 @@ namespace FPAviso
             if (funcionarioBiz != null) funcionarioBiz.Empresa = e.Empresa;
             if (estabilidadeBiz != null) estabilidadeBiz.Empresa = e.Empresa;
             if (feriadoBiz != null) feriadoBiz.Empresa = e.Empresa;
+            funcionarioHelper?.Dispose();
             funcionarioHelper = null;
 
             BuscaAvisosPrevios();
@@ -274,9 +275,9 @@ namespace FPAviso
         }
 
         /// <summary>
-        /// Each record is deleted and logged in turn. A record whose Excluido flag stays false
-        /// after Exclui is passed on with a non-null editado, so the list keeps it instead of
-        /// removing it.
+        /// Each record is deleted and logged in turn. A record that Exclui only marks Excluido
+        /// (its eSocial events exist) is passed on with a non-null editado, so the list keeps it;
+        /// one deleted for good is removed.
         /// </summary>
         void OnExcluiRegistros(object sender, RegistroEventArgs e)
         {
