@@ -1687,7 +1687,7 @@ namespace FPAviso
 	    {
 	        var idsFilial = args.CampoFiltro.Valores.OfType<Filial>().Select(x => x.Id);
 	        // Filters by the branch of each notice's employee, using the cached lookup.
-	        return args.ListaFiltrada.Where(x => idsFilial.Contains(this.GetFuncionario(x.IdFuncionario).IdFilial));
+	        return args.ListaFiltrada.Where(x => this.GetFuncionario(x.IdFuncionario) != null && idsFilial.Contains(this.GetFuncionario(x.IdFuncionario).IdFilial));
 	    }
 
 		private void FiltroHelperAvisoPrevioOnFiltrar(object sender, OnFiltrarEventArgs<AvisoPrevio> args)
@@ -2101,11 +2101,9 @@ namespace FPAviso
 			{
 				if (verbaRescisoria.AvisoPrevioIndenizado)
 				{
-					// The union clause days are cached in the property and fetched only while it
-					// is 0. Once set, they are reused for every later employee and date on this
-					// control. A clause that returns 0 is fetched again each call.
-					if (DiasAvisoPrevioClausulaSindical == 0)
-						DiasAvisoPrevioClausulaSindical = GetQuantidadeDiasAvisoPrevioClausulaSindical(funcionario, TipoAvisoPrevioClausula.Proporcional, dataDemissao);
+					// The union clause days are fetched again on each call for the current
+					// employee, clause type and date.
+					DiasAvisoPrevioClausulaSindical = GetQuantidadeDiasAvisoPrevioClausulaSindical(funcionario, TipoAvisoPrevioClausula.Proporcional, dataDemissao);
 
 					// Indemnified notice takes the larger of the union clause and the legal
 					// proportional days. Example: clause 30, proportional 45, result 45.
@@ -2125,8 +2123,7 @@ namespace FPAviso
 				// Reavido notice uses only the union clause days, with no proportional part.
 				if (verbaRescisoria.AvisoPrevioReavido)
 				{
-					if (DiasAvisoPrevioClausulaSindical == 0)
-						DiasAvisoPrevioClausulaSindical = GetQuantidadeDiasAvisoPrevioClausulaSindical(funcionario, TipoAvisoPrevioClausula.ReajusteCategoria, dataDemissao);
+					DiasAvisoPrevioClausulaSindical = GetQuantidadeDiasAvisoPrevioClausulaSindical(funcionario, TipoAvisoPrevioClausula.ReajusteCategoria, dataDemissao);
 
 					DiasAvisoPrevio = DiasAvisoPrevioClausulaSindical;
 
