@@ -79,7 +79,7 @@ namespace FPAviso
                 dataCancelamentoTextBox.Focus();
                 return "Data de cancelamento deve ser informada.";
             }
-            else if (DateTimeHelper.DiasDiferenca(dataAvisoPrevio, Data) <= 1)
+            else if (DateTimeHelper.DiasDiferenca(dataAvisoPrevio, Data) < 1)
             {
                 dataCancelamentoTextBox.Focus();
                 return "Data de cancelamento deve ser posterior a data do aviso prévio.";
