@@ -130,7 +130,7 @@ namespace FPAviso
             
             this.ToolBarButtonRescisao.ImageIndex = imageIndex++;
             this.radarToolBar.Buttons.Insert(16, this.ToolBarButtonCancelar);
-            this.radarToolBar.Buttons.Insert(16, separator);
+            this.radarToolBar.Buttons.Insert(16, new ToolBarButton { Style = ToolBarButtonStyle.Separator });
 
             // The cancel button is bound to its command only here, after it has been placed on the
             // toolbar, because the designer code binds it to no command.
