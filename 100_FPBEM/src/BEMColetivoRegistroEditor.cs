@@ -268,6 +268,10 @@ namespace FPBEM
                         // made above.
                         BEMBiz.GravaSimplificado(ref editado);
                     }
+                    else if (excluidos.Any())
+                    {
+                        BEMBiz.GravaSimplificado(ref editado);
+                    }
 
                     // Occurrences go back through the tag to the caller, not to the screen here.
                     tag.Ocorrencias.AddRange(ocorrencias);
@@ -276,9 +280,10 @@ namespace FPBEM
                     // It is left out of the result.
                     if (editado.Id != 0)
                     {
-                        // An agreement left with no BEMs is logged as excluded.
+                        // An agreement left with no BEMs is deleted and logged as excluded.
                         if (!editado.TemBEMs())
                         {
+                            BEMBiz.ExcluiColetivo(inicial.Id);
                             LogExclusao(inicial);
                         }
 
