@@ -292,6 +292,7 @@ namespace FPBEM
 		/// </summary>
 		private void WKInitializeForm()
 		{
+			RadarInstance.InicializouEmpresa -= OnInicializouEmpresa;
 			RadarInstance.InicializouEmpresa += OnInicializouEmpresa;
 		}
 
