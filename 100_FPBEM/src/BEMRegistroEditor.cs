@@ -83,7 +83,7 @@ namespace FPBEM
         /// </summary>
         internal MesAno InicioVisualizacao
         {
-            get { return this.periodoMovimentacao.InicioMovimentacao; }
+            get { return this.periodoMovimentacao.InicioVisualizacao; }
         }
 
         internal MesAno TerminoVisualizacao
@@ -154,6 +154,7 @@ namespace FPBEM
                 if (this.funcionarioBiz != null) this.funcionarioBiz.Dispose();
                 if (this.afastamentoBiz != null) this.afastamentoBiz.Dispose();
                 if (this.portadoresBiz != null) this.portadoresBiz.Dispose();
+                if (this.situacaoBiz != null) this.situacaoBiz.Dispose();
                 if (this.escalaBiz != null) this.escalaBiz.Dispose();
                 if (this.list != null)
                 {
