@@ -234,8 +234,10 @@ namespace FPBEM
 			this.Cursor = Cursors.WaitCursor;
 			
             // Screen redraw is frozen while the old control is disposed and the new one docked, to
-            // avoid flicker. An exception before the unlock leaves redraw frozen.
+            // avoid flicker. Redraw and the cursor are restored even if an exception occurs.
             Win32.LockWindowUpdate(this);
+			try
+			{
 
             if (this.ControleAtual != null)
 			{
@@ -277,10 +279,13 @@ namespace FPBEM
 			this.exibirConfigurarListaMenuItem.MenuItems.Clear();
 			this.ControleAtual.Grid.AdicionaMenuConfiguracao(exibirConfigurarListaMenuItem);
 			this.radarCommandList.SetCommandsGrid(this.exibirConfigurarListaMenuItem.MenuItems);
-
+			}
+			finally
+			{
 			this.Cursor = Cursors.Default;
             
             Win32.UnlockWindowUpdate();
+			}
 		}
 
 		
