@@ -650,7 +650,7 @@ namespace FPCalc
                             this.Editor.EditaRegistros(new object[] { calculos[0] }, false);
                         }
                     }
-                    else if (!calculos.Contains(this.Editor.Selecionados[0].Inicial))
+                    else if (this.Editor.Selecionados.Count == 0 || !calculos.Contains(this.Editor.Selecionados[0].Inicial))
                     {
                         for (int i = 0; i < calculos.Length; i++)
                         {
