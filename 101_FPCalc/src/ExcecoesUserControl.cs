@@ -383,7 +383,11 @@ namespace FPCalc
         private void RemoveControleTipoExcecao()
         {
             if (excecaoUserControl != null)
+            {
                 excecoesGroupBox.Controls.Remove(excecaoUserControl);
+                excecaoUserControl.Dispose();
+                excecaoUserControl = null;
+            }
         }
 
         private void InsereControleTipoExcecao()
