@@ -666,9 +666,24 @@ namespace FPCalc
 			Cursor = Cursors.Default;
 		}
 
+		/// <summary>The icon of each view, made once from its image and kept.</summary>
+		private Icon[] icones = new Icon[2];
+
+		private void DefineIcone(int indice)
+		{
+			if (icones[indice] == null)
+			{
+				using (Bitmap bitmap = new Bitmap(imageList.Images[indice]))
+				{
+					icones[indice] = Icon.FromHandle(bitmap.GetHicon());
+				}
+			}
+			this.Icon = icones[indice];
+		}
+
 		private void ExibeEfetuarCalculo()
 		{
-			this.Icon = Icon.FromHandle(new Bitmap(imageList.Images[1]).GetHicon());
+			DefineIcone(1);
 			EfetuarCalculoUserControl control = new EfetuarCalculoUserControl();
 			control.Name = "efetuarCalculoUserControl";
 			this.editarIncluirMenuItem.Enabled = false;
@@ -689,7 +704,7 @@ namespace FPCalc
 
 		private void ExibeDefinirCalculo()
 		{
-			this.Icon = Icon.FromHandle(new Bitmap(imageList.Images[0]).GetHicon());
+			DefineIcone(0);
 			DefinirCalculoUserControl control = new DefinirCalculoUserControl();
 			control.Name = "definirCalculoUserControl";
 			this.editarIncluirMenuItem.Enabled = true;
