@@ -28,8 +28,8 @@ namespace FPCalcProv
         private ContabilizacaoBiz			bizContabilizacao;
 		private TransferenciaSemOnusBiz		bizTransferenciaSemOnus;
         /// <summary>
-        /// Filled once on first lookup and dropped on Dispose; a company change does not clear it,
-        /// so it keeps the employees loaded first.
+        /// Filled on first lookup and dropped on Dispose; a company change clears it so the next
+        /// lookup loads that company's employees.
         /// </summary>
         private Dictionary<uint, FuncionarioSimplificado> cacheFuncionarios;
 		#endregion
@@ -144,6 +144,7 @@ namespace FPCalcProv
 			if(this.bizRescisao != null) this.bizRescisao.Empresa = e.Empresa;
             if(this.bizContabilizacao != null) this.bizContabilizacao.Empresa = e.Empresa;
 			if(this.bizTransferenciaSemOnus != null) this.bizTransferenciaSemOnus.Empresa = e.Empresa;
+			this.cacheFuncionarios = null;
 		}
 
 		/// <summary>
