@@ -1675,7 +1675,7 @@ namespace FPCmpINSS
                         this.valorTextBox.Valor = consumo.ValorUsuario;
 
                         //se selecionou pela grid não pode mais deixar editar competência
-                        this.competConsumoTextBox.ReadOnly = !CREditado && consumo.Competencia != Competencia.MinValue;
+                        this.competConsumoTextBox.ReadOnly = CREditado || consumo.Competencia != Competencia.MinValue;
                         this.competConsumoTextBox.TabStop = !this.competConsumoTextBox.ReadOnly;
                         // Focus is moved only when the line was entered through a button, not when
                         // it was picked in the grid.
