@@ -1829,6 +1829,11 @@ namespace FPCompVal
             if (funcionarioEditado != null && funcionarioEditado.Id != 0)
             {
                 folhaFuncEditado = folhaFuncCollectionEditado.GetFolhaFuncionario(funcionarioEditado.Id);
+                if (folhaFuncEditado == null)
+                {
+                    folhaFuncEditado = new FolhaFuncionario();
+                    folhaFuncEditado.IdFuncionario = funcionarioEditado.Id;
+                }
                 Atualiza();
             }
 			HabilitaCamposInclusao(calculoEditado != null);
