@@ -727,8 +727,9 @@ namespace FPCompVal
 			
 			this.Editor.CalculoEditado = calcEdit;
 			composicaoValoresUserControl.CalculoEditado = calcEdit;
-			// Assumes a tree node is selected; this line throws if SelectedNode is null.
-			composicaoValoresUserControl.CalculoTree.SelectedNode.Tag = calcEdit;
+			// The tag is updated only when a tree node is selected.
+			if (composicaoValoresUserControl.CalculoTree.SelectedNode != null)
+				composicaoValoresUserControl.CalculoTree.SelectedNode.Tag = calcEdit;
 
 			// Clearing the DataSource before Reload makes the grid rebuild from the updated
 			// calculation instead of the cached rows.
@@ -809,6 +810,7 @@ namespace FPCompVal
 					{
 						Application.DoEvents();
 					}
+					gc.EndInvoke(result);
 
 					// After a save with Gravar set, the editor returns to insert mode for the next
 					// entry.
