@@ -71,8 +71,8 @@ namespace FPConInd
                 {
                     Calculo calculo = CalculoBiz.Le(registro.Folha.IdCalculo);
                     
-                    // This is kept on the editor so OnGravaRegistros can log the integration, and
-                    // it holds the data of the last record checked here.
+                    // Kept on the editor, it holds the data of the last record checked here;
+                    // OnGravaRegistros reads each saved record's again to log its integration.
                     DadosIntegracao = IntegracoesHelper.GetDadosIntegracaoEfetuada(calculo, FinanceiroBiz, ContabilizacaoBiz);
                     if (DadosIntegracao.IntegracaoBloqueada())
                     {
@@ -84,10 +84,13 @@ namespace FPConInd
                     String msgOut;
                     if (DadosIntegracao.GetMensagemIntegracaoEfetuada(out msgOut))
                     {
-                        // The first changed record that has integrations decides the result, so
-                        // later records are not checked. The default button is No, so pressing
+                        // Each changed record that has integrations asks for confirmation, and
+                        // refusing cancels the save. The default button is No, so pressing
                         // Enter cancels the save.
-                        return MessageBox.Show(msgOut, "Radar Folha", MessageBoxButtons.YesNo, MessageBoxIcon.Question, MessageBoxDefaultButton.Button2) == DialogResult.Yes;
+                        if (MessageBox.Show(msgOut, "Radar Folha", MessageBoxButtons.YesNo, MessageBoxIcon.Question, MessageBoxDefaultButton.Button2) != DialogResult.Yes)
+                        {
+                            return false;
+                        }
                     }                    
                 }
             }
@@ -108,13 +111,18 @@ namespace FPConInd
 			{
 				calculoBiz.Empresa = e.Empresa;
 			}
+
+			contabilizacaoBiz?.Dispose();
+			contabilizacaoBiz = null;
+			financeiroBiz?.Dispose();
+			financeiroBiz = null;
 		}
 
 		private void OnGravaRegistros(object sender, RegistroEventArgs e) 
 		{
 			object[] registrosAtuais = e.Registros.GetEditados();
 			Object[] registrosIniciais = e.Registros.GetIniciais();
-            FinanceiroBiz FinanceiroBiz = new FinanceiroBiz(RadarInstance.EmpresaAtual);
+            FinanceiroBiz FinanceiroBiz = this.FinanceiroBiz;
 
 			// The list is emptied and rebuilt below, so afterwards it holds only the records that
 			// were actually saved.
@@ -135,6 +143,7 @@ namespace FPConInd
 						var folhaFuncionarioCollection = new FolhaFuncionarioCollection(new []{registroAtual.Folha});
 						var folhaFuncionarioCentroCusto = new FolhaFuncionarioCollection(registroAtual.FolhasCentroCusto);
 						Calculo calculo = CalculoBiz.Le(registroAtual.Folha.IdCalculo);
+						DadosIntegracao = IntegracoesHelper.GetDadosIntegracaoEfetuada(calculo, FinanceiroBiz, ContabilizacaoBiz);
 
 						// The changed flag is copied onto the calculation before saving so Grava
 						// knows the sheets were modified.
