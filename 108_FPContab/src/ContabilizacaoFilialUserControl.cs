@@ -52,6 +52,8 @@ namespace FPContab
         {
             grades = null;
             filiais = null;
+            filialBiz = null;
+            calculoBiz = null;
             LimpaCampos();
             Enabled = false;
         }
