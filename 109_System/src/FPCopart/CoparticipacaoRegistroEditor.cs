@@ -58,7 +58,7 @@ namespace FPCopart
             get { return coparticipacaoBiz ?? ( coparticipacaoBiz = new CoparticipacaoBiz( RadarInstance.EmpresaAtual ) ); }
         }
 
-        internal MesAno InicioVisualizacao { get { return Periodos.InicioMovimentacao; } }
+        internal MesAno InicioVisualizacao { get { return Periodos.InicioVisualizacao; } }
         internal MesAno TerminoVisualizacao { get { return Periodos.TerminoVisualizacao; } }
         internal MesAno InicioMovimentacao { get { return Periodos.InicioMovimentacao; } }
         internal MesAno TerminoMovimentacao { get { return Periodos.TerminoMovimentacao; } }
