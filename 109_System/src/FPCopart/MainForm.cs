@@ -306,13 +306,19 @@ namespace FPCopart
       {
         this.Cursor = Cursors.WaitCursor;
         coparticipacaoGrid.GridControl.BeginUpdate();
-        // BeginUpdate/EndUpdate hold repainting off during the reload. An exception in between
-        // leaves the grid frozen and the wait cursor on.
-        Editor.MostraCoparticipacoes(Editor.InicioVisualizacao, Editor.TerminoVisualizacao);
+        // BeginUpdate/EndUpdate hold repainting off during the reload. EndUpdate and the cursor
+        // reset always run, even when the reload throws.
+        try
+        {
+          Editor.MostraCoparticipacoes(Editor.InicioVisualizacao, Editor.TerminoVisualizacao);
 
-        coparticipacaoGrid.Reload();
-        coparticipacaoGrid.GridControl.EndUpdate();
-        this.Cursor = Cursors.Arrow;
+          coparticipacaoGrid.Reload();
+        }
+        finally
+        {
+          coparticipacaoGrid.GridControl.EndUpdate();
+          this.Cursor = Cursors.Arrow;
+        }
       }
     }
 
