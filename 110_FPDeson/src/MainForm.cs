@@ -257,6 +257,7 @@ namespace FPDeson
 			form.Controle = this;
 			form.Text = "Exportação de Desoneração";
 			form.ShowDialog(this.FindForm());
+			form.Dispose();
 		}
 
 		private void arquivoImportacaoMenuItem_Click(object sender, System.EventArgs e)
@@ -270,6 +271,7 @@ namespace FPDeson
 			// Tables are reloaded only when the import actually brought in records.
 			if(form.ImportouRegistros)
 				ELDETEC.Radar.Windows.RadarWinApp.Current.Atualiza();		// recarrega as tabelas
+			form.Dispose();
 		}
 	}
 }
