@@ -146,7 +146,7 @@ namespace FPFunc
 				bool houveAlteracoes = !( iniciais.Length == editados.Length );
 
 				// se o elemento não existia ou não tinha CodigoReajuste relacionado, há alterações
-				for ( int i = 1 ; i < editados.Length && !houveAlteracoes ; i++ )
+				for ( int i = 0 ; i < editados.Length && !houveAlteracoes ; i++ )
 					houveAlteracoes = ( Array.IndexOf( iniciais, editados[i] ) == -1 || editados[i].CodigoReajusteSalarial == ChaveComposta.MinValue );
 
 				if ( houveAlteracoes )
