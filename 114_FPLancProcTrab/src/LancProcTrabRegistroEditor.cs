@@ -226,6 +226,11 @@ namespace FPLancProcTrab
 			if (autonomoBiz != null) { autonomoBiz.LimpaCaches(); }
 			if (verbasProcBiz != null) { verbasProcBiz.LimpaCaches(); }
 			if (reclamTrabBiz != null) { reclamTrabBiz.LimpaCaches(); }
+			dictFuncs = null;
+			dictTerceirosProcTrab = null;
+			dictAutonomos = null;
+			dictVerbasProc = null;
+			dictReclamTrab = null;
 
 			// The entry list is reloaded for the new company.
 			ArrayList lstTemp = list.GetSynchronizedList();
