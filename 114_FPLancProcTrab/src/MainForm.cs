@@ -386,6 +386,9 @@ namespace FPLancProcTrab
                 // Only the first non-zero claimant id is shown. An entry holding more than one
                 // would display just the employee, then the other claimant, then the self-employed
                 // worker.
+                funcionarioTextBox.IdFuncionario = 0;
+                terceiroTextBox.IdFuncionario = 0;
+                autonomoTextBox.IdFuncionario = 0;
                 if (lanc.IdFuncionario != 0)
                     funcionarioTextBox.IdFuncionario = lanc.IdFuncionario;
                 else if (lanc.IdTerceiro != 0)
