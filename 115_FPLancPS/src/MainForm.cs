@@ -201,6 +201,8 @@ namespace FPLancPS
 			// code matches. In every other case it is hidden, together with its separator.
 			if (personalizacao == null || personalizacao.CodigoCliente == 279)
 			{
+				this.arquivoImportarMenuItem.Visible = true;
+				this.separator2MenuItem.Visible = true;
 				return;
 			}
 
@@ -1032,6 +1034,8 @@ namespace FPLancPS
 			}
 
 			ContextoDIRF contexto = new ContextoDIRF(RadarInstance.EmpresaAtual, ano, 0);
+			try
+			{
 
 			// Only regular payrolls plus vacation, termination and termination thirteenth-salary
 			// payrolls are searched. Other payroll types never contribute plan amounts.
@@ -1100,6 +1104,11 @@ namespace FPLancPS
 					}
 				}
 			}
+			}
+			finally
+			{
+				contexto.Dispose();
+			}
 		}
 
 		private void BuscarValoresEmpregado(ushort ano, IEnumerable<uint> idsFuncionarios)
@@ -1121,9 +1130,13 @@ namespace FPLancPS
 				Dictionary<ChaveFuncionarioCC, FolhaFuncionarioCollection> folhas = contexto.BuscaFolhasCalculadasPorDataPagamento(ano, idsFuncionarios.ToArray(), tiposFolha.ToArray());
 				foreach (var key in folhas.Keys)
 				{
-					LancamentoPlanoSaude lctoPlanoSaude = new LancamentoPlanoSaude();
-					lctoPlanoSaude.IdFuncionario = key.IdFuncionario;
-					lctoPlanoSaude.Ano = ano;
+					LancamentoPlanoSaude lctoPlanoSaude;
+					if (!Valores.TryGetValue(key.IdFuncionario, out lctoPlanoSaude))
+					{
+						lctoPlanoSaude = new LancamentoPlanoSaude();
+						lctoPlanoSaude.IdFuncionario = key.IdFuncionario;
+						lctoPlanoSaude.Ano = ano;
+					}
 
 
 					FuncionarioFolhaInformacaoAdicional folhaAdicional = Funcionarios[key.IdFuncionario].GetInformacaoAdicional(Modulo.Calculo) as FuncionarioFolhaInformacaoAdicional;
@@ -1198,6 +1211,7 @@ namespace FPLancPS
 			// below 65535.
 			if (string.IsNullOrEmpty(campoTexto.Text) || campoTexto.Text.Length != 4)
 			{
+				funcionarioTextBox.ReadOnly = true;
 				return;
 			}
 
@@ -1207,7 +1221,7 @@ namespace FPLancPS
 		private void funcionarioTextBox_RegistroChanged(object sender, EventArgs e)
 		{
 			// No record is loaded until both a year and an employee are present.
-			if (string.IsNullOrEmpty(this.anoDirfTextBox.Text) || funcionarioTextBox.FuncionarioSelecionado == null)
+			if (string.IsNullOrEmpty(this.anoDirfTextBox.Text) || this.anoDirfTextBox.Text.Length != 4 || funcionarioTextBox.FuncionarioSelecionado == null)
 			{
 				return;
 			}
@@ -1424,6 +1438,7 @@ namespace FPLancPS
 			OcorrenciaCollection<OcorrenciaException> ocorrencias = new OcorrenciaCollection<OcorrenciaException>();
 
 			int registrosGravados = 0;
+			bool importacaoCompleta = false;
 			ushort linha = 0;
 			
 			List<ValoresImportacao> valoresTemp = new List<ValoresImportacao>();
@@ -1602,13 +1617,14 @@ namespace FPLancPS
 					Editor.LancamentoPlanoSaudeBiz.Grava(ref lancamento);
 					registrosGravados++;
 				}
+				importacaoCompleta = true;
 			}
 			finally
 			{
 				string mensagemFinal;
 				// "Success" is shown only when there are no occurrences at all. One rejected line
 				// makes the result partial, and with nothing saved it is reported as a failure.
-				if (ocorrencias.Count == 0)
+				if (ocorrencias.Count == 0 && importacaoCompleta)
 				{
 					mensagemFinal = "Importação concluída com sucesso.";
 				}
