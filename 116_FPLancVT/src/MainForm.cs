@@ -708,6 +708,7 @@ namespace FPLancVT
 			// The submenu is rebuilt each time it opens, so the list follows the grid of the
 			// screen shown at that moment.
 			this.exibirConfigurarListaMenuItem.MenuItems.Clear();
+			this.controleAtual.Grid.AdicionaMenuConfiguracao(this.exibirConfigurarListaMenuItem);
 			this.radarCommandList.SetCommandsGrid(this.exibirConfigurarListaMenuItem.MenuItems);			
 		}
 
@@ -818,6 +819,8 @@ namespace FPLancVT
 			// From here on, the form's record actions act on the new control's editor, which gets
 			// the form's status bar as well.
 			this.Editor = control.Editor;
+			this.Editor.MostraRegistros += OnMostraRegistros;
+			this.Editor.RecuperaRegistros += OnRecuperaRegistros;
 			DataControlsParent = control.Parent;
 			this.radarCommandList.SetCommand(control.AcaoLabel, this.radarCommandList.AlteracaoConsultaCommand);
 			((RadarRegistroEditor)this.Editor).StatusBar = radarStatusBar;
@@ -873,6 +876,7 @@ namespace FPLancVT
 
 			form = new VBServicosForm();
 			form.ShowDialog();
+			form.Dispose();
 		}
 
         private void exportacaoMenuItem_Click(object sender, System.EventArgs e)
@@ -884,6 +888,7 @@ namespace FPLancVT
 			form.Controle = this;
 			form.Text = "Exportação – Lançamento Vales Transporte";
 			form.ShowDialog(this.FindForm());
+			form.Dispose();
         }
 
 		private void importValeTransMenuItem_Click(object sender, System.EventArgs e)
@@ -901,6 +906,7 @@ namespace FPLancVT
 			{
 				RadarWinApp.Current.Atualiza();
 			}
+			form.Dispose();
 		}
 		#endregion
 	}
