@@ -145,7 +145,7 @@ namespace FPLinhaTransp {
 			Editor.OnInclusao();
 
             // The tree lists providers of the transport kind. The provider box below is filtered
-            // to the driver kind instead, so the two filters differ.
+            // to the same kind.
             ELDETEC.Radar.Objetos.TerceiroFiltro terceiroFiltro = new ELDETEC.Radar.Objetos.TerceiroFiltro();
             terceiroFiltro.TipoTerceiro = ELDETEC.Radar.Objetos.TipoTerceiro.Fisico;
             terceiroFiltro.TipoDadosTerceiro = ELDETEC.Radar.Folha.Objetos.TipoDadosTerceiro.Transporte;
@@ -153,7 +153,7 @@ namespace FPLinhaTransp {
 
             ELDETEC.Radar.Objetos.TerceiroFiltro terceiroFiltroTransp = new ELDETEC.Radar.Objetos.TerceiroFiltro();
             terceiroFiltroTransp.TipoTerceiro = ELDETEC.Radar.Objetos.TipoTerceiro.Fisico;
-            terceiroFiltroTransp.TipoDadosTerceiro = ELDETEC.Radar.Folha.Objetos.TipoDadosTerceiro.Motorista;
+            terceiroFiltroTransp.TipoDadosTerceiro = ELDETEC.Radar.Folha.Objetos.TipoDadosTerceiro.Transporte;
             terceiroTextBox.Filtro = terceiroFiltroTransp;
         }
         #endregion
