@@ -41,9 +41,9 @@ namespace FPPainel
             {
                 this.Cursor = Cursors.WaitCursor;
                 var wait = new WaitForm(this.FindForm(), 1);
-                this.RecarregaEmpresa(RadarInstance.EmpresaAtual);
                 try
                 {
+                    this.RecarregaEmpresa(RadarInstance.EmpresaAtual);
                     foreach (var grupo in (RegistrosEditor.DataSource as IEnumerable).OfType<RegistroeSocial>().GroupBy(x => new { x.Empresa, x.Tipo }))
                     {
                         wait.Description = $"Empresa: {grupo.Key.Empresa}\n" + $"Excluindo registros {RegistroeSocial.GetDescricaoTipoEvento(grupo.Key.Tipo)}...";
@@ -296,26 +296,32 @@ namespace FPPainel
         private void RecarregaEmpresa(AbreEmpresaResult empresa)
         {
             this.Cursor = Cursors.WaitCursor;
-            this.Periodos = RegistrosEditor.RegistroeSocialBiz.LePeriodoMovimentacaoBloqueio();
-            this.SetEmpresa(empresa);
-            this.Usuario = UsuarioPainelBiz.GetUsuarioeSocial(empresa, TipoUsuarioeSocial.Painel) as UsuarioPainel;
-            eventosUserControl.SetEmpresa(empresa, this.Usuario);
-            this.RegistrosEditor.RegistroeSocialBiz.SetAmbienteeSocial(this.Usuario.Ambiente);
-            this.registrosGrid.SetAmbienteeSocial(this.Usuario.Ambiente);
-            if (Empresas.Count == 0)
+            try
             {
-                this.empresaComboBox.SetEmpresas(this.GetEmpresas(Usuario.Empresas));
-                this.AtualizaEmpresas();
+                this.Periodos = RegistrosEditor.RegistroeSocialBiz.LePeriodoMovimentacaoBloqueio();
+                this.SetEmpresa(empresa);
+                this.Usuario = UsuarioPainelBiz.GetUsuarioeSocial(empresa, TipoUsuarioeSocial.Painel) as UsuarioPainel;
+                eventosUserControl.SetEmpresa(empresa, this.Usuario);
+                this.RegistrosEditor.RegistroeSocialBiz.SetAmbienteeSocial(this.Usuario.Ambiente);
+                this.registrosGrid.SetAmbienteeSocial(this.Usuario.Ambiente);
+                if (Empresas.Count == 0)
+                {
+                    this.empresaComboBox.SetEmpresas(this.GetEmpresas(Usuario.Empresas));
+                    this.AtualizaEmpresas();
+                }
+                this.LimpaCaches(empresa.Empresa);
+                this.PreencheTree();
+                LabelTipoAmbienteHelper.AtualizaLabelTipoAmbiente(ref this.tipoAmbienteLabel, ref this.radarToolBar, this.Usuario);
+                if (!this.Usuario.DesconsiderarAberturaPendencias && this.Visible && this.firstShow)
+                {
+                    this.firstShow = false;
+                    this.MostraPendencias(false);
+                }
             }
-            this.LimpaCaches(empresa.Empresa);
-            this.PreencheTree();
-            LabelTipoAmbienteHelper.AtualizaLabelTipoAmbiente(ref this.tipoAmbienteLabel, ref this.radarToolBar, this.Usuario);
-            if (!this.Usuario.DesconsiderarAberturaPendencias && this.Visible && this.firstShow)
+            finally
             {
-                this.firstShow = false;
-                this.MostraPendencias(false);
+                this.Cursor = Cursors.Default;
             }
-            this.Cursor = Cursors.Default;
         }
 
         /// <summary>
