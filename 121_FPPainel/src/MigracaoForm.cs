@@ -250,7 +250,7 @@ namespace FPPainel
                             // rectifies it. The original is skipped only when that rectifying
                             // event also has a processing result in this import. If the
                             // rectification was never processed, the original is still imported.
-                            if (Retificados.ContainsKey(processamento.Recibo.Numero) && Processamentos.ContainsKey(Retificados[processamento.Recibo.Numero]))
+                            if (processamento.Recibo.Numero != null && Retificados.ContainsKey(processamento.Recibo.Numero) && Processamentos.ContainsKey(Retificados[processamento.Recibo.Numero]))
                             {
                                 ocorrencias.Add(new OcorrenciaException("Evento '" + item.IDEvento + "' foi retificado e não há necessidade de importação.", GetArquivoEnvio(item.IDEvento)));
                                 continue;
@@ -259,7 +259,7 @@ namespace FPPainel
                             // Same rule for deletions: Excluidos maps the deleted receipt to the
                             // deleting event's ID. The original is skipped only when that deletion
                             // event was processed too.
-                            if (Excluidos.ContainsKey(processamento.Recibo.Numero) && Processamentos.ContainsKey(Excluidos[processamento.Recibo.Numero]))
+                            if (processamento.Recibo.Numero != null && Excluidos.ContainsKey(processamento.Recibo.Numero) && Processamentos.ContainsKey(Excluidos[processamento.Recibo.Numero]))
                             {
                                 ocorrencias.Add(new OcorrenciaException("Evento '" + item.IDEvento + "' foi excluído e não há necessidade de importação.", GetArquivoEnvio(item.IDEvento)));
                                 continue;
