@@ -297,10 +297,10 @@ namespace FPPaj
             // a row is put into editing.
             centroCustoTextBoxSelecaoMultipla.ReadOnly = itensEditor.EmInclusao;
             funcionarioTextBoxSelecaoMultipla.ReadOnly = itensEditor.EmInclusao;
-            // The checkboxes follow the employee field, so only Falencia lets them be ticked. In
+            // The checkboxes follow the employee field, but only Falencia lets them be ticked. In
             // inclusion mode they are always disabled.
-            admissaoDecisaoJudicialCheckBox.Enabled = !itensEditor.EmInclusao && funcionarioTextBoxSelecaoMultipla.Enabled;
-            desligamentoDecisaoJudicialCheckBox.Enabled = !itensEditor.EmInclusao && funcionarioTextBoxSelecaoMultipla.Enabled;
+            admissaoDecisaoJudicialCheckBox.Enabled = !itensEditor.EmInclusao && funcionarioTextBoxSelecaoMultipla.Enabled && VinculosProcesso?.Processo?.IndicativoProcesso == TipoIndicativoProcesso.Falencia;
+            desligamentoDecisaoJudicialCheckBox.Enabled = !itensEditor.EmInclusao && funcionarioTextBoxSelecaoMultipla.Enabled && VinculosProcesso?.Processo?.IndicativoProcesso == TipoIndicativoProcesso.Falencia;
             terceiroTextBoxSelecaoMultipla.ReadOnly = itensEditor.EmInclusao;
             rubricaTextBoxSelecaoMultipla.ReadOnly = itensEditor.EmInclusao;
             afastamentoTextBox.ReadOnly = itensEditor.EmInclusao;
@@ -557,7 +557,7 @@ namespace FPPaj
 
             // The current selection is added to the row before the dialog opens, since the dialog
             // receives the whole row.
-            vinculoSuspensao.CentrosCusto.AddRange(centroCustoTextBoxSelecaoMultipla.GetIdsSelecionados<ushort>());
+            vinculoSuspensao.CentrosCusto.AddRange(centroCustoTextBoxSelecaoMultipla.GetIdsSelecionados<ushort>().Except(vinculoSuspensao.CentrosCusto).ToList());
 
             using (var form = new OutrasEntidadesForm())
             {
@@ -585,7 +585,7 @@ namespace FPPaj
             }
 
             // Terminative rows are drawn in dark red in every column.
-            bool terminativo = vinculosSuspensao.Suspensao.TipoSituacao.HasFlag(TipoSituacaoSuspensao.Terminativo);
+            bool terminativo = vinculosSuspensao.Suspensao?.TipoSituacao.HasFlag(TipoSituacaoSuspensao.Terminativo) == true;
             if (terminativo)
             {
                 e.Style.TextColor = System.Drawing.Color.DarkRed;
