@@ -254,12 +254,13 @@ namespace FPQG
 			{
 				//Trocar id do ponteiro histórico da tabela LANCAMENTO_GRADE_CONTABIL
 				var gradesContabeis = ELDETEC.Radar.Folha.Data.GradeContabilDataService.Instance.Busca(empresa).ToList();
-				// The flag is never reset, so after the first changed grade every later grade is
-				// saved too.
+				// The flag is reset for each grade, so only grades with a changed entry are
+				// saved.
 				var atualizaLctGrade = false;
 
 				foreach (var grade in gradesContabeis)
 				{
+					atualizaLctGrade = false;
 					// Entries are edited in place on the grade's own entries, so saving the grade
 					// persists them.
 					foreach (var lct in grade.GetLancamentos().ToList())
