@@ -32,9 +32,9 @@ namespace FPQG
             {
                 TipoIdentificacaoAmbiente ambiente = TipoIdentificacaoAmbiente.Producao;
                 DateTime dataInicio = new DateTime(2021, 12, 1);
-                // The bound is midnight of the 31st, so an event generated later that day fails
-                // the <= test and is left out.
-                DateTime dataFim = new DateTime(2021, 12, 31);
+                // The bound is the last instant of the 31st, so every event generated that day
+                // passes the <= test.
+                DateTime dataFim = new DateTime(2021, 12, 31).AddDays(1).AddTicks(-1);
                 RegistroeSocialFiltro filtro = new RegistroeSocialFiltro { Ambiente = ambiente };
                 RegistroeSocialBiz registroBiz = new RegistroeSocialBiz();
 
