@@ -86,6 +86,7 @@ namespace FPQG
             catch (WKConsistenciaException ex)
             {
                 this.Log.GravaLogQG("Erro na correção dos empregados: " + ex.Message);
+                return false;
             }
 
             return true;
