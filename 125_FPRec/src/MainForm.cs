@@ -1961,6 +1961,7 @@ namespace FPRec
 			{
 				ELDETEC.Radar.Windows.RadarWinApp.Current.Atualiza();
 			}
+			form.Dispose();
 		}
 
         /// <summary>
@@ -1984,6 +1985,7 @@ namespace FPRec
 			form.Filtro = filtro;
 
 			form.ShowDialog(this.FindForm());
+			form.Dispose();
 		}
 
 		private ValoresSugeridos GetValoresParaSugerir()
