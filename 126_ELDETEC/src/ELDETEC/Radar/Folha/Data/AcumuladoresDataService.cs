@@ -120,8 +120,8 @@ namespace ELDETEC.Radar.Folha.Data
 
 		/// <summary>
 		/// Rebuilds the employee's totalizer of the selected type from the calculated events. The
-		/// previous totalizer of that type is replaced, and only its base value, calculated value
-		/// and reference carry over.
+		/// previous totalizer of that type is replaced, and only its base value, reference and,
+		/// except for the 13th-salary complement types, calculated value carry over.
 		/// </summary>
 		private void GeraValoresAcumuladores(ELDETEC.Radar.AbreEmpresaResult empresa, ref FolhaFuncionario folha, TipoAcumulador TipoAcumuladorSelecionado)
 		{
@@ -219,10 +219,12 @@ namespace ELDETEC.Radar.Folha.Data
 				}
 			}
 
-			// Copied from the previous totalizer after the loop, so these fields come from that
-			// totalizer rather than from the loop.
+			// Copied from the previous totalizer after the loop; the calculated value of the
+			// 13th-salary complement types comes from the loop instead.
 			totSalvo.ValorBase			= totTemp.ValorBase;
-			totSalvo.ValorCalculado		= totTemp.ValorCalculado;
+			if(TipoAcumuladorSelecionado != TipoAcumulador.AcumuladoRegraIRRF13SalarioComplemetar &&
+				TipoAcumuladorSelecionado != TipoAcumulador.AcumuladoRegraINSS13SalarioComplemetar)
+				totSalvo.ValorCalculado		= totTemp.ValorCalculado;
 			totSalvo.Referencia			= totTemp.Referencia;
 			folha.AdicionaTotalizador(totSalvo);
 		}
