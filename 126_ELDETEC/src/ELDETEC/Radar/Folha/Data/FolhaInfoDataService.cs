@@ -36,8 +36,8 @@ namespace ELDETEC.Radar.Folha.Data
 		}
 
 		/// <summary>
-		/// Events are cached under IdTabelaEventos XOR IdEvento. Example: table 2 and event 7 give
-		/// key 5.
+		/// Events are cached under IdTabelaEventos and IdEvento joined by '|'. Example: table 2 and
+		/// event 7 give key "2|7".
 		/// </summary>
 		public Hashtable HashEventos 
 		{
@@ -252,7 +252,7 @@ namespace ELDETEC.Radar.Folha.Data
 			try
 			{
 				//procura o evento no hash
-				evento = HashEventos[eventoCalculado.IdTabelaEventos ^ eventoCalculado.IdEvento] as Evento;
+				evento = HashEventos[eventoCalculado.IdTabelaEventos + "|" + eventoCalculado.IdEvento] as Evento;
 
 				if(evento == null)
 				{
@@ -262,7 +262,7 @@ namespace ELDETEC.Radar.Folha.Data
 						return null;
 
 					//insere no hashe para não consultar o mesmo evento novamente
-					HashEventos.Add(eventoCalculado.IdTabelaEventos ^ eventoCalculado.IdEvento, evento);
+					HashEventos.Add(eventoCalculado.IdTabelaEventos + "|" + eventoCalculado.IdEvento, evento);
 				}
 
 				//procura a regra no hash
