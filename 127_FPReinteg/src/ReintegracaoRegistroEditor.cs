@@ -198,8 +198,8 @@ namespace FPReinteg {
 			for (var i = 0; i < editados.Length; i++) {
 				var obj = (Reintegracao)editados[i];
 				this.ReintegracaoBiz.Exclui(ref obj);
-				// A record that was not deleted comes back with a null edited value, which
-				// OnRegistrosExcluidos treats as a removal.
+				// A record only marked deleted (Excluido) stays in the list; one deleted for good
+				// comes back with a null edited value, which OnRegistrosExcluidos treats as a removal.
 				if (obj.Excluido)
 					acertados.Add(new Registro(iniciais[i], obj));
 				else
@@ -267,6 +267,7 @@ namespace FPReinteg {
 				this.reintegracaoBiz?.Dispose();
 				this.funcionarioBiz?.Dispose();
 				this.rescisaoBiz?.Dispose();
+				this.calculoBiz?.Dispose();
 				// After this the list is null, so SetDataSource, DataSource and the handlers must
 				// not run again.
 				this.list = null;

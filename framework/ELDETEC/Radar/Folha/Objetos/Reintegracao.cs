@@ -18,7 +18,7 @@ namespace ELDETEC.Radar.Folha.Objetos
 
 		public DateTime DataDemissao { get; set; }
 
-		/// <summary>Set by ReintegracaoBiz.Exclui once the reinstatement is undone.</summary>
+		/// <summary>Marked deleted but kept; ReintegracaoBiz.Exclui removes a reinstatement for good and leaves this false.</summary>
 		public bool Excluido { get; set; }
 	}
 }
