@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.Diagnostics;
 using System.Linq;
 using System.Runtime.Remoting;
 using System.Threading;
@@ -33,7 +34,7 @@ namespace FPService
 				{
 					var empresasFolha = BuscaEmpresasFolha();
 					var tasks = DisparaTaskParaCadaEmpresa(empresasFolha).ToArray();
-					// A failure in any company's task is rethrown here as AggregateException.
+					// A failure in any company's task is logged there once every task has ended.
 					AguardaFinalizacaoDeTodasTasks(tasks);
 				}
 			});
@@ -43,7 +44,17 @@ namespace FPService
 
 		private static void AguardaFinalizacaoDeTodasTasks(Task[] tasks)
 		{
-			Task.WaitAll(tasks);
+			try
+			{
+				Task.WaitAll(tasks);
+			}
+			catch (AggregateException ex)
+			{
+				foreach (var erro in ex.Flatten().InnerExceptions)
+				{
+					WK.Helpers.LOGHelper.WriteEventLog(erro.ToString(), "Aviso Vencimentos", EventLogEntryType.Error);
+				}
+			}
 		}
 
 		private IEnumerable<Task> DisparaTaskParaCadaEmpresa(string[] empresasFolha)
@@ -112,13 +123,12 @@ namespace FPService
 		{
 			try
 			{
-				// Dismissed employees are excluded. A load failure gives an empty list instead of
-				// an exception.
+				// Dismissed employees are excluded. A load failure is passed on to the caller.
 				return this.funcionarioDataService.Busca(empresa, null).Where(x => !x.EstaDemitido()).ToList();
 			}
 			catch (Exception)
 			{
-				return new List<Funcionario>();
+				throw;
 			}
 		}
 
@@ -130,8 +140,8 @@ namespace FPService
 			}
 			catch (Exception)
 			{
-				// Any failure reading the settings yields null.
-				return null;
+				// Any failure reading the settings is passed on to the caller.
+				throw;
 			}
 		}
 
@@ -160,6 +170,7 @@ namespace FPService
 			}
 			catch (Exception)
 			{
+				throw;
 			}
 		}
 	}
