@@ -32,14 +32,15 @@ namespace FPService.Servicos {
             // notice counts as new.
             var avisosParaGravar = avisos.Except(avisosGerados).ToList();
 
-            // A storage failure stops the remaining writes and is swallowed, so earlier notices
-            // stay stored and no error reaches the caller.
+            // A storage failure stops the remaining writes and is passed on to the caller; earlier
+            // notices stay stored.
             try {
                 foreach (AvisoVencimento aviso in avisosParaGravar) {
                     avisoVencimentosDataService.Grava(empresa, aviso);
                 }
             }
             catch (Exception) {
+                throw;
             }
         }
 
