@@ -57,9 +57,9 @@ namespace FPService.Servicos.Processadores
                     // the 1st through the 31st, with Dias counting down from 30 to 0.
                     if (DateTimeHelper.Today.EstaEntre(terminoContrato.SubtractDays(contrato.Dias), terminoContrato))
                     {
-                        // This entry leaves CargoEmpregado unset, while the extension entry below
-                        // fills it in.
-                        ocorrencias.Add(new OcorrenciaContrato { CodigoEmpregado = funcionario.Codigo, NomeEmpregado = funcionario.Nome, Dias = Convert.ToInt32(DateTimeHelper.DiasDiferenca(DateTimeHelper.Today, terminoContrato)), TipoContrato = informacoesFolha.TipoContrato, TerminoContrato = terminoContrato, Vencimento = terminoContrato, IdEmpregado = funcionario.Id });
+                        // This entry fills CargoEmpregado in, as the extension entry below
+                        // does.
+                        ocorrencias.Add(new OcorrenciaContrato { CodigoEmpregado = funcionario.Codigo, NomeEmpregado = funcionario.Nome, CargoEmpregado = LeCargo(funcionario.IdCargo), Dias = Convert.ToInt32(DateTimeHelper.DiasDiferenca(DateTimeHelper.Today, terminoContrato)), TipoContrato = informacoesFolha.TipoContrato, TerminoContrato = terminoContrato, Vencimento = terminoContrato, IdEmpregado = funcionario.Id });
                     }
                     // Extensions are checked on their own, so one employee can produce both a
                     // contract and an extension occurrence in the same run.
