@@ -549,18 +549,23 @@ namespace FPSOC
             else
                 filtro.AdicionaFiliais(RadarInstance.EmpresaAtual.FiliaisAtivas);
 
-            // Loading and reloading run inside BeginUpdate/EndUpdate so the grid repaints once; an
-            // exception in between leaves the grid in update mode and the wait cursor on.
+            // Loading and reloading run inside BeginUpdate/EndUpdate so the grid repaints once; the
+            // update mode and the wait cursor are always ended, even when an exception occurs.
             eventosGrid.GridControl.BeginUpdate();
+            try
+            {
+                Editor.CarregaRegistros(filtro);
 
-            Editor.CarregaRegistros(filtro);
+                eventosGrid.Reload();
+                eventosGrid.ScrollToLastRow();
+                ((MainForm)FindForm()).SetDataSourceFiltro();
+            }
+            finally
+            {
+                eventosGrid.GridControl.EndUpdate();
 
-            eventosGrid.Reload();
-            eventosGrid.ScrollToLastRow();
-            ((MainForm)FindForm()).SetDataSourceFiltro();
-            eventosGrid.GridControl.EndUpdate();
-
-            this.Cursor = Cursors.Default;
+                this.Cursor = Cursors.Default;
+            }
         }
 
         private void filialTreeView_SelecionouFilial(object sender, ELDETEC.Radar.Windows.FilialTreeViewEventArgs e)
