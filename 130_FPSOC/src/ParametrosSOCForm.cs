@@ -91,8 +91,9 @@ namespace FPSOC
             // A null selection from the lookup is treated as a new, empty record.
             this.Editado = parametrosSOC ?? new ParametrosSOC();
 
-            // A blank record clears the lookup box so the next entry starts fresh.
-            if (this.Editado.Id == 0)
+            // A blank record passed in (not a missing lookup selection) clears the lookup box so
+            // the next entry starts fresh.
+            if (parametrosSOC != null && this.Editado.Id == 0)
             {
                 this.codigoTextBox.Text = string.Empty;
             }
