@@ -53,6 +53,7 @@ namespace FPTabGov
 						
 			if (RadarInstance.TemEmpresaAberta)
 			{
+				this.biz.Empresa = RadarInstance.EmpresaAtual;
 				BuscaINSS();
 			}
 		}
