@@ -449,7 +449,7 @@ namespace FPTabGov
 			// 
 			// customValidatorGPS
 			// 
-			this.customValidatorGPS.ControlToValidate = null;
+			this.customValidatorGPS.ControlToValidate = this.gpsINSSTextBox;
 			this.customValidatorGPS.CustomMessage = false;
 			this.customValidatorGPS.Enabled = true;
 			this.customValidatorGPS.ErrorMessage = "";
@@ -457,7 +457,7 @@ namespace FPTabGov
 			// 
 			// customValidator13
 			// 
-			this.customValidator13.ControlToValidate = null;
+			this.customValidator13.ControlToValidate = this.salario13INSSTextBox;
 			this.customValidator13.CustomMessage = false;
 			this.customValidator13.Enabled = true;
 			this.customValidator13.ErrorMessage = "";
@@ -465,7 +465,7 @@ namespace FPTabGov
 			// 
 			// customValidatorCarne
 			// 
-			this.customValidatorCarne.ControlToValidate = null;
+			this.customValidatorCarne.ControlToValidate = this.carneINSSTextBox;
 			this.customValidatorCarne.CustomMessage = false;
 			this.customValidatorCarne.Enabled = true;
 			this.customValidatorCarne.ErrorMessage = "";
@@ -562,6 +562,7 @@ namespace FPTabGov
 			this.customValidatorClasse.CustomMessage = false;
 			this.customValidatorClasse.Enabled = true;
 			this.customValidatorClasse.ErrorMessage = null;
+			this.customValidatorClasse.CustomValidation += new WK.Windows.Forms.Validators.CustomValidationEventHandler(this.customValidatorClasse_CustomValidation);
 			// 
 			// customValidatorSalarioBaseInicial
 			// 
@@ -2642,6 +2643,13 @@ namespace FPTabGov
 				}
 			}
 			return true;
+		}
+
+		private void customValidatorClasse_CustomValidation(object sender, WK.Windows.Forms.Validators.CustomValidationEventArgs e)
+		{
+			string mensagemErro;
+			e.IsValid = this.ValidaCamposInteiros(sender, out mensagemErro);
+			e.ErrorMessage = mensagemErro;
 		}
 
 		private void classeContribIndTextBox_Validating(object sender, System.ComponentModel.CancelEventArgs e)
