@@ -41,6 +41,7 @@ namespace FPTabGov
 
             if (ELDETEC.Radar.RadarInstance.TemEmpresaAberta)
             {
+                this.biz.Empresa = ELDETEC.Radar.RadarInstance.EmpresaAtual;
                 this.BuscaIRRF();
             }
         }
@@ -52,8 +53,8 @@ namespace FPTabGov
             ArrayList newList = WK.CollectionHelper.GetSynchronizedList(this.list);
             newList.Clear();
 
-            // The constructor builds the biz without a company, so a search here depends on
-            // OnInicializouEmpresa having set Empresa first when no company was open.
+            // The constructor gives the biz the company open then; when none was open, a search here
+            // depends on OnInicializouEmpresa having set Empresa first.
             IRRF[] ents = this.biz.Busca(null);
             // Sorting by period happens only on load; rows added later by a save are appended at
             // the end, not placed in order.
