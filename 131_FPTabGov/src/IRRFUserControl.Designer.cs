@@ -640,6 +640,7 @@ namespace FPTabGov
             this.customValidatorAposentadoria.CustomMessage = false;
             this.customValidatorAposentadoria.Enabled = true;
             this.customValidatorAposentadoria.ErrorMessage = "";
+            this.customValidatorAposentadoria.CustomValidation += new WK.Windows.Forms.Validators.CustomValidationEventHandler(this.customValidatorValor_CustomValidator);
             // 
             // customValidatorQuotaDependentes
             // 
