@@ -94,12 +94,12 @@ namespace FPTabGov
             // value keeps the IRRF control created during construction.
             String argumento = RadarWinApp.GetArgumento("T");
 
-            // This rebuilds the control with editing items forced on, without checking
+            // This rebuilds the control with editing items enabled according to
             // PodeIncluirRegistros.
             if (argumento.ToUpper().Equals("IRRF"))
-                this.ExibeIRRF(true);
+                this.ExibeIRRF(this.PodeIncluirRegistros());
             else if (argumento.ToUpper().Equals("INSS"))
-                this.ExibeINSS(true);
+                this.ExibeINSS(this.PodeIncluirRegistros());
         }
         #endregion
 
