@@ -477,12 +477,12 @@ namespace ZenraTor
                     }
                     // Reaching here writes the export and ends the application. The export is
                     // built from array and MapaRegistrosEcac as they stand at that moment.
-                    if (m_usContConsultaCompECAC == array.Count)
+                    if (array.Count > 0 && m_usContConsultaCompECAC == array.Count + 2)
                     {
                         MontaResultadosECAC();
                         Application.Exit();
                     }
-                    else if (array.Count > 0 && m_usContConsultaCompECAC >= array.Count)
+                    else if (array.Count > 0 && m_usContConsultaCompECAC >= array.Count + 2)
                     {
                         MontaResultadosECAC();
                         Application.Exit();
@@ -792,8 +792,9 @@ namespace ZenraTor
                     break;
                 case 2:
                     {
+                        csRetorno = DateTime.IsLeapYear(int.Parse(dataInicial.Substring(6, 4))) ? "29" : "28";
                         dataInicial = dataInicial.Remove(0, 2);
-                        csRetorno = "28" + dataInicial;
+                        csRetorno = csRetorno + dataInicial;
                     }
                     break;
                 default:
@@ -1130,7 +1131,8 @@ namespace ZenraTor
         {
             try
             {
-                StreamReader streamReader = new StreamReader(m_sArquivo, Encoding.GetEncoding(1252));
+                using (StreamReader streamReader = new StreamReader(m_sArquivo, Encoding.GetEncoding(1252)))
+                {
                 string linha = streamReader.ReadLine();
                 // Reading stops at the first empty line. GRPR uses only the first line, and ECAC
                 // keeps the values of the last line read. Only IOException is caught, so format
@@ -1150,6 +1152,7 @@ namespace ZenraTor
                     linha = streamReader.ReadLine();
                 }
                 streamReader.Close();
+                }
             }
             catch (IOException ioException)
             {
@@ -1446,7 +1449,8 @@ namespace ZenraTor
         }
         private bool LeArquivosCodigoSicalc()
         {
-            StreamReader streamReader = new StreamReader(m_sArquivoCodigos);
+            using (StreamReader streamReader = new StreamReader(m_sArquivoCodigos))
+            {
             string linha = streamReader.ReadLine();
             // Reading stops at the first empty line, so anything after a blank line is ignored.
             while (!String.IsNullOrEmpty(linha))
@@ -1465,11 +1469,13 @@ namespace ZenraTor
                 linha = streamReader.ReadLine();
             }
             streamReader.Close();
+            }
             return true;
         }
         private bool LeArquivosSicalcPA()
         {
-            StreamReader streamReader = new StreamReader(m_sArquivoTrimestres);
+            using (StreamReader streamReader = new StreamReader(m_sArquivoTrimestres))
+            {
             string linha = streamReader.ReadLine();
             while (!String.IsNullOrEmpty(linha))
             {
@@ -1488,6 +1494,7 @@ namespace ZenraTor
                 linha = streamReader.ReadLine();
             }
             streamReader.Close();
+            }
             return true;
         }
         /// <summary>
