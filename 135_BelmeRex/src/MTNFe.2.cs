@@ -52,6 +52,7 @@ namespace BelmeRex
             this.dadosDestinatario.CEP = this.dadosDestinatario.CEP.Replace("-", "");
 
             conteudo = this.RetornaValorTag("Município", "/span>", segundaParteConteudo, false);
+            this.dadosDestinatario.CodigoMunicipio = "";
             if (!string.IsNullOrEmpty(conteudo))
             {
                 if (conteudo.IndexOf("-") != -1)
@@ -63,8 +64,8 @@ namespace BelmeRex
             }
             // Removing the code, then the dash, then the leading spaces turns "3550308 - SAO
             // PAULO" into "SAO PAULO".
-            this.dadosDestinatario.NomeMunicipio = conteudo.Replace(this.dadosDestinatario.CodigoMunicipio, "");
-            this.dadosDestinatario.NomeMunicipio = this.dadosDestinatario.NomeMunicipio.Replace("-", "");
+            this.dadosDestinatario.NomeMunicipio = string.IsNullOrEmpty(this.dadosDestinatario.CodigoMunicipio) ? conteudo : conteudo.Replace(this.dadosDestinatario.CodigoMunicipio, "");
+            this.dadosDestinatario.NomeMunicipio = this.dadosDestinatario.NomeMunicipio.TrimStart().StartsWith("-") ? this.dadosDestinatario.NomeMunicipio.TrimStart().Substring(1) : this.dadosDestinatario.NomeMunicipio;
             this.dadosDestinatario.NomeMunicipio = this.dadosDestinatario.NomeMunicipio.TrimStart();
             this.dadosDestinatario.CodigoMunicipio = this.dadosDestinatario.CodigoMunicipio.TrimEnd();
 
