@@ -97,8 +97,8 @@ namespace BelmeRex
 				{
 					item.CodigoTributacao = item.CodigoTributacao.Substring(0, item.CodigoTributacao.IndexOf('-')).TrimEnd();
 				}
-				// The ICMS block is cut at the closing fieldset. Only CST 20 reads from it,
-				// because labels such as "ALIQUOTA" and "<LABEL>VALOR</LABEL>" are generic and
+				// The ICMS block is cut at the closing fieldset. CST 20 and the CST 70 value read
+				// from it, because labels such as "ALIQUOTA" and "<LABEL>VALOR</LABEL>" are generic and
 				// would otherwise match text outside the ICMS section.
 				outrasInformacoesICMS = RemoveConteudoDesnecessario("ICMS Normal e ST", _conteudoPagina.Length, _conteudoPagina, "/fieldset>", true);
 				// These are separate ifs, not else-ifs, but each compares against distinct codes,
@@ -254,8 +254,8 @@ namespace BelmeRex
 				{
 					item.ICMS70Origem = (item.OrigemMercadoria != "0") ? item.OrigemMercadoria : "0";
 					item.ICMS70CST = item.CodigoTributacao;
-					// "MODALIDADE" and "VALOR" are prefixes of many labels, so these return
-					// whichever such label appears first in the page text.
+					// "MODALIDADE" is a prefix of many labels, so this returns
+					// the first such label that appears in the page text.
 					item.ICMS70Modalidade = RetornaValorTag("MODALIDADE", "/SPAN>", _conteudoPagina, true);
 					item.ICMS70Modalidade = item.ICMS70Modalidade.TrimStart();
 					if(!string.IsNullOrEmpty(item.ICMS70Modalidade) && item.ICMS70Modalidade.IndexOf('-') != -1)
@@ -267,9 +267,10 @@ namespace BelmeRex
 					item.ICMS70BaseCalculo = TrocaVirgulaPorPonto(RetornaValorTag("<LABEL>BASE DE CALCULO</LABEL>", "/SPAN>", _conteudoPagina, true));
 					item.ICMS70BaseCalculo = item.ICMS70BaseCalculo.Replace("SPAN>", "");
 					item.ICMS70Aliquota = TrocaVirgulaPorPonto(RetornaValorTag("ALIQUOTA", "/SPAN>", _conteudoPagina, true));
-					// Lookups in this branch run over the whole remaining page, so the first
-					// "VALOR" label found is used, not necessarily the ICMS one.
-					item.ICMS70Valor = TrocaVirgulaPorPonto(RetornaValorTag("VALOR", "/SPAN>", _conteudoPagina, true));
+					// The value is read from the ICMS block with the exact label, as in the CST 20
+					// branch.
+					item.ICMS70Valor = TrocaVirgulaPorPonto(RetornaValorTag("<LABEL>VALOR</LABEL>", "/SPAN>", outrasInformacoesICMS, true));
+					item.ICMS70Valor = item.ICMS70Valor.Replace("SPAN>", "");
 					item.ICMS70ModalidadeST = RetornaValorTag("MODALIDADE DE DETERMINAÇAO DA BC DO ICMS ST", "/SPAN>", _conteudoPagina, true);
 					item.ICMS70ModalidadeST = item.ICMS70ModalidadeST.TrimStart();
 					if(!string.IsNullOrEmpty(item.ICMS70ModalidadeST) && item.ICMS70ModalidadeST.IndexOf('-') != -1)
@@ -395,9 +396,9 @@ namespace BelmeRex
 					item.IPICST = RetornaValorTag("CST", "/SPAN>", conteudoIPI, true);
 					if(!string.IsNullOrEmpty(item.IPICST) && item.IPICST.IndexOf('-') != -1)
 					{
-						// For the IPI CST the text before the hyphen is trimmed at the start only,
-						// so a space before the hyphen is kept.
-						item.IPICST = item.IPICST.Substring(0, item.IPICST.IndexOf("-")).TrimStart();
+						// For the IPI CST the text before the hyphen is trimmed at both ends,
+						// so a space before the hyphen is removed.
+						item.IPICST = item.IPICST.Substring(0, item.IPICST.IndexOf("-")).Trim();
 					}
 					item.IPIvBC = TrocaVirgulaPorPonto(RetornaValorTag("BASE DE CALCULO", "/SPAN>", conteudoIPI, true));
 					item.IPIpIPI = TrocaVirgulaPorPonto(RetornaValorTag("ALIQUOTA", "/SPAN>", conteudoIPI, true));
