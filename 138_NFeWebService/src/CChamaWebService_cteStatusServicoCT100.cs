@@ -36,6 +36,9 @@ class CChamaWebService_cteStatusServicoCT100 : CChamaWebService_cte
         // branch matched.
         XmlNode xmlRetConsReciCTe;
         xmlRetConsReciCTe = null;
+        ICommunicationObject oCliente = null;
+        try
+        {
 
         // Any ambient value other than production, including an invalid one, takes the
         // homologation branch and reaches the test endpoints.
@@ -70,7 +73,7 @@ class CChamaWebService_cteStatusServicoCT100 : CChamaWebService_cte
                     // The binding and address come from the base class overrides, so the proxy's
                     // own configuration is not used. The certificate has to be set before the
                     // call, because the service authenticates the client by it.
-                    SoapClient_SVRS = new CteStatusServico_Pro_SVRS.CteStatusServicoSoap12Client(OnGetCustomBinding(), OnGetEndpointAddress());
+                    oCliente = SoapClient_SVRS = new CteStatusServico_Pro_SVRS.CteStatusServicoSoap12Client(OnGetCustomBinding(), OnGetEndpointAddress());
 
                     SoapClient_SVRS.ClientCredentials.ClientCertificate.Certificate = OnGetCertificate();
                     var oCabecMsg_RS_pro = new CteStatusServico_Pro_SVRS.cteCabecMsg();
@@ -90,7 +93,7 @@ class CChamaWebService_cteStatusServicoCT100 : CChamaWebService_cte
                 case (int)TpcnUF.ufRR:
                 case (int)TpcnUF.ufPE:
                     CteStatusServico_Pro_SVSP.CteStatusServicoSoap12Client SoapClient_SVSP;
-                    SoapClient_SVSP = new CteStatusServico_Pro_SVSP.CteStatusServicoSoap12Client(OnGetCustomBinding(), OnGetEndpointAddress());
+                    oCliente = SoapClient_SVSP = new CteStatusServico_Pro_SVSP.CteStatusServicoSoap12Client(OnGetCustomBinding(), OnGetEndpointAddress());
 
                     SoapClient_SVSP.ClientCredentials.ClientCertificate.Certificate = OnGetCertificate();
                     var oCabecMsg_SVSP_pro = new CteStatusServico_Pro_SVSP.cteCabecMsg();
@@ -106,7 +109,7 @@ class CChamaWebService_cteStatusServicoCT100 : CChamaWebService_cte
                     if (iUF_CabecMsg == Convert.ToInt32(TpcnUF.ufPR))
                     {
                         CteStatusServico_Pro_PR.CteStatusServicoSoap12Client SoapClient_PR_Prod;
-                        SoapClient_PR_Prod = new CteStatusServico_Pro_PR.CteStatusServicoSoap12Client(OnGetCustomBinding(), OnGetEndpointAddress());
+                        oCliente = SoapClient_PR_Prod = new CteStatusServico_Pro_PR.CteStatusServicoSoap12Client(OnGetCustomBinding(), OnGetEndpointAddress());
                         SoapClient_PR_Prod.ClientCredentials.ClientCertificate.Certificate = OnGetCertificate();
 
                         var oCabecMsg_PR_Prod = new CteStatusServico_Pro_PR.cteCabecMsg();
@@ -121,7 +124,7 @@ class CChamaWebService_cteStatusServicoCT100 : CChamaWebService_cte
                     else if (iUF_CabecMsg == Convert.ToInt32(TpcnUF.ufMG))
                     {
                         CteStatusServico_Pro_MG.CteStatusServicoSoap12Client SoapClient_MG_Prod;
-                        SoapClient_MG_Prod = new CteStatusServico_Pro_MG.CteStatusServicoSoap12Client(OnGetCustomBinding(), OnGetEndpointAddress());
+                        oCliente = SoapClient_MG_Prod = new CteStatusServico_Pro_MG.CteStatusServicoSoap12Client(OnGetCustomBinding(), OnGetEndpointAddress());
                         SoapClient_MG_Prod.ClientCredentials.ClientCertificate.Certificate = OnGetCertificate();
 
                         var oCabecMsg_MG_Prod = new CteStatusServico_Pro_MG.cteCabecMsg();
@@ -133,7 +136,7 @@ class CChamaWebService_cteStatusServicoCT100 : CChamaWebService_cte
                     else if (iUF_CabecMsg == Convert.ToInt32(TpcnUF.ufMS))
                     {
                         CteStatusServico_Pro_MS.CteStatusServicoSoap12Client SoapClient_MS_Prod;
-                        SoapClient_MS_Prod = new CteStatusServico_Pro_MS.CteStatusServicoSoap12Client(OnGetCustomBinding(), OnGetEndpointAddress());
+                        oCliente = SoapClient_MS_Prod = new CteStatusServico_Pro_MS.CteStatusServicoSoap12Client(OnGetCustomBinding(), OnGetEndpointAddress());
                         SoapClient_MS_Prod.ClientCredentials.ClientCertificate.Certificate = OnGetCertificate();
 
                         // MS is the only state whose generated proxy names the header type
@@ -148,7 +151,7 @@ class CChamaWebService_cteStatusServicoCT100 : CChamaWebService_cte
                     else if (iUF_CabecMsg == Convert.ToInt32(TpcnUF.ufMT))
                     {
                         CteStatusServico_Pro_MT.CteStatusServicoSoap12Client SoapClient_MT_Prod;
-                        SoapClient_MT_Prod = new CteStatusServico_Pro_MT.CteStatusServicoSoap12Client(OnGetCustomBinding(), OnGetEndpointAddress());
+                        oCliente = SoapClient_MT_Prod = new CteStatusServico_Pro_MT.CteStatusServicoSoap12Client(OnGetCustomBinding(), OnGetEndpointAddress());
                         SoapClient_MT_Prod.ClientCredentials.ClientCertificate.Certificate = OnGetCertificate();
 
                         var oCabecMsg_MT_Prod = new CteStatusServico_Pro_MT.cteCabecMsg();
@@ -160,7 +163,7 @@ class CChamaWebService_cteStatusServicoCT100 : CChamaWebService_cte
                     else if (iUF_CabecMsg == Convert.ToInt32(TpcnUF.ufRS))
                     {
                         CteStatusServico_Pro_RS.CteStatusServicoSoap12Client SoapClient_RS_Prod;
-                        SoapClient_RS_Prod = new CteStatusServico_Pro_RS.CteStatusServicoSoap12Client(OnGetCustomBinding(), OnGetEndpointAddress());
+                        oCliente = SoapClient_RS_Prod = new CteStatusServico_Pro_RS.CteStatusServicoSoap12Client(OnGetCustomBinding(), OnGetEndpointAddress());
                         SoapClient_RS_Prod.ClientCredentials.ClientCertificate.Certificate = OnGetCertificate();
 
                         var oCabecMsg_RS_Prod = new CteStatusServico_Pro_RS.cteCabecMsg();
@@ -172,7 +175,7 @@ class CChamaWebService_cteStatusServicoCT100 : CChamaWebService_cte
                     else if (iUF_CabecMsg == Convert.ToInt32(TpcnUF.ufSP))
                     {
                         CteStatusServico_Pro_SP.CteStatusServicoSoap12Client SoapClient_SP_Prod;
-                        SoapClient_SP_Prod = new CteStatusServico_Pro_SP.CteStatusServicoSoap12Client(OnGetCustomBinding(), OnGetEndpointAddress());
+                        oCliente = SoapClient_SP_Prod = new CteStatusServico_Pro_SP.CteStatusServicoSoap12Client(OnGetCustomBinding(), OnGetEndpointAddress());
                         SoapClient_SP_Prod.ClientCredentials.ClientCertificate.Certificate = OnGetCertificate();
                         var oCabecMsg_SP_Prod = new CteStatusServico_Pro_SP.cteCabecMsg();
                         oCabecMsg_SP_Prod.cUF = Convert.ToString(Convert.ToInt32(TpcnUF.ufSP));
@@ -209,7 +212,7 @@ class CChamaWebService_cteStatusServicoCT100 : CChamaWebService_cte
                     // Keep this state list identical to the production one; any difference would
                     // send a state to different authorities in test and production.
                     CteStatusServico_Hom_SVRS.CteStatusServicoSoap12Client SoapClient_SVRS;
-                    SoapClient_SVRS = new CteStatusServico_Hom_SVRS.CteStatusServicoSoap12Client(OnGetCustomBinding(), OnGetEndpointAddress());
+                    oCliente = SoapClient_SVRS = new CteStatusServico_Hom_SVRS.CteStatusServicoSoap12Client(OnGetCustomBinding(), OnGetEndpointAddress());
                     SoapClient_SVRS.ClientCredentials.ClientCertificate.Certificate = OnGetCertificate();
 
                     var oCabecMsg_RS_ho = new CteStatusServico_Hom_SVRS.cteCabecMsg();
@@ -227,7 +230,7 @@ class CChamaWebService_cteStatusServicoCT100 : CChamaWebService_cte
                 case (int)TpcnUF.ufRR:
                 case (int)TpcnUF.ufPE:
                     CteStatusServico_Hom_SVSP.CteStatusServicoSoap12Client SoapClient_SVSP;
-                    SoapClient_SVSP = new CteStatusServico_Hom_SVSP.CteStatusServicoSoap12Client(OnGetCustomBinding(), OnGetEndpointAddress());
+                    oCliente = SoapClient_SVSP = new CteStatusServico_Hom_SVSP.CteStatusServicoSoap12Client(OnGetCustomBinding(), OnGetEndpointAddress());
 
                     SoapClient_SVSP.ClientCredentials.ClientCertificate.Certificate = OnGetCertificate();
 
@@ -242,7 +245,7 @@ class CChamaWebService_cteStatusServicoCT100 : CChamaWebService_cte
                     if (iUF_CabecMsg == Convert.ToInt32(TpcnUF.ufSP))
                     {
                         CteStatusServico_Hom_SP.CteStatusServicoSoap12Client SoapClient_SP_Hom;
-                        SoapClient_SP_Hom = new CteStatusServico_Hom_SP.CteStatusServicoSoap12Client(OnGetCustomBinding(), OnGetEndpointAddress());
+                        oCliente = SoapClient_SP_Hom = new CteStatusServico_Hom_SP.CteStatusServicoSoap12Client(OnGetCustomBinding(), OnGetEndpointAddress());
                         SoapClient_SP_Hom.ClientCredentials.ClientCertificate.Certificate = OnGetCertificate();
 
                         var oCabecMsg_SP_ho = new CteStatusServico_Hom_SP.cteCabecMsg();
@@ -254,7 +257,7 @@ class CChamaWebService_cteStatusServicoCT100 : CChamaWebService_cte
                     else if (iUF_CabecMsg == Convert.ToInt32(TpcnUF.ufRS))
                     {
                         CteStatusServico_Hom_RS.CteStatusServicoSoap12Client SoapClient_RS_Hom;
-                        SoapClient_RS_Hom = new CteStatusServico_Hom_RS.CteStatusServicoSoap12Client(OnGetCustomBinding(), OnGetEndpointAddress());
+                        oCliente = SoapClient_RS_Hom = new CteStatusServico_Hom_RS.CteStatusServicoSoap12Client(OnGetCustomBinding(), OnGetEndpointAddress());
                         SoapClient_RS_Hom.ClientCredentials.ClientCertificate.Certificate = OnGetCertificate();
 
                         var oCabecMsg_RS_Hom = new CteStatusServico_Hom_RS.cteCabecMsg();
@@ -266,7 +269,7 @@ class CChamaWebService_cteStatusServicoCT100 : CChamaWebService_cte
                     else if (iUF_CabecMsg == Convert.ToInt32(TpcnUF.ufMT))
                     {
                         CteStatusServico_Hom_MT.CteStatusServicoSoap12Client SoapClient_MT_Hom;
-                        SoapClient_MT_Hom = new CteStatusServico_Hom_MT.CteStatusServicoSoap12Client(OnGetCustomBinding(), OnGetEndpointAddress());
+                        oCliente = SoapClient_MT_Hom = new CteStatusServico_Hom_MT.CteStatusServicoSoap12Client(OnGetCustomBinding(), OnGetEndpointAddress());
                         SoapClient_MT_Hom.ClientCredentials.ClientCertificate.Certificate = OnGetCertificate();
 
                         var oCabecMsg_MT_Hom = new CteStatusServico_Hom_MT.cteCabecMsg();
@@ -278,7 +281,7 @@ class CChamaWebService_cteStatusServicoCT100 : CChamaWebService_cte
                     else if (iUF_CabecMsg == Convert.ToInt32(TpcnUF.ufMS))
                     {
                         CteStatusServico_Hom_MS.CteStatusServicoSoap12Client SoapClient_MS_Hom;
-                        SoapClient_MS_Hom = new CteStatusServico_Hom_MS.CteStatusServicoSoap12Client(OnGetCustomBinding(), OnGetEndpointAddress());
+                        oCliente = SoapClient_MS_Hom = new CteStatusServico_Hom_MS.CteStatusServicoSoap12Client(OnGetCustomBinding(), OnGetEndpointAddress());
                         SoapClient_MS_Hom.ClientCredentials.ClientCertificate.Certificate = OnGetCertificate();
 
                         // The homologation MS proxy also spells the header type CTeCabecMsg; keep
@@ -292,7 +295,7 @@ class CChamaWebService_cteStatusServicoCT100 : CChamaWebService_cte
                     else if (iUF_CabecMsg == Convert.ToInt32(TpcnUF.ufMG))
                     {
                         CteStatusServico_Hom_MG.CteStatusServicoSoap12Client SoapClient_MG_Hom;
-                        SoapClient_MG_Hom = new CteStatusServico_Hom_MG.CteStatusServicoSoap12Client(OnGetCustomBinding(), OnGetEndpointAddress());
+                        oCliente = SoapClient_MG_Hom = new CteStatusServico_Hom_MG.CteStatusServicoSoap12Client(OnGetCustomBinding(), OnGetEndpointAddress());
                         SoapClient_MG_Hom.ClientCredentials.ClientCertificate.Certificate = OnGetCertificate();
 
                         var oCabecMsg_MG_Hom = new CteStatusServico_Hom_MG.cteCabecMsg();
@@ -304,7 +307,7 @@ class CChamaWebService_cteStatusServicoCT100 : CChamaWebService_cte
                     else if (iUF_CabecMsg == Convert.ToInt32(TpcnUF.ufPR))
                     {
                         CteStatusServico_Hom_PR.CteStatusServicoSoap12Client SoapClient_PR_Hom;
-                        SoapClient_PR_Hom = new CteStatusServico_Hom_PR.CteStatusServicoSoap12Client(OnGetCustomBinding(), OnGetEndpointAddress());
+                        oCliente = SoapClient_PR_Hom = new CteStatusServico_Hom_PR.CteStatusServicoSoap12Client(OnGetCustomBinding(), OnGetEndpointAddress());
                         SoapClient_PR_Hom.ClientCredentials.ClientCertificate.Certificate = OnGetCertificate();
 
                         var oCabecMsg_PR_Hom = new CteStatusServico_Hom_PR.cteCabecMsg();
@@ -321,8 +324,34 @@ class CChamaWebService_cteStatusServicoCT100 : CChamaWebService_cte
                     break;
             }
         }
+        }
+        finally
+        {
+            FecharCliente(oCliente);
+        }
 
         return xmlRetConsReciCTe;
+    }
+
+    private static void FecharCliente(ICommunicationObject oCliente)
+    {
+        if (oCliente == null)
+            return;
+        try
+        {
+            if (oCliente.State == CommunicationState.Faulted)
+                oCliente.Abort();
+            else
+                oCliente.Close();
+        }
+        catch (CommunicationException)
+        {
+            oCliente.Abort();
+        }
+        catch (TimeoutException)
+        {
+            oCliente.Abort();
+        }
     }
 
 
