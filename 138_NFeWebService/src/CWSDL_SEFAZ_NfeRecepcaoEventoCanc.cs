@@ -1,5 +1,6 @@
 using System;
 using System.Xml;
+using System.ServiceModel;
 
 /// <summary>
 /// Routes an event message to the event-reception web service that serves the issuer's state,
@@ -17,6 +18,9 @@ class CWSDL_SEFAZ_NfeRecepcaoEventoCanc : CWSDL_SEFAZ_NfeRecepcaoEvento
     protected override XmlNode OnChamar(string sVersaoDados, int iUF, XmlNode xmlDadoscMsg)
     {
         XmlNode xmlRetorno = null;
+        ICommunicationObject oCliente = null;
+        try
+        {
 
         // Only the value 1 selects production; every other value, including 0 or an unset ambient,
         // falls through to the test services.
@@ -34,6 +38,7 @@ class CWSDL_SEFAZ_NfeRecepcaoEventoCanc : CWSDL_SEFAZ_NfeRecepcaoEvento
             {
 				calrarel.NfeRecepcaoEvento_Pro_SVAN.RecepcaoEventoSoapClient WS_Rec_CanPro_SVAN = new calrarel.NfeRecepcaoEvento_Pro_SVAN.RecepcaoEventoSoapClient(GetCustomBinding(), GetEndpointAddress());
                 calrarel.NfeRecepcaoEvento_Pro_SVAN.nfeCabecMsg CabecPro_SVAN = new calrarel.NfeRecepcaoEvento_Pro_SVAN.nfeCabecMsg();
+                oCliente = WS_Rec_CanPro_SVAN;
                 WS_Rec_CanPro_SVAN.ClientCredentials.ClientCertificate.Certificate = GetCertificate();
                 // The header carries the caller's state code, not the code of the shared service,
                 // even though the request goes to the shared endpoint.
@@ -58,6 +63,7 @@ class CWSDL_SEFAZ_NfeRecepcaoEventoCanc : CWSDL_SEFAZ_NfeRecepcaoEvento
             {
                 calrarel.NfeRecepcaoEvento_Pro_SVRS.RecepcaoEventoSoap12Client WS_Rec_CanPro_SVRS = new calrarel.NfeRecepcaoEvento_Pro_SVRS.RecepcaoEventoSoap12Client(GetCustomBinding(), GetEndpointAddress());
                 calrarel.NfeRecepcaoEvento_Pro_SVRS.nfeCabecMsg CabecPro_SVRS = new calrarel.NfeRecepcaoEvento_Pro_SVRS.nfeCabecMsg();
+                oCliente = WS_Rec_CanPro_SVRS;
                 WS_Rec_CanPro_SVRS.ClientCredentials.ClientCertificate.Certificate = GetCertificate();
                 CabecPro_SVRS.cUF = Convert.ToString(iUF);
                 CabecPro_SVRS.versaoDados = sVersaoDados;
@@ -69,6 +75,7 @@ class CWSDL_SEFAZ_NfeRecepcaoEventoCanc : CWSDL_SEFAZ_NfeRecepcaoEvento
             {
 				calrarel.NfeRecepcaoEvento_Pro_MS.RecepcaoEventoSoapClient WS_Rec_EvePro_MS = new calrarel.NfeRecepcaoEvento_Pro_MS.RecepcaoEventoSoapClient(GetCustomBinding(), GetEndpointAddress());
                 calrarel.NfeRecepcaoEvento_Pro_MS.nfeCabecMsg CabecPro_MS = new calrarel.NfeRecepcaoEvento_Pro_MS.nfeCabecMsg();
+                oCliente = WS_Rec_EvePro_MS;
                 WS_Rec_EvePro_MS.ClientCredentials.ClientCertificate.Certificate = GetCertificate();
                 CabecPro_MS.cUF = Convert.ToString(iUF);
                 CabecPro_MS.versaoDados = sVersaoDados;
@@ -78,6 +85,7 @@ class CWSDL_SEFAZ_NfeRecepcaoEventoCanc : CWSDL_SEFAZ_NfeRecepcaoEvento
             {
                 calrarel.NfeRecepcaoEvento_Pro_PE.RecepcaoEventoSoap12Client WS_Rec_CanPro_PE = new calrarel.NfeRecepcaoEvento_Pro_PE.RecepcaoEventoSoap12Client(GetCustomBinding(), GetEndpointAddress());
                 calrarel.NfeRecepcaoEvento_Pro_PE.nfeCabecMsg CabecPro_PE = new calrarel.NfeRecepcaoEvento_Pro_PE.nfeCabecMsg();
+                oCliente = WS_Rec_CanPro_PE;
                 WS_Rec_CanPro_PE.ClientCredentials.ClientCertificate.Certificate = GetCertificate();
                 CabecPro_PE.cUF = Convert.ToString(iUF);
                 CabecPro_PE.versaoDados = sVersaoDados;
@@ -87,6 +95,7 @@ class CWSDL_SEFAZ_NfeRecepcaoEventoCanc : CWSDL_SEFAZ_NfeRecepcaoEvento
             {
                 calrarel.NfeRecepcaoEvento_Pro_AM.RecepcaoEventoSoap12Client WS_Rec_CanPro_AM = new calrarel.NfeRecepcaoEvento_Pro_AM.RecepcaoEventoSoap12Client(GetCustomBinding(), GetEndpointAddress());
                 calrarel.NfeRecepcaoEvento_Pro_AM.nfeCabecMsg CabecPro_AM = new calrarel.NfeRecepcaoEvento_Pro_AM.nfeCabecMsg();
+                oCliente = WS_Rec_CanPro_AM;
                 WS_Rec_CanPro_AM.ClientCredentials.ClientCertificate.Certificate = GetCertificate();
                 CabecPro_AM.cUF = Convert.ToString(iUF);
                 CabecPro_AM.versaoDados = sVersaoDados;
@@ -96,6 +105,7 @@ class CWSDL_SEFAZ_NfeRecepcaoEventoCanc : CWSDL_SEFAZ_NfeRecepcaoEvento
             {
                 calrarel.NfeRecepcaoEvento_Pro_BA.RecepcaoEventoSoapClient WS_Rec_CanPro_BA = new calrarel.NfeRecepcaoEvento_Pro_BA.RecepcaoEventoSoapClient(GetCustomBinding(), GetEndpointAddress());
                 calrarel.NfeRecepcaoEvento_Pro_BA.nfeCabecMsg CabecPro_BA = new calrarel.NfeRecepcaoEvento_Pro_BA.nfeCabecMsg();
+                oCliente = WS_Rec_CanPro_BA;
                 WS_Rec_CanPro_BA.ClientCredentials.ClientCertificate.Certificate = GetCertificate();
                 CabecPro_BA.cUF = Convert.ToString(iUF);
                 CabecPro_BA.versaoDados = sVersaoDados;
@@ -105,6 +115,7 @@ class CWSDL_SEFAZ_NfeRecepcaoEventoCanc : CWSDL_SEFAZ_NfeRecepcaoEvento
             {
             	calrarel.NfeRecepcaoEvento_Pro_CE.RecepcaoEventoSoapPortClient WS_Rec_CanPro_CE = new calrarel.NfeRecepcaoEvento_Pro_CE.RecepcaoEventoSoapPortClient(GetCustomBinding(), GetEndpointAddress());
                 calrarel.NfeRecepcaoEvento_Pro_CE.nfeCabecMsg CabecPro_CE = new calrarel.NfeRecepcaoEvento_Pro_CE.nfeCabecMsg();
+                oCliente = WS_Rec_CanPro_CE;
                 WS_Rec_CanPro_CE.ClientCredentials.ClientCertificate.Certificate = GetCertificate();
                 CabecPro_CE.cUF = Convert.ToString(iUF);
                 CabecPro_CE.versaoDados = sVersaoDados;
@@ -114,6 +125,7 @@ class CWSDL_SEFAZ_NfeRecepcaoEventoCanc : CWSDL_SEFAZ_NfeRecepcaoEvento
             {
                 calrarel.NfeRecepcaoEvento_Pro_GO.RecepcaoEventoServiceClient WS_Rec_CanPro_GO = new calrarel.NfeRecepcaoEvento_Pro_GO.RecepcaoEventoServiceClient(GetCustomBinding(), GetEndpointAddress());
                 calrarel.NfeRecepcaoEvento_Pro_GO.nfeCabecMsg CabecPro_GO = new calrarel.NfeRecepcaoEvento_Pro_GO.nfeCabecMsg();
+                oCliente = WS_Rec_CanPro_GO;
                 WS_Rec_CanPro_GO.ClientCredentials.ClientCertificate.Certificate = GetCertificate();
                 CabecPro_GO.cUF = Convert.ToString(iUF);
                 CabecPro_GO.versaoDados = sVersaoDados;
@@ -123,6 +135,7 @@ class CWSDL_SEFAZ_NfeRecepcaoEventoCanc : CWSDL_SEFAZ_NfeRecepcaoEvento
             {
                 calrarel.NfeRecepcaoEvento_Pro_SP.RecepcaoEventoSoap12Client WS_Rec_CanPro_SP = new calrarel.NfeRecepcaoEvento_Pro_SP.RecepcaoEventoSoap12Client(GetCustomBinding(), GetEndpointAddress());
                 calrarel.NfeRecepcaoEvento_Pro_SP.nfeCabecMsg CabecPro_SP = new calrarel.NfeRecepcaoEvento_Pro_SP.nfeCabecMsg();
+                oCliente = WS_Rec_CanPro_SP;
                 WS_Rec_CanPro_SP.ClientCredentials.ClientCertificate.Certificate = GetCertificate();
                 CabecPro_SP.cUF = Convert.ToString(iUF);
                 CabecPro_SP.versaoDados = sVersaoDados;
@@ -132,6 +145,7 @@ class CWSDL_SEFAZ_NfeRecepcaoEventoCanc : CWSDL_SEFAZ_NfeRecepcaoEvento
             {
                 calrarel.NfeRecepcaoEvento_Pro_RS.RecepcaoEventoSoap12Client WS_Rec_CanPro_RS = new calrarel.NfeRecepcaoEvento_Pro_RS.RecepcaoEventoSoap12Client(GetCustomBinding(), GetEndpointAddress());
                 calrarel.NfeRecepcaoEvento_Pro_RS.nfeCabecMsg CabecPro_RS = new calrarel.NfeRecepcaoEvento_Pro_RS.nfeCabecMsg();
+                oCliente = WS_Rec_CanPro_RS;
                 WS_Rec_CanPro_RS.ClientCredentials.ClientCertificate.Certificate = GetCertificate();
                 CabecPro_RS.cUF = Convert.ToString(iUF);
                 CabecPro_RS.versaoDados = sVersaoDados;
@@ -141,6 +155,7 @@ class CWSDL_SEFAZ_NfeRecepcaoEventoCanc : CWSDL_SEFAZ_NfeRecepcaoEvento
             {
                 calrarel.NfeRecepcaoEvento_Pro_MG.RecepcaoEventoSoap12Client WS_Rec_CanPro_MG = new calrarel.NfeRecepcaoEvento_Pro_MG.RecepcaoEventoSoap12Client(GetCustomBinding(), GetEndpointAddress());
                 calrarel.NfeRecepcaoEvento_Pro_MG.nfeCabecMsg CabecPro_MG = new calrarel.NfeRecepcaoEvento_Pro_MG.nfeCabecMsg();
+                oCliente = WS_Rec_CanPro_MG;
                 WS_Rec_CanPro_MG.ClientCredentials.ClientCertificate.Certificate = GetCertificate();
                 CabecPro_MG.cUF = Convert.ToString(iUF);
                 CabecPro_MG.versaoDados = sVersaoDados;
@@ -150,6 +165,7 @@ class CWSDL_SEFAZ_NfeRecepcaoEventoCanc : CWSDL_SEFAZ_NfeRecepcaoEvento
             {
                 calrarel.NfeRecepcaoEvento_Pro_MT.RecepcaoEventoSoap12Client WS_Rec_CanPro_MT = new calrarel.NfeRecepcaoEvento_Pro_MT.RecepcaoEventoSoap12Client(GetCustomBinding(), GetEndpointAddress());
                 calrarel.NfeRecepcaoEvento_Pro_MT.nfeCabecMsg CabecPro_MT = new calrarel.NfeRecepcaoEvento_Pro_MT.nfeCabecMsg();
+                oCliente = WS_Rec_CanPro_MT;
                 WS_Rec_CanPro_MT.ClientCredentials.ClientCertificate.Certificate = GetCertificate();
                 CabecPro_MT.cUF = Convert.ToString(iUF);
                 CabecPro_MT.versaoDados = sVersaoDados;
@@ -167,6 +183,7 @@ class CWSDL_SEFAZ_NfeRecepcaoEventoCanc : CWSDL_SEFAZ_NfeRecepcaoEvento
                 oCabeca.LoadXml("<nfeCabecMsg xmlns=\"http://www.portalfiscal.inf.br/nfe\"><cUF>" + Convert.ToString(iUF) + "</cUF><versaoDados>" + sVersaoDados + "</versaoDados></nfeCabecMsg>");
 
 				calrarel.NfeRecepcaoEvento_Pro_PR.RecepcaoEventoSoapClient WS_Rec_CanPro_PR = new calrarel.NfeRecepcaoEvento_Pro_PR.RecepcaoEventoSoapClient(GetCustomBinding(), GetEndpointAddress());
+                oCliente = WS_Rec_CanPro_PR;
                 WS_Rec_CanPro_PR.ClientCredentials.ClientCertificate.Certificate = GetCertificate();
                 xmlRetorno = WS_Rec_CanPro_PR.nfeRecepcaoEvento(oCabeca, xmlDadoscMsg);
             }
@@ -174,6 +191,7 @@ class CWSDL_SEFAZ_NfeRecepcaoEventoCanc : CWSDL_SEFAZ_NfeRecepcaoEvento
             {
                 calrarel.NfeRecepcaoEvento_Pro_AN.RecepcaoEventoSoapClient WS_Rec_CanPro_AN = new calrarel.NfeRecepcaoEvento_Pro_AN.RecepcaoEventoSoapClient(GetCustomBinding(), GetEndpointAddress());
                 calrarel.NfeRecepcaoEvento_Pro_AN.nfeCabecMsg CabecPro_AN = new calrarel.NfeRecepcaoEvento_Pro_AN.nfeCabecMsg();
+                oCliente = WS_Rec_CanPro_AN;
                 WS_Rec_CanPro_AN.ClientCredentials.ClientCertificate.Certificate = GetCertificate();
                 CabecPro_AN.cUF = Convert.ToString(iUF);
                 CabecPro_AN.versaoDados = sVersaoDados;
@@ -193,6 +211,7 @@ class CWSDL_SEFAZ_NfeRecepcaoEventoCanc : CWSDL_SEFAZ_NfeRecepcaoEvento
             {
 				calrarel.NfeRecepcaoEvento_Hom_SVAN.RecepcaoEventoSoapClient WS_Rec_CanHom_SVAN = new calrarel.NfeRecepcaoEvento_Hom_SVAN.RecepcaoEventoSoapClient(GetCustomBinding(), GetEndpointAddress());
                 calrarel.NfeRecepcaoEvento_Hom_SVAN.nfeCabecMsg CabecHom_SVAN = new calrarel.NfeRecepcaoEvento_Hom_SVAN.nfeCabecMsg();
+                oCliente = WS_Rec_CanHom_SVAN;
                 WS_Rec_CanHom_SVAN.ClientCredentials.ClientCertificate.Certificate = GetCertificate();
                 CabecHom_SVAN.cUF = Convert.ToString(iUF);
                 CabecHom_SVAN.versaoDados = sVersaoDados;
@@ -213,6 +232,7 @@ class CWSDL_SEFAZ_NfeRecepcaoEventoCanc : CWSDL_SEFAZ_NfeRecepcaoEvento
             {
                 calrarel.NfeRecepcaoEvento_Hom_SVRS.RecepcaoEventoSoap12Client WS_Rec_CanHom_SVRS = new calrarel.NfeRecepcaoEvento_Hom_SVRS.RecepcaoEventoSoap12Client(GetCustomBinding(), GetEndpointAddress());
                 calrarel.NfeRecepcaoEvento_Hom_SVRS.nfeCabecMsg CabecHom_SVRS = new calrarel.NfeRecepcaoEvento_Hom_SVRS.nfeCabecMsg();
+                oCliente = WS_Rec_CanHom_SVRS;
                 WS_Rec_CanHom_SVRS.ClientCredentials.ClientCertificate.Certificate = GetCertificate();
                 CabecHom_SVRS.cUF = Convert.ToString(iUF);
                 CabecHom_SVRS.versaoDados = sVersaoDados;
@@ -222,6 +242,7 @@ class CWSDL_SEFAZ_NfeRecepcaoEventoCanc : CWSDL_SEFAZ_NfeRecepcaoEvento
             {
 				calrarel.NfeRecepcaoEvento_Hom_MS.RecepcaoEventoSoapClient WS_Rec_EveHom_MS = new calrarel.NfeRecepcaoEvento_Hom_MS.RecepcaoEventoSoapClient(GetCustomBinding(), GetEndpointAddress());
                 calrarel.NfeRecepcaoEvento_Hom_MS.nfeCabecMsg CabecHom_MS = new calrarel.NfeRecepcaoEvento_Hom_MS.nfeCabecMsg();
+                oCliente = WS_Rec_EveHom_MS;
                 WS_Rec_EveHom_MS.ClientCredentials.ClientCertificate.Certificate = GetCertificate();
                 CabecHom_MS.cUF = Convert.ToString(iUF);
                 CabecHom_MS.versaoDados = sVersaoDados;
@@ -231,6 +252,7 @@ class CWSDL_SEFAZ_NfeRecepcaoEventoCanc : CWSDL_SEFAZ_NfeRecepcaoEvento
             {
                 calrarel.NfeRecepcaoEvento_Hom_PE.RecepcaoEventoSoap12Client WS_Rec_CanHom_PE = new calrarel.NfeRecepcaoEvento_Hom_PE.RecepcaoEventoSoap12Client(GetCustomBinding(), GetEndpointAddress());
                 calrarel.NfeRecepcaoEvento_Hom_PE.nfeCabecMsg CabecHom_PE = new calrarel.NfeRecepcaoEvento_Hom_PE.nfeCabecMsg();
+                oCliente = WS_Rec_CanHom_PE;
                 WS_Rec_CanHom_PE.ClientCredentials.ClientCertificate.Certificate = GetCertificate();
                 CabecHom_PE.cUF = Convert.ToString(iUF);
                 CabecHom_PE.versaoDados = sVersaoDados;
@@ -240,6 +262,7 @@ class CWSDL_SEFAZ_NfeRecepcaoEventoCanc : CWSDL_SEFAZ_NfeRecepcaoEvento
             {
                 calrarel.NfeRecepcaoEvento_Hom_AM.RecepcaoEventoSoap12Client WS_Rec_CanHom_AM = new calrarel.NfeRecepcaoEvento_Hom_AM.RecepcaoEventoSoap12Client(GetCustomBinding(), GetEndpointAddress());
                 calrarel.NfeRecepcaoEvento_Hom_AM.nfeCabecMsg CabecHom_AM = new calrarel.NfeRecepcaoEvento_Hom_AM.nfeCabecMsg();
+                oCliente = WS_Rec_CanHom_AM;
                 WS_Rec_CanHom_AM.ClientCredentials.ClientCertificate.Certificate = GetCertificate();
                 CabecHom_AM.cUF = Convert.ToString(iUF);
                 CabecHom_AM.versaoDados = sVersaoDados;
@@ -249,6 +272,7 @@ class CWSDL_SEFAZ_NfeRecepcaoEventoCanc : CWSDL_SEFAZ_NfeRecepcaoEvento
             {
                 calrarel.NfeRecepcaoEvento_Hom_BA.RecepcaoEventoSoapClient WS_Rec_CanHom_BA = new calrarel.NfeRecepcaoEvento_Hom_BA.RecepcaoEventoSoapClient(GetCustomBinding(), GetEndpointAddress());
                 calrarel.NfeRecepcaoEvento_Hom_BA.nfeCabecMsg CabecHom_BA = new calrarel.NfeRecepcaoEvento_Hom_BA.nfeCabecMsg();
+                oCliente = WS_Rec_CanHom_BA;
                 WS_Rec_CanHom_BA.ClientCredentials.ClientCertificate.Certificate = GetCertificate();
                 CabecHom_BA.cUF = Convert.ToString(iUF);
                 CabecHom_BA.versaoDados = sVersaoDados;
@@ -258,6 +282,7 @@ class CWSDL_SEFAZ_NfeRecepcaoEventoCanc : CWSDL_SEFAZ_NfeRecepcaoEvento
             {
             	calrarel.NfeRecepcaoEvento_Hom_CE.RecepcaoEventoSoapPortClient WS_Rec_CanHom_CE = new calrarel.NfeRecepcaoEvento_Hom_CE.RecepcaoEventoSoapPortClient(GetCustomBinding(), GetEndpointAddress());
                 calrarel.NfeRecepcaoEvento_Hom_CE.nfeCabecMsg CabecHom_CE = new calrarel.NfeRecepcaoEvento_Hom_CE.nfeCabecMsg();
+                oCliente = WS_Rec_CanHom_CE;
                 WS_Rec_CanHom_CE.ClientCredentials.ClientCertificate.Certificate = GetCertificate();
                 CabecHom_CE.cUF = Convert.ToString(iUF);
                 CabecHom_CE.versaoDados = sVersaoDados;
@@ -267,6 +292,7 @@ class CWSDL_SEFAZ_NfeRecepcaoEventoCanc : CWSDL_SEFAZ_NfeRecepcaoEvento
             {
                 calrarel.NfeRecepcaoEvento_Hom_GO.RecepcaoEventoServiceClient WS_Rec_CanHom_GO = new calrarel.NfeRecepcaoEvento_Hom_GO.RecepcaoEventoServiceClient(GetCustomBinding(), GetEndpointAddress());
                 calrarel.NfeRecepcaoEvento_Hom_GO.nfeCabecMsg CabecHom_GO = new calrarel.NfeRecepcaoEvento_Hom_GO.nfeCabecMsg();
+                oCliente = WS_Rec_CanHom_GO;
                 WS_Rec_CanHom_GO.ClientCredentials.ClientCertificate.Certificate = GetCertificate();
                 CabecHom_GO.cUF = Convert.ToString(iUF);
                 CabecHom_GO.versaoDados = sVersaoDados;
@@ -276,6 +302,7 @@ class CWSDL_SEFAZ_NfeRecepcaoEventoCanc : CWSDL_SEFAZ_NfeRecepcaoEvento
             {
                 calrarel.NfeRecepcaoEvento_Hom_SP.RecepcaoEventoSoap12Client WS_Rec_CanHom_SP = new calrarel.NfeRecepcaoEvento_Hom_SP.RecepcaoEventoSoap12Client(GetCustomBinding(), GetEndpointAddress());
                 calrarel.NfeRecepcaoEvento_Hom_SP.nfeCabecMsg CabecHom_SP = new calrarel.NfeRecepcaoEvento_Hom_SP.nfeCabecMsg();
+                oCliente = WS_Rec_CanHom_SP;
                 WS_Rec_CanHom_SP.ClientCredentials.ClientCertificate.Certificate = GetCertificate();
                 CabecHom_SP.cUF = Convert.ToString(iUF);
                 CabecHom_SP.versaoDados = sVersaoDados;
@@ -285,6 +312,7 @@ class CWSDL_SEFAZ_NfeRecepcaoEventoCanc : CWSDL_SEFAZ_NfeRecepcaoEvento
             {
                 calrarel.NfeRecepcaoEvento_Hom_RS.RecepcaoEventoSoap12Client WS_Rec_CanHom_RS = new calrarel.NfeRecepcaoEvento_Hom_RS.RecepcaoEventoSoap12Client(GetCustomBinding(), GetEndpointAddress());
                 calrarel.NfeRecepcaoEvento_Hom_RS.nfeCabecMsg CabecHom_RS = new calrarel.NfeRecepcaoEvento_Hom_RS.nfeCabecMsg();
+                oCliente = WS_Rec_CanHom_RS;
                 WS_Rec_CanHom_RS.ClientCredentials.ClientCertificate.Certificate = GetCertificate();
                 CabecHom_RS.cUF = Convert.ToString(iUF);
                 CabecHom_RS.versaoDados = sVersaoDados;
@@ -294,6 +322,7 @@ class CWSDL_SEFAZ_NfeRecepcaoEventoCanc : CWSDL_SEFAZ_NfeRecepcaoEvento
             {
                 calrarel.NfeRecepcaoEvento_Hom_MG.RecepcaoEventoSoap12Client WS_Rec_CanHom_MG = new calrarel.NfeRecepcaoEvento_Hom_MG.RecepcaoEventoSoap12Client(GetCustomBinding(), GetEndpointAddress());
                 calrarel.NfeRecepcaoEvento_Hom_MG.nfeCabecMsg CabecHom_MG = new calrarel.NfeRecepcaoEvento_Hom_MG.nfeCabecMsg();
+                oCliente = WS_Rec_CanHom_MG;
                 WS_Rec_CanHom_MG.ClientCredentials.ClientCertificate.Certificate = GetCertificate();
                 CabecHom_MG.cUF = Convert.ToString(iUF);
                 CabecHom_MG.versaoDados = sVersaoDados;
@@ -303,6 +332,7 @@ class CWSDL_SEFAZ_NfeRecepcaoEventoCanc : CWSDL_SEFAZ_NfeRecepcaoEvento
             {
                 calrarel.NfeRecepcaoEvento_Hom_MT.RecepcaoEventoSoap12Client WS_Rec_CanHom_MT = new calrarel.NfeRecepcaoEvento_Hom_MT.RecepcaoEventoSoap12Client(GetCustomBinding(), GetEndpointAddress());
                 calrarel.NfeRecepcaoEvento_Hom_MT.nfeCabecMsg CabecHom_MT = new calrarel.NfeRecepcaoEvento_Hom_MT.nfeCabecMsg();
+                oCliente = WS_Rec_CanHom_MT;
                 WS_Rec_CanHom_MT.ClientCredentials.ClientCertificate.Certificate = GetCertificate();
                 CabecHom_MT.cUF = Convert.ToString(iUF);
                 CabecHom_MT.versaoDados = sVersaoDados;
@@ -314,6 +344,7 @@ class CWSDL_SEFAZ_NfeRecepcaoEventoCanc : CWSDL_SEFAZ_NfeRecepcaoEvento
                 // the order has no effect because neither step depends on the other.
                 XmlDocument oCabeca = new XmlDocument();
 				calrarel.NfeRecepcaoEvento_Hom_PR.RecepcaoEventoSoapClient WS_Rec_CanHom_PR = new calrarel.NfeRecepcaoEvento_Hom_PR.RecepcaoEventoSoapClient(GetCustomBinding(), GetEndpointAddress());
+                oCliente = WS_Rec_CanHom_PR;
                 oCabeca.LoadXml("<nfeCabecMsg xmlns=\"http://www.portalfiscal.inf.br/nfe\"><cUF>" + Convert.ToString(iUF) + "</cUF><versaoDados>" + sVersaoDados + "</versaoDados></nfeCabecMsg>");
                 WS_Rec_CanHom_PR.ClientCredentials.ClientCertificate.Certificate = GetCertificate();
                 xmlRetorno = WS_Rec_CanHom_PR.nfeRecepcaoEvento(oCabeca, xmlDadoscMsg);
@@ -322,6 +353,7 @@ class CWSDL_SEFAZ_NfeRecepcaoEventoCanc : CWSDL_SEFAZ_NfeRecepcaoEvento
 			{
 				calrarel.NfeRecepcaoEvento_Hom_AN.RecepcaoEventoSoapClient WS_Rec_CanHom_AN = new calrarel.NfeRecepcaoEvento_Hom_AN.RecepcaoEventoSoapClient(GetCustomBinding(), GetEndpointAddress());
                 calrarel.NfeRecepcaoEvento_Hom_AN.nfeCabecMsg CabecHom_AN = new calrarel.NfeRecepcaoEvento_Hom_AN.nfeCabecMsg();
+                oCliente = WS_Rec_CanHom_AN;
                 WS_Rec_CanHom_AN.ClientCredentials.ClientCertificate.Certificate = GetCertificate();
                 CabecHom_AN.cUF = Convert.ToString(iUF);
                 CabecHom_AN.versaoDados = sVersaoDados;
@@ -330,8 +362,35 @@ class CWSDL_SEFAZ_NfeRecepcaoEventoCanc : CWSDL_SEFAZ_NfeRecepcaoEvento
         }
 
 
+        }
+        finally
+        {
+            FecharCliente(oCliente);
+        }
+
         // Faults from the WCF call are not caught here and propagate to the caller.
         return xmlRetorno;
+    }
+
+    private static void FecharCliente(ICommunicationObject oCliente)
+    {
+        if (oCliente == null)
+            return;
+        try
+        {
+            if (oCliente.State == CommunicationState.Faulted)
+                oCliente.Abort();
+            else
+                oCliente.Close();
+        }
+        catch (CommunicationException)
+        {
+            oCliente.Abort();
+        }
+        catch (TimeoutException)
+        {
+            oCliente.Abort();
+        }
     }
 
     /// <summary>
