@@ -20,7 +20,16 @@ class CWSDL_SEFAZ_NfeRecepcaoEventoManif : CWSDL_SEFAZ_NfeRecepcaoEvento
             // The caller's state code is sent even though the national service receives it.
             CabecPro_AN.cUF = Convert.ToString(iUF);
             CabecPro_AN.versaoDados = sVersaoDados;
-            xmlRetorno = WS_Rec_CanPro_AN.nfeRecepcaoEvento(CabecPro_AN, xmlDadoscMsg);
+            try
+            {
+                xmlRetorno = WS_Rec_CanPro_AN.nfeRecepcaoEvento(CabecPro_AN, xmlDadoscMsg);
+                WS_Rec_CanPro_AN.Close();
+            }
+            catch
+            {
+                WS_Rec_CanPro_AN.Abort();
+                throw;
+            }
         }
         else
         // homologaÃ§Ã£o
@@ -31,7 +40,16 @@ class CWSDL_SEFAZ_NfeRecepcaoEventoManif : CWSDL_SEFAZ_NfeRecepcaoEvento
             WS_Rec_CanHom_AN.ClientCredentials.ClientCertificate.Certificate = GetCertificate();
             CabecHom_AN.cUF = Convert.ToString(iUF);
             CabecHom_AN.versaoDados = sVersaoDados;
-            xmlRetorno = WS_Rec_CanHom_AN.nfeRecepcaoEvento(CabecHom_AN, xmlDadoscMsg);
+            try
+            {
+                xmlRetorno = WS_Rec_CanHom_AN.nfeRecepcaoEvento(CabecHom_AN, xmlDadoscMsg);
+                WS_Rec_CanHom_AN.Close();
+            }
+            catch
+            {
+                WS_Rec_CanHom_AN.Abort();
+                throw;
+            }
         }
 
         return xmlRetorno;
