@@ -123,9 +123,13 @@ internal class CWSDL_SEFAZ_V1 : CWSDL_SEFAZ
 			WebRequest.DefaultWebProxy = new WebProxy(m_sProxyServer, m_iProxyPort);
 			httpWebRequest.Proxy = new WebProxy(m_sProxyServer, m_iProxyPort);
 		}
-		XmlTextReader xmlReader = new XmlTextReader(new StreamReader(((HttpWebResponse)httpWebRequest.GetResponse()).GetResponseStream(), Encoding.UTF8));
-		xmlReader.XmlResolver = null;
-		ServiceDescription serviceDescription = ServiceDescription.Read(xmlReader);
+		ServiceDescription serviceDescription;
+		using (HttpWebResponse httpWebResponse = (HttpWebResponse)httpWebRequest.GetResponse())
+		using (XmlTextReader xmlReader = new XmlTextReader(new StreamReader(httpWebResponse.GetResponseStream(), Encoding.UTF8)))
+		{
+			xmlReader.XmlResolver = null;
+			serviceDescription = ServiceDescription.Read(xmlReader);
+		}
 		ServiceDescriptionImporter serviceDescriptionImporter = new ServiceDescriptionImporter();
 		serviceDescriptionImporter.ProtocolName = "Soap";
 		serviceDescriptionImporter.AddServiceDescription(serviceDescription, null, null);
@@ -177,7 +181,7 @@ internal class CWSDL_SEFAZ_V1 : CWSDL_SEFAZ
 		}
 		object[] argumentosUrl = new object[1]
 		{
-			sUrlWsdl
+			Endereco.ToString()
 		};
 		tipoServico.InvokeMember("Url", BindingFlags.SetProperty, null, servico, argumentosUrl);
 		return tipoServico.InvokeMember(Funcao, BindingFlags.InvokeMethod, null, servico, args);
