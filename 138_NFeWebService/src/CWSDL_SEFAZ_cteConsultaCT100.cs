@@ -20,6 +20,7 @@ internal class CWSDL_SEFAZ_cteConsultaCT100 : CWSDL_SEFAZ_WCF
 		// Stays null unless a branch makes a call, so a state code that no branch handles gives
 		// back null rather than an error.
 		System.Xml.XmlNode oReturn = null;
+		System.ServiceModel.ICommunicationObject oCliente = null;
 		// Each header variable has its own generated type, because every service reference defines
 		// its own cteCabecMsg, so one variable could not serve all of them. The MS ones are
 		// spelled CTeCabecMsg in their namespace.
@@ -74,6 +75,7 @@ internal class CWSDL_SEFAZ_cteConsultaCT100 : CWSDL_SEFAZ_WCF
                     case 53:
 
                         calrarel.CteConsultaProtocolo_Pro_SVRS.CteConsultaSoap12Client cteConsultaCT100_Pro_SVRS = new calrarel.CteConsultaProtocolo_Pro_SVRS.CteConsultaSoap12Client(objCustomBinding, address);
+                        oCliente = cteConsultaCT100_Pro_SVRS;
                         CteConsultaCT100_CteCabecMsg_Pro_SVRS = new calrarel.CteConsultaProtocolo_Pro_SVRS.cteCabecMsg();
                         cteConsultaCT100_Pro_SVRS.ClientCredentials.ClientCertificate.Certificate = certificado;
                         CteConsultaCT100_CteCabecMsg_Pro_SVRS.cUF = Convert.ToString(iUF);
@@ -92,6 +94,7 @@ internal class CWSDL_SEFAZ_cteConsultaCT100 : CWSDL_SEFAZ_WCF
                     case 26:
 
                         calrarel.CteConsultaProtocolo_Pro_SVSP.CteConsultaSoap12Client cteConsultaCT100_Pro_SVSP = new calrarel.CteConsultaProtocolo_Pro_SVSP.CteConsultaSoap12Client(objCustomBinding, address);
+                        oCliente = cteConsultaCT100_Pro_SVSP;
                         CteConsultaCT100_CteCabecMsg_Pro_SVSP = new calrarel.CteConsultaProtocolo_Pro_SVSP.cteCabecMsg();
                         cteConsultaCT100_Pro_SVSP.ClientCredentials.ClientCertificate.Certificate = certificado;
                         CteConsultaCT100_CteCabecMsg_Pro_SVSP.cUF = Convert.ToString(iUF);
@@ -107,6 +110,7 @@ internal class CWSDL_SEFAZ_cteConsultaCT100 : CWSDL_SEFAZ_WCF
                         if (iUF == 35)
                         {
                             calrarel.CteConsultaProtocolo_Pro_SP.CteConsultaSoap12Client cteConsultaCT100_Pro_SP = new calrarel.CteConsultaProtocolo_Pro_SP.CteConsultaSoap12Client(objCustomBinding, address);
+                            oCliente = cteConsultaCT100_Pro_SP;
                             CteConsultaCT100_CteCabecMsg_Pro_SP = new calrarel.CteConsultaProtocolo_Pro_SP.cteCabecMsg();
                             cteConsultaCT100_Pro_SP.ClientCredentials.ClientCertificate.Certificate = certificado;
                             // This is the literal 35, not iUF, though the two are equal inside
@@ -118,6 +122,7 @@ internal class CWSDL_SEFAZ_cteConsultaCT100 : CWSDL_SEFAZ_WCF
                         else if (iUF == 43)
                         {
                             calrarel.CteConsultaProtocolo_Pro_RS.CteConsultaSoap12Client cteConsultaCT100_Pro_RS = new calrarel.CteConsultaProtocolo_Pro_RS.CteConsultaSoap12Client(objCustomBinding, address);
+                            oCliente = cteConsultaCT100_Pro_RS;
                             CteConsultaCT100_CteCabecMsg_Pro_RS = new calrarel.CteConsultaProtocolo_Pro_RS.cteCabecMsg();
                             cteConsultaCT100_Pro_RS.ClientCredentials.ClientCertificate.Certificate = certificado;
                             CteConsultaCT100_CteCabecMsg_Pro_RS.cUF = Convert.ToString(43);
@@ -127,6 +132,7 @@ internal class CWSDL_SEFAZ_cteConsultaCT100 : CWSDL_SEFAZ_WCF
                         else if (iUF == 51)
                         {
                             calrarel.CteConsultaProtocolo_Pro_MT.CteConsultaSoap12Client cteConsultaCT100_Pro_MT = new calrarel.CteConsultaProtocolo_Pro_MT.CteConsultaSoap12Client(objCustomBinding, address);
+                            oCliente = cteConsultaCT100_Pro_MT;
                             CteConsultaCT100_CteCabecMsg_Pro_MT = new calrarel.CteConsultaProtocolo_Pro_MT.cteCabecMsg();
                             cteConsultaCT100_Pro_MT.ClientCredentials.ClientCertificate.Certificate = certificado;
                             CteConsultaCT100_CteCabecMsg_Pro_MT.cUF = Convert.ToString(51);
@@ -136,6 +142,7 @@ internal class CWSDL_SEFAZ_cteConsultaCT100 : CWSDL_SEFAZ_WCF
                         else if (iUF == 50)
                         {
                             calrarel.CteConsultaProtocolo_Pro_MS.CteConsultaSoap12Client cteConsultaCT100_Pro_MS = new calrarel.CteConsultaProtocolo_Pro_MS.CteConsultaSoap12Client(objCustomBinding, address);
+                            oCliente = cteConsultaCT100_Pro_MS;
                             CteConsultaCT100_CteCabecMsg_Pro_MS = new calrarel.CteConsultaProtocolo_Pro_MS.CTeCabecMsg();
                             cteConsultaCT100_Pro_MS.ClientCredentials.ClientCertificate.Certificate = certificado;
                             CteConsultaCT100_CteCabecMsg_Pro_MS.cUF = Convert.ToString(50);
@@ -145,6 +152,7 @@ internal class CWSDL_SEFAZ_cteConsultaCT100 : CWSDL_SEFAZ_WCF
                         else if (iUF == 31)
                         {
                             calrarel.CteConsultaProtocolo_Pro_MG.CteConsultaSoap12Client cteConsultaCT100_Pro_MG = new calrarel.CteConsultaProtocolo_Pro_MG.CteConsultaSoap12Client(objCustomBinding, address);
+                            oCliente = cteConsultaCT100_Pro_MG;
                             CteConsultaCT100_CteCabecMsg_Pro_MG = new calrarel.CteConsultaProtocolo_Pro_MG.cteCabecMsg();
                             cteConsultaCT100_Pro_MG.ClientCredentials.ClientCertificate.Certificate = certificado;
                             CteConsultaCT100_CteCabecMsg_Pro_MG.cUF = Convert.ToString(31);
@@ -154,6 +162,7 @@ internal class CWSDL_SEFAZ_cteConsultaCT100 : CWSDL_SEFAZ_WCF
                         else if (iUF == 41)
                         {
                             calrarel.CteConsultaProtocolo_Pro_PR.CteConsultaSoap12Client cteConsultaCT100_Pro_PR = new calrarel.CteConsultaProtocolo_Pro_PR.CteConsultaSoap12Client(objCustomBinding, address);
+                            oCliente = cteConsultaCT100_Pro_PR;
                             CteConsultaCT100_CteCabecMsg_Pro_PR = new calrarel.CteConsultaProtocolo_Pro_PR.cteCabecMsg();
                             cteConsultaCT100_Pro_PR.ClientCredentials.ClientCertificate.Certificate = certificado;
                             CteConsultaCT100_CteCabecMsg_Pro_PR.cUF = Convert.ToString(41);
@@ -195,6 +204,7 @@ internal class CWSDL_SEFAZ_cteConsultaCT100 : CWSDL_SEFAZ_WCF
                     case 53:
 
                         calrarel.CteConsultaProtocolo_Hom_SVRS.CteConsultaSoap12Client cteConsultaCT100_Hom_SVRS = new calrarel.CteConsultaProtocolo_Hom_SVRS.CteConsultaSoap12Client(objCustomBinding, address);
+                        oCliente = cteConsultaCT100_Hom_SVRS;
                         CteConsultaCT100_CteCabecMsg_Hom_SVRS = new calrarel.CteConsultaProtocolo_Hom_SVRS.cteCabecMsg();
                         cteConsultaCT100_Hom_SVRS.ClientCredentials.ClientCertificate.Certificate = certificado;
                         CteConsultaCT100_CteCabecMsg_Hom_SVRS.cUF = Convert.ToString(iUF);
@@ -207,6 +217,7 @@ internal class CWSDL_SEFAZ_cteConsultaCT100 : CWSDL_SEFAZ_WCF
                     case 26:
 
                         calrarel.CteConsultaProtocolo_Hom_SVSP.CteConsultaSoap12Client cteConsultaCT100_Hom_SVSP = new calrarel.CteConsultaProtocolo_Hom_SVSP.CteConsultaSoap12Client(objCustomBinding, address);
+                        oCliente = cteConsultaCT100_Hom_SVSP;
                         CteConsultaCT100_CteCabecMsg_Hom_SVSP = new calrarel.CteConsultaProtocolo_Hom_SVSP.cteCabecMsg();
                         cteConsultaCT100_Hom_SVSP.ClientCredentials.ClientCertificate.Certificate = certificado;
                         CteConsultaCT100_CteCabecMsg_Hom_SVSP.cUF = Convert.ToString(iUF);
@@ -219,6 +230,7 @@ internal class CWSDL_SEFAZ_cteConsultaCT100 : CWSDL_SEFAZ_WCF
                         if (iUF == 35)
                         {
                             calrarel.CteConsultaProtocolo_Hom_SP.CteConsultaSoap12Client cteConsultaCT100_Hom_SP = new calrarel.CteConsultaProtocolo_Hom_SP.CteConsultaSoap12Client(objCustomBinding, address);
+                            oCliente = cteConsultaCT100_Hom_SP;
                             CteConsultaCT100_CteCabecMsg_Hom_SP = new calrarel.CteConsultaProtocolo_Hom_SP.cteCabecMsg();
                             cteConsultaCT100_Hom_SP.ClientCredentials.ClientCertificate.Certificate = certificado;
                             CteConsultaCT100_CteCabecMsg_Hom_SP.cUF = Convert.ToString(35);
@@ -228,6 +240,7 @@ internal class CWSDL_SEFAZ_cteConsultaCT100 : CWSDL_SEFAZ_WCF
                         else if (iUF == 43)
                         {
                             calrarel.CteConsultaProtocolo_Hom_RS.CteConsultaSoap12Client cteConsultaCT100_Hom_RS = new calrarel.CteConsultaProtocolo_Hom_RS.CteConsultaSoap12Client(objCustomBinding, address);
+                            oCliente = cteConsultaCT100_Hom_RS;
                             CteConsultaCT100_CteCabecMsg_Hom_RS = new calrarel.CteConsultaProtocolo_Hom_RS.cteCabecMsg();
                             cteConsultaCT100_Hom_RS.ClientCredentials.ClientCertificate.Certificate = certificado;
                             CteConsultaCT100_CteCabecMsg_Hom_RS.cUF = Convert.ToString(43);
@@ -237,6 +250,7 @@ internal class CWSDL_SEFAZ_cteConsultaCT100 : CWSDL_SEFAZ_WCF
                         else if (iUF == 51)
                         {
                             calrarel.CteConsultaProtocolo_Hom_MT.CteConsultaSoap12Client cteConsultaCT100_Hom_MT = new calrarel.CteConsultaProtocolo_Hom_MT.CteConsultaSoap12Client(objCustomBinding, address);
+                            oCliente = cteConsultaCT100_Hom_MT;
                             CteConsultaCT100_CteCabecMsg_Hom_MT = new calrarel.CteConsultaProtocolo_Hom_MT.cteCabecMsg();
                             cteConsultaCT100_Hom_MT.ClientCredentials.ClientCertificate.Certificate = certificado;
                             CteConsultaCT100_CteCabecMsg_Hom_MT.cUF = Convert.ToString(51);
@@ -246,6 +260,7 @@ internal class CWSDL_SEFAZ_cteConsultaCT100 : CWSDL_SEFAZ_WCF
                         else if (iUF == 50)
                         {
                             calrarel.CteConsultaProtocolo_Hom_MS.CteConsultaSoap12Client cteConsultaCT100_Hom_MS = new calrarel.CteConsultaProtocolo_Hom_MS.CteConsultaSoap12Client(objCustomBinding, address);
+                            oCliente = cteConsultaCT100_Hom_MS;
                             CteConsultaCT100_CteCabecMsg_Hom_MS = new calrarel.CteConsultaProtocolo_Hom_MS.CTeCabecMsg();
                             cteConsultaCT100_Hom_MS.ClientCredentials.ClientCertificate.Certificate = certificado;
                             CteConsultaCT100_CteCabecMsg_Hom_MS.cUF = Convert.ToString(50);
@@ -255,6 +270,7 @@ internal class CWSDL_SEFAZ_cteConsultaCT100 : CWSDL_SEFAZ_WCF
                         else if (iUF == 31)
                         {
                             calrarel.CteConsultaProtocolo_Hom_MG.CteConsultaSoap12Client cteConsultaCT100_Hom_MG = new calrarel.CteConsultaProtocolo_Hom_MG.CteConsultaSoap12Client(objCustomBinding, address);
+                            oCliente = cteConsultaCT100_Hom_MG;
                             CteConsultaCT100_CteCabecMsg_Hom_MG = new calrarel.CteConsultaProtocolo_Hom_MG.cteCabecMsg();
                             cteConsultaCT100_Hom_MG.ClientCredentials.ClientCertificate.Certificate = certificado;
                             CteConsultaCT100_CteCabecMsg_Hom_MG.cUF = Convert.ToString(31);
@@ -264,6 +280,7 @@ internal class CWSDL_SEFAZ_cteConsultaCT100 : CWSDL_SEFAZ_WCF
                         else if (iUF == 41)
                         {
                             calrarel.CteConsultaProtocolo_Hom_PR.CteConsultaSoap12Client cteConsultaCT100_Hom_PR = new calrarel.CteConsultaProtocolo_Hom_PR.CteConsultaSoap12Client(objCustomBinding, address);
+                            oCliente = cteConsultaCT100_Hom_PR;
                             CteConsultaCT100_CteCabecMsg_Hom_PR = new calrarel.CteConsultaProtocolo_Hom_PR.cteCabecMsg();
                             cteConsultaCT100_Hom_PR.ClientCredentials.ClientCertificate.Certificate = certificado;
                             CteConsultaCT100_CteCabecMsg_Hom_PR.cUF = Convert.ToString(41);
@@ -290,6 +307,10 @@ internal class CWSDL_SEFAZ_cteConsultaCT100 : CWSDL_SEFAZ_WCF
 			// the client.
 			throw ex;
 
+		}
+		finally
+		{
+			FecharCliente(oCliente);
 		}
 
 
@@ -330,6 +351,23 @@ internal class CWSDL_SEFAZ_cteConsultaCT100 : CWSDL_SEFAZ_WCF
 
 	private void LiberarRecursos()
 	{
+	}
+
+	private static void FecharCliente(System.ServiceModel.ICommunicationObject cliente)
+	{
+		if (cliente == null)
+			return;
+		try
+		{
+			if (cliente.State == System.ServiceModel.CommunicationState.Faulted)
+				cliente.Abort();
+			else
+				cliente.Close();
+		}
+		catch (Exception)
+		{
+			cliente.Abort();
+		}
 	}
 
 }
