@@ -403,7 +403,8 @@ internal partial class Module1
       ";"
     }, StringSplitOptions.None);
     string padding = string.Empty;
-    StreamReader streamReader = File.OpenText(sPath);
+    using (StreamReader streamReader = File.OpenText(sPath))
+    {
     // Stops at the first matching line. If nothing matches, padding stays empty and becomes
     // "0000000" after PadLeft. A line with fewer than three fields throws
     // IndexOutOfRangeException.
@@ -420,6 +421,7 @@ internal partial class Module1
       }
     }
     streamReader.Close();
+    }
     // Codes are left-padded to seven digits, for example "52087" becomes "0052087". Longer values
     // are not cut.
     string str4 = padding.PadLeft(7, '0');
@@ -759,10 +761,10 @@ internal partial class Module1
   {
     string str1 = DateTime.Now.Ticks.ToString("x");
     // The same delimiter bytes are written before the first part and after every part, so each
-    // file ends up between two boundary lines. With an empty array, the body is a single
-    // delimiter.
+    // file ends up between two boundary lines. The last delimiter is then turned into the closing
+    // one. With an empty array, the body is a single closing delimiter.
     byte[] bytes1 = Encoding.ASCII.GetBytes("\r\n--" + "----------------------------" + str1 + "\r\n");
-    string format = "Content-Disposition: form-data; name=\"{0}\"; filename=\"{1}\"\r\n Content-Type: application/octet-stream\r\n\r\n";
+    string format = "Content-Disposition: form-data; name=\"{0}\"; filename=\"{1}\"\r\nContent-Type: application/octet-stream\r\n\r\n";
     HttpWebRequest httpWebRequest = (HttpWebRequest) WebRequest.Create(url);
     httpWebRequest.ContentType = "multipart/form-data; boundary=" + "----------------------------" + str1;
     httpWebRequest.Method = "POST";
@@ -790,6 +792,10 @@ internal partial class Module1
       }
       while (index < files.Length);
     }
+    requestStream1.SetLength(requestStream1.Length - 2L);
+    requestStream1.Position = requestStream1.Length;
+    byte[] bytesEnd = Encoding.ASCII.GetBytes("--\r\n");
+    requestStream1.Write(bytesEnd, 0, bytesEnd.Length);
     httpWebRequest.ContentLength = requestStream1.Length;
     Stream requestStream2 = httpWebRequest.GetRequestStream();
     requestStream1.Position = 0L;
@@ -800,11 +806,13 @@ internal partial class Module1
     requestStream1.Close();
     requestStream2.Write(buffer1, 0, buffer1.Length);
     requestStream2.Close();
-    WebResponse response = httpWebRequest.GetResponse();
-    // The reply is decoded as ISO-8859-1, whatever charset the server declares.
-    string end = new StreamReader(response.GetResponseStream(), Encoding.GetEncoding("iso-8859-1")).ReadToEnd();
-    response.Close();
-    return end;
+    using (WebResponse response = httpWebRequest.GetResponse())
+    {
+      // The reply is decoded as ISO-8859-1, whatever charset the server declares.
+      string end = new StreamReader(response.GetResponseStream(), Encoding.GetEncoding("iso-8859-1")).ReadToEnd();
+      response.Close();
+      return end;
+    }
   }
 
   internal static unsafe void ReleaseNativeHandle(NativeHandleWrapper* c)
