@@ -271,7 +271,7 @@ internal partial class Module1
 				{
 					xmlElement.AppendChild(docControle.ImportNode(node2, true));
 					xmlElement.AppendChild(docControle.ImportNode(xmlNode3, true));
-					node.AppendChild(xmlElement2);
+					node.AppendChild(xmlElement);
 				}
 				return 0;
 			}
