@@ -121,9 +121,9 @@ unsafe internal partial class Module1
                     XmlNode prestadorSN = mle((CConexaoNFSeBase*)c, "numero_nfse", docMSG, 0, "", true);
                     // For query and cancel, only these four values are taken from the input, and
                     // the rest of the input is dropped. A missing element gives a null node, and
-                    // .InnerText then throws. The values are put into the envelope without
-                    // escaping.
-                    object[] array_dados_prestador = new object[] { prestadorCCM.InnerText, prestadorCNPJ.InnerText, prestadorSENHA.InnerText, prestadorSN.InnerText };
+                    // .InnerText then throws. The values are escaped before they are put into the
+                    // envelope.
+                    object[] array_dados_prestador = new object[] { System.Security.SecurityElement.Escape(prestadorCCM.InnerText), System.Security.SecurityElement.Escape(prestadorCNPJ.InnerText), System.Security.SecurityElement.Escape(prestadorSENHA.InnerText), System.Security.SecurityElement.Escape(prestadorSN.InnerText) };
                     sDadosMsg = "<?xml version=\"1.0\" encoding=\"UTF-8\"?><soapenv:Envelope xmlns:xsi=\"http://www.w3.org/2001/XMLSchema-instance\" xmlns:xsd=\"http://www.w3.org/2001/XMLSchema\" xmlns:soapenv=\"http://schemas.xmlsoap.org/soap/envelope/\" xmlns:urn=\"urn:sigiss_ws\"><soapenv:Header/><soapenv:Body><urn:ConsultarNotaPrestador soapenv:encodingStyle=\"http://schemas.xmlsoap.org/soap/encoding/\"><DadosPrestador xsi:type=\"urn:tcDadosPrestador\"><ccm>" + string.Format("{0}</ccm><cnpj>{1}</cnpj><senha>{2}</senha></DadosPrestador><Nota>{3}</Nota></urn:ConsultarNotaPrestador></soapenv:Body></soapenv:Envelope>", array_dados_prestador);
                     break;
                 }
@@ -137,7 +137,7 @@ unsafe internal partial class Module1
                     XmlNode prestadorCNPJ = mle((CConexaoNFSeBase*)c, "cnpj", docMSG, 0, "", true);
                     XmlNode prestadorSENHA = mle((CConexaoNFSeBase*)c, "senha", docMSG, 0, "", true);
                     XmlNode prestadorSN = mle((CConexaoNFSeBase*)c, "nota", docMSG, 0, "", true);
-                    object[] array_dados_prestador = new object[] { prestadorCCM.InnerText, prestadorCNPJ.InnerText, prestadorSENHA.InnerText, prestadorSN.InnerText };
+                    object[] array_dados_prestador = new object[] { System.Security.SecurityElement.Escape(prestadorCCM.InnerText), System.Security.SecurityElement.Escape(prestadorCNPJ.InnerText), System.Security.SecurityElement.Escape(prestadorSENHA.InnerText), System.Security.SecurityElement.Escape(prestadorSN.InnerText) };
                     sDadosMsg = "<?xml version=\"1.0\" encoding=\"UTF-8\"?><soapenv:Envelope xmlns:xsi=\"http://www.w3.org/2001/XMLSchema-instance\" xmlns:xsd=\"http://www.w3.org/2001/XMLSchema\" xmlns:soapenv=\"http://schemas.xmlsoap.org/soap/envelope/\" xmlns:urn=\"urn:sigiss_ws\"><soapenv:Header/><soapenv:Body><urn:CancelarNota soapenv:encodingStyle=\"http://schemas.xmlsoap.org/soap/encoding/\"><DadosPrestador xsi:type=\"urn:tcDadosPrestador\"><ccm>" + string.Format("{0}</ccm><cnpj>{1}</cnpj><senha>{2}</senha></DadosPrestador><DescricaoCancelaNota><nota>{3}</nota></DescricaoCancelaNota></urn:CancelarNota></soapenv:Body></soapenv:Envelope>", array_dados_prestador);
                     break;
                 }
