@@ -67,7 +67,7 @@ internal partial class Module1
             else if (string.Compare(tag, "retMDFe") == 0)
             {
                 CArquivoEsquema.m_iPortal = (int)TipoPortal.cVersaoNENECTSSOAPeXMLNormal2005;
-                CArquivoEsquema.m_iTipo = (int)CNFE_TipoXML.TipoArquivo.cEnviMDFe;
+                CArquivoEsquema.m_iTipo = (int)CNFE_TipoXML.TipoArquivo.cRetEnviMDFe;
 
                 CArquivoEsquema.m_Versao = xmlElement.Attributes["versao"].Value;
                 CArquivoEsquema.m_ArquivoEsquema = string.Format("retMDFe_v{0}.xsd", CArquivoEsquema.m_Versao);
