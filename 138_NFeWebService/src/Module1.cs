@@ -741,8 +741,8 @@ internal partial class Module1
 				sDadosMsg = jld(c, sDadosMsg);
 			}
 			sDadosMsg = AppendFiorilliCredentials(c, sDadosMsg);
-			// Request type 2 maps to "consultarLoteRps", even though this method submits a batch.
-			sDadosMsg = WrapFiorilliSoapEnvelope(c, sDadosMsg, 2);
+			// Request type 0 maps to "gerarNfse".
+			sDadosMsg = WrapFiorilliSoapEnvelope(c, sDadosMsg, 0);
 			string text = npo(sURL, "", sDadosMsg, (CConexaoNFSeBase*)c, true, false, false, false);
 			return StripFiorilliNamespacePrefixes(c, text);
 		}
