@@ -637,7 +637,7 @@ internal partial class Module1
         string text = sXmlConsultaSituacao.Replace("ConsultarLoteRpsEnvio", "ConsultarSituacaoLoteRpsEnvio");
         sXmlConsultaSituacao = text;
         string text2 = mkz((CConexaoNFSeBase*)c, text);
-        if (!text2.Contains("<Situacao >4</Situacao>") && !text2.Contains("<Situacao >3</Situacao>"))
+        if (!text2.Contains("<Situacao>4</Situacao>") && !text2.Contains("<Situacao>3</Situacao>"))
         {
             sXmlConsultaSituacao = text2.Replace("ConsultarSituacaoLoteRpsResposta", "ConsultarLoteRpsResposta");
             return true;
