@@ -1,4 +1,5 @@
 using System;
+using System.ServiceModel;
 using System.Xml;
 using NordaLioLib.NotaFiscal;
 
@@ -14,6 +15,9 @@ namespace NordaLioLib.NotaFiscal
         override protected XmlNode OnChamarStatico(string sVersaoDados_CabecMsg, int iUF_CabecMsg, XmlNode xmlDadoscMsg)
         {
             XmlNode xmlResult = null;
+            ICommunicationObject clienteAtual = null;
+            try
+            {
 
 			// Only an environment value of 1 selects production endpoints. Any other value,
 			// including zero or an unexpected number, falls through to the test (homologação)
@@ -59,7 +63,7 @@ namespace NordaLioLib.NotaFiscal
 						// The binding and endpoint address come from the base class and are passed
 						// in unchanged. Which URL is reached therefore depends on the overrides
 						// there as well as on the client type chosen here.
-						clienteSVRS = new calrarel.CteConsultaProtocolo_Pro_SVRS.CteConsultaSoap12Client(OnGetCustomBinding(), OnGetEndpointAddress());
+						clienteAtual = clienteSVRS = new calrarel.CteConsultaProtocolo_Pro_SVRS.CteConsultaSoap12Client(OnGetCustomBinding(), OnGetEndpointAddress());
 
 							// The certificate must be set before the first call. The authorizer
 							// identifies the caller by this client certificate over the secured
@@ -90,7 +94,7 @@ namespace NordaLioLib.NotaFiscal
 						#region "pRODUCAO SVSP"
 						calrarel.CteConsultaProtocolo_Pro_SVSP.CteConsultaSoap12Client clienteSVSP = null;
 							
-						clienteSVSP = new calrarel.CteConsultaProtocolo_Pro_SVSP.CteConsultaSoap12Client(OnGetCustomBinding(), OnGetEndpointAddress());
+						clienteAtual = clienteSVSP = new calrarel.CteConsultaProtocolo_Pro_SVSP.CteConsultaSoap12Client(OnGetCustomBinding(), OnGetEndpointAddress());
 
 							clienteSVSP.ClientCredentials.ClientCertificate.Certificate = OnGetCertificate();
 
@@ -114,7 +118,7 @@ namespace NordaLioLib.NotaFiscal
 							#region "pRODUCAO SP"
 							calrarel.CteConsultaProtocolo_Pro_SP.CteConsultaSoap12Client clienteSP = null;
 							
-							clienteSP = new calrarel.CteConsultaProtocolo_Pro_SP.CteConsultaSoap12Client(OnGetCustomBinding(), OnGetEndpointAddress());
+							clienteAtual = clienteSP = new calrarel.CteConsultaProtocolo_Pro_SP.CteConsultaSoap12Client(OnGetCustomBinding(), OnGetEndpointAddress());
 
 								clienteSP.ClientCredentials.ClientCertificate.Certificate = OnGetCertificate();
 
@@ -134,7 +138,7 @@ namespace NordaLioLib.NotaFiscal
 							#region "pRODUCAO RS"
 							calrarel.CteConsultaProtocolo_Pro_RS.CteConsultaSoap12Client clienteRS = null;
 							
-							clienteRS = new calrarel.CteConsultaProtocolo_Pro_RS.CteConsultaSoap12Client(OnGetCustomBinding(), OnGetEndpointAddress());
+							clienteAtual = clienteRS = new calrarel.CteConsultaProtocolo_Pro_RS.CteConsultaSoap12Client(OnGetCustomBinding(), OnGetEndpointAddress());
 
 								clienteRS.ClientCredentials.ClientCertificate.Certificate = OnGetCertificate();
 
@@ -151,7 +155,7 @@ namespace NordaLioLib.NotaFiscal
 							#region "pRODUCAO MT"
 							calrarel.CteConsultaProtocolo_Pro_MT.CteConsultaSoap12Client clienteMT = null;
 							
-							clienteMT = new calrarel.CteConsultaProtocolo_Pro_MT.CteConsultaSoap12Client(OnGetCustomBinding(), OnGetEndpointAddress());
+							clienteAtual = clienteMT = new calrarel.CteConsultaProtocolo_Pro_MT.CteConsultaSoap12Client(OnGetCustomBinding(), OnGetEndpointAddress());
 
 								clienteMT.ClientCredentials.ClientCertificate.Certificate = OnGetCertificate();
 
@@ -168,7 +172,7 @@ namespace NordaLioLib.NotaFiscal
 							#region "pRODUCAO MS"
 							calrarel.CteConsultaProtocolo_Pro_MS.CteConsultaSoap12Client clienteMS = null;
 							
-							clienteMS = new calrarel.CteConsultaProtocolo_Pro_MS.CteConsultaSoap12Client(OnGetCustomBinding(), OnGetEndpointAddress());
+							clienteAtual = clienteMS = new calrarel.CteConsultaProtocolo_Pro_MS.CteConsultaSoap12Client(OnGetCustomBinding(), OnGetEndpointAddress());
 
 								clienteMS.ClientCredentials.ClientCertificate.Certificate = OnGetCertificate();
 
@@ -188,7 +192,7 @@ namespace NordaLioLib.NotaFiscal
 							#region "pRODUCAO MG"
 							calrarel.CteConsultaProtocolo_Pro_MG.CteConsultaSoap12Client clienteMG = null;
 							
-							clienteMG = new calrarel.CteConsultaProtocolo_Pro_MG.CteConsultaSoap12Client(OnGetCustomBinding(), OnGetEndpointAddress());
+							clienteAtual = clienteMG = new calrarel.CteConsultaProtocolo_Pro_MG.CteConsultaSoap12Client(OnGetCustomBinding(), OnGetEndpointAddress());
 
 								clienteMG.ClientCredentials.ClientCertificate.Certificate = OnGetCertificate();
 
@@ -205,7 +209,7 @@ namespace NordaLioLib.NotaFiscal
 							#region "pRODUCAO PR"
 							calrarel.CteConsultaProtocolo_Pro_PR.CteConsultaSoap12Client clientePR = null;
 							
-							clientePR = new calrarel.CteConsultaProtocolo_Pro_PR.CteConsultaSoap12Client(OnGetCustomBinding(), OnGetEndpointAddress());
+							clienteAtual = clientePR = new calrarel.CteConsultaProtocolo_Pro_PR.CteConsultaSoap12Client(OnGetCustomBinding(), OnGetEndpointAddress());
 
 								clientePR.ClientCredentials.ClientCertificate.Certificate = OnGetCertificate();
 
@@ -249,7 +253,7 @@ namespace NordaLioLib.NotaFiscal
 						#region "Homologação SVRS"
 						calrarel.CteConsultaProtocolo_Hom_SVRS.CteConsultaSoap12Client clienteSVRS = null;
 						
-						clienteSVRS = new calrarel.CteConsultaProtocolo_Hom_SVRS.CteConsultaSoap12Client(OnGetCustomBinding(), OnGetEndpointAddress());
+						clienteAtual = clienteSVRS = new calrarel.CteConsultaProtocolo_Hom_SVRS.CteConsultaSoap12Client(OnGetCustomBinding(), OnGetEndpointAddress());
 
 						clienteSVRS.ClientCredentials.ClientCertificate.Certificate = OnGetCertificate();
 
@@ -269,7 +273,7 @@ namespace NordaLioLib.NotaFiscal
 						#region "Homologação SVSP"
 						calrarel.CteConsultaProtocolo_Hom_SVSP.CteConsultaSoap12Client clienteSVSP = null;
 						
-						clienteSVSP = new calrarel.CteConsultaProtocolo_Hom_SVSP.CteConsultaSoap12Client(OnGetCustomBinding(), OnGetEndpointAddress());
+						clienteAtual = clienteSVSP = new calrarel.CteConsultaProtocolo_Hom_SVSP.CteConsultaSoap12Client(OnGetCustomBinding(), OnGetEndpointAddress());
 
 						clienteSVSP.ClientCredentials.ClientCertificate.Certificate = OnGetCertificate();
 
@@ -291,7 +295,7 @@ namespace NordaLioLib.NotaFiscal
 							#region "Homologação SP"
 							calrarel.CteConsultaProtocolo_Hom_SP.CteConsultaSoap12Client clienteSP = null;
 						
-							clienteSP = new calrarel.CteConsultaProtocolo_Hom_SP.CteConsultaSoap12Client(OnGetCustomBinding(), OnGetEndpointAddress());
+							clienteAtual = clienteSP = new calrarel.CteConsultaProtocolo_Hom_SP.CteConsultaSoap12Client(OnGetCustomBinding(), OnGetEndpointAddress());
 
 							clienteSP.ClientCredentials.ClientCertificate.Certificate = OnGetCertificate();
 
@@ -309,7 +313,7 @@ namespace NordaLioLib.NotaFiscal
 							#region "Homologação RS"
 							calrarel.CteConsultaProtocolo_Hom_RS.CteConsultaSoap12Client clienteRS = null;
 						
-							clienteRS = new calrarel.CteConsultaProtocolo_Hom_RS.CteConsultaSoap12Client(OnGetCustomBinding(), OnGetEndpointAddress());
+							clienteAtual = clienteRS = new calrarel.CteConsultaProtocolo_Hom_RS.CteConsultaSoap12Client(OnGetCustomBinding(), OnGetEndpointAddress());
 
 							clienteRS.ClientCredentials.ClientCertificate.Certificate = OnGetCertificate();
 
@@ -327,7 +331,7 @@ namespace NordaLioLib.NotaFiscal
 							#region "Homologação MT"
 							calrarel.CteConsultaProtocolo_Hom_MT.CteConsultaSoap12Client clienteMT = null;
 						
-							clienteMT = new calrarel.CteConsultaProtocolo_Hom_MT.CteConsultaSoap12Client(OnGetCustomBinding(), OnGetEndpointAddress());
+							clienteAtual = clienteMT = new calrarel.CteConsultaProtocolo_Hom_MT.CteConsultaSoap12Client(OnGetCustomBinding(), OnGetEndpointAddress());
 
 							clienteMT.ClientCredentials.ClientCertificate.Certificate = OnGetCertificate();
 
@@ -344,7 +348,7 @@ namespace NordaLioLib.NotaFiscal
 							#region "Homologação MS"
 							calrarel.CteConsultaProtocolo_Hom_MS.CteConsultaSoap12Client clienteMS = null;
 						
-							clienteMS = new calrarel.CteConsultaProtocolo_Hom_MS.CteConsultaSoap12Client(OnGetCustomBinding(), OnGetEndpointAddress());
+							clienteAtual = clienteMS = new calrarel.CteConsultaProtocolo_Hom_MS.CteConsultaSoap12Client(OnGetCustomBinding(), OnGetEndpointAddress());
 
 							clienteMS.ClientCredentials.ClientCertificate.Certificate = OnGetCertificate();
 
@@ -363,7 +367,7 @@ namespace NordaLioLib.NotaFiscal
 							#region "Homologação MG"
 							calrarel.CteConsultaProtocolo_Hom_MG.CteConsultaSoap12Client clienteMG = null;
 						
-							clienteMG = new calrarel.CteConsultaProtocolo_Hom_MG.CteConsultaSoap12Client(OnGetCustomBinding(), OnGetEndpointAddress());
+							clienteAtual = clienteMG = new calrarel.CteConsultaProtocolo_Hom_MG.CteConsultaSoap12Client(OnGetCustomBinding(), OnGetEndpointAddress());
 
 							clienteMG.ClientCredentials.ClientCertificate.Certificate = OnGetCertificate();
 
@@ -380,7 +384,7 @@ namespace NordaLioLib.NotaFiscal
 							#region "Homologação PR"
 							calrarel.CteConsultaProtocolo_Hom_PR.CteConsultaSoap12Client clientePR = null;
 						
-							clientePR = new calrarel.CteConsultaProtocolo_Hom_PR.CteConsultaSoap12Client(OnGetCustomBinding(), OnGetEndpointAddress());
+							clienteAtual = clientePR = new calrarel.CteConsultaProtocolo_Hom_PR.CteConsultaSoap12Client(OnGetCustomBinding(), OnGetEndpointAddress());
 
 							clientePR.ClientCredentials.ClientCertificate.Certificate = OnGetCertificate();
 
@@ -397,7 +401,29 @@ namespace NordaLioLib.NotaFiscal
 				}
 			}
 	
+            }
+            finally
+            {
+                FecharCliente(clienteAtual);
+            }
             return xmlResult;
+        }
+
+        /// <summary>
+        /// Closes the client used by the call, aborting it when it is faulted or cannot close.
+        /// </summary>
+        private static void FecharCliente(ICommunicationObject cliente)
+        {
+            if (cliente == null)
+                return;
+            if (cliente.State == CommunicationState.Faulted)
+            {
+                cliente.Abort();
+                return;
+            }
+            try { cliente.Close(); }
+            catch (CommunicationException) { cliente.Abort(); }
+            catch (TimeoutException) { cliente.Abort(); }
         }
 
         /// <summary>
