@@ -19,7 +19,7 @@ public class NotaFiscalComErro
     /// <summary>
     /// Maps web service error codes to user-facing text. Entries use indexer assignment, not Add,
     /// so a repeated key overwrites the earlier one instead of throwing. "S000" and "S001" appear
-    /// twice, so their later texts ("Campo im", "Campo NumeroNota") are the ones kept. The "DTNNN"
+    /// twice, with the same text both times. The "DTNNN"
     /// and "NFNNN" keys hold the placeholder NNN literally, so an exact lookup with a real invoice
     /// number will not match them.
     /// </summary>
@@ -63,8 +63,8 @@ public class NotaFiscalComErro
         ["S034"] = "Campo atividade não encontrado no arquivo JSON",
         ["S035"] = "Campo valor não encontrado no arquivo JSON",
         ["S037"] = "Campo deducaoMaterial não encontrado no arquivo JSON",
-        ["S000"] = "Campo im não encontrado no arquivo JSON",
-        ["S001"] = "Campo NumeroNota não encontrado no arquivo JSON",
+        ["S000"] = "Erro na estrutura do JSON",
+        ["S001"] = "Campo im não encontrado no arquivo JSON",
         ["DTNNN"] = "Erro na sequência das Data onde NNN é o número da NF. Verificar com o responsaável pela geração do arquivo JSON se data de emissa~o está de forma sequencial.",
         ["NFNNN"] = "Erro na sequência das Notas Fiscais onde NNN é o número da NF Verificar com o responsável pela geraça~o do arquivo JSON se a numeração das notas fiscais estão de forma sequencial.",
         ["NF000"] = "Erro na sequência das Notas Fiscais onde NNN é o número da NF Verificar com o responsável pela geraça~o do arquivo JSON se a numeração das notas fiscais estão de forma sequencial.",
