@@ -57,6 +57,7 @@ class CWSDL_SEFAZ_NfeDownloadNF : CWSDL_SEFAZ_WCF
                 // The header is passed by ref, so Pro_RS_Cabec may hold the returned header after
                 // the call.
                 xmlResult                       = Pro_RS_Cliente.nfeDownloadNF(ref Pro_RS_Cabec, xmlDadoscMsg);
+                Pro_RS_Cliente.Close();
                 }
             else
                 {
@@ -77,6 +78,7 @@ class CWSDL_SEFAZ_NfeDownloadNF : CWSDL_SEFAZ_WCF
                         Pro_AN_Cabec.versaoDados= sVersaoDados;
 
                         xmlResult               = Pro_AN_Cliente.nfeDownloadNF(Pro_AN_Cabec, xmlDadoscMsg);
+                        Pro_AN_Cliente.Close();
                         }
                         break;
 
@@ -99,6 +101,7 @@ class CWSDL_SEFAZ_NfeDownloadNF : CWSDL_SEFAZ_WCF
                         Pro_SVAN_Cabec.versaoDados= sVersaoDados;
             
                         xmlResult               = Pro_SVAN_Cliente.nfeDownloadNF(Pro_SVAN_Cabec, xmlDadoscMsg);
+                        Pro_SVAN_Cliente.Close();
                         }
                         break;
                     }
@@ -124,6 +127,7 @@ class CWSDL_SEFAZ_NfeDownloadNF : CWSDL_SEFAZ_WCF
             
                 // By-ref header, as in the production branch.
                 xmlResult                       = Hom_RS_Cliente.nfeDownloadNF(ref Hom_RS_Cabec, xmlDadoscMsg);
+                Hom_RS_Cliente.Close();
                 }
             else
                 {
@@ -142,6 +146,7 @@ class CWSDL_SEFAZ_NfeDownloadNF : CWSDL_SEFAZ_WCF
                         Hom_AN_Cabec.versaoDados= sVersaoDados;
             
                         xmlResult               = Hom_AN_Cliente.nfeDownloadNF(Hom_AN_Cabec, xmlDadoscMsg);
+                        Hom_AN_Cliente.Close();
                         }
                         break;
 
@@ -163,6 +168,7 @@ class CWSDL_SEFAZ_NfeDownloadNF : CWSDL_SEFAZ_WCF
                         Hom_SVAN_Cabec.versaoDados= sVersaoDados;
             
                         xmlResult               = Hom_SVAN_Cliente.nfeDownloadNF(Hom_SVAN_Cabec, xmlDadoscMsg);
+                        Hom_SVAN_Cliente.Close();
                         }
                         break;
                     }
@@ -244,6 +250,7 @@ class CWSDL_SEFAZ_NfeConsultaDest : CWSDL_SEFAZ_WCF
 
                 // By-ref header: the returned header may replace Pro_RS_Cabec.
                 xmlResult                       = Pro_RS_Cliente.nfeConsultaNFDest(ref Pro_RS_Cabec, xmlDadoscMsg);
+                Pro_RS_Cliente.Close();
                 }
             else
                 {
@@ -257,6 +264,7 @@ class CWSDL_SEFAZ_NfeConsultaDest : CWSDL_SEFAZ_WCF
                 Pro_AN_Cabec.versaoDados= sVersaoDados;
 
                 xmlResult               = Pro_AN_Cliente.nfeConsultaNFDest(Pro_AN_Cabec, xmlDadoscMsg);
+                Pro_AN_Cliente.Close();
                 }
             }
 
@@ -278,6 +286,7 @@ class CWSDL_SEFAZ_NfeConsultaDest : CWSDL_SEFAZ_WCF
 
                 // By-ref header, as in production.
                 xmlResult                       = Hom_RS_Cliente.nfeConsultaNFDest(ref Hom_RS_Cabec, xmlDadoscMsg);
+                Hom_RS_Cliente.Close();
                 }
             else
                 {
@@ -290,6 +299,7 @@ class CWSDL_SEFAZ_NfeConsultaDest : CWSDL_SEFAZ_WCF
                 Hom_AN_Cabec.versaoDados= sVersaoDados;
 
                 xmlResult               = Hom_AN_Cliente.nfeConsultaNFDest(Hom_AN_Cabec, xmlDadoscMsg);
+                Hom_AN_Cliente.Close();
                 }
             }
 
