@@ -82,6 +82,7 @@ class CValidationHelper
     public System.Collections.Generic.List<VALTANOValidationHelperException> VerificaConsistenciaXml(System.IO.TextReader stream, System.String localArquivoSchema)
     {
         ocorrenciasValidacao = new System.Collections.Generic.List<VALTANOValidationHelperException>();
+        Localizacao = null;
         if (File.Exists(localArquivoSchema))
         {
             XmlReaderSettings settings = new XmlReaderSettings();
@@ -91,10 +92,12 @@ class CValidationHelper
             settings.ValidationFlags |= XmlSchemaValidationFlags.ProcessIdentityConstraints;
             settings.ValidationFlags |= XmlSchemaValidationFlags.ReportValidationWarnings;
             settings.ValidationEventHandler += new ValidationEventHandler(ValidationCallBack);
-            System.Xml.XmlReader reader = System.Xml.XmlReader.Create(localArquivoSchema);
-            // Errors while parsing the schema itself go to the same callback as document errors.
-            XmlSchema schema = XmlSchema.Read(reader, new ValidationEventHandler(ValidationCallBack));
-            settings.Schemas.Add(schema);
+            using (System.Xml.XmlReader reader = System.Xml.XmlReader.Create(localArquivoSchema))
+            {
+                // Errors while parsing the schema itself go to the same callback as document errors.
+                XmlSchema schema = XmlSchema.Read(reader, new ValidationEventHandler(ValidationCallBack));
+                settings.Schemas.Add(schema);
+            }
             XmlReader reader2 = XmlReader.Create(stream, settings);
             {
                 // Reading to the end drives validation. Because a handler is attached, problems
@@ -427,7 +430,7 @@ class CValidationHelper
         }
         // Removes the eSocial namespace prefix and version suffix so the element names read
         // plainly.
-        System.Text.RegularExpressions.Regex regexNamespace = new System.Text.RegularExpressions.Regex("->* '(?<campo>http://www.esocial.gov.br/schema/evt/).*(?<valor>/v.*)'");
+        System.Text.RegularExpressions.Regex regexNamespace = new System.Text.RegularExpressions.Regex(" '(?<campo>http://www.esocial.gov.br/schema/evt/)[^']*(?<valor>/v[^']*)'");
         Match matchNamespace = regexNamespace.Match(message);
         if (matchNamespace.Success)
         {
@@ -436,11 +439,11 @@ class CValidationHelper
             message = message.Replace(inicioNamespace, String.Empty);
             message = message.Replace(versaoNamespace, String.Empty);
         }
-        // A message with four quoted tokens is replaced entirely by a parent/child message. Any
-        // text built above is discarded.
+        // A framework message with four quoted tokens is replaced entirely by a parent/child
+        // message. A field message built above is kept.
         System.Text.RegularExpressions.Regex regexPaiFilho = new System.Text.RegularExpressions.Regex(".*(?<pai>\\'\\w+\\').*(\\'.+\\').*(?<filho>\\'\\w+\\').*(\\'.+\\').*");
         Match matchPaiFilho = regexPaiFilho.Match(message);
-        if (matchPaiFilho.Success)
+        if (!matchCampoValor.Success && matchPaiFilho.Success)
         {
             string pai = matchPaiFilho.Groups["pai"].Value;
             string filho = matchPaiFilho.Groups["filho"].Value;
