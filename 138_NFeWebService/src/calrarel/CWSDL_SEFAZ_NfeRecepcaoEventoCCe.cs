@@ -45,12 +45,35 @@ namespace calrarel
 		{
 		}
 
+		private static void CloseClient(ICommunicationObject client)
+		{
+			if (client == null)
+			{
+				return;
+			}
+			try
+			{
+				if (client.State == CommunicationState.Faulted)
+				{
+					client.Abort();
+				}
+				else
+				{
+					client.Close();
+				}
+			}
+			catch (Exception)
+			{
+				client.Abort();
+			}
+		}
+
 		/// <summary>
 		/// Builds a WCF client for the state or shared service that matches iUF and m_cAmbiente,
 		/// then sends xmlDadoscMsg with a header of cUF and versaoDados. Every branch gets its
 		/// binding, endpoint address and client certificate from the same three base-class calls,
 		/// so all endpoint selection takes place inside those calls. Clients are created for each
-		/// call and are never closed or disposed in this method. Exceptions from the service call
+		/// call and are closed, or aborted, before this method returns. Exceptions from the service call
 		/// propagate to the caller unhandled.
 		/// </summary>
 		protected override XmlNode OnChamar(string sVersaoDados, int iUF, XmlNode xmlDadoscMsg)
@@ -116,6 +139,8 @@ namespace calrarel
 			NfeRecepcaoEvento_Pro_AN.nfeCabecMsg nfeCabecMsg26 = null;
 			// Only an m_cAmbiente of exactly 1 selects the production clients. Every other value,
 			// including 0 or an unset field, falls through to the test clients.
+			try
+			{
 			if (m_cAmbiente == 1)
 			{
 				switch (iUF)
@@ -409,6 +434,38 @@ namespace calrarel
 					xmlNode = recepcaoEventoSoapClient5.nfeRecepcaoEvento(nfeCabecMsg13, xmlDadoscMsg);
 					break;
 				}
+			}
+			}
+			finally
+			{
+				CloseClient(recepcaoEventoSoap12Client);
+				CloseClient(recepcaoEventoSoapClient);
+				CloseClient(recepcaoEventoSoapPortClient);
+				CloseClient(recepcaoEventoServiceClient);
+				CloseClient(recepcaoEventoSoap12Client2);
+				CloseClient(recepcaoEventoSoapClient2);
+				CloseClient(recepcaoEventoSoap12Client3);
+				CloseClient(recepcaoEventoSoap12Client4);
+				CloseClient(recepcaoEventoSoapClient3);
+				CloseClient(recepcaoEventoSoap12Client5);
+				CloseClient(recepcaoEventoSoap12Client6);
+				CloseClient(recepcaoEventoSoapClient4);
+				CloseClient(recepcaoEventoSoap12Client7);
+				CloseClient(recepcaoEventoSoapClient5);
+				CloseClient(recepcaoEventoSoap12Client8);
+				CloseClient(recepcaoEventoSoapClient6);
+				CloseClient(recepcaoEventoSoapPortClient2);
+				CloseClient(recepcaoEventoServiceClient2);
+				CloseClient(recepcaoEventoSoap12Client9);
+				CloseClient(recepcaoEventoSoapClient7);
+				CloseClient(recepcaoEventoSoap12Client10);
+				CloseClient(recepcaoEventoSoap12Client11);
+				CloseClient(recepcaoEventoSoapClient8);
+				CloseClient(recepcaoEventoSoap12Client12);
+				CloseClient(recepcaoEventoSoap12Client13);
+				CloseClient(recepcaoEventoSoapClient9);
+				CloseClient(recepcaoEventoSoap12Client14);
+				CloseClient(recepcaoEventoSoapClient10);
 			}
 			return xmlNode;
 		}
