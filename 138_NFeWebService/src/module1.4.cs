@@ -380,6 +380,17 @@ static partial class Module1
     #endregion
 
     #region CachoeiroItapemirim
+    private static void CloseCachoeiroItapemirimClient(ICommunicationObject cliente)
+    {
+        try
+        {
+            cliente.Close();
+        }
+        catch (Exception)
+        {
+            cliente.Abort();
+        }
+    }
     unsafe internal static string GetCachoeiroItapemirimDateTimeTagName(CConexaoCachoeiroItapemirim* c)
     {
         return "DataHora";
@@ -452,7 +463,15 @@ static partial class Module1
         data.nfseCabecMsg = sNfseCabec;
         data.nfseDadosMsg = sDadosMsg;
         dados.RecepcionarLoteRps.RecepcionarLoteRpsRequest = data;
-        CachoeiroItapemirim_Hom_Pro.RecepcionarLoteRpsResponse1 dadosResposta = ((CachoeiroItapemirim_Hom_Pro.nfse) cliente).RecepcionarLoteRps(dados);
+        CachoeiroItapemirim_Hom_Pro.RecepcionarLoteRpsResponse1 dadosResposta;
+        try
+        {
+            dadosResposta = ((CachoeiroItapemirim_Hom_Pro.nfse) cliente).RecepcionarLoteRps(dados);
+        }
+        finally
+        {
+            CloseCachoeiroItapemirimClient(cliente);
+        }
 
         string sResposta = "EnviarLoteRpsResposta";
         Type typeManager = dadosResposta.GetType();
@@ -482,7 +501,15 @@ static partial class Module1
         data.nfseCabecMsg = sNfseCabec;
         data.nfseDadosMsg = sDadosMsg;
         dados.ConsultarLoteRps.ConsultarLoteRpsRequest = data;
-        CachoeiroItapemirim_Hom_Pro.ConsultarLoteRpsResponse1 dadosResposta = ((CachoeiroItapemirim_Hom_Pro.nfse) cliente).ConsultarLoteRps(dados);
+        CachoeiroItapemirim_Hom_Pro.ConsultarLoteRpsResponse1 dadosResposta;
+        try
+        {
+            dadosResposta = ((CachoeiroItapemirim_Hom_Pro.nfse) cliente).ConsultarLoteRps(dados);
+        }
+        finally
+        {
+            CloseCachoeiroItapemirimClient(cliente);
+        }
 
         string sResposta = "ConsultarLoteRpsResposta";
         Type typeManager = dadosResposta.GetType();
@@ -511,7 +538,15 @@ static partial class Module1
         data.nfseDadosMsg = sDadosMsg;
 
         dados.CancelarNfse.CancelarNfseRequest = data;
-        CachoeiroItapemirim_Hom_Pro.CancelarNfseResponse1 dadosResposta = ((CachoeiroItapemirim_Hom_Pro.nfse) cliente).CancelarNfse(dados);
+        CachoeiroItapemirim_Hom_Pro.CancelarNfseResponse1 dadosResposta;
+        try
+        {
+            dadosResposta = ((CachoeiroItapemirim_Hom_Pro.nfse) cliente).CancelarNfse(dados);
+        }
+        finally
+        {
+            CloseCachoeiroItapemirimClient(cliente);
+        }
 
         string sResposta = "CancelarNfseResposta";
         Type typeManager = dadosResposta.GetType();
@@ -539,7 +574,15 @@ static partial class Module1
         data.nfseCabecMsg = sNfseCabec;
         data.nfseDadosMsg = sDadosMsg;
         dados.ConsultarNfsePorRps.ConsultarNfsePorRpsRequest = data;
-        CachoeiroItapemirim_Hom_Pro.ConsultarNfsePorRpsResponse1 dadosResposta = ((CachoeiroItapemirim_Hom_Pro.nfse) cliente).ConsultarNfsePorRps(dados);
+        CachoeiroItapemirim_Hom_Pro.ConsultarNfsePorRpsResponse1 dadosResposta;
+        try
+        {
+            dadosResposta = ((CachoeiroItapemirim_Hom_Pro.nfse) cliente).ConsultarNfsePorRps(dados);
+        }
+        finally
+        {
+            CloseCachoeiroItapemirimClient(cliente);
+        }
 
         // This is the tag name passed to lsb to pull the response out of the reply object.
         string sResposta = "ConsultarNfsPorRpsResposta";
@@ -822,7 +865,7 @@ static partial class Module1
             elem.AppendChild(elemConsulta);
 
             if (bEhSubstituicao)
-                eleSub.AppendChild(elemConsulta);
+                eleSub.AppendChild(elemConsulta.CloneNode(true));
 
             // Removes the empty default-namespace declarations that URLConsulta gets when created
             // without a namespace inside a namespaced document.
