@@ -275,7 +275,7 @@ namespace PNCalc
 
             foreach (Registro registro in e.Registros)
             {
-                Calculo novo = registro.Inicial as Calculo;
+                Calculo novo = registro.Editado as Calculo;
 
                 novo.InicioApuracao = tag.InicioPeriodoApuracao;
                 novo.FinalApuracao = tag.FimPeriodoApuracao;
