@@ -1032,8 +1032,14 @@ namespace PNCalc
 		/// </summary>
 		protected void OnRegistrosGravados(object sender, RegistroEventArgs e)
 		{
-			// This event can be raised from the save thread. The result window is shown only when
-			// already on the UI thread, while the grid refresh below runs in both cases.
+			// This event can be raised from the save thread, so the call is passed to the UI
+			// thread before the result window is shown and the grid is refreshed.
+			if (this.InvokeRequired)
+			{
+				this.Invoke(new RegistroEventHandler(OnRegistrosGravados), sender, e);
+				return;
+			}
+
 			if (!this.InvokeRequired)
 			{
 				CalculoTag calculoTag = (CalculoTag)e.Tag;
