@@ -11,6 +11,7 @@ using ELDETEC.Radar.Ponto.Windows;
 using WK.Windows.Forms;
 using ELDETEC.Radar.Objetos;
 using ELDETEC.Radar.Ponto.Biz;
+using System.Runtime.InteropServices;
 
 namespace PNCalc
 {
@@ -695,11 +696,36 @@ namespace PNCalc
 		}
 
 		private CalculoUserControlBase controleAtual;
+
+		private Icon iconeTela;
+
+		[DllImport("user32.dll")]
+		private static extern bool DestroyIcon(IntPtr hIcon);
+
+		private void DefineIcone(int indice)
+		{
+			using (Image imagem = this.imageList.Images[indice])
+			using (Bitmap bitmap = new Bitmap(imagem))
+			{
+				IntPtr hIcon = bitmap.GetHicon();
+				Icon anterior = iconeTela;
+				using (Icon temporario = Icon.FromHandle(hIcon))
+				{
+					iconeTela = (Icon)temporario.Clone();
+				}
+				// user32 is there only on Windows.
+				if (Environment.OSVersion.Platform == PlatformID.Win32NT)
+					DestroyIcon(hIcon);
+				this.Icon = iconeTela;
+				if (anterior != null)
+					anterior.Dispose();
+			}
+		}
 		
 		private void ExibeEfetuarCalculo()
 		{
-			// Every screen switch creates a new icon handle from the bitmap.
-			this.Icon = System.Drawing.Icon.FromHandle(new System.Drawing.Bitmap(this.imageList.Images[1]).GetHicon());
+			// Every screen switch builds the icon again; DefineIcone releases the previous one.
+			DefineIcone(1);
 
 			EfetuarCalculoUserControl efetuarCalculoUserControl = new EfetuarCalculoUserControl();
 			efetuarCalculoUserControl.Name = "efetuarCalculoUserControl";
@@ -720,7 +746,7 @@ namespace PNCalc
 
 		private void ExibeDefinirCalculo()
 		{
-			this.Icon = System.Drawing.Icon.FromHandle(new System.Drawing.Bitmap(this.imageList.Images[0]).GetHicon());
+			DefineIcone(0);
 
 			DefinirCalculoUserControl definirCalculoUserControl = new DefinirCalculoUserControl();
 			definirCalculoUserControl.Name = "definirCalculoUserControl";
@@ -846,9 +872,10 @@ namespace PNCalc
 		{
 			Editor.Recupera();
 
-            // Only the first selected record is exported. When nothing is selected,
-            // Selecionados[0] is evaluated before the null-conditional, so the null check below
-            // covers only a missing Editado.
+            // Only the first selected record is exported. When nothing is selected, or the
+            // selection has no Editado, nothing is exported.
+            if (Editor.Selecionados.Count == 0)
+                return;
             var cal = (Calculo)Editor.Selecionados[0]?.Editado;
 			if (cal == null)
 				return;
