@@ -7,7 +7,7 @@ internal partial class Module1
     /// call. The argument must point at a writable, initialised VARIANT, and a VARIANT that holds
     /// garbage cannot be cleared reliably.
     /// </summary>
-    [System.Runtime.InteropServices.DllImport("oleaut32.dll", EntryPoint = "VariantClear", SetLastError = true, CallingConvention = System.Runtime.InteropServices.CallingConvention.Cdecl)]
+    [System.Runtime.InteropServices.DllImport("oleaut32.dll", EntryPoint = "VariantClear", SetLastError = true, CallingConvention = System.Runtime.InteropServices.CallingConvention.StdCall)]
     [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged)]
     [System.Security.SuppressUnmanagedCodeSecurity()]
     internal static extern unsafe int VariantClear(tagVARIANT* p0);
