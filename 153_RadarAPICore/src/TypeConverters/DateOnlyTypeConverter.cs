@@ -9,9 +9,9 @@ namespace Radar.API.Core.TypeConverters
         protected override DateOnly Parse(string s) => Helpers.DateParseHelper.ToDateOnly(s);
 
         /// <summary>
-        /// The "d" short date pattern follows the current culture, so the output may not round-trip
-        /// through Parse.
+        /// The year/month/day pattern is written with the invariant culture, so the output does not
+        /// depend on the server culture.
         /// </summary>
-        protected override string ToIsoString(DateOnly source) => source.ToString("d");
+        protected override string ToIsoString(DateOnly source) => source.ToString("yyyy-MM-dd", System.Globalization.CultureInfo.InvariantCulture);
     }
 }
