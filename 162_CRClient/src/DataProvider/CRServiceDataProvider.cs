@@ -346,13 +346,14 @@ namespace CRClient.DataProvider
                     return null;
 
                 rdpFile = new MemoryStream();
-                using (StreamWriter writer = new StreamWriter(rdpFile))
+                using (StreamWriter writer = new StreamWriter(rdpFile, new UTF8Encoding(false), 1024, true))
                 {
                     foreach (var item in osFile.RDPParams)
                     {
                         writer.WriteLine($"{item.Key}{item.Value}");
                     }
                 }
+                rdpFile.Position = 0;
             }
 
             catch (FaultException<CRWCFFault> ex)
