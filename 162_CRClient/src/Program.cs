@@ -292,11 +292,18 @@ namespace CRClient
 
             using (var pipeClient = new NamedPipeClientStream(".", "CRPipe", PipeDirection.Out, PipeOptions.None, TokenImpersonationLevel.Impersonation))
             {
-                pipeClient.Connect(TEMPO_MAXIMO_ESPERA_CONEXAO_PIPE_MILISEGUNDOS);
+                try
+                {
+                    pipeClient.Connect(TEMPO_MAXIMO_ESPERA_CONEXAO_PIPE_MILISEGUNDOS);
 
-                var ss = new StreamString(pipeClient);
+                    var ss = new StreamString(pipeClient);
 
-                ss.WriteString(string.Empty);
+                    ss.WriteString(string.Empty);
+                }
+                catch (TimeoutException toe)
+                {
+                    Helper.GravaWKLog(string.Format("[TIMEOUT_EXCEPTION] {0}", toe.Message));
+                }
             }
 
             // Este evento chega noutra thread, e no Mono Application.Exit só encerra o laço de mensagens da thread que o chama.
