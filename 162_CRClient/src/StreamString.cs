@@ -27,7 +27,19 @@ namespace CRClient
 
             byte[] inBuffer = new byte[len];
 
-            ioStream.Read(inBuffer, 0, len);
+            int offset = 0;
+
+            while (offset < len)
+            {
+                int read = ioStream.Read(inBuffer, offset, len - offset);
+
+                if (read <= 0)
+                {
+                    throw new EndOfStreamException();
+                }
+
+                offset += read;
+            }
 
             return this.streamEncoding.GetString(inBuffer);
         }
@@ -51,7 +63,7 @@ namespace CRClient
 
             this.ioStream.Flush();
 
-            return outBuffer.Length + 2;
+            return len + 2;
         }
     }
 }
