@@ -58,6 +58,10 @@ namespace CRClient.UserControls
 			// Cleared first so repeated loads replace the links instead of stacking them.
 			if (modDispPanel.Controls.Count > 0)
 			{
+				for (int j = modDispPanel.Controls.Count - 1; j >= 0; j--)
+				{
+					modDispPanel.Controls[j].Dispose();
+				}
 				modDispPanel.Controls.Clear();
 			}
 
