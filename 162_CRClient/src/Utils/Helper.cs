@@ -160,6 +160,7 @@ namespace CRClient.Utils
         {
             if (!CR.Common.Configuration.GerarLogsMaisDetalhados) return;
 
+            _logWriteLocker.WaitOne();
             try
             {
                 if (string.IsNullOrWhiteSpace(_logFilePath))
@@ -169,7 +170,6 @@ namespace CRClient.Utils
                     _logFilePath = Path.Combine(_logFilePath, string.Format("{0}-{1:dd-MM-yyyy_HH-mm-ss}.log", Process.GetCurrentProcess().Id, DateTime.Now));
                 }
 
-                _logWriteLocker.WaitOne();
                 File.AppendAllText(_logFilePath, esconderPrefixo ? mensagem + "\n" : string.Format("{0:yyyy/MM/dd HH:mm:ss.ffff} -> {1}\n", DateTime.Now, mensagem));
             }
             catch (System.FormatException ex)
@@ -548,6 +548,7 @@ namespace CRClient.Utils
                             MessageBox.Show("Não foi possível " + comando.Replace("/", "").Replace("_", " ") + " o serviço DALDADEXExplorer, pois o usuário cancelou a requisição para executar como administrador.", Properties.Resources.TituloTela);
                             return ConfiguracaoDALDADEXExplorerInstalador.CodigosRetorno.SemPermissao;
                         }
+                        Helper.GravaWKLog(ex, "Erro ao executar o DALDADEXExplorerInstalador (" + comando + ").");
                     }
                     return ConfiguracaoDALDADEXExplorerInstalador.CodigosRetorno.ErroDesconhecido;
                 }
