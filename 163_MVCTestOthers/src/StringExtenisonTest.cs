@@ -20,7 +20,7 @@ namespace MVC.Test.Others
             string replched_string = sctring.ReplaceAllNumbersTo("0");
 
             //then
-            replched_string.Should().Be("000000-00");
+            replched_string.Should().Be.EqualTo("000000-00");
 
         }
 
