@@ -83,6 +83,7 @@ namespace WKAtualizadorInterface
             foreach (var processo in processosWkRadar)
             {
                 processo.Kill();
+                processo.WaitForExit();
             }
         }
 
