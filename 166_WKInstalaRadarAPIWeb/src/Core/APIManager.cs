@@ -104,32 +104,40 @@ namespace WKInstalaRadarAPIWeb.Core
         public bool IsApiPoolInstalled()
         {
             // Each check opens its own ServerManager, so it sees only changes already committed.
-            var iis = new ServerManager();
-            return iis.ApplicationPools.Any(x => x.Name == Pool);
+            using (var iis = new ServerManager())
+            {
+                return iis.ApplicationPools.Any(x => x.Name == Pool);
+            }
         }
 
         public bool DefaultPoolEstaInstalada()
         {
-            var iis = new ServerManager();
-            return iis.ApplicationPools.Any(x => x.Name == DefaultPool);
+            using (var iis = new ServerManager())
+            {
+                return iis.ApplicationPools.Any(x => x.Name == DefaultPool);
+            }
         }
 
         public bool IsApplicationInstalled()
         {
-            var iis = new ServerManager();
-            Site site = iis.Sites.FirstOrDefault(x => x.Name == DefaultWebsite);
-            if (site == null)
+            using (var iis = new ServerManager())
             {
-                return false;
-            }
+                Site site = iis.Sites.FirstOrDefault(x => x.Name == DefaultWebsite);
+                if (site == null)
+                {
+                    return false;
+                }
 
-            return site.Applications.Any(x => x.Path == VirtualPath);
+                return site.Applications.Any(x => x.Path == VirtualPath);
+            }
         }
 
         public bool IsDefaultWebSiteInstalled()
         {
-            var iis = new ServerManager();
-            return iis.Sites.Any(x => x.Name == DefaultWebsite);
+            using (var iis = new ServerManager())
+            {
+                return iis.Sites.Any(x => x.Name == DefaultWebsite);
+            }
         }
 
         public string GetApiAddress()
@@ -145,12 +153,14 @@ namespace WKInstalaRadarAPIWeb.Core
         public void StopDefaultWebsite()
         {
             if (!IsApiInstalled()) return;
-            var iis = new ServerManager();
-            Site site = iis.Sites[DefaultWebsite];
-
-            if (site != null && site.State == ObjectState.Started)
+            using (var iis = new ServerManager())
             {
-                site.Stop();
+                Site site = iis.Sites[DefaultWebsite];
+
+                if (site != null && site.State == ObjectState.Started)
+                {
+                    site.Stop();
+                }
             }
 
             // The 2 second pause gives IIS time to settle; it runs even when the site was already
@@ -161,12 +171,14 @@ namespace WKInstalaRadarAPIWeb.Core
         public void StartDefaultWebsite()
         {
             if (!IsApiInstalled()) return;
-            var iis = new ServerManager();
-            Site site = iis.Sites[DefaultWebsite];
-
-            if (site != null && site.State == ObjectState.Stopped)
+            using (var iis = new ServerManager())
             {
-                site.Start();
+                Site site = iis.Sites[DefaultWebsite];
+
+                if (site != null && site.State == ObjectState.Stopped)
+                {
+                    site.Start();
+                }
             }
 
             Thread.Sleep(2000);
