@@ -82,17 +82,24 @@ namespace WKInstalaRadarAPIWeb.Core
 
                         //Add the cert to the "Personal" store.
                         var storePersonal = new X509Store(StoreName.My, StoreLocation.LocalMachine);
-                        storePersonal.Open(OpenFlags.ReadWrite | OpenFlags.OpenExistingOnly);
-                        storePersonal.Add(cer);
+                        try
+                        {
+                            storePersonal.Open(OpenFlags.ReadWrite | OpenFlags.OpenExistingOnly);
+                            storePersonal.Add(cer);
 
-                        // An empty IP becomes "*", meaning all addresses; e.g. IP empty and Port
-                        // 443 gives "*:443:". The hash and store name tie the binding to the
-                        // certificate just added.
-                        site.Bindings.Add(
-                            $"{(string.IsNullOrEmpty(_apiManager.IP) ? "*" : _apiManager.IP)}:{_apiManager.Port}:",
-                            cer.GetCertHash(),
-                            storePersonal.Name);
-                        storePersonal.Close();
+                            // An empty IP becomes "*", meaning all addresses; e.g. IP empty and Port
+                            // 443 gives "*:443:". The hash and store name tie the binding to the
+                            // certificate just added.
+                            site.Bindings.Add(
+                                $"{(string.IsNullOrEmpty(_apiManager.IP) ? "*" : _apiManager.IP)}:{_apiManager.Port}:",
+                                cer.GetCertHash(),
+                                storePersonal.Name);
+                        }
+                        finally
+                        {
+                            storePersonal.Close();
+                            cer.Reset();
+                        }
                     }
 
                     // The API pool is created only when the application is also missing, so an
