@@ -442,6 +442,7 @@ namespace WKInstalaRadarAPIWeb.Utils
                     x =>
                         x.Contains(string.Format("{0}.{1}", minAspNetVersion.Major, minAspNetVersion.Minor))
                         && x.Contains("Microsoft ASP.NET Core") && x.Contains("Shared Framework")).ToArray();
+            regKeyUpdates.Dispose();
 
             if (subKeysAspNet.Length == 0 || subKeys.Length == 0)
             {
