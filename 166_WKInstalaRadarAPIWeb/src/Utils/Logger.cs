@@ -15,6 +15,7 @@ namespace WKInstalaRadarAPIWeb.Utils
         /// </summary>
         private static readonly string LOG_FILEPATH = Path.Combine(Path.GetDirectoryName(Assembly.GetExecutingAssembly().Location), "LogInstalacaoWS.txt");
         private readonly ConcurrentQueue<string> _logQueue = new ConcurrentQueue<string>();
+        private readonly SemaphoreSlim _flushLock = new SemaphoreSlim(1, 1);
 
         private static Logger Instance { get; set; }
 
@@ -53,21 +54,36 @@ namespace WKInstalaRadarAPIWeb.Utils
                     continue;
                 }
 
-                await FlushQueue();
+                try
+                {
+                    await FlushQueue();
+                }
+                catch (Exception)
+                {
+                    // Messages stay queued and the next pass tries again.
+                }
             }
         }
 
         private async Task FlushQueue()
         {
-            // Appends, so earlier runs stay in the file; the file is created if absent.
-            using (var w = File.AppendText(LOG_FILEPATH))
+            await _flushLock.WaitAsync();
+            try
             {
-                while (_logQueue.TryDequeue(out string next))
+                // Appends, so earlier runs stay in the file; the file is created if absent.
+                using (var w = File.AppendText(LOG_FILEPATH))
                 {
-                    await w.WriteLineAsync(next);
-                }
+                    while (_logQueue.TryDequeue(out string next))
+                    {
+                        await w.WriteLineAsync(next);
+                    }
 
-                w.Flush();
+                    w.Flush();
+                }
+            }
+            finally
+            {
+                _flushLock.Release();
             }
         }
 
