@@ -142,6 +142,11 @@ namespace MaquinaWindows
 
 		public bool WaitForExit(int milliseconds) => true;
 
+		/// <summary>Start ran the program to its end, so there is nothing left to stop.</summary>
+		public void Kill()
+		{
+		}
+
 		public void Dispose()
 		{
 		}

@@ -280,6 +280,14 @@ namespace WKInstalaRadarAPIWeb.Utils
                     // collected, or an empty string, is returned.
                     if (!Windows)
                     {
+                        try
+                        {
+                            process.Kill();
+                        }
+                        catch (Exception)
+                        {
+                            // The process may already have exited.
+                        }
                         throw new ProcessTimeoutException("Erro por timeout do comando.", description, command, args, timeout);
                     }
                     return "";
@@ -289,9 +297,9 @@ namespace WKInstalaRadarAPIWeb.Utils
 
         public static string ResourceToTempFile(string nomeArquivo, Byte[] resource)
         {
-            // GetTempFileName creates an empty .tmp file; the renamed path is written separately,
-            // and the .tmp file is left behind.
-            var tempFileName = Path.ChangeExtension(Path.GetTempFileName(), Path.GetExtension(nomeArquivo));
+            // GetRandomFileName gives a unique name without creating a file, so no empty .tmp file
+            // is left behind.
+            var tempFileName = Path.ChangeExtension(Path.Combine(Path.GetTempPath(), Path.GetRandomFileName()), Path.GetExtension(nomeArquivo));
             File.WriteAllBytes(tempFileName, resource);
             return tempFileName;
         }
