@@ -75,10 +75,14 @@ public class DotNetBasicTypesHelper
         // The pt-BR culture is fixed so the decimal separator is always a comma, whatever the
         // thread culture.
         int lastIndexOf = valor.ToString((IFormatProvider)new System.Globalization.CultureInfo("pt-BR")).LastIndexOf(',');
-        // With no comma the value has no fractional digits, so it is divided by the full 10000
-        // scale.
+        // With no comma the value has no fractional digits, so it is divided by ten for each
+        // place beyond four.
         if (lastIndexOf == -1)
-            return valor / (decimal)multiplicador;
+        {
+            for (int i = 4; i < decimais; ++i)
+                valor /= (decimal)dez;
+            return valor;
+        }
         long int64 = src->int64;
         int length = int64.ToString((IFormatProvider)new System.Globalization.CultureInfo("pt-BR")).Length;
         int num1 = length - lastIndexOf;
