@@ -28,9 +28,9 @@ public class DotNetBasicTypesHelper
 		int posicaoVirgula = valor.ToString(new CultureInfo("pt-BR")).LastIndexOf(',');
 		if (posicaoVirgula == -1)
 		{
-			return valor / divisorMoeda;
+			return valor / (decimal)Math.Pow(base10, decimais - 4);
 		}
-		int qtdDigitos = (*(long*)src).ToString(new CultureInfo("pt-BR")).Length - posicaoVirgula;
+		int qtdDigitos = divisorMoeda.ToString(CultureInfo.InvariantCulture).Length - 1;
 		if (qtdDigitos < decimais)
 		{
 			for (int i = decimais - qtdDigitos; i > 0; i--)
