@@ -15,16 +15,20 @@ public class DotNetBasicTypesHelper
 		{
 			return valor;
 		}
-		// The search for ',' assumes the current culture uses a comma as the decimal separator.
-		int posicaoVirgula = valor.ToString().LastIndexOf(',');
+		// The search uses the decimal separator of the current culture.
+		int posicaoVirgula = valor.ToString().LastIndexOf(System.Globalization.NumberFormatInfo.CurrentInfo.NumberDecimalSeparator, StringComparison.Ordinal);
 		if (posicaoVirgula == -1)
 		{
-			// With no comma, the value is divided by 10000 once more.
-			return valor / 10000m;
+			// With no separator, the value is divided by 10 once for each place beyond 4.
+			for (int casasRestantes = decimais - 4; casasRestantes > 0; casasRestantes--)
+			{
+				valor = valor / 10m;
+			}
+			return valor;
 		}
-		// Example: raw 123456 gives 12,3456, with the comma at index 2 and a raw length of 6, so 4
+		// Example: raw 123456 gives 12,3456; the raw value always carries 4
 		// places. With decimais 8, the loop divides 4 times, giving 0.00123456.
-		int casasDecimais = (*(long*)src).ToString().Length - posicaoVirgula;
+		int casasDecimais = 4;
 		for (int casasRestantes = decimais - casasDecimais; casasRestantes > 0; casasRestantes--)
 		{
 			valor = valor / 10m;
