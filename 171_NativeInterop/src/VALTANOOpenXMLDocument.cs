@@ -92,12 +92,20 @@ public partial class VALTANOOpenXMLDocument
 	{ 
 		try
 		{
-			CreateSpreadSheet(caminhoArquivo, dadosWorkBook);
-			// Cell writing depends on the document, parts and stylesheet that CreateSpreadSheet
-			// sets up, so the order of these two calls matters.
-			WriteCell(dadosWorkBook);
-			// The package is only closed on success, so an exception leaves m_Document open.
-			m_Document.Close();
+			try
+			{
+				CreateSpreadSheet(caminhoArquivo, dadosWorkBook);
+				// Cell writing depends on the document, parts and stylesheet that CreateSpreadSheet
+				// sets up, so the order of these two calls matters.
+				WriteCell(dadosWorkBook);
+				// The package is closed here on success and disposed below if an exception occurs.
+				m_Document.Close();
+			}
+			finally
+			{
+				if (m_Document != null)
+					m_Document.Dispose();
+			}
 			return WKLERROR_SUCCESS;
 		}
 		catch (DirectoryNotFoundException e)
@@ -155,8 +163,16 @@ public partial class VALTANOOpenXMLDocument
 	{
 		try
 		{
-			this.ReadAllObjects(caminhoArquivo, dadosWorkBook);
-			this.m_Document.Close();
+			try
+			{
+				this.ReadAllObjects(caminhoArquivo, dadosWorkBook);
+				this.m_Document.Close();
+			}
+			finally
+			{
+				if (this.m_Document != null)
+					this.m_Document.Dispose();
+			}
 			return WKLERROR_SUCCESS;
 		}
 		catch (NullReferenceException e)
