@@ -73,8 +73,10 @@ namespace GalnoDor.Utils
                     return new Tuple<HttpStatusCode, string>(webResponse.StatusCode, endpointAddress);
                 }
             }
-            catch (WebException)
+            catch (WebException ex)
             {
+                if (ex.Response != null)
+                    ex.Response.Dispose();
                 return new Tuple<HttpStatusCode, string>(HttpStatusCode.NotFound, endpointAddress);
             }
         }
