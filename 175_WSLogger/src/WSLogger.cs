@@ -60,6 +60,18 @@ public class WSLogger
         }
     }
 
+    internal void Close()
+    {
+        _timer.Stop();
+        GC.SuppressFinalize(this);
+        Task.Run(() =>
+        {
+            FlushQueue();
+            _timer.Dispose();
+            _httpClient.Dispose();
+        });
+    }
+
     private void Timer_Elapsed(object sender, ElapsedEventArgs e)
     {
         FlushQueue();
@@ -90,10 +102,9 @@ public class WSLogger
             }
             catch
             {
-                // A faulted send returns without requeueing, so that entry, the rest of this batch
-                // and any failures already gathered are not put back.
-                if (task.IsFaulted && !task.IsCanceled)
-                    return;
+                // A faulted or canceled send is kept for retry along with the other failures.
+                failedLogs.Enqueue(item);
+                continue;
             }
             var result = task.Result;
             // Results 0 and 4 both count as done; any other result sends the entry back for retry.
@@ -166,8 +177,9 @@ public static class WSLoggerContainer
     public static void Logout(string user)
     {
         WSLogger logger;
-        // Removing the logger does not stop its timer, and nothing is flushed here.
-        _loggers.TryRemove(user, out logger);
+        // Removing the logger stops its timer and flushes what is still queued.
+        if (_loggers.TryRemove(user, out logger))
+            logger.Close();
     }
 }
 
