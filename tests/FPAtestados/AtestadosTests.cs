@@ -166,12 +166,12 @@ namespace Tests.FPAtestados
 		}
 
 		/// <summary>
-		/// Job a: a user who holds only the certificate permission opens the window but may not
-		/// include; the exam permission lets him; Sobre names the register shown.
+		/// Job a: a user who holds only the exam permission opens the window but may not include
+		/// in the certificate register; the certificate permission lets him; Sobre names the register shown.
 		/// </summary>
 		[Theory]
-		[InlineData("MarcacaoAtestados", false)]
-		[InlineData("MarcacaoExames", true)]
+		[InlineData("MarcacaoAtestados", true)]
+		[InlineData("MarcacaoExames", false)]
 		public void PermissaoDeInclusao(string permissao, bool inclui)
 		{
 			string dados = Apoio.NovosDados();
