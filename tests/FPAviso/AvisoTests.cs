@@ -38,6 +38,31 @@ namespace Tests.FPAviso
 		}
 
 		/// <summary>
+		/// Job 2: the union's clause of 90 days (union 3, convention to 30/04/2027) gives employee 1's
+		/// notice of 16/12/2026 90 days; employee 5's of 10/05/2027, which no convention covers, then gets
+		/// his own 36 (two years), not the 90 of the notice typed before.
+		/// </summary>
+		[Fact]
+		public void ClausulaSindicalDeCadaAviso()
+		{
+			string dados = Tela.Dados();
+			string arquivo = Path.Combine(dados, "0001", "sindicatos.xml");
+			XDocument sindicatos = XDocument.Load(arquivo);
+			XNamespace xsi = "http://www.w3.org/2001/XMLSchema-instance";
+			sindicatos.Root.Elements().Single(s => (string)s.Attribute("id") == "3").Descendants("clausulas").Single().Add(
+				new XElement("clausula", new XAttribute(XNamespace.Xmlns + "xsi", xsi), new XAttribute(xsi + "type", "ClausulaAvisoPrevio"), new XAttribute("codigo", 3),
+					new XElement("TipoAvisoPrevio", "Proporcional"), new XElement("QuantidadeDiasAvisoPrevio", 90)));
+			sindicatos.Save(arquivo);
+			Tela.Programa(janela =>
+			{
+				Tela.Novo(janela, 1, new DateTime(2026, 12, 16), 2, TipoAvisoPrevio.Indenizado);
+				Assert.Equal("90", Tela.Texto(janela, "qtdDiasAvisoPrevioTextBox"));
+				Tela.Novo(janela, 5, new DateTime(2027, 5, 10), 2, TipoAvisoPrevio.Indenizado);
+				Assert.Equal("36", Tela.Texto(janela, "qtdDiasAvisoPrevioTextBox"));
+			});
+		}
+
+		/// <summary>
 		/// Job 1: the month and the employee of the trees narrow the list, Filtro by employee too;
 		/// Excluir asks and deletes, for good.
 		/// </summary>
