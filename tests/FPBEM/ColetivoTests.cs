@@ -41,5 +41,44 @@ namespace Tests.FPBEM
 					new object[] { b.TipoAdesao, b.Reducao, b.IdEscala, b.DataTermino }));
 			});
 		}
+
+		/// <summary>
+		/// A collective agreement edited to 60 days with both its employees removed: OK deletes the
+		/// employees' agreements and the emptied collective one from the file.
+		/// </summary>
+		[Fact]
+		public void EdicaoQueRemoveTodosExcluiOAcordo()
+		{
+			Apoio.NovosDados();
+			Apoio.Programa(Tela.Main, janela =>
+			{
+				Tela.AbreEmpresa(janela);
+				Tela.Menu(janela, "BEMColetivoMenuItem");
+				Tela.Digita(janela, "comunicacaoDataTextBox", "01/06/2026");
+				Tela.Digita(janela, "acordoDataTextBox", "03/06/2026");
+				Tela.Escolhe(janela, "tipoAdesaoBEMComboBox", TipoAdesao.Reducao);
+				Tela.Escolhe(janela, "tipoReducaoBEMComboBox", TipoReducao.Reducao50);
+				Tela.Digita(janela, "diasTextBox", "30");
+				Tela.Campo<FuncionarioSelecaoTextBox>(janela, "funcionarioTextBox").Selecionados = new uint[] { 2, 4 };
+				Tela.Digita(janela, "escalaTextBox", "2");
+				Assert.Empty(Apoio.Clica(Tela.Campo<Button>(janela, "adicionarButton")));
+				Apoio.ComDialogos(() => Tela.Ok(janela));
+				BEMBiz biz = new BEMBiz(ELDETEC.Radar.RadarInstance.EmpresaAtual);
+				uint id = biz.BuscaColetivos().Single().Id;
+				Tela.Seleciona(janela, id);
+
+				Tela.Digita(janela, "diasTextBox", "60");
+				foreach (uint funcionario in new uint[] { 2, 4 })
+				{
+					Apoio.Seleciona(Tela.Controle(janela), "empregadosGrid", r => ((BEM)r).IdFuncionario == funcionario);
+					Assert.Empty(Apoio.Clica(Tela.Campo<Button>(janela, "removerButton")));
+				}
+				Assert.Empty(Apoio.Grade(Tela.Controle(janela), "empregadosGrid").Rows);
+				Apoio.ComDialogos(() => Tela.Ok(janela));
+
+				Assert.DoesNotContain(Tela.Gravados(), b => b.IdColetivo == id);
+				Assert.Empty(biz.BuscaColetivos());
+			});
+		}
 	}
 }
