@@ -227,7 +227,7 @@ namespace FPCalc
 
         private void OnRegistrosGravados(object sender, RegistroEventArgs e)
         {
-            if (e.Tag is CalculoMultiEmpresasTag)
+            if (e.Tag is Tag)
             {
                 // Leaves the grid untouched when the current company was not among the targets, or
                 // when its save failed. A failure is recognised by an exception message equal to
