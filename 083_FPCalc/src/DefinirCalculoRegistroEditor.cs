@@ -256,7 +256,7 @@ namespace FPCalc
 		{
 			// For a multi-company save, the list is left unchanged when the open company was not a
 			// target or when an occurrence message names it.
-			if (e.Tag is CalculoMultiEmpresasTag)
+			if (e.Tag is DefinirCalculoRegistroEditor.Tag)
 			{
 				if (Array.IndexOf(((DefinirCalculoRegistroEditor.Tag)e.Tag).Empresas, RadarInstance.EmpresaAtual) == -1)
 				{
