@@ -134,8 +134,8 @@ namespace FPConInd
         }
         private FuncionarioBiz funcionarioBiz;
         /// <summary>
-        /// Created on first use for the company open at that moment and kept afterwards; Dispose
-        /// does not release it.
+        /// Created on first use for the company open at that moment and kept until another company
+        /// is opened; Dispose does not release it.
         /// </summary>
         private FuncionarioBiz FuncionarioBiz
         {
@@ -344,8 +344,7 @@ namespace FPConInd
             radarToolBar.HabilitarSeparadorInicioIntegracaoGed();
             radarToolBar.HabilitarIntegracaoGedBuscarDoc();
             radarToolBar.HabilitarIntegracaoGedVincularDoc();
-            // Company open and close events refresh menus and data. Dispose detaches only
-            // InicializouEmpresa.
+            // Company open and close events refresh menus and data. Dispose detaches both.
             RadarInstance.InicializouEmpresa += OnInicializouEmpresa;
             RadarInstance.FechouEmpresa += OnFechouEmpresa;
         }
@@ -383,6 +382,15 @@ namespace FPConInd
                 }
 
                 RadarInstance.InicializouEmpresa -= OnInicializouEmpresa;
+                RadarInstance.FechouEmpresa -= OnFechouEmpresa;
+                // The cached control not shown is not among Controls, so it is disposed here.
+                foreach (Control controle in this.controlesCriados.Values)
+                {
+                    if (!this.Controls.Contains(controle))
+                    {
+                        controle.Dispose();
+                    }
+                }
                 // Clearing these references means any later MostraControle call would fail on the
                 // null Hashtable.
                 this.controlesCriados = null;
@@ -929,6 +937,7 @@ namespace FPConInd
                 calculoBiz.Dispose();
                 calculoBiz = null;
             }
+            funcionarioBiz = null;
 
             // Cached per company so that selection handlers do not query permissions again; it
             // changes only when a company is opened.
@@ -1018,7 +1027,11 @@ namespace FPConInd
             filtro.AdicionaFuncionario(idFuncionario);
             filtro.IncluirSimulado = true;
 
-            Calculo[] calculos = new CalculoBiz().Busca(filtro);
+            Calculo[] calculos;
+            using (CalculoBiz biz = new CalculoBiz())
+            {
+                calculos = biz.Busca(filtro);
+            }
             Array.Sort(calculos, new WK.Comparers.ReflectionComparer(typeof(Calculo), "Pagamento", WK.TipoOrdenacao.CrescenteComNull));
 
             ((VisualizaFolhaFuncionarioControl)this.controleAtual).ExibeCalculos(idFuncionario, calculos);
