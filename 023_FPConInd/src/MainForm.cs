@@ -265,6 +265,15 @@ namespace FPConInd
 					components.Dispose();
 				}
                 RadarInstance.InicializouEmpresa -= OnInicializouEmpresa;
+                RadarInstance.FechouEmpresa -= OnFechouEmpresa;
+                // The cached control not shown is not among Controls, so it is disposed here.
+                foreach (Control controle in controlesCriados.Values)
+                {
+                    if (!Controls.Contains(controle))
+                    {
+                        controle.Dispose();
+                    }
+                }
 			}
 			base.Dispose(disposing);
 		}
@@ -835,7 +844,11 @@ namespace FPConInd
             // Pagamento so the oldest payment comes first.
             filtro.IncluirSimulado = true;
 
-            var calculos = new CalculoBiz().Busca(filtro);
+            Calculo[] calculos;
+            using (var biz = new CalculoBiz())
+            {
+                calculos = biz.Busca(filtro);
+            }
             Array.Sort(calculos, new WK.Comparers.ReflectionComparer(typeof(Calculo), "Pagamento", TipoOrdenacao.Asc));
 
             ((VisualizaFolhaFuncionarioControl)controleAtual).ExibeCalculos(idFuncionario, calculos);
