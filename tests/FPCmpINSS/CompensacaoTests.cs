@@ -251,6 +251,21 @@ namespace Tests.FPCmpINSS
 		}
 
 		/// <summary>
+		/// Job 4: the competência of a GPS line chosen in the grid cannot be typed over.
+		/// </summary>
+		[Fact]
+		public void LinhaDaGPSMantemACompetencia()
+		{
+			Apoio.NovosDados();
+			Programa(janela =>
+			{
+				Escolhe(janela, 1);
+				Apoio.Seleciona(janela, "consumosGrid", r => ((CmpINSS.Consumo)r).Competencia.ToString() == "05/2024");
+				Assert.True(Apoio.Campo<TextBox>(janela, "competConsumoTextBox").ReadOnly);
+			});
+		}
+
+		/// <summary>
 		/// Job 5: Valor Compensado rounds each GPS consumption and adds the user amounts of months
 		/// without GPS (100.004 and 50 in 03/2020, 20 in 04/2020 give 120.00); Valor Atualizado,
 		/// Saldo; Adicionar off once the balance is gone; OK refuses offsets beyond the balance.
