@@ -325,10 +325,16 @@ namespace FPCopart
     public void MostraCoparticipacoes(MesAno inicial, MesAno final)
     {
       coparticipacaoGrid.GridControl.BeginUpdate();
-      Editor.MostraCoparticipacoes(inicial, final);
+      try
+      {
+        Editor.MostraCoparticipacoes(inicial, final);
 
-      coparticipacaoGrid.Reload();
-      coparticipacaoGrid.GridControl.EndUpdate();
+        coparticipacaoGrid.Reload();
+      }
+      finally
+      {
+        coparticipacaoGrid.GridControl.EndUpdate();
+      }
     }
 
     #endregion
