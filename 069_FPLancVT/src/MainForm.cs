@@ -123,7 +123,7 @@ namespace FPLancVT
 			this.arquivoImprimirMenuItem.Visible = false;
 			((RadarRegistroEditor)this.Editor).StatusBar = radarStatusBar;
 			// These handlers are attached to the editor made in the constructor; the editors of
-			// the views created later do not get them here.
+			// the views created later get them in InicializaEditor.
 			this.Editor.MostraRegistros += new RegistroEventHandler(this.OnMostraRegistros);
 			this.Editor.RecuperaRegistros += new RegistroEventHandler(this.OnRecuperaRegistros);
 			this.radarCommandList.SetCommand(this.arquivoAbrirEmpresaMenuItem, this.radarCommandList.AbreEmpresaCommand);
@@ -733,6 +733,8 @@ namespace FPLancVT
 			// Editor, accept/cancel buttons and the data parent are taken from whichever control
 			// is current, so each view switch replaces them all.
 			this.Editor = control.Editor;
+			this.Editor.MostraRegistros += new RegistroEventHandler(this.OnMostraRegistros);
+			this.Editor.RecuperaRegistros += new RegistroEventHandler(this.OnRecuperaRegistros);
 			this.DataControlsParent = control.Parent;
 			this.radarCommandList.SetCommand(control.AcaoLabel, radarCommandList.AlteracaoConsultaCommand);
 			((RadarRegistroEditor)this.Editor).StatusBar = radarStatusBar;
@@ -803,6 +805,7 @@ namespace FPLancVT
 			{
 				RadarWinApp.Current.Atualiza();
 			}
+			importacaoForm.Dispose();
 		}
 
 		#region Filtro
