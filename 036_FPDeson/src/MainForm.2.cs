@@ -1189,6 +1189,7 @@ namespace FPDeson
 			form.Controle = this;
 			form.Text = "Exportação de Desoneração";
 			form.ShowDialog(FindForm());
+			form.Dispose();
 		}
 
 		private void arquivoImportacaoMenuItem_Click(object sender, EventArgs e)
@@ -1202,6 +1203,7 @@ namespace FPDeson
 			// The application is refreshed only when the import actually added records.
 			if ( form.ImportouRegistros )
 				RadarWinApp.Current.Atualiza();
+			form.Dispose();
 		}
 
         private void exibirDesoneracaoExcecoesCommand_CommandUpdate(object sender, WK.Windows.Forms.CommandUpdateEventArgs e)
