@@ -78,9 +78,9 @@ namespace Tests.FPLinhaTransp
 			Assert.Empty(XDocument.Load(Path.Combine(dados, "0001", "linhasTransporte.xml")).Root.Elements());
 		}
 			/// <summary>
-		/// Job 2: Incluir suggests the next code; the provider box takes drivers only and shows the
-		/// name; OK saves the line, read back after a restart; the list shows the provider's name, in
-		/// red when it is missing; typing an existing code opens that line.
+		/// Job 2: Incluir suggests the next code; the provider box takes transport providers only and
+		/// shows the name; OK saves the line, read back after a restart; the list shows the provider's
+		/// name, in red when it is missing; typing an existing code opens that line.
 		/// </summary>
 		[Fact]
 		public void IncluiLinha()
@@ -96,7 +96,9 @@ namespace Tests.FPLinhaTransp
 				Label descricao = Apoio.Campo<Label>(janela, "descricaoTerceiroLabel");
 				Assert.Equal("Código 6 não encontrado.", descricao.Text);
 				Apoio.Digita(janela, "terceiroTextBox", "8");
-				Assert.Equal("José Ribeiro", descricao.Text);
+				Assert.Equal("Código 8 não encontrado.", descricao.Text);
+				Apoio.Digita(janela, "terceiroTextBox", "7");
+				Assert.Equal("Antônio Almeida Fretamento", descricao.Text);
 				Apoio.Campo<TipoMeioTransporteComboBox>(janela, "tipoMeioTransporteComboBox").SelectedItem = TipoMeioTransporte.Trem;
 				Apoio.Campo<TipoTransporteComboBox>(janela, "tipoTransporteComboBox").SelectedItem = TipoTransporte.Intermunicipal;
 				Apoio.Campo<TipoFornecedorVBServicosComboBox>(janela, "fornecedorItemVBComboBox").SelectedItem = TipoFornecedorVBServicos.CPTM;
@@ -104,19 +106,19 @@ namespace Tests.FPLinhaTransp
 				Assert.Empty(Apoio.ClicaOk(janela));
 				Assert.Equal(new[] { "1", "2", "3" }, Codigos(janela));
 				Assert.Equal("4", Apoio.Campo<TextBox>(janela, "codigoTextBox").Text);
-				Assert.Equal("José Ribeiro", Apoio.Grade(janela, "wkGrid").Rows[2].Cells[1].Value);
+				Assert.Equal("Antônio Almeida Fretamento", Apoio.Grade(janela, "wkGrid").Rows[2].Cells[1].Value);
 
 				Apoio.Digita(janela, "codigoTextBox", "1");
 				Assert.Equal(new[] { "Centro - Distrito Industrial", "Antônio Almeida Fretamento" }, new[] { Apoio.Campo<TextBox>(janela, "nomeTextBox").Text, descricao.Text });
 				Assert.True(Apoio.Campo<TextBox>(janela, "novoCodigoTextBox").Enabled);
 			});
 			string caminho = Path.Combine(dados, "0001", "linhasTransporte.xml");
-			File.WriteAllText(caminho, File.ReadAllText(caminho).Replace("idTerceiro=\"7\"", "idTerceiro=\"99\""));
+			File.WriteAllText(caminho, File.ReadAllText(caminho).Replace("nome=\"Centro - Distrito Industrial\" idTerceiro=\"7\"", "nome=\"Centro - Distrito Industrial\" idTerceiro=\"99\""));
 			Apoio.Programa(global::FPLinhaTransp.EntryPoint.Main, janela =>
 			{
 				Apoio.AbreEmpresa(janela);
 				LinhaTransporte linha = Linha(janela, 3);
-				Assert.Equal(new object[] { "Rodoviária - Fábrica", 8u, TipoMeioTransporte.Trem, TipoTransporte.Intermunicipal, TipoFornecedorVBServicos.CPTM, "555" },
+				Assert.Equal(new object[] { "Rodoviária - Fábrica", 7u, TipoMeioTransporte.Trem, TipoTransporte.Intermunicipal, TipoFornecedorVBServicos.CPTM, "555" },
 					new object[] { linha.Nome, linha.IdTerceiroTransporte, linha.TipoMeioTransporte, linha.TipoTransporte, linha.TipoFornecedorVBServicos, linha.CodigoItemVBServicos });
 				DataGridViewCell celula = Apoio.Grade(janela, "wkGrid").Rows[0].Cells[1];
 				Assert.Equal("Terceiro do tipo transporte não encontrado", celula.Value);
