@@ -46,8 +46,8 @@ namespace FPLancProcTrab
 
         internal ELDETEC.Radar.Folha.Biz.VerbasProcessoBiz VerbasProcBiz
         {
-            // The company is taken on first access only. Later changes of
-            // RadarInstance.EmpresaAtual are not seen by this instance.
+            // The company is taken on first access; a company switch drops this instance and
+            // the cache, so the next access reads the new company.
             get { return verbasProcBiz ?? (verbasProcBiz = new ELDETEC.Radar.Folha.Biz.VerbasProcessoBiz(ELDETEC.Radar.RadarInstance.EmpresaAtual)); }
         }
 
@@ -79,6 +79,7 @@ namespace FPLancProcTrab
             InitializeComponent();
 
             this.itensEditor.TipoDadoEdicao = typeof(ELDETEC.Radar.Folha.Objetos.VerbaProcessoTrabalhista);
+            ELDETEC.Radar.RadarInstance.InicializouEmpresa += (s, e) => { verbasProcBiz = null; dictVerbasProc = null; };
             // The control starts in inclusion mode with empty fields.
             this.itensEditor.OnInclusao();
         }
