@@ -145,6 +145,22 @@ namespace Tests.FPCopart
 		}
 
 		/// <summary>
+		/// Job 1: the list holds the lines of the viewing period (from 01/2024), also where the
+		/// movement period starts later (01/2025).
+		/// </summary>
+		[Fact]
+		public void ListaDoPeriodoDeVisualizacao()
+		{
+			string periodo = Path.Combine(Apoio.NovosDados(), "0001", "periodoMovimentacao.xml");
+			File.WriteAllText(periodo, File.ReadAllText(periodo).Replace("inicioMovimentacao=\"01/2024\"", "inicioMovimentacao=\"01/2025\""));
+			Apoio.Programa(global::FPCopart.EntryPoint.Main, janela =>
+			{
+				Apoio.AbreEmpresa(janela);
+				Assert.Equal("02/2024 a 05/2025", Apoio.Grade(janela, "coparticipacaoGrid").Rows[0].Cells[2].Value);
+			});
+		}
+
+		/// <summary>
 		/// Job 3 and its rules: a new line's competência inside the movement period and after the
 		/// lock month, some value given; a record with a locked competência is not deleted.
 		/// </summary>
