@@ -165,7 +165,7 @@ namespace Tests.FPLancPS
 		/// <summary>
 		/// Job 6: Importar enters the year's dependants' amounts under the screen's checks; rejected
 		/// lines are listed by number and the message says partial; with another customer code than
-		/// 279 the item is hidden.
+		/// 279 the item is hidden, and shown again when a company with 279 is opened.
 		/// </summary>
 		[Fact]
 		public void Importacao()
@@ -199,6 +199,11 @@ namespace Tests.FPLancPS
 				Apoio.Campo<MenuItem>(janela, "arquivoFecharEmpresaMenuItem").PerformClick();
 				Apoio.AbreEmpresa(janela);
 				Assert.False(Apoio.Campo<MenuItem>(janela, "arquivoImportarMenuItem").Visible);
+
+				Tela.Altera(dados, "empresa.xml", r => r.Element("personalizacao").SetAttributeValue("codigoCliente", 279));
+				Apoio.Campo<MenuItem>(janela, "arquivoFecharEmpresaMenuItem").PerformClick();
+				Apoio.AbreEmpresa(janela);
+				Assert.True(Apoio.Campo<MenuItem>(janela, "arquivoImportarMenuItem").Visible);
 			});
 		}
 	}
