@@ -130,7 +130,8 @@ namespace Tests.FPFunc
 
 		/// <summary>
 		/// Job 3: a salary added on the Salários tab is saved with OK (with its individual
-		/// adjustment) and read back; one on a date already taken is refused; removed, it leaves.
+		/// adjustment) and read back; one on a date already taken is refused; removed, it leaves; an
+		/// only salary changed is saved with its adjustment too.
 		/// </summary>
 		[Fact]
 		public void SalarioIncluidoGravadoERemovido()
@@ -159,6 +160,13 @@ namespace Tests.FPFunc
 				salarios.Registros.RemoveAt(2);
 				Assert.Empty(Apoio.ClicaOk(janela));
 				Assert.Equal(3500m, Le(1).Salario);
+
+				Abre(janela, 2);
+				Apoio.Celula(Apoio.Campo<DataGridView>(salarios, "grid"), 0, "Valor", "2950,00");
+				Assert.Empty(Apoio.ClicaOk(janela));
+				Salario editado = ((FuncionarioFolhaInformacaoAdicional)Le(2).GetInformacaoAdicional(Modulo.Folha)).Salarios.Single();
+				Assert.Equal(2950m, editado.Valor);
+				Assert.NotEqual(WK.ChaveComposta.MinValue, editado.CodigoReajusteSalarial);
 			});
 		}
 
