@@ -14,7 +14,8 @@ namespace Tests.FPLancPS
 	public class LancamentosTests
 	{
 		/// <summary>
-		/// Job 1: Imprimir, Filtro and Incluir hidden; Sobre; Recortar/Copiar/Colar in the year;
+		/// Job 1: Imprimir, Filtro and Incluir hidden; Sobre; Recortar/Copiar/Colar in the year (a
+		/// year cut to two digits locks the employee again);
 		/// Atualizar, Limpar, Fechar Empresa; Sair (Cancelar runs the same handler) ends the program.
 		/// </summary>
 		[Fact]
@@ -38,6 +39,7 @@ namespace Tests.FPLancPS
 				ano.Select(0, 2);
 				Apoio.Comandos(janela).RecortarCommand.Execute();
 				Assert.Equal("25", ano.Text);
+				Assert.True(Apoio.Campo<TextBox>(janela, "funcionarioTextBox").ReadOnly);
 				ano.Select(0, 0);
 				Apoio.Comandos(janela).ColarCommand.Execute();
 				Assert.Equal("2025", ano.Text);
