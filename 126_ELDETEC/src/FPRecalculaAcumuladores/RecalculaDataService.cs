@@ -151,12 +151,16 @@ namespace FPRecalculaAcumuladores
 
                                 // The employee cache lives as long as the service instance. Add is
                                 // reached only after a cache miss, so it does not hit a duplicate
-                                // key.
+                                // key. A sheet whose employee cannot be read is skipped.
                                 funcionario = HashFuncionarios[folha.IdFuncionario] as Funcionario;
 
                                 if (funcionario == null)
                                 {
                                     funcionario = DataServiceFuncionario.Le(empresa, folha.IdFuncionario);
+                                    if (funcionario == null)
+                                    {
+                                        continue;
+                                    }
                                     HashFuncionarios.Add(funcionario.Id, funcionario);
                                 }
 
