@@ -66,6 +66,27 @@ namespace Tests.FPRecalculaAcumuladores
 		}
 
 		/// <summary>
+		/// Recalcular Informações da Folha skips a sheet whose employee can no longer be read (Elisa's
+		/// December sheet names employee 9, not registered) and still writes the other employees' totals.
+		/// </summary>
+		[Fact]
+		public void RecalculaInformacoesSemOEmpregadoDeUmaFolha()
+		{
+			string dados = Apoio.NovosDados();
+			string folhas = Path.Combine(dados, "0001", "folhasFuncionario.xml");
+			XElement raiz = XElement.Load(folhas);
+			raiz.Elements("folha").Single(f => (string)f.Attribute("id") == "13").SetAttributeValue("idFuncionario", "9");
+			raiz.Save(folhas);
+			Programa(janela =>
+			{
+				Apoio.Campo<TipoFolhaComboBox>(janela, "tipoFolhaComboBox").TipoFolhaSelecionado = TipoFolha.Mensal;
+				Assert.Equal(new[] { "Recalcular Informações da Folha concluído com sucesso." }, Apoio.Clica(janela, "recalculaFolhaInfoButton"));
+			}, "12/2026");
+			XElement[] infos = XElement.Load(Path.Combine(dados, "0001", "fopa1226.xml")).Elements("info").ToArray();
+			Assert.Equal(new[] { "1", "2" }, infos.Select(i => (string)i.Attribute("idFuncionario")).Distinct().OrderBy(f => f));
+		}
+
+		/// <summary>
 		/// Recalcular Centro de Custo splits Bruno's provision of November as his pay was: cost
 		/// centre 5's overtime its share, the rest in his own (Diretoria, 2); he is dismissed and his
 		/// branch inactive, and still split. The split goes to focc1126.xml in place of his earlier
