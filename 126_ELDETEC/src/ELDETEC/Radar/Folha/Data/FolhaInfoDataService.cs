@@ -168,6 +168,8 @@ namespace ELDETEC.Radar.Folha.Data
 						{
 							//se não achar o funcionario busca o mesmo
 							funcionario = DataServiceFuncionario.Le(empresa, folha.IdFuncionario);
+							if(funcionario == null)
+								continue;
 
 							//insere no hash para não consultar o mesmo funcionario novamente
 							HashFuncionarios.Add(funcionario.Id, funcionario);
