@@ -130,8 +130,9 @@ namespace FPRecalculaAcumuladores
                                         if (func == null)
                                         {
                                             func = DataServiceFuncionario.Le(empresa, folha.IdFuncionario);
-                                            // This assumes the read succeeds. A null employee here
-                                            // would fail on func.Id.
+                                            // A sheet whose employee cannot be read is skipped.
+                                            if (func == null)
+                                                continue;
                                             HashFuncionarios.Add(func.Id, func);
                                         }
 
