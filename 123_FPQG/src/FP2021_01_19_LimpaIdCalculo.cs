@@ -21,7 +21,7 @@ namespace FPQG
             Competencia = new Competencia(12, 2020)
          };
 
-         // A consistency failure is logged instead of thrown, so the job still returns true.
+         // A consistency failure is logged instead of thrown, and the job returns false.
          try
          {
             FolhaFuncionarioDataService.Instance.ExcluiSimplificado(empresa, calculo);
@@ -30,6 +30,7 @@ namespace FPQG
          catch (WKConsistenciaException e)
          {
             this.Log.GravaLogQG("Correção não efetuada: " + e.Message);
+            return false;
          }
 
          return true;
