@@ -30,8 +30,9 @@ namespace FPQG
          catch (WKConsistenciaException e)
          {
 
-            // A consistency failure is logged instead of thrown, so the job still returns true.
+            // A consistency failure is logged instead of thrown, and the job returns false.
             this.Log.GravaLogQG("Correção não efetuada: " + e.Message);
+            return false;
          }
 
          return true;
