@@ -68,6 +68,7 @@ namespace FPQG
          catch (WKConsistenciaException e)
          {
             this.Log.GravaLogQG("Correção não efetuada: " + e.Message);
+            return false;
          }
          return true;
       }
