@@ -71,9 +71,10 @@ namespace FPQG
             }
             catch (WKConsistenciaException ex)
             {
-                // Only consistency errors are caught and logged; the method still returns true, so
-                // the run counts as done.
+                // Only consistency errors are caught and logged; the method returns false, so
+                // the run counts as not done.
                 this.Log.GravaLogQG("Correção não efetuada: " + ex.Message);
+                return false;
             }
             return true;
         }
