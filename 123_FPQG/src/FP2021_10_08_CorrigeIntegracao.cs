@@ -43,8 +43,9 @@ namespace FPQG
             }
             catch (WKConsistenciaException ex)
             {
-                // A consistency error is only logged; the method still returns true.
+                // A consistency error is only logged; the method returns false.
                 this.Log.GravaLogQG("Correção não efetuada: " + ex.Message);
+                return false;
             }
 
             return true;
