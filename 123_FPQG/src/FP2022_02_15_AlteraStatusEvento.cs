@@ -65,6 +65,7 @@ namespace FPQG
             catch (WKConsistenciaException ex)
             {
                 Log.GravaLogQG("Correção não efetuada: " + ex.Message);
+                return false;
             }
 
             return true;
