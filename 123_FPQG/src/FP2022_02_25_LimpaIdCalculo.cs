@@ -27,6 +27,7 @@ namespace FPQG
             catch (WK.WKConsistenciaException ex)
             {
                 Log.GravaLogQG("Correção não efetuada: " + ex.Message);
+                return false;
             }
 
             return true;
