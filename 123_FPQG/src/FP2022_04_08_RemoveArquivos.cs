@@ -123,6 +123,7 @@ namespace FPQG
             catch (System.Exception ex)
             {
                 Log.GravaLogQG("Correção não efetuada: " + ex.Message);
+                return false;
             }
 
             return true;
