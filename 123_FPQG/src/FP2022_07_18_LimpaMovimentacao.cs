@@ -38,6 +38,7 @@ namespace FPQG
             catch (WKConsistenciaException ex)
             {
                 Log.GravaLogQG("Erro na correção dos empregados: " + ex.Message);
+                return false;
             }
 
             return true;
