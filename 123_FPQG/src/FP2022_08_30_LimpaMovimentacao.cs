@@ -96,6 +96,7 @@ namespace FPQG
             catch (WKConsistenciaException ex)
             {
                 Log.GravaLogQG("Erro na correção dos empregados: " + ex.Message);
+                return false;
             }
 
             return true;
