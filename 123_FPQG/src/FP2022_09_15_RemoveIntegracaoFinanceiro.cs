@@ -25,6 +25,7 @@ namespace FPQG
             catch (WKConsistenciaException ex)
             {
                 this.Log.GravaLogQG("Correção não efetuada: " + ex.Message);
+                return false;
             }
 
             return true;
