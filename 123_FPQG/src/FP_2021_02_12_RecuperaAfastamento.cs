@@ -96,6 +96,7 @@ namespace FPQG
          catch (WKConsistenciaException e)
          {
             this.Log.GravaLogQG("Correção não efetuada: " + e.Message);
+            return false;
          }
          return true;
       }
