@@ -34,6 +34,7 @@ namespace FPQG
             catch (WKConsistenciaException ex)
             {
                 Log.GravaLogQG("Correção não efetuada: " + ex.Message);
+                return false;
             }
 
             return true;
