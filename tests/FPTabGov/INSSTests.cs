@@ -75,7 +75,7 @@ namespace Tests.FPTabGov
 		}
 
 		/// <summary>
-		/// OK's validators refuse a table without competência, with a zero value, and with a start
+		/// OK's validators refuse a table without competência, with a zero due day or value, and with a start
 		/// date that another table has already; nothing is saved.
 		/// </summary>
 		[Fact]
@@ -89,6 +89,8 @@ namespace Tests.FPTabGov
 				Assert.Equal(new[] { "A competência deve ser informada." }, Tela.Clica(inss, "okINSSButton"));
 				Tela.Digita(inss, "competenciaTextBox", "02/2025", "vigenciaTextBox", new DateTime(2025, 1, 1).ToShortDateString(),
 					"salarioBaseINSSTextBox", "1.518,00", "recolhimentoMinimoINSSTextBox", "10,00");
+				Assert.Equal(new[] { "O dia do campo gps não pode ser zero" }, Tela.Clica(inss, "okINSSButton"));
+				Tela.Digita(inss, "gpsINSSTextBox", "20", "salario13INSSTextBox", "20", "carneINSSTextBox", "15");
 				Assert.Equal(new[] { "O valor do campo salário mínimo não pode ser zero" }, Tela.Clica(inss, "okINSSButton"));
 				Tela.Digita(inss, "salarioMinimoINSSTextBox", "1.518,00");
 				Assert.Equal(new[] { "Já existe uma tabela do INSS com início de vigência em " + new DateTime(2025, 1, 1).ToShortDateString() + "." },
