@@ -176,7 +176,8 @@ namespace CTeSefazLibNet
                         objws.ClientCredentials.ClientCertificate.Certificate = certificado;
                         objCabec.cUF = Convert.ToString(iUF);
                         objCabec.versaoDados = sVersaoDados;
-                        OnChamar = objws.cteStatusServicoCT(ref objCabec, xmlDadoscMsg);
+                        try { OnChamar = objws.cteStatusServicoCT(ref objCabec, xmlDadoscMsg); }
+                        finally { FecharCliente(objws); }
                         break;
                     // Ambiente SVSP
                     case 14:     // Roraima
@@ -187,7 +188,8 @@ namespace CTeSefazLibNet
 
                         objCabec_serraSP.cUF = Convert.ToString(iUF);
                         objCabec_serraSP.versaoDados = sVersaoDados;
-                        OnChamar = objws_serraSP.cteStatusServicoCT(ref objCabec_serraSP, xmlDadoscMsg);
+                        try { OnChamar = objws_serraSP.cteStatusServicoCT(ref objCabec_serraSP, xmlDadoscMsg); }
+                        finally { FecharCliente(objws_serraSP); }
                         break;
                     case 35:    // São Paulo
                         var objws_SP = new calrarel.CteStatusServico_Hom_SP.CteStatusServicoSoap12Client(objCustomBinding, address);
@@ -196,7 +198,8 @@ namespace CTeSefazLibNet
 
                         objCabec_SP.cUF = Convert.ToString((int)VFPEnumeracoesNFe.CodigosUF.UFsp);
                         objCabec_SP.versaoDados = sVersaoDados;
-                        OnChamar = objws_SP.cteStatusServicoCT(ref objCabec_SP, xmlDadoscMsg);
+                        try { OnChamar = objws_SP.cteStatusServicoCT(ref objCabec_SP, xmlDadoscMsg); }
+                        finally { FecharCliente(objws_SP); }
                         break;
                     case 43:    // Rio Grande do Sul
                         var objws_RS = new calrarel.CteStatusServico_Hom_RS.CteStatusServicoSoap12Client(objCustomBinding, address);
@@ -204,7 +207,8 @@ namespace CTeSefazLibNet
                         objws_RS.ClientCredentials.ClientCertificate.Certificate = certificado;
                         objCabec_RS.cUF = Convert.ToString((int)VFPEnumeracoesNFe.CodigosUF.UFrs);
                         objCabec_RS.versaoDados = sVersaoDados;
-                        OnChamar = objws_RS.cteStatusServicoCT(ref objCabec_RS, xmlDadoscMsg);
+                        try { OnChamar = objws_RS.cteStatusServicoCT(ref objCabec_RS, xmlDadoscMsg); }
+                        finally { FecharCliente(objws_RS); }
                         break;
                     case 51:    // Mato Grosso
                         var objws_MT = new calrarel.CteStatusServico_Hom_MT.CteStatusServicoSoap12Client(objCustomBinding, address);
@@ -212,7 +216,8 @@ namespace CTeSefazLibNet
                         objws_MT.ClientCredentials.ClientCertificate.Certificate = certificado;
                         objCabec_MT.cUF = Convert.ToString((int)VFPEnumeracoesNFe.CodigosUF.UFmt);
                         objCabec_MT.versaoDados = sVersaoDados;
-                        OnChamar = objws_MT.cteStatusServicoCT(ref objCabec_MT, xmlDadoscMsg);
+                        try { OnChamar = objws_MT.cteStatusServicoCT(ref objCabec_MT, xmlDadoscMsg); }
+                        finally { FecharCliente(objws_MT); }
                         break;
                     case 50:    // Mato Grosso do Sul
                         var objws_MS = new calrarel.CteStatusServico_Hom_MS.CteStatusServicoSoap12Client(objCustomBinding, address);
@@ -221,7 +226,8 @@ namespace CTeSefazLibNet
                         objws_MS.ClientCredentials.ClientCertificate.Certificate = certificado;
                         objCabec_MS.cUF = Convert.ToString((int)VFPEnumeracoesNFe.CodigosUF.UFms);
                         objCabec_MS.versaoDados = sVersaoDados;
-                        OnChamar = objws_MS.cteStatusServicoCT(ref objCabec_MS, xmlDadoscMsg);
+                        try { OnChamar = objws_MS.cteStatusServicoCT(ref objCabec_MS, xmlDadoscMsg); }
+                        finally { FecharCliente(objws_MS); }
                         break;
                     case 31:    // Minas Gerais
                         var objws_MG = new calrarel.CteStatusServico_Hom_MG.CteStatusServicoSoap12Client(objCustomBinding, address);
@@ -229,7 +235,8 @@ namespace CTeSefazLibNet
                         objws_MG.ClientCredentials.ClientCertificate.Certificate = certificado;
                         objCabec_MG.cUF = Convert.ToString((int)VFPEnumeracoesNFe.CodigosUF.UFmg);
                         objCabec_MG.versaoDados = sVersaoDados;
-                        OnChamar = objws_MG.cteStatusServicoCT(ref objCabec_MG, xmlDadoscMsg);
+                        try { OnChamar = objws_MG.cteStatusServicoCT(ref objCabec_MG, xmlDadoscMsg); }
+                        finally { FecharCliente(objws_MG); }
                         break;
                     case 41:    // Paraná 
                         var objws_PR = new calrarel.CteStatusServico_Hom_PR.CteStatusServicoSoap12Client(objCustomBinding, address);
@@ -237,7 +244,8 @@ namespace CTeSefazLibNet
                         objws_PR.ClientCredentials.ClientCertificate.Certificate = certificado;
                         objCabec_PR.cUF = Convert.ToString((int)VFPEnumeracoesNFe.CodigosUF.UFpr);
                         objCabec_PR.versaoDados = sVersaoDados;
-                        OnChamar = objws_PR.cteStatusServicoCT(ref objCabec_PR, xmlDadoscMsg);
+                        try { OnChamar = objws_PR.cteStatusServicoCT(ref objCabec_PR, xmlDadoscMsg); }
+                        finally { FecharCliente(objws_PR); }
                         break;
                 }
             }
