@@ -192,8 +192,9 @@ namespace CR.Common
                     return new Tuple<HttpStatusCode, string>(response.StatusCode, endpointAddress);
                 }
             }
-            catch
+            catch (Exception ex)
             {
+                (ex as WebException)?.Response?.Dispose();
                 return new Tuple<HttpStatusCode, string>(HttpStatusCode.NotFound, endpointAddress);
             }
         }
