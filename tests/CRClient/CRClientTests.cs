@@ -414,6 +414,27 @@ namespace Tests.CRClient
 		}
 
 		[Fact]
+		public void DadosDaMaquinaRecusadosPeloLoggerVaoNoEnvioSeguinte()
+		{
+			// While the logger's service fails (its log is a folder, so it answers 500), the entry waits for the next flush.
+			string log = Path.Combine(servidor.Pasta, "wslogger.log");
+			File.Delete(log);
+			Directory.CreateDirectory(log);
+			CRClientMainForm janela = Abre(out _);
+			Assert.Empty(Conecta(janela, "ana", "ana123"));
+			Stopwatch espera = Stopwatch.StartNew();
+			while (espera.ElapsedMilliseconds < 2000)
+				Apoio.Processa();
+			Directory.Delete(log);
+			espera.Restart();
+			while (!(File.Exists(log) && File.ReadAllText(log).EndsWith("\n")) && espera.ElapsedMilliseconds < 15000)
+				Apoio.Processa();
+
+			Assert.True(File.Exists(log));
+			Assert.StartsWith("ana {\"Coleta\":\"DadosMaquina\"", Assert.Single(File.ReadAllLines(log)));
+		}
+
+		[Fact]
 		public void LinkDoModuloAbreProgramaRemotoOuRegistraRecusa()
 		{
 			int porta = new Uri(Environment.GetEnvironmentVariable("CR_EndpointTeste")).Port;
