@@ -83,12 +83,9 @@ public class DotNetBasicTypesHelper
                 valor /= (decimal)dez;
             return valor;
         }
-        long int64 = src->int64;
-        int length = int64.ToString((IFormatProvider)new System.Globalization.CultureInfo("pt-BR")).Length;
-        int num1 = length - lastIndexOf;
-        // For example, an int64 of 123456 gives a valor of 12.3456; "12,3456" has its comma at 2
-        // and the int64 text has length 6, so num1 is 4, and decimais 6 divides twice more, giving
-        // 0.123456.
+        // The int64 always carries four places: for example an int64 of 123456 gives a valor of
+        // 12.3456, and decimais 6 divides twice more, giving 0.123456.
+        int num1 = 4;
         if (num1 < decimais)
         {
             int num2 = decimais - num1;
