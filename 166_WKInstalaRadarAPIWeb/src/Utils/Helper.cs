@@ -297,7 +297,10 @@ namespace WKInstalaRadarAPIWeb.Utils
         {
             // Usar serverManager de forma simplificada (sem usar preferencialmente) pois atrapalha o IISExpress
             bool result;
-            result = new ServerManager().Sites.Any(x => x.Bindings.Any(y => y.Protocol == "http" && y.EndPoint.Port == numPorta));
+            using (var iis = new ServerManager())
+            {
+                result = iis.Sites.Any(x => x.Bindings.Any(y => y.Protocol == "http" && y.EndPoint.Port == numPorta));
+            }
 
             return result;
         }
@@ -486,18 +489,21 @@ namespace WKInstalaRadarAPIWeb.Utils
 
         private static bool IsRedistInstalled()
         {
-            var x86 = Registry.LocalMachine.OpenSubKey(@"Software\WOW6432Node\Microsoft\VisualStudio\14.0\VC\Runtimes\x64");
-            // A missing key gives false; a Bld value that is missing or not a DWORD throws on the
-            // cast.
-            return x86 != null && ((int)x86.GetValue("Bld")) >= 29913;
+            using (var x86 = Registry.LocalMachine.OpenSubKey(@"Software\WOW6432Node\Microsoft\VisualStudio\14.0\VC\Runtimes\x64"))
+            {
+                // A missing key gives false; a Bld value that is missing or not a DWORD throws on the
+                // cast.
+                return x86 != null && ((int)x86.GetValue("Bld")) >= 29913;
+            }
         }
 
         public static bool IsIISInstalled()
         {
-            var regKeySoftware = Registry.LocalMachine.OpenSubKey("Software\\Microsoft\\InetStp");
-
-            // IIS counts as installed when InetStp has a MajorVersion value.
-            return regKeySoftware?.GetValue("MajorVersion") != null;
+            using (var regKeySoftware = Registry.LocalMachine.OpenSubKey("Software\\Microsoft\\InetStp"))
+            {
+                // IIS counts as installed when InetStp has a MajorVersion value.
+                return regKeySoftware?.GetValue("MajorVersion") != null;
+            }
         }
 
         public static bool IISExecutando()
