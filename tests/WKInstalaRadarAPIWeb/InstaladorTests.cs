@@ -150,6 +150,30 @@ namespace Tests.WKInstalaRadarAPIWeb
 			Assert.DoesNotContain("senha", texto.Replace("Senha", ""));
 		}
 
+		/// <summary>Job: a log file held by another program for a moment loses no step: each reaches the file once it is free.</summary>
+		[Fact]
+		public void LogOcupadoGravaDepois()
+		{
+			string log = Path.Combine(Path.GetDirectoryName(typeof(global::WKInstalaRadarAPIWeb.Program).Assembly.Location), "LogInstalacaoWS.txt");
+			long inicio;
+			using (FileStream ocupado = File.Open(log, FileMode.OpenOrCreate, FileAccess.ReadWrite, FileShare.None))
+			{
+				inicio = ocupado.Length;
+				Assert.Equal(0, Executa("stop", "api_ni"));
+				Thread.Sleep(500);
+			}
+			Assert.Equal(0, Instala());
+			Thread.Sleep(500);
+			string texto;
+			using (FileStream arquivo = File.Open(log, FileMode.Open, FileAccess.Read, FileShare.ReadWrite))
+			{
+				arquivo.Position = inicio;
+				texto = new StreamReader(arquivo).ReadToEnd();
+			}
+			Assert.Contains("Comando: Stop", texto);
+			Assert.Contains("Processo finalizado", texto);
+		}
+
 		/// <summary>A failed step exits with 1: the installer service cannot start, so no feature is enabled.</summary>
 		[Fact]
 		public void ServicoDoInstaladorDesativadoFalha()
