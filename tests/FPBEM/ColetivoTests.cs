@@ -20,16 +20,7 @@ namespace Tests.FPBEM
 			Apoio.NovosDados();
 			Apoio.Programa(Tela.Main, janela =>
 			{
-				Tela.AbreEmpresa(janela);
-				Tela.Menu(janela, "BEMColetivoMenuItem");
-				Tela.Digita(janela, "comunicacaoDataTextBox", "01/06/2026");
-				Tela.Digita(janela, "acordoDataTextBox", "03/06/2026");
-				Tela.Escolhe(janela, "tipoAdesaoBEMComboBox", TipoAdesao.Reducao);
-				Tela.Escolhe(janela, "tipoReducaoBEMComboBox", TipoReducao.Reducao50);
-				Tela.Digita(janela, "diasTextBox", "30");
-				Tela.Campo<FuncionarioSelecaoTextBox>(janela, "funcionarioTextBox").Selecionados = new uint[] { 2, 4 };
-				Tela.Digita(janela, "escalaTextBox", "2");
-				Assert.Empty(Apoio.Clica(Tela.Campo<Button>(janela, "adicionarButton")));
+				AdicionaReducaoColetiva(janela);
 				Assert.Equal(2, Apoio.Grade(Tela.Controle(janela), "empregadosGrid").Rows.Count);
 				Apoio.ComDialogos(() => Tela.Ok(janela));
 
@@ -52,16 +43,7 @@ namespace Tests.FPBEM
 			Apoio.NovosDados();
 			Apoio.Programa(Tela.Main, janela =>
 			{
-				Tela.AbreEmpresa(janela);
-				Tela.Menu(janela, "BEMColetivoMenuItem");
-				Tela.Digita(janela, "comunicacaoDataTextBox", "01/06/2026");
-				Tela.Digita(janela, "acordoDataTextBox", "03/06/2026");
-				Tela.Escolhe(janela, "tipoAdesaoBEMComboBox", TipoAdesao.Reducao);
-				Tela.Escolhe(janela, "tipoReducaoBEMComboBox", TipoReducao.Reducao50);
-				Tela.Digita(janela, "diasTextBox", "30");
-				Tela.Campo<FuncionarioSelecaoTextBox>(janela, "funcionarioTextBox").Selecionados = new uint[] { 2, 4 };
-				Tela.Digita(janela, "escalaTextBox", "2");
-				Assert.Empty(Apoio.Clica(Tela.Campo<Button>(janela, "adicionarButton")));
+				AdicionaReducaoColetiva(janela);
 				Apoio.ComDialogos(() => Tela.Ok(janela));
 				BEMBiz biz = new BEMBiz(ELDETEC.Radar.RadarInstance.EmpresaAtual);
 				uint id = biz.BuscaColetivos().Single().Id;
@@ -79,6 +61,21 @@ namespace Tests.FPBEM
 				Assert.DoesNotContain(Tela.Gravados(), b => b.IdColetivo == id);
 				Assert.Empty(biz.BuscaColetivos());
 			});
+		}
+
+		/// <summary>Opens the company and adds a 30-day 50% reduction of employees 2 and 4 to the collective agreement's grid.</summary>
+		private static void AdicionaReducaoColetiva(Form janela)
+		{
+			Tela.AbreEmpresa(janela);
+			Tela.Menu(janela, "BEMColetivoMenuItem");
+			Tela.Digita(janela, "comunicacaoDataTextBox", "01/06/2026");
+			Tela.Digita(janela, "acordoDataTextBox", "03/06/2026");
+			Tela.Escolhe(janela, "tipoAdesaoBEMComboBox", TipoAdesao.Reducao);
+			Tela.Escolhe(janela, "tipoReducaoBEMComboBox", TipoReducao.Reducao50);
+			Tela.Digita(janela, "diasTextBox", "30");
+			Tela.Campo<FuncionarioSelecaoTextBox>(janela, "funcionarioTextBox").Selecionados = new uint[] { 2, 4 };
+			Tela.Digita(janela, "escalaTextBox", "2");
+			Assert.Empty(Apoio.Clica(Tela.Campo<Button>(janela, "adicionarButton")));
 		}
 	}
 }

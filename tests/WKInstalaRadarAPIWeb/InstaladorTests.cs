@@ -128,20 +128,27 @@ namespace Tests.WKInstalaRadarAPIWeb
 			Assert.Equal("0", Registro(@"SOFTWARE\WOW6432Node\ELDETEC Sistemas", "UtilizandoNovaHome"));
 		}
 
+		/// <summary>The installer's log, beside the program.</summary>
+		private static string Log => Path.Combine(Path.GetDirectoryName(typeof(global::WKInstalaRadarAPIWeb.Program).Assembly.Location), "LogInstalacaoWS.txt");
+
+		/// <summary>What the log holds from the position given on, read while the installer may still hold it.</summary>
+		private static string LeLog(long inicio)
+		{
+			using (FileStream arquivo = File.Open(Log, FileMode.Open, FileAccess.Read, FileShare.ReadWrite))
+			{
+				arquivo.Position = inicio;
+				return new StreamReader(arquivo).ReadToEnd();
+			}
+		}
+
 		/// <summary>Job: each step goes to LogInstalacaoWS.txt beside the program, without the passwords.</summary>
 		[Fact]
 		public void LogSemSenhas()
 		{
-			string log = Path.Combine(Path.GetDirectoryName(typeof(global::WKInstalaRadarAPIWeb.Program).Assembly.Location), "LogInstalacaoWS.txt");
-			long inicio = File.Exists(log) ? new FileInfo(log).Length : 0;
+			long inicio = File.Exists(Log) ? new FileInfo(Log).Length : 0;
 			Assert.Equal(0, Instala());
 			Thread.Sleep(500);
-			string texto;
-			using (FileStream arquivo = File.Open(log, FileMode.Open, FileAccess.Read, FileShare.ReadWrite))
-			{
-				arquivo.Position = inicio;
-				texto = new StreamReader(arquivo).ReadToEnd();
-			}
+			string texto = LeLog(inicio);
 			Assert.Contains("Usuario: WKRADAR", texto);
 			Assert.Contains("Ativando componentes: IIS-WebServerRole", texto);
 			Assert.Contains("Criando AppPool no IIS", texto);
@@ -154,9 +161,8 @@ namespace Tests.WKInstalaRadarAPIWeb
 		[Fact]
 		public void LogOcupadoGravaDepois()
 		{
-			string log = Path.Combine(Path.GetDirectoryName(typeof(global::WKInstalaRadarAPIWeb.Program).Assembly.Location), "LogInstalacaoWS.txt");
 			long inicio;
-			using (FileStream ocupado = File.Open(log, FileMode.OpenOrCreate, FileAccess.ReadWrite, FileShare.None))
+			using (FileStream ocupado = File.Open(Log, FileMode.OpenOrCreate, FileAccess.ReadWrite, FileShare.None))
 			{
 				inicio = ocupado.Length;
 				Assert.Equal(0, Executa("stop", "api_ni"));
@@ -164,12 +170,7 @@ namespace Tests.WKInstalaRadarAPIWeb
 			}
 			Assert.Equal(0, Instala());
 			Thread.Sleep(500);
-			string texto;
-			using (FileStream arquivo = File.Open(log, FileMode.Open, FileAccess.Read, FileShare.ReadWrite))
-			{
-				arquivo.Position = inicio;
-				texto = new StreamReader(arquivo).ReadToEnd();
-			}
+			string texto = LeLog(inicio);
 			Assert.Contains("Comando: Stop", texto);
 			Assert.Contains("Processo finalizado", texto);
 		}
