@@ -80,14 +80,20 @@ namespace Tests.WKEnviaDIOPS
 			return Apoio.Clica(janela, "btEnviar");
 		}
 
-		/// <summary>Answers the open-file dialog with the file given.</summary>
+		/// <summary>
+		/// Answers the open-file dialog with the file given: its folder first, then its name (the dialog
+		/// refuses a file while the folder it shows, the last one used, no longer exists).
+		/// </summary>
 		private static Action<Form> Escolhe(Dlg janela, string arquivo)
 		{
 			return dialogo =>
 			{
 				OpenFileDialog abrir = Apoio.Campo<OpenFileDialog>(janela, "openFileArqXml");
-				Apoio.Campo<ComboBox>(abrir, "fileNameComboBox").Text = arquivo;
-				Apoio.Campo<Button>(abrir, "openSaveButton").PerformClick();
+				foreach (string digitado in new[] { Path.GetDirectoryName(arquivo), Path.GetFileName(arquivo) })
+				{
+					Apoio.Campo<ComboBox>(abrir, "fileNameComboBox").Text = digitado;
+					Apoio.Campo<Button>(abrir, "openSaveButton").PerformClick();
+				}
 			};
 		}
 
