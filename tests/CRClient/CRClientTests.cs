@@ -270,12 +270,22 @@ namespace Tests.CRClient
 				throw new Exception("Roteiro falhou", falha);
 		}
 
-		// A key pressed on the window (xdotool on the X display), as the user presses it; the program's loop takes it.
-		private static System.Threading.Tasks.Task Tecla(Form janela, string tecla)
+		// A key pressed on the window (xdotool on the X display), as the user presses it; the program's loop takes it,
+		// and the user waits until the messages it shows are answered.
+		private static async System.Threading.Tasks.Task Tecla(Form janela, string tecla)
 		{
 			using (Process xdotool = Process.Start(new ProcessStartInfo("xdotool", "key --window " + janela.Handle.ToInt64() + " " + tecla) { UseShellExecute = false }))
 				xdotool.WaitForExit(10000);
-			return System.Threading.Tasks.Task.Delay(1000);
+			await System.Threading.Tasks.Task.Delay(1000);
+			await Ate(() => !Application.OpenForms.Cast<Form>().Any(f => f != janela && f.Visible && f.Modal));
+		}
+
+		// Waits, the window's loop running, until condicao holds or 15 seconds pass.
+		private static async System.Threading.Tasks.Task Ate(Func<bool> condicao)
+		{
+			Stopwatch espera = Stopwatch.StartNew();
+			while (!condicao() && espera.ElapsedMilliseconds < 15000)
+				await System.Threading.Tasks.Task.Delay(100);
 		}
 
 		/// <summary>
@@ -321,6 +331,7 @@ namespace Tests.CRClient
 			{
 				await Tecla(janela, "a n a Tab e r r a d a Return");
 				await Tecla(janela, "ctrl+a a n a 1 2 3 Return");
+				await Ate(() => Principal(janela).Visible);
 				Assert.True(Principal(janela).Visible);
 			});
 		}
