@@ -15,9 +15,8 @@ using WK.Windows.Forms;
 namespace DFEvento
 {
 	/// <summary>
-	/// The members of MainForm that its other parts call and that none of them holds: showing
-	/// and reading back a pay item, the company's start, OK, the list's cells and the buttons
-	/// of the main tab.
+	/// The members of MainForm that show and read back a pay item, start a company, handle OK,
+	/// draw the list's cells and serve the buttons of the main tab.
 	/// </summary>
 	internal sealed partial class MainForm
 	{
