@@ -13,7 +13,7 @@ using WK.Windows.Forms;
 namespace FPDeson
 {
     /// <summary>
-    /// The branches with their months of payroll tax relief (the rules of part 110's editor): a
+    /// The branches with their months of payroll tax relief (the rules of FPDeson's older editor): a
     /// save removes the months taken off the screen and writes the new and changed ones.
     /// </summary>
     [RegistroType(typeof(DesoneracaoFilial))]
