@@ -11,8 +11,8 @@ namespace Folha
 {
     /// <summary>
     /// Exibir > Resumo de Quantidades: the quantities of a month of the open company (DocumentoResumoQuantidades), shown
-    /// for the current month when it opens and for the competência typed at Exibir. Not in the first commit: written from
-    /// its callers (Folha's item, PRIDAREX's dialog E_FOLHA_Resumo_Quantidades).
+    /// for the current month when it opens and for the competência typed at Exibir. Its callers:
+    /// Folha's item, PRIDAREX's dialog E_FOLHA_Resumo_Quantidades.
     /// </summary>
     public class ResumoQuantidadesForm : DataForm
     {

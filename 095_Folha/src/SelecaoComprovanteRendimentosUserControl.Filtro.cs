@@ -3,7 +3,7 @@ using ELDETEC.Radar.Folha.Relatorio.Leiaute;
 namespace Folha
 {
 	// The filter remembered by Relatórios > Legais > Comprovantes de Rendimentos is shown again
-	// (DataControlsParent.Filtro); the first commit's half of this class reads the fields only.
+	// (DataControlsParent.Filtro); the other half of this class reads the fields only.
 	public partial class SelecaoComprovanteRendimentosUserControl
 	{
 		/// <summary>

@@ -12,7 +12,7 @@ namespace Folha.Relatorios
     /// <summary>
     /// Operacionais > Rubricas > Apontamento Rubricas (APT): the pay items entered for a competência, chosen in
     /// SelecaoLeiauteApontamentoForm and listed by DocumentoApontamento in the preview.
-    /// Not in the first commit: written from its callers (PRIDAREX, Folha's menu).
+    /// Its callers: PRIDAREX, Folha's menu.
     /// </summary>
     internal static class RelatorioApontamento
     {

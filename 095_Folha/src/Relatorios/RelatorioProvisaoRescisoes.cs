@@ -12,7 +12,7 @@ namespace Folha.Relatorios
     /// <summary>
     /// Operacionais > Provisão de Rescisões (PRR): what dismissing each employee at the competência's end would
     /// cost, chosen in SelecaoLeiauteProvisaoRescisoesForm and listed by DocumentoProvisaoRescisoes in the preview.
-    /// Not in the first commit: written from its callers (PRIDAREX, Folha's menu).
+    /// Its callers: PRIDAREX, Folha's menu.
     /// </summary>
     internal static class RelatorioProvisaoRescisoes
     {

@@ -8,7 +8,7 @@ namespace Folha.Relatorios
 {
     /// <summary>
     /// eSocial > Qualificação Cadastral > Relação: the results of the returns read (QualificacaoForm) of the employees
-    /// chosen. Not in the first commit: written from its callers (Folha's menu, PRIDAREX).
+    /// chosen. Its callers: Folha's menu, PRIDAREX.
     /// </summary>
     internal static class RelatorioQualificacaoRetorno
     {

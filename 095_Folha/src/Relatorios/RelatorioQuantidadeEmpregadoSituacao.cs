@@ -6,7 +6,7 @@ using static ELDETEC.Radar.RadarInterop;
 
 namespace Folha.Relatorios
 {
-    /// <summary>Quantidade de Empregados > Situação: the employees per situation on a date. Not in the first commit: written from its caller (PRIDAREX).</summary>
+    /// <summary>Quantidade de Empregados > Situação: the employees per situation on a date. Its caller: PRIDAREX.</summary>
     internal static class RelatorioQuantidadeEmpregadoSituacao
     {
         public static void FazRelatorioQuantidadeEmpregadoSituacao(Modulo modulo, string titulo)

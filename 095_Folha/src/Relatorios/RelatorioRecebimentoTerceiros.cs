@@ -12,7 +12,7 @@ namespace Folha.Relatorios
     /// <summary>
     /// Terceiros > Recebimentos (RRC): FPRec's invoices received in a period, chosen in
     /// SelecaoLeiauteRecebimentoTerceirosForm and listed by DocumentoRecebimento in the preview.
-    /// Not in the first commit: written from its callers (PRIDAREX, Folha's menu).
+    /// Its callers: PRIDAREX, Folha's menu.
     /// </summary>
     internal static class RelatorioRecebimentoTerceiros
     {

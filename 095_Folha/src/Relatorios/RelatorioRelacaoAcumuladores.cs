@@ -13,7 +13,7 @@ namespace Folha.Relatorios
     /// Cálculos > Relação de Acumuladores (ACU): the accumulators' values per employee and month in the calculations
     /// of a period, chosen in SelecaoLeiauteRelacaoAcumuladoresForm and listed by DocumentoRelacaoAcumuladores in
     /// the preview. The export's name of the report keeps its spelling ("Acumululadores").
-    /// Not in the first commit: written from its callers (PRIDAREX, Folha's menu).
+    /// Its callers: PRIDAREX, Folha's menu.
     /// </summary>
     internal static class RelatorioRelacaoAcumuladores
     {

@@ -7,7 +7,7 @@ using static ELDETEC.Radar.RadarInterop;
 
 namespace Folha.Relatorios
 {
-    /// <summary>Relação de Filhos: the employees' children with their ages. Not in the first commit: written from its caller (PRIDAREX).</summary>
+    /// <summary>Relação de Filhos: the employees' children with their ages. Its caller: PRIDAREX.</summary>
     internal static class RelatorioRelacaoFilhos
     {
         public static void FazRelatorio(string titulo)

@@ -13,7 +13,7 @@ namespace Folha.Relatorios
     /// Cálculos > Relação de Rubricas Calculadas > Período com Totalização (RCT): the pay items calculated in a period
     /// with their totals, chosen in SelecaoLeiauteRelacaoRubricasCalculadasComTotalizacaoForm and listed by
     /// DocumentoRubricasCalculadasComTotalizacao in the preview.
-    /// Not in the first commit: written from its callers (PRIDAREX, Folha's menu).
+    /// Its callers: PRIDAREX, Folha's menu.
     /// </summary>
     internal static class RelatorioRelacaoRubricasCalculadasComTotalizacao
     {

@@ -6,7 +6,7 @@ using static ELDETEC.Radar.RadarInterop;
 
 namespace Folha.Relatorios
 {
-    /// <summary>Resumo de Quantidades: the quantities of a month (ResumoQuantidadesForm shows them). Not in the first commit: written from its caller (PRIDAREX).</summary>
+    /// <summary>Resumo de Quantidades: the quantities of a month (ResumoQuantidadesForm shows them). Its caller: PRIDAREX.</summary>
     internal static class RelatorioResumoQuantidades
     {
         public static void FazRelatorio(string titulo)

@@ -10,7 +10,7 @@ namespace Folha.Relatorios
 {
     /// <summary>
     /// Choice of the report of the pay items entered (APT): the competência, the kind of pay sheet and the employees.
-    /// Not in the first commit: written from its callers (RelatorioApontamento, the export factory).
+    /// Its callers: RelatorioApontamento, the export factory.
     /// </summary>
     internal sealed class SelecaoLeiauteApontamentoForm : SelecaoLeiauteFormMultiFuncionalidades<FiltroApontamento>
     {

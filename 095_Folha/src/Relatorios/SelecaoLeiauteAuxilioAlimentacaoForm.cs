@@ -8,7 +8,7 @@ namespace Folha.Relatorios
     /// <summary>
     /// Choice of the meal-voucher list (RVA): the month, the kind of voucher and the pay items of
     /// SelecaoRelacaoAuxilioAlimentacaoUserControl; the companies are the office's with Multiempresa.
-    /// Not in the first commit: written from its callers (RelatorioAuxilioAlimentacao, the export factories).
+    /// Its callers: RelatorioAuxilioAlimentacao, the export factories.
     /// </summary>
     internal sealed class SelecaoLeiauteAuxilioAlimentacaoForm : SelecaoLeiauteFormMultiFuncionalidades<DocumentoRelacaoValeAlimentacao.FiltroRelacaoValeAlimentacao>
     {

@@ -8,7 +8,7 @@ namespace Folha.Relatorios
 {
     /// <summary>
     /// Choice of the report of the termination provisions (PRR): the competência and the employees.
-    /// Not in the first commit: written from its callers (RelatorioProvisaoRescisoes, the export factory).
+    /// Its callers: RelatorioProvisaoRescisoes, the export factory.
     /// </summary>
     internal sealed class SelecaoLeiauteProvisaoRescisoesForm : SelecaoLeiauteFormMultiFuncionalidades<FiltroProvisaoRescisoes>
     {

@@ -4,8 +4,8 @@ using ELDETEC.Radar.Windows.Relatorio;
 namespace Folha.Relatorios
 {
     /// <summary>
-    /// Choice of the relation of the qualificação cadastral returns (RQC): the employees in the tab Filtro. Not in the
-    /// first commit: written from its caller (RelatorioQualificacaoRetorno).
+    /// Choice of the relation of the qualificação cadastral returns (RQC): the employees in the tab Filtro. Its caller:
+    /// RelatorioQualificacaoRetorno.
     /// </summary>
     internal sealed class SelecaoLeiauteQualificacaoRetornoForm : SelecaoLeiauteFormMultiFuncionalidades<FiltroEmpregados>
     {

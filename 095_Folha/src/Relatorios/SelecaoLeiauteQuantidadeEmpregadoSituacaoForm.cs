@@ -7,7 +7,7 @@ using WK.Windows.Forms;
 
 namespace Folha.Relatorios
 {
-    /// <summary>Choice of the head count by situation (QES): the date of the situations. Not in the first commit: written from its caller.</summary>
+    /// <summary>Choice of the head count by situation (QES): the date of the situations.</summary>
     internal sealed class SelecaoLeiauteQuantidadeEmpregadoSituacaoForm : SelecaoLeiauteFormMultiFuncionalidades<FiltroQuantidadeEmpregadoSituacao>
     {
         private readonly DataTextBox dataTextBox = new DataTextBox { Name = "dataTextBox", Location = new Point(90, 8), Size = new Size(88, 20) };

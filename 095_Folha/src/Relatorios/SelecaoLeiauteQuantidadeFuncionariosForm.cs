@@ -10,7 +10,7 @@ namespace Folha.Relatorios
     /// <summary>
     /// Choice of the head count report (QFU): the month of SelecaoQuantidadeFuncionariosUserControl;
     /// the companies are the office's with Multiempresa, else the company open.
-    /// Not in the first commit: written from its callers (RelatorioQuantidadeFuncionarios, the export factories).
+    /// Its callers: RelatorioQuantidadeFuncionarios, the export factories.
     /// </summary>
     internal sealed class SelecaoLeiauteQuantidadeFuncionariosForm : SelecaoLeiauteFormMultiFuncionalidades<FiltroQuantidadeFuncionarios>
     {

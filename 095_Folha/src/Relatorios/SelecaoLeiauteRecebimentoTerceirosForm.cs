@@ -8,7 +8,7 @@ namespace Folha.Relatorios
 {
     /// <summary>
     /// Choice of the report of FPRec's receipts (RRC): the dates of emission and the branch (0: all).
-    /// Not in the first commit: written from its callers (RelatorioRecebimentoTerceiros, the export factory).
+    /// Its callers: RelatorioRecebimentoTerceiros, the export factory.
     /// </summary>
     internal sealed class SelecaoLeiauteRecebimentoTerceirosForm : SelecaoLeiauteFormMultiFuncionalidades<FiltroRecebimento>
     {

@@ -10,7 +10,7 @@ namespace Folha.Relatorios
     /// <summary>
     /// Choice of the relation of accumulators (ACU): the competências of the calculations, the kind of pay sheet
     /// ((Nenhum): all) and the employees.
-    /// Not in the first commit: written from its callers (RelatorioRelacaoAcumuladores, the export factory).
+    /// Its callers: RelatorioRelacaoAcumuladores, the export factory.
     /// </summary>
     internal sealed class SelecaoLeiauteRelacaoAcumuladoresForm : SelecaoLeiauteFormMultiFuncionalidades<FiltroRelacaoAcumuladores>
     {

@@ -10,7 +10,7 @@ namespace Folha.Relatorios
 {
     /// <summary>
     /// Choice of the relation of the employees' children (RFI): the date of the ages and the oldest age in the
-    /// tab Filtro, the employees. Not in the first commit: written from its callers (RelatorioRelacaoFilhos, the export factory).
+    /// tab Filtro, the employees. Its callers: RelatorioRelacaoFilhos, the export factory.
     /// </summary>
     internal sealed class SelecaoLeiauteRelacaoFilhosForm : SelecaoLeiauteFormMultiFuncionalidades<FiltroRelacaoFilhos>
     {

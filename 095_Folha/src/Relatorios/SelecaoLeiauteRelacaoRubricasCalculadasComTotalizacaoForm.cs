@@ -10,7 +10,7 @@ namespace Folha.Relatorios
     /// <summary>
     /// Choice of the calculated pay items of a period with totals (RCT): the competências of the calculations, the kind of pay sheet
     /// ((Nenhum): all) and the employees.
-    /// Not in the first commit: written from its callers (RelatorioRelacaoRubricasCalculadasComTotalizacao, the export factory).
+    /// Its callers: RelatorioRelacaoRubricasCalculadasComTotalizacao, the export factory.
     /// </summary>
     internal sealed class SelecaoLeiauteRelacaoRubricasCalculadasComTotalizacaoForm : SelecaoLeiauteFormMultiFuncionalidades<FiltroRubricasCalculadasComTotalizacao>
     {

@@ -7,7 +7,7 @@ using WK.Windows.Forms;
 
 namespace Folha.Relatorios
 {
-    /// <summary>Choice of the summary of quantities (RQT): the month. Not in the first commit: written from its caller.</summary>
+    /// <summary>Choice of the summary of quantities (RQT): the month.</summary>
     internal sealed class SelecaoLeiauteResumoQuantidadesForm : SelecaoLeiauteFormMultiFuncionalidades<FiltroResumoQuantidades>
     {
         private readonly CompetenciaTextBox competenciaTextBox = new CompetenciaTextBox { Name = "competenciaTextBox", Location = new Point(90, 8), Size = new Size(60, 20) };

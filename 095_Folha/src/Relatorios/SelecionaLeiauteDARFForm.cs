@@ -37,7 +37,7 @@ namespace Folha.Relatorios
 			get { return selecaoPeriodoControl.FiltroIRRF; }
 		}
 
-		/// <summary>The issue asked: dates, kind, employees (or companies), bar code and remarks.</summary>
+		/// <summary>What the DARF is issued with: dates, kind, employees (or companies), bar code and remarks.</summary>
 		public FiltroEmissaoDARF FiltroEmissaoDARF
 		{
 			get
