@@ -279,7 +279,7 @@ namespace Folha
             {
                 if (e.Column == responsavelEnvioAutomaticoGridColumn)
                 {
-                    var responsavel = ResponsavelBiz.Le((uint)dataItem.IdResponsavel);
+                    var responsavel = ResponsavelBiz.Le(dataItem.IdResponsavel);
                     // If the responsible person is not found, the cell keeps its default text.
                     if (responsavel != null)
                     {
