@@ -323,7 +323,7 @@ public partial class MainForm : ELDETEC.Radar.Windows.RadarDataForm
         this.arquivoPropriedadesGeraisMenuItem = new System.Windows.Forms.MenuItem();
         this.arquivoPropriedadesFiliaisMenuItem = new System.Windows.Forms.MenuItem();
         this.arquivoPropriedadesPermissoesMenuItem = new System.Windows.Forms.MenuItem();
-        this.menuItem7 = new System.Windows.Forms.MenuItem();
+        this.arquivoSeparadorEmailMenuItem = new System.Windows.Forms.MenuItem();
         this.emailMenuItem = new System.Windows.Forms.MenuItem();
         this.arquivoSeparador2MenuItem = new System.Windows.Forms.MenuItem();
         this.arquivoExportarMenuItem = new System.Windows.Forms.MenuItem();
@@ -337,7 +337,7 @@ public partial class MainForm : ELDETEC.Radar.Windows.RadarDataForm
         this.exibirEmpresasFiliaisMenuItem = new System.Windows.Forms.MenuItem();
         this.exibirCalculadoraMenuItem = new System.Windows.Forms.MenuItem();
         this.exibirResumoQuantidadesMenuItem = new System.Windows.Forms.MenuItem();
-        this.menuItem6 = new System.Windows.Forms.MenuItem();
+        this.exibirSeparadorAvisosMenuItem = new System.Windows.Forms.MenuItem();
         this.exibirAvisosVencimentos = new System.Windows.Forms.MenuItem();
         this.ajudaMenuItem = new System.Windows.Forms.MenuItem();
         this.ajudaAjudaRadarMenuItem = new System.Windows.Forms.MenuItem();
@@ -626,7 +626,7 @@ public partial class MainForm : ELDETEC.Radar.Windows.RadarDataForm
         this.relLegalCadastroNISRetornoMenuItem = new System.Windows.Forms.MenuItem();
         this.relLegalAudespMenuItem = new System.Windows.Forms.MenuItem();
         this.relLegalCoderpMenuItem = new System.Windows.Forms.MenuItem();
-        this.menuItem11 = new System.Windows.Forms.MenuItem();
+        this.relSeparadorESocialMenuItem = new System.Windows.Forms.MenuItem();
         this.releSocialMenuItem = new System.Windows.Forms.MenuItem();
         this.releSocialRelacaoEventosEnviadosMenuItem = new System.Windows.Forms.MenuItem();
         this.releSocialRelacaoINSSFolhaXeSocialMenuItem = new System.Windows.Forms.MenuItem();
@@ -669,8 +669,8 @@ public partial class MainForm : ELDETEC.Radar.Windows.RadarDataForm
         this.relOperProvisaoRescisoesMenuItem = new System.Windows.Forms.MenuItem();
         this.relOperSindicatosMenuItem = new System.Windows.Forms.MenuItem();
         this.relOperValeAlimentacaoMenuItem = new System.Windows.Forms.MenuItem();
-        this.menuItem3 = new System.Windows.Forms.MenuItem();
-        this.menuItem4 = new System.Windows.Forms.MenuItem();
+        this.relOperValeAlimentacaoReciboMenuItem = new System.Windows.Forms.MenuItem();
+        this.relOperValeAlimentacaoRelacaoMenuItem = new System.Windows.Forms.MenuItem();
         this.relOperEvtosProgramadosMenuItem = new System.Windows.Forms.MenuItem();
         this.relQuantidadeFuncionariosMenuItem = new System.Windows.Forms.MenuItem();
         this.relatoriosQuantidadeFuncionariosMenuItem = new System.Windows.Forms.MenuItem();
@@ -686,7 +686,7 @@ public partial class MainForm : ELDETEC.Radar.Windows.RadarDataForm
         this.relOperCentrosCustosMenuItem = new System.Windows.Forms.MenuItem();
         this.relaSeparador5MenuItem = new System.Windows.Forms.MenuItem();
         this.relGeracaoAgrupamentosMenuItem = new System.Windows.Forms.MenuItem();
-        this.menuItem8 = new System.Windows.Forms.MenuItem();
+        this.relSeparadorFavoritosMenuItem = new System.Windows.Forms.MenuItem();
         this.favoritosMenuItem = new System.Windows.Forms.MenuItem();
         this.relatoriosPowerBIMenuItem = new System.Windows.Forms.MenuItem();
         this.eSocialMenuItem = new System.Windows.Forms.MenuItem();

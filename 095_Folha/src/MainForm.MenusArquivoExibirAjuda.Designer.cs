@@ -375,7 +375,7 @@ namespace Folha
             this.arquivoFecharEmpresaMenuItem,
             this.arquivoSeparator1MenuItem,
             this.arquivoPropriedadesMenuItem,
-            this.menuItem7,
+            this.arquivoSeparadorEmailMenuItem,
             this.emailMenuItem,
             this.arquivoSeparador2MenuItem,
             this.arquivoExportarMenuItem,
@@ -408,9 +408,9 @@ namespace Folha
 			this.radarCommandList.SetCommand(this.arquivoPropriedadesPermissoesMenuItem, this.arquivoPropriedadesPermissoesCommand);
 			this.arquivoPropriedadesPermissoesMenuItem.Index = 2;
 			this.arquivoPropriedadesPermissoesMenuItem.Text = "&Permissões Web...";
-			this.radarCommandList.SetCommand(this.menuItem7, null);
-			this.menuItem7.Index = 4;
-			this.menuItem7.Text = "-";
+			this.radarCommandList.SetCommand(this.arquivoSeparadorEmailMenuItem, null);
+			this.arquivoSeparadorEmailMenuItem.Index = 4;
+			this.arquivoSeparadorEmailMenuItem.Text = "-";
 			this.radarCommandList.SetCommand(this.emailMenuItem, this.arquivoEmailCommand);
 			this.emailMenuItem.Index = 5;
 			this.emailMenuItem.Text = "&E-mail...";
@@ -441,7 +441,7 @@ namespace Folha
             this.exibirEmpresasFiliaisMenuItem,
             this.exibirCalculadoraMenuItem,
             this.exibirResumoQuantidadesMenuItem,
-            this.menuItem6,
+            this.exibirSeparadorAvisosMenuItem,
             this.exibirAvisosVencimentos});
 			this.exibirMenuItem.Text = "E&xibir";
 			this.radarCommandList.SetCommand(this.exibirBarraFerramentasMenuItem, null);
@@ -462,9 +462,9 @@ namespace Folha
 			this.radarCommandList.SetCommand(this.exibirResumoQuantidadesMenuItem, this.exibirResumoQuantidadesCommand);
 			this.exibirResumoQuantidadesMenuItem.Index = 5;
 			this.exibirResumoQuantidadesMenuItem.Text = "&Resumo de Quantidades...";
-			this.radarCommandList.SetCommand(this.menuItem6, null);
-			this.menuItem6.Index = 6;
-			this.menuItem6.Text = "-";
+			this.radarCommandList.SetCommand(this.exibirSeparadorAvisosMenuItem, null);
+			this.exibirSeparadorAvisosMenuItem.Index = 6;
+			this.exibirSeparadorAvisosMenuItem.Text = "-";
 			this.radarCommandList.SetCommand(this.exibirAvisosVencimentos, this.exibirAvisosVencimentosCommand);
 			this.exibirAvisosVencimentos.Index = 7;
 			this.exibirAvisosVencimentos.Text = "&Avisos de Vencimentos...";

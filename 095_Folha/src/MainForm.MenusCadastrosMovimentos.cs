@@ -495,13 +495,13 @@ namespace Folha
         this.relGuiaMenuItem,
         this.relSeparador3MenuItem,
         this.relLegaMenuItem,
-        this.menuItem11,
+        this.relSeparadorESocialMenuItem,
         this.releSocialMenuItem,
         this.relSeparador4MenuItem,
         this.relOperMenuItem,
         this.relaSeparador5MenuItem,
         this.relGeracaoAgrupamentosMenuItem,
-        this.menuItem8,
+        this.relSeparadorFavoritosMenuItem,
         this.favoritosMenuItem,
         this.relatoriosPowerBIMenuItem});
             this.relatoriosMenuItem.Text = "&Relatórios";

@@ -536,11 +536,11 @@ namespace Folha
             this.relLegalCoderpMenuItem.Index = 8;
             this.relLegalCoderpMenuItem.Text = "Cod&erp...";
             // 
-            // menuItem11
+            // relSeparadorESocialMenuItem
             // 
-            this.radarCommandList.SetCommand(this.menuItem11, null);
-            this.menuItem11.Index = 13;
-            this.menuItem11.Text = "-";
+            this.radarCommandList.SetCommand(this.relSeparadorESocialMenuItem, null);
+            this.relSeparadorESocialMenuItem.Index = 13;
+            this.relSeparadorESocialMenuItem.Text = "-";
             // 
             // releSocialMenuItem
             // 
@@ -848,21 +848,21 @@ namespace Folha
             this.radarCommandList.SetCommand(this.relOperValeAlimentacaoMenuItem, null);
             this.relOperValeAlimentacaoMenuItem.Index = 16;
             this.relOperValeAlimentacaoMenuItem.MenuItems.AddRange(new System.Windows.Forms.MenuItem[] {
-            this.menuItem3,
-            this.menuItem4});
+            this.relOperValeAlimentacaoReciboMenuItem,
+            this.relOperValeAlimentacaoRelacaoMenuItem});
             this.relOperValeAlimentacaoMenuItem.Text = "Va&le-Alimentação";
             // 
-            // menuItem3
+            // relOperValeAlimentacaoReciboMenuItem
             // 
-            this.radarCommandList.SetCommand(this.menuItem3, this.relatoriosOperValeAlimReciboCommand);
-            this.menuItem3.Index = 0;
-            this.menuItem3.Text = "&Recibo...";
+            this.radarCommandList.SetCommand(this.relOperValeAlimentacaoReciboMenuItem, this.relatoriosOperValeAlimReciboCommand);
+            this.relOperValeAlimentacaoReciboMenuItem.Index = 0;
+            this.relOperValeAlimentacaoReciboMenuItem.Text = "&Recibo...";
             // 
-            // menuItem4
+            // relOperValeAlimentacaoRelacaoMenuItem
             // 
-            this.radarCommandList.SetCommand(this.menuItem4, this.relatoriosOperValeAlimRelacaoCommand);
-            this.menuItem4.Index = 1;
-            this.menuItem4.Text = "Re&lação...";
+            this.radarCommandList.SetCommand(this.relOperValeAlimentacaoRelacaoMenuItem, this.relatoriosOperValeAlimRelacaoCommand);
+            this.relOperValeAlimentacaoRelacaoMenuItem.Index = 1;
+            this.relOperValeAlimentacaoRelacaoMenuItem.Text = "Re&lação...";
             // 
             // relOperEvtosProgramadosMenuItem
             // 
@@ -960,11 +960,11 @@ namespace Folha
             this.relGeracaoAgrupamentosMenuItem.Index = 18;
             this.relGeracaoAgrupamentosMenuItem.Text = "Agr&upamentos...";
             // 
-            // menuItem8
+            // relSeparadorFavoritosMenuItem
             // 
-            this.radarCommandList.SetCommand(this.menuItem8, null);
-            this.menuItem8.Index = 19;
-            this.menuItem8.Text = "-";
+            this.radarCommandList.SetCommand(this.relSeparadorFavoritosMenuItem, null);
+            this.relSeparadorFavoritosMenuItem.Index = 19;
+            this.relSeparadorFavoritosMenuItem.Text = "-";
             // 
             // favoritosMenuItem
             // 

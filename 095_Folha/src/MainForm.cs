@@ -493,12 +493,12 @@ namespace Folha
         private WK.Windows.Forms.Command relatoriosOperAtestadosExamesCommand;
         private MenuItem relOperAtestadosExamesRequisicaoMenuItem;
         private WK.Windows.Forms.Command relatoriosOperAtestadosRequisicaoCommand;
-        private MenuItem menuItem3;
-        private MenuItem menuItem4;
+        private MenuItem relOperValeAlimentacaoReciboMenuItem;
+        private MenuItem relOperValeAlimentacaoRelacaoMenuItem;
         private WK.Windows.Forms.Command relatoriosOperValeAlimRelacaoCommand;
         private MenuItem relRelacaoFilhosMenuItem;
         private MenuItem movimentosProgramacoesMenuItem;
-        private MenuItem menuItem6;
+        private MenuItem exibirSeparadorAvisosMenuItem;
         private MenuItem exibirAvisosVencimentos;
         private MenuItem relCalcRelacaoCustosMenuItem;
         private MenuItem cadastrosPagamentosMenuItem;
@@ -564,7 +564,7 @@ namespace Folha
         private MenuItem relGuiaGPS2aViaMenuItem;
         private MenuItem relTercRecebimentosMenuItem;
         private MenuItem emailMenuItem;
-        private MenuItem menuItem7;
+        private MenuItem arquivoSeparadorEmailMenuItem;
         private MenuItem exibirCalculadoraMenuItem;
         private WK.Windows.Forms.Command exibirCalculadoraCommand;
         private MenuItem movimentosAdicionaisMenuItem;
@@ -660,7 +660,7 @@ namespace Folha
         private WK.Windows.Forms.Command eSocialMensageriaCommand;
         private ToolBarButton relatorioFavoritosToolBarButton;
         private WK.Windows.Forms.Command relatoriosFavoritosCommand;
-        private MenuItem menuItem8;
+        private MenuItem relSeparadorFavoritosMenuItem;
         private MenuItem favoritosMenuItem;
         private MenuItem arquivoPropriedadesPermissoesMenuItem;
         private WK.Windows.Forms.Command arquivoPropriedadesPermissoesCommand;
@@ -692,7 +692,7 @@ namespace Folha
         private MenuItem cadastroEventoseSocialMenuItem;
         private MenuItem cadastroEventoseSocialTabelasMenuItem;
         private MenuItem cadastroEventoseSocialIncidenciasMenuItem;
-        private MenuItem menuItem11;
+        private MenuItem relSeparadorESocialMenuItem;
         private MenuItem releSocialMenuItem;
         private MenuItem releSocialRelacaoEventosEnviadosMenuItem;
         private MenuItem releSocialRelacaoINSSFolhaXeSocialMenuItem;
