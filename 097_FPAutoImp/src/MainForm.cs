@@ -24,7 +24,7 @@ namespace FPAutoImp
         /// Keyed by import name; each value lists the companies already imported for that import.
         /// </summary>
         private Dictionary<String, List<String>> empresasImportadasPorImportacao = new Dictionary<String, List<String>>();
-#if false // declared again in MainForm.2.cs, which builds it
+#if false // declared again in MainForm.Importacoes.cs, which builds it
         /// <summary>
         /// Maps a record-type checkbox to the text fields it governs.
         /// </summary>
