@@ -809,7 +809,7 @@ namespace FPPainel
             {
                 var changeFilter = default(WK.Windows.Win32.CHANGEFILTERSTRUCT);
                 changeFilter.size = (uint)System.Runtime.InteropServices.Marshal.SizeOf(changeFilter);
-                changeFilter.info = (WK.Windows.Win32.MessageFilterInfo)0;
+                changeFilter.info = WK.Windows.Win32.MessageFilterInfo.None;
 
                 WK.Windows.Win32.ChangeWindowMessageFilterEx(base.Handle, 0X004A, WK.Windows.Win32.ChangeWindowMessageFilterExAction.Allow, ref changeFilter);
             }

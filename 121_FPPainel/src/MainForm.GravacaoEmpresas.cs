@@ -166,7 +166,7 @@ namespace FPPainel
                     {
                         if (registro.IdResponsavel != 0)
                         {                            
-                            foreach (var eve in registro.Eventos.Where(x => (int)x.Status <= 2))
+                            foreach (var eve in registro.Eventos.Where(x => x.Status <= StatusRegistroeSocial.AguardandoRetornoAssincrono))
                             {
                                 if (registro.IdResponsavel != 0)
                                     eve.IdResponsavel = registro.IdResponsavel;
