@@ -38,9 +38,9 @@ namespace CRClient.UserControls
 					}
 				}
 			}
-			catch (Exception exception1)
+			catch (Exception ex)
 			{
-				Helper.GravaWKLog(exception1, "[ERRO] Uma exceção ocorreu ao tentar instalar o serviço DALDADEXExplorer!");
+				Helper.GravaWKLog(ex, "[ERRO] Uma exceção ocorreu ao tentar instalar o serviço DALDADEXExplorer!");
 			}
 			finally
 			{
@@ -104,22 +104,22 @@ namespace CRClient.UserControls
 			}
 			// The explorer link goes one row below the last listed module, e.g. index 4 puts it at
 			// Y = 100.
-			int num = ultimoIndice + 1;
-			bool flag = Helper.DALDADEXExplorerInstalador.ServicoInstalado();
+			int linhaExplorer = ultimoIndice + 1;
+			bool explorerInstalado = Helper.DALDADEXExplorerInstalador.ServicoInstalado();
 			Point point2 = new Point();
 			LinkLabel linkLabel2 = new LinkLabel();
 			point2.X = 6;
-			point2.Y = num * 20;
+			point2.Y = linhaExplorer * 20;
 			linkLabel2.Height = 20;
 			linkLabel2.Width = 150;
-			linkLabel2.Text = (flag ? "Abrir ELDETEC Explorer" : "Instalar ELDETEC Explorer");
+			linkLabel2.Text = (explorerInstalado ? "Abrir ELDETEC Explorer" : "Instalar ELDETEC Explorer");
 			linkLabel2.Location = point2;
 			// Always enabled, whatever the access statuses.
 			linkLabel2.Enabled = true;
 			linkLabel2.LinkClicked += new LinkLabelLinkClickedEventHandler(this.OnLinkLabelExecucaoLinkWKExplorerClickedEventHandler);
 			ModulosDisponiveisUserControl.StatusWKExplorer instance = new ModulosDisponiveisUserControl.StatusWKExplorer
 				{
-					EstaInstalado = flag,
+					EstaInstalado = explorerInstalado,
 					LinkLabel = linkLabel2
 				};
 			linkLabel2.Links.Add(new LinkLabel.Link(0, -1)
