@@ -34,9 +34,9 @@ namespace SolsaZo
     /// Both branches release native resources, so cleanup runs whether disposal is explicit or not.
     /// </summary>
     [HandleProcessCorruptedStateExceptions]
-    protected virtual void Dispose( Boolean A_0 )
+    protected virtual void Dispose( Boolean disposing )
       {
-        if ( A_0 )
+        if ( disposing )
           {
             LiberarRecursos();
           }

@@ -14,9 +14,9 @@ namespace SolsaZo
     unsafe private CGDIntegracao         *  m_pGDIntegracao;
     unsafe private CGDIntegracaoPonteDotNet  * m_pIntegracaoPonte;
 
-    protected virtual void Dispose( Boolean A_0 )
+    protected virtual void Dispose( Boolean disposing )
       {
-        if ( A_0 )
+        if ( disposing )
           {
             LiberarRecursos();
           }

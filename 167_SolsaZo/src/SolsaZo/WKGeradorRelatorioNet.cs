@@ -104,9 +104,9 @@ namespace SolsaZo
         GC.KeepAlive( this );
       }
 
-    protected virtual void Dispose( Boolean A_0 )
+    protected virtual void Dispose( Boolean disposing )
       {
-        if ( A_0 )
+        if ( disposing )
           {
             LiberarRecursos();
           }
