@@ -15,11 +15,11 @@ namespace CRClient.UserControls
 
 		private void OnLinkLabelExecucaoLinkWKExplorerClickedEventHandler(object sender, LinkLabelLinkClickedEventArgs e)
 		{
-			LinkLabel s = (LinkLabel)sender;
+			LinkLabel linkLabel = (LinkLabel)sender;
 			// Disabled for the whole call and re-enabled in finally, even on failure, so repeated
 			// clicks cannot start a second install.
-			s.Enabled = false;
-			ModulosDisponiveisUserControl.StatusWKExplorer x = e.Link.LinkData as ModulosDisponiveisUserControl.StatusWKExplorer;
+			linkLabel.Enabled = false;
+			ModulosDisponiveisUserControl.StatusWKExplorer statusExplorer = e.Link.LinkData as ModulosDisponiveisUserControl.StatusWKExplorer;
 			try
 			{
 				// The lock is static, so every instance of this control shares it.
@@ -34,7 +34,7 @@ namespace CRClient.UserControls
 					}
 					else if (Helper.DALDADEXExplorerInstalador.Instalar(this.Usuario.Credentials) == global::CR.Common.ConfiguracaoDALDADEXExplorerInstalador.CodigosRetorno.Instalado)
 					{
-						x.LinkLabel.Text = "Abrir ELDETEC Explorer";
+						statusExplorer.LinkLabel.Text = "Abrir ELDETEC Explorer";
 					}
 				}
 			}
@@ -44,7 +44,7 @@ namespace CRClient.UserControls
 			}
 			finally
 			{
-				s.Enabled = true;
+				linkLabel.Enabled = true;
 			}
 		}
 
