@@ -15,11 +15,11 @@ namespace CRClient.UserControls
 
 		private void OnLinkLabelExecucaoLinkWKExplorerClickedEventHandler(object sender, LinkLabelLinkClickedEventArgs e)
 		{
-			LinkLabel s = (LinkLabel)sender;
+			LinkLabel linkLabel = (LinkLabel)sender;
 			// Disabled for the whole call and re-enabled in finally, even on failure, so repeated
 			// clicks cannot start a second install.
-			s.Enabled = false;
-			ModulosDisponiveisUserControl.StatusWKExplorer x = e.Link.LinkData as ModulosDisponiveisUserControl.StatusWKExplorer;
+			linkLabel.Enabled = false;
+			ModulosDisponiveisUserControl.StatusWKExplorer statusExplorer = e.Link.LinkData as ModulosDisponiveisUserControl.StatusWKExplorer;
 			try
 			{
 				// The lock is static, so every instance of this control shares it.
@@ -34,17 +34,17 @@ namespace CRClient.UserControls
 					}
 					else if (Helper.DALDADEXExplorerInstalador.Instalar(this.Usuario.Credentials) == global::CR.Common.ConfiguracaoDALDADEXExplorerInstalador.CodigosRetorno.Instalado)
 					{
-						x.LinkLabel.Text = "Abrir ELDETEC Explorer";
+						statusExplorer.LinkLabel.Text = "Abrir ELDETEC Explorer";
 					}
 				}
 			}
-			catch (Exception exception1)
+			catch (Exception ex)
 			{
-				Helper.GravaWKLog(exception1, "[ERRO] Uma exceção ocorreu ao tentar instalar o serviço DALDADEXExplorer!");
+				Helper.GravaWKLog(ex, "[ERRO] Uma exceção ocorreu ao tentar instalar o serviço DALDADEXExplorer!");
 			}
 			finally
 			{
-				s.Enabled = true;
+				linkLabel.Enabled = true;
 			}
 		}
 
@@ -104,22 +104,22 @@ namespace CRClient.UserControls
 			}
 			// The explorer link goes one row below the last listed module, e.g. index 4 puts it at
 			// Y = 100.
-			int num = ultimoIndice + 1;
-			bool flag = Helper.DALDADEXExplorerInstalador.ServicoInstalado();
+			int linhaExplorer = ultimoIndice + 1;
+			bool explorerInstalado = Helper.DALDADEXExplorerInstalador.ServicoInstalado();
 			Point point2 = new Point();
 			LinkLabel linkLabel2 = new LinkLabel();
 			point2.X = 6;
-			point2.Y = num * 20;
+			point2.Y = linhaExplorer * 20;
 			linkLabel2.Height = 20;
 			linkLabel2.Width = 150;
-			linkLabel2.Text = (flag ? "Abrir ELDETEC Explorer" : "Instalar ELDETEC Explorer");
+			linkLabel2.Text = (explorerInstalado ? "Abrir ELDETEC Explorer" : "Instalar ELDETEC Explorer");
 			linkLabel2.Location = point2;
 			// Always enabled, whatever the access statuses.
 			linkLabel2.Enabled = true;
 			linkLabel2.LinkClicked += new LinkLabelLinkClickedEventHandler(this.OnLinkLabelExecucaoLinkWKExplorerClickedEventHandler);
 			ModulosDisponiveisUserControl.StatusWKExplorer instance = new ModulosDisponiveisUserControl.StatusWKExplorer
 				{
-					EstaInstalado = flag,
+					EstaInstalado = explorerInstalado,
 					LinkLabel = linkLabel2
 				};
 			linkLabel2.Links.Add(new LinkLabel.Link(0, -1)
