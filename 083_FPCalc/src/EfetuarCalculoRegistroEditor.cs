@@ -474,7 +474,7 @@ namespace FPCalc
 		}
 	}
 
-#if false // CalculoTag, CalculoMultiEmpresasTag, CalculoEmpresaUnicaTag: part 101 holds them (CalculoTag.cs)
+#if false // CalculoTag, CalculoMultiEmpresasTag, CalculoEmpresaUnicaTag: the newer CalculoTag.cs holds them
 	/// <summary>
 	/// Carries the caller's options into the save handler. A remote handler is required, so the
 	/// save handler can always subscribe to it.

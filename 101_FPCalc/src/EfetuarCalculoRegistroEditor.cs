@@ -5,8 +5,8 @@ using ELDETEC.Radar.Objetos;
 namespace FPCalc
 {
 	/// <summary>
-	/// The members of Efetuar Cálculos' editor that part 101's view uses and part 083's editor
-	/// (an older version) lacks: the accounting's integrations and the release to the Radar web.
+	/// The members of Efetuar Cálculos' editor that its view uses and the older editor compiled with
+	/// it lacks: the accounting's integrations and the release to the Radar web.
 	/// </summary>
 	public partial class EfetuarCalculoRegistroEditor
 	{
