@@ -299,8 +299,7 @@ namespace FPMultVinc {
             obj = this.CalculoBiz.Busca(calculoFiltro);
 
             // Any completed calculation returned is enough to block, whatever its number.
-            bool result = obj.Length > 0;
-            return result;
+            return obj.Length > 0;
         }
 
         private void funcionarioCustomValidator_CustomValidation(object sender, CustomValidationEventArgs e) {
