@@ -383,9 +383,9 @@ namespace DFEvProg
                 Filial[] filiais = FilialBiz.Busca();
                 // The indexer overwrites, so a later miss may run this again.
                 Array.ForEach(filiais, filial => filialConsiderarMesmaSemanaPerdaDSRDictionary[filial.Id] = false);
-                Array.ForEach(filiais, (Action<Filial>)(filial => this.filialConsideraRefEmDiasDictionary[filial.Id] = false));
-                Array.ForEach(filiais, (Action<Filial>)(filial => this.filialConsideraRefEmAvosDictionary[filial.Id] = false));
-                Array.ForEach(filiais, (Action<Filial>)(filial => this.filialConsiderarRegimeParcialFeriasDictionary[filial.Id] = false));
+                Array.ForEach(filiais, filial => this.filialConsideraRefEmDiasDictionary[filial.Id] = false);
+                Array.ForEach(filiais, filial => this.filialConsideraRefEmAvosDictionary[filial.Id] = false);
+                Array.ForEach(filiais, filial => this.filialConsiderarRegimeParcialFeriasDictionary[filial.Id] = false);
             }
             else
             {
