@@ -30,7 +30,7 @@ namespace FPCalc
 
 		public override ushort[] GetIds()
 		{
-			return vinculoTextBox.ItensSelecionados.Select(v => (ushort)v.Id).ToArray();
+			return vinculoTextBox.ItensSelecionados.Select(v => v.Id).ToArray();
 		}
 
 		public override bool ValidaCampos(ExcecaoValidator validador)
