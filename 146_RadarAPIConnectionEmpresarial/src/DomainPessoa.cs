@@ -12,26 +12,26 @@ namespace Radar.API.Connection.Empresarial
         /// Releases the resources held by the domain and then those of
         /// the base class.
         /// </summary>
-        /// <param name="A_0">The flag of auto-destruct</param>
+        /// <param name="disposing">The flag of auto-destruct</param>
         protected override void Dispose(
-                    [MarshalAs(UnmanagedType.U1)] bool A_0)
+                    [MarshalAs(UnmanagedType.U1)] bool disposing)
         {
-            // Both branches end up calling axhg, because ReleaseResources only forwards to it. A_0
+            // Both branches end up calling axhg, because ReleaseResources only forwards to it. disposing
             // only picks which path reaches it.
-            if (A_0)
+            if (disposing)
             {
                 try
                 {
                     ReleaseResources();
 
                     // The finally block still runs base.Dispose before this return, so the lines
-                    // below run only when A_0 is false.
+                    // below run only when disposing is false.
                     return;
                 }
                 finally
                 {
                     // This runs even if releasing throws, so the base class always gets disposed.
-                    base.Dispose(A_0);
+                    base.Dispose(disposing);
                 }
             }
 
@@ -41,7 +41,7 @@ namespace Radar.API.Connection.Empresarial
             }
             finally
             {
-                base.Dispose(A_0);
+                base.Dispose(disposing);
             }
         }
 

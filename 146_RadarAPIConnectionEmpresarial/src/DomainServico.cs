@@ -17,12 +17,12 @@ namespace Radar.API.Connection.Empresarial
         /// Releases the resources held by the domain and then those of
         /// the base class.
         /// </summary>
-        /// <param name="A_0">The flag of auto-destruct</param>
-        protected override void Dispose([MarshalAs(UnmanagedType.U1)] bool A_0)
+        /// <param name="disposing">The flag of auto-destruct</param>
+        protected override void Dispose([MarshalAs(UnmanagedType.U1)] bool disposing)
         {
-            // When A_0 is true, ReleaseResources runs. When it is false, ReleaseUnmanagedResources
+            // When disposing is true, ReleaseResources runs. When it is false, ReleaseUnmanagedResources
             // runs directly. Either way, ReleaseUnmanagedResources runs exactly once per call.
-            if (A_0)
+            if (disposing)
             {
                 try
                 {
@@ -32,7 +32,7 @@ namespace Radar.API.Connection.Empresarial
                 {
                     // This runs in finally, so the base class is disposed with the same flag even
                     // when releasing throws.
-                    base.Dispose(A_0);
+                    base.Dispose(disposing);
                 }
             }
             else
@@ -45,7 +45,7 @@ namespace Radar.API.Connection.Empresarial
                 {
                     // This is the same ordering as the true branch: this class releases first,
                     // then the base class.
-                    base.Dispose(A_0);
+                    base.Dispose(disposing);
                 }
             }
         }

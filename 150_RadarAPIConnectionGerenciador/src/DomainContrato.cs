@@ -15,9 +15,9 @@ public partial class DomainContrato : WKDomainBase
 		return 12009u;
 	}
 
-	protected override void Dispose([MarshalAs(UnmanagedType.U1)] bool A_0)
+	protected override void Dispose([MarshalAs(UnmanagedType.U1)] bool disposing)
 	{
-		if (A_0)
+		if (disposing)
 		{
 			// The finally block runs base.Dispose(true) even when ReleaseResources throws, despite
 			// the early return.

@@ -15,9 +15,9 @@ public partial class DomainDefeito : WKDomainBase
 		return 12005u;
 	}
 
-	protected override void Dispose([MarshalAs(UnmanagedType.U1)] bool A_0)
+	protected override void Dispose([MarshalAs(UnmanagedType.U1)] bool disposing)
 	{
-		if (A_0)
+		if (disposing)
 		{
 			try
 			{
@@ -29,7 +29,7 @@ public partial class DomainDefeito : WKDomainBase
 				base.Dispose(true);
 			}
 		}
-		// When A_0 is false, arxd is called directly, and base.Dispose(false) still runs if it
+		// When disposing is false, arxd is called directly, and base.Dispose(false) still runs if it
 		// throws.
 		try
 		{
