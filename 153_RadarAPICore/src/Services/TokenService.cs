@@ -59,20 +59,20 @@ namespace Radar.API.Core.Services
         public static WKCredentials GetCredentialsFromToken(string token)
         {
             // An invalid, empty or expired token yields an empty credentials object, never null.
-            var claimsIdentity = new WKCredentials();
+            var credentials = new WKCredentials();
             var identity = GetClaimsIdentityFromToken(token);
             if (identity is not null)
             {
                 // A missing numeric claim gives a null value, and Convert turns that into 0, not
                 // an exception.
                 var claims = identity.Claims;
-                claimsIdentity.Empresa = claims.FirstOrDefault(c => c.Type == CLAIM_EMPRESA)?.Value;
-                claimsIdentity.IdUsuario = Convert.ToUInt32(claims.FirstOrDefault(c => c.Type == CLAIM_ID_USUARIO)?.Value);
-                claimsIdentity.NumeroSessao = Convert.ToUInt64(claims.FirstOrDefault(c => c.Type == CLAIM_NUMERO_SESSAO)?.Value);
-                claimsIdentity.IdIntegrador = Convert.ToUInt64(claims.FirstOrDefault(c => c.Type == CLAIM_ID_INTEGRADOR)?.Value);
+                credentials.Empresa = claims.FirstOrDefault(c => c.Type == CLAIM_EMPRESA)?.Value;
+                credentials.IdUsuario = Convert.ToUInt32(claims.FirstOrDefault(c => c.Type == CLAIM_ID_USUARIO)?.Value);
+                credentials.NumeroSessao = Convert.ToUInt64(claims.FirstOrDefault(c => c.Type == CLAIM_NUMERO_SESSAO)?.Value);
+                credentials.IdIntegrador = Convert.ToUInt64(claims.FirstOrDefault(c => c.Type == CLAIM_ID_INTEGRADOR)?.Value);
             }
 
-            return claimsIdentity;
+            return credentials;
         }
 
         /// <summary>
@@ -121,11 +121,7 @@ namespace Radar.API.Core.Services
             try
             {
                 var tokenHandler = new JwtSecurityTokenHandler();
-                var claimsIdentity = tokenHandler.ValidateToken(sToken, GetValidationParameters(), out var _).Identity as ClaimsIdentity;
-                if (claimsIdentity == null)
-                    return null;
-
-                return claimsIdentity;
+                return tokenHandler.ValidateToken(sToken, GetValidationParameters(), out var _).Identity as ClaimsIdentity;
             }
             catch (SecurityTokenExpiredException)
             {
