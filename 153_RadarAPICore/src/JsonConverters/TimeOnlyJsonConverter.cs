@@ -23,8 +23,7 @@ namespace Radar.API.Core.JsonConverters
         {
             // "r" writes full precision, for example "08:05:00.5000000", which the parser's
             // formats cannot read.
-            string formattedValue = value.ToString("r");
-            writer.WriteStringValue(formattedValue);
+            writer.WriteStringValue(value.ToString("r"));
         }
     }
 }
