@@ -1,6 +1,7 @@
 using System.Runtime.InteropServices;
 
 using Radar.API.Connection;
+using Radar.API.Model.Comercial;
 
 namespace Radar.API.Connection.Comercial
 {
@@ -13,7 +14,7 @@ namespace Radar.API.Connection.Comercial
 
 		protected override uint OnGetDomainType()
 		{
-			return 1001u;
+			return (uint)DomainType.NotaFiscal;
 		}
 
 		protected override void Dispose([MarshalAs(UnmanagedType.U1)] bool disposing)
