@@ -8,7 +8,7 @@ namespace Ponto.Relatorios
 {
 	/// <summary>
 	/// Apurações > Movimentos of Ponto (APU): the configuration, the choice (SelecaoLeiauteApuracaoForm), then DocumentoApuracoes in the preview.
-	/// Not in the first commit: written from its caller (PRIDAREX's code).
+	/// Called from PRIDAREX's code.
 	/// </summary>
 	internal static class RelatorioApuracao
 	{

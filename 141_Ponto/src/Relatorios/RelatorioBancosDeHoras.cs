@@ -8,7 +8,7 @@ namespace Ponto.Relatorios
 {
 	/// <summary>
 	/// Apurações > Bancos de Horas of Ponto (BHO): the configuration, the choice (SelecaoLeiauteBancosDeHorasForm), then DocumentoBancosDeHoras in the preview.
-	/// Not in the first commit: written from its caller (PRIDAREX's code).
+	/// Called from PRIDAREX's code.
 	/// </summary>
 	internal static class RelatorioBancosDeHoras
 	{

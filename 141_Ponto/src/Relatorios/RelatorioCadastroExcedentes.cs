@@ -8,7 +8,7 @@ namespace Ponto.Relatorios
 {
 	/// <summary>
 	/// Operacionais > Horas Extras Diferenciadas of Ponto (HED): the configuration, the choice (SelecaoLeiauteCadastroExcedentes), then DocumentoCadastroExcedentes in the preview.
-	/// Not in the first commit: written from its caller (PRIDAREX's code).
+	/// Called from PRIDAREX's code.
 	/// </summary>
 	internal static class RelatorioCadastroExcedentes
 	{

@@ -10,7 +10,7 @@ namespace Ponto.Relatorios
 	/// <summary>
 	/// Apurações > Cartões Ponto of Ponto (CPT): the configuration, the choice (SelecaoLeiauteCartaoPontoForm), then the
 	/// cards (DocumentoCartaoPonto.Documento) in the preview.
-	/// Not in the first commit: written from its caller (PRIDAREX's code).
+	/// Called from PRIDAREX's code.
 	/// </summary>
 	internal static class RelatorioCartaoPonto
 	{

@@ -8,7 +8,7 @@ namespace Ponto.Relatorios
 {
 	/// <summary>
 	/// Legais > Espelho Ponto of Ponto (ESP): the configuration, the choice (SelecaoLeiauteEspelhoPontoForm), then DocumentoEspelhoPonto in the preview.
-	/// Not in the first commit: written from its caller (PRIDAREX's code).
+	/// Called from PRIDAREX's code.
 	/// </summary>
 	internal static class RelatorioEspelhoPonto
 	{

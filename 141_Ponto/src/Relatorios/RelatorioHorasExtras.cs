@@ -8,7 +8,7 @@ namespace Ponto.Relatorios
 {
 	/// <summary>
 	/// Apurações > Horas Extras of Ponto (HEX): the configuration, the choice (SelecaoLeiauteHorasExtras), then DocumentoHorasExtras in the preview.
-	/// Not in the first commit: written from its caller (PRIDAREX's code).
+	/// Called from PRIDAREX's code.
 	/// </summary>
 	internal static class RelatorioHorasExtras
 	{

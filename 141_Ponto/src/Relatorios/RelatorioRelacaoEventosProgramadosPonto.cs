@@ -11,7 +11,7 @@ namespace Ponto.Relatorios
 	/// Operacionais > Rubricas Programadas of Ponto (EVP): as Folha's list (RelatorioRelacaoEventosProgramadosFolha), the
 	/// month and employees in the shared window, then the items that the time keeping programmed
 	/// (DocumentoEventosProgramadosPonto), one report per company when asked.
-	/// Not in the first commit: written from its caller (PRIDAREX's code).
+	/// Called from PRIDAREX's code.
 	/// </summary>
 	internal static class RelatorioRelacaoEventosProgramadosPonto
 	{

@@ -8,7 +8,7 @@ namespace Ponto.Relatorios
 {
 	/// <summary>
 	/// Apurações > Relação de Horas of Ponto (RHO): the configuration, the choice (SelecaoLeiauteRelacaoHorasForm), then DocumentoRelacaoHoras in the preview.
-	/// Not in the first commit: written from its caller (PRIDAREX's code).
+	/// Called from PRIDAREX's code.
 	/// </summary>
 	internal static class RelatorioRelacaoHoras
 	{

@@ -8,7 +8,7 @@ namespace Ponto.Relatorios
 {
 	/// <summary>
 	/// Operacionais > Reps of Ponto (REP): the configuration, the choice (SelecaoLeiauteRepForm), then DocumentoRep in the preview.
-	/// Not in the first commit: written from its caller (PRIDAREX's code).
+	/// Called from PRIDAREX's code.
 	/// </summary>
 	internal static class RelatorioRep
 	{

@@ -12,7 +12,6 @@ namespace Ponto.Relatorios
 	/// The filter of the time cards (SelecaoLeiauteCartaoPontoForm): the period, the situations the cards show (empty:
 	/// those of the time-keeping properties), those justified by name, the order of the employees and their grouping
 	/// by department.
-	/// Not in the first commit: written from its caller (141_Ponto/src/Relatorios/SelecaoLeiauteCartaoPontoForm.cs).
 	/// </summary>
 	internal sealed class SelecaoCartaoPontoUserControl : UserControl
 	{

@@ -4,7 +4,7 @@ namespace Ponto.Relatorios
 {
 	/// <summary>
 	/// The choice of the apurated movements (APU): the period, the situations (none: all) and the employees.
-	/// Not in the first commit: written from its callers (RelatorioApuracao, Ponto's export factory).
+	/// Used by RelatorioApuracao and by Ponto's export factory.
 	/// </summary>
 	internal sealed class SelecaoLeiauteApuracaoForm : SelecaoLeiautePeriodoPontoForm<FiltroApuracoes>
 	{

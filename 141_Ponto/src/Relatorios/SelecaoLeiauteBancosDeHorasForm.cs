@@ -6,7 +6,7 @@ namespace Ponto.Relatorios
 {
 	/// <summary>
 	/// The choice of the banks of hours (BHO): the period, only the balances or every movement, and the employees.
-	/// Not in the first commit: written from its callers (RelatorioBancosDeHoras, Ponto's export factory).
+	/// Used by RelatorioBancosDeHoras and by Ponto's export factory.
 	/// </summary>
 	internal sealed class SelecaoLeiauteBancosDeHorasForm : SelecaoLeiautePeriodoPontoForm<DocumentoBancosDeHoras.Filtro>
 	{

@@ -10,7 +10,7 @@ namespace Ponto.Relatorios
 {
 	/// <summary>
 	/// The choice of the differentiated overtime rules (HED): their type and the months of vigência (empty: open).
-	/// Not in the first commit: written from its callers (RelatorioCadastroExcedentes, Ponto's export factory).
+	/// Used by RelatorioCadastroExcedentes and by Ponto's export factory.
 	/// </summary>
 	internal sealed class SelecaoLeiauteCadastroExcedentes : SelecaoLeiauteFormMultiFuncionalidades<FiltroDocumentoCadastroExcedentes>
 	{

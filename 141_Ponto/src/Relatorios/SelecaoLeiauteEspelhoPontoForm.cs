@@ -9,7 +9,7 @@ namespace Ponto.Relatorios
 {
 	/// <summary>
 	/// The choice of the Espelho de Ponto (ESP): the month and the employees.
-	/// Not in the first commit: written from its caller (RelatorioEspelhoPonto).
+	/// Used by RelatorioEspelhoPonto.
 	/// </summary>
 	internal sealed class SelecaoLeiauteEspelhoPontoForm : SelecaoLeiauteFormMultiFuncionalidades<FiltroEspelhoPonto>
 	{

@@ -4,7 +4,7 @@ namespace Ponto.Relatorios
 {
 	/// <summary>
 	/// The choice of the overtime by rule and interval (HEX): the period and the employees.
-	/// Not in the first commit: written from its callers (RelatorioHorasExtras, Ponto's export factory).
+	/// Used by RelatorioHorasExtras and by Ponto's export factory.
 	/// </summary>
 	internal sealed class SelecaoLeiauteHorasExtras : SelecaoLeiautePeriodoPontoForm<DocumentoHorasExtras.FiltroDocumentoHorasExtras>
 	{

@@ -12,7 +12,6 @@ namespace Ponto.Relatorios
 	/// <summary>
 	/// What the windows of Ponto's reports on the stored apurações share: the period in the tab Filtro (refused when not
 	/// given or upside down), the situations where the report takes them, the employees in their tab.
-	/// Not in the first commit: written for its windows (SelecaoLeiauteApuracaoForm, ...).
 	/// </summary>
 	internal abstract class SelecaoLeiautePeriodoPontoForm<TFiltro> : SelecaoLeiauteFormMultiFuncionalidades<TFiltro>
 		where TFiltro : FiltroPeriodoPonto, new()

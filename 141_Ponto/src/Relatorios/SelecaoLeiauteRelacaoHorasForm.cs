@@ -4,7 +4,7 @@ namespace Ponto.Relatorios
 {
 	/// <summary>
 	/// The choice of the hours by situation (RHO): the period, the situations (none: all) and the employees.
-	/// Not in the first commit: written from its callers (RelatorioRelacaoHoras, Ponto's export factory).
+	/// Used by RelatorioRelacaoHoras and by Ponto's export factory.
 	/// </summary>
 	internal sealed class SelecaoLeiauteRelacaoHorasForm : SelecaoLeiautePeriodoPontoForm<FiltroRelacaoHoras>
 	{

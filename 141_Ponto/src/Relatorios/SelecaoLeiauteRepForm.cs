@@ -8,7 +8,7 @@ namespace Ponto.Relatorios
 {
 	/// <summary>
 	/// The choice of the REPs' report (REP): the codes and the branch (0: all).
-	/// Not in the first commit: written from its callers (RelatorioRep, Ponto's export factory).
+	/// Used by RelatorioRep and by Ponto's export factory.
 	/// </summary>
 	internal sealed class SelecaoLeiauteRepForm : SelecaoLeiauteFormMultiFuncionalidades<DocumentoRep.FiltroDocumentoRep>
 	{
