@@ -4,7 +4,7 @@ using ELDETEC.Radar.Folha.Objetos;
 
 namespace FPFerias
 {
-	// Part 076's collective vacation screen asks this editor (part 070's) for the MP 927/2020 rules and the web release.
+	// The collective vacation screen (FeriasColetivasUserControl) asks this editor for the MP 927/2020 rules and the web release.
 	public partial class FeriasColetivasRegistroEditor
 	{
 		/// <summary>The working day (the 5th) of the month after the start, on the branch chosen (any branch's holidays without one).</summary>

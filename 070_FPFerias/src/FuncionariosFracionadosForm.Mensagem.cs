@@ -1,6 +1,6 @@
 namespace FPFerias
 {
-	// Part 076's collective vacations give the form the message of the rule that listed the employees.
+	// The collective vacation screen (FeriasColetivasUserControl) gives the form the message of the rule that listed the employees.
 	public partial class FuncionariosFracionadosForm
 	{
 		public FuncionariosFracionadosForm(uint[] idsFuncionarios, bool mostrarDemitidos, string mensagem)
