@@ -41,13 +41,13 @@ namespace RadarRemotoService
 				{
 					if (DateTimeHelper.EnvVar != null)
 					{
-						string[] array = DateTimeHelper.envVar.Split(new char[]
+						string[] campos = DateTimeHelper.envVar.Split(new char[]
 						{
 							';'
 						});
 						// The value is split on ';'; "0" in the first field means use the real
 						// clock.
-						if (array[0] == "0")
+						if (campos[0] == "0")
 						{
 							result = DateTime.Now;
 						}
@@ -56,8 +56,8 @@ namespace RadarRemotoService
 							// Fields 1 and 2 give the simulated date and time, 3 and 4 the real
 							// moment it was set; only the first 8 characters of each time are
 							// kept, as in "14:30:00".
-							DateTime d = DateTimeHelper.ParaDataHora(string.Format(array[1] + " " + array[2].Remove(8), new object[0]));
-							DateTime t = DateTimeHelper.ParaDataHora(string.Format(array[3] + " " + array[4].Remove(8), new object[0]));
+							DateTime d = DateTimeHelper.ParaDataHora(string.Format(campos[1] + " " + campos[2].Remove(8), new object[0]));
+							DateTime t = DateTimeHelper.ParaDataHora(string.Format(campos[3] + " " + campos[4].Remove(8), new object[0]));
 							// Adds the real time elapsed since that moment to the simulated start,
 							// so the simulated clock keeps running.
 							result = d.Add(DateTimeHelper.TempoDiferenca(t, DateTime.Now));
@@ -81,17 +81,17 @@ namespace RadarRemotoService
 			}
 			// '0' marks "no separator found"; it is not itself in the separator list.
 			char separator = '0';
-			int num = data.IndexOfAny(DateTimeHelper.separadores);
-			if (num != -1)
+			int posicaoSeparador = data.IndexOfAny(DateTimeHelper.separadores);
+			if (posicaoSeparador != -1)
 			{
-				separator = data[num];
+				separator = data[posicaoSeparador];
 			}
-			string[] array = null;
+			string[] partes = null;
 			if (separator != '0')
 			{
 				if (separator != ' ')
 				{
-					array = data.Split(new char[]
+					partes = data.Split(new char[]
 					{
 						separator
 					});
@@ -100,29 +100,29 @@ namespace RadarRemotoService
 				{
 					// Space-separated input may hold repeated spaces, so empty pieces are skipped
 					// until three parts are collected.
-					string[] array2 = data.Split(new char[]
+					string[] pedacos = data.Split(new char[]
 					{
 						separator
 					});
-					if (array2.Length >= 3)
+					if (pedacos.Length >= 3)
 					{
-						array = new string[3];
-						int num2 = 0;
-						int num3 = 0;
-						while (num3 < array2.Length)
+						partes = new string[3];
+						int partesLidas = 0;
+						int indice = 0;
+						while (indice < pedacos.Length)
 						{
-							string text = array2[num3].Trim();
-							if (text.Length > 0)
+							string pedaco = pedacos[indice].Trim();
+							if (pedaco.Length > 0)
 							{
-								array[num2] = text;
-								if (++num2 >= array.Length)
+								partes[partesLidas] = pedaco;
+								if (++partesLidas >= partes.Length)
 								{
 									break;
 								}
 							}
-							num3++;
+							indice++;
 						}
-						if (num2 != 3)
+						if (partesLidas != 3)
 						{
 							throw new FormatException("Data inválida (" + data + ").");
 						}
@@ -134,58 +134,58 @@ namespace RadarRemotoService
 				// Without separators only ddMMyyyy (8 chars) or ddMMyy (6 chars) are accepted.
 				if (data.Length == 8)
 				{
-					array = new string[3];
-					array[0] = data.Substring(0, 2);
-					array[1] = data.Substring(2, 2);
-					array[2] = data.Substring(4);
+					partes = new string[3];
+					partes[0] = data.Substring(0, 2);
+					partes[1] = data.Substring(2, 2);
+					partes[2] = data.Substring(4);
 				}
 				else
 				{
 					if (data.Length == 6)
 					{
-						array = new string[3];
-						array[0] = data.Substring(0, 2);
-						array[1] = data.Substring(2, 2);
-						array[2] = data.Substring(4);
+						partes = new string[3];
+						partes[0] = data.Substring(0, 2);
+						partes[1] = data.Substring(2, 2);
+						partes[2] = data.Substring(4);
 					}
 				}
 			}
-			if (array == null)
+			if (partes == null)
 			{
 				throw new FormatException("Data inválida (" + data + ")");
 			}
-			array[0] = array[0].Trim();
-			array[1] = array[1].Trim();
-			if (array.Length == 3)
+			partes[0] = partes[0].Trim();
+			partes[1] = partes[1].Trim();
+			if (partes.Length == 3)
 			{
-				array[2] = array[2].Trim();
+				partes[2] = partes[2].Trim();
 				// Two-digit years below 30 become 20xx, the rest 19xx: "29" gives 2029, "30" gives
 				// 1930.
-				if (array[2].Length <= 2)
+				if (partes[2].Length <= 2)
 				{
-					if (array[2].Length == 1)
+					if (partes[2].Length == 1)
 					{
-						array[2] = "0" + array[2];
+						partes[2] = "0" + partes[2];
 					}
-					if (int.Parse(array[2]) < 30)
+					if (int.Parse(partes[2]) < 30)
 					{
-						array[2] = "20" + array[2];
+						partes[2] = "20" + partes[2];
 					}
 					else
 					{
-						array[2] = "19" + array[2];
+						partes[2] = "19" + partes[2];
 					}
 				}
 			}
-			int year = (array.Length == 3) ? DateTimeHelper.ParaInt(array[2]) : DateTimeHelper.Now.Year;
-			int month = DateTimeHelper.ParaInt(array[1]);
-			int day = DateTimeHelper.ParaInt(array[0]);
+			int year = (partes.Length == 3) ? DateTimeHelper.ParaInt(partes[2]) : DateTimeHelper.Now.Year;
+			int month = DateTimeHelper.ParaInt(partes[1]);
+			int day = DateTimeHelper.ParaInt(partes[0]);
 			// All-zero input such as "00/00/0000" maps to DateTime.MinValue instead of throwing.
 			if (day == 0 && month == 0 && year == 0)
 			{
 				return DateTime.MinValue;
 			}
-			if (year > 3000)
+			if (year > DateTimeHelper.MAX_ANO)
 			{
 				throw new FormatException("O ano da data é inválido.");
 			}
@@ -232,15 +232,15 @@ namespace RadarRemotoService
 			{
 				// The first separator found is swapped for the pt-BR date separator
 				// before matching the pt-BR formats.
-				int num = dataHora.IndexOfAny(DateTimeHelper.separadores);
-				string text = dataHora;
-				if (num != -1)
+				int posicaoSeparador = dataHora.IndexOfAny(DateTimeHelper.separadores);
+				string dataNormalizada = dataHora;
+				if (posicaoSeparador != -1)
 				{
-					char c = dataHora[num];
-					char c2 = CultureInfo.CreateSpecificCulture("pt-BR").DateTimeFormat.DateSeparator[0];
-					if (c != c2)
+					char separador = dataHora[posicaoSeparador];
+					char separadorPtBr = CultureInfo.CreateSpecificCulture("pt-BR").DateTimeFormat.DateSeparator[0];
+					if (separador != separadorPtBr)
 					{
-						text = dataHora.Replace(c, c2);
+						dataNormalizada = dataHora.Replace(separador, separadorPtBr);
 					}
 				}
 				string[] formats = new string[]
@@ -264,7 +264,7 @@ namespace RadarRemotoService
 					"dd/MM/yy HH:mm:ss"
 				};
 				DateTime dateTime;
-				if (DateTime.TryParseExact(text, formats, CultureInfo.CreateSpecificCulture("pt-BR"), DateTimeStyles.AllowWhiteSpaces, out dateTime))
+				if (DateTime.TryParseExact(dataNormalizada, formats, CultureInfo.CreateSpecificCulture("pt-BR"), DateTimeStyles.AllowWhiteSpaces, out dateTime))
 				{
 					result = dateTime;
 				}
