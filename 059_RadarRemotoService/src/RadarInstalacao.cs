@@ -33,7 +33,7 @@ namespace RadarRemotoService
                     {
                         foreach(XmlNode radarNode in wkElement.ChildNodes)
                         {
-                            assemblyVersionElement = (XmlElement)radarNode["assemblyVersion"];
+                            assemblyVersionElement = radarNode["assemblyVersion"];
                             break;
                         }
                     }

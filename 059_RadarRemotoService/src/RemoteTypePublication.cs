@@ -46,7 +46,7 @@ namespace RadarRemotoService
                     throw new InvalidOperationException("O tipo '" + targetType.ToString() + "' não é MarshalByRefObject, e por isto não pode ser utilizada via remoting");
                 }
 
-                if (Activation == RemoteTypePublicationActivation.SingleCall || (int)Activation == (int)RemoteTypePublicationActivation.Singleton)
+                if (Activation == RemoteTypePublicationActivation.SingleCall || Activation == RemoteTypePublicationActivation.Singleton)
                 {
                     String objectUri = targetType.FullName;
                     String objectAssemblyName = targetType.Assembly.FullName;
@@ -137,8 +137,7 @@ namespace RadarRemotoService
                 if (typeAssembly != null)
                 {
                     //Carrega o tipo dentro do Assembly
-                    Type result = (Type) typeAssembly.GetType(typeName);
-                    return result;
+                    return typeAssembly.GetType(typeName);
                 }
                 else
                 {
