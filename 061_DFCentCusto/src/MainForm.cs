@@ -1988,7 +1988,7 @@ namespace DFCentCusto
             TreeNode selectedNode = treeView.SelectedNode ?? this.treeView.TopNode;
 
             this.TreeViewReload(selectedNode);
-            ((CentroCustoRegistroEditor)this.Editor).OnInclusao();
+            this.Editor.OnInclusao();
             // A null node makes treeView_AfterSelect return at once, so the grid keeps its current
             // data source here.
             treeView_AfterSelect(this, new TreeViewEventArgs(null));
@@ -2629,7 +2629,7 @@ namespace DFCentCusto
 
                     wkGrid.DataSource = centroCdusto;
                     wkGrid.Reload();
-                    ((CentroCustoRegistroEditor)this.Editor).OnInclusao();
+                    this.Editor.OnInclusao();
                 }
 
                 // Reload the access forms so the classification mask and code boxes follow the new
@@ -2664,7 +2664,7 @@ namespace DFCentCusto
             this.SetFormasAcesso(this.formasAcesso);
             // Clear the grid. The data for the newly opened company is loaded later from the tree.
             this.wkGrid.DataSource = null;
-            ((CentroCustoRegistroEditor)this.Editor).OnInclusao();
+            this.Editor.OnInclusao();
         }
 
         private void caracteristicaCustomValidator_CustomValidation(object sender, WK.Windows.Forms.Validators.CustomValidationEventArgs e)
