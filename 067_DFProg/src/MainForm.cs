@@ -303,8 +303,7 @@ namespace DFProg {
                 DataFinal = dataFinal
             };
 
-            var list = Editor.ProgramacaoBiz.Busca( filtro ).ToList();
-            return list;
+            return Editor.ProgramacaoBiz.Busca( filtro ).ToList();
 
         }
         #endregion
