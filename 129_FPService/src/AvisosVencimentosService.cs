@@ -81,8 +81,7 @@ namespace FPService
 
 		private static string[] BuscaEmpresasFolha()
 		{
-			var empresasFolha = RadarInterop.GetEmpresasInstaladas(Modulo.Folha);
-			return empresasFolha;
+			return RadarInterop.GetEmpresasInstaladas(Modulo.Folha);
 		}
 
 		private bool EstaExecutandoNoServidor()
@@ -147,14 +146,12 @@ namespace FPService
 
 		private static IEnumerable<IAvisadorVencimentos> CriaAvisadoresVencimentos(PropriedadesFolha propriedadesFolha, AbreEmpresaResult empresa)
 		{
-			var avisadores = AvisadorFactory.CriarAvisadoresDisponiveis(empresa, propriedadesFolha);
-			return avisadores;
+			return AvisadorFactory.CriarAvisadoresDisponiveis(empresa, propriedadesFolha);
 		}
 
 		private static IEnumerable<IProcessadorVencimentos> CriaProcessadoresVencimentos(AbreEmpresaResult empresa, PropriedadesFolha propriedadesFolha)
 		{
-			var processadores = ProcessadorFactory.CriarProcessadoresDisponiveis(empresa, propriedadesFolha);
-			return processadores;
+			return ProcessadorFactory.CriarProcessadoresDisponiveis(empresa, propriedadesFolha);
 		}
 
 		private static void ExecutaAvisosVencimentos(
