@@ -570,7 +570,7 @@ namespace FPComVal
                     this.referenciaTextBox.Valor = registro.Referencia;
                     this.valorTextBox.Valor = registro.ValorCalculado;
                     break;
-                case TipoAcaoItensEditor.LimparEdicao:
+                case TipoAcaoItensEditor.RecuperaDados:
                     registro.IdRubrica = this.rubricaTextBox.IdEvento;
                     registro.CompetenciaInicial = this.compInicioTextBox.Competencia.ParaMesAno();
                     registro.CompetenciaFinal = this.compFinalTextBox.Competencia.ParaMesAno();
