@@ -1,4 +1,4 @@
-// Stands in for the Windows machine that WKInstalaRadarAPIWeb (part 166) sets up: its registry
+// Stands in for the Windows machine that WKInstalaRadarAPIWeb sets up: its registry
 // (HKEY_LOCAL_MACHINE), services, optional features (Dism), runtime installers, user logons and
 // LocalMachine certificate stores. They live in maquina.xml beside the IIS configuration file of
 // stubs/Microsoft.Web.Administration (variable IIS_CONFIGURACAO or setting ConfiguracaoIIS), and each

@@ -1,4 +1,4 @@
-// Stands in for the remote update server from which WKAtualizadorInterface (part 165) downloads the
+// Stands in for the remote update server from which WKAtualizadorInterface downloads the
 // update package whose address it is given: serves the files of a folder over HTTP on 127.0.0.1.
 //   mono bin/ServidorAtualizacao.exe <pasta> <porta>
 using System;

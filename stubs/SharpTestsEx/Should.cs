@@ -1,4 +1,4 @@
-// Stands in for SharpTestsEx (fluent assertions), which no registry serves: only what part 163's tests call,
+// Stands in for SharpTestsEx (fluent assertions), which no registry serves: only what MVCTestOthers' tests call,
 // value.Should().Be(expected) and value.Should().Be.EqualTo(expected) on strings.
 using System;
 

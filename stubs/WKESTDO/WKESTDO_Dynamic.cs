@@ -1,4 +1,4 @@
-// Stands in for WKESTDO.DLL, the native stock library of the Radar installation that part 060's
+// Stands in for WKESTDO.DLL, the native stock library of the Radar installation that DRABEVO's
 // WKESTDO_Dynamic calls through P/Invoke and that no part and no registry holds. Same class, members
 // and records; the stock of each company is kept in estoque.xml in its folder under the data folder:
 // products (third-level classes), storage places, suppliers, the balances by product, branch, place,

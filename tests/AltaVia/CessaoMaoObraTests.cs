@@ -31,7 +31,7 @@ namespace Tests.AltaVia
 		}
 
 		/// <summary>
-		/// Job 1: the list of the sample transfer, Filtro by terceiro and period, Configurar Lista,
+		/// Job: the list of the sample transfer, Filtro by terceiro and period, Configurar Lista,
 		/// Imprimir, Sobre, Atualizar, Incluir, Limpar, Copiar/Recortar/Colar, Excluir, Fechar Empresa.
 		/// </summary>
 		[Fact]
@@ -98,7 +98,7 @@ namespace Tests.AltaVia
 		}
 
 		/// <summary>
-		/// Job 2: OK refuses a missing filial or terceiro and an end before the start; a transfer of
+		/// Job: OK refuses a missing filial or terceiro and an end before the start; a transfer of
 		/// two employees is saved and read back after a restart.
 		/// </summary>
 		[Fact]
@@ -130,7 +130,7 @@ namespace Tests.AltaVia
 		}
 
 		/// <summary>
-		/// Job 3: Folha's Movimentos > Terceiros > Mão de Obra starts AltaVia.exe in the open company,
+		/// Job: Folha's Movimentos > Terceiros > Mão de Obra starts AltaVia.exe in the open company,
 		/// and AltaVia started in that session opens it with its transfers listed.
 		/// </summary>
 		[Fact]
@@ -141,7 +141,7 @@ namespace Tests.AltaVia
 			{
 				Apoio.AbreEmpresa(janela);
 				int[] antes = Process.GetProcesses().Select(p => p.Id).ToArray();
-				// Folha passes Modulo.RadarFolha, a value that joins the enum with Folha (issue 17).
+				// Folha passes Modulo.RadarFolha, a value that joins the enum with Folha.
 				RadarWinApp.ExecutaProgramaRadar(Modulo.Folha, "AltaVia.exe");
 				Process programa = null;
 				for (int i = 0; i < 50 && programa == null; i++, System.Threading.Thread.Sleep(100))

@@ -11,7 +11,7 @@ namespace Tests.DFAfast
 	public class ListaTests
 	{
 		/// <summary>
-		/// Job 1: on the sample company the list shows its leaves; Incluir with employee, situation
+		/// Job: on the sample company the list shows its leaves; Incluir with employee, situation
 		/// and start (end and return suggested) and OK saves it; Excluir asks and deletes another;
 		/// Filtro by situation narrows the list; Imprimir prints it; the program started again reads
 		/// the changes back.
@@ -42,7 +42,7 @@ namespace Tests.DFAfast
 			Tela.Programa(janela => Assert.Equal(new uint[] { 1, 2, 4, 5, 6 }, Tela.Lista(janela)));
 		}
 
-		/// <summary>Job 2: the employee's node lists only their leaves, a month's node the leaves away in it; without the dismissed, a dismissed employee's leaves leave the list.</summary>
+		/// <summary>Job: the employee's node lists only their leaves, a month's node the leaves away in it; without the dismissed, a dismissed employee's leaves leave the list.</summary>
 		[Fact]
 		public void ArvoresFiltramALista()
 		{
@@ -66,7 +66,7 @@ namespace Tests.DFAfast
 			});
 		}
 
-		/// <summary>Job 10: started with -Func (as FPConInd starts it), -Per or -Day, the list shows that employee's leaves, or those of the period or the day.</summary>
+		/// <summary>Job: started with -Func (as FPConInd starts it), -Per or -Day, the list shows that employee's leaves, or those of the period or the day.</summary>
 		[Fact]
 		public void ArgumentosPreSelecionam()
 		{

@@ -10,7 +10,7 @@ namespace Tests.DFAfast
 {
 	public class RegrasTests
 	{
-		/// <summary>Job 3: maternity suggests 120 days from its start and the return on the next working day; the time away is shown.</summary>
+		/// <summary>Job: maternity suggests 120 days from its start and the return on the next working day; the time away is shown.</summary>
 		[Fact]
 		public void SugereTerminoERetorno()
 		{
@@ -24,7 +24,7 @@ namespace Tests.DFAfast
 			});
 		}
 
-		/// <summary>Job 3: passing through the start of a stored leave whose type suggests no end keeps its end, on screen and saved.</summary>
+		/// <summary>Job: passing through the start of a stored leave whose type suggests no end keeps its end, on screen and saved.</summary>
 		[Fact]
 		public void InicioSemSugestaoMantemTermino()
 		{
@@ -41,8 +41,8 @@ namespace Tests.DFAfast
 		}
 
 		/// <summary>
-		/// Job 4: a leave over another of the employee is refused, but maternity over vacation is
-		/// saved and suspends it (job 6); a start after the dismissal is refused.
+		/// Job: a leave over another of the employee is refused, but maternity over vacation is
+		/// saved and suspends it; a start after the dismissal is refused.
 		/// </summary>
 		[Fact]
 		public void RecusaSobreposicaoEDemitido()
@@ -69,7 +69,7 @@ namespace Tests.DFAfast
 			});
 		}
 
-		/// <summary>Job 4: the overlap counts for a dismissed employee too: Diego's (dismissed 30/09/2026) second illness leave over his first is refused.</summary>
+		/// <summary>Job: the overlap counts for a dismissed employee too: Diego's (dismissed 30/09/2026) second illness leave over his first is refused.</summary>
 		[Fact]
 		public void RecusaSobreposicaoDeDemitido()
 		{
@@ -83,7 +83,7 @@ namespace Tests.DFAfast
 			});
 		}
 
-		/// <summary>Job 4: maternity is refused for an employee in a construction-site cost centre.</summary>
+		/// <summary>Job: maternity is refused for an employee in a construction-site cost centre.</summary>
 		[Fact]
 		public void RecusaMaternidadeEmObra()
 		{
@@ -105,7 +105,7 @@ namespace Tests.DFAfast
 			});
 		}
 
-		/// <summary>Job 5: OK on a work accident asks the CAT, on an illness over 15 days the Aux. Doença request; both are saved with the leave.</summary>
+		/// <summary>Job: OK on a work accident asks the CAT, on an illness over 15 days the Aux. Doença request; both are saved with the leave.</summary>
 		[Fact]
 		public void PedeCATERequerimentoNoOK()
 		{
@@ -137,7 +137,7 @@ namespace Tests.DFAfast
 			Assert.Equal("M54", (string)XDocument.Load(Path.Combine(dados, "0001", "requerimentosBeneficio.xml")).Root.Element("requerimento").Attribute("cid"));
 		}
 
-		/// <summary>Job 6: a termination leave sets the employee's dismissal date; deleting it clears the date.</summary>
+		/// <summary>Job: a termination leave sets the employee's dismissal date; deleting it clears the date.</summary>
 		[Fact]
 		public void RescisaoDemiteEExclusaoReadmite()
 		{
@@ -154,7 +154,7 @@ namespace Tests.DFAfast
 			});
 		}
 
-		/// <summary>Job 7: Exportar writes the leaves to a file; Importar reads a line of it back as a new leave.</summary>
+		/// <summary>Job: Exportar writes the leaves to a file; Importar reads a line of it back as a new leave.</summary>
 		[Fact]
 		public void ExportaEImporta()
 		{

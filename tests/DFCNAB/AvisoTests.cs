@@ -8,7 +8,7 @@ using Xunit;
 namespace Tests.DFCNAB
 {
 	/// <summary>
-	/// Job 5: OK on the layout opened, after its field 2 was removed, warns that the field of the
+	/// Job: OK on the layout opened, after its field 2 was removed, warns that the field of the
 	/// stored copy no longer exists; each answer is one test.
 	/// </summary>
 	public class AvisoTests

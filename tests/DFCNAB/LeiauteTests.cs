@@ -9,7 +9,7 @@ namespace Tests.DFCNAB
 {
 	public class LeiauteTests
 	{
-		/// <summary>Job 1: opening the company starts an empty layout; Fechar Empresa empties the list of an opened one.</summary>
+		/// <summary>Job: opening the company starts an empty layout; Fechar Empresa empties the list of an opened one.</summary>
 		[Fact]
 		public void AbreEmpresaComLeiauteVazioEFecha()
 		{
@@ -30,7 +30,7 @@ namespace Tests.DFCNAB
 		}
 
 		/// <summary>
-		/// Job 2: Novo clears the layout opened; fields typed are included with OK and numbered, a
+		/// Job: Novo clears the layout opened; fields typed are included with OK and numbered, a
 		/// typed segment joins the layout, a field chosen is changed and another removed; Limpar
 		/// empties the fields.
 		/// </summary>
@@ -64,7 +64,7 @@ namespace Tests.DFCNAB
 			});
 		}
 
-		/// <summary>Job 3: Salvar... stores the new layout under the name typed, as a receiving layout, and it is there after a restart.</summary>
+		/// <summary>Job: Salvar... stores the new layout under the name typed, as a receiving layout, and it is there after a restart.</summary>
 		[Fact]
 		public void SalvaLeiauteEContinuaAposReiniciar()
 		{
@@ -86,7 +86,7 @@ namespace Tests.DFCNAB
 			});
 		}
 
-		/// <summary>Job 4: Abrir... lists the stored layouts by name and loads the fields of the one chosen with their segments.</summary>
+		/// <summary>Job: Abrir... lists the stored layouts by name and loads the fields of the one chosen with their segments.</summary>
 		[Fact]
 		public void AbreLeiauteGravado()
 		{
@@ -120,7 +120,7 @@ namespace Tests.DFCNAB
 			Assert.Equal(antes, File.ReadAllText(arquivo));
 		}
 
-		/// <summary>Job 6: the arguments the program is given reach its window.</summary>
+		/// <summary>Job: the arguments the program is given reach its window.</summary>
 		[Fact]
 		public void ArgumentosChegamAJanela()
 		{

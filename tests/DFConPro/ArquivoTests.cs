@@ -8,7 +8,7 @@ namespace Tests.DFConPro
 	public class ArquivoTests
 	{
 		/// <summary>
-		/// Job 6: Exportar writes the councils to a text file; Importar reads them back under new
+		/// Job: Exportar writes the councils to a text file; Importar reads them back under new
 		/// codes, refusing a code in use, and the list is reloaded with them.
 		/// </summary>
 		[Fact]

@@ -8,7 +8,7 @@ namespace Tests.DFConPro
 	public class EdicaoTests
 	{
 		/// <summary>
-		/// Job 1, Incluir, OK, Limpar, Recortar, Copiar and Colar: a new council typed (its sigla pasted
+		/// Incluir, OK, Limpar, Recortar, Copiar and Colar: a new council typed (its sigla pasted
 		/// from the description) is saved, shown in the list and read back after a restart.
 		/// </summary>
 		[Fact]
@@ -50,7 +50,7 @@ namespace Tests.DFConPro
 		}
 
 		/// <summary>
-		/// Job 3: typing the code of a stored council in Código switches the form to editing it (an
+		/// Job: typing the code of a stored council in Código switches the form to editing it (an
 		/// unknown code leaves the inclusion as it is), and OK saves the change over the listed one.
 		/// </summary>
 		[Fact]
@@ -78,7 +78,7 @@ namespace Tests.DFConPro
 		}
 
 		/// <summary>
-		/// Job 4: Novo Código refuses an empty, zero, too large or used code, lets the same code
+		/// Job: Novo Código refuses an empty, zero, too large or used code, lets the same code
 		/// pass, and renames the council to a free one, which the list and a restart show.
 		/// </summary>
 		[Fact]
@@ -115,7 +115,7 @@ namespace Tests.DFConPro
 		}
 
 		/// <summary>
-		/// Job 5: the validators of Código, Descrição and Sigla refuse an empty or zero code, a code
+		/// Job: the validators of Código, Descrição and Sigla refuse an empty or zero code, a code
 		/// over 65535 and an empty description or sigla; nothing is saved.
 		/// </summary>
 		[Fact]

@@ -9,7 +9,7 @@ namespace Tests.DFConPro
 	public class EmpresaTests
 	{
 		/// <summary>
-		/// Job 1, Abrir and Fechar Empresa: the sample company's councils fill the list, ready for an
+		/// Abrir and Fechar Empresa: the sample company's councils fill the list, ready for an
 		/// inclusion; Fechar Empresa empties it and locks the fields.
 		/// </summary>
 		[Fact]
@@ -33,7 +33,7 @@ namespace Tests.DFConPro
 		}
 
 		/// <summary>
-		/// Job 2: with codes 1, 2 and 4 the code box proposes 3 on opening, and 5 once 3 is saved.
+		/// Job: with codes 1, 2 and 4 the code box proposes 3 on opening, and 5 once 3 is saved.
 		/// </summary>
 		[Fact]
 		public void PropoeMenorCodigoLivre()

@@ -11,7 +11,7 @@ namespace Tests.DFConPro
 	public class ListaTests
 	{
 		/// <summary>
-		/// Job 1, the list: Atualizar reads a council written behind the program's back, Configurar
+		/// The list: Atualizar reads a council written behind the program's back, Configurar
 		/// Lista hides a column, Imprimir (menu only: its tool bar button is hidden) prints the list,
 		/// Sobre shows the about box, and the window offers no Excluir.
 		/// </summary>

@@ -11,7 +11,7 @@ namespace Tests.DFConPro
 	public class PermissaoTests
 	{
 		/// <summary>
-		/// Job 7: a user who holds only the inclusion permission opens the window and may edit; a
+		/// Job: a user who holds only the inclusion permission opens the window and may edit; a
 		/// user with neither permission is refused and the company closed.
 		/// </summary>
 		[Theory]

@@ -8,7 +8,7 @@ namespace Tests.DFEscala
 	public class ArquivoTests
 	{
 		/// <summary>
-		/// Job 8: Exportar writes the schedules with their timetables (by code) and crews; the file,
+		/// Job: Exportar writes the schedules with their timetables (by code) and crews; the file,
 		/// given another code, is read back by Importar as a new schedule.
 		/// </summary>
 		[Fact]

@@ -9,7 +9,7 @@ namespace Tests.DFEscala
 	public class EdicaoTests
 	{
 		/// <summary>
-		/// Jobs 1 to 4: Incluir proposes the next code; leaving Horas Mês fills week and DSR; the start
+		/// Jobs: Incluir proposes the next code; leaving Horas Mês fills week and DSR; the start
 		/// date makes Turma 1; timetables move to Selecionados with ">" or a double-click; OK saves, proposes the next
 		/// code again, and the schedule reads back after a restart.
 		/// </summary>
@@ -52,7 +52,7 @@ namespace Tests.DFEscala
 		}
 
 		/// <summary>
-		/// Job 2: Novo Código changes a stored schedule's code for good; on Incluir, a code that a
+		/// Job: Novo Código changes a stored schedule's code for good; on Incluir, a code that a
 		/// schedule has opens that schedule.
 		/// </summary>
 		[Fact]
@@ -74,7 +74,7 @@ namespace Tests.DFEscala
 		}
 
 		/// <summary>
-		/// Job 4, refusals: ">" without a start date, and OK on a schedule without timetables; "&lt;"
+		/// Refusals: ">" without a start date, and OK on a schedule without timetables; "&lt;"
 		/// takes a timetable out of the sequence.
 		/// </summary>
 		[Fact]

@@ -12,7 +12,7 @@ namespace Tests.DFEscala
 	public class ListaTests
 	{
 		/// <summary>
-		/// Job 1: the list with its hours and Inativo; the filter by crew; Configurar Lista, Imprimir,
+		/// Job: the list with its hours and Inativo; the filter by crew; Configurar Lista, Imprimir,
 		/// Sobre, Limpar and the Copiar/Colar commands; no Excluir; Fechar Empresa empties the list.
 		/// </summary>
 		[Fact]
@@ -65,7 +65,7 @@ namespace Tests.DFEscala
 			});
 		}
 
-		/// <summary>Job 9: the Horários link starts DFHorario in the open company.</summary>
+		/// <summary>Job: the Horários link starts DFHorario in the open company.</summary>
 		[Fact]
 		public void LinkHorariosIniciaDFHorario()
 		{

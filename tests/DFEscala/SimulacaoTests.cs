@@ -7,7 +7,7 @@ namespace Tests.DFEscala
 	public class SimulacaoTests
 	{
 		/// <summary>
-		/// Job 7: Simular... lists each day of the period with its weekday and the timetable of each
+		/// Job: Simular... lists each day of the period with its weekday and the timetable of each
 		/// crew (Turma 2 starts a day later); Imprimir prints those lines after the report's
 		/// configuration.
 		/// </summary>

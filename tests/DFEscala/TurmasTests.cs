@@ -10,7 +10,7 @@ namespace Tests.DFEscala
 	public class TurmasTests
 	{
 		/// <summary>
-		/// Job 5: Adicionar proposes the next crew (Turma 2) and makes a rotation schedule, which
+		/// Job: Adicionar proposes the next crew (Turma 2) and makes a rotation schedule, which
 		/// enables the 210-hour divisor; Alterar changes a crew's start; Remover takes it out (the
 		/// last crew is refused); a new start date rebuilds the single crew; OK saves the crews.
 		/// </summary>
@@ -49,7 +49,7 @@ namespace Tests.DFEscala
 			});
 		}
 
-		/// <summary>Job 6: the activation dates are saved with the schedule and the list shows it inactive; equal dates are refused.</summary>
+		/// <summary>Job: the activation dates are saved with the schedule and the list shows it inactive; equal dates are refused.</summary>
 		[Fact]
 		public void GravaAtivacaoEInativacao()
 		{
@@ -76,7 +76,7 @@ namespace Tests.DFEscala
 			});
 		}
 
-		/// <summary>Job 6: OK on refused activation dates saves nothing of the schedule.</summary>
+		/// <summary>Job: OK on refused activation dates saves nothing of the schedule.</summary>
 		[Fact]
 		public void DatasDeAtivacaoRecusadasNaoGravamEscala()
 		{

@@ -8,7 +8,7 @@ namespace Tests.DFFaixa
 	public class ArquivoTests
 	{
 		/// <summary>
-		/// Job 3: Arquivo > Exportar writes the ranges with their histories to a text file, and
+		/// Job: Arquivo > Exportar writes the ranges with their histories to a text file, and
 		/// Arquivo > Importar reads them back as new ranges (under new codes), refusing a code in
 		/// use; the list shows the ranges imported.
 		/// </summary>

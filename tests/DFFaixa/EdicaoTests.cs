@@ -9,7 +9,7 @@ namespace Tests.DFFaixa
 	public class EdicaoTests
 	{
 		/// <summary>
-		/// Job 1, Incluir and OK: a range typed in the form and saved with OK is in the list, and is
+		/// Incluir and OK: a range typed in the form and saved with OK is in the list, and is
 		/// still there when the program starts again on the same data.
 		/// </summary>
 		[Fact]
@@ -40,7 +40,7 @@ namespace Tests.DFFaixa
 		}
 
 		/// <summary>
-		/// Job 1, the validators the form declares: OK refuses a range without code, without type,
+		/// The validators the form declares: OK refuses a range without code, without type,
 		/// of minimum wages without quantity, or of history without histories; an existing code
 		/// typed opens that range instead. Nothing is saved.
 		/// </summary>
@@ -76,7 +76,7 @@ namespace Tests.DFFaixa
 		}
 
 		/// <summary>
-		/// Job 1, change, Excluir and the edit commands: a range chosen and changed is saved by OK,
+		/// Change, Excluir and the edit commands: a range chosen and changed is saved by OK,
 		/// Excluir (confirmed) deletes the one chosen, both for good; Limpar empties the fields, and
 		/// Recortar, Copiar and Colar act on the focused field.
 		/// </summary>

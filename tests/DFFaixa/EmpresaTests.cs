@@ -8,7 +8,7 @@ namespace Tests.DFFaixa
 	public class EmpresaTests
 	{
 		/// <summary>
-		/// Job 1, Abrir and Fechar Empresa: from the program's start, Abrir Empresa opens the sample
+		/// Abrir and Fechar Empresa: from the program's start, Abrir Empresa opens the sample
 		/// company and lists its salary ranges; Fechar Empresa closes it and empties the list.
 		/// </summary>
 		[Fact]

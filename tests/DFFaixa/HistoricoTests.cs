@@ -20,7 +20,7 @@ namespace Tests.DFFaixa
 		}
 
 		/// <summary>
-		/// Job 2: on a range of history, Alterar changes the history chosen, Remover takes one out
+		/// Job: on a range of history, Alterar changes the history chosen, Remover takes one out
 		/// and Adicionar puts a new one in (its competência typed in the box); OK saves them for good.
 		/// </summary>
 		[Fact]
@@ -56,7 +56,7 @@ namespace Tests.DFFaixa
 		}
 
 		/// <summary>
-		/// Job 2, the rules of the histories: a competência and a value are required, a competência
+		/// The rules of the histories: a competência and a value are required, a competência
 		/// is entered once, and nothing is entered or removed up to the lock month of the general
 		/// properties, nor a range with such a history deleted.
 		/// </summary>

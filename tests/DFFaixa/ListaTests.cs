@@ -12,7 +12,7 @@ namespace Tests.DFFaixa
 	public class ListaTests
 	{
 		/// <summary>
-		/// Job 1, the list: Atualizar reads a range written behind the program's back; Configurar
+		/// The list: Atualizar reads a range written behind the program's back; Configurar
 		/// Lista hides a column; the form keeps Filtro out of its menu and tool bar (the list has
 		/// no filter).
 		/// </summary>
@@ -47,7 +47,7 @@ namespace Tests.DFFaixa
 		}
 
 		/// <summary>
-		/// Job 1, Imprimir (the command the form binds; its menu item is hidden) previews the list
+		/// Imprimir (the command the form binds; its menu item is hidden) previews the list
 		/// as the grid shows it, and Ajuda > Sobre shows the about box.
 		/// </summary>
 		[Fact]

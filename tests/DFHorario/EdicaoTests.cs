@@ -10,7 +10,7 @@ namespace Tests.DFHorario
 	public class EdicaoTests
 	{
 		/// <summary>
-		/// Job 1, Incluir and OK: a timetable typed with its code, description, marking type, base
+		/// Incluir and OK: a timetable typed with its code, description, marking type, base
 		/// day and a shift that passes midnight is saved and read back after a restart.
 		/// </summary>
 		[Fact]
@@ -44,7 +44,7 @@ namespace Tests.DFHorario
 		}
 
 		/// <summary>
-		/// Job 1, change, Excluir, Limpar and the edit commands: a changed description is saved by
+		/// Change, Excluir, Limpar and the edit commands: a changed description is saved by
 		/// OK and the timetable chosen is deleted (once confirmed), both for good; Limpar empties
 		/// the fields; Recortar, Copiar and Colar act on the focused field.
 		/// </summary>
@@ -89,7 +89,7 @@ namespace Tests.DFHorario
 		}
 
 		/// <summary>
-		/// Job 4, the audit log: an inclusion, a change and a deletion each write their entries; a
+		/// The audit log: an inclusion, a change and a deletion each write their entries; a
 		/// timetable saved unchanged writes none.
 		/// </summary>
 		[Fact]

@@ -12,7 +12,7 @@ namespace Tests.DFHorario
 	public class EmpresaTests
 	{
 		/// <summary>
-		/// Job 1, Abrir and Fechar Empresa and the list: the company's own timetables are listed
+		/// Abrir and Fechar Empresa and the list: the company's own timetables are listed
 		/// (Folga, a system one, is not) with their marking type, base day and total hours;
 		/// Atualizar reads one written behind the program's back; Fechar Empresa empties the list.
 		/// </summary>
@@ -43,7 +43,7 @@ namespace Tests.DFHorario
 			});
 		}
 
-		/// <summary>Job 1, Imprimir previews the list as the grid shows it; Sobre shows the about box.</summary>
+		/// <summary>Imprimir previews the list as the grid shows it; Sobre shows the about box.</summary>
 		[Fact]
 		public void ImprimeListaEMostraSobre()
 		{

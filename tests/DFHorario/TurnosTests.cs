@@ -10,7 +10,7 @@ namespace Tests.DFHorario
 	public class TurnosTests
 	{
 		/// <summary>
-		/// Job 2, the shifts: a shift chosen shows its times; leaving the exit copies it into its
+		/// The shifts: a shift chosen shows its times; leaving the exit copies it into its
 		/// tolerances; Alterar, Remover and Adicionar change the shifts and the total shown, which
 		/// OK saves.
 		/// </summary>
@@ -47,7 +47,7 @@ namespace Tests.DFHorario
 		}
 
 		/// <summary>
-		/// Job 2: a shift that is not the last, moved later with its tolerance before the entry
+		/// Job: a shift that is not the last, moved later with its tolerance before the entry
 		/// inside its own old times, is checked against the other shifts only, and saved.
 		/// </summary>
 		[Fact]
@@ -69,7 +69,7 @@ namespace Tests.DFHorario
 		}
 
 		/// <summary>
-		/// Job 2, the checks: a tolerance before the entry that is later than it or lies inside
+		/// The checks: a tolerance before the entry that is later than it or lies inside
 		/// another shift, a tolerance after the exit inside another shift, and a shift of no hours
 		/// are each refused with their message, and no shift is added.
 		/// </summary>
@@ -98,7 +98,7 @@ namespace Tests.DFHorario
 		}
 
 		/// <summary>
-		/// Job 3: with Ponto in the company the tolerances and pre-marked flags are editable, the
+		/// Job: with Ponto in the company the tolerances and pre-marked flags are editable, the
 		/// tolerances not for a timetable without marking; without Ponto none of them is.
 		/// </summary>
 		[Fact]

@@ -76,7 +76,7 @@ namespace Tests.DFSobrescreveFPPN
 		}
 
 		/// <summary>
-		/// Job 1: F4 of Base Origem lists the companies of the data folder and takes the one chosen;
+		/// Job: F4 of Base Origem lists the companies of the data folder and takes the one chosen;
 		/// OK without one of the two (or with a code no company has) names the missing one.
 		/// </summary>
 		[Fact]
@@ -104,7 +104,7 @@ namespace Tests.DFSobrescreveFPPN
 		}
 
 		/// <summary>
-		/// Job 2: the same company on both sides is refused; the irreversible-copy question answered
+		/// Job: the same company on both sides is refused; the irreversible-copy question answered
 		/// Não or Cancelar copies nothing.
 		/// </summary>
 		[Fact]
@@ -123,7 +123,7 @@ namespace Tests.DFSobrescreveFPPN
 		}
 
 		/// <summary>
-		/// Job 3: a company without customization (read as an empty one) against one with a code is
+		/// Job: a company without customization (read as an empty one) against one with a code is
 		/// refused, and so are two of the same code in different versions.
 		/// </summary>
 		[Fact]
@@ -138,7 +138,7 @@ namespace Tests.DFSobrescreveFPPN
 		}
 
 		/// <summary>
-		/// Job 4: OK copies the origin's payroll files, those of its months that fit the patterns,
+		/// Job: OK copies the origin's payroll files, those of its months that fit the patterns,
 		/// the Ponto files, both eSocial folders with their subfolders and the online clock's files;
 		/// a file the origin lacks stays as it was; DFCargo then shows the origin's cargos in 0002.
 		/// </summary>
@@ -192,7 +192,7 @@ namespace Tests.DFSobrescreveFPPN
 			Assert.False(Directory.Exists(Path.Combine(dados, "0002", "eSocial1")));
 		}
 
-		/// <summary>Job 5: Cancelar closes the window without copying; the exit code is 0.</summary>
+		/// <summary>Job: Cancelar closes the window without copying; the exit code is 0.</summary>
 		[Fact]
 		public void CancelarFechaSemCopiar()
 		{

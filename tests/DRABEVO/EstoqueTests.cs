@@ -46,7 +46,7 @@ namespace Tests.DRABEVO
 			return saldos.Single(s => s.codEmpresaFilial == 1 && s.codLocalEstocagem == "ALM01").quantidade;
 		}
 
-		/// <summary>Job 1: opens a company of the data folder; an unknown company or a wrong user gives an error code.</summary>
+		/// <summary>Job: opens a company of the data folder; an unknown company or a wrong user gives an error code.</summary>
 		[Fact]
 		public void InicializaEFinaliza()
 		{
@@ -57,7 +57,7 @@ namespace Tests.DRABEVO
 			Assert.Equal(0, estoque.Finaliza());
 		}
 
-		/// <summary>Job 2: the balances of a product, each with branch, place, stock type, lot, supplier, quantity and unit.</summary>
+		/// <summary>Job: the balances of a product, each with branch, place, stock type, lot, supplier, quantity and unit.</summary>
 		[Fact]
 		public void LeSaldo()
 		{
@@ -72,7 +72,7 @@ namespace Tests.DRABEVO
 				s.cpfCnpjFornecedorLote, s.nomeFornecedor, s.quantidade, s.unidadeMedida, s.nomeClasse3Nivel)));
 		}
 
-		/// <summary>Job 3: an outflow lowers the balance and returns its key; one above the balance is refused and leaves it.</summary>
+		/// <summary>Job: an outflow lowers the balance and returns its key; one above the balance is refused and leaves it.</summary>
 		[Fact]
 		public void MovimentoSaida()
 		{
@@ -87,7 +87,7 @@ namespace Tests.DRABEVO
 			Assert.Equal("5102|12345678000195|G01", string.Join("|", (string)saida.Attribute("cfop"), (string)saida.Attribute("cliente"), (string)saida.Attribute("gerencial")));
 		}
 
-		/// <summary>Job 4: a reversal by the key (the dash put in when missing) restores the balance, once.</summary>
+		/// <summary>Job: a reversal by the key (the dash put in when missing) restores the balance, once.</summary>
 		[Fact]
 		public void MovimentoEstornoSaida()
 		{
@@ -101,7 +101,7 @@ namespace Tests.DRABEVO
 			Assert.Equal(1500ul, SaldoAlmoxarifado());
 		}
 
-		/// <summary>Job 5: a field over its limit comes back from the host as a FaultException&lt;RadarEstoqueException&gt; naming it.</summary>
+		/// <summary>Job: a field over its limit comes back from the host as a FaultException&lt;RadarEstoqueException&gt; naming it.</summary>
 		[Fact]
 		public void CampoAlemDoLimite()
 		{

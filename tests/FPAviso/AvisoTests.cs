@@ -13,7 +13,7 @@ namespace Tests.FPAviso
 	public class AvisoTests
 	{
 		/// <summary>
-		/// Job 2: a notice of employee 1 (admitted 01/02/2020), indemnified, communicated on 16/12/2026:
+		/// Job: a notice of employee 1 (admitted 01/02/2020), indemnified, communicated on 16/12/2026:
 		/// 51 days (six years make 48, and the seventh completes during the notice), from 17/12/2026
 		/// to 05/02/2027; the payment, nine days after, falls on Christmas and moves back to the 24th.
 		/// OK saves it and the program started again reads it back.
@@ -38,7 +38,7 @@ namespace Tests.FPAviso
 		}
 
 		/// <summary>
-		/// Job 2: the union's clause of 90 days (union 3, convention to 30/04/2027) gives employee 1's
+		/// Job: the union's clause of 90 days (union 3, convention to 30/04/2027) gives employee 1's
 		/// notice of 16/12/2026 90 days; employee 5's of 10/05/2027, which no convention covers, then gets
 		/// his own 36 (two years), not the 90 of the notice typed before.
 		/// </summary>
@@ -63,7 +63,7 @@ namespace Tests.FPAviso
 		}
 
 		/// <summary>
-		/// Job 1: the month and the employee of the trees narrow the list, Filtro by employee too;
+		/// Job: the month and the employee of the trees narrow the list, Filtro by employee too;
 		/// Excluir asks and deletes, for good.
 		/// </summary>
 		[Fact]
@@ -95,7 +95,7 @@ namespace Tests.FPAviso
 		}
 
 		/// <summary>
-		/// Job 2: an employee with a notice opens it instead of a new one; OK refuses one away at the
+		/// Job: an employee with a notice opens it instead of a new one; OK refuses one away at the
 		/// communication date, and a worked notice of motive 19 without a reduction.
 		/// </summary>
 		[Fact]
@@ -114,7 +114,7 @@ namespace Tests.FPAviso
 			Assert.Single(XDocument.Load(Path.Combine(dados, "0001", "avisosPrevios.xml")).Root.Elements());
 		}
 
-		/// <summary>Job 2: for an employee in stability, OK asks first; answered No, nothing is saved.</summary>
+		/// <summary>Job: for an employee in stability, OK asks first; answered No, nothing is saved.</summary>
 		[Fact]
 		public void EstabilidadePerguntaAntes()
 		{
@@ -129,7 +129,7 @@ namespace Tests.FPAviso
 		}
 
 		/// <summary>
-		/// Jobs 6 and 3: Gerar Pendência eSocial (confirmed) stores the notice's S-2250 and Eventos
+		/// Jobs: Gerar Pendência eSocial (confirmed) stores the notice's S-2250 and Eventos
 		/// eSocial lists it; Cancelar then opens the cancellation, whose date and reason OK saves: the
 		/// notice is cancelled and its row red.
 		/// </summary>
@@ -166,7 +166,7 @@ namespace Tests.FPAviso
 				r => (string)r.Attribute("tipo") == "eSocial_S2250" && (string)r.Attribute("idRegistro") == "AP1");
 		}
 
-		/// <summary>Job 4: Exportar writes the notice, deleted it comes back with Importar.</summary>
+		/// <summary>Job: Exportar writes the notice, deleted it comes back with Importar.</summary>
 		[Fact]
 		public void ExportaEImporta()
 		{
@@ -185,7 +185,7 @@ namespace Tests.FPAviso
 			});
 		}
 
-		/// <summary>Job 5: Relatórios... of the list's menu writes the notice's document from the model chosen.</summary>
+		/// <summary>Job: Relatórios... of the list's menu writes the notice's document from the model chosen.</summary>
 		[Fact]
 		public void RelatorioEscreveDocumento()
 		{
@@ -203,7 +203,7 @@ namespace Tests.FPAviso
 			Assert.Contains("de 05/06/2026 a 19/07/2026", documento);
 		}
 
-		/// <summary>Job 7: Exibir > Rescisões starts FPResc (part 128) in the open company; the test closes it again.</summary>
+		/// <summary>Job: Exibir > Rescisões starts FPResc in the open company; the test closes it again.</summary>
 		[Fact]
 		public void RescisoesAbreOPrograma()
 		{
@@ -221,7 +221,7 @@ namespace Tests.FPAviso
 		}
 
 		/// <summary>
-		/// Job 7, the termination: in FPResc (started as Exibir > Rescisões does, in the company),
+		/// The termination: in FPResc (started as Exibir > Rescisões does, in the company),
 		/// employee 2's notice (motive 02, given on 04/12/2026, after his last payroll's month) fills the termination, which OK computes.
 		/// </summary>
 		[Fact]
@@ -263,7 +263,7 @@ namespace Tests.FPAviso
 		}
 
 		/// <summary>
-		/// Job 8: started with -SAvisoPrevio|2, the window opens on notice 2 (the list's first row is
+		/// Job: started with -SAvisoPrevio|2, the window opens on notice 2 (the list's first row is
 		/// notice 1): Editar > Gerar Pendência eSocial, typed at it, generates notice 2's event.
 		/// </summary>
 		[Fact]

@@ -22,7 +22,7 @@ namespace Tests.FPAvulso
 		}
 
 		/// <summary>
-		/// Job 1: the list shows the payments' columns; Atualizar reads one written behind the
+		/// Job: the list shows the payments' columns; Atualizar reads one written behind the
 		/// program's back, Filtro by number narrows the list and by third party keeps the payments
 		/// with his line; Configurar Lista offers the columns; a row chosen shows its fields, Limpar
 		/// empties them, Excluir deletes the payment for good; Sobre, Fechar Empresa and Sair.
@@ -81,7 +81,7 @@ namespace Tests.FPAvulso
 			Assert.Equal(new[] { "2", "3" }, XDocument.Load(arquivo).Root.Elements().Select(e => (string)e.Attribute("id")));
 		}
 
-		/// <summary>Job 2: a payment by totals; OK saves it with the next code and the program started again reads it back, its mode locked.</summary>
+		/// <summary>Job: a payment by totals; OK saves it with the next code and the program started again reads it back, its mode locked.</summary>
 		[Fact]
 		public void TotaisGravaELeDepois()
 		{
@@ -105,7 +105,7 @@ namespace Tests.FPAvulso
 		}
 
 		/// <summary>
-		/// Job 2: "Lançar valores por trabalhador avulso" opens the workers' tab; a line per worker
+		/// Job: "Lançar valores por trabalhador avulso" opens the workers' tab; a line per worker
 		/// shows his name; back on the payment the totals are their sums and the switch is locked;
 		/// OK saves the lines and the program started again reads them back.
 		/// </summary>
@@ -143,7 +143,7 @@ namespace Tests.FPAvulso
 			});
 		}
 
-		/// <summary>Job 3: OK refuses a missing branch, cost centre, issue or payment date and missing totals, saving nothing.</summary>
+		/// <summary>Job: OK refuses a missing branch, cost centre, issue or payment date and missing totals, saving nothing.</summary>
 		[Fact]
 		public void ValidadoresRecusam()
 		{
@@ -190,7 +190,7 @@ namespace Tests.FPAvulso
 			Assert.Equal(2, XDocument.Load(Path.Combine(dados, "0001", "pagamentosAvulsos.xml")).Root.Elements().Count());
 		}
 
-		/// <summary>Job 4: a new issue date goes to the workers' lines, shown and saved.</summary>
+		/// <summary>Job: a new issue date goes to the workers' lines, shown and saved.</summary>
 		[Fact]
 		public void EmissaoVaiParaAsLinhas()
 		{

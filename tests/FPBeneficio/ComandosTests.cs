@@ -30,7 +30,7 @@ namespace Tests.FPBeneficio
 		}
 
 		/// <summary>
-		/// Job 1: the list of the sample's benefits, Filtro, Atualizar, Configurar Lista, Sobre;
+		/// Job: the list of the sample's benefits, Filtro, Atualizar, Configurar Lista, Sobre;
 		/// Incluir and OK of a benefit of each kind with its supplier, refused by the validators
 		/// without description or supplier or with a code in use; Excluir and Limpar; read back after a restart.
 		/// </summary>

@@ -41,7 +41,7 @@ namespace Tests.FPBeneficio
 		}
 
 		/// <summary>
-		/// Job 2: a health plan benefit's plans are added (code, description, coverage, accommodation,
+		/// Job: a health plan benefit's plans are added (code, description, coverage, accommodation,
 		/// a state and a municipality, coparticipation), changed and removed; Valores... gives the
 		/// period's ceilings and its values by age band (Aplicar sets the band chosen and moves to
 		/// the next); all read back after a restart.

@@ -22,7 +22,7 @@ namespace Tests.FPBeneficio
 		}
 
 		/// <summary>
-		/// Job 5: a health plan's period with a fixed value applies by salary range and by months of
+		/// Job: a health plan's period with a fixed value applies by salary range and by months of
 		/// service (a range whose end is not above its start is refused); read back after a restart.
 		/// </summary>
 		[Fact]
@@ -68,7 +68,7 @@ namespace Tests.FPBeneficio
 		}
 
 		/// <summary>
-		/// Job 6: Excluir refuses the benefit that an employee holds, and Remover its plan; a change,
+		/// Job: Excluir refuses the benefit that an employee holds, and Remover its plan; a change,
 		/// an inclusion and a deletion write the audit log.
 		/// </summary>
 		[Fact]
@@ -101,7 +101,7 @@ namespace Tests.FPBeneficio
 		}
 
 		/// <summary>
-		/// Job 7: Exportar writes the benefits of the list of the kind chosen (all kinds when none
+		/// Job: Exportar writes the benefits of the list of the kind chosen (all kinds when none
 		/// is); Importar reads a file back: a benefit of a code and kind in use takes its place, keeping
 		/// its plans, and a new one is included.
 		/// </summary>

@@ -37,7 +37,7 @@ namespace Tests.FPBeneficio
 		}
 
 		/// <summary>
-		/// Job 3: a voucher's plan gets, in Valores..., its values by start month and, in
+		/// Job: a voucher's plan gets, in Valores..., its values by start month and, in
 		/// Acréscimos..., an addition by overtime entry (on every day, discounted from the employee)
 		/// and a deduction by situation; all read back after a restart.
 		/// </summary>
@@ -122,7 +122,7 @@ namespace Tests.FPBeneficio
 		}
 
 		/// <summary>
-		/// Job 4: a private pension's plans: a fixed value, and a percentage over the base salary
+		/// Job: a private pension's plans: a fixed value, and a percentage over the base salary
 		/// that takes the schedule of hourly employees; a percentage without base is refused.
 		/// </summary>
 		[Fact]

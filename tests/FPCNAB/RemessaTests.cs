@@ -15,7 +15,7 @@ namespace Tests.FPCNAB
 	public class RemessaTests
 	{
 		/// <summary>
-		/// Job 1: without a company Limpar and Atualizar are off; Abrir Empresa, Barra de Status, Sobre,
+		/// Job: without a company Limpar and Atualizar are off; Abrir Empresa, Barra de Status, Sobre,
 		/// Atualizar (the fields filled again) and Fechar Empresa; Imprimir
 		/// and the record buttons are hidden.
 		/// </summary>
@@ -51,7 +51,7 @@ namespace Tests.FPCNAB
 		}
 
 		/// <summary>
-		/// Job 1: Cancelar (Esc, the window's cancel button) and Arquivo > Sair end the program.
+		/// Job: Cancelar (Esc, the window's cancel button) and Arquivo > Sair end the program.
 		/// </summary>
 		[Theory]
 		[InlineData("Escape")]
@@ -75,7 +75,7 @@ namespace Tests.FPCNAB
 		}
 
 		/// <summary>
-		/// Job 2: opening the company fills Data and Hora Envio with now, the payment layouts, the number
+		/// Job: opening the company fills Data and Hora Envio with now, the payment layouts, the number
 		/// after the last one kept and the folder kept (Limpar reads them again); without layouts a
 		/// message says so.
 		/// </summary>
@@ -103,7 +103,7 @@ namespace Tests.FPCNAB
 		}
 
 		/// <summary>
-		/// Job 3: the employees of the calculations (the vacation one too) whose account is at the bank,
+		/// Job: the employees of the calculations (the vacation one too) whose account is at the bank,
 		/// all ticked; another bank, or a branch without them, gives the warning and locks the list.
 		/// </summary>
 		[Fact]
@@ -132,7 +132,7 @@ namespace Tests.FPCNAB
 		}
 
 		/// <summary>
-		/// Job 4: OK writes one payment per calculation and ticked employee with net pay (Ana has none in
+		/// Job: OK writes one payment per calculation and ticked employee with net pay (Ana has none in
 		/// the vacation one) in the layout, field by field: the branch's FGTS account debited, each
 		/// employee's credited, his data and the totals; it keeps the folder and the number, and asks
 		/// before overwriting the file.

@@ -89,7 +89,7 @@ namespace Tests.FPCmpINSS
 		}
 
 		/// <summary>
-		/// Job 1: the list, Configurar Lista, Imprimir, Sobre, Atualizar after a change behind the
+		/// Job: the list, Configurar Lista, Imprimir, Sobre, Atualizar after a change behind the
 		/// program's back, Incluir with OK refusing a missing competência, Excluir (asked), Limpar,
 		/// Recortar/Copiar/Colar, Fechar Empresa; the program started again reads the records back.
 		/// </summary>
@@ -162,7 +162,7 @@ namespace Tests.FPCmpINSS
 		}
 
 		/// <summary>
-		/// Job 2: the tree narrows the list to a year and to a competência (MostraCompensacoes);
+		/// Job: the tree narrows the list to a year and to a competência (MostraCompensacoes);
 		/// its root shows the whole period again.
 		/// </summary>
 		[Fact]
@@ -186,7 +186,7 @@ namespace Tests.FPCmpINSS
 		}
 
 		/// <summary>
-		/// Job 3: a credit with every field saved and read back; the grid names the branch and the
+		/// Job: a credit with every field saved and read back; the grid names the branch and the
 		/// centro de custo, and a branch that is not there reads "Erro na leitura" in red.
 		/// </summary>
 		[Fact]
@@ -216,7 +216,7 @@ namespace Tests.FPCmpINSS
 		}
 
 		/// <summary>
-		/// Job 4: the lines of credit 1 under VerificaCompensacao: none at or before the lock month,
+		/// Job: the lines of credit 1 under VerificaCompensacao: none at or before the lock month,
 		/// none twice, none after the current month, none before the first GPS month; a GPS line
 		/// cannot be changed or removed, a user line can; OK saves them.
 		/// </summary>
@@ -251,7 +251,7 @@ namespace Tests.FPCmpINSS
 		}
 
 		/// <summary>
-		/// Job 4: the competência of a GPS line chosen in the grid cannot be typed over.
+		/// Job: the competência of a GPS line chosen in the grid cannot be typed over.
 		/// </summary>
 		[Fact]
 		public void LinhaDaGPSMantemACompetencia()
@@ -266,7 +266,7 @@ namespace Tests.FPCmpINSS
 		}
 
 		/// <summary>
-		/// Job 5: Valor Compensado rounds each GPS consumption and adds the user amounts of months
+		/// Job: Valor Compensado rounds each GPS consumption and adds the user amounts of months
 		/// without GPS (100.004 and 50 in 03/2020, 20 in 04/2020 give 120.00); Valor Atualizado,
 		/// Saldo; Adicionar off once the balance is gone; OK refuses offsets beyond the balance.
 		/// </summary>
@@ -301,7 +301,7 @@ namespace Tests.FPCmpINSS
 		}
 
 		/// <summary>
-		/// Jobs 1 and 4 with the lock at 04/2024: credit 1, consumed in 04/2024, is not deleted and
+		/// With the lock at 04/2024: credit 1, consumed in 04/2024, is not deleted and
 		/// its branch is not changed; its lines of that month stay.
 		/// </summary>
 		[Fact]

@@ -16,7 +16,7 @@ namespace Tests.FPConInd
 	public class ConferenciaTests
 	{
 		/// <summary>
-		/// Job 1: the standard commands: Configurar Lista of the list shown, Imprimir, Sobre, Incluir
+		/// Job: the standard commands: Configurar Lista of the list shown, Imprimir, Sobre, Incluir
 		/// and Limpar (an empty sheet), Recortar/Colar/Copiar in the employee's box, Atualizar, Fechar Empresa.
 		/// </summary>
 		[Fact]
@@ -68,7 +68,7 @@ namespace Tests.FPConInd
 		}
 
 		/// <summary>
-		/// Job 2: the Data tab lists the calculations by year, competência and kind (the simulated
+		/// Job: the Data tab lists the calculations by year, competência and kind (the simulated
 		/// one left out); a calculation lists its employees with their totals, and choosing one shows
 		/// his pay items, his split by cost centre and the calculation's details.
 		/// </summary>
@@ -97,7 +97,7 @@ namespace Tests.FPConInd
 			});
 		}
 
-		/// <summary>Job 3: the employee tab lists all his calculations, the simulated one too, by payment date; one chosen shows his sheet.</summary>
+		/// <summary>Job: the employee tab lists all his calculations, the simulated one too, by payment date; one chosen shows his sheet.</summary>
 		[Fact]
 		public void EmpregadoListaSeusCalculos()
 		{
@@ -120,7 +120,7 @@ namespace Tests.FPConInd
 		}
 
 		/// <summary>
-		/// Job 4: a pay item and a cost-centre line changed and OK saves the sheets (the totals
+		/// Job: a pay item and a cost-centre line changed and OK saves the sheets (the totals
 		/// follow, the items marked as changed, the calculation too), read back; without the right
 		/// to change them the sheet is read-only.
 		/// </summary>
@@ -186,7 +186,7 @@ namespace Tests.FPConInd
 			Assert.Equal(new[] { 250m, 4250m }, new[] { (decimal)centro.Elements("evento").Single(e => (string)e.Attribute("idEvento") == "6").Attribute("valor"), (decimal)centro.Attribute("totalProventos") });
 		}
 
-		/// <summary>Job 5: Afastamentos and Rubricas Programadas start DFAfast and DFEvProg on the employee, kind and competência shown.</summary>
+		/// <summary>Job: Afastamentos and Rubricas Programadas start DFAfast and DFEvProg on the employee, kind and competência shown.</summary>
 		[Fact]
 		public void AfastamentosERubricasProgramadas()
 		{
@@ -201,7 +201,7 @@ namespace Tests.FPConInd
 		}
 
 		/// <summary>
-		/// Job 6: Arquivo > Exportação writes the pay items of the calculations of the period, kind
+		/// Job: Arquivo > Exportação writes the pay items of the calculations of the period, kind
 		/// and employees chosen into the folder given, in the company's layout: the semicolon one
 		/// (a line per calculation, employee and item), for customer 899 records 00 to 05 and 99 per
 		/// competência; without calculations it says so.

@@ -45,7 +45,7 @@ namespace Tests.FPCopart
 		}
 
 		/// <summary>
-		/// Job 1: the list, Sobre, Filtro and Imprimir hidden; Incluir and OK refused without an
+		/// Job: the list, Sobre, Filtro and Imprimir hidden; Incluir and OK refused without an
 		/// employee or a line, then saved; the tree narrows the list to a year and a month;
 		/// Atualizar, Excluir (confirmed), Limpar, Fechar Empresa; read back after a restart.
 		/// </summary>
@@ -102,7 +102,7 @@ namespace Tests.FPCopart
 		}
 
 		/// <summary>
-		/// Job 2: an employee's lines. Leaving the competência fills the benefit and plan the
+		/// Job: an employee's lines. Leaving the competência fills the benefit and plan the
 		/// employee holds then; a line with the holder's value and the dependant's is added, one is
 		/// changed and one removed; all read back after a restart.
 		/// </summary>
@@ -145,7 +145,7 @@ namespace Tests.FPCopart
 		}
 
 		/// <summary>
-		/// Job 1: the list holds the lines of the viewing period (from 01/2024), also where the
+		/// Job: the list holds the lines of the viewing period (from 01/2024), also where the
 		/// movement period starts later (01/2025).
 		/// </summary>
 		[Fact]
@@ -161,7 +161,7 @@ namespace Tests.FPCopart
 		}
 
 		/// <summary>
-		/// Job 3 and its rules: a new line's competência inside the movement period and after the
+		/// The rules of a line: a new line's competência inside the movement period and after the
 		/// lock month, some value given; a record with a locked competência is not deleted.
 		/// </summary>
 		[Fact]
@@ -191,7 +191,7 @@ namespace Tests.FPCopart
 		}
 
 		/// <summary>
-		/// Job 4: Exportar writes the lines (CoparticipacaoExp); with the records gone, Importar
+		/// Job: Exportar writes the lines (CoparticipacaoExp); with the records gone, Importar
 		/// (CoparticipacaoImp) reads them back, and refuses the line of an unknown employee.
 		/// </summary>
 		[Fact]
@@ -219,7 +219,7 @@ namespace Tests.FPCopart
 		}
 
 		/// <summary>
-		/// Job 5: Importar (UNIMED): a holder's card and a dependant's become lines of the employee;
+		/// Job: Importar (UNIMED): a holder's card and a dependant's become lines of the employee;
 		/// a line in another format, an unknown card, a benefit no longer in force and a repeated
 		/// line are listed with their numbers.
 		/// </summary>

@@ -51,7 +51,7 @@ namespace Tests.FPDeson
 		}
 
 		/// <summary>
-		/// Job 1: the list of branches, Configurar Lista, Imprimir, Sobre, Atualizar, OK with its
+		/// Job: the list of branches, Configurar Lista, Imprimir, Sobre, Atualizar, OK with its
 		/// validators, Incluir, Excluir (refused for a month up to the locked one), Limpar,
 		/// Recortar/Copiar/Colar and Fechar Empresa.
 		/// </summary>
@@ -112,7 +112,7 @@ namespace Tests.FPDeson
 			Assert.Empty(Meses(dados));
 		}
 
-		/// <summary>Job 2: Cadastros switches the view, the window's title and the check mark.</summary>
+		/// <summary>Job: Cadastros switches the view, the window's title and the check mark.</summary>
 		[Fact]
 		public void TrocaVisao()
 		{
@@ -137,7 +137,7 @@ namespace Tests.FPDeson
 		}
 
 		/// <summary>
-		/// Job 3: a new branch starts with its rate and DARF; months are added, changed and removed,
+		/// Job: a new branch starts with its rate and DARF; months are added, changed and removed,
 		/// saved and read back; a month up to the locked one is refused, as is a change of one.
 		/// </summary>
 		[Fact]
@@ -175,7 +175,7 @@ namespace Tests.FPDeson
 			Assert.Equal(new[] { "1 12/2023 90000", "1 01/2024 100000", "2 03/2024 1500" }, Meses(dados));
 		}
 
-		/// <summary>Job 3: emptying the branch after its months were shown empties the list of months too.</summary>
+		/// <summary>Job: emptying the branch after its months were shown empties the list of months too.</summary>
 		[Fact]
 		public void FilialApagadaLimpaMeses()
 		{
@@ -192,7 +192,7 @@ namespace Tests.FPDeson
 		}
 
 		/// <summary>
-		/// Job 4: Receita Bruta Total = max(receita - exclusões, 0); the two shares complement each
+		/// Job: Receita Bruta Total = max(receita - exclusões, 0); the two shares complement each
 		/// other (to the total, or to 100 %), each label shows its share in the other unit, and
 		/// Valor do Imposto is the contribution's share at the rate.
 		/// </summary>
@@ -228,7 +228,7 @@ namespace Tests.FPDeson
 		}
 
 		/// <summary>
-		/// Job 5: Obras não desoneradas keeps per branch the periods of its sites (cost centres of
+		/// Job: Obras não desoneradas keeps per branch the periods of its sites (cost centres of
 		/// characteristic Obra), saved and read back; a period that reaches the locked month is refused.
 		/// </summary>
 		[Fact]
@@ -271,7 +271,7 @@ namespace Tests.FPDeson
 			});
 		}
 
-		/// <summary>Job 6: Exportar writes the branches' months, Importar adds them to another branch (a locked month is an error of its line).</summary>
+		/// <summary>Job: Exportar writes the branches' months, Importar adds them to another branch (a locked month is an error of its line).</summary>
 		[Fact]
 		public void ExportaEImporta()
 		{
@@ -290,7 +290,7 @@ namespace Tests.FPDeson
 			Assert.Equal(new[] { "1 12/2023 90000", "1 01/2024 100000", "2 05/2024 3000" }, Meses(dados));
 		}
 
-		/// <summary>Job 7: a user with DesoneracaoConsulta only sees the records: Incluir, Excluir and the months' buttons are off.</summary>
+		/// <summary>Job: a user with DesoneracaoConsulta only sees the records: Incluir, Excluir and the months' buttons are off.</summary>
 		[Fact]
 		public void SomenteConsulta()
 		{

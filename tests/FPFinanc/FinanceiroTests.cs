@@ -68,7 +68,7 @@ namespace Tests.FPFinanc
 		}
 
 		/// <summary>
-		/// Job 1, the standard commands: the list of the company, Configurar Lista, Imprimir, Sobre,
+		/// The standard commands: the list of the company, Configurar Lista, Imprimir, Sobre,
 		/// Atualizar, the validators of OK (document number, emission date), Limpar,
 		/// Recortar/Copiar/Colar, Incluir (the window creates no entries) and Fechar Empresa.
 		/// </summary>
@@ -132,7 +132,7 @@ namespace Tests.FPFinanc
 		}
 
 		/// <summary>
-		/// Job 2: the year's and the month's nodes narrow the list, and Filtro's fields (movement,
+		/// Job: the year's and the month's nodes narrow the list, and Filtro's fields (movement,
 		/// competência, emission, document, code, branch, situation, forecast, kind) narrow it more.
 		/// </summary>
 		[Fact]
@@ -200,7 +200,7 @@ namespace Tests.FPFinanc
 		}
 
 		/// <summary>
-		/// Job 3: OK integrates the DARF: its payable title is written into the finance data (code
+		/// Job: OK integrates the DARF: its payable title is written into the finance data (code
 		/// by the month of emission, the document typed) and the entry is integrated, read back.
 		/// </summary>
 		[Fact]
@@ -226,7 +226,7 @@ namespace Tests.FPFinanc
 		}
 
 		/// <summary>
-		/// Job 3, refusals: a treasury posting neither a forecast nor with a grade contábil, a month
+		/// Refusals: a treasury posting neither a forecast nor with a grade contábil, a month
 		/// inside the integration lock, and an entry whose movement has no configuration (listed as
 		/// an occurrence of the entry); nothing is written.
 		/// </summary>
@@ -254,7 +254,7 @@ namespace Tests.FPFinanc
 		}
 
 		/// <summary>
-		/// Job 4: Excluir undoes the integration of the DARF (its title goes, the entry is to
+		/// Job: Excluir undoes the integration of the DARF (its title goes, the entry is to
 		/// integrate again, in the list too); in the locked month it is refused.
 		/// </summary>
 		[Fact]
@@ -285,7 +285,7 @@ namespace Tests.FPFinanc
 		}
 
 		/// <summary>
-		/// Job 5: Previsão opens one line per configured kind of the GPS; its treasury line made a
+		/// Job: Previsão opens one line per configured kind of the GPS; its treasury line made a
 		/// forecast shows the box indeterminate, lets OK integrate it and is saved with the entry.
 		/// </summary>
 		[Fact]
@@ -314,7 +314,7 @@ namespace Tests.FPFinanc
 				.Select(t => t.Attribute("tipo").Value + " " + t.Attribute("previsao").Value));
 		}
 
-		/// <summary>Job 6: the extended button of Valor do Título, only for a GRRF, shows the termination's amounts.</summary>
+		/// <summary>Job: the extended button of Valor do Título, only for a GRRF, shows the termination's amounts.</summary>
 		[Fact]
 		public void ValorDoTituloMostraRescisao()
 		{
@@ -338,7 +338,7 @@ namespace Tests.FPFinanc
 		}
 
 		/// <summary>
-		/// Job 8: Exibir > Integrações starts the finance program with the integration's arguments
+		/// Job: Exibir > Integrações starts the finance program with the integration's arguments
 		/// (the company, user, session and the titles' codes); a missing program is reported.
 		/// </summary>
 		[Fact]
@@ -358,7 +358,7 @@ namespace Tests.FPFinanc
 		}
 
 		/// <summary>
-		/// Job 7: started with -P1126-000003 in the company's session, the window shows that entry
+		/// Job: started with -P1126-000003 in the company's session, the window shows that entry
 		/// alone, chosen: OK, clicked in the program, integrates it.
 		/// </summary>
 		[Fact]

@@ -51,7 +51,7 @@ namespace Tests.FPFunc
 		}
 
 		/// <summary>
-		/// Job 1 and 8: the tree's root lists the employees, Imprimir prints them, Configurar
+		/// Job: the tree's root lists the employees, Imprimir prints them, Configurar
 		/// Lista hides a column, Sobre; the report codes 1|2 open employee 1 and, after OK,
 		/// employee 2; Fechar Empresa empties the list.
 		/// </summary>
@@ -101,7 +101,7 @@ namespace Tests.FPFunc
 		}
 
 		/// <summary>
-		/// Job 2: a department of the tree narrows the list to its employees (dismissed ones too);
+		/// Job: a department of the tree narrows the list to its employees (dismissed ones too);
 		/// Filtro by name narrows it further; emptied, the filter brings the department back.
 		/// </summary>
 		[Fact]
@@ -129,7 +129,7 @@ namespace Tests.FPFunc
 		}
 
 		/// <summary>
-		/// Job 3: a salary added on the Salários tab is saved with OK (with its individual
+		/// Job: a salary added on the Salários tab is saved with OK (with its individual
 		/// adjustment) and read back; one on a date already taken is refused; removed, it leaves; an
 		/// only salary changed is saved with its adjustment too.
 		/// </summary>
@@ -171,7 +171,7 @@ namespace Tests.FPFunc
 		}
 
 		/// <summary>
-		/// Job 4: on the Adicionais tab an additional chosen in the list's cell with its vigência
+		/// Job: on the Adicionais tab an additional chosen in the list's cell with its vigência
 		/// typed is saved and read back; the collective line taken out (Excluir) leaves the employee
 		/// out of the collective entry. The kind of a certificate chosen in its list (each kind once,
 		/// by its description) is saved too.
@@ -210,7 +210,7 @@ namespace Tests.FPFunc
 			});
 		}
 
-		/// <summary>Job 5: a dismissed employee opens with the tabs' fields disabled; an active one with them enabled.</summary>
+		/// <summary>Job: a dismissed employee opens with the tabs' fields disabled; an active one with them enabled.</summary>
 		[Fact]
 		public void DemitidoAbreComCamposDesabilitados()
 		{
@@ -227,7 +227,7 @@ namespace Tests.FPFunc
 		}
 
 		/// <summary>
-		/// Job 6: a user with salaries for consult only and no additionals: the salary tab shows
+		/// Job: a user with salaries for consult only and no additionals: the salary tab shows
 		/// its controls disabled, the additionals tab is closed.
 		/// </summary>
 		[Fact]
@@ -264,7 +264,7 @@ namespace Tests.FPFunc
 		}
 
 		/// <summary>
-		/// Job 7: the Empregado button starts DFFunc.exe with -W and the code, a program no part
+		/// Job: the Empregado button starts DFFunc.exe with -W and the code, a program no part
 		/// holds: a message names it; put in its place (a copy of this program), it starts with -W2.
 		/// </summary>
 		[Fact]
@@ -506,7 +506,7 @@ namespace Tests.FPFunc
 			}
 		}
 
-		/// <summary>Job 9: Exportar writes the employees' salaries and additionals; Importar reads a changed salary back.</summary>
+		/// <summary>Job: Exportar writes the employees' salaries and additionals; Importar reads a changed salary back.</summary>
 		[Fact]
 		public void ExportaEImporta()
 		{

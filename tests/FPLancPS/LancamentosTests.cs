@@ -14,7 +14,7 @@ namespace Tests.FPLancPS
 	public class LancamentosTests
 	{
 		/// <summary>
-		/// Job 1: Imprimir, Filtro and Incluir hidden; Sobre; Recortar/Copiar/Colar in the year (a
+		/// Job: Imprimir, Filtro and Incluir hidden; Sobre; Recortar/Copiar/Colar in the year (a
 		/// year cut to two digits locks the employee again);
 		/// Atualizar, Limpar, Fechar Empresa; Sair (Cancelar runs the same handler) ends the program.
 		/// </summary>
@@ -54,7 +54,7 @@ namespace Tests.FPLancPS
 			});
 		}
 
-		/// <summary>Job 1: a user without the health plan permission (Calculo, PlanoSaude) is refused.</summary>
+		/// <summary>Job: a user without the health plan permission (Calculo, PlanoSaude) is refused.</summary>
 		[Fact]
 		public void SemPermissaoNaoAbre()
 		{
@@ -76,7 +76,7 @@ namespace Tests.FPLancPS
 		}
 
 		/// <summary>
-		/// Jobs 2 and 3: the amounts are those of the plan's pay item in the payrolls paid in the year
+		/// Jobs: the amounts are those of the plan's pay item in the payrolls paid in the year
 		/// while the plan was in force (Bruno's ended in June: not August), the December payroll paid in
 		/// January counting in the next year; per competência the months grid lists the payment months,
 		/// and a month's dependant amount counts for the operator.
@@ -109,7 +109,7 @@ namespace Tests.FPLancPS
 		}
 
 		/// <summary>
-		/// Job 4: the dependant and the value are asked for, one line per dependant, the dependants'
+		/// Job: the dependant and the value are asked for, one line per dependant, the dependants'
 		/// total up to the employee's (700); Alterar and Remover change the lines.
 		/// </summary>
 		[Fact]
@@ -138,7 +138,7 @@ namespace Tests.FPLancPS
 			});
 		}
 
-		/// <summary>Job 5: OK saves, the entry is read back after a restart; Excluir asks (Não keeps it), Sim deletes it.</summary>
+		/// <summary>Job: OK saves, the entry is read back after a restart; Excluir asks (Não keeps it), Sim deletes it.</summary>
 		[Fact]
 		public void GravaRelerEExcluir()
 		{
@@ -165,7 +165,7 @@ namespace Tests.FPLancPS
 		}
 
 		/// <summary>
-		/// Job 6: Importar enters the year's dependants' amounts under the screen's checks; rejected
+		/// Job: Importar enters the year's dependants' amounts under the screen's checks; rejected
 		/// lines are listed by number and the message says partial; with another customer code than
 		/// 279 the item is hidden, and shown again when a company with 279 is opened.
 		/// </summary>

@@ -33,7 +33,7 @@ namespace Tests.FPLinhaTransp
 		}
 
 		/// <summary>
-		/// Job 1: the list with Configurar Lista, Sobre, Atualizar, Incluir, Excluir, Limpar, Fechar
+		/// Job: the list with Configurar Lista, Sobre, Atualizar, Incluir, Excluir, Limpar, Fechar
 		/// Empresa and Sair; Imprimir and Filtro hidden.
 		/// </summary>
 		[Fact]
@@ -78,7 +78,7 @@ namespace Tests.FPLinhaTransp
 			Assert.Empty(XDocument.Load(Path.Combine(dados, "0001", "linhasTransporte.xml")).Root.Elements());
 		}
 			/// <summary>
-		/// Job 2: Incluir suggests the next code; the provider box takes transport providers only and
+		/// Job: Incluir suggests the next code; the provider box takes transport providers only and
 		/// shows the name; OK saves the line, read back after a restart; the list shows the provider's
 		/// name, in red when it is missing; typing an existing code opens that line.
 		/// </summary>
@@ -126,7 +126,7 @@ namespace Tests.FPLinhaTransp
 			});
 		}
 
-		/// <summary>Job 3: Novo Código renumbers a line (same id), refusing another line's code.</summary>
+		/// <summary>Job: Novo Código renumbers a line (same id), refusing another line's code.</summary>
 		[Fact]
 		public void RenumeraLinha()
 		{
@@ -145,7 +145,7 @@ namespace Tests.FPLinhaTransp
 		}
 
 		/// <summary>
-		/// Job 4: Tarifas: a value under 0,01, a missing start, an end before the start and a period
+		/// Job: Tarifas: a value under 0,01, a missing start, an end before the start and a period
 		/// over another fare's are refused; Adicionar, Alterar and Remover change the line's fares,
 		/// saved with it.
 		/// </summary>
@@ -177,7 +177,7 @@ namespace Tests.FPLinhaTransp
 		}
 
 		/// <summary>
-		/// Job 5: the Terceiros tree lists the transport providers that have lines; a provider lists
+		/// Job: the Terceiros tree lists the transport providers that have lines; a provider lists
 		/// its lines, the root all of them.
 		/// </summary>
 		[Fact]

@@ -18,7 +18,7 @@ namespace Tests.FPLocalRecarga
 			return Apoio.Grade(janela, "wkGrid").Rows.Cast<DataGridViewRow>().Select(r => Convert.ToString(r.Cells[0].Value)).ToArray();
 		}
 
-		/// <summary>Job 1: the list with Configurar Lista, Sobre, Atualizar, Limpar and Fechar Empresa; Imprimir and Filtro hidden.</summary>
+		/// <summary>Job: the list with Configurar Lista, Sobre, Atualizar, Limpar and Fechar Empresa; Imprimir and Filtro hidden.</summary>
 		[Fact]
 		public void ComandosDaJanela()
 		{
@@ -50,7 +50,7 @@ namespace Tests.FPLocalRecarga
 		}
 
 		/// <summary>
-		/// Job 2: Incluir suggests the next code; a missing description is refused; OK saves the place,
+		/// Job: Incluir suggests the next code; a missing description is refused; OK saves the place,
 		/// listed at once and read back after a restart; typing an existing code opens that place.
 		/// </summary>
 		[Fact]
@@ -79,7 +79,7 @@ namespace Tests.FPLocalRecarga
 			});
 		}
 
-		/// <summary>Job 3: Novo Código refuses zero and another place's code, and renumbers the place (same id).</summary>
+		/// <summary>Job: Novo Código refuses zero and another place's code, and renumbers the place (same id).</summary>
 		[Fact]
 		public void RenumeraLocal()
 		{
@@ -99,7 +99,7 @@ namespace Tests.FPLocalRecarga
 			});
 		}
 
-		/// <summary>Job 4: Excluir removes the place from the data and from the list.</summary>
+		/// <summary>Job: Excluir removes the place from the data and from the list.</summary>
 		[Fact]
 		public void ExcluiLocal()
 		{

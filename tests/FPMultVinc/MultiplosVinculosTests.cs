@@ -26,7 +26,7 @@ namespace Tests.FPMultVinc
 		}
 
 		/// <summary>
-		/// Job 1: the list (code and name) of the sample company, Configurar Lista, Sobre, Atualizar
+		/// Job: the list (code and name) of the sample company, Configurar Lista, Sobre, Atualizar
 		/// after a change behind the program's back, Incluir and OK, Excluir (asked), Copiar/Colar/
 		/// Recortar of the command list, a third party's record opened from the list (its code and
 		/// name shown) and emptied by Limpar, and Fechar Empresa; the program started again reads the records back.
@@ -100,7 +100,7 @@ namespace Tests.FPMultVinc
 		}
 
 		/// <summary>
-		/// Job 2: Cadastros > Terceiros lists the third parties' records, shows the third party's code
+		/// Job: Cadastros > Terceiros lists the third parties' records, shows the third party's code
 		/// box, checks its item and turns the Outras Empresas tab off; Empregados goes back.
 		/// </summary>
 		[Fact]
@@ -128,7 +128,7 @@ namespace Tests.FPMultVinc
 		}
 
 		/// <summary>
-		/// Job 3: the code of a person with a record opens it; OK refuses a person without any
+		/// Job: the code of a person with a record opens it; OK refuses a person without any
 		/// withholding.
 		/// </summary>
 		[Fact]
@@ -147,7 +147,7 @@ namespace Tests.FPMultVinc
 		}
 
 		/// <summary>
-		/// Jobs 4 and 5: an employee's INSS withholding (3000,00 in 05/2025 takes 12 % of the 2025
+		/// Jobs: an employee's INSS withholding (3000,00 in 05/2025 takes 12 % of the 2025
 		/// table: 360,00), changed to 9000,00 (above the last bracket: 14 % capped at 8157,41 x 14 % =
 		/// 1142,04) and an IRRF one added and removed; OK saves them and they are read back.
 		/// </summary>
@@ -184,7 +184,7 @@ namespace Tests.FPMultVinc
 		}
 
 		/// <summary>
-		/// Job 4: Adicionar refuses a second main source, a start before the movement period (from
+		/// Job: Adicionar refuses a second main source, a start before the movement period (from
 		/// 02/2025 here) or in the locked months (up to 04/2025), an end before the start, and a period with a
 		/// calculated payroll of the employee (05/2025).
 		/// </summary>
@@ -212,7 +212,7 @@ namespace Tests.FPMultVinc
 		}
 
 		/// <summary>
-		/// Job 5: a third party's INSS is 11 % of the pay (3000,00: 330,00), capped at the last
+		/// Job: a third party's INSS is 11 % of the pay (3000,00: 330,00), capped at the last
 		/// bracket's limit x 11 % (9000,00: 8157,41 x 11 % = 897,32); an employee's takes the rate of
 		/// his bracket (2000,00 in 05/2025: 9 %, 180,00; 1500,00 in 12/2023, the table of 05/2023: 9 %, 135,00).
 		/// </summary>
@@ -243,7 +243,7 @@ namespace Tests.FPMultVinc
 		}
 
 		/// <summary>
-		/// Job 6: a line of employee 2 in company 0002 (its employee 1, INSS from 05/2025) is saved and
+		/// Job: a line of employee 2 in company 0002 (its employee 1, INSS from 05/2025) is saved and
 		/// read back; the open company forces the kind Empregado.
 		/// </summary>
 		[Fact]
@@ -278,7 +278,7 @@ namespace Tests.FPMultVinc
 		}
 
 		/// <summary>
-		/// Job 7: Exportar Empregados and Terceiros write the records (MvEmpExp, MvTerExp); with them
+		/// Job: Exportar Empregados and Terceiros write the records (MvEmpExp, MvTerExp); with them
 		/// deleted, Importar reads them back (MvEmpImp, MvTerImp); a third party that is no individual
 		/// contributor is refused.
 		/// </summary>

@@ -17,7 +17,7 @@ namespace Tests.FPPag
 		}
 
 		/// <summary>
-		/// Job 1: the tree's root lists the sample payments; a month or a day of the tree narrows
+		/// Job: the tree's root lists the sample payments; a month or a day of the tree narrows
 		/// the list; a row chosen shows its fields, Limpar empties them, Excluir deletes the payment
 		/// for good; Sobre; Fechar Empresa empties the list.
 		/// </summary>
@@ -55,7 +55,7 @@ namespace Tests.FPPag
 		}
 
 		/// <summary>
-		/// Job 3: a payment of 5.000,00 to individual contributor 13 (the CPF of 9, whose other
+		/// Job: a payment of 5.000,00 to individual contributor 13 (the CPF of 9, whose other
 		/// employment withheld 330,00 on 3.000,00 from 03/2025): INSS base 5.000,00, earlier base
 		/// 3.000,00 and value 330,00, limited base 8.000,00 at the ceiling's rate 14% = 1.120,00
 		/// less 330,00 = 790,00; IRRF base 5.000,00 less two dependants (379,18) and the INSS =
@@ -85,7 +85,7 @@ namespace Tests.FPPag
 		}
 
 		/// <summary>
-		/// Job 3: a goods carrier (category 711, fretista): the INSS base is 20% of the gross, 1.000,00
+		/// Job: a goods carrier (category 711, fretista): the INSS base is 20% of the gross, 1.000,00
 		/// of 5.000,00, at 14% = 140,00; the taxable income 10%, 500,00; the other entities 2,5% on
 		/// 20% of the gross.
 		/// </summary>
@@ -104,7 +104,7 @@ namespace Tests.FPPag
 		}
 
 		/// <summary>
-		/// Job 4: F4 on the alimony opens the values by dependant; 500,00 to a dependant lowers the
+		/// Job: F4 on the alimony opens the values by dependant; 500,00 to a dependant lowers the
 		/// IRRF base of the contributor's payment to 3.330,82 (15% less 394,16 = 105,46); a later
 		/// payment of the month shows the values read-only.
 		/// </summary>
@@ -136,7 +136,7 @@ namespace Tests.FPPag
 			});
 		}
 
-		/// <summary>Job 2: the third party's kind shows its panel: a cooperative's, a rural producer's, an individual contributor's.</summary>
+		/// <summary>Job: the third party's kind shows its panel: a cooperative's, a rural producer's, an individual contributor's.</summary>
 		[Fact]
 		public void TipoDoTerceiroMostraPainel()
 		{
@@ -159,7 +159,7 @@ namespace Tests.FPPag
 		}
 
 		/// <summary>
-		/// Job 5: a cooperative's payment of 10.000,00 in branch 1 (GPS rate 15%, special
+		/// Job: a cooperative's payment of 10.000,00 in branch 1 (GPS rate 15%, special
 		/// retirement): INSS base 10.000,00 at 15%, the 15, 20 and 25-year rates 24, 22 and 20; a
 		/// rural producer with a CPF: INSS 1,2%, RAT 0,1% and other entities 0,2% of the gross.
 		/// </summary>
@@ -181,7 +181,7 @@ namespace Tests.FPPag
 			});
 		}
 
-		/// <summary>Job 7: Copiar Pagamento opens a copy of the chosen payment, which OK saves as a new one.</summary>
+		/// <summary>Job: Copiar Pagamento opens a copy of the chosen payment, which OK saves as a new one.</summary>
 		[Fact]
 		public void CopiaPagamento()
 		{
@@ -200,7 +200,7 @@ namespace Tests.FPPag
 			Assert.Equal(new[] { "13", "102", "2000.00" }, new[] { (string)copia.Attribute("terceiro"), (string)copia.Attribute("numeroRPA"), (string)copia.Attribute("valorBruto") });
 		}
 
-		/// <summary>Job 6: a payment identical to a saved one is refused; so is an issue date in the locked month.</summary>
+		/// <summary>Job: a payment identical to a saved one is refused; so is an issue date in the locked month.</summary>
 		[Fact]
 		public void ValidadoresRecusam()
 		{
@@ -217,7 +217,7 @@ namespace Tests.FPPag
 		}
 
 		/// <summary>
-		/// Job 8: Exportar Contribuinte Individual writes the individual contributors' payments of
+		/// Job: Exportar Contribuinte Individual writes the individual contributors' payments of
 		/// the list (PagtoContribuinteIndividualExp), Importar reads the file back as a new payment;
 		/// the individual contributor's import takes no third party of another kind.
 		/// </summary>
@@ -242,7 +242,7 @@ namespace Tests.FPPag
 			Assert.Equal(new[] { "13", "101", "2000.00", "370.00" }, new[] { "terceiro", "numeroRPA", "valorBruto", "inssValor" }.Select(a => (string)pagamentos[2].Attribute(a)));
 		}
 
-		/// <summary>Job 9: the grid's Relatórios... offers Emissão RPCI; its model writes the chosen payment's receipt.</summary>
+		/// <summary>Job: the grid's Relatórios... offers Emissão RPCI; its model writes the chosen payment's receipt.</summary>
 		[Fact]
 		public void EmiteRPCI()
 		{

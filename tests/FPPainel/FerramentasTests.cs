@@ -15,7 +15,7 @@ using Xunit;
 namespace Tests.FPPainel
 {
 	/// <summary>
-	/// The panel's loads and tools (issue 63) from the start on the sample company (records 1-14, see
+	/// The panel's loads and tools from the start on the sample company (records 1-14, see
 	/// PainelTests): the loads of CargaInicialForm, Atualizar Versão, Ordenação, Empresas, Exportar XML,
 	/// Importar, SST and the programs no part holds.
 	/// </summary>

@@ -13,7 +13,7 @@ namespace Tests.FPRat
 	public class RateioTests
 	{
 		/// <summary>
-		/// Job 1: with only one of the six permissions the window opens on the sample company's
+		/// Job: with only one of the six permissions the window opens on the sample company's
 		/// allocation; Configurar Lista, Sobre, Copiar/Recortar/Colar, Limpar, Incluir, Atualizar after
 		/// a change behind the program's back, Excluir (asked, for good) and Fechar Empresa; without
 		/// any of them the company is refused.
@@ -86,7 +86,7 @@ namespace Tests.FPRat
 		}
 
 		/// <summary>
-		/// Job 2: a new allocation of employee 1 from 01/2026 to 06/2026; leaving the cost centre
+		/// Job: a new allocation of employee 1 from 01/2026 to 06/2026; leaving the cost centre
 		/// suggests 100% for the item, and for its second line what is left (30%); OK saves it and
 		/// the program started again reads it back.
 		/// </summary>
@@ -118,7 +118,7 @@ namespace Tests.FPRat
 		}
 
 		/// <summary>
-		/// Job 2, the rules of Alocação on the sample allocation (item 1: 60% and 40%): a cost centre
+		/// The rules of Alocação on the sample allocation (item 1: 60% and 40%): a cost centre
 		/// and a percentage are required (the suggestion leaves 0% once the item is full), one line
 		/// per item and cost centre, no more than 100% per item; a line changed keeps its own cost
 		/// centre, and Remover takes a line out. Refused lines leave the list as it was.
@@ -154,7 +154,7 @@ namespace Tests.FPRat
 		}
 
 		/// <summary>
-		/// Job 3: the Data tree lists every allocation at its root, a year's (01 to 13) or a month's
+		/// Job: the Data tree lists every allocation at its root, a year's (01 to 13) or a month's
 		/// below it; the employee tree lists an employee's within the viewing period (01/2024 to
 		/// 12/2026), so his allocation of 2023 is left out.
 		/// </summary>
@@ -206,7 +206,7 @@ namespace Tests.FPRat
 		}
 
 		/// <summary>
-		/// Job 4: Exportar writes the sample allocation; Importar reads it into a second company, and
+		/// Job: Exportar writes the sample allocation; Importar reads it into a second company, and
 		/// refuses a line whose item passes 100%.
 		/// </summary>
 		[Fact]

@@ -15,7 +15,7 @@ namespace Tests.FPRec
 	public class RecebimentoTests
 	{
 		/// <summary>
-		/// Jobs 1 and 2: the list of the viewing period with the names of branch, third party and
+		/// Jobs: the list of the viewing period with the names of branch, third party and
 		/// document ("Erro na leitura", red, for a third party that is missing); Filtro by third party,
 		/// Configurar Lista, Imprimir, Sobre, Limpar and OK stopped by the validators, Copiar/Colar,
 		/// Excluir (asked, for good) and Fechar Empresa.
@@ -72,7 +72,7 @@ namespace Tests.FPRec
 			Assert.Equal(new[] { "1" }, XDocument.Load(Path.Combine(dados, "0001", "recebimentos.xml")).Root.Elements().Select(e => (string)e.Attribute("id")));
 		}
 
-		/// <summary>Job 2: the date tree narrows the list to a year, a month or a day.</summary>
+		/// <summary>Job: the date tree narrows the list to a year, a month or a day.</summary>
 		[Fact]
 		public void ArvoreDeDatas()
 		{
@@ -90,7 +90,7 @@ namespace Tests.FPRec
 		}
 
 		/// <summary>
-		/// Job 3: a receipt of third party 6 (the radio button swaps the centre's box for the third
+		/// Job: a receipt of third party 6 (the radio button swaps the centre's box for the third
 		/// party's), its document, number, series, emission and values; OK saves it with the code of
 		/// its month, and the program started again reads it back.
 		/// </summary>
@@ -119,7 +119,7 @@ namespace Tests.FPRec
 		}
 
 		/// <summary>
-		/// Job 4, with figures, on a gross value of 10.000,00: an urban branch takes the labour GPS
+		/// With figures, on a gross value of 10.000,00: an urban branch takes the labour GPS
 		/// rate (11%: 1.100,00) and leaves RAT and other entities shut; a rural legal person 1,70%,
 		/// 0,10% and 0,25% (170,00, 10,00, 25,00), a natural person 1,20%, 0,10% and 0,20%; a centre of
 		/// payment code 2127 gets none. A rate typed survives a new gross value, blue until it is the
@@ -167,7 +167,7 @@ namespace Tests.FPRec
 		}
 
 		/// <summary>
-		/// Job 4 after a first receipt: a new one for centre 5 (code 2127, nothing suggested) with base 3.000,00 and 2 % is
+		/// After a first receipt: a new one for centre 5 (code 2127, nothing suggested) with base 3.000,00 and 2 % is
 		/// given the INSS of 60,00, saved as suggested (not changed by the user).
 		/// </summary>
 		[Fact]
@@ -191,7 +191,7 @@ namespace Tests.FPRec
 		}
 
 		/// <summary>
-		/// Job 5, with the lock at 03/2026: a new receipt's emission must come after the lock month
+		/// With the lock at 03/2026: a new receipt's emission must come after the lock month
 		/// and within the movement period (to 12/2026); Excluir refuses the sample receipt (10/03/2026),
 		/// which stays.
 		/// </summary>
@@ -219,7 +219,7 @@ namespace Tests.FPRec
 			Assert.Single(XDocument.Load(Path.Combine(dados, "0001", "recebimentos.xml")).Root.Elements());
 		}
 
-		/// <summary>Job 6: Exportar writes the receipts; deleted, the sample one comes back with Importar.</summary>
+		/// <summary>Job: Exportar writes the receipts; deleted, the sample one comes back with Importar.</summary>
 		[Fact]
 		public void ExportaEImporta()
 		{

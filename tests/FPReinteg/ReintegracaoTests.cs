@@ -33,7 +33,7 @@ namespace Tests.FPReinteg
 		}
 
 		/// <summary>
-		/// Jobs 1, 2 and 4: opening the company loads the list; OK reinstates a dismissed employee
+		/// Jobs: opening the company loads the list; OK reinstates a dismissed employee
 		/// (active again, his termination marked), read back after a restart; Excluir, confirmed,
 		/// dismisses him again; Fechar Empresa empties the list.
 		/// </summary>
@@ -64,7 +64,7 @@ namespace Tests.FPReinteg
 			});
 		}
 
-		/// <summary>Job 3: a deletion is refused for a date in the locked period, then for a payroll calculated after the dismissal.</summary>
+		/// <summary>Job: a deletion is refused for a date in the locked period, then for a payroll calculated after the dismissal.</summary>
 		[Fact]
 		public void RecusaExclusao()
 		{

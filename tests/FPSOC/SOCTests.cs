@@ -103,7 +103,7 @@ namespace Tests.FPSOC
 		}
 
 		/// <summary>
-		/// Job 1: the list of the SOC events in the viewing period, Filtro by SOC status, Configurar Lista,
+		/// Job: the list of the SOC events in the viewing period, Filtro by SOC status, Configurar Lista,
 		/// Atualizar, OK on an event, Sobre and Fechar Empresa.
 		/// </summary>
 		[Fact]
@@ -175,7 +175,7 @@ namespace Tests.FPSOC
 		}
 
 		/// <summary>
-		/// Job 2: the Data tree (year, month, day) and the Matriz tree narrow the list; Status SOC and Status eSocial
+		/// Job: the Data tree (year, month, day) and the Matriz tree narrow the list; Status SOC and Status eSocial
 		/// in their colours; a zero viewing start is refused with its message.
 		/// </summary>
 		[Fact]
@@ -226,7 +226,7 @@ namespace Tests.FPSOC
 		}
 
 		/// <summary>
-		/// Job 3: Parâmetros SOC saves a new SOC user's parameters (read back from the file) and refuses a new code
+		/// Job: Parâmetros SOC saves a new SOC user's parameters (read back from the file) and refuses a new code
 		/// that another user's parameters hold.
 		/// </summary>
 		[Fact]
@@ -266,7 +266,7 @@ namespace Tests.FPSOC
 		}
 
 		/// <summary>
-		/// Job 4: Download de eventos refuses a missing SOC user, then fetches from SOC the event files of
+		/// Job: Download de eventos refuses a missing SOC user, then fetches from SOC the event files of
 		/// September 2026 (the file of the other environment is not served) and stores them as pending SOC events.
 		/// </summary>
 		[Fact]
@@ -297,7 +297,7 @@ namespace Tests.FPSOC
 		}
 
 		/// <summary>
-		/// Job 5: Enviar Recibos/Retornos lists the events whose eSocial event was answered and sends them: the
+		/// Job: Enviar Recibos/Retornos lists the events whose eSocial event was answered and sends them: the
 		/// processed one with status 2 and its receipt becomes Consumido; the rejected one, whose SOC user's password
 		/// is wrong, is listed as a failure; sent again from the list's menu once the password is right, it goes with
 		/// status 1 and its occurrences.

@@ -166,7 +166,7 @@ namespace Tests.FPTransf
 			});
 			XElement bruno = XDocument.Load(Path.Combine(dados, "0002", "funcionarios.xml")).Root.Elements("funcionario").Single(f => ((string)f.Attribute("nome")).StartsWith("Bruno"));
 			Assert.DoesNotContain((string)bruno.Attribute("codigo"), codigos);
-			// The new record keeps his birth date (issue 157).
+			// The new record keeps his birth date.
 			Assert.StartsWith("1988-03-10", (string)bruno.Attribute("nascimento"));
 		}
 

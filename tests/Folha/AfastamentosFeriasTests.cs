@@ -7,7 +7,7 @@ using Xunit;
 
 namespace Tests.Folha
 {
-	/// <summary>Relatórios > Afastamentos (issue 23), through the class Folha's menu item calls, in the program on a data copy.</summary>
+	/// <summary>Relatórios > Afastamentos, through the class Folha's menu item calls, in the program on a data copy.</summary>
 	public class AfastamentosFeriasTests
 	{
 		private static Control Painel(Form selecao)

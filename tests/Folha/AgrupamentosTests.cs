@@ -11,7 +11,7 @@ using Xunit;
 
 namespace Tests.Folha
 {
-	/// <summary>Relatórios > Agrupamentos (issue 25): the company's stored groups, generated for the employees and period chosen.</summary>
+	/// <summary>Relatórios > Agrupamentos: the company's stored groups, generated for the employees and period chosen.</summary>
 	public class AgrupamentosTests
 	{
 		/// <summary>Relatórios > Agrupamentos from Folha's menu (a fresh data copy); roteiro runs on its window.</summary>

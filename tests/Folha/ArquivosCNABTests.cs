@@ -8,9 +8,9 @@ using Xunit;
 namespace Tests.Folha
 {
 	/// <summary>
-	/// Issue 142: Movimentos > Arquivos CNABs (Folha's Pagamentos: credit and TED; PRIDAREX's 101114: credit and cheque,
+	/// Movimentos > Arquivos CNABs (Folha's Pagamentos: credit and TED; PRIDAREX's 101114: credit and cheque,
 	/// 101115: the payslips) on April's payroll (04/2026-000007: Ana 3.161,95 and Bruno 2.832,16 at Itaú, Diego
-	/// 2.483,41 at Banco do Brasil, Elisa 2.664,96 without an account), sent by Itaú in the FEBRABAN 240 layouts; issue 151:
+	/// 2.483,41 at Banco do Brasil, Elisa 2.664,96 without an account), sent by Itaú in the FEBRABAN 240 layouts; and
 	/// the payslips' items in the sample's payslip layouts, Abertura de Contas (101113).
 	/// </summary>
 	public class ArquivosCNABTests

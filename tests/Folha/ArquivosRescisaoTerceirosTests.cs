@@ -11,7 +11,7 @@ using Xunit;
 
 namespace Tests.Folha
 {
-	/// <summary>Issue 23 (Folha part 095): the termination files, the transfers and the third parties' reports, through Folha's menu items.</summary>
+	/// <summary>Folha's termination files, the transfers and the third parties' reports, through Folha's menu items.</summary>
 	public class ArquivosRescisaoTerceirosTests
 	{
 		/// <summary>The data copy with CPF and PIS for the two dismissed employees (the sample's have none, which other tests pin); its folder.</summary>

@@ -12,7 +12,7 @@ using Xunit;
 
 namespace Tests.Folha
 {
-	/// <summary>Relatórios > Férias, Afastamentos, Rescisões and Aviso Prévio > Documentos (issue 23), through the classes Folha's menu items call, in the program on a data copy.</summary>
+	/// <summary>Relatórios > Férias, Afastamentos, Rescisões and Aviso Prévio > Documentos, through the classes Folha's menu items call, in the program on a data copy.</summary>
 	public class DocumentosFeriasRescisoesTests
 	{
 		/// <summary>Férias > Documentos of July 2025: Ana Souza's vacation (ferias.xml id 3) with its days and amounts.</summary>

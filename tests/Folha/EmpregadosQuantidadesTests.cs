@@ -10,7 +10,7 @@ namespace Tests.Folha
 {
 	/// <summary>
 	/// Relatórios > Operacionais > Empregados (Documentos, Etiquetas, Revezamento, Relação de Filhos), Autônomos and Terceiros'
-	/// Informativos, Quantidade de Empregados > Situação, Resumo de Quantidades and Exibir > Resumo de Quantidades (issue 134):
+	/// Informativos, Quantidade de Empregados > Situação, Resumo de Quantidades and Exibir > Resumo de Quantidades:
 	/// each from its item of Folha's menu on the sample company, its window answered once with a harmless mistake
 	/// (refused with its message) and once filled.
 	/// </summary>

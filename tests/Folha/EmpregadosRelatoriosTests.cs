@@ -13,7 +13,7 @@ using Xunit;
 namespace Tests.Folha
 {
 	/// <summary>
-	/// Relatórios > Operacionais of issue 25 (employees side), each through the class the Folha window's item
+	/// Relatórios > Operacionais (employees side), each through the class the Folha window's item
 	/// calls, in the program started on a copy of the sample data with company 0001 open.
 	/// </summary>
 	public class EmpregadosRelatoriosTests

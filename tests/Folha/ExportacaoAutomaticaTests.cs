@@ -12,7 +12,7 @@ using Xunit;
 namespace Tests.Folha
 {
 	/// <summary>
-	/// Folha's unattended export (issue 26) of the sample configuration ResumoCalculo (data/exportacaoAutomatica.xml:
+	/// Folha's unattended export of the sample configuration ResumoCalculo (data/exportacaoAutomatica.xml:
 	/// company 0001, Resumo de Cálculo of November 2026's monthly calculation, to ResumoCalculo.txt, log ResumoCalculo.log).
 	/// </summary>
 	public class ExportacaoAutomaticaTests
@@ -69,7 +69,7 @@ namespace Tests.Folha
 			Assert.Equal(new[] { "Total", "", "108", "", "531,20" }, linhas.Last());
 		}
 
-		/// <summary>Job: Relação de Filhos (out of its #if with its document, window and filter, issue 134) exports the stored filter's children.</summary>
+		/// <summary>Job: Relação de Filhos (out of its #if with its document, window and filter) exports the stored filter's children.</summary>
 		[Fact]
 		public void ExportaRelacaoDeFilhos()
 		{
@@ -129,7 +129,7 @@ namespace Tests.Folha
 		}
 
 		/// <summary>
-		/// Job (issue 157): on a machine in another language (en-US), -AUTOEXPEDITA:AfastamentosTexto shows the stored period
+		/// Job: on a machine in another language (en-US), -AUTOEXPEDITA:AfastamentosTexto shows the stored period
 		/// day first, as Folha's menu does, and 10/01/2026 typed there is stored as 10 January.
 		/// </summary>
 		[Fact]
@@ -161,7 +161,7 @@ namespace Tests.Folha
 		}
 
 		/// <summary>
-		/// Job (issue 152): the sample's configurations of the six reports once under #if write the records of data/0001 and
+		/// Job: the sample's configurations of the six reports once under #if write the records of data/0001 and
 		/// the log: a line of the report and its last line.
 		/// </summary>
 		[Theory]
@@ -181,7 +181,7 @@ namespace Tests.Folha
 			Assert.Contains("exportado para", File.ReadAllText(Path.Combine(dados, configuracao + ".log")));
 		}
 
-		/// <summary>Job (issue 155): SindicatoTexto of 01/06/2024 prints Ana's salary of that date (3.000,00; 3.500,00 from 01/2025).</summary>
+		/// <summary>Job: SindicatoTexto of 01/06/2024 prints Ana's salary of that date (3.000,00; 3.500,00 from 01/2025).</summary>
 		[Fact]
 		public void SindicatoTextoSalarioDaData()
 		{
@@ -193,7 +193,7 @@ namespace Tests.Folha
 		}
 
 		/// <summary>
-		/// Job (issue 152): -AUTOEXPEDITA:AvisoPrevio opens Aviso Prévio's window with the stored filter's employee (Bruno)
+		/// Job: -AUTOEXPEDITA:AvisoPrevio opens Aviso Prévio's window with the stored filter's employee (Bruno)
 		/// checked in its list; Ana checked there and OK store both.
 		/// </summary>
 		[Fact]

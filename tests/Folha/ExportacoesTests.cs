@@ -9,7 +9,7 @@ using Xunit;
 namespace Tests.Folha
 {
 	/// <summary>
-	/// Issue 143: Legais > AUDESP (PRIDAREX 101228) and Exportar > Contabilidade, their files' records; issue 151: Legais > Coderp
+	/// Legais > AUDESP (PRIDAREX 101228) and Exportar > Contabilidade, their files' records; Legais > Coderp
 	/// (101229) and Benefício Extraordinário Mensal.
 	/// </summary>
 	public class ExportacoesTests

@@ -11,7 +11,7 @@ using Xunit;
 namespace Tests.Folha
 {
 	/// <summary>
-	/// Issue 136: the eSocial's INSS reports, Extrato de FGTS, GPS Facultativo and Homolognet's Rubricas Externas, from
+	/// The eSocial's INSS reports, Extrato de FGTS, GPS Facultativo and Homolognet's Rubricas Externas, from
 	/// Folha's menu on the sample company (the payroll of 2026).
 	/// </summary>
 	public class FGTSeSocialGPSTests

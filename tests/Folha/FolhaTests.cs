@@ -76,7 +76,7 @@ namespace Tests.Folha
 		}
 
 		/// <summary>
-		/// Job 1: the window with its menus and its 28 module buttons; Abrir Empresa enables the
+		/// Job: the window with its menus and its 28 module buttons; Abrir Empresa enables the
 		/// company's items, the tool and status bars are hidden and shown, Sobre shows its window,
 		/// Fechar Empresa disables the items again and Sair ends the program.
 		/// </summary>
@@ -127,7 +127,7 @@ namespace Tests.Folha
 		}
 
 		/// <summary>
-		/// Job 2: VerificaPermissoes fills the slots when the company opens; a user whose permissions
+		/// Job: VerificaPermissoes fills the slots when the company opens; a user whose permissions
 		/// of Rescisão and of Cargos were taken away sees those items disabled, the others enabled.
 		/// </summary>
 		[Fact]
@@ -155,7 +155,7 @@ namespace Tests.Folha
 		}
 
 		/// <summary>
-		/// Job 3: every item runs. Each item of the menus is bound to a command that has a handler;
+		/// Job: every item runs. Each item of the menus is bound to a command that has a handler;
 		/// Cargos starts DFCargo.exe in the open company; a program that no part holds is named in a
 		/// message, and so is a screen whose class is in no part.
 		/// </summary>

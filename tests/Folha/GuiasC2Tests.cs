@@ -15,7 +15,7 @@ using Xunit;
 
 namespace Tests.Folha
 {
-	// Issue 24, Relatórios > Guias: the jobs GuiasTests leaves out.
+	// Relatórios > Guias: the jobs GuiasTests leaves out.
 	public class GuiasC2Tests
 	{
 		/// <summary>Job: Guias > GPS > Emissão 2ª via lists the stored GPS, excludes one and issues another again.</summary>

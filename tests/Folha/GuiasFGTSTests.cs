@@ -12,7 +12,7 @@ using Xunit;
 
 namespace Tests.Folha
 {
-	/// <summary>Issue 139: Guias > GFIP/SEFIP (Normal, Retificadora, Acordo/Dissídio) and GRRF Eletrônica, their files' records.</summary>
+	/// <summary>Guias > GFIP/SEFIP (Normal, Retificadora, Acordo/Dissídio) and GRRF Eletrônica, their files' records.</summary>
 	public class GuiasFGTSTests
 	{
 		/// <summary>

@@ -18,7 +18,7 @@ using Xunit;
 
 namespace Tests.Folha
 {
-	// Slice E (issue 24): Guias (DARF, GPS, Contribuição Sindical), Qualificação Cadastral and NIS.
+	// Relatórios > Guias (DARF, GPS, Contribuição Sindical), Qualificação Cadastral and NIS.
 	public class GuiasTests
 	{
 		private static readonly BindingFlags Privado = BindingFlags.Static | BindingFlags.NonPublic | BindingFlags.Public;

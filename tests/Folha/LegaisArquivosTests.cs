@@ -8,7 +8,7 @@ using Xunit;
 
 namespace Tests.Folha
 {
-	/// <summary>Issue 140: Legais > CAGED, DIRF and RAIS > Arquivo and MANAD, their files' records.</summary>
+	/// <summary>Legais > CAGED, DIRF and RAIS > Arquivo and MANAD, their files' records.</summary>
 	public class LegaisArquivosTests
 	{
 		/// <summary>OK on the window as it opens (its refusal), then preenche and OK again; the messages shown.</summary>

@@ -14,7 +14,7 @@ using Xunit;
 namespace Tests.Folha
 {
 	/// <summary>
-	/// Relatórios > Legais, second part (issue 24): CAGED Relatório, PPP, Comprovantes de Rendimentos and Cadastro NIS > Arquivo
+	/// Relatórios > Legais, the jobs LegaisTests leaves out: CAGED Relatório, PPP, Comprovantes de Rendimentos and Cadastro NIS > Arquivo
 	/// on the sample company (funcionarios.xml, the calculations of 2026, responsaveis.xml).
 	/// </summary>
 	public class LegaisC2Tests

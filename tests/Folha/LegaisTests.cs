@@ -15,7 +15,7 @@ using static ELDETEC.Radar.RadarInterop;
 
 namespace Tests.Folha
 {
-	// Slice E (issue 24).
+	// Relatórios > Legais: RAIS, DIRF, the eSocial events sent, CAGED and the NIS return.
 	public class LegaisTests
 	{
 		private static ExibeConfiguradorResult Configurador(string nome)

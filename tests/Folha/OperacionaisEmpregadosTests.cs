@@ -9,7 +9,7 @@ using Xunit;
 namespace Tests.Folha
 {
 	/// <summary>
-	/// Relatórios > Operacionais of issue 25 (first half) not in EmpregadosRelatoriosTests: each through the class the
+	/// Relatórios > Operacionais (first half) not in EmpregadosRelatoriosTests: each through the class the
 	/// Folha window's item calls, in the program started on a copy of the sample data with company 0001 open.
 	/// </summary>
 	public class OperacionaisEmpregadosTests

@@ -7,7 +7,7 @@ using Xunit;
 
 namespace Tests.Folha
 {
-	/// <summary>Relatórios > Operacionais (second half) and Agrupamentos (issue 25): the jobs the other classes leave out.</summary>
+	/// <summary>Relatórios > Operacionais (second half) and Agrupamentos: the jobs the other classes leave out.</summary>
 	public class OperacionaisRubricasTests
 	{
 		/// <summary>

@@ -12,7 +12,7 @@ using Xunit;
 namespace Tests.Folha
 {
 	/// <summary>
-	/// Issue 151: the order files of RIOCARD > Pedidos, VB Serviços, Alelo and Sodexo on data/0001. FPCalcVT's 02/2026
+	/// The order files of RIOCARD > Pedidos, VB Serviços, Alelo and Sodexo on data/0001. FPCalcVT's 02/2026
 	/// calculation holds Ana (line 1, 44 passes at 4,80; line 2 of SPTrans, item 1024, 40 at 5,00) and Carla (line 2, 40 at
 	/// 5,00); the VB Serviços rule gives SPTrans of branch 1 the client code VB0451; Ana holds the meal voucher (R$ 32,50 a
 	/// working day, from 01/2026).

@@ -17,7 +17,7 @@ using Xunit;
 
 namespace Tests.Folha
 {
-	/// <summary>Arquivo > Propriedades (issue 22): Gerais, Filiais and Permissões Web.</summary>
+	/// <summary>Arquivo > Propriedades: Gerais, Filiais and Permissões Web.</summary>
 	public class PropriedadesTests
 	{
 		/// <summary>Opens the dialog as MainForm does (module Folha, the company open, modal); message boxes answered with resposta.</summary>

@@ -9,7 +9,7 @@ using Xunit;
 namespace Tests.Folha
 {
 	/// <summary>
-	/// Issue 135 (MISSING.md, section B): the reports of registers and calculations, each from its item of Folha's menu
+	/// The reports of registers and calculations, each from its item of Folha's menu
 	/// on the sample company (the accumulators of data/0001's pay items: Salário and Anuênio add to 1, Plano de saúde to 2).
 	/// </summary>
 	public class RegistrosCalculosTests
@@ -113,7 +113,7 @@ namespace Tests.Folha
 		}
 
 		/// <summary>
-		/// Provisão de Rescisões of 12/2024 (issue 155): Ana's salary then, 3.000,00 (3.500,00 from 01/2025), and her 2024/25 period,
+		/// Provisão de Rescisões of 12/2024: Ana's salary then, 3.000,00 (3.500,00 from 01/2025), and her 2024/25 period,
 		/// taken only in 07/2025, owed whole; Diego on his 2.400,00 of then.
 		/// </summary>
 		[Fact]
@@ -124,7 +124,7 @@ namespace Tests.Folha
 			Assert.Equal(new[] { "2.400,00", "39", "3.120,00" }, Tela.Linha(linhas, "4").Skip(3).Take(3));
 		}
 
-		/// <summary>Provisão de Rescisões of 06/2024 (issue 161): Bruno on 12,00 an hour then (2.800,00 a month from 07/2024), 2.640,00 a month, and his notice on it.</summary>
+		/// <summary>Provisão de Rescisões of 06/2024: Bruno on 12,00 an hour then (2.800,00 a month from 07/2024), 2.640,00 a month, and his notice on it.</summary>
 		[Fact]
 		public void ProvisaoDeRescisoesComSalarioPorHoraDaEpoca()
 		{

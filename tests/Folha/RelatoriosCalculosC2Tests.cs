@@ -15,7 +15,7 @@ using Xunit;
 namespace Tests.Folha
 {
 	/// <summary>
-	/// Relatórios > Cálculos, second part (issue 21): loans, agreements, alimonies, employee's cost, apportionment and
+	/// Relatórios > Cálculos, the jobs RelatoriosCalculosTests leaves out: loans, agreements, alimonies, employee's cost, apportionment and
 	/// forecast of averages on the sample company (calculations 1 of 11/2026 and 3 of 12/2026; emprestimos.xml,
 	/// convenios.xml). These go through the documents its windows call.
 	/// </summary>

@@ -15,7 +15,7 @@ using Xunit;
 namespace Tests.Folha
 {
 	/// <summary>
-	/// Relatórios > Cálculos (issue 21) on the sample company: November 2026's calculation 1 (Ana 4.210,00 / 1.048,05,
+	/// Relatórios > Cálculos on the sample company: November 2026's calculation 1 (Ana 4.210,00 / 1.048,05,
 	/// Bruno 3.143,64 / 270,65, Elisa 2.929,00 / 264,04).
 	/// </summary>
 	public class RelatoriosCalculosTests

@@ -13,8 +13,7 @@ using Xunit;
 namespace Tests.Folha
 {
 	/// <summary>
-	/// Issue 23 (slice D): figures of data/0001 as checked
-	/// on 15 Dec.
+	/// Reports of Vales-Transporte, Terceiros, Rescisões and RIOCARD: figures of data/0001.
 	/// </summary>
 	public class RelatoriosDTests
 	{

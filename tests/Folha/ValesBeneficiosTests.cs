@@ -18,7 +18,7 @@ using TipoRelatorioVT = ELDETEC.Radar.Folha.Relatorio.Leiaute.DocumentoValeTrans
 namespace Tests.Folha
 {
 	/// <summary>
-	/// Issue 23 (Folha, part 095): Vales-Transporte and Benefícios on data/0001. In 03/2026 Ana (1) has line 1
+	/// Folha's Vales-Transporte and Benefícios on data/0001. In 03/2026 Ana (1) has line 1
 	/// fixed, 44 passes at 4,80, and line 2 variable, 44 at 5,00; Carla (3) line 2, 20 passes. Ana and Bruno
 	/// (until 06/2025) hold the health plan.
 	/// </summary>

@@ -9,7 +9,7 @@ namespace Tests.JalreBex
 	public class EmpresaTests
 	{
 		/// <summary>
-		/// Job 1: Abrir Empresa opens the sample company and lists its users; Fechar Empresa closes
+		/// Job: Abrir Empresa opens the sample company and lists its users; Fechar Empresa closes
 		/// it and empties the list.
 		/// </summary>
 		[Fact]

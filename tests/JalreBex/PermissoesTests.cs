@@ -22,7 +22,7 @@ namespace Tests.JalreBex
 		private const string TodasAsBases = "Confirma a alteração das permissões do usuário em todas as bases de dados registradas?";
 
 		/// <summary>
-		/// Job 2: with a user chosen, Funcionários made partial, Avançar shows its tabs, the tabs
+		/// Job: with a user chosen, Funcionários made partial, Avançar shows its tabs, the tabs
 		/// ticked are kept by Retornar and saved by OK, and the user shows them when chosen again.
 		/// </summary>
 		[Fact]
@@ -64,7 +64,7 @@ namespace Tests.JalreBex
 		}
 
 		/// <summary>
-		/// Job 3: Cargos taken away in JalreBex and saved, DFCargo refuses the user; given back and
+		/// Job: Cargos taken away in JalreBex and saved, DFCargo refuses the user; given back and
 		/// saved, DFCargo opens the company for him again.
 		/// </summary>
 		[Fact]
@@ -103,7 +103,7 @@ namespace Tests.JalreBex
 		}
 
 		/// <summary>
-		/// Job 2, the rules of OK: without a user chosen, or with no module left, nothing is saved
+		/// The rules of OK: without a user chosen, or with no module left, nothing is saved
 		/// and the user is told; a module held in part stays as it was when another one changes.
 		/// </summary>
 		[Fact]

@@ -14,7 +14,7 @@ using Dest = br.gov.fazenda.hom.nfe.www.portalfiscal.inf.br.wsdl.NfeConsultaDest
 namespace Tests.NFe
 {
 	/// <summary>
-	/// The NF-e clients of parts 136, 137 and 139 against the SEFAZ stand-in (stubs/SefazNFe) on a
+	/// The NF-e clients CadConsultaCadastro2, NFeConsultaDest and NfeRecepcaoEvento_Hom_GO against the SEFAZ stand-in (stubs/SefazNFe) on a
 	/// free port of 127.0.0.1, with its shipped data; each client's address setting points at it.
 	/// </summary>
 	public class ClientesNFeTests
@@ -63,7 +63,7 @@ namespace Tests.NFe
 			return ((XmlNode[])Assert.Single(retorno)).OfType<XmlElement>().Single();
 		}
 
-		/// <summary>Job 136: a known IE gives its registry data; an unknown one "not registered".</summary>
+		/// <summary>CadConsultaCadastro2: a known IE gives its registry data; an unknown one "not registered".</summary>
 		[Fact]
 		public void ConsultaCadastroPorIE()
 		{
@@ -87,7 +87,7 @@ namespace Tests.NFe
 				"<CNPJ>12345678000195</CNPJ><indNFe>0</indNFe><indEmi>0</indEmi><ultNSU>" + ultNSU + "</ultNSU></consNFeDest>"));
 		}
 
-		/// <summary>Job 137: the NF-e issued to a CNPJ, read into key, issuer, value and NSU; none after the last NSU.</summary>
+		/// <summary>NFeConsultaDest: the NF-e issued to a CNPJ, read into key, issuer, value and NSU; none after the last NSU.</summary>
 		[Fact]
 		public void ConsultaNFeDestinadas()
 		{
@@ -122,7 +122,7 @@ namespace Tests.NFe
 				"<nProt>152260000004561</nProt><xJust>Pedido cancelado pelo cliente</xJust></detEvento></infEvento></evento></envEvento>"));
 		}
 
-		/// <summary>Job 139: cancelling a known key gives its protocol; again, or an unknown key, the refusal.</summary>
+		/// <summary>NfeRecepcaoEvento_Hom_GO: cancelling a known key gives its protocol; again, or an unknown key, the refusal.</summary>
 		[Fact]
 		public void CancelaNFe()
 		{

@@ -53,7 +53,7 @@ namespace Tests.OBTANOR
 			};
 		}
 
-		/// <summary>Job 1: the key first, then the three levels, unit and flag, NULs trimmed, 0 for the level 1 and 2 codes.</summary>
+		/// <summary>Job: the key first, then the three levels, unit and flag, NULs trimmed, 0 for the level 1 and 2 codes.</summary>
 		[Fact]
 		public void InsereComChaveECamposAparados()
 		{
@@ -69,7 +69,7 @@ namespace Tests.OBTANOR
 			Assert.Equal(new[] { "chaveSeguranca", "inserir", "inserir" }, servidor.Chamadas);
 		}
 
-		/// <summary>Job 2: the old record, then the new one.</summary>
+		/// <summary>Job: the old record, then the new one.</summary>
 		[Fact]
 		public void AlteraEnviaDeEPara()
 		{
@@ -79,7 +79,7 @@ namespace Tests.OBTANOR
 			Assert.Equal("Parafuso inox", servidor.Produtos["P-001"]["arg10"]);
 		}
 
-		/// <summary>Job 2: three failed tries of the old record return 3, and the new one is not sent.</summary>
+		/// <summary>Job: three failed tries of the old record return 3, and the new one is not sent.</summary>
 		[Fact]
 		public void AlteraNaoEnviaParaSeDeFalha()
 		{
@@ -91,7 +91,7 @@ namespace Tests.OBTANOR
 			Assert.Empty(servidor.Produtos);
 		}
 
-		/// <summary>Job 3: an empty URL returns 2, a bad one 1.</summary>
+		/// <summary>Job: an empty URL returns 2, a bad one 1.</summary>
 		[Fact]
 		public void UrlVaziaOuInvalida()
 		{
@@ -103,7 +103,7 @@ namespace Tests.OBTANOR
 			Assert.Empty(servidor.Chamadas);
 		}
 
-		/// <summary>Job 3: a refused key returns 4; the next call on that URL sends the key again; a new URL sends it too.</summary>
+		/// <summary>Job: a refused key returns 4; the next call on that URL sends the key again; a new URL sends it too.</summary>
 		[Fact]
 		public void ChaveRecusadaENovaUrl()
 		{
@@ -118,7 +118,7 @@ namespace Tests.OBTANOR
 			Assert.Equal(new[] { "chaveSeguranca", "chaveSeguranca", "chaveSeguranca", "inserir" }, servidor.Chamadas);
 		}
 
-		/// <summary>Job 3: a false answer or a fault counts as a failed try; the third try may still pass, three failures return 3.</summary>
+		/// <summary>Job: a false answer or a fault counts as a failed try; the third try may still pass, three failures return 3.</summary>
 		[Fact]
 		public void TresTentativas()
 		{

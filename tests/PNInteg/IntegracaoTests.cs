@@ -66,7 +66,7 @@ namespace Tests.PNInteg
 		}
 
 		/// <summary>
-		/// Job 1: the company's calculations listed by code; Imprimir prints them, Configurar Lista
+		/// Job: the company's calculations listed by code; Imprimir prints them, Configurar Lista
 		/// hides a column, Sobre names the program; opening company 0002 lists only its own
 		/// calculation, Atualizar reads it again, Fechar Empresa empties the list.
 		/// </summary>
@@ -107,7 +107,7 @@ namespace Tests.PNInteg
 		}
 
 		/// <summary>
-		/// Job 2, with the viewing period ending in 11/2026 (the sample's December left out) and a
+		/// With the viewing period ending in 11/2026 (the sample's December left out) and a
 		/// calculation of 10/2025 added: the root lists the period's (the simulation too), 2026 its
 		/// months up to 11/2026, a month its own.
 		/// </summary>
@@ -131,7 +131,7 @@ namespace Tests.PNInteg
 		}
 
 		/// <summary>
-		/// Job 3: Integrar on calculation 1 gives Ana's 9.5 hours to Salário and Horas extras as
+		/// Job: Integrar on calculation 1 gives Ana's 9.5 hours to Salário and Horas extras as
 		/// entries of 11/2026 that the payroll calculation reads; integrated again they are replaced;
 		/// the simulation, not apurated, stops with its message and gets none.
 		/// </summary>
@@ -159,7 +159,7 @@ namespace Tests.PNInteg
 		}
 
 		/// <summary>
-		/// Job 4: Excluir asks first; Não keeps the entries, Sim removes them. With the month
+		/// Job: Excluir asks first; Não keeps the entries, Sim removes them. With the month
 		/// locked up to 11/2026 it is refused with its message and the entries stay.
 		/// </summary>
 		[Fact]

@@ -26,7 +26,7 @@ namespace Tests.PNOcorrencia
 		}
 
 		/// <summary>
-		/// Job 1: the standard commands of the window: the list, Imprimir, Sobre, Incluir, OK refusing a
+		/// Job: the standard commands of the window: the list, Imprimir, Sobre, Incluir, OK refusing a
 		/// missing employee and an overlapping incident, Excluir, Limpar and Fechar Empresa; the incidents
 		/// saved are read back after a restart.
 		/// </summary>
@@ -67,7 +67,7 @@ namespace Tests.PNOcorrencia
 		}
 
 		/// <summary>
-		/// Job 3: Listar keeps the incidents of the employee and the period chosen; OcorrenciaPontoBiz gives
+		/// Job: Listar keeps the incidents of the employee and the period chosen; OcorrenciaPontoBiz gives
 		/// the apuração the same incidents of an employee's day.
 		/// </summary>
 		[Fact]

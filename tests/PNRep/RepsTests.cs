@@ -9,7 +9,7 @@ namespace Tests.PNRep
 {
 	public class RepsTests
 	{
-		/// <summary>Job 1: the standard commands of the window; the REPs saved are read back after a restart.</summary>
+		/// <summary>Job: the standard commands of the window; the REPs saved are read back after a restart.</summary>
 		[Fact]
 		public void ComandosDaJanela()
 		{
@@ -21,7 +21,7 @@ namespace Tests.PNRep
 		}
 
 		/// <summary>
-		/// Job 2: a REP needs a 17-digit number and an IPv4 collecting server (or none); the one saved,
+		/// Job: a REP needs a 17-digit number and an IPv4 collecting server (or none); the one saved,
 		/// with its filial and integration, is offered by the REP picker of Ponto's properties.
 		/// </summary>
 		[Fact]

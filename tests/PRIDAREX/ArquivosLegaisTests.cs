@@ -12,7 +12,7 @@ using Xunit;
 namespace Tests.PRIDAREX
 {
 	/// <summary>
-	/// Issue 138: Ponto's Relatórios > Legais (PRIDAREX 102047 AFDT, 102048 ACJEF, 102070 AEJ, 102071 AFD): ExportarAfdtForm
+	/// Ponto's Relatórios > Legais (PRIDAREX 102047 AFDT, 102048 ACJEF, 102070 AEJ, 102071 AFD): ExportarAfdtForm
 	/// writes the file of the period from the sample's punches, REPs and apurações; OK without the branch or REP is refused.
 	/// </summary>
 	public class ArquivosLegaisTests : IDisposable

@@ -16,7 +16,7 @@ using Xunit;
 namespace Tests.PRIDAREX
 {
 	/// <summary>
-	/// Issue 138: the settings windows of Folha and Ponto (E-mail, Avisos de Vencimentos, Coleta Automática, Ponto's
+	/// The settings windows of Folha and Ponto (E-mail, Avisos de Vencimentos, Coleta Automática, Ponto's
 	/// Permissões Web), opened from PRIDAREX's codes or Folha's menu; what they keep is read by the next run of the
 	/// program that uses it.
 	/// </summary>

@@ -16,7 +16,7 @@ using Xunit;
 
 namespace Tests.PRIDAREX
 {
-	/// <summary>PRIDAREX (issue 101): one Folha or Ponto screen opened by the code of its command line.</summary>
+	/// <summary>PRIDAREX: one Folha or Ponto screen opened by the code of its command line.</summary>
 	public class PRIDAREXTests
 	{
 		/// <summary>bin/PRIDAREX.exe started with the arguments on a data copy; whether it ended within the seconds (killed if not).</summary>
@@ -187,7 +187,7 @@ namespace Tests.PRIDAREX
 			Assert.Equal(new[] { "O Painel Power BI não está instalado." }, Abre("-d6pD3a101129", null));
 		}
 
-		/// <summary>Ponto's Operacionais > Centros de Custos (code 102065, issue 135): the tree of the cost centres, in Ponto.</summary>
+		/// <summary>Ponto's Operacionais > Centros de Custos (code 102065): the tree of the cost centres, in Ponto.</summary>
 		[Fact]
 		public void CentrosDeCustosDoPonto()
 		{
@@ -255,7 +255,7 @@ namespace Tests.PRIDAREX
 		}
 
 		/// <summary>
-		/// Ponto's Empregados > Documentos, Etiquetas, Relações and Revezamentos (issue 134): the module is Ponto, the window offers
+		/// Ponto's Empregados > Documentos, Etiquetas, Relações and Revezamentos: the module is Ponto, the window offers
 		/// Ponto's layouts only, and its print layout lists the employee chosen.
 		/// </summary>
 		[Theory]

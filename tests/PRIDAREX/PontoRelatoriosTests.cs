@@ -14,7 +14,7 @@ using Xunit;
 namespace Tests.PRIDAREX
 {
 	/// <summary>
-	/// Issue 137 (MISSING.md, section D): Ponto's reports from PRIDAREX's codes on the sample's December (calculation 3,
+	/// Ponto's reports from PRIDAREX's codes on the sample's December (calculation 3,
 	/// time keeping 21/11 to 20/12/2026): its stored apuração (Ana's intermediate exit of 25/11 and overtime of 26/11 in
 	/// her bank, Bruno's 3 hours before his entry of 10/12 under rule 1 and his late entry of 14/12, Elisa's absence of
 	/// 02/12) and punches.

@@ -12,7 +12,7 @@ namespace Tests.Ponto
 	public class PropriedadesFilialTests
 	{
 		/// <summary>
-		/// Job 102008: choosing a filial loads its overtime history, its web permissions and the unions
+		/// Code 102008: choosing a filial loads its overtime history, its web permissions and the unions
 		/// whose web agreement names its CNPJ; Aplicar saves the changed permissions and the Portaria 373
 		/// flag of the chosen union and logs each change; they are read back.
 		/// </summary>

@@ -8,7 +8,7 @@ namespace Tests.Ponto
 	public class PropriedadesPontoTests
 	{
 		/// <summary>
-		/// Job 102007: the tabs show the stored properties; OK saves Geral, Situações, Horas Extras and
+		/// Code 102007: the tabs show the stored properties; OK saves Geral, Situações, Horas Extras and
 		/// Coleta Automática, which are shown again when the window is opened anew.
 		/// </summary>
 		[Fact]
@@ -41,7 +41,7 @@ namespace Tests.Ponto
 		}
 
 		/// <summary>
-		/// Job 2: a gap of 30 minutes or more, or a gap without a history for the discarded punches, is
+		/// Job: a gap of 30 minutes or more, or a gap without a history for the discarded punches, is
 		/// refused with its message, and nothing is stored.
 		/// </summary>
 		[Fact]
@@ -65,7 +65,7 @@ namespace Tests.Ponto
 			Assert.Equal(antes, arquivos.Select(a => File.ReadAllText(Path.Combine(pasta, a))));
 		}
 
-		/// <summary>Job 3: a change writes one before/after entry of PropriedadesPonto to the log; unchanged values write none.</summary>
+		/// <summary>Job: a change writes one before/after entry of PropriedadesPonto to the log; unchanged values write none.</summary>
 		[Fact]
 		public void RegistraAlteracaoNoLog()
 		{

@@ -98,7 +98,7 @@ namespace Tests.WKEnviaDIOPS
 		}
 
 		/// <summary>
-		/// Job 1: the search button and F4 pick the file with the open-file dialog; empty fields
+		/// Job: the search button and F4 pick the file with the open-file dialog; empty fields
 		/// give "Preencha todos os campos!".
 		/// </summary>
 		[Fact]
@@ -118,7 +118,7 @@ namespace Tests.WKEnviaDIOPS
 		}
 
 		/// <summary>
-		/// Job 2: the cadastral file goes with the login of its CNPJ and the password typed; the
+		/// Job: the cadastral file goes with the login of its CNPJ and the password typed; the
 		/// receiver's answer to a wrong password is the receipt's error.
 		/// </summary>
 		[Fact]
@@ -132,7 +132,7 @@ namespace Tests.WKEnviaDIOPS
 		}
 
 		/// <summary>
-		/// Job 3: the financial receipt is written to &lt;sequence&gt;.txt in the return folder, which
+		/// Job: the financial receipt is written to &lt;sequence&gt;.txt in the return folder, which
 		/// the success message names.
 		/// </summary>
 		[Fact]
@@ -152,7 +152,7 @@ namespace Tests.WKEnviaDIOPS
 		}
 
 		/// <summary>
-		/// Job 4: a file without ans:CNPJ, a file of the other type (wrong root) and an unreachable
+		/// Job: a file without ans:CNPJ, a file of the other type (wrong root) and an unreachable
 		/// server each show the exception's message and write nothing.
 		/// </summary>
 		[Fact]
@@ -170,7 +170,7 @@ namespace Tests.WKEnviaDIOPS
 			Assert.False(Directory.Exists(pasta));
 		}
 
-		/// <summary>Job 5: Cancelar closes the dialog.</summary>
+		/// <summary>Job: Cancelar closes the dialog.</summary>
 		[Fact]
 		public void CancelarFecha()
 		{

@@ -4,7 +4,7 @@ namespace ELDETEC.Radar.Folha.Objetos
 {
 	/// <summary>
 	/// Kind of a transfer of employees without cost (FPTransf) and of the transfers that Folha's
-	/// report lists. The code of part 052 names the same kinds under older names: Universitario and
+	/// report lists. FPTransf's code names the same kinds under older names: Universitario and
 	/// EmpregadorParaEmpregador are Empresa (destination company of the data folder), Terceiro,
 	/// Terceiros and FilialOutraEmpresa are OutraEmpresa (a third party as destination).
 	/// </summary>

@@ -44,7 +44,7 @@ namespace ELDETEC.Radar.Folha.Relatorio.Leiaute
 
 		/// <summary>
 		/// The DARF with bar code is issued on the Receita Federal's site (Sicalc): the government's
-		/// services are not reached from here (issue 24), so the user is told to print it instead.
+		/// services are not reached from here, so the user is told to print it instead.
 		/// </summary>
 		public static void EmiteDARFSiteSicalc(DARFEmpresa[] darfs, DateTime dataPagamento)
 		{
