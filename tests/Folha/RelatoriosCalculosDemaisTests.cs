@@ -19,7 +19,7 @@ namespace Tests.Folha
 	/// forecast of averages on the sample company (calculations 1 of 11/2026 and 3 of 12/2026; emprestimos.xml,
 	/// convenios.xml). These go through the documents its windows call.
 	/// </summary>
-	public class RelatoriosCalculosC2Tests
+	public class RelatoriosCalculosDemaisTests
 	{
 		private static readonly Competencia Novembro = new Competencia(11, 2026);
 

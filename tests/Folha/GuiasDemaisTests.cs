@@ -16,7 +16,7 @@ using Xunit;
 namespace Tests.Folha
 {
 	// Relatórios > Guias: the jobs GuiasTests leaves out.
-	public class GuiasC2Tests
+	public class GuiasDemaisTests
 	{
 		/// <summary>Job: Guias > GPS > Emissão 2ª via lists the stored GPS, excludes one and issues another again.</summary>
 		[Fact]

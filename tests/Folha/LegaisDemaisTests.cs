@@ -17,7 +17,7 @@ namespace Tests.Folha
 	/// Relatórios > Legais, the jobs LegaisTests leaves out: CAGED Relatório, PPP, Comprovantes de Rendimentos and Cadastro NIS > Arquivo
 	/// on the sample company (funcionarios.xml, the calculations of 2026, responsaveis.xml).
 	/// </summary>
-	public class LegaisC2Tests
+	public class LegaisDemaisTests
 	{
 		/// <summary>Job: Legais > CAGED Relatório lists the month's dismissal (Diego, 30/09/2026) and the totals.</summary>
 		[Fact]

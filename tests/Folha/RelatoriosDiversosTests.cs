@@ -15,7 +15,7 @@ namespace Tests.Folha
 	/// <summary>
 	/// Reports of Vales-Transporte, Terceiros, Rescisões and RIOCARD: figures of data/0001.
 	/// </summary>
-	public class RelatoriosDTests
+	public class RelatoriosDiversosTests
 	{
 		private static string[] Linhas(IGeradorWKRel documento, string nome)
 		{
