@@ -33,7 +33,7 @@ namespace ELDETEC.Radar.Data
 
 			protected override Beneficio Le(XmlNode node)
 			{
-				TipoBeneficio tipo = (TipoBeneficio)XmlDeserializer.GetSafeEnumAttribute(node, "tipo", TipoBeneficio.Padrao);
+				TipoBeneficio tipo = XmlDeserializer.GetSafeEnumAttribute(node, "tipo", TipoBeneficio.Padrao);
 				using (StringReader leitor = new StringReader(node.OuterXml))
 					return (Beneficio)Serializador(Beneficio.Novo(tipo).GetType()).Deserialize(leitor);
 			}

@@ -38,7 +38,7 @@ namespace ELDETEC.Radar.Folha.Biz
 			DateTime vencimento;
 			using (FeriadoBiz feriados = new FeriadoBiz(empresa))
 				vencimento = feriados.GetDiaUtil(0, new DateTime(competencia.Ano, competencia.Mes, tabela.DiaVencimentoCarne).AddMonths(1), false, tabela.AnteciparVencimentoCarne, 1);
-			Terceiro[] cadastro = new TerceiroBiz(empresa).Busca((TerceiroFiltro)null);
+			Terceiro[] cadastro = new TerceiroBiz(empresa).Busca(null);
 			List<GPSFacultativo> guias = new List<GPSFacultativo>();
 			foreach (ushort codigo in parametros.Terceiros)
 			{
