@@ -15,8 +15,8 @@ using Xunit;
 
 namespace Tests.Folha
 {
-	// Issue 24, Relatórios > Guias: the jobs GuiasTests leaves out.
-	public class GuiasC2Tests
+	// Relatórios > Guias: the jobs GuiasTests leaves out.
+	public class GuiasDemaisTests
 	{
 		/// <summary>Job: Guias > GPS > Emissão 2ª via lists the stored GPS, excludes one and issues another again.</summary>
 		[Fact]
