@@ -3,7 +3,7 @@ using System.Runtime.Serialization;
 namespace ValriNex
 {
 	/// <summary>
-	/// Filter of BuscaPonteirosFechamentoCaixa (part 020's requests). No part names its own members:
+	/// Filter of BuscaPonteirosFechamentoCaixa (Module1's requests). No part names its own members:
 	/// it carries the security key, as the service's other filters do.
 	/// </summary>
 	[DataContract]

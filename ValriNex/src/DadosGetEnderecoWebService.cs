@@ -3,7 +3,7 @@ using System.Runtime.Serialization;
 namespace ValriNex
 {
 	/// <summary>
-	/// Filter of LeEnderecoWebService (part 020's requests). No part names its own members: it
+	/// Filter of LeEnderecoWebService (Module1's requests). No part names its own members: it
 	/// carries the security key, as the service's other filters do.
 	/// </summary>
 	[DataContract]
