@@ -4,7 +4,7 @@ using System.Runtime.ExceptionServices;
 using System.Security;
 using System.Security.Permissions;
 using ATL;
-using b;
+using CrtImplementationDetails;
 using msclr;
 using msclr.interop;
 using std;

@@ -1,6 +1,6 @@
 using System.Runtime.CompilerServices;
 using System.Runtime.InteropServices;
-using b;
+using CrtImplementationDetails;
 
 /// <summary>
 /// Fixed 16-byte layout to match the native value.

@@ -1,7 +1,7 @@
 using System;
 using System.Security;
 using System.Security.Permissions;
-namespace b
+namespace CrtImplementationDetails
 {
     [Serializable]
     internal class ModuleLoadExceptionHandlerException : ModuleLoadException

@@ -9,7 +9,7 @@ using System.Security;
 using System.Security.Permissions;
 using System.Threading;
 
-namespace b
+namespace CrtImplementationDetails
 {
 	/// <summary>
 	/// Raised when a C++ module fails to load; serializable so it can cross AppDomain boundaries.

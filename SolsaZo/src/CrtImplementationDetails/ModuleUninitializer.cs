@@ -7,7 +7,7 @@ using System.Security;
 using System.Threading;
 
 
-namespace b
+namespace CrtImplementationDetails
 {
     /// <summary>
     /// Runs registered cleanup handlers when the domain unloads or the process exits. It derives
