@@ -23,7 +23,7 @@ namespace DFMedia
 			winApp.Nome = "Médias";
 
 			// informa o módulo em execução
-			RadarInstance.Modulo = default( Modulo );
+			RadarInstance.Modulo = Modulo.Media;
 
 			// inicia o winapp normal
 			winApp.Run( typeof( MainForm ) );

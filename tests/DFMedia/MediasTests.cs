@@ -32,6 +32,16 @@ namespace Tests.DFMedia
 			ComandosCadastro.Verifica(global::DFMedia.EntryPoint.Main, "mediasEvento.xml", 2, janela => { });
 		}
 
+		/// <summary>The program starts in the module of the averages.</summary>
+		[Fact]
+		public void IniciaNoModuloDasMedias()
+		{
+			Apoio.NovosDados();
+			ELDETEC.Radar.Modulo modulo = ELDETEC.Radar.Modulo.Nenhum;
+			Apoio.Programa(global::DFMedia.EntryPoint.Main, janela => modulo = ELDETEC.Radar.RadarInstance.Modulo);
+			Assert.Equal(ELDETEC.Radar.Modulo.Media, modulo);
+		}
+
 		/// <summary>
 		/// Job d: Histórico of the average chosen lists its history, where a row is added, changed
 		/// and another deleted; OK saves them, and they are read back after a restart.
