@@ -18,8 +18,8 @@ namespace DFCargo
         {
             RadarWinApp winApp = new RadarWinApp();
             winApp.Nome = "Cargos";
-            // The module is reset to the enum default before the form starts.
-            RadarInstance.Modulo = default(Modulo);
+            // The module is set before the form starts.
+            RadarInstance.Modulo = Modulo.Radar;
 
             winApp.Run(typeof(MainForm));
         }
