@@ -18,6 +18,8 @@ namespace SelvaTix
             p.Nome = "Cadastro de Acumuladores";
             // Runs after the host is created and named; the active module is set to none.
             RadarInstance.Modulo = Modulo.Nenhum;
+
+            p.Run(typeof(MainForm));
         }
     }
 }
