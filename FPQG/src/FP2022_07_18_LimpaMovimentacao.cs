@@ -32,6 +32,9 @@ namespace FPQG
                     {
                         provisao.ExcluirContabilizacao = false;
                         ProvisaoDataService.Instance.Exclui(Empresa, provisao.Competencia, new[] { idFunc });
+                        // The accrual is saved without the removed employee.
+                        var calculo = provisao;
+                        CalculoProvisaoDataService.Instance.Grava(Empresa, ref calculo, new[] { idFunc }, null);
                     }
                 }
             }
