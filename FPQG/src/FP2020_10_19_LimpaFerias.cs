@@ -20,7 +20,7 @@ namespace FPQG
 
          var feriasFiltro = new FeriasFiltro();
          feriasFiltro.AtualizarPeriodosFerias = false;
-         feriasFiltro.TipoPeriodoFiltro       = FeriasFiltro.TipoPeriodoFerias.AbonoPecuniario;
+         feriasFiltro.TipoPeriodoFiltro       = FeriasFiltro.TipoPeriodoFerias.Todos;
 
          foreach (FolhaFuncionarioCollection folha in FolhaFuncionarioDataService.Instance.Busca(empresa, folhasFiltro))
          {
