@@ -13,7 +13,7 @@ namespace FPService.Dominio.Ocorrencias {
         public DateTime Validade { get; set; }
 
         public OcorrenciaExames() {
-            TipoOcorrenciaVencimento = TipoOcorrenciaVencimento.Exames;
+            TipoOcorrenciaVencimento = TipoOcorrenciaVencimento.ExamesMedicos;
         }
 
         public override string ToString() {
