@@ -16,7 +16,7 @@ namespace FPService.Dominio.Ocorrencias {
         public TipoAtestadoExame TipoAtestado { get; set; }
 
         public OcorrenciaAtestado() {
-            TipoOcorrenciaVencimento = TipoOcorrenciaVencimento.Atestado;
+            TipoOcorrenciaVencimento = TipoOcorrenciaVencimento.Atestados;
         }
 
         /// <summary>

@@ -17,7 +17,7 @@ namespace FPService.Dominio.Ocorrencias {
         public DateTime TerminoContrato { get; set; }
 
         public OcorrenciaProrrogacaoContrato() {
-            TipoOcorrenciaVencimento = TipoOcorrenciaVencimento.ProrrogacaoContratoExperiencia;
+            TipoOcorrenciaVencimento = TipoOcorrenciaVencimento.ProrrogacaoContrato;
         }
 
         /// <summary>
