@@ -307,15 +307,16 @@ namespace FPFinanc
 				object[] iniciais = e.Registros.GetIniciais();
 				for (int i = 0; i < editados.Length; i++)
 				{
-					// The locked month itself is blocked too (<=). This throw is outside the try,
-					// so it aborts the whole batch: earlier entries are already sent and no
-					// occurrences are shown.
+					// The locked month itself is blocked too (<=). The whole batch is refused
+					// before any entry is sent.
 					if (((Financeiro)editados[i]).Codigo.MesAno <= this.periodos.MesAnoBloqueioIntegracao)
 					{
 						throw new WKConsistenciaException(string.Format("Não é possível efetuar integração " +
 							"com o Radar Financeiro pois o período encontra-se bloqueado até {0}.", this.periodos.MesAnoBloqueioIntegracao));
 					}
-
+				}
+				for (int i = 0; i < editados.Length; i++)
+				{
 					try
 					{
 						Financeiro financeiro = (Financeiro)editados[i];
@@ -403,13 +404,15 @@ namespace FPFinanc
 			object[] iniciais = e.Registros.GetIniciais();
 			for (int i = 0; i < editados.Length; i++)
 			{
-				// Same locked-period rule as saving, and it also aborts the remaining entries.
+				// Same locked-period rule as saving: the whole selection is refused before any is undone.
 				if (((Financeiro)editados[i]).Codigo.MesAno <= this.periodos.MesAnoBloqueioIntegracao)
 				{
 					throw new WKConsistenciaException(string.Format("Não é possível excluir integração " +
 						"com o Radar Financeiro pois o período encontra-se bloqueado até {0}.", this.periodos.MesAnoBloqueioIntegracao));
 				}
-
+			}
+			for (int i = 0; i < editados.Length; i++)
+			{
 				try
 				{
 					Financeiro financeiro = (Financeiro)editados[i];

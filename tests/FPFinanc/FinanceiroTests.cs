@@ -253,6 +253,39 @@ namespace Tests.FPFinanc
 			Assert.Equal("AIntegrar", (string)Lancamento(dados, 3).Attribute("situacao"));
 		}
 
+		private static void Xdotool(string comando)
+		{
+			using (Process xdotool = Process.Start(new ProcessStartInfo("xdotool", comando) { UseShellExecute = false }))
+				xdotool.WaitForExit(10000);
+			Apoio.Processa();
+		}
+
+		/// <summary>
+		/// OK on the DARF and the GRRF of the locked month, selected together in the list sorted by
+		/// Movimento (the DARF first): the selection is refused and nothing is written.
+		/// </summary>
+		[Fact]
+		public void OkRecusaSelecaoComMesBloqueado()
+		{
+			string dados = Apoio.NovosDados();
+			Programa(janela =>
+			{
+				DataGridView grade = Apoio.Grade(janela, "wkGrid");
+				int movimento = grade.Columns.Cast<DataGridViewColumn>().Single(c => c.HeaderText == "Movimento").Index;
+				System.Drawing.Rectangle cabecalho = grade.GetCellDisplayRectangle(movimento, -1, true);
+				Apoio.Clique(grade, new System.Drawing.Point(cabecalho.X + cabecalho.Width / 2, cabecalho.Y + cabecalho.Height / 2));
+				Seleciona(janela, "11/2026-000003");
+				System.Drawing.Rectangle grrf = grade.GetCellDisplayRectangle(movimento, grade.Rows.Cast<DataGridViewRow>().Single(r => ((Financeiro)r.Tag).Id == 4).Index, true);
+				Xdotool("keydown Control_L");
+				Apoio.Clique(grade, new System.Drawing.Point(grrf.X + grrf.Width / 2, grrf.Y + grrf.Height / 2));
+				Xdotool("keyup Control_L");
+				Assert.Equal(new uint[] { 3, 4 }, ((ELDETEC.Radar.Windows.RadarDataForm)janela).Editor.Selecionados.GetIniciais().Cast<Financeiro>().Select(f => f.Id));
+				Assert.Equal(new[] { "Não é possível efetuar integração com o Radar Financeiro pois o período encontra-se bloqueado até 10/2026." }, Apoio.ClicaOk(janela));
+			});
+			Assert.Single(Titulos(dados));
+			Assert.Equal("AIntegrar", (string)Lancamento(dados, 3).Attribute("situacao"));
+		}
+
 		/// <summary>
 		/// Job: Excluir undoes the integration of the DARF (its title goes, the entry is to
 		/// integrate again, in the list too); in the locked month it is refused.
