@@ -32,10 +32,10 @@ namespace DalleLia
         public override void SetCamposEspecificos(ConvencaoColetiva convencaoColetiva)
         {
             podeUtilizarRegistradorAlternativo.Checked = convencaoColetiva.PodeUtilizarRegistradorAlternativo;
+            sumula444CheckBox.Checked = convencaoColetiva.ConsiderarSumula444;
             considerarFeriadoHoraExtraCheckBox.Checked = convencaoColetiva.ConsiderarFeriadoComAdicionalDeHoraExtra;
             considerarJornadaFeriadoCheckBox.Checked = convencaoColetiva.ConsiderarJornadaEmFeriado;
             apurarComoFeriadoCheckBox.Checked = convencaoColetiva.ApurarComoFeriadoAposMeiaNoite;
-            sumula444CheckBox.Checked = convencaoColetiva.ConsiderarSumula444;
             integrarHBancoOriginaischeckBox.Checked = convencaoColetiva.IntegrarHorasBancoOriginais;
             percentualDiaSeguinteCheckBox.Checked = convencaoColetiva.PercentualDiaSeguinte;
         }

@@ -120,6 +120,23 @@ namespace Tests.DalleLia
 			}));
 		}
 
+		/// <summary>Diversos in Ponto: an agreement stored with Súmula 444 and both holiday boxes shows them locked and checked, and OK keeps them.</summary>
+		[Fact]
+		public void Sumula444MantemFeriadosGravados()
+		{
+			string dados = Apoio.NovosDados();
+			string sindicatos = Path.Combine(dados, "0001", "sindicatos.xml");
+			File.WriteAllText(sindicatos, File.ReadAllText(sindicatos).Replace("<FimVigencia>2025-04-30T00:00:00</FimVigencia>", "<FimVigencia>2025-04-30T00:00:00</FimVigencia>"
+				+ "<ConsiderarFeriadoComAdicionalDeHoraExtra>true</ConsiderarFeriadoComAdicionalDeHoraExtra><ConsiderarJornadaEmFeriado>true</ConsiderarJornadaEmFeriado><ConsiderarSumula444>true</ConsiderarSumula444>"));
+			Assert.Empty(Grava("-MPN", "diversosTabPage", form =>
+			{
+				CheckBox feriadoHoraExtra = Apoio.Campo<CheckBox>(Apoio.Campo<UserControl>(form, "diversosBaseUserControl"), "considerarFeriadoHoraExtraCheckBox");
+				Assert.Equal(new[] { true, false }, new[] { feriadoHoraExtra.Checked, feriadoHoraExtra.Enabled });
+			}));
+			ConvencaoColetiva convencao = ClausulasTests.Convencao2024();
+			Assert.Equal(new[] { true, true, true }, new[] { convencao.ConsiderarSumula444, convencao.ConsiderarFeriadoComAdicionalDeHoraExtra, convencao.ConsiderarJornadaEmFeriado });
+		}
+
 		/// <summary>Bancos de Horas: the bank chosen by its DFBH code with its vigência, kept in ClausulaBancoDeHoras.</summary>
 		[Fact]
 		public void BancoDeHorasGravado()
