@@ -197,8 +197,8 @@ namespace ElvoVan
             {
                 // Dictionary.Add throws ArgumentException when two events in the system table
                 // share an Id. That exception reaches the catch in atualizarButton_Click, which
-                // empties all three collections. A repeated IdPadrao in CarregaEventosNovos fails
-                // the same way.
+                // empties all three collections. An Id of the old table repeated in the new one
+                // fails the same way in CarregaEventosNovos.
                 this.EventosAntigos.Add(item.Id, item);
             }            
         }
@@ -213,11 +213,10 @@ namespace ElvoVan
             {
                 if (this.EventosAntigos.ContainsKey(item.Id))
                 {
-                    // Membership is tested by the event's Id against the old table, but the event
-                    // is stored under its IdPadrao. VerificaDiferencas then looks it up with the
-                    // old table's key. An event whose Id is absent from the old table goes to
+                    // The event is stored under its Id, the old table's key, which VerificaDiferencas
+                    // looks it up with. An event whose Id is absent from the old table goes to
                     // EventosAdicionados instead and is never compared field by field.
-                    this.EventosNovos.Add(item.IdPadrao, item);
+                    this.EventosNovos.Add(item.Id, item);
                 }
                 else
                 {

@@ -401,5 +401,24 @@ namespace Tests.ElvoVan
 					versao.GetAlteracoesEvento().Select(a => a.IdPadrao + " " + a.TipoAlteracao + " " + a.Comentario).OrderBy(t => t));
 			});
 		}
+
+		/// <summary>Alterações Automáticas: an item of the new table whose idPadrao differs from its id is compared with the system table's item of that id.</summary>
+		[Fact]
+		public void AlteracoesAutomaticasPeloId()
+		{
+			string dados = Apoio.NovosDados();
+			string nova = Path.Combine(dados, "evSisIdPadrao.def");
+			File.WriteAllText(nova, File.ReadAllText(Path.Combine(dados, "evSisNovo.def")).Replace("<evento id=\"2\" idPadrao=\"2\"", "<evento id=\"2\" idPadrao=\"9\""));
+			Programa(janela =>
+			{
+				Apoio.AbreEmpresa(janela);
+				Apoio.ComDialogos(Apoio.Campo<MenuItem>(janela, "arquivoAlteracaoAutomaticaMenuItem").PerformClick, dialogo =>
+				{
+					Apoio.Campo<TextBox>(dialogo, "tabNovaTextBox").Text = nova;
+					Apoio.Campo<Button>(dialogo, "atualizarButton").PerformClick();
+				});
+				Assert.Contains("Valor Alteração de Valor para Cálculo. Valor: 60,00", Versoes(janela).Single(v => v.Id == 2).GetAlteracoesEvento().Select(a => a.TipoAlteracao + " " + a.Comentario));
+			});
+		}
 }
 }
