@@ -79,6 +79,9 @@ namespace ElvoVan
 			// With true, GetType throws if the type is not in the assembly instead of returning
 			// null.
 			Type regraTextBoxType = this.AssemblyFolhaWindows.GetType( "ELDETEC.Radar.Folha.Windows.RegraTextBox", true );
+			// The box of an earlier call leaves the panel, so the new one is the only one.
+			if( this.regraTextBox != null )
+				this.regraTextBox.Dispose();
 			// The as cast yields null if the created object is not a RadarF4TextBox.
 			this.regraTextBox = Activator.CreateInstance( regraTextBoxType ) as RadarF4TextBox;
 

@@ -223,6 +223,22 @@ namespace Tests.ElvoVan
 			});
 		}
 
+		/// <summary>The kind Regra chosen twice: the panel keeps one rule box, the one the user types in and Adicionar reads.</summary>
+		[Fact]
+		public void RegraMostradaDuasVezes()
+		{
+			Apoio.NovosDados();
+			Programa(janela =>
+			{
+				Apoio.AbreEmpresa(janela);
+				Alteracao(janela, "2", TipoAlteracao.Regra, "");
+				Alteracao(janela, "2", TipoAlteracao.Regra, "Regra do IRRF");
+				Apoio.Digita(Apoio.NaTela(Apoio.Campo<TextBox>(Apoio.Campo<UserControl>(janela, "alteracaoRegraUserControl"), "regraTextBox")), "IRRF");
+				Assert.Empty(Apoio.Clica(janela, "adicionarButton"));
+				Assert.Equal("IRRF", ((AlteracaoEventoRegra)EmEdicao(janela).GetAlteracoesEvento().Single()).Regra);
+			});
+		}
+
 		/// <summary>The value a change holds, as text: its own properties (a list joined, an object by its properties, a pay item by its id).</summary>
 		private static string Valor(AlteracaoEvento alteracao)
 		{
