@@ -223,6 +223,22 @@ namespace Tests.ElvoVan
 			});
 		}
 
+		/// <summary>The kind Regra chosen twice: the panel keeps one rule box, the one the user types in and Adicionar reads.</summary>
+		[Fact]
+		public void RegraMostradaDuasVezes()
+		{
+			Apoio.NovosDados();
+			Programa(janela =>
+			{
+				Apoio.AbreEmpresa(janela);
+				Alteracao(janela, "2", TipoAlteracao.Regra, "");
+				Alteracao(janela, "2", TipoAlteracao.Regra, "Regra do IRRF");
+				Apoio.Digita(Apoio.NaTela(Apoio.Campo<TextBox>(Apoio.Campo<UserControl>(janela, "alteracaoRegraUserControl"), "regraTextBox")), "IRRF");
+				Assert.Empty(Apoio.Clica(janela, "adicionarButton"));
+				Assert.Equal("IRRF", ((AlteracaoEventoRegra)EmEdicao(janela).GetAlteracoesEvento().Single()).Regra);
+			});
+		}
+
 		/// <summary>The value a change holds, as text: its own properties (a list joined, an object by its properties, a pay item by its id).</summary>
 		private static string Valor(AlteracaoEvento alteracao)
 		{
@@ -399,6 +415,25 @@ namespace Tests.ElvoVan
 				Assert.Equal("Atualizações gerais|Sistema", versao.Descricao + "|" + versao.Responsavel);
 				Assert.Equal(new[] { "1 Descricao Alteração de Descrição. Valor: Salário base", "1 FolhaAdicionar Inclusão de Tipo Folha. Valor: Rescisão", "2 Valor Alteração de Valor para Cálculo. Valor: 60,00", "4 Inutilizado Inutilizado pelo Radar Empresarial.", "5 NovoEvento Inclusão de Evento. Valor: 5 Adicional noturno" },
 					versao.GetAlteracoesEvento().Select(a => a.IdPadrao + " " + a.TipoAlteracao + " " + a.Comentario).OrderBy(t => t));
+			});
+		}
+
+		/// <summary>Alterações Automáticas: an item of the new table whose idPadrao differs from its id is compared with the system table's item of that id.</summary>
+		[Fact]
+		public void AlteracoesAutomaticasPeloId()
+		{
+			string dados = Apoio.NovosDados();
+			string nova = Path.Combine(dados, "evSisIdPadrao.def");
+			File.WriteAllText(nova, File.ReadAllText(Path.Combine(dados, "evSisNovo.def")).Replace("<evento id=\"2\" idPadrao=\"2\"", "<evento id=\"2\" idPadrao=\"9\""));
+			Programa(janela =>
+			{
+				Apoio.AbreEmpresa(janela);
+				Apoio.ComDialogos(Apoio.Campo<MenuItem>(janela, "arquivoAlteracaoAutomaticaMenuItem").PerformClick, dialogo =>
+				{
+					Apoio.Campo<TextBox>(dialogo, "tabNovaTextBox").Text = nova;
+					Apoio.Campo<Button>(dialogo, "atualizarButton").PerformClick();
+				});
+				Assert.Contains("Valor Alteração de Valor para Cálculo. Valor: 60,00", Versoes(janela).Single(v => v.Id == 2).GetAlteracoesEvento().Select(a => a.TipoAlteracao + " " + a.Comentario));
 			});
 		}
 }
