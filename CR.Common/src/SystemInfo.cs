@@ -136,7 +136,7 @@ namespace CR.Common
             {
                 if (item != null &&
                     (bool)item["PhysicalAdapter"] &&
-                    !item["NetConnectionID"].ToString().Contains("Bluetooth"))
+                    !(item["NetConnectionID"]?.ToString() ?? "").Contains("Bluetooth"))
                 {
                     macAddresses += item["MACAddress"]?.ToString() + "|";
                 }
