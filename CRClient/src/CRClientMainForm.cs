@@ -487,7 +487,7 @@ namespace CRClient
                     EfetuarLogin(
                         usuarioMantidoConectado.Username,
                         usuarioMantidoConectado.Senha,
-                        exibirMensageProntoParaAcesso);
+                        true);
                     Application.DoEvents();
                 }
 

@@ -380,12 +380,13 @@ namespace Tests.CRClient
 			Assert.Empty(Conecta(janela, "ana", "ana123", manterConectado: true));
 			janela.Hide();
 
-			// The next start lists her and logs her in.
+			// The next start lists her and logs her in, keeping her connected.
 			janela = Abre(out List<string> mensagens);
 			Assert.Empty(mensagens);
 			Assert.Equal(new object[] { "ana" }, Apoio.Campo<ComboBox>(Apoio.Campo<LoginUserControl>(janela, "loginUserControl"), "usuarioComboBox").Items.Cast<object>());
 			Apoio.Processa();
 			Assert.True(Principal(janela).Visible);
+			Assert.Equal("ana", CRServiceDataProvider.BuscarManterUsuarioConectado()?.Username);
 
 			// Sair forgets her session and the stay-connected entry.
 			Sai(janela);
