@@ -185,7 +185,7 @@ namespace RadarRemotoService
                 // Registra canais remotos
 
                 System.Runtime.Remoting.Channels.BinaryServerFormatterSinkProvider binaryServerFormatter = new System.Runtime.Remoting.Channels.BinaryServerFormatterSinkProvider();
-                binaryServerFormatter.TypeFilterLevel = System.Runtime.Serialization.Formatters.TypeFilterLevel.Full;
+                binaryServerFormatter.TypeFilterLevel = System.Runtime.Serialization.Formatters.TypeFilterLevel.Low;
                 System.Runtime.Remoting.Channels.BinaryClientFormatterSinkProvider binaryClientFormatter = new System.Runtime.Remoting.Channels.BinaryClientFormatterSinkProvider();
 
 
