@@ -74,26 +74,32 @@ namespace DRABEVO
 
         public int Inicializa(string empresa, string usuario, string senha)
         {
-            if (m_wkestdo != null)
-                m_wkestdo.Finaliza();
-            m_wkestdo = new WKESTDO_Dynamic();
+            lock (_lock)
+            {
+                if (m_wkestdo != null)
+                    m_wkestdo.Finaliza();
+                m_wkestdo = new WKESTDO_Dynamic();
 
-            if (empresa == null)
-                throw new ArgumentNullException("empresa");
-            if (usuario == null)
-                throw new ArgumentNullException("usuario");
-            if (senha == null)
-                throw new ArgumentNullException("senha");
+                if (empresa == null)
+                    throw new ArgumentNullException("empresa");
+                if (usuario == null)
+                    throw new ArgumentNullException("usuario");
+                if (senha == null)
+                    throw new ArgumentNullException("senha");
 
-            return m_wkestdo.Inicializa(empresa, usuario, senha);
+                return m_wkestdo.Inicializa(empresa, usuario, senha);
+            }
         }
 
         public int Finaliza()
         {
-            int ret = m_wkestdo.Finaliza();
-            m_wkestdo = null;
+            lock (_lock)
+            {
+                int ret = m_wkestdo.Finaliza();
+                m_wkestdo = null;
 
-            return ret;
+                return ret;
+            }
         }
 
         public int LeSaldo(string codClasse3Nivel, out Saldo[] saldos)
@@ -101,35 +107,38 @@ namespace DRABEVO
             if (codClasse3Nivel == null)
                 throw new ArgumentNullException("codClasse3Nivel");
 
-            saldos = null;
-
-            uint uiQtdSaldos = 0;
-            WKESTDO_Dynamic.REG_SALDO[] regSaldos = null;
-            int ret = m_wkestdo.BuscaSaldosProdutos(codClasse3Nivel, ref uiQtdSaldos, ref regSaldos);
-            if (ret != 0)
-                return ret;
-
-            saldos = new Saldo[uiQtdSaldos];
-            for (int i = 0; i < uiQtdSaldos; i++)
+            lock (_lock)
             {
-                saldos[i] = new Saldo();
+                saldos = null;
 
-                saldos[i].codClasse3Nivel = regSaldos[i].codClasse3Nivel;
-                saldos[i].nomeClasse3Nivel = regSaldos[i].nomeClasse3Nivel;
-                saldos[i].codEmpresaFilial = regSaldos[i].codEmpresaFilial;
-                saldos[i].codLocalEstocagem = regSaldos[i].codLocalEstocagem;
-                saldos[i].nomeLocalEstocagem = regSaldos[i].nomeLocalEstocagem;
-                saldos[i].tipoEstoque = regSaldos[i].tipoEstoque;
-                saldos[i].lote = regSaldos[i].lote;
-                saldos[i].cpfCnpjFornecedorLote = regSaldos[i].cpfCnpjFornecedorLote;
-                saldos[i].nomeFornecedor = regSaldos[i].nomeFornecedor;
-                saldos[i].quantidade = regSaldos[i].quantidade;
-                saldos[i].unidadeMedida = regSaldos[i].unidadeMedida;
+                uint uiQtdSaldos = 0;
+                WKESTDO_Dynamic.REG_SALDO[] regSaldos = null;
+                int ret = m_wkestdo.BuscaSaldosProdutos(codClasse3Nivel, ref uiQtdSaldos, ref regSaldos);
+                if (ret != 0)
+                    return ret;
+
+                saldos = new Saldo[uiQtdSaldos];
+                for (int i = 0; i < uiQtdSaldos; i++)
+                {
+                    saldos[i] = new Saldo();
+
+                    saldos[i].codClasse3Nivel = regSaldos[i].codClasse3Nivel;
+                    saldos[i].nomeClasse3Nivel = regSaldos[i].nomeClasse3Nivel;
+                    saldos[i].codEmpresaFilial = regSaldos[i].codEmpresaFilial;
+                    saldos[i].codLocalEstocagem = regSaldos[i].codLocalEstocagem;
+                    saldos[i].nomeLocalEstocagem = regSaldos[i].nomeLocalEstocagem;
+                    saldos[i].tipoEstoque = regSaldos[i].tipoEstoque;
+                    saldos[i].lote = regSaldos[i].lote;
+                    saldos[i].cpfCnpjFornecedorLote = regSaldos[i].cpfCnpjFornecedorLote;
+                    saldos[i].nomeFornecedor = regSaldos[i].nomeFornecedor;
+                    saldos[i].quantidade = regSaldos[i].quantidade;
+                    saldos[i].unidadeMedida = regSaldos[i].unidadeMedida;
+                }
+
+                ret = m_wkestdo.Delete_REG_SALDO(ref uiQtdSaldos, ref regSaldos);
+
+                return ret;
             }
-
-            ret = m_wkestdo.Delete_REG_SALDO(ref uiQtdSaldos, ref regSaldos);
-
-            return ret;
         }
 
         public int MovimentoSaida(OperacaoSaida operacao, out Chave chave)
@@ -154,7 +163,9 @@ namespace DRABEVO
 
             WKESTDO.WKESTDO_Dynamic.REG_CHAVE regChave = new WKESTDO_Dynamic.REG_CHAVE();
 
-            int ret = m_wkestdo.Operacao(ref regOperacao, ref regChave);
+            int ret;
+            lock (_lock)
+                ret = m_wkestdo.Operacao(ref regOperacao, ref regChave);
             if (ret != 0)
                 return ret;
 
@@ -182,7 +193,9 @@ namespace DRABEVO
 
             WKESTDO.WKESTDO_Dynamic.REG_CHAVE regChave = new WKESTDO_Dynamic.REG_CHAVE();
 
-            int ret = m_wkestdo.Operacao(ref regOperacao, ref regChave);
+            int ret;
+            lock (_lock)
+                ret = m_wkestdo.Operacao(ref regOperacao, ref regChave);
 
             if (ret != 0)
                 return ret;
