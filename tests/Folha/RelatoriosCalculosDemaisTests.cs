@@ -223,17 +223,17 @@ namespace Tests.Folha
 		}
 
 		/// <summary>
-		/// Jobs (through Folha's start): Relação de Cálculo of November lists each employee's rubricas with reference,
-		/// provento or desconto; Relação de PIS s/ Folha gives each base and its 1%, with the total.
+		/// Jobs (through Folha's start): Relação de Cálculo of November's monthly payroll, chosen with no code, lists each
+		/// employee's rubricas with reference, provento or desconto; Relação de PIS s/ Folha gives each base and its 1%, with the total.
 		/// </summary>
 		[Fact]
 		public void RelacaoDeCalculoEDePISPeloMenu()
 		{
 			Apoio.NovosDados();
-			List<string[]> calculo = PeloMenu(() => global::Folha.Relatorios.RelatorioCalculo.FazRelatorioRelacaoCalculo("Relação de Cálculo"));
+			List<string[]> calculo = MensalDaFilial(() => global::Folha.Relatorios.RelatorioCalculo.FazRelatorioRelacaoCalculo("Relação de Cálculo"));
 			Assert.Contains(calculo, l => l.SequenceEqual(new[] { "2", "Bruno Lima", "2", "Horas extras", "10,00", "203,64", "" }));
 			Assert.Contains(calculo, l => l.SequenceEqual(new[] { "1", "Ana Souza", "8", "IRRF", "15,00", "", "149,05" }));
-			List<string[]> pis = PeloMenu(() => global::Folha.Relatorios.RelatorioRelacaoPIS.FazRelatorio("Relação de PIS s/ Folha"));
+			List<string[]> pis = MensalDaFilial(() => global::Folha.Relatorios.RelatorioRelacaoPIS.FazRelatorio("Relação de PIS s/ Folha"));
 			Assert.Equal(new[] { "1", "Ana Souza", "4.210,00", "42,10" }, pis.First());
 			Assert.Equal(new[] { "", "Total (3 empregados)", "10.282,64", "102,83" }, pis.Last());
 		}
@@ -369,6 +369,16 @@ namespace Tests.Folha
 			Tela.Folha(janela => impressas = Tela.Linhas(() => global::Folha.Relatorios.RelatorioCalculo.FazRelatorioRelacaoCalculo("Relação de Cálculo"), null, mensagens));
 			Assert.Equal(new[] { "Nenhuma competência foi informada." }, mensagens);
 			Assert.Null(impressas);
+		}
+
+		/// <summary>Relação de Cálculo of November with no code and no type of payroll asks for the type and prints nothing.</summary>
+		[Fact]
+		public void RelacaoDeCalculoSemTipoDeFolhaAvisa()
+		{
+			List<string> mensagens = new List<string>();
+			Assert.Null(Tela.Relatorio(() => global::Folha.Relatorios.RelatorioCalculo.FazRelatorioRelacaoCalculo("Relação de Cálculo"),
+				dialogo => Apoio.Campo<CompetenciaTextBox>(Apoio.Campo<object>(dialogo, "control"), "competenciaCalculoTextBox").Competencia = Novembro, mensagens));
+			Assert.Equal(new[] { "Nenhum tipo de folha foi informado." }, mensagens);
 		}
 	}
 }

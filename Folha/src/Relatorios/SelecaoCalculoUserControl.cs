@@ -153,8 +153,8 @@ namespace Folha.Relatorios
                 competenciaCalculoTextBox.Focus();
                 return false;
             }
-            // A Normal payroll needs a code with a non-zero sequence.
-            if (tipoFolhaComboBox.TipoFolhaSelecionado == TipoFolha.Mensal && Sequencia == 0)
+            // Without a code with a non-zero sequence, a payroll type must be chosen.
+            if (tipoFolhaComboBox.TipoFolhaSelecionado == TipoFolha.Nenhum && Sequencia == 0)
             {
                 ((BaseForm)FindForm()).MessageBox("Nenhum tipo de folha foi informado.");
                 tipoFolhaComboBox.Focus();
