@@ -327,6 +327,28 @@ namespace Tests.Folha
 		}
 
 		/// <summary>
+		/// Job (through Folha's start): in Relação de Líquidos a Pagar, Tipo Folha ticked Férias and Complementar, then
+		/// Férias unticked, leaves Complementar alone, whose motive can then be chosen.
+		/// </summary>
+		[Fact]
+		public void LiquidosSoComplementarPedeOMotivo()
+		{
+			bool motivo = false;
+			Tela.Relatorio(() => global::Folha.Relatorios.RelatorioCalculo.FazRelatorioRelacaoBancaria("Relação de Líquidos a Pagar"), dialogo =>
+			{
+				object controle = Apoio.Campo<object>(dialogo, "control");
+				CheckedListBox tipos = Apoio.Campo<CheckedListBox>(Apoio.Campo<object>(controle, "tipoFolhaCheckableTextBox"), "lista");
+				foreach (TipoFolha tipo in new[] { TipoFolha.Ferias, TipoFolha.Complementar, TipoFolha.Ferias })
+				{
+					tipos.SetItemChecked(tipos.Items.IndexOf(tipo), !tipos.GetItemChecked(tipos.Items.IndexOf(tipo)));
+					Apoio.Processa();
+				}
+				motivo = Apoio.Campo<Control>(controle, "tipoMotivoComplementarComboBox").Enabled;
+			});
+			Assert.True(motivo);
+		}
+
+		/// <summary>
 		/// Jobs (through Folha's start, November's monthly payroll): Ficha Financeira Rubrica X Empregados gives each
 		/// rubrica's employees and total; Empregado X Rubricas each employee's rubricas.
 		/// </summary>

@@ -138,6 +138,7 @@ namespace Folha.Relatorios {
             // The reference calculation applies only to the supplementary payroll; for any other
             // single type it is cleared and the supplementary reason reset to 0.
             this.competenciaTextBox.Enabled = tipoFolhaCheckableTextBox.Selecionados[0] == TipoFolha.Complementar;
+            this.tipoMotivoComplementarComboBox.Enabled = this.competenciaTextBox.Enabled;
             tipoMotivoComplementarComboBox.TipoFolha = tipoFolhaCheckableTextBox.Selecionados[0];
 
             if (tipoFolhaCheckableTextBox.Selecionados[0] != TipoFolha.Complementar) {
