@@ -71,6 +71,38 @@ namespace Tests.Folha
 		}
 
 		/// <summary>
+		/// Job (through Folha's start): Mapa de Troco of December's complementary sheet (calculation 3, made here a
+		/// complementary of motive Dissídio referring to November's calculation 1) maps it when Referência is that
+		/// calculation, and nothing when Referência is October's.
+		/// </summary>
+		[Fact]
+		public void MapaDeTrocoComplementarDaReferenciaEscolhida()
+		{
+			string calculos = Path.Combine(Apoio.NovosDados(), "0001", "calculos.xml");
+			File.WriteAllText(calculos, System.Text.RegularExpressions.Regex.Replace(File.ReadAllText(calculos),
+				"(<calculo id=\"3\" .*?)tipoFolha=\"Mensal\" motivoComplementar=\"NaoInformado\"(.*?)idCalculoRef=\"0\"", "$1tipoFolha=\"Complementar\" motivoComplementar=\"Dissidio\"$2idCalculoRef=\"1\""));
+			List<string[]> novembro = null, outubro = null;
+			Tela.Folha(janela =>
+			{
+				novembro = Tela.Linhas(() => global::Folha.Relatorios.RelatorioMapaTroco.FazRelatorio("Mapa de Troco"), dialogo => MapaComplementar(dialogo, "11/2026-000001"));
+				outubro = Tela.Linhas(() => global::Folha.Relatorios.RelatorioMapaTroco.FazRelatorio("Mapa de Troco"), dialogo => MapaComplementar(dialogo, "10/2026-000013"));
+			});
+			Assert.Contains(novembro, l => l.Contains("Ana Souza") && l.Contains("3.161,95"));
+			Assert.Null(outubro);
+		}
+
+		/// <summary>December's complementary sheets of motive Dissídio for employees 1, 2 and 5, Referência the calculation of the code.</summary>
+		private static void MapaComplementar(Form dialogo, string referencia)
+		{
+			object controle = Apoio.Campo<object>(dialogo, "control");
+			Apoio.Campo<CompetenciaTextBox>(controle, "competenciaCalculoTextBox").Competencia = new Competencia(12, 2026);
+			Apoio.Campo<ELDETEC.Radar.Windows.TipoFolhaComboBox>(controle, "tipoFolhaComboBox").TipoFolhaSelecionado = ELDETEC.Radar.Objetos.TipoFolha.Complementar;
+			Apoio.Campo<ELDETEC.Radar.Windows.TipoMotivoComplementarComboBox>(controle, "tipoMotivoComplementarComboBox").TipoMotivoComplementarSelecionado = ELDETEC.Radar.Objetos.TipoMotivoComplementar.Dissidio;
+			Apoio.Campo<Control>(controle, "competenciaTextBox").Text = referencia;
+			((ELDETEC.Radar.Windows.SelecaoLeiauteForm)dialogo).SelecaoFuncionariosControl.Selecionados = new uint[] { 1, 2, 5 };
+		}
+
+		/// <summary>
 		/// Job (through Folha's start): Relatórios > Cálculos > Resumo de Cálculo asks the report's name, then the
 		/// competência in the layout dialog, and previews the summary of November's calculation.
 		/// </summary>

@@ -67,6 +67,11 @@ namespace Folha.Relatorio
             }
         }
 
+        public uint IdCalculoReferencia
+        {
+            get { return competenciaTextBox.IdCalculo; }
+        }
+
         private TipoCedulasMoedas tipoCedulasMoedas;
         public TipoCedulasMoedas TipoCedulasMoedas
         {

@@ -29,6 +29,7 @@ namespace Folha.Relatorios
                 filtro.Competencia = control.Compentencia;
                 filtro.TipoFolha = control.TipoFolha;
                 filtro.TipoMotivoComplementar = control.TipoMotivoComplementar;
+                filtro.IdCalculoReferencia = control.IdCalculoReferencia;
                 // With no payment form chosen, the filter's payment form id keeps its default
                 // value.
                 if (control.FormaPagamento != null)

@@ -62,6 +62,12 @@ namespace Folha.Relatorios
             get { return tipoMotivoComplementarComboBox.TipoMotivoComplementarSelecionado; }
         }
 
+        /// <summary>The calculation the complementary sheets refer to (0: none chosen).</summary>
+        public uint IdCalculoReferencia
+        {
+            get { return competenciaTextBox.IdCalculo; }
+        }
+
         public TipoCedulasMoedas TipoCedulasMoedas
         {
             get
@@ -462,6 +468,7 @@ namespace Folha.Relatorios
             // restores it.
             tipoFolhaComboBox.TipoFolhaSelecionado = filtro.TipoFolha;
             tipoMotivoComplementarComboBox.TipoMotivoComplementarSelecionado = filtro.TipoMotivoComplementar;
+            competenciaTextBox.IdCalculo = filtro.IdCalculoReferencia;
             formaPagamentoTextBox.IdFormaPagamento = filtro.IdFormaPagamento;
             // This goes through the property, not the field, so the check boxes are synced to the
             // filter.

@@ -82,7 +82,8 @@ namespace ELDETEC.Radar.Folha.Relatorio.Leiaute
 			int[] centavos = escolhidas.Select(v => v.Value).ToArray();
 			List<FolhaCalculadaRelatorio> folhas = BuscaFolhas(empresa, null, Filtro.Competencia, Filtro.TipoFolha, Filtro.TipoMotivoComplementar, 0,
 				Filtro.MultEmpressa ? null : Filtro.IdsFuncs, false, TipoOrdenacaoFuncionario.Nome)
-				.Where(f => Filtro.IdFormaPagamento == 0 || (f.Funcionario != null && f.Funcionario.IdFormaPagamento == Filtro.IdFormaPagamento)).ToList();
+				.Where(f => (Filtro.IdFormaPagamento == 0 || (f.Funcionario != null && f.Funcionario.IdFormaPagamento == Filtro.IdFormaPagamento))
+					&& (Filtro.IdCalculoReferencia == 0 || f.Calculo.IdCalculoRef == Filtro.IdCalculoReferencia)).ToList();
 			int[] totais = new int[centavos.Length];
 			decimal totalLiquido = 0m, totalResto = 0m;
 			List<string[]> linhas = new List<string[]>();

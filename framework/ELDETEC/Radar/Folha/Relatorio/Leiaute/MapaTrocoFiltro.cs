@@ -16,6 +16,9 @@ namespace ELDETEC.Radar.Folha.Relatorio.Leiaute
 
 		public TipoMotivoComplementar TipoMotivoComplementar { get; set; }
 
+		/// <summary>Only the complementary sheets that refer to this calculation (0: any).</summary>
+		public uint IdCalculoReferencia { get; set; }
+
 		/// <summary>Only the employees paid in this form of payment (0: all).</summary>
 		public ushort IdFormaPagamento { get; set; }
 
