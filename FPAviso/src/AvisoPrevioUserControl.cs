@@ -1346,8 +1346,8 @@ namespace FPAviso
 			if (terminoAvisoPrevio.EhDataZerada()) return MultiOptionDialogResult.Yes;
 
 			// The warning about the 30 days before the salary correction applies only to motive
-			// code 1.
-			if (motivoRescisao.Codigo.ParaUshort() == 1)
+			// code 2, the dismissal without just cause.
+			if (motivoRescisao.Codigo.ParaUshort() == 2)
 			{
 				var sindicato = GetSindicato(funcionario.IdSindicato);
 				if (sindicato != null && sindicato.TerminoAvisoPrevioEstaNoPeriodo(terminoAvisoPrevio))

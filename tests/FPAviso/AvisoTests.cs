@@ -129,6 +129,33 @@ namespace Tests.FPAviso
 		}
 
 		/// <summary>
+		/// Job: with union 3's data base in May, when its conventions begin, employee 1's notice without just cause
+		/// (motive 02) of 01/03/2027 ends on 21/04/2027, in the 30 days before it: OK asks first; answered Não, nothing is saved.
+		/// </summary>
+		[Fact]
+		public void DataBasePerguntaAntes()
+		{
+			string dados = Tela.Dados();
+			string arquivo = Path.Combine(dados, "0001", "sindicatos.xml");
+			XDocument sindicatos = XDocument.Load(arquivo);
+			sindicatos.Root.Elements().Single(s => (string)s.Attribute("id") == "3").SetAttributeValue("mesDataBase", "Maio");
+			sindicatos.Save(arquivo);
+			Tela.Programa(janela =>
+			{
+				Tela.Novo(janela, 1, new DateTime(2027, 3, 1), 2, TipoAvisoPrevio.Indenizado);
+				Assert.Equal(new DateTime(2027, 4, 21).ToShortDateString(), Tela.Texto(janela, "terminoAvisoPrevioTextBox"));
+				string pergunta = null;
+				Apoio.ComDialogos(() => Tela.Campo<Button>(janela, "okButton").PerformClick(), dialogo =>
+				{
+					pergunta = dialogo.Controls.Find("mensagemLabel", true)[0].Text;
+					((Button)dialogo.Controls.Find("NoButton", true)[0]).PerformClick();
+				});
+				Assert.Equal("Empregado(a) '1 - Ana Souza' dispensado sem justa causa no período de 30 (trinta) dias que antecede a data de sua correção salarial.\n\nConfirma a gravação do aviso prévio?", pergunta);
+			});
+			Assert.Single(XDocument.Load(Path.Combine(dados, "0001", "avisosPrevios.xml")).Root.Elements());
+		}
+
+		/// <summary>
 		/// Jobs: Gerar Pendência eSocial (confirmed) stores the notice's S-2250 and Eventos
 		/// eSocial lists it; Cancelar then opens the cancellation, whose date and reason OK saves: the
 		/// notice is cancelled and its row red.

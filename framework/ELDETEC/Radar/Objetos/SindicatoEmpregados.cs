@@ -118,7 +118,7 @@ namespace ELDETEC.Radar.Objetos
 		{
 			foreach (int ano in new[] { terminoAvisoPrevio.Year, terminoAvisoPrevio.Year + 1 })
 			{
-				DateTime dataBase = new DateTime(ano, (int)MesDataBase, 1);
+				DateTime dataBase = new DateTime(ano, Array.IndexOf(Enum.GetValues(typeof(Mes)), MesDataBase) + 1, 1);
 				if (terminoAvisoPrevio.Date >= dataBase.AddDays(-30) && terminoAvisoPrevio.Date < dataBase)
 					return true;
 			}
