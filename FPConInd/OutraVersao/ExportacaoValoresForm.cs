@@ -757,12 +757,11 @@ namespace FPConInd
                                 if (Array.IndexOf(idsFuncionarios, folha.IdFuncionario) == -1)
                                     continue;
 
-                            folhaWriter.Write("\"{0}\"{1}", "Folha", ';');
-
                             FuncionarioSimplificado funcionario = this.FuncBiz.LeSimplificado(folha.IdFuncionario);
 
                             if (funcionario != null)
                             {
+                                folhaWriter.Write("\"{0}\"{1}", "Folha", ';');
                                 folhaWriter.Write("\"{0}\"{1}", funcionario.Codigo, ';');
 
                                 // Individually generated calculations take the pay date from each

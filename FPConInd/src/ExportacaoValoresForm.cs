@@ -510,15 +510,13 @@ namespace FPConInd
                             // exported.
                             if (idsFuncionarios.Length == 0 || (Array.IndexOf(idsFuncionarios, folha.IdFuncionario) != -1))
                             {
-                                writer.Write(string.Format("\"{0}\"{1}", "Folha", ';'));
-
                                 FuncionarioSimplificado func = FuncBiz.LeSimplificado(folha.IdFuncionario);
 
                                 if (func != null)
                                 {
-                                    // The "Folha" tag is written before the employee lookup. If
-                                    // the lookup returns null, the line stays open and the next
-                                    // write continues it.
+                                    // A sheet whose employee is no longer on file is left out, as
+                                    // in the other layouts.
+                                    writer.Write(string.Format("\"{0}\"{1}", "Folha", ';'));
                                     writer.WriteLine(string.Format("\"{0}\"", func.Codigo));
 
                                     foreach (EventoCalculado evento in folha.GetEventosCalculados())

@@ -228,6 +228,24 @@ namespace Tests.FPConInd
 			Assert.Equal(new[] { "00", "01", "02", "02", "02", "03", "04", "05", "01", "02", "02", "03", "04", "05", "99" }, linhas.Select(l => l.Substring(0, 2)));
 		}
 
+		/// <summary>
+		/// Job: a sheet whose employee the employees' file no longer holds is left out of the
+		/// semicolon layout, and the next sheet starts its own line.
+		/// </summary>
+		[Fact]
+		public void ExportacaoSemOEmpregadoDaFolha()
+		{
+			string dados = Tela.Dados();
+			string arquivo = Path.Combine(dados, "0001", "funcionarios.xml");
+			XDocument funcionarios = XDocument.Load(arquivo);
+			funcionarios.Root.Elements("funcionario").Single(f => (string)f.Attribute("id") == "1").Remove();
+			funcionarios.Save(arquivo);
+			string pasta = Path.Combine(dados, "exportacao");
+			Exporta(pasta, "10/2026");
+			Assert.Equal(new[] { "\"Folha\";\"2\"", "\"Rubrica\";\"1\";\"30,00\";\"2.800,00\"", "\"Rubrica\";\"3\";\"9,00\";\"252,00\"" },
+				File.ReadAllLines(Path.Combine(pasta, "0001", "Folhas.txt"), System.Text.Encoding.Default).Skip(1));
+		}
+
 		private static string[] Exporta(string pasta, string competencia)
 		{
 			string[] mensagens = null;
