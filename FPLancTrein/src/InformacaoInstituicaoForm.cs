@@ -86,7 +86,7 @@ namespace FPLancTrein
                     inscricaoMascaraTextBox.MascaraPadrao = ELDETEC.Radar.Windows.TipoMascaraPadrao.PISPASEPNITCNS;
                     inscricaoMascaraTextBox.MensagemErro = "NIT/PIS/PASEP inválido.";
                     break;
-                // With no known kind selected, the mask is cleared so any input is accepted;
+                // With no known kind selected, the mask is cleared so any number is accepted;
                 // MensagemErro keeps its last value.
                 default:
                     inscricaoMascaraTextBox.MascaraPadrao = ELDETEC.Radar.Windows.TipoMascaraPadrao.Nenhuma;
@@ -104,6 +104,12 @@ namespace FPLancTrein
         {
             if (formValidator.IsValid)
                 DialogResult = DialogResult.OK;
+        }
+
+        /// <summary>The number is required (zeros only count as none) and must fit the chosen kind.</summary>
+        private void inscricaoCustomValidator_CustomValidation(object sender, WK.Windows.Forms.Validators.CustomValidationEventArgs e)
+        {
+            e.IsValid = inscricaoMascaraTextBox.TextoNaoFormatado.Trim('0').Length > 0 && inscricaoMascaraTextBox.Valido;
         }
 
         /// <summary>
@@ -159,10 +165,11 @@ namespace FPLancTrein
             // 
             // inscricaoCustomValidator
             // 
-            this.inscricaoCustomValidator.ControlToValidate = null;
+            this.inscricaoCustomValidator.ControlToValidate = this.inscricaoMascaraTextBox;
             this.inscricaoCustomValidator.CustomMessage = false;
             this.inscricaoCustomValidator.Enabled = true;
             this.inscricaoCustomValidator.ErrorMessage = "É necessário informar uma inscrição válida";
+            this.inscricaoCustomValidator.CustomValidation += new WK.Windows.Forms.Validators.CustomValidationEventHandler(this.inscricaoCustomValidator_CustomValidation);
             // 
             // inscricaoMascaraTextBox
             // 

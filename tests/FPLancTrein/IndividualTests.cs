@@ -201,7 +201,7 @@ namespace Tests.FPLancTrein
 			});
 		}
 
-		/// <summary>OK on the institution's data asks for its registration kind while none is chosen.</summary>
+		/// <summary>OK on the institution's data asks for its registration kind, then for a valid number (a CNPJ's).</summary>
 		[Fact]
 		public void InstituicaoSemTipoDeInscricaoPedeOTipo()
 		{
@@ -220,10 +220,15 @@ namespace Tests.FPLancTrein
 					Apoio.Campo<TextBox>(dialogo, "razaoSocialTextBox").Text = "Instituto Alfa";
 					Apoio.Clica(Apoio.Campo<Button>(dialogo, "okButton"));
 					aberta = dialogo.Visible;
-					dialogo.Close();
+					Apoio.Campo<ComboBox>(dialogo, "tipoInscricaoComboBox").SelectedItem = ELDETEC.Radar.Objetos.TipoInscricao.CNPJ;
+					Apoio.Clica(Apoio.Campo<Button>(dialogo, "okButton"));
+					aberta &= dialogo.Visible && dialogo.DialogResult == DialogResult.None;
+					Apoio.Digita(Apoio.Campo<TextBox>(dialogo, "inscricaoMascaraTextBox"), "11222333000181");
+					Apoio.Clica(Apoio.Campo<Button>(dialogo, "okButton"));
 				});
-				Assert.Equal(new[] { "Tipo de inscrição deve ser informado." }, mensagens);
+				Assert.Equal(new[] { "Tipo de inscrição deve ser informado.", "É necessário informar uma inscrição válida" }, mensagens);
 				Assert.True(aberta);
+				Assert.Equal("Instituto Alfa", Apoio.Campo<Label>(facilitador, "descTercInstituicaoLabel").Text);
 			});
 		}
 	}
