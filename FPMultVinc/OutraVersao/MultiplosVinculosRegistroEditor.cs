@@ -179,9 +179,9 @@ namespace FPMultVinc
             {
                 return false;
             }
-            // Deletion is refused when any contribution starts at or before the lock month; e.g. a
+            // Deletion is refused when any contribution of any selected row starts at or before the lock month; e.g. a
             // lock ending in 03/2024 blocks a start of 03/2024 but not 04/2024.
-            if (selecionado.GetRecolhimentos().Any(vinculo => vinculo.CompetenciaInicial <= new Competencia(periodos.BloquearAte.DataFinal)))
+            if (Selecionados.Any(s => ((MultiplosVinculos)s.Editado).GetRecolhimentos().Any(vinculo => vinculo.CompetenciaInicial <= new Competencia(periodos.BloquearAte.DataFinal))))
             {
                 MessageBox.Show(String.Format("Não é permitido excluir lançamentos com competência inicial menor ou igual ao mês/ano de bloqueio de lançamentos definido nas propriedades gerais ({0}).", periodos.BloquearAte), "Radar Folha", MessageBoxButtons.OK, MessageBoxIcon.Warning);
                 return false;

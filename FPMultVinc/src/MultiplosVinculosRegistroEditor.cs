@@ -195,16 +195,15 @@ namespace FPMultVinc
         public override bool Exclui()
         {
             PeriodoMovimentacaoBloqueio periodos = MultiplosVinculosBiz.LePeriodoMovimentacaoBloqueio();
-            // Only the first selected row is checked, even when several are selected.
             MultiplosVinculos selecionado = this.Selecionados[0].Editado as MultiplosVinculos;
             if (selecionado == null)
             {
                 return false;
             }
 
-            // Blocks when any contribution starts on or before the locked month; for example, with
-            // locking through 03/2024, a contribution starting 03/2024 blocks the deletion.
-            if (selecionado.GetRecolhimentos().Any(vinculo => vinculo.CompetenciaInicial <= new WK.Competencia(periodos.BloquearAte.DataFinal)))
+            // Blocks when any contribution of any selected row starts on or before the locked month; for
+            // example, with locking through 03/2024, a contribution starting 03/2024 blocks the deletion.
+            if (this.Selecionados.Any(s => ((MultiplosVinculos)s.Editado).GetRecolhimentos().Any(vinculo => vinculo.CompetenciaInicial <= new WK.Competencia(periodos.BloquearAte.DataFinal))))
             {
                 MessageBox.Show($"Não é permitido excluir lançamentos com competência inicial menor ou igual ao mês/ano de bloqueio de lançamentos definido nas propriedades gerais ({periodos.BloquearAte}).",
                                 "Radar Folha", MessageBoxButtons.OK, MessageBoxIcon.Warning);

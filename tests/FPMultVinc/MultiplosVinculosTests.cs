@@ -1,4 +1,5 @@
 using System;
+using System.Drawing;
 using System.IO;
 using System.Linq;
 using System.Windows.Forms;
@@ -97,6 +98,32 @@ namespace Tests.FPMultVinc
 				Assert.False(RadarInstance.TemEmpresaAberta);
 			});
 			Tela.Programa(janela => Assert.Equal(new[] { "1 Ana Souza", "2 Bruno Lima" }, Linhas(janela)));
+		}
+
+		/// <summary>
+		/// Job: Excluir with two rows selected (click, ctrl-click), the second with a withholding in the locked
+		/// months (up to 12/2023), refuses and keeps both.
+		/// </summary>
+		[Fact]
+		public void ExcluirVariosRecusaBloqueado()
+		{
+			string arquivo = Path.Combine(Tela.Dados(), "0001", "multiplosVinculos.xml");
+			XDocument xml = XDocument.Load(arquivo);
+			xml.Root.Add(XElement.Parse("<multiploVinculo id=\"3\" idVinculo=\"2\" tipoVinculo=\"Empregado\"><recolhimento tipo=\"INSS\" competenciaInicial=\"12/2023\" idOutraEmpresa=\"6\" remuneracao=\"1500\" aliquota=\"9\" valor=\"135\" /></multiploVinculo>"));
+			xml.Save(arquivo);
+			Tela.Programa(janela =>
+			{
+				DataGridView grade = Apoio.Grade(janela, "wkGridVinculo");
+				Apoio.CliqueCelula(grade, 0, 0);
+				Rectangle celula = grade.GetCellDisplayRectangle(0, 1, true);
+				Point ponto = new Point(celula.X + celula.Width / 2, celula.Y + celula.Height / 2);
+				Apoio.Clique(grade, ponto, "keydown ctrl click 1");
+				Apoio.Clique(grade, ponto, "keyup ctrl");
+				Assert.Equal(2, grade.SelectedRows.Count);
+				Assert.Equal(new[] { "Não é permitido excluir lançamentos com competência inicial menor ou igual ao mês/ano de bloqueio de lançamentos definido nas propriedades gerais (12/2023)." },
+					Apoio.Responde(() => Apoio.Campo<MenuItem>(janela, "editarExcluirMenuItem").PerformClick(), DialogResult.Yes));
+				Assert.Equal(2, Apoio.Registros<MultiplosVinculos>(janela).Length);
+			});
 		}
 
 		/// <summary>
