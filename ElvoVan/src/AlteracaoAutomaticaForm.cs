@@ -564,7 +564,7 @@ namespace ElvoVan
 
                     // Same matching rule as the acumuladores, with one entry per base situation.
                     // The comment shows the code and description of the situação read through
-                    // SituacaoBiz.Le, followed by the operation.
+                    // SituacaoBiz.Le (its id when it cannot be read), followed by the operation.
                     foreach (SituacaoBaseEvento situacaoBase in eventoNovo.GetSituacoesBase())
                     {
                         if (Array.IndexOf(eventoAntigo.GetSituacoesBase(), situacaoBase) < 0)
@@ -574,8 +574,9 @@ namespace ElvoVan
                             alteracaoEventoSituacaoBase.TipoAlteracao = TipoAlteracao.SituacaoBaseAdicionar;
                             alteracaoEventoSituacaoBase.SituacaoBase = situacaoBase;
                             Situacao situacao = this.SituacaoBiz.Le(alteracaoEventoSituacaoBase.SituacaoBase);
-                            alteracaoEventoSituacaoBase.Comentario = string.Format("Inclusão de Situação Base. Valor: {0} {1} - {2}",
-                                situacao.Codigo, situacao.Descricao, alteracaoEventoSituacaoBase.SituacaoBase.Operacao.GetDescricao());
+                            alteracaoEventoSituacaoBase.Comentario = string.Format("Inclusão de Situação Base. Valor: {0} - {1}",
+                                situacao != null ? situacao.Codigo + " " + situacao.Descricao : "Id " + alteracaoEventoSituacaoBase.SituacaoBase.IdSituacao,
+                                alteracaoEventoSituacaoBase.SituacaoBase.Operacao.GetDescricao());
                             alteracoesEvento.AdicionaAlteracaoEvento(alteracaoEventoSituacaoBase);
                         }
                     }
@@ -593,8 +594,9 @@ namespace ElvoVan
                             alteracaoEventoSituacaoBase.TipoAlteracao = TipoAlteracao.SituacaoBaseRemover;
                             alteracaoEventoSituacaoBase.SituacaoBase = situacaoBase;
                             Situacao situacao = this.SituacaoBiz.Le(alteracaoEventoSituacaoBase.SituacaoBase);
-                            alteracaoEventoSituacaoBase.Comentario = string.Format("Exclusão de Situação Base. Valor: {0} {1} - {2}",
-                                situacao.Codigo, situacao.Descricao, alteracaoEventoSituacaoBase.SituacaoBase.Operacao.GetDescricao());
+                            alteracaoEventoSituacaoBase.Comentario = string.Format("Exclusão de Situação Base. Valor: {0} - {1}",
+                                situacao != null ? situacao.Codigo + " " + situacao.Descricao : "Id " + alteracaoEventoSituacaoBase.SituacaoBase.IdSituacao,
+                                alteracaoEventoSituacaoBase.SituacaoBase.Operacao.GetDescricao());
                             alteracoesEvento.AdicionaAlteracaoEvento(alteracaoEventoSituacaoBase);
                         }
                     }

@@ -101,9 +101,9 @@ namespace ElvoVan
 		public override void Recupera( ref AlteracaoEvento alteracao )
 		{
 			// RegraSelecionada is read by name because its declaring type is known only at run
-			// time. Only the rule's Nome is stored in the change.
+			// time. Only the rule's Nome is stored in the change, empty when no rule is chosen.
 			RegraDescricao regra = (RegraDescricao)ReflectionHelper.GetPropertyValue( this.regraTextBox, "RegraSelecionada" );
-			( (AlteracaoEventoRegra)alteracao ).Regra = regra.Nome;
+			( (AlteracaoEventoRegra)alteracao ).Regra = regra != null ? regra.Nome : string.Empty;
 		}
 
 		protected override bool OnControleValido()

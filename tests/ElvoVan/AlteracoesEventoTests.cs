@@ -239,6 +239,20 @@ namespace Tests.ElvoVan
 			});
 		}
 
+		/// <summary>The kind Regra with the rule box left empty: Adicionar stores the change with an empty rule.</summary>
+		[Fact]
+		public void RegraVaziaAdicionada()
+		{
+			Apoio.NovosDados();
+			Programa(janela =>
+			{
+				Apoio.AbreEmpresa(janela);
+				Alteracao(janela, "2", TipoAlteracao.Regra, "Sem regra");
+				Assert.Empty(Apoio.Clica(janela, "adicionarButton"));
+				Assert.Equal("", ((AlteracaoEventoRegra)EmEdicao(janela).GetAlteracoesEvento().Single()).Regra);
+			});
+		}
+
 		/// <summary>The value a change holds, as text: its own properties (a list joined, an object by its properties, a pay item by its id).</summary>
 		private static string Valor(AlteracaoEvento alteracao)
 		{
@@ -434,6 +448,26 @@ namespace Tests.ElvoVan
 					Apoio.Campo<Button>(dialogo, "atualizarButton").PerformClick();
 				});
 				Assert.Contains("Valor Alteração de Valor para Cálculo. Valor: 60,00", Versoes(janela).Single(v => v.Id == 2).GetAlteracoesEvento().Select(a => a.TipoAlteracao + " " + a.Comentario));
+			});
+		}
+
+		/// <summary>Alterações Automáticas: a base situation that the company's situações lack is named by its id.</summary>
+		[Fact]
+		public void AlteracoesAutomaticasSituacaoDesconhecida()
+		{
+			string dados = Apoio.NovosDados();
+			string nova = Path.Combine(dados, "evSisSituacao.def");
+			File.WriteAllText(nova, File.ReadAllText(Path.Combine(dados, "evSisNovo.def")).Replace("grupoRegra=\"Remuneracao\" />", "grupoRegra=\"Remuneracao\"><situacaoBase id=\"99\" operacao=\"Adicao\" /></evento>"));
+			Programa(janela =>
+			{
+				Apoio.AbreEmpresa(janela);
+				Assert.Empty(Apoio.ComDialogos(Apoio.Campo<MenuItem>(janela, "arquivoAlteracaoAutomaticaMenuItem").PerformClick, dialogo =>
+				{
+					Apoio.Campo<TextBox>(dialogo, "tabNovaTextBox").Text = nova;
+					Apoio.Campo<Button>(dialogo, "atualizarButton").PerformClick();
+					dialogo.Close();
+				}));
+				Assert.Contains("3 Inclusão de Situação Base. Valor: Id 99 - Adição", Versoes(janela).Single(v => v.Id == 2).GetAlteracoesEvento().Select(a => a.IdPadrao + " " + a.Comentario));
 			});
 		}
 }
